@@ -1,0 +1,6 @@
+namespace PelbeRex.CustomerAPI.BLL
+{
+    public class VersionManager
+    {
+    }
+}

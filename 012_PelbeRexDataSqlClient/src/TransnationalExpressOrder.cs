@@ -1,0 +1,469 @@
+namespace PelbeRex.Data.SqlClient
+{
+    using System;
+    using System.ComponentModel;
+    using System.Data.Objects.DataClasses;
+    using System.Runtime.Serialization;
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// Entity Framework ObjectContext entity for one cross-border express order. Every scalar
+    /// setter reports the change before and after storing the value, so the change tracker sees
+    /// each edit. DataContract with IsReference keeps shared entities as single objects in WCF
+    /// graphs.
+    /// </summary>
+    [Serializable, DataContract(IsReference = true), EdmEntityType(NamespaceName="PelbeRex_DevelopeModel", Name="TransnationalExpressOrder")]
+    public class TransnationalExpressOrder : EntityObject
+    {
+        private long _TransnationalId;
+        private string _OrderNo;
+        private int _WarehouseId;
+        private string _CustomerCode;
+        private long _CompanyId;
+        private string _ExpressNo;
+        private long _DistrictId;
+        private string _Address;
+        private string _ReceiverName;
+        private string _Tel;
+        private string _Mobile;
+        private string _Postalcode;
+        private string _Remark;
+        private decimal? _DelegateFreightAmount;
+        private string _DeleagteFreightCurrencyCode;
+        private DateTime _CreatedOn;
+        private long _CreatedById;
+        private string _CreatedByName;
+        private DateTime _ModifiedOn;
+        private long _ModifiedById;
+        private string _ModifiedByName;
+        private byte _DeletionStateCode;
+        private Guid _UniqueId;
+
+        /// <summary>
+        /// Fills only the non-nullable properties. Tel, Mobile, Postalcode, Remark and both freight
+        /// fields are left null. Each value goes through its property setter, so null in a
+        /// non-nullable string throws here, not at save time.
+        /// </summary>
+        public static TransnationalExpressOrder CreateTransnationalExpressOrder(long transnationalId, string orderNo, int warehouseId, string customerCode, long companyId, string expressNo, long districtId, string address, string receiverName, DateTime createdOn, long createdById, string createdByName, DateTime modifiedOn, long modifiedById, string modifiedByName, byte deletionStateCode, Guid uniqueId)
+        {
+            return new TransnationalExpressOrder { TransnationalId = transnationalId, OrderNo = orderNo, WarehouseId = warehouseId, CustomerCode = customerCode, CompanyId = companyId, ExpressNo = expressNo, DistrictId = districtId, Address = address, ReceiverName = receiverName, CreatedOn = createdOn, CreatedById = createdById, CreatedByName = createdByName, ModifiedOn = modifiedOn, ModifiedById = modifiedById, ModifiedByName = modifiedByName, DeletionStateCode = deletionStateCode, UniqueId = uniqueId };
+        }
+
+        /// <summary>
+        /// Entity key. The setter skips change reporting when the value is unchanged, so assigning
+        /// the same key to a tracked entity does not count as a key edit.
+        /// </summary>
+        [DataMember, EdmScalarProperty(EntityKeyProperty = true, IsNullable = false)]
+        public long TransnationalId
+        {
+            get => this._TransnationalId;
+            set
+            {
+                // Key properties of an attached entity cannot be changed. This guard lets the
+                // factory and serializers set the existing key again without that error.
+                if (this._TransnationalId != value)
+                {
+                    // Changing must come before the field write and Changed after it, because the
+                    // tracker reads the original value between the two calls.
+                    this.ReportPropertyChanging("TransnationalId");
+                    this._TransnationalId = StructuralObject.SetValidValue(value, "TransnationalId");
+                    this.ReportPropertyChanged("TransnationalId");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Unlike the key, this setter reports a change even when the new value equals the old one.
+        /// </summary>
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        public string OrderNo
+        {
+            get => this._OrderNo;
+            set
+            {
+                this.ReportPropertyChanging("OrderNo");
+                // The false argument forbids null and makes SetValidValue throw on null. An empty
+                // string is still accepted.
+                this._OrderNo = StructuralObject.SetValidValue(value, false, "OrderNo");
+                this.ReportPropertyChanged("OrderNo");
+            }
+        }
+
+        /// <summary>
+        /// Scalar foreign key, separate from the Warehouse navigation property. Both describe the
+        /// same link, so keep them consistent when changing one.
+        /// </summary>
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        public int WarehouseId
+        {
+            get => this._WarehouseId;
+            set
+            {
+                this.ReportPropertyChanging("WarehouseId");
+                this._WarehouseId = StructuralObject.SetValidValue(value, "WarehouseId");
+                this.ReportPropertyChanged("WarehouseId");
+            }
+        }
+
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        public string CustomerCode
+        {
+            get => this._CustomerCode;
+            set
+            {
+                this.ReportPropertyChanging("CustomerCode");
+                this._CustomerCode = StructuralObject.SetValidValue(value, false, "CustomerCode");
+                this.ReportPropertyChanged("CustomerCode");
+            }
+        }
+
+        /// <summary>
+        /// Scalar foreign key to Company. It is kept apart from the Company navigation property.
+        /// </summary>
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        public long CompanyId
+        {
+            get => this._CompanyId;
+            set
+            {
+                this.ReportPropertyChanging("CompanyId");
+                this._CompanyId = StructuralObject.SetValidValue(value, "CompanyId");
+                this.ReportPropertyChanged("CompanyId");
+            }
+        }
+
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        public string ExpressNo
+        {
+            get => this._ExpressNo;
+            set
+            {
+                this.ReportPropertyChanging("ExpressNo");
+                this._ExpressNo = StructuralObject.SetValidValue(value, false, "ExpressNo");
+                this.ReportPropertyChanged("ExpressNo");
+            }
+        }
+
+        /// <summary>
+        /// Scalar foreign key to District. It is kept apart from the District navigation property.
+        /// </summary>
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        public long DistrictId
+        {
+            get => this._DistrictId;
+            set
+            {
+                this.ReportPropertyChanging("DistrictId");
+                this._DistrictId = StructuralObject.SetValidValue(value, "DistrictId");
+                this.ReportPropertyChanged("DistrictId");
+            }
+        }
+
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        public string Address
+        {
+            get => this._Address;
+            set
+            {
+                this.ReportPropertyChanging("Address");
+                this._Address = StructuralObject.SetValidValue(value, false, "Address");
+                this.ReportPropertyChanged("Address");
+            }
+        }
+
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        public string ReceiverName
+        {
+            get => this._ReceiverName;
+            set
+            {
+                this.ReportPropertyChanging("ReceiverName");
+                this._ReceiverName = StructuralObject.SetValidValue(value, false, "ReceiverName");
+                this.ReportPropertyChanged("ReceiverName");
+            }
+        }
+
+        /// <summary>
+        /// Optional field. True in SetValidValue accepts null, which matches IsNullable = true on
+        /// the attribute.
+        /// </summary>
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        public string Tel
+        {
+            get => this._Tel;
+            set
+            {
+                this.ReportPropertyChanging("Tel");
+                this._Tel = StructuralObject.SetValidValue(value, true, "Tel");
+                this.ReportPropertyChanged("Tel");
+            }
+        }
+
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        public string Mobile
+        {
+            get => this._Mobile;
+            set
+            {
+                this.ReportPropertyChanging("Mobile");
+                this._Mobile = StructuralObject.SetValidValue(value, true, "Mobile");
+                this.ReportPropertyChanged("Mobile");
+            }
+        }
+
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        public string Postalcode
+        {
+            get => this._Postalcode;
+            set
+            {
+                this.ReportPropertyChanging("Postalcode");
+                this._Postalcode = StructuralObject.SetValidValue(value, true, "Postalcode");
+                this.ReportPropertyChanged("Postalcode");
+            }
+        }
+
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        public string Remark
+        {
+            get => this._Remark;
+            set
+            {
+                this.ReportPropertyChanging("Remark");
+                this._Remark = StructuralObject.SetValidValue(value, true, "Remark");
+                this.ReportPropertyChanged("Remark");
+            }
+        }
+
+        /// <summary>
+        /// Nullable amount. Null means no delegated freight is recorded, which differs from an
+        /// amount of zero. The currency is held separately in DeleagteFreightCurrencyCode, so set
+        /// the two together.
+        /// </summary>
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        public decimal? DelegateFreightAmount
+        {
+            get => this._DelegateFreightAmount;
+            set
+            {
+                this.ReportPropertyChanging("DelegateFreightAmount");
+                this._DelegateFreightAmount = StructuralObject.SetValidValue(value, "DelegateFreightAmount");
+                this.ReportPropertyChanged("DelegateFreightAmount");
+            }
+        }
+
+        /// <summary>
+        /// The misspelt property name is also the name reported to the change tracker and mapped in
+        /// the model. Renaming it means changing the model as well.
+        /// </summary>
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = true)]
+        public string DeleagteFreightCurrencyCode
+        {
+            get => this._DeleagteFreightCurrencyCode;
+            set
+            {
+                this.ReportPropertyChanging("DeleagteFreightCurrencyCode");
+                this._DeleagteFreightCurrencyCode = StructuralObject.SetValidValue(value, true, "DeleagteFreightCurrencyCode");
+                this.ReportPropertyChanged("DeleagteFreightCurrencyCode");
+            }
+        }
+
+        /// <summary>
+        /// Audit timestamp. The factory requires it, but nothing here sets it automatically, so
+        /// callers supply both created and modified values.
+        /// </summary>
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        public DateTime CreatedOn
+        {
+            get => this._CreatedOn;
+            set
+            {
+                this.ReportPropertyChanging("CreatedOn");
+                this._CreatedOn = StructuralObject.SetValidValue(value, "CreatedOn");
+                this.ReportPropertyChanged("CreatedOn");
+            }
+        }
+
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        public long CreatedById
+        {
+            get => this._CreatedById;
+            set
+            {
+                this.ReportPropertyChanging("CreatedById");
+                this._CreatedById = StructuralObject.SetValidValue(value, "CreatedById");
+                this.ReportPropertyChanged("CreatedById");
+            }
+        }
+
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        public string CreatedByName
+        {
+            get => this._CreatedByName;
+            set
+            {
+                this.ReportPropertyChanging("CreatedByName");
+                this._CreatedByName = StructuralObject.SetValidValue(value, false, "CreatedByName");
+                this.ReportPropertyChanged("CreatedByName");
+            }
+        }
+
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        public DateTime ModifiedOn
+        {
+            get => this._ModifiedOn;
+            set
+            {
+                this.ReportPropertyChanging("ModifiedOn");
+                this._ModifiedOn = StructuralObject.SetValidValue(value, "ModifiedOn");
+                this.ReportPropertyChanged("ModifiedOn");
+            }
+        }
+
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        public long ModifiedById
+        {
+            get => this._ModifiedById;
+            set
+            {
+                this.ReportPropertyChanging("ModifiedById");
+                this._ModifiedById = StructuralObject.SetValidValue(value, "ModifiedById");
+                this.ReportPropertyChanged("ModifiedById");
+            }
+        }
+
+        [DataMember, EdmScalarProperty(EntityKeyProperty = false, IsNullable = false)]
+        public string ModifiedByName
+        {
+            get => this._ModifiedByName;
+            set
+            {
+                this.ReportPropertyChanging("ModifiedByName");
+                this._ModifiedByName = StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                this.ReportPropertyChanged("ModifiedByName");
+            }
+        }
+
+        /// <summary>
+        /// Soft-deletion marker, kept in a byte. No meaning for its values is defined in this
+        /// class.
+        /// </summary>
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = false), DataMember]
+        public byte DeletionStateCode
+        {
+            get => this._DeletionStateCode;
+            set
+            {
+                this.ReportPropertyChanging("DeletionStateCode");
+                this._DeletionStateCode = StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this.ReportPropertyChanged("DeletionStateCode");
+            }
+        }
+
+        [EdmScalarProperty(EntityKeyProperty = false, IsNullable = false), DataMember]
+        public Guid UniqueId
+        {
+            get => this._UniqueId;
+            set
+            {
+                this.ReportPropertyChanging("UniqueId");
+                this._UniqueId = StructuralObject.SetValidValue(value, "UniqueId");
+                this.ReportPropertyChanged("UniqueId");
+            }
+        }
+
+        /// <summary>
+        /// Navigation property resolved through the relationship manager under the association
+        /// name. XmlIgnore and SoapIgnore leave it out of XML and SOAP output, while DataMember
+        /// keeps it in WCF contracts.
+        /// </summary>
+        [XmlIgnore, SoapIgnore, EdmRelationshipNavigationProperty("PelbeRex_DevelopeModel", "FK_TransnationalExpressOrders_Company", "Company"), DataMember]
+        public Company Company
+        {
+            // The association name and role must match the model exactly. A typo fails only at
+            // runtime.
+            get => ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Company>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrders_Company", "Company").Value;
+            set => ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Company>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrders_Company", "Company").Value = value;
+        }
+
+        /// <summary>
+        /// Gives direct access to the EntityReference, for example to Load the related entity or
+        /// set its EntityKey without fetching it. Hidden from designers.
+        /// </summary>
+        [DataMember, Browsable(false)]
+        public EntityReference<Company> CompanyReference
+        {
+            get => ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Company>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrders_Company", "Company");
+            set
+            {
+                // Null is ignored, so the reference cannot be removed through this setter.
+                // Non-null values are used when a deserialized reference is attached during WCF
+                // round trips.
+                if (value != null)
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Company>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrders_Company", "Company", value);
+                }
+            }
+        }
+
+        [XmlIgnore, SoapIgnore, EdmRelationshipNavigationProperty("PelbeRex_DevelopeModel", "FK_TransnationalExpressOrders_Districts", "District"), DataMember]
+        public District District
+        {
+            get => ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<District>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrders_Districts", "District").Value;
+            set => ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<District>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrders_Districts", "District").Value = value;
+        }
+
+        [Browsable(false), DataMember]
+        public EntityReference<District> DistrictReference
+        {
+            get => ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<District>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrders_Districts", "District");
+            set
+            {
+                if (value != null)
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<District>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrders_Districts", "District", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// One order owns many items through the same association that each item uses for its
+        /// TransnationalExpressOrder reference. Adding an item here also sets that item's back
+        /// reference.
+        /// </summary>
+        [XmlIgnore, SoapIgnore, EdmRelationshipNavigationProperty("PelbeRex_DevelopeModel", "FK_TransnationalExpressOrderItems_TransnationalExpressOrders", "TransnationalExpressOrderItem"), DataMember]
+        public EntityCollection<TransnationalExpressOrderItem> TransnationalExpressOrderItems
+        {
+            get => ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<TransnationalExpressOrderItem>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrderItems_TransnationalExpressOrders", "TransnationalExpressOrderItem");
+            set
+            {
+                // A null collection is skipped, so a deserializer that sends no items leaves the
+                // current collection in place.
+                if (value != null)
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<TransnationalExpressOrderItem>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrderItems_TransnationalExpressOrders", "TransnationalExpressOrderItem", value);
+                }
+            }
+        }
+
+        [XmlIgnore, DataMember, SoapIgnore, EdmRelationshipNavigationProperty("PelbeRex_DevelopeModel", "FK_TransnationalExpressOrders_Warehouses", "Warehouse")]
+        public Warehouse Warehouse
+        {
+            get => ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrders_Warehouses", "Warehouse").Value;
+            set => ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrders_Warehouses", "Warehouse").Value = value;
+        }
+
+        [Browsable(false), DataMember]
+        public EntityReference<Warehouse> WarehouseReference
+        {
+            get => ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrders_Warehouses", "Warehouse");
+            set
+            {
+                if (value != null)
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrders_Warehouses", "Warehouse", value);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System.Net.Http;
+using System.Security.Principal;
+using System.Web;
+using System.Web.Http;
+using Mellatec.Api.Domain;
+using Mellatec.Api.Request;
+using Mellatec.Api.Response;
+using Mellatec.Api.Response.CRM;
+using Mellatec.Data.SqlClient;
+using Mellatec.Entitys;
+using Mellatec.Entitys.Enum;
+using Mellatec.Entitys.Request;
+using Mellatec.Entitys.TransfersRequestSource;
+using Mellatec.Entitys.TransfersResponseSource;
+using Mellatec.Exceptions;
+using Mellatec.Kernels;
+using Mellatec.Web.Http.Helpers;
+using Mellatec.Trace;
+using Mellatec;
+using Mellatec.Messages;
+using Mellatec.Security;
+using Mellatec.Web.Http.Filters;
+using Mellatec.Web.Http;
+using Mellatec.Passport.Contracts;
+using PelbeRex.CustomerAPI.BLL;
+using PelbeRex.CustomerAPI.BLL.CommonRedis;
+
+namespace PelbeRex.CustomerAPI.Server.Controllers
+{
+    /// <summary>
+    /// 支付密码相关
+    /// </summary>
+    [WebApiAuthFilter]
+    public class PayPasswordController : MellatecApiController
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using PelbeRex.CustomerAPI.BLL;
+
+namespace PelbeRex.CustomerAPI.Server
+{
+    public class Managers
+    {
+        public static UserManager s_userManager = new UserManager();
+    }
+}

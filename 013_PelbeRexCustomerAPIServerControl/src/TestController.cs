@@ -1,0 +1,20 @@
+using Mellatec.Server.Services.Contracts;
+using System.Web.Http;
+using Mellatec.Api.Request.CRM;
+using Mellatec.Api.Response.CRM;
+
+namespace PelbeRex.CustomerAPI.Server.Controllers
+{
+    public class TestController : ApiController
+    {
+        // GET api/test
+        public string Get(string session)
+        {
+            ICenterCacheService cacheDbService = Mellatec.Kernel.GetService<ICenterCacheService>();
+            var user = cacheDbService.GetObject<Mellatec.Framework.Entities.User>(session);
+            var result =  Newtonsoft.Json.JsonConvert.SerializeObject(user);
+
+            return result;
+        }
+    }
+}

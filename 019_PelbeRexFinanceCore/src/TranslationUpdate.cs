@@ -1,0 +1,21 @@
+using Mellatec.Shipment.Contracts;
+using Mellatec.Shipment.Domain;
+using Mellatec.Basic.Contracts;
+using Mellatec.Utilities.Helpers;
+using System.Web.Configuration;
+
+namespace PelbeRex.Finance.Core
+{
+    /// <summary>
+    /// 同步翻译库
+    /// </summary>
+    public class TranslationUpdate
+    {
+        /// <summary>
+        /// Currently does nothing when called.
+        /// </summary>
+        public void UpdateTranlationXml()
+        {
+        }
+    }
+}

@@ -1,0 +1,64 @@
+namespace PelbeRex.OrdersApi.Core
+{
+    /// <summary>
+    /// 订单来源
+    /// </summary>
+    public enum OrderSourceEnum
+    {
+        /// <summary>
+        /// 传统代购模式
+        /// </summary>
+        传统代购 = 5,
+
+        /// <summary>
+        /// 商家合作模式
+        /// </summary>
+        商家合作 = 10,
+
+        /// <summary>
+        /// 线上下单线下交易模式
+        /// </summary>
+        线下订单 = 15,
+
+        /// <summary>
+        /// 转运
+        /// </summary>
+        转运包裹 = 20,
+
+        /// <summary>
+        /// 快VIP积分兑换
+        /// </summary>
+        积分兑换 = 25,
+
+        /// <summary>
+        /// 分销采购模式
+        /// </summary>
+        分销采购 = 30,
+
+        /// <summary>
+        /// 话费充值
+        /// </summary>
+        话费充值 = 40,
+
+        /// <summary>
+        /// 外卖商品下单
+        /// </summary>
+        外卖订单 = 50,
+
+        /// <summary>
+        /// 乐达自提单
+        /// </summary>
+        乐达自提单 = 61,
+
+        /// <summary>
+        /// 乐达配送单
+        /// </summary>
+        乐达配送单 = 62,
+
+        /// <summary>
+        /// 本土件闪送单
+        /// </summary>
+        本土件闪送单 = 65,
+    }
+
+}

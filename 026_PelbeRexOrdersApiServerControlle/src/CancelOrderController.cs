@@ -1,0 +1,65 @@
+using PelbeRex.OrdersApi.Server.Comm;
+using PelbeRex.OrdersApi.Core;
+using System;
+using System.Net.Http;
+using System.Web;
+using System.Web.Http; 
+using Mellatec.Api;
+using Mellatec.Api.Model;
+using Mellatec.Api.Request.Orders;
+using Mellatec.Api.Response;
+using Mellatec.Api.Response.Admin;
+using Mellatec.Api.Response.Customer;
+using Mellatec.Api.Response.Express;
+using Mellatec.Api.Response.Order;
+using Mellatec.Api.Response.Orders;
+using Mellatec.Api.Response.Page;
+using Mellatec.Api.Response.Packages;
+using Mellatec.Controller;
+using Mellatec.Domain;
+using Mellatec.Entitys;
+using Mellatec.Entitys.Orders;
+using Mellatec.Portal.ApiClient.Helpers;
+using Mellatec.Security;
+using Mellatec.Web.Http;
+using Mellatec.Web.Http.Filters;
+
+namespace PelbeRex.OrdersApi.Server.Controllers
+{
+    /// <summary>
+    /// 订单取消接口
+    /// </summary>
+    [WebApiAuthFilterAttribute]
+    public class CancelOrderController : MellatecApiController
+    {
+        // GET api/<controller>/5
+        /// <summary>
+        /// 取消订单
+        /// </summary>
+        /// <param name="app_key">App应用唯一认证key</param>
+        /// <param name="orderid">订单编号</param>
+        /// <param name="cancelreasonTypeID">取消类型</param>
+        /// <param name="uniqueid">传非【】</param>
+        /// <param name="sign">sign=MD叠加加密</param>
+        /// <param name="language">语言
+        /// </param>
+        /// <returns></returns>
+
+        public CustomerOrderCancelResponse Get(string app_key, string uniqueid, string sign, string orderid, string cancelreasonTypeID, string language)
+        {
+            CancelOrderRequest request = new CancelOrderRequest();
+            request.App_Key = app_key;
+            request.OrderID = orderid;
+            request.CancelReasonTypeID = cancelreasonTypeID;
+            request.UniqueId = Guid.Parse(uniqueid);
+            request.Language = language;
+            var checkRequest = new SignUtils<CancelOrderRequest>(request);
+            checkRequest.VerificationReq(sign);
+
+            var customer = (MellatecIdentity)HttpContext.Current.User.Identity;
+
+            var manager = new OrdersManage();
+            return manager.CancelCustomerOrder(orderid, customer.Customer.CustomerId, customer.Customer.Name, language, cancelreasonTypeID);
+        }
+    }
+}

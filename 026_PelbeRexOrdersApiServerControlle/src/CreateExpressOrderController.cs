@@ -1,0 +1,45 @@
+using System.Net.Http;
+using System.Web;
+using System.Web.Http;
+using PelbeRex.OrdersApi.Server.Comm;
+using Mellatec.Api;
+using Mellatec.Api.Request.Express;
+using Mellatec.Api.Response.Express;
+using Mellatec.Controller;
+using Mellatec.Entitys;
+using Mellatec.Entitys.Orders;
+using Mellatec.Portal.ApiClient.Helpers;
+using Mellatec.Security;
+using Mellatec.Web.Http;
+using Mellatec.Web.Http.Filters;
+
+namespace PelbeRex.OrdersApi.Server.Controllers
+{
+    /// <summary>
+    /// 创建业务转运快递单api
+    /// </summary>
+    [WebApiAuthFilterAttribute]
+    public class CreateExpressOrderController : MellatecApiController
+    {
+        /// <summary>
+        /// 创建业务转运快递单
+        /// </summary>
+        /// <param name="value"></param>
+        /// <returns></returns>
+        public CreateExpressOrderResponse Post([FromBody] CreateExpressOrderRequest value)
+        {
+            var response = new CreateExpressOrderResponse();
+            var request = new SignUtils<CreateExpressOrderRequest>(value); 
+            request.VerificationReq(value.Sign); 
+            var customer = (MellatecIdentity)HttpContext.Current.User.Identity;
+            var customerId = customer.CustomerId;
+            var customerName = customer.DisplayName;
+
+            response = Core.ExpressManage.CreateBussiessExpress(customerId,customerName ,value);
+
+            return response;
+        }
+
+ 
+    }
+}

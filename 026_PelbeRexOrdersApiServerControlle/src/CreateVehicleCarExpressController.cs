@@ -1,0 +1,58 @@
+using PelbeRex.OrdersApi.Core;
+using System;
+using System.Web;
+using System.Web.Http;
+using Mellatec.Api.Request.Express;
+using Mellatec.Api.Response.Express;
+using Mellatec.Portal.ApiClient.Helpers;
+using Mellatec.Security;
+using Mellatec.Trace.ServerSide;
+using Mellatec.Web.Http;
+using Mellatec.Web.Http.Filters;
+using Mellatec;
+
+namespace PelbeRex.OrdersApi.Server.Controllers
+{
+    /// <summary>
+    /// 创建包车本土快递单
+    /// </summary>
+    [WebApiAuthFilter]
+    public class CreateVehicleCarExpressController : MellatecApiController
+    {
+        private static readonly object obj = new object();
+
+        /// <summary>
+        /// 创建包车本土快递单
+        /// </summary>
+        /// <param name="value">请求的参数</param>
+        /// <returns>结果集</returns>
+        public CreateExpressOrderResponse Post([FromBody] CreateExpressOrderRequest value)
+        {
+            lock (obj)
+            {
+                try
+                {
+                    CreateExpressOrderResponse rep = new CreateExpressOrderResponse();
+                    var signUtils = new SignUtils<CreateExpressOrderRequest>(value);
+
+                    signUtils.VerificationReq(value.Sign);
+                    MellatecIdentity customerIdentity = (MellatecIdentity)HttpContext.Current.User.Identity;
+
+                    long customerId = customerIdentity.CustomerId;
+                    string customerName = customerIdentity.DisplayName;
+                    return ExpressManage.VehicleCarBussiessExpress(customerId, customerName, value);
+                }
+                catch (MellatecException ex)
+                {
+                    Instance.Error("【创建包车本土单】异常：" + ex.Message, ex);
+                    return ApiUtils.FollowException<CreateExpressOrderResponse>(ex);
+                }
+                catch (Exception ec)
+                {
+                    Instance.Error("【创建包车本土单】异常：" + ec.Message, ec);
+                    return ApiUtils.FollowException<CreateExpressOrderResponse>(ec);
+                }
+            }
+        }
+    }
+}

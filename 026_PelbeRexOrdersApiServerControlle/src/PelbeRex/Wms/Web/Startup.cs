@@ -1,0 +1,12 @@
+using Owin;
+using System.Web; 
+
+namespace PelbeRex.Wms.Web
+{
+    public class Startup
+    {
+        public void Configuration(IAppBuilder app)
+        {
+        }
+    } 
+}

@@ -1,0 +1,33 @@
+using System.Net.Http;
+
+using System.Web;
+using System.Web.Http;
+using Mellatec.Api;
+using Mellatec.Api.Request;
+using Mellatec.Api.Response;
+using Mellatec.Data;
+using Mellatec.Portal.ApiClient.Helpers;
+using Mellatec.Security;
+using Mellatec.Server.Services.Contracts;
+using Mellatec.Web.Http;
+using PelbeRex.OrdersApi.Core;
+using PelbeRex.OrdersApi.Core.BillingLog;
+using Mellatec.Web.Http.Filters;
+namespace PelbeRex.OrdersApi.Server.Controllers
+{
+    [WebApiAuthFilter]
+    public class TransportPackageSetMergeController : MellatecApiController
+    {
+
+        public TransportPackageUpdateResponse Post([FromBody]TransportPackageSetMergeRequest value)
+        {
+            var signUtils = new SignUtils<TransportPackageSetMergeRequest>(value);
+            signUtils.VerificationReq(value.Sign);
+
+            var operater = (MellatecIdentity)HttpContext.Current.User.Identity;
+
+            var manage = new TransportPackageManage();
+            return manage.CustomerSetMergeTransportPackage(value, operater.CustomerId, operater.DisplayName);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace PelbeRex.Wms.Abroad.Web.SignBox
+{
+    public partial class SDP_GetAbroadTransferLoadCarInfoReport
+    {
+        protected global::System.Web.UI.ScriptManager ScriptManager1;
+        protected global::Mellatec.Web.UI.WebControls.PageTitle pgTitle;
+        protected global::Mellatec.Web.UI.WebControls.MessageBox msg;
+        protected global::Mellatec.Web.UI.WebControls.GalrenexReportViewer GalrenexReportViewer1;
+        protected global::Mellatec.Web.UI.WebControls.DatePicker dpFrom;
+        protected global::Mellatec.Web.UI.WebControls.DatePicker dpTo;
+        protected global::Mellatec.Web.UI.WebControls.Button btnSearch;
+        protected global::Mellatec.Web.UI.WebControls.UserFrontWebsitesDropDownList ddlWebsiteId;
+    }
+}

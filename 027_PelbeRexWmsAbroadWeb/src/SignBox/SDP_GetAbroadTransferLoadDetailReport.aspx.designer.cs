@@ -1,0 +1,10 @@
+namespace PelbeRex.Wms.Abroad.Web.SignBox
+{
+    public partial class SDP_GetAbroadTransferLoadDetailReport
+    {
+        protected global::System.Web.UI.ScriptManager ScriptManager1;
+        protected global::Mellatec.Web.UI.WebControls.PageTitle pgTitle;
+        protected global::Mellatec.Web.UI.WebControls.MessageBox msg;
+        protected global::Mellatec.Web.UI.WebControls.GalrenexReportViewer GalrenexReportViewer1;
+    }
+}

@@ -1,0 +1,444 @@
+using Aliyun.OSS;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Objects;
+using System.Linq;
+using Mellatec.Api.Enums;
+using Mellatec.Basic.Contracts;
+using Mellatec.Data.SqlClient;
+using Mellatec.Trace.ServerSide.Public;
+
+namespace PelbeRex.Wms.Core
+{
+	public partial class PublicMethod
+	{
+		/// <summary>
+		/// Records intake for each box id in ids at warehouse wareId. Every pending change is saved
+		/// by one SaveChanges at the end, so either all boxes are written or none are. Any
+		/// exception is swallowed by the empty catch, so a failing box leaves nothing saved and the
+		/// caller is not told.
+		/// </summary>
+		public static void UpdateApplyOrderStockByNew(ErpEntities db, List<long> ids, int wareId, long userId, string userName)
+		{
+			try
+			{
+				// An empty list skips all work, including the exchange-rate lookup and
+				// SaveChanges.
+				if (ids.Count<long>() > 0)
+				{
+					string defaultCurrencyCode = string.Empty;
+					// Stays null when no live FrontWebsite has this warehouse as its native one;
+					// notices are then created without setting Rate.
+					decimal? nullable = null;
+					FrontWebsite frontWebsite = (
+						from p in db.FrontWebsites
+						where p.NativeWarehouseId == (long)wareId && p.DeletionStateCode == 0
+						select p).FirstOrDefault<FrontWebsite>();
+					if (frontWebsite != null)
+					{
+						defaultCurrencyCode = frontWebsite.DefaultCurrencyCode;
+						IBasicService service = Mellatec.Kernel.GetService<IBasicService>();
+						ExchangeRateLevels five = ExchangeRateLevels.Five;
+						ExchangeDirections one = ExchangeDirections.One;
+						// Converts from RMB into the site's default currency, so the rate means
+						// units of the site currency per RMB.
+						ExchangeRate exchangeRate = service.GetExchangeRate(five, one, "RMB", defaultCurrencyCode, "CN");
+						nullable = new decimal?(exchangeRate.Rate);
+					}
+					List<long>.Enumerator enumerator = ids.GetEnumerator();
+					while (enumerator.MoveNext())
+					{
+						long current = enumerator.Current;
+						// FirstOrDefault returns null for an unknown box id, and the next line
+						// then throws, which rolls back the whole batch through the catch.
+						StockOutBox stockOutBox = db.StockOutBoxes.FirstOrDefault<StockOutBox>((StockOutBox p) => p.BoxId == current);
+						// Only boxes with this warehouse and freight type build their records from
+						// purchase data. Every other box copies the records already filed under an
+						// earlier notice for the same box.
+						if (stockOutBox.WarehouseId == 21 && stockOutBox.CalculateFreightTypeId == 3)
+						{
+							StockOutNotice stockOutNotice = new StockOutNotice()
+							{
+								NoticeID = Guid.NewGuid(),
+								SerialNo = DB.GetSequenceNo<string>("StockOutNotice", "SerialNo", ErpEntities.DataBase),
+								OrderNo = stockOutBox.OrderNo,
+								CustomerName = stockOutBox.CustomerCode,
+								CreatedOn = DateTime.Now,
+								CreatedById = userId,
+								CreatedByName = userName,
+								ModifiedOn = DateTime.Now,
+								ModifiedById = userId,
+								ModifiedByName = userName,
+								DeletionStateCode = 0,
+								UniqueId = Guid.NewGuid(),
+								WarehouseId = new int?(wareId),
+								NoticeTypeId = new byte?(1),
+								BoxId = new long?(current),
+								StatuId = new byte?(1)
+							};
+							// Uses CreatedOn rather than a second DateTime.Now read, so both
+							// timestamps on the notice are equal.
+							stockOutNotice.StockOutOn = new DateTime?(stockOutNotice.CreatedOn);
+							if (nullable.HasValue)
+							{
+								stockOutNotice.Rate = nullable.Value;
+							}
+							db.StockOutNotices.AddObject(stockOutNotice);
+							// Collects the stock-in detail lines whose parent order belongs to
+							// this box. An empty result still leaves the notice added, with no
+							// records under it.
+							List<StockInOrderDetail> list = db.StockInOrderDetails.Join(db.StockInOrders, (StockInOrderDetail a) => a.StockInOrderId, (StockInOrder b) => b.StockInOrderId, (StockInOrderDetail a, StockInOrder b) => new { a = a, b = b }).Where(joined => joined.b.BoxId == current).Select(joined => joined.a).ToList<StockInOrderDetail>();
+							if (list.Count > 0)
+							{
+								foreach (StockInOrderDetail item in list)
+								{
+									PurchaseItem purchaseItem = db.PurchaseItems.FirstOrDefault<PurchaseItem>((PurchaseItem p) => p.PurchaseItemId == item.PurchaseItemId);
+									if (purchaseItem != null)
+									{
+										Guid? stockOrderItemID = purchaseItem.StockOrderItemID;
+										// Lines with no linked stocking-order item are skipped, so
+										// they create no record and change no stock.
+										if (stockOrderItemID.HasValue)
+										{
+											ApplyForStockingOrderItem applyForStockingOrderItem = db.ApplyForStockingOrderItems.FirstOrDefault<ApplyForStockingOrderItem>((ApplyForStockingOrderItem p) => p.ItemID == purchaseItem.StockOrderItemID);
+											if (applyForStockingOrderItem != null)
+											{
+												OutOfStorageRecord outOfStorageRecord = new OutOfStorageRecord()
+												{
+													ID = Guid.NewGuid(),
+													NoticeID = stockOutNotice.NoticeID,
+													ProductUniqueId = applyForStockingOrderItem.ProductUniqueId,
+													SkuID = applyForStockingOrderItem.SkuID,
+													Quantity = item.Quantity,
+													StockTypeID = ((byte)1),
+													StockStatusID = ((byte)2),
+													CreatedOn = DateTime.Now,
+													CreateById = userId,
+													CreateByName = userName,
+													ModifiedOn = DateTime.Now,
+													ModifiedById = userId,
+													ModifiedByName = userName,
+													DeletionStateCode = ((byte)0),
+													StockingOrderItemId = new Guid?(applyForStockingOrderItem.ItemID),
+													Price = new decimal?(purchaseItem.PurchasePrice)
+												};
+												PurchaseOrder purchaseOrder = purchaseItem.PurchaseOrder;
+												decimal cn2CnFreightAmount = new decimal();
+												// Spreads the order's domestic freight evenly over
+												// every unit bought on the purchase order. For
+												// example, 120 freight over items of 30 and 10 units
+												// gives 3 per unit. With no freight the cost stays
+												// 0.
+												if (purchaseOrder.Cn2CnFreightAmount > decimal.Zero)
+												{
+													// The sum covers all items of the purchase order,
+													// not just those in this box. That keeps the
+													// per-unit share the same whichever box a unit
+													// arrives in.
+													int num = db.PurchaseItems.Where<PurchaseItem>((PurchaseItem p) => p.PurchaseOrderId == purchaseItem.PurchaseOrderId).ToList<PurchaseItem>().Sum<PurchaseItem>((PurchaseItem p) => p.PurchaseQuantity);
+													// A positive freight amount on an order whose
+													// quantities sum to 0 throws DivideByZeroException.
+													cn2CnFreightAmount = purchaseOrder.Cn2CnFreightAmount / num;
+												}
+												outOfStorageRecord.FreightCost = new decimal?(cn2CnFreightAmount);
+												outOfStorageRecord.IsNormal = true;
+												db.OutOfStorageRecords.AddObject(outOfStorageRecord);
+												// Matches stock on warehouse, product and SKU,
+												// treating a null SKU as its own key so SKU-less
+												// stock does not merge with SKU stock.
+												ProductStock productStock = db.ProductStocks.FirstOrDefault<ProductStock>((ProductStock p) => p.WarehouseId == wareId && p.ProductUniqueId == applyForStockingOrderItem.ProductUniqueId && (applyForStockingOrderItem.SkuID.HasValue ? p.SkuID == applyForStockingOrderItem.SkuID.Value : !p.SkuID.HasValue));
+												if (productStock != null)
+												{
+													decimal? price = productStock.Price;
+													if (price.HasValue)
+													{
+														// Weighted-average unit price: (old price × old qty
+														// + incoming qty × incoming price) / (old qty +
+														// incoming qty). For example, 10 on hand at 5 plus
+														// 30 arriving at 9 gives (50+270)/40 = 8. The sum
+														// becomes null if the incoming price is null. A
+														// total quantity of 0 throws.
+														ProductStock stockQuantity = productStock;
+														decimal? nullable3 = productStock.Price;
+														decimal stockQuantity1 = (decimal)productStock.StockQuantity;
+														decimal? nullable4 = null;
+														decimal? nullable5 = nullable4;
+														nullable3 = (nullable3.HasValue ? new decimal?(nullable3.GetValueOrDefault() * stockQuantity1) : nullable5);
+														stockQuantity1 = (decimal)item.Quantity;
+														decimal? price1 = outOfStorageRecord.Price;
+														nullable4 = (price1.HasValue ? new decimal?(stockQuantity1 * price1.GetValueOrDefault()) : nullable5);
+														nullable5 = (nullable3.HasValue & nullable4.HasValue ? new decimal?(nullable3.GetValueOrDefault() + nullable4.GetValueOrDefault()) : null);
+														price = nullable5;
+														decimal quantity =(decimal)(item.Quantity + productStock.StockQuantity);
+														nullable5 = (price.HasValue ? new decimal?(price.GetValueOrDefault() / quantity) : null);
+														stockQuantity.Price = nullable5;
+													}
+													else
+													{
+														// When no price is stored yet, the purchase price
+														// becomes the price outright rather than being
+														// averaged against the old quantity.
+														productStock.Price = new decimal?(purchaseItem.PurchasePrice);
+													}
+													// Freight cost is averaged the same way as price,
+													// using the quantity on hand before this line is
+													// added.
+													price = productStock.FreightCost;
+													if (price.HasValue)
+													{
+														ProductStock freightCost1 = productStock;
+														decimal? nullable6 = productStock.FreightCost;
+														decimal stockQuantity2 =(decimal)productStock.StockQuantity;
+														decimal? nullable7 = null;
+														decimal? nullable8 = nullable7;
+														nullable6 = (nullable6.HasValue ? new decimal?(nullable6.GetValueOrDefault() * stockQuantity2) : nullable8);
+														stockQuantity2 =(decimal)item.Quantity;
+														decimal? freightCost2 = outOfStorageRecord.FreightCost;
+														nullable7 = (freightCost2.HasValue ? new decimal?(stockQuantity2 * freightCost2.GetValueOrDefault()) : nullable8);
+														nullable8 = (nullable6.HasValue & nullable7.HasValue ? new decimal?(nullable6.GetValueOrDefault() + nullable7.GetValueOrDefault()) : null);
+														nullable6 = nullable8;
+														decimal quantity1 = (decimal)(item.Quantity + productStock.StockQuantity);
+														nullable8 = (nullable6.HasValue ? new decimal?(nullable6.GetValueOrDefault() / quantity1) : null);
+														freightCost1.FreightCost = nullable8;
+													}
+													else
+													{
+														productStock.FreightCost = outOfStorageRecord.FreightCost;
+													}
+													// The quantity is updated only after both averages,
+													// because each average needs the old quantity as its
+													// weight. Moving this line earlier would
+													// double-count the incoming units.
+													productStock.StockQuantity = item.Quantity + productStock.StockQuantity;
+												}
+												else
+												{
+													ProductStock productStock1 = new ProductStock()
+													{
+														ID = Guid.NewGuid(),
+														WarehouseId = wareId,
+														ProductUniqueId = applyForStockingOrderItem.ProductUniqueId,
+														SkuID = applyForStockingOrderItem.SkuID,
+														StockQuantity = item.Quantity,
+														StorageId = 1100021,
+														CreatedOn = DateTime.Now,
+														CreateById = userId,
+														CreateByName = userName,
+														ModifiedOn = DateTime.Now,
+														ModifiedById = userId,
+														ModifiedByName = userName,
+														Price = outOfStorageRecord.Price,
+														FreightCost = outOfStorageRecord.FreightCost,
+														DeletionStateCode = 0,
+														LocationId = new long?()
+													};
+													db.ProductStocks.AddObject(productStock1);
+												}
+											}
+										}
+									}
+								}
+							}
+						}
+						else
+						{
+							// Copies from notices already stored for this box. Notices added
+							// earlier in this same call are not yet saved, so the query does not
+							// see them.
+							List<StockOutNotice> list1 = db.StockOutNotices.Where<StockOutNotice>((StockOutNotice p) => p.BoxId == current).ToList<StockOutNotice>();
+							if (list1.Count <= 0)
+							{
+								// A box outside the freight path with no prior notice aborts the
+								// whole batch. The empty catch then silences it, and nothing is
+								// saved.
+								throw new Exception("未找到订单出库通知信息");
+							}
+							// Only this first notice supplies the order number and customer. The
+							// records copied below, however, come from every notice on the box.
+							StockOutNotice stockOutNotice1 = list1.FirstOrDefault<StockOutNotice>();
+							StockOutNotice stockOutNotice2 = new StockOutNotice()
+							{
+								NoticeID = Guid.NewGuid(),
+								SerialNo = DB.GetSequenceNo<string>("StockOutNotice", "SerialNo", ErpEntities.DataBase),
+								OrderNo = stockOutNotice1.OrderNo,
+								CustomerName = stockOutNotice1.CustomerName,
+								CreatedOn = DateTime.Now,
+								CreatedById = userId,
+								CreatedByName = userName,
+								ModifiedOn = DateTime.Now,
+								ModifiedById = userId,
+								ModifiedByName = userName,
+								DeletionStateCode = 0,
+								UniqueId = Guid.NewGuid(),
+								WarehouseId = new int?(wareId),
+								NoticeTypeId = new byte?(1),
+								BoxId = new long?(current),
+								StatuId = new byte?(1)
+							};
+							stockOutNotice2.StockOutOn = new DateTime?(stockOutNotice2.CreatedOn);
+							if (nullable.HasValue)
+							{
+								stockOutNotice2.Rate = nullable.Value;
+							}
+							db.StockOutNotices.AddObject(stockOutNotice2);
+							// Reads every record under any notice of this box, whichever notice it
+							// came from. Each one is copied once under the new notice.
+							List<OutOfStorageRecord> outOfStorageRecords = db.OutOfStorageRecords.Join(db.StockOutNotices, (OutOfStorageRecord a) => a.NoticeID, (StockOutNotice b) => b.NoticeID, (OutOfStorageRecord a, StockOutNotice b) => new { a = a, b = b }).Where(joined => joined.b.BoxId == current).Select(joined => joined.a).ToList<OutOfStorageRecord>();
+							if (outOfStorageRecords.Count > 0)
+							{
+								foreach (OutOfStorageRecord outOfStorageRecord1 in outOfStorageRecords)
+								{
+									OutOfStorageRecord outOfStorageRecord2 = new OutOfStorageRecord()
+									{
+										ID = Guid.NewGuid(),
+										NoticeID = stockOutNotice2.NoticeID,
+										ProductUniqueId = outOfStorageRecord1.ProductUniqueId,
+										SkuID = outOfStorageRecord1.SkuID,
+										Quantity = outOfStorageRecord1.Quantity,
+										StockTypeID = ((byte)1),
+										StockStatusID = ((byte)2),
+										CreatedOn = DateTime.Now,
+										CreateById = userId,
+										CreateByName = userName,
+										ModifiedOn = DateTime.Now,
+										ModifiedById = userId,
+										ModifiedByName = userName,
+										DeletionStateCode = ((byte)0),
+										StockingOrderItemId = new Guid?(outOfStorageRecord1.ID),
+										Price = outOfStorageRecord1.Price,
+										FreightCost = outOfStorageRecord1.FreightCost,
+										IsNormal = true
+									};
+									db.OutOfStorageRecords.AddObject(outOfStorageRecord2);
+									// Uses the same stock matching and averaging as the freight
+									// path. It weights by the copied record's quantity and adds
+									// the stored price and freight cost.
+									ProductStock productStock2 = db.ProductStocks.FirstOrDefault<ProductStock>((ProductStock p) => p.WarehouseId == wareId && p.ProductUniqueId == outOfStorageRecord1.ProductUniqueId && (outOfStorageRecord1.SkuID.HasValue ? p.SkuID == outOfStorageRecord1.SkuID.Value : !p.SkuID.HasValue));
+									if (productStock2 != null)
+									{
+										decimal? price = productStock2.Price;
+										if (price.HasValue)
+										{
+											ProductStock productStock3 = productStock2;
+											decimal? nullable10 = productStock2.Price;
+											decimal stockQuantity3 =(decimal)productStock2.StockQuantity;
+											decimal? nullable11 = null;
+											decimal? nullable12 = nullable11;
+											nullable10 = (nullable10.HasValue ? new decimal?(nullable10.GetValueOrDefault() * stockQuantity3) : nullable12);
+											stockQuantity3 = (decimal)outOfStorageRecord1.Quantity;
+											decimal? price2 = outOfStorageRecord1.Price;
+											nullable11 = (price2.HasValue ? new decimal?(stockQuantity3 * price2.GetValueOrDefault()) : nullable12);
+											nullable12 = (nullable10.HasValue & nullable11.HasValue ? new decimal?(nullable10.GetValueOrDefault() + nullable11.GetValueOrDefault()) : null);
+											nullable10 = nullable12;
+											decimal num2 = (decimal)(outOfStorageRecord1.Quantity + productStock2.StockQuantity);
+											nullable12 = (nullable10.HasValue ? new decimal?(nullable10.GetValueOrDefault() / num2) : null);
+											productStock3.Price = nullable12;
+										}
+										else
+										{
+											productStock2.Price = outOfStorageRecord1.Price;
+										}
+										price = productStock2.FreightCost;
+										if (price.HasValue)
+										{
+											ProductStock freightCost3 = productStock2;
+											decimal? nullable13 = productStock2.FreightCost;
+											decimal stockQuantity4 = (decimal)productStock2.StockQuantity;
+											decimal? nullable14 = null;
+											decimal? nullable15 = nullable14;
+											nullable13 = (nullable13.HasValue ? new decimal?(nullable13.GetValueOrDefault() * stockQuantity4) : nullable15);
+											stockQuantity4 = (decimal)outOfStorageRecord1.Quantity;
+											decimal? freightCost4 = outOfStorageRecord1.FreightCost;
+											nullable14 = (freightCost4.HasValue ? new decimal?(stockQuantity4 * freightCost4.GetValueOrDefault()) : nullable15);
+											nullable15 = (nullable13.HasValue & nullable14.HasValue ? new decimal?(nullable13.GetValueOrDefault() + nullable14.GetValueOrDefault()) : null);
+											nullable13 = nullable15;
+											decimal quantity2 = (decimal)(outOfStorageRecord1.Quantity + productStock2.StockQuantity);
+											nullable15 = (nullable13.HasValue ? new decimal?(nullable13.GetValueOrDefault() / quantity2) : null);
+											freightCost3.FreightCost = nullable15;
+										}
+										else
+										{
+											productStock2.FreightCost = outOfStorageRecord1.FreightCost;
+										}
+										productStock2.StockQuantity = outOfStorageRecord1.Quantity + productStock2.StockQuantity;
+									}
+									else
+									{
+										ProductStock productStock3 = new ProductStock()
+										{
+											ID = Guid.NewGuid(),
+											WarehouseId = wareId,
+											ProductUniqueId = outOfStorageRecord1.ProductUniqueId,
+											SkuID = outOfStorageRecord1.SkuID,
+											StockQuantity = outOfStorageRecord1.Quantity,
+											StorageId = 1100021,
+											CreatedOn = DateTime.Now,
+											CreateById = userId,
+											CreateByName = userName,
+											ModifiedOn = DateTime.Now,
+											ModifiedById = userId,
+											ModifiedByName = userName,
+											Price = outOfStorageRecord1.Price,
+											FreightCost = outOfStorageRecord1.FreightCost,
+											DeletionStateCode = 0,
+											LocationId = new long?()
+										};
+										db.ProductStocks.AddObject(productStock3);
+									}
+								}
+							}
+						}
+					}
+					db.SaveChanges();
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		/// <summary>
+		/// Appends more to a comma-separated list unless it already looks present. A null or empty
+		/// current returns more unchanged, even when more is null.
+		/// </summary>
+		public static string Merge(string current, string more)
+		{
+			if (string.IsNullOrEmpty(current))
+			{
+				return more;
+			}
+			if (current == more)
+			{
+				return current;
+			}
+			// This is a substring test, not an item test. For example, "12,3" already contains
+			// "2," as text, so merging "2" leaves it unchanged.
+			if (current.IndexOf(more + ",") > -1)
+			{
+				return current;
+			}
+			if (current.IndexOf("," + more) > -1)
+			{
+				return current;
+			}
+			return string.Concat(current, ",", more);
+		}
+
+		/// <summary>
+		/// The volume argument is ignored and the result is always 0.
+		/// </summary>
+		public static int GetCapctity(decimal volume)
+		{
+			return Convert.ToInt32(decimal.Zero);
+		}
+
+		public static string ToUpper(string str)
+		{
+			// Uses the current culture's casing rules, and a null str throws
+			// NullReferenceException.
+			return str.ToUpper();
+		}
+
+	}
+}

@@ -1,0 +1,8 @@
+using Mellatec.Wms.Contracts;
+
+namespace PelbeRex.Wms.Services
+{
+	public partial class StorageService : IStorageService
+	{
+	}
+}
