@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using System.Data.Objects.SqlClient;
+using System.Data.Entity.SqlServer;
 using System.Web;
 using System.Web.Security;
 using System.Transactions;

@@ -1,5 +1,5 @@
 using System.Linq;
-using System.Data.Objects.SqlClient;
+using System.Data.Entity.SqlServer;
 using System.Web;
 using System.Web.Security;
 using System.Transactions;

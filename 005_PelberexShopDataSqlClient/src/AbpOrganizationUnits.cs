@@ -4,10 +4,10 @@ namespace Pelberex.Shop.Data.SqlClient
 {
     #region Metadata
 
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="AbpOrganizationUnits")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="AbpOrganizationUnits")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class AbpOrganizationUnits : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class AbpOrganizationUnits : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -41,7 +41,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// assigning the current value raises no change notifications and does not mark the entity
         /// modified.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long Id
         {
@@ -57,7 +57,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -70,7 +70,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Code is declared non-nullable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Code
         {
@@ -86,7 +86,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("Code");
                 // The false argument makes SetValidValue reject null, so assigning null to Code
                 // throws instead of storing it.
-                _Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Code");
+                _Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Code");
                 ReportPropertyChanged("Code");
                 OnCodeChanged();
             }
@@ -95,7 +95,7 @@ namespace Pelberex.Shop.Data.SqlClient
         partial void OnCodeChanging(global::System.String value);
         partial void OnCodeChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -110,7 +110,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 // hook runs after the store.
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -119,7 +119,7 @@ namespace Pelberex.Shop.Data.SqlClient
         partial void OnCreationTimeChanging(global::System.DateTime value);
         partial void OnCreationTimeChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> CreatorUserId
         {
@@ -131,7 +131,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreatorUserIdChanging(value);
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }
@@ -140,7 +140,7 @@ namespace Pelberex.Shop.Data.SqlClient
         partial void OnCreatorUserIdChanging(Nullable<global::System.Int64> value);
         partial void OnCreatorUserIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> DeleterUserId
         {
@@ -152,7 +152,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnDeleterUserIdChanging(value);
                 ReportPropertyChanging("DeleterUserId");
-                _DeleterUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeleterUserId");
+                _DeleterUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeleterUserId");
                 ReportPropertyChanged("DeleterUserId");
                 OnDeleterUserIdChanged();
             }
@@ -161,7 +161,7 @@ namespace Pelberex.Shop.Data.SqlClient
         partial void OnDeleterUserIdChanging(Nullable<global::System.Int64> value);
         partial void OnDeleterUserIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> DeletionTime
         {
@@ -173,7 +173,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnDeletionTimeChanging(value);
                 ReportPropertyChanging("DeletionTime");
-                _DeletionTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionTime");
+                _DeletionTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionTime");
                 ReportPropertyChanged("DeletionTime");
                 OnDeletionTimeChanged();
             }
@@ -182,7 +182,7 @@ namespace Pelberex.Shop.Data.SqlClient
         partial void OnDeletionTimeChanging(Nullable<global::System.DateTime> value);
         partial void OnDeletionTimeChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String DisplayName
         {
@@ -195,7 +195,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 OnDisplayNameChanging(value);
                 ReportPropertyChanging("DisplayName");
                 // DisplayName is non-nullable like Code; a null assignment throws here.
-                _DisplayName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "DisplayName");
+                _DisplayName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "DisplayName");
                 ReportPropertyChanged("DisplayName");
                 OnDisplayNameChanged();
             }
@@ -208,7 +208,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// IsDeleted sits alongside the nullable DeleterUserId and DeletionTime, but the setters do
         /// not keep the three in step; callers must set them together.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsDeleted
         {
@@ -220,7 +220,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnIsDeletedChanging(value);
                 ReportPropertyChanging("IsDeleted");
-                _IsDeleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
+                _IsDeleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
                 ReportPropertyChanged("IsDeleted");
                 OnIsDeletedChanged();
             }
@@ -229,7 +229,7 @@ namespace Pelberex.Shop.Data.SqlClient
         partial void OnIsDeletedChanging(global::System.Boolean value);
         partial void OnIsDeletedChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> LastModificationTime
         {
@@ -241,7 +241,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnLastModificationTimeChanging(value);
                 ReportPropertyChanging("LastModificationTime");
-                _LastModificationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
+                _LastModificationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
                 ReportPropertyChanged("LastModificationTime");
                 OnLastModificationTimeChanged();
             }
@@ -250,7 +250,7 @@ namespace Pelberex.Shop.Data.SqlClient
         partial void OnLastModificationTimeChanging(Nullable<global::System.DateTime> value);
         partial void OnLastModificationTimeChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> LastModifierUserId
         {
@@ -262,7 +262,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnLastModifierUserIdChanging(value);
                 ReportPropertyChanging("LastModifierUserId");
-                _LastModifierUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
+                _LastModifierUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
                 ReportPropertyChanged("LastModifierUserId");
                 OnLastModifierUserIdChanged();
             }
@@ -276,7 +276,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// AbpOrganizationUnits1 and AbpOrganizationUnits2. A null value marks a unit with no
         /// parent.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> ParentId
         {
@@ -288,7 +288,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnParentIdChanging(value);
                 ReportPropertyChanging("ParentId");
-                _ParentId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ParentId");
+                _ParentId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ParentId");
                 ReportPropertyChanged("ParentId");
                 OnParentIdChanged();
             }
@@ -301,7 +301,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// A null TenantId is allowed by the model; the column is a 32-bit int, while user ids are
         /// 64-bit.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> TenantId
         {
@@ -313,7 +313,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnTenantIdChanging(value);
                 ReportPropertyChanging("TenantId");
-                _TenantId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TenantId");
+                _TenantId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TenantId");
                 ReportPropertyChanged("TenantId");
                 OnTenantIdChanged();
             }
@@ -335,14 +335,14 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpOrganizationUnits_AbpOrganizationUnits_ParentId", "AbpOrganizationUnits1")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<AbpOrganizationUnits> AbpOrganizationUnits1
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpOrganizationUnits_AbpOrganizationUnits_ParentId", "AbpOrganizationUnits1")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<AbpOrganizationUnits> AbpOrganizationUnits1
         {
             get
             {
                 // The collection belongs to the relationship manager. The getter returns the
                 // tracked collection, so adding to it changes the relationship, not a copy.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpOrganizationUnits>("PelbeRex_SellersModel.FK_AbpOrganizationUnits_AbpOrganizationUnits_ParentId", "AbpOrganizationUnits1");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpOrganizationUnits>("PelbeRex_SellersModel.FK_AbpOrganizationUnits_AbpOrganizationUnits_ParentId", "AbpOrganizationUnits1");
             }
             set
             {
@@ -351,7 +351,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 // after deserialization.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpOrganizationUnits>("PelbeRex_SellersModel.FK_AbpOrganizationUnits_AbpOrganizationUnits_ParentId", "AbpOrganizationUnits1", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpOrganizationUnits>("PelbeRex_SellersModel.FK_AbpOrganizationUnits_AbpOrganizationUnits_ParentId", "AbpOrganizationUnits1", value);
                 }
             }
         }
@@ -362,18 +362,18 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpOrganizationUnits_AbpOrganizationUnits_ParentId", "AbpOrganizationUnits")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpOrganizationUnits_AbpOrganizationUnits_ParentId", "AbpOrganizationUnits")]
         public AbpOrganizationUnits AbpOrganizationUnits2
         {
             get
             {
                 // The getter returns null when the parent has not been loaded, even if ParentId
                 // has a value.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpOrganizationUnits>("PelbeRex_SellersModel.FK_AbpOrganizationUnits_AbpOrganizationUnits_ParentId", "AbpOrganizationUnits").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpOrganizationUnits>("PelbeRex_SellersModel.FK_AbpOrganizationUnits_AbpOrganizationUnits_ParentId", "AbpOrganizationUnits").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpOrganizationUnits>("PelbeRex_SellersModel.FK_AbpOrganizationUnits_AbpOrganizationUnits_ParentId", "AbpOrganizationUnits").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpOrganizationUnits>("PelbeRex_SellersModel.FK_AbpOrganizationUnits_AbpOrganizationUnits_ParentId", "AbpOrganizationUnits").Value = value;
             }
         }
         /// <summary>
@@ -382,11 +382,11 @@ namespace Pelberex.Shop.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<AbpOrganizationUnits> AbpOrganizationUnits2Reference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<AbpOrganizationUnits> AbpOrganizationUnits2Reference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpOrganizationUnits>("PelbeRex_SellersModel.FK_AbpOrganizationUnits_AbpOrganizationUnits_ParentId", "AbpOrganizationUnits");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpOrganizationUnits>("PelbeRex_SellersModel.FK_AbpOrganizationUnits_AbpOrganizationUnits_ParentId", "AbpOrganizationUnits");
             }
             set
             {
@@ -394,7 +394,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 // assign null to AbpOrganizationUnits2 to detach the parent.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpOrganizationUnits>("PelbeRex_SellersModel.FK_AbpOrganizationUnits_AbpOrganizationUnits_ParentId", "AbpOrganizationUnits", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpOrganizationUnits>("PelbeRex_SellersModel.FK_AbpOrganizationUnits_AbpOrganizationUnits_ParentId", "AbpOrganizationUnits", value);
                 }
             }
         }

@@ -4,10 +4,10 @@ namespace Pelberex.Shop.Data.SqlClient
 {
     #region Metadata
 
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="AbpPermissions")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="AbpPermissions")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class AbpPermissions : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class AbpPermissions : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -36,7 +36,7 @@ namespace Pelberex.Shop.Data.SqlClient
 
         #region Primitive Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long Id
         {
@@ -52,7 +52,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -62,7 +62,7 @@ namespace Pelberex.Shop.Data.SqlClient
         partial void OnIdChanging(long value);
         partial void OnIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -74,7 +74,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -83,7 +83,7 @@ namespace Pelberex.Shop.Data.SqlClient
         partial void OnCreationTimeChanging(global::System.DateTime value);
         partial void OnCreationTimeChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> CreatorUserId
         {
@@ -95,7 +95,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreatorUserIdChanging(value);
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }
@@ -108,7 +108,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// Discriminator is non-nullable; the false flag in SetValidValue makes a null assignment
         /// throw.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Discriminator
         {
@@ -122,7 +122,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("Discriminator");
                 // The value is stored as given; this class does not check it against any fixed set
                 // of names.
-                _Discriminator = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Discriminator");
+                _Discriminator = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Discriminator");
                 ReportPropertyChanged("Discriminator");
                 OnDiscriminatorChanged();
             }
@@ -135,7 +135,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// IsGranted is a stored flag, so a row can record a permission that is explicitly denied,
         /// not only one that is granted.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsGranted
         {
@@ -147,7 +147,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnIsGrantedChanging(value);
                 ReportPropertyChanging("IsGranted");
-                _IsGranted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsGranted");
+                _IsGranted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsGranted");
                 ReportPropertyChanged("IsGranted");
                 OnIsGrantedChanged();
             }
@@ -156,7 +156,7 @@ namespace Pelberex.Shop.Data.SqlClient
         partial void OnIsGrantedChanging(global::System.Boolean value);
         partial void OnIsGrantedChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Name
         {
@@ -169,7 +169,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 OnNameChanging(value);
                 ReportPropertyChanging("Name");
                 // Name is non-nullable; null throws here.
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Name");
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Name");
                 ReportPropertyChanged("Name");
                 OnNameChanged();
             }
@@ -178,7 +178,7 @@ namespace Pelberex.Shop.Data.SqlClient
         partial void OnNameChanging(global::System.String value);
         partial void OnNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> TenantId
         {
@@ -190,7 +190,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnTenantIdChanging(value);
                 ReportPropertyChanging("TenantId");
-                _TenantId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TenantId");
+                _TenantId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TenantId");
                 ReportPropertyChanged("TenantId");
                 OnTenantIdChanged();
             }
@@ -203,7 +203,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// RoleId is a 32-bit nullable foreign key, while UserId below is 64-bit. Both may be null,
         /// and this class does not enforce that exactly one is set.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> RoleId
         {
@@ -215,7 +215,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnRoleIdChanging(value);
                 ReportPropertyChanging("RoleId");
-                _RoleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RoleId");
+                _RoleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RoleId");
                 ReportPropertyChanged("RoleId");
                 OnRoleIdChanged();
             }
@@ -224,7 +224,7 @@ namespace Pelberex.Shop.Data.SqlClient
         partial void OnRoleIdChanging(Nullable<global::System.Int32> value);
         partial void OnRoleIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> UserId
         {
@@ -236,7 +236,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnUserIdChanging(value);
                 ReportPropertyChanging("UserId");
-                _UserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UserId");
+                _UserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UserId");
                 ReportPropertyChanged("UserId");
                 OnUserIdChanged();
             }
@@ -257,25 +257,25 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpPermissions_AbpRoles_RoleId", "AbpRoles")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpPermissions_AbpRoles_RoleId", "AbpRoles")]
         public AbpRoles AbpRoles
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpRoles>("PelbeRex_SellersModel.FK_AbpPermissions_AbpRoles_RoleId", "AbpRoles").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpRoles>("PelbeRex_SellersModel.FK_AbpPermissions_AbpRoles_RoleId", "AbpRoles").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpRoles>("PelbeRex_SellersModel.FK_AbpPermissions_AbpRoles_RoleId", "AbpRoles").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpRoles>("PelbeRex_SellersModel.FK_AbpPermissions_AbpRoles_RoleId", "AbpRoles").Value = value;
             }
         }
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<AbpRoles> AbpRolesReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<AbpRoles> AbpRolesReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpRoles>("PelbeRex_SellersModel.FK_AbpPermissions_AbpRoles_RoleId", "AbpRoles");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpRoles>("PelbeRex_SellersModel.FK_AbpPermissions_AbpRoles_RoleId", "AbpRoles");
             }
             set
             {
@@ -283,7 +283,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 // AbpRoles to remove the link.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpRoles>("PelbeRex_SellersModel.FK_AbpPermissions_AbpRoles_RoleId", "AbpRoles", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpRoles>("PelbeRex_SellersModel.FK_AbpPermissions_AbpRoles_RoleId", "AbpRoles", value);
                 }
             }
         }
@@ -294,32 +294,32 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpPermissions_AbpUsers_UserId", "AbpUsers")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpPermissions_AbpUsers_UserId", "AbpUsers")]
         public AbpUsers AbpUsers
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpPermissions_AbpUsers_UserId", "AbpUsers").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpPermissions_AbpUsers_UserId", "AbpUsers").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpPermissions_AbpUsers_UserId", "AbpUsers").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpPermissions_AbpUsers_UserId", "AbpUsers").Value = value;
             }
         }
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<AbpUsers> AbpUsersReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<AbpUsers> AbpUsersReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpPermissions_AbpUsers_UserId", "AbpUsers");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpPermissions_AbpUsers_UserId", "AbpUsers");
             }
             set
             {
                 // A null value is ignored here as well; assign null to AbpUsers to clear the user.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpPermissions_AbpUsers_UserId", "AbpUsers", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpPermissions_AbpUsers_UserId", "AbpUsers", value);
                 }
             }
         }

@@ -4,10 +4,10 @@ namespace Pelberex.Shop.Data.SqlClient
 {
     #region Metadata
 
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="AbpRoleClaims")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="AbpRoleClaims")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class AbpRoleClaims : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class AbpRoleClaims : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -32,7 +32,7 @@ namespace Pelberex.Shop.Data.SqlClient
 
         #region Primitive Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long Id
         {
@@ -48,7 +48,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -58,7 +58,7 @@ namespace Pelberex.Shop.Data.SqlClient
         partial void OnIdChanging(long value);
         partial void OnIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ClaimType
         {
@@ -72,7 +72,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("ClaimType");
                 // The true flag allows null, so ClaimType may be absent; the same applies to
                 // ClaimValue.
-                _ClaimType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ClaimType");
+                _ClaimType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ClaimType");
                 ReportPropertyChanged("ClaimType");
                 OnClaimTypeChanged();
             }
@@ -81,7 +81,7 @@ namespace Pelberex.Shop.Data.SqlClient
         partial void OnClaimTypeChanging(global::System.String value);
         partial void OnClaimTypeChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ClaimValue
         {
@@ -93,7 +93,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnClaimValueChanging(value);
                 ReportPropertyChanging("ClaimValue");
-                _ClaimValue = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ClaimValue");
+                _ClaimValue = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ClaimValue");
                 ReportPropertyChanged("ClaimValue");
                 OnClaimValueChanged();
             }
@@ -102,7 +102,7 @@ namespace Pelberex.Shop.Data.SqlClient
         partial void OnClaimValueChanging(global::System.String value);
         partial void OnClaimValueChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -114,7 +114,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -123,7 +123,7 @@ namespace Pelberex.Shop.Data.SqlClient
         partial void OnCreationTimeChanging(global::System.DateTime value);
         partial void OnCreationTimeChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> CreatorUserId
         {
@@ -135,7 +135,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreatorUserIdChanging(value);
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }
@@ -148,7 +148,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// RoleId is a non-nullable Int32, so every claim belongs to a role. A default of 0 is
         /// stored as is, because SetValidValue performs no range check on value types.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 RoleId
         {
@@ -160,7 +160,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnRoleIdChanging(value);
                 ReportPropertyChanging("RoleId");
-                _RoleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RoleId");
+                _RoleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RoleId");
                 ReportPropertyChanged("RoleId");
                 OnRoleIdChanged();
             }
@@ -169,7 +169,7 @@ namespace Pelberex.Shop.Data.SqlClient
         partial void OnRoleIdChanging(global::System.Int32 value);
         partial void OnRoleIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> TenantId
         {
@@ -181,7 +181,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnTenantIdChanging(value);
                 ReportPropertyChanging("TenantId");
-                _TenantId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TenantId");
+                _TenantId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TenantId");
                 ReportPropertyChanged("TenantId");
                 OnTenantIdChanged();
             }
@@ -202,25 +202,25 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpRoleClaims_AbpRoles_RoleId", "AbpRoles")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpRoleClaims_AbpRoles_RoleId", "AbpRoles")]
         public AbpRoles AbpRoles
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoleClaims_AbpRoles_RoleId", "AbpRoles").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoleClaims_AbpRoles_RoleId", "AbpRoles").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoleClaims_AbpRoles_RoleId", "AbpRoles").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoleClaims_AbpRoles_RoleId", "AbpRoles").Value = value;
             }
         }
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<AbpRoles> AbpRolesReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<AbpRoles> AbpRolesReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoleClaims_AbpRoles_RoleId", "AbpRoles");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoleClaims_AbpRoles_RoleId", "AbpRoles");
             }
             set
             {
@@ -228,7 +228,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 // one is given, as during deserialization.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoleClaims_AbpRoles_RoleId", "AbpRoles", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoleClaims_AbpRoles_RoleId", "AbpRoles", value);
                 }
             }
         }

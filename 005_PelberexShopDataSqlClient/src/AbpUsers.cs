@@ -5,10 +5,10 @@ namespace Pelberex.Shop.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="AbpUsers")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="AbpUsers")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class AbpUsers : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class AbpUsers : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new AbpUsers object.
@@ -66,7 +66,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long Id
         {
@@ -86,7 +86,7 @@ namespace Pelberex.Shop.Data.SqlClient
                     // The key is not nullable, so SetValidValue checks nothing here for a long.
                     // Keep the Changing event before the assignment and the Changed event after
                     // it. The state manager reads the old value between the two.
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -99,7 +99,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int AccessFailedCount
         {
@@ -117,7 +117,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 // The int passes through SetValidValue unchanged. Nothing here stops a negative
                 // count or one that wraps past int.MaxValue, so any bound must come from the
                 // caller.
-                _AccessFailedCount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccessFailedCount");
+                _AccessFailedCount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccessFailedCount");
                 ReportPropertyChanged("AccessFailedCount");
                 OnAccessFailedCountChanged();
             }
@@ -129,7 +129,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string AuthenticationSource
         {
@@ -143,7 +143,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("AuthenticationSource");
                 // true lets null through. Null and the empty string are stored as two different
                 // values.
-                _AuthenticationSource = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AuthenticationSource");
+                _AuthenticationSource = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AuthenticationSource");
                 ReportPropertyChanged("AuthenticationSource");
                 OnAuthenticationSourceChanged();
             }
@@ -155,7 +155,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ConcurrencyStamp
         {
@@ -169,7 +169,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("ConcurrencyStamp");
                 // Nullable, so a new entity starts with null here. Whatever compares this stamp
                 // must treat null as a valid state.
-                _ConcurrencyStamp = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ConcurrencyStamp");
+                _ConcurrencyStamp = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ConcurrencyStamp");
                 ReportPropertyChanged("ConcurrencyStamp");
                 OnConcurrencyStampChanged();
             }
@@ -181,7 +181,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -195,7 +195,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("CreationTime");
                 // Required, but a DateTime can never be null. A default(DateTime) left by a caller
                 // passes this check unchanged, and so does the value's Kind.
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -207,7 +207,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> CreatorUserId
         {
@@ -221,7 +221,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("CreatorUserId");
                 // This scalar and the AbpUsers2 reference describe the same self-association. They
                 // are two views of one relationship, so set them consistently.
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }
@@ -233,7 +233,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> DeleterUserId
         {
@@ -247,7 +247,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("DeleterUserId");
                 // Tied to the AbpUsers3 reference through the DeleterUserId association. Null
                 // means no deleter user is linked.
-                _DeleterUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeleterUserId");
+                _DeleterUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeleterUserId");
                 ReportPropertyChanged("DeleterUserId");
                 OnDeleterUserIdChanged();
             }
@@ -259,7 +259,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> DeletionTime
         {
@@ -273,7 +273,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("DeletionTime");
                 // No rule here ties this value to IsDeleted or DeleterUserId. The three can
                 // disagree unless callers set them together.
-                _DeletionTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionTime");
+                _DeletionTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionTime");
                 ReportPropertyChanged("DeletionTime");
                 OnDeletionTimeChanged();
             }
@@ -285,7 +285,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string EmailAddress
         {
@@ -299,7 +299,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("EmailAddress");
                 // false makes SetValidValue reject null with an exception, so clearing the address
                 // is not possible. An empty string is still accepted.
-                _EmailAddress = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "EmailAddress");
+                _EmailAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "EmailAddress");
                 ReportPropertyChanged("EmailAddress");
                 OnEmailAddressChanged();
             }
@@ -311,7 +311,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string EmailConfirmationCode
         {
@@ -325,7 +325,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("EmailConfirmationCode");
                 // Nullable. Null and the empty string are stored as two different values, and
                 // nothing here compares this value with anything.
-                _EmailConfirmationCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EmailConfirmationCode");
+                _EmailConfirmationCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EmailConfirmationCode");
                 ReportPropertyChanged("EmailConfirmationCode");
                 OnEmailConfirmationCodeChanged();
             }
@@ -337,7 +337,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsActive
         {
@@ -350,7 +350,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 OnIsActiveChanging(value);
                 ReportPropertyChanging("IsActive");
                 // A plain flag with no link to IsDeleted or the lockout fields in this class.
-                _IsActive = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsActive");
+                _IsActive = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsActive");
                 ReportPropertyChanged("IsActive");
                 OnIsActiveChanged();
             }
@@ -362,7 +362,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsDeleted
         {
@@ -376,7 +376,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("IsDeleted");
                 // Setting this flag does not fill DeletionTime or DeleterUserId and does not
                 // remove the row. Those fields are stored separately.
-                _IsDeleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
+                _IsDeleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
                 ReportPropertyChanged("IsDeleted");
                 OnIsDeletedChanged();
             }
@@ -388,7 +388,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsEmailConfirmed
         {
@@ -402,7 +402,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("IsEmailConfirmed");
                 // No link to EmailAddress here. Changing the address leaves this flag as it was
                 // unless the caller resets it.
-                _IsEmailConfirmed = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsEmailConfirmed");
+                _IsEmailConfirmed = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsEmailConfirmed");
                 ReportPropertyChanged("IsEmailConfirmed");
                 OnIsEmailConfirmedChanged();
             }
@@ -414,7 +414,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsLockoutEnabled
         {
@@ -428,7 +428,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("IsLockoutEnabled");
                 // Independent of LockoutEndDateUtc and AccessFailedCount in this class. Any
                 // lockout rule combining them lives in the callers.
-                _IsLockoutEnabled = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsLockoutEnabled");
+                _IsLockoutEnabled = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsLockoutEnabled");
                 ReportPropertyChanged("IsLockoutEnabled");
                 OnIsLockoutEnabledChanged();
             }
@@ -440,7 +440,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsPhoneNumberConfirmed
         {
@@ -453,7 +453,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 OnIsPhoneNumberConfirmedChanging(value);
                 ReportPropertyChanging("IsPhoneNumberConfirmed");
                 // Like IsEmailConfirmed, this flag is not reset when PhoneNumber changes.
-                _IsPhoneNumberConfirmed = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsPhoneNumberConfirmed");
+                _IsPhoneNumberConfirmed = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsPhoneNumberConfirmed");
                 ReportPropertyChanged("IsPhoneNumberConfirmed");
                 OnIsPhoneNumberConfirmedChanged();
             }
@@ -465,7 +465,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsTwoFactorEnabled
         {
@@ -478,7 +478,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 OnIsTwoFactorEnabledChanging(value);
                 ReportPropertyChanging("IsTwoFactorEnabled");
                 // A stored flag only. Nothing in this class checks it.
-                _IsTwoFactorEnabled = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsTwoFactorEnabled");
+                _IsTwoFactorEnabled = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsTwoFactorEnabled");
                 ReportPropertyChanged("IsTwoFactorEnabled");
                 OnIsTwoFactorEnabledChanged();
             }
@@ -490,7 +490,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> LastModificationTime
         {
@@ -504,7 +504,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("LastModificationTime");
                 // Nullable, so a record that was never modified can keep null. Any ordering
                 // against CreationTime must handle the null case.
-                _LastModificationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
+                _LastModificationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
                 ReportPropertyChanged("LastModificationTime");
                 OnLastModificationTimeChanged();
             }
@@ -516,7 +516,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> LastModifierUserId
         {
@@ -529,7 +529,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 OnLastModifierUserIdChanging(value);
                 ReportPropertyChanging("LastModifierUserId");
                 // Tied to the AbpUsers4 reference through the LastModifierUserId association.
-                _LastModifierUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
+                _LastModifierUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
                 ReportPropertyChanged("LastModifierUserId");
                 OnLastModifierUserIdChanged();
             }
@@ -541,7 +541,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> LockoutEndDateUtc
         {
@@ -556,7 +556,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 // The value is stored with whatever DateTimeKind it has. SetValidValue does not
                 // convert it, so the Utc in the name is not enforced here. Null means no end time
                 // is stored.
-                _LockoutEndDateUtc = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LockoutEndDateUtc");
+                _LockoutEndDateUtc = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LockoutEndDateUtc");
                 ReportPropertyChanged("LockoutEndDateUtc");
                 OnLockoutEndDateUtcChanged();
             }
@@ -568,7 +568,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Name
         {
@@ -581,7 +581,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 OnNameChanging(value);
                 ReportPropertyChanging("Name");
                 // Required. Null throws, and an empty string is accepted.
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Name");
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Name");
                 ReportPropertyChanged("Name");
                 OnNameChanged();
             }
@@ -593,7 +593,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string NormalizedEmailAddress
         {
@@ -607,7 +607,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("NormalizedEmailAddress");
                 // Required, and kept apart from EmailAddress. Nothing here derives one from the
                 // other, so both must be set together or they drift.
-                _NormalizedEmailAddress = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "NormalizedEmailAddress");
+                _NormalizedEmailAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "NormalizedEmailAddress");
                 ReportPropertyChanged("NormalizedEmailAddress");
                 OnNormalizedEmailAddressChanged();
             }
@@ -619,7 +619,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string NormalizedUserName
         {
@@ -633,7 +633,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("NormalizedUserName");
                 // Required, and like NormalizedEmailAddress it is not derived from UserName in
                 // this class.
-                _NormalizedUserName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "NormalizedUserName");
+                _NormalizedUserName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "NormalizedUserName");
                 ReportPropertyChanged("NormalizedUserName");
                 OnNormalizedUserNameChanged();
             }
@@ -645,7 +645,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Password
         {
@@ -659,7 +659,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("Password");
                 // Required. The value is stored and serialized exactly as given, and DataMember
                 // puts it into every data-contract copy of the entity.
-                _Password = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Password");
+                _Password = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Password");
                 ReportPropertyChanged("Password");
                 OnPasswordChanged();
             }
@@ -671,7 +671,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string PasswordResetCode
         {
@@ -685,7 +685,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("PasswordResetCode");
                 // Nullable. It also carries DataMember, so it travels with every serialized copy
                 // of the entity.
-                _PasswordResetCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PasswordResetCode");
+                _PasswordResetCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PasswordResetCode");
                 ReportPropertyChanged("PasswordResetCode");
                 OnPasswordResetCodeChanged();
             }
@@ -697,7 +697,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string PhoneNumber
         {
@@ -710,7 +710,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 OnPhoneNumberChanging(value);
                 ReportPropertyChanging("PhoneNumber");
                 // Nullable. No format check is applied to the number.
-                _PhoneNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PhoneNumber");
+                _PhoneNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PhoneNumber");
                 ReportPropertyChanged("PhoneNumber");
                 OnPhoneNumberChanged();
             }
@@ -722,7 +722,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string SecurityStamp
         {
@@ -736,7 +736,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("SecurityStamp");
                 // Nullable, so a new entity starts with null here. Callers that compare stamps
                 // must treat null as a valid state.
-                _SecurityStamp = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SecurityStamp");
+                _SecurityStamp = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SecurityStamp");
                 ReportPropertyChanged("SecurityStamp");
                 OnSecurityStampChanged();
             }
@@ -748,7 +748,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Surname
         {
@@ -761,7 +761,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 OnSurnameChanging(value);
                 ReportPropertyChanging("Surname");
                 // Required. Null throws, and an empty string is accepted.
-                _Surname = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Surname");
+                _Surname = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Surname");
                 ReportPropertyChanged("Surname");
                 OnSurnameChanged();
             }
@@ -773,7 +773,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> TenantId
         {
@@ -787,7 +787,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 ReportPropertyChanging("TenantId");
                 // Nullable, so the column allows rows with no tenant. This class has no navigation
                 // property for it.
-                _TenantId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TenantId");
+                _TenantId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TenantId");
                 ReportPropertyChanged("TenantId");
                 OnTenantIdChanged();
             }
@@ -799,7 +799,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string UserName
         {
@@ -812,7 +812,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 OnUserNameChanging(value);
                 ReportPropertyChanging("UserName");
                 // Required. Null throws. No uniqueness is checked in this class.
-                _UserName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "UserName");
+                _UserName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "UserName");
                 ReportPropertyChanged("UserName");
                 OnUserNameChanged();
             }
@@ -824,7 +824,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string SendLanguage
         {
@@ -837,7 +837,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 OnSendLanguageChanging(value);
                 ReportPropertyChanging("SendLanguage");
                 // Optional string. Null and the empty string are stored as two different values.
-                _SendLanguage = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SendLanguage");
+                _SendLanguage = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SendLanguage");
                 ReportPropertyChanged("SendLanguage");
                 OnSendLanguageChanged();
             }
@@ -856,14 +856,14 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpPermissions_AbpUsers_UserId", "AbpPermissions")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<AbpPermissions> AbpPermissions
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpPermissions_AbpUsers_UserId", "AbpPermissions")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<AbpPermissions> AbpPermissions
         {
             get
             {
                 // Returns the collection the relationship manager keeps for this association. It
                 // is not loaded from the store until a caller loads it or includes it in a query.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpPermissions>("PelbeRex_SellersModel.FK_AbpPermissions_AbpUsers_UserId", "AbpPermissions");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpPermissions>("PelbeRex_SellersModel.FK_AbpPermissions_AbpUsers_UserId", "AbpPermissions");
             }
             set
             {
@@ -873,7 +873,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 // swapping collections on a tracked entity.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpPermissions>("PelbeRex_SellersModel.FK_AbpPermissions_AbpUsers_UserId", "AbpPermissions", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpPermissions>("PelbeRex_SellersModel.FK_AbpPermissions_AbpUsers_UserId", "AbpPermissions", value);
                 }
             }
         }
@@ -884,21 +884,21 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpRoles_AbpUsers_CreatorUserId", "AbpRoles")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<AbpRoles> AbpRoles
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpRoles_AbpUsers_CreatorUserId", "AbpRoles")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<AbpRoles> AbpRoles
         {
             get
             {
                 // Roles whose CreatorUserId points at this user. AbpRoles1 and AbpRoles2 use the
                 // deleter and last-modifier associations of the same table. The numeric suffix
                 // alone tells them apart.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoles_AbpUsers_CreatorUserId", "AbpRoles");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoles_AbpUsers_CreatorUserId", "AbpRoles");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoles_AbpUsers_CreatorUserId", "AbpRoles", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoles_AbpUsers_CreatorUserId", "AbpRoles", value);
                 }
             }
         }
@@ -909,19 +909,19 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpRoles_AbpUsers_DeleterUserId", "AbpRoles")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<AbpRoles> AbpRoles1
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpRoles_AbpUsers_DeleterUserId", "AbpRoles")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<AbpRoles> AbpRoles1
         {
             get
             {
                 // Roles whose DeleterUserId is this user.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoles_AbpUsers_DeleterUserId", "AbpRoles");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoles_AbpUsers_DeleterUserId", "AbpRoles");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoles_AbpUsers_DeleterUserId", "AbpRoles", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoles_AbpUsers_DeleterUserId", "AbpRoles", value);
                 }
             }
         }
@@ -932,19 +932,19 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpRoles_AbpUsers_LastModifierUserId", "AbpRoles")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<AbpRoles> AbpRoles2
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpRoles_AbpUsers_LastModifierUserId", "AbpRoles")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<AbpRoles> AbpRoles2
         {
             get
             {
                 // Roles whose LastModifierUserId is this user.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoles_AbpUsers_LastModifierUserId", "AbpRoles");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoles_AbpUsers_LastModifierUserId", "AbpRoles");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoles_AbpUsers_LastModifierUserId", "AbpRoles", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpRoles>("PelbeRex_SellersModel.FK_AbpRoles_AbpUsers_LastModifierUserId", "AbpRoles", value);
                 }
             }
         }
@@ -955,19 +955,19 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpSettings_AbpUsers_UserId", "AbpSettings")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<AbpSettings> AbpSettings
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpSettings_AbpUsers_UserId", "AbpSettings")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<AbpSettings> AbpSettings
         {
             get
             {
                 // Settings rows linked through their UserId.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpSettings>("PelbeRex_SellersModel.FK_AbpSettings_AbpUsers_UserId", "AbpSettings");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpSettings>("PelbeRex_SellersModel.FK_AbpSettings_AbpUsers_UserId", "AbpSettings");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpSettings>("PelbeRex_SellersModel.FK_AbpSettings_AbpUsers_UserId", "AbpSettings", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpSettings>("PelbeRex_SellersModel.FK_AbpSettings_AbpUsers_UserId", "AbpSettings", value);
                 }
             }
         }
@@ -978,20 +978,20 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpTenants_AbpUsers_CreatorUserId", "AbpTenants")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<AbpTenants> AbpTenants
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpTenants_AbpUsers_CreatorUserId", "AbpTenants")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<AbpTenants> AbpTenants
         {
             get
             {
                 // Tenants created by this user. The 1 and 2 variants below follow the same
                 // creator, deleter and last-modifier pattern as the role collections.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpTenants>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_CreatorUserId", "AbpTenants");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpTenants>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_CreatorUserId", "AbpTenants");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpTenants>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_CreatorUserId", "AbpTenants", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpTenants>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_CreatorUserId", "AbpTenants", value);
                 }
             }
         }
@@ -1002,19 +1002,19 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpTenants_AbpUsers_DeleterUserId", "AbpTenants")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<AbpTenants> AbpTenants1
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpTenants_AbpUsers_DeleterUserId", "AbpTenants")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<AbpTenants> AbpTenants1
         {
             get
             {
                 // Tenants whose DeleterUserId is this user.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpTenants>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_DeleterUserId", "AbpTenants");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpTenants>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_DeleterUserId", "AbpTenants");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpTenants>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_DeleterUserId", "AbpTenants", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpTenants>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_DeleterUserId", "AbpTenants", value);
                 }
             }
         }
@@ -1025,19 +1025,19 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpTenants_AbpUsers_LastModifierUserId", "AbpTenants")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<AbpTenants> AbpTenants2
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpTenants_AbpUsers_LastModifierUserId", "AbpTenants")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<AbpTenants> AbpTenants2
         {
             get
             {
                 // Tenants whose LastModifierUserId is this user.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpTenants>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_LastModifierUserId", "AbpTenants");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpTenants>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_LastModifierUserId", "AbpTenants");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpTenants>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_LastModifierUserId", "AbpTenants", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpTenants>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_LastModifierUserId", "AbpTenants", value);
                 }
             }
         }
@@ -1048,19 +1048,19 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUserClaims_AbpUsers_UserId", "AbpUserClaims")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<AbpUserClaims> AbpUserClaims
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUserClaims_AbpUsers_UserId", "AbpUserClaims")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<AbpUserClaims> AbpUserClaims
         {
             get
             {
                 // Claims linked through their UserId.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpUserClaims>("PelbeRex_SellersModel.FK_AbpUserClaims_AbpUsers_UserId", "AbpUserClaims");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpUserClaims>("PelbeRex_SellersModel.FK_AbpUserClaims_AbpUsers_UserId", "AbpUserClaims");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpUserClaims>("PelbeRex_SellersModel.FK_AbpUserClaims_AbpUsers_UserId", "AbpUserClaims", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpUserClaims>("PelbeRex_SellersModel.FK_AbpUserClaims_AbpUsers_UserId", "AbpUserClaims", value);
                 }
             }
         }
@@ -1071,19 +1071,19 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUserLogins_AbpUsers_UserId", "AbpUserLogins")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<AbpUserLogins> AbpUserLogins
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUserLogins_AbpUsers_UserId", "AbpUserLogins")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<AbpUserLogins> AbpUserLogins
         {
             get
             {
                 // External logins linked through their UserId.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpUserLogins>("PelbeRex_SellersModel.FK_AbpUserLogins_AbpUsers_UserId", "AbpUserLogins");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpUserLogins>("PelbeRex_SellersModel.FK_AbpUserLogins_AbpUsers_UserId", "AbpUserLogins");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpUserLogins>("PelbeRex_SellersModel.FK_AbpUserLogins_AbpUsers_UserId", "AbpUserLogins", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpUserLogins>("PelbeRex_SellersModel.FK_AbpUserLogins_AbpUsers_UserId", "AbpUserLogins", value);
                 }
             }
         }
@@ -1094,19 +1094,19 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUserRoles_AbpUsers_UserId", "AbpUserRoles")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<AbpUserRoles> AbpUserRoles
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUserRoles_AbpUsers_UserId", "AbpUserRoles")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<AbpUserRoles> AbpUserRoles
         {
             get
             {
                 // Role memberships linked through their UserId.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpUserRoles>("PelbeRex_SellersModel.FK_AbpUserRoles_AbpUsers_UserId", "AbpUserRoles");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpUserRoles>("PelbeRex_SellersModel.FK_AbpUserRoles_AbpUsers_UserId", "AbpUserRoles");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpUserRoles>("PelbeRex_SellersModel.FK_AbpUserRoles_AbpUsers_UserId", "AbpUserRoles", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpUserRoles>("PelbeRex_SellersModel.FK_AbpUserRoles_AbpUsers_UserId", "AbpUserRoles", value);
                 }
             }
         }
@@ -1117,21 +1117,21 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUsers_AbpUsers_CreatorUserId", "AbpUsers1")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<AbpUsers> AbpUsers1
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUsers_AbpUsers_CreatorUserId", "AbpUsers1")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<AbpUsers> AbpUsers1
         {
             get
             {
                 // This collection is the dependent end of the creator self-association: the users
                 // whose CreatorUserId equals this Id. AbpUsers2 is the other end of the same
                 // association.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_CreatorUserId", "AbpUsers1");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_CreatorUserId", "AbpUsers1");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_CreatorUserId", "AbpUsers1", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_CreatorUserId", "AbpUsers1", value);
                 }
             }
         }
@@ -1142,7 +1142,7 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUsers_AbpUsers_CreatorUserId", "AbpUsers")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUsers_AbpUsers_CreatorUserId", "AbpUsers")]
         public AbpUsers AbpUsers2
         {
             get
@@ -1150,13 +1150,13 @@ namespace Pelberex.Shop.Data.SqlClient
                 // This reference is the principal end of the creator self-association: the user
                 // named by this entity's CreatorUserId. Value is null when nothing is loaded or no
                 // creator exists.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_CreatorUserId", "AbpUsers").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_CreatorUserId", "AbpUsers").Value;
             }
             // Assigning null here clears the relationship. This differs from the collection
             // setters, which ignore null.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_CreatorUserId", "AbpUsers").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_CreatorUserId", "AbpUsers").Value = value;
             }
         }
         /// <summary>
@@ -1164,13 +1164,13 @@ namespace Pelberex.Shop.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<AbpUsers> AbpUsers2Reference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<AbpUsers> AbpUsers2Reference
         {
             get
             {
                 // The EntityReference behind AbpUsers2. It is hidden from designers by
                 // Browsable(false) but still serialized through DataMember.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_CreatorUserId", "AbpUsers");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_CreatorUserId", "AbpUsers");
             }
             set
             {
@@ -1178,7 +1178,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 // initialization.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_CreatorUserId", "AbpUsers", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_CreatorUserId", "AbpUsers", value);
                 }
             }
         }
@@ -1189,20 +1189,20 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUsers_AbpUsers_DeleterUserId", "AbpUsers1")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<AbpUsers> AbpUsers11
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUsers_AbpUsers_DeleterUserId", "AbpUsers1")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<AbpUsers> AbpUsers11
         {
             get
             {
                 // Users whose DeleterUserId is this user. The association is the same one
                 // AbpUsers3 uses from the other end.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_DeleterUserId", "AbpUsers1");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_DeleterUserId", "AbpUsers1");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_DeleterUserId", "AbpUsers1", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_DeleterUserId", "AbpUsers1", value);
                 }
             }
         }
@@ -1213,17 +1213,17 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUsers_AbpUsers_DeleterUserId", "AbpUsers")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUsers_AbpUsers_DeleterUserId", "AbpUsers")]
         public AbpUsers AbpUsers3
         {
             get
             {
                 // The user named by DeleterUserId. Same pattern as AbpUsers2.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_DeleterUserId", "AbpUsers").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_DeleterUserId", "AbpUsers").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_DeleterUserId", "AbpUsers").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_DeleterUserId", "AbpUsers").Value = value;
             }
         }
         /// <summary>
@@ -1231,18 +1231,18 @@ namespace Pelberex.Shop.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<AbpUsers> AbpUsers3Reference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<AbpUsers> AbpUsers3Reference
         {
             get
             {
                 // The EntityReference behind AbpUsers3.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_DeleterUserId", "AbpUsers");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_DeleterUserId", "AbpUsers");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_DeleterUserId", "AbpUsers", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_DeleterUserId", "AbpUsers", value);
                 }
             }
         }
@@ -1253,20 +1253,20 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUsers_AbpUsers_LastModifierUserId", "AbpUsers1")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<AbpUsers> AbpUsers12
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUsers_AbpUsers_LastModifierUserId", "AbpUsers1")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<AbpUsers> AbpUsers12
         {
             get
             {
                 // Users whose LastModifierUserId is this user. The association is the same one
                 // AbpUsers4 uses from the other end.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_LastModifierUserId", "AbpUsers1");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_LastModifierUserId", "AbpUsers1");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_LastModifierUserId", "AbpUsers1", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_LastModifierUserId", "AbpUsers1", value);
                 }
             }
         }
@@ -1277,17 +1277,17 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUsers_AbpUsers_LastModifierUserId", "AbpUsers")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUsers_AbpUsers_LastModifierUserId", "AbpUsers")]
         public AbpUsers AbpUsers4
         {
             get
             {
                 // The user named by LastModifierUserId. Same pattern as AbpUsers2.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_LastModifierUserId", "AbpUsers").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_LastModifierUserId", "AbpUsers").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_LastModifierUserId", "AbpUsers").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_LastModifierUserId", "AbpUsers").Value = value;
             }
         }
         /// <summary>
@@ -1295,18 +1295,18 @@ namespace Pelberex.Shop.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<AbpUsers> AbpUsers4Reference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<AbpUsers> AbpUsers4Reference
         {
             get
             {
                 // The EntityReference behind AbpUsers4.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_LastModifierUserId", "AbpUsers");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_LastModifierUserId", "AbpUsers");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_LastModifierUserId", "AbpUsers", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUsers_AbpUsers_LastModifierUserId", "AbpUsers", value);
                 }
             }
         }
@@ -1317,19 +1317,19 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore]
         [global::System.Xml.Serialization.SoapIgnore]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUserTokens_AbpUsers_UserId", "AbpUserTokens")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<AbpUserTokens> AbpUserTokens
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUserTokens_AbpUsers_UserId", "AbpUserTokens")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<AbpUserTokens> AbpUserTokens
         {
             get
             {
                 // Tokens linked through their UserId.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpUserTokens>("PelbeRex_SellersModel.FK_AbpUserTokens_AbpUsers_UserId", "AbpUserTokens");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<AbpUserTokens>("PelbeRex_SellersModel.FK_AbpUserTokens_AbpUsers_UserId", "AbpUserTokens");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpUserTokens>("PelbeRex_SellersModel.FK_AbpUserTokens_AbpUsers_UserId", "AbpUserTokens", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<AbpUserTokens>("PelbeRex_SellersModel.FK_AbpUserTokens_AbpUsers_UserId", "AbpUserTokens", value);
                 }
             }
         }

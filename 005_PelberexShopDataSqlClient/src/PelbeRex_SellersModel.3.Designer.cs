@@ -9,10 +9,10 @@ namespace Pelberex.Shop.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopBanners")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopBanners")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class ShopBanners : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class ShopBanners : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -40,7 +40,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -54,7 +54,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -67,7 +67,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ShopId
         {
@@ -79,7 +79,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnShopIdChanging(value);
                 ReportPropertyChanging("ShopId");
-                _ShopId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
+                _ShopId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
                 ReportPropertyChanged("ShopId");
                 OnShopIdChanged();
             }
@@ -91,7 +91,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BannerUrl
         {
@@ -103,7 +103,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnBannerUrlChanging(value);
                 ReportPropertyChanging("BannerUrl");
-                _BannerUrl = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "BannerUrl");
+                _BannerUrl = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "BannerUrl");
                 ReportPropertyChanged("BannerUrl");
                 OnBannerUrlChanged();
             }
@@ -115,7 +115,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Sort
         {
@@ -127,7 +127,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnSortChanging(value);
                 ReportPropertyChanging("Sort");
-                _Sort = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Sort");
+                _Sort = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Sort");
                 ReportPropertyChanged("Sort");
                 OnSortChanged();
             }
@@ -139,7 +139,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -151,7 +151,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -170,16 +170,16 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_ShopBanners_Shops", "Shops")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_ShopBanners_Shops", "Shops")]
         public Shops Shops
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Shops>("PelbeRex_SellersModel.FK_ShopBanners_Shops", "Shops").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Shops>("PelbeRex_SellersModel.FK_ShopBanners_Shops", "Shops").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Shops>("PelbeRex_SellersModel.FK_ShopBanners_Shops", "Shops").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Shops>("PelbeRex_SellersModel.FK_ShopBanners_Shops", "Shops").Value = value;
             }
         }
         /// <summary>
@@ -187,17 +187,17 @@ namespace Pelberex.Shop.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Shops> ShopsReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Shops> ShopsReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Shops>("PelbeRex_SellersModel.FK_ShopBanners_Shops", "Shops");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Shops>("PelbeRex_SellersModel.FK_ShopBanners_Shops", "Shops");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Shops>("PelbeRex_SellersModel.FK_ShopBanners_Shops", "Shops", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Shops>("PelbeRex_SellersModel.FK_ShopBanners_Shops", "Shops", value);
                 }
             }
         }
@@ -209,10 +209,10 @@ namespace Pelberex.Shop.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopBill2UnOrders")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopBill2UnOrders")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class ShopBill2UnOrders : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class ShopBill2UnOrders : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -242,7 +242,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -256,7 +256,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -269,7 +269,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid BillUniqueId
         {
@@ -281,7 +281,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnBillUniqueIdChanging(value);
                 ReportPropertyChanging("BillUniqueId");
-                _BillUniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BillUniqueId");
+                _BillUniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BillUniqueId");
                 ReportPropertyChanged("BillUniqueId");
                 OnBillUniqueIdChanged();
             }
@@ -293,7 +293,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid OrderId
         {
@@ -305,7 +305,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnOrderIdChanging(value);
                 ReportPropertyChanging("OrderId");
-                _OrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderId");
+                _OrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderId");
                 ReportPropertyChanged("OrderId");
                 OnOrderIdChanged();
             }
@@ -317,7 +317,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CheckedOn
         {
@@ -329,7 +329,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCheckedOnChanging(value);
                 ReportPropertyChanging("CheckedOn");
-                _CheckedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedOn");
+                _CheckedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedOn");
                 ReportPropertyChanged("CheckedOn");
                 OnCheckedOnChanged();
             }
@@ -341,7 +341,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CheckedByName
         {
@@ -353,7 +353,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCheckedByNameChanging(value);
                 ReportPropertyChanging("CheckedByName");
-                _CheckedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CheckedByName");
+                _CheckedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CheckedByName");
                 ReportPropertyChanged("CheckedByName");
                 OnCheckedByNameChanged();
             }
@@ -365,7 +365,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OrderXml
         {
@@ -377,7 +377,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnOrderXmlChanging(value);
                 ReportPropertyChanging("OrderXml");
-                _OrderXml = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OrderXml");
+                _OrderXml = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OrderXml");
                 ReportPropertyChanged("OrderXml");
                 OnOrderXmlChanged();
             }
@@ -389,7 +389,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> AuditOn
         {
@@ -401,7 +401,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnAuditOnChanging(value);
                 ReportPropertyChanging("AuditOn");
-                _AuditOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AuditOn");
+                _AuditOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AuditOn");
                 ReportPropertyChanged("AuditOn");
                 OnAuditOnChanged();
             }
@@ -413,7 +413,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String AuditByName
         {
@@ -425,7 +425,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnAuditByNameChanging(value);
                 ReportPropertyChanging("AuditByName");
-                _AuditByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AuditByName");
+                _AuditByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AuditByName");
                 ReportPropertyChanged("AuditByName");
                 OnAuditByNameChanged();
             }
@@ -437,7 +437,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -449,7 +449,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnRemarkChanging(value);
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
                 OnRemarkChanged();
             }
@@ -465,10 +465,10 @@ namespace Pelberex.Shop.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopBills")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopBills")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class ShopBills : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class ShopBills : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -506,7 +506,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -520,7 +520,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -533,7 +533,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BillSerialNo
         {
@@ -545,7 +545,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnBillSerialNoChanging(value);
                 ReportPropertyChanging("BillSerialNo");
-                _BillSerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "BillSerialNo");
+                _BillSerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "BillSerialNo");
                 ReportPropertyChanged("BillSerialNo");
                 OnBillSerialNoChanged();
             }
@@ -557,7 +557,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ShopId
         {
@@ -569,7 +569,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnShopIdChanging(value);
                 ReportPropertyChanging("ShopId");
-                _ShopId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
+                _ShopId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
                 ReportPropertyChanged("ShopId");
                 OnShopIdChanged();
             }
@@ -581,7 +581,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime StartDate
         {
@@ -593,7 +593,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnStartDateChanging(value);
                 ReportPropertyChanging("StartDate");
-                _StartDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartDate");
+                _StartDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartDate");
                 ReportPropertyChanged("StartDate");
                 OnStartDateChanged();
             }
@@ -605,7 +605,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime EndDate
         {
@@ -617,7 +617,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnEndDateChanging(value);
                 ReportPropertyChanging("EndDate");
-                _EndDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndDate");
+                _EndDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndDate");
                 ReportPropertyChanged("EndDate");
                 OnEndDateChanged();
             }
@@ -629,7 +629,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal TotalAmount
         {
@@ -641,7 +641,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnTotalAmountChanging(value);
                 ReportPropertyChanging("TotalAmount");
-                _TotalAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalAmount");
+                _TotalAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalAmount");
                 ReportPropertyChanged("TotalAmount");
                 OnTotalAmountChanged();
             }
@@ -653,7 +653,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<decimal> FeeAmount
         {
@@ -665,7 +665,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnFeeAmountChanging(value);
                 ReportPropertyChanging("FeeAmount");
-                _FeeAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "FeeAmount");
+                _FeeAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "FeeAmount");
                 ReportPropertyChanged("FeeAmount");
                 OnFeeAmountChanged();
             }
@@ -677,7 +677,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CurrencyCode
         {
@@ -689,7 +689,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCurrencyCodeChanging(value);
                 ReportPropertyChanging("CurrencyCode");
-                _CurrencyCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CurrencyCode");
+                _CurrencyCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CurrencyCode");
                 ReportPropertyChanged("CurrencyCode");
                 OnCurrencyCodeChanged();
             }
@@ -701,7 +701,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -713,7 +713,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnRemarkChanging(value);
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
                 OnRemarkChanged();
             }
@@ -725,7 +725,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal SettlementAmount
         {
@@ -737,7 +737,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnSettlementAmountChanging(value);
                 ReportPropertyChanging("SettlementAmount");
-                _SettlementAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SettlementAmount");
+                _SettlementAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SettlementAmount");
                 ReportPropertyChanged("SettlementAmount");
                 OnSettlementAmountChanged();
             }
@@ -749,7 +749,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -761,7 +761,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -773,7 +773,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> CreatorUserId
         {
@@ -785,7 +785,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreatorUserIdChanging(value);
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }
@@ -797,7 +797,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> CheckedOn
         {
@@ -809,7 +809,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCheckedOnChanging(value);
                 ReportPropertyChanging("CheckedOn");
-                _CheckedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedOn");
+                _CheckedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedOn");
                 ReportPropertyChanged("CheckedOn");
                 OnCheckedOnChanged();
             }
@@ -821,7 +821,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> CheckedById
         {
@@ -833,7 +833,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCheckedByIdChanging(value);
                 ReportPropertyChanging("CheckedById");
-                _CheckedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedById");
+                _CheckedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedById");
                 ReportPropertyChanged("CheckedById");
                 OnCheckedByIdChanged();
             }
@@ -845,7 +845,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CheckedByName
         {
@@ -857,7 +857,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCheckedByNameChanging(value);
                 ReportPropertyChanging("CheckedByName");
-                _CheckedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CheckedByName");
+                _CheckedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CheckedByName");
                 ReportPropertyChanged("CheckedByName");
                 OnCheckedByNameChanged();
             }
@@ -869,7 +869,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CheckedRemark
         {
@@ -881,7 +881,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCheckedRemarkChanging(value);
                 ReportPropertyChanging("CheckedRemark");
-                _CheckedRemark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CheckedRemark");
+                _CheckedRemark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CheckedRemark");
                 ReportPropertyChanged("CheckedRemark");
                 OnCheckedRemarkChanged();
             }
@@ -893,7 +893,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte StatuId
         {
@@ -905,7 +905,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnStatuIdChanging(value);
                 ReportPropertyChanging("StatuId");
-                _StatuId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StatuId");
+                _StatuId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StatuId");
                 ReportPropertyChanged("StatuId");
                 OnStatuIdChanged();
             }
@@ -917,7 +917,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> SettlementOn
         {
@@ -929,7 +929,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnSettlementOnChanging(value);
                 ReportPropertyChanging("SettlementOn");
-                _SettlementOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SettlementOn");
+                _SettlementOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SettlementOn");
                 ReportPropertyChanged("SettlementOn");
                 OnSettlementOnChanged();
             }
@@ -941,7 +941,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> SettlementById
         {
@@ -953,7 +953,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnSettlementByIdChanging(value);
                 ReportPropertyChanging("SettlementById");
-                _SettlementById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SettlementById");
+                _SettlementById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SettlementById");
                 ReportPropertyChanged("SettlementById");
                 OnSettlementByIdChanged();
             }
@@ -965,7 +965,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SettlementByName
         {
@@ -977,7 +977,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnSettlementByNameChanging(value);
                 ReportPropertyChanging("SettlementByName");
-                _SettlementByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SettlementByName");
+                _SettlementByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SettlementByName");
                 ReportPropertyChanged("SettlementByName");
                 OnSettlementByNameChanged();
             }
@@ -989,7 +989,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SettlementRemark
         {
@@ -1001,7 +1001,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnSettlementRemarkChanging(value);
                 ReportPropertyChanging("SettlementRemark");
-                _SettlementRemark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SettlementRemark");
+                _SettlementRemark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SettlementRemark");
                 ReportPropertyChanged("SettlementRemark");
                 OnSettlementRemarkChanged();
             }
@@ -1017,10 +1017,10 @@ namespace Pelberex.Shop.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopBusinessCategories")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopBusinessCategories")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class ShopBusinessCategories : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class ShopBusinessCategories : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -1046,7 +1046,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -1060,7 +1060,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -1073,7 +1073,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ShopId
         {
@@ -1085,7 +1085,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnShopIdChanging(value);
                 ReportPropertyChanging("ShopId");
-                _ShopId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
+                _ShopId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
                 ReportPropertyChanged("ShopId");
                 OnShopIdChanged();
             }
@@ -1097,7 +1097,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CategoryId
         {
@@ -1109,7 +1109,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCategoryIdChanging(value);
                 ReportPropertyChanging("CategoryId");
-                _CategoryId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CategoryId");
+                _CategoryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CategoryId");
                 ReportPropertyChanged("CategoryId");
                 OnCategoryIdChanged();
             }
@@ -1121,7 +1121,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -1133,7 +1133,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -1145,7 +1145,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> CreatorUserId
         {
@@ -1157,7 +1157,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreatorUserIdChanging(value);
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }
@@ -1173,10 +1173,10 @@ namespace Pelberex.Shop.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopBusinessCities")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopBusinessCities")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class ShopBusinessCities : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class ShopBusinessCities : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -1206,7 +1206,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -1220,7 +1220,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -1233,7 +1233,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CityId
         {
@@ -1245,7 +1245,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCityIdChanging(value);
                 ReportPropertyChanging("CityId");
-                _CityId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CityId");
+                _CityId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CityId");
                 ReportPropertyChanged("CityId");
                 OnCityIdChanged();
             }
@@ -1257,7 +1257,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CityName
         {
@@ -1269,7 +1269,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCityNameChanging(value);
                 ReportPropertyChanging("CityName");
-                _CityName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CityName");
+                _CityName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CityName");
                 ReportPropertyChanged("CityName");
                 OnCityNameChanged();
             }
@@ -1281,7 +1281,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CnName
         {
@@ -1293,7 +1293,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCnNameChanging(value);
                 ReportPropertyChanging("CnName");
-                _CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CnName");
+                _CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CnName");
                 ReportPropertyChanged("CnName");
                 OnCnNameChanged();
             }
@@ -1305,7 +1305,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String EnName
         {
@@ -1317,7 +1317,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnEnNameChanging(value);
                 ReportPropertyChanging("EnName");
-                _EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "EnName");
+                _EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "EnName");
                 ReportPropertyChanged("EnName");
                 OnEnNameChanged();
             }
@@ -1329,7 +1329,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -1341,7 +1341,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -1353,7 +1353,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> CreatorUserId
         {
@@ -1365,7 +1365,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreatorUserIdChanging(value);
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }

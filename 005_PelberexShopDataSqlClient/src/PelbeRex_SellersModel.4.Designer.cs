@@ -9,10 +9,10 @@ namespace Pelberex.Shop.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="DeliveryFeePolicies")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="DeliveryFeePolicies")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class DeliveryFeePolicies : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class DeliveryFeePolicies : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -55,7 +55,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -69,7 +69,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -91,7 +91,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string PolicyName
         {
@@ -103,7 +103,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnPolicyNameChanging(value);
                 ReportPropertyChanging("PolicyName");
-                _PolicyName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PolicyName");
+                _PolicyName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PolicyName");
                 ReportPropertyChanged("PolicyName");
                 OnPolicyNameChanged();
             }
@@ -124,7 +124,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte OwnerType
         {
@@ -136,7 +136,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnOwnerTypeChanging(value);
                 ReportPropertyChanging("OwnerType");
-                _OwnerType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OwnerType");
+                _OwnerType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OwnerType");
                 ReportPropertyChanged("OwnerType");
                 OnOwnerTypeChanged();
             }
@@ -157,7 +157,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> ShopId
         {
@@ -169,7 +169,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnShopIdChanging(value);
                 ReportPropertyChanging("ShopId");
-                _ShopId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
+                _ShopId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
                 ReportPropertyChanged("ShopId");
                 OnShopIdChanged();
             }
@@ -190,7 +190,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte DeliveryType
         {
@@ -202,7 +202,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnDeliveryTypeChanging(value);
                 ReportPropertyChanging("DeliveryType");
-                _DeliveryType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeliveryType");
+                _DeliveryType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeliveryType");
                 ReportPropertyChanged("DeliveryType");
                 OnDeliveryTypeChanged();
             }
@@ -223,7 +223,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte FeeScene
         {
@@ -235,7 +235,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnFeeSceneChanging(value);
                 ReportPropertyChanging("FeeScene");
-                _FeeScene = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "FeeScene");
+                _FeeScene = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "FeeScene");
                 ReportPropertyChanged("FeeScene");
                 OnFeeSceneChanged();
             }
@@ -256,7 +256,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<byte> ShopTypeId
         {
@@ -268,7 +268,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnShopTypeIdChanging(value);
                 ReportPropertyChanging("ShopTypeId");
-                _ShopTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopTypeId");
+                _ShopTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopTypeId");
                 ReportPropertyChanged("ShopTypeId");
                 OnShopTypeIdChanged();
             }
@@ -289,7 +289,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte TierDimension
         {
@@ -301,7 +301,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnTierDimensionChanging(value);
                 ReportPropertyChanging("TierDimension");
-                _TierDimension = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TierDimension");
+                _TierDimension = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TierDimension");
                 ReportPropertyChanged("TierDimension");
                 OnTierDimensionChanged();
             }
@@ -322,7 +322,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte ApplyScope
         {
@@ -334,7 +334,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnApplyScopeChanging(value);
                 ReportPropertyChanging("ApplyScope");
-                _ApplyScope = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ApplyScope");
+                _ApplyScope = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ApplyScope");
                 ReportPropertyChanged("ApplyScope");
                 OnApplyScopeChanged();
             }
@@ -355,7 +355,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.TimeSpan StartTime
         {
@@ -367,7 +367,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnStartTimeChanging(value);
                 ReportPropertyChanging("StartTime");
-                _StartTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartTime");
+                _StartTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartTime");
                 ReportPropertyChanged("StartTime");
                 OnStartTimeChanged();
             }
@@ -388,7 +388,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.TimeSpan EndTime
         {
@@ -400,7 +400,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnEndTimeChanging(value);
                 ReportPropertyChanging("EndTime");
-                _EndTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndTime");
+                _EndTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndTime");
                 ReportPropertyChanged("EndTime");
                 OnEndTimeChanged();
             }
@@ -421,7 +421,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> ValidFrom
         {
@@ -433,7 +433,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnValidFromChanging(value);
                 ReportPropertyChanging("ValidFrom");
-                _ValidFrom = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ValidFrom");
+                _ValidFrom = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ValidFrom");
                 ReportPropertyChanged("ValidFrom");
                 OnValidFromChanged();
             }
@@ -454,7 +454,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> ValidTo
         {
@@ -466,7 +466,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnValidToChanging(value);
                 ReportPropertyChanging("ValidTo");
-                _ValidTo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ValidTo");
+                _ValidTo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ValidTo");
                 ReportPropertyChanged("ValidTo");
                 OnValidToChanged();
             }
@@ -487,7 +487,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int Priority
         {
@@ -499,7 +499,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnPriorityChanging(value);
                 ReportPropertyChanging("Priority");
-                _Priority = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Priority");
+                _Priority = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Priority");
                 ReportPropertyChanged("Priority");
                 OnPriorityChanged();
             }
@@ -520,7 +520,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsEnabled
         {
@@ -532,7 +532,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnIsEnabledChanging(value);
                 ReportPropertyChanging("IsEnabled");
-                _IsEnabled = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsEnabled");
+                _IsEnabled = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsEnabled");
                 ReportPropertyChanged("IsEnabled");
                 OnIsEnabledChanged();
             }
@@ -553,7 +553,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark
         {
@@ -565,7 +565,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnRemarkChanging(value);
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
                 OnRemarkChanged();
             }
@@ -586,7 +586,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsDeleted
         {
@@ -598,7 +598,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnIsDeletedChanging(value);
                 ReportPropertyChanging("IsDeleted");
-                _IsDeleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
+                _IsDeleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
                 ReportPropertyChanged("IsDeleted");
                 OnIsDeletedChanged();
             }
@@ -619,7 +619,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -631,7 +631,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -652,7 +652,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> CreatorUserId
         {
@@ -664,7 +664,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreatorUserIdChanging(value);
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }
@@ -685,7 +685,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> LastModifierUserId
         {
@@ -697,7 +697,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnLastModifierUserIdChanging(value);
                 ReportPropertyChanging("LastModifierUserId");
-                _LastModifierUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
+                _LastModifierUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
                 ReportPropertyChanged("LastModifierUserId");
                 OnLastModifierUserIdChanged();
             }
@@ -718,7 +718,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> LastModificationTime
         {
@@ -730,7 +730,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnLastModificationTimeChanging(value);
                 ReportPropertyChanging("LastModificationTime");
-                _LastModificationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
+                _LastModificationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
                 ReportPropertyChanged("LastModificationTime");
                 OnLastModificationTimeChanged();
             }
@@ -758,18 +758,18 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_DeliveryFeePolicyShops_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicyShops")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<DeliveryFeePolicyShops> DeliveryFeePolicyShops
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_DeliveryFeePolicyShops_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicyShops")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<DeliveryFeePolicyShops> DeliveryFeePolicyShops
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DeliveryFeePolicyShops>("PelbeRex_SellersModel.FK_DeliveryFeePolicyShops_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicyShops");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DeliveryFeePolicyShops>("PelbeRex_SellersModel.FK_DeliveryFeePolicyShops_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicyShops");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DeliveryFeePolicyShops>("PelbeRex_SellersModel.FK_DeliveryFeePolicyShops_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicyShops", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DeliveryFeePolicyShops>("PelbeRex_SellersModel.FK_DeliveryFeePolicyShops_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicyShops", value);
                 }
             }
         }
@@ -780,18 +780,18 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_DeliveryFeePolicyTiers_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicyTiers")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<DeliveryFeePolicyTiers> DeliveryFeePolicyTiers
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_DeliveryFeePolicyTiers_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicyTiers")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<DeliveryFeePolicyTiers> DeliveryFeePolicyTiers
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DeliveryFeePolicyTiers>("PelbeRex_SellersModel.FK_DeliveryFeePolicyTiers_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicyTiers");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DeliveryFeePolicyTiers>("PelbeRex_SellersModel.FK_DeliveryFeePolicyTiers_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicyTiers");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DeliveryFeePolicyTiers>("PelbeRex_SellersModel.FK_DeliveryFeePolicyTiers_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicyTiers", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DeliveryFeePolicyTiers>("PelbeRex_SellersModel.FK_DeliveryFeePolicyTiers_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicyTiers", value);
                 }
             }
         }
@@ -803,10 +803,10 @@ namespace Pelberex.Shop.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="DeliveryFeePolicyShops")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="DeliveryFeePolicyShops")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class DeliveryFeePolicyShops : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class DeliveryFeePolicyShops : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -833,7 +833,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -847,7 +847,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -869,7 +869,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid PolicyId
         {
@@ -881,7 +881,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnPolicyIdChanging(value);
                 ReportPropertyChanging("PolicyId");
-                _PolicyId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PolicyId");
+                _PolicyId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PolicyId");
                 ReportPropertyChanged("PolicyId");
                 OnPolicyIdChanged();
             }
@@ -902,7 +902,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ShopId
         {
@@ -914,7 +914,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnShopIdChanging(value);
                 ReportPropertyChanging("ShopId");
-                _ShopId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
+                _ShopId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
                 ReportPropertyChanged("ShopId");
                 OnShopIdChanged();
             }
@@ -935,7 +935,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -947,7 +947,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -975,16 +975,16 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_DeliveryFeePolicyShops_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_DeliveryFeePolicyShops_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies")]
         public DeliveryFeePolicies DeliveryFeePolicies
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeliveryFeePolicies>("PelbeRex_SellersModel.FK_DeliveryFeePolicyShops_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeliveryFeePolicies>("PelbeRex_SellersModel.FK_DeliveryFeePolicyShops_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeliveryFeePolicies>("PelbeRex_SellersModel.FK_DeliveryFeePolicyShops_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeliveryFeePolicies>("PelbeRex_SellersModel.FK_DeliveryFeePolicyShops_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies").Value = value;
             }
         }
         /// <summary>
@@ -992,17 +992,17 @@ namespace Pelberex.Shop.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<DeliveryFeePolicies> DeliveryFeePoliciesReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<DeliveryFeePolicies> DeliveryFeePoliciesReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeliveryFeePolicies>("PelbeRex_SellersModel.FK_DeliveryFeePolicyShops_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeliveryFeePolicies>("PelbeRex_SellersModel.FK_DeliveryFeePolicyShops_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<DeliveryFeePolicies>("PelbeRex_SellersModel.FK_DeliveryFeePolicyShops_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<DeliveryFeePolicies>("PelbeRex_SellersModel.FK_DeliveryFeePolicyShops_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies", value);
                 }
             }
         }
@@ -1014,10 +1014,10 @@ namespace Pelberex.Shop.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="DeliveryFeePolicyTiers")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="DeliveryFeePolicyTiers")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class DeliveryFeePolicyTiers : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class DeliveryFeePolicyTiers : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -1052,7 +1052,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -1066,7 +1066,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -1088,7 +1088,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid PolicyId
         {
@@ -1100,7 +1100,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnPolicyIdChanging(value);
                 ReportPropertyChanging("PolicyId");
-                _PolicyId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PolicyId");
+                _PolicyId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PolicyId");
                 ReportPropertyChanged("PolicyId");
                 OnPolicyIdChanged();
             }
@@ -1121,7 +1121,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int SortOrder
         {
@@ -1133,7 +1133,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnSortOrderChanging(value);
                 ReportPropertyChanging("SortOrder");
-                _SortOrder = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SortOrder");
+                _SortOrder = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SortOrder");
                 ReportPropertyChanged("SortOrder");
                 OnSortOrderChanged();
             }
@@ -1154,7 +1154,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal MinValue
         {
@@ -1166,7 +1166,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnMinValueChanging(value);
                 ReportPropertyChanging("MinValue");
-                _MinValue = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "MinValue");
+                _MinValue = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "MinValue");
                 ReportPropertyChanged("MinValue");
                 OnMinValueChanged();
             }
@@ -1187,7 +1187,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal MaxValue
         {
@@ -1199,7 +1199,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnMaxValueChanging(value);
                 ReportPropertyChanging("MaxValue");
-                _MaxValue = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "MaxValue");
+                _MaxValue = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "MaxValue");
                 ReportPropertyChanged("MaxValue");
                 OnMaxValueChanged();
             }
@@ -1220,7 +1220,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal CustomerFee
         {
@@ -1232,7 +1232,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCustomerFeeChanging(value);
                 ReportPropertyChanging("CustomerFee");
-                _CustomerFee = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerFee");
+                _CustomerFee = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerFee");
                 ReportPropertyChanged("CustomerFee");
                 OnCustomerFeeChanged();
             }
@@ -1253,7 +1253,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal ExtraFee
         {
@@ -1265,7 +1265,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnExtraFeeChanging(value);
                 ReportPropertyChanging("ExtraFee");
-                _ExtraFee = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExtraFee");
+                _ExtraFee = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExtraFee");
                 ReportPropertyChanged("ExtraFee");
                 OnExtraFeeChanged();
             }
@@ -1286,7 +1286,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal PlatformSubsidy
         {
@@ -1298,7 +1298,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnPlatformSubsidyChanging(value);
                 ReportPropertyChanging("PlatformSubsidy");
-                _PlatformSubsidy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PlatformSubsidy");
+                _PlatformSubsidy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PlatformSubsidy");
                 ReportPropertyChanged("PlatformSubsidy");
                 OnPlatformSubsidyChanged();
             }
@@ -1326,16 +1326,16 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_DeliveryFeePolicyTiers_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_DeliveryFeePolicyTiers_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies")]
         public DeliveryFeePolicies DeliveryFeePolicies
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeliveryFeePolicies>("PelbeRex_SellersModel.FK_DeliveryFeePolicyTiers_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeliveryFeePolicies>("PelbeRex_SellersModel.FK_DeliveryFeePolicyTiers_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeliveryFeePolicies>("PelbeRex_SellersModel.FK_DeliveryFeePolicyTiers_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeliveryFeePolicies>("PelbeRex_SellersModel.FK_DeliveryFeePolicyTiers_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies").Value = value;
             }
         }
         /// <summary>
@@ -1343,17 +1343,17 @@ namespace Pelberex.Shop.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<DeliveryFeePolicies> DeliveryFeePoliciesReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<DeliveryFeePolicies> DeliveryFeePoliciesReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeliveryFeePolicies>("PelbeRex_SellersModel.FK_DeliveryFeePolicyTiers_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeliveryFeePolicies>("PelbeRex_SellersModel.FK_DeliveryFeePolicyTiers_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<DeliveryFeePolicies>("PelbeRex_SellersModel.FK_DeliveryFeePolicyTiers_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<DeliveryFeePolicies>("PelbeRex_SellersModel.FK_DeliveryFeePolicyTiers_DeliveryFeePolicies_PolicyId", "DeliveryFeePolicies", value);
                 }
             }
         }

@@ -4,9 +4,9 @@ namespace Pelberex.Shop.Data.SqlClient
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="AbpTenants")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="AbpTenants")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class AbpTenants : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class AbpTenants : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new AbpTenants object.
@@ -34,7 +34,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Id
         {
@@ -48,7 +48,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -61,7 +61,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ConnectionString
         {
@@ -73,7 +73,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnConnectionStringChanging(value);
                 ReportPropertyChanging("ConnectionString");
-                _ConnectionString = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ConnectionString");
+                _ConnectionString = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ConnectionString");
                 ReportPropertyChanged("ConnectionString");
                 OnConnectionStringChanged();
             }
@@ -85,7 +85,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -97,7 +97,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -109,7 +109,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> CreatorUserId
         {
@@ -121,7 +121,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreatorUserIdChanging(value);
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }
@@ -133,7 +133,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> DeleterUserId
         {
@@ -145,7 +145,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnDeleterUserIdChanging(value);
                 ReportPropertyChanging("DeleterUserId");
-                _DeleterUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeleterUserId");
+                _DeleterUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeleterUserId");
                 ReportPropertyChanged("DeleterUserId");
                 OnDeleterUserIdChanged();
             }
@@ -157,7 +157,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> DeletionTime
         {
@@ -169,7 +169,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnDeletionTimeChanging(value);
                 ReportPropertyChanging("DeletionTime");
-                _DeletionTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionTime");
+                _DeletionTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionTime");
                 ReportPropertyChanged("DeletionTime");
                 OnDeletionTimeChanged();
             }
@@ -181,7 +181,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> EditionId
         {
@@ -193,7 +193,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnEditionIdChanging(value);
                 ReportPropertyChanging("EditionId");
-                _EditionId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EditionId");
+                _EditionId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EditionId");
                 ReportPropertyChanged("EditionId");
                 OnEditionIdChanged();
             }
@@ -205,7 +205,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsActive
         {
@@ -217,7 +217,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnIsActiveChanging(value);
                 ReportPropertyChanging("IsActive");
-                _IsActive = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsActive");
+                _IsActive = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsActive");
                 ReportPropertyChanged("IsActive");
                 OnIsActiveChanged();
             }
@@ -229,7 +229,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsDeleted
         {
@@ -241,7 +241,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnIsDeletedChanging(value);
                 ReportPropertyChanging("IsDeleted");
-                _IsDeleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
+                _IsDeleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
                 ReportPropertyChanged("IsDeleted");
                 OnIsDeletedChanged();
             }
@@ -253,7 +253,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> LastModificationTime
         {
@@ -265,7 +265,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnLastModificationTimeChanging(value);
                 ReportPropertyChanging("LastModificationTime");
-                _LastModificationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
+                _LastModificationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
                 ReportPropertyChanged("LastModificationTime");
                 OnLastModificationTimeChanged();
             }
@@ -277,7 +277,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> LastModifierUserId
         {
@@ -289,7 +289,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnLastModifierUserIdChanging(value);
                 ReportPropertyChanging("LastModifierUserId");
-                _LastModifierUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
+                _LastModifierUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
                 ReportPropertyChanged("LastModifierUserId");
                 OnLastModifierUserIdChanged();
             }
@@ -301,7 +301,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Name
         {
@@ -313,7 +313,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnNameChanging(value);
                 ReportPropertyChanging("Name");
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Name");
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Name");
                 ReportPropertyChanged("Name");
                 OnNameChanged();
             }
@@ -325,7 +325,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String TenancyName
         {
@@ -337,7 +337,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnTenancyNameChanging(value);
                 ReportPropertyChanging("TenancyName");
-                _TenancyName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "TenancyName");
+                _TenancyName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "TenancyName");
                 ReportPropertyChanged("TenancyName");
                 OnTenancyNameChanged();
             }
@@ -357,16 +357,16 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpTenants_AbpEditions_EditionId", "AbpEditions")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpTenants_AbpEditions_EditionId", "AbpEditions")]
         public AbpEditions AbpEditions
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpEditions>("PelbeRex_SellersModel.FK_AbpTenants_AbpEditions_EditionId", "AbpEditions").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpEditions>("PelbeRex_SellersModel.FK_AbpTenants_AbpEditions_EditionId", "AbpEditions").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpEditions>("PelbeRex_SellersModel.FK_AbpTenants_AbpEditions_EditionId", "AbpEditions").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpEditions>("PelbeRex_SellersModel.FK_AbpTenants_AbpEditions_EditionId", "AbpEditions").Value = value;
             }
         }
         /// <summary>
@@ -374,17 +374,17 @@ namespace Pelberex.Shop.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<AbpEditions> AbpEditionsReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<AbpEditions> AbpEditionsReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpEditions>("PelbeRex_SellersModel.FK_AbpTenants_AbpEditions_EditionId", "AbpEditions");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpEditions>("PelbeRex_SellersModel.FK_AbpTenants_AbpEditions_EditionId", "AbpEditions");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpEditions>("PelbeRex_SellersModel.FK_AbpTenants_AbpEditions_EditionId", "AbpEditions", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpEditions>("PelbeRex_SellersModel.FK_AbpTenants_AbpEditions_EditionId", "AbpEditions", value);
                 }
             }
         }
@@ -395,16 +395,16 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpTenants_AbpUsers_CreatorUserId", "AbpUsers")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpTenants_AbpUsers_CreatorUserId", "AbpUsers")]
         public AbpUsers AbpUsers
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_CreatorUserId", "AbpUsers").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_CreatorUserId", "AbpUsers").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_CreatorUserId", "AbpUsers").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_CreatorUserId", "AbpUsers").Value = value;
             }
         }
         /// <summary>
@@ -412,17 +412,17 @@ namespace Pelberex.Shop.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<AbpUsers> AbpUsersReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<AbpUsers> AbpUsersReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_CreatorUserId", "AbpUsers");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_CreatorUserId", "AbpUsers");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_CreatorUserId", "AbpUsers", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_CreatorUserId", "AbpUsers", value);
                 }
             }
         }
@@ -433,16 +433,16 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpTenants_AbpUsers_DeleterUserId", "AbpUsers")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpTenants_AbpUsers_DeleterUserId", "AbpUsers")]
         public AbpUsers AbpUsers1
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_DeleterUserId", "AbpUsers").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_DeleterUserId", "AbpUsers").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_DeleterUserId", "AbpUsers").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_DeleterUserId", "AbpUsers").Value = value;
             }
         }
         /// <summary>
@@ -450,17 +450,17 @@ namespace Pelberex.Shop.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<AbpUsers> AbpUsers1Reference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<AbpUsers> AbpUsers1Reference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_DeleterUserId", "AbpUsers");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_DeleterUserId", "AbpUsers");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_DeleterUserId", "AbpUsers", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_DeleterUserId", "AbpUsers", value);
                 }
             }
         }
@@ -471,16 +471,16 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpTenants_AbpUsers_LastModifierUserId", "AbpUsers")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpTenants_AbpUsers_LastModifierUserId", "AbpUsers")]
         public AbpUsers AbpUsers2
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_LastModifierUserId", "AbpUsers").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_LastModifierUserId", "AbpUsers").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_LastModifierUserId", "AbpUsers").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_LastModifierUserId", "AbpUsers").Value = value;
             }
         }
         /// <summary>
@@ -488,17 +488,17 @@ namespace Pelberex.Shop.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<AbpUsers> AbpUsers2Reference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<AbpUsers> AbpUsers2Reference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_LastModifierUserId", "AbpUsers");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_LastModifierUserId", "AbpUsers");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_LastModifierUserId", "AbpUsers", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpTenants_AbpUsers_LastModifierUserId", "AbpUsers", value);
                 }
             }
         }
@@ -511,9 +511,9 @@ namespace Pelberex.Shop.Data.SqlClient
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="AbpUserAccounts")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="AbpUserAccounts")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class AbpUserAccounts : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class AbpUserAccounts : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new AbpUserAccounts object.
@@ -537,7 +537,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 Id
         {
@@ -551,7 +551,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -564,7 +564,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -576,7 +576,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -588,7 +588,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> CreatorUserId
         {
@@ -600,7 +600,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreatorUserIdChanging(value);
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }
@@ -612,7 +612,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> DeleterUserId
         {
@@ -624,7 +624,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnDeleterUserIdChanging(value);
                 ReportPropertyChanging("DeleterUserId");
-                _DeleterUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeleterUserId");
+                _DeleterUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeleterUserId");
                 ReportPropertyChanged("DeleterUserId");
                 OnDeleterUserIdChanged();
             }
@@ -636,7 +636,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> DeletionTime
         {
@@ -648,7 +648,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnDeletionTimeChanging(value);
                 ReportPropertyChanging("DeletionTime");
-                _DeletionTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionTime");
+                _DeletionTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionTime");
                 ReportPropertyChanged("DeletionTime");
                 OnDeletionTimeChanged();
             }
@@ -660,7 +660,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String EmailAddress
         {
@@ -672,7 +672,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnEmailAddressChanging(value);
                 ReportPropertyChanging("EmailAddress");
-                _EmailAddress = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EmailAddress");
+                _EmailAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EmailAddress");
                 ReportPropertyChanged("EmailAddress");
                 OnEmailAddressChanged();
             }
@@ -684,7 +684,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsDeleted
         {
@@ -696,7 +696,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnIsDeletedChanging(value);
                 ReportPropertyChanging("IsDeleted");
-                _IsDeleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
+                _IsDeleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
                 ReportPropertyChanged("IsDeleted");
                 OnIsDeletedChanged();
             }
@@ -708,7 +708,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> LastModificationTime
         {
@@ -720,7 +720,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnLastModificationTimeChanging(value);
                 ReportPropertyChanging("LastModificationTime");
-                _LastModificationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
+                _LastModificationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
                 ReportPropertyChanged("LastModificationTime");
                 OnLastModificationTimeChanged();
             }
@@ -732,7 +732,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> LastModifierUserId
         {
@@ -744,7 +744,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnLastModifierUserIdChanging(value);
                 ReportPropertyChanging("LastModifierUserId");
-                _LastModifierUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
+                _LastModifierUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
                 ReportPropertyChanged("LastModifierUserId");
                 OnLastModifierUserIdChanged();
             }
@@ -756,7 +756,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> TenantId
         {
@@ -768,7 +768,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnTenantIdChanging(value);
                 ReportPropertyChanging("TenantId");
-                _TenantId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TenantId");
+                _TenantId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TenantId");
                 ReportPropertyChanged("TenantId");
                 OnTenantIdChanged();
             }
@@ -780,7 +780,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 UserId
         {
@@ -792,7 +792,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnUserIdChanging(value);
                 ReportPropertyChanging("UserId");
-                _UserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UserId");
+                _UserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UserId");
                 ReportPropertyChanged("UserId");
                 OnUserIdChanged();
             }
@@ -804,7 +804,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> UserLinkId
         {
@@ -816,7 +816,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnUserLinkIdChanging(value);
                 ReportPropertyChanging("UserLinkId");
-                _UserLinkId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UserLinkId");
+                _UserLinkId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UserLinkId");
                 ReportPropertyChanged("UserLinkId");
                 OnUserLinkIdChanged();
             }
@@ -828,7 +828,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String UserName
         {
@@ -840,7 +840,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnUserNameChanging(value);
                 ReportPropertyChanging("UserName");
-                _UserName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "UserName");
+                _UserName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "UserName");
                 ReportPropertyChanged("UserName");
                 OnUserNameChanged();
             }
@@ -862,9 +862,9 @@ namespace Pelberex.Shop.Data.SqlClient
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="AbpUserClaims")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="AbpUserClaims")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class AbpUserClaims : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class AbpUserClaims : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new AbpUserClaims object.
@@ -886,7 +886,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 Id
         {
@@ -900,7 +900,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -913,7 +913,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ClaimType
         {
@@ -925,7 +925,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnClaimTypeChanging(value);
                 ReportPropertyChanging("ClaimType");
-                _ClaimType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ClaimType");
+                _ClaimType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ClaimType");
                 ReportPropertyChanged("ClaimType");
                 OnClaimTypeChanged();
             }
@@ -937,7 +937,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ClaimValue
         {
@@ -949,7 +949,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnClaimValueChanging(value);
                 ReportPropertyChanging("ClaimValue");
-                _ClaimValue = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ClaimValue");
+                _ClaimValue = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ClaimValue");
                 ReportPropertyChanged("ClaimValue");
                 OnClaimValueChanged();
             }
@@ -961,7 +961,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -973,7 +973,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -985,7 +985,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> CreatorUserId
         {
@@ -997,7 +997,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreatorUserIdChanging(value);
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }
@@ -1009,7 +1009,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> TenantId
         {
@@ -1021,7 +1021,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnTenantIdChanging(value);
                 ReportPropertyChanging("TenantId");
-                _TenantId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TenantId");
+                _TenantId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TenantId");
                 ReportPropertyChanged("TenantId");
                 OnTenantIdChanged();
             }
@@ -1033,7 +1033,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 UserId
         {
@@ -1045,7 +1045,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnUserIdChanging(value);
                 ReportPropertyChanging("UserId");
-                _UserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UserId");
+                _UserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UserId");
                 ReportPropertyChanged("UserId");
                 OnUserIdChanged();
             }
@@ -1065,16 +1065,16 @@ namespace Pelberex.Shop.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUserClaims_AbpUsers_UserId", "AbpUsers")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_AbpUserClaims_AbpUsers_UserId", "AbpUsers")]
         public AbpUsers AbpUsers
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUserClaims_AbpUsers_UserId", "AbpUsers").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUserClaims_AbpUsers_UserId", "AbpUsers").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUserClaims_AbpUsers_UserId", "AbpUsers").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUserClaims_AbpUsers_UserId", "AbpUsers").Value = value;
             }
         }
         /// <summary>
@@ -1082,17 +1082,17 @@ namespace Pelberex.Shop.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<AbpUsers> AbpUsersReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<AbpUsers> AbpUsersReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUserClaims_AbpUsers_UserId", "AbpUsers");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUserClaims_AbpUsers_UserId", "AbpUsers");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUserClaims_AbpUsers_UserId", "AbpUsers", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AbpUsers>("PelbeRex_SellersModel.FK_AbpUserClaims_AbpUsers_UserId", "AbpUsers", value);
                 }
             }
         }

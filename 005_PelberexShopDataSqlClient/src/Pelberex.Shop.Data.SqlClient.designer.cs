@@ -9,9 +9,9 @@ namespace Pelberex.Shop.Data.SqlClient
     /// id
     /// </KeyProperties>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="OrderShopTakeawayDetailsLog")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="OrderShopTakeawayDetailsLog")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class OrderShopTakeawayDetailsLog : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class OrderShopTakeawayDetailsLog : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -38,7 +38,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property id in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid id
         {
@@ -52,7 +52,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnidChanging(value);
                     ReportPropertyChanging("id");
-                    _id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "id");
+                    _id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "id");
                     ReportPropertyChanged("id");
                     OnidChanged();
                 }
@@ -65,7 +65,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property OrderId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid OrderId
         {
@@ -77,7 +77,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnOrderIdChanging(value);
                 ReportPropertyChanging("OrderId");
-                _OrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderId");
+                _OrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderId");
                 ReportPropertyChanged("OrderId");
                 OnOrderIdChanged();
             }
@@ -89,7 +89,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property ActualDistance in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> ActualDistance
         {
@@ -101,7 +101,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnActualDistanceChanging(value);
                 ReportPropertyChanging("ActualDistance");
-                _ActualDistance = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ActualDistance");
+                _ActualDistance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ActualDistance");
                 ReportPropertyChanged("ActualDistance");
                 OnActualDistanceChanged();
             }
@@ -113,7 +113,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property StartingDistance in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> StartingDistance
         {
@@ -125,7 +125,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnStartingDistanceChanging(value);
                 ReportPropertyChanging("StartingDistance");
-                _StartingDistance = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartingDistance");
+                _StartingDistance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartingDistance");
                 ReportPropertyChanged("StartingDistance");
                 OnStartingDistanceChanged();
             }
@@ -137,7 +137,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property EndingDistance in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> EndingDistance
         {
@@ -149,7 +149,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnEndingDistanceChanging(value);
                 ReportPropertyChanging("EndingDistance");
-                _EndingDistance = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndingDistance");
+                _EndingDistance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndingDistance");
                 ReportPropertyChanged("EndingDistance");
                 OnEndingDistanceChanged();
             }
@@ -161,7 +161,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property Price in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> Price
         {
@@ -173,7 +173,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnPriceChanging(value);
                 ReportPropertyChanging("Price");
-                _Price = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Price");
+                _Price = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Price");
                 ReportPropertyChanged("Price");
                 OnPriceChanged();
             }
@@ -185,7 +185,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property IsSelf in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> IsSelf
         {
@@ -197,7 +197,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnIsSelfChanging(value);
                 ReportPropertyChanging("IsSelf");
-                _IsSelf = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsSelf");
+                _IsSelf = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsSelf");
                 ReportPropertyChanged("IsSelf");
                 OnIsSelfChanged();
             }
@@ -209,7 +209,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property FreeDeliverFeeOr in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> FreeDeliverFeeOr
         {
@@ -221,7 +221,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnFreeDeliverFeeOrChanging(value);
                 ReportPropertyChanging("FreeDeliverFeeOr");
-                _FreeDeliverFeeOr = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "FreeDeliverFeeOr");
+                _FreeDeliverFeeOr = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "FreeDeliverFeeOr");
                 ReportPropertyChanged("FreeDeliverFeeOr");
                 OnFreeDeliverFeeOrChanged();
             }
@@ -233,7 +233,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property FloorSendCost in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> FloorSendCost
         {
@@ -245,7 +245,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnFloorSendCostChanging(value);
                 ReportPropertyChanging("FloorSendCost");
-                _FloorSendCost = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "FloorSendCost");
+                _FloorSendCost = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "FloorSendCost");
                 ReportPropertyChanged("FloorSendCost");
                 OnFloorSendCostChanged();
             }
@@ -257,7 +257,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property PreparationTime in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> PreparationTime
         {
@@ -269,7 +269,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnPreparationTimeChanging(value);
                 ReportPropertyChanging("PreparationTime");
-                _PreparationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PreparationTime");
+                _PreparationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PreparationTime");
                 ReportPropertyChanged("PreparationTime");
                 OnPreparationTimeChanged();
             }
@@ -281,7 +281,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property DeliveryTime in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> DeliveryTime
         {
@@ -293,7 +293,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnDeliveryTimeChanging(value);
                 ReportPropertyChanging("DeliveryTime");
-                _DeliveryTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeliveryTime");
+                _DeliveryTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeliveryTime");
                 ReportPropertyChanged("DeliveryTime");
                 OnDeliveryTimeChanged();
             }
@@ -305,7 +305,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property CreatorUserId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 CreatorUserId
         {
@@ -317,7 +317,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreatorUserIdChanging(value);
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }
@@ -329,7 +329,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property CreationTime in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -341,7 +341,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -353,7 +353,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property StartDateTime in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.TimeSpan> StartDateTime
         {
@@ -365,7 +365,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnStartDateTimeChanging(value);
                 ReportPropertyChanging("StartDateTime");
-                _StartDateTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartDateTime");
+                _StartDateTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartDateTime");
                 ReportPropertyChanged("StartDateTime");
                 OnStartDateTimeChanged();
             }
@@ -377,7 +377,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property EndDateTime in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.TimeSpan> EndDateTime
         {
@@ -389,7 +389,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnEndDateTimeChanging(value);
                 ReportPropertyChanging("EndDateTime");
-                _EndDateTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndDateTime");
+                _EndDateTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndDateTime");
                 ReportPropertyChanged("EndDateTime");
                 OnEndDateTimeChanged();
             }
@@ -401,7 +401,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property ActivityStartTime in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ActivityStartTime
         {
@@ -413,7 +413,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnActivityStartTimeChanging(value);
                 ReportPropertyChanging("ActivityStartTime");
-                _ActivityStartTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ActivityStartTime");
+                _ActivityStartTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ActivityStartTime");
                 ReportPropertyChanged("ActivityStartTime");
                 OnActivityStartTimeChanged();
             }
@@ -425,7 +425,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property ActivityEndTime in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ActivityEndTime
         {
@@ -437,7 +437,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnActivityEndTimeChanging(value);
                 ReportPropertyChanging("ActivityEndTime");
-                _ActivityEndTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ActivityEndTime");
+                _ActivityEndTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ActivityEndTime");
                 ReportPropertyChanged("ActivityEndTime");
                 OnActivityEndTimeChanged();
             }
@@ -449,7 +449,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property DiscountType in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> DiscountType
         {
@@ -461,7 +461,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnDiscountTypeChanging(value);
                 ReportPropertyChanging("DiscountType");
-                _DiscountType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountType");
+                _DiscountType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountType");
                 ReportPropertyChanged("DiscountType");
                 OnDiscountTypeChanged();
             }
@@ -473,7 +473,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property DiscountAmount in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> DiscountAmount
         {
@@ -485,7 +485,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnDiscountAmountChanging(value);
                 ReportPropertyChanging("DiscountAmount");
-                _DiscountAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountAmount");
+                _DiscountAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountAmount");
                 ReportPropertyChanged("DiscountAmount");
                 OnDiscountAmountChanged();
             }
@@ -497,7 +497,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property TypeID in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> TypeID
         {
@@ -509,7 +509,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnTypeIDChanging(value);
                 ReportPropertyChanging("TypeID");
-                _TypeID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TypeID");
+                _TypeID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TypeID");
                 ReportPropertyChanged("TypeID");
                 OnTypeIDChanged();
             }
@@ -529,9 +529,9 @@ namespace Pelberex.Shop.Data.SqlClient
     /// Id
     /// </KeyProperties>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="PlatformDeliveryFees")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="PlatformDeliveryFees")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class PlatformDeliveryFees : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class PlatformDeliveryFees : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -556,7 +556,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property Id in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -570,7 +570,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -583,7 +583,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property StartDistance in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> StartDistance
         {
@@ -595,7 +595,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnStartDistanceChanging(value);
                 ReportPropertyChanging("StartDistance");
-                _StartDistance = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartDistance");
+                _StartDistance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartDistance");
                 ReportPropertyChanged("StartDistance");
                 OnStartDistanceChanged();
             }
@@ -607,7 +607,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property EndDistance in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> EndDistance
         {
@@ -619,7 +619,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnEndDistanceChanging(value);
                 ReportPropertyChanging("EndDistance");
-                _EndDistance = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndDistance");
+                _EndDistance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndDistance");
                 ReportPropertyChanged("EndDistance");
                 OnEndDistanceChanged();
             }
@@ -631,7 +631,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property StartDateTime in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.TimeSpan> StartDateTime
         {
@@ -643,7 +643,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnStartDateTimeChanging(value);
                 ReportPropertyChanging("StartDateTime");
-                _StartDateTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartDateTime");
+                _StartDateTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartDateTime");
                 ReportPropertyChanged("StartDateTime");
                 OnStartDateTimeChanged();
             }
@@ -655,7 +655,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property EndDateTime in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.TimeSpan> EndDateTime
         {
@@ -667,7 +667,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnEndDateTimeChanging(value);
                 ReportPropertyChanging("EndDateTime");
-                _EndDateTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndDateTime");
+                _EndDateTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndDateTime");
                 ReportPropertyChanged("EndDateTime");
                 OnEndDateTimeChanged();
             }
@@ -679,7 +679,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property Price in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal Price
         {
@@ -691,7 +691,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnPriceChanging(value);
                 ReportPropertyChanging("Price");
-                _Price = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Price");
+                _Price = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Price");
                 ReportPropertyChanged("Price");
                 OnPriceChanged();
             }
@@ -703,7 +703,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property CreatorUserId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> CreatorUserId
         {
@@ -715,7 +715,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreatorUserIdChanging(value);
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }
@@ -727,7 +727,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property LastModifierUserId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> LastModifierUserId
         {
@@ -739,7 +739,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnLastModifierUserIdChanging(value);
                 ReportPropertyChanging("LastModifierUserId");
-                _LastModifierUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
+                _LastModifierUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
                 ReportPropertyChanged("LastModifierUserId");
                 OnLastModifierUserIdChanged();
             }
@@ -751,7 +751,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property CreationTime in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -763,7 +763,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -775,7 +775,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property LastModificationTime in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> LastModificationTime
         {
@@ -787,7 +787,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnLastModificationTimeChanging(value);
                 ReportPropertyChanging("LastModificationTime");
-                _LastModificationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
+                _LastModificationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
                 ReportPropertyChanged("LastModificationTime");
                 OnLastModificationTimeChanged();
             }
@@ -807,9 +807,9 @@ namespace Pelberex.Shop.Data.SqlClient
     /// Id
     /// </KeyProperties>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="PlatformDeliveryFeesForRide")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="PlatformDeliveryFeesForRide")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class PlatformDeliveryFeesForRide : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class PlatformDeliveryFeesForRide : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -840,7 +840,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property Id in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -854,7 +854,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -867,7 +867,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property StartDistance in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> StartDistance
         {
@@ -879,7 +879,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnStartDistanceChanging(value);
                 ReportPropertyChanging("StartDistance");
-                _StartDistance = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartDistance");
+                _StartDistance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartDistance");
                 ReportPropertyChanged("StartDistance");
                 OnStartDistanceChanged();
             }
@@ -891,7 +891,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property EndDistance in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> EndDistance
         {
@@ -903,7 +903,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnEndDistanceChanging(value);
                 ReportPropertyChanging("EndDistance");
-                _EndDistance = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndDistance");
+                _EndDistance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndDistance");
                 ReportPropertyChanged("EndDistance");
                 OnEndDistanceChanged();
             }
@@ -915,7 +915,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property StartDateTime in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.TimeSpan> StartDateTime
         {
@@ -927,7 +927,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnStartDateTimeChanging(value);
                 ReportPropertyChanging("StartDateTime");
-                _StartDateTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartDateTime");
+                _StartDateTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartDateTime");
                 ReportPropertyChanged("StartDateTime");
                 OnStartDateTimeChanged();
             }
@@ -939,7 +939,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property EndDateTime in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.TimeSpan> EndDateTime
         {
@@ -951,7 +951,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnEndDateTimeChanging(value);
                 ReportPropertyChanging("EndDateTime");
-                _EndDateTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndDateTime");
+                _EndDateTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndDateTime");
                 ReportPropertyChanged("EndDateTime");
                 OnEndDateTimeChanged();
             }
@@ -963,7 +963,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property PreferentialShops in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> PreferentialShops
         {
@@ -975,7 +975,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnPreferentialShopsChanging(value);
                 ReportPropertyChanging("PreferentialShops");
-                _PreferentialShops = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PreferentialShops");
+                _PreferentialShops = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PreferentialShops");
                 ReportPropertyChanged("PreferentialShops");
                 OnPreferentialShopsChanged();
             }
@@ -987,7 +987,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property BaseDistributionfee in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal BaseDistributionfee
         {
@@ -999,7 +999,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnBaseDistributionfeeChanging(value);
                 ReportPropertyChanging("BaseDistributionfee");
-                _BaseDistributionfee = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BaseDistributionfee");
+                _BaseDistributionfee = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BaseDistributionfee");
                 ReportPropertyChanged("BaseDistributionfee");
                 OnBaseDistributionfeeChanged();
             }
@@ -1011,7 +1011,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property LongDistanceDewistributionfee in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal LongDistanceDewistributionfee
         {
@@ -1023,7 +1023,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnLongDistanceDewistributionfeeChanging(value);
                 ReportPropertyChanging("LongDistanceDewistributionfee");
-                _LongDistanceDewistributionfee = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LongDistanceDewistributionfee");
+                _LongDistanceDewistributionfee = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LongDistanceDewistributionfee");
                 ReportPropertyChanged("LongDistanceDewistributionfee");
                 OnLongDistanceDewistributionfeeChanged();
             }
@@ -1035,7 +1035,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property ConpanyFee in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal ConpanyFee
         {
@@ -1047,7 +1047,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnConpanyFeeChanging(value);
                 ReportPropertyChanging("ConpanyFee");
-                _ConpanyFee = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ConpanyFee");
+                _ConpanyFee = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ConpanyFee");
                 ReportPropertyChanged("ConpanyFee");
                 OnConpanyFeeChanged();
             }
@@ -1059,7 +1059,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property CreatorUserId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> CreatorUserId
         {
@@ -1071,7 +1071,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreatorUserIdChanging(value);
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }
@@ -1083,7 +1083,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property LastModifierUserId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> LastModifierUserId
         {
@@ -1095,7 +1095,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnLastModifierUserIdChanging(value);
                 ReportPropertyChanging("LastModifierUserId");
-                _LastModifierUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
+                _LastModifierUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
                 ReportPropertyChanged("LastModifierUserId");
                 OnLastModifierUserIdChanged();
             }
@@ -1107,7 +1107,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property CreationTime in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -1119,7 +1119,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -1131,7 +1131,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property LastModificationTime in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> LastModificationTime
         {
@@ -1143,7 +1143,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnLastModificationTimeChanging(value);
                 ReportPropertyChanging("LastModificationTime");
-                _LastModificationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
+                _LastModificationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
                 ReportPropertyChanged("LastModificationTime");
                 OnLastModificationTimeChanged();
             }
@@ -1155,7 +1155,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property DistanceMode in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte DistanceMode
         {
@@ -1167,7 +1167,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnDistanceModeChanging(value);
                 ReportPropertyChanging("DistanceMode");
-                _DistanceMode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DistanceMode");
+                _DistanceMode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DistanceMode");
                 ReportPropertyChanged("DistanceMode");
                 OnDistanceModeChanged();
             }
@@ -1179,7 +1179,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// There are no comments for Property ShopTypeId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> ShopTypeId
         {
@@ -1191,7 +1191,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnShopTypeIdChanging(value);
                 ReportPropertyChanging("ShopTypeId");
-                _ShopTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopTypeId");
+                _ShopTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopTypeId");
                 ReportPropertyChanged("ShopTypeId");
                 OnShopTypeIdChanged();
             }

@@ -8,10 +8,10 @@ namespace Pelberex.Shop.Data.SqlClient
     /// <remarks>
     /// Пожалуйста, не изменяйте этот файл с помощью текстового редактора. Для внесения изменений, пожалуйста, переместите сущность в графическую поверхность конструктора модели и внесите изменения с помощью используемых инструментов.
     /// </remarks>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ProductSkuItems")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ProductSkuItems")]
     [global::System.SerializableAttribute()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class ProductSkuItems : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class ProductSkuItems : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -38,7 +38,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Исходное значение ключа сущности: ID
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ID
         {
@@ -52,7 +52,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -65,7 +65,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 SkuId
         {
@@ -77,7 +77,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnSkuIdChanging(value);
                 ReportPropertyChanging("SkuId");
-                _SkuId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SkuId");
+                _SkuId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SkuId");
                 ReportPropertyChanged("SkuId");
                 OnSkuIdChanged();
             }
@@ -89,7 +89,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid AttributeId
         {
@@ -101,7 +101,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnAttributeIdChanging(value);
                 ReportPropertyChanging("AttributeId");
-                _AttributeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AttributeId");
+                _AttributeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AttributeId");
                 ReportPropertyChanged("AttributeId");
                 OnAttributeIdChanged();
             }
@@ -113,7 +113,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid AttributeValueId
         {
@@ -125,7 +125,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnAttributeValueIdChanging(value);
                 ReportPropertyChanging("AttributeValueId");
-                _AttributeValueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AttributeValueId");
+                _AttributeValueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AttributeValueId");
                 ReportPropertyChanged("AttributeValueId");
                 OnAttributeValueIdChanged();
             }
@@ -137,7 +137,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ImgUrl
         {
@@ -149,7 +149,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnImgUrlChanging(value);
                 ReportPropertyChanging("ImgUrl");
-                _ImgUrl = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ImgUrl");
+                _ImgUrl = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ImgUrl");
                 ReportPropertyChanged("ImgUrl");
                 OnImgUrlChanged();
             }
@@ -161,7 +161,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> Sort
         {
@@ -173,7 +173,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnSortChanging(value);
                 ReportPropertyChanging("Sort");
-                _Sort = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Sort");
+                _Sort = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Sort");
                 ReportPropertyChanged("Sort");
                 OnSortChanged();
             }
@@ -185,7 +185,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ImageUrlForShopId
         {
@@ -197,7 +197,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnImageUrlForShopIdChanging(value);
                 ReportPropertyChanging("ImageUrlForShopId");
-                _ImageUrlForShopId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ImageUrlForShopId");
+                _ImageUrlForShopId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ImageUrlForShopId");
                 ReportPropertyChanged("ImageUrlForShopId");
                 OnImageUrlForShopIdChanged();
             }
@@ -209,7 +209,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> creationtime
         {
@@ -221,7 +221,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OncreationtimeChanging(value);
                 ReportPropertyChanging("creationtime");
-                _creationtime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "creationtime");
+                _creationtime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "creationtime");
                 ReportPropertyChanged("creationtime");
                 OncreationtimeChanged();
             }
@@ -236,7 +236,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_ProductSkuItems_ProductSkus", "ProductSkus")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_ProductSkuItems_ProductSkus", "ProductSkus")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -244,11 +244,11 @@ namespace Pelberex.Shop.Data.SqlClient
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.ProductSkus>("PelbeRex_SellersModel.FK_ProductSkuItems_ProductSkus", "ProductSkus").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.ProductSkus>("PelbeRex_SellersModel.FK_ProductSkuItems_ProductSkus", "ProductSkus").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.ProductSkus>("PelbeRex_SellersModel.FK_ProductSkuItems_ProductSkus", "ProductSkus").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.ProductSkus>("PelbeRex_SellersModel.FK_ProductSkuItems_ProductSkus", "ProductSkus").Value = value;
             }
         }
 
@@ -257,17 +257,17 @@ namespace Pelberex.Shop.Data.SqlClient
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::Pelberex.Shop.Data.SqlClient.ProductSkus> ProductSkusReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Pelberex.Shop.Data.SqlClient.ProductSkus> ProductSkusReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.ProductSkus>("PelbeRex_SellersModel.FK_ProductSkuItems_ProductSkus", "ProductSkus");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.ProductSkus>("PelbeRex_SellersModel.FK_ProductSkuItems_ProductSkus", "ProductSkus");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Pelberex.Shop.Data.SqlClient.ProductSkus>("PelbeRex_SellersModel.FK_ProductSkuItems_ProductSkus", "ProductSkus", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Pelberex.Shop.Data.SqlClient.ProductSkus>("PelbeRex_SellersModel.FK_ProductSkuItems_ProductSkus", "ProductSkus", value);
                 }
             }
         }

@@ -8,10 +8,10 @@ namespace Pelberex.Shop.Data.SqlClient
     /// <remarks>
     /// Пожалуйста, не изменяйте этот файл с помощью текстового редактора. Для внесения изменений, пожалуйста, переместите сущность в графическую поверхность конструктора модели и внесите изменения с помощью используемых инструментов.
     /// </remarks>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ProductSkus")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ProductSkus")]
     [global::System.SerializableAttribute()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class ProductSkus : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class ProductSkus : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -37,7 +37,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Исходное значение ключа сущности: Id
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 Id
         {
@@ -51,7 +51,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -64,7 +64,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ProductId
         {
@@ -76,7 +76,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnProductIdChanging(value);
                 ReportPropertyChanging("ProductId");
-                _ProductId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductId");
+                _ProductId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductId");
                 ReportPropertyChanged("ProductId");
                 OnProductIdChanged();
             }
@@ -88,7 +88,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SkuName
         {
@@ -100,7 +100,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnSkuNameChanging(value);
                 ReportPropertyChanging("SkuName");
-                _SkuName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SkuName");
+                _SkuName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SkuName");
                 ReportPropertyChanged("SkuName");
                 OnSkuNameChanged();
             }
@@ -112,7 +112,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal Price
         {
@@ -124,7 +124,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnPriceChanging(value);
                 ReportPropertyChanging("Price");
-                _Price = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Price");
+                _Price = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Price");
                 ReportPropertyChanged("Price");
                 OnPriceChanged();
             }
@@ -136,7 +136,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> OriginalPrice
         {
@@ -148,7 +148,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnOriginalPriceChanging(value);
                 ReportPropertyChanging("OriginalPrice");
-                _OriginalPrice = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OriginalPrice");
+                _OriginalPrice = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OriginalPrice");
                 ReportPropertyChanged("OriginalPrice");
                 OnOriginalPriceChanged();
             }
@@ -160,7 +160,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> LastModificationTime
         {
@@ -172,7 +172,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnLastModificationTimeChanging(value);
                 ReportPropertyChanging("LastModificationTime");
-                _LastModificationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
+                _LastModificationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
                 ReportPropertyChanged("LastModificationTime");
                 OnLastModificationTimeChanged();
             }
@@ -184,7 +184,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -196,7 +196,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -208,7 +208,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> CreatorUserId
         {
@@ -220,7 +220,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreatorUserIdChanging(value);
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }
@@ -232,7 +232,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> LastModifierUserId
         {
@@ -244,7 +244,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnLastModifierUserIdChanging(value);
                 ReportPropertyChanging("LastModifierUserId");
-                _LastModifierUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
+                _LastModifierUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
                 ReportPropertyChanged("LastModifierUserId");
                 OnLastModifierUserIdChanged();
             }
@@ -256,7 +256,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 StockQty
         {
@@ -268,7 +268,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnStockQtyChanging(value);
                 ReportPropertyChanging("StockQty");
-                _StockQty = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockQty");
+                _StockQty = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockQty");
                 ReportPropertyChanged("StockQty");
                 OnStockQtyChanged();
             }
@@ -280,7 +280,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsDeleted
         {
@@ -292,7 +292,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnIsDeletedChanging(value);
                 ReportPropertyChanging("IsDeleted");
-                _IsDeleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
+                _IsDeleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
                 ReportPropertyChanged("IsDeleted");
                 OnIsDeletedChanged();
             }
@@ -304,7 +304,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> DeleterUserId
         {
@@ -316,7 +316,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnDeleterUserIdChanging(value);
                 ReportPropertyChanging("DeleterUserId");
-                _DeleterUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeleterUserId");
+                _DeleterUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeleterUserId");
                 ReportPropertyChanged("DeleterUserId");
                 OnDeleterUserIdChanged();
             }
@@ -328,7 +328,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> DeletionTime
         {
@@ -340,7 +340,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnDeletionTimeChanging(value);
                 ReportPropertyChanging("DeletionTime");
-                _DeletionTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionTime");
+                _DeletionTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionTime");
                 ReportPropertyChanged("DeletionTime");
                 OnDeletionTimeChanged();
             }
@@ -352,7 +352,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> StockQtySetDatily
         {
@@ -364,7 +364,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnStockQtySetDatilyChanging(value);
                 ReportPropertyChanging("StockQtySetDatily");
-                _StockQtySetDatily = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockQtySetDatily");
+                _StockQtySetDatily = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockQtySetDatily");
                 ReportPropertyChanged("StockQtySetDatily");
                 OnStockQtySetDatilyChanged();
             }
@@ -376,7 +376,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueID
         {
@@ -388,7 +388,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnUniqueIDChanging(value);
                 ReportPropertyChanging("UniqueID");
-                _UniqueID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueID");
+                _UniqueID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueID");
                 ReportPropertyChanged("UniqueID");
                 OnUniqueIDChanged();
             }
@@ -400,7 +400,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> SkuLength
         {
@@ -412,7 +412,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnSkuLengthChanging(value);
                 ReportPropertyChanging("SkuLength");
-                _SkuLength = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SkuLength");
+                _SkuLength = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SkuLength");
                 ReportPropertyChanged("SkuLength");
                 OnSkuLengthChanged();
             }
@@ -424,7 +424,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> SkuWidth
         {
@@ -436,7 +436,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnSkuWidthChanging(value);
                 ReportPropertyChanging("SkuWidth");
-                _SkuWidth = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SkuWidth");
+                _SkuWidth = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SkuWidth");
                 ReportPropertyChanged("SkuWidth");
                 OnSkuWidthChanged();
             }
@@ -448,7 +448,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> SkuHeight
         {
@@ -460,7 +460,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnSkuHeightChanging(value);
                 ReportPropertyChanging("SkuHeight");
-                _SkuHeight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SkuHeight");
+                _SkuHeight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SkuHeight");
                 ReportPropertyChanged("SkuHeight");
                 OnSkuHeightChanged();
             }
@@ -472,7 +472,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> SkuWeight
         {
@@ -484,7 +484,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnSkuWeightChanging(value);
                 ReportPropertyChanging("SkuWeight");
-                _SkuWeight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SkuWeight");
+                _SkuWeight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SkuWeight");
                 ReportPropertyChanged("SkuWeight");
                 OnSkuWeightChanged();
             }
@@ -496,7 +496,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> InitialPurchaseQuantity
         {
@@ -508,7 +508,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnInitialPurchaseQuantityChanging(value);
                 ReportPropertyChanging("InitialPurchaseQuantity");
-                _InitialPurchaseQuantity = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "InitialPurchaseQuantity");
+                _InitialPurchaseQuantity = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "InitialPurchaseQuantity");
                 ReportPropertyChanged("InitialPurchaseQuantity");
                 OnInitialPurchaseQuantityChanged();
             }
@@ -523,21 +523,21 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_ProductSkuItems_ProductSkus", "ProductSkuItems")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_ProductSkuItems_ProductSkus", "ProductSkuItems")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::Pelberex.Shop.Data.SqlClient.ProductSkuItems> ProductSkuItems
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::Pelberex.Shop.Data.SqlClient.ProductSkuItems> ProductSkuItems
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::Pelberex.Shop.Data.SqlClient.ProductSkuItems>("PelbeRex_SellersModel.FK_ProductSkuItems_ProductSkus", "ProductSkuItems");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::Pelberex.Shop.Data.SqlClient.ProductSkuItems>("PelbeRex_SellersModel.FK_ProductSkuItems_ProductSkus", "ProductSkuItems");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::Pelberex.Shop.Data.SqlClient.ProductSkuItems>("PelbeRex_SellersModel.FK_ProductSkuItems_ProductSkus", "ProductSkuItems", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::Pelberex.Shop.Data.SqlClient.ProductSkuItems>("PelbeRex_SellersModel.FK_ProductSkuItems_ProductSkus", "ProductSkuItems", value);
                 }
             }
         }
@@ -545,7 +545,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_ProductSkus_Products", "Products")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_ProductSkus_Products", "Products")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -553,11 +553,11 @@ namespace Pelberex.Shop.Data.SqlClient
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.Products>("PelbeRex_SellersModel.FK_ProductSkus_Products", "Products").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.Products>("PelbeRex_SellersModel.FK_ProductSkus_Products", "Products").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.Products>("PelbeRex_SellersModel.FK_ProductSkus_Products", "Products").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.Products>("PelbeRex_SellersModel.FK_ProductSkus_Products", "Products").Value = value;
             }
         }
 
@@ -566,17 +566,17 @@ namespace Pelberex.Shop.Data.SqlClient
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::Pelberex.Shop.Data.SqlClient.Products> ProductsReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Pelberex.Shop.Data.SqlClient.Products> ProductsReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.Products>("PelbeRex_SellersModel.FK_ProductSkus_Products", "Products");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.Products>("PelbeRex_SellersModel.FK_ProductSkus_Products", "Products");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Pelberex.Shop.Data.SqlClient.Products>("PelbeRex_SellersModel.FK_ProductSkus_Products", "Products", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Pelberex.Shop.Data.SqlClient.Products>("PelbeRex_SellersModel.FK_ProductSkus_Products", "Products", value);
                 }
             }
         }

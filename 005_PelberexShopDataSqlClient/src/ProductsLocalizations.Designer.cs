@@ -8,10 +8,10 @@ namespace Pelberex.Shop.Data.SqlClient
     /// <remarks>
     /// Пожалуйста, не изменяйте этот файл с помощью текстового редактора. Для внесения изменений, пожалуйста, переместите сущность в графическую поверхность конструктора модели и внесите изменения с помощью используемых инструментов.
     /// </remarks>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ProductsLocalizations")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ProductsLocalizations")]
     [global::System.SerializableAttribute()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class ProductsLocalizations : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class ProductsLocalizations : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -42,7 +42,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Исходное значение ключа сущности: ID
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ID
         {
@@ -56,7 +56,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -69,7 +69,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ProductId
         {
@@ -81,7 +81,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnProductIdChanging(value);
                 ReportPropertyChanging("ProductId");
-                _ProductId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductId");
+                _ProductId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductId");
                 ReportPropertyChanged("ProductId");
                 OnProductIdChanged();
             }
@@ -93,7 +93,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ProductName
         {
@@ -105,7 +105,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnProductNameChanging(value);
                 ReportPropertyChanging("ProductName");
-                _ProductName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ProductName");
+                _ProductName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ProductName");
                 ReportPropertyChanged("ProductName");
                 OnProductNameChanged();
             }
@@ -117,7 +117,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Description
         {
@@ -129,7 +129,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnDescriptionChanging(value);
                 ReportPropertyChanging("Description");
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Description");
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Description");
                 ReportPropertyChanged("Description");
                 OnDescriptionChanged();
             }
@@ -141,7 +141,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Language
         {
@@ -153,7 +153,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnLanguageChanging(value);
                 ReportPropertyChanging("Language");
-                _Language = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Language");
+                _Language = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Language");
                 ReportPropertyChanged("Language");
                 OnLanguageChanged();
             }
@@ -165,7 +165,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -177,7 +177,7 @@ namespace Pelberex.Shop.Data.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -192,7 +192,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// Нет метаданных документации.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_ProductsLocalizations_Products", "Products")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_ProductsLocalizations_Products", "Products")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -200,11 +200,11 @@ namespace Pelberex.Shop.Data.SqlClient
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.Products>("PelbeRex_SellersModel.FK_ProductsLocalizations_Products", "Products").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.Products>("PelbeRex_SellersModel.FK_ProductsLocalizations_Products", "Products").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.Products>("PelbeRex_SellersModel.FK_ProductsLocalizations_Products", "Products").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.Products>("PelbeRex_SellersModel.FK_ProductsLocalizations_Products", "Products").Value = value;
             }
         }
 
@@ -213,17 +213,17 @@ namespace Pelberex.Shop.Data.SqlClient
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::Pelberex.Shop.Data.SqlClient.Products> ProductsReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Pelberex.Shop.Data.SqlClient.Products> ProductsReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.Products>("PelbeRex_SellersModel.FK_ProductsLocalizations_Products", "Products");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Pelberex.Shop.Data.SqlClient.Products>("PelbeRex_SellersModel.FK_ProductsLocalizations_Products", "Products");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Pelberex.Shop.Data.SqlClient.Products>("PelbeRex_SellersModel.FK_ProductsLocalizations_Products", "Products", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Pelberex.Shop.Data.SqlClient.Products>("PelbeRex_SellersModel.FK_ProductsLocalizations_Products", "Products", value);
                 }
             }
         }

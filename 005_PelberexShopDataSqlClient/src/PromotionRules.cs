@@ -1,7 +1,7 @@
 namespace Pelberex.Shop.Data.SqlClient
 {
     using System;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.ComponentModel;
     using System.Xml.Serialization;
@@ -171,7 +171,7 @@ namespace Pelberex.Shop.Data.SqlClient
             [SoapIgnoreAttribute()]
             [DataMemberAttribute()]
             [EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_PromotionRuleDetails_PromotionRules", "PromotionRuleDetails")]
-            public global::System.Data.Objects.DataClasses.EntityCollection<global::Pelberex.Shop.Data.SqlClient.PromotionRuleDetails> PromotionRuleDetails
+            public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::Pelberex.Shop.Data.SqlClient.PromotionRuleDetails> PromotionRuleDetails
             {
                 get
                 {

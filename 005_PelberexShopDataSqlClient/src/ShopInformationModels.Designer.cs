@@ -7,10 +7,10 @@ namespace Pelberex.Shop.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopBusinessDay")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopBusinessDay")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class ShopBusinessDay : global::System.Data.Objects.DataClasses.EntityObject
+    public class ShopBusinessDay : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -40,7 +40,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -53,7 +53,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 if (_Id != value)
                 {
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                 }
             }
@@ -63,7 +63,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ShopId
         {
@@ -74,7 +74,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ShopId");
-                _ShopId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
+                _ShopId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
                 ReportPropertyChanged("ShopId");
             }
         }
@@ -83,7 +83,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int WeekDay
         {
@@ -94,7 +94,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("WeekDay");
-                _WeekDay = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WeekDay");
+                _WeekDay = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WeekDay");
                 ReportPropertyChanged("WeekDay");
             }
         }
@@ -103,7 +103,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -114,7 +114,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
             }
         }
@@ -123,7 +123,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> CreatorUserId
         {
@@ -134,7 +134,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
             }
         }
@@ -147,10 +147,10 @@ namespace Pelberex.Shop.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopBusinessTime")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopBusinessTime")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class ShopBusinessTime : global::System.Data.Objects.DataClasses.EntityObject
+    public class ShopBusinessTime : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -182,7 +182,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -195,7 +195,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 if (_Id != value)
                 {
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                 }
             }
@@ -205,7 +205,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ShopId
         {
@@ -216,7 +216,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ShopId");
-                _ShopId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
+                _ShopId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
                 ReportPropertyChanged("ShopId");
             }
         }
@@ -225,7 +225,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.TimeSpan StartHour
         {
@@ -236,7 +236,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("StartHour");
-                _StartHour = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartHour");
+                _StartHour = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartHour");
                 ReportPropertyChanged("StartHour");
             }
         }
@@ -245,7 +245,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.TimeSpan EndHour
         {
@@ -256,7 +256,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("EndHour");
-                _EndHour = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndHour");
+                _EndHour = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndHour");
                 ReportPropertyChanged("EndHour");
             }
         }
@@ -265,7 +265,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -276,7 +276,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
             }
         }
@@ -285,7 +285,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> CreatorUserId
         {
@@ -296,7 +296,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
             }
         }
@@ -305,7 +305,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<int> WeeksDay
         {
@@ -316,7 +316,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("WeeksDay");
-                _WeeksDay = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WeeksDay");
+                _WeeksDay = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WeeksDay");
                 ReportPropertyChanged("WeeksDay");
             }
         }
@@ -329,10 +329,10 @@ namespace Pelberex.Shop.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopChargeOrders")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopChargeOrders")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class ShopChargeOrders : global::System.Data.Objects.DataClasses.EntityObject
+    public class ShopChargeOrders : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -370,7 +370,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -383,7 +383,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 if (_Id != value)
                 {
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                 }
             }
@@ -393,7 +393,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ShopId
         {
@@ -404,7 +404,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ShopId");
-                _ShopId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
+                _ShopId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
                 ReportPropertyChanged("ShopId");
             }
         }
@@ -413,7 +413,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SerialNo
         {
@@ -424,7 +424,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("SerialNo");
-                _SerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SerialNo");
+                _SerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SerialNo");
                 ReportPropertyChanged("SerialNo");
             }
         }
@@ -433,7 +433,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte TypeId
         {
@@ -444,7 +444,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("TypeId");
-                _TypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TypeId");
+                _TypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TypeId");
                 ReportPropertyChanged("TypeId");
             }
         }
@@ -453,7 +453,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Description
         {
@@ -464,7 +464,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Description");
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
                 ReportPropertyChanged("Description");
             }
         }
@@ -473,7 +473,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal Amount
         {
@@ -484,7 +484,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Amount");
-                _Amount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Amount");
+                _Amount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Amount");
                 ReportPropertyChanged("Amount");
             }
         }
@@ -493,7 +493,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CurrencyCode
         {
@@ -504,7 +504,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CurrencyCode");
-                _CurrencyCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CurrencyCode");
+                _CurrencyCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CurrencyCode");
                 ReportPropertyChanged("CurrencyCode");
             }
         }
@@ -513,7 +513,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte StatuId
         {
@@ -524,7 +524,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("StatuId");
-                _StatuId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StatuId");
+                _StatuId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StatuId");
                 ReportPropertyChanged("StatuId");
             }
         }
@@ -533,7 +533,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -544,7 +544,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
             }
         }
@@ -553,7 +553,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> CreatorUserId
         {
@@ -564,7 +564,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
             }
         }
@@ -573,7 +573,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> LastModificationTime
         {
@@ -584,7 +584,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("LastModificationTime");
-                _LastModificationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
+                _LastModificationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
                 ReportPropertyChanged("LastModificationTime");
             }
         }
@@ -593,7 +593,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> LastModifierUserId
         {
@@ -604,7 +604,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("LastModifierUserId");
-                _LastModifierUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
+                _LastModifierUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
                 ReportPropertyChanged("LastModifierUserId");
             }
         }
@@ -613,7 +613,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> PaymentTime
         {
@@ -624,7 +624,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("PaymentTime");
-                _PaymentTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PaymentTime");
+                _PaymentTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PaymentTime");
                 ReportPropertyChanged("PaymentTime");
             }
         }
@@ -633,7 +633,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> PaymentById
         {
@@ -644,7 +644,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("PaymentById");
-                _PaymentById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PaymentById");
+                _PaymentById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PaymentById");
                 ReportPropertyChanged("PaymentById");
             }
         }
@@ -653,7 +653,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -664,7 +664,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
             }
         }
@@ -677,10 +677,10 @@ namespace Pelberex.Shop.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopCommentRating")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopCommentRating")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class ShopCommentRating : global::System.Data.Objects.DataClasses.EntityObject
+    public class ShopCommentRating : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -712,7 +712,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -725,7 +725,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 if (_Id != value)
                 {
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                 }
             }
@@ -735,7 +735,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid CommentId
         {
@@ -746,7 +746,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CommentId");
-                _CommentId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CommentId");
+                _CommentId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CommentId");
                 ReportPropertyChanged("CommentId");
             }
         }
@@ -755,7 +755,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ShopId
         {
@@ -766,7 +766,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ShopId");
-                _ShopId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
+                _ShopId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
                 ReportPropertyChanged("ShopId");
             }
         }
@@ -775,7 +775,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int CommentRating
         {
@@ -786,7 +786,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CommentRating");
-                _CommentRating = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CommentRating");
+                _CommentRating = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CommentRating");
                 ReportPropertyChanged("CommentRating");
             }
         }
@@ -795,7 +795,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -806,7 +806,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
             }
         }
@@ -820,7 +820,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_ShopCommentRating_ProductComments", "ProductComments")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_SellersModel", "FK_ShopCommentRating_ProductComments", "ProductComments")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
@@ -828,11 +828,11 @@ namespace Pelberex.Shop.Data.SqlClient
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductComments>("PelbeRex_SellersModel.FK_ShopCommentRating_ProductComments", "ProductComments").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductComments>("PelbeRex_SellersModel.FK_ShopCommentRating_ProductComments", "ProductComments").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductComments>("PelbeRex_SellersModel.FK_ShopCommentRating_ProductComments", "ProductComments").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductComments>("PelbeRex_SellersModel.FK_ShopCommentRating_ProductComments", "ProductComments").Value = value;
             }
         }
         /// <summary>
@@ -840,17 +840,17 @@ namespace Pelberex.Shop.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<ProductComments> ProductCommentsReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<ProductComments> ProductCommentsReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductComments>("PelbeRex_SellersModel.FK_ShopCommentRating_ProductComments", "ProductComments");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ProductComments>("PelbeRex_SellersModel.FK_ShopCommentRating_ProductComments", "ProductComments");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ProductComments>("PelbeRex_SellersModel.FK_ShopCommentRating_ProductComments", "ProductComments", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ProductComments>("PelbeRex_SellersModel.FK_ShopCommentRating_ProductComments", "ProductComments", value);
                 }
             }
         }
@@ -862,10 +862,10 @@ namespace Pelberex.Shop.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopContactAddresses")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_SellersModel", Name="ShopContactAddresses")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class ShopContactAddresses : global::System.Data.Objects.DataClasses.EntityObject
+    public class ShopContactAddresses : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -897,7 +897,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -910,7 +910,7 @@ namespace Pelberex.Shop.Data.SqlClient
                 if (_Id != value)
                 {
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                 }
             }
@@ -920,7 +920,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ShopId
         {
@@ -931,7 +931,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ShopId");
-                _ShopId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
+                _ShopId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
                 ReportPropertyChanged("ShopId");
             }
         }
@@ -940,7 +940,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> CityId
         {
@@ -951,7 +951,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CityId");
-                _CityId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CityId");
+                _CityId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CityId");
                 ReportPropertyChanged("CityId");
             }
         }
@@ -960,7 +960,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long DistrictId
         {
@@ -971,7 +971,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("DistrictId");
-                _DistrictId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DistrictId");
+                _DistrictId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DistrictId");
                 ReportPropertyChanged("DistrictId");
             }
         }
@@ -980,7 +980,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Address
         {
@@ -991,7 +991,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Address");
-                _Address = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Address");
+                _Address = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Address");
                 ReportPropertyChanged("Address");
             }
         }
@@ -1000,7 +1000,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Mobile
         {
@@ -1011,7 +1011,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Mobile");
-                _Mobile = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Mobile");
+                _Mobile = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Mobile");
                 ReportPropertyChanged("Mobile");
             }
         }
@@ -1020,7 +1020,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Tel
         {
@@ -1031,7 +1031,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Tel");
-                _Tel = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Tel");
+                _Tel = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Tel");
                 ReportPropertyChanged("Tel");
             }
         }
@@ -1040,7 +1040,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -1051,7 +1051,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
             }
         }
@@ -1060,7 +1060,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LatSize
         {
@@ -1071,7 +1071,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("LatSize");
-                _LatSize = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "LatSize");
+                _LatSize = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "LatSize");
                 ReportPropertyChanged("LatSize");
             }
         }
@@ -1080,7 +1080,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LngSize
         {
@@ -1091,7 +1091,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("LngSize");
-                _LngSize = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "LngSize");
+                _LngSize = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "LngSize");
                 ReportPropertyChanged("LngSize");
             }
         }
@@ -1100,7 +1100,7 @@ namespace Pelberex.Shop.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String TelPhone
         {
@@ -1111,7 +1111,7 @@ namespace Pelberex.Shop.Data.SqlClient
             set
             {
                 ReportPropertyChanging("TelPhone");
-                _TelPhone = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "TelPhone");
+                _TelPhone = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "TelPhone");
                 ReportPropertyChanged("TelPhone");
             }
         }

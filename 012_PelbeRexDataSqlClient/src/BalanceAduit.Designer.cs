@@ -4,9 +4,9 @@ namespace PelbeRex.Data.SqlClient
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="BalanceAduit")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="BalanceAduit")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class BalanceAduit : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class BalanceAduit : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -65,7 +65,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 SerialId
         {
@@ -79,7 +79,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     OnSerialIdChanging(value);
                     ReportPropertyChanging("SerialId");
-                    _SerialId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SerialId");
+                    _SerialId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SerialId");
                     ReportPropertyChanged("SerialId");
                     OnSerialIdChanged();
                 }
@@ -92,7 +92,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 WebsiteId
         {
@@ -104,7 +104,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnWebsiteIdChanging(value);
                 ReportPropertyChanging("WebsiteId");
-                _WebsiteId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
+                _WebsiteId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
                 ReportPropertyChanged("WebsiteId");
                 OnWebsiteIdChanged();
             }
@@ -116,7 +116,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String DealNumber
         {
@@ -128,7 +128,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnDealNumberChanging(value);
                 ReportPropertyChanging("DealNumber");
-                _DealNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "DealNumber");
+                _DealNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "DealNumber");
                 ReportPropertyChanged("DealNumber");
                 OnDealNumberChanged();
             }
@@ -140,7 +140,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CustomerId
         {
@@ -152,7 +152,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCustomerIdChanging(value);
                 ReportPropertyChanging("CustomerId");
-                _CustomerId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
+                _CustomerId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
                 ReportPropertyChanged("CustomerId");
                 OnCustomerIdChanged();
             }
@@ -164,7 +164,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerName
         {
@@ -176,7 +176,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCustomerNameChanging(value);
                 ReportPropertyChanging("CustomerName");
-                _CustomerName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerName");
+                _CustomerName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerName");
                 ReportPropertyChanged("CustomerName");
                 OnCustomerNameChanged();
             }
@@ -188,7 +188,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> BankId
         {
@@ -200,7 +200,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnBankIdChanging(value);
                 ReportPropertyChanging("BankId");
-                _BankId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BankId");
+                _BankId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BankId");
                 ReportPropertyChanged("BankId");
                 OnBankIdChanged();
             }
@@ -212,7 +212,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal Income
         {
@@ -224,7 +224,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnIncomeChanging(value);
                 ReportPropertyChanging("Income");
-                _Income = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Income");
+                _Income = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Income");
                 ReportPropertyChanged("Income");
                 OnIncomeChanged();
             }
@@ -236,7 +236,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte IncomeTypeId
         {
@@ -248,7 +248,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnIncomeTypeIdChanging(value);
                 ReportPropertyChanging("IncomeTypeId");
-                _IncomeTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IncomeTypeId");
+                _IncomeTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IncomeTypeId");
                 ReportPropertyChanged("IncomeTypeId");
                 OnIncomeTypeIdChanged();
             }
@@ -260,7 +260,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String AccountNo
         {
@@ -272,7 +272,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnAccountNoChanging(value);
                 ReportPropertyChanging("AccountNo");
-                _AccountNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AccountNo");
+                _AccountNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AccountNo");
                 ReportPropertyChanged("AccountNo");
                 OnAccountNoChanged();
             }
@@ -284,7 +284,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String AccountName
         {
@@ -296,7 +296,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnAccountNameChanging(value);
                 ReportPropertyChanging("AccountName");
-                _AccountName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AccountName");
+                _AccountName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AccountName");
                 ReportPropertyChanged("AccountName");
                 OnAccountNameChanged();
             }
@@ -308,7 +308,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerMemo
         {
@@ -320,7 +320,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCustomerMemoChanging(value);
                 ReportPropertyChanging("CustomerMemo");
-                _CustomerMemo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerMemo");
+                _CustomerMemo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerMemo");
                 ReportPropertyChanged("CustomerMemo");
                 OnCustomerMemoChanged();
             }
@@ -332,7 +332,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> IncomeModeId
         {
@@ -344,7 +344,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnIncomeModeIdChanging(value);
                 ReportPropertyChanging("IncomeModeId");
-                _IncomeModeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IncomeModeId");
+                _IncomeModeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IncomeModeId");
                 ReportPropertyChanged("IncomeModeId");
                 OnIncomeModeIdChanged();
             }
@@ -356,7 +356,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal Pay
         {
@@ -368,7 +368,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnPayChanging(value);
                 ReportPropertyChanging("Pay");
-                _Pay = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Pay");
+                _Pay = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Pay");
                 ReportPropertyChanged("Pay");
                 OnPayChanged();
             }
@@ -380,7 +380,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> PaymentModeId
         {
@@ -392,7 +392,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnPaymentModeIdChanging(value);
                 ReportPropertyChanging("PaymentModeId");
-                _PaymentModeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PaymentModeId");
+                _PaymentModeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PaymentModeId");
                 ReportPropertyChanged("PaymentModeId");
                 OnPaymentModeIdChanged();
             }
@@ -404,7 +404,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal ExchangeRate
         {
@@ -416,7 +416,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnExchangeRateChanging(value);
                 ReportPropertyChanging("ExchangeRate");
-                _ExchangeRate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExchangeRate");
+                _ExchangeRate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExchangeRate");
                 ReportPropertyChanged("ExchangeRate");
                 OnExchangeRateChanged();
             }
@@ -428,7 +428,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CurrencyCode
         {
@@ -440,7 +440,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCurrencyCodeChanging(value);
                 ReportPropertyChanging("CurrencyCode");
-                _CurrencyCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CurrencyCode");
+                _CurrencyCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CurrencyCode");
                 ReportPropertyChanged("CurrencyCode");
                 OnCurrencyCodeChanged();
             }
@@ -452,7 +452,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal OriginalAmount
         {
@@ -464,7 +464,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnOriginalAmountChanging(value);
                 ReportPropertyChanging("OriginalAmount");
-                _OriginalAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OriginalAmount");
+                _OriginalAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OriginalAmount");
                 ReportPropertyChanged("OriginalAmount");
                 OnOriginalAmountChanged();
             }
@@ -476,7 +476,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OriginalCurrencyCode
         {
@@ -488,7 +488,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnOriginalCurrencyCodeChanging(value);
                 ReportPropertyChanging("OriginalCurrencyCode");
-                _OriginalCurrencyCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OriginalCurrencyCode");
+                _OriginalCurrencyCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OriginalCurrencyCode");
                 ReportPropertyChanged("OriginalCurrencyCode");
                 OnOriginalCurrencyCodeChanged();
             }
@@ -500,7 +500,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OrderNo
         {
@@ -512,7 +512,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnOrderNoChanging(value);
                 ReportPropertyChanging("OrderNo");
-                _OrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OrderNo");
+                _OrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OrderNo");
                 ReportPropertyChanged("OrderNo");
                 OnOrderNoChanged();
             }
@@ -524,7 +524,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -536,7 +536,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedOnChanging(value);
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -548,7 +548,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CreatedById
         {
@@ -560,7 +560,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByIdChanging(value);
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
                 OnCreatedByIdChanged();
             }
@@ -572,7 +572,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -584,7 +584,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByNameChanging(value);
                 ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
                 OnCreatedByNameChanged();
             }
@@ -596,7 +596,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte StatusId
         {
@@ -608,7 +608,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnStatusIdChanging(value);
                 ReportPropertyChanging("StatusId");
-                _StatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StatusId");
+                _StatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StatusId");
                 ReportPropertyChanged("StatusId");
                 OnStatusIdChanged();
             }
@@ -620,7 +620,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> AduitById
         {
@@ -632,7 +632,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnAduitByIdChanging(value);
                 ReportPropertyChanging("AduitById");
-                _AduitById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AduitById");
+                _AduitById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AduitById");
                 ReportPropertyChanged("AduitById");
                 OnAduitByIdChanged();
             }
@@ -644,7 +644,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String AduitbyName
         {
@@ -656,7 +656,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnAduitbyNameChanging(value);
                 ReportPropertyChanging("AduitbyName");
-                _AduitbyName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AduitbyName");
+                _AduitbyName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AduitbyName");
                 ReportPropertyChanged("AduitbyName");
                 OnAduitbyNameChanged();
             }
@@ -668,7 +668,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> AduitOn
         {
@@ -680,7 +680,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnAduitOnChanging(value);
                 ReportPropertyChanging("AduitOn");
-                _AduitOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AduitOn");
+                _AduitOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AduitOn");
                 ReportPropertyChanged("AduitOn");
                 OnAduitOnChanged();
             }
@@ -692,7 +692,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -704,7 +704,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedOnChanging(value);
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -716,7 +716,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ModifiedById
         {
@@ -728,7 +728,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByIdChanging(value);
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
                 OnModifiedByIdChanged();
             }
@@ -740,7 +740,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -752,7 +752,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByNameChanging(value);
                 ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
                 OnModifiedByNameChanged();
             }
@@ -764,7 +764,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Link
         {
@@ -776,7 +776,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnLinkChanging(value);
                 ReportPropertyChanging("Link");
-                _Link = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Link");
+                _Link = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Link");
                 ReportPropertyChanged("Link");
                 OnLinkChanged();
             }
@@ -788,7 +788,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -800,7 +800,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnRemarkChanging(value);
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
                 OnRemarkChanged();
             }
@@ -812,7 +812,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -824,7 +824,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnUniqueIdChanging(value);
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -836,7 +836,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> BankJournalRecordId
         {
@@ -848,7 +848,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnBankJournalRecordIdChanging(value);
                 ReportPropertyChanging("BankJournalRecordId");
-                _BankJournalRecordId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BankJournalRecordId");
+                _BankJournalRecordId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BankJournalRecordId");
                 ReportPropertyChanged("BankJournalRecordId");
                 OnBankJournalRecordIdChanged();
             }
@@ -860,7 +860,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ClaimedOn
         {
@@ -872,7 +872,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnClaimedOnChanging(value);
                 ReportPropertyChanging("ClaimedOn");
-                _ClaimedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ClaimedOn");
+                _ClaimedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ClaimedOn");
                 ReportPropertyChanged("ClaimedOn");
                 OnClaimedOnChanged();
             }
@@ -884,7 +884,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> ClaimedById
         {
@@ -896,7 +896,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnClaimedByIdChanging(value);
                 ReportPropertyChanging("ClaimedById");
-                _ClaimedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ClaimedById");
+                _ClaimedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ClaimedById");
                 ReportPropertyChanged("ClaimedById");
                 OnClaimedByIdChanged();
             }
@@ -908,7 +908,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ClaimedByName
         {
@@ -920,7 +920,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnClaimedByNameChanging(value);
                 ReportPropertyChanging("ClaimedByName");
-                _ClaimedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ClaimedByName");
+                _ClaimedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ClaimedByName");
                 ReportPropertyChanged("ClaimedByName");
                 OnClaimedByNameChanged();
             }
@@ -932,7 +932,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ClaimedRemark
         {
@@ -944,7 +944,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnClaimedRemarkChanging(value);
                 ReportPropertyChanging("ClaimedRemark");
-                _ClaimedRemark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ClaimedRemark");
+                _ClaimedRemark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ClaimedRemark");
                 ReportPropertyChanged("ClaimedRemark");
                 OnClaimedRemarkChanged();
             }
@@ -956,7 +956,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> BalanceDetailAuditStatusId
         {
@@ -968,7 +968,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnBalanceDetailAuditStatusIdChanging(value);
                 ReportPropertyChanging("BalanceDetailAuditStatusId");
-                _BalanceDetailAuditStatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BalanceDetailAuditStatusId");
+                _BalanceDetailAuditStatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BalanceDetailAuditStatusId");
                 ReportPropertyChanged("BalanceDetailAuditStatusId");
                 OnBalanceDetailAuditStatusIdChanged();
             }
@@ -980,7 +980,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> OperationTime
         {
@@ -992,7 +992,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnOperationTimeChanging(value);
                 ReportPropertyChanging("OperationTime");
-                _OperationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperationTime");
+                _OperationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperationTime");
                 ReportPropertyChanged("OperationTime");
                 OnOperationTimeChanged();
             }
@@ -1004,7 +1004,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Description
         {
@@ -1016,7 +1016,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnDescriptionChanging(value);
                 ReportPropertyChanging("Description");
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
                 ReportPropertyChanged("Description");
                 OnDescriptionChanged();
             }
@@ -1028,7 +1028,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CouponCode
         {
@@ -1040,7 +1040,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCouponCodeChanging(value);
                 ReportPropertyChanging("CouponCode");
-                _CouponCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CouponCode");
+                _CouponCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CouponCode");
                 ReportPropertyChanged("CouponCode");
                 OnCouponCodeChanged();
             }
@@ -1052,7 +1052,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CouponSecurityCode
         {
@@ -1064,7 +1064,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCouponSecurityCodeChanging(value);
                 ReportPropertyChanging("CouponSecurityCode");
-                _CouponSecurityCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CouponSecurityCode");
+                _CouponSecurityCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CouponSecurityCode");
                 ReportPropertyChanged("CouponSecurityCode");
                 OnCouponSecurityCodeChanged();
             }
@@ -1076,7 +1076,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> FinanceBankId
         {
@@ -1088,7 +1088,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnFinanceBankIdChanging(value);
                 ReportPropertyChanging("FinanceBankId");
-                _FinanceBankId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "FinanceBankId");
+                _FinanceBankId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "FinanceBankId");
                 ReportPropertyChanged("FinanceBankId");
                 OnFinanceBankIdChanged();
             }
@@ -1107,16 +1107,16 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_BalanceAduit_Customers", "Customer")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_BalanceAduit_Customers", "Customer")]
         public Customer Customer
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Customer>("PelbeRex_DevelopeModel.FK_BalanceAduit_Customers", "Customer").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Customer>("PelbeRex_DevelopeModel.FK_BalanceAduit_Customers", "Customer").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Customer>("PelbeRex_DevelopeModel.FK_BalanceAduit_Customers", "Customer").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Customer>("PelbeRex_DevelopeModel.FK_BalanceAduit_Customers", "Customer").Value = value;
             }
         }
         /// <summary>
@@ -1124,17 +1124,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Customer> CustomerReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Customer> CustomerReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Customer>("PelbeRex_DevelopeModel.FK_BalanceAduit_Customers", "Customer");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Customer>("PelbeRex_DevelopeModel.FK_BalanceAduit_Customers", "Customer");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Customer>("PelbeRex_DevelopeModel.FK_BalanceAduit_Customers", "Customer", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Customer>("PelbeRex_DevelopeModel.FK_BalanceAduit_Customers", "Customer", value);
                 }
             }
         }
@@ -1145,16 +1145,16 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_BalanceAduit_IncomeModeId", "IncomeMode")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_BalanceAduit_IncomeModeId", "IncomeMode")]
         public IncomeMode IncomeMode
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeMode>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeModeId", "IncomeMode").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeMode>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeModeId", "IncomeMode").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeMode>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeModeId", "IncomeMode").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeMode>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeModeId", "IncomeMode").Value = value;
             }
         }
         /// <summary>
@@ -1162,17 +1162,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<IncomeMode> IncomeModeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<IncomeMode> IncomeModeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeMode>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeModeId", "IncomeMode");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeMode>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeModeId", "IncomeMode");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<IncomeMode>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeModeId", "IncomeMode", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<IncomeMode>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeModeId", "IncomeMode", value);
                 }
             }
         }
@@ -1183,16 +1183,16 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_BalanceAduit_IncomeStatus", "IncomeStatu")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_BalanceAduit_IncomeStatus", "IncomeStatu")]
         public IncomeStatu IncomeStatu
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeStatu>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeStatus", "IncomeStatu").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeStatu>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeStatus", "IncomeStatu").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeStatu>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeStatus", "IncomeStatu").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeStatu>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeStatus", "IncomeStatu").Value = value;
             }
         }
         /// <summary>
@@ -1200,17 +1200,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<IncomeStatu> IncomeStatuReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<IncomeStatu> IncomeStatuReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeStatu>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeStatus", "IncomeStatu");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeStatu>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeStatus", "IncomeStatu");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<IncomeStatu>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeStatus", "IncomeStatu", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<IncomeStatu>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeStatus", "IncomeStatu", value);
                 }
             }
         }
@@ -1221,16 +1221,16 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_BalanceAduit_IncomeTypeId", "IncomeType")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_BalanceAduit_IncomeTypeId", "IncomeType")]
         public IncomeType IncomeType
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeType>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeTypeId", "IncomeType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeType>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeTypeId", "IncomeType").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeType>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeTypeId", "IncomeType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeType>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeTypeId", "IncomeType").Value = value;
             }
         }
         /// <summary>
@@ -1238,17 +1238,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<IncomeType> IncomeTypeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<IncomeType> IncomeTypeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeType>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeTypeId", "IncomeType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<IncomeType>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeTypeId", "IncomeType");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<IncomeType>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeTypeId", "IncomeType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<IncomeType>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeTypeId", "IncomeType", value);
                 }
             }
         }
@@ -1259,16 +1259,16 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_BalanceAudit_PaymentModeId", "PaymentMode")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_BalanceAudit_PaymentModeId", "PaymentMode")]
         public PaymentMode PaymentMode
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PaymentMode>("PelbeRex_DevelopeModel.FK_BalanceAudit_PaymentModeId", "PaymentMode").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PaymentMode>("PelbeRex_DevelopeModel.FK_BalanceAudit_PaymentModeId", "PaymentMode").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PaymentMode>("PelbeRex_DevelopeModel.FK_BalanceAudit_PaymentModeId", "PaymentMode").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PaymentMode>("PelbeRex_DevelopeModel.FK_BalanceAudit_PaymentModeId", "PaymentMode").Value = value;
             }
         }
         /// <summary>
@@ -1276,17 +1276,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<PaymentMode> PaymentModeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PaymentMode> PaymentModeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PaymentMode>("PelbeRex_DevelopeModel.FK_BalanceAudit_PaymentModeId", "PaymentMode");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PaymentMode>("PelbeRex_DevelopeModel.FK_BalanceAudit_PaymentModeId", "PaymentMode");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PaymentMode>("PelbeRex_DevelopeModel.FK_BalanceAudit_PaymentModeId", "PaymentMode", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PaymentMode>("PelbeRex_DevelopeModel.FK_BalanceAudit_PaymentModeId", "PaymentMode", value);
                 }
             }
         }
@@ -1297,18 +1297,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_BalanceDetails_BalanceAduit", "BalanceDetail")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<BalanceDetail> BalanceDetails
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_BalanceDetails_BalanceAduit", "BalanceDetail")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<BalanceDetail> BalanceDetails
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BalanceDetail>("PelbeRex_DevelopeModel.FK_BalanceDetails_BalanceAduit", "BalanceDetail");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BalanceDetail>("PelbeRex_DevelopeModel.FK_BalanceDetails_BalanceAduit", "BalanceDetail");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BalanceDetail>("PelbeRex_DevelopeModel.FK_BalanceDetails_BalanceAduit", "BalanceDetail", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<BalanceDetail>("PelbeRex_DevelopeModel.FK_BalanceDetails_BalanceAduit", "BalanceDetail", value);
                 }
             }
         }

@@ -3,9 +3,9 @@ namespace PelbeRex.Data.SqlClient
     #region 实体类型
 
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CMS_Articles")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CMS_Articles")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class CMS_Articles : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class CMS_Articles : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
 
@@ -62,7 +62,7 @@ namespace PelbeRex.Data.SqlClient
         /// change, and the setter's equality check is the only guard shown against reporting a
         /// change when the value is the same.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ArticleId
         {
@@ -86,7 +86,7 @@ namespace PelbeRex.Data.SqlClient
                     // SetValidValue is called after ReportPropertyChanging. If the value is
                     // rejected there, the change tracker has already been told a change is coming
                     // but the field keeps its old value.
-                    _ArticleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ArticleId");
+                    _ArticleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ArticleId");
                     ReportPropertyChanged("ArticleId");
                     OnArticleIdChanged();
                 }
@@ -96,7 +96,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnArticleIdChanging(global::System.Int64 value);
         partial void OnArticleIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Title
         {
@@ -111,7 +111,7 @@ namespace PelbeRex.Data.SqlClient
                 // Title is declared non-nullable, so SetValidValue is called with false, and a
                 // null title throws here instead of being stored. An empty string is still
                 // accepted.
-                _Title = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Title");
+                _Title = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Title");
                 ReportPropertyChanged("Title");
                 OnTitleChanged();
             }
@@ -124,7 +124,7 @@ namespace PelbeRex.Data.SqlClient
         /// ArticleStatusId is a byte, so the allowed values are 0 to 255. It mirrors the key of the
         /// related ArticleStatu row exposed through the ArticleStatu navigation property.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte ArticleStatusId
         {
@@ -136,7 +136,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnArticleStatusIdChanging(value);
                 ReportPropertyChanging("ArticleStatusId");
-                _ArticleStatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ArticleStatusId");
+                _ArticleStatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ArticleStatusId");
                 ReportPropertyChanged("ArticleStatusId");
                 OnArticleStatusIdChanged();
             }
@@ -145,7 +145,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnArticleStatusIdChanging(global::System.Byte value);
         partial void OnArticleStatusIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String KeyWords
         {
@@ -160,7 +160,7 @@ namespace PelbeRex.Data.SqlClient
                 // Passing true lets null through, which matches IsNullable=true on the attribute.
                 // The same applies to Description, Content, CreateBy, ModifiedBy, CoverImagePath,
                 // Comment, IconImageUrl and Language.
-                _KeyWords = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KeyWords");
+                _KeyWords = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KeyWords");
                 ReportPropertyChanged("KeyWords");
                 OnKeyWordsChanged();
             }
@@ -169,7 +169,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnKeyWordsChanging(global::System.String value);
         partial void OnKeyWordsChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Description
         {
@@ -181,7 +181,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnDescriptionChanging(value);
                 ReportPropertyChanging("Description");
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
                 ReportPropertyChanged("Description");
                 OnDescriptionChanged();
             }
@@ -190,7 +190,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnDescriptionChanging(global::System.String value);
         partial void OnDescriptionChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Content
         {
@@ -202,7 +202,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnContentChanging(value);
                 ReportPropertyChanging("Content");
-                _Content = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Content");
+                _Content = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Content");
                 ReportPropertyChanged("Content");
                 OnContentChanged();
             }
@@ -216,7 +216,7 @@ namespace PelbeRex.Data.SqlClient
         /// required. The two groups are separate columns, and setting one group never fills in the
         /// other.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CreateOn
         {
@@ -228,7 +228,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreateOnChanging(value);
                 ReportPropertyChanging("CreateOn");
-                _CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                _CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 ReportPropertyChanged("CreateOn");
                 OnCreateOnChanged();
             }
@@ -237,7 +237,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreateOnChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnCreateOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreateBy
         {
@@ -249,7 +249,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreateByChanging(value);
                 ReportPropertyChanging("CreateBy");
-                _CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreateBy");
+                _CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreateBy");
                 ReportPropertyChanged("CreateBy");
                 OnCreateByChanged();
             }
@@ -262,7 +262,7 @@ namespace PelbeRex.Data.SqlClient
         /// ModifiedOn and ModifiedBy are nullable, while ModifiedById and ModifiedByNamen are
         /// required. Nothing in this class keeps the two groups in step.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ModifiedOn
         {
@@ -274,7 +274,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedOnChanging(value);
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -283,7 +283,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedOnChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnModifiedOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedBy
         {
@@ -295,7 +295,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByChanging(value);
                 ReportPropertyChanging("ModifiedBy");
-                _ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedBy");
+                _ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedBy");
                 ReportPropertyChanged("ModifiedBy");
                 OnModifiedByChanged();
             }
@@ -304,7 +304,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedByChanging(global::System.String value);
         partial void OnModifiedByChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CoverImagePath
         {
@@ -316,7 +316,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCoverImagePathChanging(value);
                 ReportPropertyChanging("CoverImagePath");
-                _CoverImagePath = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CoverImagePath");
+                _CoverImagePath = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CoverImagePath");
                 ReportPropertyChanged("CoverImagePath");
                 OnCoverImagePathChanged();
             }
@@ -329,7 +329,7 @@ namespace PelbeRex.Data.SqlClient
         /// Importance and Sort are nullable ints. Null is a distinct value and is not treated as
         /// zero, so code that orders or compares by them has to handle null itself.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> Importance
         {
@@ -341,7 +341,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnImportanceChanging(value);
                 ReportPropertyChanging("Importance");
-                _Importance = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Importance");
+                _Importance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Importance");
                 ReportPropertyChanged("Importance");
                 OnImportanceChanged();
             }
@@ -350,7 +350,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnImportanceChanging(global::System.Nullable<global::System.Int32> value);
         partial void OnImportanceChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Comment
         {
@@ -362,7 +362,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCommentChanging(value);
                 ReportPropertyChanging("Comment");
-                _Comment = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Comment");
+                _Comment = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Comment");
                 ReportPropertyChanged("Comment");
                 OnCommentChanged();
             }
@@ -371,7 +371,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCommentChanging(global::System.String value);
         partial void OnCommentChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByNamen
         {
@@ -385,7 +385,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("ModifiedByNamen");
                 // ModifiedByNamen is required, like Title and CreatedByName, so assigning null
                 // throws.
-                _ModifiedByNamen = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByNamen");
+                _ModifiedByNamen = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByNamen");
                 ReportPropertyChanged("ModifiedByNamen");
                 OnModifiedByNamenChanged();
             }
@@ -398,7 +398,7 @@ namespace PelbeRex.Data.SqlClient
         /// DeletionStateCode is nullable. This class only stores the value; it attaches no meaning
         /// to null or to any particular code.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> DeletionStateCode
         {
@@ -410,7 +410,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnDeletionStateCodeChanging(value);
                 ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
                 OnDeletionStateCodeChanged();
             }
@@ -423,7 +423,7 @@ namespace PelbeRex.Data.SqlClient
         /// UniqueId is required but is not the entity key. The factory takes the value as given, so
         /// Guid.Empty is stored if a caller passes it.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -435,7 +435,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnUniqueIdChanging(value);
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -444,7 +444,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnUniqueIdChanging(global::System.Guid value);
         partial void OnUniqueIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CreatedById
         {
@@ -456,7 +456,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByIdChanging(value);
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
                 OnCreatedByIdChanged();
             }
@@ -469,7 +469,7 @@ namespace PelbeRex.Data.SqlClient
         /// CreatedOn is a non-nullable DateTime. If it is never assigned it keeps
         /// DateTime.MinValue, and the database column may not be able to hold that value.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -481,7 +481,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedOnChanging(value);
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -490,7 +490,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedOnChanging(global::System.DateTime value);
         partial void OnCreatedOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -502,7 +502,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByNameChanging(value);
                 ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
                 OnCreatedByNameChanged();
             }
@@ -511,7 +511,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedByNameChanging(global::System.String value);
         partial void OnCreatedByNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ModifiedById
         {
@@ -523,7 +523,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByIdChanging(value);
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
                 OnModifiedByIdChanged();
             }
@@ -532,7 +532,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedByIdChanging(global::System.Int64 value);
         partial void OnModifiedByIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CataId
         {
@@ -544,7 +544,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCataIdChanging(value);
                 ReportPropertyChanging("CataId");
-                _CataId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CataId");
+                _CataId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CataId");
                 ReportPropertyChanged("CataId");
                 OnCataIdChanged();
             }
@@ -553,7 +553,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCataIdChanging(global::System.Int64 value);
         partial void OnCataIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsRichTextEnabled
         {
@@ -565,7 +565,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnIsRichTextEnabledChanging(value);
                 ReportPropertyChanging("IsRichTextEnabled");
-                _IsRichTextEnabled = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsRichTextEnabled");
+                _IsRichTextEnabled = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsRichTextEnabled");
                 ReportPropertyChanged("IsRichTextEnabled");
                 OnIsRichTextEnabledChanged();
             }
@@ -574,7 +574,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnIsRichTextEnabledChanging(global::System.Boolean value);
         partial void OnIsRichTextEnabledChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsShowInHomePage
         {
@@ -586,7 +586,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnIsShowInHomePageChanging(value);
                 ReportPropertyChanging("IsShowInHomePage");
-                _IsShowInHomePage = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsShowInHomePage");
+                _IsShowInHomePage = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsShowInHomePage");
                 ReportPropertyChanged("IsShowInHomePage");
                 OnIsShowInHomePageChanged();
             }
@@ -595,7 +595,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnIsShowInHomePageChanging(global::System.Boolean value);
         partial void OnIsShowInHomePageChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsVisible
         {
@@ -607,7 +607,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnIsVisibleChanging(value);
                 ReportPropertyChanging("IsVisible");
-                _IsVisible = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsVisible");
+                _IsVisible = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsVisible");
                 ReportPropertyChanged("IsVisible");
                 OnIsVisibleChanged();
             }
@@ -620,7 +620,7 @@ namespace PelbeRex.Data.SqlClient
         /// IsNotDeletable and IsReadOnly are stored flags only. No setter in this class checks them
         /// before other properties are changed.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsNotDeletable
         {
@@ -632,7 +632,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnIsNotDeletableChanging(value);
                 ReportPropertyChanging("IsNotDeletable");
-                _IsNotDeletable = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsNotDeletable");
+                _IsNotDeletable = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsNotDeletable");
                 ReportPropertyChanged("IsNotDeletable");
                 OnIsNotDeletableChanged();
             }
@@ -641,7 +641,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnIsNotDeletableChanging(global::System.Boolean value);
         partial void OnIsNotDeletableChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsReadOnly
         {
@@ -653,7 +653,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnIsReadOnlyChanging(value);
                 ReportPropertyChanging("IsReadOnly");
-                _IsReadOnly = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsReadOnly");
+                _IsReadOnly = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsReadOnly");
                 ReportPropertyChanged("IsReadOnly");
                 OnIsReadOnlyChanged();
             }
@@ -662,7 +662,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnIsReadOnlyChanging(global::System.Boolean value);
         partial void OnIsReadOnlyChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String IconImageUrl
         {
@@ -674,7 +674,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnIconImageUrlChanging(value);
                 ReportPropertyChanging("IconImageUrl");
-                _IconImageUrl = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IconImageUrl");
+                _IconImageUrl = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IconImageUrl");
                 ReportPropertyChanged("IconImageUrl");
                 OnIconImageUrlChanged();
             }
@@ -683,7 +683,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnIconImageUrlChanging(global::System.String value);
         partial void OnIconImageUrlChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> Sort
         {
@@ -695,7 +695,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnSortChanging(value);
                 ReportPropertyChanging("Sort");
-                _Sort = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Sort");
+                _Sort = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Sort");
                 ReportPropertyChanged("Sort");
                 OnSortChanged();
             }
@@ -704,7 +704,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnSortChanging(global::System.Nullable<global::System.Int32> value);
         partial void OnSortChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Language
         {
@@ -716,7 +716,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnLanguageChanging(value);
                 ReportPropertyChanging("Language");
-                _Language = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Language");
+                _Language = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Language");
                 ReportPropertyChanged("Language");
                 OnLanguageChanged();
             }
@@ -738,15 +738,15 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationProperty("PelbeRex_DevelopeModel", "FK_Chapters_Articles", "CMS_Chapters")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<CMS_Chapters> CMS_Chapters
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationProperty("PelbeRex_DevelopeModel", "FK_Chapters_Articles", "CMS_Chapters")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<CMS_Chapters> CMS_Chapters
         {
             get
             {
                 // The getter never returns null; the relationship manager creates an empty
                 // collection on first access. Whether it holds data depends on whether it was
                 // loaded or filled in.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<CMS_Chapters>("PelbeRex_DevelopeModel.FK_Chapters_Articles", "CMS_Chapters");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<CMS_Chapters>("PelbeRex_DevelopeModel.FK_Chapters_Articles", "CMS_Chapters");
             }
             set
             {
@@ -755,7 +755,7 @@ namespace PelbeRex.Data.SqlClient
                 // owner, which is mainly the case during deserialization.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<CMS_Chapters>("PelbeRex_DevelopeModel.FK_Chapters_Articles", "CMS_Chapters", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<CMS_Chapters>("PelbeRex_DevelopeModel.FK_Chapters_Articles", "CMS_Chapters", value);
                 }
             }
         }
@@ -763,18 +763,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationProperty("PelbeRex_DevelopeModel", "FK_CMS_Articles_ArticleStatus", "ArticleStatu")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationProperty("PelbeRex_DevelopeModel", "FK_CMS_Articles_ArticleStatus", "ArticleStatu")]
         public ArticleStatu ArticleStatu
         {
             get
             {
                 // Reading Value gives null when the status is not loaded. This does not mean the
                 // article has no status, because ArticleStatusId is always set.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ArticleStatu>("PelbeRex_DevelopeModel.FK_CMS_Articles_ArticleStatus", "ArticleStatu").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ArticleStatu>("PelbeRex_DevelopeModel.FK_CMS_Articles_ArticleStatus", "ArticleStatu").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ArticleStatu>("PelbeRex_DevelopeModel.FK_CMS_Articles_ArticleStatus", "ArticleStatu").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ArticleStatu>("PelbeRex_DevelopeModel.FK_CMS_Articles_ArticleStatus", "ArticleStatu").Value = value;
             }
         }
         /// <summary>
@@ -782,13 +782,13 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<ArticleStatu> ArticleStatuReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<ArticleStatu> ArticleStatuReference
         {
             get
             {
                 // Use the EntityReference to call Load or IsLoaded, or to reach the key through
                 // EntityKey without loading the whole status row.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ArticleStatu>("PelbeRex_DevelopeModel.FK_CMS_Articles_ArticleStatus", "ArticleStatu");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ArticleStatu>("PelbeRex_DevelopeModel.FK_CMS_Articles_ArticleStatus", "ArticleStatu");
             }
             set
             {
@@ -796,7 +796,7 @@ namespace PelbeRex.Data.SqlClient
                 // used to attach a deserialized reference.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ArticleStatu>("PelbeRex_DevelopeModel.FK_CMS_Articles_ArticleStatus", "ArticleStatu", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ArticleStatu>("PelbeRex_DevelopeModel.FK_CMS_Articles_ArticleStatus", "ArticleStatu", value);
                 }
             }
         }
@@ -804,18 +804,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationProperty("PelbeRex_DevelopeModel", "FK_CMS_Articles_CMS_Catalogues", "CMS_Catalogues")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationProperty("PelbeRex_DevelopeModel", "FK_CMS_Articles_CMS_Catalogues", "CMS_Catalogues")]
         public CMS_Catalogues CMS_Catalogues
         {
             get
             {
                 // The catalogue link works like the status link: Value is null unless the
                 // catalogue is loaded, while CataId holds the foreign key either way.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Catalogues>("PelbeRex_DevelopeModel.FK_CMS_Articles_CMS_Catalogues", "CMS_Catalogues").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Catalogues>("PelbeRex_DevelopeModel.FK_CMS_Articles_CMS_Catalogues", "CMS_Catalogues").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Catalogues>("PelbeRex_DevelopeModel.FK_CMS_Articles_CMS_Catalogues", "CMS_Catalogues").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Catalogues>("PelbeRex_DevelopeModel.FK_CMS_Articles_CMS_Catalogues", "CMS_Catalogues").Value = value;
             }
         }
         /// <summary>
@@ -823,11 +823,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<CMS_Catalogues> CMS_CataloguesReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<CMS_Catalogues> CMS_CataloguesReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Catalogues>("PelbeRex_DevelopeModel.FK_CMS_Articles_CMS_Catalogues", "CMS_Catalogues");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Catalogues>("PelbeRex_DevelopeModel.FK_CMS_Articles_CMS_Catalogues", "CMS_Catalogues");
             }
             set
             {
@@ -835,7 +835,7 @@ namespace PelbeRex.Data.SqlClient
                 // does not detach the catalogue.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<CMS_Catalogues>("PelbeRex_DevelopeModel.FK_CMS_Articles_CMS_Catalogues", "CMS_Catalogues", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<CMS_Catalogues>("PelbeRex_DevelopeModel.FK_CMS_Articles_CMS_Catalogues", "CMS_Catalogues", value);
                 }
             }
         }
@@ -843,20 +843,20 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationProperty("PelbeRex_DevelopeModel", "FK_CMS_Attachments_CMS_Articles", "CMS_Attachments")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<CMS_Attachments> CMS_Attachments
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationProperty("PelbeRex_DevelopeModel", "FK_CMS_Attachments_CMS_Articles", "CMS_Attachments")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<CMS_Attachments> CMS_Attachments
         {
             get
             {
                 // Attachments follow the same rules as chapters: the getter never returns null,
                 // and contents are present only after loading or adding.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<CMS_Attachments>("PelbeRex_DevelopeModel.FK_CMS_Attachments_CMS_Articles", "CMS_Attachments");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<CMS_Attachments>("PelbeRex_DevelopeModel.FK_CMS_Attachments_CMS_Articles", "CMS_Attachments");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<CMS_Attachments>("PelbeRex_DevelopeModel.FK_CMS_Attachments_CMS_Articles", "CMS_Attachments", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<CMS_Attachments>("PelbeRex_DevelopeModel.FK_CMS_Attachments_CMS_Articles", "CMS_Attachments", value);
                 }
             }
         }
@@ -864,20 +864,20 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationProperty("PelbeRex_DevelopeModel", "FK_Pictures_Articles", "CMS_Pictures")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<CMS_Pictures> CMS_Pictures
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationProperty("PelbeRex_DevelopeModel", "FK_Pictures_Articles", "CMS_Pictures")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<CMS_Pictures> CMS_Pictures
         {
             get
             {
                 // Pictures follow the same rules as chapters and attachments. A null assignment is
                 // ignored, and the collection cannot be replaced once bound.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<CMS_Pictures>("PelbeRex_DevelopeModel.FK_Pictures_Articles", "CMS_Pictures");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<CMS_Pictures>("PelbeRex_DevelopeModel.FK_Pictures_Articles", "CMS_Pictures");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<CMS_Pictures>("PelbeRex_DevelopeModel.FK_Pictures_Articles", "CMS_Pictures", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<CMS_Pictures>("PelbeRex_DevelopeModel.FK_Pictures_Articles", "CMS_Pictures", value);
                 }
             }
         }

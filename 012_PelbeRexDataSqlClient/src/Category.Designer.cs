@@ -5,10 +5,10 @@ namespace PelbeRex.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="Category")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="Category")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class Category : global::System.Data.Objects.DataClasses.EntityObject
+    public class Category : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -55,7 +55,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CategoryId
         {
@@ -68,7 +68,7 @@ namespace PelbeRex.Data.SqlClient
                 if (this._CategoryId != value)
                 {
                     this.ReportPropertyChanging("CategoryId");
-                    this._CategoryId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CategoryId");
+                    this._CategoryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CategoryId");
                     this.ReportPropertyChanged("CategoryId");
                 }
             }
@@ -78,7 +78,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CategoryName
         {
@@ -89,7 +89,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("CategoryName");
-                this._CategoryName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CategoryName");
+                this._CategoryName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CategoryName");
                 this.ReportPropertyChanged("CategoryName");
             }
         }
@@ -98,7 +98,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CategoryThName
         {
@@ -109,7 +109,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("CategoryThName");
-                this._CategoryThName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CategoryThName");
+                this._CategoryThName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CategoryThName");
                 this.ReportPropertyChanged("CategoryThName");
             }
         }
@@ -118,7 +118,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ThTranslatedOn
         {
@@ -129,7 +129,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("ThTranslatedOn");
-                this._ThTranslatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ThTranslatedOn");
+                this._ThTranslatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ThTranslatedOn");
                 this.ReportPropertyChanged("ThTranslatedOn");
             }
         }
@@ -138,7 +138,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CategoryEnName
         {
@@ -149,7 +149,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("CategoryEnName");
-                this._CategoryEnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CategoryEnName");
+                this._CategoryEnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CategoryEnName");
                 this.ReportPropertyChanged("CategoryEnName");
             }
         }
@@ -158,7 +158,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> EnTranslatedOn
         {
@@ -169,7 +169,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("EnTranslatedOn");
-                this._EnTranslatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EnTranslatedOn");
+                this._EnTranslatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EnTranslatedOn");
                 this.ReportPropertyChanged("EnTranslatedOn");
             }
         }
@@ -178,7 +178,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ParentId
         {
@@ -189,7 +189,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("ParentId");
-                this._ParentId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ParentId");
+                this._ParentId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ParentId");
                 this.ReportPropertyChanged("ParentId");
             }
         }
@@ -198,7 +198,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 SortOrder
         {
@@ -209,7 +209,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("SortOrder");
-                this._SortOrder = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SortOrder");
+                this._SortOrder = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SortOrder");
                 this.ReportPropertyChanged("SortOrder");
             }
         }
@@ -218,7 +218,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Code
         {
@@ -229,7 +229,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("Code");
-                this._Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Code");
+                this._Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Code");
                 this.ReportPropertyChanged("Code");
             }
         }
@@ -238,7 +238,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsVisible
         {
@@ -249,7 +249,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("IsVisible");
-                this._IsVisible = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsVisible");
+                this._IsVisible = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsVisible");
                 this.ReportPropertyChanged("IsVisible");
             }
         }
@@ -258,7 +258,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte FreightCalculateModeId
         {
@@ -269,7 +269,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("FreightCalculateModeId");
-                this._FreightCalculateModeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "FreightCalculateModeId");
+                this._FreightCalculateModeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "FreightCalculateModeId");
                 this.ReportPropertyChanged("FreightCalculateModeId");
             }
         }
@@ -278,7 +278,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> WeightCategoryId
         {
@@ -289,7 +289,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("WeightCategoryId");
-                this._WeightCategoryId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WeightCategoryId");
+                this._WeightCategoryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WeightCategoryId");
                 this.ReportPropertyChanged("WeightCategoryId");
             }
         }
@@ -298,7 +298,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> VolumeCategoryId
         {
@@ -309,7 +309,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("VolumeCategoryId");
-                this._VolumeCategoryId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "VolumeCategoryId");
+                this._VolumeCategoryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "VolumeCategoryId");
                 this.ReportPropertyChanged("VolumeCategoryId");
             }
         }
@@ -318,7 +318,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String TaobaoUrl
         {
@@ -329,7 +329,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("TaobaoUrl");
-                this._TaobaoUrl = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "TaobaoUrl");
+                this._TaobaoUrl = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "TaobaoUrl");
                 this.ReportPropertyChanged("TaobaoUrl");
             }
         }
@@ -338,7 +338,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Keywords
         {
@@ -349,7 +349,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("Keywords");
-                this._Keywords = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Keywords");
+                this._Keywords = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Keywords");
                 this.ReportPropertyChanged("Keywords");
             }
         }
@@ -358,7 +358,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Description
         {
@@ -369,7 +369,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("Description");
-                this._Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
+                this._Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
                 this.ReportPropertyChanged("Description");
             }
         }
@@ -378,7 +378,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Summary
         {
@@ -389,7 +389,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("Summary");
-                this._Summary = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Summary");
+                this._Summary = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Summary");
                 this.ReportPropertyChanged("Summary");
             }
         }
@@ -398,7 +398,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Introduce
         {
@@ -409,7 +409,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("Introduce");
-                this._Introduce = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Introduce");
+                this._Introduce = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Introduce");
                 this.ReportPropertyChanged("Introduce");
             }
         }
@@ -418,7 +418,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal StandardWeight
         {
@@ -429,7 +429,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("StandardWeight");
-                this._StandardWeight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StandardWeight");
+                this._StandardWeight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StandardWeight");
                 this.ReportPropertyChanged("StandardWeight");
             }
         }
@@ -438,7 +438,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal StandardVolume
         {
@@ -449,7 +449,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("StandardVolume");
-                this._StandardVolume = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StandardVolume");
+                this._StandardVolume = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StandardVolume");
                 this.ReportPropertyChanged("StandardVolume");
             }
         }
@@ -458,7 +458,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -469,7 +469,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("Remark");
-                this._Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                this._Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
             }
         }
@@ -478,7 +478,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreateOn
         {
@@ -489,7 +489,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreateOn");
-                this._CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                this._CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 this.ReportPropertyChanged("CreateOn");
             }
         }
@@ -498,7 +498,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CreateById
         {
@@ -509,7 +509,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreateById");
-                this._CreateById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateById");
+                this._CreateById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateById");
                 this.ReportPropertyChanged("CreateById");
             }
         }
@@ -518,7 +518,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreateByName
         {
@@ -529,7 +529,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreateByName");
-                this._CreateByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreateByName");
+                this._CreateByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreateByName");
                 this.ReportPropertyChanged("CreateByName");
             }
         }
@@ -538,7 +538,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ModifiedOn
         {
@@ -549,7 +549,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -558,7 +558,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> ModifiedById
         {
@@ -569,7 +569,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedById");
-                this._ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                this._ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
             }
         }
@@ -578,7 +578,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -589,7 +589,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedByName");
-                this._ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
+                this._ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
             }
         }
@@ -598,7 +598,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte DeletionStateCode
         {
@@ -609,7 +609,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("DeletionStateCode");
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
             }
         }
@@ -618,7 +618,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> IsBrandItem
         {
@@ -629,7 +629,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("IsBrandItem");
-                this._IsBrandItem = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsBrandItem");
+                this._IsBrandItem = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsBrandItem");
                 this.ReportPropertyChanged("IsBrandItem");
             }
         }
@@ -638,7 +638,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> ItemFreightTypeId
         {
@@ -649,7 +649,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("ItemFreightTypeId");
-                this._ItemFreightTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ItemFreightTypeId");
+                this._ItemFreightTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ItemFreightTypeId");
                 this.ReportPropertyChanged("ItemFreightTypeId");
             }
         }
@@ -658,7 +658,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -669,7 +669,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("UniqueId");
-                this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
             }
         }
@@ -678,7 +678,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String E3CataCode
         {
@@ -689,7 +689,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("E3CataCode");
-                this._E3CataCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "E3CataCode");
+                this._E3CataCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "E3CataCode");
                 this.ReportPropertyChanged("E3CataCode");
             }
         }
@@ -704,19 +704,19 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CategoryFront2Backgrounds_Categories", "CategoryFront2Backgrounds")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CategoryFront2Backgrounds_Categories", "CategoryFront2Backgrounds")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.CategoryFront2Backgrounds> CategoryFront2Backgrounds
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.CategoryFront2Backgrounds> CategoryFront2Backgrounds
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryFront2Backgrounds>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Categories", "CategoryFront2Backgrounds");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryFront2Backgrounds>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Categories", "CategoryFront2Backgrounds");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryFront2Backgrounds>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Categories", "CategoryFront2Backgrounds", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryFront2Backgrounds>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Categories", "CategoryFront2Backgrounds", value);
                 }
             }
         }
@@ -726,19 +726,19 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CategoryProperties_Categories", "CategoryProperty")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CategoryProperties_Categories", "CategoryProperty")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.CategoryProperty> CategoryProperties
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.CategoryProperty> CategoryProperties
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryProperty>("PelbeRex_DevelopeModel.FK_CategoryProperties_Categories", "CategoryProperty");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryProperty>("PelbeRex_DevelopeModel.FK_CategoryProperties_Categories", "CategoryProperty");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryProperty>("PelbeRex_DevelopeModel.FK_CategoryProperties_Categories", "CategoryProperty", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryProperty>("PelbeRex_DevelopeModel.FK_CategoryProperties_Categories", "CategoryProperty", value);
                 }
             }
         }
@@ -748,19 +748,19 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CategoryPropertyValues_Categories", "CategoryPropertyValue")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CategoryPropertyValues_Categories", "CategoryPropertyValue")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.CategoryPropertyValue> CategoryPropertyValues
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.CategoryPropertyValue> CategoryPropertyValues
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryPropertyValue>("PelbeRex_DevelopeModel.FK_CategoryPropertyValues_Categories", "CategoryPropertyValue");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryPropertyValue>("PelbeRex_DevelopeModel.FK_CategoryPropertyValues_Categories", "CategoryPropertyValue");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryPropertyValue>("PelbeRex_DevelopeModel.FK_CategoryPropertyValues_Categories", "CategoryPropertyValue", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryPropertyValue>("PelbeRex_DevelopeModel.FK_CategoryPropertyValues_Categories", "CategoryPropertyValue", value);
                 }
             }
         }
@@ -770,19 +770,19 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Features_Categories", "Feature")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Features_Categories", "Feature")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.Feature> Features
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.Feature> Features
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.Feature>("PelbeRex_DevelopeModel.FK_Features_Categories", "Feature");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.Feature>("PelbeRex_DevelopeModel.FK_Features_Categories", "Feature");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.Feature>("PelbeRex_DevelopeModel.FK_Features_Categories", "Feature", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.Feature>("PelbeRex_DevelopeModel.FK_Features_Categories", "Feature", value);
                 }
             }
         }
@@ -792,17 +792,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Categories_FreightCalculateModes", "FreightCalculateMode")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Categories_FreightCalculateModes", "FreightCalculateMode")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::PelbeRex.Data.SqlClient.FreightCalculateMode FreightCalculateMode
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.FreightCalculateMode>("PelbeRex_DevelopeModel.FK_Categories_FreightCalculateModes", "FreightCalculateMode").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.FreightCalculateMode>("PelbeRex_DevelopeModel.FK_Categories_FreightCalculateModes", "FreightCalculateMode").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.FreightCalculateMode>("PelbeRex_DevelopeModel.FK_Categories_FreightCalculateModes", "FreightCalculateMode").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.FreightCalculateMode>("PelbeRex_DevelopeModel.FK_Categories_FreightCalculateModes", "FreightCalculateMode").Value = value;
             }
         }
         /// <summary>
@@ -810,17 +810,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.FreightCalculateMode> FreightCalculateModeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.FreightCalculateMode> FreightCalculateModeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.FreightCalculateMode>("PelbeRex_DevelopeModel.FK_Categories_FreightCalculateModes", "FreightCalculateMode");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.FreightCalculateMode>("PelbeRex_DevelopeModel.FK_Categories_FreightCalculateModes", "FreightCalculateMode");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.FreightCalculateMode>("PelbeRex_DevelopeModel.FK_Categories_FreightCalculateModes", "FreightCalculateMode", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.FreightCalculateMode>("PelbeRex_DevelopeModel.FK_Categories_FreightCalculateModes", "FreightCalculateMode", value);
                 }
             }
         }
@@ -830,17 +830,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Categories_ItemFreightTypes", "ItemFreightType")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Categories_ItemFreightTypes", "ItemFreightType")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::PelbeRex.Data.SqlClient.ItemFreightType ItemFreightType
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ItemFreightType>("PelbeRex_DevelopeModel.FK_Categories_ItemFreightTypes", "ItemFreightType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ItemFreightType>("PelbeRex_DevelopeModel.FK_Categories_ItemFreightTypes", "ItemFreightType").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ItemFreightType>("PelbeRex_DevelopeModel.FK_Categories_ItemFreightTypes", "ItemFreightType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ItemFreightType>("PelbeRex_DevelopeModel.FK_Categories_ItemFreightTypes", "ItemFreightType").Value = value;
             }
         }
         /// <summary>
@@ -848,17 +848,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.ItemFreightType> ItemFreightTypeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.ItemFreightType> ItemFreightTypeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ItemFreightType>("PelbeRex_DevelopeModel.FK_Categories_ItemFreightTypes", "ItemFreightType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ItemFreightType>("PelbeRex_DevelopeModel.FK_Categories_ItemFreightTypes", "ItemFreightType");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.ItemFreightType>("PelbeRex_DevelopeModel.FK_Categories_ItemFreightTypes", "ItemFreightType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.ItemFreightType>("PelbeRex_DevelopeModel.FK_Categories_ItemFreightTypes", "ItemFreightType", value);
                 }
             }
         }
@@ -868,19 +868,19 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Category2FreightPrices_Categories", "Category2FreightPrices")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Category2FreightPrices_Categories", "Category2FreightPrices")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.Category2FreightPrices> Category2FreightPrices
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.Category2FreightPrices> Category2FreightPrices
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.Category2FreightPrices>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_Categories", "Category2FreightPrices");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.Category2FreightPrices>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_Categories", "Category2FreightPrices");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.Category2FreightPrices>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_Categories", "Category2FreightPrices", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.Category2FreightPrices>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_Categories", "Category2FreightPrices", value);
                 }
             }
         }
@@ -890,19 +890,19 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Goods_Category", "Good")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Goods_Category", "Good")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.Good> Goods
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.Good> Goods
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.Good>("PelbeRex_DevelopeModel.FK_Goods_Category", "Good");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.Good>("PelbeRex_DevelopeModel.FK_Goods_Category", "Good");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.Good>("PelbeRex_DevelopeModel.FK_Goods_Category", "Good", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.Good>("PelbeRex_DevelopeModel.FK_Goods_Category", "Good", value);
                 }
             }
         }
@@ -912,19 +912,19 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_OrderGoods_Categories", "CustomerOrderItem")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_OrderGoods_Categories", "CustomerOrderItem")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.CustomerOrderItem> CustomerOrderItems
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.CustomerOrderItem> CustomerOrderItems
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_OrderGoods_Categories", "CustomerOrderItem");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_OrderGoods_Categories", "CustomerOrderItem");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_OrderGoods_Categories", "CustomerOrderItem", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_OrderGoods_Categories", "CustomerOrderItem", value);
                 }
             }
         }

@@ -6,9 +6,9 @@ namespace PelbeRex.Data.SqlClient
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="Category2FreightPrices")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="Category2FreightPrices")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class Category2FreightPrices : global::System.Data.Objects.DataClasses.EntityObject
+    public class Category2FreightPrices : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -39,7 +39,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int ItemId
         {
@@ -58,7 +58,7 @@ namespace PelbeRex.Data.SqlClient
                     ReportPropertyChanging("ItemId");
                     // For a value type SetValidValue returns the value as given; the call keeps
                     // every setter on one pattern.
-                    _ItemId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ItemId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ItemId");
                 }
             }
@@ -72,7 +72,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CategoryId
         {
@@ -87,7 +87,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("CategoryId");
                 // This scalar and the Category navigation describe the same link; setting one does
                 // not rewrite the other in this class, so keep them consistent before saving.
-                _CategoryId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CategoryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("CategoryId");
             }
         }
@@ -96,7 +96,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int FreightPriceId
         {
@@ -109,7 +109,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("FreightPriceId");
                 // FreightPriceId is an int while CategoryId is a long; values copied between them
                 // must fit the narrower type.
-                _FreightPriceId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _FreightPriceId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("FreightPriceId");
             }
         }
@@ -118,7 +118,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -130,7 +130,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 // UniqueId is non-nullable, so an unset row carries Guid.Empty rather than null.
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("UniqueId");
             }
         }
@@ -147,18 +147,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMember()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Category2FreightPrices_Categories", "Category")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Category2FreightPrices_Categories", "Category")]
         public Category Category
         {
             get
             {
                 // Value is null until the related Category is loaded or attached; reading it does
                 // not fetch from the database by itself.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_Categories", "Category").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_Categories", "Category").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_Categories", "Category").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_Categories", "Category").Value = value;
             }
         }
         /// <summary>
@@ -166,11 +166,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Category> CategoryReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Category> CategoryReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_Categories", "Category");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_Categories", "Category");
             }
             set
             {
@@ -178,7 +178,7 @@ namespace PelbeRex.Data.SqlClient
                 // only a non-null reference replaces it, as after deserialization.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Category>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_Categories", "Category", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Category>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_Categories", "Category", value);
                 }
             }
         }
@@ -189,18 +189,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMember()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Category2FreightPrices_FreightPrices", "FreightPrice")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Category2FreightPrices_FreightPrices", "FreightPrice")]
         public FreightPrice FreightPrice
         {
             get
             {
                 // Same rule as Category: null until loaded through FreightPriceReference or
                 // attached in the same context.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FreightPrice>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_FreightPrices", "FreightPrice").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FreightPrice>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_FreightPrices", "FreightPrice").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FreightPrice>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_FreightPrices", "FreightPrice").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FreightPrice>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_FreightPrices", "FreightPrice").Value = value;
             }
         }
         /// <summary>
@@ -208,11 +208,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<FreightPrice> FreightPriceReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<FreightPrice> FreightPriceReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FreightPrice>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_FreightPrices", "FreightPrice");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FreightPrice>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_FreightPrices", "FreightPrice");
             }
             set
             {
@@ -220,7 +220,7 @@ namespace PelbeRex.Data.SqlClient
                 // through this setter.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<FreightPrice>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_FreightPrices", "FreightPrice", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<FreightPrice>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_FreightPrices", "FreightPrice", value);
                 }
             }
         }

@@ -6,9 +6,9 @@ namespace PelbeRex.Data.SqlClient
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CategoryFront2Backgrounds")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CategoryFront2Backgrounds")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class CategoryFront2Backgrounds : global::System.Data.Objects.DataClasses.EntityObject
+    public class CategoryFront2Backgrounds : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -36,7 +36,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long AutoId
         {
@@ -53,7 +53,7 @@ namespace PelbeRex.Data.SqlClient
                     ReportPropertyChanging("AutoId");
                     // AutoId is the sole entity key, so changing it on an attached entity changes
                     // which row it maps to.
-                    _AutoId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _AutoId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("AutoId");
                 }
             }
@@ -63,7 +63,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long FronCategorytId
         {
@@ -76,7 +76,7 @@ namespace PelbeRex.Data.SqlClient
                 // The property name FronCategorytId is also the string passed to the change
                 // events; both must match the mapped name exactly or tracking fails.
                 ReportPropertyChanging("FronCategorytId");
-                _FronCategorytId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _FronCategorytId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("FronCategorytId");
             }
         }
@@ -85,7 +85,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long BackCategoryId
         {
@@ -98,7 +98,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("BackCategoryId");
                 // BackCategoryId and the navigation properties below are separate; updating the
                 // scalar does not repoint the loaded navigation object.
-                _BackCategoryId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _BackCategoryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("BackCategoryId");
             }
         }
@@ -115,17 +115,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMember()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CategoryFront2Backgrounds_Categories", "Category")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CategoryFront2Backgrounds_Categories", "Category")]
         public Category Category
         {
             get
             {
                 // Value stays null until the Category side is loaded or attached.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Categories", "Category").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Categories", "Category").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Categories", "Category").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Categories", "Category").Value = value;
             }
         }
         /// <summary>
@@ -133,18 +133,18 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Category> CategoryReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Category> CategoryReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Categories", "Category");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Categories", "Category");
             }
             set
             {
                 // A null reference is skipped so the existing EntityReference is kept.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Category>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Categories", "Category", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Category>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Categories", "Category", value);
                 }
             }
         }
@@ -155,18 +155,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMember()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CategoryFront2Backgrounds_Lanvoza_Categories", "Lanvoza_Categories")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CategoryFront2Backgrounds_Lanvoza_Categories", "Lanvoza_Categories")]
         public Lanvoza_Categories Lanvoza_Categories
         {
             get
             {
                 // The relationship and role names must match the model strings exactly; a mismatch
                 // fails at run time, not at compile time.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Lanvoza_Categories>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Lanvoza_Categories", "Lanvoza_Categories").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Lanvoza_Categories>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Lanvoza_Categories", "Lanvoza_Categories").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Lanvoza_Categories>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Lanvoza_Categories", "Lanvoza_Categories").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Lanvoza_Categories>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Lanvoza_Categories", "Lanvoza_Categories").Value = value;
             }
         }
         /// <summary>
@@ -174,18 +174,18 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Lanvoza_Categories> Lanvoza_CategoriesReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Lanvoza_Categories> Lanvoza_CategoriesReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Lanvoza_Categories>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Lanvoza_Categories", "Lanvoza_Categories");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Lanvoza_Categories>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Lanvoza_Categories", "Lanvoza_Categories");
             }
             set
             {
                 // As with CategoryReference, only a non-null value replaces the reference.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Lanvoza_Categories>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Lanvoza_Categories", "Lanvoza_Categories", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Lanvoza_Categories>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Lanvoza_Categories", "Lanvoza_Categories", value);
                 }
             }
         }

@@ -8,9 +8,9 @@ namespace PelbeRex.Data.SqlClient
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CategoryProperty")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CategoryProperty")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class CategoryProperty : global::System.Data.Objects.DataClasses.EntityObject
+    public class CategoryProperty : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -34,7 +34,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long Pid
         {
@@ -51,7 +51,7 @@ namespace PelbeRex.Data.SqlClient
                     ReportPropertyChanging("Pid");
                     // Pid is the entity key; changing it on an attached object changes its
                     // identity.
-                    _Pid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _Pid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("Pid");
                 }
             }
@@ -61,7 +61,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ChildTemplate
         {
@@ -74,7 +74,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("ChildTemplate");
                 // The second argument true allows null, matching IsNullable=true; strings are
                 // stored as given without trimming.
-                _ChildTemplate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ChildTemplate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ChildTemplate");
             }
         }
@@ -83,7 +83,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> Cid
         {
@@ -96,7 +96,7 @@ namespace PelbeRex.Data.SqlClient
                 // Cid is a plain nullable id next to the Category navigation; keep both pointing
                 // at the same category before saving.
                 ReportPropertyChanging("Cid");
-                _Cid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Cid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Cid");
             }
         }
@@ -105,7 +105,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<bool> IsAllowAlias
         {
@@ -118,7 +118,7 @@ namespace PelbeRex.Data.SqlClient
                 // All flag properties are Nullable<bool>, so readers must decide how null is
                 // treated; null is neither true nor false here.
                 ReportPropertyChanging("IsAllowAlias");
-                _IsAllowAlias = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IsAllowAlias = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IsAllowAlias");
             }
         }
@@ -127,7 +127,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<bool> IsColorProp
         {
@@ -138,7 +138,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("IsColorProp");
-                _IsColorProp = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IsColorProp = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IsColorProp");
             }
         }
@@ -147,7 +147,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<bool> IsEnumProp
         {
@@ -158,7 +158,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("IsEnumProp");
-                _IsEnumProp = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IsEnumProp = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IsEnumProp");
             }
         }
@@ -167,7 +167,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<bool> IsInputProp
         {
@@ -178,7 +178,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("IsInputProp");
-                _IsInputProp = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IsInputProp = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IsInputProp");
             }
         }
@@ -187,7 +187,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<bool> IsItemProp
         {
@@ -198,7 +198,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("IsItemProp");
-                _IsItemProp = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IsItemProp = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IsItemProp");
             }
         }
@@ -207,7 +207,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<bool> IsKeyProp
         {
@@ -218,7 +218,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("IsKeyProp");
-                _IsKeyProp = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IsKeyProp = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IsKeyProp");
             }
         }
@@ -227,7 +227,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<bool> IsSaleProp
         {
@@ -238,7 +238,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("IsSaleProp");
-                _IsSaleProp = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _IsSaleProp = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("IsSaleProp");
             }
         }
@@ -247,7 +247,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> ModifiedTime
         {
@@ -260,7 +260,7 @@ namespace PelbeRex.Data.SqlClient
                 // ModifiedTime is not set automatically by this class; whoever changes the row
                 // must assign it.
                 ReportPropertyChanging("ModifiedTime");
-                _ModifiedTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ModifiedTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ModifiedTime");
             }
         }
@@ -269,7 +269,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedType
         {
@@ -281,7 +281,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 ReportPropertyChanging("ModifiedType");
                 // ModifiedType accepts null like the other string columns.
-                _ModifiedType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ModifiedType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("ModifiedType");
             }
         }
@@ -290,7 +290,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<bool> Multi
         {
@@ -301,7 +301,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Multi");
-                _Multi = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Multi = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Multi");
             }
         }
@@ -310,7 +310,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<bool> Must
         {
@@ -323,7 +323,7 @@ namespace PelbeRex.Data.SqlClient
                 // Must and Required are independent columns; setting one does not update the
                 // other.
                 ReportPropertyChanging("Must");
-                _Must = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Must = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Must");
             }
         }
@@ -332,7 +332,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Name
         {
@@ -343,7 +343,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Name");
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Name");
             }
         }
@@ -352,7 +352,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> ParentPid
         {
@@ -365,7 +365,7 @@ namespace PelbeRex.Data.SqlClient
                 // ParentPid and ParentVid are plain nullable values with no navigation here, so
                 // nothing checks that they point to an existing row.
                 ReportPropertyChanging("ParentPid");
-                _ParentPid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ParentPid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ParentPid");
             }
         }
@@ -374,7 +374,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> ParentVid
         {
@@ -385,7 +385,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ParentVid");
-                _ParentVid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ParentVid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ParentVid");
             }
         }
@@ -394,7 +394,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<bool> Required
         {
@@ -405,7 +405,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Required");
-                _Required = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Required = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Required");
             }
         }
@@ -414,7 +414,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> SortOrder
         {
@@ -426,7 +426,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 // SortOrder is nullable; null values must be handled explicitly when ordering.
                 ReportPropertyChanging("SortOrder");
-                _SortOrder = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SortOrder = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("SortOrder");
             }
         }
@@ -435,7 +435,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<byte> DeletionStateCode
         {
@@ -448,7 +448,7 @@ namespace PelbeRex.Data.SqlClient
                 // DeletionStateCode is a nullable byte, so only 0 to 255 or null can be stored;
                 // this class does not filter rows by it.
                 ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DeletionStateCode");
             }
         }
@@ -457,7 +457,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Type
         {
@@ -469,7 +469,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 ReportPropertyChanging("Type");
                 // The Type string is stored as given, with no check against a fixed set of values.
-                _Type = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Type = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Type");
             }
         }
@@ -486,17 +486,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMember()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CategoryProperties_Categories", "Category")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CategoryProperties_Categories", "Category")]
         public Category Category
         {
             get
             {
                 // Value is null until the category is loaded or attached in the same context.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_CategoryProperties_Categories", "Category").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_CategoryProperties_Categories", "Category").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_CategoryProperties_Categories", "Category").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_CategoryProperties_Categories", "Category").Value = value;
             }
         }
         /// <summary>
@@ -504,11 +504,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Category> CategoryReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Category> CategoryReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_CategoryProperties_Categories", "Category");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Category>("PelbeRex_DevelopeModel.FK_CategoryProperties_Categories", "Category");
             }
             set
             {
@@ -516,7 +516,7 @@ namespace PelbeRex.Data.SqlClient
                 // setter.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Category>("PelbeRex_DevelopeModel.FK_CategoryProperties_Categories", "Category", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Category>("PelbeRex_DevelopeModel.FK_CategoryProperties_Categories", "Category", value);
                 }
             }
         }
@@ -527,14 +527,14 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMember()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CategoryPropertyValues_CategoryProperties", "CategoryPropertyValue")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<CategoryPropertyValue> CategoryPropertyValues
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CategoryPropertyValues_CategoryProperties", "CategoryPropertyValue")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<CategoryPropertyValue> CategoryPropertyValues
         {
             get
             {
                 // The collection is empty until loaded; an empty result does not mean the property
                 // has no values in the database.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<CategoryPropertyValue>("PelbeRex_DevelopeModel.FK_CategoryPropertyValues_CategoryProperties", "CategoryPropertyValue");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<CategoryPropertyValue>("PelbeRex_DevelopeModel.FK_CategoryPropertyValues_CategoryProperties", "CategoryPropertyValue");
             }
             set
             {
@@ -542,7 +542,7 @@ namespace PelbeRex.Data.SqlClient
                 // attached in its place.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<CategoryPropertyValue>("PelbeRex_DevelopeModel.FK_CategoryPropertyValues_CategoryProperties", "CategoryPropertyValue", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<CategoryPropertyValue>("PelbeRex_DevelopeModel.FK_CategoryPropertyValues_CategoryProperties", "CategoryPropertyValue", value);
                 }
             }
         }

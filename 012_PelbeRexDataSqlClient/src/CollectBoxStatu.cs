@@ -1,8 +1,8 @@
 using System;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.EntityClient;
 using System.ComponentModel.DataAnnotations;
 
 namespace PelbeRex.Data.SqlClient

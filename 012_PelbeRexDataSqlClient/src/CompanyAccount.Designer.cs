@@ -5,8 +5,8 @@ namespace PelbeRex.Data.SqlClient
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference = true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CompanyAccount")]
-    public partial class CompanyAccount : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CompanyAccount")]
+    public partial class CompanyAccount : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new CompanyAccount object.
@@ -48,7 +48,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the ID.
         /// </summary>
         /// <returns>The ID value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ID
         {
@@ -62,7 +62,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -76,7 +76,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the AccountNo.
         /// </summary>
         /// <returns>The AccountNo value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string AccountNo
         {
@@ -88,7 +88,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnAccountNoChanging(value);
                 ReportPropertyChanging("AccountNo");
-                _AccountNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "AccountNo");
+                _AccountNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "AccountNo");
                 ReportPropertyChanged("AccountNo");
                 OnAccountNoChanged();
             }
@@ -101,7 +101,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the AccountName.
         /// </summary>
         /// <returns>The AccountName value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string AccountName
         {
@@ -113,7 +113,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnAccountNameChanging(value);
                 ReportPropertyChanging("AccountName");
-                _AccountName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "AccountName");
+                _AccountName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "AccountName");
                 ReportPropertyChanged("AccountName");
                 OnAccountNameChanged();
             }
@@ -126,7 +126,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the CompanyId.
         /// </summary>
         /// <returns>The CompanyId value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CompanyId
         {
@@ -138,7 +138,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCompanyIdChanging(value);
                 ReportPropertyChanging("CompanyId");
-                _CompanyId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CompanyId");
+                _CompanyId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CompanyId");
                 ReportPropertyChanged("CompanyId");
                 OnCompanyIdChanged();
             }
@@ -151,7 +151,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the Branch.
         /// </summary>
         /// <returns>The Branch value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Branch
         {
@@ -163,7 +163,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnBranchChanging(value);
                 ReportPropertyChanging("Branch");
-                _Branch = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Branch");
+                _Branch = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Branch");
                 ReportPropertyChanged("Branch");
                 OnBranchChanged();
             }
@@ -176,7 +176,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the IsValid.
         /// </summary>
         /// <returns>The IsValid value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> IsValid
         {
@@ -188,7 +188,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnIsValidChanging(value);
                 ReportPropertyChanging("IsValid");
-                _IsValid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsValid");
+                _IsValid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsValid");
                 ReportPropertyChanged("IsValid");
                 OnIsValidChanged();
             }
@@ -201,7 +201,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the IsEnable.
         /// </summary>
         /// <returns>The IsEnable value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> IsEnable
         {
@@ -213,7 +213,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnIsEnableChanging(value);
                 ReportPropertyChanging("IsEnable");
-                _IsEnable = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsEnable");
+                _IsEnable = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsEnable");
                 ReportPropertyChanged("IsEnable");
                 OnIsEnableChanged();
             }
@@ -226,7 +226,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the Remark.
         /// </summary>
         /// <returns>The Remark value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark
         {
@@ -238,7 +238,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnRemarkChanging(value);
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
                 OnRemarkChanged();
             }
@@ -251,7 +251,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the CreatedOn.
         /// </summary>
         /// <returns>The CreatedOn value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -263,7 +263,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedOnChanging(value);
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -276,7 +276,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the CreatedById.
         /// </summary>
         /// <returns>The CreatedById value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatedById
         {
@@ -288,7 +288,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByIdChanging(value);
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
                 OnCreatedByIdChanged();
             }
@@ -301,7 +301,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the CreatedByName.
         /// </summary>
         /// <returns>The CreatedByName value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName
         {
@@ -313,7 +313,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByNameChanging(value);
                 ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
                 OnCreatedByNameChanged();
             }
@@ -326,7 +326,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the ModifiedOn.
         /// </summary>
         /// <returns>The ModifiedOn value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -338,7 +338,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedOnChanging(value);
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -351,7 +351,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the ModifiedById.
         /// </summary>
         /// <returns>The ModifiedById value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ModifiedById
         {
@@ -363,7 +363,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByIdChanging(value);
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
                 OnModifiedByIdChanged();
             }
@@ -376,7 +376,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the ModifiedByName.
         /// </summary>
         /// <returns>The ModifiedByName value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName
         {
@@ -388,7 +388,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByNameChanging(value);
                 ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
                 OnModifiedByNameChanged();
             }
@@ -401,7 +401,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the DeletionStateCode.
         /// </summary>
         /// <returns>The DeletionStateCode value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte DeletionStateCode
         {
@@ -413,7 +413,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnDeletionStateCodeChanging(value);
                 ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
                 OnDeletionStateCodeChanged();
             }
@@ -426,7 +426,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the SortOrder.
         /// </summary>
         /// <returns>The SortOrder value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long SortOrder
         {
@@ -438,7 +438,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnSortOrderChanging(value);
                 ReportPropertyChanging("SortOrder");
-                _SortOrder = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SortOrder");
+                _SortOrder = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SortOrder");
                 ReportPropertyChanged("SortOrder");
                 OnSortOrderChanged();
             }
@@ -451,7 +451,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the UniqueId.
         /// </summary>
         /// <returns>The UniqueId value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -463,7 +463,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnUniqueIdChanging(value);
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }

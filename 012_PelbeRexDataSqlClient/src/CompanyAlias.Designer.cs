@@ -5,8 +5,8 @@ namespace PelbeRex.Data.SqlClient
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference = true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CompanyAlia")]
-    public partial class CompanyAlia : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CompanyAlia")]
+    public partial class CompanyAlia : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new CompanyAlia object.
@@ -28,7 +28,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the Id.
         /// </summary>
         /// <returns>The Id value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int Id
         {
@@ -42,7 +42,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -56,7 +56,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the CompanyId.
         /// </summary>
         /// <returns>The CompanyId value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CompanyId
         {
@@ -68,7 +68,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCompanyIdChanging(value);
                 ReportPropertyChanging("CompanyId");
-                _CompanyId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CompanyId");
+                _CompanyId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CompanyId");
                 ReportPropertyChanged("CompanyId");
                 OnCompanyIdChanged();
             }
@@ -81,7 +81,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the CompanyAlias.
         /// </summary>
         /// <returns>The CompanyAlias value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CompanyAlias
         {
@@ -93,7 +93,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCompanyAliasChanging(value);
                 ReportPropertyChanging("CompanyAlias");
-                _CompanyAlias = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CompanyAlias");
+                _CompanyAlias = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CompanyAlias");
                 ReportPropertyChanged("CompanyAlias");
                 OnCompanyAliasChanged();
             }
@@ -110,7 +110,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Gets or sets the Company.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CompanyAlias_Companies", "Company")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CompanyAlias_Companies", "Company")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
@@ -118,11 +118,11 @@ namespace PelbeRex.Data.SqlClient
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_CompanyAlias_Companies", "Company").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_CompanyAlias_Companies", "Company").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_CompanyAlias_Companies", "Company").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_CompanyAlias_Companies", "Company").Value = value;
             }
         }
         /// <summary>
@@ -130,17 +130,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Company> CompanyReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Company> CompanyReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_CompanyAlias_Companies", "Company");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_CompanyAlias_Companies", "Company");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_CompanyAlias_Companies", "Company", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_CompanyAlias_Companies", "Company", value);
                 }
             }
         }

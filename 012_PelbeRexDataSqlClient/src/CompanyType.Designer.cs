@@ -5,8 +5,8 @@ namespace PelbeRex.Data.SqlClient
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference = true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CompanyType")]
-    public partial class CompanyType : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CompanyType")]
+    public partial class CompanyType : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new CompanyType object.
@@ -24,7 +24,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the ID.
         /// </summary>
         /// <returns>The ID value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte ID
         {
@@ -38,7 +38,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -52,7 +52,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the Code.
         /// </summary>
         /// <returns>The Code value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Code
         {
@@ -64,7 +64,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCodeChanging(value);
                 ReportPropertyChanging("Code");
-                _Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
+                _Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
                 ReportPropertyChanged("Code");
                 OnCodeChanged();
             }
@@ -77,7 +77,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the EnName.
         /// </summary>
         /// <returns>The EnName value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string EnName
         {
@@ -89,7 +89,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnEnNameChanging(value);
                 ReportPropertyChanging("EnName");
-                _EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+                _EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
                 ReportPropertyChanged("EnName");
                 OnEnNameChanged();
             }
@@ -102,7 +102,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the CnName.
         /// </summary>
         /// <returns>The CnName value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CnName
         {
@@ -114,7 +114,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCnNameChanging(value);
                 ReportPropertyChanging("CnName");
-                _CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
+                _CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
                 ReportPropertyChanged("CnName");
                 OnCnNameChanged();
             }
@@ -127,7 +127,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the DataIndex.
         /// </summary>
         /// <returns>The DataIndex value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> DataIndex
         {
@@ -139,7 +139,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnDataIndexChanging(value);
                 ReportPropertyChanging("DataIndex");
-                _DataIndex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
+                _DataIndex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
                 ReportPropertyChanged("DataIndex");
                 OnDataIndexChanged();
             }
@@ -152,7 +152,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the DeletionStateCode.
         /// </summary>
         /// <returns>The DeletionStateCode value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<byte> DeletionStateCode
         {
@@ -164,7 +164,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnDeletionStateCodeChanging(value);
                 ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
                 OnDeletionStateCodeChanged();
             }
@@ -177,7 +177,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the CreateBy.
         /// </summary>
         /// <returns>The CreateBy value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> CreateBy
         {
@@ -189,7 +189,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreateByChanging(value);
                 ReportPropertyChanging("CreateBy");
-                _CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
+                _CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
                 ReportPropertyChanged("CreateBy");
                 OnCreateByChanged();
             }
@@ -202,7 +202,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the CreateOn.
         /// </summary>
         /// <returns>The CreateOn value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CreateOn
         {
@@ -214,7 +214,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreateOnChanging(value);
                 ReportPropertyChanging("CreateOn");
-                _CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                _CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 ReportPropertyChanged("CreateOn");
                 OnCreateOnChanged();
             }
@@ -227,7 +227,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the ModifiedBy.
         /// </summary>
         /// <returns>The ModifiedBy value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> ModifiedBy
         {
@@ -239,7 +239,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByChanging(value);
                 ReportPropertyChanging("ModifiedBy");
-                _ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
+                _ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
                 ReportPropertyChanged("ModifiedBy");
                 OnModifiedByChanged();
             }
@@ -252,7 +252,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the ModifiedOn.
         /// </summary>
         /// <returns>The ModifiedOn value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ModifiedOn
         {
@@ -264,7 +264,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedOnChanging(value);
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -277,7 +277,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the Remark.
         /// </summary>
         /// <returns>The Remark value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark
         {
@@ -289,7 +289,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnRemarkChanging(value);
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
                 OnRemarkChanged();
             }
@@ -302,7 +302,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the UniqueId.
         /// </summary>
         /// <returns>The UniqueId value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> UniqueId
         {
@@ -314,7 +314,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnUniqueIdChanging(value);
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -327,7 +327,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the ThName.
         /// </summary>
         /// <returns>The ThName value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ThName
         {
@@ -339,7 +339,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnThNameChanging(value);
                 ReportPropertyChanging("ThName");
-                _ThName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
+                _ThName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
                 ReportPropertyChanged("ThName");
                 OnThNameChanged();
             }
@@ -352,7 +352,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the IdName.
         /// </summary>
         /// <returns>The IdName value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string IdName
         {
@@ -364,7 +364,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnIdNameChanging(value);
                 ReportPropertyChanging("IdName");
-                _IdName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
+                _IdName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
                 ReportPropertyChanged("IdName");
                 OnIdNameChanged();
             }
@@ -377,7 +377,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the KHName.
         /// </summary>
         /// <returns>The KHName value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string KHName
         {
@@ -389,7 +389,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnKHNameChanging(value);
                 ReportPropertyChanging("KHName");
-                _KHName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
+                _KHName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
                 ReportPropertyChanged("KHName");
                 OnKHNameChanged();
             }
@@ -402,7 +402,7 @@ namespace PelbeRex.Data.SqlClient
         /// Gets or sets the VNName.
         /// </summary>
         /// <returns>The VNName value.</returns>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string VNName
         {
@@ -414,7 +414,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnVNNameChanging(value);
                 ReportPropertyChanging("VNName");
-                _VNName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
+                _VNName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
                 ReportPropertyChanged("VNName");
                 OnVNNameChanged();
             }
@@ -431,21 +431,21 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Gets or sets the Company2CompanyTypes.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Company2CompanyTypes_CompanyTypes", "Company2CompanyTypes")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Company2CompanyTypes_CompanyTypes", "Company2CompanyTypes")]
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.Company2CompanyTypes> Company2CompanyTypes
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.Company2CompanyTypes> Company2CompanyTypes
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.Company2CompanyTypes>("PelbeRex_DevelopeModel.FK_Company2CompanyTypes_CompanyTypes", "Company2CompanyTypes");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.Company2CompanyTypes>("PelbeRex_DevelopeModel.FK_Company2CompanyTypes_CompanyTypes", "Company2CompanyTypes");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.Company2CompanyTypes>("PelbeRex_DevelopeModel.FK_Company2CompanyTypes_CompanyTypes", "Company2CompanyTypes", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.Company2CompanyTypes>("PelbeRex_DevelopeModel.FK_Company2CompanyTypes_CompanyTypes", "Company2CompanyTypes", value);
                 }
             }
         }

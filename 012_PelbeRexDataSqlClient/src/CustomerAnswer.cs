@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
@@ -9,10 +9,10 @@ namespace PelbeRex.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CustomerAnswer")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CustomerAnswer")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    public partial class CustomerAnswer : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class CustomerAnswer : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -405,7 +405,7 @@ namespace PelbeRex.Data.SqlClient
         [XmlIgnore]
         [SoapIgnore]
         [DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CustomerAnswers_Questions", "QuestionnairesTitle")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CustomerAnswers_Questions", "QuestionnairesTitle")]
         public QuestionnairesTitle QuestionnairesTitle
         {
             get

@@ -6,8 +6,8 @@ namespace PelbeRex.Data.SqlClient
     /// Entity mapped to the PelbeRex_DevelopeModel conceptual model; IsReference=true lets a contact
     /// and its Customer, which point at each other, serialize without infinite recursion.
     /// </summary>
-    [global::System.Serializable(), global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CustomerContact"), global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class CustomerContact : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Serializable(), global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CustomerContact"), global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
+    public class CustomerContact : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// 创建新的 CustomerContact 对象。
@@ -46,7 +46,7 @@ namespace PelbeRex.Data.SqlClient
         }
         #region 基元属性
         private long _ContactId;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ContactId
         {
@@ -68,7 +68,7 @@ namespace PelbeRex.Data.SqlClient
                     // SetValidValue is the value-type overload, so any long is accepted; this
                     // property is the entity key, and changing it on an entity already tracked by
                     // a context is rejected by the state manager.
-                    this._ContactId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ContactId");
+                    this._ContactId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ContactId");
                     this.ReportPropertyChanged("ContactId");
                 }
             }
@@ -78,7 +78,7 @@ namespace PelbeRex.Data.SqlClient
         /// assigned without an explicit cast.
         /// </summary>
         private byte _Sequence;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte Sequence
         {
@@ -89,12 +89,12 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("Sequence");
-                this._Sequence = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Sequence");
+                this._Sequence = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Sequence");
                 this.ReportPropertyChanged("Sequence");
             }
         }
         private string _ContactName;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ContactName
         {
@@ -108,12 +108,12 @@ namespace PelbeRex.Data.SqlClient
                 // Passing false marks the column as non-nullable, so assigning null throws instead
                 // of reaching the database; the same rule holds for every string property here
                 // except Remark.
-                this._ContactName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ContactName");
+                this._ContactName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ContactName");
                 this.ReportPropertyChanged("ContactName");
             }
         }
         private string _Tel;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Tel
         {
@@ -124,12 +124,12 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("Tel");
-                this._Tel = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Tel");
+                this._Tel = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Tel");
                 this.ReportPropertyChanged("Tel");
             }
         }
         private string _TelTwo;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string TelTwo
         {
@@ -140,12 +140,12 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("TelTwo");
-                this._TelTwo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "TelTwo");
+                this._TelTwo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "TelTwo");
                 this.ReportPropertyChanged("TelTwo");
             }
         }
         private string _Fax;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Fax
         {
@@ -156,12 +156,12 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("Fax");
-                this._Fax = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Fax");
+                this._Fax = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Fax");
                 this.ReportPropertyChanged("Fax");
             }
         }
         private string _Remark;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark
         {
@@ -174,12 +174,12 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("Remark");
                 // Remark is the only nullable string, so true here lets null through;
                 // CreateCustomerContact never sets it and leaves it null.
-                this._Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                this._Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
             }
         }
         private long _CustomerId;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CustomerId
         {
@@ -190,12 +190,12 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("CustomerId");
-                this._CustomerId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
+                this._CustomerId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
                 this.ReportPropertyChanged("CustomerId");
             }
         }
         private string _CustomerCode;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CustomerCode
         {
@@ -206,12 +206,12 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("CustomerCode");
-                this._CustomerCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerCode");
+                this._CustomerCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerCode");
                 this.ReportPropertyChanged("CustomerCode");
             }
         }
         private string _CustomerName;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CustomerName
         {
@@ -222,7 +222,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("CustomerName");
-                this._CustomerName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerName");
+                this._CustomerName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerName");
                 this.ReportPropertyChanged("CustomerName");
             }
         }
@@ -230,7 +230,7 @@ namespace PelbeRex.Data.SqlClient
         /// DateTime values are stored as given, with no time zone conversion in this class.
         /// </summary>
         private global::System.DateTime _CreateOn;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreateOn
         {
@@ -241,12 +241,12 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreateOn");
-                this._CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                this._CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 this.ReportPropertyChanged("CreateOn");
             }
         }
         private long _CreatedById;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatedById
         {
@@ -257,12 +257,12 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreatedById");
-                this._CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                this._CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
             }
         }
         private string _CreatedByName;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName
         {
@@ -273,12 +273,12 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreatedByName");
-                this._CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                this._CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
             }
         }
         private global::System.DateTime _ModifiedOn;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -289,12 +289,12 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
             }
         }
         private long _ModifiedById;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ModifiedById
         {
@@ -305,12 +305,12 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedById");
-                this._ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                this._ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
             }
         }
         private string _ModifiedByName;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName
         {
@@ -321,12 +321,12 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedByName");
-                this._ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                this._ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
             }
         }
         private byte _DeletionStateCode;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte DeletionStateCode
         {
@@ -337,12 +337,12 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("DeletionStateCode");
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
             }
         }
         private global::System.Guid _UniqueId;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -353,7 +353,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("UniqueId");
-                this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
             }
         }
@@ -363,7 +363,7 @@ namespace PelbeRex.Data.SqlClient
         /// Excluded from XML and SOAP serialization, whose serializers cannot handle the cycle
         /// between contact and customer; only the data contract serializer carries the link.
         /// </summary>
-        [global::System.Xml.Serialization.XmlIgnoreAttribute(), global::System.Xml.Serialization.SoapIgnoreAttribute(), global::System.Runtime.Serialization.DataMemberAttribute(), global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CustomerContacts_Customers", "Customer")]
+        [global::System.Xml.Serialization.XmlIgnoreAttribute(), global::System.Xml.Serialization.SoapIgnoreAttribute(), global::System.Runtime.Serialization.DataMemberAttribute(), global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CustomerContacts_Customers", "Customer")]
         public global::PelbeRex.Data.SqlClient.Customer Customer
         {
             get
@@ -371,14 +371,14 @@ namespace PelbeRex.Data.SqlClient
                 // Reads the related Customer through the FK_CustomerContacts_Customers
                 // relationship; the value is null when the reference has not been loaded or no
                 // customer is attached, and reading it never loads it by itself.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_CustomerContacts_Customers", "Customer").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_CustomerContacts_Customers", "Customer").Value;
             }
             // Assigning a Customer goes through the relationship manager, so both ends of the
             // association are updated together and tracked by the context; assigning null removes
             // the link.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_CustomerContacts_Customers", "Customer").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_CustomerContacts_Customers", "Customer").Value = value;
             }
         }
         /// <summary>
@@ -386,14 +386,14 @@ namespace PelbeRex.Data.SqlClient
         /// reference wrapper.
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false), global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.Customer> CustomerReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.Customer> CustomerReference
         {
             get
             {
                 // Exposes the reference object itself, so callers can check IsLoaded or call Load
                 // to fetch the customer explicitly, or work with the key without loading the whole
                 // customer.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_CustomerContacts_Customers", "Customer");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_CustomerContacts_Customers", "Customer");
             }
             set
             {
@@ -402,7 +402,7 @@ namespace PelbeRex.Data.SqlClient
                 // deserialization can restore the reference.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_CustomerContacts_Customers", "Customer", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_CustomerContacts_Customers", "Customer", value);
                 }
             }
         }

@@ -1,10 +1,10 @@
 using System;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Mellatec.Data;
 using PelbeRex.Data.SqlClient;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace PelbeRex.Data.SqlClient
 {

@@ -5,10 +5,10 @@ namespace PelbeRex.Data.SqlClient
     /// <summary>
     /// 没有元数据文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="AbroadOutBox")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="AbroadOutBox")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class AbroadOutBox : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class AbroadOutBox : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
         
@@ -62,7 +62,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -82,7 +82,7 @@ namespace PelbeRex.Data.SqlClient
                     // For the key property, SetValidValue is called before the change is reported
                     // as complete. The entity's key must stay fixed once the object is tracked,
                     // because the ObjectContext rejects a key change on an attached entity.
-                    _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     this.ReportPropertyChanged("UniqueId");
                 }
             }
@@ -92,7 +92,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BoxSerialNo
         {
@@ -109,7 +109,7 @@ namespace PelbeRex.Data.SqlClient
                 // Passing false tells SetValidValue the column is not nullable, so a null
                 // BoxSerialNo throws here rather than at save time. An empty string is still
                 // accepted.
-                _BoxSerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "BoxSerialNo");
+                _BoxSerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "BoxSerialNo");
                 this.ReportPropertyChanged("BoxSerialNo");
             }
         }
@@ -118,7 +118,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 WarehouseId
         {
@@ -131,7 +131,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("WarehouseId");
                 // Unlike UniqueId, this setter has no equality check. Assigning the current value
                 // still raises both change events and can mark the property as modified.
-                _WarehouseId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WarehouseId");
+                _WarehouseId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WarehouseId");
                 this.ReportPropertyChanged("WarehouseId");
             }
         }
@@ -140,7 +140,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte InStockStatusId
         {
@@ -154,7 +154,7 @@ namespace PelbeRex.Data.SqlClient
                 // InStockStatusId is a required byte, so it can hold only 0 to 255 and can never
                 // be null. A value outside that range will not compile without a cast, and a cast
                 // wraps the value.
-                _InStockStatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "InStockStatusId");
+                _InStockStatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "InStockStatusId");
                 this.ReportPropertyChanged("InStockStatusId");
             }
         }
@@ -163,7 +163,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerCode
         {
@@ -177,7 +177,7 @@ namespace PelbeRex.Data.SqlClient
                 // Passing true allows null, which matches IsNullable=true on the attribute. The
                 // two flags must stay in step with the model, or a null will either slip through
                 // or be refused.
-                _CustomerCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerCode");
+                _CustomerCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerCode");
                 this.ReportPropertyChanged("CustomerCode");
             }
         }
@@ -186,7 +186,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> BoxWeight
         {
@@ -199,7 +199,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("BoxWeight");
                 // BoxWeight is nullable, so null means no weight was recorded, which differs from
                 // zero. Any code that totals weights must decide how to treat null.
-                _BoxWeight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxWeight");
+                _BoxWeight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxWeight");
                 this.ReportPropertyChanged("BoxWeight");
             }
         }
@@ -208,7 +208,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> BoxVolume
         {
@@ -221,7 +221,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("BoxVolume");
                 // BoxVolume is stored separately from length, width and height, and nothing here
                 // derives it from them. Changing a dimension does not update the volume.
-                _BoxVolume = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxVolume");
+                _BoxVolume = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxVolume");
                 this.ReportPropertyChanged("BoxVolume");
             }
         }
@@ -230,7 +230,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> BoxLength
         {
@@ -243,7 +243,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("BoxLength");
                 // Each dimension is nullable and independent of the others. A box can have a
                 // length recorded with no width or height.
-                _BoxLength = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxLength");
+                _BoxLength = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxLength");
                 this.ReportPropertyChanged("BoxLength");
             }
         }
@@ -252,7 +252,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> BoxWidth
         {
@@ -263,7 +263,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("BoxWidth");
-                _BoxWidth = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxWidth");
+                _BoxWidth = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxWidth");
                 this.ReportPropertyChanged("BoxWidth");
             }
         }
@@ -272,7 +272,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> BoxHeight
         {
@@ -283,7 +283,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("BoxHeight");
-                _BoxHeight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxHeight");
+                _BoxHeight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxHeight");
                 this.ReportPropertyChanged("BoxHeight");
             }
         }
@@ -292,7 +292,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> ShouldIncomeCN2THFreightAmount
         {
@@ -305,7 +305,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("ShouldIncomeCN2THFreightAmount");
                 // This is the amount due for the CN2TH leg, kept apart from the charged amount in
                 // CN2THFreightAmount. The two are never linked by this class.
-                _ShouldIncomeCN2THFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShouldIncomeCN2THFreightAmount");
+                _ShouldIncomeCN2THFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShouldIncomeCN2THFreightAmount");
                 this.ReportPropertyChanged("ShouldIncomeCN2THFreightAmount");
             }
         }
@@ -314,7 +314,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> ShouldIncomeTH2THFreightAmount
         {
@@ -327,7 +327,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("ShouldIncomeTH2THFreightAmount");
                 // This is the amount due for the TH2TH leg. It is independent of
                 // TH2THFreightAmount and of the CN2TH amounts.
-                _ShouldIncomeTH2THFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShouldIncomeTH2THFreightAmount");
+                _ShouldIncomeTH2THFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShouldIncomeTH2THFreightAmount");
                 this.ReportPropertyChanged("ShouldIncomeTH2THFreightAmount");
             }
         }
@@ -336,7 +336,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> FreightTypeId
         {
@@ -348,7 +348,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ReportPropertyChanging("FreightTypeId");
                 // FreightTypeId is a nullable byte, so an unset type is null, not zero.
-                _FreightTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "FreightTypeId");
+                _FreightTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "FreightTypeId");
                 this.ReportPropertyChanged("FreightTypeId");
             }
         }
@@ -357,7 +357,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> CN2THAuditById
         {
@@ -370,7 +370,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("CN2THAuditById");
                 // The CN2TH audit is stored as three separate nullable fields: id, name and time.
                 // Nothing here forces all three to be set or cleared together.
-                _CN2THAuditById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THAuditById");
+                _CN2THAuditById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THAuditById");
                 this.ReportPropertyChanged("CN2THAuditById");
             }
         }
@@ -379,7 +379,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CN2THAuditByName
         {
@@ -392,7 +392,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("CN2THAuditByName");
                 // Nullable name for the CN2TH audit. It is not tied to CN2THAuditById by this
                 // class.
-                _CN2THAuditByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CN2THAuditByName");
+                _CN2THAuditByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CN2THAuditByName");
                 this.ReportPropertyChanged("CN2THAuditByName");
             }
         }
@@ -401,7 +401,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CN2THAuditOn
         {
@@ -413,7 +413,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ReportPropertyChanging("CN2THAuditOn");
                 // The CN2TH audit time is null until an audit is recorded.
-                _CN2THAuditOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THAuditOn");
+                _CN2THAuditOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THAuditOn");
                 this.ReportPropertyChanged("CN2THAuditOn");
             }
         }
@@ -422,7 +422,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> TH2THAuditById
         {
@@ -435,7 +435,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("TH2THAuditById");
                 // The TH2TH audit fields are independent of the CN2TH ones, so either leg can be
                 // audited without the other.
-                _TH2THAuditById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TH2THAuditById");
+                _TH2THAuditById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TH2THAuditById");
                 this.ReportPropertyChanged("TH2THAuditById");
             }
         }
@@ -444,7 +444,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String TH2THAuditByName
         {
@@ -456,7 +456,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ReportPropertyChanging("TH2THAuditByName");
                 // Nullable name for the TH2TH audit. It is not checked against TH2THAuditById.
-                _TH2THAuditByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "TH2THAuditByName");
+                _TH2THAuditByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "TH2THAuditByName");
                 this.ReportPropertyChanged("TH2THAuditByName");
             }
         }
@@ -465,7 +465,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> TH2THAuditOn
         {
@@ -477,7 +477,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ReportPropertyChanging("TH2THAuditOn");
                 // The TH2TH audit time is null until that leg is audited.
-                _TH2THAuditOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TH2THAuditOn");
+                _TH2THAuditOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TH2THAuditOn");
                 this.ReportPropertyChanged("TH2THAuditOn");
             }
         }
@@ -486,7 +486,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> CouponAmount
         {
@@ -499,7 +499,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("CouponAmount");
                 // CouponAmount and CouponNo are set separately. An amount can exist without a
                 // number, and a number without an amount.
-                _CouponAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CouponAmount");
+                _CouponAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CouponAmount");
                 this.ReportPropertyChanged("CouponAmount");
             }
         }
@@ -508,7 +508,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CouponNo
         {
@@ -520,7 +520,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ReportPropertyChanging("CouponNo");
                 // Nullable, so a box without a coupon keeps null here.
-                _CouponNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CouponNo");
+                _CouponNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CouponNo");
                 this.ReportPropertyChanged("CouponNo");
             }
         }
@@ -529,7 +529,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> CN2THFreightAmount
         {
@@ -542,7 +542,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("CN2THFreightAmount");
                 // Charged CN2TH freight. It is a nullable decimal, so null means not yet charged
                 // rather than free.
-                _CN2THFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THFreightAmount");
+                _CN2THFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THFreightAmount");
                 this.ReportPropertyChanged("CN2THFreightAmount");
             }
         }
@@ -551,7 +551,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> TH2THFreightAmount
         {
@@ -564,7 +564,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("TH2THFreightAmount");
                 // Charged TH2TH freight, kept apart from the CN2TH charge. A total across both
                 // legs must handle either one being null.
-                _TH2THFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TH2THFreightAmount");
+                _TH2THFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TH2THFreightAmount");
                 this.ReportPropertyChanged("TH2THFreightAmount");
             }
         }
@@ -573,7 +573,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FreightCurrencyCode
         {
@@ -586,7 +586,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("FreightCurrencyCode");
                 // A single currency code covers every freight amount on this box. The amounts
                 // themselves carry no currency.
-                _FreightCurrencyCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "FreightCurrencyCode");
+                _FreightCurrencyCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "FreightCurrencyCode");
                 this.ReportPropertyChanged("FreightCurrencyCode");
             }
         }
@@ -595,7 +595,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> PayFreightOn
         {
@@ -608,7 +608,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("PayFreightOn");
                 // The payment time, name and id are independent nullable fields. A null
                 // PayFreightOn is the only sign in this class that payment has not been recorded.
-                _PayFreightOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayFreightOn");
+                _PayFreightOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayFreightOn");
                 this.ReportPropertyChanged("PayFreightOn");
             }
         }
@@ -617,7 +617,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String PayFreightByName
         {
@@ -629,7 +629,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ReportPropertyChanging("PayFreightByName");
                 // Nullable name of the person who recorded payment.
-                _PayFreightByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PayFreightByName");
+                _PayFreightByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PayFreightByName");
                 this.ReportPropertyChanged("PayFreightByName");
             }
         }
@@ -638,7 +638,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> PayFreightById
         {
@@ -651,7 +651,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("PayFreightById");
                 // Nullable id of the person who recorded payment. It is not checked against
                 // PayFreightByName.
-                _PayFreightById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayFreightById");
+                _PayFreightById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayFreightById");
                 this.ReportPropertyChanged("PayFreightById");
             }
         }
@@ -660,7 +660,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> StockOutOn
         {
@@ -673,7 +673,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("StockOutOn");
                 // StockOutOn is null while the box is still in the warehouse record.
                 // InStockStatusId is not updated from it here.
-                _StockOutOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutOn");
+                _StockOutOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutOn");
                 this.ReportPropertyChanged("StockOutOn");
             }
         }
@@ -682,7 +682,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String StockOutByName
         {
@@ -694,7 +694,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ReportPropertyChanging("StockOutByName");
                 // Nullable name for the stock-out.
-                _StockOutByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "StockOutByName");
+                _StockOutByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "StockOutByName");
                 this.ReportPropertyChanged("StockOutByName");
             }
         }
@@ -703,7 +703,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> StockOutById
         {
@@ -715,7 +715,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ReportPropertyChanging("StockOutById");
                 // Nullable id for the stock-out, set independently of StockOutOn.
-                _StockOutById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutById");
+                _StockOutById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutById");
                 this.ReportPropertyChanged("StockOutById");
             }
         }
@@ -724,7 +724,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -737,7 +737,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("CreatedOn");
                 // Required creation time. The setter raises change events like any other column,
                 // so reassigning it is tracked as a modification.
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
             }
         }
@@ -746,7 +746,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CreatedById
         {
@@ -758,7 +758,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ReportPropertyChanging("CreatedById");
                 // Required creator id. Zero is accepted because no range is checked.
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
             }
         }
@@ -767,7 +767,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -780,7 +780,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("CreatedByName");
                 // Not nullable, like BoxSerialNo, so a null name throws on assignment. The factory
                 // method therefore cannot be called with a null createdByName.
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
             }
         }
@@ -789,7 +789,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -802,7 +802,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("ModifiedOn");
                 // Required, but nothing in this class updates it automatically when other
                 // properties change. Callers must set it themselves.
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -811,7 +811,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ModifiedById
         {
@@ -823,7 +823,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ReportPropertyChanging("ModifiedById");
                 // Required modifier id, set by callers together with ModifiedOn.
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
             }
         }
@@ -832,7 +832,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -845,7 +845,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("ModifiedByName");
                 // Not nullable, so a null throws on assignment. Every update path that touches
                 // ModifiedOn and ModifiedById must also supply a non-null name.
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
             }
         }
@@ -854,7 +854,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte DeletionStateCode
         {
@@ -867,7 +867,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("DeletionStateCode");
                 // DeletionStateCode is a required byte. Rows are kept rather than removed, so
                 // queries must filter on this value themselves.
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
             }
         }
@@ -876,7 +876,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -889,7 +889,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("Remark");
                 // Nullable free-text remark with no length check here. Any limit comes from the
                 // store column.
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
             }
         }
@@ -898,7 +898,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> SendEmailOn
         {
@@ -911,7 +911,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("SendEmailOn");
                 // The e-mail notice fields (time, name and id) are independent nullable values. A
                 // null time means no notice has been recorded.
-                _SendEmailOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SendEmailOn");
+                _SendEmailOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SendEmailOn");
                 this.ReportPropertyChanged("SendEmailOn");
             }
         }
@@ -920,7 +920,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SendEmailByName
         {
@@ -932,7 +932,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ReportPropertyChanging("SendEmailByName");
                 // Nullable name of the person who sent the notice.
-                _SendEmailByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SendEmailByName");
+                _SendEmailByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SendEmailByName");
                 this.ReportPropertyChanged("SendEmailByName");
             }
         }
@@ -941,7 +941,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 没有可用元数据文档。
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> SendEmailById
         {
@@ -953,7 +953,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ReportPropertyChanging("SendEmailById");
                 // Nullable id of the person who sent the notice.
-                _SendEmailById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SendEmailById");
+                _SendEmailById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SendEmailById");
                 this.ReportPropertyChanged("SendEmailById");
             }
         }

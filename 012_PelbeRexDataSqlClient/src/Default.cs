@@ -9,9 +9,9 @@ namespace PelbeRex.Data.SqlClient
 /// No Metadata Documentation available.
 /// </summary>
 [global::System.Serializable()]
-[global::System.Data.Objects.DataClasses.EdmEntityType(NamespaceName="PelbeRex_DevelopeModel", Name="conflict_basic_CompanyAccounts")]
+[global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityType(NamespaceName="PelbeRex_DevelopeModel", Name="conflict_basic_CompanyAccounts")]
 [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-public partial class conflict_basic_CompanyAccounts : global::System.Data.Objects.DataClasses.EntityObject
+public partial class conflict_basic_CompanyAccounts : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
 {
     /// <summary>
     /// Create a new conflict_basic_CompanyAccounts object.
@@ -36,7 +36,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Int32> C___originator_id
     {
@@ -58,7 +58,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
             this.ReportPropertyChanging("C___originator_id");
             // Unlike the key setters, non-key setters do not compare old and new values. Assigning
             // the value already held still goes through both change reports.
-            _C___originator_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___originator_id");
+            _C___originator_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___originator_id");
             this.ReportPropertyChanged("C___originator_id");
             // This hook runs after ReportPropertyChanged, so an implementation sees the new value
             // already stored and reported. Throwing here does not undo the assignment.
@@ -72,7 +72,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Int32> C___origin_datasource
     {
@@ -87,7 +87,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
             // This Int32 column, like C___originator_id and C___conflict_type, is narrower than
             // the Int64 ids elsewhere in this class. An unchecked conversion from a long wraps,
             // for example (int)4294967297L yields 1.
-            _C___origin_datasource = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___origin_datasource");
+            _C___origin_datasource = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___origin_datasource");
             this.ReportPropertyChanged("C___origin_datasource");
             this.OnC___origin_datasourceChanged();
         }
@@ -99,7 +99,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.String C___tranid
     {
@@ -113,7 +113,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
             this.ReportPropertyChanging("C___tranid");
             // The true argument allows a null string, matching IsNullable=true on the attribute.
             // Strings of any length pass this setter, because no length check happens here.
-            _C___tranid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___tranid");
+            _C___tranid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___tranid");
             this.ReportPropertyChanged("C___tranid");
             this.OnC___tranidChanged();
         }
@@ -125,7 +125,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Int32> C___conflict_type
     {
@@ -139,7 +139,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
             this.ReportPropertyChanging("C___conflict_type");
             // The column is a nullable Int32 and the setter passes any value through, with no
             // range or set of allowed codes checked here.
-            _C___conflict_type = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___conflict_type");
+            _C___conflict_type = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___conflict_type");
             this.ReportPropertyChanged("C___conflict_type");
             this.OnC___conflict_typeChanged();
         }
@@ -151,7 +151,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Boolean> C___is_winner
     {
@@ -165,7 +165,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
             this.ReportPropertyChanging("C___is_winner");
             // C___is_winner is a nullable Boolean, so null, true and false are all storable. No
             // rule here ties it to C___conflict_type or C___reason_code.
-            _C___is_winner = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___is_winner");
+            _C___is_winner = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___is_winner");
             this.ReportPropertyChanged("C___is_winner");
             this.OnC___is_winnerChanged();
         }
@@ -177,7 +177,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Byte[] C___pre_version
     {
@@ -187,7 +187,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
             // from the field directly. To change the bytes, assign a new array through the setter.
             // Editing the returned array in place never passes through ReportPropertyChanging or
             // ReportPropertyChanged.
-            return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_C___pre_version);
+            return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_C___pre_version);
         }
         set
         {
@@ -196,7 +196,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
             // The true argument allows null, in line with IsNullable=true on the attribute. There
             // is no content comparison here, unlike C___row_id, so an array with the same bytes
             // still reports a change.
-            _C___pre_version = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___pre_version");
+            _C___pre_version = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___pre_version");
             this.ReportPropertyChanged("C___pre_version");
             this.OnC___pre_versionChanged();
         }
@@ -208,7 +208,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Int32> C___reason_code
     {
@@ -220,7 +220,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
         {
             this.OnC___reason_codeChanging(value);
             this.ReportPropertyChanging("C___reason_code");
-            _C___reason_code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___reason_code");
+            _C___reason_code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___reason_code");
             this.ReportPropertyChanged("C___reason_code");
             this.OnC___reason_codeChanged();
         }
@@ -232,7 +232,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.String C___reason_text
     {
@@ -244,7 +244,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
         {
             this.OnC___reason_textChanging(value);
             this.ReportPropertyChanging("C___reason_text");
-            _C___reason_text = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___reason_text");
+            _C___reason_text = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___reason_text");
             this.ReportPropertyChanged("C___reason_text");
             this.OnC___reason_textChanged();
         }
@@ -256,13 +256,13 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Byte[] C___update_bitmap
     {
         get
         {
-            return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_C___update_bitmap);
+            return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_C___update_bitmap);
         }
         set
         {
@@ -270,7 +270,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
             this.ReportPropertyChanging("C___update_bitmap");
             // Same rule as C___pre_version: null is allowed, there is no equality check, and
             // in-place edits to the array are not reported.
-            _C___update_bitmap = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___update_bitmap");
+            _C___update_bitmap = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___update_bitmap");
             this.ReportPropertyChanged("C___update_bitmap");
             this.OnC___update_bitmapChanged();
         }
@@ -282,7 +282,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.DateTime C___inserted_date
     {
@@ -301,7 +301,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
             {
                 this.OnC___inserted_dateChanging(value);
                 this.ReportPropertyChanging("C___inserted_date");
-                _C___inserted_date = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___inserted_date");
+                _C___inserted_date = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___inserted_date");
                 this.ReportPropertyChanged("C___inserted_date");
                 this.OnC___inserted_dateChanged();
             }
@@ -314,7 +314,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Byte[] C___row_id
     {
@@ -323,7 +323,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
             // Read through GetValidValue like the other byte arrays. Replace the key only by
             // assigning a new array, since editing the returned array in place bypasses the key
             // guard below.
-            return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_C___row_id);
+            return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_C___row_id);
         }
         set
         {
@@ -333,13 +333,13 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
             // the object is tracked by an ObjectContext in any state other than Added, the change
             // tracker rejects a change report on a key member, so even re-assigning an equal key
             // would fail without this check.
-            if (!global::System.Data.Objects.DataClasses.StructuralObject.BinaryEquals(_C___row_id, value))
+            if (!global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.BinaryEquals(_C___row_id, value))
             {
                 this.OnC___row_idChanging(value);
                 this.ReportPropertyChanging("C___row_id");
                 // The field is written only inside the guard, between the two reports. Moving this
                 // assignment out of the block would change the key without any notification.
-                _C___row_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___row_id");
+                _C___row_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___row_id");
                 this.ReportPropertyChanged("C___row_id");
                 this.OnC___row_idChanged();
             }
@@ -352,13 +352,13 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Byte[] C___change_id
     {
         get
         {
-            return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_C___change_id);
+            return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_C___change_id);
         }
         set
         {
@@ -366,7 +366,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
             this.ReportPropertyChanging("C___change_id");
             // C___change_id is a non-key byte array. Null is allowed and every assignment reports
             // a change, even with identical contents.
-            _C___change_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___change_id");
+            _C___change_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___change_id");
             this.ReportPropertyChanged("C___change_id");
             this.OnC___change_idChanged();
         }
@@ -378,7 +378,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Guid> ID
     {
@@ -393,7 +393,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
             // from carrying the same ID.
             this.OnIDChanging(value);
             this.ReportPropertyChanging("ID");
-            _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+            _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
             this.ReportPropertyChanged("ID");
             this.OnIDChanged();
         }
@@ -405,7 +405,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.String AccountNo
     {
@@ -417,7 +417,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
         {
             this.OnAccountNoChanging(value);
             this.ReportPropertyChanging("AccountNo");
-            _AccountNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AccountNo");
+            _AccountNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AccountNo");
             this.ReportPropertyChanged("AccountNo");
             this.OnAccountNoChanged();
         }
@@ -429,7 +429,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.String AccountName
     {
@@ -441,7 +441,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
         {
             this.OnAccountNameChanging(value);
             this.ReportPropertyChanging("AccountName");
-            _AccountName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AccountName");
+            _AccountName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AccountName");
             this.ReportPropertyChanged("AccountName");
             this.OnAccountNameChanged();
         }
@@ -453,7 +453,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Int64> CompanyId
     {
@@ -468,7 +468,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
             // CompanyId is a nullable Int64, while SupplierId in
             // conflict_dbo_Suppliers2CustomerOrderLog is a Guid. Each property name and type must
             // stay as declared, because the scalar property is matched to the model by its name.
-            _CompanyId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CompanyId");
+            _CompanyId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CompanyId");
             this.ReportPropertyChanged("CompanyId");
             this.OnCompanyIdChanged();
         }
@@ -480,7 +480,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.String Branch
     {
@@ -492,7 +492,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
         {
             this.OnBranchChanging(value);
             this.ReportPropertyChanging("Branch");
-            _Branch = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Branch");
+            _Branch = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Branch");
             this.ReportPropertyChanged("Branch");
             this.OnBranchChanged();
         }
@@ -504,7 +504,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Boolean> IsValid
     {
@@ -518,7 +518,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
             this.ReportPropertyChanging("IsValid");
             // IsValid and IsEnable are nullable Booleans, so null is a third state distinct from
             // false. Code reading them must handle HasValue before using Value.
-            _IsValid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsValid");
+            _IsValid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsValid");
             this.ReportPropertyChanged("IsValid");
             this.OnIsValidChanged();
         }
@@ -530,7 +530,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Boolean> IsEnable
     {
@@ -542,7 +542,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
         {
             this.OnIsEnableChanging(value);
             this.ReportPropertyChanging("IsEnable");
-            _IsEnable = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsEnable");
+            _IsEnable = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsEnable");
             this.ReportPropertyChanged("IsEnable");
             this.OnIsEnableChanged();
         }
@@ -554,7 +554,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.String Remark
     {
@@ -566,7 +566,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
         {
             this.OnRemarkChanging(value);
             this.ReportPropertyChanging("Remark");
-            _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+            _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
             this.ReportPropertyChanged("Remark");
             this.OnRemarkChanged();
         }
@@ -578,7 +578,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.DateTime> CreatedOn
     {
@@ -590,7 +590,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
         {
             this.OnCreatedOnChanging(value);
             this.ReportPropertyChanging("CreatedOn");
-            _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+            _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
             this.ReportPropertyChanged("CreatedOn");
             this.OnCreatedOnChanged();
         }
@@ -602,7 +602,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Int64> CreatedById
     {
@@ -614,7 +614,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
         {
             this.OnCreatedByIdChanging(value);
             this.ReportPropertyChanging("CreatedById");
-            _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+            _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
             this.ReportPropertyChanged("CreatedById");
             this.OnCreatedByIdChanged();
         }
@@ -626,7 +626,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.String CreatedByName
     {
@@ -638,7 +638,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
         {
             this.OnCreatedByNameChanging(value);
             this.ReportPropertyChanging("CreatedByName");
-            _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
+            _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
             this.ReportPropertyChanged("CreatedByName");
             this.OnCreatedByNameChanged();
         }
@@ -650,7 +650,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.DateTime> ModifiedOn
     {
@@ -662,7 +662,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
         {
             this.OnModifiedOnChanging(value);
             this.ReportPropertyChanging("ModifiedOn");
-            _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+            _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
             this.ReportPropertyChanged("ModifiedOn");
             this.OnModifiedOnChanged();
         }
@@ -674,7 +674,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Int64> ModifiedById
     {
@@ -686,7 +686,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
         {
             this.OnModifiedByIdChanging(value);
             this.ReportPropertyChanging("ModifiedById");
-            _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+            _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
             this.ReportPropertyChanged("ModifiedById");
             this.OnModifiedByIdChanged();
         }
@@ -698,7 +698,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.String ModifiedByName
     {
@@ -710,7 +710,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
         {
             this.OnModifiedByNameChanging(value);
             this.ReportPropertyChanging("ModifiedByName");
-            _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
+            _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
             this.ReportPropertyChanged("ModifiedByName");
             this.OnModifiedByNameChanged();
         }
@@ -722,7 +722,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Byte> DeletionStateCode
     {
@@ -737,7 +737,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
             // This is a nullable Byte, so only 0 to 255 fit. An unchecked cast from a wider
             // integer wraps, for example (byte)300 yields 44, and a checked cast throws
             // OverflowException.
-            _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+            _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
             this.ReportPropertyChanged("DeletionStateCode");
             this.OnDeletionStateCodeChanged();
         }
@@ -749,7 +749,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Int64> SortOrder
     {
@@ -761,7 +761,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
         {
             this.OnSortOrderChanging(value);
             this.ReportPropertyChanging("SortOrder");
-            _SortOrder = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SortOrder");
+            _SortOrder = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SortOrder");
             this.ReportPropertyChanged("SortOrder");
             this.OnSortOrderChanged();
         }
@@ -773,7 +773,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Guid> UniqueId
     {
@@ -787,7 +787,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
             this.ReportPropertyChanging("UniqueId");
             // UniqueId is a nullable Guid and is not part of the entity key, so no uniqueness is
             // enforced by this class despite the name.
-            _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+            _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
             this.ReportPropertyChanged("UniqueId");
             this.OnUniqueIdChanged();
         }
@@ -808,9 +808,9 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Object
 /// No Metadata Documentation available.
 /// </summary>
 [global::System.Serializable()]
-[global::System.Data.Objects.DataClasses.EdmEntityType(NamespaceName="PelbeRex_DevelopeModel", Name="conflict_dbo_Suppliers2CustomerOrderLog")]
+[global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityType(NamespaceName="PelbeRex_DevelopeModel", Name="conflict_dbo_Suppliers2CustomerOrderLog")]
 [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Data.Objects.DataClasses.EntityObject
+public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
 {
     /// <summary>
     /// Create a new conflict_dbo_Suppliers2CustomerOrderLog object.
@@ -832,7 +832,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Int32> C___originator_id
     {
@@ -844,7 +844,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
         {
             this.OnC___originator_idChanging(value);
             this.ReportPropertyChanging("C___originator_id");
-            _C___originator_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___originator_id");
+            _C___originator_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___originator_id");
             this.ReportPropertyChanged("C___originator_id");
             this.OnC___originator_idChanged();
         }
@@ -856,7 +856,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Int32> C___origin_datasource
     {
@@ -868,7 +868,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
         {
             this.OnC___origin_datasourceChanging(value);
             this.ReportPropertyChanging("C___origin_datasource");
-            _C___origin_datasource = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___origin_datasource");
+            _C___origin_datasource = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___origin_datasource");
             this.ReportPropertyChanged("C___origin_datasource");
             this.OnC___origin_datasourceChanged();
         }
@@ -880,7 +880,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.String C___tranid
     {
@@ -892,7 +892,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
         {
             this.OnC___tranidChanging(value);
             this.ReportPropertyChanging("C___tranid");
-            _C___tranid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___tranid");
+            _C___tranid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___tranid");
             this.ReportPropertyChanged("C___tranid");
             this.OnC___tranidChanged();
         }
@@ -904,7 +904,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Int32> C___conflict_type
     {
@@ -916,7 +916,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
         {
             this.OnC___conflict_typeChanging(value);
             this.ReportPropertyChanging("C___conflict_type");
-            _C___conflict_type = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___conflict_type");
+            _C___conflict_type = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___conflict_type");
             this.ReportPropertyChanged("C___conflict_type");
             this.OnC___conflict_typeChanged();
         }
@@ -928,7 +928,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Boolean> C___is_winner
     {
@@ -940,7 +940,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
         {
             this.OnC___is_winnerChanging(value);
             this.ReportPropertyChanging("C___is_winner");
-            _C___is_winner = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___is_winner");
+            _C___is_winner = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___is_winner");
             this.ReportPropertyChanged("C___is_winner");
             this.OnC___is_winnerChanged();
         }
@@ -952,19 +952,19 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Byte[] C___pre_version
     {
         get
         {
-            return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_C___pre_version);
+            return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_C___pre_version);
         }
         set
         {
             this.OnC___pre_versionChanging(value);
             this.ReportPropertyChanging("C___pre_version");
-            _C___pre_version = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___pre_version");
+            _C___pre_version = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___pre_version");
             this.ReportPropertyChanged("C___pre_version");
             this.OnC___pre_versionChanged();
         }
@@ -976,7 +976,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Int32> C___reason_code
     {
@@ -988,7 +988,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
         {
             this.OnC___reason_codeChanging(value);
             this.ReportPropertyChanging("C___reason_code");
-            _C___reason_code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___reason_code");
+            _C___reason_code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___reason_code");
             this.ReportPropertyChanged("C___reason_code");
             this.OnC___reason_codeChanged();
         }
@@ -1000,7 +1000,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.String C___reason_text
     {
@@ -1012,7 +1012,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
         {
             this.OnC___reason_textChanging(value);
             this.ReportPropertyChanging("C___reason_text");
-            _C___reason_text = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___reason_text");
+            _C___reason_text = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___reason_text");
             this.ReportPropertyChanged("C___reason_text");
             this.OnC___reason_textChanged();
         }
@@ -1024,19 +1024,19 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Byte[] C___update_bitmap
     {
         get
         {
-            return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_C___update_bitmap);
+            return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_C___update_bitmap);
         }
         set
         {
             this.OnC___update_bitmapChanging(value);
             this.ReportPropertyChanging("C___update_bitmap");
-            _C___update_bitmap = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___update_bitmap");
+            _C___update_bitmap = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___update_bitmap");
             this.ReportPropertyChanged("C___update_bitmap");
             this.OnC___update_bitmapChanged();
         }
@@ -1048,7 +1048,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.DateTime C___inserted_date
     {
@@ -1067,7 +1067,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
                 // Keep the name string identical to the property name. It is passed to
                 // ReportPropertyChanging, ReportPropertyChanged and SetValidValue for this key
                 // member.
-                _C___inserted_date = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___inserted_date");
+                _C___inserted_date = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___inserted_date");
                 this.ReportPropertyChanged("C___inserted_date");
                 this.OnC___inserted_dateChanged();
             }
@@ -1080,26 +1080,26 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Byte[] C___row_id
     {
         get
         {
-            return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_C___row_id);
+            return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_C___row_id);
         }
         set
         {
             // Key guard, as in conflict_basic_CompanyAccounts. Equal contents in a new array must
             // not reach ReportPropertyChanging for a key member once the object is tracked.
-            if (!global::System.Data.Objects.DataClasses.StructuralObject.BinaryEquals(_C___row_id, value))
+            if (!global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.BinaryEquals(_C___row_id, value))
             {
                 this.OnC___row_idChanging(value);
                 this.ReportPropertyChanging("C___row_id");
                 // The key array is stored only after the content check above has found a
                 // difference. ReportPropertyChanging runs first, so the original key can still be
                 // read when the report is made.
-                _C___row_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___row_id");
+                _C___row_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___row_id");
                 this.ReportPropertyChanged("C___row_id");
                 this.OnC___row_idChanged();
             }
@@ -1112,19 +1112,19 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Byte[] C___change_id
     {
         get
         {
-            return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_C___change_id);
+            return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_C___change_id);
         }
         set
         {
             this.OnC___change_idChanging(value);
             this.ReportPropertyChanging("C___change_id");
-            _C___change_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___change_id");
+            _C___change_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___change_id");
             this.ReportPropertyChanged("C___change_id");
             this.OnC___change_idChanged();
         }
@@ -1136,7 +1136,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Guid> ID
     {
@@ -1150,7 +1150,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
             // Several records here may share one ID.
             this.OnIDChanging(value);
             this.ReportPropertyChanging("ID");
-            _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+            _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
             this.ReportPropertyChanged("ID");
             this.OnIDChanged();
         }
@@ -1162,7 +1162,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Guid> SupplierId
     {
@@ -1176,7 +1176,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
             this.ReportPropertyChanging("SupplierId");
             // SupplierId is a nullable Guid, not an Int64 like CompanyId in the other class. Null
             // and Guid.Empty are different values, and this setter accepts both.
-            _SupplierId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SupplierId");
+            _SupplierId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SupplierId");
             this.ReportPropertyChanged("SupplierId");
             this.OnSupplierIdChanged();
         }
@@ -1188,7 +1188,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Int64> OrderID
     {
@@ -1202,7 +1202,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
             this.ReportPropertyChanging("OrderID");
             // OrderID is a nullable Int64 and is not part of the key. Nothing here requires it to
             // be set or unique across records.
-            _OrderID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderID");
+            _OrderID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderID");
             this.ReportPropertyChanged("OrderID");
             this.OnOrderIDChanged();
         }
@@ -1214,7 +1214,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.Int64> CreatedBy
     {
@@ -1229,7 +1229,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
             // In this class the creator column is CreatedBy. The other class uses CreatedById and
             // CreatedByName. Keep each name as it is, because the names passed to
             // ReportPropertyChanging and the property names must match the model's members.
-            _CreatedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedBy");
+            _CreatedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedBy");
             this.ReportPropertyChanged("CreatedBy");
             this.OnCreatedByChanged();
         }
@@ -1241,7 +1241,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public global::System.Nullable<global::System.DateTime> CreatedOn
     {
@@ -1253,7 +1253,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
         {
             this.OnCreatedOnChanging(value);
             this.ReportPropertyChanging("CreatedOn");
-            _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+            _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
             this.ReportPropertyChanged("CreatedOn");
             this.OnCreatedOnChanged();
         }

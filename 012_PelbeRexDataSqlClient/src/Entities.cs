@@ -7,10 +7,10 @@ namespace PelbeRex.Data.SqlClient
     /// <KeyProperties>
     /// ItemVideoId
     /// </KeyProperties>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="ItemVideo")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="ItemVideo")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class ItemVideo : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class ItemVideo : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new ItemVideo object.
@@ -29,7 +29,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property ItemVideoId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ItemVideoId
         {
@@ -52,7 +52,7 @@ namespace PelbeRex.Data.SqlClient
                     this.ReportPropertyChanging("ItemVideoId");
                     // For a Guid, SetValidValue passes the value through unchanged; the call keeps
                     // every setter on the same report, validate and store order.
-                    this._ItemVideoId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ItemVideoId");
+                    this._ItemVideoId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ItemVideoId");
                     // The Changed hook runs last, after the field holds the new value and the
                     // tracker has been told, so an implementation sees the final state.
                     this.ReportPropertyChanged("ItemVideoId");
@@ -67,7 +67,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property ItemId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ItemId
         {
@@ -81,7 +81,7 @@ namespace PelbeRex.Data.SqlClient
                 // reports a change and marks ItemId as modified for the next save.
                 this.OnItemIdChanging(value);
                 this.ReportPropertyChanging("ItemId");
-                this._ItemId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ItemId");
+                this._ItemId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ItemId");
                 this.ReportPropertyChanged("ItemId");
                 this.OnItemIdChanged();
             }
@@ -93,7 +93,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property Created in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> Created
         {
@@ -106,7 +106,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnCreatedChanging(value);
                 this.ReportPropertyChanging("Created");
                 // Created is nullable, so null clears the stored time.
-                this._Created = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Created");
+                this._Created = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Created");
                 this.ReportPropertyChanged("Created");
                 this.OnCreatedChanged();
             }
@@ -118,7 +118,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property Id in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> Id
         {
@@ -131,7 +131,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnIdChanging(value);
                 this.ReportPropertyChanging("Id");
                 // Id is a nullable long and may be cleared with null.
-                this._Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                this._Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                 this.ReportPropertyChanged("Id");
                 this.OnIdChanged();
             }
@@ -143,7 +143,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property Iid in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Iid
         {
@@ -156,7 +156,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnIidChanging(value);
                 this.ReportPropertyChanging("Iid");
                 // The true argument allows null, matching IsNullable=true on Iid.
-                this._Iid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Iid");
+                this._Iid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Iid");
                 this.ReportPropertyChanged("Iid");
                 this.OnIidChanged();
             }
@@ -168,7 +168,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property Modified in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> Modified
         {
@@ -181,7 +181,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnModifiedChanging(value);
                 this.ReportPropertyChanging("Modified");
                 // Modified is nullable; null clears it.
-                this._Modified = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Modified");
+                this._Modified = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Modified");
                 this.ReportPropertyChanged("Modified");
                 this.OnModifiedChanged();
             }
@@ -193,7 +193,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property NumIid in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> NumIid
         {
@@ -206,7 +206,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnNumIidChanging(value);
                 this.ReportPropertyChanging("NumIid");
                 // NumIid may be null.
-                this._NumIid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "NumIid");
+                this._NumIid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "NumIid");
                 this.ReportPropertyChanged("NumIid");
                 this.OnNumIidChanged();
             }
@@ -218,7 +218,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property Url in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Url
         {
@@ -231,7 +231,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnUrlChanging(value);
                 this.ReportPropertyChanging("Url");
                 // Null is accepted for Url because the flag passed to SetValidValue is true.
-                this._Url = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Url");
+                this._Url = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Url");
                 this.ReportPropertyChanged("Url");
                 this.OnUrlChanged();
             }
@@ -243,7 +243,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property VideoId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> VideoId
         {
@@ -256,7 +256,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnVideoIdChanging(value);
                 this.ReportPropertyChanging("VideoId");
                 // VideoId may be null.
-                this._VideoId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "VideoId");
+                this._VideoId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "VideoId");
                 this.ReportPropertyChanged("VideoId");
                 this.OnVideoIdChanged();
             }
@@ -272,7 +272,7 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ItemVideos_TaobaoItems", "TaobaoItem")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ItemVideos_TaobaoItems", "TaobaoItem")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::PelbeRex.Data.SqlClient.TaobaoItem TaobaoItem
         {
@@ -280,11 +280,11 @@ namespace PelbeRex.Data.SqlClient
             {
                 // Reads go through the relationship manager on each call. Value is null when no
                 // TaobaoItem is loaded or attached, even though ItemId always holds a Guid.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemVideos_TaobaoItems", "TaobaoItem").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemVideos_TaobaoItems", "TaobaoItem").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemVideos_TaobaoItems", "TaobaoItem").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemVideos_TaobaoItems", "TaobaoItem").Value = value;
             }
         }
         /// <summary>
@@ -292,13 +292,13 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.TaobaoItem> TaobaoItemReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.TaobaoItem> TaobaoItemReference
         {
             get
             {
                 // Returns the reference object itself, which can be loaded or inspected without
                 // touching the TaobaoItem property.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemVideos_TaobaoItems", "TaobaoItem");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemVideos_TaobaoItems", "TaobaoItem");
             }
             set
             {
@@ -308,7 +308,7 @@ namespace PelbeRex.Data.SqlClient
                 // ItemVideo together with its TaobaoItem link.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemVideos_TaobaoItems", "TaobaoItem", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemVideos_TaobaoItems", "TaobaoItem", value);
                 }
             }
         }
@@ -323,10 +323,10 @@ namespace PelbeRex.Data.SqlClient
     /// <KeyProperties>
     /// ID
     /// </KeyProperties>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="JobTitle")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="JobTitle")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class JobTitle : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class JobTitle : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new JobTitle object.
@@ -361,7 +361,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property ID in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte ID
         {
@@ -377,7 +377,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     this.OnIDChanging(value);
                     this.ReportPropertyChanging("ID");
-                    this._ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    this._ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     this.ReportPropertyChanged("ID");
                     this.OnIDChanged();
                 }
@@ -390,7 +390,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property Code in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Code
         {
@@ -402,7 +402,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCodeChanging(value);
                 this.ReportPropertyChanging("Code");
-                this._Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
+                this._Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
                 this.ReportPropertyChanged("Code");
                 this.OnCodeChanged();
             }
@@ -414,7 +414,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property EnName in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String EnName
         {
@@ -426,7 +426,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnEnNameChanging(value);
                 this.ReportPropertyChanging("EnName");
-                this._EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+                this._EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
                 this.ReportPropertyChanged("EnName");
                 this.OnEnNameChanged();
             }
@@ -438,7 +438,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property CnName in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CnName
         {
@@ -453,7 +453,7 @@ namespace PelbeRex.Data.SqlClient
                 // CnName is required: passing false makes SetValidValue throw a
                 // ConstraintException for null, after the change has already been reported as
                 // starting.
-                this._CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CnName");
+                this._CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CnName");
                 this.ReportPropertyChanged("CnName");
                 this.OnCnNameChanged();
             }
@@ -465,7 +465,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property DataIndex in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 DataIndex
         {
@@ -478,7 +478,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnDataIndexChanging(value);
                 this.ReportPropertyChanging("DataIndex");
                 // DataIndex is a plain int with no range check here; any Int32 is stored.
-                this._DataIndex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
+                this._DataIndex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
                 this.ReportPropertyChanged("DataIndex");
                 this.OnDataIndexChanged();
             }
@@ -490,7 +490,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property DeletionStateCode in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte DeletionStateCode
         {
@@ -503,7 +503,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnDeletionStateCodeChanging(value);
                 this.ReportPropertyChanging("DeletionStateCode");
                 // DeletionStateCode is a byte, so values run from 0 to 255.
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
                 this.OnDeletionStateCodeChanged();
             }
@@ -515,7 +515,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property CreateBy in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 CreateBy
         {
@@ -527,7 +527,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCreateByChanging(value);
                 this.ReportPropertyChanging("CreateBy");
-                this._CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
+                this._CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
                 this.ReportPropertyChanged("CreateBy");
                 this.OnCreateByChanged();
             }
@@ -539,7 +539,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property CreateOn in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreateOn
         {
@@ -553,7 +553,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("CreateOn");
                 // CreateOn is a required DateTime; an unset value is DateTime.MinValue rather than
                 // null.
-                this._CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                this._CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 this.ReportPropertyChanged("CreateOn");
                 this.OnCreateOnChanged();
             }
@@ -565,7 +565,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property ModifiedBy in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ModifiedBy
         {
@@ -577,7 +577,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnModifiedByChanging(value);
                 this.ReportPropertyChanging("ModifiedBy");
-                this._ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
+                this._ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
                 this.ReportPropertyChanged("ModifiedBy");
                 this.OnModifiedByChanged();
             }
@@ -589,7 +589,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property ModifiedOn in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -602,7 +602,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnModifiedOnChanging(value);
                 this.ReportPropertyChanging("ModifiedOn");
                 // ModifiedOn is not updated automatically; callers must set it.
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
                 this.OnModifiedOnChanged();
             }
@@ -614,7 +614,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property Remark in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -626,7 +626,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnRemarkChanging(value);
                 this.ReportPropertyChanging("Remark");
-                this._Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                this._Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
                 this.OnRemarkChanged();
             }
@@ -638,7 +638,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property UniqueId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -652,7 +652,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("UniqueId");
                 // UniqueId is not the key of JobTitle, so it has no equality check and any write
                 // marks it modified.
-                this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
                 this.OnUniqueIdChanged();
             }
@@ -664,7 +664,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property ThName in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ThName
         {
@@ -676,7 +676,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnThNameChanging(value);
                 this.ReportPropertyChanging("ThName");
-                this._ThName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
+                this._ThName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
                 this.ReportPropertyChanged("ThName");
                 this.OnThNameChanged();
             }
@@ -688,7 +688,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property IdName in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String IdName
         {
@@ -700,7 +700,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnIdNameChanging(value);
                 this.ReportPropertyChanging("IdName");
-                this._IdName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
+                this._IdName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
                 this.ReportPropertyChanged("IdName");
                 this.OnIdNameChanged();
             }
@@ -712,7 +712,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property VNName in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String VNName
         {
@@ -724,7 +724,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnVNNameChanging(value);
                 this.ReportPropertyChanging("VNName");
-                this._VNName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
+                this._VNName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
                 this.ReportPropertyChanged("VNName");
                 this.OnVNNameChanged();
             }
@@ -740,10 +740,10 @@ namespace PelbeRex.Data.SqlClient
     /// <KeyProperties>
     /// UniqueId
     /// </KeyProperties>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="JointLogin")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="JointLogin")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class JointLogin : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class JointLogin : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new JointLogin object.
@@ -784,7 +784,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property UniqueId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -800,7 +800,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     this.OnUniqueIdChanging(value);
                     this.ReportPropertyChanging("UniqueId");
-                    this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     this.ReportPropertyChanged("UniqueId");
                     this.OnUniqueIdChanged();
                 }
@@ -813,7 +813,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property CustomerId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CustomerId
         {
@@ -826,7 +826,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnCustomerIdChanging(value);
                 this.ReportPropertyChanging("CustomerId");
                 // CustomerId is a required long with no range check in this setter.
-                this._CustomerId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
+                this._CustomerId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
                 this.ReportPropertyChanged("CustomerId");
                 this.OnCustomerIdChanged();
             }
@@ -838,7 +838,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property Username in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Username
         {
@@ -851,7 +851,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnUsernameChanging(value);
                 this.ReportPropertyChanging("Username");
                 // Username may be null.
-                this._Username = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Username");
+                this._Username = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Username");
                 this.ReportPropertyChanged("Username");
                 this.OnUsernameChanged();
             }
@@ -863,7 +863,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property OpenId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OpenId
         {
@@ -877,7 +877,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("OpenId");
                 // OpenId is required; a null value makes SetValidValue throw, so the field keeps
                 // its old value.
-                this._OpenId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OpenId");
+                this._OpenId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OpenId");
                 this.ReportPropertyChanged("OpenId");
                 this.OnOpenIdChanged();
             }
@@ -889,7 +889,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property LoginType in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte LoginType
         {
@@ -902,7 +902,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnLoginTypeChanging(value);
                 this.ReportPropertyChanging("LoginType");
                 // LoginType is a byte; any of 0 to 255 is stored without a check.
-                this._LoginType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LoginType");
+                this._LoginType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LoginType");
                 this.ReportPropertyChanged("LoginType");
                 this.OnLoginTypeChanged();
             }
@@ -914,7 +914,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property AccessToken in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String AccessToken
         {
@@ -927,7 +927,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnAccessTokenChanging(value);
                 this.ReportPropertyChanging("AccessToken");
                 // AccessToken is nullable and is stored as given.
-                this._AccessToken = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AccessToken");
+                this._AccessToken = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AccessToken");
                 this.ReportPropertyChanged("AccessToken");
                 this.OnAccessTokenChanged();
             }
@@ -939,7 +939,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property CreatedOn in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -952,7 +952,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnCreatedOnChanging(value);
                 this.ReportPropertyChanging("CreatedOn");
                 // CreatedOn cannot be null; unless set it stays DateTime.MinValue.
-                this._CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                this._CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
                 this.OnCreatedOnChanged();
             }
@@ -964,7 +964,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property CreatedById in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CreatedById
         {
@@ -976,7 +976,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCreatedByIdChanging(value);
                 this.ReportPropertyChanging("CreatedById");
-                this._CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                this._CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
                 this.OnCreatedByIdChanged();
             }
@@ -988,7 +988,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property CreatedByName in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -1001,7 +1001,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnCreatedByNameChanging(value);
                 this.ReportPropertyChanging("CreatedByName");
                 // CreatedByName must not be null; SetValidValue throws on null.
-                this._CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                this._CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
                 this.OnCreatedByNameChanged();
             }
@@ -1013,7 +1013,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property ModifiedOn in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -1026,7 +1026,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnModifiedOnChanging(value);
                 this.ReportPropertyChanging("ModifiedOn");
                 // ModifiedOn is only what callers assign.
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
                 this.OnModifiedOnChanged();
             }
@@ -1038,7 +1038,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property ModifiedById in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ModifiedById
         {
@@ -1050,7 +1050,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnModifiedByIdChanging(value);
                 this.ReportPropertyChanging("ModifiedById");
-                this._ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                this._ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
                 this.OnModifiedByIdChanged();
             }
@@ -1062,7 +1062,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property ModifiedByName in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -1075,7 +1075,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnModifiedByNameChanging(value);
                 this.ReportPropertyChanging("ModifiedByName");
                 // ModifiedByName must not be null; SetValidValue throws on null.
-                this._ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                this._ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
                 this.OnModifiedByNameChanged();
             }
@@ -1087,7 +1087,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property DeletionStateCode in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte DeletionStateCode
         {
@@ -1100,7 +1100,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnDeletionStateCodeChanging(value);
                 this.ReportPropertyChanging("DeletionStateCode");
                 // DeletionStateCode is a byte holding 0 to 255.
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
                 this.OnDeletionStateCodeChanged();
             }
@@ -1112,7 +1112,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// There are no comments for Property FrontWebsiteId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 FrontWebsiteId
         {
@@ -1125,7 +1125,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnFrontWebsiteIdChanging(value);
                 this.ReportPropertyChanging("FrontWebsiteId");
                 // FrontWebsiteId is a required int and is stored as given.
-                this._FrontWebsiteId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "FrontWebsiteId");
+                this._FrontWebsiteId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "FrontWebsiteId");
                 this.ReportPropertyChanged("FrontWebsiteId");
                 this.OnFrontWebsiteIdChanged();
             }

@@ -1,6 +1,6 @@
 using System;
 using System.Data.Common;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Data.SqlClient;
 using System.Runtime.Serialization;
 

@@ -2,7 +2,7 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 using System;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 namespace PelbeRex.Data.SqlClient
 {
     #region Entities

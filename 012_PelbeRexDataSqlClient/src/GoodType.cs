@@ -1,7 +1,7 @@
 namespace PelbeRex.Data.SqlClient
 {
     using System;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml;
     using System.Xml.Serialization;
@@ -14,7 +14,7 @@ namespace PelbeRex.Data.SqlClient
     [EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="GoodType")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [Serializable()]
-    public class GoodType : global::System.Data.Objects.DataClasses.EntityObject
+    public class GoodType : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new GoodType object.

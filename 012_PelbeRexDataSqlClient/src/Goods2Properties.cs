@@ -2,7 +2,7 @@ namespace PelbeRex.Data.SqlClient
 {
     using System;
     using System.ComponentModel;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml;
     using System.Xml.Serialization;
@@ -15,7 +15,7 @@ namespace PelbeRex.Data.SqlClient
     [EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="Goods2Properties")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [Serializable()]
-    public class Goods2Properties : global::System.Data.Objects.DataClasses.EntityObject
+    public class Goods2Properties : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new Goods2Properties object.

@@ -1,7 +1,7 @@
 namespace PelbeRex.Data.SqlClient
 {
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     
     public partial class PelbeRex_DevelopeEntities : ObjectContext
     {

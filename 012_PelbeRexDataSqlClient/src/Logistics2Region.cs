@@ -5,9 +5,9 @@ namespace PelbeRex.Data.SqlClient
     #region 实体
 
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="Logistics2Region")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="Logistics2Region")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class Logistics2Region : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class Logistics2Region : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Factory that fills every column the model marks non-nullable, so a record built this way
@@ -39,7 +39,7 @@ namespace PelbeRex.Data.SqlClient
         /// Entity key of the record. Entity Framework uses it to identify the tracked instance, so
         /// it should not be changed once the entity is attached or saved.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int LogisRegionId
         {
@@ -63,7 +63,7 @@ namespace PelbeRex.Data.SqlClient
                     ReportPropertyChanging("LogisRegionId");
                     // For a non-nullable value type SetValidValue hands the value back unchanged;
                     // the property name is passed for error reporting only.
-                    _LogisRegionId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LogisRegionId");
+                    _LogisRegionId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LogisRegionId");
                     ReportPropertyChanged("LogisRegionId");
                     OnLogisRegionIdChanged();
                 }
@@ -76,7 +76,7 @@ namespace PelbeRex.Data.SqlClient
     	/// <summary>
     	/// 公司ID
     	/// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CompanyId
         {
@@ -93,7 +93,7 @@ namespace PelbeRex.Data.SqlClient
                 // CompanyId is required. Note that it is stored as a scalar and also underlies the
                 // Company navigation below; on a tracked entity the two are kept in step by Entity
                 // Framework through the FK_Logistics2Region_LogisticsCompanies association.
-                _CompanyId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CompanyId");
+                _CompanyId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CompanyId");
                 ReportPropertyChanged("CompanyId");
                 OnCompanyIdChanged();
             }
@@ -105,7 +105,7 @@ namespace PelbeRex.Data.SqlClient
     	/// <summary>
     	/// 国家ID
     	/// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> CountryId
         {
@@ -120,7 +120,7 @@ namespace PelbeRex.Data.SqlClient
                 // enforces that a lower level lies inside the higher ones.
                 OnCountryIdChanging(value);
                 ReportPropertyChanging("CountryId");
-                _CountryId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CountryId");
+                _CountryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CountryId");
                 ReportPropertyChanged("CountryId");
                 OnCountryIdChanged();
             }
@@ -132,7 +132,7 @@ namespace PelbeRex.Data.SqlClient
     	/// <summary>
     	/// 区域ID
     	/// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> RegionId
         {
@@ -144,7 +144,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnRegionIdChanging(value);
                 ReportPropertyChanging("RegionId");
-                _RegionId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RegionId");
+                _RegionId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RegionId");
                 ReportPropertyChanged("RegionId");
                 OnRegionIdChanged();
             }
@@ -156,7 +156,7 @@ namespace PelbeRex.Data.SqlClient
     	/// <summary>
     	/// 省份ID
     	/// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> ProvinceId
         {
@@ -168,7 +168,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnProvinceIdChanging(value);
                 ReportPropertyChanging("ProvinceId");
-                _ProvinceId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProvinceId");
+                _ProvinceId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProvinceId");
                 ReportPropertyChanged("ProvinceId");
                 OnProvinceIdChanged();
             }
@@ -180,7 +180,7 @@ namespace PelbeRex.Data.SqlClient
     	/// <summary>
     	/// 城市ID
     	/// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> CityId
         {
@@ -192,7 +192,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCityIdChanging(value);
                 ReportPropertyChanging("CityId");
-                _CityId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CityId");
+                _CityId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CityId");
                 ReportPropertyChanged("CityId");
                 OnCityIdChanged();
             }
@@ -204,7 +204,7 @@ namespace PelbeRex.Data.SqlClient
     	/// <summary>
     	/// 地区ID
     	/// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> DistrictId
         {
@@ -216,7 +216,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnDistrictIdChanging(value);
                 ReportPropertyChanging("DistrictId");
-                _DistrictId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DistrictId");
+                _DistrictId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DistrictId");
                 ReportPropertyChanged("DistrictId");
                 OnDistrictIdChanged();
             }
@@ -228,7 +228,7 @@ namespace PelbeRex.Data.SqlClient
     	/// <summary>
     	/// 备注
     	/// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark
         {
@@ -242,7 +242,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("Remark");
                 // The true argument allows null, matching IsNullable=true on Remark; passing false
                 // here would make SetValidValue throw on null.
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
                 OnRemarkChanged();
             }
@@ -255,7 +255,7 @@ namespace PelbeRex.Data.SqlClient
         /// The audit columns (CreatedOn through UniqueId) are all required and are only assigned by
         /// callers or the factory; nothing in this class stamps them automatically on save.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -267,7 +267,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedOnChanging(value);
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -276,7 +276,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedOnChanging(global::System.DateTime value);
         partial void OnCreatedOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatedById
         {
@@ -288,7 +288,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByIdChanging(value);
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
                 OnCreatedByIdChanged();
             }
@@ -297,7 +297,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedByIdChanging(long value);
         partial void OnCreatedByIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName
         {
@@ -312,7 +312,7 @@ namespace PelbeRex.Data.SqlClient
                 // The false argument makes SetValidValue throw ConstraintException when null is
                 // assigned, because CreatedByName is a required column. An empty string is still
                 // accepted.
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
                 OnCreatedByNameChanged();
             }
@@ -321,7 +321,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedByNameChanging(string value);
         partial void OnCreatedByNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -333,7 +333,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedOnChanging(value);
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -342,7 +342,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedOnChanging(global::System.DateTime value);
         partial void OnModifiedOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ModifiedById
         {
@@ -354,7 +354,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByIdChanging(value);
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
                 OnModifiedByIdChanged();
             }
@@ -363,7 +363,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedByIdChanging(long value);
         partial void OnModifiedByIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName
         {
@@ -376,7 +376,7 @@ namespace PelbeRex.Data.SqlClient
                 OnModifiedByNameChanging(value);
                 ReportPropertyChanging("ModifiedByName");
                 // Same non-null rule as CreatedByName: null throws here, not at save time.
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
                 OnModifiedByNameChanged();
             }
@@ -389,7 +389,7 @@ namespace PelbeRex.Data.SqlClient
         /// Deletion state is a byte flag on the row, so a deleted record stays in the table;
         /// queries that should hide deleted records must filter on this value themselves.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte DeletionStateCode
         {
@@ -401,7 +401,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnDeletionStateCodeChanging(value);
                 ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
                 OnDeletionStateCodeChanged();
             }
@@ -414,7 +414,7 @@ namespace PelbeRex.Data.SqlClient
         /// Guid column alongside the integer key. Being a value type it defaults to Guid.Empty if
         /// never assigned, which the required flag does not catch.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -426,7 +426,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnUniqueIdChanging(value);
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -445,7 +445,7 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_Cities", "City")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_Cities", "City")]
         public PelbeRex.Data.SqlClient.City City
         {
             get
@@ -453,11 +453,11 @@ namespace PelbeRex.Data.SqlClient
                 // Reading Value returns null when the related City is not loaded or the CityId is
                 // null. It does not load lazily here; callers must load CityReference or include
                 // it in the query.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.City>("PelbeRex_DevelopeModel.FK_Logistics2Region_Cities", "City").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.City>("PelbeRex_DevelopeModel.FK_Logistics2Region_Cities", "City").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.City>("PelbeRex_DevelopeModel.FK_Logistics2Region_Cities", "City").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.City>("PelbeRex_DevelopeModel.FK_Logistics2Region_Cities", "City").Value = value;
             }
         }
 
@@ -466,11 +466,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.City> CityReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.City> CityReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.City>("PelbeRex_DevelopeModel.FK_Logistics2Region_Cities", "City");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.City>("PelbeRex_DevelopeModel.FK_Logistics2Region_Cities", "City");
             }
             set
             {
@@ -479,7 +479,7 @@ namespace PelbeRex.Data.SqlClient
                 // the association, set the City property or CityId instead.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.City>("PelbeRex_DevelopeModel.FK_Logistics2Region_Cities", "City", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.City>("PelbeRex_DevelopeModel.FK_Logistics2Region_Cities", "City", value);
                 }
             }
         }
@@ -490,18 +490,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_LogisticsCompanies", "Company")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_LogisticsCompanies", "Company")]
         public PelbeRex.Data.SqlClient.Company Company
         {
             get
             {
                 // Returns null unless the Company has been loaded into the context, even though
                 // CompanyId is required.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_Logistics2Region_LogisticsCompanies", "Company").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_Logistics2Region_LogisticsCompanies", "Company").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_Logistics2Region_LogisticsCompanies", "Company").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_Logistics2Region_LogisticsCompanies", "Company").Value = value;
             }
         }
 
@@ -510,17 +510,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Company> CompanyReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Company> CompanyReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_Logistics2Region_LogisticsCompanies", "Company");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_Logistics2Region_LogisticsCompanies", "Company");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_Logistics2Region_LogisticsCompanies", "Company", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_Logistics2Region_LogisticsCompanies", "Company", value);
                 }
             }
         }
@@ -531,16 +531,16 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_Countries", "Country")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_Countries", "Country")]
         public PelbeRex.Data.SqlClient.Country Country
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Logistics2Region_Countries", "Country").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Logistics2Region_Countries", "Country").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Logistics2Region_Countries", "Country").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Logistics2Region_Countries", "Country").Value = value;
             }
         }
 
@@ -549,17 +549,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Country> CountryReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Country> CountryReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Logistics2Region_Countries", "Country");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Logistics2Region_Countries", "Country");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Logistics2Region_Countries", "Country", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Logistics2Region_Countries", "Country", value);
                 }
             }
         }
@@ -570,16 +570,16 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_District", "District")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_District", "District")]
         public PelbeRex.Data.SqlClient.District District
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.District>("PelbeRex_DevelopeModel.FK_Logistics2Region_District", "District").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.District>("PelbeRex_DevelopeModel.FK_Logistics2Region_District", "District").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.District>("PelbeRex_DevelopeModel.FK_Logistics2Region_District", "District").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.District>("PelbeRex_DevelopeModel.FK_Logistics2Region_District", "District").Value = value;
             }
         }
 
@@ -588,17 +588,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.District> DistrictReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.District> DistrictReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.District>("PelbeRex_DevelopeModel.FK_Logistics2Region_District", "District");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.District>("PelbeRex_DevelopeModel.FK_Logistics2Region_District", "District");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.District>("PelbeRex_DevelopeModel.FK_Logistics2Region_District", "District", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.District>("PelbeRex_DevelopeModel.FK_Logistics2Region_District", "District", value);
                 }
             }
         }
@@ -609,16 +609,16 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_Provinces", "Province")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_Provinces", "Province")]
         public PelbeRex.Data.SqlClient.Province Province
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Logistics2Region_Provinces", "Province").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Logistics2Region_Provinces", "Province").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Logistics2Region_Provinces", "Province").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Logistics2Region_Provinces", "Province").Value = value;
             }
         }
 
@@ -627,17 +627,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Province> ProvinceReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Province> ProvinceReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Logistics2Region_Provinces", "Province");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Logistics2Region_Provinces", "Province");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Logistics2Region_Provinces", "Province", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Logistics2Region_Provinces", "Province", value);
                 }
             }
         }
@@ -648,16 +648,16 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_Regions", "Region")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_Regions", "Region")]
         public PelbeRex.Data.SqlClient.Region Region
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Region").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Region").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Region").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Region").Value = value;
             }
         }
 
@@ -666,17 +666,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Region> RegionReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Region> RegionReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Region");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Region");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Region", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Region", value);
                 }
             }
         }
@@ -687,15 +687,15 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2RegionPrice_Logistics2Region", "Logistics2RegionPrice")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.Logistics2RegionPrice> Logistics2RegionPrice
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2RegionPrice_Logistics2Region", "Logistics2RegionPrice")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.Logistics2RegionPrice> Logistics2RegionPrice
         {
             get
             {
                 // Collection of price bands owned by this area through
                 // FK_Logistics2RegionPrice_Logistics2Region. It is empty until loaded; an empty
                 // result does not by itself mean the area has no prices in the database.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.Logistics2RegionPrice>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2RegionPrice");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.Logistics2RegionPrice>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2RegionPrice");
             }
             set
             {
@@ -703,7 +703,7 @@ namespace PelbeRex.Data.SqlClient
                 // cannot be detached through this setter.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.Logistics2RegionPrice>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2RegionPrice", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.Logistics2RegionPrice>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2RegionPrice", value);
                 }
             }
         }

@@ -5,9 +5,9 @@ namespace PelbeRex.Data.SqlClient
     #region 实体
 
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="Logistics2RegionPrice")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="Logistics2RegionPrice")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class Logistics2RegionPrice : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class Logistics2RegionPrice : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Factory covering the required columns. WeightStart, WeightEnd, CurrencyCode and Remark
@@ -38,7 +38,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Entity key of the price row; the setter skips notifications when the value is unchanged.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int LogisPriceId
         {
@@ -52,7 +52,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     OnLogisPriceIdChanging(value);
                     ReportPropertyChanging("LogisPriceId");
-                    _LogisPriceId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LogisPriceId");
+                    _LogisPriceId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LogisPriceId");
                     ReportPropertyChanged("LogisPriceId");
                     OnLogisPriceIdChanged();
                 }
@@ -66,7 +66,7 @@ namespace PelbeRex.Data.SqlClient
         /// Required link to the owning Logistics2Region. It is an int, matching that entity's key,
         /// and should agree with the Logistics2Region navigation on a tracked entity.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int LogisRegionId
         {
@@ -78,7 +78,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnLogisRegionIdChanging(value);
                 ReportPropertyChanging("LogisRegionId");
-                _LogisRegionId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LogisRegionId");
+                _LogisRegionId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LogisRegionId");
                 ReportPropertyChanged("LogisRegionId");
                 OnLogisRegionIdChanged();
             }
@@ -90,7 +90,7 @@ namespace PelbeRex.Data.SqlClient
     	/// <summary>
     	/// 起始重量
     	/// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> WeightStart
         {
@@ -105,7 +105,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnWeightStartChanging(value);
                 ReportPropertyChanging("WeightStart");
-                _WeightStart = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WeightStart");
+                _WeightStart = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WeightStart");
                 ReportPropertyChanged("WeightStart");
                 OnWeightStartChanged();
             }
@@ -117,7 +117,7 @@ namespace PelbeRex.Data.SqlClient
     	/// <summary>
     	/// 最终重量
     	/// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> WeightEnd
         {
@@ -129,7 +129,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnWeightEndChanging(value);
                 ReportPropertyChanging("WeightEnd");
-                _WeightEnd = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WeightEnd");
+                _WeightEnd = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WeightEnd");
                 ReportPropertyChanged("WeightEnd");
                 OnWeightEndChanged();
             }
@@ -141,7 +141,7 @@ namespace PelbeRex.Data.SqlClient
     	/// <summary>
     	/// 首重价格
     	/// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal StartingPrice
         {
@@ -155,7 +155,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnStartingPriceChanging(value);
                 ReportPropertyChanging("StartingPrice");
-                _StartingPrice = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartingPrice");
+                _StartingPrice = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartingPrice");
                 ReportPropertyChanged("StartingPrice");
                 OnStartingPriceChanged();
             }
@@ -167,7 +167,7 @@ namespace PelbeRex.Data.SqlClient
     	/// <summary>
     	/// 成本
     	/// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal Cost
         {
@@ -179,7 +179,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCostChanging(value);
                 ReportPropertyChanging("Cost");
-                _Cost = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Cost");
+                _Cost = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Cost");
                 ReportPropertyChanged("Cost");
                 OnCostChanged();
             }
@@ -188,7 +188,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCostChanging(decimal value);
         partial void OnCostChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal CustomerPrice
         {
@@ -202,7 +202,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("CustomerPrice");
                 // CustomerPrice is stored independently of Cost; no margin or markup is derived in
                 // this class.
-                _CustomerPrice = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerPrice");
+                _CustomerPrice = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerPrice");
                 ReportPropertyChanged("CustomerPrice");
                 OnCustomerPriceChanged();
             }
@@ -211,7 +211,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCustomerPriceChanging(decimal value);
         partial void OnCustomerPriceChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CurrencyCode
         {
@@ -225,7 +225,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("CurrencyCode");
                 // CurrencyCode is optional. A null code leaves the currency of the three price
                 // columns unstated on this row.
-                _CurrencyCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CurrencyCode");
+                _CurrencyCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CurrencyCode");
                 ReportPropertyChanged("CurrencyCode");
                 OnCurrencyCodeChanged();
             }
@@ -234,7 +234,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCurrencyCodeChanging(string value);
         partial void OnCurrencyCodeChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark
         {
@@ -246,7 +246,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnRemarkChanging(value);
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
                 OnRemarkChanged();
             }
@@ -255,7 +255,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnRemarkChanging(string value);
         partial void OnRemarkChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -267,7 +267,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedOnChanging(value);
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -276,7 +276,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedOnChanging(global::System.DateTime value);
         partial void OnCreatedOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatedById
         {
@@ -288,7 +288,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByIdChanging(value);
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
                 OnCreatedByIdChanged();
             }
@@ -297,7 +297,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedByIdChanging(long value);
         partial void OnCreatedByIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName
         {
@@ -309,7 +309,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByNameChanging(value);
                 ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
                 OnCreatedByNameChanged();
             }
@@ -318,7 +318,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedByNameChanging(string value);
         partial void OnCreatedByNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -330,7 +330,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedOnChanging(value);
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -339,7 +339,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedOnChanging(global::System.DateTime value);
         partial void OnModifiedOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ModifiedById
         {
@@ -351,7 +351,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByIdChanging(value);
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
                 OnModifiedByIdChanged();
             }
@@ -360,7 +360,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedByIdChanging(long value);
         partial void OnModifiedByIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName
         {
@@ -372,7 +372,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByNameChanging(value);
                 ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
                 OnModifiedByNameChanged();
             }
@@ -381,7 +381,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedByNameChanging(string value);
         partial void OnModifiedByNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte DeletionStateCode
         {
@@ -395,7 +395,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("DeletionStateCode");
                 // Soft-delete flag for the price row. It is independent of the parent's flag, so
                 // deleting an area does not mark its prices.
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
                 OnDeletionStateCodeChanged();
             }
@@ -404,7 +404,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnDeletionStateCodeChanging(byte value);
         partial void OnDeletionStateCodeChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -416,7 +416,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnUniqueIdChanging(value);
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -435,17 +435,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region")]
         public PelbeRex.Data.SqlClient.Logistics2Region Logistics2Region
         {
             get
             {
                 // Null until the parent area is loaded, even though LogisRegionId is always set.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region").Value = value;
             }
         }
 
@@ -454,11 +454,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Logistics2Region> Logistics2RegionReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Logistics2Region> Logistics2RegionReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region");
             }
             set
             {
@@ -466,7 +466,7 @@ namespace PelbeRex.Data.SqlClient
                 // reference.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region", value);
                 }
             }
         }

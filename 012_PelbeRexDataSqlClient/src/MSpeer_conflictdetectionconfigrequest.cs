@@ -5,9 +5,9 @@ namespace PelbeRex.Data.SqlClient
     /// 没有元数据文档可用。
     /// &lt;/summary&gt;
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="MSpeer_conflictdetectionconfigrequest")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="MSpeer_conflictdetectionconfigrequest")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class MSpeer_conflictdetectionconfigrequest : global::System.Data.Objects.DataClasses.EntityObject
+    public class MSpeer_conflictdetectionconfigrequest : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// 创建新的“MSpeer_conflictdetectionconfigrequest”对象。
@@ -37,7 +37,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int id
         {
@@ -53,7 +53,7 @@ namespace PelbeRex.Data.SqlClient
                 if (_id != value)
                 {
                     this.ReportPropertyChanging("id");
-                    _id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "id");
+                    _id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "id");
                     this.ReportPropertyChanged("id");
                 }
             }
@@ -63,7 +63,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string publication
         {
@@ -74,7 +74,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("publication");
-                _publication = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "publication");
+                _publication = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "publication");
                 this.ReportPropertyChanged("publication");
             }
         }
@@ -83,7 +83,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime sent_date
         {
@@ -94,7 +94,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("sent_date");
-                _sent_date = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "sent_date");
+                _sent_date = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "sent_date");
                 this.ReportPropertyChanged("sent_date");
             }
         }
@@ -103,7 +103,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int timeout
         {
@@ -115,7 +115,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ReportPropertyChanging("timeout");
                 // No unit or range is enforced here: zero and negative values are stored as given.
-                _timeout = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "timeout");
+                _timeout = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "timeout");
                 this.ReportPropertyChanged("timeout");
             }
         }
@@ -124,7 +124,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime modified_date
         {
@@ -137,7 +137,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("modified_date");
                 // Non-nullable here but nullable on the response row. Copying the response value
                 // into this one needs a HasValue check first.
-                _modified_date = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "modified_date");
+                _modified_date = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "modified_date");
                 this.ReportPropertyChanged("modified_date");
             }
         }
@@ -146,7 +146,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string progress_phase
         {
@@ -159,7 +159,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("progress_phase");
                 // Free text with no allowed set enforced. On the response row, the column of the
                 // same name is part of the key.
-                _progress_phase = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "progress_phase");
+                _progress_phase = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "progress_phase");
                 this.ReportPropertyChanged("progress_phase");
             }
         }
@@ -168,7 +168,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool phase_timed_out
         {
@@ -181,7 +181,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("phase_timed_out");
                 // There is no equality check, so rewriting the same flag is still reported as a
                 // change.
-                _phase_timed_out = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "phase_timed_out");
+                _phase_timed_out = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "phase_timed_out");
                 this.ReportPropertyChanged("phase_timed_out");
             }
         }

@@ -5,9 +5,9 @@ namespace PelbeRex.Data.SqlClient
     /// 没有元数据文档可用。
     /// &lt;/summary&gt;
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="MSpeer_conflictdetectionconfigresponse")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="MSpeer_conflictdetectionconfigresponse")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class MSpeer_conflictdetectionconfigresponse : global::System.Data.Objects.DataClasses.EntityObject
+    public class MSpeer_conflictdetectionconfigresponse : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// 创建新的“MSpeer_conflictdetectionconfigresponse”对象。
@@ -32,7 +32,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int request_id
         {
@@ -47,7 +47,7 @@ namespace PelbeRex.Data.SqlClient
                 if (_request_id != value)
                 {
                     this.ReportPropertyChanging("request_id");
-                    _request_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "request_id");
+                    _request_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "request_id");
                     this.ReportPropertyChanged("request_id");
                 }
             }
@@ -57,7 +57,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string peer_node
         {
@@ -75,7 +75,7 @@ namespace PelbeRex.Data.SqlClient
                     this.ReportPropertyChanging("peer_node");
                     // As a key part, this value may never be null: null throws
                     // ConstraintException.
-                    _peer_node = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "peer_node");
+                    _peer_node = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "peer_node");
                     this.ReportPropertyChanged("peer_node");
                 }
             }
@@ -85,7 +85,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string peer_db
         {
@@ -98,7 +98,7 @@ namespace PelbeRex.Data.SqlClient
                 if (_peer_db != value)
                 {
                     this.ReportPropertyChanging("peer_db");
-                    _peer_db = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "peer_db");
+                    _peer_db = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "peer_db");
                     this.ReportPropertyChanged("peer_db");
                 }
             }
@@ -108,7 +108,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> peer_version
         {
@@ -121,7 +121,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("peer_version");
                 // peer_version and peer_db_version are nullable. Null is stored as is, so callers
                 // must test HasValue before reading Value.
-                _peer_version = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "peer_version");
+                _peer_version = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "peer_version");
                 this.ReportPropertyChanged("peer_version");
             }
         }
@@ -130,7 +130,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> peer_db_version
         {
@@ -141,7 +141,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("peer_db_version");
-                _peer_db_version = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "peer_db_version");
+                _peer_db_version = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "peer_db_version");
                 this.ReportPropertyChanged("peer_db_version");
             }
         }
@@ -150,7 +150,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> is_peer
         {
@@ -163,7 +163,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("is_peer");
                 // Nullable<bool> has three states, and null is not the same as false. A test such
                 // as is_peer == true treats null as not true.
-                _is_peer = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "is_peer");
+                _is_peer = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "is_peer");
                 this.ReportPropertyChanged("is_peer");
             }
         }
@@ -172,7 +172,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> conflictdetection_enabled
         {
@@ -184,7 +184,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ReportPropertyChanging("conflictdetection_enabled");
                 // Same three-state rule as is_peer: null here is kept apart from false.
-                _conflictdetection_enabled = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "conflictdetection_enabled");
+                _conflictdetection_enabled = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "conflictdetection_enabled");
                 this.ReportPropertyChanged("conflictdetection_enabled");
             }
         }
@@ -193,7 +193,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> originator_id
         {
@@ -204,7 +204,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("originator_id");
-                _originator_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "originator_id");
+                _originator_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "originator_id");
                 this.ReportPropertyChanged("originator_id");
             }
         }
@@ -213,7 +213,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> peer_conflict_retention
         {
@@ -225,7 +225,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ReportPropertyChanging("peer_conflict_retention");
                 // No unit or range is enforced: any int, or null, is stored.
-                _peer_conflict_retention = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "peer_conflict_retention");
+                _peer_conflict_retention = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "peer_conflict_retention");
                 this.ReportPropertyChanged("peer_conflict_retention");
             }
         }
@@ -234,7 +234,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> peer_continue_onconflict
         {
@@ -245,7 +245,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("peer_continue_onconflict");
-                _peer_continue_onconflict = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "peer_continue_onconflict");
+                _peer_continue_onconflict = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "peer_continue_onconflict");
                 this.ReportPropertyChanged("peer_continue_onconflict");
             }
         }
@@ -254,7 +254,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string peer_subscriptions
         {
@@ -266,7 +266,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ReportPropertyChanging("peer_subscriptions");
                 // Held as one nullable string with no parsing or format check here.
-                _peer_subscriptions = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "peer_subscriptions");
+                _peer_subscriptions = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "peer_subscriptions");
                 this.ReportPropertyChanged("peer_subscriptions");
             }
         }
@@ -275,7 +275,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string progress_phase
         {
@@ -290,7 +290,7 @@ namespace PelbeRex.Data.SqlClient
                 if (_progress_phase != value)
                 {
                     this.ReportPropertyChanging("progress_phase");
-                    _progress_phase = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "progress_phase");
+                    _progress_phase = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "progress_phase");
                     this.ReportPropertyChanged("progress_phase");
                 }
             }
@@ -300,7 +300,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> modified_date
         {
@@ -313,7 +313,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("modified_date");
                 // Nullable here but not on the request row, so this value can be null even when
                 // the request's modified_date is always set.
-                _modified_date = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "modified_date");
+                _modified_date = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "modified_date");
                 this.ReportPropertyChanged("modified_date");
             }
         }

@@ -2,7 +2,7 @@ namespace PelbeRex.Data.SqlClient
 {
     using System;
     using System.Xml.Serialization;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     
     /// <summary>

@@ -11,7 +11,7 @@ namespace PelbeRex.Data.SqlClient
 {
     using System;
     using System.ComponentModel;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
     
@@ -82,7 +82,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     OnMallPayAccountJournalIdChanging(value);
                     ReportPropertyChanging("MallPayAccountJournalId");
-                    _MallPayAccountJournalId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "MallPayAccountJournalId");
+                    _MallPayAccountJournalId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "MallPayAccountJournalId");
                     ReportPropertyChanged("MallPayAccountJournalId");
                     OnMallPayAccountJournalIdChanged();
                 }
@@ -107,7 +107,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnWebsiteIdChanging(value);
                 ReportPropertyChanging("WebsiteId");
-                _WebsiteId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
+                _WebsiteId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
                 ReportPropertyChanged("WebsiteId");
                 OnWebsiteIdChanged();
             }
@@ -131,7 +131,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnWarehouseIdChanging(value);
                 ReportPropertyChanging("WarehouseId");
-                _WarehouseId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WarehouseId");
+                _WarehouseId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WarehouseId");
                 ReportPropertyChanged("WarehouseId");
                 OnWarehouseIdChanged();
             }
@@ -155,7 +155,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnMallPayAccountJournalNoChanging(value);
                 ReportPropertyChanging("MallPayAccountJournalNo");
-                _MallPayAccountJournalNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "MallPayAccountJournalNo");
+                _MallPayAccountJournalNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "MallPayAccountJournalNo");
                 ReportPropertyChanged("MallPayAccountJournalNo");
                 OnMallPayAccountJournalNoChanged();
             }
@@ -179,7 +179,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnOutTradeSNChanging(value);
                 ReportPropertyChanging("OutTradeSN");
-                _OutTradeSN = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OutTradeSN");
+                _OutTradeSN = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OutTradeSN");
                 ReportPropertyChanged("OutTradeSN");
                 OnOutTradeSNChanged();
             }
@@ -203,7 +203,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnOutPaySNChanging(value);
                 ReportPropertyChanging("OutPaySN");
-                _OutPaySN = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OutPaySN");
+                _OutPaySN = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OutPaySN");
                 ReportPropertyChanged("OutPaySN");
                 OnOutPaySNChanged();
             }
@@ -227,7 +227,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnOrderNoChanging(value);
                 ReportPropertyChanging("OrderNo");
-                _OrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OrderNo");
+                _OrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OrderNo");
                 ReportPropertyChanged("OrderNo");
                 OnOrderNoChanged();
             }
@@ -251,7 +251,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnPayAccountIdChanging(value);
                 ReportPropertyChanging("PayAccountId");
-                _PayAccountId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayAccountId");
+                _PayAccountId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayAccountId");
                 ReportPropertyChanged("PayAccountId");
                 OnPayAccountIdChanged();
             }
@@ -275,7 +275,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnIncomeChanging(value);
                 ReportPropertyChanging("Income");
-                _Income = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Income");
+                _Income = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Income");
                 ReportPropertyChanged("Income");
                 OnIncomeChanged();
             }
@@ -299,7 +299,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnBuyIncomeTypeIdChanging(value);
                 ReportPropertyChanging("BuyIncomeTypeId");
-                _BuyIncomeTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BuyIncomeTypeId");
+                _BuyIncomeTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BuyIncomeTypeId");
                 ReportPropertyChanged("BuyIncomeTypeId");
                 OnBuyIncomeTypeIdChanged();
             }
@@ -323,7 +323,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnPayChanging(value);
                 ReportPropertyChanging("Pay");
-                _Pay = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Pay");
+                _Pay = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Pay");
                 ReportPropertyChanged("Pay");
                 OnPayChanged();
             }
@@ -347,7 +347,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnBuyPaymentTypeIdChanging(value);
                 ReportPropertyChanging("BuyPaymentTypeId");
-                _BuyPaymentTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BuyPaymentTypeId");
+                _BuyPaymentTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BuyPaymentTypeId");
                 ReportPropertyChanged("BuyPaymentTypeId");
                 OnBuyPaymentTypeIdChanged();
             }
@@ -371,7 +371,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnBalanceChanging(value);
                 ReportPropertyChanging("Balance");
-                _Balance = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Balance");
+                _Balance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Balance");
                 ReportPropertyChanged("Balance");
                 OnBalanceChanged();
             }
@@ -395,7 +395,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnRateChanging(value);
                 ReportPropertyChanging("Rate");
-                _Rate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Rate");
+                _Rate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Rate");
                 ReportPropertyChanged("Rate");
                 OnRateChanged();
             }
@@ -419,7 +419,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCurrencyCodeChanging(value);
                 ReportPropertyChanging("CurrencyCode");
-                _CurrencyCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CurrencyCode");
+                _CurrencyCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CurrencyCode");
                 ReportPropertyChanged("CurrencyCode");
                 OnCurrencyCodeChanged();
             }
@@ -443,7 +443,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnReturnOrderNoChanging(value);
                 ReportPropertyChanging("ReturnOrderNo");
-                _ReturnOrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ReturnOrderNo");
+                _ReturnOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ReturnOrderNo");
                 ReportPropertyChanged("ReturnOrderNo");
                 OnReturnOrderNoChanged();
             }
@@ -467,7 +467,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnRemarkChanging(value);
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
                 OnRemarkChanged();
             }
@@ -491,7 +491,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedOnChanging(value);
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -515,7 +515,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByIdChanging(value);
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
                 OnCreatedByIdChanged();
             }
@@ -539,7 +539,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByNameChanging(value);
                 ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
                 OnCreatedByNameChanged();
             }
@@ -563,7 +563,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedOnChanging(value);
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -587,7 +587,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByIdChanging(value);
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
                 OnModifiedByIdChanged();
             }
@@ -611,7 +611,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByNameChanging(value);
                 ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
                 OnModifiedByNameChanged();
             }
@@ -635,7 +635,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnDeletionStateCodeChanging(value);
                 ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
                 OnDeletionStateCodeChanged();
             }
@@ -659,7 +659,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnUniqueIdChanging(value);
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -683,7 +683,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnMallPayAuditStatusIdChanging(value);
                 ReportPropertyChanging("MallPayAuditStatusId");
-                _MallPayAuditStatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "MallPayAuditStatusId");
+                _MallPayAuditStatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "MallPayAuditStatusId");
                 ReportPropertyChanged("MallPayAuditStatusId");
                 OnMallPayAuditStatusIdChanged();
             }
@@ -707,7 +707,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnPayOnChanging(value);
                 ReportPropertyChanging("PayOn");
-                _PayOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayOn");
+                _PayOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayOn");
                 ReportPropertyChanged("PayOn");
                 OnPayOnChanged();
             }
@@ -731,7 +731,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnNotIncomeChanging(value);
                 ReportPropertyChanging("NotIncome");
-                _NotIncome = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "NotIncome");
+                _NotIncome = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "NotIncome");
                 ReportPropertyChanged("NotIncome");
                 OnNotIncomeChanged();
             }
@@ -755,7 +755,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnIncomeOnChanging(value);
                 ReportPropertyChanging("IncomeOn");
-                _IncomeOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IncomeOn");
+                _IncomeOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IncomeOn");
                 ReportPropertyChanged("IncomeOn");
                 OnIncomeOnChanged();
             }
@@ -779,7 +779,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnPurchaseItemIdsChanging(value);
                 ReportPropertyChanging("PurchaseItemIds");
-                _PurchaseItemIds = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PurchaseItemIds");
+                _PurchaseItemIds = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PurchaseItemIds");
                 ReportPropertyChanged("PurchaseItemIds");
                 OnPurchaseItemIdsChanged();
             }
@@ -803,7 +803,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnFeeItemIdChanging(value);
                 ReportPropertyChanging("FeeItemId");
-                _FeeItemId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "FeeItemId");
+                _FeeItemId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "FeeItemId");
                 ReportPropertyChanged("FeeItemId");
                 OnFeeItemIdChanged();
             }
@@ -827,7 +827,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnRefMallPayAccountJournalIdChanging(value);
                 ReportPropertyChanging("RefMallPayAccountJournalId");
-                _RefMallPayAccountJournalId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefMallPayAccountJournalId");
+                _RefMallPayAccountJournalId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefMallPayAccountJournalId");
                 ReportPropertyChanged("RefMallPayAccountJournalId");
                 OnRefMallPayAccountJournalIdChanged();
             }
@@ -851,7 +851,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnTargetAmountChanging(value);
                 ReportPropertyChanging("TargetAmount");
-                _TargetAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TargetAmount");
+                _TargetAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TargetAmount");
                 ReportPropertyChanged("TargetAmount");
                 OnTargetAmountChanged();
             }

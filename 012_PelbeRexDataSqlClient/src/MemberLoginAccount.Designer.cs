@@ -5,10 +5,10 @@ namespace PelbeRex.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="MemberLoginAccount")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="MemberLoginAccount")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class MemberLoginAccount : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class MemberLoginAccount : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -40,7 +40,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long AccountId
         {
@@ -54,7 +54,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     OnAccountIdChanging(value);
                     ReportPropertyChanging("AccountId");
-                    _AccountId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccountId");
+                    _AccountId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccountId");
                     ReportPropertyChanged("AccountId");
                     OnAccountIdChanged();
                 }
@@ -67,7 +67,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Username
         {
@@ -79,7 +79,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnUsernameChanging(value);
                 ReportPropertyChanging("Username");
-                _Username = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Username");
+                _Username = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Username");
                 ReportPropertyChanged("Username");
                 OnUsernameChanged();
             }
@@ -91,7 +91,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Password
         {
@@ -103,7 +103,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnPasswordChanging(value);
                 ReportPropertyChanging("Password");
-                _Password = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Password");
+                _Password = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Password");
                 ReportPropertyChanged("Password");
                 OnPasswordChanged();
             }
@@ -115,7 +115,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool Enabled
         {
@@ -127,7 +127,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnEnabledChanging(value);
                 ReportPropertyChanging("Enabled");
-                _Enabled = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Enabled");
+                _Enabled = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Enabled");
                 ReportPropertyChanged("Enabled");
                 OnEnabledChanged();
             }
@@ -139,7 +139,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte CustomerLoginAccountStatusId
         {
@@ -151,7 +151,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCustomerLoginAccountStatusIdChanging(value);
                 ReportPropertyChanging("CustomerLoginAccountStatusId");
-                _CustomerLoginAccountStatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerLoginAccountStatusId");
+                _CustomerLoginAccountStatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerLoginAccountStatusId");
                 ReportPropertyChanged("CustomerLoginAccountStatusId");
                 OnCustomerLoginAccountStatusIdChanged();
             }
@@ -163,7 +163,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CustomerId
         {
@@ -175,7 +175,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCustomerIdChanging(value);
                 ReportPropertyChanging("CustomerId");
-                _CustomerId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
+                _CustomerId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
                 ReportPropertyChanged("CustomerId");
                 OnCustomerIdChanged();
             }
@@ -187,7 +187,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CustomerCode
         {
@@ -199,7 +199,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCustomerCodeChanging(value);
                 ReportPropertyChanging("CustomerCode");
-                _CustomerCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerCode");
+                _CustomerCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerCode");
                 ReportPropertyChanged("CustomerCode");
                 OnCustomerCodeChanged();
             }
@@ -211,7 +211,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CustomerName
         {
@@ -223,7 +223,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCustomerNameChanging(value);
                 ReportPropertyChanging("CustomerName");
-                _CustomerName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerName");
+                _CustomerName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerName");
                 ReportPropertyChanged("CustomerName");
                 OnCustomerNameChanged();
             }
@@ -235,7 +235,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal TotalSpend
         {
@@ -247,7 +247,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnTotalSpendChanging(value);
                 ReportPropertyChanging("TotalSpend");
-                _TotalSpend = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalSpend");
+                _TotalSpend = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalSpend");
                 ReportPropertyChanged("TotalSpend");
                 OnTotalSpendChanged();
             }
@@ -259,7 +259,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal LastMonthSpend
         {
@@ -271,7 +271,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnLastMonthSpendChanging(value);
                 ReportPropertyChanging("LastMonthSpend");
-                _LastMonthSpend = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastMonthSpend");
+                _LastMonthSpend = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastMonthSpend");
                 ReportPropertyChanged("LastMonthSpend");
                 OnLastMonthSpendChanged();
             }
@@ -283,7 +283,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool EmailVerified
         {
@@ -295,7 +295,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnEmailVerifiedChanging(value);
                 ReportPropertyChanging("EmailVerified");
-                _EmailVerified = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EmailVerified");
+                _EmailVerified = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EmailVerified");
                 ReportPropertyChanged("EmailVerified");
                 OnEmailVerifiedChanged();
             }
@@ -307,7 +307,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Email
         {
@@ -319,7 +319,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnEmailChanging(value);
                 ReportPropertyChanging("Email");
-                _Email = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Email");
+                _Email = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Email");
                 ReportPropertyChanged("Email");
                 OnEmailChanged();
             }
@@ -331,7 +331,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ActivationCode
         {
@@ -343,7 +343,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnActivationCodeChanging(value);
                 ReportPropertyChanging("ActivationCode");
-                _ActivationCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ActivationCode");
+                _ActivationCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ActivationCode");
                 ReportPropertyChanged("ActivationCode");
                 OnActivationCodeChanged();
             }
@@ -355,7 +355,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> Birthday
         {
@@ -367,7 +367,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnBirthdayChanging(value);
                 ReportPropertyChanging("Birthday");
-                _Birthday = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Birthday");
+                _Birthday = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Birthday");
                 ReportPropertyChanged("Birthday");
                 OnBirthdayChanged();
             }
@@ -379,7 +379,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> Sex
         {
@@ -391,7 +391,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnSexChanging(value);
                 ReportPropertyChanging("Sex");
-                _Sex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Sex");
+                _Sex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Sex");
                 ReportPropertyChanged("Sex");
                 OnSexChanged();
             }
@@ -403,7 +403,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> LastLogin
         {
@@ -415,7 +415,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnLastLoginChanging(value);
                 ReportPropertyChanging("LastLogin");
-                _LastLogin = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastLogin");
+                _LastLogin = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastLogin");
                 ReportPropertyChanged("LastLogin");
                 OnLastLoginChanged();
             }
@@ -427,7 +427,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreateOn
         {
@@ -439,7 +439,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreateOnChanging(value);
                 ReportPropertyChanging("CreateOn");
-                _CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                _CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 ReportPropertyChanged("CreateOn");
                 OnCreateOnChanged();
             }
@@ -451,7 +451,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -463,7 +463,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnUniqueIdChanging(value);
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -475,7 +475,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string MobileSessionKey
         {
@@ -487,7 +487,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnMobileSessionKeyChanging(value);
                 ReportPropertyChanging("MobileSessionKey");
-                _MobileSessionKey = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "MobileSessionKey");
+                _MobileSessionKey = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "MobileSessionKey");
                 ReportPropertyChanged("MobileSessionKey");
                 OnMobileSessionKeyChanged();
             }
@@ -499,7 +499,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> IsPasswordEncrypted
         {
@@ -511,7 +511,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnIsPasswordEncryptedChanging(value);
                 ReportPropertyChanging("IsPasswordEncrypted");
-                _IsPasswordEncrypted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsPasswordEncrypted");
+                _IsPasswordEncrypted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsPasswordEncrypted");
                 ReportPropertyChanged("IsPasswordEncrypted");
                 OnIsPasswordEncryptedChanged();
             }
@@ -523,7 +523,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> LastLogOnTime
         {
@@ -535,7 +535,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnLastLogOnTimeChanging(value);
                 ReportPropertyChanging("LastLogOnTime");
-                _LastLogOnTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastLogOnTime");
+                _LastLogOnTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastLogOnTime");
                 ReportPropertyChanged("LastLogOnTime");
                 OnLastLogOnTimeChanged();
             }
@@ -547,7 +547,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> PasswordLastModifiedOn
         {
@@ -559,7 +559,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnPasswordLastModifiedOnChanging(value);
                 ReportPropertyChanging("PasswordLastModifiedOn");
-                _PasswordLastModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PasswordLastModifiedOn");
+                _PasswordLastModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PasswordLastModifiedOn");
                 ReportPropertyChanged("PasswordLastModifiedOn");
                 OnPasswordLastModifiedOnChanged();
             }
@@ -571,7 +571,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ActiveCodeExpiredOn
         {
@@ -583,7 +583,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnActiveCodeExpiredOnChanging(value);
                 ReportPropertyChanging("ActiveCodeExpiredOn");
-                _ActiveCodeExpiredOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ActiveCodeExpiredOn");
+                _ActiveCodeExpiredOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ActiveCodeExpiredOn");
                 ReportPropertyChanged("ActiveCodeExpiredOn");
                 OnActiveCodeExpiredOnChanged();
             }
@@ -595,7 +595,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Mobile
         {
@@ -607,7 +607,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnMobileChanging(value);
                 ReportPropertyChanging("Mobile");
-                _Mobile = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Mobile");
+                _Mobile = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Mobile");
                 ReportPropertyChanged("Mobile");
                 OnMobileChanged();
             }
@@ -619,7 +619,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsMobileVerified
         {
@@ -631,7 +631,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnIsMobileVerifiedChanging(value);
                 ReportPropertyChanging("IsMobileVerified");
-                _IsMobileVerified = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsMobileVerified");
+                _IsMobileVerified = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsMobileVerified");
                 ReportPropertyChanged("IsMobileVerified");
                 OnIsMobileVerifiedChanged();
             }
@@ -650,16 +650,16 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_MemberLoginAccounts_Customers", "Customer")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_MemberLoginAccounts_Customers", "Customer")]
         public global::PelbeRex.Data.SqlClient.Customer Customer
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_Customers", "Customer").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_Customers", "Customer").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_Customers", "Customer").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_Customers", "Customer").Value = value;
             }
         }
         /// <summary>
@@ -667,17 +667,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.Customer> CustomerReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.Customer> CustomerReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_Customers", "Customer");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_Customers", "Customer");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_Customers", "Customer", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_Customers", "Customer", value);
                 }
             }
         }
@@ -687,16 +687,16 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu")]
         public global::PelbeRex.Data.SqlClient.CustomerLoginAccountStatu CustomerLoginAccountStatu
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerLoginAccountStatu>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerLoginAccountStatu>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerLoginAccountStatu>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerLoginAccountStatu>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu").Value = value;
             }
         }
         /// <summary>
@@ -704,17 +704,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.CustomerLoginAccountStatu> CustomerLoginAccountStatuReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.CustomerLoginAccountStatu> CustomerLoginAccountStatuReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerLoginAccountStatu>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerLoginAccountStatu>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.CustomerLoginAccountStatu>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.CustomerLoginAccountStatu>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu", value);
                 }
             }
         }

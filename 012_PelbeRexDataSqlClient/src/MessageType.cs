@@ -5,9 +5,9 @@ namespace PelbeRex.Data.SqlClient
     /// 没有元数据文档可用。
     /// &lt;/summary&gt;
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="MessageType")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="MessageType")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class MessageType : global::System.Data.Objects.DataClasses.EntityObject
+    public class MessageType : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// 创建新的“MessageType”对象。
@@ -47,7 +47,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int ID
         {
@@ -68,7 +68,7 @@ namespace PelbeRex.Data.SqlClient
                     // the write marks the property modified. Swapping the order would record the
                     // new value as the original.
                     this.ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     this.ReportPropertyChanged("ID");
                 }
             }
@@ -78,7 +78,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Code
         {
@@ -93,7 +93,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("Code");
                 // isNullable is true, so null is stored as is. There is no length or format check,
                 // and empty or whitespace text is stored unchanged.
-                _Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
+                _Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
                 this.ReportPropertyChanged("Code");
             }
         }
@@ -102,7 +102,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string EnName
         {
@@ -113,7 +113,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("EnName");
-                _EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+                _EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
                 this.ReportPropertyChanged("EnName");
             }
         }
@@ -122,7 +122,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CnName
         {
@@ -136,7 +136,7 @@ namespace PelbeRex.Data.SqlClient
                 // false matches the non-nullable mapping, so null throws ConstraintException
                 // before the field changes. ReportPropertyChanging has already run by then, and
                 // ReportPropertyChanged never runs for that call.
-                _CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CnName");
+                _CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CnName");
                 this.ReportPropertyChanged("CnName");
             }
         }
@@ -145,7 +145,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int DataIndex
         {
@@ -157,7 +157,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 // No range check: any int, including zero and negatives, is stored.
                 this.ReportPropertyChanging("DataIndex");
-                _DataIndex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
+                _DataIndex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
                 this.ReportPropertyChanged("DataIndex");
             }
         }
@@ -166,7 +166,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte DeletionStateCode
         {
@@ -178,7 +178,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 // Any byte from 0 to 255 is accepted. What each code means is not checked here.
                 this.ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
             }
         }
@@ -187,7 +187,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int CreateBy
         {
@@ -198,7 +198,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreateBy");
-                _CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
+                _CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
                 this.ReportPropertyChanged("CreateBy");
             }
         }
@@ -207,7 +207,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreateOn
         {
@@ -220,7 +220,7 @@ namespace PelbeRex.Data.SqlClient
                 // The value is stored exactly as given, including its DateTimeKind. No conversion
                 // to UTC or local time happens here.
                 this.ReportPropertyChanging("CreateOn");
-                _CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                _CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 this.ReportPropertyChanged("CreateOn");
             }
         }
@@ -229,7 +229,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int ModifiedBy
         {
@@ -240,7 +240,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedBy");
-                _ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
+                _ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
                 this.ReportPropertyChanged("ModifiedBy");
             }
         }
@@ -249,7 +249,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -260,7 +260,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -269,7 +269,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark
         {
@@ -281,7 +281,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ReportPropertyChanging("Remark");
                 // Remark is optional; null is accepted and stored.
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
             }
         }
@@ -290,7 +290,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -301,7 +301,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
             }
         }
@@ -310,7 +310,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ThName
         {
@@ -323,7 +323,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("ThName");
                 // ThName, IdName and VNName follow the same nullable pattern as EnName: null is
                 // accepted, and none is required when CnName is set.
-                _ThName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
+                _ThName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
                 this.ReportPropertyChanged("ThName");
             }
         }
@@ -332,7 +332,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string IdName
         {
@@ -343,7 +343,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("IdName");
-                _IdName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
+                _IdName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
                 this.ReportPropertyChanged("IdName");
             }
         }
@@ -352,7 +352,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string VNName
         {
@@ -363,7 +363,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("VNName");
-                _VNName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
+                _VNName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
                 this.ReportPropertyChanged("VNName");
             }
         }

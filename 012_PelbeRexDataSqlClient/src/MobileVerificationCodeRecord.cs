@@ -5,9 +5,9 @@ namespace PelbeRex.Data.SqlClient
     /// 手机号验证码 请求信息记录。
     /// &lt;/summary&gt;
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="MobileVerificationCodeRecord")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="MobileVerificationCodeRecord")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class MobileVerificationCodeRecord : global::System.Data.Objects.DataClasses.EntityObject
+    public class MobileVerificationCodeRecord : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// 创建新的“MobileVerificationCodeRecord”对象。
@@ -44,7 +44,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid RecordID
         {
@@ -59,7 +59,7 @@ namespace PelbeRex.Data.SqlClient
                 if (_RecordID != value)
                 {
                     this.ReportPropertyChanging("RecordID");
-                    _RecordID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RecordID");
+                    _RecordID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RecordID");
                     this.ReportPropertyChanged("RecordID");
                 }
             }
@@ -69,7 +69,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Mobile
         {
@@ -82,7 +82,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("Mobile");
                 // Mobile is nullable, and no format or length check is done. Any string, including
                 // empty, is stored as given.
-                _Mobile = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Mobile");
+                _Mobile = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Mobile");
                 this.ReportPropertyChanged("Mobile");
             }
         }
@@ -91,7 +91,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string VerificationCode
         {
@@ -104,7 +104,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("VerificationCode");
                 // The code is held as plain text with no format or length rule. The record itself
                 // does not check a submitted code against it.
-                _VerificationCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VerificationCode");
+                _VerificationCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VerificationCode");
                 this.ReportPropertyChanged("VerificationCode");
             }
         }
@@ -113,7 +113,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -124,7 +124,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
             }
         }
@@ -133,7 +133,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatedById
         {
@@ -144,7 +144,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
             }
         }
@@ -153,7 +153,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName
         {
@@ -166,7 +166,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("CreatedByName");
                 // false means null throws ConstraintException, although an empty string is still
                 // accepted.
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
             }
         }
@@ -175,7 +175,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -186,7 +186,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -195,7 +195,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ModifiedById
         {
@@ -206,7 +206,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
             }
         }
@@ -215,7 +215,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName
         {
@@ -226,7 +226,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
             }
         }
@@ -235,7 +235,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte DeletionStateCode
         {
@@ -246,7 +246,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 this.ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
             }
         }
@@ -255,7 +255,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsVerify
         {
@@ -268,7 +268,7 @@ namespace PelbeRex.Data.SqlClient
                 // There is no equality check, so setting IsVerify to its current value still
                 // counts as a change on a tracked record.
                 this.ReportPropertyChanging("IsVerify");
-                _IsVerify = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsVerify");
+                _IsVerify = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsVerify");
                 this.ReportPropertyChanged("IsVerify");
             }
         }
@@ -277,7 +277,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>&lt;summary&gt;
         /// 没有元数据文档可用。
         /// &lt;/summary&gt;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> WebSiteId
         {
@@ -290,7 +290,7 @@ namespace PelbeRex.Data.SqlClient
                 // Null is stored as is. Readers must test HasValue before using Value, or they get
                 // InvalidOperationException.
                 this.ReportPropertyChanging("WebSiteId");
-                _WebSiteId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebSiteId");
+                _WebSiteId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebSiteId");
                 this.ReportPropertyChanged("WebSiteId");
             }
         }

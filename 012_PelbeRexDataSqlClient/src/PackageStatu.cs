@@ -8,9 +8,9 @@ namespace PelbeRex.Data.SqlClient {
 /// so a row reached twice in one graph is sent once and cycles do not recurse forever.
 /// </summary>
 [System.Serializable]
-[global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="PackageStatu")]
+[global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="PackageStatu")]
 [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject {
+public class PackageStatu: global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
     /// <summary>
     /// 创建 PackageStatu 对象。
     /// </summary>
@@ -26,7 +26,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public byte ID {
         get {
@@ -40,7 +40,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
                 this.ReportPropertyChanging("ID");
                 // SetValidValue with no nullability flag is the overload for a non-nullable value
                 // type. A byte can never be null, so it just returns the value.
-                this._ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                this._ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                 this.ReportPropertyChanged("ID");
             }
         }
@@ -49,7 +49,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string Code {
         get {
@@ -62,7 +62,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
             // The flag true tells SetValidValue that null is allowed, matching IsNullable=true on
             // the attribute. If the column became required, this flag would have to become false
             // so that null throws here instead of at save.
-            this._Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
+            this._Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
             this.ReportPropertyChanged("Code");
         }
     }
@@ -70,7 +70,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string EnName {
         get {
@@ -78,7 +78,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
         }
         set {
             this.ReportPropertyChanging("EnName");
-            this._EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+            this._EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
             this.ReportPropertyChanged("EnName");
         }
     }
@@ -86,7 +86,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string CnName {
         get {
@@ -94,7 +94,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
         }
         set {
             this.ReportPropertyChanging("CnName");
-            this._CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
+            this._CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
             this.ReportPropertyChanged("CnName");
         }
     }
@@ -102,7 +102,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<int> DataIndex {
         get {
@@ -112,7 +112,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
             this.ReportPropertyChanging("DataIndex");
             // Ordering column; null is a legal value. Any sort on it has to decide where rows
             // without a DataIndex fall.
-            this._DataIndex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
+            this._DataIndex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
             this.ReportPropertyChanged("DataIndex");
         }
     }
@@ -120,7 +120,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<byte> DeletionStateCode {
         get {
@@ -130,7 +130,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
             this.ReportPropertyChanging("DeletionStateCode");
             // Nullable byte, so it holds 0 to 255 or null. This entity does not define what each
             // value means, and the setter accepts any of them.
-            this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+            this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
             this.ReportPropertyChanged("DeletionStateCode");
         }
     }
@@ -138,7 +138,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<int> CreateBy {
         get {
@@ -148,7 +148,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
             this.ReportPropertyChanging("CreateBy");
             // The audit fields are plain nullable columns and nothing in this class fills them.
             // Whoever saves the row has to set CreateBy, CreateOn, ModifiedBy and ModifiedOn.
-            this._CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
+            this._CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
             this.ReportPropertyChanged("CreateBy");
         }
     }
@@ -156,7 +156,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<global::System.DateTime> CreateOn {
         get {
@@ -164,7 +164,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
         }
         set {
             this.ReportPropertyChanging("CreateOn");
-            this._CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+            this._CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
             this.ReportPropertyChanged("CreateOn");
         }
     }
@@ -172,7 +172,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<int> ModifiedBy {
         get {
@@ -180,7 +180,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
         }
         set {
             this.ReportPropertyChanging("ModifiedBy");
-            this._ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
+            this._ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
             this.ReportPropertyChanged("ModifiedBy");
         }
     }
@@ -188,7 +188,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<global::System.DateTime> ModifiedOn {
         get {
@@ -196,7 +196,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
         }
         set {
             this.ReportPropertyChanging("ModifiedOn");
-            this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+            this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
             this.ReportPropertyChanged("ModifiedOn");
         }
     }
@@ -204,7 +204,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string Remark {
         get {
@@ -212,7 +212,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
         }
         set {
             this.ReportPropertyChanging("Remark");
-            this._Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+            this._Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
             this.ReportPropertyChanged("Remark");
         }
     }
@@ -220,7 +220,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<global::System.Guid> UniqueId {
         get {
@@ -230,7 +230,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
             this.ReportPropertyChanging("UniqueId");
             // UniqueId is nullable and this class never generates it, so a row can be saved
             // without one. Uniqueness depends only on what the caller assigns.
-            this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+            this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
             this.ReportPropertyChanged("UniqueId");
         }
     }
@@ -240,7 +240,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
     /// nullable localized name, and a new language needs both a model column and a property like
     /// these.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string ThName {
         get {
@@ -248,12 +248,12 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
         }
         set {
             this.ReportPropertyChanging("ThName");
-            this._ThName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
+            this._ThName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
             this.ReportPropertyChanged("ThName");
         }
     }
     private string _ThName;
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string IdName {
         get {
@@ -261,12 +261,12 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
         }
         set {
             this.ReportPropertyChanging("IdName");
-            this._IdName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
+            this._IdName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
             this.ReportPropertyChanged("IdName");
         }
     }
     private string _IdName;
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string KHName {
         get {
@@ -274,12 +274,12 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
         }
         set {
             this.ReportPropertyChanging("KHName");
-            this._KHName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
+            this._KHName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
             this.ReportPropertyChanged("KHName");
         }
     }
     private string _KHName;
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string VNName {
         get {
@@ -287,7 +287,7 @@ public class PackageStatu: global::System.Data.Objects.DataClasses.EntityObject 
         }
         set {
             this.ReportPropertyChanging("VNName");
-            this._VNName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
+            this._VNName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
             this.ReportPropertyChanged("VNName");
         }
     }

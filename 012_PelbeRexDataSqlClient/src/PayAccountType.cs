@@ -7,9 +7,9 @@ namespace PelbeRex.Data.SqlClient {
 /// Framework to map it.
 /// </summary>
 [System.Serializable]
-[global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="PayAccountType")]
+[global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="PayAccountType")]
 [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObject {
+public class PayAccountType: global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
     /// <summary>
     /// 创建 PayAccountType 对象。
     /// </summary>
@@ -24,7 +24,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public byte ID {
         get {
@@ -37,7 +37,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
                 this.ReportPropertyChanging("ID");
                 // SetValidValue on a non-nullable byte returns the value unchanged; there is no
                 // null case to reject.
-                this._ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                this._ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                 this.ReportPropertyChanged("ID");
             }
         }
@@ -46,7 +46,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string Code {
         get {
@@ -58,7 +58,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
             this.ReportPropertyChanging("Code");
             // The flag true allows null here. Switching it to false would make a null assignment
             // throw at once.
-            this._Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
+            this._Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
             this.ReportPropertyChanged("Code");
         }
     }
@@ -66,7 +66,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string EnName {
         get {
@@ -74,7 +74,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
         }
         set {
             this.ReportPropertyChanging("EnName");
-            this._EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+            this._EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
             this.ReportPropertyChanged("EnName");
         }
     }
@@ -82,7 +82,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string CnName {
         get {
@@ -90,7 +90,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
         }
         set {
             this.ReportPropertyChanging("CnName");
-            this._CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
+            this._CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
             this.ReportPropertyChanged("CnName");
         }
     }
@@ -98,7 +98,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<int> DataIndex {
         get {
@@ -107,7 +107,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
         set {
             this.ReportPropertyChanging("DataIndex");
             // DataIndex may be null, so code that sorts by it must handle rows without a position.
-            this._DataIndex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
+            this._DataIndex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
             this.ReportPropertyChanged("DataIndex");
         }
     }
@@ -115,7 +115,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<byte> DeletionStateCode {
         get {
@@ -125,7 +125,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
             this.ReportPropertyChanging("DeletionStateCode");
             // Holds 0 to 255 or null. The setter does no range or meaning check beyond the byte
             // type.
-            this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+            this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
             this.ReportPropertyChanged("DeletionStateCode");
         }
     }
@@ -133,7 +133,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<int> CreateBy {
         get {
@@ -143,7 +143,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
             this.ReportPropertyChanging("CreateBy");
             // Nothing here stamps the audit fields. The saving code must set the creator, the
             // modifier and both times itself.
-            this._CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
+            this._CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
             this.ReportPropertyChanged("CreateBy");
         }
     }
@@ -151,7 +151,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<global::System.DateTime> CreateOn {
         get {
@@ -159,7 +159,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
         }
         set {
             this.ReportPropertyChanging("CreateOn");
-            this._CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+            this._CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
             this.ReportPropertyChanged("CreateOn");
         }
     }
@@ -167,7 +167,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<int> ModifiedBy {
         get {
@@ -175,7 +175,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
         }
         set {
             this.ReportPropertyChanging("ModifiedBy");
-            this._ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
+            this._ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
             this.ReportPropertyChanged("ModifiedBy");
         }
     }
@@ -183,7 +183,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<global::System.DateTime> ModifiedOn {
         get {
@@ -191,7 +191,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
         }
         set {
             this.ReportPropertyChanging("ModifiedOn");
-            this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+            this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
             this.ReportPropertyChanged("ModifiedOn");
         }
     }
@@ -199,7 +199,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string Remark {
         get {
@@ -207,7 +207,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
         }
         set {
             this.ReportPropertyChanging("Remark");
-            this._Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+            this._Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
             this.ReportPropertyChanged("Remark");
         }
     }
@@ -215,7 +215,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<global::System.Guid> UniqueId {
         get {
@@ -225,7 +225,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
             this.ReportPropertyChanging("UniqueId");
             // UniqueId stays null unless the caller assigns one. No value is generated in this
             // class.
-            this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+            this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
             this.ReportPropertyChanged("UniqueId");
         }
     }
@@ -233,7 +233,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
     /// <summary>
     /// The extra localized names are nullable strings, handled the same way as EnName and CnName.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string ThName {
         get {
@@ -241,12 +241,12 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
         }
         set {
             this.ReportPropertyChanging("ThName");
-            this._ThName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
+            this._ThName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
             this.ReportPropertyChanged("ThName");
         }
     }
     private string _ThName;
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string IdName {
         get {
@@ -254,12 +254,12 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
         }
         set {
             this.ReportPropertyChanging("IdName");
-            this._IdName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
+            this._IdName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
             this.ReportPropertyChanged("IdName");
         }
     }
     private string _IdName;
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string KHName {
         get {
@@ -267,12 +267,12 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
         }
         set {
             this.ReportPropertyChanging("KHName");
-            this._KHName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
+            this._KHName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
             this.ReportPropertyChanged("KHName");
         }
     }
     private string _KHName;
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string VNName {
         get {
@@ -280,7 +280,7 @@ public class PayAccountType: global::System.Data.Objects.DataClasses.EntityObjec
         }
         set {
             this.ReportPropertyChanging("VNName");
-            this._VNName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
+            this._VNName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
             this.ReportPropertyChanged("VNName");
         }
     }

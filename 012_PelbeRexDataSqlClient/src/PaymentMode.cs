@@ -8,9 +8,9 @@ namespace PelbeRex.Data.SqlClient {
 /// serialization.
 /// </summary>
 [System.Serializable]
-[global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="PaymentMode")]
+[global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="PaymentMode")]
 [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
+public class PaymentMode: global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
     /// <summary>
     /// 创建 PaymentMode 对象。
     /// </summary>
@@ -26,7 +26,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public byte ID {
         get {
@@ -37,7 +37,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
             // the key of an entity the context already tracks.
             if ((_ID != value)) {
                 this.ReportPropertyChanging("ID");
-                this._ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                this._ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                 this.ReportPropertyChanged("ID");
             }
         }
@@ -46,7 +46,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string Code {
         get {
@@ -56,7 +56,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
             // Any assignment, even an equal one, marks Code as modified.
             this.ReportPropertyChanging("Code");
             // The flag true lets Code be null, in line with IsNullable=true.
-            this._Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
+            this._Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
             this.ReportPropertyChanged("Code");
         }
     }
@@ -64,7 +64,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string EnName {
         get {
@@ -72,7 +72,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
         }
         set {
             this.ReportPropertyChanging("EnName");
-            this._EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+            this._EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
             this.ReportPropertyChanged("EnName");
         }
     }
@@ -80,7 +80,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string CnName {
         get {
@@ -88,7 +88,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
         }
         set {
             this.ReportPropertyChanging("CnName");
-            this._CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
+            this._CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
             this.ReportPropertyChanged("CnName");
         }
     }
@@ -96,7 +96,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<int> DataIndex {
         get {
@@ -105,7 +105,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
         set {
             this.ReportPropertyChanging("DataIndex");
             // DataIndex is nullable, so sorting code has to place rows whose DataIndex is null.
-            this._DataIndex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
+            this._DataIndex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
             this.ReportPropertyChanged("DataIndex");
         }
     }
@@ -113,7 +113,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<byte> DeletionStateCode {
         get {
@@ -123,7 +123,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
             this.ReportPropertyChanging("DeletionStateCode");
             // Any byte value or null is accepted; the meaning of the values is not defined in this
             // class.
-            this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+            this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
             this.ReportPropertyChanged("DeletionStateCode");
         }
     }
@@ -131,7 +131,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<int> CreateBy {
         get {
@@ -140,7 +140,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
         set {
             this.ReportPropertyChanging("CreateBy");
             // The audit columns are not filled automatically. The saving code sets them.
-            this._CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
+            this._CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
             this.ReportPropertyChanged("CreateBy");
         }
     }
@@ -148,7 +148,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<global::System.DateTime> CreateOn {
         get {
@@ -156,7 +156,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
         }
         set {
             this.ReportPropertyChanging("CreateOn");
-            this._CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+            this._CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
             this.ReportPropertyChanged("CreateOn");
         }
     }
@@ -164,7 +164,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<int> ModifiedBy {
         get {
@@ -172,7 +172,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
         }
         set {
             this.ReportPropertyChanging("ModifiedBy");
-            this._ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
+            this._ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
             this.ReportPropertyChanged("ModifiedBy");
         }
     }
@@ -180,7 +180,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<global::System.DateTime> ModifiedOn {
         get {
@@ -188,7 +188,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
         }
         set {
             this.ReportPropertyChanging("ModifiedOn");
-            this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+            this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
             this.ReportPropertyChanged("ModifiedOn");
         }
     }
@@ -196,7 +196,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string Remark {
         get {
@@ -204,7 +204,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
         }
         set {
             this.ReportPropertyChanging("Remark");
-            this._Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+            this._Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
             this.ReportPropertyChanged("Remark");
         }
     }
@@ -212,7 +212,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
     /// <summary>
     /// 没有有关该属性的文档可用。
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public Nullable<global::System.Guid> UniqueId {
         get {
@@ -221,7 +221,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
         set {
             this.ReportPropertyChanging("UniqueId");
             // No GUID is generated here, and it stays null unless the caller assigns one.
-            this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+            this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
             this.ReportPropertyChanged("UniqueId");
         }
     }
@@ -229,7 +229,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
     /// <summary>
     /// The further localized names follow the same nullable pattern as the others.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string ThName {
         get {
@@ -237,12 +237,12 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
         }
         set {
             this.ReportPropertyChanging("ThName");
-            this._ThName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
+            this._ThName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
             this.ReportPropertyChanged("ThName");
         }
     }
     private string _ThName;
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string IdName {
         get {
@@ -250,12 +250,12 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
         }
         set {
             this.ReportPropertyChanging("IdName");
-            this._IdName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
+            this._IdName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
             this.ReportPropertyChanged("IdName");
         }
     }
     private string _IdName;
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string KHName {
         get {
@@ -263,12 +263,12 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
         }
         set {
             this.ReportPropertyChanging("KHName");
-            this._KHName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
+            this._KHName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
             this.ReportPropertyChanged("KHName");
         }
     }
     private string _KHName;
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
     public string VNName {
         get {
@@ -276,7 +276,7 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
         }
         set {
             this.ReportPropertyChanging("VNName");
-            this._VNName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
+            this._VNName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
             this.ReportPropertyChanged("VNName");
         }
     }
@@ -287,21 +287,21 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
     [global::System.Xml.Serialization.XmlIgnoreAttribute()]
     [global::System.Xml.Serialization.SoapIgnoreAttribute()]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
-    [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_BalanceAudit_PaymentModeId", "BalanceAduit")]
-    public global::System.Data.Objects.DataClasses.EntityCollection<BalanceAduit> BalanceAduits {
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_BalanceAudit_PaymentModeId", "BalanceAduit")]
+    public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<BalanceAduit> BalanceAduits {
         get {
             // The relationship name and role strings must match the FK_BalanceAudit_PaymentModeId
             // association in the model. A mismatch fails only at run time when the collection is
             // first read. The same collection instance is returned on every read, so adding to it
             // records a relationship in the context.
-            return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<BalanceAduit>("PelbeRex_DevelopeModel.FK_BalanceAudit_PaymentModeId", "BalanceAduit");
+            return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<BalanceAduit>("PelbeRex_DevelopeModel.FK_BalanceAudit_PaymentModeId", "BalanceAduit");
         }
         set {
             // A null assignment is ignored, so the collection can never be set to null. When
             // deserialization assigns a non-null collection, it is attached as this end of the
             // relationship.
             if ((value != null)) {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<BalanceAduit>("PelbeRex_DevelopeModel.FK_BalanceAudit_PaymentModeId", "BalanceAduit", value);
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<BalanceAduit>("PelbeRex_DevelopeModel.FK_BalanceAudit_PaymentModeId", "BalanceAduit", value);
             }
         }
     }
@@ -311,18 +311,18 @@ public class PaymentMode: global::System.Data.Objects.DataClasses.EntityObject {
     [global::System.Xml.Serialization.XmlIgnoreAttribute()]
     [global::System.Xml.Serialization.SoapIgnoreAttribute()]
     [global::System.Runtime.Serialization.DataMemberAttribute()]
-    [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_BalanceDetails_PaymentModes", "BalanceDetail")]
-    public global::System.Data.Objects.DataClasses.EntityCollection<BalanceDetail> BalanceDetails {
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_BalanceDetails_PaymentModes", "BalanceDetail")]
+    public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<BalanceDetail> BalanceDetails {
         get {
             // Names must match the FK_BalanceDetails_PaymentModes association and its
             // BalanceDetail role exactly, or the lookup throws when the collection is first read.
-            return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<BalanceDetail>("PelbeRex_DevelopeModel.FK_BalanceDetails_PaymentModes", "BalanceDetail");
+            return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<BalanceDetail>("PelbeRex_DevelopeModel.FK_BalanceDetails_PaymentModes", "BalanceDetail");
         }
         set {
             // A null value leaves the existing collection in place. A non-null one is attached,
             // which is how a deserialized collection is reconnected after WCF transport.
             if ((value != null)) {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<BalanceDetail>("PelbeRex_DevelopeModel.FK_BalanceDetails_PaymentModes", "BalanceDetail", value);
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<BalanceDetail>("PelbeRex_DevelopeModel.FK_BalanceDetails_PaymentModes", "BalanceDetail", value);
             }
         }
     }

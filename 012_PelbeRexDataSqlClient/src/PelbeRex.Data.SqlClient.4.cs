@@ -1,7 +1,7 @@
 namespace PelbeRex.Data.SqlClient
 {
     using System;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
     
@@ -11,7 +11,7 @@ namespace PelbeRex.Data.SqlClient
     /// BalanceAduit rows. Every setter raises change notifications through EntityObject, so an
     /// ObjectContext that is tracking the instance records each edit.
     /// </summary>
-    [System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="IncomeStatu")]
+    [System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="IncomeStatu")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
     public class IncomeStatu : EntityObject
@@ -351,7 +351,7 @@ namespace PelbeRex.Data.SqlClient
     /// Lookup entity for income types, with the same columns as IncomeStatu. Its BalanceAduits
     /// collection runs through a different relationship, FK_BalanceAduit_IncomeTypeId.
     /// </summary>
-    [System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="IncomeType")]
+    [System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="IncomeType")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
     public class IncomeType : EntityObject
@@ -678,7 +678,7 @@ namespace PelbeRex.Data.SqlClient
     /// Lookup entity for inspection types. It has fewer localized names than the income entities
     /// (English, Chinese and VN only) and no navigation property, so nothing links back from here.
     /// </summary>
-    [System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="InspectionType")]
+    [System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="InspectionType")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
     public class InspectionType : EntityObject

@@ -5,8 +5,8 @@ namespace PelbeRex.Data.SqlClient
     #region LogisticsCompanyLadderPriceClass
     [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [System.Serializable()]
-    [System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="LogisticsCompanyLadderPriceClass")]
-    public partial class LogisticsCompanyLadderPriceClass : System.Data.Objects.DataClasses.EntityObject
+    [System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="LogisticsCompanyLadderPriceClass")]
+    public partial class LogisticsCompanyLadderPriceClass : System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Builds a class from every non-nullable column so that it can be saved without constraint
@@ -32,7 +32,7 @@ namespace PelbeRex.Data.SqlClient
             return logisticsCompanyLadderPriceClass;
         }
         #region 基元属性
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public long LogisticsClassId
         {
@@ -53,7 +53,7 @@ namespace PelbeRex.Data.SqlClient
                     // nothing unless another partial file defines them.
                     this.LogisticsClassIdChanging(value);
                     this.ReportPropertyChanging("LogisticsClassId");
-                    this._LogisticsClassId = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LogisticsClassId");
+                    this._LogisticsClassId = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LogisticsClassId");
                     this.ReportPropertyChanged("LogisticsClassId");
                     this.LogisticsClassIdChanged();
                 }
@@ -63,7 +63,7 @@ namespace PelbeRex.Data.SqlClient
         partial void LogisticsClassIdChanging(long value);
         partial void LogisticsClassIdChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string LogisticsClassName
         {
@@ -81,7 +81,7 @@ namespace PelbeRex.Data.SqlClient
                 // Passing false means the property is non-nullable. A null name throws here,
                 // before the field changes, so the Changed hook and the Changed report are
                 // skipped. The Changing hook and the Changing report have already run by then.
-                this._LogisticsClassName = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "LogisticsClassName");
+                this._LogisticsClassName = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "LogisticsClassName");
                 this.ReportPropertyChanged("LogisticsClassName");
                 this.LogisticsClassNameChanged();
             }
@@ -90,7 +90,7 @@ namespace PelbeRex.Data.SqlClient
         partial void LogisticsClassNameChanging(string value);
         partial void LogisticsClassNameChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public long CompanyId
         {
@@ -102,7 +102,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.CompanyIdChanging(value);
                 this.ReportPropertyChanging("CompanyId");
-                this._CompanyId = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CompanyId");
+                this._CompanyId = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CompanyId");
                 this.ReportPropertyChanged("CompanyId");
                 this.CompanyIdChanged();
             }
@@ -111,7 +111,7 @@ namespace PelbeRex.Data.SqlClient
         partial void CompanyIdChanging(long value);
         partial void CompanyIdChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public System.DateTime CreatedOn
         {
@@ -123,7 +123,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.CreatedOnChanging(value);
                 this.ReportPropertyChanging("CreatedOn");
-                this._CreatedOn = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                this._CreatedOn = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
                 this.CreatedOnChanged();
             }
@@ -132,7 +132,7 @@ namespace PelbeRex.Data.SqlClient
         partial void CreatedOnChanging(System.DateTime value);
         partial void CreatedOnChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatedById
         {
@@ -144,7 +144,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.CreatedByIdChanging(value);
                 this.ReportPropertyChanging("CreatedById");
-                this._CreatedById = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                this._CreatedById = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
                 this.CreatedByIdChanged();
             }
@@ -153,7 +153,7 @@ namespace PelbeRex.Data.SqlClient
         partial void CreatedByIdChanging(long value);
         partial void CreatedByIdChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName
         {
@@ -167,7 +167,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("CreatedByName");
                 // A non-nullable string, so a null value throws here. Callers must supply a
                 // creator name, even when the record is built through the factory.
-                this._CreatedByName = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                this._CreatedByName = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
                 this.CreatedByNameChanged();
             }
@@ -176,7 +176,7 @@ namespace PelbeRex.Data.SqlClient
         partial void CreatedByNameChanging(string value);
         partial void CreatedByNameChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public System.DateTime ModifiedOn
         {
@@ -188,7 +188,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ModifiedOnChanging(value);
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
                 this.ModifiedOnChanged();
             }
@@ -197,7 +197,7 @@ namespace PelbeRex.Data.SqlClient
         partial void ModifiedOnChanging(System.DateTime value);
         partial void ModifiedOnChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public long ModifiedById
         {
@@ -209,7 +209,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ModifiedByIdChanging(value);
                 this.ReportPropertyChanging("ModifiedById");
-                this._ModifiedById = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                this._ModifiedById = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
                 this.ModifiedByIdChanged();
             }
@@ -218,7 +218,7 @@ namespace PelbeRex.Data.SqlClient
         partial void ModifiedByIdChanging(long value);
         partial void ModifiedByIdChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName
         {
@@ -232,7 +232,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("ModifiedByName");
                 // A non-nullable string, so a null value throws. Every update path has to fill in
                 // the modifier name along with ModifiedById and ModifiedOn.
-                this._ModifiedByName = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                this._ModifiedByName = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
                 this.ModifiedByNameChanged();
             }
@@ -241,7 +241,7 @@ namespace PelbeRex.Data.SqlClient
         partial void ModifiedByNameChanging(string value);
         partial void ModifiedByNameChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public byte DeletionStateCode
         {
@@ -253,7 +253,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.DeletionStateCodeChanging(value);
                 this.ReportPropertyChanging("DeletionStateCode");
-                this._DeletionStateCode = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
                 this.DeletionStateCodeChanged();
             }
@@ -262,7 +262,7 @@ namespace PelbeRex.Data.SqlClient
         partial void DeletionStateCodeChanging(byte value);
         partial void DeletionStateCodeChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public System.Guid UniqueId
         {
@@ -274,7 +274,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.UniqueIdChanging(value);
                 this.ReportPropertyChanging("UniqueId");
-                this._UniqueId = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                this._UniqueId = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
                 this.UniqueIdChanged();
             }
@@ -294,7 +294,7 @@ namespace PelbeRex.Data.SqlClient
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         [System.Xml.Serialization.SoapIgnoreAttribute()]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        [System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_LogisticsCompanyLadderPriceClasses_Companies", "Company")]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_LogisticsCompanyLadderPriceClasses_Companies", "Company")]
         public Company Company
         {
             get
@@ -302,20 +302,20 @@ namespace PelbeRex.Data.SqlClient
                 // Reads the related company through the relationship manager. The result is null
                 // when the company has not been loaded or attached. Setting null through the
                 // setter below clears the relationship.
-                return ((System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Company>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceClasses_Companies", "Company").Value;
+                return ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Company>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceClasses_Companies", "Company").Value;
             }
             set
             {
-                ((System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Company>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceClasses_Companies", "Company").Value = value;
+                ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Company>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceClasses_Companies", "Company").Value = value;
             }
         }
         [global::System.ComponentModel.Browsable(false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Data.Objects.DataClasses.EntityReference<Company> CompanyReference
+        public System.Data.Entity.Core.Objects.DataClasses.EntityReference<Company> CompanyReference
         {
             get
             {
-                return ((System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Company>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceClasses_Companies", "Company");
+                return ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Company>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceClasses_Companies", "Company");
             }
             set
             {
@@ -323,7 +323,7 @@ namespace PelbeRex.Data.SqlClient
                 // lets deserializers that assign null leave the tracked relationship intact.
                 if ((value != null))
                 {
-                    ((System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<Company>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceClasses_Companies", "Company", value);
+                    ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<Company>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceClasses_Companies", "Company", value);
                 }
             }
         }
@@ -331,12 +331,12 @@ namespace PelbeRex.Data.SqlClient
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         [System.Xml.Serialization.SoapIgnoreAttribute()]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        [System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_LogisticsCompany2AreaPrices_LogisticsCompanyLadderPriceClasses", "LogisticsCompany2AreaPrices")]
-        public System.Data.Objects.DataClasses.EntityCollection<LogisticsCompany2AreaPrices> LogisticsCompany2AreaPrices
+        [System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_LogisticsCompany2AreaPrices_LogisticsCompanyLadderPriceClasses", "LogisticsCompany2AreaPrices")]
+        public System.Data.Entity.Core.Objects.DataClasses.EntityCollection<LogisticsCompany2AreaPrices> LogisticsCompany2AreaPrices
         {
             get
             {
-                return ((System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_LogisticsCompany2AreaPrices_LogisticsCompanyLadderPriceClasses", "LogisticsCompany2AreaPrices");
+                return ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_LogisticsCompany2AreaPrices_LogisticsCompanyLadderPriceClasses", "LogisticsCompany2AreaPrices");
             }
             set
             {
@@ -345,7 +345,7 @@ namespace PelbeRex.Data.SqlClient
                 // exactly, or the lookup fails at runtime.
                 if ((value != null))
                 {
-                    ((System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_LogisticsCompany2AreaPrices_LogisticsCompanyLadderPriceClasses", "LogisticsCompany2AreaPrices", value);
+                    ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_LogisticsCompany2AreaPrices_LogisticsCompanyLadderPriceClasses", "LogisticsCompany2AreaPrices", value);
                 }
             }
         }
@@ -353,12 +353,12 @@ namespace PelbeRex.Data.SqlClient
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         [System.Xml.Serialization.SoapIgnoreAttribute()]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        [System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_LogisticsCompanyLadderPriceDetails_LogisticsCompanyLadderPriceClasses", "LogisticsCompanyLadderPriceDetail")]
-        public System.Data.Objects.DataClasses.EntityCollection<LogisticsCompanyLadderPriceDetail> LogisticsCompanyLadderPriceDetails
+        [System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_LogisticsCompanyLadderPriceDetails_LogisticsCompanyLadderPriceClasses", "LogisticsCompanyLadderPriceDetail")]
+        public System.Data.Entity.Core.Objects.DataClasses.EntityCollection<LogisticsCompanyLadderPriceDetail> LogisticsCompanyLadderPriceDetails
         {
             get
             {
-                return ((System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<LogisticsCompanyLadderPriceDetail>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceDetails_LogisticsCompanyLadderPriceClasses", "LogisticsCompanyLadderPriceDetail");
+                return ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<LogisticsCompanyLadderPriceDetail>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceDetails_LogisticsCompanyLadderPriceClasses", "LogisticsCompanyLadderPriceDetail");
             }
             set
             {
@@ -367,7 +367,7 @@ namespace PelbeRex.Data.SqlClient
                 // uses on the detail side.
                 if ((value != null))
                 {
-                    ((System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<LogisticsCompanyLadderPriceDetail>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceDetails_LogisticsCompanyLadderPriceClasses", "LogisticsCompanyLadderPriceDetail", value);
+                    ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<LogisticsCompanyLadderPriceDetail>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceDetails_LogisticsCompanyLadderPriceClasses", "LogisticsCompanyLadderPriceDetail", value);
                 }
             }
         }
@@ -378,8 +378,8 @@ namespace PelbeRex.Data.SqlClient
     #region LogisticsCompanyLadderPriceDetail
     [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [System.Serializable()]
-    [System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="LogisticsCompanyLadderPriceDetail")]
-    public partial class LogisticsCompanyLadderPriceDetail : System.Data.Objects.DataClasses.EntityObject
+    [System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="LogisticsCompanyLadderPriceDetail")]
+    public partial class LogisticsCompanyLadderPriceDetail : System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Builds a price range from the non-nullable columns only. IsTotalPrice, CurrencyCode,
@@ -409,7 +409,7 @@ namespace PelbeRex.Data.SqlClient
             return logisticsCompanyLadderPriceDetail;
         }
         #region 基元属性
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public long LogisticsPriceId
         {
@@ -427,7 +427,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     this.LogisticsPriceIdChanging(value);
                     this.ReportPropertyChanging("LogisticsPriceId");
-                    this._LogisticsPriceId = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LogisticsPriceId");
+                    this._LogisticsPriceId = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LogisticsPriceId");
                     this.ReportPropertyChanged("LogisticsPriceId");
                     this.LogisticsPriceIdChanged();
                 }
@@ -442,7 +442,7 @@ namespace PelbeRex.Data.SqlClient
         /// LogisticsCompanyLadderPriceClass navigation property, so code that sets both must keep
         /// them consistent.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public long LogisticsClassId
         {
@@ -454,7 +454,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.LogisticsClassIdChanging(value);
                 this.ReportPropertyChanging("LogisticsClassId");
-                this._LogisticsClassId = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LogisticsClassId");
+                this._LogisticsClassId = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LogisticsClassId");
                 this.ReportPropertyChanged("LogisticsClassId");
                 this.LogisticsClassIdChanged();
             }
@@ -463,7 +463,7 @@ namespace PelbeRex.Data.SqlClient
         partial void LogisticsClassIdChanging(long value);
         partial void LogisticsClassIdChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public System.Nullable<bool> IsTotalPrice
         {
@@ -475,7 +475,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.IsTotalPriceChanging(value);
                 this.ReportPropertyChanging("IsTotalPrice");
-                this._IsTotalPrice = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsTotalPrice");
+                this._IsTotalPrice = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsTotalPrice");
                 this.ReportPropertyChanged("IsTotalPrice");
                 this.IsTotalPriceChanged();
             }
@@ -484,7 +484,7 @@ namespace PelbeRex.Data.SqlClient
         partial void IsTotalPriceChanging(System.Nullable<bool> value);
         partial void IsTotalPriceChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public decimal AmountStart
         {
@@ -496,7 +496,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.AmountStartChanging(value);
                 this.ReportPropertyChanging("AmountStart");
-                this._AmountStart = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AmountStart");
+                this._AmountStart = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AmountStart");
                 this.ReportPropertyChanged("AmountStart");
                 this.AmountStartChanged();
             }
@@ -505,7 +505,7 @@ namespace PelbeRex.Data.SqlClient
         partial void AmountStartChanging(decimal value);
         partial void AmountStartChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public decimal AmountEnd
         {
@@ -517,7 +517,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.AmountEndChanging(value);
                 this.ReportPropertyChanging("AmountEnd");
-                this._AmountEnd = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AmountEnd");
+                this._AmountEnd = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AmountEnd");
                 this.ReportPropertyChanged("AmountEnd");
                 this.AmountEndChanged();
             }
@@ -526,7 +526,7 @@ namespace PelbeRex.Data.SqlClient
         partial void AmountEndChanging(decimal value);
         partial void AmountEndChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public decimal CostPrice
         {
@@ -538,7 +538,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.CostPriceChanging(value);
                 this.ReportPropertyChanging("CostPrice");
-                this._CostPrice = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CostPrice");
+                this._CostPrice = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CostPrice");
                 this.ReportPropertyChanged("CostPrice");
                 this.CostPriceChanged();
             }
@@ -547,7 +547,7 @@ namespace PelbeRex.Data.SqlClient
         partial void CostPriceChanging(decimal value);
         partial void CostPriceChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public decimal CustomerPrice
         {
@@ -559,7 +559,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.CustomerPriceChanging(value);
                 this.ReportPropertyChanging("CustomerPrice");
-                this._CustomerPrice = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerPrice");
+                this._CustomerPrice = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerPrice");
                 this.ReportPropertyChanged("CustomerPrice");
                 this.CustomerPriceChanged();
             }
@@ -568,7 +568,7 @@ namespace PelbeRex.Data.SqlClient
         partial void CustomerPriceChanging(decimal value);
         partial void CustomerPriceChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string CurrencyCode
         {
@@ -582,7 +582,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("CurrencyCode");
                 // Passing true allows null, so a range saved without a currency keeps CurrencyCode
                 // as null. Code that reads this value must handle null as well as a code.
-                this._CurrencyCode = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CurrencyCode");
+                this._CurrencyCode = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CurrencyCode");
                 this.ReportPropertyChanged("CurrencyCode");
                 this.CurrencyCodeChanged();
             }
@@ -591,7 +591,7 @@ namespace PelbeRex.Data.SqlClient
         partial void CurrencyCodeChanging(string value);
         partial void CurrencyCodeChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatedById
         {
@@ -603,7 +603,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.CreatedByIdChanging(value);
                 this.ReportPropertyChanging("CreatedById");
-                this._CreatedById = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                this._CreatedById = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
                 this.CreatedByIdChanged();
             }
@@ -612,7 +612,7 @@ namespace PelbeRex.Data.SqlClient
         partial void CreatedByIdChanging(long value);
         partial void CreatedByIdChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public System.DateTime CreatedOn
         {
@@ -624,7 +624,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.CreatedOnChanging(value);
                 this.ReportPropertyChanging("CreatedOn");
-                this._CreatedOn = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                this._CreatedOn = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
                 this.CreatedOnChanged();
             }
@@ -633,7 +633,7 @@ namespace PelbeRex.Data.SqlClient
         partial void CreatedOnChanging(System.DateTime value);
         partial void CreatedOnChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName
         {
@@ -647,7 +647,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("CreatedByName");
                 // A non-nullable string, so a null creator name throws at assignment, not at save
                 // time.
-                this._CreatedByName = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                this._CreatedByName = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
                 this.CreatedByNameChanged();
             }
@@ -656,7 +656,7 @@ namespace PelbeRex.Data.SqlClient
         partial void CreatedByNameChanging(string value);
         partial void CreatedByNameChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public long ModifiedById
         {
@@ -668,7 +668,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ModifiedByIdChanging(value);
                 this.ReportPropertyChanging("ModifiedById");
-                this._ModifiedById = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                this._ModifiedById = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
                 this.ModifiedByIdChanged();
             }
@@ -677,7 +677,7 @@ namespace PelbeRex.Data.SqlClient
         partial void ModifiedByIdChanging(long value);
         partial void ModifiedByIdChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public System.DateTime ModifiedOn
         {
@@ -689,7 +689,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.ModifiedOnChanging(value);
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
                 this.ModifiedOnChanged();
             }
@@ -698,7 +698,7 @@ namespace PelbeRex.Data.SqlClient
         partial void ModifiedOnChanging(System.DateTime value);
         partial void ModifiedOnChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName
         {
@@ -711,7 +711,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ModifiedByNameChanging(value);
                 this.ReportPropertyChanging("ModifiedByName");
                 // A non-nullable string, so a null value throws here.
-                this._ModifiedByName = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                this._ModifiedByName = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
                 this.ModifiedByNameChanged();
             }
@@ -720,7 +720,7 @@ namespace PelbeRex.Data.SqlClient
         partial void ModifiedByNameChanging(string value);
         partial void ModifiedByNameChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark
         {
@@ -734,7 +734,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("Remark");
                 // Passing true allows null. The factory never sets Remark, so a new range starts
                 // with null here.
-                this._Remark = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                this._Remark = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
                 this.RemarkChanged();
             }
@@ -743,7 +743,7 @@ namespace PelbeRex.Data.SqlClient
         partial void RemarkChanging(string value);
         partial void RemarkChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public System.Nullable<byte> DeletionStateCode
         {
@@ -755,7 +755,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.DeletionStateCodeChanging(value);
                 this.ReportPropertyChanging("DeletionStateCode");
-                this._DeletionStateCode = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
                 this.DeletionStateCodeChanged();
             }
@@ -764,7 +764,7 @@ namespace PelbeRex.Data.SqlClient
         partial void DeletionStateCodeChanging(System.Nullable<byte> value);
         partial void DeletionStateCodeChanged();
 
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public System.Guid UniqueId
         {
@@ -776,7 +776,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.UniqueIdChanging(value);
                 this.ReportPropertyChanging("UniqueId");
-                this._UniqueId = System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                this._UniqueId = System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
                 this.UniqueIdChanged();
             }
@@ -795,7 +795,7 @@ namespace PelbeRex.Data.SqlClient
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         [System.Xml.Serialization.SoapIgnoreAttribute()]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        [System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_LogisticsCompanyLadderPriceDetails_LogisticsCompanyLadderPriceClasses", "LogisticsCompanyLadderPriceClass")]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_LogisticsCompanyLadderPriceDetails_LogisticsCompanyLadderPriceClasses", "LogisticsCompanyLadderPriceClass")]
         public LogisticsCompanyLadderPriceClass LogisticsCompanyLadderPriceClass
         {
             get
@@ -803,22 +803,22 @@ namespace PelbeRex.Data.SqlClient
                 // The relationship name is split across two literals, but it joins into the same
                 // string used in the reference setter below. Any rename has to keep every
                 // occurrence identical.
-                return ((System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<LogisticsCompanyLadderPriceClass>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceDetails_LogisticsCompanyLadderP" +
+                return ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<LogisticsCompanyLadderPriceClass>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceDetails_LogisticsCompanyLadderP" +
                         "riceClasses", "LogisticsCompanyLadderPriceClass").Value;
             }
             set
             {
-                ((System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<LogisticsCompanyLadderPriceClass>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceDetails_LogisticsCompanyLadderP" +
+                ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<LogisticsCompanyLadderPriceClass>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceDetails_LogisticsCompanyLadderP" +
                         "riceClasses", "LogisticsCompanyLadderPriceClass").Value = value;
             }
         }
         [global::System.ComponentModel.Browsable(false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Data.Objects.DataClasses.EntityReference<LogisticsCompanyLadderPriceClass> LogisticsCompanyLadderPriceClassReference
+        public System.Data.Entity.Core.Objects.DataClasses.EntityReference<LogisticsCompanyLadderPriceClass> LogisticsCompanyLadderPriceClassReference
         {
             get
             {
-                return ((System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<LogisticsCompanyLadderPriceClass>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceDetails_LogisticsCompanyLadderP" +
+                return ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<LogisticsCompanyLadderPriceClass>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceDetails_LogisticsCompanyLadderP" +
                         "riceClasses", "LogisticsCompanyLadderPriceClass");
             }
             set
@@ -826,7 +826,7 @@ namespace PelbeRex.Data.SqlClient
                 // A null assignment is ignored, so the existing reference is kept.
                 if ((value != null))
                 {
-                    ((System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<LogisticsCompanyLadderPriceClass>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceDetails_LogisticsCompanyLadderPriceClasses", "LogisticsCompanyLadderPriceClass", value);
+                    ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<LogisticsCompanyLadderPriceClass>("PelbeRex_DevelopeModel.FK_LogisticsCompanyLadderPriceDetails_LogisticsCompanyLadderPriceClasses", "LogisticsCompanyLadderPriceClass", value);
                 }
             }
         }

@@ -6,10 +6,10 @@ namespace PelbeRex.Data.SqlClient
     /// <KeyProperties>
     /// C___inserted_date, C___row_id
     /// </KeyProperties>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="conflict_logistics_AbroadOutOrders")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="conflict_logistics_AbroadOutOrders")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class conflict_logistics_AbroadOutOrders : global::System.Data.Objects.DataClasses.EntityObject
+    public class conflict_logistics_AbroadOutOrders : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -37,7 +37,7 @@ namespace PelbeRex.Data.SqlClient
 
         #region Primitive Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> C___originator_id
         {
@@ -56,7 +56,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("C___originator_id");
                 // This overload accepts null because the member is nullable, so clearing the value
                 // is a legal assignment.
-                _C___originator_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___originator_id");
+                _C___originator_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___originator_id");
                 // There is no equality guard on non-key members. Assigning the value the member
                 // already holds still raises both notifications and marks the member as modified
                 // on a tracked record, so the next save includes it in the update.
@@ -65,7 +65,7 @@ namespace PelbeRex.Data.SqlClient
         }
         private global::System.Nullable<global::System.Int32> _C___originator_id;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> C___origin_datasource
         {
@@ -76,13 +76,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("C___origin_datasource");
-                _C___origin_datasource = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___origin_datasource");
+                _C___origin_datasource = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___origin_datasource");
                 ReportPropertyChanged("C___origin_datasource");
             }
         }
         private global::System.Nullable<global::System.Int32> _C___origin_datasource;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String C___tranid
         {
@@ -95,7 +95,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("C___tranid");
                 // The true argument marks the member as accepting null. A null string is stored as
                 // null and is not replaced by any default.
-                _C___tranid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___tranid");
+                _C___tranid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___tranid");
                 ReportPropertyChanged("C___tranid");
             }
         }
@@ -105,7 +105,7 @@ namespace PelbeRex.Data.SqlClient
         /// The integer is kept exactly as received. This type gives no meaning to particular
         /// values, so none should be assumed here.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> C___conflict_type
         {
@@ -116,7 +116,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("C___conflict_type");
-                _C___conflict_type = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___conflict_type");
+                _C___conflict_type = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___conflict_type");
                 ReportPropertyChanged("C___conflict_type");
             }
         }
@@ -126,7 +126,7 @@ namespace PelbeRex.Data.SqlClient
         /// Nullable boolean with three states. Null means no value was recorded and is different
         /// from false, so callers must not read a missing value as false.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> C___is_winner
         {
@@ -137,13 +137,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("C___is_winner");
-                _C___is_winner = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___is_winner");
+                _C___is_winner = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___is_winner");
                 ReportPropertyChanged("C___is_winner");
             }
         }
         private global::System.Nullable<global::System.Boolean> _C___is_winner;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte[] C___pre_version
         {
@@ -151,7 +151,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 // Binary members are read through GetValidValue, while scalar and string members
                 // return their field directly. Keep that split if another binary member is added.
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_C___pre_version);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_C___pre_version);
             }
             set
             {
@@ -159,13 +159,13 @@ namespace PelbeRex.Data.SqlClient
                 // Null is accepted here, and the array is kept as the one passed in. Changing its
                 // bytes in place afterwards bypasses both notifications, so the tracker does not
                 // see the edit.
-                _C___pre_version = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___pre_version");
+                _C___pre_version = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___pre_version");
                 ReportPropertyChanged("C___pre_version");
             }
         }
         private global::System.Byte[] _C___pre_version;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> C___reason_code
         {
@@ -176,13 +176,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("C___reason_code");
-                _C___reason_code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___reason_code");
+                _C___reason_code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___reason_code");
                 ReportPropertyChanged("C___reason_code");
             }
         }
         private global::System.Nullable<global::System.Int32> _C___reason_code;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String C___reason_text
         {
@@ -193,26 +193,26 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("C___reason_text");
-                _C___reason_text = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___reason_text");
+                _C___reason_text = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___reason_text");
                 ReportPropertyChanged("C___reason_text");
             }
         }
         private global::System.String _C___reason_text;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte[] C___update_bitmap
         {
             get
             {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_C___update_bitmap);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_C___update_bitmap);
             }
             set
             {
                 ReportPropertyChanging("C___update_bitmap");
                 // Same binary handling as C___pre_version: null is allowed, and only assigning
                 // through the property raises change notifications.
-                _C___update_bitmap = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___update_bitmap");
+                _C___update_bitmap = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___update_bitmap");
                 ReportPropertyChanged("C___update_bitmap");
             }
         }
@@ -223,7 +223,7 @@ namespace PelbeRex.Data.SqlClient
         /// this value together with C___row_id, so two records with equal values in both collide in
         /// its identity map.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime C___inserted_date
         {
@@ -245,7 +245,7 @@ namespace PelbeRex.Data.SqlClient
                     // On a new object the field holds DateTime.MinValue. Assigning
                     // DateTime.MinValue then skips this branch, while any other date, for example
                     // one second later, runs it.
-                    _C___inserted_date = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___inserted_date");
+                    _C___inserted_date = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___inserted_date");
                     ReportPropertyChanged("C___inserted_date");
                 }
             }
@@ -256,7 +256,7 @@ namespace PelbeRex.Data.SqlClient
         /// Second half of the composite entity key. Its value is compared by content, not by array
         /// reference.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte[] C___row_id
         {
@@ -264,7 +264,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 // Reading the key goes through the same binary helper as the other byte array
                 // members, so the key is read in the same way as they are.
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_C___row_id);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_C___row_id);
             }
             set
             {
@@ -272,7 +272,7 @@ namespace PelbeRex.Data.SqlClient
                 // bytes as the stored one, for example a copy of the same eight bytes, counts as
                 // no change and raises no notification. This keeps a harmless reassignment from
                 // being treated as a key modification on a tracked record.
-                if (!global::System.Data.Objects.DataClasses.StructuralObject.BinaryEquals(_C___row_id, value))
+                if (!global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.BinaryEquals(_C___row_id, value))
                 {
                     // Same rule as the date key: this notification is rejected for attached
                     // records that are not in the Added state, so the key can only be set before
@@ -280,31 +280,31 @@ namespace PelbeRex.Data.SqlClient
                     ReportPropertyChanging("C___row_id");
                     // This runs only after the byte comparison found a difference, so each stored
                     // key value here differs in content from the previous one.
-                    _C___row_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___row_id");
+                    _C___row_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___row_id");
                     ReportPropertyChanged("C___row_id");
                 }
             }
         }
         private global::System.Byte[] _C___row_id;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte[] C___change_id
         {
             get
             {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_C___change_id);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_C___change_id);
             }
             set
             {
                 ReportPropertyChanging("C___change_id");
-                _C___change_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___change_id");
+                _C___change_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___change_id");
                 ReportPropertyChanged("C___change_id");
             }
         }
         private global::System.Byte[] _C___change_id;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> UniqueId
         {
@@ -315,13 +315,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
             }
         }
         private global::System.Nullable<global::System.Guid> _UniqueId;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String StockOutSerialNo
         {
@@ -332,13 +332,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("StockOutSerialNo");
-                _StockOutSerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "StockOutSerialNo");
+                _StockOutSerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "StockOutSerialNo");
                 ReportPropertyChanged("StockOutSerialNo");
             }
         }
         private global::System.String _StockOutSerialNo;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> BoxUpStatuId
         {
@@ -351,13 +351,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("BoxUpStatuId");
-                _BoxUpStatuId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxUpStatuId");
+                _BoxUpStatuId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxUpStatuId");
                 ReportPropertyChanged("BoxUpStatuId");
             }
         }
         private global::System.Nullable<global::System.Byte> _BoxUpStatuId;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerCode
         {
@@ -368,7 +368,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CustomerCode");
-                _CustomerCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerCode");
+                _CustomerCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerCode");
                 ReportPropertyChanged("CustomerCode");
             }
         }
@@ -378,7 +378,7 @@ namespace PelbeRex.Data.SqlClient
         /// Same byte range of 0 through 255 as the other status identifiers. Null stays distinct
         /// from 0.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> PrintStatusId
         {
@@ -389,13 +389,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("PrintStatusId");
-                _PrintStatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PrintStatusId");
+                _PrintStatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PrintStatusId");
                 ReportPropertyChanged("PrintStatusId");
             }
         }
         private global::System.Nullable<global::System.Byte> _PrintStatusId;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> WarehouseId
         {
@@ -406,13 +406,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("WarehouseId");
-                _WarehouseId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WarehouseId");
+                _WarehouseId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WarehouseId");
                 ReportPropertyChanged("WarehouseId");
             }
         }
         private global::System.Nullable<global::System.Int32> _WarehouseId;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> StockOutModeId
         {
@@ -423,13 +423,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("StockOutModeId");
-                _StockOutModeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutModeId");
+                _StockOutModeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutModeId");
                 ReportPropertyChanged("StockOutModeId");
             }
         }
         private global::System.Nullable<global::System.Byte> _StockOutModeId;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> StockOutTypeId
         {
@@ -440,13 +440,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("StockOutTypeId");
-                _StockOutTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutTypeId");
+                _StockOutTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutTypeId");
                 ReportPropertyChanged("StockOutTypeId");
             }
         }
         private global::System.Nullable<global::System.Byte> _StockOutTypeId;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> InStockStatusId
         {
@@ -457,7 +457,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("InStockStatusId");
-                _InStockStatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "InStockStatusId");
+                _InStockStatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "InStockStatusId");
                 ReportPropertyChanged("InStockStatusId");
             }
         }
@@ -467,7 +467,7 @@ namespace PelbeRex.Data.SqlClient
         /// Stored as a 64-bit integer, unlike WarehouseId, which is 32-bit. Copying a value between
         /// the two needs an explicit narrowing cast that can overflow.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> DistrictId
         {
@@ -478,13 +478,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("DistrictId");
-                _DistrictId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DistrictId");
+                _DistrictId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DistrictId");
                 ReportPropertyChanged("DistrictId");
             }
         }
         private global::System.Nullable<global::System.Int64> _DistrictId;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Address
         {
@@ -495,13 +495,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Address");
-                _Address = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Address");
+                _Address = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Address");
                 ReportPropertyChanged("Address");
             }
         }
         private global::System.String _Address;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Postalcode
         {
@@ -512,13 +512,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Postalcode");
-                _Postalcode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Postalcode");
+                _Postalcode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Postalcode");
                 ReportPropertyChanged("Postalcode");
             }
         }
         private global::System.String _Postalcode;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ReceiverName
         {
@@ -529,13 +529,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ReceiverName");
-                _ReceiverName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ReceiverName");
+                _ReceiverName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ReceiverName");
                 ReportPropertyChanged("ReceiverName");
             }
         }
         private global::System.String _ReceiverName;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Mobile
         {
@@ -546,13 +546,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Mobile");
-                _Mobile = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Mobile");
+                _Mobile = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Mobile");
                 ReportPropertyChanged("Mobile");
             }
         }
         private global::System.String _Mobile;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Phone
         {
@@ -563,13 +563,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Phone");
-                _Phone = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Phone");
+                _Phone = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Phone");
                 ReportPropertyChanged("Phone");
             }
         }
         private global::System.String _Phone;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -580,7 +580,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
             }
         }
@@ -590,7 +590,7 @@ namespace PelbeRex.Data.SqlClient
         /// Nullable and not part of the key, so the unguarded setter applies. Null means no date
         /// was recorded, which is different from DateTime.MinValue.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CreatedOn
         {
@@ -601,7 +601,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
             }
         }
@@ -611,7 +611,7 @@ namespace PelbeRex.Data.SqlClient
         /// The user identifier is 64-bit, while the matching name member stores text separately.
         /// Nothing here keeps the identifier and the name consistent with each other.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> CreatedById
         {
@@ -622,13 +622,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
             }
         }
         private global::System.Nullable<global::System.Int64> _CreatedById;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -639,13 +639,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
             }
         }
         private global::System.String _CreatedByName;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ModifiedOn
         {
@@ -656,13 +656,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
             }
         }
         private global::System.Nullable<global::System.DateTime> _ModifiedOn;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> ModifiedById
         {
@@ -673,13 +673,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
             }
         }
         private global::System.Nullable<global::System.Int64> _ModifiedById;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -690,7 +690,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
             }
         }
@@ -700,7 +700,7 @@ namespace PelbeRex.Data.SqlClient
         /// The check fields are three independent nullable members. Any of them can be set while
         /// the others remain null.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CheckedOn
         {
@@ -711,13 +711,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CheckedOn");
-                _CheckedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedOn");
+                _CheckedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedOn");
                 ReportPropertyChanged("CheckedOn");
             }
         }
         private global::System.Nullable<global::System.DateTime> _CheckedOn;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> CheckedById
         {
@@ -728,13 +728,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CheckedById");
-                _CheckedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedById");
+                _CheckedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedById");
                 ReportPropertyChanged("CheckedById");
             }
         }
         private global::System.Nullable<global::System.Int64> _CheckedById;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CheckedByName
         {
@@ -745,7 +745,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CheckedByName");
-                _CheckedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CheckedByName");
+                _CheckedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CheckedByName");
                 ReportPropertyChanged("CheckedByName");
             }
         }
@@ -755,7 +755,7 @@ namespace PelbeRex.Data.SqlClient
         /// Byte-backed with a range of 0 through 255. Null means no state was recorded and is
         /// distinct from 0.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> DeletionStateCode
         {
@@ -766,7 +766,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
             }
         }

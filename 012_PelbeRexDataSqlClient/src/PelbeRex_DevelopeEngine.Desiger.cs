@@ -4,7 +4,7 @@ namespace PelbeRex.Data.SqlClient {
     /// <summary>
     /// No Metadoc Comments for this ConceptualEntity.  Possibly this is an abstract class, or a class with no properties
     /// </summary>
-    public partial class PelbeRex_DevelopeEntities : global::System.Data.Objects.ObjectContext {
+    public partial class PelbeRex_DevelopeEntities : global::System.Data.Entity.Core.Objects.ObjectContext {
         #region AddObject methods
         /// <summary>
         /// Deprecated Method for adding a new object to the RefundPaymentStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.

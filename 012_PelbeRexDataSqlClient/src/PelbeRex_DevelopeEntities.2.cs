@@ -5,14 +5,14 @@ namespace PelbeRex.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    public partial class PelbeRex_DevelopeEntities : global::System.Data.Objects.ObjectContext
+    public partial class PelbeRex_DevelopeEntities : global::System.Data.Entity.Core.Objects.ObjectContext
     {
         #region ObjectSet Properties
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<SerialNumberConfiguration> SerialNumberConfigurations
+        public global::System.Data.Entity.Core.Objects.ObjectSet<SerialNumberConfiguration> SerialNumberConfigurations
         {
             // Every set property in this region follows one pattern. The first read builds the
             // ObjectSet and keeps it in its private field, and every later read on the same
@@ -40,12 +40,12 @@ namespace PelbeRex.Data.SqlClient
         /// Only the getter writes this field. There is no setter, so callers cannot swap the set,
         /// and the set stays tied to this context for its whole life.
         /// </summary>
-        private global::System.Data.Objects.ObjectSet<SerialNumberConfiguration> _SerialNumberConfigurations;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<SerialNumberConfiguration> _SerialNumberConfigurations;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<SmsLogging> SmsLoggings
+        public global::System.Data.Entity.Core.Objects.ObjectSet<SmsLogging> SmsLoggings
         {
             // Reading this property sends no query. Rows load only when the set is enumerated or a
             // query built on it is run.
@@ -64,12 +64,12 @@ namespace PelbeRex.Data.SqlClient
         /// The global:: prefix makes System resolve to the root namespace even if a type or
         /// namespace called System is in scope here.
         /// </summary>
-        private global::System.Data.Objects.ObjectSet<SmsLogging> _SmsLoggings;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<SmsLogging> _SmsLoggings;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<StockOutBoxSorting> StockOutBoxSortings
+        public global::System.Data.Entity.Core.Objects.ObjectSet<StockOutBoxSorting> StockOutBoxSortings
         {
             // This set belongs to the context that made it. After the context is disposed, queries
             // through it throw.
@@ -82,12 +82,12 @@ namespace PelbeRex.Data.SqlClient
                 return _StockOutBoxSortings;
             }
         }
-        private global::System.Data.Objects.ObjectSet<StockOutBoxSorting> _StockOutBoxSortings;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<StockOutBoxSorting> _StockOutBoxSortings;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Supplier> Suppliers
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Supplier> Suppliers
         {
             // Entities read through Suppliers stay tracked by this context until they are detached
             // or the context is disposed. A long-lived context therefore keeps every loaded
@@ -103,12 +103,12 @@ namespace PelbeRex.Data.SqlClient
                 return _Suppliers;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Supplier> _Suppliers;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Supplier> _Suppliers;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Suppliers2PurchaseOrder> Suppliers2PurchaseOrder
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Suppliers2PurchaseOrder> Suppliers2PurchaseOrder
         {
             get
             {
@@ -121,12 +121,12 @@ namespace PelbeRex.Data.SqlClient
                 return _Suppliers2PurchaseOrder;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Suppliers2PurchaseOrder> _Suppliers2PurchaseOrder;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Suppliers2PurchaseOrder> _Suppliers2PurchaseOrder;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<sysdiagram> sysdiagrams
+        public global::System.Data.Entity.Core.Objects.ObjectSet<sysdiagram> sysdiagrams
         {
             get
             {
@@ -139,12 +139,12 @@ namespace PelbeRex.Data.SqlClient
                 return _sysdiagrams;
             }
         }
-        private global::System.Data.Objects.ObjectSet<sysdiagram> _sysdiagrams;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<sysdiagram> _sysdiagrams;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<sysreplserver> sysreplservers
+        public global::System.Data.Entity.Core.Objects.ObjectSet<sysreplserver> sysreplservers
         {
             get
             {
@@ -157,12 +157,12 @@ namespace PelbeRex.Data.SqlClient
                 return _sysreplservers;
             }
         }
-        private global::System.Data.Objects.ObjectSet<sysreplserver> _sysreplservers;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<sysreplserver> _sysreplservers;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<TranslationWord> TranslationWords
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TranslationWord> TranslationWords
         {
             get
             {
@@ -175,12 +175,12 @@ namespace PelbeRex.Data.SqlClient
                 return _TranslationWords;
             }
         }
-        private global::System.Data.Objects.ObjectSet<TranslationWord> _TranslationWords;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TranslationWord> _TranslationWords;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<User> Users
+        public global::System.Data.Entity.Core.Objects.ObjectSet<User> Users
         {
             // Each context instance builds its own Users set. Changes tracked by one context are
             // not seen by another until they are saved and queried again.
@@ -195,12 +195,12 @@ namespace PelbeRex.Data.SqlClient
                 return _Users;
             }
         }
-        private global::System.Data.Objects.ObjectSet<User> _Users;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<User> _Users;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<WebsiteEmailSetting> WebsiteEmailSettings
+        public global::System.Data.Entity.Core.Objects.ObjectSet<WebsiteEmailSetting> WebsiteEmailSettings
         {
             // Deleting through this set with DeleteObject only marks the entity. The row is
             // removed when SaveChanges runs on this context.
@@ -213,12 +213,12 @@ namespace PelbeRex.Data.SqlClient
                 return _WebsiteEmailSettings;
             }
         }
-        private global::System.Data.Objects.ObjectSet<WebsiteEmailSetting> _WebsiteEmailSettings;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<WebsiteEmailSetting> _WebsiteEmailSettings;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ActivityLinkType> ActivityLinkTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ActivityLinkType> ActivityLinkTypes
         {
             get
             {
@@ -231,12 +231,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ActivityLinkTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ActivityLinkType> _ActivityLinkTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ActivityLinkType> _ActivityLinkTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ArrearsStatu> ArrearsStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ArrearsStatu> ArrearsStatus
         {
             get
             {
@@ -250,12 +250,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ArrearsStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ArrearsStatu> _ArrearsStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ArrearsStatu> _ArrearsStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ArticleStatu> ArticleStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ArticleStatu> ArticleStatus
         {
             get
             {
@@ -268,12 +268,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ArticleStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ArticleStatu> _ArticleStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ArticleStatu> _ArticleStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BalanceAduitSorting> BalanceAduitSortings
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BalanceAduitSorting> BalanceAduitSortings
         {
             get
             {
@@ -286,12 +286,12 @@ namespace PelbeRex.Data.SqlClient
                 return _BalanceAduitSortings;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BalanceAduitSorting> _BalanceAduitSortings;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BalanceAduitSorting> _BalanceAduitSortings;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BalanceDetailAuditStatu> BalanceDetailAuditStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BalanceDetailAuditStatu> BalanceDetailAuditStatus
         {
             get
             {
@@ -304,12 +304,12 @@ namespace PelbeRex.Data.SqlClient
                 return _BalanceDetailAuditStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BalanceDetailAuditStatu> _BalanceDetailAuditStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BalanceDetailAuditStatu> _BalanceDetailAuditStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BalanceDetailSortinf> BalanceDetailSortinfs
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BalanceDetailSortinf> BalanceDetailSortinfs
         {
             get
             {
@@ -324,12 +324,12 @@ namespace PelbeRex.Data.SqlClient
                 return _BalanceDetailSortinfs;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BalanceDetailSortinf> _BalanceDetailSortinfs;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BalanceDetailSortinf> _BalanceDetailSortinfs;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BalanceDetailSorting> BalanceDetailSortings
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BalanceDetailSorting> BalanceDetailSortings
         {
             get
             {
@@ -342,12 +342,12 @@ namespace PelbeRex.Data.SqlClient
                 return _BalanceDetailSortings;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BalanceDetailSorting> _BalanceDetailSortings;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BalanceDetailSorting> _BalanceDetailSortings;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BalanceDetailType> BalanceDetailTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BalanceDetailType> BalanceDetailTypes
         {
             get
             {
@@ -360,12 +360,12 @@ namespace PelbeRex.Data.SqlClient
                 return _BalanceDetailTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BalanceDetailType> _BalanceDetailTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BalanceDetailType> _BalanceDetailTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BalanceIncomeType> BalanceIncomeTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BalanceIncomeType> BalanceIncomeTypes
         {
             get
             {
@@ -376,12 +376,12 @@ namespace PelbeRex.Data.SqlClient
                 return _BalanceIncomeTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BalanceIncomeType> _BalanceIncomeTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BalanceIncomeType> _BalanceIncomeTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BalanceMasterState> BalanceMasterStates
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BalanceMasterState> BalanceMasterStates
         {
             get
             {
@@ -394,12 +394,12 @@ namespace PelbeRex.Data.SqlClient
                 return _BalanceMasterStates;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BalanceMasterState> _BalanceMasterStates;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BalanceMasterState> _BalanceMasterStates;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BalanceMode> BalanceModes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BalanceMode> BalanceModes
         {
             get
             {
@@ -410,12 +410,12 @@ namespace PelbeRex.Data.SqlClient
                 return _BalanceModes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BalanceMode> _BalanceModes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BalanceMode> _BalanceModes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BalancePayType> BalancePayTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BalancePayType> BalancePayTypes
         {
             get
             {
@@ -426,12 +426,12 @@ namespace PelbeRex.Data.SqlClient
                 return _BalancePayTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BalancePayType> _BalancePayTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BalancePayType> _BalancePayTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BalanceType> BalanceTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BalanceType> BalanceTypes
         {
             get
             {
@@ -442,12 +442,12 @@ namespace PelbeRex.Data.SqlClient
                 return _BalanceTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BalanceType> _BalanceTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BalanceType> _BalanceTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Base_Dictionary> Base_Dictionary
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Base_Dictionary> Base_Dictionary
         {
             get
             {
@@ -460,12 +460,12 @@ namespace PelbeRex.Data.SqlClient
                 return _Base_Dictionary;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Base_Dictionary> _Base_Dictionary;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Base_Dictionary> _Base_Dictionary;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Base_DicTionaryTypes> Base_DicTionaryTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Base_DicTionaryTypes> Base_DicTionaryTypes
         {
             get
             {
@@ -479,12 +479,12 @@ namespace PelbeRex.Data.SqlClient
                 return _Base_DicTionaryTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Base_DicTionaryTypes> _Base_DicTionaryTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Base_DicTionaryTypes> _Base_DicTionaryTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BoxType> BoxTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BoxType> BoxTypes
         {
             get
             {
@@ -495,12 +495,12 @@ namespace PelbeRex.Data.SqlClient
                 return _BoxTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BoxType> _BoxTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BoxType> _BoxTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BoxUpStatu> BoxUpStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BoxUpStatu> BoxUpStatus
         {
             get
             {
@@ -513,12 +513,12 @@ namespace PelbeRex.Data.SqlClient
                 return _BoxUpStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BoxUpStatu> _BoxUpStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BoxUpStatu> _BoxUpStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BusinessModel> BusinessModels
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BusinessModel> BusinessModels
         {
             get
             {
@@ -529,12 +529,12 @@ namespace PelbeRex.Data.SqlClient
                 return _BusinessModels;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BusinessModel> _BusinessModels;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BusinessModel> _BusinessModels;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BuyIncomeType> BuyIncomeTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BuyIncomeType> BuyIncomeTypes
         {
             get
             {
@@ -547,12 +547,12 @@ namespace PelbeRex.Data.SqlClient
                 return _BuyIncomeTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BuyIncomeType> _BuyIncomeTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BuyIncomeType> _BuyIncomeTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<BuyPaymentType> BuyPaymentTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BuyPaymentType> BuyPaymentTypes
         {
             get
             {
@@ -564,12 +564,12 @@ namespace PelbeRex.Data.SqlClient
                 return _BuyPaymentTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<BuyPaymentType> _BuyPaymentTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BuyPaymentType> _BuyPaymentTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CanShowInHomePage> CanShowInHomePages
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CanShowInHomePage> CanShowInHomePages
         {
             get
             {
@@ -582,12 +582,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CanShowInHomePages;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CanShowInHomePage> _CanShowInHomePages;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CanShowInHomePage> _CanShowInHomePages;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CN2CNFreightTypes> CN2CNFreightTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CN2CNFreightTypes> CN2CNFreightTypes
         {
             get
             {
@@ -600,12 +600,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CN2CNFreightTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CN2CNFreightTypes> _CN2CNFreightTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CN2CNFreightTypes> _CN2CNFreightTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CollectBoxStatu> CollectBoxStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CollectBoxStatu> CollectBoxStatus
         {
             get
             {
@@ -618,12 +618,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CollectBoxStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CollectBoxStatu> _CollectBoxStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CollectBoxStatu> _CollectBoxStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CommissionPaymentStatu> CommissionPaymentStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CommissionPaymentStatu> CommissionPaymentStatus
         {
             get
             {
@@ -636,12 +636,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CommissionPaymentStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CommissionPaymentStatu> _CommissionPaymentStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CommissionPaymentStatu> _CommissionPaymentStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CommonMode> CommonModes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CommonMode> CommonModes
         {
             get
             {
@@ -654,12 +654,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CommonModes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CommonMode> _CommonModes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CommonMode> _CommonModes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CompanyType> CompanyTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CompanyType> CompanyTypes
         {
             get
             {
@@ -670,12 +670,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CompanyTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CompanyType> _CompanyTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CompanyType> _CompanyTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ComplainType> ComplainTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ComplainType> ComplainTypes
         {
             get
             {
@@ -687,12 +687,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ComplainTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ComplainType> _ComplainTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ComplainType> _ComplainTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ComplainWay> ComplainWays
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ComplainWay> ComplainWays
         {
             get
             {
@@ -703,12 +703,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ComplainWays;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ComplainWay> _ComplainWays;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ComplainWay> _ComplainWays;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Countries1> Countries1
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Countries1> Countries1
         {
             get
             {
@@ -721,12 +721,12 @@ namespace PelbeRex.Data.SqlClient
                 return _Countries1;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Countries1> _Countries1;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Countries1> _Countries1;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CouponConsumeRanx> CouponConsumeRanges
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CouponConsumeRanx> CouponConsumeRanges
         {
             get
             {
@@ -740,12 +740,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CouponConsumeRanges;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CouponConsumeRanx> _CouponConsumeRanges;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CouponConsumeRanx> _CouponConsumeRanges;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CouponSorting> CouponSortings
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CouponSorting> CouponSortings
         {
             get
             {
@@ -758,12 +758,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CouponSortings;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CouponSorting> _CouponSortings;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CouponSorting> _CouponSortings;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CouponStatu> CouponStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CouponStatu> CouponStatus
         {
             get
             {
@@ -776,12 +776,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CouponStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CouponStatu> _CouponStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CouponStatu> _CouponStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CouponType> CouponTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CouponType> CouponTypes
         {
             get
             {
@@ -792,12 +792,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CouponTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CouponType> _CouponTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CouponType> _CouponTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CustomerCharacter> CustomerCharacters
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerCharacter> CustomerCharacters
         {
             get
             {
@@ -808,12 +808,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CustomerCharacters;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CustomerCharacter> _CustomerCharacters;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerCharacter> _CustomerCharacters;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CustomerLoginAccountStatu> CustomerLoginAccountStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerLoginAccountStatu> CustomerLoginAccountStatus
         {
             get
             {
@@ -826,12 +826,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CustomerLoginAccountStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CustomerLoginAccountStatu> _CustomerLoginAccountStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerLoginAccountStatu> _CustomerLoginAccountStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CustomerOrderConsumeSorting> CustomerOrderConsumeSortings
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerOrderConsumeSorting> CustomerOrderConsumeSortings
         {
             get
             {
@@ -844,12 +844,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CustomerOrderConsumeSortings;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CustomerOrderConsumeSorting> _CustomerOrderConsumeSortings;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerOrderConsumeSorting> _CustomerOrderConsumeSortings;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CustomerOrderSource> CustomerOrderSources
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerOrderSource> CustomerOrderSources
         {
             get
             {
@@ -860,12 +860,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CustomerOrderSources;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CustomerOrderSource> _CustomerOrderSources;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerOrderSource> _CustomerOrderSources;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CustomerOrigin> CustomerOrigins
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerOrigin> CustomerOrigins
         {
             get
             {
@@ -876,12 +876,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CustomerOrigins;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CustomerOrigin> _CustomerOrigins;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerOrigin> _CustomerOrigins;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CustomerProfile> CustomerProfiles
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerProfile> CustomerProfiles
         {
             get
             {
@@ -892,12 +892,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CustomerProfiles;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CustomerProfile> _CustomerProfiles;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerProfile> _CustomerProfiles;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CustomerSorting> CustomerSortings
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerSorting> CustomerSortings
         {
             get
             {
@@ -908,12 +908,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CustomerSortings;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CustomerSorting> _CustomerSortings;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerSorting> _CustomerSortings;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CustomerType> CustomerTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerType> CustomerTypes
         {
             get
             {
@@ -926,12 +926,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CustomerTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CustomerType> _CustomerTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerType> _CustomerTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CustomKind> CustomKinds
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomKind> CustomKinds
         {
             get
             {
@@ -942,12 +942,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CustomKinds;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CustomKind> _CustomKinds;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomKind> _CustomKinds;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CustomMasterState> CustomMasterStates
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomMasterState> CustomMasterStates
         {
             get
             {
@@ -960,12 +960,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CustomMasterStates;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CustomMasterState> _CustomMasterStates;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomMasterState> _CustomMasterStates;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CustomMode> CustomModes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomMode> CustomModes
         {
             get
             {
@@ -976,12 +976,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CustomModes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CustomMode> _CustomModes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomMode> _CustomModes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<CustomType> CustomTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomType> CustomTypes
         {
             get
             {
@@ -993,12 +993,12 @@ namespace PelbeRex.Data.SqlClient
                 return _CustomTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<CustomType> _CustomTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomType> _CustomTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<DataReason> DataReasons
+        public global::System.Data.Entity.Core.Objects.ObjectSet<DataReason> DataReasons
         {
             get
             {
@@ -1010,12 +1010,12 @@ namespace PelbeRex.Data.SqlClient
                 return _DataReasons;
             }
         }
-        private global::System.Data.Objects.ObjectSet<DataReason> _DataReasons;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<DataReason> _DataReasons;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<DataRecordType> DataRecordTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<DataRecordType> DataRecordTypes
         {
             get
             {
@@ -1026,12 +1026,12 @@ namespace PelbeRex.Data.SqlClient
                 return _DataRecordTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<DataRecordType> _DataRecordTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<DataRecordType> _DataRecordTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<DeliveryPlaceType> DeliveryPlaceTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<DeliveryPlaceType> DeliveryPlaceTypes
         {
             get
             {
@@ -1043,12 +1043,12 @@ namespace PelbeRex.Data.SqlClient
                 return _DeliveryPlaceTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<DeliveryPlaceType> _DeliveryPlaceTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<DeliveryPlaceType> _DeliveryPlaceTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Dictionary> Dictionaries
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Dictionary> Dictionaries
         {
             get
             {
@@ -1062,12 +1062,12 @@ namespace PelbeRex.Data.SqlClient
                 return _Dictionaries;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Dictionary> _Dictionaries;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Dictionary> _Dictionaries;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<DiscountType> DiscountTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<DiscountType> DiscountTypes
         {
             get
             {
@@ -1080,12 +1080,12 @@ namespace PelbeRex.Data.SqlClient
                 return _DiscountTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<DiscountType> _DiscountTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<DiscountType> _DiscountTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<DispatchOrderState> DispatchOrderStates
+        public global::System.Data.Entity.Core.Objects.ObjectSet<DispatchOrderState> DispatchOrderStates
         {
             get
             {
@@ -1097,12 +1097,12 @@ namespace PelbeRex.Data.SqlClient
                 return _DispatchOrderStates;
             }
         }
-        private global::System.Data.Objects.ObjectSet<DispatchOrderState> _DispatchOrderStates;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<DispatchOrderState> _DispatchOrderStates;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<DocumentItemType> DocumentItemTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<DocumentItemType> DocumentItemTypes
         {
             get
             {
@@ -1115,12 +1115,12 @@ namespace PelbeRex.Data.SqlClient
                 return _DocumentItemTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<DocumentItemType> _DocumentItemTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<DocumentItemType> _DocumentItemTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<DocumentType> DocumentTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<DocumentType> DocumentTypes
         {
             get
             {
@@ -1131,12 +1131,12 @@ namespace PelbeRex.Data.SqlClient
                 return _DocumentTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<DocumentType> _DocumentTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<DocumentType> _DocumentTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<Duty> Duties
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Duty> Duties
         {
             get
             {
@@ -1149,12 +1149,12 @@ namespace PelbeRex.Data.SqlClient
                 return _Duties;
             }
         }
-        private global::System.Data.Objects.ObjectSet<Duty> _Duties;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Duty> _Duties;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<EducationDegree> EducationDegrees
+        public global::System.Data.Entity.Core.Objects.ObjectSet<EducationDegree> EducationDegrees
         {
             get
             {
@@ -1166,12 +1166,12 @@ namespace PelbeRex.Data.SqlClient
                 return _EducationDegrees;
             }
         }
-        private global::System.Data.Objects.ObjectSet<EducationDegree> _EducationDegrees;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<EducationDegree> _EducationDegrees;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<EirType> EirTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<EirType> EirTypes
         {
             get
             {
@@ -1183,12 +1183,12 @@ namespace PelbeRex.Data.SqlClient
                 return _EirTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<EirType> _EirTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<EirType> _EirTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<EmployeementMode> EmployeementModes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<EmployeementMode> EmployeementModes
         {
             get
             {
@@ -1201,12 +1201,12 @@ namespace PelbeRex.Data.SqlClient
                 return _EmployeementModes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<EmployeementMode> _EmployeementModes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<EmployeementMode> _EmployeementModes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<EmployeementStatu> EmployeementStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<EmployeementStatu> EmployeementStatus
         {
             get
             {
@@ -1219,12 +1219,12 @@ namespace PelbeRex.Data.SqlClient
                 return _EmployeementStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<EmployeementStatu> _EmployeementStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<EmployeementStatu> _EmployeementStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ExceptionType> ExceptionTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExceptionType> ExceptionTypes
         {
             get
             {
@@ -1237,12 +1237,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ExceptionTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ExceptionType> _ExceptionTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExceptionType> _ExceptionTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ExchangeDirection> ExchangeDirections
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExchangeDirection> ExchangeDirections
         {
             get
             {
@@ -1254,12 +1254,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ExchangeDirections;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ExchangeDirection> _ExchangeDirections;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExchangeDirection> _ExchangeDirections;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ExchangeRateLevel> ExchangeRateLevels
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExchangeRateLevel> ExchangeRateLevels
         {
             get
             {
@@ -1270,12 +1270,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ExchangeRateLevels;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ExchangeRateLevel> _ExchangeRateLevels;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExchangeRateLevel> _ExchangeRateLevels;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ExportObject> ExportObjects
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExportObject> ExportObjects
         {
             get
             {
@@ -1287,12 +1287,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ExportObjects;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ExportObject> _ExportObjects;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExportObject> _ExportObjects;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ExpressFreightType> ExpressFreightTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExpressFreightType> ExpressFreightTypes
         {
             get
             {
@@ -1305,12 +1305,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ExpressFreightTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ExpressFreightType> _ExpressFreightTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExpressFreightType> _ExpressFreightTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ExpressOrderItemStatu> ExpressOrderItemStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExpressOrderItemStatu> ExpressOrderItemStatus
         {
             get
             {
@@ -1323,12 +1323,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ExpressOrderItemStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ExpressOrderItemStatu> _ExpressOrderItemStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExpressOrderItemStatu> _ExpressOrderItemStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ExpressOrderItemStockStatu> ExpressOrderItemStockStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExpressOrderItemStockStatu> ExpressOrderItemStockStatus
         {
             get
             {
@@ -1342,12 +1342,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ExpressOrderItemStockStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ExpressOrderItemStockStatu> _ExpressOrderItemStockStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExpressOrderItemStockStatu> _ExpressOrderItemStockStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ExpressOrdersSorting> ExpressOrdersSortings
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExpressOrdersSorting> ExpressOrdersSortings
         {
             get
             {
@@ -1360,12 +1360,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ExpressOrdersSortings;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ExpressOrdersSorting> _ExpressOrdersSortings;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExpressOrdersSorting> _ExpressOrdersSortings;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ExpressOrderStatu> ExpressOrderStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExpressOrderStatu> ExpressOrderStatus
         {
             get
             {
@@ -1378,12 +1378,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ExpressOrderStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ExpressOrderStatu> _ExpressOrderStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExpressOrderStatu> _ExpressOrderStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ExpressOwnerStatu> ExpressOwnerStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExpressOwnerStatu> ExpressOwnerStatus
         {
             get
             {
@@ -1396,12 +1396,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ExpressOwnerStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ExpressOwnerStatu> _ExpressOwnerStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExpressOwnerStatu> _ExpressOwnerStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ExpressPackageStatu> ExpressPackageStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExpressPackageStatu> ExpressPackageStatus
         {
             get
             {
@@ -1414,12 +1414,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ExpressPackageStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ExpressPackageStatu> _ExpressPackageStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExpressPackageStatu> _ExpressPackageStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<FailureReasonType> FailureReasonTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<FailureReasonType> FailureReasonTypes
         {
             get
             {
@@ -1432,12 +1432,12 @@ namespace PelbeRex.Data.SqlClient
                 return _FailureReasonTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<FailureReasonType> _FailureReasonTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<FailureReasonType> _FailureReasonTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<FileType> FileTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<FileType> FileTypes
         {
             get
             {
@@ -1450,12 +1450,12 @@ namespace PelbeRex.Data.SqlClient
                 return _FileTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<FileType> _FileTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<FileType> _FileTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<FinanceCreateType> FinanceCreateTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<FinanceCreateType> FinanceCreateTypes
         {
             get
             {
@@ -1467,12 +1467,12 @@ namespace PelbeRex.Data.SqlClient
                 return _FinanceCreateTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<FinanceCreateType> _FinanceCreateTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<FinanceCreateType> _FinanceCreateTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<FinanceFeeStatu> FinanceFeeStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<FinanceFeeStatu> FinanceFeeStatus
         {
             get
             {
@@ -1485,12 +1485,12 @@ namespace PelbeRex.Data.SqlClient
                 return _FinanceFeeStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<FinanceFeeStatu> _FinanceFeeStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<FinanceFeeStatu> _FinanceFeeStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<FinanceFeeType> FinanceFeeTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<FinanceFeeType> FinanceFeeTypes
         {
             get
             {
@@ -1503,12 +1503,12 @@ namespace PelbeRex.Data.SqlClient
                 return _FinanceFeeTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<FinanceFeeType> _FinanceFeeTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<FinanceFeeType> _FinanceFeeTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<FinanceWithholdAuditStatu> FinanceWithholdAuditStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<FinanceWithholdAuditStatu> FinanceWithholdAuditStatus
         {
             get
             {
@@ -1521,12 +1521,12 @@ namespace PelbeRex.Data.SqlClient
                 return _FinanceWithholdAuditStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<FinanceWithholdAuditStatu> _FinanceWithholdAuditStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<FinanceWithholdAuditStatu> _FinanceWithholdAuditStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<FreightCalculateMode> FreightCalculateModes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<FreightCalculateMode> FreightCalculateModes
         {
             get
             {
@@ -1539,12 +1539,12 @@ namespace PelbeRex.Data.SqlClient
                 return _FreightCalculateModes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<FreightCalculateMode> _FreightCalculateModes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<FreightCalculateMode> _FreightCalculateModes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<FreightRecordStatu> FreightRecordStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<FreightRecordStatu> FreightRecordStatus
         {
             get
             {
@@ -1556,12 +1556,12 @@ namespace PelbeRex.Data.SqlClient
                 return _FreightRecordStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<FreightRecordStatu> _FreightRecordStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<FreightRecordStatu> _FreightRecordStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<FuelType> FuelTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<FuelType> FuelTypes
         {
             get
             {
@@ -1573,12 +1573,12 @@ namespace PelbeRex.Data.SqlClient
                 return _FuelTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<FuelType> _FuelTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<FuelType> _FuelTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<GoodsCategoryFreightCalculateType> GoodsCategoryFreightCalculateTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<GoodsCategoryFreightCalculateType> GoodsCategoryFreightCalculateTypes
         {
             get
             {
@@ -1591,12 +1591,12 @@ namespace PelbeRex.Data.SqlClient
                 return _GoodsCategoryFreightCalculateTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<GoodsCategoryFreightCalculateType> _GoodsCategoryFreightCalculateTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<GoodsCategoryFreightCalculateType> _GoodsCategoryFreightCalculateTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<GoodType> GoodTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<GoodType> GoodTypes
         {
             get
             {
@@ -1608,12 +1608,12 @@ namespace PelbeRex.Data.SqlClient
                 return _GoodTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<GoodType> _GoodTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<GoodType> _GoodTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<GTCPickUpType> GTCPickUpTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<GTCPickUpType> GTCPickUpTypes
         {
             get
             {
@@ -1626,12 +1626,12 @@ namespace PelbeRex.Data.SqlClient
                 return _GTCPickUpTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<GTCPickUpType> _GTCPickUpTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<GTCPickUpType> _GTCPickUpTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<HealthStatu> HealthStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<HealthStatu> HealthStatus
         {
             get
             {
@@ -1643,12 +1643,12 @@ namespace PelbeRex.Data.SqlClient
                 return _HealthStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<HealthStatu> _HealthStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<HealthStatu> _HealthStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<HotProductSorting> HotProductSortings
+        public global::System.Data.Entity.Core.Objects.ObjectSet<HotProductSorting> HotProductSortings
         {
             get
             {
@@ -1661,12 +1661,12 @@ namespace PelbeRex.Data.SqlClient
                 return _HotProductSortings;
             }
         }
-        private global::System.Data.Objects.ObjectSet<HotProductSorting> _HotProductSortings;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<HotProductSorting> _HotProductSortings;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<IncomeMode> IncomeModes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<IncomeMode> IncomeModes
         {
             get
             {
@@ -1678,12 +1678,12 @@ namespace PelbeRex.Data.SqlClient
                 return _IncomeModes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<IncomeMode> _IncomeModes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<IncomeMode> _IncomeModes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<IncomeStatu> IncomeStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<IncomeStatu> IncomeStatus
         {
             get
             {
@@ -1696,12 +1696,12 @@ namespace PelbeRex.Data.SqlClient
                 return _IncomeStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<IncomeStatu> _IncomeStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<IncomeStatu> _IncomeStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<IncomeType> IncomeTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<IncomeType> IncomeTypes
         {
             get
             {
@@ -1713,12 +1713,12 @@ namespace PelbeRex.Data.SqlClient
                 return _IncomeTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<IncomeType> _IncomeTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<IncomeType> _IncomeTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<InspectionType> InspectionTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<InspectionType> InspectionTypes
         {
             get
             {
@@ -1730,12 +1730,12 @@ namespace PelbeRex.Data.SqlClient
                 return _InspectionTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<InspectionType> _InspectionTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<InspectionType> _InspectionTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<InStockStatu> InStockStatus
+        public global::System.Data.Entity.Core.Objects.ObjectSet<InStockStatu> InStockStatus
         {
             get
             {
@@ -1748,12 +1748,12 @@ namespace PelbeRex.Data.SqlClient
                 return _InStockStatus;
             }
         }
-        private global::System.Data.Objects.ObjectSet<InStockStatu> _InStockStatus;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<InStockStatu> _InStockStatus;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<InsureType> InsureTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<InsureType> InsureTypes
         {
             get
             {
@@ -1764,12 +1764,12 @@ namespace PelbeRex.Data.SqlClient
                 return _InsureTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<InsureType> _InsureTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<InsureType> _InsureTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<IsSatisfaction> IsSatisfactions
+        public global::System.Data.Entity.Core.Objects.ObjectSet<IsSatisfaction> IsSatisfactions
         {
             get
             {
@@ -1782,12 +1782,12 @@ namespace PelbeRex.Data.SqlClient
                 return _IsSatisfactions;
             }
         }
-        private global::System.Data.Objects.ObjectSet<IsSatisfaction> _IsSatisfactions;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<IsSatisfaction> _IsSatisfactions;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ItemFreightType> ItemFreightTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ItemFreightType> ItemFreightTypes
         {
             get
             {
@@ -1799,12 +1799,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ItemFreightTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ItemFreightType> _ItemFreightTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ItemFreightType> _ItemFreightTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<ItemSorting> ItemSortings
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ItemSorting> ItemSortings
         {
             get
             {
@@ -1817,12 +1817,12 @@ namespace PelbeRex.Data.SqlClient
                 return _ItemSortings;
             }
         }
-        private global::System.Data.Objects.ObjectSet<ItemSorting> _ItemSortings;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ItemSorting> _ItemSortings;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<JobTitle> JobTitles
+        public global::System.Data.Entity.Core.Objects.ObjectSet<JobTitle> JobTitles
         {
             get
             {
@@ -1834,12 +1834,12 @@ namespace PelbeRex.Data.SqlClient
                 return _JobTitles;
             }
         }
-        private global::System.Data.Objects.ObjectSet<JobTitle> _JobTitles;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<JobTitle> _JobTitles;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<LoadingType> LoadingTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<LoadingType> LoadingTypes
         {
             get
             {
@@ -1851,12 +1851,12 @@ namespace PelbeRex.Data.SqlClient
                 return _LoadingTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<LoadingType> _LoadingTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<LoadingType> _LoadingTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<LoanState> LoanStates
+        public global::System.Data.Entity.Core.Objects.ObjectSet<LoanState> LoanStates
         {
             get
             {
@@ -1869,12 +1869,12 @@ namespace PelbeRex.Data.SqlClient
                 return _LoanStates;
             }
         }
-        private global::System.Data.Objects.ObjectSet<LoanState> _LoanStates;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<LoanState> _LoanStates;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<LoanType> LoanTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<LoanType> LoanTypes
         {
             get
             {
@@ -1887,12 +1887,12 @@ namespace PelbeRex.Data.SqlClient
                 return _LoanTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<LoanType> _LoanTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<LoanType> _LoanTypes;
     
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        public global::System.Data.Objects.ObjectSet<LocationType> LocationTypes
+        public global::System.Data.Entity.Core.Objects.ObjectSet<LocationType> LocationTypes
         {
             get
             {
@@ -1904,7 +1904,7 @@ namespace PelbeRex.Data.SqlClient
                 return _LocationTypes;
             }
         }
-        private global::System.Data.Objects.ObjectSet<LocationType> _LocationTypes;
+        private global::System.Data.Entity.Core.Objects.ObjectSet<LocationType> _LocationTypes;
 
         #endregion
     }

@@ -5,7 +5,7 @@ namespace PelbeRex.Data.SqlClient
     /// <summary>
     /// Default Object Context for the model.
     /// </summary>
-    public partial class PelbeRex_DevelopeEntities : global::System.Data.Objects.ObjectContext
+    public partial class PelbeRex_DevelopeEntities : global::System.Data.Entity.Core.Objects.ObjectContext
     {
         /// <summary>
         /// Each AddTo method only puts the entity into the Added state in this context. No row is

@@ -1,6 +1,6 @@
 namespace PelbeRex.Data.SqlClient
 {
-    using System.Data.Objects;
+    using System.Data.Entity.Core.Objects;
     public partial class PelbeRex_DevelopeEntities : ObjectContext
     {
         /// <summary>

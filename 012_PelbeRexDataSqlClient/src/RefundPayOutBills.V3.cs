@@ -9,8 +9,8 @@ namespace PelbeRex.Data.SqlClient
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="RefundPayOutBill")]
-    public partial class RefundPayOutBill : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="RefundPayOutBill")]
+    public partial class RefundPayOutBill : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -61,7 +61,7 @@ namespace PelbeRex.Data.SqlClient
         /// is rejected by the Entity Framework, so set it only before the bill is added or
         /// attached.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid PayOutBillId
         {
@@ -83,7 +83,7 @@ namespace PelbeRex.Data.SqlClient
                     ReportPropertyChanging("PayOutBillId");
                     // SetValidValue passes the value through, so the field gets the value exactly
                     // as given.
-                    _PayOutBillId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayOutBillId");
+                    _PayOutBillId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayOutBillId");
                     ReportPropertyChanged("PayOutBillId");
                     OnPayOutBillIdChanged();
                 }
@@ -97,7 +97,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnPayOutBillIdChanging(global::System.Guid value);
         partial void OnPayOutBillIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 BillOwnerId
         {
@@ -111,7 +111,7 @@ namespace PelbeRex.Data.SqlClient
                 // notifications and may mark the property modified.
                 OnBillOwnerIdChanging(value);
                 ReportPropertyChanging("BillOwnerId");
-                _BillOwnerId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BillOwnerId");
+                _BillOwnerId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BillOwnerId");
                 ReportPropertyChanged("BillOwnerId");
                 OnBillOwnerIdChanged();
             }
@@ -120,7 +120,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnBillOwnerIdChanging(global::System.Int64 value);
         partial void OnBillOwnerIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BillOwnerName
         {
@@ -134,7 +134,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("BillOwnerName");
                 // The false argument marks the column as not nullable, so assigning null throws a
                 // ConstraintException and leaves the old value in place.
-                _BillOwnerName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "BillOwnerName");
+                _BillOwnerName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "BillOwnerName");
                 ReportPropertyChanged("BillOwnerName");
                 OnBillOwnerNameChanged();
             }
@@ -147,7 +147,7 @@ namespace PelbeRex.Data.SqlClient
         /// Nullable, so a bill may have no storefront id; this value is set independently of the
         /// FrontWebsite navigation property and is not kept in step with it by the code shown.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> WebSiteId
         {
@@ -159,7 +159,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnWebSiteIdChanging(value);
                 ReportPropertyChanging("WebSiteId");
-                _WebSiteId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebSiteId");
+                _WebSiteId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebSiteId");
                 ReportPropertyChanged("WebSiteId");
                 OnWebSiteIdChanged();
             }
@@ -168,7 +168,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnWebSiteIdChanging(Nullable<global::System.Int32> value);
         partial void OnWebSiteIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SerialNo
         {
@@ -180,7 +180,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnSerialNoChanging(value);
                 ReportPropertyChanging("SerialNo");
-                _SerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SerialNo");
+                _SerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SerialNo");
                 ReportPropertyChanged("SerialNo");
                 OnSerialNoChanged();
             }
@@ -193,7 +193,7 @@ namespace PelbeRex.Data.SqlClient
         /// Held as a nullable decimal, so leading zeros of an account number cannot be kept; for
         /// example 00123 is stored as 123.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Decimal> AccountNumber
         {
@@ -205,7 +205,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnAccountNumberChanging(value);
                 ReportPropertyChanging("AccountNumber");
-                _AccountNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccountNumber");
+                _AccountNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccountNumber");
                 ReportPropertyChanged("AccountNumber");
                 OnAccountNumberChanged();
             }
@@ -214,7 +214,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnAccountNumberChanging(Nullable<global::System.Decimal> value);
         partial void OnAccountNumberChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -228,7 +228,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedOnChanging(value);
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -237,7 +237,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedOnChanging(global::System.DateTime value);
         partial void OnCreatedOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CreatedById
         {
@@ -249,7 +249,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByIdChanging(value);
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
                 OnCreatedByIdChanged();
             }
@@ -258,7 +258,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedByIdChanging(global::System.Int64 value);
         partial void OnCreatedByIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -270,7 +270,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByNameChanging(value);
                 ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
                 OnCreatedByNameChanged();
             }
@@ -279,7 +279,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedByNameChanging(global::System.String value);
         partial void OnCreatedByNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -291,7 +291,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedOnChanging(value);
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -300,7 +300,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedOnChanging(global::System.DateTime value);
         partial void OnModifiedOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ModifiedById
         {
@@ -312,7 +312,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByIdChanging(value);
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
                 OnModifiedByIdChanged();
             }
@@ -321,7 +321,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedByIdChanging(global::System.Int64 value);
         partial void OnModifiedByIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -333,7 +333,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByNameChanging(value);
                 ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
                 OnModifiedByNameChanged();
             }
@@ -342,7 +342,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedByNameChanging(global::System.String value);
         partial void OnModifiedByNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -355,7 +355,7 @@ namespace PelbeRex.Data.SqlClient
                 OnRemarkChanging(value);
                 ReportPropertyChanging("Remark");
                 // The true argument allows null, so clearing the remark is valid.
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
                 OnRemarkChanged();
             }
@@ -368,7 +368,7 @@ namespace PelbeRex.Data.SqlClient
         /// Separate from the key PayOutBillId and without the key's equality guard, so it may be
         /// reassigned at any time.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -380,7 +380,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnUniqueIdChanging(value);
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -399,14 +399,14 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_RefundAduit_RefundPayOutBills", "RefundAduit")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<RefundAduit> RefundAduits
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_RefundAduit_RefundPayOutBills", "RefundAduit")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<RefundAduit> RefundAduits
         {
             get
             {
                 // Returns the same tracked collection each time; adding or removing items changes
                 // the relationship rather than a copy.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<RefundAduit>("PelbeRex_DevelopeModel.FK_RefundAduit_RefundPayOutBills", "RefundAduit");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<RefundAduit>("PelbeRex_DevelopeModel.FK_RefundAduit_RefundPayOutBills", "RefundAduit");
             }
             set
             {
@@ -414,7 +414,7 @@ namespace PelbeRex.Data.SqlClient
                 // the items instead.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<RefundAduit>("PelbeRex_DevelopeModel.FK_RefundAduit_RefundPayOutBills", "RefundAduit", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<RefundAduit>("PelbeRex_DevelopeModel.FK_RefundAduit_RefundPayOutBills", "RefundAduit", value);
                 }
             }
         }
@@ -425,20 +425,20 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_RefundPayOutBills_FrontWebsites", "FrontWebsite")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_RefundPayOutBills_FrontWebsites", "FrontWebsite")]
         public FrontWebsite FrontWebsite
         {
             get
             {
                 // Reads Value of the reference, which is null when the storefront has not been
                 // loaded or is not linked.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FrontWebsite>("PelbeRex_DevelopeModel.FK_RefundPayOutBills_FrontWebsites", "FrontWebsite").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FrontWebsite>("PelbeRex_DevelopeModel.FK_RefundPayOutBills_FrontWebsites", "FrontWebsite").Value;
             }
             // Assigning null here removes the link to the storefront, unlike the collection setter
             // above.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FrontWebsite>("PelbeRex_DevelopeModel.FK_RefundPayOutBills_FrontWebsites", "FrontWebsite").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FrontWebsite>("PelbeRex_DevelopeModel.FK_RefundPayOutBills_FrontWebsites", "FrontWebsite").Value = value;
             }
         }
         /// <summary>
@@ -446,11 +446,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<FrontWebsite> FrontWebsiteReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<FrontWebsite> FrontWebsiteReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FrontWebsite>("PelbeRex_DevelopeModel.FK_RefundPayOutBills_FrontWebsites", "FrontWebsite");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FrontWebsite>("PelbeRex_DevelopeModel.FK_RefundPayOutBills_FrontWebsites", "FrontWebsite");
             }
             set
             {
@@ -458,7 +458,7 @@ namespace PelbeRex.Data.SqlClient
                 // entity; it is used when a serializer rebuilds the object, and null is skipped.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<FrontWebsite>("PelbeRex_DevelopeModel.FK_RefundPayOutBills_FrontWebsites", "FrontWebsite", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<FrontWebsite>("PelbeRex_DevelopeModel.FK_RefundPayOutBills_FrontWebsites", "FrontWebsite", value);
                 }
             }
         }

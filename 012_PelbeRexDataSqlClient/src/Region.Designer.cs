@@ -5,10 +5,10 @@ namespace PelbeRex.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="Region")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="Region")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class Region : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class Region : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new Region object.
@@ -46,7 +46,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 RegionId
         {
@@ -60,7 +60,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     this.OnRegionIdChanging(value);
                     this.ReportPropertyChanging("RegionId");
-                    _RegionId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RegionId");
+                    _RegionId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RegionId");
                     this.ReportPropertyChanged("RegionId");
                     this.OnRegionIdChanged();
                 }
@@ -73,7 +73,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CountryId
         {
@@ -85,7 +85,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCountryIdChanging(value);
                 this.ReportPropertyChanging("CountryId");
-                _CountryId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CountryId");
+                _CountryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CountryId");
                 this.ReportPropertyChanged("CountryId");
                 this.OnCountryIdChanged();
             }
@@ -97,7 +97,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String RegionCode
         {
@@ -109,7 +109,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnRegionCodeChanging(value);
                 this.ReportPropertyChanging("RegionCode");
-                _RegionCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RegionCode");
+                _RegionCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RegionCode");
                 this.ReportPropertyChanged("RegionCode");
                 this.OnRegionCodeChanged();
             }
@@ -121,7 +121,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ThRegionName
         {
@@ -133,7 +133,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnThRegionNameChanging(value);
                 this.ReportPropertyChanging("ThRegionName");
-                _ThRegionName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThRegionName");
+                _ThRegionName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThRegionName");
                 this.ReportPropertyChanged("ThRegionName");
                 this.OnThRegionNameChanged();
             }
@@ -145,7 +145,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String RegionName
         {
@@ -157,7 +157,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnRegionNameChanging(value);
                 this.ReportPropertyChanging("RegionName");
-                _RegionName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "RegionName");
+                _RegionName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "RegionName");
                 this.ReportPropertyChanged("RegionName");
                 this.OnRegionNameChanged();
             }
@@ -169,7 +169,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String EnName
         {
@@ -181,7 +181,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnEnNameChanging(value);
                 this.ReportPropertyChanging("EnName");
-                _EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+                _EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
                 this.ReportPropertyChanged("EnName");
                 this.OnEnNameChanged();
             }
@@ -193,7 +193,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CnName
         {
@@ -205,7 +205,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCnNameChanging(value);
                 this.ReportPropertyChanging("CnName");
-                _CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CnName");
+                _CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CnName");
                 this.ReportPropertyChanged("CnName");
                 this.OnCnNameChanged();
             }
@@ -217,7 +217,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CreatedById
         {
@@ -229,7 +229,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCreatedByIdChanging(value);
                 this.ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
                 this.OnCreatedByIdChanged();
             }
@@ -241,7 +241,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -253,7 +253,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCreatedOnChanging(value);
                 this.ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
                 this.OnCreatedOnChanged();
             }
@@ -265,7 +265,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -277,7 +277,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCreatedByNameChanging(value);
                 this.ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
                 this.OnCreatedByNameChanged();
             }
@@ -289,7 +289,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ModifiedById
         {
@@ -301,7 +301,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnModifiedByIdChanging(value);
                 this.ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
                 this.OnModifiedByIdChanged();
             }
@@ -313,7 +313,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -325,7 +325,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnModifiedOnChanging(value);
                 this.ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
                 this.OnModifiedOnChanged();
             }
@@ -337,7 +337,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -349,7 +349,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnModifiedByNameChanging(value);
                 this.ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
                 this.OnModifiedByNameChanged();
             }
@@ -361,7 +361,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Byte> DeletionStateCode
         {
@@ -373,7 +373,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnDeletionStateCodeChanging(value);
                 this.ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
                 this.OnDeletionStateCodeChanged();
             }
@@ -385,7 +385,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -397,7 +397,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnRemarkChanging(value);
                 this.ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
                 this.OnRemarkChanged();
             }
@@ -409,7 +409,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -421,7 +421,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnUniqueIdChanging(value);
                 this.ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
                 this.OnUniqueIdChanged();
             }
@@ -441,16 +441,16 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Region_Country", "Country")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Region_Country", "Country")]
         public PelbeRex.Data.SqlClient.Country Country
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Region_Country", "Country").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Region_Country", "Country").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Region_Country", "Country").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Region_Country", "Country").Value = value;
             }
         }
         /// <summary>
@@ -458,17 +458,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Country> CountryReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Country> CountryReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Region_Country", "Country");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Region_Country", "Country");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Region_Country", "Country", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Region_Country", "Country", value);
                 }
             }
         }
@@ -478,18 +478,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_From_Regions", "LogisticsCompany2AreaPrices")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices> LogisticsCompany2AreaPrices
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_From_Regions", "LogisticsCompany2AreaPrices")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices> LogisticsCompany2AreaPrices
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_From_Regions", "LogisticsCompany2AreaPrices");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_From_Regions", "LogisticsCompany2AreaPrices");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_From_Regions", "LogisticsCompany2AreaPrices", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_From_Regions", "LogisticsCompany2AreaPrices", value);
                 }
             }
         }
@@ -499,18 +499,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_To_Regions", "LogisticsCompany2AreaPrices")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices> LogisticsCompany2AreaPrices1
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_To_Regions", "LogisticsCompany2AreaPrices")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices> LogisticsCompany2AreaPrices1
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_To_Regions", "LogisticsCompany2AreaPrices");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_To_Regions", "LogisticsCompany2AreaPrices");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_To_Regions", "LogisticsCompany2AreaPrices", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_To_Regions", "LogisticsCompany2AreaPrices", value);
                 }
             }
         }
@@ -520,18 +520,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Province_Region", "Province")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.Province> Provinces
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Province_Region", "Province")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.Province> Provinces
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Province_Region", "Province");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Province_Region", "Province");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Province_Region", "Province", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Province_Region", "Province", value);
                 }
             }
         }
@@ -541,18 +541,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_Regions", "Logistics2Region")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.Logistics2Region> Logistics2Region
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_Regions", "Logistics2Region")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.Logistics2Region> Logistics2Region
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Logistics2Region");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Logistics2Region");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Logistics2Region", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Logistics2Region", value);
                 }
             }
         }
@@ -562,18 +562,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnPackages_Regions", "ReturnPackage")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.ReturnPackage> ReturnPackages
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnPackages_Regions", "ReturnPackage")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.ReturnPackage> ReturnPackages
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.ReturnPackage>("PelbeRex_DevelopeModel.FK_ReturnPackages_Regions", "ReturnPackage");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.ReturnPackage>("PelbeRex_DevelopeModel.FK_ReturnPackages_Regions", "ReturnPackage");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.ReturnPackage>("PelbeRex_DevelopeModel.FK_ReturnPackages_Regions", "ReturnPackage", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.ReturnPackage>("PelbeRex_DevelopeModel.FK_ReturnPackages_Regions", "ReturnPackage", value);
                 }
             }
         }

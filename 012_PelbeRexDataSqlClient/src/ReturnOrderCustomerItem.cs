@@ -5,10 +5,10 @@ namespace PelbeRex.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="ReturnOrderCustomerItem")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="ReturnOrderCustomerItem")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class ReturnOrderCustomerItem : global::System.Data.Objects.DataClasses.EntityObject
+    public class ReturnOrderCustomerItem : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -32,7 +32,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long AutoId
         {
@@ -47,7 +47,7 @@ namespace PelbeRex.Data.SqlClient
                 if (_AutoId != value)
                 {
                     ReportPropertyChanging("AutoId");
-                    _AutoId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AutoId");
+                    _AutoId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AutoId");
                     ReportPropertyChanged("AutoId");
                 }
             }
@@ -57,7 +57,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ReturnOrderId
         {
@@ -72,7 +72,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("ReturnOrderId");
                 // A long is stored as given; zero is not rejected here, so an unset id only fails
                 // when the row reaches the store.
-                _ReturnOrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReturnOrderId");
+                _ReturnOrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReturnOrderId");
                 ReportPropertyChanged("ReturnOrderId");
             }
         }
@@ -81,7 +81,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CustomerOrderItemId
         {
@@ -92,7 +92,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CustomerOrderItemId");
-                _CustomerOrderItemId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerOrderItemId");
+                _CustomerOrderItemId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerOrderItemId");
                 ReportPropertyChanged("CustomerOrderItemId");
             }
         }

@@ -5,10 +5,10 @@ namespace PelbeRex.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="ReturnOrderItem")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="ReturnOrderItem")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class ReturnOrderItem : global::System.Data.Objects.DataClasses.EntityObject
+    public class ReturnOrderItem : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -34,7 +34,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ReturnOrderItemId
         {
@@ -50,7 +50,7 @@ namespace PelbeRex.Data.SqlClient
                 if (_ReturnOrderItemId != value)
                 {
                     ReportPropertyChanging("ReturnOrderItemId");
-                    _ReturnOrderItemId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReturnOrderItemId");
+                    _ReturnOrderItemId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReturnOrderItemId");
                     ReportPropertyChanged("ReturnOrderItemId");
                 }
             }
@@ -60,7 +60,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ReturnOrderId
         {
@@ -71,7 +71,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ReturnOrderId");
-                _ReturnOrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReturnOrderId");
+                _ReturnOrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReturnOrderId");
                 ReportPropertyChanged("ReturnOrderId");
             }
         }
@@ -80,7 +80,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> CustomerOrderItemId
         {
@@ -94,7 +94,7 @@ namespace PelbeRex.Data.SqlClient
                 // customer order line, a purchase line, either, or neither, as nothing here
                 // requires one.
                 ReportPropertyChanging("CustomerOrderItemId");
-                _CustomerOrderItemId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerOrderItemId");
+                _CustomerOrderItemId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerOrderItemId");
                 ReportPropertyChanged("CustomerOrderItemId");
             }
         }
@@ -103,7 +103,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> PurchaseItemId
         {
@@ -114,7 +114,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("PurchaseItemId");
-                _PurchaseItemId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchaseItemId");
+                _PurchaseItemId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchaseItemId");
                 ReportPropertyChanged("PurchaseItemId");
             }
         }
@@ -123,7 +123,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int ReturnQuantity
         {
@@ -136,7 +136,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("ReturnQuantity");
                 // ReturnQuantity is a non-null int with no range check here, so zero or negative
                 // counts are accepted by the setter and must be checked elsewhere.
-                _ReturnQuantity = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReturnQuantity");
+                _ReturnQuantity = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReturnQuantity");
                 ReportPropertyChanged("ReturnQuantity");
             }
         }
@@ -145,7 +145,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> ExchangeQuantity
         {
@@ -158,7 +158,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("ExchangeQuantity");
                 // ExchangeQuantity is nullable and separate from ReturnQuantity; nothing in this
                 // class relates the two or bounds their sum.
-                _ExchangeQuantity = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExchangeQuantity");
+                _ExchangeQuantity = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExchangeQuantity");
                 ReportPropertyChanged("ExchangeQuantity");
             }
         }
@@ -167,7 +167,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -178,7 +178,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
             }
         }
@@ -187,7 +187,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ReturnRemark
         {
@@ -198,7 +198,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ReturnRemark");
-                _ReturnRemark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ReturnRemark");
+                _ReturnRemark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ReturnRemark");
                 ReportPropertyChanged("ReturnRemark");
             }
         }
@@ -207,7 +207,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte RefundReasonId
         {
@@ -221,7 +221,7 @@ namespace PelbeRex.Data.SqlClient
                 // RefundReasonId holds the key of the refund reason; the RefundReason reference
                 // below is a second way to set the same link, and code should not set both to
                 // different reasons.
-                _RefundReasonId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundReasonId");
+                _RefundReasonId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundReasonId");
                 ReportPropertyChanged("RefundReasonId");
             }
         }
@@ -230,7 +230,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string RemarkImg1
         {
@@ -243,7 +243,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("RemarkImg1");
                 // The five photo fields are independent nullable strings; any of them may be null
                 // while later ones are set, so readers should not stop at the first null.
-                _RemarkImg1 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RemarkImg1");
+                _RemarkImg1 = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RemarkImg1");
                 ReportPropertyChanged("RemarkImg1");
             }
         }
@@ -252,7 +252,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string RemarkImg2
         {
@@ -263,7 +263,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("RemarkImg2");
-                _RemarkImg2 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RemarkImg2");
+                _RemarkImg2 = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RemarkImg2");
                 ReportPropertyChanged("RemarkImg2");
             }
         }
@@ -272,7 +272,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string RemarkImg3
         {
@@ -283,7 +283,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("RemarkImg3");
-                _RemarkImg3 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RemarkImg3");
+                _RemarkImg3 = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RemarkImg3");
                 ReportPropertyChanged("RemarkImg3");
             }
         }
@@ -292,7 +292,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string RemarkImg4
         {
@@ -303,7 +303,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("RemarkImg4");
-                _RemarkImg4 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RemarkImg4");
+                _RemarkImg4 = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RemarkImg4");
                 ReportPropertyChanged("RemarkImg4");
             }
         }
@@ -312,7 +312,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string RemarkImg5
         {
@@ -323,7 +323,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("RemarkImg5");
-                _RemarkImg5 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RemarkImg5");
+                _RemarkImg5 = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RemarkImg5");
                 ReportPropertyChanged("RemarkImg5");
             }
         }
@@ -339,7 +339,7 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnOrderItems_RefundReasons", "RefundReason")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnOrderItems_RefundReasons", "RefundReason")]
         public global::PelbeRex.Data.SqlClient.RefundReason RefundReason
         {
             get
@@ -347,13 +347,13 @@ namespace PelbeRex.Data.SqlClient
                 // Reading Value returns null when the reason has not been loaded or attached; it
                 // does not load it, so call Load on RefundReasonReference or include it in the
                 // query first.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.RefundReason>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_RefundReasons", "RefundReason").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.RefundReason>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_RefundReasons", "RefundReason").Value;
             }
             // Setting the reference replaces the related reason on the tracked graph; assigning
             // null removes the link on this side.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.RefundReason>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_RefundReasons", "RefundReason").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.RefundReason>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_RefundReasons", "RefundReason").Value = value;
             }
         }
         /// <summary>
@@ -361,11 +361,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.RefundReason> RefundReasonReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.RefundReason> RefundReasonReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.RefundReason>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_RefundReasons", "RefundReason");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.RefundReason>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_RefundReasons", "RefundReason");
             }
             set
             {
@@ -373,7 +373,7 @@ namespace PelbeRex.Data.SqlClient
                 // cannot be detached by setting this property to null.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.RefundReason>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_RefundReasons", "RefundReason", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.RefundReason>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_RefundReasons", "RefundReason", value);
                 }
             }
         }
@@ -384,18 +384,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem")]
         public global::PelbeRex.Data.SqlClient.CustomerOrderItem CustomerOrderItem
         {
             get
             {
                 // Returns null when the customer order line is not loaded or CustomerOrderItemId
                 // is null, so null here does not prove the item has no customer line.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem").Value = value;
             }
         }
         /// <summary>
@@ -403,17 +403,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.CustomerOrderItem> CustomerOrderItemReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.CustomerOrderItem> CustomerOrderItemReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem", value);
                 }
             }
         }
@@ -424,18 +424,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnOrderItems_PurchaseItems", "PurchaseItem")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnOrderItems_PurchaseItems", "PurchaseItem")]
         public global::PelbeRex.Data.SqlClient.PurchaseItem PurchaseItem
         {
             get
             {
                 // Same as the other references: a null Value can mean either no purchase line or
                 // one not yet loaded.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.PurchaseItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_PurchaseItems", "PurchaseItem").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.PurchaseItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_PurchaseItems", "PurchaseItem").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.PurchaseItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_PurchaseItems", "PurchaseItem").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.PurchaseItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_PurchaseItems", "PurchaseItem").Value = value;
             }
         }
         /// <summary>
@@ -443,17 +443,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.PurchaseItem> PurchaseItemReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.PurchaseItem> PurchaseItemReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.PurchaseItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_PurchaseItems", "PurchaseItem");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.PurchaseItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_PurchaseItems", "PurchaseItem");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.PurchaseItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_PurchaseItems", "PurchaseItem", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.PurchaseItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_PurchaseItems", "PurchaseItem", value);
                 }
             }
         }
@@ -464,18 +464,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnOrderItems_ReturnOrders", "ReturnOrder")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnOrderItems_ReturnOrders", "ReturnOrder")]
         public global::PelbeRex.Data.SqlClient.ReturnOrder ReturnOrder
         {
             get
             {
                 // The parent return order is reached through the relationship; ReturnOrderId above
                 // and this reference describe the same parent and should stay in agreement.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_ReturnOrders", "ReturnOrder").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_ReturnOrders", "ReturnOrder").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_ReturnOrders", "ReturnOrder").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_ReturnOrders", "ReturnOrder").Value = value;
             }
         }
         /// <summary>
@@ -483,11 +483,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.ReturnOrder> ReturnOrderReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.ReturnOrder> ReturnOrderReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_ReturnOrders", "ReturnOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_ReturnOrders", "ReturnOrder");
             }
             set
             {
@@ -495,7 +495,7 @@ namespace PelbeRex.Data.SqlClient
                 // reference in place.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_ReturnOrders", "ReturnOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_ReturnOrders", "ReturnOrder", value);
                 }
             }
         }

@@ -1,12 +1,12 @@
 namespace PelbeRex.Data.SqlClient {
     using System;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     
     
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="ReturnPackage")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="ReturnPackage")]
     [Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class ReturnPackage : global::System.Data.Objects.DataClasses.EntityObject {
+    public class ReturnPackage : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         
         private long _ReturnPackageId;
         
@@ -105,7 +105,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for ReturnPackageId in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ReturnPackageId {
@@ -126,7 +126,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for ExpressOrderId in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ExpressOrderId {
@@ -144,7 +144,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for CompanyId in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CompanyId {
@@ -162,7 +162,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for ExpressNo in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ExpressNo {
@@ -180,7 +180,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for RegionId in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long RegionId {
@@ -198,7 +198,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for ProvinceId in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ProvinceId {
@@ -216,7 +216,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for CityId in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> CityId {
@@ -234,7 +234,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for DistrictId in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> DistrictId {
@@ -252,7 +252,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for ReceiverName in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ReceiverName {
@@ -270,7 +270,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for Address in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Address {
@@ -288,7 +288,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for PackagePaymentStatuId in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte PackagePaymentStatuId {
@@ -306,7 +306,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for Amount in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<decimal> Amount {
@@ -324,7 +324,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for Tel in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Tel {
@@ -342,7 +342,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for Mobile in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Mobile {
@@ -360,7 +360,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for PostalCode in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string PostalCode {
@@ -378,7 +378,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for Remark in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark {
@@ -396,7 +396,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for CreatedOn in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn {
@@ -414,7 +414,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for CreatedById in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatedById {
@@ -432,7 +432,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for CreatedByName in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName {
@@ -450,7 +450,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for ModifiedOn in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn {
@@ -468,7 +468,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for ModifiedById in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ModifiedById {
@@ -486,7 +486,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for ModifiedByName in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName {
@@ -504,7 +504,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for DeletionStateCode in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte DeletionStateCode {
@@ -522,7 +522,7 @@ namespace PelbeRex.Data.SqlClient {
         /// There are no comments for UniqueId in the schema.
         /// </summary>
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId {
@@ -550,13 +550,13 @@ namespace PelbeRex.Data.SqlClient {
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
 
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnPackages_Cities", "City")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnPackages_Cities", "City")]
         public City City {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<City>("PelbeRex_DevelopeModel.FK_ReturnPackages_Cities", "City").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<City>("PelbeRex_DevelopeModel.FK_ReturnPackages_Cities", "City").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<City>("PelbeRex_DevelopeModel.FK_ReturnPackages_Cities", "City").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<City>("PelbeRex_DevelopeModel.FK_ReturnPackages_Cities", "City").Value = value;
             }
         }
         /// <summary>
@@ -566,14 +566,14 @@ namespace PelbeRex.Data.SqlClient {
         [global::System.Runtime.Serialization.DataMemberAttribute()]
 
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<City> CityReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<City> CityReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<City>("PelbeRex_DevelopeModel.FK_ReturnPackages_Cities", "City");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<City>("PelbeRex_DevelopeModel.FK_ReturnPackages_Cities", "City");
             }
             set {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<City>("PelbeRex_DevelopeModel.FK_ReturnPackages_Cities", "City", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<City>("PelbeRex_DevelopeModel.FK_ReturnPackages_Cities", "City", value);
                 }
             }
         }
@@ -588,13 +588,13 @@ namespace PelbeRex.Data.SqlClient {
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
 
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnPackages_Companies", "Company")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnPackages_Companies", "Company")]
         public Company Company {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Company>("PelbeRex_DevelopeModel.FK_ReturnPackages_Companies", "Company").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Company>("PelbeRex_DevelopeModel.FK_ReturnPackages_Companies", "Company").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Company>("PelbeRex_DevelopeModel.FK_ReturnPackages_Companies", "Company").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Company>("PelbeRex_DevelopeModel.FK_ReturnPackages_Companies", "Company").Value = value;
             }
         }
         /// <summary>
@@ -604,14 +604,14 @@ namespace PelbeRex.Data.SqlClient {
         [global::System.Runtime.Serialization.DataMemberAttribute()]
 
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Company> CompanyReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Company> CompanyReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Company>("PelbeRex_DevelopeModel.FK_ReturnPackages_Companies", "Company");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Company>("PelbeRex_DevelopeModel.FK_ReturnPackages_Companies", "Company");
             }
             set {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Company>("PelbeRex_DevelopeModel.FK_ReturnPackages_Companies", "Company", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Company>("PelbeRex_DevelopeModel.FK_ReturnPackages_Companies", "Company", value);
                 }
             }
         }
@@ -626,13 +626,13 @@ namespace PelbeRex.Data.SqlClient {
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
 
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnPackages_Districts", "District")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnPackages_Districts", "District")]
         public District District {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<District>("PelbeRex_DevelopeModel.FK_ReturnPackages_Districts", "District").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<District>("PelbeRex_DevelopeModel.FK_ReturnPackages_Districts", "District").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<District>("PelbeRex_DevelopeModel.FK_ReturnPackages_Districts", "District").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<District>("PelbeRex_DevelopeModel.FK_ReturnPackages_Districts", "District").Value = value;
             }
         }
         /// <summary>
@@ -642,14 +642,14 @@ namespace PelbeRex.Data.SqlClient {
         [global::System.Runtime.Serialization.DataMemberAttribute()]
 
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<District> DistrictReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<District> DistrictReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<District>("PelbeRex_DevelopeModel.FK_ReturnPackages_Districts", "District");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<District>("PelbeRex_DevelopeModel.FK_ReturnPackages_Districts", "District");
             }
             set {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<District>("PelbeRex_DevelopeModel.FK_ReturnPackages_Districts", "District", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<District>("PelbeRex_DevelopeModel.FK_ReturnPackages_Districts", "District", value);
                 }
             }
         }
@@ -664,13 +664,13 @@ namespace PelbeRex.Data.SqlClient {
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
 
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnPackages_Provinces", "Province")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnPackages_Provinces", "Province")]
         public Province Province {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Province>("PelbeRex_DevelopeModel.FK_ReturnPackages_Provinces", "Province").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Province>("PelbeRex_DevelopeModel.FK_ReturnPackages_Provinces", "Province").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Province>("PelbeRex_DevelopeModel.FK_ReturnPackages_Provinces", "Province").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Province>("PelbeRex_DevelopeModel.FK_ReturnPackages_Provinces", "Province").Value = value;
             }
         }
         /// <summary>
@@ -680,14 +680,14 @@ namespace PelbeRex.Data.SqlClient {
         [global::System.Runtime.Serialization.DataMemberAttribute()]
 
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Province> ProvinceReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Province> ProvinceReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Province>("PelbeRex_DevelopeModel.FK_ReturnPackages_Provinces", "Province");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Province>("PelbeRex_DevelopeModel.FK_ReturnPackages_Provinces", "Province");
             }
             set {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Province>("PelbeRex_DevelopeModel.FK_ReturnPackages_Provinces", "Province", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Province>("PelbeRex_DevelopeModel.FK_ReturnPackages_Provinces", "Province", value);
                 }
             }
         }
@@ -702,13 +702,13 @@ namespace PelbeRex.Data.SqlClient {
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
 
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnPackages_Regions", "Region")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnPackages_Regions", "Region")]
         public Region Region {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Region>("PelbeRex_DevelopeModel.FK_ReturnPackages_Regions", "Region").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Region>("PelbeRex_DevelopeModel.FK_ReturnPackages_Regions", "Region").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Region>("PelbeRex_DevelopeModel.FK_ReturnPackages_Regions", "Region").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Region>("PelbeRex_DevelopeModel.FK_ReturnPackages_Regions", "Region").Value = value;
             }
         }
         /// <summary>
@@ -718,14 +718,14 @@ namespace PelbeRex.Data.SqlClient {
         [global::System.Runtime.Serialization.DataMemberAttribute()]
 
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Region> RegionReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Region> RegionReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Region>("PelbeRex_DevelopeModel.FK_ReturnPackages_Regions", "Region");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Region>("PelbeRex_DevelopeModel.FK_ReturnPackages_Regions", "Region");
             }
             set {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Region>("PelbeRex_DevelopeModel.FK_ReturnPackages_Regions", "Region", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Region>("PelbeRex_DevelopeModel.FK_ReturnPackages_Regions", "Region", value);
                 }
             }
         }
@@ -740,13 +740,13 @@ namespace PelbeRex.Data.SqlClient {
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
 
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnPackages_PackagePaymentStatus", "PackagePaymentStatu")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnPackages_PackagePaymentStatus", "PackagePaymentStatu")]
         public PackagePaymentStatu PackagePaymentStatu {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PackagePaymentStatu>("PelbeRex_DevelopeModel.FK_ReturnPackages_PackagePaymentStatus", "PackagePaymentStatu").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PackagePaymentStatu>("PelbeRex_DevelopeModel.FK_ReturnPackages_PackagePaymentStatus", "PackagePaymentStatu").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PackagePaymentStatu>("PelbeRex_DevelopeModel.FK_ReturnPackages_PackagePaymentStatus", "PackagePaymentStatu").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PackagePaymentStatu>("PelbeRex_DevelopeModel.FK_ReturnPackages_PackagePaymentStatus", "PackagePaymentStatu").Value = value;
             }
         }
         /// <summary>
@@ -756,14 +756,14 @@ namespace PelbeRex.Data.SqlClient {
         [global::System.Runtime.Serialization.DataMemberAttribute()]
 
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<PackagePaymentStatu> PackagePaymentStatuReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PackagePaymentStatu> PackagePaymentStatuReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PackagePaymentStatu>("PelbeRex_DevelopeModel.FK_ReturnPackages_PackagePaymentStatus", "PackagePaymentStatu");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PackagePaymentStatu>("PelbeRex_DevelopeModel.FK_ReturnPackages_PackagePaymentStatus", "PackagePaymentStatu");
             }
             set {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PackagePaymentStatu>("PelbeRex_DevelopeModel.FK_ReturnPackages_PackagePaymentStatus", "PackagePaymentStatu", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PackagePaymentStatu>("PelbeRex_DevelopeModel.FK_ReturnPackages_PackagePaymentStatus", "PackagePaymentStatu", value);
                 }
             }
         }
@@ -778,13 +778,13 @@ namespace PelbeRex.Data.SqlClient {
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
 
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnPackages_ExpressOrders", "ExpressOrder")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnPackages_ExpressOrders", "ExpressOrder")]
         public ExpressOrder ExpressOrder {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ExpressOrder>("PelbeRex_DevelopeModel.FK_ReturnPackages_ExpressOrders", "ExpressOrder").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ExpressOrder>("PelbeRex_DevelopeModel.FK_ReturnPackages_ExpressOrders", "ExpressOrder").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ExpressOrder>("PelbeRex_DevelopeModel.FK_ReturnPackages_ExpressOrders", "ExpressOrder").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ExpressOrder>("PelbeRex_DevelopeModel.FK_ReturnPackages_ExpressOrders", "ExpressOrder").Value = value;
             }
         }
         /// <summary>
@@ -794,14 +794,14 @@ namespace PelbeRex.Data.SqlClient {
         [global::System.Runtime.Serialization.DataMemberAttribute()]
 
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<ExpressOrder> ExpressOrderReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<ExpressOrder> ExpressOrderReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ExpressOrder>("PelbeRex_DevelopeModel.FK_ReturnPackages_ExpressOrders", "ExpressOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<ExpressOrder>("PelbeRex_DevelopeModel.FK_ReturnPackages_ExpressOrders", "ExpressOrder");
             }
             set {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ExpressOrder>("PelbeRex_DevelopeModel.FK_ReturnPackages_ExpressOrders", "ExpressOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<ExpressOrder>("PelbeRex_DevelopeModel.FK_ReturnPackages_ExpressOrders", "ExpressOrder", value);
                 }
             }
         }

@@ -8,8 +8,8 @@ namespace PelbeRex.Data.SqlClient {
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="conflict_trade_CustomerOrderItem2ProductRecommend")]
-    public partial class conflict_trade_CustomerOrderItem2ProductRecommend : global::System.Data.Objects.DataClasses.EntityObject {
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="conflict_trade_CustomerOrderItem2ProductRecommend")]
+    public partial class conflict_trade_CustomerOrderItem2ProductRecommend : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// 创建新的 conflict_trade_CustomerOrderItem2ProductRecommend 对象。
         /// </summary>
@@ -24,7 +24,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> C___originator_id {
             get {
@@ -32,7 +32,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("C___originator_id");
-                this._C___originator_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___originator_id");
+                this._C___originator_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___originator_id");
                 this.ReportPropertyChanged("C___originator_id");
             }
         }
@@ -41,7 +41,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> C___origin_datasource {
             get {
@@ -49,7 +49,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("C___origin_datasource");
-                this._C___origin_datasource = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___origin_datasource");
+                this._C___origin_datasource = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___origin_datasource");
                 this.ReportPropertyChanged("C___origin_datasource");
             }
         }
@@ -58,7 +58,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string C___tranid {
             get {
@@ -66,7 +66,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("C___tranid");
-                this._C___tranid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___tranid");
+                this._C___tranid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___tranid");
                 this.ReportPropertyChanged("C___tranid");
             }
         }
@@ -75,7 +75,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> C___conflict_type {
             get {
@@ -83,7 +83,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("C___conflict_type");
-                this._C___conflict_type = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___conflict_type");
+                this._C___conflict_type = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___conflict_type");
                 this.ReportPropertyChanged("C___conflict_type");
             }
         }
@@ -92,7 +92,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> C___is_winner {
             get {
@@ -100,7 +100,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("C___is_winner");
-                this._C___is_winner = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___is_winner");
+                this._C___is_winner = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___is_winner");
                 this.ReportPropertyChanged("C___is_winner");
             }
         }
@@ -109,15 +109,15 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte[] C___pre_version {
             get {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(this._C___pre_version);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(this._C___pre_version);
             }
             set {
                 this.ReportPropertyChanging("C___pre_version");
-                this._C___pre_version = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___pre_version");
+                this._C___pre_version = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___pre_version");
                 this.ReportPropertyChanged("C___pre_version");
             }
         }
@@ -126,7 +126,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> C___reason_code {
             get {
@@ -134,7 +134,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("C___reason_code");
-                this._C___reason_code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___reason_code");
+                this._C___reason_code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___reason_code");
                 this.ReportPropertyChanged("C___reason_code");
             }
         }
@@ -143,7 +143,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string C___reason_text {
             get {
@@ -151,7 +151,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("C___reason_text");
-                this._C___reason_text = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___reason_text");
+                this._C___reason_text = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___reason_text");
                 this.ReportPropertyChanged("C___reason_text");
             }
         }
@@ -160,15 +160,15 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte[] C___update_bitmap {
             get {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(this._C___update_bitmap);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(this._C___update_bitmap);
             }
             set {
                 this.ReportPropertyChanging("C___update_bitmap");
-                this._C___update_bitmap = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___update_bitmap");
+                this._C___update_bitmap = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___update_bitmap");
                 this.ReportPropertyChanged("C___update_bitmap");
             }
         }
@@ -177,7 +177,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime C___inserted_date {
             get {
@@ -186,7 +186,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if (this._C___inserted_date != value) {
                     this.ReportPropertyChanging("C___inserted_date");
-                    this._C___inserted_date = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___inserted_date");
+                    this._C___inserted_date = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___inserted_date");
                     this.ReportPropertyChanged("C___inserted_date");
                 }
             }
@@ -196,16 +196,16 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte[] C___row_id {
             get {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(this._C___row_id);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(this._C___row_id);
             }
             set {
-                if (!global::System.Data.Objects.DataClasses.StructuralObject.BinaryEquals(this._C___row_id, value)) {
+                if (!global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.BinaryEquals(this._C___row_id, value)) {
                     this.ReportPropertyChanging("C___row_id");
-                    this._C___row_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___row_id");
+                    this._C___row_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___row_id");
                     this.ReportPropertyChanged("C___row_id");
                 }
             }
@@ -215,15 +215,15 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte[] C___change_id {
             get {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(this._C___change_id);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(this._C___change_id);
             }
             set {
                 this.ReportPropertyChanging("C___change_id");
-                this._C___change_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___change_id");
+                this._C___change_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___change_id");
                 this.ReportPropertyChanged("C___change_id");
             }
         }
@@ -232,7 +232,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> Id {
             get {
@@ -240,7 +240,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("Id");
-                this._Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                this._Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                 this.ReportPropertyChanged("Id");
             }
         }
@@ -249,7 +249,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string SameProductURL {
             get {
@@ -257,7 +257,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("SameProductURL");
-                this._SameProductURL = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SameProductURL");
+                this._SameProductURL = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SameProductURL");
                 this.ReportPropertyChanged("SameProductURL");
             }
         }
@@ -266,7 +266,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string SimilarProductURL {
             get {
@@ -274,7 +274,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("SimilarProductURL");
-                this._SimilarProductURL = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SimilarProductURL");
+                this._SimilarProductURL = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SimilarProductURL");
                 this.ReportPropertyChanged("SimilarProductURL");
             }
         }
@@ -283,7 +283,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string RecommendProductURL {
             get {
@@ -291,7 +291,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("RecommendProductURL");
-                this._RecommendProductURL = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RecommendProductURL");
+                this._RecommendProductURL = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RecommendProductURL");
                 this.ReportPropertyChanged("RecommendProductURL");
             }
         }
@@ -300,7 +300,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string AlibabaProductURL {
             get {
@@ -308,7 +308,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("AlibabaProductURL");
-                this._AlibabaProductURL = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AlibabaProductURL");
+                this._AlibabaProductURL = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AlibabaProductURL");
                 this.ReportPropertyChanged("AlibabaProductURL");
             }
         }
@@ -317,7 +317,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> IsEmail {
             get {
@@ -325,7 +325,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("IsEmail");
-                this._IsEmail = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsEmail");
+                this._IsEmail = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsEmail");
                 this.ReportPropertyChanged("IsEmail");
             }
         }
@@ -334,7 +334,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CreatedOn {
             get {
@@ -342,7 +342,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CreatedOn");
-                this._CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                this._CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
             }
         }
@@ -351,7 +351,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> CreatedById {
             get {
@@ -359,7 +359,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CreatedById");
-                this._CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                this._CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
             }
         }
@@ -368,7 +368,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName {
             get {
@@ -376,7 +376,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CreatedByName");
-                this._CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
+                this._CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
             }
         }
@@ -385,7 +385,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> ModifiedById {
             get {
@@ -393,7 +393,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ModifiedById");
-                this._ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                this._ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
             }
         }
@@ -402,7 +402,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName {
             get {
@@ -410,7 +410,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ModifiedByName");
-                this._ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
+                this._ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
             }
         }
@@ -419,7 +419,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ModifiedOn {
             get {
@@ -427,7 +427,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -436,7 +436,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<byte> DeletionStateCode {
             get {
@@ -444,7 +444,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("DeletionStateCode");
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
             }
         }
@@ -453,7 +453,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> UniqueId {
             get {
@@ -461,7 +461,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("UniqueId");
-                this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
             }
         }
@@ -470,7 +470,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<byte> ProductRecommendStatus {
             get {
@@ -478,7 +478,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ProductRecommendStatus");
-                this._ProductRecommendStatus = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductRecommendStatus");
+                this._ProductRecommendStatus = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductRecommendStatus");
                 this.ReportPropertyChanged("ProductRecommendStatus");
             }
         }
@@ -487,7 +487,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> OrderId {
             get {
@@ -495,7 +495,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("OrderId");
-                this._OrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderId");
+                this._OrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderId");
                 this.ReportPropertyChanged("OrderId");
             }
         }
@@ -504,7 +504,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> GoodsId {
             get {
@@ -512,7 +512,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("GoodsId");
-                this._GoodsId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "GoodsId");
+                this._GoodsId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "GoodsId");
                 this.ReportPropertyChanged("GoodsId");
             }
         }
@@ -521,7 +521,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string SendEmailByName {
             get {
@@ -529,7 +529,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("SendEmailByName");
-                this._SendEmailByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SendEmailByName");
+                this._SendEmailByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SendEmailByName");
                 this.ReportPropertyChanged("SendEmailByName");
             }
         }
@@ -538,7 +538,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> SendEmailOn {
             get {
@@ -546,7 +546,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("SendEmailOn");
-                this._SendEmailOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SendEmailOn");
+                this._SendEmailOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SendEmailOn");
                 this.ReportPropertyChanged("SendEmailOn");
             }
         }
@@ -561,8 +561,8 @@ namespace PelbeRex.Data.SqlClient {
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="Countries1")]
-    public partial class Countries1 : global::System.Data.Objects.DataClasses.EntityObject {
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="Countries1")]
+    public partial class Countries1 : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// 创建新的 Countries1 对象。
         /// </summary>
@@ -575,7 +575,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte ID {
             get {
@@ -584,7 +584,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if (this._ID != value) {
                     this.ReportPropertyChanging("ID");
-                    this._ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    this._ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     this.ReportPropertyChanged("ID");
                 }
             }
@@ -594,7 +594,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Code {
             get {
@@ -602,7 +602,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("Code");
-                this._Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
+                this._Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
                 this.ReportPropertyChanged("Code");
             }
         }
@@ -611,7 +611,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string EnName {
             get {
@@ -619,7 +619,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("EnName");
-                this._EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+                this._EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
                 this.ReportPropertyChanged("EnName");
             }
         }
@@ -628,7 +628,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CnName {
             get {
@@ -636,7 +636,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CnName");
-                this._CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CnName");
+                this._CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CnName");
                 this.ReportPropertyChanged("CnName");
             }
         }
@@ -645,7 +645,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int DataIndex {
             get {
@@ -653,7 +653,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("DataIndex");
-                this._DataIndex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
+                this._DataIndex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
                 this.ReportPropertyChanged("DataIndex");
             }
         }
@@ -662,7 +662,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte DeletionStateCode {
             get {
@@ -670,7 +670,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("DeletionStateCode");
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
             }
         }
@@ -679,7 +679,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int CreateBy {
             get {
@@ -687,7 +687,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CreateBy");
-                this._CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
+                this._CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
                 this.ReportPropertyChanged("CreateBy");
             }
         }
@@ -696,7 +696,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreateOn {
             get {
@@ -704,7 +704,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CreateOn");
-                this._CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                this._CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 this.ReportPropertyChanged("CreateOn");
             }
         }
@@ -713,7 +713,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int ModifiedBy {
             get {
@@ -721,7 +721,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ModifiedBy");
-                this._ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
+                this._ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
                 this.ReportPropertyChanged("ModifiedBy");
             }
         }
@@ -730,7 +730,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn {
             get {
@@ -738,7 +738,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -747,7 +747,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark {
             get {
@@ -755,7 +755,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("Remark");
-                this._Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                this._Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
             }
         }
@@ -764,7 +764,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId {
             get {
@@ -772,7 +772,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("UniqueId");
-                this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
             }
         }
@@ -781,7 +781,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ThName {
             get {
@@ -789,7 +789,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ThName");
-                this._ThName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
+                this._ThName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
                 this.ReportPropertyChanged("ThName");
             }
         }
@@ -798,7 +798,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string IdName {
             get {
@@ -806,7 +806,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("IdName");
-                this._IdName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
+                this._IdName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
                 this.ReportPropertyChanged("IdName");
             }
         }
@@ -815,7 +815,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string KHName {
             get {
@@ -823,7 +823,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("KHName");
-                this._KHName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
+                this._KHName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
                 this.ReportPropertyChanged("KHName");
             }
         }
@@ -832,7 +832,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string VNName {
             get {
@@ -840,7 +840,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("VNName");
-                this._VNName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
+                this._VNName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
                 this.ReportPropertyChanged("VNName");
             }
         }

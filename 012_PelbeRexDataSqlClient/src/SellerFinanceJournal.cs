@@ -6,9 +6,9 @@ namespace PelbeRex.Data.SqlClient
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="SellerFinanceJournal")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="SellerFinanceJournal")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class SellerFinanceJournal : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class SellerFinanceJournal : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -65,7 +65,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -88,7 +88,7 @@ namespace PelbeRex.Data.SqlClient
                     // This must be reported before the write so the tracker keeps the old key as
                     // the original value.
                     ReportPropertyChanging("UniqueId");
-                    _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     ReportPropertyChanged("UniqueId");
                     // Change hooks always run last, after the new value is visible and
                     // PropertyChanged has been raised.
@@ -103,7 +103,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SellerFinaceSerialNo
         {
@@ -117,7 +117,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("SellerFinaceSerialNo");
                 // With false, a null serial number throws a ConstraintException before the field
                 // is written. This class does not check for duplicate serial numbers.
-                _SellerFinaceSerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SellerFinaceSerialNo");
+                _SellerFinaceSerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SellerFinaceSerialNo");
                 ReportPropertyChanged("SellerFinaceSerialNo");
                 OnSellerFinaceSerialNoChanged();
             }
@@ -129,7 +129,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 WebsiteId
         {
@@ -144,7 +144,7 @@ namespace PelbeRex.Data.SqlClient
                 // This is the scalar column behind the FrontWebsite reference. The scalar and the
                 // navigation property are two views of the same column, so a mismatch between them
                 // is resolved by the context, not here.
-                _WebsiteId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
+                _WebsiteId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
                 ReportPropertyChanged("WebsiteId");
                 OnWebsiteIdChanged();
             }
@@ -156,7 +156,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid SellerOrderId
         {
@@ -170,7 +170,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("SellerOrderId");
                 // SellerOrderId is non-nullable, so every entry must belong to a seller order.
                 // Guid.Empty is not rejected here.
-                _SellerOrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerOrderId");
+                _SellerOrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerOrderId");
                 ReportPropertyChanged("SellerOrderId");
                 OnSellerOrderIdChanged();
             }
@@ -182,7 +182,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ShopId
         {
@@ -196,7 +196,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("ShopId");
                 // ShopId is Int64 while WebsiteId is Int32. Each width must match its column in
                 // the model, or mapping fails when the model is loaded.
-                _ShopId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
+                _ShopId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
                 ReportPropertyChanged("ShopId");
                 OnShopIdChanged();
             }
@@ -208,7 +208,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> SellerIncomeTypeId
         {
@@ -222,7 +222,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("SellerIncomeTypeId");
                 // Null is allowed and means no income type is linked. SetValidValue passes a null
                 // Nullable<Byte> through without throwing.
-                _SellerIncomeTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerIncomeTypeId");
+                _SellerIncomeTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerIncomeTypeId");
                 ReportPropertyChanged("SellerIncomeTypeId");
                 OnSellerIncomeTypeIdChanged();
             }
@@ -234,7 +234,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal Income
         {
@@ -248,7 +248,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("Income");
                 // Income is not checked for sign or scale here. Decimal keeps the value exactly
                 // until it is saved, when the column's precision applies.
-                _Income = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Income");
+                _Income = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Income");
                 ReportPropertyChanged("Income");
                 OnIncomeChanged();
             }
@@ -260,7 +260,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> SellerPaymentTpyeId
         {
@@ -274,7 +274,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("SellerPaymentTpyeId");
                 // The spelling SellerPaymentTpyeId must stay as written, because the property name
                 // is bound to the model.
-                _SellerPaymentTpyeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerPaymentTpyeId");
+                _SellerPaymentTpyeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerPaymentTpyeId");
                 ReportPropertyChanged("SellerPaymentTpyeId");
                 OnSellerPaymentTpyeIdChanged();
             }
@@ -286,7 +286,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal Pay
         {
@@ -300,7 +300,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("Pay");
                 // Pay is recorded separately from Income rather than as a negative Income. Both
                 // are non-nullable, so an entry with only one side carries 0 in the other.
-                _Pay = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Pay");
+                _Pay = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Pay");
                 ReportPropertyChanged("Pay");
                 OnPayChanged();
             }
@@ -312,7 +312,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CurrencyCode
         {
@@ -326,7 +326,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("CurrencyCode");
                 // A null currency code throws. Its length and format are not validated here, so a
                 // value the column cannot hold fails only when saved.
-                _CurrencyCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CurrencyCode");
+                _CurrencyCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CurrencyCode");
                 ReportPropertyChanged("CurrencyCode");
                 OnCurrencyCodeChanged();
             }
@@ -338,7 +338,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal Balance
         {
@@ -352,7 +352,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("Balance");
                 // Balance is stored as given, with no recalculation. Setting Income or Pay later
                 // leaves Balance unchanged.
-                _Balance = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Balance");
+                _Balance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Balance");
                 ReportPropertyChanged("Balance");
                 OnBalanceChanged();
             }
@@ -364,7 +364,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -378,7 +378,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("CreatedOn");
                 // CreatedOn is a settable column like any other. Nothing here prevents it from
                 // being changed after creation.
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -390,7 +390,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CreatedById
         {
@@ -402,7 +402,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByIdChanging(value);
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
                 OnCreatedByIdChanged();
             }
@@ -414,7 +414,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -428,7 +428,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("CreatedByName");
                 // CreatedByName must be non-null. It is a separate copy of the name next to
                 // CreatedById, not looked up from it.
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
                 OnCreatedByNameChanged();
             }
@@ -440,7 +440,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -454,7 +454,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("ModifiedOn");
                 // ModifiedOn is not updated automatically when other properties change. Callers
                 // must set it themselves.
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -466,7 +466,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ModifiedById
         {
@@ -478,7 +478,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByIdChanging(value);
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
                 OnModifiedByIdChanged();
             }
@@ -490,7 +490,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -504,7 +504,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("ModifiedByName");
                 // ModifiedByName also rejects null, so an entry cannot be saved without a modifier
                 // name even when it was never edited.
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
                 OnModifiedByNameChanged();
             }
@@ -516,7 +516,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte DeletionStateCode
         {
@@ -530,7 +530,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("DeletionStateCode");
                 // DeletionStateCode is stored as written. Nothing in this class hides or filters
                 // entries by it.
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
                 OnDeletionStateCodeChanged();
             }
@@ -542,7 +542,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -555,7 +555,7 @@ namespace PelbeRex.Data.SqlClient
                 OnRemarkChanging(value);
                 ReportPropertyChanging("Remark");
                 // Remark is the only optional text column on this entity; null is accepted.
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
                 OnRemarkChanged();
             }
@@ -574,20 +574,20 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerFinanceJournal_SellerIncomeTypes", "SellerIncomeType")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerFinanceJournal_SellerIncomeTypes", "SellerIncomeType")]
         public SellerIncomeType SellerIncomeType
         {
             get
             {
                 // Value is null when the related row has not been loaded or no income type is
                 // linked. A null result does not by itself mean SellerIncomeTypeId is null.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerIncomeType>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerIncomeTypes", "SellerIncomeType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerIncomeType>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerIncomeTypes", "SellerIncomeType").Value;
             }
             // Setting the reference updates the relationship in the context. Assigning null
             // removes the link.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerIncomeType>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerIncomeTypes", "SellerIncomeType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerIncomeType>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerIncomeTypes", "SellerIncomeType").Value = value;
             }
         }
         /// <summary>
@@ -595,13 +595,13 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<SellerIncomeType> SellerIncomeTypeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<SellerIncomeType> SellerIncomeTypeReference
         {
             get
             {
                 // The EntityReference gives access to Load and IsLoaded for the income type
                 // without fetching it through the Value property.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerIncomeType>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerIncomeTypes", "SellerIncomeType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerIncomeType>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerIncomeTypes", "SellerIncomeType");
             }
             set
             {
@@ -610,7 +610,7 @@ namespace PelbeRex.Data.SqlClient
                 // tracked entity.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerIncomeType>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerIncomeTypes", "SellerIncomeType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerIncomeType>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerIncomeTypes", "SellerIncomeType", value);
                 }
             }
         }
@@ -621,18 +621,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerFinanceJournal_SellerPaymentTypes", "SellerPaymentType")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerFinanceJournal_SellerPaymentTypes", "SellerPaymentType")]
         public SellerPaymentType SellerPaymentType
         {
             get
             {
                 // Value is null when the payment type has not been loaded or is not linked.
                 // SellerPaymentTpyeId is nullable, so an entry with no link is valid.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerPaymentType>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerPaymentTypes", "SellerPaymentType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerPaymentType>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerPaymentTypes", "SellerPaymentType").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerPaymentType>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerPaymentTypes", "SellerPaymentType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerPaymentType>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerPaymentTypes", "SellerPaymentType").Value = value;
             }
         }
         /// <summary>
@@ -640,19 +640,19 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<SellerPaymentType> SellerPaymentTypeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<SellerPaymentType> SellerPaymentTypeReference
         {
             get
             {
                 // This returns the reference object itself, so the payment type can be loaded
                 // explicitly through it.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerPaymentType>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerPaymentTypes", "SellerPaymentType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerPaymentType>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerPaymentTypes", "SellerPaymentType");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerPaymentType>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerPaymentTypes", "SellerPaymentType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerPaymentType>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerPaymentTypes", "SellerPaymentType", value);
                 }
             }
         }
@@ -663,20 +663,20 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerFinanceJournal_Shops", "Shop")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerFinanceJournal_Shops", "Shop")]
         public Shop Shop
         {
             get
             {
                 // The shop relationship is required, given the non-nullable ShopId. Value can
                 // still be null here if the shop has not been loaded.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Shop>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_Shops", "Shop").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Shop>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_Shops", "Shop").Value;
             }
             // Assigning a Shop changes the relationship, which is written to the ShopId column on
             // save.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Shop>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_Shops", "Shop").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Shop>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_Shops", "Shop").Value = value;
             }
         }
         /// <summary>
@@ -684,17 +684,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Shop> ShopReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Shop> ShopReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Shop>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_Shops", "Shop");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Shop>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_Shops", "Shop");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Shop>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_Shops", "Shop", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Shop>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_Shops", "Shop", value);
                 }
             }
         }
@@ -705,7 +705,7 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerFinanceJournal_Orders", "FrontWebsite")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerFinanceJournal_Orders", "FrontWebsite")]
         public FrontWebsite FrontWebsite
         {
             get
@@ -713,11 +713,11 @@ namespace PelbeRex.Data.SqlClient
                 // This navigation is bound to the relationship named
                 // FK_SellerFinanceJournal_Orders with the FrontWebsite end. Both strings must
                 // match the model exactly, or the call throws at run time.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FrontWebsite>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_Orders", "FrontWebsite").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FrontWebsite>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_Orders", "FrontWebsite").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FrontWebsite>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_Orders", "FrontWebsite").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FrontWebsite>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_Orders", "FrontWebsite").Value = value;
             }
         }
         /// <summary>
@@ -725,18 +725,18 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<FrontWebsite> FrontWebsiteReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<FrontWebsite> FrontWebsiteReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FrontWebsite>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_Orders", "FrontWebsite");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<FrontWebsite>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_Orders", "FrontWebsite");
             }
             set
             {
                 // A null assignment is ignored, matching the other reference setters.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<FrontWebsite>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_Orders", "FrontWebsite", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<FrontWebsite>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_Orders", "FrontWebsite", value);
                 }
             }
         }
@@ -747,18 +747,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerFinanceJournal_SellerOrders", "SellerOrder")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerFinanceJournal_SellerOrders", "SellerOrder")]
         public SellerOrder SellerOrder
         {
             get
             {
                 // Value is null until the seller order is loaded, even though SellerOrderId always
                 // holds a value.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrder>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerOrders", "SellerOrder").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrder>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerOrders", "SellerOrder").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrder>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerOrders", "SellerOrder").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrder>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerOrders", "SellerOrder").Value = value;
             }
         }
         /// <summary>
@@ -766,11 +766,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<SellerOrder> SellerOrderReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<SellerOrder> SellerOrderReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrder>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerOrders", "SellerOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrder>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerOrders", "SellerOrder");
             }
             set
             {
@@ -778,7 +778,7 @@ namespace PelbeRex.Data.SqlClient
                 // SellerOrder property to change the link instead.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerOrder>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerOrders", "SellerOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerOrder>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerOrders", "SellerOrder", value);
                 }
             }
         }

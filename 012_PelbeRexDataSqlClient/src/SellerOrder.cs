@@ -7,9 +7,9 @@ namespace PelbeRex.Data.SqlClient
     /// looped forever.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="SellerOrder")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="SellerOrder")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class SellerOrder : global::System.Data.Objects.DataClasses.EntityObject
+    public class SellerOrder : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Primitive Properties
 
@@ -17,7 +17,7 @@ namespace PelbeRex.Data.SqlClient
         /// UniqueId is the entity key. Lookups, attaching and identity resolution in the context
         /// all go through this value, so it must be unique among SellerOrder rows.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -38,14 +38,14 @@ namespace PelbeRex.Data.SqlClient
                     // dropping either call leaves the entity state and the saved columns out of
                     // step.
                     ReportPropertyChanging("UniqueId");
-                    _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     ReportPropertyChanged("UniqueId");
                 }
             }
         }
         private global::System.Guid _UniqueId;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string SerialNo
         {
@@ -58,13 +58,13 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("SerialNo");
                 // Passing false means a null serial number is rejected with a constraint exception
                 // here, before any save. An empty string still passes this check.
-                _SerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SerialNo");
+                _SerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SerialNo");
                 ReportPropertyChanged("SerialNo");
             }
         }
         private string _SerialNo;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int FrontWebsiteId
         {
@@ -75,13 +75,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("FrontWebsiteId");
-                _FrontWebsiteId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "FrontWebsiteId");
+                _FrontWebsiteId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "FrontWebsiteId");
                 ReportPropertyChanged("FrontWebsiteId");
             }
         }
         private int _FrontWebsiteId;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int TargetWarehouseId
         {
@@ -92,7 +92,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("TargetWarehouseId");
-                _TargetWarehouseId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TargetWarehouseId");
+                _TargetWarehouseId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TargetWarehouseId");
                 ReportPropertyChanged("TargetWarehouseId");
             }
         }
@@ -102,7 +102,7 @@ namespace PelbeRex.Data.SqlClient
         /// Byte ids range from 0 to 255. A value with no matching SellerOrderGoodsStatu row fails
         /// at save time against the foreign key, not here.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte SellerOrderGoodsStatusId
         {
@@ -113,13 +113,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("SellerOrderGoodsStatusId");
-                _SellerOrderGoodsStatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerOrderGoodsStatusId");
+                _SellerOrderGoodsStatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerOrderGoodsStatusId");
                 ReportPropertyChanged("SellerOrderGoodsStatusId");
             }
         }
         private byte _SellerOrderGoodsStatusId;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string SellerOrderRemark
         {
@@ -130,7 +130,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("SellerOrderRemark");
-                _SellerOrderRemark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SellerOrderRemark");
+                _SellerOrderRemark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SellerOrderRemark");
                 ReportPropertyChanged("SellerOrderRemark");
             }
         }
@@ -140,7 +140,7 @@ namespace PelbeRex.Data.SqlClient
         /// The audit ids are longs and the names are required strings. Both are copied onto the
         /// order as given, so a later rename elsewhere does not reach rows already saved.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatedById
         {
@@ -151,13 +151,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
             }
         }
         private long _CreatedById;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName
         {
@@ -168,13 +168,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
             }
         }
         private string _CreatedByName;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -185,7 +185,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
             }
         }
@@ -195,7 +195,7 @@ namespace PelbeRex.Data.SqlClient
         /// The modified fields are not updated by the entity itself. Code that edits an order must
         /// set ModifiedById, ModifiedByName and ModifiedOn explicitly.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ModifiedById
         {
@@ -206,13 +206,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
             }
         }
         private long _ModifiedById;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName
         {
@@ -223,13 +223,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
             }
         }
         private string _ModifiedByName;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -240,7 +240,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -250,7 +250,7 @@ namespace PelbeRex.Data.SqlClient
         /// A byte flag for the deletion state. Rows are kept, so queries that should hide removed
         /// orders have to filter on this value themselves.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte DeletionStateCode
         {
@@ -261,7 +261,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
             }
         }
@@ -272,7 +272,7 @@ namespace PelbeRex.Data.SqlClient
         /// relationship. Code that changes one should keep the other in line, because after
         /// SaveChanges the context holds both.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte SellerOrderFinancialStatuId
         {
@@ -283,7 +283,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("SellerOrderFinancialStatuId");
-                _SellerOrderFinancialStatuId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerOrderFinancialStatuId");
+                _SellerOrderFinancialStatuId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerOrderFinancialStatuId");
                 ReportPropertyChanged("SellerOrderFinancialStatuId");
             }
         }
@@ -293,7 +293,7 @@ namespace PelbeRex.Data.SqlClient
         /// CustomerOrderNo is optional text, separate from the required CustomerOrderUniqueId, and
         /// nothing here keeps the two consistent.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CustomerOrderNo
         {
@@ -304,13 +304,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CustomerOrderNo");
-                _CustomerOrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerOrderNo");
+                _CustomerOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerOrderNo");
                 ReportPropertyChanged("CustomerOrderNo");
             }
         }
         private string _CustomerOrderNo;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Address
         {
@@ -321,7 +321,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Address");
-                _Address = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Address");
+                _Address = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Address");
                 ReportPropertyChanged("Address");
             }
         }
@@ -331,7 +331,7 @@ namespace PelbeRex.Data.SqlClient
         /// The discount fields are all nullable and are not checked against one another. A type
         /// with no amount, or an amount with no type, is accepted and saved as given.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<byte> DiscountTypesId
         {
@@ -342,13 +342,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("DiscountTypesId");
-                _DiscountTypesId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountTypesId");
+                _DiscountTypesId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountTypesId");
                 ReportPropertyChanged("DiscountTypesId");
             }
         }
         private global::System.Nullable<byte> _DiscountTypesId;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> DiscountTypeAmount
         {
@@ -359,7 +359,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("DiscountTypeAmount");
-                _DiscountTypeAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountTypeAmount");
+                _DiscountTypeAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountTypeAmount");
                 ReportPropertyChanged("DiscountTypeAmount");
             }
         }
@@ -369,7 +369,7 @@ namespace PelbeRex.Data.SqlClient
         /// Null and 0 are separate states for these decimals. Sums over orders should treat null on
         /// purpose, since adding a null to a nullable decimal gives null in C#.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> Discount
         {
@@ -380,13 +380,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Discount");
-                _Discount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Discount");
+                _Discount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Discount");
                 ReportPropertyChanged("Discount");
             }
         }
         private global::System.Nullable<decimal> _Discount;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> DiscountAmount
         {
@@ -397,7 +397,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("DiscountAmount");
-                _DiscountAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountAmount");
+                _DiscountAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountAmount");
                 ReportPropertyChanged("DiscountAmount");
             }
         }
@@ -408,7 +408,7 @@ namespace PelbeRex.Data.SqlClient
         /// this class. Guid.Empty passes every check here, so any link they make is kept only by
         /// the values callers supply.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ShopUniqueId
         {
@@ -419,13 +419,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ShopUniqueId");
-                _ShopUniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopUniqueId");
+                _ShopUniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopUniqueId");
                 ReportPropertyChanged("ShopUniqueId");
             }
         }
         private global::System.Guid _ShopUniqueId;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid CustomerOrderUniqueId
         {
@@ -436,13 +436,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CustomerOrderUniqueId");
-                _CustomerOrderUniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerOrderUniqueId");
+                _CustomerOrderUniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerOrderUniqueId");
                 ReportPropertyChanged("CustomerOrderUniqueId");
             }
         }
         private global::System.Guid _CustomerOrderUniqueId;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ReceiverName
         {
@@ -453,13 +453,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ReceiverName");
-                _ReceiverName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ReceiverName");
+                _ReceiverName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ReceiverName");
                 ReportPropertyChanged("ReceiverName");
             }
         }
         private string _ReceiverName;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Postalcode
         {
@@ -470,13 +470,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Postalcode");
-                _Postalcode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Postalcode");
+                _Postalcode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Postalcode");
                 ReportPropertyChanged("Postalcode");
             }
         }
         private string _Postalcode;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Tel
         {
@@ -487,7 +487,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Tel");
-                _Tel = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Tel");
+                _Tel = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Tel");
                 ReportPropertyChanged("Tel");
             }
         }
@@ -497,7 +497,7 @@ namespace PelbeRex.Data.SqlClient
         /// A required decimal with no default here. A new order carries 0 until freight is known,
         /// so 0 does not mean the freight was waived.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal Cn2CnFreightAmount
         {
@@ -508,13 +508,13 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("Cn2CnFreightAmount");
-                _Cn2CnFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Cn2CnFreightAmount");
+                _Cn2CnFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Cn2CnFreightAmount");
                 ReportPropertyChanged("Cn2CnFreightAmount");
             }
         }
         private decimal _Cn2CnFreightAmount;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> testid
         {
@@ -525,7 +525,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("testid");
-                _testid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "testid");
+                _testid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "testid");
                 ReportPropertyChanged("testid");
             }
         }
@@ -534,7 +534,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Same 0 to 255 range. This is the id side of the SellerOrdersStatu relationship below.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte StatusId
         {
@@ -545,7 +545,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("StatusId");
-                _StatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StatusId");
+                _StatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StatusId");
                 ReportPropertyChanged("StatusId");
             }
         }
@@ -555,7 +555,7 @@ namespace PelbeRex.Data.SqlClient
         /// IsSettlement has three states: true, false, and null for not set. A test such as == true
         /// treats null the same as false.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> IsSettlement
         {
@@ -566,7 +566,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("IsSettlement");
-                _IsSettlement = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsSettlement");
+                _IsSettlement = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsSettlement");
                 ReportPropertyChanged("IsSettlement");
             }
         }
@@ -584,7 +584,7 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerOrders_SellerOrderFinancialStatus", "SellerOrderFinancialStatu")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerOrders_SellerOrderFinancialStatus", "SellerOrderFinancialStatu")]
         public SellerOrderFinancialStatu SellerOrderFinancialStatu
         {
             get
@@ -592,11 +592,11 @@ namespace PelbeRex.Data.SqlClient
                 // Value is only what the context has already loaded or attached. Without Include,
                 // Load on the reference or lazy loading, this can be null even when
                 // SellerOrderFinancialStatuId holds a value.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderFinancialStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrderFinancialStatus", "SellerOrderFinancialStatu").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderFinancialStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrderFinancialStatus", "SellerOrderFinancialStatu").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderFinancialStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrderFinancialStatus", "SellerOrderFinancialStatu").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderFinancialStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrderFinancialStatus", "SellerOrderFinancialStatu").Value = value;
             }
         }
         /// <summary>
@@ -605,11 +605,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<SellerOrderFinancialStatu> SellerOrderFinancialStatuReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<SellerOrderFinancialStatu> SellerOrderFinancialStatuReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderFinancialStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrderFinancialStatus", "SellerOrderFinancialStatu");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderFinancialStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrderFinancialStatus", "SellerOrderFinancialStatu");
             }
             set
             {
@@ -619,7 +619,7 @@ namespace PelbeRex.Data.SqlClient
                 // wired back to this order.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerOrderFinancialStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrderFinancialStatus", "SellerOrderFinancialStatu", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerOrderFinancialStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrderFinancialStatus", "SellerOrderFinancialStatu", value);
                 }
             }
         }
@@ -627,31 +627,31 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerOrders_SellerOrderGoodsStatus", "SellerOrderGoodsStatu")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerOrders_SellerOrderGoodsStatus", "SellerOrderGoodsStatu")]
         public SellerOrderGoodsStatu SellerOrderGoodsStatu
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderGoodsStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrderGoodsStatus", "SellerOrderGoodsStatu").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderGoodsStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrderGoodsStatus", "SellerOrderGoodsStatu").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderGoodsStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrderGoodsStatus", "SellerOrderGoodsStatu").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderGoodsStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrderGoodsStatus", "SellerOrderGoodsStatu").Value = value;
             }
         }
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<SellerOrderGoodsStatu> SellerOrderGoodsStatuReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<SellerOrderGoodsStatu> SellerOrderGoodsStatuReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderGoodsStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrderGoodsStatus", "SellerOrderGoodsStatu");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderGoodsStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrderGoodsStatus", "SellerOrderGoodsStatu");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerOrderGoodsStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrderGoodsStatus", "SellerOrderGoodsStatu", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerOrderGoodsStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrderGoodsStatus", "SellerOrderGoodsStatu", value);
                 }
             }
         }
@@ -659,31 +659,31 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerOrders_SellerOrdersStatus", "SellerOrdersStatu")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerOrders_SellerOrdersStatus", "SellerOrdersStatu")]
         public SellerOrdersStatu SellerOrdersStatu
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrdersStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrdersStatus", "SellerOrdersStatu").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrdersStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrdersStatus", "SellerOrdersStatu").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrdersStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrdersStatus", "SellerOrdersStatu").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrdersStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrdersStatus", "SellerOrdersStatu").Value = value;
             }
         }
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<SellerOrdersStatu> SellerOrdersStatuReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<SellerOrdersStatu> SellerOrdersStatuReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrdersStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrdersStatus", "SellerOrdersStatu");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrdersStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrdersStatus", "SellerOrdersStatu");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerOrdersStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrdersStatus", "SellerOrdersStatu", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerOrdersStatu>("PelbeRex_DevelopeModel.FK_SellerOrders_SellerOrdersStatus", "SellerOrdersStatu", value);
                 }
             }
         }
@@ -691,15 +691,15 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerFinanceJournal_SellerOrders", "SellerFinanceJournal")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<SellerFinanceJournal> SellerFinanceJournals
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerFinanceJournal_SellerOrders", "SellerFinanceJournal")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<SellerFinanceJournal> SellerFinanceJournals
         {
             get
             {
                 // The collection returned here is live. Adding a journal entry to it links that
                 // entry to this order in the context, and Count reflects only the rows that have
                 // been loaded.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<SellerFinanceJournal>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerOrders", "SellerFinanceJournal");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<SellerFinanceJournal>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerOrders", "SellerFinanceJournal");
             }
             set
             {
@@ -708,7 +708,7 @@ namespace PelbeRex.Data.SqlClient
                 // deserializer can install the collection it rebuilt.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<SellerFinanceJournal>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerOrders", "SellerFinanceJournal", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<SellerFinanceJournal>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerOrders", "SellerFinanceJournal", value);
                 }
             }
         }
@@ -716,21 +716,21 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerOrderItems_SellerOrders", "SellerOrderItem")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<SellerOrderItem> SellerOrderItems
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerOrderItems_SellerOrders", "SellerOrderItem")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<SellerOrderItem> SellerOrderItems
         {
             get
             {
                 // Order items are reached through the same live collection. Before the count or
                 // the totals here are used, the items must be loaded, or the result covers only
                 // part of the order.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<SellerOrderItem>("PelbeRex_DevelopeModel.FK_SellerOrderItems_SellerOrders", "SellerOrderItem");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<SellerOrderItem>("PelbeRex_DevelopeModel.FK_SellerOrderItems_SellerOrders", "SellerOrderItem");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<SellerOrderItem>("PelbeRex_DevelopeModel.FK_SellerOrderItems_SellerOrders", "SellerOrderItem", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<SellerOrderItem>("PelbeRex_DevelopeModel.FK_SellerOrderItems_SellerOrders", "SellerOrderItem", value);
                 }
             }
         }
@@ -738,21 +738,21 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerReturnOrders_Orders", "SellerReturnOrder")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<SellerReturnOrder> SellerReturnOrders
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerReturnOrders_Orders", "SellerReturnOrder")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<SellerReturnOrder> SellerReturnOrders
         {
             get
             {
                 // Return orders relate to this order through the association named
                 // FK_SellerReturnOrders_Orders. That name must match the model exactly, or the
                 // relationship manager throws when the property is first read.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<SellerReturnOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrders_Orders", "SellerReturnOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<SellerReturnOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrders_Orders", "SellerReturnOrder");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<SellerReturnOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrders_Orders", "SellerReturnOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<SellerReturnOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrders_Orders", "SellerReturnOrder", value);
                 }
             }
         }

@@ -7,8 +7,8 @@ namespace PelbeRex.Data.SqlClient
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference = true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityType(NamespaceName="PelbeRex_DevelopeModel", Name="SellerPaymentType")]
-    public partial class SellerPaymentType : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityType(NamespaceName="PelbeRex_DevelopeModel", Name="SellerPaymentType")]
+    public partial class SellerPaymentType : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
         
@@ -51,7 +51,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Byte ID
         {
             get
@@ -72,7 +72,7 @@ namespace PelbeRex.Data.SqlClient
                     // field is overwritten.
                     this.OnIDChanging(value);
                     this.ReportPropertyChanging("ID");
-                    this._ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    this._ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     this.ReportPropertyChanged("ID");
                     this.OnIDChanged();
                 }
@@ -87,7 +87,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Code
         {
             get
@@ -102,7 +102,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("Code");
                 // The true argument allows null, which matches IsNullable=true in the model. The
                 // non-nullable strings pass false and throw on null.
-                this._Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
+                this._Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
                 this.ReportPropertyChanged("Code");
                 this.OnCodeChanged();
             }
@@ -115,7 +115,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String EnName
         {
             get
@@ -126,7 +126,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnEnNameChanging(value);
                 this.ReportPropertyChanging("EnName");
-                this._EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+                this._EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
                 this.ReportPropertyChanged("EnName");
                 this.OnEnNameChanged();
             }
@@ -139,7 +139,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String CnName
         {
             get
@@ -152,7 +152,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("CnName");
                 // A null CnName throws here, after ReportPropertyChanging has run but before the
                 // field changes, so the stored value stays as it was.
-                this._CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CnName");
+                this._CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CnName");
                 this.ReportPropertyChanged("CnName");
                 this.OnCnNameChanged();
             }
@@ -165,7 +165,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int32 DataIndex
         {
             get
@@ -178,7 +178,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("DataIndex");
                 // For value types SetValidValue performs no null check and stores the value as it
                 // is. Any range rule for DataIndex is not enforced in this class.
-                this._DataIndex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
+                this._DataIndex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
                 this.ReportPropertyChanged("DataIndex");
                 this.OnDataIndexChanged();
             }
@@ -191,7 +191,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Byte DeletionStateCode
         {
             get
@@ -204,7 +204,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("DeletionStateCode");
                 // DeletionStateCode is a byte, so its values are limited to 0 through 255. The
                 // meaning of each code is not defined in this class.
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
                 this.OnDeletionStateCodeChanged();
             }
@@ -217,7 +217,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int32 CreateBy
         {
             get
@@ -228,7 +228,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCreateByChanging(value);
                 this.ReportPropertyChanging("CreateBy");
-                this._CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
+                this._CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
                 this.ReportPropertyChanged("CreateBy");
                 this.OnCreateByChanged();
             }
@@ -241,7 +241,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime CreateOn
         {
             get
@@ -252,7 +252,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCreateOnChanging(value);
                 this.ReportPropertyChanging("CreateOn");
-                this._CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                this._CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 this.ReportPropertyChanged("CreateOn");
                 this.OnCreateOnChanged();
             }
@@ -265,7 +265,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int32 ModifiedBy
         {
             get
@@ -276,7 +276,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnModifiedByChanging(value);
                 this.ReportPropertyChanging("ModifiedBy");
-                this._ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
+                this._ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
                 this.ReportPropertyChanged("ModifiedBy");
                 this.OnModifiedByChanged();
             }
@@ -289,7 +289,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime ModifiedOn
         {
             get
@@ -300,7 +300,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnModifiedOnChanging(value);
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
                 this.OnModifiedOnChanged();
             }
@@ -313,7 +313,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Remark
         {
             get
@@ -324,7 +324,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnRemarkChanging(value);
                 this.ReportPropertyChanging("Remark");
-                this._Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                this._Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
                 this.OnRemarkChanged();
             }
@@ -337,7 +337,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Guid UniqueId
         {
             get
@@ -351,7 +351,7 @@ namespace PelbeRex.Data.SqlClient
                 // UniqueId is not the key here, because ID is. It is therefore unguarded, and a
                 // new Guid can be assigned at any time without a key conflict in the state
                 // manager.
-                this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
                 this.OnUniqueIdChanged();
             }
@@ -364,7 +364,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String ThName
         {
             get
@@ -375,7 +375,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnThNameChanging(value);
                 this.ReportPropertyChanging("ThName");
-                this._ThName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
+                this._ThName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
                 this.ReportPropertyChanged("ThName");
                 this.OnThNameChanged();
             }
@@ -388,7 +388,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String IdName
         {
             get
@@ -399,7 +399,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnIdNameChanging(value);
                 this.ReportPropertyChanging("IdName");
-                this._IdName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
+                this._IdName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
                 this.ReportPropertyChanged("IdName");
                 this.OnIdNameChanged();
             }
@@ -412,7 +412,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String KHName
         {
             get
@@ -423,7 +423,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnKHNameChanging(value);
                 this.ReportPropertyChanging("KHName");
-                this._KHName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
+                this._KHName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
                 this.ReportPropertyChanged("KHName");
                 this.OnKHNameChanged();
             }
@@ -436,7 +436,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String VNName
         {
             get
@@ -447,7 +447,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnVNNameChanging(value);
                 this.ReportPropertyChanging("VNName");
-                this._VNName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
+                this._VNName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
                 this.ReportPropertyChanged("VNName");
                 this.OnVNNameChanged();
             }
@@ -464,8 +464,8 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerFinanceJournal_SellerPaymentTypes", "SellerFinanceJournal")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<SellerFinanceJournal> SellerFinanceJournals
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerFinanceJournal_SellerPaymentTypes", "SellerFinanceJournal")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<SellerFinanceJournal> SellerFinanceJournals
         {
             get
             {
@@ -473,7 +473,7 @@ namespace PelbeRex.Data.SqlClient
                 // same relationship instance comes back each time. It holds only the journals
                 // loaded or attached so far, and it can be empty without meaning that none exist
                 // in the store.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<SellerFinanceJournal>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerPaymentTypes", "SellerFinanceJournal");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<SellerFinanceJournal>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerPaymentTypes", "SellerFinanceJournal");
             }
             set
             {
@@ -482,7 +482,7 @@ namespace PelbeRex.Data.SqlClient
                 // attach a collection restored from the wire.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<SellerFinanceJournal>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerPaymentTypes", "SellerFinanceJournal", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<SellerFinanceJournal>("PelbeRex_DevelopeModel.FK_SellerFinanceJournal_SellerPaymentTypes", "SellerFinanceJournal", value);
                 }
             }
         }

@@ -7,8 +7,8 @@ namespace PelbeRex.Data.SqlClient
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference = true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityType(NamespaceName="PelbeRex_DevelopeModel", Name="SellerReturnOrder")]
-    public partial class SellerReturnOrder : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityType(NamespaceName="PelbeRex_DevelopeModel", Name="SellerReturnOrder")]
+    public partial class SellerReturnOrder : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
         
@@ -36,7 +36,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Guid UniqueId
         {
             get
@@ -51,7 +51,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     this.OnUniqueIdChanging(value);
                     this.ReportPropertyChanging("UniqueId");
-                    this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     this.ReportPropertyChanged("UniqueId");
                     this.OnUniqueIdChanged();
                 }
@@ -65,7 +65,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String SerialNo
         {
             get
@@ -78,7 +78,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("SerialNo");
                 // The false argument forbids null for SerialNo, which is non-nullable in the
                 // model.
-                this._SerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SerialNo");
+                this._SerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SerialNo");
                 this.ReportPropertyChanged("SerialNo");
                 this.OnSerialNoChanged();
             }
@@ -91,7 +91,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Guid SellerOrderId
         {
             get
@@ -102,7 +102,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnSellerOrderIdChanging(value);
                 this.ReportPropertyChanging("SellerOrderId");
-                this._SellerOrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerOrderId");
+                this._SellerOrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerOrderId");
                 this.ReportPropertyChanged("SellerOrderId");
                 this.OnSellerOrderIdChanged();
             }
@@ -120,20 +120,20 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerReturnOrders_Orders", "SellerOrder")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerReturnOrders_Orders", "SellerOrder")]
         public SellerOrder SellerOrder
         {
             get
             {
                 // Reading this property returns Value from the reference, which is null when the
                 // related order has not been loaded or attached, even if SellerOrderId is set.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrders_Orders", "SellerOrder").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrders_Orders", "SellerOrder").Value;
             }
             // Assigning null clears the relationship, and assigning an order attaches it through
             // the reference. This differs from SellerOrderReference, whose setter ignores null.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrders_Orders", "SellerOrder").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrders_Orders", "SellerOrder").Value = value;
             }
         }
         /// <summary>
@@ -141,14 +141,14 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<SellerOrder> SellerOrderReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<SellerOrder> SellerOrderReference
         {
             get
             {
                 // This exposes the EntityReference itself, so callers can Load it or read its
                 // EntityKey without loading the order. It is hidden from designers through
                 // Browsable(false).
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrders_Orders", "SellerOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrders_Orders", "SellerOrder");
             }
             set
             {
@@ -156,7 +156,7 @@ namespace PelbeRex.Data.SqlClient
                 // deserialization, is placed into the RelationshipManager.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrders_Orders", "SellerOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrders_Orders", "SellerOrder", value);
                 }
             }
         }
@@ -166,21 +166,21 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerReturnOrderItems_SellerReturnOrders", "SellerReturnOrderItem")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<SellerReturnOrderItem> SellerReturnOrderItems
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerReturnOrderItems_SellerReturnOrders", "SellerReturnOrderItem")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<SellerReturnOrderItem> SellerReturnOrderItems
         {
             get
             {
                 // The items come from the relationship that
                 // SellerReturnOrderItem.SellerReturnOrder also uses, so adding an item here and
                 // setting that item's parent both change the same relationship.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<SellerReturnOrderItem>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_SellerReturnOrders", "SellerReturnOrderItem");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<SellerReturnOrderItem>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_SellerReturnOrders", "SellerReturnOrderItem");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<SellerReturnOrderItem>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_SellerReturnOrders", "SellerReturnOrderItem", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<SellerReturnOrderItem>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_SellerReturnOrders", "SellerReturnOrderItem", value);
                 }
             }
         }

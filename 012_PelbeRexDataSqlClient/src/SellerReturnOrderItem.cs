@@ -7,8 +7,8 @@ namespace PelbeRex.Data.SqlClient
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference = true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityType(NamespaceName="PelbeRex_DevelopeModel", Name="SellerReturnOrderItem")]
-    public partial class SellerReturnOrderItem : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityType(NamespaceName="PelbeRex_DevelopeModel", Name="SellerReturnOrderItem")]
+    public partial class SellerReturnOrderItem : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
         
@@ -43,7 +43,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Guid UniqueId
         {
             get
@@ -58,7 +58,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     this.OnUniqueIdChanging(value);
                     this.ReportPropertyChanging("UniqueId");
-                    this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     this.ReportPropertyChanged("UniqueId");
                     this.OnUniqueIdChanged();
                 }
@@ -72,7 +72,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Guid SellerReturnOrderId
         {
             get
@@ -83,7 +83,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnSellerReturnOrderIdChanging(value);
                 this.ReportPropertyChanging("SellerReturnOrderId");
-                this._SellerReturnOrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerReturnOrderId");
+                this._SellerReturnOrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerReturnOrderId");
                 this.ReportPropertyChanged("SellerReturnOrderId");
                 this.OnSellerReturnOrderIdChanged();
             }
@@ -96,7 +96,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Guid SellerOrderItemId
         {
             get
@@ -107,7 +107,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnSellerOrderItemIdChanging(value);
                 this.ReportPropertyChanging("SellerOrderItemId");
-                this._SellerOrderItemId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerOrderItemId");
+                this._SellerOrderItemId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerOrderItemId");
                 this.ReportPropertyChanged("SellerOrderItemId");
                 this.OnSellerOrderItemIdChanged();
             }
@@ -120,7 +120,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int32 Quantity
         {
             get
@@ -132,7 +132,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnQuantityChanging(value);
                 this.ReportPropertyChanging("Quantity");
                 // There is no range check here, so a negative or zero Quantity is stored as given.
-                this._Quantity = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Quantity");
+                this._Quantity = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Quantity");
                 this.ReportPropertyChanged("Quantity");
                 this.OnQuantityChanged();
             }
@@ -145,7 +145,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String Price
         {
             get
@@ -158,7 +158,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("Price");
                 // Price is stored as text and is not parsed here. The false argument rejects null,
                 // but an empty string passes.
-                this._Price = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Price");
+                this._Price = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Price");
                 this.ReportPropertyChanged("Price");
                 this.OnPriceChanged();
             }
@@ -176,20 +176,20 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerReturnOrderItems_OrderItems", "SellerOrderItem")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerReturnOrderItems_OrderItems", "SellerOrderItem")]
         public SellerOrderItem SellerOrderItem
         {
             get
             {
                 // This is null until the order item is loaded or attached, even when
                 // SellerOrderItemId is set.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderItem>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_OrderItems", "SellerOrderItem").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderItem>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_OrderItems", "SellerOrderItem").Value;
             }
             // Setting null removes the link to the order item, because this setter has no null
             // guard.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderItem>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_OrderItems", "SellerOrderItem").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderItem>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_OrderItems", "SellerOrderItem").Value = value;
             }
         }
         /// <summary>
@@ -197,11 +197,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<SellerOrderItem> SellerOrderItemReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<SellerOrderItem> SellerOrderItemReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderItem>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_OrderItems", "SellerOrderItem");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerOrderItem>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_OrderItems", "SellerOrderItem");
             }
             set
             {
@@ -209,7 +209,7 @@ namespace PelbeRex.Data.SqlClient
                 // object itself.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerOrderItem>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_OrderItems", "SellerOrderItem", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerOrderItem>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_OrderItems", "SellerOrderItem", value);
                 }
             }
         }
@@ -219,7 +219,7 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerReturnOrderItems_SellerReturnOrders", "SellerReturnOrder")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerReturnOrderItems_SellerReturnOrders", "SellerReturnOrder")]
         public SellerReturnOrder SellerReturnOrder
         {
             get
@@ -227,12 +227,12 @@ namespace PelbeRex.Data.SqlClient
                 // This is the child side of the relationship that
                 // SellerReturnOrder.SellerReturnOrderItems exposes. Setting it also changes that
                 // parent's collection once both entities are tracked.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerReturnOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_SellerReturnOrders", "SellerReturnOrder").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerReturnOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_SellerReturnOrders", "SellerReturnOrder").Value;
             }
             // Assigning null detaches the item from its return order in this relationship.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerReturnOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_SellerReturnOrders", "SellerReturnOrder").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerReturnOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_SellerReturnOrders", "SellerReturnOrder").Value = value;
             }
         }
         /// <summary>
@@ -240,11 +240,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<SellerReturnOrder> SellerReturnOrderReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<SellerReturnOrder> SellerReturnOrderReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerReturnOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_SellerReturnOrders", "SellerReturnOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<SellerReturnOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_SellerReturnOrders", "SellerReturnOrder");
             }
             set
             {
@@ -252,7 +252,7 @@ namespace PelbeRex.Data.SqlClient
                 // RelationshipManager.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerReturnOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_SellerReturnOrders", "SellerReturnOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<SellerReturnOrder>("PelbeRex_DevelopeModel.FK_SellerReturnOrderItems_SellerReturnOrders", "SellerReturnOrder", value);
                 }
             }
         }

@@ -7,8 +7,8 @@ namespace PelbeRex.Data.SqlClient
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference = true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityType(NamespaceName="PelbeRex_DevelopeModel", Name="SellerStockOutOrder")]
-    public partial class SellerStockOutOrder : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityType(NamespaceName="PelbeRex_DevelopeModel", Name="SellerStockOutOrder")]
+    public partial class SellerStockOutOrder : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
         
@@ -58,7 +58,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Int64 SellerStockOuOrdertId
         {
             get
@@ -73,7 +73,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     this.OnSellerStockOuOrdertIdChanging(value);
                     this.ReportPropertyChanging("SellerStockOuOrdertId");
-                    this._SellerStockOuOrdertId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerStockOuOrdertId");
+                    this._SellerStockOuOrdertId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerStockOuOrdertId");
                     this.ReportPropertyChanged("SellerStockOuOrdertId");
                     this.OnSellerStockOuOrdertIdChanged();
                 }
@@ -87,7 +87,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String SellerStockOutOrderNo
         {
             get
@@ -100,7 +100,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("SellerStockOutOrderNo");
                 // The false argument forbids null for the non-nullable order number, but an empty
                 // string is accepted.
-                this._SellerStockOutOrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SellerStockOutOrderNo");
+                this._SellerStockOutOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SellerStockOutOrderNo");
                 this.ReportPropertyChanged("SellerStockOutOrderNo");
                 this.OnSellerStockOutOrderNoChanged();
             }
@@ -113,7 +113,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int64 SellerOrderId
         {
             get
@@ -124,7 +124,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnSellerOrderIdChanging(value);
                 this.ReportPropertyChanging("SellerOrderId");
-                this._SellerOrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerOrderId");
+                this._SellerOrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SellerOrderId");
                 this.ReportPropertyChanged("SellerOrderId");
                 this.OnSellerOrderIdChanged();
             }
@@ -137,7 +137,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String SellerOrderNo
         {
             get
@@ -150,7 +150,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("SellerOrderNo");
                 // SellerOrderNo is a copy of a string value kept beside SellerOrderId. No code in
                 // this class keeps the two consistent with each other.
-                this._SellerOrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SellerOrderNo");
+                this._SellerOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SellerOrderNo");
                 this.ReportPropertyChanged("SellerOrderNo");
                 this.OnSellerOrderNoChanged();
             }
@@ -163,7 +163,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime CreatedOn
         {
             get
@@ -176,7 +176,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("CreatedOn");
                 // DateTime is a value type, so there is no null or range check here. A default
                 // DateTime.MinValue is accepted by this setter.
-                this._CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                this._CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
                 this.OnCreatedOnChanged();
             }
@@ -189,7 +189,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int64 CreatedById
         {
             get
@@ -200,7 +200,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCreatedByIdChanging(value);
                 this.ReportPropertyChanging("CreatedById");
-                this._CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                this._CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
                 this.OnCreatedByIdChanged();
             }
@@ -213,7 +213,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String CreatedByName
         {
             get
@@ -226,7 +226,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("CreatedByName");
                 // The creator's name is required as well as the creator's Id. Both must be
                 // supplied, because null is rejected here.
-                this._CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                this._CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
                 this.OnCreatedByNameChanged();
             }
@@ -239,7 +239,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime ModifiedOn
         {
             get
@@ -250,7 +250,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnModifiedOnChanging(value);
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
                 this.OnModifiedOnChanged();
             }
@@ -263,7 +263,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int64 ModifiedById
         {
             get
@@ -274,7 +274,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnModifiedByIdChanging(value);
                 this.ReportPropertyChanging("ModifiedById");
-                this._ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                this._ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
                 this.OnModifiedByIdChanged();
             }
@@ -287,7 +287,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String ModifiedByName
         {
             get
@@ -298,7 +298,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnModifiedByNameChanging(value);
                 this.ReportPropertyChanging("ModifiedByName");
-                this._ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                this._ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
                 this.OnModifiedByNameChanged();
             }
@@ -311,7 +311,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Byte DeletionStateCode
         {
             get
@@ -323,7 +323,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnDeletionStateCodeChanging(value);
                 this.ReportPropertyChanging("DeletionStateCode");
                 // The byte range is 0 through 255. Values are stored as given.
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
                 this.OnDeletionStateCodeChanged();
             }
@@ -336,7 +336,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Guid UniqueId
         {
             get
@@ -349,7 +349,7 @@ namespace PelbeRex.Data.SqlClient
                 // freely.
                 this.OnUniqueIdChanging(value);
                 this.ReportPropertyChanging("UniqueId");
-                this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
                 this.OnUniqueIdChanged();
             }
@@ -362,7 +362,7 @@ namespace PelbeRex.Data.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Remark
         {
             get
@@ -374,7 +374,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnRemarkChanging(value);
                 this.ReportPropertyChanging("Remark");
                 // Remark is nullable, so null is stored as it is.
-                this._Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                this._Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
                 this.OnRemarkChanged();
             }
@@ -391,14 +391,14 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerStockOutOrderItems_SellerStockOutOrders", "SellerStockOutOrderItem")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<SellerStockOutOrderItem> SellerStockOutOrderItems
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_SellerStockOutOrderItems_SellerStockOutOrders", "SellerStockOutOrderItem")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<SellerStockOutOrderItem> SellerStockOutOrderItems
         {
             get
             {
                 // The collection is empty until the items are loaded or added. Its contents
                 // reflect only the entities tracked so far.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<SellerStockOutOrderItem>("PelbeRex_DevelopeModel.FK_SellerStockOutOrderItems_SellerStockOutOrders", "SellerStockOutOrderItem");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<SellerStockOutOrderItem>("PelbeRex_DevelopeModel.FK_SellerStockOutOrderItems_SellerStockOutOrders", "SellerStockOutOrderItem");
             }
             set
             {
@@ -406,7 +406,7 @@ namespace PelbeRex.Data.SqlClient
                 // InitializeRelatedCollection.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<SellerStockOutOrderItem>("PelbeRex_DevelopeModel.FK_SellerStockOutOrderItems_SellerStockOutOrders", "SellerStockOutOrderItem", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<SellerStockOutOrderItem>("PelbeRex_DevelopeModel.FK_SellerStockOutOrderItems_SellerStockOutOrders", "SellerStockOutOrderItem", value);
                 }
             }
         }

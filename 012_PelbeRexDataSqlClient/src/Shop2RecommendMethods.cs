@@ -1,14 +1,14 @@
 using System;
 using System.ComponentModel;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 
 #region EDM 关系元数据
 
-[assembly: EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_Shop2RecommendMethods_ShopRecommendMethods", "ShopRecommendMethod", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(PelbeRex.Data.SqlClient.ShopRecommendMethod), "Shop2RecommendMethods", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(PelbeRex.Data.SqlClient.Shop2RecommendMethods))]
+[assembly: EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_Shop2RecommendMethods_ShopRecommendMethods", "ShopRecommendMethod", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(PelbeRex.Data.SqlClient.ShopRecommendMethod), "Shop2RecommendMethods", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(PelbeRex.Data.SqlClient.Shop2RecommendMethods))]
 
-[assembly: EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_Shop2RecommendMethods_Shops", "Shop", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(PelbeRex.Data.SqlClient.Shop), "Shop2RecommendMethods", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(PelbeRex.Data.SqlClient.Shop2RecommendMethods))]
+[assembly: EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_Shop2RecommendMethods_Shops", "Shop", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(PelbeRex.Data.SqlClient.Shop), "Shop2RecommendMethods", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(PelbeRex.Data.SqlClient.Shop2RecommendMethods))]
 
 #endregion
 

@@ -1,13 +1,13 @@
 using System;
 using System.ComponentModel;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 
 [assembly: EdmSchemaAttribute()]
 #region EDM 关系元数据
 
-[assembly: EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_Shop_Promotions_Shops", "Shop", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(PelbeRex.Data.SqlClient.Shop), "Shop_Promotions", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(PelbeRex.Data.SqlClient.Shop_Promotions))]
+[assembly: EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_Shop_Promotions_Shops", "Shop", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(PelbeRex.Data.SqlClient.Shop), "Shop_Promotions", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(PelbeRex.Data.SqlClient.Shop_Promotions))]
 
 #endregion
 

@@ -1,11 +1,11 @@
 namespace PelbeRex.Data.SqlClient
 {
     using System;
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Data.Common;
-    using System.Data.Metadata.Edm;
+    using System.Data.Entity.Core.Metadata.Edm;
     using System.Xml.Serialization;
     using System.Runtime.Serialization;
 
@@ -14,10 +14,10 @@ namespace PelbeRex.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CMS_Chapters")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CMS_Chapters")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class CMS_Chapters : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class CMS_Chapters : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
     
@@ -64,7 +64,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ChapterId
         {
@@ -87,7 +87,7 @@ namespace PelbeRex.Data.SqlClient
                     ReportPropertyChanging("ChapterId");
                     // SetValidValue for a value type only returns the value, but the change is
                     // still recorded as a property change between the two Report calls.
-                    _ChapterId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ChapterId");
+                    _ChapterId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ChapterId");
                     ReportPropertyChanged("ChapterId");
                     OnChapterIdChanged();
                 }
@@ -100,7 +100,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For ChapterTitle is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ChapterTitle
         {
@@ -114,7 +114,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("ChapterTitle");
                 // Passing false makes SetValidValue reject null with a ConstraintException,
                 // matching IsNullable=false. An empty string is still accepted.
-                _ChapterTitle = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ChapterTitle");
+                _ChapterTitle = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ChapterTitle");
                 ReportPropertyChanged("ChapterTitle");
                 OnChapterTitleChanged();
             }
@@ -126,7 +126,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For Content is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Content
         {
@@ -139,7 +139,7 @@ namespace PelbeRex.Data.SqlClient
                 OnContentChanging(value);
                 ReportPropertyChanging("Content");
                 // Passing true lets Content be null, matching IsNullable=true on the attribute.
-                _Content = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Content");
+                _Content = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Content");
                 ReportPropertyChanged("Content");
                 OnContentChanged();
             }
@@ -151,7 +151,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For ArticleId is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ArticleId
         {
@@ -163,7 +163,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnArticleIdChanging(value);
                 ReportPropertyChanging("ArticleId");
-                _ArticleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ArticleId");
+                _ArticleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ArticleId");
                 ReportPropertyChanged("ArticleId");
                 OnArticleIdChanged();
             }
@@ -175,7 +175,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For Importance is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Importance
         {
@@ -187,7 +187,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnImportanceChanging(value);
                 ReportPropertyChanging("Importance");
-                _Importance = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Importance");
+                _Importance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Importance");
                 ReportPropertyChanged("Importance");
                 OnImportanceChanged();
             }
@@ -199,7 +199,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For CreatedById is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CreatedById
         {
@@ -211,7 +211,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByIdChanging(value);
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
                 OnCreatedByIdChanged();
             }
@@ -223,7 +223,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For CreatedOn is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -235,7 +235,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedOnChanging(value);
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -247,7 +247,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For CreatedByName is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -259,7 +259,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByNameChanging(value);
                 ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
                 OnCreatedByNameChanged();
             }
@@ -271,7 +271,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For ModifiedById is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ModifiedById
         {
@@ -283,7 +283,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByIdChanging(value);
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
                 OnModifiedByIdChanged();
             }
@@ -295,7 +295,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For ModifiedOn is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -307,7 +307,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedOnChanging(value);
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -319,7 +319,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For ModifiedByNamen is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByNamen
         {
@@ -331,7 +331,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByNamenChanging(value);
                 ReportPropertyChanging("ModifiedByNamen");
-                _ModifiedByNamen = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByNamen");
+                _ModifiedByNamen = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByNamen");
                 ReportPropertyChanged("ModifiedByNamen");
                 OnModifiedByNamenChanged();
             }
@@ -343,7 +343,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For DeletionStateCode is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Byte> DeletionStateCode
         {
@@ -357,7 +357,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("DeletionStateCode");
                 // Null is allowed and is passed through unchanged. Any byte value 0 to 255 is
                 // accepted without range checks.
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
                 OnDeletionStateCodeChanged();
             }
@@ -369,7 +369,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For UniqueId is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -383,7 +383,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("UniqueId");
                 // Guid is a value type, so Guid.Empty is accepted here like any other value.
                 // Nothing in this class generates a new Guid.
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -402,7 +402,7 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Chapters_Articles", "CMS_Articles")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Chapters_Articles", "CMS_Articles")]
         public CMS_Articles CMS_Articles
         {
             get
@@ -410,14 +410,14 @@ namespace PelbeRex.Data.SqlClient
                 // Reads the single article at the other end of FK_Chapters_Articles through the
                 // relationship manager. It returns null when the article is not loaded or not
                 // attached, even though ArticleId holds a number.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Articles>("PelbeRex_DevelopeModel.FK_Chapters_Articles", "CMS_Articles").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Articles>("PelbeRex_DevelopeModel.FK_Chapters_Articles", "CMS_Articles").Value;
             }
             // Assigning the article here changes the relationship in the tracked state. The string
             // names must match the association and role in the model exactly, or the lookup fails
             // at runtime.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Articles>("PelbeRex_DevelopeModel.FK_Chapters_Articles", "CMS_Articles").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Articles>("PelbeRex_DevelopeModel.FK_Chapters_Articles", "CMS_Articles").Value = value;
             }
         }
         /// <summary>
@@ -425,13 +425,13 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<CMS_Articles> CMS_ArticlesReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<CMS_Articles> CMS_ArticlesReference
         {
             // Exposes the EntityReference itself, so callers can call Load or read the EntityKey
             // without fetching the article.
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Articles>("PelbeRex_DevelopeModel.FK_Chapters_Articles", "CMS_Articles");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Articles>("PelbeRex_DevelopeModel.FK_Chapters_Articles", "CMS_Articles");
             }
             // The non-null check keeps a null from wiping the relationship during deserialization.
             // InitializeRelatedReference only wires the incoming reference into this entity's
@@ -440,7 +440,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<CMS_Articles>("PelbeRex_DevelopeModel.FK_Chapters_Articles", "CMS_Articles", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<CMS_Articles>("PelbeRex_DevelopeModel.FK_Chapters_Articles", "CMS_Articles", value);
                 }
             }
         }
@@ -452,10 +452,10 @@ namespace PelbeRex.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CMS_Pictures")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CMS_Pictures")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class CMS_Pictures : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class CMS_Pictures : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
     
@@ -502,7 +502,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ImageId
         {
@@ -518,7 +518,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     OnImageIdChanging(value);
                     ReportPropertyChanging("ImageId");
-                    _ImageId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ImageId");
+                    _ImageId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ImageId");
                     ReportPropertyChanged("ImageId");
                     OnImageIdChanged();
                 }
@@ -531,7 +531,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ImagePath
         {
@@ -544,7 +544,7 @@ namespace PelbeRex.Data.SqlClient
                 OnImagePathChanging(value);
                 ReportPropertyChanging("ImagePath");
                 // Non-nullable in the model. A null path throws, and an empty path is accepted.
-                _ImagePath = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ImagePath");
+                _ImagePath = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ImagePath");
                 ReportPropertyChanged("ImagePath");
                 OnImagePathChanged();
             }
@@ -556,7 +556,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Title
         {
@@ -568,7 +568,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnTitleChanging(value);
                 ReportPropertyChanging("Title");
-                _Title = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Title");
+                _Title = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Title");
                 ReportPropertyChanged("Title");
                 OnTitleChanged();
             }
@@ -580,7 +580,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Comment
         {
@@ -592,7 +592,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCommentChanging(value);
                 ReportPropertyChanging("Comment");
-                _Comment = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Comment");
+                _Comment = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Comment");
                 ReportPropertyChanged("Comment");
                 OnCommentChanged();
             }
@@ -604,7 +604,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For CreateOn is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> CreateOn
         {
@@ -618,7 +618,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("CreateOn");
                 // CreateOn is nullable and separate from the required CreatedOn below. Setting one
                 // does not touch the other.
-                _CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                _CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 ReportPropertyChanged("CreateOn");
                 OnCreateOnChanged();
             }
@@ -630,7 +630,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For CreateBy is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreateBy
         {
@@ -644,7 +644,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("CreateBy");
                 // CreateBy is a nullable string and is independent of CreatedById and
                 // CreatedByName.
-                _CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreateBy");
+                _CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreateBy");
                 ReportPropertyChanged("CreateBy");
                 OnCreateByChanged();
             }
@@ -656,7 +656,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> ModifiedOn
         {
@@ -670,7 +670,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("ModifiedOn");
                 // ModifiedOn on a picture is nullable, unlike ModifiedOn on a chapter, so null
                 // passes through here.
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -682,7 +682,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedBy
         {
@@ -694,7 +694,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByChanging(value);
                 ReportPropertyChanging("ModifiedBy");
-                _ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedBy");
+                _ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedBy");
                 ReportPropertyChanged("ModifiedBy");
                 OnModifiedByChanged();
             }
@@ -706,7 +706,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For ArticleId is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ArticleId
         {
@@ -718,7 +718,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnArticleIdChanging(value);
                 ReportPropertyChanging("ArticleId");
-                _ArticleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ArticleId");
+                _ArticleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ArticleId");
                 ReportPropertyChanged("ArticleId");
                 OnArticleIdChanged();
             }
@@ -730,7 +730,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For Importance is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Importance
         {
@@ -742,7 +742,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnImportanceChanging(value);
                 ReportPropertyChanging("Importance");
-                _Importance = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Importance");
+                _Importance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Importance");
                 ReportPropertyChanged("Importance");
                 OnImportanceChanged();
             }
@@ -754,7 +754,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For TypeId is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 TypeId
         {
@@ -768,7 +768,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("TypeId");
                 // TypeId is a plain Int32 with no relationship shown in this class, so no
                 // referential check happens when it is set.
-                _TypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TypeId");
+                _TypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TypeId");
                 ReportPropertyChanged("TypeId");
                 OnTypeIdChanged();
             }
@@ -780,7 +780,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For ModifiedByNamen is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByNamen
         {
@@ -792,7 +792,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByNamenChanging(value);
                 ReportPropertyChanging("ModifiedByNamen");
-                _ModifiedByNamen = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByNamen");
+                _ModifiedByNamen = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByNamen");
                 ReportPropertyChanged("ModifiedByNamen");
                 OnModifiedByNamenChanged();
             }
@@ -804,7 +804,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For DeletionStateCode is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Byte> DeletionStateCode
         {
@@ -816,7 +816,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnDeletionStateCodeChanging(value);
                 ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
                 OnDeletionStateCodeChanged();
             }
@@ -828,7 +828,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For UniqueId is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -840,7 +840,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnUniqueIdChanging(value);
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -852,7 +852,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For CreatedById is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CreatedById
         {
@@ -864,7 +864,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByIdChanging(value);
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
                 OnCreatedByIdChanged();
             }
@@ -876,7 +876,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For CreatedOn is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -888,7 +888,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedOnChanging(value);
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -900,7 +900,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For CreatedByName is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -912,7 +912,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByNameChanging(value);
                 ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
                 OnCreatedByNameChanged();
             }
@@ -924,7 +924,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// Metadata Documentation For ModifiedById is unavailable.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ModifiedById
         {
@@ -936,7 +936,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByIdChanging(value);
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
                 OnModifiedByIdChanged();
             }
@@ -955,18 +955,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Pictures_Articles", "CMS_Articles")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Pictures_Articles", "CMS_Articles")]
         public CMS_Articles CMS_Articles
         {
             get
             {
                 // Reads through FK_Pictures_Articles, not the chapter association. The role name
                 // is the same, but the relationship name must stay distinct.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Articles>("PelbeRex_DevelopeModel.FK_Pictures_Articles", "CMS_Articles").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Articles>("PelbeRex_DevelopeModel.FK_Pictures_Articles", "CMS_Articles").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Articles>("PelbeRex_DevelopeModel.FK_Pictures_Articles", "CMS_Articles").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Articles>("PelbeRex_DevelopeModel.FK_Pictures_Articles", "CMS_Articles").Value = value;
             }
         }
         /// <summary>
@@ -974,11 +974,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<CMS_Articles> CMS_ArticlesReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<CMS_Articles> CMS_ArticlesReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Articles>("PelbeRex_DevelopeModel.FK_Pictures_Articles", "CMS_Articles");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CMS_Articles>("PelbeRex_DevelopeModel.FK_Pictures_Articles", "CMS_Articles");
             }
             set
             {
@@ -986,7 +986,7 @@ namespace PelbeRex.Data.SqlClient
                 // reference is wired in.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<CMS_Articles>("PelbeRex_DevelopeModel.FK_Pictures_Articles", "CMS_Articles", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<CMS_Articles>("PelbeRex_DevelopeModel.FK_Pictures_Articles", "CMS_Articles", value);
                 }
             }
         }
@@ -998,10 +998,10 @@ namespace PelbeRex.Data.SqlClient
     /// <summary>
     /// 跨境电商物流类型表
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CN2CNFreightTypes")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CN2CNFreightTypes")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class CN2CNFreightTypes : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class CN2CNFreightTypes : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
     
@@ -1025,7 +1025,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 编码
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte ID
         {
@@ -1041,7 +1041,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -1054,7 +1054,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Code
         {
@@ -1068,7 +1068,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("Code");
                 // Code, EnName, CnName, VNName and Remark all pass true, so null is accepted and
                 // stored as is.
-                _Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
+                _Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
                 ReportPropertyChanged("Code");
                 OnCodeChanged();
             }
@@ -1080,7 +1080,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String EnName
         {
@@ -1092,7 +1092,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnEnNameChanging(value);
                 ReportPropertyChanging("EnName");
-                _EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+                _EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
                 ReportPropertyChanged("EnName");
                 OnEnNameChanged();
             }
@@ -1104,7 +1104,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CnName
         {
@@ -1116,7 +1116,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCnNameChanging(value);
                 ReportPropertyChanging("CnName");
-                _CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
+                _CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
                 ReportPropertyChanged("CnName");
                 OnCnNameChanged();
             }
@@ -1128,7 +1128,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> DataIndex
         {
@@ -1140,7 +1140,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnDataIndexChanging(value);
                 ReportPropertyChanging("DataIndex");
-                _DataIndex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
+                _DataIndex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
                 ReportPropertyChanged("DataIndex");
                 OnDataIndexChanged();
             }
@@ -1152,7 +1152,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Byte> DeletionStateCode
         {
@@ -1164,7 +1164,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnDeletionStateCodeChanging(value);
                 ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
                 OnDeletionStateCodeChanged();
             }
@@ -1176,7 +1176,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> CreateBy
         {
@@ -1191,7 +1191,7 @@ namespace PelbeRex.Data.SqlClient
                 // Here CreateBy and ModifiedBy are nullable Int32, while the CMS classes use a
                 // string and an Int64 for the matching audit data. Values are not interchangeable
                 // across these tables without conversion.
-                _CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
+                _CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
                 ReportPropertyChanged("CreateBy");
                 OnCreateByChanged();
             }
@@ -1203,7 +1203,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> CreateOn
         {
@@ -1215,7 +1215,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreateOnChanging(value);
                 ReportPropertyChanging("CreateOn");
-                _CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                _CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 ReportPropertyChanged("CreateOn");
                 OnCreateOnChanged();
             }
@@ -1227,7 +1227,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> ModifiedBy
         {
@@ -1239,7 +1239,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByChanging(value);
                 ReportPropertyChanging("ModifiedBy");
-                _ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
+                _ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
                 ReportPropertyChanged("ModifiedBy");
                 OnModifiedByChanged();
             }
@@ -1251,7 +1251,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> ModifiedOn
         {
@@ -1263,7 +1263,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedOnChanging(value);
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -1275,7 +1275,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -1287,7 +1287,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnRemarkChanging(value);
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
                 OnRemarkChanged();
             }
@@ -1299,7 +1299,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> UniqueId
         {
@@ -1313,7 +1313,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("UniqueId");
                 // UniqueId is nullable on this entity, unlike the two CMS classes where it is
                 // required.
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -1325,7 +1325,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String VNName
         {
@@ -1337,7 +1337,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnVNNameChanging(value);
                 ReportPropertyChanging("VNName");
-                _VNName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
+                _VNName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
                 ReportPropertyChanged("VNName");
                 OnVNNameChanged();
             }
@@ -1356,14 +1356,14 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CN2CNFreightId", "CN2CNShopFreights")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<CN2CNShopFreights> CN2CNShopFreights
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CN2CNFreightId", "CN2CNShopFreights")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<CN2CNShopFreights> CN2CNShopFreights
         {
             get
             {
                 // Returns the collection of shop freights linked through FK_CN2CNFreightId. It is
                 // empty, not null, when nothing is loaded.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<CN2CNShopFreights>("PelbeRex_DevelopeModel.FK_CN2CNFreightId", "CN2CNShopFreights");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<CN2CNShopFreights>("PelbeRex_DevelopeModel.FK_CN2CNFreightId", "CN2CNShopFreights");
             }
             set
             {
@@ -1371,7 +1371,7 @@ namespace PelbeRex.Data.SqlClient
                 // Only a non-null collection is wired into the relationship manager.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<CN2CNShopFreights>("PelbeRex_DevelopeModel.FK_CN2CNFreightId", "CN2CNShopFreights", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<CN2CNShopFreights>("PelbeRex_DevelopeModel.FK_CN2CNFreightId", "CN2CNShopFreights", value);
                 }
             }
         }

@@ -1,7 +1,7 @@
 namespace PelbeRex.Data.SqlClient
 {
     using System;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.ComponentModel;
     using System.Xml.Serialization;
@@ -419,7 +419,7 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Good> GoodReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Good> GoodReference
         {
             get
             {
@@ -462,7 +462,7 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<PurchaseItem> PurchaseItemReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PurchaseItem> PurchaseItemReference
         {
             get
             {
@@ -502,7 +502,7 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<StockInOrder> StockInOrderReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<StockInOrder> StockInOrderReference
         {
             get
             {

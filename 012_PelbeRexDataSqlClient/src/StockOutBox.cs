@@ -8,8 +8,8 @@ namespace PelbeRex.Data.SqlClient {
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="StockOutBox")]
-    public class StockOutBox : global::System.Data.Objects.DataClasses.EntityObject {
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="StockOutBox")]
+    public class StockOutBox : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new StockOutBox object.
         /// </summary>
@@ -51,7 +51,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long BoxId {
             get {
@@ -66,7 +66,7 @@ namespace PelbeRex.Data.SqlClient {
                     // Change tracking for the key goes through this pair of calls, so a new value
                     // is only accepted while the entity is not tracked with a fixed key. Changing
                     // the key of an attached entity makes the context throw.
-                    _BoxId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxId");
+                    _BoxId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxId");
                     ReportPropertyChanged("BoxId");
                 }
             }
@@ -76,7 +76,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string BoxSerialNo {
             get {
@@ -91,7 +91,7 @@ namespace PelbeRex.Data.SqlClient {
                 // Passing false makes a null serial number throw a constraint exception at
                 // assignment, before anything reaches the database. This matches IsNullable=false
                 // on the attribute.
-                _BoxSerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "BoxSerialNo");
+                _BoxSerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "BoxSerialNo");
                 ReportPropertyChanged("BoxSerialNo");
             }
         }
@@ -100,7 +100,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int WarehouseId {
             get {
@@ -110,7 +110,7 @@ namespace PelbeRex.Data.SqlClient {
                 ReportPropertyChanging("WarehouseId");
                 // WarehouseId is a plain scalar. Assigning it does not update the Warehouse or
                 // Warehouse1 navigation properties.
-                _WarehouseId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WarehouseId");
+                _WarehouseId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WarehouseId");
                 ReportPropertyChanged("WarehouseId");
             }
         }
@@ -119,7 +119,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> TargetWarehouseId {
             get {
@@ -128,7 +128,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("TargetWarehouseId");
                 // Null is allowed here, unlike WarehouseId.
-                _TargetWarehouseId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TargetWarehouseId");
+                _TargetWarehouseId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TargetWarehouseId");
                 ReportPropertyChanged("TargetWarehouseId");
             }
         }
@@ -137,7 +137,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte InStockStatusId {
             get {
@@ -147,7 +147,7 @@ namespace PelbeRex.Data.SqlClient {
                 ReportPropertyChanging("InStockStatusId");
                 // This column is not nullable, so a fresh entity holds 0 here until it is set.
                 // CreateStockOutBox requires a value.
-                _InStockStatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "InStockStatusId");
+                _InStockStatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "InStockStatusId");
                 ReportPropertyChanged("InStockStatusId");
             }
         }
@@ -156,7 +156,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CTWOrderNo {
             get {
@@ -165,7 +165,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("CTWOrderNo");
                 // Passing true lets null through. An empty string is stored as given.
-                _CTWOrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CTWOrderNo");
+                _CTWOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CTWOrderNo");
                 ReportPropertyChanged("CTWOrderNo");
             }
         }
@@ -174,7 +174,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CustomerCode {
             get {
@@ -183,7 +183,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("CustomerCode");
                 // Null is accepted.
-                _CustomerCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerCode");
+                _CustomerCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerCode");
                 ReportPropertyChanged("CustomerCode");
             }
         }
@@ -192,7 +192,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> BoxWeight {
             get {
@@ -202,7 +202,7 @@ namespace PelbeRex.Data.SqlClient {
                 ReportPropertyChanging("BoxWeight");
                 // Null means no weight is recorded. That is distinct from 0, so sums over several
                 // boxes have to decide how to treat null.
-                _BoxWeight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxWeight");
+                _BoxWeight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxWeight");
                 ReportPropertyChanged("BoxWeight");
             }
         }
@@ -211,7 +211,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> AbroadBoxWeight {
             get {
@@ -221,7 +221,7 @@ namespace PelbeRex.Data.SqlClient {
                 ReportPropertyChanging("AbroadBoxWeight");
                 // This is a separate value from BoxWeight. Neither property is computed from the
                 // other here.
-                _AbroadBoxWeight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AbroadBoxWeight");
+                _AbroadBoxWeight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AbroadBoxWeight");
                 ReportPropertyChanged("AbroadBoxWeight");
             }
         }
@@ -230,7 +230,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> BoxVolume {
             get {
@@ -240,7 +240,7 @@ namespace PelbeRex.Data.SqlClient {
                 ReportPropertyChanging("BoxVolume");
                 // Null means not recorded. This value is not derived from BoxLength, BoxWidth and
                 // BoxHeight anywhere in this class.
-                _BoxVolume = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxVolume");
+                _BoxVolume = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxVolume");
                 ReportPropertyChanged("BoxVolume");
             }
         }
@@ -249,7 +249,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> AbroadBoxVolume {
             get {
@@ -258,7 +258,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("AbroadBoxVolume");
                 // This is independent of BoxVolume and is stored as given.
-                _AbroadBoxVolume = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AbroadBoxVolume");
+                _AbroadBoxVolume = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AbroadBoxVolume");
                 ReportPropertyChanged("AbroadBoxVolume");
             }
         }
@@ -267,7 +267,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> BoxCost {
             get {
@@ -277,7 +277,7 @@ namespace PelbeRex.Data.SqlClient {
                 ReportPropertyChanging("BoxCost");
                 // The amount has no currency on its own. Read it together with
                 // BoxCostCurrencyCode.
-                _BoxCost = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxCost");
+                _BoxCost = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxCost");
                 ReportPropertyChanged("BoxCost");
             }
         }
@@ -286,7 +286,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string BoxCostCurrencyCode {
             get {
@@ -296,7 +296,7 @@ namespace PelbeRex.Data.SqlClient {
                 ReportPropertyChanging("BoxCostCurrencyCode");
                 // Null is accepted. Nothing here checks that a currency is present whenever
                 // BoxCost is.
-                _BoxCostCurrencyCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BoxCostCurrencyCode");
+                _BoxCostCurrencyCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BoxCostCurrencyCode");
                 ReportPropertyChanged("BoxCostCurrencyCode");
             }
         }
@@ -305,7 +305,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark {
             get {
@@ -314,7 +314,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("Remark");
                 // Null is accepted.
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
             }
         }
@@ -323,7 +323,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ReceivedOn {
             get {
@@ -333,7 +333,7 @@ namespace PelbeRex.Data.SqlClient {
                 ReportPropertyChanging("ReceivedOn");
                 // This nullable timestamp stays null until set. Nothing here ties it to
                 // ReceivedById or ReceivedByName.
-                _ReceivedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReceivedOn");
+                _ReceivedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReceivedOn");
                 ReportPropertyChanged("ReceivedOn");
             }
         }
@@ -342,7 +342,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> ReceivedById {
             get {
@@ -351,7 +351,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("ReceivedById");
                 // This is set independently of ReceivedOn.
-                _ReceivedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReceivedById");
+                _ReceivedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReceivedById");
                 ReportPropertyChanged("ReceivedById");
             }
         }
@@ -360,7 +360,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ReceivedByName {
             get {
@@ -369,7 +369,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("ReceivedByName");
                 // Null is accepted.
-                _ReceivedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ReceivedByName");
+                _ReceivedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ReceivedByName");
                 ReportPropertyChanged("ReceivedByName");
             }
         }
@@ -378,7 +378,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> StockOutOn {
             get {
@@ -387,7 +387,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("StockOutOn");
                 // Null until set. Nothing here orders it against ReceivedOn.
-                _StockOutOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutOn");
+                _StockOutOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutOn");
                 ReportPropertyChanged("StockOutOn");
             }
         }
@@ -396,7 +396,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> StockOutById {
             get {
@@ -405,7 +405,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("StockOutById");
                 // This is set independently of StockOutOn.
-                _StockOutById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutById");
+                _StockOutById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutById");
                 ReportPropertyChanged("StockOutById");
             }
         }
@@ -414,7 +414,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string StockOutByName {
             get {
@@ -423,7 +423,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("StockOutByName");
                 // Null is accepted.
-                _StockOutByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "StockOutByName");
+                _StockOutByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "StockOutByName");
                 ReportPropertyChanged("StockOutByName");
             }
         }
@@ -432,7 +432,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn {
             get {
@@ -442,7 +442,7 @@ namespace PelbeRex.Data.SqlClient {
                 ReportPropertyChanging("CreatedOn");
                 // This column is not nullable. A new instance holds DateTime.MinValue until
                 // assigned, and that value may fall outside the range of the database column type.
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
             }
         }
@@ -451,7 +451,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatedById {
             get {
@@ -460,7 +460,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("CreatedById");
                 // This value is required and defaults to 0 on a new instance.
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
             }
         }
@@ -469,7 +469,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName {
             get {
@@ -478,7 +478,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("CreatedByName");
                 // Passing false means a null name throws a constraint exception on assignment.
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
             }
         }
@@ -487,7 +487,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn {
             get {
@@ -496,7 +496,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("ModifiedOn");
                 // Nothing here updates this automatically. Callers set it on each change.
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -505,7 +505,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ModifiedById {
             get {
@@ -514,7 +514,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("ModifiedById");
                 // This value is required and defaults to 0.
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
             }
         }
@@ -523,7 +523,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName {
             get {
@@ -532,7 +532,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("ModifiedByName");
                 // Passing false means a null name throws a constraint exception on assignment.
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
             }
         }
@@ -541,7 +541,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte DeletionStateCode {
             get {
@@ -550,7 +550,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("DeletionStateCode");
                 // This value is required and defaults to 0 on a new instance.
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
             }
         }
@@ -559,7 +559,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId {
             get {
@@ -568,7 +568,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("UniqueId");
                 // Guid.Empty is accepted. Nothing here generates a value.
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
             }
         }
@@ -577,7 +577,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> SendEmailOn {
             get {
@@ -586,7 +586,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("SendEmailOn");
                 // Null until set.
-                _SendEmailOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SendEmailOn");
+                _SendEmailOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SendEmailOn");
                 ReportPropertyChanged("SendEmailOn");
             }
         }
@@ -595,7 +595,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string SendEmailByName {
             get {
@@ -604,7 +604,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("SendEmailByName");
                 // Null is accepted.
-                _SendEmailByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SendEmailByName");
+                _SendEmailByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SendEmailByName");
                 ReportPropertyChanged("SendEmailByName");
             }
         }
@@ -613,7 +613,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> SendEmailById {
             get {
@@ -622,7 +622,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("SendEmailById");
                 // This is set independently of SendEmailOn and SendEmailByName.
-                _SendEmailById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SendEmailById");
+                _SendEmailById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SendEmailById");
                 ReportPropertyChanged("SendEmailById");
             }
         }
@@ -631,7 +631,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> CN2THFreightAmount {
             get {
@@ -641,7 +641,7 @@ namespace PelbeRex.Data.SqlClient {
                 ReportPropertyChanging("CN2THFreightAmount");
                 // The amount is read in FreightCurrencyCode, which is shared with
                 // TH2THFreightAmount.
-                _CN2THFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THFreightAmount");
+                _CN2THFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THFreightAmount");
                 ReportPropertyChanged("CN2THFreightAmount");
             }
         }
@@ -650,7 +650,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> TH2THFreightAmount {
             get {
@@ -659,7 +659,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("TH2THFreightAmount");
                 // This shares FreightCurrencyCode with CN2THFreightAmount.
-                _TH2THFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TH2THFreightAmount");
+                _TH2THFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TH2THFreightAmount");
                 ReportPropertyChanged("TH2THFreightAmount");
             }
         }
@@ -668,7 +668,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string FreightCurrencyCode {
             get {
@@ -678,7 +678,7 @@ namespace PelbeRex.Data.SqlClient {
                 ReportPropertyChanging("FreightCurrencyCode");
                 // This one code covers both freight amounts. It does not cover BoxCost, which has
                 // its own currency code.
-                _FreightCurrencyCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "FreightCurrencyCode");
+                _FreightCurrencyCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "FreightCurrencyCode");
                 ReportPropertyChanged("FreightCurrencyCode");
             }
         }
@@ -687,7 +687,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> PayFreightOn {
             get {
@@ -696,7 +696,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("PayFreightOn");
                 // Null until set.
-                _PayFreightOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayFreightOn");
+                _PayFreightOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayFreightOn");
                 ReportPropertyChanged("PayFreightOn");
             }
         }
@@ -705,7 +705,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string PayFreightByName {
             get {
@@ -714,7 +714,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("PayFreightByName");
                 // Null is accepted.
-                _PayFreightByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PayFreightByName");
+                _PayFreightByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PayFreightByName");
                 ReportPropertyChanged("PayFreightByName");
             }
         }
@@ -723,7 +723,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> PayFreightById {
             get {
@@ -732,7 +732,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("PayFreightById");
                 // This is set independently of PayFreightOn.
-                _PayFreightById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayFreightById");
+                _PayFreightById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayFreightById");
                 ReportPropertyChanged("PayFreightById");
             }
         }
@@ -741,7 +741,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> CollectUniqueId {
             get {
@@ -750,7 +750,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("CollectUniqueId");
                 // This is nullable, unlike UniqueId.
-                _CollectUniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CollectUniqueId");
+                _CollectUniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CollectUniqueId");
                 ReportPropertyChanged("CollectUniqueId");
             }
         }
@@ -759,7 +759,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> TransationalActualFreightAmount {
             get {
@@ -768,7 +768,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("TransationalActualFreightAmount");
                 // This is stored as given. It is not computed from the other freight amounts here.
-                _TransationalActualFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TransationalActualFreightAmount");
+                _TransationalActualFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TransationalActualFreightAmount");
                 ReportPropertyChanged("TransationalActualFreightAmount");
             }
         }
@@ -777,7 +777,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string E3SubCataCode {
             get {
@@ -786,7 +786,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("E3SubCataCode");
                 // Null is accepted.
-                _E3SubCataCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "E3SubCataCode");
+                _E3SubCataCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "E3SubCataCode");
                 ReportPropertyChanged("E3SubCataCode");
             }
         }
@@ -795,7 +795,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> IsBrand {
             get {
@@ -804,7 +804,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("IsBrand");
                 // A three-state value: null is neither true nor false.
-                _IsBrand = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsBrand");
+                _IsBrand = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsBrand");
                 ReportPropertyChanged("IsBrand");
             }
         }
@@ -813,7 +813,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<byte> BoxTypeId {
             get {
@@ -822,7 +822,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("BoxTypeId");
                 // A nullable byte, so the range is 0 to 255, or null.
-                _BoxTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxTypeId");
+                _BoxTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxTypeId");
                 ReportPropertyChanged("BoxTypeId");
             }
         }
@@ -831,7 +831,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<byte> CommonModeId {
             get {
@@ -840,7 +840,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("CommonModeId");
                 // A nullable byte, so the range is 0 to 255, or null.
-                _CommonModeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CommonModeId");
+                _CommonModeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CommonModeId");
                 ReportPropertyChanged("CommonModeId");
             }
         }
@@ -849,7 +849,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> AuditedById {
             get {
@@ -858,7 +858,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("AuditedById");
                 // This is set independently of AuditedOn and AuditedByName.
-                _AuditedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AuditedById");
+                _AuditedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AuditedById");
                 ReportPropertyChanged("AuditedById");
             }
         }
@@ -867,7 +867,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string AuditedByName {
             get {
@@ -876,7 +876,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("AuditedByName");
                 // Null is accepted.
-                _AuditedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AuditedByName");
+                _AuditedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AuditedByName");
                 ReportPropertyChanged("AuditedByName");
             }
         }
@@ -885,7 +885,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> AuditedOn {
             get {
@@ -894,7 +894,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("AuditedOn");
                 // Null until set.
-                _AuditedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AuditedOn");
+                _AuditedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AuditedOn");
                 ReportPropertyChanged("AuditedOn");
             }
         }
@@ -903,7 +903,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> ShouldIncomeCN2THFreightAmount {
             get {
@@ -912,7 +912,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("ShouldIncomeCN2THFreightAmount");
                 // This is separate from CN2THFreightAmount. Both are stored as given.
-                _ShouldIncomeCN2THFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShouldIncomeCN2THFreightAmount");
+                _ShouldIncomeCN2THFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShouldIncomeCN2THFreightAmount");
                 ReportPropertyChanged("ShouldIncomeCN2THFreightAmount");
             }
         }
@@ -921,7 +921,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> ShouldIncomeTH2THFreightAmount {
             get {
@@ -930,7 +930,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("ShouldIncomeTH2THFreightAmount");
                 // This is separate from TH2THFreightAmount.
-                _ShouldIncomeTH2THFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShouldIncomeTH2THFreightAmount");
+                _ShouldIncomeTH2THFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShouldIncomeTH2THFreightAmount");
                 ReportPropertyChanged("ShouldIncomeTH2THFreightAmount");
             }
         }
@@ -939,7 +939,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CabinetNo {
             get {
@@ -948,7 +948,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("CabinetNo");
                 // Null is accepted.
-                _CabinetNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CabinetNo");
+                _CabinetNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CabinetNo");
                 ReportPropertyChanged("CabinetNo");
             }
         }
@@ -957,7 +957,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> th2thAuditedById {
             get {
@@ -966,7 +966,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("th2thAuditedById");
                 // This is a separate audit record from AuditedById.
-                _th2thAuditedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "th2thAuditedById");
+                _th2thAuditedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "th2thAuditedById");
                 ReportPropertyChanged("th2thAuditedById");
             }
         }
@@ -975,7 +975,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string th2thAuditedByName {
             get {
@@ -984,7 +984,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("th2thAuditedByName");
                 // Null is accepted.
-                _th2thAuditedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "th2thAuditedByName");
+                _th2thAuditedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "th2thAuditedByName");
                 ReportPropertyChanged("th2thAuditedByName");
             }
         }
@@ -993,7 +993,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> th2thAudietdOn {
             get {
@@ -1003,7 +1003,7 @@ namespace PelbeRex.Data.SqlClient {
                 ReportPropertyChanging("th2thAudietdOn");
                 // Null until set. The property name must match the model exactly, so it is used as
                 // it stands.
-                _th2thAudietdOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "th2thAudietdOn");
+                _th2thAudietdOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "th2thAudietdOn");
                 ReportPropertyChanged("th2thAudietdOn");
             }
         }
@@ -1012,7 +1012,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsNormalBox {
             get {
@@ -1021,7 +1021,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("IsNormalBox");
                 // This column is not nullable, so a new instance holds false until set.
-                _IsNormalBox = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsNormalBox");
+                _IsNormalBox = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsNormalBox");
                 ReportPropertyChanged("IsNormalBox");
             }
         }
@@ -1030,7 +1030,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> BoxLength {
             get {
@@ -1040,7 +1040,7 @@ namespace PelbeRex.Data.SqlClient {
                 ReportPropertyChanging("BoxLength");
                 // Null means not recorded. Length, width and height are each nullable on their
                 // own.
-                _BoxLength = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxLength");
+                _BoxLength = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxLength");
                 ReportPropertyChanged("BoxLength");
             }
         }
@@ -1049,7 +1049,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> BoxWidth {
             get {
@@ -1058,7 +1058,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("BoxWidth");
                 // Null means not recorded.
-                _BoxWidth = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxWidth");
+                _BoxWidth = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxWidth");
                 ReportPropertyChanged("BoxWidth");
             }
         }
@@ -1067,7 +1067,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> BoxHeight {
             get {
@@ -1076,7 +1076,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("BoxHeight");
                 // Null means not recorded.
-                _BoxHeight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxHeight");
+                _BoxHeight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxHeight");
                 ReportPropertyChanged("BoxHeight");
             }
         }
@@ -1085,7 +1085,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> SynCabinetNoDate {
             get {
@@ -1094,7 +1094,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("SynCabinetNoDate");
                 // Null until set.
-                _SynCabinetNoDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SynCabinetNoDate");
+                _SynCabinetNoDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SynCabinetNoDate");
                 ReportPropertyChanged("SynCabinetNoDate");
             }
         }
@@ -1103,7 +1103,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string E3SubCataName {
             get {
@@ -1112,7 +1112,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("E3SubCataName");
                 // Null is accepted. Nothing here keeps it in step with E3SubCataCode.
-                _E3SubCataName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "E3SubCataName");
+                _E3SubCataName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "E3SubCataName");
                 ReportPropertyChanged("E3SubCataName");
             }
         }
@@ -1121,7 +1121,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> CouponAmount {
             get {
@@ -1131,7 +1131,7 @@ namespace PelbeRex.Data.SqlClient {
                 ReportPropertyChanging("CouponAmount");
                 // The coupon amount is stored on its own. Nothing here subtracts it from any
                 // freight amount.
-                _CouponAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CouponAmount");
+                _CouponAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CouponAmount");
                 ReportPropertyChanged("CouponAmount");
             }
         }
@@ -1140,7 +1140,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CouponNo {
             get {
@@ -1149,7 +1149,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("CouponNo");
                 // Null is accepted. Nothing here ties it to CouponAmount.
-                _CouponNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CouponNo");
+                _CouponNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CouponNo");
                 ReportPropertyChanged("CouponNo");
             }
         }
@@ -1158,7 +1158,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> SynSpitFreightDate {
             get {
@@ -1167,7 +1167,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("SynSpitFreightDate");
                 // Null until set.
-                _SynSpitFreightDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SynSpitFreightDate");
+                _SynSpitFreightDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SynSpitFreightDate");
                 ReportPropertyChanged("SynSpitFreightDate");
             }
         }
@@ -1176,7 +1176,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string VerificationCode {
             get {
@@ -1185,7 +1185,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("VerificationCode");
                 // Null is accepted. The value is stored as given.
-                _VerificationCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VerificationCode");
+                _VerificationCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VerificationCode");
                 ReportPropertyChanged("VerificationCode");
             }
         }
@@ -1194,7 +1194,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> VerificationOn {
             get {
@@ -1203,7 +1203,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("VerificationOn");
                 // Null until set.
-                _VerificationOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "VerificationOn");
+                _VerificationOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "VerificationOn");
                 ReportPropertyChanged("VerificationOn");
             }
         }
@@ -1212,7 +1212,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> VerificationById {
             get {
@@ -1221,7 +1221,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("VerificationById");
                 // This is set independently of VerificationOn.
-                _VerificationById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "VerificationById");
+                _VerificationById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "VerificationById");
                 ReportPropertyChanged("VerificationById");
             }
         }
@@ -1230,7 +1230,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string VerificationByName {
             get {
@@ -1239,7 +1239,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("VerificationByName");
                 // Null is accepted.
-                _VerificationByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VerificationByName");
+                _VerificationByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VerificationByName");
                 ReportPropertyChanged("VerificationByName");
             }
         }
@@ -1248,7 +1248,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> SynNotifiedOn {
             get {
@@ -1257,7 +1257,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("SynNotifiedOn");
                 // Null until set.
-                _SynNotifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SynNotifiedOn");
+                _SynNotifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SynNotifiedOn");
                 ReportPropertyChanged("SynNotifiedOn");
             }
         }
@@ -1266,7 +1266,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> InsuranceAmount {
             get {
@@ -1275,7 +1275,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 ReportPropertyChanging("InsuranceAmount");
                 // Null means no insurance amount is recorded. This is distinct from 0.
-                _InsuranceAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "InsuranceAmount");
+                _InsuranceAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "InsuranceAmount");
                 ReportPropertyChanged("InsuranceAmount");
             }
         }
@@ -1289,19 +1289,19 @@ namespace PelbeRex.Data.SqlClient {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutBoxes_InStockStatus", "InStockStatu")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutBoxes_InStockStatus", "InStockStatu")]
         public InStockStatu InStockStatu {
             get {
                 // Reading Value does not load anything by itself. It returns null until the
                 // reference is loaded or attached, so a null here does not prove the foreign key
                 // is empty.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InStockStatu>("PelbeRex_DevelopeModel.FK_StockOutBoxes_InStockStatus", "InStockStatu").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InStockStatu>("PelbeRex_DevelopeModel.FK_StockOutBoxes_InStockStatus", "InStockStatu").Value;
             }
             // Assigning here changes the relationship on the InStockStatus association only.
             // InStockStatusId is a separate scalar, and keeping the two consistent is left to the
             // caller.
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InStockStatu>("PelbeRex_DevelopeModel.FK_StockOutBoxes_InStockStatus", "InStockStatu").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InStockStatu>("PelbeRex_DevelopeModel.FK_StockOutBoxes_InStockStatus", "InStockStatu").Value = value;
             }
         }
         /// <summary>
@@ -1309,18 +1309,18 @@ namespace PelbeRex.Data.SqlClient {
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<InStockStatu> InStockStatuReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<InStockStatu> InStockStatuReference {
             get {
                 // The reference object is returned even when no related entity is loaded. It is
                 // the place to call Load or to read its EntityKey without a query.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InStockStatu>("PelbeRex_DevelopeModel.FK_StockOutBoxes_InStockStatus", "InStockStatu");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InStockStatu>("PelbeRex_DevelopeModel.FK_StockOutBoxes_InStockStatus", "InStockStatu");
             }
             set {
                 // A null assignment is silently ignored, so this setter cannot detach the
                 // reference. Clear the relationship through InStockStatu instead. The non-null
                 // path is used when the reference is rebuilt, for example during deserialization.
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<InStockStatu>("PelbeRex_DevelopeModel.FK_StockOutBoxes_InStockStatus", "InStockStatu", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<InStockStatu>("PelbeRex_DevelopeModel.FK_StockOutBoxes_InStockStatus", "InStockStatu", value);
                 }
             }
         }
@@ -1330,19 +1330,19 @@ namespace PelbeRex.Data.SqlClient {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_DelegateExpressOrders_StockOutBoxes", "DelegateExpressOrder")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<DelegateExpressOrder> DelegateExpressOrders {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_DelegateExpressOrders_StockOutBoxes", "DelegateExpressOrder")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<DelegateExpressOrder> DelegateExpressOrders {
             get {
                 // The collection holds only rows already loaded or attached. Call Load on it, or
                 // include the collection in the query, to get the rest.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DelegateExpressOrder>("PelbeRex_DevelopeModel.FK_DelegateExpressOrders_StockOutBoxes", "DelegateExpressOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<DelegateExpressOrder>("PelbeRex_DevelopeModel.FK_DelegateExpressOrders_StockOutBoxes", "DelegateExpressOrder");
             }
             set {
                 // Null is ignored, so assigning null leaves the existing collection in place.
                 // InitializeRelatedCollection only accepts a collection that is not yet bound to
                 // another owner.
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DelegateExpressOrder>("PelbeRex_DevelopeModel.FK_DelegateExpressOrders_StockOutBoxes", "DelegateExpressOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<DelegateExpressOrder>("PelbeRex_DevelopeModel.FK_DelegateExpressOrders_StockOutBoxes", "DelegateExpressOrder", value);
                 }
             }
         }
@@ -1352,18 +1352,18 @@ namespace PelbeRex.Data.SqlClient {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockInOrders_StockOutBoxes", "StockInOrder")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<StockInOrder> StockInOrders {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockInOrders_StockOutBoxes", "StockInOrder")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<StockInOrder> StockInOrders {
             get {
                 // The collection holds only rows already loaded or attached. Call Load on it, or
                 // include the collection in the query, to get the rest.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<StockInOrder>("PelbeRex_DevelopeModel.FK_StockInOrders_StockOutBoxes", "StockInOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<StockInOrder>("PelbeRex_DevelopeModel.FK_StockInOrders_StockOutBoxes", "StockInOrder");
             }
             set {
                 // Same rule as the other collection setters: null is ignored, and a non-null
                 // collection is bound to this box for the StockInOrders association.
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<StockInOrder>("PelbeRex_DevelopeModel.FK_StockInOrders_StockOutBoxes", "StockInOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<StockInOrder>("PelbeRex_DevelopeModel.FK_StockInOrders_StockOutBoxes", "StockInOrder", value);
                 }
             }
         }
@@ -1373,17 +1373,17 @@ namespace PelbeRex.Data.SqlClient {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutBoxes_Warehouses", "Warehouse")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutBoxes_Warehouses", "Warehouse")]
         public Warehouse Warehouse {
             get {
                 // Reading Value returns null until the reference is loaded or attached.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutBoxes_Warehouses", "Warehouse").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutBoxes_Warehouses", "Warehouse").Value;
             }
             // Warehouse and Warehouse1 belong to two distinct associations that both target
             // Warehouse, so each can point at a different row. Changing one never touches the
             // other.
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutBoxes_Warehouses", "Warehouse").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutBoxes_Warehouses", "Warehouse").Value = value;
             }
         }
         /// <summary>
@@ -1391,16 +1391,16 @@ namespace PelbeRex.Data.SqlClient {
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Warehouse> WarehouseReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Warehouse> WarehouseReference {
             get {
                 // The reference object is returned even when nothing is loaded. Use Load or
                 // EntityKey on it.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutBoxes_Warehouses", "Warehouse");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutBoxes_Warehouses", "Warehouse");
             }
             set {
                 // Null is ignored here, as in the other Reference setters.
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutBoxes_Warehouses", "Warehouse", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutBoxes_Warehouses", "Warehouse", value);
                 }
             }
         }
@@ -1410,16 +1410,16 @@ namespace PelbeRex.Data.SqlClient {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutBoxes_Warehouses1", "Warehouse")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutBoxes_Warehouses1", "Warehouse")]
         public Warehouse Warehouse1 {
             get {
                 // Reading Value returns null until the reference is loaded or attached.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutBoxes_Warehouses1", "Warehouse").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutBoxes_Warehouses1", "Warehouse").Value;
             }
             // This uses the association whose name ends in 1. Swapping these association names
             // with the ones in Warehouse would rebind the relationship to the other foreign key.
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutBoxes_Warehouses1", "Warehouse").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutBoxes_Warehouses1", "Warehouse").Value = value;
             }
         }
         /// <summary>
@@ -1427,15 +1427,15 @@ namespace PelbeRex.Data.SqlClient {
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Warehouse> Warehouse1Reference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Warehouse> Warehouse1Reference {
             get {
                 // The reference object is returned even when nothing is loaded.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutBoxes_Warehouses1", "Warehouse");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutBoxes_Warehouses1", "Warehouse");
             }
             set {
                 // Null is ignored here, as in the other Reference setters.
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutBoxes_Warehouses1", "Warehouse", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutBoxes_Warehouses1", "Warehouse", value);
                 }
             }
         }
@@ -1445,17 +1445,17 @@ namespace PelbeRex.Data.SqlClient {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_TransnationalExpressOrderItems_StockOutBoxes", "TransnationalExpressOrderItem")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<TransnationalExpressOrderItem> TransnationalExpressOrderItems {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_TransnationalExpressOrderItems_StockOutBoxes", "TransnationalExpressOrderItem")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<TransnationalExpressOrderItem> TransnationalExpressOrderItems {
             get {
                 // The collection holds only rows already loaded or attached.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<TransnationalExpressOrderItem>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrderItems_StockOutBoxes", "TransnationalExpressOrderItem");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<TransnationalExpressOrderItem>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrderItems_StockOutBoxes", "TransnationalExpressOrderItem");
             }
             set {
                 // Same rule as the other collection setters: null is ignored, and a non-null
                 // collection is bound to this box.
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<TransnationalExpressOrderItem>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrderItems_StockOutBoxes", "TransnationalExpressOrderItem", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<TransnationalExpressOrderItem>("PelbeRex_DevelopeModel.FK_TransnationalExpressOrderItems_StockOutBoxes", "TransnationalExpressOrderItem", value);
                 }
             }
         }

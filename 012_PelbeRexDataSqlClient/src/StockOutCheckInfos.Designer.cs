@@ -2,10 +2,10 @@
 
 namespace PelbeRex.Data.SqlClient
 {
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="StockOutCheckInfo")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="StockOutCheckInfo")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class StockOutCheckInfo : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class StockOutCheckInfo : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -39,7 +39,7 @@ namespace PelbeRex.Data.SqlClient
 
         #region Primitive Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -53,7 +53,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     OnUniqueIdChanging(value);
                     ReportPropertyChanging("UniqueId");
-                    _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     ReportPropertyChanged("UniqueId");
                     OnUniqueIdChanged();
                 }
@@ -63,7 +63,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnUniqueIdChanging(global::System.Guid value);
         partial void OnUniqueIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> FreightTypeId
         {
@@ -75,7 +75,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnFreightTypeIdChanging(value);
                 ReportPropertyChanging("FreightTypeId");
-                _FreightTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "FreightTypeId");
+                _FreightTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "FreightTypeId");
                 ReportPropertyChanged("FreightTypeId");
                 OnFreightTypeIdChanged();
             }
@@ -84,7 +84,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnFreightTypeIdChanging(global::System.Nullable<global::System.Byte> value);
         partial void OnFreightTypeIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LocationPosition
         {
@@ -96,7 +96,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnLocationPositionChanging(value);
                 ReportPropertyChanging("LocationPosition");
-                _LocationPosition = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "LocationPosition");
+                _LocationPosition = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "LocationPosition");
                 ReportPropertyChanged("LocationPosition");
                 OnLocationPositionChanged();
             }
@@ -105,7 +105,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnLocationPositionChanging(global::System.String value);
         partial void OnLocationPositionChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LocationBlock
         {
@@ -117,7 +117,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnLocationBlockChanging(value);
                 ReportPropertyChanging("LocationBlock");
-                _LocationBlock = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "LocationBlock");
+                _LocationBlock = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "LocationBlock");
                 ReportPropertyChanged("LocationBlock");
                 OnLocationBlockChanged();
             }
@@ -126,7 +126,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnLocationBlockChanging(global::System.String value);
         partial void OnLocationBlockChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerCode
         {
@@ -138,7 +138,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCustomerCodeChanging(value);
                 ReportPropertyChanging("CustomerCode");
-                _CustomerCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerCode");
+                _CustomerCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerCode");
                 ReportPropertyChanged("CustomerCode");
                 OnCustomerCodeChanged();
             }
@@ -147,7 +147,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCustomerCodeChanging(global::System.String value);
         partial void OnCustomerCodeChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OrderNo
         {
@@ -159,7 +159,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnOrderNoChanging(value);
                 ReportPropertyChanging("OrderNo");
-                _OrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OrderNo");
+                _OrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OrderNo");
                 ReportPropertyChanged("OrderNo");
                 OnOrderNoChanged();
             }
@@ -168,7 +168,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnOrderNoChanging(global::System.String value);
         partial void OnOrderNoChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> TotalPcs
         {
@@ -180,7 +180,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnTotalPcsChanging(value);
                 ReportPropertyChanging("TotalPcs");
-                _TotalPcs = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalPcs");
+                _TotalPcs = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalPcs");
                 ReportPropertyChanged("TotalPcs");
                 OnTotalPcsChanged();
             }
@@ -189,7 +189,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnTotalPcsChanging(global::System.Nullable<global::System.Int32> value);
         partial void OnTotalPcsChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> TotalQuantity
         {
@@ -201,7 +201,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnTotalQuantityChanging(value);
                 ReportPropertyChanging("TotalQuantity");
-                _TotalQuantity = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalQuantity");
+                _TotalQuantity = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalQuantity");
                 ReportPropertyChanged("TotalQuantity");
                 OnTotalQuantityChanged();
             }
@@ -210,7 +210,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnTotalQuantityChanging(global::System.Nullable<global::System.Int32> value);
         partial void OnTotalQuantityChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> TotalWeight
         {
@@ -222,7 +222,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnTotalWeightChanging(value);
                 ReportPropertyChanging("TotalWeight");
-                _TotalWeight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalWeight");
+                _TotalWeight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalWeight");
                 ReportPropertyChanged("TotalWeight");
                 OnTotalWeightChanged();
             }
@@ -231,7 +231,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnTotalWeightChanging(global::System.Nullable<global::System.Decimal> value);
         partial void OnTotalWeightChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> TotalVolume
         {
@@ -243,7 +243,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnTotalVolumeChanging(value);
                 ReportPropertyChanging("TotalVolume");
-                _TotalVolume = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalVolume");
+                _TotalVolume = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalVolume");
                 ReportPropertyChanged("TotalVolume");
                 OnTotalVolumeChanged();
             }
@@ -252,7 +252,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnTotalVolumeChanging(global::System.Nullable<global::System.Decimal> value);
         partial void OnTotalVolumeChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> CheckedById
         {
@@ -264,7 +264,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCheckedByIdChanging(value);
                 ReportPropertyChanging("CheckedById");
-                _CheckedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedById");
+                _CheckedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedById");
                 ReportPropertyChanged("CheckedById");
                 OnCheckedByIdChanged();
             }
@@ -273,7 +273,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCheckedByIdChanging(global::System.Nullable<global::System.Int64> value);
         partial void OnCheckedByIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CheckedByName
         {
@@ -285,7 +285,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCheckedByNameChanging(value);
                 ReportPropertyChanging("CheckedByName");
-                _CheckedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CheckedByName");
+                _CheckedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CheckedByName");
                 ReportPropertyChanged("CheckedByName");
                 OnCheckedByNameChanged();
             }
@@ -294,7 +294,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCheckedByNameChanging(global::System.String value);
         partial void OnCheckedByNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CheckedOn
         {
@@ -306,7 +306,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCheckedOnChanging(value);
                 ReportPropertyChanging("CheckedOn");
-                _CheckedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedOn");
+                _CheckedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedOn");
                 ReportPropertyChanged("CheckedOn");
                 OnCheckedOnChanged();
             }
@@ -315,7 +315,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCheckedOnChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnCheckedOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -327,7 +327,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedOnChanging(value);
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -336,7 +336,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedOnChanging(global::System.DateTime value);
         partial void OnCreatedOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CreatedById
         {
@@ -348,7 +348,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByIdChanging(value);
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
                 OnCreatedByIdChanged();
             }
@@ -357,7 +357,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedByIdChanging(global::System.Int64 value);
         partial void OnCreatedByIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -369,7 +369,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByNameChanging(value);
                 ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
                 OnCreatedByNameChanged();
             }
@@ -378,7 +378,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedByNameChanging(global::System.String value);
         partial void OnCreatedByNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -390,7 +390,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedOnChanging(value);
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -399,7 +399,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedOnChanging(global::System.DateTime value);
         partial void OnModifiedOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ModifiedById
         {
@@ -411,7 +411,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByIdChanging(value);
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
                 OnModifiedByIdChanged();
             }
@@ -420,7 +420,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedByIdChanging(global::System.Int64 value);
         partial void OnModifiedByIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -432,7 +432,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByNameChanging(value);
                 ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
                 OnModifiedByNameChanged();
             }
@@ -441,7 +441,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedByNameChanging(global::System.String value);
         partial void OnModifiedByNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte DeletionStateCode
         {
@@ -453,7 +453,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnDeletionStateCodeChanging(value);
                 ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
                 OnDeletionStateCodeChanged();
             }
@@ -462,7 +462,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnDeletionStateCodeChanging(global::System.Byte value);
         partial void OnDeletionStateCodeChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> CTWShouldFreightAmount
         {
@@ -474,7 +474,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCTWShouldFreightAmountChanging(value);
                 ReportPropertyChanging("CTWShouldFreightAmount");
-                _CTWShouldFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CTWShouldFreightAmount");
+                _CTWShouldFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CTWShouldFreightAmount");
                 ReportPropertyChanged("CTWShouldFreightAmount");
                 OnCTWShouldFreightAmountChanged();
             }
@@ -483,7 +483,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCTWShouldFreightAmountChanging(global::System.Nullable<global::System.Decimal> value);
         partial void OnCTWShouldFreightAmountChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> CTWActualFreightAmount
         {
@@ -495,7 +495,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCTWActualFreightAmountChanging(value);
                 ReportPropertyChanging("CTWActualFreightAmount");
-                _CTWActualFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CTWActualFreightAmount");
+                _CTWActualFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CTWActualFreightAmount");
                 ReportPropertyChanged("CTWActualFreightAmount");
                 OnCTWActualFreightAmountChanged();
             }
@@ -504,7 +504,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCTWActualFreightAmountChanging(global::System.Nullable<global::System.Decimal> value);
         partial void OnCTWActualFreightAmountChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CTWActualStockOutOn
         {
@@ -516,7 +516,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCTWActualStockOutOnChanging(value);
                 ReportPropertyChanging("CTWActualStockOutOn");
-                _CTWActualStockOutOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CTWActualStockOutOn");
+                _CTWActualStockOutOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CTWActualStockOutOn");
                 ReportPropertyChanged("CTWActualStockOutOn");
                 OnCTWActualStockOutOnChanged();
             }
@@ -525,7 +525,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCTWActualStockOutOnChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnCTWActualStockOutOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CTWActualSignInOn
         {
@@ -537,7 +537,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCTWActualSignInOnChanging(value);
                 ReportPropertyChanging("CTWActualSignInOn");
-                _CTWActualSignInOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CTWActualSignInOn");
+                _CTWActualSignInOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CTWActualSignInOn");
                 ReportPropertyChanged("CTWActualSignInOn");
                 OnCTWActualSignInOnChanged();
             }
@@ -546,7 +546,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCTWActualSignInOnChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnCTWActualSignInOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ExpressCompany
         {
@@ -558,7 +558,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnExpressCompanyChanging(value);
                 ReportPropertyChanging("ExpressCompany");
-                _ExpressCompany = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ExpressCompany");
+                _ExpressCompany = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ExpressCompany");
                 ReportPropertyChanged("ExpressCompany");
                 OnExpressCompanyChanged();
             }
@@ -567,7 +567,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnExpressCompanyChanging(global::System.String value);
         partial void OnExpressCompanyChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ExpressNo
         {
@@ -579,7 +579,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnExpressNoChanging(value);
                 ReportPropertyChanging("ExpressNo");
-                _ExpressNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ExpressNo");
+                _ExpressNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ExpressNo");
                 ReportPropertyChanged("ExpressNo");
                 OnExpressNoChanged();
             }
@@ -588,7 +588,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnExpressNoChanging(global::System.String value);
         partial void OnExpressNoChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> FreightAmount
         {
@@ -600,7 +600,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnFreightAmountChanging(value);
                 ReportPropertyChanging("FreightAmount");
-                _FreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "FreightAmount");
+                _FreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "FreightAmount");
                 ReportPropertyChanged("FreightAmount");
                 OnFreightAmountChanged();
             }
@@ -609,7 +609,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnFreightAmountChanging(global::System.Nullable<global::System.Decimal> value);
         partial void OnFreightAmountChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 WarehouseId
         {
@@ -621,7 +621,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnWarehouseIdChanging(value);
                 ReportPropertyChanging("WarehouseId");
-                _WarehouseId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WarehouseId");
+                _WarehouseId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WarehouseId");
                 ReportPropertyChanged("WarehouseId");
                 OnWarehouseIdChanged();
             }
@@ -630,7 +630,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnWarehouseIdChanging(global::System.Int32 value);
         partial void OnWarehouseIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CurrencyCode
         {
@@ -642,7 +642,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCurrencyCodeChanging(value);
                 ReportPropertyChanging("CurrencyCode");
-                _CurrencyCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CurrencyCode");
+                _CurrencyCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CurrencyCode");
                 ReportPropertyChanged("CurrencyCode");
                 OnCurrencyCodeChanged();
             }
@@ -651,7 +651,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCurrencyCodeChanging(global::System.String value);
         partial void OnCurrencyCodeChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> ActualFreightById
         {
@@ -663,7 +663,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnActualFreightByIdChanging(value);
                 ReportPropertyChanging("ActualFreightById");
-                _ActualFreightById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ActualFreightById");
+                _ActualFreightById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ActualFreightById");
                 ReportPropertyChanged("ActualFreightById");
                 OnActualFreightByIdChanged();
             }
@@ -672,7 +672,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnActualFreightByIdChanging(global::System.Nullable<global::System.Int64> value);
         partial void OnActualFreightByIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ActualFreightByName
         {
@@ -684,7 +684,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnActualFreightByNameChanging(value);
                 ReportPropertyChanging("ActualFreightByName");
-                _ActualFreightByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ActualFreightByName");
+                _ActualFreightByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ActualFreightByName");
                 ReportPropertyChanged("ActualFreightByName");
                 OnActualFreightByNameChanged();
             }
@@ -693,7 +693,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnActualFreightByNameChanging(global::System.String value);
         partial void OnActualFreightByNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ActualFreightOn
         {
@@ -705,7 +705,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnActualFreightOnChanging(value);
                 ReportPropertyChanging("ActualFreightOn");
-                _ActualFreightOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ActualFreightOn");
+                _ActualFreightOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ActualFreightOn");
                 ReportPropertyChanged("ActualFreightOn");
                 OnActualFreightOnChanged();
             }
@@ -714,7 +714,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnActualFreightOnChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnActualFreightOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> TargetWarehouseId
         {
@@ -726,7 +726,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnTargetWarehouseIdChanging(value);
                 ReportPropertyChanging("TargetWarehouseId");
-                _TargetWarehouseId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TargetWarehouseId");
+                _TargetWarehouseId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TargetWarehouseId");
                 ReportPropertyChanged("TargetWarehouseId");
                 OnTargetWarehouseIdChanged();
             }

@@ -6,10 +6,10 @@ namespace PelbeRex.Data.SqlClient
 {
     #region 实体
     
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="StockOutOrder")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="StockOutOrder")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class StockOutOrder : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class StockOutOrder : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
     
@@ -69,7 +69,7 @@ namespace PelbeRex.Data.SqlClient
         #endregion
         #region 基元属性
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 StockOutOrderId
         {
@@ -93,7 +93,7 @@ namespace PelbeRex.Data.SqlClient
                     ReportPropertyChanging("StockOutOrderId");
                     // SetValidValue for a non-nullable Int64 only passes the value through. Any
                     // long, including zero and negative numbers, is accepted at this layer.
-                    _StockOutOrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutOrderId");
+                    _StockOutOrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutOrderId");
                     ReportPropertyChanged("StockOutOrderId");
                     OnStockOutOrderIdChanged();
                 }
@@ -103,7 +103,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnStockOutOrderIdChanging(global::System.Int64 value);
         partial void OnStockOutOrderIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String StockOutSerialNo
         {
@@ -119,7 +119,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("StockOutSerialNo");
                 // The false argument marks the column as non-nullable, so assigning null throws a
                 // ConstraintException instead of storing it. An empty string is still allowed.
-                _StockOutSerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "StockOutSerialNo");
+                _StockOutSerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "StockOutSerialNo");
                 ReportPropertyChanged("StockOutSerialNo");
                 OnStockOutSerialNoChanged();
             }
@@ -128,7 +128,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnStockOutSerialNoChanging(global::System.String value);
         partial void OnStockOutSerialNoChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte BoxUpStatuId
         {
@@ -143,7 +143,7 @@ namespace PelbeRex.Data.SqlClient
                 // The column is a Byte, so the value range is 0 to 255. The matching BoxUpStatu
                 // navigation uses the same association, and a value with no lookup row fails only
                 // when the data is saved.
-                _BoxUpStatuId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxUpStatuId");
+                _BoxUpStatuId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxUpStatuId");
                 ReportPropertyChanged("BoxUpStatuId");
                 OnBoxUpStatuIdChanged();
             }
@@ -152,7 +152,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnBoxUpStatuIdChanging(global::System.Byte value);
         partial void OnBoxUpStatuIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerCode
         {
@@ -166,7 +166,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("CustomerCode");
                 // The true argument allows null, so clearing the customer code stores null rather
                 // than throwing.
-                _CustomerCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerCode");
+                _CustomerCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerCode");
                 ReportPropertyChanged("CustomerCode");
                 OnCustomerCodeChanged();
             }
@@ -175,7 +175,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCustomerCodeChanging(global::System.String value);
         partial void OnCustomerCodeChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte PrintStatusId
         {
@@ -189,7 +189,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("PrintStatusId");
                 // This is also Byte-ranged from 0 to 255 and backed by the PrintStatu association,
                 // so the two should agree when the order is saved.
-                _PrintStatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PrintStatusId");
+                _PrintStatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PrintStatusId");
                 ReportPropertyChanged("PrintStatusId");
                 OnPrintStatusIdChanged();
             }
@@ -198,7 +198,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnPrintStatusIdChanging(global::System.Byte value);
         partial void OnPrintStatusIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 WarehouseId
         {
@@ -212,7 +212,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("WarehouseId");
                 // WarehouseId is required, so an order always has a source warehouse. It is an
                 // Int32, unlike the Int64 ids used for district and users.
-                _WarehouseId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WarehouseId");
+                _WarehouseId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WarehouseId");
                 ReportPropertyChanged("WarehouseId");
                 OnWarehouseIdChanged();
             }
@@ -221,7 +221,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnWarehouseIdChanging(global::System.Int32 value);
         partial void OnWarehouseIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> TargetWarehouseId
         {
@@ -235,7 +235,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("TargetWarehouseId");
                 // TargetWarehouseId is nullable, so an order can exist without a target warehouse.
                 // Null is stored as given.
-                _TargetWarehouseId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TargetWarehouseId");
+                _TargetWarehouseId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TargetWarehouseId");
                 ReportPropertyChanged("TargetWarehouseId");
                 OnTargetWarehouseIdChanged();
             }
@@ -244,7 +244,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnTargetWarehouseIdChanging(Nullable<global::System.Int32> value);
         partial void OnTargetWarehouseIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte StockOutModeId
         {
@@ -258,7 +258,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("StockOutModeId");
                 // StockOutModeId is a required Byte. StockOutTypeId below is the nullable
                 // counterpart, so only the mode must be set on every order.
-                _StockOutModeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutModeId");
+                _StockOutModeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutModeId");
                 ReportPropertyChanged("StockOutModeId");
                 OnStockOutModeIdChanged();
             }
@@ -267,7 +267,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnStockOutModeIdChanging(global::System.Byte value);
         partial void OnStockOutModeIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Byte> StockOutTypeId
         {
@@ -280,7 +280,7 @@ namespace PelbeRex.Data.SqlClient
                 OnStockOutTypeIdChanging(value);
                 ReportPropertyChanging("StockOutTypeId");
                 // Null is allowed here. An order can be saved with no StockOutType row linked.
-                _StockOutTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutTypeId");
+                _StockOutTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutTypeId");
                 ReportPropertyChanged("StockOutTypeId");
                 OnStockOutTypeIdChanged();
             }
@@ -289,7 +289,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnStockOutTypeIdChanging(Nullable<global::System.Byte> value);
         partial void OnStockOutTypeIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte InStockStatusId
         {
@@ -303,7 +303,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("InStockStatusId");
                 // InStockStatusId is a required Byte and is paired with the InStockStatu
                 // navigation property.
-                _InStockStatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "InStockStatusId");
+                _InStockStatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "InStockStatusId");
                 ReportPropertyChanged("InStockStatusId");
                 OnInStockStatusIdChanged();
             }
@@ -312,7 +312,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnInStockStatusIdChanging(global::System.Byte value);
         partial void OnInStockStatusIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 DistrictId
         {
@@ -326,7 +326,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("DistrictId");
                 // DistrictId is a required Int64 and is tied to the District association. Address
                 // and ReceiverName together with this value form the minimum delivery data.
-                _DistrictId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DistrictId");
+                _DistrictId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DistrictId");
                 ReportPropertyChanged("DistrictId");
                 OnDistrictIdChanged();
             }
@@ -335,7 +335,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnDistrictIdChanging(global::System.Int64 value);
         partial void OnDistrictIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Address
         {
@@ -349,7 +349,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("Address");
                 // Address is non-nullable, so null throws. Postalcode, Mobile and Phone are all
                 // optional.
-                _Address = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Address");
+                _Address = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Address");
                 ReportPropertyChanged("Address");
                 OnAddressChanged();
             }
@@ -358,7 +358,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnAddressChanging(global::System.String value);
         partial void OnAddressChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Postalcode
         {
@@ -370,7 +370,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnPostalcodeChanging(value);
                 ReportPropertyChanging("Postalcode");
-                _Postalcode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Postalcode");
+                _Postalcode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Postalcode");
                 ReportPropertyChanged("Postalcode");
                 OnPostalcodeChanged();
             }
@@ -379,7 +379,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnPostalcodeChanging(global::System.String value);
         partial void OnPostalcodeChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ReceiverName
         {
@@ -393,7 +393,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("ReceiverName");
                 // ReceiverName is required, while both contact numbers are optional. An order can
                 // therefore carry a recipient with no phone at all.
-                _ReceiverName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ReceiverName");
+                _ReceiverName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ReceiverName");
                 ReportPropertyChanged("ReceiverName");
                 OnReceiverNameChanged();
             }
@@ -402,7 +402,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnReceiverNameChanging(global::System.String value);
         partial void OnReceiverNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Mobile
         {
@@ -414,7 +414,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnMobileChanging(value);
                 ReportPropertyChanging("Mobile");
-                _Mobile = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Mobile");
+                _Mobile = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Mobile");
                 ReportPropertyChanged("Mobile");
                 OnMobileChanged();
             }
@@ -423,7 +423,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnMobileChanging(global::System.String value);
         partial void OnMobileChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Phone
         {
@@ -435,7 +435,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnPhoneChanging(value);
                 ReportPropertyChanging("Phone");
-                _Phone = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Phone");
+                _Phone = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Phone");
                 ReportPropertyChanged("Phone");
                 OnPhoneChanged();
             }
@@ -444,7 +444,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnPhoneChanging(global::System.String value);
         partial void OnPhoneChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -456,7 +456,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnRemarkChanging(value);
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
                 OnRemarkChanged();
             }
@@ -465,7 +465,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnRemarkChanging(global::System.String value);
         partial void OnRemarkChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -479,7 +479,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("CreatedOn");
                 // The DateTime value is stored as given. Its Kind and time zone are neither
                 // checked nor converted here.
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -488,7 +488,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedOnChanging(global::System.DateTime value);
         partial void OnCreatedOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CreatedById
         {
@@ -500,7 +500,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByIdChanging(value);
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
                 OnCreatedByIdChanged();
             }
@@ -509,7 +509,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedByIdChanging(global::System.Int64 value);
         partial void OnCreatedByIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -523,7 +523,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("CreatedByName");
                 // The creator's name is stored next to CreatedById and is required, so the audit
                 // trail needs both values when the order is created.
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
                 OnCreatedByNameChanged();
             }
@@ -532,7 +532,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedByNameChanging(global::System.String value);
         partial void OnCreatedByNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -546,7 +546,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("ModifiedOn");
                 // ModifiedOn is not refreshed automatically by this class. Callers must set it
                 // together with ModifiedById and ModifiedByName on each change.
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -555,7 +555,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedOnChanging(global::System.DateTime value);
         partial void OnModifiedOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ModifiedById
         {
@@ -567,7 +567,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByIdChanging(value);
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
                 OnModifiedByIdChanged();
             }
@@ -576,7 +576,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedByIdChanging(global::System.Int64 value);
         partial void OnModifiedByIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -588,7 +588,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByNameChanging(value);
                 ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
                 OnModifiedByNameChanged();
             }
@@ -597,7 +597,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedByNameChanging(global::System.String value);
         partial void OnModifiedByNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte DeletionStateCode
         {
@@ -611,7 +611,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("DeletionStateCode");
                 // DeletionStateCode is required and Byte-ranged. Its meaning is decided outside
                 // this class. The row is not removed by changing this value.
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
                 OnDeletionStateCodeChanged();
             }
@@ -620,7 +620,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnDeletionStateCodeChanging(global::System.Byte value);
         partial void OnDeletionStateCodeChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -634,7 +634,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("UniqueId");
                 // UniqueId is not the entity key and has no equality guard. Reassigning it marks
                 // the property modified even when the value is unchanged.
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -643,7 +643,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnUniqueIdChanging(global::System.Guid value);
         partial void OnUniqueIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> CheckedOn
         {
@@ -657,7 +657,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("CheckedOn");
                 // CheckedOn, CheckedById and CheckedByName are all nullable and set independently.
                 // Nothing here keeps them consistent with each other.
-                _CheckedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedOn");
+                _CheckedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedOn");
                 ReportPropertyChanged("CheckedOn");
                 OnCheckedOnChanged();
             }
@@ -666,7 +666,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCheckedOnChanging(Nullable<global::System.DateTime> value);
         partial void OnCheckedOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> CheckedById
         {
@@ -678,7 +678,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCheckedByIdChanging(value);
                 ReportPropertyChanging("CheckedById");
-                _CheckedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedById");
+                _CheckedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedById");
                 ReportPropertyChanged("CheckedById");
                 OnCheckedByIdChanged();
             }
@@ -687,7 +687,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCheckedByIdChanging(Nullable<global::System.Int64> value);
         partial void OnCheckedByIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CheckedByName
         {
@@ -701,7 +701,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("CheckedByName");
                 // True allows null, matching CheckedOn and CheckedById, so an unchecked order
                 // leaves all three null.
-                _CheckedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CheckedByName");
+                _CheckedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CheckedByName");
                 ReportPropertyChanged("CheckedByName");
                 OnCheckedByNameChanged();
             }
@@ -723,20 +723,20 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutOrders_Districts", "District")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutOrders_Districts", "District")]
         public District District
         {
             get
             {
                 // Reading Value does not load the district from the database. It returns null
                 // unless the related entity was already loaded or attached.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<District>("PelbeRex_DevelopeModel.FK_StockOutOrders_Districts", "District").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<District>("PelbeRex_DevelopeModel.FK_StockOutOrders_Districts", "District").Value;
             }
             // Assigning a District here updates the relationship. Assigning null detaches the link
             // without touching the DistrictId field directly.
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<District>("PelbeRex_DevelopeModel.FK_StockOutOrders_Districts", "District").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<District>("PelbeRex_DevelopeModel.FK_StockOutOrders_Districts", "District").Value = value;
             }
         }
         /// <summary>
@@ -745,11 +745,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<District> DistrictReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<District> DistrictReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<District>("PelbeRex_DevelopeModel.FK_StockOutOrders_Districts", "District");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<District>("PelbeRex_DevelopeModel.FK_StockOutOrders_Districts", "District");
             }
             set
             {
@@ -758,7 +758,7 @@ namespace PelbeRex.Data.SqlClient
                 // clear the link.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<District>("PelbeRex_DevelopeModel.FK_StockOutOrders_Districts", "District", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<District>("PelbeRex_DevelopeModel.FK_StockOutOrders_Districts", "District", value);
                 }
             }
         }
@@ -770,16 +770,16 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutOrders_BoxUpStatus", "BoxUpStatu")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutOrders_BoxUpStatus", "BoxUpStatu")]
         public BoxUpStatu BoxUpStatu
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BoxUpStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_BoxUpStatus", "BoxUpStatu").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BoxUpStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_BoxUpStatus", "BoxUpStatu").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BoxUpStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_BoxUpStatus", "BoxUpStatu").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BoxUpStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_BoxUpStatus", "BoxUpStatu").Value = value;
             }
         }
         /// <summary>
@@ -788,18 +788,18 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BoxUpStatu> BoxUpStatuReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BoxUpStatu> BoxUpStatuReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BoxUpStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_BoxUpStatus", "BoxUpStatu");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BoxUpStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_BoxUpStatus", "BoxUpStatu");
             }
             set
             {
                 // A null value is ignored here, for the same reason as in DistrictReference.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BoxUpStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_BoxUpStatus", "BoxUpStatu", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BoxUpStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_BoxUpStatus", "BoxUpStatu", value);
                 }
             }
         }
@@ -807,18 +807,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutOrders_InStockStatus", "InStockStatu")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutOrders_InStockStatus", "InStockStatu")]
         public InStockStatu InStockStatu
         {
             get
             {
                 // Like District, this returns null when the related status row has not been
                 // loaded.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InStockStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_InStockStatus", "InStockStatu").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InStockStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_InStockStatus", "InStockStatu").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InStockStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_InStockStatus", "InStockStatu").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InStockStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_InStockStatus", "InStockStatu").Value = value;
             }
         }
         /// <summary>
@@ -827,18 +827,18 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<InStockStatu> InStockStatuReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<InStockStatu> InStockStatuReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InStockStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_InStockStatus", "InStockStatu");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<InStockStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_InStockStatus", "InStockStatu");
             }
             set
             {
                 // A null value is ignored here so that deserialization cannot clear the reference.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<InStockStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_InStockStatus", "InStockStatu", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<InStockStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_InStockStatus", "InStockStatu", value);
                 }
             }
         }
@@ -846,17 +846,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutOrders_PrintStatus", "PrintStatu")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutOrders_PrintStatus", "PrintStatu")]
         public PrintStatu PrintStatu
         {
             get
             {
                 // This returns null unless the print status row is already loaded or attached.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PrintStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_PrintStatus", "PrintStatu").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PrintStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_PrintStatus", "PrintStatu").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PrintStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_PrintStatus", "PrintStatu").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PrintStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_PrintStatus", "PrintStatu").Value = value;
             }
         }
         /// <summary>
@@ -865,18 +865,18 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<PrintStatu> PrintStatuReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PrintStatu> PrintStatuReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PrintStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_PrintStatus", "PrintStatu");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PrintStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_PrintStatus", "PrintStatu");
             }
             set
             {
                 // A null value is ignored here so that deserialization cannot clear the reference.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PrintStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_PrintStatus", "PrintStatu", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PrintStatu>("PelbeRex_DevelopeModel.FK_StockOutOrders_PrintStatus", "PrintStatu", value);
                 }
             }
         }
@@ -884,18 +884,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutOrders_StockOutModes", "StockOutMode")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutOrders_StockOutModes", "StockOutMode")]
         public StockOutMode StockOutMode
         {
             get
             {
                 // This returns null when the mode row has not been loaded, even though
                 // StockOutModeId is required.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<StockOutMode>("PelbeRex_DevelopeModel.FK_StockOutOrders_StockOutModes", "StockOutMode").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<StockOutMode>("PelbeRex_DevelopeModel.FK_StockOutOrders_StockOutModes", "StockOutMode").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<StockOutMode>("PelbeRex_DevelopeModel.FK_StockOutOrders_StockOutModes", "StockOutMode").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<StockOutMode>("PelbeRex_DevelopeModel.FK_StockOutOrders_StockOutModes", "StockOutMode").Value = value;
             }
         }
         /// <summary>
@@ -904,18 +904,18 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<StockOutMode> StockOutModeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<StockOutMode> StockOutModeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<StockOutMode>("PelbeRex_DevelopeModel.FK_StockOutOrders_StockOutModes", "StockOutMode");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<StockOutMode>("PelbeRex_DevelopeModel.FK_StockOutOrders_StockOutModes", "StockOutMode");
             }
             set
             {
                 // A null value is ignored here so that deserialization cannot clear the reference.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<StockOutMode>("PelbeRex_DevelopeModel.FK_StockOutOrders_StockOutModes", "StockOutMode", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<StockOutMode>("PelbeRex_DevelopeModel.FK_StockOutOrders_StockOutModes", "StockOutMode", value);
                 }
             }
         }
@@ -923,18 +923,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutOrders_StockOutTypes", "StockOutType")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutOrders_StockOutTypes", "StockOutType")]
         public StockOutType StockOutType
         {
             get
             {
                 // This can be null either because the type is not loaded or because StockOutTypeId
                 // is null. The property alone cannot tell the two cases apart.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<StockOutType>("PelbeRex_DevelopeModel.FK_StockOutOrders_StockOutTypes", "StockOutType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<StockOutType>("PelbeRex_DevelopeModel.FK_StockOutOrders_StockOutTypes", "StockOutType").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<StockOutType>("PelbeRex_DevelopeModel.FK_StockOutOrders_StockOutTypes", "StockOutType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<StockOutType>("PelbeRex_DevelopeModel.FK_StockOutOrders_StockOutTypes", "StockOutType").Value = value;
             }
         }
         /// <summary>
@@ -943,18 +943,18 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<StockOutType> StockOutTypeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<StockOutType> StockOutTypeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<StockOutType>("PelbeRex_DevelopeModel.FK_StockOutOrders_StockOutTypes", "StockOutType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<StockOutType>("PelbeRex_DevelopeModel.FK_StockOutOrders_StockOutTypes", "StockOutType");
             }
             set
             {
                 // A null value is ignored here so that deserialization cannot clear the reference.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<StockOutType>("PelbeRex_DevelopeModel.FK_StockOutOrders_StockOutTypes", "StockOutType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<StockOutType>("PelbeRex_DevelopeModel.FK_StockOutOrders_StockOutTypes", "StockOutType", value);
                 }
             }
         }
@@ -967,14 +967,14 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockInOrders_StockOutOrders", "StockInOrder")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<StockInOrder> StockInOrders
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockInOrders_StockOutOrders", "StockInOrder")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<StockInOrder> StockInOrders
         {
             get
             {
                 // The getter never returns null. It returns the same EntityCollection from the
                 // relationship manager, which may be empty.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<StockInOrder>("PelbeRex_DevelopeModel.FK_StockInOrders_StockOutOrders", "StockInOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<StockInOrder>("PelbeRex_DevelopeModel.FK_StockInOrders_StockOutOrders", "StockInOrder");
             }
             set
             {
@@ -982,7 +982,7 @@ namespace PelbeRex.Data.SqlClient
                 // for example during deserialization, and cannot clear it.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<StockInOrder>("PelbeRex_DevelopeModel.FK_StockInOrders_StockOutOrders", "StockInOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<StockInOrder>("PelbeRex_DevelopeModel.FK_StockInOrders_StockOutOrders", "StockInOrder", value);
                 }
             }
         }
@@ -990,7 +990,7 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutOrders_Warehouses", "Warehouse")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutOrders_Warehouses", "Warehouse")]
         public Warehouse Warehouse
         {
             get
@@ -998,11 +998,11 @@ namespace PelbeRex.Data.SqlClient
                 // Two associations lead to Warehouse: FK_StockOutOrders_Warehouses here and
                 // FK_StockOutOrders_Warehouses1 below. Each is kept separately, so setting one
                 // does not affect the other.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutOrders_Warehouses", "Warehouse").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutOrders_Warehouses", "Warehouse").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutOrders_Warehouses", "Warehouse").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutOrders_Warehouses", "Warehouse").Value = value;
             }
         }
         /// <summary>
@@ -1011,18 +1011,18 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Warehouse> WarehouseReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Warehouse> WarehouseReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutOrders_Warehouses", "Warehouse");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutOrders_Warehouses", "Warehouse");
             }
             set
             {
                 // A null value is ignored here so that deserialization cannot clear the reference.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutOrders_Warehouses", "Warehouse", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutOrders_Warehouses", "Warehouse", value);
                 }
             }
         }
@@ -1030,7 +1030,7 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutOrders_Warehouses1", "Warehouse")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockOutOrders_Warehouses1", "Warehouse")]
         public Warehouse Warehouse1
         {
             get
@@ -1038,11 +1038,11 @@ namespace PelbeRex.Data.SqlClient
                 // Warehouse1 uses a different association from Warehouse, although both target the
                 // same role name and entity type. The association name is the only thing that
                 // separates them.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutOrders_Warehouses1", "Warehouse").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutOrders_Warehouses1", "Warehouse").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutOrders_Warehouses1", "Warehouse").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutOrders_Warehouses1", "Warehouse").Value = value;
             }
         }
         /// <summary>
@@ -1051,18 +1051,18 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Warehouse> Warehouse1Reference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Warehouse> Warehouse1Reference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutOrders_Warehouses1", "Warehouse");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutOrders_Warehouses1", "Warehouse");
             }
             set
             {
                 // A null value is ignored here so that deserialization cannot clear the reference.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutOrders_Warehouses1", "Warehouse", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Warehouse>("PelbeRex_DevelopeModel.FK_StockOutOrders_Warehouses1", "Warehouse", value);
                 }
             }
         }

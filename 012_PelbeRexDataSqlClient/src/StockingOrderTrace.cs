@@ -9,8 +9,8 @@ namespace PelbeRex.Data.SqlClient
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="StockingOrderTrace")]
-    public partial class StockingOrderTrace : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="StockingOrderTrace")]
+    public partial class StockingOrderTrace : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -50,7 +50,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 TraceId
         {
@@ -80,7 +80,7 @@ namespace PelbeRex.Data.SqlClient
                     // SetValidValue for a non-nullable value type only hands the value back. The
                     // call is kept for symmetry with the string and nullable setters, where it
                     // enforces nullability.
-                    _TraceId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TraceId");
+                    _TraceId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TraceId");
                     ReportPropertyChanged("TraceId");
                     OnTraceIdChanged();
                 }
@@ -92,7 +92,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid OrderId
         {
@@ -107,7 +107,7 @@ namespace PelbeRex.Data.SqlClient
                 // time.
                 OnOrderIdChanging(value);
                 ReportPropertyChanging("OrderId");
-                _OrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderId");
+                _OrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderId");
                 ReportPropertyChanged("OrderId");
                 OnOrderIdChanged();
             }
@@ -118,7 +118,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 OrderTraceMessageFormatId
         {
@@ -133,7 +133,7 @@ namespace PelbeRex.Data.SqlClient
                 // matches the format, so writers must supply them consistently.
                 OnOrderTraceMessageFormatIdChanging(value);
                 ReportPropertyChanging("OrderTraceMessageFormatId");
-                _OrderTraceMessageFormatId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderTraceMessageFormatId");
+                _OrderTraceMessageFormatId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderTraceMessageFormatId");
                 ReportPropertyChanged("OrderTraceMessageFormatId");
                 OnOrderTraceMessageFormatIdChanged();
             }
@@ -144,7 +144,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 OperatorId
         {
@@ -156,7 +156,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnOperatorIdChanging(value);
                 ReportPropertyChanging("OperatorId");
-                _OperatorId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperatorId");
+                _OperatorId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperatorId");
                 ReportPropertyChanged("OperatorId");
                 OnOperatorIdChanged();
             }
@@ -167,7 +167,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OperatorName
         {
@@ -182,7 +182,7 @@ namespace PelbeRex.Data.SqlClient
                 // The false argument makes SetValidValue reject null with a constraint exception,
                 // matching IsNullable=false on the attribute. An empty string is still accepted.
                 // Keep the flag and the attribute in step if the column's nullability changes.
-                _OperatorName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OperatorName");
+                _OperatorName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OperatorName");
                 ReportPropertyChanged("OperatorName");
                 OnOperatorNameChanged();
             }
@@ -193,7 +193,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Param1
         {
@@ -208,7 +208,7 @@ namespace PelbeRex.Data.SqlClient
                 // The true argument allows null. Param1 through Param5 and Remark are optional,
                 // and a trace may leave any of them null. Readers must handle null and must not
                 // treat it as an empty string.
-                _Param1 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Param1");
+                _Param1 = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Param1");
                 ReportPropertyChanged("Param1");
                 OnParam1Changed();
             }
@@ -219,7 +219,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Param2
         {
@@ -231,7 +231,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnParam2Changing(value);
                 ReportPropertyChanging("Param2");
-                _Param2 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Param2");
+                _Param2 = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Param2");
                 ReportPropertyChanged("Param2");
                 OnParam2Changed();
             }
@@ -242,7 +242,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Param3
         {
@@ -254,7 +254,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnParam3Changing(value);
                 ReportPropertyChanging("Param3");
-                _Param3 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Param3");
+                _Param3 = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Param3");
                 ReportPropertyChanged("Param3");
                 OnParam3Changed();
             }
@@ -265,7 +265,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Param4
         {
@@ -277,7 +277,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnParam4Changing(value);
                 ReportPropertyChanging("Param4");
-                _Param4 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Param4");
+                _Param4 = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Param4");
                 ReportPropertyChanged("Param4");
                 OnParam4Changed();
             }
@@ -288,7 +288,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Param5
         {
@@ -300,7 +300,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnParam5Changing(value);
                 ReportPropertyChanging("Param5");
-                _Param5 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Param5");
+                _Param5 = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Param5");
                 ReportPropertyChanged("Param5");
                 OnParam5Changed();
             }
@@ -311,7 +311,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -323,7 +323,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnRemarkChanging(value);
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
                 OnRemarkChanged();
             }
@@ -334,7 +334,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreateOn
         {
@@ -349,7 +349,7 @@ namespace PelbeRex.Data.SqlClient
                 // CreateOn is non-nullable here. If a caller never sets it, it keeps
                 // default(DateTime). The factory therefore takes it as a required argument, and
                 // code that builds the object directly must also assign it.
-                _CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                _CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 ReportPropertyChanged("CreateOn");
                 OnCreateOnChanged();
             }
@@ -360,7 +360,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -375,7 +375,7 @@ namespace PelbeRex.Data.SqlClient
                 // UniqueId is a separate non-nullable Guid alongside the numeric TraceId key. The
                 // factory requires it, so every trace created through CreateStockingOrderTrace
                 // carries an explicit value.
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -394,7 +394,7 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder")]
         public global::PelbeRex.Data.SqlClient.ApplyForStockingOrder ApplyForStockingOrder
         {
             get
@@ -403,11 +403,11 @@ namespace PelbeRex.Data.SqlClient
                 // order was never loaded or attached, this returns null even when OrderId points
                 // to an existing row. Call Load on ApplyForStockingOrderReference, or include the
                 // relation in the query, before depending on it.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ApplyForStockingOrder>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ApplyForStockingOrder>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ApplyForStockingOrder>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ApplyForStockingOrder>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder").Value = value;
             }
         }
         /// <summary>
@@ -415,14 +415,14 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.ApplyForStockingOrder> ApplyForStockingOrderReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.ApplyForStockingOrder> ApplyForStockingOrderReference
         {
             get
             {
                 // This returns the live EntityReference, not a copy. Load, Attach and IsLoaded on
                 // it act on this entity's relationship directly. Repeated calls yield the same
                 // reference for the same relationship name.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ApplyForStockingOrder>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ApplyForStockingOrder>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder");
             }
             set
             {
@@ -433,7 +433,7 @@ namespace PelbeRex.Data.SqlClient
                 // throw.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.ApplyForStockingOrder>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.ApplyForStockingOrder>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder", value);
                 }
             }
         }
@@ -443,7 +443,7 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockingOrderTraces_MessageFormats", "MessageFormat")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockingOrderTraces_MessageFormats", "MessageFormat")]
         public global::PelbeRex.Data.SqlClient.MessageFormat MessageFormat
         {
             get
@@ -452,11 +452,11 @@ namespace PelbeRex.Data.SqlClient
                 // is unset. The scalar id and this navigation value describe the same link and
                 // must agree. Assigning one without the other can leave them pointing at different
                 // rows until the context reconciles them.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.MessageFormat>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_MessageFormats", "MessageFormat").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.MessageFormat>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_MessageFormats", "MessageFormat").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.MessageFormat>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_MessageFormats", "MessageFormat").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.MessageFormat>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_MessageFormats", "MessageFormat").Value = value;
             }
         }
         /// <summary>
@@ -464,11 +464,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.MessageFormat> MessageFormatReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.MessageFormat> MessageFormatReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.MessageFormat>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_MessageFormats", "MessageFormat");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.MessageFormat>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_MessageFormats", "MessageFormat");
             }
             set
             {
@@ -478,7 +478,7 @@ namespace PelbeRex.Data.SqlClient
                 // fresh or detached entity.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.MessageFormat>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_MessageFormats", "MessageFormat", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.MessageFormat>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_MessageFormats", "MessageFormat", value);
                 }
             }
         }

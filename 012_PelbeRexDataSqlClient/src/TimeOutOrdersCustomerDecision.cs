@@ -7,7 +7,7 @@
 
 
 using System;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Data.SqlClient;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;

@@ -9,8 +9,8 @@ namespace PelbeRex.Data.SqlClient
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="TimeOutPurchaseOrdersTracking")]
-    public class TimeOutPurchaseOrdersTracking : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="TimeOutPurchaseOrdersTracking")]
+    public class TimeOutPurchaseOrdersTracking : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -31,7 +31,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid OrdersTrackingId
         {
@@ -44,7 +44,7 @@ namespace PelbeRex.Data.SqlClient
                 if (_OrdersTrackingId != value)
                 {
                     ReportPropertyChanging("OrdersTrackingId");
-                    _OrdersTrackingId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrdersTrackingId");
+                    _OrdersTrackingId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrdersTrackingId");
                     ReportPropertyChanged("OrdersTrackingId");
                 }
             }
@@ -54,7 +54,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> PurchaseOrderId
         {
@@ -65,7 +65,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("PurchaseOrderId");
-                _PurchaseOrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchaseOrderId");
+                _PurchaseOrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchaseOrderId");
                 ReportPropertyChanged("PurchaseOrderId");
             }
         }
@@ -74,7 +74,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> CustomerOrderId
         {
@@ -85,7 +85,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CustomerOrderId");
-                _CustomerOrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerOrderId");
+                _CustomerOrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerOrderId");
                 ReportPropertyChanged("CustomerOrderId");
             }
         }
@@ -94,7 +94,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Byte> TimeOutOrdersCustomerDecisionsId
         {
@@ -105,7 +105,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("TimeOutOrdersCustomerDecisionsId");
-                _TimeOutOrdersCustomerDecisionsId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TimeOutOrdersCustomerDecisionsId");
+                _TimeOutOrdersCustomerDecisionsId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TimeOutOrdersCustomerDecisionsId");
                 ReportPropertyChanged("TimeOutOrdersCustomerDecisionsId");
             }
         }
@@ -114,7 +114,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> CustomerDecisionRecordeById
         {
@@ -125,7 +125,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CustomerDecisionRecordeById");
-                _CustomerDecisionRecordeById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerDecisionRecordeById");
+                _CustomerDecisionRecordeById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerDecisionRecordeById");
                 ReportPropertyChanged("CustomerDecisionRecordeById");
             }
         }
@@ -134,7 +134,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerDecisionRecordedByName
         {
@@ -145,7 +145,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CustomerDecisionRecordedByName");
-                _CustomerDecisionRecordedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerDecisionRecordedByName");
+                _CustomerDecisionRecordedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerDecisionRecordedByName");
                 ReportPropertyChanged("CustomerDecisionRecordedByName");
             }
         }
@@ -154,7 +154,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> CustomerDecisionRecordedOn
         {
@@ -165,7 +165,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CustomerDecisionRecordedOn");
-                _CustomerDecisionRecordedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerDecisionRecordedOn");
+                _CustomerDecisionRecordedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerDecisionRecordedOn");
                 ReportPropertyChanged("CustomerDecisionRecordedOn");
             }
         }
@@ -174,7 +174,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerDecisionRecordedRamark
         {
@@ -185,7 +185,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CustomerDecisionRecordedRamark");
-                _CustomerDecisionRecordedRamark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerDecisionRecordedRamark");
+                _CustomerDecisionRecordedRamark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerDecisionRecordedRamark");
                 ReportPropertyChanged("CustomerDecisionRecordedRamark");
             }
         }
@@ -194,7 +194,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Byte> TimeOutOrdersSellerDecisionsId
         {
@@ -205,7 +205,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("TimeOutOrdersSellerDecisionsId");
-                _TimeOutOrdersSellerDecisionsId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TimeOutOrdersSellerDecisionsId");
+                _TimeOutOrdersSellerDecisionsId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TimeOutOrdersSellerDecisionsId");
                 ReportPropertyChanged("TimeOutOrdersSellerDecisionsId");
             }
         }
@@ -214,7 +214,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> CustomerDecisionSellRecordeById
         {
@@ -225,7 +225,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CustomerDecisionSellRecordeById");
-                _CustomerDecisionSellRecordeById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerDecisionSellRecordeById");
+                _CustomerDecisionSellRecordeById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerDecisionSellRecordeById");
                 ReportPropertyChanged("CustomerDecisionSellRecordeById");
             }
         }
@@ -234,7 +234,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerDecisionSellRecordedByName
         {
@@ -245,7 +245,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CustomerDecisionSellRecordedByName");
-                _CustomerDecisionSellRecordedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerDecisionSellRecordedByName");
+                _CustomerDecisionSellRecordedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerDecisionSellRecordedByName");
                 ReportPropertyChanged("CustomerDecisionSellRecordedByName");
             }
         }
@@ -254,7 +254,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> CustomerDecisionSellRecordedOn
         {
@@ -265,7 +265,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CustomerDecisionSellRecordedOn");
-                _CustomerDecisionSellRecordedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerDecisionSellRecordedOn");
+                _CustomerDecisionSellRecordedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerDecisionSellRecordedOn");
                 ReportPropertyChanged("CustomerDecisionSellRecordedOn");
             }
         }
@@ -274,7 +274,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerDecisionSellRecordedRamark
         {
@@ -285,7 +285,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CustomerDecisionSellRecordedRamark");
-                _CustomerDecisionSellRecordedRamark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerDecisionSellRecordedRamark");
+                _CustomerDecisionSellRecordedRamark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerDecisionSellRecordedRamark");
                 ReportPropertyChanged("CustomerDecisionSellRecordedRamark");
             }
         }
@@ -294,7 +294,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> CreatedOn
         {
@@ -305,7 +305,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
             }
         }
@@ -314,7 +314,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> CreateById
         {
@@ -325,7 +325,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CreateById");
-                _CreateById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateById");
+                _CreateById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateById");
                 ReportPropertyChanged("CreateById");
             }
         }
@@ -334,7 +334,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreateByName
         {
@@ -345,7 +345,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("CreateByName");
-                _CreateByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreateByName");
+                _CreateByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreateByName");
                 ReportPropertyChanged("CreateByName");
             }
         }
@@ -354,7 +354,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> ModifiedOn
         {
@@ -365,7 +365,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -374,7 +374,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> ModifiedById
         {
@@ -385,7 +385,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
             }
         }
@@ -394,7 +394,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -405,7 +405,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
             }
         }
@@ -414,7 +414,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> UniqueId
         {
@@ -425,7 +425,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
             }
         }
@@ -434,7 +434,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Byte> DeletionStateCode
         {
@@ -445,7 +445,7 @@ namespace PelbeRex.Data.SqlClient
             set
             {
                 ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
             }
         }
@@ -460,16 +460,16 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersCustomerDecisions", "TimeOutOrdersCustomerDecision")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersCustomerDecisions", "TimeOutOrdersCustomerDecision")]
         public TimeOutOrdersCustomerDecision TimeOutOrdersCustomerDecision
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TimeOutOrdersCustomerDecision>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersCustomerDecisions", "TimeOutOrdersCustomerDecision").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TimeOutOrdersCustomerDecision>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersCustomerDecisions", "TimeOutOrdersCustomerDecision").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TimeOutOrdersCustomerDecision>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersCustomerDecisions", "TimeOutOrdersCustomerDecision").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TimeOutOrdersCustomerDecision>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersCustomerDecisions", "TimeOutOrdersCustomerDecision").Value = value;
             }
         }
         /// <summary>
@@ -477,17 +477,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<TimeOutOrdersCustomerDecision> TimeOutOrdersCustomerDecisionReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<TimeOutOrdersCustomerDecision> TimeOutOrdersCustomerDecisionReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TimeOutOrdersCustomerDecision>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersCustomerDecisions", "TimeOutOrdersCustomerDecision");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TimeOutOrdersCustomerDecision>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersCustomerDecisions", "TimeOutOrdersCustomerDecision");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<TimeOutOrdersCustomerDecision>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersCustomerDecisions", "TimeOutOrdersCustomerDecision", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<TimeOutOrdersCustomerDecision>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersCustomerDecisions", "TimeOutOrdersCustomerDecision", value);
                 }
             }
         }
@@ -498,16 +498,16 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersSellerDecisions", "TimeOutOrdersSellerDecision")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersSellerDecisions", "TimeOutOrdersSellerDecision")]
         public TimeOutOrdersSellerDecision TimeOutOrdersSellerDecision
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TimeOutOrdersSellerDecision>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersSellerDecisions", "TimeOutOrdersSellerDecision").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TimeOutOrdersSellerDecision>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersSellerDecisions", "TimeOutOrdersSellerDecision").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TimeOutOrdersSellerDecision>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersSellerDecisions", "TimeOutOrdersSellerDecision").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TimeOutOrdersSellerDecision>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersSellerDecisions", "TimeOutOrdersSellerDecision").Value = value;
             }
         }
         /// <summary>
@@ -515,17 +515,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<TimeOutOrdersSellerDecision> TimeOutOrdersSellerDecisionReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<TimeOutOrdersSellerDecision> TimeOutOrdersSellerDecisionReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TimeOutOrdersSellerDecision>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersSellerDecisions", "TimeOutOrdersSellerDecision");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TimeOutOrdersSellerDecision>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersSellerDecisions", "TimeOutOrdersSellerDecision");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<TimeOutOrdersSellerDecision>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersSellerDecisions", "TimeOutOrdersSellerDecision", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<TimeOutOrdersSellerDecision>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_TimeOutOrdersSellerDecisions", "TimeOutOrdersSellerDecision", value);
                 }
             }
         }
@@ -536,16 +536,16 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_TimeOutPurchaseOrdersTracking_PurchaseOrders", "PurchaseOrder")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_TimeOutPurchaseOrdersTracking_PurchaseOrders", "PurchaseOrder")]
         public PurchaseOrder PurchaseOrder
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PurchaseOrder>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_PurchaseOrders", "PurchaseOrder").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PurchaseOrder>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_PurchaseOrders", "PurchaseOrder").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PurchaseOrder>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_PurchaseOrders", "PurchaseOrder").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PurchaseOrder>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_PurchaseOrders", "PurchaseOrder").Value = value;
             }
         }
         /// <summary>
@@ -553,17 +553,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<PurchaseOrder> PurchaseOrderReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PurchaseOrder> PurchaseOrderReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PurchaseOrder>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_PurchaseOrders", "PurchaseOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PurchaseOrder>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_PurchaseOrders", "PurchaseOrder");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PurchaseOrder>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_PurchaseOrders", "PurchaseOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PurchaseOrder>("PelbeRex_DevelopeModel.FK_TimeOutPurchaseOrdersTracking_PurchaseOrders", "PurchaseOrder", value);
                 }
             }
         }

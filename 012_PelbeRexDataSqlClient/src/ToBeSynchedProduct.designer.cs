@@ -2,9 +2,9 @@ namespace PelbeRex.Data.SqlClient {
     
     
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="ToBeSynchedProduct")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="ToBeSynchedProduct")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class ToBeSynchedProduct : global::System.Data.Objects.DataClasses.EntityObject {
+    public class ToBeSynchedProduct : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         private long _AutoId;
 
         private string _OutId;
@@ -63,7 +63,7 @@ namespace PelbeRex.Data.SqlClient {
             return toBeSynchedProduct;
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long AutoId {
             get {
@@ -72,13 +72,13 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_AutoId != value)) {
                     this.ReportPropertyChanging("AutoId");
-                    _AutoId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AutoId");
+                    _AutoId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AutoId");
                     this.ReportPropertyChanged("AutoId");
                 }
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string OutId {
             get {
@@ -86,12 +86,12 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("OutId");
-                _OutId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OutId");
+                _OutId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OutId");
                 this.ReportPropertyChanged("OutId");
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int MallId {
             get {
@@ -99,12 +99,12 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("MallId");
-                _MallId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "MallId");
+                _MallId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "MallId");
                 this.ReportPropertyChanged("MallId");
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<System.DateTime> SynchedOn {
             get {
@@ -112,12 +112,12 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("SynchedOn");
-                _SynchedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SynchedOn");
+                _SynchedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SynchedOn");
                 this.ReportPropertyChanged("SynchedOn");
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string OutUrl {
             get {
@@ -125,12 +125,12 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("OutUrl");
-                _OutUrl = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OutUrl");
+                _OutUrl = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OutUrl");
                 this.ReportPropertyChanged("OutUrl");
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatedById {
             get {
@@ -138,12 +138,12 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName {
             get {
@@ -151,12 +151,12 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn {
             get {
@@ -164,12 +164,12 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ModifiedById {
             get {
@@ -177,12 +177,12 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName {
             get {
@@ -190,12 +190,12 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn {
             get {
@@ -203,12 +203,12 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte DeletionStateCode {
             get {
@@ -216,12 +216,12 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public System.Guid UniqueId {
             get {
@@ -229,7 +229,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
             }
         }
@@ -237,25 +237,25 @@ namespace PelbeRex.Data.SqlClient {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ToBeSynchedProducts_Malls", "Mall")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ToBeSynchedProducts_Malls", "Mall")]
         public Mall Mall {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Mall>("PelbeRex_DevelopeModel.FK_ToBeSynchedProducts_Malls", "Mall").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Mall>("PelbeRex_DevelopeModel.FK_ToBeSynchedProducts_Malls", "Mall").Value;
             }
             set {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Mall>("PelbeRex_DevelopeModel.FK_ToBeSynchedProducts_Malls", "Mall").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Mall>("PelbeRex_DevelopeModel.FK_ToBeSynchedProducts_Malls", "Mall").Value = value;
             }
         }
         
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Mall> MallReference {
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Mall> MallReference {
             get {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Mall>("PelbeRex_DevelopeModel.FK_ToBeSynchedProducts_Malls", "Mall");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<Mall>("PelbeRex_DevelopeModel.FK_ToBeSynchedProducts_Malls", "Mall");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<Mall>("PelbeRex_DevelopeModel.FK_ToBeSynchedProducts_Malls", "Mall", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<Mall>("PelbeRex_DevelopeModel.FK_ToBeSynchedProducts_Malls", "Mall", value);
                 }
             }
         }

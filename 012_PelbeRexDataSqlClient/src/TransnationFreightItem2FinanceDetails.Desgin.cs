@@ -1,5 +1,5 @@
 using System;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
@@ -13,7 +13,7 @@ namespace PelbeRex.Data.SqlClient
     [Serializable()]
     [EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="TransnationFreightItem2FinanceDetails")]
     [DataContractAttribute(IsReference=true)]
-    public class TransnationFreightItem2FinanceDetails : global::System.Data.Objects.DataClasses.EntityObject
+    public class TransnationFreightItem2FinanceDetails : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         

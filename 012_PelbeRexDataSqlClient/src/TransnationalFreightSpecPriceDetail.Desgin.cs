@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
@@ -14,7 +14,7 @@ namespace PelbeRex.Data.SqlClient
     [Serializable()]
     [EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="TransnationalFreightSpecPriceDetail")]
     [DataContractAttribute(IsReference=true)]
-    public class TransnationalFreightSpecPriceDetail : global::System.Data.Objects.DataClasses.EntityObject
+    public class TransnationalFreightSpecPriceDetail : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -367,7 +367,7 @@ namespace PelbeRex.Data.SqlClient
         
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<TransnationalFreightPriceClass> TransnationalFreightPriceClassReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<TransnationalFreightPriceClass> TransnationalFreightPriceClassReference
         {
             get
             {
@@ -404,7 +404,7 @@ namespace PelbeRex.Data.SqlClient
         
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<TransnationalFreightScheme> TransnationalFreightSchemeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<TransnationalFreightScheme> TransnationalFreightSchemeReference
         {
             get
             {

@@ -1,5 +1,5 @@
 using System;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
@@ -13,7 +13,7 @@ namespace PelbeRex.Data.SqlClient
     [Serializable()]
     [EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="TransnationalFreightType")]
     [DataContractAttribute(IsReference=true)]
-    public class TransnationalFreightType : global::System.Data.Objects.DataClasses.EntityObject
+    public class TransnationalFreightType : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -336,7 +336,7 @@ namespace PelbeRex.Data.SqlClient
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
         [EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_FreightLadderPriceClasses_TransnationalFreightTypes", "FreightLadderPriceClass")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<FreightLadderPriceClass> FreightLadderPriceClasses
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<FreightLadderPriceClass> FreightLadderPriceClasses
         {
             get
             {
@@ -358,7 +358,7 @@ namespace PelbeRex.Data.SqlClient
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
         [EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_TransnationalFreightPriceClasses_TransnationalFreightTypes", "TransnationalFreightPriceClass")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<TransnationalFreightPriceClass> TransnationalFreightPriceClasses
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<TransnationalFreightPriceClass> TransnationalFreightPriceClasses
         {
             get
             {
@@ -379,7 +379,7 @@ namespace PelbeRex.Data.SqlClient
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
         [EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_MemberOrders_TransnationalFreightTypes", "CustomerOrder")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<CustomerOrder> CustomerOrders
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<CustomerOrder> CustomerOrders
         {
             get
             {

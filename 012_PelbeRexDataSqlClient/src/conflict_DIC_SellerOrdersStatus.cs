@@ -1,12 +1,12 @@
 namespace PelbeRex.Data.SqlClient
 {
     using System;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     
     [Serializable()]
-    [System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="conflict_DIC_SellerOrdersStatus")]
+    [System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="conflict_DIC_SellerOrdersStatus")]
     [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class conflict_DIC_SellerOrdersStatus : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class conflict_DIC_SellerOrdersStatus : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new conflict_DIC_SellerOrdersStatus object.
@@ -36,7 +36,7 @@ namespace PelbeRex.Data.SqlClient
         /// steps: the partial Changing hook, ReportPropertyChanging, validated assignment,
         /// ReportPropertyChanged, and the partial Changed hook.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> C___originator_id
         {
@@ -58,7 +58,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("C___originator_id");
                 // SetValidValue for a Nullable<int> accepts null, because the model marks this
                 // member nullable.
-                this._C___originator_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___originator_id");
+                this._C___originator_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___originator_id");
                 // ReportPropertyChanged marks the member modified in the state manager and raises
                 // PropertyChanged. It must follow the assignment so listeners read the new value.
                 this.ReportPropertyChanged("C___originator_id");
@@ -71,7 +71,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___originator_idChanging(global::System.Nullable<int> value);
         partial void OnC___originator_idChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> C___origin_datasource
         {
@@ -85,7 +85,7 @@ namespace PelbeRex.Data.SqlClient
                 // value still raises both notifications and can mark the member as modified.
                 this.OnC___origin_datasourceChanging(value);
                 this.ReportPropertyChanging("C___origin_datasource");
-                this._C___origin_datasource = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___origin_datasource");
+                this._C___origin_datasource = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___origin_datasource");
                 this.ReportPropertyChanged("C___origin_datasource");
                 this.OnC___origin_datasourceChanged();
             }
@@ -94,7 +94,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___origin_datasourceChanging(global::System.Nullable<int> value);
         partial void OnC___origin_datasourceChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string C___tranid
         {
@@ -108,7 +108,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("C___tranid");
                 // The true argument allows null for a string member. With false, SetValidValue
                 // would throw on null.
-                this._C___tranid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___tranid");
+                this._C___tranid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___tranid");
                 this.ReportPropertyChanged("C___tranid");
                 this.OnC___tranidChanged();
             }
@@ -117,7 +117,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___tranidChanging(string value);
         partial void OnC___tranidChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> C___conflict_type
         {
@@ -131,7 +131,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("C___conflict_type");
                 // This value is stored as given; nothing in this class restricts which integers
                 // are accepted.
-                this._C___conflict_type = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___conflict_type");
+                this._C___conflict_type = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___conflict_type");
                 this.ReportPropertyChanged("C___conflict_type");
                 this.OnC___conflict_typeChanged();
             }
@@ -140,7 +140,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___conflict_typeChanging(global::System.Nullable<int> value);
         partial void OnC___conflict_typeChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> C___is_winner
         {
@@ -153,7 +153,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnC___is_winnerChanging(value);
                 this.ReportPropertyChanging("C___is_winner");
                 // This is a three-state flag: null, true or false are all accepted and kept apart.
-                this._C___is_winner = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___is_winner");
+                this._C___is_winner = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___is_winner");
                 this.ReportPropertyChanged("C___is_winner");
                 this.OnC___is_winnerChanged();
             }
@@ -162,7 +162,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___is_winnerChanging(global::System.Nullable<bool> value);
         partial void OnC___is_winnerChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte[] C___pre_version
         {
@@ -187,7 +187,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___pre_versionChanging(byte[] value);
         partial void OnC___pre_versionChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> C___reason_code
         {
@@ -199,7 +199,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnC___reason_codeChanging(value);
                 this.ReportPropertyChanging("C___reason_code");
-                this._C___reason_code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___reason_code");
+                this._C___reason_code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___reason_code");
                 this.ReportPropertyChanged("C___reason_code");
                 this.OnC___reason_codeChanged();
             }
@@ -208,7 +208,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___reason_codeChanging(global::System.Nullable<int> value);
         partial void OnC___reason_codeChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string C___reason_text
         {
@@ -220,7 +220,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnC___reason_textChanging(value);
                 this.ReportPropertyChanging("C___reason_text");
-                this._C___reason_text = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___reason_text");
+                this._C___reason_text = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___reason_text");
                 this.ReportPropertyChanged("C___reason_text");
                 this.OnC___reason_textChanged();
             }
@@ -229,7 +229,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___reason_textChanging(string value);
         partial void OnC___reason_textChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte[] C___update_bitmap
         {
@@ -258,7 +258,7 @@ namespace PelbeRex.Data.SqlClient
         /// This member is part of the entity key (EntityKeyProperty=true), together with
         /// C___row_id.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime C___inserted_date
         {
@@ -276,7 +276,7 @@ namespace PelbeRex.Data.SqlClient
                     this.OnC___inserted_dateChanging(value);
                     this.ReportPropertyChanging("C___inserted_date");
                     // DateTime is a non-nullable value type, so null cannot reach this call.
-                    this._C___inserted_date = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___inserted_date");
+                    this._C___inserted_date = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___inserted_date");
                     this.ReportPropertyChanged("C___inserted_date");
                     this.OnC___inserted_dateChanged();
                 }
@@ -290,7 +290,7 @@ namespace PelbeRex.Data.SqlClient
         /// This member is the second half of the composite entity key. It is the only key member of
         /// reference type.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte[] C___row_id
         {
@@ -320,7 +320,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___row_idChanging(byte[] value);
         partial void OnC___row_idChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte[] C___change_id
         {
@@ -346,7 +346,7 @@ namespace PelbeRex.Data.SqlClient
         /// The ID is a Nullable&lt;byte&gt;, so its range is 0 to 255 or null. A larger number
         /// cannot be assigned without an explicit narrowing cast by the caller.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<byte> ID
         {
@@ -360,7 +360,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("ID");
                 // ID is not part of the entity key here. Changing it on a tracked row is an
                 // ordinary modification, not a key change.
-                this._ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                this._ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                 this.ReportPropertyChanged("ID");
                 this.OnIDChanged();
             }
@@ -369,7 +369,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnIDChanging(global::System.Nullable<byte> value);
         partial void OnIDChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Code
         {
@@ -383,7 +383,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("Code");
                 // No length or format is checked for Code in this class; any string, including
                 // null or empty, is stored.
-                this._Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
+                this._Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
                 this.ReportPropertyChanged("Code");
                 this.OnCodeChanged();
             }
@@ -392,7 +392,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCodeChanging(string value);
         partial void OnCodeChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string EnName
         {
@@ -406,7 +406,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("EnName");
                 // Each localized name is stored independently. Setting one never touches the
                 // others.
-                this._EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+                this._EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
                 this.ReportPropertyChanged("EnName");
                 this.OnEnNameChanged();
             }
@@ -415,7 +415,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnEnNameChanging(string value);
         partial void OnEnNameChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CnName
         {
@@ -427,7 +427,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCnNameChanging(value);
                 this.ReportPropertyChanging("CnName");
-                this._CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
+                this._CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
                 this.ReportPropertyChanged("CnName");
                 this.OnCnNameChanged();
             }
@@ -436,7 +436,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCnNameChanging(string value);
         partial void OnCnNameChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> DataIndex
         {
@@ -449,7 +449,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnDataIndexChanging(value);
                 this.ReportPropertyChanging("DataIndex");
                 // DataIndex accepts any int, negative values included, as well as null.
-                this._DataIndex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
+                this._DataIndex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
                 this.ReportPropertyChanged("DataIndex");
                 this.OnDataIndexChanged();
             }
@@ -458,7 +458,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnDataIndexChanging(global::System.Nullable<int> value);
         partial void OnDataIndexChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<byte> DeletionStateCode
         {
@@ -472,7 +472,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("DeletionStateCode");
                 // This is a byte-sized nullable code, 0 to 255 or null. This class gives no
                 // meaning to particular values.
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
                 this.OnDeletionStateCodeChanged();
             }
@@ -481,7 +481,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnDeletionStateCodeChanging(global::System.Nullable<byte> value);
         partial void OnDeletionStateCodeChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> CreateBy
         {
@@ -495,7 +495,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("CreateBy");
                 // The audit member is only stored here. Nothing in this class fills it
                 // automatically on create or modify.
-                this._CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
+                this._CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
                 this.ReportPropertyChanged("CreateBy");
                 this.OnCreateByChanged();
             }
@@ -504,7 +504,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreateByChanging(global::System.Nullable<int> value);
         partial void OnCreateByChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CreateOn
         {
@@ -518,7 +518,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("CreateOn");
                 // The DateTime is stored with whatever Kind the caller supplies; no conversion to
                 // or from UTC happens here.
-                this._CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                this._CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 this.ReportPropertyChanged("CreateOn");
                 this.OnCreateOnChanged();
             }
@@ -527,7 +527,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreateOnChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnCreateOnChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> ModifiedBy
         {
@@ -540,7 +540,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnModifiedByChanging(value);
                 this.ReportPropertyChanging("ModifiedBy");
                 // The modifier id is independent of CreateBy. Setting one never updates the other.
-                this._ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
+                this._ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
                 this.ReportPropertyChanged("ModifiedBy");
                 this.OnModifiedByChanged();
             }
@@ -549,7 +549,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedByChanging(global::System.Nullable<int> value);
         partial void OnModifiedByChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ModifiedOn
         {
@@ -563,7 +563,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("ModifiedOn");
                 // ModifiedOn is not refreshed when other members change; it holds only what is
                 // assigned.
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
                 this.OnModifiedOnChanged();
             }
@@ -572,7 +572,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedOnChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnModifiedOnChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark
         {
@@ -585,7 +585,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnRemarkChanging(value);
                 this.ReportPropertyChanging("Remark");
                 // The remark is free text that may be null; no trimming is applied.
-                this._Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                this._Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
                 this.OnRemarkChanged();
             }
@@ -594,7 +594,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnRemarkChanging(string value);
         partial void OnRemarkChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> UniqueId
         {
@@ -608,7 +608,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("UniqueId");
                 // UniqueId is nullable and not part of the key. Nothing here enforces uniqueness
                 // or makes Guid.Empty special.
-                this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
                 this.OnUniqueIdChanged();
             }
@@ -617,7 +617,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnUniqueIdChanging(global::System.Nullable<global::System.Guid> value);
         partial void OnUniqueIdChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ThName
         {
@@ -630,7 +630,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnThNameChanging(value);
                 this.ReportPropertyChanging("ThName");
                 // The localized name is allowed to be null, like the other name members.
-                this._ThName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
+                this._ThName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
                 this.ReportPropertyChanged("ThName");
                 this.OnThNameChanged();
             }
@@ -639,7 +639,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnThNameChanging(string value);
         partial void OnThNameChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string IdName
         {
@@ -653,7 +653,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("IdName");
                 // The last localized name follows the same nullable string rule as EnName, CnName
                 // and ThName.
-                this._IdName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
+                this._IdName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
                 this.ReportPropertyChanged("IdName");
                 this.OnIdNameChanged();
             }

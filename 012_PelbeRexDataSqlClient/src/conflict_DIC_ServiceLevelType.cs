@@ -1,12 +1,12 @@
 namespace PelbeRex.Data.SqlClient
 {
     using System;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     
     [Serializable()]
-    [System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="conflict_DIC_ServiceLevelType")]
+    [System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="conflict_DIC_ServiceLevelType")]
     [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class conflict_DIC_ServiceLevelType : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class conflict_DIC_ServiceLevelType : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new conflict_DIC_ServiceLevelType object.
@@ -32,7 +32,7 @@ namespace PelbeRex.Data.SqlClient
         /// Every setter below runs the same sequence: the Changing hook, ReportPropertyChanging,
         /// validated assignment, ReportPropertyChanged, and the Changed hook.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> C___originator_id
         {
@@ -48,7 +48,7 @@ namespace PelbeRex.Data.SqlClient
                 // The Changing report must precede the write so the state manager can keep the
                 // original value for the update it generates.
                 this.ReportPropertyChanging("C___originator_id");
-                this._C___originator_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___originator_id");
+                this._C___originator_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___originator_id");
                 // The Changed report follows the write, so the member is flagged modified and
                 // listeners read the new value.
                 this.ReportPropertyChanged("C___originator_id");
@@ -59,7 +59,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___originator_idChanging(global::System.Nullable<int> value);
         partial void OnC___originator_idChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> C___origin_datasource
         {
@@ -73,7 +73,7 @@ namespace PelbeRex.Data.SqlClient
                 // change.
                 this.OnC___origin_datasourceChanging(value);
                 this.ReportPropertyChanging("C___origin_datasource");
-                this._C___origin_datasource = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___origin_datasource");
+                this._C___origin_datasource = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___origin_datasource");
                 this.ReportPropertyChanged("C___origin_datasource");
                 this.OnC___origin_datasourceChanged();
             }
@@ -82,7 +82,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___origin_datasourceChanging(global::System.Nullable<int> value);
         partial void OnC___origin_datasourceChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string C___tranid
         {
@@ -96,7 +96,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("C___tranid");
                 // The true argument accepts null for this string; false would make SetValidValue
                 // throw on null.
-                this._C___tranid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___tranid");
+                this._C___tranid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___tranid");
                 this.ReportPropertyChanged("C___tranid");
                 this.OnC___tranidChanged();
             }
@@ -105,7 +105,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___tranidChanging(string value);
         partial void OnC___tranidChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> C___conflict_type
         {
@@ -118,7 +118,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnC___conflict_typeChanging(value);
                 this.ReportPropertyChanging("C___conflict_type");
                 // Any int or null is accepted; this class assigns no meaning to the values.
-                this._C___conflict_type = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___conflict_type");
+                this._C___conflict_type = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___conflict_type");
                 this.ReportPropertyChanged("C___conflict_type");
                 this.OnC___conflict_typeChanged();
             }
@@ -127,7 +127,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___conflict_typeChanging(global::System.Nullable<int> value);
         partial void OnC___conflict_typeChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> C___is_winner
         {
@@ -140,7 +140,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnC___is_winnerChanging(value);
                 this.ReportPropertyChanging("C___is_winner");
                 // This nullable flag keeps null distinct from false.
-                this._C___is_winner = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___is_winner");
+                this._C___is_winner = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___is_winner");
                 this.ReportPropertyChanged("C___is_winner");
                 this.OnC___is_winnerChanged();
             }
@@ -149,7 +149,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___is_winnerChanging(global::System.Nullable<bool> value);
         partial void OnC___is_winnerChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte[] C___pre_version
         {
@@ -173,7 +173,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___pre_versionChanging(byte[] value);
         partial void OnC___pre_versionChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> C___reason_code
         {
@@ -186,7 +186,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnC___reason_codeChanging(value);
                 this.ReportPropertyChanging("C___reason_code");
                 // This value is stored without range checks.
-                this._C___reason_code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___reason_code");
+                this._C___reason_code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___reason_code");
                 this.ReportPropertyChanged("C___reason_code");
                 this.OnC___reason_codeChanged();
             }
@@ -195,7 +195,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___reason_codeChanging(global::System.Nullable<int> value);
         partial void OnC___reason_codeChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string C___reason_text
         {
@@ -208,7 +208,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnC___reason_textChanging(value);
                 this.ReportPropertyChanging("C___reason_text");
                 // Null and empty strings are both stored as given.
-                this._C___reason_text = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___reason_text");
+                this._C___reason_text = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___reason_text");
                 this.ReportPropertyChanged("C___reason_text");
                 this.OnC___reason_textChanged();
             }
@@ -217,7 +217,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___reason_textChanging(string value);
         partial void OnC___reason_textChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte[] C___update_bitmap
         {
@@ -245,7 +245,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// This member is half of the composite entity key, paired with C___row_id.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime C___inserted_date
         {
@@ -264,7 +264,7 @@ namespace PelbeRex.Data.SqlClient
                     this.ReportPropertyChanging("C___inserted_date");
                     // A non-nullable DateTime cannot be null, so this call always receives a
                     // value.
-                    this._C___inserted_date = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___inserted_date");
+                    this._C___inserted_date = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___inserted_date");
                     this.ReportPropertyChanged("C___inserted_date");
                     this.OnC___inserted_dateChanged();
                 }
@@ -277,7 +277,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// This is the second key member and a byte array, so equality needs content comparison.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte[] C___row_id
         {
@@ -305,7 +305,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnC___row_idChanging(byte[] value);
         partial void OnC___row_idChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte[] C___change_id
         {
@@ -330,7 +330,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// The ID is limited by its type to 0 to 255, or null.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<byte> ID
         {
@@ -343,7 +343,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnIDChanging(value);
                 this.ReportPropertyChanging("ID");
                 // ID is not a key member here, so changing it is an ordinary modification.
-                this._ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                this._ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                 this.ReportPropertyChanged("ID");
                 this.OnIDChanged();
             }
@@ -352,7 +352,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnIDChanging(global::System.Nullable<byte> value);
         partial void OnIDChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Code
         {
@@ -365,7 +365,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnCodeChanging(value);
                 this.ReportPropertyChanging("Code");
                 // The Code is not validated for length or format in this class.
-                this._Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
+                this._Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
                 this.ReportPropertyChanged("Code");
                 this.OnCodeChanged();
             }
@@ -374,7 +374,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCodeChanging(string value);
         partial void OnCodeChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string EnName
         {
@@ -387,7 +387,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnEnNameChanging(value);
                 this.ReportPropertyChanging("EnName");
                 // The localized names are independent of one another.
-                this._EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+                this._EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
                 this.ReportPropertyChanged("EnName");
                 this.OnEnNameChanged();
             }
@@ -396,7 +396,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnEnNameChanging(string value);
         partial void OnEnNameChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CnName
         {
@@ -408,7 +408,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCnNameChanging(value);
                 this.ReportPropertyChanging("CnName");
-                this._CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
+                this._CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
                 this.ReportPropertyChanged("CnName");
                 this.OnCnNameChanged();
             }
@@ -417,7 +417,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCnNameChanging(string value);
         partial void OnCnNameChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> CreateBy
         {
@@ -430,7 +430,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnCreateByChanging(value);
                 this.ReportPropertyChanging("CreateBy");
                 // The creator id is stored as given and never set automatically.
-                this._CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
+                this._CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
                 this.ReportPropertyChanged("CreateBy");
                 this.OnCreateByChanged();
             }
@@ -439,7 +439,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreateByChanging(global::System.Nullable<int> value);
         partial void OnCreateByChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CreateOn
         {
@@ -452,7 +452,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnCreateOnChanging(value);
                 this.ReportPropertyChanging("CreateOn");
                 // The DateTime Kind is preserved; no UTC conversion happens.
-                this._CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                this._CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 this.ReportPropertyChanged("CreateOn");
                 this.OnCreateOnChanged();
             }
@@ -461,7 +461,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreateOnChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnCreateOnChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> ModifiedBy
         {
@@ -474,7 +474,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnModifiedByChanging(value);
                 this.ReportPropertyChanging("ModifiedBy");
                 // ModifiedBy is not updated when other members change.
-                this._ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
+                this._ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
                 this.ReportPropertyChanged("ModifiedBy");
                 this.OnModifiedByChanged();
             }
@@ -483,7 +483,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedByChanging(global::System.Nullable<int> value);
         partial void OnModifiedByChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ModifiedOn
         {
@@ -496,7 +496,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnModifiedOnChanging(value);
                 this.ReportPropertyChanging("ModifiedOn");
                 // ModifiedOn holds only what the caller assigns.
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
                 this.OnModifiedOnChanged();
             }
@@ -505,7 +505,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedOnChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnModifiedOnChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<byte> DeletionStateCode
         {
@@ -519,7 +519,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("DeletionStateCode");
                 // This byte code ranges from 0 to 255, or null; this class assigns no meaning to
                 // particular values.
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
                 this.OnDeletionStateCodeChanged();
             }
@@ -528,7 +528,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnDeletionStateCodeChanging(global::System.Nullable<byte> value);
         partial void OnDeletionStateCodeChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark
         {
@@ -541,7 +541,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnRemarkChanging(value);
                 this.ReportPropertyChanging("Remark");
                 // The remark is free text and may be null.
-                this._Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                this._Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
                 this.OnRemarkChanged();
             }
@@ -550,7 +550,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnRemarkChanging(string value);
         partial void OnRemarkChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> UniqueId
         {
@@ -564,7 +564,7 @@ namespace PelbeRex.Data.SqlClient
                 this.ReportPropertyChanging("UniqueId");
                 // Uniqueness is not enforced here, and Guid.Empty is accepted like any other
                 // value.
-                this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
                 this.OnUniqueIdChanged();
             }
@@ -573,7 +573,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnUniqueIdChanging(global::System.Nullable<global::System.Guid> value);
         partial void OnUniqueIdChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> DataIndex
         {
@@ -586,7 +586,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnDataIndexChanging(value);
                 this.ReportPropertyChanging("DataIndex");
                 // DataIndex accepts any int, including negative values, or null.
-                this._DataIndex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
+                this._DataIndex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
                 this.ReportPropertyChanged("DataIndex");
                 this.OnDataIndexChanged();
             }
@@ -595,7 +595,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnDataIndexChanging(global::System.Nullable<int> value);
         partial void OnDataIndexChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ThName
         {
@@ -608,7 +608,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnThNameChanging(value);
                 this.ReportPropertyChanging("ThName");
                 // The localized name may be null.
-                this._ThName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
+                this._ThName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
                 this.ReportPropertyChanged("ThName");
                 this.OnThNameChanged();
             }
@@ -617,7 +617,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnThNameChanging(string value);
         partial void OnThNameChanged();
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string IdName
         {
@@ -630,7 +630,7 @@ namespace PelbeRex.Data.SqlClient
                 this.OnIdNameChanging(value);
                 this.ReportPropertyChanging("IdName");
                 // The last localized name follows the same nullable string rule as the others.
-                this._IdName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
+                this._IdName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
                 this.ReportPropertyChanged("IdName");
                 this.OnIdNameChanged();
             }

@@ -5,10 +5,10 @@ namespace PelbeRex.Data.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="conflict_logistics_AbroadOutBoxes")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="conflict_logistics_AbroadOutBoxes")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class conflict_logistics_AbroadOutBoxes : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class conflict_logistics_AbroadOutBoxes : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -32,7 +32,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> C___originator_id
         {
@@ -44,7 +44,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnC___originator_idChanging(value);
                 this.ReportPropertyChanging("C___originator_id");
-                _C___originator_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___originator_id");
+                _C___originator_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___originator_id");
                 this.ReportPropertyChanged("C___originator_id");
                 this.OnC___originator_idChanged();
             }
@@ -56,7 +56,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> C___origin_datasource
         {
@@ -68,7 +68,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnC___origin_datasourceChanging(value);
                 this.ReportPropertyChanging("C___origin_datasource");
-                _C___origin_datasource = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___origin_datasource");
+                _C___origin_datasource = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___origin_datasource");
                 this.ReportPropertyChanged("C___origin_datasource");
                 this.OnC___origin_datasourceChanged();
             }
@@ -80,7 +80,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String C___tranid
         {
@@ -92,7 +92,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnC___tranidChanging(value);
                 this.ReportPropertyChanging("C___tranid");
-                _C___tranid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___tranid");
+                _C___tranid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___tranid");
                 this.ReportPropertyChanged("C___tranid");
                 this.OnC___tranidChanged();
             }
@@ -104,7 +104,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> C___conflict_type
         {
@@ -116,7 +116,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnC___conflict_typeChanging(value);
                 this.ReportPropertyChanging("C___conflict_type");
-                _C___conflict_type = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___conflict_type");
+                _C___conflict_type = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___conflict_type");
                 this.ReportPropertyChanged("C___conflict_type");
                 this.OnC___conflict_typeChanged();
             }
@@ -128,7 +128,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> C___is_winner
         {
@@ -140,7 +140,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnC___is_winnerChanging(value);
                 this.ReportPropertyChanging("C___is_winner");
-                _C___is_winner = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___is_winner");
+                _C___is_winner = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___is_winner");
                 this.ReportPropertyChanged("C___is_winner");
                 this.OnC___is_winnerChanged();
             }
@@ -152,19 +152,19 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte[] C___pre_version
         {
             get
             {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_C___pre_version);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_C___pre_version);
             }
             set
             {
                 this.OnC___pre_versionChanging(value);
                 this.ReportPropertyChanging("C___pre_version");
-                _C___pre_version = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___pre_version");
+                _C___pre_version = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___pre_version");
                 this.ReportPropertyChanged("C___pre_version");
                 this.OnC___pre_versionChanged();
             }
@@ -176,7 +176,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> C___reason_code
         {
@@ -188,7 +188,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnC___reason_codeChanging(value);
                 this.ReportPropertyChanging("C___reason_code");
-                _C___reason_code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___reason_code");
+                _C___reason_code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___reason_code");
                 this.ReportPropertyChanged("C___reason_code");
                 this.OnC___reason_codeChanged();
             }
@@ -200,7 +200,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String C___reason_text
         {
@@ -212,7 +212,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnC___reason_textChanging(value);
                 this.ReportPropertyChanging("C___reason_text");
-                _C___reason_text = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___reason_text");
+                _C___reason_text = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___reason_text");
                 this.ReportPropertyChanged("C___reason_text");
                 this.OnC___reason_textChanged();
             }
@@ -224,19 +224,19 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte[] C___update_bitmap
         {
             get
             {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_C___update_bitmap);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_C___update_bitmap);
             }
             set
             {
                 this.OnC___update_bitmapChanging(value);
                 this.ReportPropertyChanging("C___update_bitmap");
-                _C___update_bitmap = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___update_bitmap");
+                _C___update_bitmap = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___update_bitmap");
                 this.ReportPropertyChanged("C___update_bitmap");
                 this.OnC___update_bitmapChanged();
             }
@@ -248,7 +248,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime C___inserted_date
         {
@@ -262,7 +262,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     this.OnC___inserted_dateChanging(value);
                     this.ReportPropertyChanging("C___inserted_date");
-                    _C___inserted_date = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___inserted_date");
+                    _C___inserted_date = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "C___inserted_date");
                     this.ReportPropertyChanged("C___inserted_date");
                     this.OnC___inserted_dateChanged();
                 }
@@ -275,21 +275,21 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte[] C___row_id
         {
             get
             {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_C___row_id);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_C___row_id);
             }
             set
             {
-                if (!global::System.Data.Objects.DataClasses.StructuralObject.BinaryEquals(_C___row_id, value))
+                if (!global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.BinaryEquals(_C___row_id, value))
                 {
                     this.OnC___row_idChanging(value);
                     this.ReportPropertyChanging("C___row_id");
-                    _C___row_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___row_id");
+                    _C___row_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___row_id");
                     this.ReportPropertyChanged("C___row_id");
                     this.OnC___row_idChanged();
                 }
@@ -302,19 +302,19 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte[] C___change_id
         {
             get
             {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_C___change_id);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_C___change_id);
             }
             set
             {
                 this.OnC___change_idChanging(value);
                 this.ReportPropertyChanging("C___change_id");
-                _C___change_id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___change_id");
+                _C___change_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___change_id");
                 this.ReportPropertyChanged("C___change_id");
                 this.OnC___change_idChanged();
             }
@@ -326,7 +326,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> UniqueId
         {
@@ -338,7 +338,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnUniqueIdChanging(value);
                 this.ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
                 this.OnUniqueIdChanged();
             }
@@ -350,7 +350,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BoxSerialNo
         {
@@ -362,7 +362,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnBoxSerialNoChanging(value);
                 this.ReportPropertyChanging("BoxSerialNo");
-                _BoxSerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BoxSerialNo");
+                _BoxSerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BoxSerialNo");
                 this.ReportPropertyChanged("BoxSerialNo");
                 this.OnBoxSerialNoChanged();
             }
@@ -374,7 +374,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> WarehouseId
         {
@@ -386,7 +386,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnWarehouseIdChanging(value);
                 this.ReportPropertyChanging("WarehouseId");
-                _WarehouseId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WarehouseId");
+                _WarehouseId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WarehouseId");
                 this.ReportPropertyChanged("WarehouseId");
                 this.OnWarehouseIdChanged();
             }
@@ -398,7 +398,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> InStockStatusId
         {
@@ -410,7 +410,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnInStockStatusIdChanging(value);
                 this.ReportPropertyChanging("InStockStatusId");
-                _InStockStatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "InStockStatusId");
+                _InStockStatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "InStockStatusId");
                 this.ReportPropertyChanged("InStockStatusId");
                 this.OnInStockStatusIdChanged();
             }
@@ -422,7 +422,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerCode
         {
@@ -434,7 +434,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCustomerCodeChanging(value);
                 this.ReportPropertyChanging("CustomerCode");
-                _CustomerCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerCode");
+                _CustomerCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerCode");
                 this.ReportPropertyChanged("CustomerCode");
                 this.OnCustomerCodeChanged();
             }
@@ -446,7 +446,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> BoxWeight
         {
@@ -458,7 +458,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnBoxWeightChanging(value);
                 this.ReportPropertyChanging("BoxWeight");
-                _BoxWeight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxWeight");
+                _BoxWeight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxWeight");
                 this.ReportPropertyChanged("BoxWeight");
                 this.OnBoxWeightChanged();
             }
@@ -470,7 +470,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> BoxVolume
         {
@@ -482,7 +482,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnBoxVolumeChanging(value);
                 this.ReportPropertyChanging("BoxVolume");
-                _BoxVolume = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxVolume");
+                _BoxVolume = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxVolume");
                 this.ReportPropertyChanged("BoxVolume");
                 this.OnBoxVolumeChanged();
             }
@@ -494,7 +494,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> BoxLength
         {
@@ -506,7 +506,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnBoxLengthChanging(value);
                 this.ReportPropertyChanging("BoxLength");
-                _BoxLength = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxLength");
+                _BoxLength = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxLength");
                 this.ReportPropertyChanged("BoxLength");
                 this.OnBoxLengthChanged();
             }
@@ -518,7 +518,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> BoxWidth
         {
@@ -530,7 +530,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnBoxWidthChanging(value);
                 this.ReportPropertyChanging("BoxWidth");
-                _BoxWidth = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxWidth");
+                _BoxWidth = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxWidth");
                 this.ReportPropertyChanged("BoxWidth");
                 this.OnBoxWidthChanged();
             }
@@ -542,7 +542,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> BoxHeight
         {
@@ -554,7 +554,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnBoxHeightChanging(value);
                 this.ReportPropertyChanging("BoxHeight");
-                _BoxHeight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxHeight");
+                _BoxHeight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxHeight");
                 this.ReportPropertyChanged("BoxHeight");
                 this.OnBoxHeightChanged();
             }
@@ -566,7 +566,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> ShouldIncomeCN2THFreightAmount
         {
@@ -578,7 +578,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnShouldIncomeCN2THFreightAmountChanging(value);
                 this.ReportPropertyChanging("ShouldIncomeCN2THFreightAmount");
-                _ShouldIncomeCN2THFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShouldIncomeCN2THFreightAmount");
+                _ShouldIncomeCN2THFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShouldIncomeCN2THFreightAmount");
                 this.ReportPropertyChanged("ShouldIncomeCN2THFreightAmount");
                 this.OnShouldIncomeCN2THFreightAmountChanged();
             }
@@ -590,7 +590,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> ShouldIncomeTH2THFreightAmount
         {
@@ -602,7 +602,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnShouldIncomeTH2THFreightAmountChanging(value);
                 this.ReportPropertyChanging("ShouldIncomeTH2THFreightAmount");
-                _ShouldIncomeTH2THFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShouldIncomeTH2THFreightAmount");
+                _ShouldIncomeTH2THFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShouldIncomeTH2THFreightAmount");
                 this.ReportPropertyChanged("ShouldIncomeTH2THFreightAmount");
                 this.OnShouldIncomeTH2THFreightAmountChanged();
             }
@@ -614,7 +614,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> FreightTypeId
         {
@@ -626,7 +626,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnFreightTypeIdChanging(value);
                 this.ReportPropertyChanging("FreightTypeId");
-                _FreightTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "FreightTypeId");
+                _FreightTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "FreightTypeId");
                 this.ReportPropertyChanged("FreightTypeId");
                 this.OnFreightTypeIdChanged();
             }
@@ -638,7 +638,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> CN2THAuditById
         {
@@ -650,7 +650,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCN2THAuditByIdChanging(value);
                 this.ReportPropertyChanging("CN2THAuditById");
-                _CN2THAuditById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THAuditById");
+                _CN2THAuditById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THAuditById");
                 this.ReportPropertyChanged("CN2THAuditById");
                 this.OnCN2THAuditByIdChanged();
             }
@@ -662,7 +662,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CN2THAuditByName
         {
@@ -674,7 +674,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCN2THAuditByNameChanging(value);
                 this.ReportPropertyChanging("CN2THAuditByName");
-                _CN2THAuditByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CN2THAuditByName");
+                _CN2THAuditByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CN2THAuditByName");
                 this.ReportPropertyChanged("CN2THAuditByName");
                 this.OnCN2THAuditByNameChanged();
             }
@@ -686,7 +686,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CN2THAuditOn
         {
@@ -698,7 +698,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCN2THAuditOnChanging(value);
                 this.ReportPropertyChanging("CN2THAuditOn");
-                _CN2THAuditOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THAuditOn");
+                _CN2THAuditOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THAuditOn");
                 this.ReportPropertyChanged("CN2THAuditOn");
                 this.OnCN2THAuditOnChanged();
             }
@@ -710,7 +710,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> TH2THAuditById
         {
@@ -722,7 +722,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnTH2THAuditByIdChanging(value);
                 this.ReportPropertyChanging("TH2THAuditById");
-                _TH2THAuditById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TH2THAuditById");
+                _TH2THAuditById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TH2THAuditById");
                 this.ReportPropertyChanged("TH2THAuditById");
                 this.OnTH2THAuditByIdChanged();
             }
@@ -734,7 +734,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String TH2THAuditByName
         {
@@ -746,7 +746,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnTH2THAuditByNameChanging(value);
                 this.ReportPropertyChanging("TH2THAuditByName");
-                _TH2THAuditByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "TH2THAuditByName");
+                _TH2THAuditByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "TH2THAuditByName");
                 this.ReportPropertyChanged("TH2THAuditByName");
                 this.OnTH2THAuditByNameChanged();
             }
@@ -758,7 +758,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> TH2THAuditOn
         {
@@ -770,7 +770,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnTH2THAuditOnChanging(value);
                 this.ReportPropertyChanging("TH2THAuditOn");
-                _TH2THAuditOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TH2THAuditOn");
+                _TH2THAuditOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TH2THAuditOn");
                 this.ReportPropertyChanged("TH2THAuditOn");
                 this.OnTH2THAuditOnChanged();
             }
@@ -782,7 +782,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> CouponAmount
         {
@@ -794,7 +794,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCouponAmountChanging(value);
                 this.ReportPropertyChanging("CouponAmount");
-                _CouponAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CouponAmount");
+                _CouponAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CouponAmount");
                 this.ReportPropertyChanged("CouponAmount");
                 this.OnCouponAmountChanged();
             }
@@ -806,7 +806,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CouponNo
         {
@@ -818,7 +818,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCouponNoChanging(value);
                 this.ReportPropertyChanging("CouponNo");
-                _CouponNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CouponNo");
+                _CouponNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CouponNo");
                 this.ReportPropertyChanged("CouponNo");
                 this.OnCouponNoChanged();
             }
@@ -830,7 +830,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> CN2THFreightAmount
         {
@@ -842,7 +842,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCN2THFreightAmountChanging(value);
                 this.ReportPropertyChanging("CN2THFreightAmount");
-                _CN2THFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THFreightAmount");
+                _CN2THFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THFreightAmount");
                 this.ReportPropertyChanged("CN2THFreightAmount");
                 this.OnCN2THFreightAmountChanged();
             }
@@ -854,7 +854,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> TH2THFreightAmount
         {
@@ -866,7 +866,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnTH2THFreightAmountChanging(value);
                 this.ReportPropertyChanging("TH2THFreightAmount");
-                _TH2THFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TH2THFreightAmount");
+                _TH2THFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TH2THFreightAmount");
                 this.ReportPropertyChanged("TH2THFreightAmount");
                 this.OnTH2THFreightAmountChanged();
             }
@@ -878,7 +878,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FreightCurrencyCode
         {
@@ -890,7 +890,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnFreightCurrencyCodeChanging(value);
                 this.ReportPropertyChanging("FreightCurrencyCode");
-                _FreightCurrencyCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "FreightCurrencyCode");
+                _FreightCurrencyCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "FreightCurrencyCode");
                 this.ReportPropertyChanged("FreightCurrencyCode");
                 this.OnFreightCurrencyCodeChanged();
             }
@@ -902,7 +902,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> PayFreightOn
         {
@@ -914,7 +914,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnPayFreightOnChanging(value);
                 this.ReportPropertyChanging("PayFreightOn");
-                _PayFreightOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayFreightOn");
+                _PayFreightOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayFreightOn");
                 this.ReportPropertyChanged("PayFreightOn");
                 this.OnPayFreightOnChanged();
             }
@@ -926,7 +926,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String PayFreightByName
         {
@@ -938,7 +938,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnPayFreightByNameChanging(value);
                 this.ReportPropertyChanging("PayFreightByName");
-                _PayFreightByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PayFreightByName");
+                _PayFreightByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PayFreightByName");
                 this.ReportPropertyChanged("PayFreightByName");
                 this.OnPayFreightByNameChanged();
             }
@@ -950,7 +950,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> PayFreightById
         {
@@ -962,7 +962,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnPayFreightByIdChanging(value);
                 this.ReportPropertyChanging("PayFreightById");
-                _PayFreightById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayFreightById");
+                _PayFreightById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayFreightById");
                 this.ReportPropertyChanged("PayFreightById");
                 this.OnPayFreightByIdChanged();
             }
@@ -974,7 +974,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> StockOutOn
         {
@@ -986,7 +986,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnStockOutOnChanging(value);
                 this.ReportPropertyChanging("StockOutOn");
-                _StockOutOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutOn");
+                _StockOutOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutOn");
                 this.ReportPropertyChanged("StockOutOn");
                 this.OnStockOutOnChanged();
             }
@@ -998,7 +998,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String StockOutByName
         {
@@ -1010,7 +1010,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnStockOutByNameChanging(value);
                 this.ReportPropertyChanging("StockOutByName");
-                _StockOutByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "StockOutByName");
+                _StockOutByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "StockOutByName");
                 this.ReportPropertyChanged("StockOutByName");
                 this.OnStockOutByNameChanged();
             }
@@ -1022,7 +1022,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> StockOutById
         {
@@ -1034,7 +1034,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnStockOutByIdChanging(value);
                 this.ReportPropertyChanging("StockOutById");
-                _StockOutById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutById");
+                _StockOutById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutById");
                 this.ReportPropertyChanged("StockOutById");
                 this.OnStockOutByIdChanged();
             }
@@ -1046,7 +1046,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CreatedOn
         {
@@ -1058,7 +1058,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCreatedOnChanging(value);
                 this.ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
                 this.OnCreatedOnChanged();
             }
@@ -1070,7 +1070,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> CreatedById
         {
@@ -1082,7 +1082,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCreatedByIdChanging(value);
                 this.ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
                 this.OnCreatedByIdChanged();
             }
@@ -1094,7 +1094,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -1106,7 +1106,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnCreatedByNameChanging(value);
                 this.ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
                 this.OnCreatedByNameChanged();
             }
@@ -1118,7 +1118,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ModifiedOn
         {
@@ -1130,7 +1130,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnModifiedOnChanging(value);
                 this.ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
                 this.OnModifiedOnChanged();
             }
@@ -1142,7 +1142,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> ModifiedById
         {
@@ -1154,7 +1154,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnModifiedByIdChanging(value);
                 this.ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
                 this.OnModifiedByIdChanged();
             }
@@ -1166,7 +1166,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -1178,7 +1178,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnModifiedByNameChanging(value);
                 this.ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
                 this.OnModifiedByNameChanged();
             }
@@ -1190,7 +1190,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> DeletionStateCode
         {
@@ -1202,7 +1202,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnDeletionStateCodeChanging(value);
                 this.ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
                 this.OnDeletionStateCodeChanged();
             }
@@ -1214,7 +1214,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -1226,7 +1226,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnRemarkChanging(value);
                 this.ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
                 this.OnRemarkChanged();
             }
@@ -1238,7 +1238,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> SendEmailOn
         {
@@ -1250,7 +1250,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnSendEmailOnChanging(value);
                 this.ReportPropertyChanging("SendEmailOn");
-                _SendEmailOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SendEmailOn");
+                _SendEmailOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SendEmailOn");
                 this.ReportPropertyChanged("SendEmailOn");
                 this.OnSendEmailOnChanged();
             }
@@ -1262,7 +1262,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SendEmailByName
         {
@@ -1274,7 +1274,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnSendEmailByNameChanging(value);
                 this.ReportPropertyChanging("SendEmailByName");
-                _SendEmailByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SendEmailByName");
+                _SendEmailByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SendEmailByName");
                 this.ReportPropertyChanged("SendEmailByName");
                 this.OnSendEmailByNameChanged();
             }
@@ -1286,7 +1286,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> SendEmailById
         {
@@ -1298,7 +1298,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 this.OnSendEmailByIdChanging(value);
                 this.ReportPropertyChanging("SendEmailById");
-                _SendEmailById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SendEmailById");
+                _SendEmailById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SendEmailById");
                 this.ReportPropertyChanged("SendEmailById");
                 this.OnSendEmailByIdChanged();
             }

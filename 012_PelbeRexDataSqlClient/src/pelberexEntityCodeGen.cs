@@ -4,10 +4,10 @@ namespace PelbeRex.Data.SqlClient
 {
     #region Metadata
 
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CustomerOrderItem2AccessorialService")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CustomerOrderItem2AccessorialService")]
     [Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class CustomerOrderItem2AccessorialService : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class CustomerOrderItem2AccessorialService : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -35,7 +35,7 @@ namespace PelbeRex.Data.SqlClient
         #endregion
         #region Primitive Properties
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 Id
         {
@@ -55,7 +55,7 @@ namespace PelbeRex.Data.SqlClient
                     // value before the field is overwritten.
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -66,7 +66,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnIdChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 AccessorialServiceId
         {
@@ -80,7 +80,7 @@ namespace PelbeRex.Data.SqlClient
                 // value still reports a change and can mark the property modified.
                 OnAccessorialServiceIdChanging(value);
                 ReportPropertyChanging("AccessorialServiceId");
-                _AccessorialServiceId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccessorialServiceId");
+                _AccessorialServiceId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccessorialServiceId");
                 ReportPropertyChanged("AccessorialServiceId");
                 OnAccessorialServiceIdChanged();
             }
@@ -90,7 +90,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnAccessorialServiceIdChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 OrderId
         {
@@ -102,7 +102,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnOrderIdChanging(value);
                 ReportPropertyChanging("OrderId");
-                _OrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderId");
+                _OrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderId");
                 ReportPropertyChanged("OrderId");
                 OnOrderIdChanged();
             }
@@ -112,7 +112,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnOrderIdChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -124,7 +124,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnUniqueIdChanging(value);
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -134,7 +134,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnUniqueIdChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Quantity
         {
@@ -146,7 +146,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnQuantityChanging(value);
                 ReportPropertyChanging("Quantity");
-                _Quantity = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Quantity");
+                _Quantity = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Quantity");
                 ReportPropertyChanged("Quantity");
                 OnQuantityChanged();
             }
@@ -167,18 +167,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_OrderGoods2AccessorialService_AccessorialService", "AccessorialService")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_OrderGoods2AccessorialService_AccessorialService", "AccessorialService")]
         public AccessorialService AccessorialService
         {
             get
             {
                 // This reads the related entity through the relationship manager, not a stored
                 // field. It returns null until the reference is loaded or set.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AccessorialService>("PelbeRex_DevelopeModel.FK_OrderGoods2AccessorialService_AccessorialService", "AccessorialService").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AccessorialService>("PelbeRex_DevelopeModel.FK_OrderGoods2AccessorialService_AccessorialService", "AccessorialService").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AccessorialService>("PelbeRex_DevelopeModel.FK_OrderGoods2AccessorialService_AccessorialService", "AccessorialService").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AccessorialService>("PelbeRex_DevelopeModel.FK_OrderGoods2AccessorialService_AccessorialService", "AccessorialService").Value = value;
             }
         }
         /// <summary>
@@ -187,11 +187,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<AccessorialService> AccessorialServiceReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<AccessorialService> AccessorialServiceReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AccessorialService>("PelbeRex_DevelopeModel.FK_OrderGoods2AccessorialService_AccessorialService", "AccessorialService");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AccessorialService>("PelbeRex_DevelopeModel.FK_OrderGoods2AccessorialService_AccessorialService", "AccessorialService");
             }
             set
             {
@@ -199,7 +199,7 @@ namespace PelbeRex.Data.SqlClient
                 // serialized graph that lacks the reference does not wipe it.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AccessorialService>("PelbeRex_DevelopeModel.FK_OrderGoods2AccessorialService_AccessorialService", "AccessorialService", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AccessorialService>("PelbeRex_DevelopeModel.FK_OrderGoods2AccessorialService_AccessorialService", "AccessorialService", value);
                 }
             }
         }
@@ -207,7 +207,7 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_OrderGoods2AccessorialService_MemberOrders", "CustomerOrder")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_OrderGoods2AccessorialService_MemberOrders", "CustomerOrder")]
         public CustomerOrder CustomerOrder
         {
             get
@@ -215,20 +215,20 @@ namespace PelbeRex.Data.SqlClient
                 // This resolves through the FK_OrderGoods2AccessorialService_MemberOrders
                 // association. OrderId holds the scalar value but is not tied to this getter in
                 // this file.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CustomerOrder>("PelbeRex_DevelopeModel.FK_OrderGoods2AccessorialService_MemberOrders", "CustomerOrder").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CustomerOrder>("PelbeRex_DevelopeModel.FK_OrderGoods2AccessorialService_MemberOrders", "CustomerOrder").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CustomerOrder>("PelbeRex_DevelopeModel.FK_OrderGoods2AccessorialService_MemberOrders", "CustomerOrder").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CustomerOrder>("PelbeRex_DevelopeModel.FK_OrderGoods2AccessorialService_MemberOrders", "CustomerOrder").Value = value;
             }
         }
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<CustomerOrder> CustomerOrderReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<CustomerOrder> CustomerOrderReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CustomerOrder>("PelbeRex_DevelopeModel.FK_OrderGoods2AccessorialService_MemberOrders", "CustomerOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CustomerOrder>("PelbeRex_DevelopeModel.FK_OrderGoods2AccessorialService_MemberOrders", "CustomerOrder");
             }
             set
             {
@@ -236,7 +236,7 @@ namespace PelbeRex.Data.SqlClient
                 // the relationship.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<CustomerOrder>("PelbeRex_DevelopeModel.FK_OrderGoods2AccessorialService_MemberOrders", "CustomerOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<CustomerOrder>("PelbeRex_DevelopeModel.FK_OrderGoods2AccessorialService_MemberOrders", "CustomerOrder", value);
                 }
             }
         }
@@ -248,10 +248,10 @@ namespace PelbeRex.Data.SqlClient
 
     #region Metadata
 
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CustomerOrderItem2OrderItemsAuditTypes")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CustomerOrderItem2OrderItemsAuditTypes")]
     [Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class CustomerOrderItem2OrderItemsAuditTypes : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class CustomerOrderItem2OrderItemsAuditTypes : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -275,7 +275,7 @@ namespace PelbeRex.Data.SqlClient
         #endregion
         #region Primitive Properties
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ID
         {
@@ -291,7 +291,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -302,7 +302,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnIDChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 OrderGoodId
         {
@@ -315,7 +315,7 @@ namespace PelbeRex.Data.SqlClient
                 // Every assignment reports a change, even when the number is unchanged.
                 OnOrderGoodIdChanging(value);
                 ReportPropertyChanging("OrderGoodId");
-                _OrderGoodId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderGoodId");
+                _OrderGoodId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderGoodId");
                 ReportPropertyChanged("OrderGoodId");
                 OnOrderGoodIdChanged();
             }
@@ -328,7 +328,7 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// A byte column limits audit type ids to 0 through 255.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte OrderItemsAuditTypeId
         {
@@ -340,7 +340,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnOrderItemsAuditTypeIdChanging(value);
                 ReportPropertyChanging("OrderItemsAuditTypeId");
-                _OrderItemsAuditTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderItemsAuditTypeId");
+                _OrderItemsAuditTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderItemsAuditTypeId");
                 ReportPropertyChanged("OrderItemsAuditTypeId");
                 OnOrderItemsAuditTypeIdChanged();
             }
@@ -356,32 +356,32 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CustomerOrderItem2OrderItemsAuditTypes_OrderItemsAuditTypes", "OrderItemsAuditType")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CustomerOrderItem2OrderItemsAuditTypes_OrderItemsAuditTypes", "OrderItemsAuditType")]
         public OrderItemsAuditType OrderItemsAuditType
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<OrderItemsAuditType>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2OrderItemsAuditTypes_OrderItemsAuditTypes", "OrderItemsAuditType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<OrderItemsAuditType>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2OrderItemsAuditTypes_OrderItemsAuditTypes", "OrderItemsAuditType").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<OrderItemsAuditType>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2OrderItemsAuditTypes_OrderItemsAuditTypes", "OrderItemsAuditType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<OrderItemsAuditType>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2OrderItemsAuditTypes_OrderItemsAuditTypes", "OrderItemsAuditType").Value = value;
             }
         }
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<OrderItemsAuditType> OrderItemsAuditTypeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<OrderItemsAuditType> OrderItemsAuditTypeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<OrderItemsAuditType>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2OrderItemsAuditTypes_OrderItemsAuditTypes", "OrderItemsAuditType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<OrderItemsAuditType>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2OrderItemsAuditTypes_OrderItemsAuditTypes", "OrderItemsAuditType");
             }
             set
             {
                 // A null reference value is ignored, so the link to the audit type is kept.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<OrderItemsAuditType>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2OrderItemsAuditTypes_OrderItemsAuditTypes", "OrderItemsAuditType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<OrderItemsAuditType>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2OrderItemsAuditTypes_OrderItemsAuditTypes", "OrderItemsAuditType", value);
                 }
             }
         }
@@ -389,25 +389,25 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CustomerOrderItem2OrderItemsAuditTypes_CustomerOrderItems", "CustomerOrderItem")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CustomerOrderItem2OrderItemsAuditTypes_CustomerOrderItems", "CustomerOrderItem")]
         public CustomerOrderItem CustomerOrderItem
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CustomerOrderItem>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2OrderItemsAuditTypes_CustomerOrderItems", "CustomerOrderItem").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CustomerOrderItem>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2OrderItemsAuditTypes_CustomerOrderItems", "CustomerOrderItem").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CustomerOrderItem>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2OrderItemsAuditTypes_CustomerOrderItems", "CustomerOrderItem").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CustomerOrderItem>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2OrderItemsAuditTypes_CustomerOrderItems", "CustomerOrderItem").Value = value;
             }
         }
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<CustomerOrderItem> CustomerOrderItemReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<CustomerOrderItem> CustomerOrderItemReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CustomerOrderItem>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2OrderItemsAuditTypes_CustomerOrderItems", "CustomerOrderItem");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<CustomerOrderItem>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2OrderItemsAuditTypes_CustomerOrderItems", "CustomerOrderItem");
             }
             set
             {
@@ -415,7 +415,7 @@ namespace PelbeRex.Data.SqlClient
                 // intact.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<CustomerOrderItem>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2OrderItemsAuditTypes_CustomerOrderItems", "CustomerOrderItem", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<CustomerOrderItem>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2OrderItemsAuditTypes_CustomerOrderItems", "CustomerOrderItem", value);
                 }
             }
         }
@@ -427,10 +427,10 @@ namespace PelbeRex.Data.SqlClient
 
     #region Metadata
 
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CustomerOrderItem2ProductRecommend")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="CustomerOrderItem2ProductRecommend")]
     [Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class CustomerOrderItem2ProductRecommend : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class CustomerOrderItem2ProductRecommend : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -468,7 +468,7 @@ namespace PelbeRex.Data.SqlClient
         #endregion
         #region Primitive Properties
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 Id
         {
@@ -484,7 +484,7 @@ namespace PelbeRex.Data.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -495,7 +495,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnIdChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SameProductURL
         {
@@ -509,7 +509,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("SameProductURL");
                 // The true argument permits null, so a missing link is stored as null rather than
                 // rejected.
-                _SameProductURL = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SameProductURL");
+                _SameProductURL = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SameProductURL");
                 ReportPropertyChanged("SameProductURL");
                 OnSameProductURLChanged();
             }
@@ -519,7 +519,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnSameProductURLChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SimilarProductURL
         {
@@ -532,7 +532,7 @@ namespace PelbeRex.Data.SqlClient
                 OnSimilarProductURLChanging(value);
                 ReportPropertyChanging("SimilarProductURL");
                 // Null is allowed, matching the nullable column attribute above.
-                _SimilarProductURL = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SimilarProductURL");
+                _SimilarProductURL = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SimilarProductURL");
                 ReportPropertyChanged("SimilarProductURL");
                 OnSimilarProductURLChanged();
             }
@@ -542,7 +542,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnSimilarProductURLChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String RecommendProductURL
         {
@@ -555,7 +555,7 @@ namespace PelbeRex.Data.SqlClient
                 OnRecommendProductURLChanging(value);
                 ReportPropertyChanging("RecommendProductURL");
                 // Null is allowed for the recommended link.
-                _RecommendProductURL = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RecommendProductURL");
+                _RecommendProductURL = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RecommendProductURL");
                 ReportPropertyChanged("RecommendProductURL");
                 OnRecommendProductURLChanged();
             }
@@ -565,7 +565,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnRecommendProductURLChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String AlibabaProductURL
         {
@@ -578,7 +578,7 @@ namespace PelbeRex.Data.SqlClient
                 OnAlibabaProductURLChanging(value);
                 ReportPropertyChanging("AlibabaProductURL");
                 // Null is allowed for this link as well.
-                _AlibabaProductURL = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AlibabaProductURL");
+                _AlibabaProductURL = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AlibabaProductURL");
                 ReportPropertyChanged("AlibabaProductURL");
                 OnAlibabaProductURLChanged();
             }
@@ -588,7 +588,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnAlibabaProductURLChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsEmail
         {
@@ -602,7 +602,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("IsEmail");
                 // A plain bool defaults to false, so an object made without the factory reads as
                 // not e-mailed.
-                _IsEmail = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsEmail");
+                _IsEmail = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsEmail");
                 ReportPropertyChanged("IsEmail");
                 OnIsEmailChanged();
             }
@@ -612,7 +612,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnIsEmailChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -626,7 +626,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("CreatedOn");
                 // DateTime is a value type and cannot be null. An unset field holds
                 // DateTime.MinValue, which older SQL datetime columns reject on save.
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -636,7 +636,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedOnChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CreatedById
         {
@@ -648,7 +648,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnCreatedByIdChanging(value);
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
                 OnCreatedByIdChanged();
             }
@@ -658,7 +658,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedByIdChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -672,7 +672,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("CreatedByName");
                 // The false argument forbids null. Assigning null throws a constraint exception
                 // and the field keeps its old value.
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
                 OnCreatedByNameChanged();
             }
@@ -682,7 +682,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnCreatedByNameChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ModifiedById
         {
@@ -694,7 +694,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 OnModifiedByIdChanging(value);
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
                 OnModifiedByIdChanged();
             }
@@ -704,7 +704,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedByIdChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -717,7 +717,7 @@ namespace PelbeRex.Data.SqlClient
                 OnModifiedByNameChanging(value);
                 ReportPropertyChanging("ModifiedByName");
                 // Null is forbidden here, exactly as for CreatedByName.
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
                 OnModifiedByNameChanged();
             }
@@ -727,7 +727,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedByNameChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -740,7 +740,7 @@ namespace PelbeRex.Data.SqlClient
                 OnModifiedOnChanging(value);
                 ReportPropertyChanging("ModifiedOn");
                 // Like CreatedOn, this starts at DateTime.MinValue unless set explicitly.
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -750,7 +750,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnModifiedOnChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte DeletionStateCode
         {
@@ -763,7 +763,7 @@ namespace PelbeRex.Data.SqlClient
                 OnDeletionStateCodeChanging(value);
                 ReportPropertyChanging("DeletionStateCode");
                 // Byte range 0 to 255. The meaning of each code is not defined in this file.
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
                 OnDeletionStateCodeChanged();
             }
@@ -773,7 +773,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnDeletionStateCodeChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -787,7 +787,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("UniqueId");
                 // This Guid is not the entity key. It gets no equality guard, and a default object
                 // holds Guid.Empty until assigned.
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -797,7 +797,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnUniqueIdChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Byte> ProductRecommendStatus
         {
@@ -810,7 +810,7 @@ namespace PelbeRex.Data.SqlClient
                 OnProductRecommendStatusChanging(value);
                 ReportPropertyChanging("ProductRecommendStatus");
                 // A nullable byte. Null is a separate state from 0 and survives the round trip.
-                _ProductRecommendStatus = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductRecommendStatus");
+                _ProductRecommendStatus = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductRecommendStatus");
                 ReportPropertyChanged("ProductRecommendStatus");
                 OnProductRecommendStatusChanged();
             }
@@ -820,7 +820,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnProductRecommendStatusChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> OrderId
         {
@@ -834,7 +834,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("OrderId");
                 // A nullable order number. Unlike the service link entity, a suggestion may exist
                 // with no order.
-                _OrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderId");
+                _OrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderId");
                 ReportPropertyChanged("OrderId");
                 OnOrderIdChanged();
             }
@@ -844,7 +844,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnOrderIdChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> GoodsId
         {
@@ -857,7 +857,7 @@ namespace PelbeRex.Data.SqlClient
                 OnGoodsIdChanging(value);
                 ReportPropertyChanging("GoodsId");
                 // Null means no goods line is linked.
-                _GoodsId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "GoodsId");
+                _GoodsId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "GoodsId");
                 ReportPropertyChanged("GoodsId");
                 OnGoodsIdChanged();
             }
@@ -867,7 +867,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnGoodsIdChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SendEmailByName
         {
@@ -881,7 +881,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("SendEmailByName");
                 // Null is allowed. It is written independently of IsEmail, so the two can
                 // disagree.
-                _SendEmailByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SendEmailByName");
+                _SendEmailByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SendEmailByName");
                 ReportPropertyChanged("SendEmailByName");
                 OnSendEmailByNameChanged();
             }
@@ -891,7 +891,7 @@ namespace PelbeRex.Data.SqlClient
         partial void OnSendEmailByNameChanged();
     
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> SendEmailOn
         {
@@ -905,7 +905,7 @@ namespace PelbeRex.Data.SqlClient
                 ReportPropertyChanging("SendEmailOn");
                 // A nullable timestamp. Null is distinct from DateTime.MinValue and stays separate
                 // from IsEmail.
-                _SendEmailOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SendEmailOn");
+                _SendEmailOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SendEmailOn");
                 ReportPropertyChanged("SendEmailOn");
                 OnSendEmailOnChanged();
             }

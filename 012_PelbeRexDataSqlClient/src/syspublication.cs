@@ -1,5 +1,5 @@
 using System;
-using System.Data.Objects.DataClasses; // EntityObject 클래스가 정의됨
+using System.Data.Entity.Core.Objects.DataClasses; // EntityObject 클래스가 정의됨
 using System.Runtime.Serialization;
 
 namespace PelbeRex.Data.SqlClient

@@ -2,9 +2,9 @@ namespace PelbeRex.Data.SqlClient {
     
     
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="tmpCUSTOMERORDER")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="tmpCUSTOMERORDER")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class tmpCUSTOMERORDER : global::System.Data.Objects.DataClasses.EntityObject {
+    public class tmpCUSTOMERORDER : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         private long _ORDERid;
 
         private global::System.Nullable<byte> _CustomerOrderSourceId;
@@ -19,7 +19,7 @@ namespace PelbeRex.Data.SqlClient {
             return tmpCUSTOMERORDER;
         }
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ORDERid {
             get {
@@ -28,13 +28,13 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_ORDERid != value)) {
                     this.ReportPropertyChanging("ORDERid");
-                    _ORDERid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ORDERid");
+                    _ORDERid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ORDERid");
                     this.ReportPropertyChanged("ORDERid");
                 }
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<byte> CustomerOrderSourceId {
             get {
@@ -42,7 +42,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CustomerOrderSourceId");
-                _CustomerOrderSourceId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerOrderSourceId");
+                _CustomerOrderSourceId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerOrderSourceId");
                 this.ReportPropertyChanged("CustomerOrderSourceId");
             }
         }

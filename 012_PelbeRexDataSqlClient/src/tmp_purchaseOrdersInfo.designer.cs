@@ -2,9 +2,9 @@ namespace PelbeRex.Data.SqlClient {
     
     
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="tmp_purchaseOrdersInfo")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="tmp_purchaseOrdersInfo")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class tmp_purchaseOrdersInfo : global::System.Data.Objects.DataClasses.EntityObject {
+    public class tmp_purchaseOrdersInfo : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         private string _CustomerOrderNo;
 
         private string _ShopName;
@@ -59,7 +59,7 @@ namespace PelbeRex.Data.SqlClient {
             return tmp_purchaseOrdersInfo;
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CustomerOrderNo {
             get {
@@ -68,13 +68,13 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_CustomerOrderNo != value)) {
                     this.ReportPropertyChanging("CustomerOrderNo");
-                    _CustomerOrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerOrderNo");
+                    _CustomerOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerOrderNo");
                     this.ReportPropertyChanged("CustomerOrderNo");
                 }
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ShopName {
             get {
@@ -83,13 +83,13 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_ShopName != value)) {
                     this.ReportPropertyChanging("ShopName");
-                    _ShopName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ShopName");
+                    _ShopName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ShopName");
                     this.ReportPropertyChanged("ShopName");
                 }
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string PurchaseOrderNo {
             get {
@@ -98,13 +98,13 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_PurchaseOrderNo != value)) {
                     this.ReportPropertyChanging("PurchaseOrderNo");
-                    _PurchaseOrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "PurchaseOrderNo");
+                    _PurchaseOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "PurchaseOrderNo");
                     this.ReportPropertyChanged("PurchaseOrderNo");
                 }
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime PurchasedOn {
             get {
@@ -113,13 +113,13 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_PurchasedOn != value)) {
                     this.ReportPropertyChanging("PurchasedOn");
-                    _PurchasedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchasedOn");
+                    _PurchasedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchasedOn");
                     this.ReportPropertyChanged("PurchasedOn");
                 }
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long PurchaseOrderId {
             get {
@@ -128,13 +128,13 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_PurchaseOrderId != value)) {
                     this.ReportPropertyChanging("PurchaseOrderId");
-                    _PurchaseOrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchaseOrderId");
+                    _PurchaseOrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchaseOrderId");
                     this.ReportPropertyChanged("PurchaseOrderId");
                 }
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long OrderId {
             get {
@@ -143,13 +143,13 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_OrderId != value)) {
                     this.ReportPropertyChanging("OrderId");
-                    _OrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderId");
+                    _OrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderId");
                     this.ReportPropertyChanged("OrderId");
                 }
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> ExchangeRate {
             get {
@@ -157,12 +157,12 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ExchangeRate");
-                _ExchangeRate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExchangeRate");
+                _ExchangeRate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExchangeRate");
                 this.ReportPropertyChanged("ExchangeRate");
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long shopId {
             get {
@@ -171,13 +171,13 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_shopId != value)) {
                     this.ReportPropertyChanging("shopId");
-                    _shopId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "shopId");
+                    _shopId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "shopId");
                     this.ReportPropertyChanged("shopId");
                 }
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte PurchaseGoodsStatuId {
             get {
@@ -186,13 +186,13 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_PurchaseGoodsStatuId != value)) {
                     this.ReportPropertyChanging("PurchaseGoodsStatuId");
-                    _PurchaseGoodsStatuId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchaseGoodsStatuId");
+                    _PurchaseGoodsStatuId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchaseGoodsStatuId");
                     this.ReportPropertyChanged("PurchaseGoodsStatuId");
                 }
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal cn2cnFreightAmount {
             get {
@@ -201,13 +201,13 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_cn2cnFreightAmount != value)) {
                     this.ReportPropertyChanging("cn2cnFreightAmount");
-                    _cn2cnFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "cn2cnFreightAmount");
+                    _cn2cnFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "cn2cnFreightAmount");
                     this.ReportPropertyChanged("cn2cnFreightAmount");
                 }
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> actualPayment {
             get {
@@ -215,12 +215,12 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("actualPayment");
-                _actualPayment = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "actualPayment");
+                _actualPayment = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "actualPayment");
                 this.ReportPropertyChanged("actualPayment");
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> PayAmount {
             get {
@@ -228,12 +228,12 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("PayAmount");
-                _PayAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayAmount");
+                _PayAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayAmount");
                 this.ReportPropertyChanged("PayAmount");
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> PurchaseQuantity {
             get {
@@ -241,12 +241,12 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("PurchaseQuantity");
-                _PurchaseQuantity = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchaseQuantity");
+                _PurchaseQuantity = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchaseQuantity");
                 this.ReportPropertyChanged("PurchaseQuantity");
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> PurchaseAmount {
             get {
@@ -254,7 +254,7 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("PurchaseAmount");
-                _PurchaseAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchaseAmount");
+                _PurchaseAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchaseAmount");
                 this.ReportPropertyChanged("PurchaseAmount");
             }
         }

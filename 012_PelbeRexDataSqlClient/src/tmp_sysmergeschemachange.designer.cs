@@ -2,9 +2,9 @@ namespace PelbeRex.Data.SqlClient {
     
     
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="tmp_sysmergeschemachange")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="tmp_sysmergeschemachange")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class tmp_sysmergeschemachange : global::System.Data.Objects.DataClasses.EntityObject {
+    public class tmp_sysmergeschemachange : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         private System.Guid _pubid;
 
         private global::System.Nullable<System.Guid> _artid;
@@ -43,7 +43,7 @@ namespace PelbeRex.Data.SqlClient {
             return tmp_sysmergeschemachange;
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public System.Guid pubid {
             get {
@@ -52,13 +52,13 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_pubid != value)) {
                     this.ReportPropertyChanging("pubid");
-                    _pubid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "pubid");
+                    _pubid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "pubid");
                     this.ReportPropertyChanged("pubid");
                 }
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<System.Guid> artid {
             get {
@@ -66,12 +66,12 @@ namespace PelbeRex.Data.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("artid");
-                _artid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "artid");
+                _artid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "artid");
                 this.ReportPropertyChanged("artid");
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int schemaversion {
             get {
@@ -80,13 +80,13 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_schemaversion != value)) {
                     this.ReportPropertyChanging("schemaversion");
-                    _schemaversion = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "schemaversion");
+                    _schemaversion = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "schemaversion");
                     this.ReportPropertyChanged("schemaversion");
                 }
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public System.Guid schemaguid {
             get {
@@ -95,13 +95,13 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_schemaguid != value)) {
                     this.ReportPropertyChanging("schemaguid");
-                    _schemaguid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "schemaguid");
+                    _schemaguid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "schemaguid");
                     this.ReportPropertyChanged("schemaguid");
                 }
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int schematype {
             get {
@@ -110,13 +110,13 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_schematype != value)) {
                     this.ReportPropertyChanging("schematype");
-                    _schematype = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "schematype");
+                    _schematype = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "schematype");
                     this.ReportPropertyChanged("schematype");
                 }
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string schematext {
             get {
@@ -125,13 +125,13 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_schematext != value)) {
                     this.ReportPropertyChanging("schematext");
-                    _schematext = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "schematext");
+                    _schematext = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "schematext");
                     this.ReportPropertyChanged("schematext");
                 }
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte schemastatus {
             get {
@@ -140,13 +140,13 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_schemastatus != value)) {
                     this.ReportPropertyChanging("schemastatus");
-                    _schemastatus = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "schemastatus");
+                    _schemastatus = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "schemastatus");
                     this.ReportPropertyChanged("schemastatus");
                 }
             }
         }
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int schemasubtype {
             get {
@@ -155,7 +155,7 @@ namespace PelbeRex.Data.SqlClient {
             set {
                 if ((_schemasubtype != value)) {
                     this.ReportPropertyChanging("schemasubtype");
-                    _schemasubtype = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "schemasubtype");
+                    _schemasubtype = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "schemasubtype");
                     this.ReportPropertyChanged("schemasubtype");
                 }
             }

@@ -27,7 +27,7 @@ namespace PelbeRex.Crm.Services
                     .Where(m => m.Birthday != null &&
                      (
                      m.Customer.BirthdayCouponRechargeOn == null ||
-                        System.Data.Objects.EntityFunctions.DiffDays(m.Customer.BirthdayCouponRechargeOn.Value, DateTime.Now).Value > 364
+                        System.Data.Entity.Core.Objects.EntityFunctions.DiffDays(m.Customer.BirthdayCouponRechargeOn.Value, DateTime.Now).Value > 364
                      ) &&
                      m.Birthday.Value.Month == DateTime.Today.Month).ToList();
 

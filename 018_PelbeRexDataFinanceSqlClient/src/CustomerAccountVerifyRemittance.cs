@@ -5,10 +5,10 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// <summary>
     /// 代客户申请取货凭证
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="CustomerAccountVerifyRemittance")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="CustomerAccountVerifyRemittance")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class CustomerAccountVerifyRemittance : global::System.Data.Objects.DataClasses.EntityObject
+    public class CustomerAccountVerifyRemittance : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
     
@@ -68,7 +68,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 核销主键
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid VerifyID
         {
@@ -87,7 +87,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_VerifyID != value)
                 {
                     this.ReportPropertyChanging("VerifyID");
-                    _VerifyID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "VerifyID");
+                    _VerifyID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "VerifyID");
                     this.ReportPropertyChanged("VerifyID");
                 }
             }
@@ -102,7 +102,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 代客户申请提货的客户Id
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CustomerId
         {
@@ -117,7 +117,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // writing back the same value marks the column modified and puts it in the next
                 // update.
                 this.ReportPropertyChanging("CustomerId");
-                _CustomerId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
+                _CustomerId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
                 this.ReportPropertyChanged("CustomerId");
             }
         }
@@ -126,7 +126,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 代客户申请提货的客户编号
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerCode
         {
@@ -142,7 +142,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // The false argument makes null illegal: SetValidValue throws ConstraintException
                 // for null and the field keeps its old value. Only null is checked; length and
                 // content are not.
-                _CustomerCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerCode");
+                _CustomerCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerCode");
                 this.ReportPropertyChanged("CustomerCode");
             }
         }
@@ -151,7 +151,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 汇款账户表ID
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> RemittancesAccount
         {
@@ -164,7 +164,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("RemittancesAccount");
                 // The nullable overload passes null through, so this column can be cleared. The
                 // factory never sets it.
-                _RemittancesAccount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RemittancesAccount");
+                _RemittancesAccount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RemittancesAccount");
                 this.ReportPropertyChanged("RemittancesAccount");
             }
         }
@@ -173,7 +173,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 凭证汇款账户表ID
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 AccountId
         {
@@ -187,7 +187,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // AccountId and BankId are non-nullable Int64 values, while RemittancesAccount is
                 // a nullable Guid. None of these setters checks that a value refers to an existing
                 // row.
-                _AccountId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccountId");
+                _AccountId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccountId");
                 this.ReportPropertyChanged("AccountId");
             }
         }
@@ -196,7 +196,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 汇款账户表名称
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String AccountName
         {
@@ -209,7 +209,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("AccountName");
                 // AccountName, AccountNo and BankName are set independently of AccountId and
                 // BankId. Nothing in this class keeps the names consistent with the ids.
-                _AccountName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "AccountName");
+                _AccountName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "AccountName");
                 this.ReportPropertyChanged("AccountName");
             }
         }
@@ -218,7 +218,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 汇款账户
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String AccountNo
         {
@@ -229,7 +229,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("AccountNo");
-                _AccountNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "AccountNo");
+                _AccountNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "AccountNo");
                 this.ReportPropertyChanged("AccountNo");
             }
         }
@@ -238,7 +238,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 银行ID
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 BankId
         {
@@ -249,7 +249,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("BankId");
-                _BankId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BankId");
+                _BankId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BankId");
                 this.ReportPropertyChanged("BankId");
             }
         }
@@ -258,7 +258,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 银行名称
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BankName
         {
@@ -269,7 +269,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("BankName");
-                _BankName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "BankName");
+                _BankName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "BankName");
                 this.ReportPropertyChanged("BankName");
             }
         }
@@ -278,7 +278,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 核销金额
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal VerifyAmount
         {
@@ -291,7 +291,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("VerifyAmount");
                 // Any decimal is accepted, with no sign, range or scale check, so zero or a
                 // negative amount passes this setter.
-                _VerifyAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "VerifyAmount");
+                _VerifyAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "VerifyAmount");
                 this.ReportPropertyChanged("VerifyAmount");
             }
         }
@@ -300,7 +300,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 汇款时间
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> RemittancesOn
         {
@@ -313,7 +313,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("RemittancesOn");
                 // This column is nullable and not set by the factory, so a record can exist with
                 // no remittance time.
-                _RemittancesOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RemittancesOn");
+                _RemittancesOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RemittancesOn");
                 this.ReportPropertyChanged("RemittancesOn");
             }
         }
@@ -322,7 +322,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 水单号
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String WaterOrderNo
         {
@@ -335,7 +335,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("WaterOrderNo");
                 // The true argument allows null, so WaterOrderNo, Operator, Remark, CreatedAt and
                 // ModifiedAt can all be cleared without an exception.
-                _WaterOrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "WaterOrderNo");
+                _WaterOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "WaterOrderNo");
                 this.ReportPropertyChanged("WaterOrderNo");
             }
         }
@@ -344,7 +344,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 操作员
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Operator
         {
@@ -355,7 +355,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("Operator");
-                _Operator = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Operator");
+                _Operator = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Operator");
                 this.ReportPropertyChanged("Operator");
             }
         }
@@ -364,7 +364,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 核销状态
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte RemittancesStatuId
         {
@@ -377,7 +377,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("RemittancesStatuId");
                 // A byte holds 0 to 255. An int cast to it in an unchecked context wraps instead
                 // of failing, so (byte)300 arrives here as 44.
-                _RemittancesStatuId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RemittancesStatuId");
+                _RemittancesStatuId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RemittancesStatuId");
                 this.ReportPropertyChanged("RemittancesStatuId");
             }
         }
@@ -386,7 +386,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 备注
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -397,7 +397,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
             }
         }
@@ -406,7 +406,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 创建人Id
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CreatedById
         {
@@ -417,7 +417,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
             }
         }
@@ -426,7 +426,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 创建人姓名
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -437,7 +437,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
             }
         }
@@ -446,7 +446,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 创建时间
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -459,7 +459,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("CreatedOn");
                 // This column is required but has no default. An instance made with new instead of
                 // the factory keeps default(DateTime) here until it is assigned.
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
             }
         }
@@ -468,7 +468,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 最后修改人Id
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ModifiedById
         {
@@ -479,7 +479,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
             }
         }
@@ -488,7 +488,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 最后修改人姓名
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -499,7 +499,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
             }
         }
@@ -508,7 +508,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 最后修改时间
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -519,7 +519,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -528,7 +528,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// Created At
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedAt
         {
@@ -541,7 +541,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("CreatedAt");
                 // CreatedAt and ModifiedAt are free strings alongside CreatedOn and ModifiedOn.
                 // Nothing in this class keeps them in step with the DateTime columns.
-                _CreatedAt = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedAt");
+                _CreatedAt = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedAt");
                 this.ReportPropertyChanged("CreatedAt");
             }
         }
@@ -550,7 +550,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         ///  Modified At
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedAt
         {
@@ -561,7 +561,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedAt");
-                _ModifiedAt = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedAt");
+                _ModifiedAt = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedAt");
                 this.ReportPropertyChanged("ModifiedAt");
             }
         }
@@ -570,7 +570,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// Global Id
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -583,7 +583,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("UniqueId");
                 // UniqueId is required but is not the key. Nothing in this class checks it against
                 // VerifyID or keeps it unique.
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
             }
         }
@@ -592,7 +592,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// Deletion State
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte DeletionStateCode
         {
@@ -605,7 +605,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("DeletionStateCode");
                 // This is a required byte with the same 0 to 255 range as RemittancesStatuId. Its
                 // values are not interpreted in this class.
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
             }
         }

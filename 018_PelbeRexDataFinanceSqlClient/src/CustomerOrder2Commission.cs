@@ -5,10 +5,10 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// <summary>
     /// 客户订单佣金
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="CustomerOrder2Commission")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="CustomerOrder2Commission")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class CustomerOrder2Commission : global::System.Data.Objects.DataClasses.EntityObject
+    public class CustomerOrder2Commission : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
     
@@ -66,7 +66,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// row. Two records that differ only in ModifiedOn or RefundAmount are distinct entities to
         /// the context.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -82,7 +82,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_UniqueId != value)
                 {
                     this.ReportPropertyChanging("UniqueId");
-                    _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     this.ReportPropertyChanged("UniqueId");
                 }
             }
@@ -92,7 +92,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 记录编号
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String RecordSerialNo
         {
@@ -109,7 +109,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_RecordSerialNo != value)
                 {
                     this.ReportPropertyChanging("RecordSerialNo");
-                    _RecordSerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "RecordSerialNo");
+                    _RecordSerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "RecordSerialNo");
                     this.ReportPropertyChanged("RecordSerialNo");
                 }
             }
@@ -119,7 +119,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 站点标识
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 WebsiteId
         {
@@ -132,7 +132,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_WebsiteId != value)
                 {
                     this.ReportPropertyChanging("WebsiteId");
-                    _WebsiteId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
+                    _WebsiteId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
                     this.ReportPropertyChanged("WebsiteId");
                 }
             }
@@ -142,7 +142,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 客户Id
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CustomerId
         {
@@ -155,7 +155,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_CustomerId != value)
                 {
                     this.ReportPropertyChanging("CustomerId");
-                    _CustomerId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
+                    _CustomerId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
                     this.ReportPropertyChanged("CustomerId");
                 }
             }
@@ -165,7 +165,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 客户名称
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerName
         {
@@ -180,7 +180,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_CustomerName != value)
                 {
                     this.ReportPropertyChanging("CustomerName");
-                    _CustomerName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerName");
+                    _CustomerName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerName");
                     this.ReportPropertyChanged("CustomerName");
                 }
             }
@@ -190,7 +190,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 客户订单编号
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerOrderNo
         {
@@ -203,7 +203,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_CustomerOrderNo != value)
                 {
                     this.ReportPropertyChanging("CustomerOrderNo");
-                    _CustomerOrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerOrderNo");
+                    _CustomerOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerOrderNo");
                     this.ReportPropertyChanged("CustomerOrderNo");
                 }
             }
@@ -213,7 +213,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 订单金额
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal CustomerOrderAmount
         {
@@ -229,7 +229,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_CustomerOrderAmount != value)
                 {
                     this.ReportPropertyChanging("CustomerOrderAmount");
-                    _CustomerOrderAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerOrderAmount");
+                    _CustomerOrderAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerOrderAmount");
                     this.ReportPropertyChanged("CustomerOrderAmount");
                 }
             }
@@ -239,7 +239,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 订单运费金额
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal CN2THFreightAmount
         {
@@ -252,7 +252,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_CN2THFreightAmount != value)
                 {
                     this.ReportPropertyChanging("CN2THFreightAmount");
-                    _CN2THFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THFreightAmount");
+                    _CN2THFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THFreightAmount");
                     this.ReportPropertyChanged("CN2THFreightAmount");
                 }
             }
@@ -262,7 +262,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 付款金额
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal PaymentAmount
         {
@@ -278,7 +278,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                     // other. A RefundAmount above PaymentAmount, or a negative CN2THFreightAmount,
                     // passes.
                     this.ReportPropertyChanging("PaymentAmount");
-                    _PaymentAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PaymentAmount");
+                    _PaymentAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PaymentAmount");
                     this.ReportPropertyChanged("PaymentAmount");
                 }
             }
@@ -288,7 +288,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 退款金额
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal RefundAmount
         {
@@ -301,7 +301,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_RefundAmount != value)
                 {
                     this.ReportPropertyChanging("RefundAmount");
-                    _RefundAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundAmount");
+                    _RefundAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundAmount");
                     this.ReportPropertyChanged("RefundAmount");
                 }
             }
@@ -311,7 +311,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 创建时间
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -327,7 +327,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_CreatedOn != value)
                 {
                     this.ReportPropertyChanging("CreatedOn");
-                    _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                    _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                     this.ReportPropertyChanged("CreatedOn");
                 }
             }
@@ -337,7 +337,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 创建人Id
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CreatedById
         {
@@ -350,7 +350,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_CreatedById != value)
                 {
                     this.ReportPropertyChanging("CreatedById");
-                    _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                    _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                     this.ReportPropertyChanged("CreatedById");
                 }
             }
@@ -360,7 +360,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 创建人姓名
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -373,7 +373,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_CreatedByName != value)
                 {
                     this.ReportPropertyChanging("CreatedByName");
-                    _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                    _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                     this.ReportPropertyChanged("CreatedByName");
                 }
             }
@@ -383,7 +383,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 最后修改时间
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -399,7 +399,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_ModifiedOn != value)
                 {
                     this.ReportPropertyChanging("ModifiedOn");
-                    _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                    _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                     this.ReportPropertyChanged("ModifiedOn");
                 }
             }
@@ -409,7 +409,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 最后修改人Id
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ModifiedById
         {
@@ -422,7 +422,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_ModifiedById != value)
                 {
                     this.ReportPropertyChanging("ModifiedById");
-                    _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                    _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                     this.ReportPropertyChanged("ModifiedById");
                 }
             }
@@ -432,7 +432,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 最后修改人姓名
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -445,7 +445,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_ModifiedByName != value)
                 {
                     this.ReportPropertyChanging("ModifiedByName");
-                    _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                    _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                     this.ReportPropertyChanged("ModifiedByName");
                 }
             }
@@ -456,7 +456,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// This is also a key member and has no summary of its own. It is a byte holding 0 to 255,
         /// and this class does not interpret its values.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte DeletionStateCode
         {
@@ -469,7 +469,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_DeletionStateCode != value)
                 {
                     this.ReportPropertyChanging("DeletionStateCode");
-                    _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                    _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                     this.ReportPropertyChanged("DeletionStateCode");
                 }
             }

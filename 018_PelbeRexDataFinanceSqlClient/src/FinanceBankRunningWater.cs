@@ -7,9 +7,9 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="FinanceBankRunningWater")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="FinanceBankRunningWater")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class FinanceBankRunningWater : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class FinanceBankRunningWater : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
     
@@ -57,7 +57,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -80,7 +80,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                     // SetValidValue runs the Entity Framework value check before storing; for a
                     // Guid key the empty Guid still passes, so uniqueness is left to the caller
                     // and the database.
-                    this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     this.ReportPropertyChanged("UniqueId");
                     this.OnUniqueIdChanged();
                 }
@@ -97,7 +97,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime OperationTime
         {
@@ -113,7 +113,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("OperationTime");
                 // DateTime is stored as given, with its Kind unchanged; this setter never converts
                 // between local and UTC time.
-                this._OperationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperationTime");
+                this._OperationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperationTime");
                 this.ReportPropertyChanged("OperationTime");
                 this.OnOperationTimeChanged();
             }
@@ -125,7 +125,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime AccountingTime
         {
@@ -137,7 +137,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnAccountingTimeChanging(value);
                 this.ReportPropertyChanging("AccountingTime");
-                this._AccountingTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccountingTime");
+                this._AccountingTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccountingTime");
                 this.ReportPropertyChanged("AccountingTime");
                 this.OnAccountingTimeChanged();
             }
@@ -149,7 +149,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte BankTypeId
         {
@@ -163,7 +163,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("BankTypeId");
                 // BankTypeId is a byte, so it holds 0 to 255; a wider value has to be cast by the
                 // caller and can wrap or throw there.
-                this._BankTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BankTypeId");
+                this._BankTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BankTypeId");
                 this.ReportPropertyChanged("BankTypeId");
                 this.OnBankTypeIdChanged();
             }
@@ -175,7 +175,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid FinanceAccountId
         {
@@ -187,7 +187,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnFinanceAccountIdChanging(value);
                 this.ReportPropertyChanging("FinanceAccountId");
-                this._FinanceAccountId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "FinanceAccountId");
+                this._FinanceAccountId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "FinanceAccountId");
                 this.ReportPropertyChanged("FinanceAccountId");
                 this.OnFinanceAccountIdChanged();
             }
@@ -199,7 +199,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Description
         {
@@ -213,7 +213,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("Description");
                 // The true argument allows null, matching IsNullable=true on the attribute; the
                 // two must change together.
-                this._Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
+                this._Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
                 this.ReportPropertyChanged("Description");
                 this.OnDescriptionChanged();
             }
@@ -225,7 +225,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal Credit
         {
@@ -239,7 +239,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("Credit");
                 // Credit and Debit are separate non-nullable decimals that default to 0, so a row
                 // with only money in keeps Debit at 0 rather than null.
-                this._Credit = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Credit");
+                this._Credit = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Credit");
                 this.ReportPropertyChanged("Credit");
                 this.OnCreditChanged();
             }
@@ -251,7 +251,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal Debit
         {
@@ -263,7 +263,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnDebitChanging(value);
                 this.ReportPropertyChanging("Debit");
-                this._Debit = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Debit");
+                this._Debit = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Debit");
                 this.ReportPropertyChanged("Debit");
                 this.OnDebitChanged();
             }
@@ -275,7 +275,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -287,7 +287,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnCreatedOnChanging(value);
                 this.ReportPropertyChanging("CreatedOn");
-                this._CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                this._CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
                 this.OnCreatedOnChanged();
             }
@@ -299,7 +299,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -313,7 +313,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("CreatedByName");
                 // The false argument rejects null, so assigning null here throws instead of
                 // storing it; this matches IsNullable=false above.
-                this._CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                this._CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
                 this.OnCreatedByNameChanged();
             }
@@ -325,7 +325,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> ModifiedOn
         {
@@ -339,7 +339,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("ModifiedOn");
                 // ModifiedOn stays null until a first change is recorded, so null means never
                 // modified, not an unknown time.
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
                 this.OnModifiedOnChanged();
             }
@@ -351,7 +351,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -363,7 +363,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnModifiedByNameChanging(value);
                 this.ReportPropertyChanging("ModifiedByName");
-                this._ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
+                this._ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
                 this.OnModifiedByNameChanged();
             }
@@ -375,7 +375,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte DeletionStateCode
         {
@@ -389,7 +389,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("DeletionStateCode");
                 // DeletionStateCode is non-nullable here but nullable in the lookup entities, so
                 // shared code must not assume one type for both.
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
                 this.OnDeletionStateCodeChanged();
             }
@@ -401,7 +401,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -413,7 +413,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnRemarkChanging(value);
                 this.ReportPropertyChanging("Remark");
-                this._Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                this._Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
                 this.OnRemarkChanged();
             }
@@ -425,7 +425,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OutId
         {
@@ -438,7 +438,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.OnOutIdChanging(value);
                 this.ReportPropertyChanging("OutId");
                 // OutId rejects null like CreatedByName; an empty string still passes this check.
-                this._OutId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OutId");
+                this._OutId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OutId");
                 this.ReportPropertyChanged("OutId");
                 this.OnOutIdChanged();
             }
@@ -450,7 +450,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Byte> StatusId
         {
@@ -462,7 +462,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnStatusIdChanging(value);
                 this.ReportPropertyChanging("StatusId");
-                this._StatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StatusId");
+                this._StatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StatusId");
                 this.ReportPropertyChanged("StatusId");
                 this.OnStatusIdChanged();
             }
@@ -474,7 +474,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> AuditedById
         {
@@ -488,7 +488,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("AuditedById");
                 // AuditedById is a 64-bit id while the lookup entities use 32-bit ids for CreateBy
                 // and ModifiedBy; values are not interchangeable without a range check.
-                this._AuditedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AuditedById");
+                this._AuditedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AuditedById");
                 this.ReportPropertyChanged("AuditedById");
                 this.OnAuditedByIdChanged();
             }
@@ -500,7 +500,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String AuditedByName
         {
@@ -512,7 +512,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnAuditedByNameChanging(value);
                 this.ReportPropertyChanging("AuditedByName");
-                this._AuditedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AuditedByName");
+                this._AuditedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AuditedByName");
                 this.ReportPropertyChanged("AuditedByName");
                 this.OnAuditedByNameChanged();
             }
@@ -524,7 +524,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> AuditedOn
         {
@@ -536,7 +536,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnAuditedOnChanging(value);
                 this.ReportPropertyChanging("AuditedOn");
-                this._AuditedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AuditedOn");
+                this._AuditedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AuditedOn");
                 this.ReportPropertyChanged("AuditedOn");
                 this.OnAuditedOnChanged();
             }
@@ -548,7 +548,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> OrderSort
         {
@@ -560,7 +560,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnOrderSortChanging(value);
                 this.ReportPropertyChanging("OrderSort");
-                this._OrderSort = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderSort");
+                this._OrderSort = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderSort");
                 this.ReportPropertyChanged("OrderSort");
                 this.OnOrderSortChanged();
             }
@@ -572,7 +572,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Decimal> Balance
         {
@@ -586,7 +586,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("Balance");
                 // Balance is nullable, so null means no balance recorded; it is not computed from
                 // Credit and Debit anywhere in this class.
-                this._Balance = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Balance");
+                this._Balance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Balance");
                 this.ReportPropertyChanged("Balance");
                 this.OnBalanceChanged();
             }
@@ -598,7 +598,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreditPeriod
         {
@@ -610,7 +610,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnCreditPeriodChanging(value);
                 this.ReportPropertyChanging("CreditPeriod");
-                this._CreditPeriod = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreditPeriod");
+                this._CreditPeriod = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreditPeriod");
                 this.ReportPropertyChanged("CreditPeriod");
                 this.OnCreditPeriodChanged();
             }
@@ -622,7 +622,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OssPath
         {
@@ -634,7 +634,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnOssPathChanging(value);
                 this.ReportPropertyChanging("OssPath");
-                this._OssPath = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OssPath");
+                this._OssPath = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OssPath");
                 this.ReportPropertyChanged("OssPath");
                 this.OnOssPathChanged();
             }
@@ -646,7 +646,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> OrganizationId
         {
@@ -660,7 +660,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("OrganizationId");
                 // OrganizationId is nullable and has no relationship attribute here, so no
                 // navigation property keeps it in step with another entity.
-                this._OrganizationId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrganizationId");
+                this._OrganizationId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrganizationId");
                 this.ReportPropertyChanged("OrganizationId");
                 this.OnOrganizationIdChanged();
             }

@@ -7,9 +7,9 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="FinanceChargeUnit")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="FinanceChargeUnit")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class FinanceChargeUnit : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class FinanceChargeUnit : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
     
@@ -29,7 +29,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte ID
         {
@@ -47,7 +47,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                     this.ReportPropertyChanging("ID");
                     // ID is a byte key, limiting this table to 256 distinct entries, 0 through
                     // 255.
-                    this._ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    this._ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     this.ReportPropertyChanged("ID");
                     this.OnIDChanged();
                 }
@@ -60,7 +60,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Code
         {
@@ -74,7 +74,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("Code");
                 // Code allows null and is not a key, so duplicate or missing codes are not
                 // prevented by this class.
-                this._Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
+                this._Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
                 this.ReportPropertyChanged("Code");
                 this.OnCodeChanged();
             }
@@ -86,7 +86,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String EnName
         {
@@ -98,7 +98,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnEnNameChanging(value);
                 this.ReportPropertyChanging("EnName");
-                this._EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+                this._EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
                 this.ReportPropertyChanged("EnName");
                 this.OnEnNameChanged();
             }
@@ -110,7 +110,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CnName
         {
@@ -122,7 +122,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnCnNameChanging(value);
                 this.ReportPropertyChanging("CnName");
-                this._CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
+                this._CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
                 this.ReportPropertyChanged("CnName");
                 this.OnCnNameChanged();
             }
@@ -134,7 +134,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> DataIndex
         {
@@ -147,7 +147,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.OnDataIndexChanging(value);
                 this.ReportPropertyChanging("DataIndex");
                 // DataIndex is nullable; ordering by it needs a rule for where null rows fall.
-                this._DataIndex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
+                this._DataIndex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
                 this.ReportPropertyChanged("DataIndex");
                 this.OnDataIndexChanged();
             }
@@ -159,7 +159,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Byte> DeletionStateCode
         {
@@ -173,7 +173,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("DeletionStateCode");
                 // DeletionStateCode is a nullable byte here, matching FinanceBorrowingType but not
                 // FinanceBankRunningWater.
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
                 this.OnDeletionStateCodeChanged();
             }
@@ -185,7 +185,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> CreateBy
         {
@@ -197,7 +197,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnCreateByChanging(value);
                 this.ReportPropertyChanging("CreateBy");
-                this._CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
+                this._CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
                 this.ReportPropertyChanged("CreateBy");
                 this.OnCreateByChanged();
             }
@@ -209,7 +209,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> CreateOn
         {
@@ -221,7 +221,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnCreateOnChanging(value);
                 this.ReportPropertyChanging("CreateOn");
-                this._CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                this._CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 this.ReportPropertyChanged("CreateOn");
                 this.OnCreateOnChanged();
             }
@@ -233,7 +233,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> ModifiedBy
         {
@@ -245,7 +245,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnModifiedByChanging(value);
                 this.ReportPropertyChanging("ModifiedBy");
-                this._ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
+                this._ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
                 this.ReportPropertyChanged("ModifiedBy");
                 this.OnModifiedByChanged();
             }
@@ -257,7 +257,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> ModifiedOn
         {
@@ -269,7 +269,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnModifiedOnChanging(value);
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
                 this.OnModifiedOnChanged();
             }
@@ -281,7 +281,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -293,7 +293,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnRemarkChanging(value);
                 this.ReportPropertyChanging("Remark");
-                this._Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                this._Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
                 this.OnRemarkChanged();
             }
@@ -305,7 +305,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> UniqueId
         {
@@ -318,7 +318,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.OnUniqueIdChanging(value);
                 this.ReportPropertyChanging("UniqueId");
                 // UniqueId is a nullable, non-key Guid; the entity key is ID.
-                this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
                 this.OnUniqueIdChanged();
             }
@@ -330,7 +330,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ThName
         {
@@ -342,7 +342,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnThNameChanging(value);
                 this.ReportPropertyChanging("ThName");
-                this._ThName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
+                this._ThName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
                 this.ReportPropertyChanged("ThName");
                 this.OnThNameChanged();
             }
@@ -354,7 +354,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String IdName
         {
@@ -368,7 +368,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("IdName");
                 // The per-language name columns are each nullable on their own, so display code
                 // needs a fallback when the chosen language is null.
-                this._IdName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
+                this._IdName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
                 this.ReportPropertyChanged("IdName");
                 this.OnIdNameChanged();
             }
@@ -380,7 +380,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String KHName
         {
@@ -392,7 +392,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnKHNameChanging(value);
                 this.ReportPropertyChanging("KHName");
-                this._KHName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
+                this._KHName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
                 this.ReportPropertyChanged("KHName");
                 this.OnKHNameChanged();
             }
@@ -404,7 +404,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String VNName
         {
@@ -416,7 +416,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnVNNameChanging(value);
                 this.ReportPropertyChanging("VNName");
-                this._VNName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
+                this._VNName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
                 this.ReportPropertyChanged("VNName");
                 this.OnVNNameChanged();
             }

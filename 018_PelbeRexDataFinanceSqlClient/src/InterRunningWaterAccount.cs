@@ -1,7 +1,7 @@
 using System;
 using Mellatec.Data;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Serialization;
 namespace PelbeRex.Data.Finance.SqlClient { 

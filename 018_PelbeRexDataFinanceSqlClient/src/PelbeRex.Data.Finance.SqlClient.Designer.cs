@@ -7,10 +7,10 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="BusinessModel")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="BusinessModel")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class BusinessModel : global::System.Data.Objects.DataClasses.EntityObject
+    public class BusinessModel : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// 创建新的 BusinessModel 对象。
@@ -26,7 +26,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte ID
         {
@@ -39,7 +39,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_ID != value)
                 {
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                 }
             }
@@ -49,7 +49,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Code
         {
@@ -60,7 +60,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("Code");
-                _Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
+                _Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
                 ReportPropertyChanged("Code");
             }
         }
@@ -69,7 +69,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string EnName
         {
@@ -80,7 +80,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("EnName");
-                _EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+                _EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
                 ReportPropertyChanged("EnName");
             }
         }
@@ -89,7 +89,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CnName
         {
@@ -100,7 +100,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("CnName");
-                _CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
+                _CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
                 ReportPropertyChanged("CnName");
             }
         }
@@ -109,7 +109,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<int> DataIndex
         {
@@ -120,7 +120,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("DataIndex");
-                _DataIndex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
+                _DataIndex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
                 ReportPropertyChanged("DataIndex");
             }
         }
@@ -129,7 +129,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<byte> DeletionStateCode
         {
@@ -140,7 +140,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
             }
         }
@@ -149,7 +149,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<int> CreateBy
         {
@@ -160,7 +160,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("CreateBy");
-                _CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
+                _CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
                 ReportPropertyChanged("CreateBy");
             }
         }
@@ -169,7 +169,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> CreateOn
         {
@@ -180,7 +180,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("CreateOn");
-                _CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                _CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 ReportPropertyChanged("CreateOn");
             }
         }
@@ -189,7 +189,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<int> ModifiedBy
         {
@@ -200,7 +200,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("ModifiedBy");
-                _ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
+                _ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
                 ReportPropertyChanged("ModifiedBy");
             }
         }
@@ -209,7 +209,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> ModifiedOn
         {
@@ -220,7 +220,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -229,7 +229,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark
         {
@@ -240,7 +240,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
             }
         }
@@ -249,7 +249,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> UniqueId
         {
@@ -260,7 +260,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
             }
         }
@@ -269,7 +269,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ThName
         {
@@ -280,7 +280,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("ThName");
-                _ThName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
+                _ThName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
                 ReportPropertyChanged("ThName");
             }
         }
@@ -289,7 +289,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string IdName
         {
@@ -300,7 +300,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("IdName");
-                _IdName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
+                _IdName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
                 ReportPropertyChanged("IdName");
             }
         }
@@ -309,7 +309,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string KHName
         {
@@ -320,7 +320,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("KHName");
-                _KHName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
+                _KHName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
                 ReportPropertyChanged("KHName");
             }
         }
@@ -329,7 +329,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string VNName
         {
@@ -340,7 +340,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("VNName");
-                _VNName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
+                _VNName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
                 ReportPropertyChanged("VNName");
             }
         }
@@ -350,10 +350,10 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="ChengEWaterPayRecord")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="ChengEWaterPayRecord")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class ChengEWaterPayRecord : global::System.Data.Objects.DataClasses.EntityObject
+    public class ChengEWaterPayRecord : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// 创建新的 ChengEWaterPayRecord 对象。
@@ -385,7 +385,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -398,7 +398,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_UniqueId != value)
                 {
                     ReportPropertyChanging("UniqueId");
-                    _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     ReportPropertyChanged("UniqueId");
                 }
             }
@@ -408,7 +408,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid PayAmountId
         {
@@ -419,7 +419,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("PayAmountId");
-                _PayAmountId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayAmountId");
+                _PayAmountId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayAmountId");
                 ReportPropertyChanged("PayAmountId");
             }
         }
@@ -428,7 +428,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string OutTradeSn
         {
@@ -439,7 +439,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("OutTradeSn");
-                _OutTradeSn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OutTradeSn");
+                _OutTradeSn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OutTradeSn");
                 ReportPropertyChanged("OutTradeSn");
             }
         }
@@ -448,7 +448,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid PurAmountId
         {
@@ -459,7 +459,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("PurAmountId");
-                _PurAmountId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurAmountId");
+                _PurAmountId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurAmountId");
                 ReportPropertyChanged("PurAmountId");
             }
         }
@@ -468,7 +468,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long PurchaseOrderId
         {
@@ -479,7 +479,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("PurchaseOrderId");
-                _PurchaseOrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchaseOrderId");
+                _PurchaseOrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchaseOrderId");
                 ReportPropertyChanged("PurchaseOrderId");
             }
         }
@@ -488,7 +488,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal Amount
         {
@@ -499,7 +499,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("Amount");
-                _Amount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Amount");
+                _Amount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Amount");
                 ReportPropertyChanged("Amount");
             }
         }
@@ -508,7 +508,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string OutId
         {
@@ -519,7 +519,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("OutId");
-                _OutId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OutId");
+                _OutId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OutId");
                 ReportPropertyChanged("OutId");
             }
         }
@@ -528,7 +528,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -539,7 +539,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
             }
         }
@@ -548,7 +548,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName
         {
@@ -559,7 +559,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
             }
         }
@@ -569,10 +569,10 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="CommsissionRecord")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="CommsissionRecord")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class CommsissionRecord : global::System.Data.Objects.DataClasses.EntityObject
+    public class CommsissionRecord : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// 创建新的 CommsissionRecord 对象。
@@ -606,7 +606,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -619,7 +619,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_UniqueId != value)
                 {
                     ReportPropertyChanging("UniqueId");
-                    _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     ReportPropertyChanged("UniqueId");
                 }
             }
@@ -629,7 +629,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid RecordUniqueId
         {
@@ -640,7 +640,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("RecordUniqueId");
-                _RecordUniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RecordUniqueId");
+                _RecordUniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RecordUniqueId");
                 ReportPropertyChanged("RecordUniqueId");
             }
         }
@@ -649,7 +649,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal CustomerOrderAmount
         {
@@ -660,7 +660,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("CustomerOrderAmount");
-                _CustomerOrderAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerOrderAmount");
+                _CustomerOrderAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerOrderAmount");
                 ReportPropertyChanged("CustomerOrderAmount");
             }
         }
@@ -669,7 +669,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal CN2THFreightAmount
         {
@@ -680,7 +680,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("CN2THFreightAmount");
-                _CN2THFreightAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THFreightAmount");
+                _CN2THFreightAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2THFreightAmount");
                 ReportPropertyChanged("CN2THFreightAmount");
             }
         }
@@ -689,7 +689,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal PaymentAmount
         {
@@ -700,7 +700,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("PaymentAmount");
-                _PaymentAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PaymentAmount");
+                _PaymentAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PaymentAmount");
                 ReportPropertyChanged("PaymentAmount");
             }
         }
@@ -709,7 +709,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal RefundAmount
         {
@@ -720,7 +720,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("RefundAmount");
-                _RefundAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundAmount");
+                _RefundAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundAmount");
                 ReportPropertyChanged("RefundAmount");
             }
         }
@@ -729,7 +729,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long OperaterId
         {
@@ -740,7 +740,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("OperaterId");
-                _OperaterId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperaterId");
+                _OperaterId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperaterId");
                 ReportPropertyChanged("OperaterId");
             }
         }
@@ -749,7 +749,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string OperaterName
         {
@@ -760,7 +760,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("OperaterName");
-                _OperaterName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OperaterName");
+                _OperaterName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OperaterName");
                 ReportPropertyChanged("OperaterName");
             }
         }
@@ -769,7 +769,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal OperaterCommissionPercent
         {
@@ -780,7 +780,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("OperaterCommissionPercent");
-                _OperaterCommissionPercent = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperaterCommissionPercent");
+                _OperaterCommissionPercent = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperaterCommissionPercent");
                 ReportPropertyChanged("OperaterCommissionPercent");
             }
         }
@@ -789,7 +789,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte OperaterRoleId
         {
@@ -800,7 +800,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("OperaterRoleId");
-                _OperaterRoleId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperaterRoleId");
+                _OperaterRoleId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperaterRoleId");
                 ReportPropertyChanged("OperaterRoleId");
             }
         }
@@ -809,7 +809,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> VerificationById
         {
@@ -820,7 +820,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("VerificationById");
-                _VerificationById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "VerificationById");
+                _VerificationById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "VerificationById");
                 ReportPropertyChanged("VerificationById");
             }
         }
@@ -829,7 +829,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string VerificationByName
         {
@@ -840,7 +840,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("VerificationByName");
-                _VerificationByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VerificationByName");
+                _VerificationByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VerificationByName");
                 ReportPropertyChanged("VerificationByName");
             }
         }
@@ -849,7 +849,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> VerificationOn
         {
@@ -860,7 +860,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("VerificationOn");
-                _VerificationOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "VerificationOn");
+                _VerificationOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "VerificationOn");
                 ReportPropertyChanged("VerificationOn");
             }
         }

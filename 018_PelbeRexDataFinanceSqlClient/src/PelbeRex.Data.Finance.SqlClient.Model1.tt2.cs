@@ -1,19 +1,19 @@
 using System;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.Data.Common;
 using System.Data.Common.CommandTrees;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.EntityClient;
 using System.Data.SqlClient;
 
 namespace PelbeRex.Data.Finance.SqlClient
 {
 [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
 [global::System.Serializable()]
-[global::System.Data.Objects.DataClasses.EdmEntityType(NamespaceName="PelbeRex_Finance", Name="FinanceBank2FinanceAmounts")]
-public partial class FinanceBank2FinanceAmounts : global::System.Data.Objects.DataClasses.EntityObject
+[global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityType(NamespaceName="PelbeRex_Finance", Name="FinanceBank2FinanceAmounts")]
+public partial class FinanceBank2FinanceAmounts : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
 {
     /// <summary>
     /// 创建一个新的 FinanceBank2FinanceAmounts 对象。
@@ -40,7 +40,7 @@ public partial class FinanceBank2FinanceAmounts : global::System.Data.Objects.Da
     /// UniqueId is the key of this link row, and it is a Guid.
     /// </summary>
     [global::System.Runtime.Serialization.DataMemberAttribute()]
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
     public global::System.Guid UniqueId
     {
         get
@@ -55,7 +55,7 @@ public partial class FinanceBank2FinanceAmounts : global::System.Data.Objects.Da
             {
                 // Changing is reported before the write so the tracker can record the old key.
                 this.ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
             }
         }
@@ -63,7 +63,7 @@ public partial class FinanceBank2FinanceAmounts : global::System.Data.Objects.Da
     private global::System.Guid _UniqueId;
 
     [global::System.Runtime.Serialization.DataMemberAttribute()]
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
     public global::System.Guid AmountId
     {
         get
@@ -77,14 +77,14 @@ public partial class FinanceBank2FinanceAmounts : global::System.Data.Objects.Da
             this.ReportPropertyChanging("AmountId");
             // For a non-nullable Guid, SetValidValue has nothing to reject and returns the value
             // unchanged.
-            _AmountId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AmountId");
+            _AmountId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AmountId");
             this.ReportPropertyChanged("AmountId");
         }
     }
     private global::System.Guid _AmountId;
 
     [global::System.Runtime.Serialization.DataMemberAttribute()]
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
     public global::System.Byte TypeId
     {
         get
@@ -95,14 +95,14 @@ public partial class FinanceBank2FinanceAmounts : global::System.Data.Objects.Da
         {
             // TypeId is a Byte, so only the values 0 to 255 fit.
             this.ReportPropertyChanging("TypeId");
-            _TypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TypeId");
+            _TypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TypeId");
             this.ReportPropertyChanged("TypeId");
         }
     }
     private global::System.Byte _TypeId;
 
     [global::System.Runtime.Serialization.DataMemberAttribute()]
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
     public global::System.Guid BankUniqueId
     {
         get
@@ -114,14 +114,14 @@ public partial class FinanceBank2FinanceAmounts : global::System.Data.Objects.Da
             // BankUniqueId is required. Each assignment marks it as modified, even when the value
             // is the same.
             this.ReportPropertyChanging("BankUniqueId");
-            _BankUniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BankUniqueId");
+            _BankUniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BankUniqueId");
             this.ReportPropertyChanged("BankUniqueId");
         }
     }
     private global::System.Guid _BankUniqueId;
 
     [global::System.Runtime.Serialization.DataMemberAttribute()]
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     public global::System.String Remark
     {
         get
@@ -132,14 +132,14 @@ public partial class FinanceBank2FinanceAmounts : global::System.Data.Objects.Da
         {
             // Null is accepted for Remark.
             this.ReportPropertyChanging("Remark");
-            _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+            _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
             this.ReportPropertyChanged("Remark");
         }
     }
     private global::System.String _Remark;
 
     [global::System.Runtime.Serialization.DataMemberAttribute()]
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     public global::System.Nullable<global::System.DateTime> OperationTime
     {
         get
@@ -150,14 +150,14 @@ public partial class FinanceBank2FinanceAmounts : global::System.Data.Objects.Da
         {
             // OperationTime is nullable and is never set automatically.
             this.ReportPropertyChanging("OperationTime");
-            _OperationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperationTime");
+            _OperationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperationTime");
             this.ReportPropertyChanged("OperationTime");
         }
     }
     private global::System.Nullable<global::System.DateTime> _OperationTime;
 
     [global::System.Runtime.Serialization.DataMemberAttribute()]
-    [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
     public global::System.String OperationByName
     {
         get
@@ -168,7 +168,7 @@ public partial class FinanceBank2FinanceAmounts : global::System.Data.Objects.Da
         {
             // OperationByName holds a name string, not an identifier. Null is accepted.
             this.ReportPropertyChanging("OperationByName");
-            _OperationByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OperationByName");
+            _OperationByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OperationByName");
             this.ReportPropertyChanged("OperationByName");
         }
     }

@@ -4,9 +4,9 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// 流水单操作交易日志
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="RunningWaterOpeartionLog")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="RunningWaterOpeartionLog")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class RunningWaterOpeartionLog : global::System.Data.Objects.DataClasses.EntityObject
+    public class RunningWaterOpeartionLog : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
         
@@ -39,7 +39,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -59,7 +59,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                     // value on the changing call, so assigning first would lose it. Because this
                     // is the entity key, changing it on an object the context already tracks makes
                     // that changing call throw.
-                    _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     ReportPropertyChanged("UniqueId");
                 }
             }
@@ -74,7 +74,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid BussinessId
         {
@@ -88,7 +88,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // same, so the tracker may mark the entity modified after an assignment of the
                 // same value.
                 ReportPropertyChanging("BussinessId");
-                _BussinessId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BussinessId");
+                _BussinessId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BussinessId");
                 ReportPropertyChanged("BussinessId");
             }
         }
@@ -97,7 +97,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte TypeId
         {
@@ -110,7 +110,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // A byte, so only 0 to 255 fit. Its width must match the ID key of the lookup
                 // table it refers to, also a byte.
                 ReportPropertyChanging("TypeId");
-                _TypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TypeId");
+                _TypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TypeId");
                 ReportPropertyChanged("TypeId");
             }
         }
@@ -119,7 +119,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte OperationTypeId
         {
@@ -132,7 +132,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // Same byte range as TypeId. Any value that compiles is accepted here; nothing in
                 // this class checks it against a lookup row.
                 ReportPropertyChanging("OperationTypeId");
-                _OperationTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperationTypeId");
+                _OperationTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperationTypeId");
                 ReportPropertyChanged("OperationTypeId");
             }
         }
@@ -141,7 +141,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OperationByName
         {
@@ -154,7 +154,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("OperationByName");
                 // The false argument forbids null. SetValidValue throws for null, so the field
                 // never holds null once this setter has run.
-                _OperationByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OperationByName");
+                _OperationByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OperationByName");
                 ReportPropertyChanged("OperationByName");
             }
         }
@@ -163,7 +163,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime OperationTime
         {
@@ -176,7 +176,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("OperationTime");
                 // The DateTime is stored exactly as passed, with its Kind unchanged. Whether it is
                 // local or UTC is up to the caller.
-                _OperationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperationTime");
+                _OperationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperationTime");
                 ReportPropertyChanged("OperationTime");
             }
         }
@@ -185,7 +185,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -197,7 +197,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 ReportPropertyChanging("Remark");
                 // The true argument allows null, which matches the IsNullable=true mapping above.
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
             }
         }
@@ -208,9 +208,9 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// 流水单状态字典
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="RunningWaterStatu")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="RunningWaterStatu")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class RunningWaterStatu : global::System.Data.Objects.DataClasses.EntityObject
+    public class RunningWaterStatu : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
         
@@ -231,7 +231,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte ID
         {
@@ -247,7 +247,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 {
                     ReportPropertyChanging("ID");
                     // The key is a byte, so this table holds at most 256 rows, 0 through 255.
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                 }
             }
@@ -257,7 +257,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Code
         {
@@ -270,7 +270,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("Code");
                 // The code is nullable and the model does not declare it unique. Lookups by code
                 // must handle a missing code and a repeated one.
-                _Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
+                _Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
                 ReportPropertyChanged("Code");
             }
         }
@@ -279,7 +279,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String EnName
         {
@@ -290,7 +290,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("EnName");
-                _EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+                _EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
                 ReportPropertyChanged("EnName");
             }
         }
@@ -299,7 +299,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CnName
         {
@@ -310,7 +310,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("CnName");
-                _CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
+                _CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
                 ReportPropertyChanged("CnName");
             }
         }
@@ -319,7 +319,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> DataIndex
         {
@@ -332,7 +332,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("DataIndex");
                 // A nullable int; null is kept as null, not turned into 0. Any ordering that uses
                 // it has to decide where nulls go.
-                _DataIndex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
+                _DataIndex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
                 ReportPropertyChanged("DataIndex");
             }
         }
@@ -341,7 +341,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> DeletionStateCode
         {
@@ -354,7 +354,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("DeletionStateCode");
                 // A nullable byte, so it has three states: null, zero and other values. Code that
                 // filters on it must treat null on its own and not assume it equals zero.
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
             }
         }
@@ -363,7 +363,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> CreateBy
         {
@@ -376,7 +376,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("CreateBy");
                 // Audit columns are nullable and are never filled in by this class; setting them
                 // is left to the caller.
-                _CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
+                _CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
                 ReportPropertyChanged("CreateBy");
             }
         }
@@ -385,7 +385,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CreateOn
         {
@@ -397,7 +397,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 ReportPropertyChanging("CreateOn");
                 // Stored as given, with no time zone conversion.
-                _CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                _CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 ReportPropertyChanged("CreateOn");
             }
         }
@@ -406,7 +406,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> ModifiedBy
         {
@@ -417,7 +417,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("ModifiedBy");
-                _ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
+                _ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
                 ReportPropertyChanged("ModifiedBy");
             }
         }
@@ -426,7 +426,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ModifiedOn
         {
@@ -437,7 +437,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -446,7 +446,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -457,7 +457,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
             }
         }
@@ -466,7 +466,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> UniqueId
         {
@@ -479,7 +479,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("UniqueId");
                 // Here UniqueId is a nullable column and not the key. Rows are identified by ID,
                 // so two rows may share a null UniqueId.
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
             }
         }
@@ -488,7 +488,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ThName
         {
@@ -501,7 +501,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("ThName");
                 // Each language name is nullable on its own. A row can have one language filled
                 // and another empty, so display code needs a fallback.
-                _ThName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
+                _ThName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
                 ReportPropertyChanged("ThName");
             }
         }
@@ -510,7 +510,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String IdName
         {
@@ -521,7 +521,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("IdName");
-                _IdName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
+                _IdName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
                 ReportPropertyChanged("IdName");
             }
         }
@@ -530,7 +530,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String KHName
         {
@@ -541,7 +541,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("KHName");
-                _KHName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
+                _KHName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
                 ReportPropertyChanged("KHName");
             }
         }
@@ -550,7 +550,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String VNName
         {
@@ -561,7 +561,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("VNName");
-                _VNName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
+                _VNName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
                 ReportPropertyChanged("VNName");
             }
         }
@@ -573,9 +573,9 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// 流水类型字典
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="RunningWaterType")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="RunningWaterType")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class RunningWaterType : global::System.Data.Objects.DataClasses.EntityObject
+    public class RunningWaterType : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
         
@@ -596,7 +596,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte ID
         {
@@ -613,7 +613,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                     ReportPropertyChanging("ID");
                     // A byte key: at most 256 types, 0 through 255. Columns that refer to this
                     // table must use the same width.
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                 }
             }
@@ -623,7 +623,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Code
         {
@@ -636,7 +636,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("Code");
                 // Nullable and not marked unique in the model. A lookup by code can find nothing
                 // or several rows.
-                _Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
+                _Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
                 ReportPropertyChanged("Code");
             }
         }
@@ -645,7 +645,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String EnName
         {
@@ -656,7 +656,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("EnName");
-                _EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+                _EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
                 ReportPropertyChanged("EnName");
             }
         }
@@ -665,7 +665,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CnName
         {
@@ -676,7 +676,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("CnName");
-                _CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
+                _CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
                 ReportPropertyChanged("CnName");
             }
         }
@@ -685,7 +685,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> DataIndex
         {
@@ -697,7 +697,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 ReportPropertyChanging("DataIndex");
                 // Nullable; null stays null and is not sorted as 0.
-                _DataIndex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
+                _DataIndex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
                 ReportPropertyChanged("DataIndex");
             }
         }
@@ -706,7 +706,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> DeletionStateCode
         {
@@ -718,7 +718,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 ReportPropertyChanging("DeletionStateCode");
                 // Three states: null, zero and other values. Filters must handle null explicitly.
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
             }
         }
@@ -727,7 +727,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> CreateBy
         {
@@ -739,7 +739,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 ReportPropertyChanging("CreateBy");
                 // Audit values are never set automatically here.
-                _CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
+                _CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
                 ReportPropertyChanged("CreateBy");
             }
         }
@@ -748,7 +748,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CreateOn
         {
@@ -759,7 +759,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("CreateOn");
-                _CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                _CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 ReportPropertyChanged("CreateOn");
             }
         }
@@ -768,7 +768,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> ModifiedBy
         {
@@ -779,7 +779,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("ModifiedBy");
-                _ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
+                _ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
                 ReportPropertyChanged("ModifiedBy");
             }
         }
@@ -788,7 +788,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ModifiedOn
         {
@@ -799,7 +799,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -808,7 +808,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remark
         {
@@ -819,7 +819,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
             }
         }
@@ -828,7 +828,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> UniqueId
         {
@@ -841,7 +841,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("UniqueId");
                 // This is not the key. ID is, so UniqueId can be null or repeated as far as this
                 // mapping knows.
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
             }
         }
@@ -850,7 +850,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ThName
         {
@@ -863,7 +863,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("ThName");
                 // Language names are each optional. Callers need a fallback when the requested
                 // language is null.
-                _ThName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
+                _ThName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
                 ReportPropertyChanged("ThName");
             }
         }
@@ -872,7 +872,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String IdName
         {
@@ -883,7 +883,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("IdName");
-                _IdName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
+                _IdName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
                 ReportPropertyChanged("IdName");
             }
         }
@@ -892,7 +892,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String KHName
         {
@@ -903,7 +903,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("KHName");
-                _KHName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
+                _KHName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
                 ReportPropertyChanged("KHName");
             }
         }
@@ -912,7 +912,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String VNName
         {
@@ -923,7 +923,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 ReportPropertyChanging("VNName");
-                _VNName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
+                _VNName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
                 ReportPropertyChanged("VNName");
             }
         }
@@ -935,9 +935,9 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// 结算订单详情
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="SettlementDetail")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="SettlementDetail")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class SettlementDetail : global::System.Data.Objects.DataClasses.EntityObject
+    public class SettlementDetail : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
         
@@ -986,7 +986,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid RelevanceID
         {
@@ -1002,7 +1002,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_RelevanceID != value)
                 {
                     ReportPropertyChanging("RelevanceID");
-                    _RelevanceID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RelevanceID");
+                    _RelevanceID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RelevanceID");
                     ReportPropertyChanged("RelevanceID");
                 }
             }
@@ -1017,7 +1017,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SettlementMasterNo
         {
@@ -1030,7 +1030,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("SettlementMasterNo");
                 // Non-nullable string: null throws here. An empty string is accepted, since only
                 // null is checked.
-                _SettlementMasterNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SettlementMasterNo");
+                _SettlementMasterNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SettlementMasterNo");
                 ReportPropertyChanged("SettlementMasterNo");
             }
         }
@@ -1039,7 +1039,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerOrderNo
         {
@@ -1051,7 +1051,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 ReportPropertyChanging("CustomerOrderNo");
                 // Same rule as SettlementMasterNo: null throws, an empty string is stored.
-                _CustomerOrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerOrderNo");
+                _CustomerOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerOrderNo");
                 ReportPropertyChanged("CustomerOrderNo");
             }
         }
@@ -1060,7 +1060,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SellerOrderSerialNo
         {
@@ -1072,7 +1072,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 ReportPropertyChanging("SellerOrderSerialNo");
                 // Null throws; no format or length check is made in this class.
-                _SellerOrderSerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SellerOrderSerialNo");
+                _SellerOrderSerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SellerOrderSerialNo");
                 ReportPropertyChanged("SellerOrderSerialNo");
             }
         }
@@ -1081,7 +1081,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime OrderCreatedOn
         {
@@ -1093,7 +1093,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 ReportPropertyChanging("OrderCreatedOn");
                 // Stored as given, with its DateTime Kind unchanged.
-                _OrderCreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderCreatedOn");
+                _OrderCreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderCreatedOn");
                 ReportPropertyChanged("OrderCreatedOn");
             }
         }
@@ -1102,7 +1102,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CustomerId
         {
@@ -1114,7 +1114,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 ReportPropertyChanging("CustomerId");
                 // A 64-bit id, stored as CustomerCode is, with no check here that the two agree.
-                _CustomerId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
+                _CustomerId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
                 ReportPropertyChanged("CustomerId");
             }
         }
@@ -1123,7 +1123,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerCode
         {
@@ -1135,7 +1135,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 ReportPropertyChanging("CustomerCode");
                 // Null throws. Nothing here keeps this code in step with CustomerId.
-                _CustomerCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerCode");
+                _CustomerCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerCode");
                 ReportPropertyChanged("CustomerCode");
             }
         }
@@ -1144,7 +1144,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal OrderRate
         {
@@ -1157,7 +1157,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("OrderRate");
                 // A decimal rate, stored unrounded. Any change of amounts by this rate happens
                 // outside this class, and the scale kept depends on the column.
-                _OrderRate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderRate");
+                _OrderRate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderRate");
                 ReportPropertyChanged("OrderRate");
             }
         }
@@ -1166,7 +1166,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal GoodsAmount
         {
@@ -1179,7 +1179,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("GoodsAmount");
                 // Decimal, so sums of amounts add exactly within decimal precision. Adding two 0.1
                 // values gives exactly 0.2, unlike double.
-                _GoodsAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "GoodsAmount");
+                _GoodsAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "GoodsAmount");
                 ReportPropertyChanged("GoodsAmount");
             }
         }
@@ -1188,7 +1188,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal CN2CNFreight
         {
@@ -1201,7 +1201,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("CN2CNFreight");
                 // A separate non-nullable amount. It is not added into GoodsAmount here, so totals
                 // must add both.
-                _CN2CNFreight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2CNFreight");
+                _CN2CNFreight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CN2CNFreight");
                 ReportPropertyChanged("CN2CNFreight");
             }
         }
@@ -1210,7 +1210,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal RefundGoodsAmount
         {
@@ -1224,7 +1224,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // Refunds are kept as their own column and not taken off GoodsAmount here. Whether
                 // they are stored positive or negative is not fixed by this setter, which checks
                 // no sign.
-                _RefundGoodsAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundGoodsAmount");
+                _RefundGoodsAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundGoodsAmount");
                 ReportPropertyChanged("RefundGoodsAmount");
             }
         }
@@ -1233,7 +1233,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal RefundCN2CNFreight
         {
@@ -1246,7 +1246,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("RefundCN2CNFreight");
                 // Kept apart from RefundGoodsAmount, in the same way that CN2CNFreight is kept
                 // apart from GoodsAmount.
-                _RefundCN2CNFreight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundCN2CNFreight");
+                _RefundCN2CNFreight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundCN2CNFreight");
                 ReportPropertyChanged("RefundCN2CNFreight");
             }
         }
@@ -1255,7 +1255,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal DiscountTypeAmount
         {
@@ -1268,7 +1268,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("DiscountTypeAmount");
                 // Non-nullable: zero, not null, is how "none" has to be stored, because a nullable
                 // value cannot be assigned.
-                _DiscountTypeAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountTypeAmount");
+                _DiscountTypeAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountTypeAmount");
                 ReportPropertyChanged("DiscountTypeAmount");
             }
         }
@@ -1277,7 +1277,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 没有可用于该属性的文档
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal DiscountAmount
         {
@@ -1292,7 +1292,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("DiscountAmount");
                 // Stored separately from DiscountTypeAmount. No relation between the two is
                 // enforced in this class.
-                _DiscountAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountAmount");
+                _DiscountAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountAmount");
                 ReportPropertyChanged("DiscountAmount");
             }
         }

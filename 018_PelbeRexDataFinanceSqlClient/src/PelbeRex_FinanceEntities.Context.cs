@@ -1,8 +1,8 @@
 namespace PelbeRex.Data.Finance.SqlClient
 {
     using System;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     
     /// <summary>
     /// An ObjectContext over the finance model. It tracks every entity it loads or adds until it is
@@ -37,7 +37,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// Uses a caller-supplied EntityConnection. The context uses that connection, so its
         /// lifetime stays tied to how the caller manages it.
         /// </summary>
-        public PelbeRex_FinanceEntities(System.Data.EntityClient.EntityConnection connection) : base(connection, "PelbeRex_FinanceEntities")
+        public PelbeRex_FinanceEntities(System.Data.Entity.Core.EntityClient.EntityConnection connection) : base(connection, "PelbeRex_FinanceEntities")
         {
             this.ContextOptions.LazyLoadingEnabled = true;
         }

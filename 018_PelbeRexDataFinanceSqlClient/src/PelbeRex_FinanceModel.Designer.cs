@@ -8,10 +8,10 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// <KeyProperties>
     /// RecordId
     /// </KeyProperties>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="CustomerRechargeRecord")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="CustomerRechargeRecord")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class CustomerRechargeRecord : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class CustomerRechargeRecord : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new CustomerRechargeRecord object.
@@ -48,7 +48,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property RecordId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid RecordId
         {
@@ -62,7 +62,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 {
                     this.OnRecordIdChanging(value);
                     this.ReportPropertyChanging("RecordId");
-                    this._RecordId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RecordId");
+                    this._RecordId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RecordId");
                     this.ReportPropertyChanged("RecordId");
                     this.OnRecordIdChanged();
                 }
@@ -75,7 +75,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property OperationTime in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime OperationTime
         {
@@ -87,7 +87,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnOperationTimeChanging(value);
                 this.ReportPropertyChanging("OperationTime");
-                this._OperationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperationTime");
+                this._OperationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperationTime");
                 this.ReportPropertyChanged("OperationTime");
                 this.OnOperationTimeChanged();
             }
@@ -99,7 +99,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property Description in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Description
         {
@@ -111,7 +111,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnDescriptionChanging(value);
                 this.ReportPropertyChanging("Description");
-                this._Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Description");
+                this._Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Description");
                 this.ReportPropertyChanged("Description");
                 this.OnDescriptionChanged();
             }
@@ -123,7 +123,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property Debit in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal Debit
         {
@@ -135,7 +135,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnDebitChanging(value);
                 this.ReportPropertyChanging("Debit");
-                this._Debit = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Debit");
+                this._Debit = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Debit");
                 this.ReportPropertyChanged("Debit");
                 this.OnDebitChanged();
             }
@@ -147,7 +147,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property CreatedOn in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -159,7 +159,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnCreatedOnChanging(value);
                 this.ReportPropertyChanging("CreatedOn");
-                this._CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                this._CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
                 this.OnCreatedOnChanged();
             }
@@ -171,7 +171,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property CreatedById in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatedById
         {
@@ -183,7 +183,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnCreatedByIdChanging(value);
                 this.ReportPropertyChanging("CreatedById");
-                this._CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                this._CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
                 this.OnCreatedByIdChanged();
             }
@@ -195,7 +195,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property CreatedByName in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName
         {
@@ -207,7 +207,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnCreatedByNameChanging(value);
                 this.ReportPropertyChanging("CreatedByName");
-                this._CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                this._CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
                 this.OnCreatedByNameChanged();
             }
@@ -219,7 +219,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property ModifiedOn in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -231,7 +231,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnModifiedOnChanging(value);
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
                 this.OnModifiedOnChanged();
             }
@@ -243,7 +243,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property ModifiedById in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ModifiedById
         {
@@ -255,7 +255,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnModifiedByIdChanging(value);
                 this.ReportPropertyChanging("ModifiedById");
-                this._ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                this._ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
                 this.OnModifiedByIdChanged();
             }
@@ -267,7 +267,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property ModifiedByName in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName
         {
@@ -279,7 +279,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnModifiedByNameChanging(value);
                 this.ReportPropertyChanging("ModifiedByName");
-                this._ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                this._ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
                 this.OnModifiedByNameChanged();
             }
@@ -291,7 +291,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property DeletionStateCode in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte DeletionStateCode
         {
@@ -303,7 +303,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnDeletionStateCodeChanging(value);
                 this.ReportPropertyChanging("DeletionStateCode");
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
                 this.OnDeletionStateCodeChanged();
             }
@@ -315,7 +315,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property ClaimedOn in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ClaimedOn
         {
@@ -327,7 +327,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnClaimedOnChanging(value);
                 this.ReportPropertyChanging("ClaimedOn");
-                this._ClaimedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ClaimedOn");
+                this._ClaimedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ClaimedOn");
                 this.ReportPropertyChanged("ClaimedOn");
                 this.OnClaimedOnChanged();
             }
@@ -339,7 +339,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property ClaimedById in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> ClaimedById
         {
@@ -351,7 +351,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnClaimedByIdChanging(value);
                 this.ReportPropertyChanging("ClaimedById");
-                this._ClaimedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ClaimedById");
+                this._ClaimedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ClaimedById");
                 this.ReportPropertyChanged("ClaimedById");
                 this.OnClaimedByIdChanged();
             }
@@ -363,7 +363,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property ClaimedByName in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ClaimedByName
         {
@@ -375,7 +375,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnClaimedByNameChanging(value);
                 this.ReportPropertyChanging("ClaimedByName");
-                this._ClaimedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ClaimedByName");
+                this._ClaimedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ClaimedByName");
                 this.ReportPropertyChanged("ClaimedByName");
                 this.OnClaimedByNameChanged();
             }
@@ -387,7 +387,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property ClaimRemark in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ClaimRemark
         {
@@ -399,7 +399,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnClaimRemarkChanging(value);
                 this.ReportPropertyChanging("ClaimRemark");
-                this._ClaimRemark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ClaimRemark");
+                this._ClaimRemark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ClaimRemark");
                 this.ReportPropertyChanged("ClaimRemark");
                 this.OnClaimRemarkChanged();
             }
@@ -411,7 +411,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property WebsiteId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int WebsiteId
         {
@@ -423,7 +423,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnWebsiteIdChanging(value);
                 this.ReportPropertyChanging("WebsiteId");
-                this._WebsiteId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
+                this._WebsiteId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
                 this.ReportPropertyChanged("WebsiteId");
                 this.OnWebsiteIdChanged();
             }
@@ -435,7 +435,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property Status in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<byte> Status
         {
@@ -447,7 +447,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnStatusChanging(value);
                 this.ReportPropertyChanging("Status");
-                this._Status = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Status");
+                this._Status = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Status");
                 this.ReportPropertyChanged("Status");
                 this.OnStatusChanged();
             }
@@ -459,7 +459,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property AccountNo in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string AccountNo
         {
@@ -471,7 +471,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnAccountNoChanging(value);
                 this.ReportPropertyChanging("AccountNo");
-                this._AccountNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AccountNo");
+                this._AccountNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AccountNo");
                 this.ReportPropertyChanged("AccountNo");
                 this.OnAccountNoChanged();
             }
@@ -483,7 +483,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property RechargeNo in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string RechargeNo
         {
@@ -495,7 +495,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnRechargeNoChanging(value);
                 this.ReportPropertyChanging("RechargeNo");
-                this._RechargeNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RechargeNo");
+                this._RechargeNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RechargeNo");
                 this.ReportPropertyChanged("RechargeNo");
                 this.OnRechargeNoChanged();
             }
@@ -511,10 +511,10 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// <KeyProperties>
     /// ID
     /// </KeyProperties>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="CustomerRechargeStatu")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="CustomerRechargeStatu")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class CustomerRechargeStatu : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class CustomerRechargeStatu : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new CustomerRechargeStatu object.
@@ -529,7 +529,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte ID
         {
@@ -543,7 +543,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 {
                     this.OnIDChanging(value);
                     this.ReportPropertyChanging("ID");
-                    this._ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    this._ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     this.ReportPropertyChanged("ID");
                     this.OnIDChanged();
                 }
@@ -556,7 +556,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Code
         {
@@ -568,7 +568,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnCodeChanging(value);
                 this.ReportPropertyChanging("Code");
-                this._Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
+                this._Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
                 this.ReportPropertyChanged("Code");
                 this.OnCodeChanged();
             }
@@ -580,7 +580,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string EnName
         {
@@ -592,7 +592,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnEnNameChanging(value);
                 this.ReportPropertyChanging("EnName");
-                this._EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+                this._EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
                 this.ReportPropertyChanged("EnName");
                 this.OnEnNameChanged();
             }
@@ -604,7 +604,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CnName
         {
@@ -616,7 +616,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnCnNameChanging(value);
                 this.ReportPropertyChanging("CnName");
-                this._CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
+                this._CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
                 this.ReportPropertyChanged("CnName");
                 this.OnCnNameChanged();
             }
@@ -628,7 +628,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> DataIndex
         {
@@ -640,7 +640,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnDataIndexChanging(value);
                 this.ReportPropertyChanging("DataIndex");
-                this._DataIndex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
+                this._DataIndex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
                 this.ReportPropertyChanged("DataIndex");
                 this.OnDataIndexChanged();
             }
@@ -652,7 +652,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<byte> DeletionStateCode
         {
@@ -664,7 +664,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnDeletionStateCodeChanging(value);
                 this.ReportPropertyChanging("DeletionStateCode");
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
                 this.OnDeletionStateCodeChanged();
             }
@@ -676,7 +676,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> CreateBy
         {
@@ -688,7 +688,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnCreateByChanging(value);
                 this.ReportPropertyChanging("CreateBy");
-                this._CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
+                this._CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
                 this.ReportPropertyChanged("CreateBy");
                 this.OnCreateByChanged();
             }
@@ -700,7 +700,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CreateOn
         {
@@ -712,7 +712,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnCreateOnChanging(value);
                 this.ReportPropertyChanging("CreateOn");
-                this._CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                this._CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 this.ReportPropertyChanged("CreateOn");
                 this.OnCreateOnChanged();
             }
@@ -724,7 +724,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> ModifiedBy
         {
@@ -736,7 +736,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnModifiedByChanging(value);
                 this.ReportPropertyChanging("ModifiedBy");
-                this._ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
+                this._ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
                 this.ReportPropertyChanged("ModifiedBy");
                 this.OnModifiedByChanged();
             }
@@ -748,7 +748,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ModifiedOn
         {
@@ -760,7 +760,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnModifiedOnChanging(value);
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
                 this.OnModifiedOnChanged();
             }
@@ -772,7 +772,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark
         {
@@ -784,7 +784,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnRemarkChanging(value);
                 this.ReportPropertyChanging("Remark");
-                this._Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                this._Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
                 this.OnRemarkChanged();
             }
@@ -796,7 +796,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> UniqueId
         {
@@ -808,7 +808,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnUniqueIdChanging(value);
                 this.ReportPropertyChanging("UniqueId");
-                this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
                 this.OnUniqueIdChanged();
             }
@@ -820,7 +820,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ThName
         {
@@ -832,7 +832,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnThNameChanging(value);
                 this.ReportPropertyChanging("ThName");
-                this._ThName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
+                this._ThName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
                 this.ReportPropertyChanged("ThName");
                 this.OnThNameChanged();
             }
@@ -844,7 +844,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string IdName
         {
@@ -856,7 +856,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnIdNameChanging(value);
                 this.ReportPropertyChanging("IdName");
-                this._IdName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
+                this._IdName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
                 this.ReportPropertyChanged("IdName");
                 this.OnIdNameChanged();
             }
@@ -868,7 +868,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string KHName
         {
@@ -880,7 +880,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnKHNameChanging(value);
                 this.ReportPropertyChanging("KHName");
-                this._KHName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
+                this._KHName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
                 this.ReportPropertyChanged("KHName");
                 this.OnKHNameChanged();
             }
@@ -892,7 +892,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string VNName
         {
@@ -904,7 +904,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnVNNameChanging(value);
                 this.ReportPropertyChanging("VNName");
-                this._VNName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
+                this._VNName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
                 this.ReportPropertyChanged("VNName");
                 this.OnVNNameChanged();
             }
@@ -920,10 +920,10 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// <KeyProperties>
     /// UniqueId
     /// </KeyProperties>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="DailyRate")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="DailyRate")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class DailyRate : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class DailyRate : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new DailyRate object.
@@ -950,7 +950,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property UniqueId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -964,7 +964,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 {
                     this.OnUniqueIdChanging(value);
                     this.ReportPropertyChanging("UniqueId");
-                    this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     this.ReportPropertyChanged("UniqueId");
                     this.OnUniqueIdChanged();
                 }
@@ -977,7 +977,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property FromCurrencyCode in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string FromCurrencyCode
         {
@@ -989,7 +989,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnFromCurrencyCodeChanging(value);
                 this.ReportPropertyChanging("FromCurrencyCode");
-                this._FromCurrencyCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "FromCurrencyCode");
+                this._FromCurrencyCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "FromCurrencyCode");
                 this.ReportPropertyChanged("FromCurrencyCode");
                 this.OnFromCurrencyCodeChanged();
             }
@@ -1001,7 +1001,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property ToCurrencyCode in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ToCurrencyCode
         {
@@ -1013,7 +1013,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnToCurrencyCodeChanging(value);
                 this.ReportPropertyChanging("ToCurrencyCode");
-                this._ToCurrencyCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ToCurrencyCode");
+                this._ToCurrencyCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ToCurrencyCode");
                 this.ReportPropertyChanged("ToCurrencyCode");
                 this.OnToCurrencyCodeChanged();
             }
@@ -1025,7 +1025,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property DailyDate in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime DailyDate
         {
@@ -1037,7 +1037,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnDailyDateChanging(value);
                 this.ReportPropertyChanging("DailyDate");
-                this._DailyDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DailyDate");
+                this._DailyDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DailyDate");
                 this.ReportPropertyChanged("DailyDate");
                 this.OnDailyDateChanged();
             }
@@ -1049,7 +1049,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property Rate in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal Rate
         {
@@ -1061,7 +1061,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnRateChanging(value);
                 this.ReportPropertyChanging("Rate");
-                this._Rate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Rate");
+                this._Rate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Rate");
                 this.ReportPropertyChanged("Rate");
                 this.OnRateChanged();
             }
@@ -1073,7 +1073,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property OpeningRate in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> OpeningRate
         {
@@ -1085,7 +1085,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnOpeningRateChanging(value);
                 this.ReportPropertyChanging("OpeningRate");
-                this._OpeningRate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OpeningRate");
+                this._OpeningRate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OpeningRate");
                 this.ReportPropertyChanged("OpeningRate");
                 this.OnOpeningRateChanged();
             }
@@ -1097,7 +1097,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property CloseRate in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> CloseRate
         {
@@ -1109,7 +1109,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnCloseRateChanging(value);
                 this.ReportPropertyChanging("CloseRate");
-                this._CloseRate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CloseRate");
+                this._CloseRate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CloseRate");
                 this.ReportPropertyChanged("CloseRate");
                 this.OnCloseRateChanged();
             }
@@ -1121,7 +1121,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property HighestRate in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> HighestRate
         {
@@ -1133,7 +1133,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnHighestRateChanging(value);
                 this.ReportPropertyChanging("HighestRate");
-                this._HighestRate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "HighestRate");
+                this._HighestRate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "HighestRate");
                 this.ReportPropertyChanged("HighestRate");
                 this.OnHighestRateChanged();
             }
@@ -1145,7 +1145,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property LowestRate in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> LowestRate
         {
@@ -1157,7 +1157,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnLowestRateChanging(value);
                 this.ReportPropertyChanging("LowestRate");
-                this._LowestRate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LowestRate");
+                this._LowestRate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LowestRate");
                 this.ReportPropertyChanged("LowestRate");
                 this.OnLowestRateChanged();
             }
@@ -1169,7 +1169,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property CreatedOn in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -1181,7 +1181,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnCreatedOnChanging(value);
                 this.ReportPropertyChanging("CreatedOn");
-                this._CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                this._CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
                 this.OnCreatedOnChanged();
             }
@@ -1193,7 +1193,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property CreatedByName in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName
         {
@@ -1205,7 +1205,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnCreatedByNameChanging(value);
                 this.ReportPropertyChanging("CreatedByName");
-                this._CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                this._CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
                 this.OnCreatedByNameChanged();
             }
@@ -1217,7 +1217,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property ModifiedOn in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ModifiedOn
         {
@@ -1229,7 +1229,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnModifiedOnChanging(value);
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
                 this.OnModifiedOnChanged();
             }
@@ -1241,7 +1241,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property ModifiedByName in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName
         {
@@ -1253,7 +1253,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnModifiedByNameChanging(value);
                 this.ReportPropertyChanging("ModifiedByName");
-                this._ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
+                this._ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
                 this.OnModifiedByNameChanged();
             }
@@ -1265,7 +1265,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property Remark in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark
         {
@@ -1277,7 +1277,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnRemarkChanging(value);
                 this.ReportPropertyChanging("Remark");
-                this._Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                this._Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
                 this.OnRemarkChanged();
             }
@@ -1289,7 +1289,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// There are no comments for Property OssPath in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string OssPath
         {
@@ -1301,7 +1301,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnOssPathChanging(value);
                 this.ReportPropertyChanging("OssPath");
-                this._OssPath = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OssPath");
+                this._OssPath = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OssPath");
                 this.ReportPropertyChanged("OssPath");
                 this.OnOssPathChanged();
             }

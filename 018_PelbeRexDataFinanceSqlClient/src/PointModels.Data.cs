@@ -3,10 +3,10 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="CustomerPoint")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="CustomerPoint")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class CustomerPoint : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class CustomerPoint : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -75,7 +75,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ID
         {
@@ -97,7 +97,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                     // same name. The string has to match the model property name exactly, because
                     // the tracker looks the property up by that text.
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -114,7 +114,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CustomerId
         {
@@ -128,7 +128,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // already holds still raises ReportPropertyChanging and ReportPropertyChanged.
                 OnCustomerIdChanging(value);
                 ReportPropertyChanging("CustomerId");
-                _CustomerId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
+                _CustomerId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
                 ReportPropertyChanged("CustomerId");
                 OnCustomerIdChanged();
             }
@@ -140,7 +140,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerCode
         {
@@ -155,7 +155,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // The false argument marks CustomerCode as non-nullable. A null value throws a
                 // ConstraintException before the field is overwritten. An empty string is accepted
                 // and stored.
-                _CustomerCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerCode");
+                _CustomerCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerCode");
                 ReportPropertyChanged("CustomerCode");
                 OnCustomerCodeChanged();
             }
@@ -167,7 +167,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Points
         {
@@ -184,7 +184,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("Points");
                 // For value-typed properties, SetValidValue has no null case to reject and returns
                 // the value as given.
-                _Points = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Points");
+                _Points = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Points");
                 ReportPropertyChanged("Points");
                 OnPointsChanged();
             }
@@ -201,7 +201,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> TotalAmount
         {
@@ -217,7 +217,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("TotalAmount");
                 // This SetValidValue overload takes a Nullable<Decimal> and accepts null, which
                 // agrees with IsNullable=true on the attribute.
-                _TotalAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalAmount");
+                _TotalAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalAmount");
                 ReportPropertyChanged("TotalAmount");
                 OnTotalAmountChanged();
             }
@@ -229,7 +229,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 TotalPoints
         {
@@ -244,7 +244,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // TotalPoints and TotalConsumption are Int32, so each holds at most 2,147,483,647.
                 // An Int32 sum past that limit wraps to a negative number in an unchecked context
                 // before it ever reaches this setter.
-                _TotalPoints = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalPoints");
+                _TotalPoints = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalPoints");
                 ReportPropertyChanged("TotalPoints");
                 OnTotalPointsChanged();
             }
@@ -256,7 +256,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 TotalConsumption
         {
@@ -268,7 +268,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnTotalConsumptionChanging(value);
                 ReportPropertyChanging("TotalConsumption");
-                _TotalConsumption = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalConsumption");
+                _TotalConsumption = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalConsumption");
                 ReportPropertyChanged("TotalConsumption");
                 OnTotalConsumptionChanged();
             }
@@ -280,7 +280,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Grade
         {
@@ -292,7 +292,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnGradeChanging(value);
                 ReportPropertyChanging("Grade");
-                _Grade = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Grade");
+                _Grade = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Grade");
                 ReportPropertyChanged("Grade");
                 OnGradeChanged();
             }
@@ -304,7 +304,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 PointsCount
         {
@@ -316,7 +316,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnPointsCountChanging(value);
                 ReportPropertyChanging("PointsCount");
-                _PointsCount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PointsCount");
+                _PointsCount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PointsCount");
                 ReportPropertyChanged("PointsCount");
                 OnPointsCountChanged();
             }
@@ -328,7 +328,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 PointsExchangeCount
         {
@@ -340,7 +340,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnPointsExchangeCountChanging(value);
                 ReportPropertyChanging("PointsExchangeCount");
-                _PointsExchangeCount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PointsExchangeCount");
+                _PointsExchangeCount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PointsExchangeCount");
                 ReportPropertyChanged("PointsExchangeCount");
                 OnPointsExchangeCountChanged();
             }
@@ -352,7 +352,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CreatedById
         {
@@ -364,7 +364,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnCreatedByIdChanging(value);
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
                 OnCreatedByIdChanged();
             }
@@ -376,7 +376,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -390,7 +390,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("CreatedByName");
                 // The audit name strings follow the same rule as CustomerCode: null throws, and an
                 // empty string is stored.
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
                 OnCreatedByNameChanged();
             }
@@ -402,7 +402,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -414,7 +414,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnCreatedOnChanging(value);
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -426,7 +426,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ModifiedById
         {
@@ -438,7 +438,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnModifiedByIdChanging(value);
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
                 OnModifiedByIdChanged();
             }
@@ -450,7 +450,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -462,7 +462,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnModifiedByNameChanging(value);
                 ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
                 OnModifiedByNameChanged();
             }
@@ -474,7 +474,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -486,7 +486,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnModifiedOnChanging(value);
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -498,7 +498,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -512,7 +512,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 ReportPropertyChanging("UniqueId");
                 // UniqueId is not part of the entity key. Unlike ID, changing it on an attached
                 // object is tracked as an ordinary property update.
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -524,7 +524,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte DeletionStateCode
         {
@@ -537,7 +537,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 OnDeletionStateCodeChanging(value);
                 ReportPropertyChanging("DeletionStateCode");
                 // DeletionStateCode is a Byte, so only the values 0 through 255 can be stored.
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
                 OnDeletionStateCodeChanged();
             }
@@ -549,7 +549,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedAt
         {
@@ -564,7 +564,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // CreatedAt and ModifiedAt are strings held apart from the DateTime fields
                 // CreatedOn and ModifiedOn. This setter applies only the null check, not any
                 // format check.
-                _CreatedAt = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedAt");
+                _CreatedAt = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedAt");
                 ReportPropertyChanged("CreatedAt");
                 OnCreatedAtChanged();
             }
@@ -576,7 +576,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModifiedAt
         {
@@ -588,7 +588,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnModifiedAtChanging(value);
                 ReportPropertyChanging("ModifiedAt");
-                _ModifiedAt = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedAt");
+                _ModifiedAt = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedAt");
                 ReportPropertyChanged("ModifiedAt");
                 OnModifiedAtChanged();
             }
@@ -600,7 +600,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> WebsiteId
         {
@@ -613,7 +613,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 OnWebsiteIdChanging(value);
                 ReportPropertyChanging("WebsiteId");
                 // WebsiteId is nullable. Null here is kept as null, not stored as 0.
-                _WebsiteId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
+                _WebsiteId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
                 ReportPropertyChanged("WebsiteId");
                 OnWebsiteIdChanged();
             }

@@ -6,9 +6,9 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="PopFinancialBill")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="PopFinancialBill")]
     [global::System.Serializable()]
-    public partial class PopFinancialBill : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class PopFinancialBill : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new PopFinancialBill object.
@@ -55,7 +55,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Guid UniqueId
         {
             get
@@ -74,7 +74,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                     // The change is reported before the field is written and again after it, so
                     // the tracker can keep the original value.
                     this.ReportPropertyChanging("UniqueId");
-                    this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     this.ReportPropertyChanged("UniqueId");
                     this.OnUniqueIdChanged();
                 }
@@ -90,7 +90,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Byte BillStatus
         {
             get
@@ -103,7 +103,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // not restrict it to a set of statuses.
                 this.OnBillStatusChanging(value);
                 this.ReportPropertyChanging("BillStatus");
-                this._BillStatus = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BillStatus");
+                this._BillStatus = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BillStatus");
                 this.ReportPropertyChanged("BillStatus");
                 this.OnBillStatusChanged();
             }
@@ -114,7 +114,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String BillNumber
         {
             get
@@ -127,7 +127,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("BillNumber");
                 // The false argument makes assigning null throw, which matches IsNullable=false on
                 // the mapping attribute; the two must be kept in step.
-                this._BillNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "BillNumber");
+                this._BillNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "BillNumber");
                 this.ReportPropertyChanged("BillNumber");
                 this.OnBillNumberChanged();
             }
@@ -138,7 +138,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime StartDate
         {
             get
@@ -151,7 +151,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // without any error.
                 this.OnStartDateChanging(value);
                 this.ReportPropertyChanging("StartDate");
-                this._StartDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartDate");
+                this._StartDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartDate");
                 this.ReportPropertyChanged("StartDate");
                 this.OnStartDateChanged();
             }
@@ -166,7 +166,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime EndDate
         {
             get
@@ -177,7 +177,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnEndDateChanging(value);
                 this.ReportPropertyChanging("EndDate");
-                this._EndDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndDate");
+                this._EndDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndDate");
                 this.ReportPropertyChanged("EndDate");
                 this.OnEndDateChanged();
             }
@@ -188,7 +188,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime SettlementDate
         {
             get
@@ -199,7 +199,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnSettlementDateChanging(value);
                 this.ReportPropertyChanging("SettlementDate");
-                this._SettlementDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "SettlementDate");
+                this._SettlementDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SettlementDate");
                 this.ReportPropertyChanged("SettlementDate");
                 this.OnSettlementDateChanged();
             }
@@ -210,7 +210,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int32 TotalItems
         {
             get
@@ -222,7 +222,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // TotalItems may be zero or negative; the setter does not check its sign.
                 this.OnTotalItemsChanging(value);
                 this.ReportPropertyChanging("TotalItems");
-                this._TotalItems = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalItems");
+                this._TotalItems = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalItems");
                 this.ReportPropertyChanged("TotalItems");
                 this.OnTotalItemsChanged();
             }
@@ -233,7 +233,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Decimal TotalWeight
         {
             get
@@ -246,7 +246,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // the rounding error binary floating point would add.
                 this.OnTotalWeightChanging(value);
                 this.ReportPropertyChanging("TotalWeight");
-                this._TotalWeight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalWeight");
+                this._TotalWeight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalWeight");
                 this.ReportPropertyChanged("TotalWeight");
                 this.OnTotalWeightChanged();
             }
@@ -257,7 +257,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Decimal TotalAmount
         {
             get
@@ -268,7 +268,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnTotalAmountChanging(value);
                 this.ReportPropertyChanging("TotalAmount");
-                this._TotalAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalAmount");
+                this._TotalAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalAmount");
                 this.ReportPropertyChanged("TotalAmount");
                 this.OnTotalAmountChanged();
             }
@@ -283,7 +283,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Decimal TotalServiceFee
         {
             get
@@ -294,7 +294,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnTotalServiceFeeChanging(value);
                 this.ReportPropertyChanging("TotalServiceFee");
-                this._TotalServiceFee = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalServiceFee");
+                this._TotalServiceFee = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalServiceFee");
                 this.ReportPropertyChanged("TotalServiceFee");
                 this.OnTotalServiceFeeChanged();
             }
@@ -305,7 +305,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String PaymentReference
         {
             get
@@ -318,7 +318,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("PaymentReference");
                 // PaymentReference is the only text field here besides the audit names that may be
                 // null, so a bill can exist before any payment is recorded.
-                this._PaymentReference = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PaymentReference");
+                this._PaymentReference = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PaymentReference");
                 this.ReportPropertyChanged("PaymentReference");
                 this.OnPaymentReferenceChanged();
             }
@@ -329,7 +329,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime CreatedOn
         {
             get
@@ -342,7 +342,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("CreatedOn");
                 // CreatedOn is required and is not stamped by this class; the caller supplies the
                 // time and whether it is local or UTC.
-                this._CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                this._CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
                 this.OnCreatedOnChanged();
             }
@@ -353,7 +353,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.Int64> CreatedById
         {
             get
@@ -366,7 +366,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("CreatedById");
                 // User ids here are long, while the points entities use int for CreateBy and
                 // ModifiedBy.
-                this._CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                this._CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
                 this.OnCreatedByIdChanged();
             }
@@ -377,7 +377,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String CreatedByName
         {
             get
@@ -390,7 +390,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("CreatedByName");
                 // The name is stored beside the id and is not derived from it, so the two agree
                 // only if the caller keeps them in step.
-                this._CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
+                this._CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
                 this.OnCreatedByNameChanged();
             }
@@ -401,7 +401,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.DateTime> ModifiedOn
         {
             get
@@ -412,7 +412,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnModifiedOnChanging(value);
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
                 this.OnModifiedOnChanged();
             }
@@ -423,7 +423,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.Int64> ModifiedById
         {
             get
@@ -434,7 +434,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnModifiedByIdChanging(value);
                 this.ReportPropertyChanging("ModifiedById");
-                this._ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                this._ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
                 this.OnModifiedByIdChanged();
             }
@@ -445,7 +445,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String ModifiedByName
         {
             get
@@ -456,7 +456,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.OnModifiedByNameChanging(value);
                 this.ReportPropertyChanging("ModifiedByName");
-                this._ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
+                this._ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
                 this.OnModifiedByNameChanged();
             }
@@ -467,7 +467,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public Nullable<global::System.Byte> DeletionStateCode
         {
             get
@@ -480,7 +480,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("DeletionStateCode");
                 // A filter on one deletion code will not match rows where DeletionStateCode is
                 // null unless null is handled too.
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
                 this.OnDeletionStateCodeChanged();
             }

@@ -1,10 +1,10 @@
 using System;
 namespace PelbeRex.Data.Finance.SqlClient {
     
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="PopFinancialBillItem")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="PopFinancialBillItem")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class PopFinancialBillItem : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class PopFinancialBillItem : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new PopFinancialBillItem object.
         /// </summary>
@@ -22,7 +22,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
         /// UniqueId is the entity key, and it is the only key column of this type.
         /// </summary>
         private global::System.Guid _UniqueId;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId {
             get {
@@ -37,7 +37,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
                     this.ReportPropertyChanging("UniqueId");
                     // For value types, SetValidValue only passes the value through. No range or
                     // format check is made on the Guid, so Guid.Empty is accepted as a key.
-                    this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     this.ReportPropertyChanged("UniqueId");
                 }
             }
@@ -47,7 +47,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
         /// items by bill have to handle a null PopFinancialBillId.
         /// </summary>
         private Nullable<global::System.Guid> _PopFinancialBillId;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> PopFinancialBillId {
             get {
@@ -58,7 +58,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
                 // Assigning the same value still marks the property as modified, and it will be
                 // written on SaveChanges.
                 this.ReportPropertyChanging("PopFinancialBillId");
-                this._PopFinancialBillId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PopFinancialBillId");
+                this._PopFinancialBillId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PopFinancialBillId");
                 this.ReportPropertyChanged("PopFinancialBillId");
             }
         }
@@ -67,7 +67,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
         /// codes to meanings is defined in this class.
         /// </summary>
         private Nullable<byte> _BillStatus;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<byte> BillStatus {
             get {
@@ -75,12 +75,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("BillStatus");
-                this._BillStatus = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BillStatus");
+                this._BillStatus = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BillStatus");
                 this.ReportPropertyChanged("BillStatus");
             }
         }
         private string _BundleNumber;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string BundleNumber {
             get {
@@ -90,12 +90,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
                 this.ReportPropertyChanging("BundleNumber");
                 // Passing true permits null. An empty string is stored as an empty string and is
                 // not turned into null.
-                this._BundleNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BundleNumber");
+                this._BundleNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BundleNumber");
                 this.ReportPropertyChanged("BundleNumber");
             }
         }
         private Nullable<global::System.DateTime> _ShipOutTime;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> ShipOutTime {
             get {
@@ -103,12 +103,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ShipOutTime");
-                this._ShipOutTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShipOutTime");
+                this._ShipOutTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShipOutTime");
                 this.ReportPropertyChanged("ShipOutTime");
             }
         }
         private Nullable<global::System.DateTime> _ReceiptTime;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> ReceiptTime {
             get {
@@ -116,12 +116,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ReceiptTime");
-                this._ReceiptTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReceiptTime");
+                this._ReceiptTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReceiptTime");
                 this.ReportPropertyChanged("ReceiptTime");
             }
         }
         private Nullable<global::System.DateTime> _BillCreatedTime;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> BillCreatedTime {
             get {
@@ -129,12 +129,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("BillCreatedTime");
-                this._BillCreatedTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BillCreatedTime");
+                this._BillCreatedTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BillCreatedTime");
                 this.ReportPropertyChanged("BillCreatedTime");
             }
         }
         private string _DeliveryMethod;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string DeliveryMethod {
             get {
@@ -142,7 +142,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("DeliveryMethod");
-                this._DeliveryMethod = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "DeliveryMethod");
+                this._DeliveryMethod = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "DeliveryMethod");
                 this.ReportPropertyChanged("DeliveryMethod");
             }
         }
@@ -152,7 +152,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
         /// keep the rest consistent.
         /// </summary>
         private Nullable<decimal> _ReportedWeight;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<decimal> ReportedWeight {
             get {
@@ -160,12 +160,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ReportedWeight");
-                this._ReportedWeight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReportedWeight");
+                this._ReportedWeight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReportedWeight");
                 this.ReportPropertyChanged("ReportedWeight");
             }
         }
         private Nullable<decimal> _PlatformWeight;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<decimal> PlatformWeight {
             get {
@@ -173,12 +173,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("PlatformWeight");
-                this._PlatformWeight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PlatformWeight");
+                this._PlatformWeight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PlatformWeight");
                 this.ReportPropertyChanged("PlatformWeight");
             }
         }
         private Nullable<decimal> _FinalWeight;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<decimal> FinalWeight {
             get {
@@ -186,7 +186,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("FinalWeight");
-                this._FinalWeight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "FinalWeight");
+                this._FinalWeight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "FinalWeight");
                 this.ReportPropertyChanged("FinalWeight");
             }
         }
@@ -195,7 +195,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
         /// later, this value does not follow unless it is set again.
         /// </summary>
         private Nullable<decimal> _WeightDifference;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<decimal> WeightDifference {
             get {
@@ -203,7 +203,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("WeightDifference");
-                this._WeightDifference = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WeightDifference");
+                this._WeightDifference = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WeightDifference");
                 this.ReportPropertyChanged("WeightDifference");
             }
         }
@@ -212,7 +212,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
         /// null fee is treated.
         /// </summary>
         private Nullable<decimal> _ServiceFee;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<decimal> ServiceFee {
             get {
@@ -220,7 +220,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ServiceFee");
-                this._ServiceFee = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ServiceFee");
+                this._ServiceFee = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ServiceFee");
                 this.ReportPropertyChanged("ServiceFee");
             }
         }
@@ -230,7 +230,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
         /// that date.
         /// </summary>
         private global::System.DateTime _CreatedOn;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn {
             get {
@@ -238,7 +238,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CreatedOn");
-                this._CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                this._CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
             }
         }
@@ -247,7 +247,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
         /// Items can be saved without creator or modifier data.
         /// </summary>
         private Nullable<long> _CreatedById;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> CreatedById {
             get {
@@ -255,12 +255,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CreatedById");
-                this._CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                this._CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
             }
         }
         private string _CreatedByName;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName {
             get {
@@ -268,12 +268,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CreatedByName");
-                this._CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
+                this._CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
             }
         }
         private Nullable<global::System.DateTime> _ModifiedOn;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> ModifiedOn {
             get {
@@ -281,12 +281,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
             }
         }
         private Nullable<long> _ModifiedById;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> ModifiedById {
             get {
@@ -294,12 +294,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ModifiedById");
-                this._ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                this._ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
             }
         }
         private string _ModifiedByName;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName {
             get {
@@ -307,7 +307,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ModifiedByName");
-                this._ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
+                this._ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
             }
         }
@@ -316,7 +316,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
         /// Comparing with == 0 does not match null rows.
         /// </summary>
         private Nullable<byte> _DeletionStateCode;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<byte> DeletionStateCode {
             get {
@@ -324,7 +324,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("DeletionStateCode");
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
             }
         }

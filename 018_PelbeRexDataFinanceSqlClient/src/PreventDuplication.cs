@@ -1,10 +1,10 @@
 using System;
 namespace PelbeRex.Data.Finance.SqlClient {
     
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="PreventDuplication")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="PreventDuplication")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class PreventDuplication : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class PreventDuplication : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new PreventDuplication object.
         /// </summary>
@@ -43,7 +43,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
         /// id cannot both be attached to one context.
         /// </summary>
         private long _BatchId;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long BatchId {
             get {
@@ -54,13 +54,13 @@ namespace PelbeRex.Data.Finance.SqlClient {
                 // value on an attached entity makes the framework throw.
                 if (this._BatchId != value) {
                     this.ReportPropertyChanging("BatchId");
-                    this._BatchId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BatchId");
+                    this._BatchId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BatchId");
                     this.ReportPropertyChanged("BatchId");
                 }
             }
         }
         private string _ClientFileName;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ClientFileName {
             get {
@@ -70,12 +70,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
                 this.ReportPropertyChanging("ClientFileName");
                 // Passing false makes SetValidValue reject null with ConstraintException. The file
                 // name is required, but an empty string still passes.
-                this._ClientFileName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ClientFileName");
+                this._ClientFileName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ClientFileName");
                 this.ReportPropertyChanged("ClientFileName");
             }
         }
         private string _FingerprintMD5;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string FingerprintMD5 {
             get {
@@ -86,12 +86,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
                 // The fingerprint is required and is stored as given. This setter does not check
                 // its length, case or hex format. Comparisons against stored rows depend on every
                 // writer using the same text form.
-                this._FingerprintMD5 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "FingerprintMD5");
+                this._FingerprintMD5 = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "FingerprintMD5");
                 this.ReportPropertyChanged("FingerprintMD5");
             }
         }
         private long _CreatedById;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatedById {
             get {
@@ -99,12 +99,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CreatedById");
-                this._CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                this._CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
             }
         }
         private string _CreatedByName;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName {
             get {
@@ -114,12 +114,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
                 this.ReportPropertyChanging("CreatedByName");
                 // Creator and modifier names are required here. An import record cannot be saved
                 // without a user name, even if only the id is known.
-                this._CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                this._CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
             }
         }
         private global::System.DateTime _CreatedOn;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn {
             get {
@@ -127,12 +127,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CreatedOn");
-                this._CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                this._CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
             }
         }
         private long _ModifiedById;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ModifiedById {
             get {
@@ -140,12 +140,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ModifiedById");
-                this._ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                this._ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
             }
         }
         private string _ModifiedByName;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName {
             get {
@@ -153,12 +153,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ModifiedByName");
-                this._ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                this._ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
             }
         }
         private global::System.DateTime _ModifiedOn;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn {
             get {
@@ -166,7 +166,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -175,7 +175,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
         /// holds 0.
         /// </summary>
         private byte _DeletionStateCode;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte DeletionStateCode {
             get {
@@ -183,7 +183,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("DeletionStateCode");
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
             }
         }
@@ -192,7 +192,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
         /// no equality guard, and nothing here keeps it unique.
         /// </summary>
         private global::System.Guid _UniqueId;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId {
             get {
@@ -200,12 +200,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("UniqueId");
-                this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
             }
         }
         private string _RemarkInformation;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string RemarkInformation {
             get {
@@ -214,7 +214,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
             set {
                 this.ReportPropertyChanging("RemarkInformation");
                 // RemarkInformation is the only optional column of this type. Null is allowed.
-                this._RemarkInformation = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RemarkInformation");
+                this._RemarkInformation = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RemarkInformation");
                 this.ReportPropertyChanged("RemarkInformation");
             }
         }
@@ -223,7 +223,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
         /// filter by site must take this into account.
         /// </summary>
         private int _WebsiteId;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int WebsiteId {
             get {
@@ -231,7 +231,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("WebsiteId");
-                this._WebsiteId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
+                this._WebsiteId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
                 this.ReportPropertyChanged("WebsiteId");
             }
         }

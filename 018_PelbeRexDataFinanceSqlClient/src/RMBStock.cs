@@ -5,9 +5,9 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// amount, audit fields and an optional attached file.
     /// </summary>
     [System.Runtime.Serialization.DataContractAttribute(IsReference = true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="RMBStock")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="RMBStock")]
     [global::System.Serializable()]
-    public class RMBStock : global::System.Data.Objects.DataClasses.EntityObject
+    public class RMBStock : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         private global::System.Guid _ID;
         private string _InOutStockNo;
@@ -43,7 +43,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// The Guid ID is the entity key. UniqueId is a separate, untracked-for-identity Guid
         /// column.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ID
         {
@@ -60,12 +60,12 @@ namespace PelbeRex.Data.Finance.SqlClient
                     // Changing must come before the write so the original value is recorded.
                     // Changed after the write marks the property modified.
                     this.ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     this.ReportPropertyChanged("ID");
                 }
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string InOutStockNo
         {
@@ -77,7 +77,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.ReportPropertyChanging("InOutStockNo");
                 // Non-nullable. Null throws a ConstraintException here rather than at save time.
-                _InOutStockNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "InOutStockNo");
+                _InOutStockNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "InOutStockNo");
                 this.ReportPropertyChanged("InOutStockNo");
             }
         }
@@ -85,7 +85,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// InAmount and OutAmount are both required, so a record moving stock in one direction
         /// still stores a value, typically zero, for the other.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal InAmount
         {
@@ -96,11 +96,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("InAmount");
-                _InAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "InAmount");
+                _InAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "InAmount");
                 this.ReportPropertyChanged("InAmount");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal OutAmount
         {
@@ -111,7 +111,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("OutAmount");
-                _OutAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OutAmount");
+                _OutAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OutAmount");
                 this.ReportPropertyChanged("OutAmount");
             }
         }
@@ -119,7 +119,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// Rate and InOutAmountTHB are stored independently. The setters neither compute nor check
         /// one from the other or from the amounts.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal Rate
         {
@@ -130,11 +130,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("Rate");
-                _Rate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Rate");
+                _Rate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Rate");
                 this.ReportPropertyChanged("Rate");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal InOutAmountTHB
         {
@@ -145,11 +145,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("InOutAmountTHB");
-                _InOutAmountTHB = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "InOutAmountTHB");
+                _InOutAmountTHB = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "InOutAmountTHB");
                 this.ReportPropertyChanged("InOutAmountTHB");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime IncomePayOn
         {
@@ -160,7 +160,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("IncomePayOn");
-                _IncomePayOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IncomePayOn");
+                _IncomePayOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IncomePayOn");
                 this.ReportPropertyChanged("IncomePayOn");
             }
         }
@@ -168,7 +168,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// Nullable byte. It matches the byte ID of RMBStockStatu, but no navigation property links
         /// the two here.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<byte> RMBStockStatusId
         {
@@ -179,7 +179,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("RMBStockStatusId");
-                _RMBStockStatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RMBStockStatusId");
+                _RMBStockStatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RMBStockStatusId");
                 this.ReportPropertyChanged("RMBStockStatusId");
             }
         }
@@ -187,7 +187,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// Audit ids are long here, while the lookup entities use nullable int CreateBy and
         /// ModifiedBy.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatedById
         {
@@ -198,11 +198,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName
         {
@@ -213,11 +213,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -228,7 +228,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
             }
         }
@@ -236,7 +236,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// The modified fields are required. A new record must carry them at creation, often equal
         /// to the created values.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ModifiedById
         {
@@ -247,11 +247,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName
         {
@@ -262,11 +262,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -277,7 +277,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -285,7 +285,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// Non-nullable. Every stored record has a deletion state, unlike the lookups, where it may
         /// be null.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte DeletionStateCode
         {
@@ -296,7 +296,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
             }
         }
@@ -304,7 +304,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// Not a key, so there is no equality guard. Every assignment reports a change, even with
         /// the same Guid.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -315,7 +315,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
             }
         }
@@ -323,7 +323,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// A nullable Guid, unrelated to FileName in type. Either can be set without the other,
         /// since no setter checks both.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> InternalFileName
         {
@@ -334,11 +334,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("InternalFileName");
-                _InternalFileName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "InternalFileName");
+                _InternalFileName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "InternalFileName");
                 this.ReportPropertyChanged("InternalFileName");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string FileName
         {
@@ -350,7 +350,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 this.ReportPropertyChanging("FileName");
                 // The true argument allows null, so a record without an attachment stores null.
-                _FileName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "FileName");
+                _FileName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "FileName");
                 this.ReportPropertyChanged("FileName");
             }
         }

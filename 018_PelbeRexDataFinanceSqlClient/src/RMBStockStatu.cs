@@ -5,9 +5,9 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// key and nullable per-language names.
     /// </summary>
     [System.Runtime.Serialization.DataContractAttribute(IsReference = true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="RMBStockStatu")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="RMBStockStatu")]
     [global::System.Serializable()]
-    public class RMBStockStatu : global::System.Data.Objects.DataClasses.EntityObject
+    public class RMBStockStatu : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         private byte _ID;
         private string _Code;
@@ -37,7 +37,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// The byte key limits the table to 256 statuses. RMBStock.RMBStockStatusId holds values of
         /// this type.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte ID
         {
@@ -54,12 +54,12 @@ namespace PelbeRex.Data.Finance.SqlClient
                     // Changing must precede the write so the state manager keeps the original
                     // value. Changed after the write flags the property.
                     this.ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     this.ReportPropertyChanged("ID");
                 }
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Code
         {
@@ -73,11 +73,11 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // for the next save.
                 this.ReportPropertyChanging("Code");
                 // The true argument lets null through. SetValidValue does not throw for null here.
-                _Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
+                _Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Code");
                 this.ReportPropertyChanged("Code");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string EnName
         {
@@ -88,11 +88,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("EnName");
-                _EnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
+                _EnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EnName");
                 this.ReportPropertyChanged("EnName");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CnName
         {
@@ -103,11 +103,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("CnName");
-                _CnName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
+                _CnName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CnName");
                 this.ReportPropertyChanged("CnName");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> DataIndex
         {
@@ -118,7 +118,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("DataIndex");
-                _DataIndex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
+                _DataIndex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DataIndex");
                 this.ReportPropertyChanged("DataIndex");
             }
         }
@@ -126,7 +126,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// Nullable, so a status row may have no deletion state. Filters on it must treat null
         /// separately from any code.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<byte> DeletionStateCode
         {
@@ -137,7 +137,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
             }
         }
@@ -145,7 +145,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// Uses int for user ids, while RMBStock uses long. A conversion between them must be
         /// checked.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> CreateBy
         {
@@ -156,11 +156,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreateBy");
-                _CreateBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
+                _CreateBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateBy");
                 this.ReportPropertyChanged("CreateBy");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CreateOn
         {
@@ -171,11 +171,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreateOn");
-                _CreateOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
+                _CreateOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreateOn");
                 this.ReportPropertyChanged("CreateOn");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> ModifiedBy
         {
@@ -186,11 +186,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedBy");
-                _ModifiedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
+                _ModifiedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedBy");
                 this.ReportPropertyChanged("ModifiedBy");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ModifiedOn
         {
@@ -201,11 +201,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark
         {
@@ -216,7 +216,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
             }
         }
@@ -224,7 +224,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// Nullable and not the key, so it may repeat or be absent. Lookups by status go through
         /// ID.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> UniqueId
         {
@@ -235,11 +235,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ThName
         {
@@ -250,11 +250,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ThName");
-                _ThName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
+                _ThName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ThName");
                 this.ReportPropertyChanged("ThName");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string IdName
         {
@@ -265,11 +265,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("IdName");
-                _IdName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
+                _IdName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IdName");
                 this.ReportPropertyChanged("IdName");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string KHName
         {
@@ -280,11 +280,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("KHName");
-                _KHName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
+                _KHName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "KHName");
                 this.ReportPropertyChanged("KHName");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string VNName
         {
@@ -295,7 +295,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("VNName");
-                _VNName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
+                _VNName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VNName");
                 this.ReportPropertyChanged("VNName");
             }
         }

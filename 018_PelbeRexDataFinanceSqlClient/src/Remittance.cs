@@ -1,10 +1,10 @@
 using System;
 namespace PelbeRex.Data.Finance.SqlClient {
     
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="Remittance")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="Remittance")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class Remittance : global::System.Data.Objects.DataClasses.EntityObject {
+    public partial class Remittance : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new Remittance object.
         /// </summary>
@@ -49,7 +49,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
         /// without key semantics.
         /// </summary>
         private global::System.Guid _RemittanceId;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid RemittanceId {
             get {
@@ -60,13 +60,13 @@ namespace PelbeRex.Data.Finance.SqlClient {
                 // entity makes the framework throw.
                 if (this._RemittanceId != value) {
                     this.ReportPropertyChanging("RemittanceId");
-                    this._RemittanceId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RemittanceId");
+                    this._RemittanceId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RemittanceId");
                     this.ReportPropertyChanged("RemittanceId");
                 }
             }
         }
         private string _CustomerOrderNo;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CustomerOrderNo {
             get {
@@ -74,12 +74,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CustomerOrderNo");
-                this._CustomerOrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerOrderNo");
+                this._CustomerOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerOrderNo");
                 this.ReportPropertyChanged("CustomerOrderNo");
             }
         }
         private string _PurchaseOrderNo;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string PurchaseOrderNo {
             get {
@@ -87,12 +87,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("PurchaseOrderNo");
-                this._PurchaseOrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PurchaseOrderNo");
+                this._PurchaseOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PurchaseOrderNo");
                 this.ReportPropertyChanged("PurchaseOrderNo");
             }
         }
         private global::System.DateTime _RemittanceOn;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime RemittanceOn {
             get {
@@ -100,7 +100,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("RemittanceOn");
-                this._RemittanceOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RemittanceOn");
+                this._RemittanceOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RemittanceOn");
                 this.ReportPropertyChanged("RemittanceOn");
             }
         }
@@ -109,7 +109,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
         /// account missing.
         /// </summary>
         private Nullable<global::System.Guid> _PayAccount;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> PayAccount {
             get {
@@ -117,12 +117,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("PayAccount");
-                this._PayAccount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayAccount");
+                this._PayAccount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayAccount");
                 this.ReportPropertyChanged("PayAccount");
             }
         }
         private Nullable<global::System.Guid> _IncomeAccount;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> IncomeAccount {
             get {
@@ -130,12 +130,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("IncomeAccount");
-                this._IncomeAccount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IncomeAccount");
+                this._IncomeAccount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IncomeAccount");
                 this.ReportPropertyChanged("IncomeAccount");
             }
         }
         private string _RemittanceBank;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string RemittanceBank {
             get {
@@ -143,7 +143,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("RemittanceBank");
-                this._RemittanceBank = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RemittanceBank");
+                this._RemittanceBank = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RemittanceBank");
                 this.ReportPropertyChanged("RemittanceBank");
             }
         }
@@ -153,7 +153,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
         /// an AgencyFee of 15.00 is stored as exactly those two values.
         /// </summary>
         private decimal _Amount;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal Amount {
             get {
@@ -163,12 +163,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
                 // No sign or range check happens here, so zero and negative amounts are accepted.
                 // Decimal precision is limited only by the store column.
                 this.ReportPropertyChanging("Amount");
-                this._Amount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Amount");
+                this._Amount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Amount");
                 this.ReportPropertyChanged("Amount");
             }
         }
         private decimal _AgencyFee;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal AgencyFee {
             get {
@@ -176,12 +176,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("AgencyFee");
-                this._AgencyFee = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AgencyFee");
+                this._AgencyFee = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AgencyFee");
                 this.ReportPropertyChanged("AgencyFee");
             }
         }
         private string _WaterOrderNo;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string WaterOrderNo {
             get {
@@ -191,12 +191,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
                 this.ReportPropertyChanging("WaterOrderNo");
                 // WaterOrderNo is required and cannot be null. Uniqueness is not enforced by this
                 // class.
-                this._WaterOrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "WaterOrderNo");
+                this._WaterOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "WaterOrderNo");
                 this.ReportPropertyChanged("WaterOrderNo");
             }
         }
         private string _Operator;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Operator {
             get {
@@ -206,12 +206,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
                 this.ReportPropertyChanging("Operator");
                 // Operator is a required text column. It is separate from the CreatedById and
                 // CreatedByName audit fields.
-                this._Operator = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Operator");
+                this._Operator = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Operator");
                 this.ReportPropertyChanged("Operator");
             }
         }
         private long _CreatedById;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatedById {
             get {
@@ -219,12 +219,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CreatedById");
-                this._CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                this._CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
             }
         }
         private string _CreatedByName;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName {
             get {
@@ -232,12 +232,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CreatedByName");
-                this._CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                this._CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
             }
         }
         private global::System.DateTime _CreatedOn;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn {
             get {
@@ -245,12 +245,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("CreatedOn");
-                this._CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                this._CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
             }
         }
         private long _ModifiedById;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ModifiedById {
             get {
@@ -258,12 +258,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ModifiedById");
-                this._ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                this._ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
             }
         }
         private string _ModifiedByName;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName {
             get {
@@ -271,12 +271,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ModifiedByName");
-                this._ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                this._ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
             }
         }
         private global::System.DateTime _ModifiedOn;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn {
             get {
@@ -284,7 +284,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -293,7 +293,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
         /// Guid.Empty for UniqueId and default DateTime values, unless they are assigned.
         /// </summary>
         private byte _DeletionStateCode;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte DeletionStateCode {
             get {
@@ -301,12 +301,12 @@ namespace PelbeRex.Data.Finance.SqlClient {
             }
             set {
                 this.ReportPropertyChanging("DeletionStateCode");
-                this._DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                this._DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 this.ReportPropertyChanged("DeletionStateCode");
             }
         }
         private global::System.Guid _UniqueId;
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId {
             get {
@@ -316,7 +316,7 @@ namespace PelbeRex.Data.Finance.SqlClient {
                 // This setter has no equality guard. Every assignment marks UniqueId as modified,
                 // even when the value is the same.
                 this.ReportPropertyChanging("UniqueId");
-                this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 this.ReportPropertyChanged("UniqueId");
             }
         }

@@ -5,9 +5,9 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// takes every one of them.
     /// </summary>
     [System.Runtime.Serialization.DataContractAttribute(IsReference = true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="RestrictionWord")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="RestrictionWord")]
     [global::System.Serializable()]
-    public class RestrictionWord : global::System.Data.Objects.DataClasses.EntityObject
+    public class RestrictionWord : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         private global::System.Guid _UniqueId;
         private string _KeyWord;
@@ -27,7 +27,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// The Guid is the key. Guid.Empty is a valid value for the type, so nothing here stops an
         /// unset key from being used.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -42,12 +42,12 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (_UniqueId != value)
                 {
                     this.ReportPropertyChanging("UniqueId");
-                    _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     this.ReportPropertyChanged("UniqueId");
                 }
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string KeyWord
         {
@@ -62,14 +62,14 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("KeyWord");
                 // The false argument forbids null. SetValidValue throws a ConstraintException when
                 // given null.
-                _KeyWord = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "KeyWord");
+                _KeyWord = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "KeyWord");
                 this.ReportPropertyChanged("KeyWord");
             }
         }
         /// <summary>
         /// A one-byte type code, so only values 0 to 255 fit.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte TypeId
         {
@@ -80,11 +80,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("TypeId");
-                _TypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TypeId");
+                _TypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TypeId");
                 this.ReportPropertyChanged("TypeId");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -95,11 +95,11 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
             }
         }
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName
         {
@@ -112,7 +112,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("CreatedByName");
                 // Required like KeyWord. Null throws at assignment, but an empty string is
                 // accepted.
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
             }
         }

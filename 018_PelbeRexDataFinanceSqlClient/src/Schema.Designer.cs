@@ -7,8 +7,8 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="PointsExchange")]
-    public partial class PointsExchange : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="PointsExchange")]
+    public partial class PointsExchange : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
     
@@ -60,7 +60,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         #region 基元属性
 
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Int64 ID
         {
             get
@@ -73,7 +73,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -87,7 +87,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int64 CustomerId
         {
             get
@@ -98,7 +98,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnCustomerIdChanging(value);
                 ReportPropertyChanging("CustomerId");
-                _CustomerId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
+                _CustomerId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
                 ReportPropertyChanged("CustomerId");
                 OnCustomerIdChanged();
             }
@@ -111,7 +111,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String CustomerCode
         {
             get
@@ -122,7 +122,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnCustomerCodeChanging(value);
                 ReportPropertyChanging("CustomerCode");
-                _CustomerCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerCode");
+                _CustomerCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerCode");
                 ReportPropertyChanged("CustomerCode");
                 OnCustomerCodeChanged();
             }
@@ -135,7 +135,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String ExchangeSerialNo
         {
             get
@@ -146,7 +146,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnExchangeSerialNoChanging(value);
                 ReportPropertyChanging("ExchangeSerialNo");
-                _ExchangeSerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ExchangeSerialNo");
+                _ExchangeSerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ExchangeSerialNo");
                 ReportPropertyChanged("ExchangeSerialNo");
                 OnExchangeSerialNoChanged();
             }
@@ -159,7 +159,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String BalanceSerialNo
         {
             get
@@ -170,7 +170,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnBalanceSerialNoChanging(value);
                 ReportPropertyChanging("BalanceSerialNo");
-                _BalanceSerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BalanceSerialNo");
+                _BalanceSerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BalanceSerialNo");
                 ReportPropertyChanged("BalanceSerialNo");
                 OnBalanceSerialNoChanged();
             }
@@ -183,7 +183,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int32 PayPoints
         {
             get
@@ -194,7 +194,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnPayPointsChanging(value);
                 ReportPropertyChanging("PayPoints");
-                _PayPoints = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayPoints");
+                _PayPoints = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayPoints");
                 ReportPropertyChanged("PayPoints");
                 OnPayPointsChanged();
             }
@@ -207,7 +207,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int64 ExchangePrizeId
         {
             get
@@ -218,7 +218,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnExchangePrizeIdChanging(value);
                 ReportPropertyChanging("ExchangePrizeId");
-                _ExchangePrizeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExchangePrizeId");
+                _ExchangePrizeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExchangePrizeId");
                 ReportPropertyChanged("ExchangePrizeId");
                 OnExchangePrizeIdChanged();
             }
@@ -231,7 +231,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Boolean IsReceive
         {
             get
@@ -242,7 +242,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnIsReceiveChanging(value);
                 ReportPropertyChanging("IsReceive");
-                _IsReceive = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsReceive");
+                _IsReceive = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsReceive");
                 ReportPropertyChanged("IsReceive");
                 OnIsReceiveChanged();
             }
@@ -255,7 +255,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int32 PrizeCount
         {
             get
@@ -266,7 +266,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnPrizeCountChanging(value);
                 ReportPropertyChanging("PrizeCount");
-                _PrizeCount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PrizeCount");
+                _PrizeCount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PrizeCount");
                 ReportPropertyChanged("PrizeCount");
                 OnPrizeCountChanged();
             }
@@ -279,7 +279,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Remark
         {
             get
@@ -290,7 +290,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnRemarkChanging(value);
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
                 OnRemarkChanged();
             }
@@ -303,7 +303,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int64 CreatedById
         {
             get
@@ -314,7 +314,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnCreatedByIdChanging(value);
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
                 OnCreatedByIdChanged();
             }
@@ -327,7 +327,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String CreatedByName
         {
             get
@@ -338,7 +338,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnCreatedByNameChanging(value);
                 ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
                 OnCreatedByNameChanged();
             }
@@ -351,7 +351,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime CreatedOn
         {
             get
@@ -362,7 +362,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnCreatedOnChanging(value);
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -375,7 +375,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int64 ModifiedById
         {
             get
@@ -386,7 +386,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnModifiedByIdChanging(value);
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
                 OnModifiedByIdChanged();
             }
@@ -399,7 +399,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String ModifiedByName
         {
             get
@@ -410,7 +410,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnModifiedByNameChanging(value);
                 ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
                 OnModifiedByNameChanged();
             }
@@ -423,7 +423,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime ModifiedOn
         {
             get
@@ -434,7 +434,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnModifiedOnChanging(value);
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -447,7 +447,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Byte DeletionStateCode
         {
             get
@@ -458,7 +458,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnDeletionStateCodeChanging(value);
                 ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
                 OnDeletionStateCodeChanged();
             }
@@ -471,7 +471,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Guid UniqueId
         {
             get
@@ -482,7 +482,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnUniqueIdChanging(value);
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -495,7 +495,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String CreatedAt
         {
             get
@@ -506,7 +506,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnCreatedAtChanging(value);
                 ReportPropertyChanging("CreatedAt");
-                _CreatedAt = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedAt");
+                _CreatedAt = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedAt");
                 ReportPropertyChanged("CreatedAt");
                 OnCreatedAtChanged();
             }
@@ -519,7 +519,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String ModifiedAt
         {
             get
@@ -530,7 +530,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnModifiedAtChanging(value);
                 ReportPropertyChanging("ModifiedAt");
-                _ModifiedAt = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedAt");
+                _ModifiedAt = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedAt");
                 ReportPropertyChanged("ModifiedAt");
                 OnModifiedAtChanged();
             }
@@ -543,7 +543,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.Int32> WebsiteId
         {
             get
@@ -554,7 +554,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnWebsiteIdChanging(value);
                 ReportPropertyChanging("WebsiteId");
-                _WebsiteId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
+                _WebsiteId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
                 ReportPropertyChanged("WebsiteId");
                 OnWebsiteIdChanged();
             }
@@ -567,7 +567,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String CustomerOrderNo
         {
             get
@@ -578,7 +578,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnCustomerOrderNoChanging(value);
                 ReportPropertyChanging("CustomerOrderNo");
-                _CustomerOrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerOrderNo");
+                _CustomerOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerOrderNo");
                 ReportPropertyChanged("CustomerOrderNo");
                 OnCustomerOrderNoChanged();
             }
@@ -596,8 +596,8 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="PointsHistory")]
-    public partial class PointsHistory : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="PointsHistory")]
+    public partial class PointsHistory : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region 工厂方法
     
@@ -654,7 +654,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Int64 ID
         {
             get
@@ -667,7 +667,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -681,7 +681,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int64 CustomerId
         {
             get
@@ -692,7 +692,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnCustomerIdChanging(value);
                 ReportPropertyChanging("CustomerId");
-                _CustomerId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
+                _CustomerId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerId");
                 ReportPropertyChanged("CustomerId");
                 OnCustomerIdChanged();
             }
@@ -705,7 +705,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String CustomerCode
         {
             get
@@ -716,7 +716,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnCustomerCodeChanging(value);
                 ReportPropertyChanging("CustomerCode");
-                _CustomerCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerCode");
+                _CustomerCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerCode");
                 ReportPropertyChanged("CustomerCode");
                 OnCustomerCodeChanged();
             }
@@ -729,7 +729,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// 积分变更
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int32 Points
         {
             get
@@ -740,7 +740,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnPointsChanging(value);
                 ReportPropertyChanging("Points");
-                _Points = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Points");
+                _Points = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Points");
                 ReportPropertyChanged("Points");
                 OnPointsChanged();
             }
@@ -753,7 +753,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Byte PointsPaymentType
         {
             get
@@ -764,7 +764,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnPointsPaymentTypeChanging(value);
                 ReportPropertyChanging("PointsPaymentType");
-                _PointsPaymentType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PointsPaymentType");
+                _PointsPaymentType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PointsPaymentType");
                 ReportPropertyChanged("PointsPaymentType");
                 OnPointsPaymentTypeChanged();
             }
@@ -777,7 +777,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int32 PointsBalance
         {
             get
@@ -788,7 +788,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnPointsBalanceChanging(value);
                 ReportPropertyChanging("PointsBalance");
-                _PointsBalance = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PointsBalance");
+                _PointsBalance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PointsBalance");
                 ReportPropertyChanged("PointsBalance");
                 OnPointsBalanceChanged();
             }
@@ -801,7 +801,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Byte PointsSource
         {
             get
@@ -812,7 +812,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnPointsSourceChanging(value);
                 ReportPropertyChanging("PointsSource");
-                _PointsSource = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PointsSource");
+                _PointsSource = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PointsSource");
                 ReportPropertyChanged("PointsSource");
                 OnPointsSourceChanged();
             }
@@ -825,7 +825,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String CustomerOrderNo
         {
             get
@@ -836,7 +836,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnCustomerOrderNoChanging(value);
                 ReportPropertyChanging("CustomerOrderNo");
-                _CustomerOrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerOrderNo");
+                _CustomerOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerOrderNo");
                 ReportPropertyChanged("CustomerOrderNo");
                 OnCustomerOrderNoChanged();
             }
@@ -849,7 +849,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Decimal OrderBalance
         {
             get
@@ -860,7 +860,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnOrderBalanceChanging(value);
                 ReportPropertyChanging("OrderBalance");
-                _OrderBalance = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderBalance");
+                _OrderBalance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderBalance");
                 ReportPropertyChanged("OrderBalance");
                 OnOrderBalanceChanged();
             }
@@ -873,7 +873,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String ExchangeSerialNo
         {
             get
@@ -884,7 +884,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnExchangeSerialNoChanging(value);
                 ReportPropertyChanging("ExchangeSerialNo");
-                _ExchangeSerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ExchangeSerialNo");
+                _ExchangeSerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ExchangeSerialNo");
                 ReportPropertyChanged("ExchangeSerialNo");
                 OnExchangeSerialNoChanged();
             }
@@ -897,7 +897,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Remark
         {
             get
@@ -908,7 +908,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnRemarkChanging(value);
                 ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 ReportPropertyChanged("Remark");
                 OnRemarkChanged();
             }
@@ -921,7 +921,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int64 CreatedById
         {
             get
@@ -932,7 +932,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnCreatedByIdChanging(value);
                 ReportPropertyChanging("CreatedById");
-                _CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                _CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 ReportPropertyChanged("CreatedById");
                 OnCreatedByIdChanged();
             }
@@ -945,7 +945,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String CreatedByName
         {
             get
@@ -956,7 +956,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnCreatedByNameChanging(value);
                 ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
                 OnCreatedByNameChanged();
             }
@@ -969,7 +969,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime CreatedOn
         {
             get
@@ -980,7 +980,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnCreatedOnChanging(value);
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -993,7 +993,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Int64 ModifiedById
         {
             get
@@ -1004,7 +1004,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnModifiedByIdChanging(value);
                 ReportPropertyChanging("ModifiedById");
-                _ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                _ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 ReportPropertyChanged("ModifiedById");
                 OnModifiedByIdChanged();
             }
@@ -1017,7 +1017,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String ModifiedByName
         {
             get
@@ -1028,7 +1028,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnModifiedByNameChanging(value);
                 ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
                 OnModifiedByNameChanged();
             }
@@ -1041,7 +1041,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.DateTime ModifiedOn
         {
             get
@@ -1052,7 +1052,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnModifiedOnChanging(value);
                 ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                _ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 ReportPropertyChanged("ModifiedOn");
                 OnModifiedOnChanged();
             }
@@ -1065,7 +1065,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Byte DeletionStateCode
         {
             get
@@ -1076,7 +1076,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnDeletionStateCodeChanging(value);
                 ReportPropertyChanging("DeletionStateCode");
-                _DeletionStateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
+                _DeletionStateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionStateCode");
                 ReportPropertyChanged("DeletionStateCode");
                 OnDeletionStateCodeChanged();
             }
@@ -1089,7 +1089,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Guid UniqueId
         {
             get
@@ -1100,7 +1100,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnUniqueIdChanging(value);
                 ReportPropertyChanging("UniqueId");
-                _UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                _UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                 ReportPropertyChanged("UniqueId");
                 OnUniqueIdChanged();
             }
@@ -1113,7 +1113,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String CreatedAt
         {
             get
@@ -1124,7 +1124,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnCreatedAtChanging(value);
                 ReportPropertyChanging("CreatedAt");
-                _CreatedAt = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedAt");
+                _CreatedAt = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedAt");
                 ReportPropertyChanged("CreatedAt");
                 OnCreatedAtChanged();
             }
@@ -1137,7 +1137,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.String ModifiedAt
         {
             get
@@ -1148,7 +1148,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnModifiedAtChanging(value);
                 ReportPropertyChanging("ModifiedAt");
-                _ModifiedAt = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedAt");
+                _ModifiedAt = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModifiedAt");
                 ReportPropertyChanged("ModifiedAt");
                 OnModifiedAtChanged();
             }
@@ -1161,7 +1161,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<global::System.Int32> WebsiteId
         {
             get
@@ -1172,7 +1172,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             {
                 OnWebsiteIdChanging(value);
                 ReportPropertyChanging("WebsiteId");
-                _WebsiteId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
+                _WebsiteId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
                 ReportPropertyChanged("WebsiteId");
                 OnWebsiteIdChanged();
             }

@@ -3,10 +3,10 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// <summary>
     /// 物流成本配置表
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="LogisticsCostConfig")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="LogisticsCostConfig")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class LogisticsCostConfig : global::System.Data.Objects.DataClasses.EntityObject
+    public class LogisticsCostConfig : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// 创建新的 LogisticsCostConfig 对象。
@@ -34,7 +34,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 记录标识
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -47,7 +47,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (this._UniqueId != value)
                 {
                     this.ReportPropertyChanging("UniqueId");
-                    this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     this.ReportPropertyChanged("UniqueId");
                 }
             }
@@ -58,7 +58,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 配置标识
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ConfigUniqueId
         {
@@ -69,7 +69,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ConfigUniqueId");
-                this._ConfigUniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ConfigUniqueId");
+                this._ConfigUniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ConfigUniqueId");
                 this.ReportPropertyChanged("ConfigUniqueId");
             }
         }
@@ -79,7 +79,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 开始时间
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime StartTime
         {
@@ -90,7 +90,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("StartTime");
-                this._StartTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartTime");
+                this._StartTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StartTime");
                 this.ReportPropertyChanged("StartTime");
             }
         }
@@ -100,7 +100,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 结束时间
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime EndTime
         {
@@ -111,7 +111,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("EndTime");
-                this._EndTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndTime");
+                this._EndTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EndTime");
                 this.ReportPropertyChanged("EndTime");
             }
         }
@@ -121,7 +121,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 报关类型
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> DeclarationType
         {
@@ -132,7 +132,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("DeclarationType");
-                this._DeclarationType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeclarationType");
+                this._DeclarationType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeclarationType");
                 this.ReportPropertyChanged("DeclarationType");
             }
         }
@@ -142,7 +142,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 报关名称
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string DeclarationName
         {
@@ -153,7 +153,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("DeclarationName");
-                this._DeclarationName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "DeclarationName");
+                this._DeclarationName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "DeclarationName");
                 this.ReportPropertyChanged("DeclarationName");
             }
         }
@@ -163,7 +163,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 单价
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> UnitPrice
         {
@@ -174,7 +174,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("UnitPrice");
-                this._UnitPrice = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UnitPrice");
+                this._UnitPrice = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UnitPrice");
                 this.ReportPropertyChanged("UnitPrice");
             }
         }
@@ -184,7 +184,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 创建时间
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -195,7 +195,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreatedOn");
-                this._CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                this._CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
             }
         }
@@ -205,7 +205,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 创建人标识
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatedById
         {
@@ -216,7 +216,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreatedById");
-                this._CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                this._CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
             }
         }
@@ -226,7 +226,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 创建人姓名
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName
         {
@@ -237,7 +237,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreatedByName");
-                this._CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
+                this._CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
             }
         }
@@ -247,7 +247,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 修改时间
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ModifiedOn
         {
@@ -258,7 +258,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -268,7 +268,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 修改人标识
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> ModifiedById
         {
@@ -279,7 +279,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedById");
-                this._ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                this._ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
             }
         }
@@ -289,7 +289,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 修改人姓名
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName
         {
@@ -300,7 +300,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedByName");
-                this._ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
+                this._ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
             }
         }
@@ -310,7 +310,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 结算批次
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string SettlementBatch
         {
@@ -321,7 +321,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("SettlementBatch");
-                this._SettlementBatch = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SettlementBatch");
+                this._SettlementBatch = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SettlementBatch");
                 this.ReportPropertyChanged("SettlementBatch");
             }
         }
@@ -329,10 +329,10 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// <summary>
     /// POP出库对比表
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="PopStockOutComparison")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="PopStockOutComparison")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class PopStockOutComparison : global::System.Data.Objects.DataClasses.EntityObject
+    public class PopStockOutComparison : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// 创建新的 PopStockOutComparison 对象。
@@ -360,7 +360,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// POP出库对比表标识
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -373,7 +373,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (this._UniqueId != value)
                 {
                     this.ReportPropertyChanging("UniqueId");
-                    this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     this.ReportPropertyChanged("UniqueId");
                 }
             }
@@ -384,7 +384,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 出库订单标识
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long StockOutOrderId
         {
@@ -397,7 +397,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (this._StockOutOrderId != value)
                 {
                     this.ReportPropertyChanging("StockOutOrderId");
-                    this._StockOutOrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutOrderId");
+                    this._StockOutOrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutOrderId");
                     this.ReportPropertyChanged("StockOutOrderId");
                 }
             }
@@ -408,7 +408,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 出库批次号
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string StockOutSerialNo
         {
@@ -421,7 +421,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (this._StockOutSerialNo != value)
                 {
                     this.ReportPropertyChanging("StockOutSerialNo");
-                    this._StockOutSerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "StockOutSerialNo");
+                    this._StockOutSerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "StockOutSerialNo");
                     this.ReportPropertyChanged("StockOutSerialNo");
                 }
             }
@@ -432,7 +432,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 出库时间
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime StockOutTime
         {
@@ -445,7 +445,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (this._StockOutTime != value)
                 {
                     this.ReportPropertyChanging("StockOutTime");
-                    this._StockOutTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutTime");
+                    this._StockOutTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutTime");
                     this.ReportPropertyChanged("StockOutTime");
                 }
             }
@@ -456,7 +456,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 到达海外仓时间
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ArrivalOverseasTime
         {
@@ -467,7 +467,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ArrivalOverseasTime");
-                this._ArrivalOverseasTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ArrivalOverseasTime");
+                this._ArrivalOverseasTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ArrivalOverseasTime");
                 this.ReportPropertyChanged("ArrivalOverseasTime");
             }
         }
@@ -477,7 +477,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 收货时间
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ReceiptTime
         {
@@ -488,7 +488,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ReceiptTime");
-                this._ReceiptTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReceiptTime");
+                this._ReceiptTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ReceiptTime");
                 this.ReportPropertyChanged("ReceiptTime");
             }
         }
@@ -498,7 +498,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 客户编码
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CustomerCode
         {
@@ -509,7 +509,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("CustomerCode");
-                this._CustomerCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerCode");
+                this._CustomerCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerCode");
                 this.ReportPropertyChanged("CustomerCode");
             }
         }
@@ -519,7 +519,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 重量
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> Weight
         {
@@ -530,7 +530,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("Weight");
-                this._Weight = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Weight");
+                this._Weight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Weight");
                 this.ReportPropertyChanged("Weight");
             }
         }
@@ -540,7 +540,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 创建时间
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -553,7 +553,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (this._CreatedOn != value)
                 {
                     this.ReportPropertyChanging("CreatedOn");
-                    this._CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                    this._CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                     this.ReportPropertyChanged("CreatedOn");
                 }
             }
@@ -564,7 +564,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 修改时间
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ModifiedOn
         {
@@ -577,7 +577,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (this._ModifiedOn != value)
                 {
                     this.ReportPropertyChanging("ModifiedOn");
-                    this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                    this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                     this.ReportPropertyChanged("ModifiedOn");
                 }
             }
@@ -586,10 +586,10 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// <summary>
     /// POP交易记录表
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="PopTransactionRecord")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="PopTransactionRecord")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class PopTransactionRecord : global::System.Data.Objects.DataClasses.EntityObject
+    public class PopTransactionRecord : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// 创建新的 PopTransactionRecord 对象。
@@ -619,7 +619,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// POP交易记录表标识
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid UniqueId
         {
@@ -632,7 +632,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 if (this._UniqueId != value)
                 {
                     this.ReportPropertyChanging("UniqueId");
-                    this._UniqueId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
+                    this._UniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UniqueId");
                     this.ReportPropertyChanged("UniqueId");
                 }
             }
@@ -643,7 +643,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 商户订单号
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string MerchantOrderNo
         {
@@ -654,7 +654,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("MerchantOrderNo");
-                this._MerchantOrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "MerchantOrderNo");
+                this._MerchantOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "MerchantOrderNo");
                 this.ReportPropertyChanged("MerchantOrderNo");
             }
         }
@@ -664,7 +664,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 出库批次号
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string StockOutSerialNo
         {
@@ -675,7 +675,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("StockOutSerialNo");
-                this._StockOutSerialNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "StockOutSerialNo");
+                this._StockOutSerialNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "StockOutSerialNo");
                 this.ReportPropertyChanged("StockOutSerialNo");
             }
         }
@@ -685,7 +685,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 业务发生时间
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime OccurrenceTime
         {
@@ -696,7 +696,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("OccurrenceTime");
-                this._OccurrenceTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OccurrenceTime");
+                this._OccurrenceTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OccurrenceTime");
                 this.ReportPropertyChanged("OccurrenceTime");
             }
         }
@@ -706,7 +706,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 收入金额
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal IncomeAmount
         {
@@ -717,7 +717,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("IncomeAmount");
-                this._IncomeAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IncomeAmount");
+                this._IncomeAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IncomeAmount");
                 this.ReportPropertyChanged("IncomeAmount");
             }
         }
@@ -727,7 +727,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 支出金额
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal ExpenseAmount
         {
@@ -738,7 +738,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ExpenseAmount");
-                this._ExpenseAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExpenseAmount");
+                this._ExpenseAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExpenseAmount");
                 this.ReportPropertyChanged("ExpenseAmount");
             }
         }
@@ -748,7 +748,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 账户类型
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string AccountType
         {
@@ -759,7 +759,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("AccountType");
-                this._AccountType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "AccountType");
+                this._AccountType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "AccountType");
                 this.ReportPropertyChanged("AccountType");
             }
         }
@@ -769,7 +769,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 备注
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remarks
         {
@@ -780,7 +780,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("Remarks");
-                this._Remarks = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remarks");
+                this._Remarks = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remarks");
                 this.ReportPropertyChanged("Remarks");
             }
         }
@@ -790,7 +790,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 业务描述
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string BusinessDescription
         {
@@ -801,7 +801,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("BusinessDescription");
-                this._BusinessDescription = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BusinessDescription");
+                this._BusinessDescription = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BusinessDescription");
                 this.ReportPropertyChanged("BusinessDescription");
             }
         }
@@ -811,7 +811,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 创建时间
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -822,7 +822,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreatedOn");
-                this._CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                this._CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
             }
         }
@@ -832,7 +832,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 创建人标识
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatedById
         {
@@ -843,7 +843,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreatedById");
-                this._CreatedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
+                this._CreatedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedById");
                 this.ReportPropertyChanged("CreatedById");
             }
         }
@@ -853,7 +853,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 创建人姓名
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName
         {
@@ -864,7 +864,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("CreatedByName");
-                this._CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
+                this._CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
             }
         }
@@ -874,7 +874,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 修改时间
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ModifiedOn
         {
@@ -885,7 +885,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedOn");
-                this._ModifiedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
+                this._ModifiedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedOn");
                 this.ReportPropertyChanged("ModifiedOn");
             }
         }
@@ -895,7 +895,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 修改人标识
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> ModifiedById
         {
@@ -906,7 +906,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedById");
-                this._ModifiedById = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
+                this._ModifiedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ModifiedById");
                 this.ReportPropertyChanged("ModifiedById");
             }
         }
@@ -916,7 +916,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 修改人姓名
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ModifiedByName
         {
@@ -927,7 +927,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("ModifiedByName");
-                this._ModifiedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
+                this._ModifiedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ModifiedByName");
                 this.ReportPropertyChanged("ModifiedByName");
             }
         }
@@ -937,7 +937,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// 出入账科目列表
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string SubItemList
         {
@@ -948,7 +948,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("SubItemList");
-                this._SubItemList = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SubItemList");
+                this._SubItemList = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SubItemList");
                 this.ReportPropertyChanged("SubItemList");
             }
         }

@@ -5,10 +5,10 @@ namespace PelbeRex.Data.Finance.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="ThirdPartyPaymentRunningWaterRecord")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PelbeRex_Finance", Name="ThirdPartyPaymentRunningWaterRecord")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class ThirdPartyPaymentRunningWaterRecord : global::System.Data.Objects.DataClasses.EntityObject
+    public class ThirdPartyPaymentRunningWaterRecord : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new ThirdPartyPaymentRunningWaterRecord object.
@@ -43,7 +43,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ID
         {
@@ -66,7 +66,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                     // value is unchanged; EF ObjectContext rejects a change to a key property once
                     // the entity is attached and tracked, so only assign ID on a new, detached
                     // object.
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     this.ReportPropertyChanged("ID");
                 }
             }
@@ -76,7 +76,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime OperationOn
         {
@@ -89,7 +89,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("OperationOn");
                 // DateTime is a value type, so an unset OperationOn stays at DateTime.MinValue; if
                 // the column is SQL datetime, that value is below its range and the save fails.
-                _OperationOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperationOn");
+                _OperationOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperationOn");
                 this.ReportPropertyChanged("OperationOn");
             }
         }
@@ -98,7 +98,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string PaymentType
         {
@@ -111,7 +111,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("PaymentType");
                 // Passing false says the column is not nullable, so SetValidValue throws a
                 // ConstraintException when value is null; an empty string still passes.
-                _PaymentType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "PaymentType");
+                _PaymentType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "PaymentType");
                 this.ReportPropertyChanged("PaymentType");
             }
         }
@@ -120,7 +120,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string OutOrderNo
         {
@@ -134,7 +134,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // OutOrderNo is the external order number used to match provider statements; null
                 // is rejected here, and the shown code enforces no uniqueness, so the same order
                 // number can be stored more than once.
-                _OutOrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OutOrderNo");
+                _OutOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OutOrderNo");
                 this.ReportPropertyChanged("OutOrderNo");
             }
         }
@@ -143,7 +143,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string OperationType
         {
@@ -156,7 +156,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("OperationType");
                 // Non-nullable like PaymentType; a null OperationType throws at assignment, not at
                 // save.
-                _OperationType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OperationType");
+                _OperationType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "OperationType");
                 this.ReportPropertyChanged("OperationType");
             }
         }
@@ -165,7 +165,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal Amount
         {
@@ -178,7 +178,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("Amount");
                 // Decimal has no null or range check here; any precision or scale limit comes only
                 // from the database column, so an over-long value fails on save, not here.
-                _Amount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Amount");
+                _Amount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Amount");
                 this.ReportPropertyChanged("Amount");
             }
         }
@@ -187,7 +187,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Type
         {
@@ -201,7 +201,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // Passing true allows null, matching IsNullable=true on the attribute; the flag
                 // and the attribute must change together or the model and the validation will
                 // disagree.
-                _Type = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Type");
+                _Type = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Type");
                 this.ReportPropertyChanged("Type");
             }
         }
@@ -210,7 +210,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Status
         {
@@ -221,7 +221,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("Status");
-                _Status = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Status");
+                _Status = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Status");
                 this.ReportPropertyChanged("Status");
             }
         }
@@ -230,7 +230,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedOn
         {
@@ -243,7 +243,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("CreatedOn");
                 // Like OperationOn, CreatedOn defaults to DateTime.MinValue when the factory is
                 // not used, so always set it before saving.
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedOn");
                 this.ReportPropertyChanged("CreatedOn");
             }
         }
@@ -252,7 +252,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CreatedByName
         {
@@ -266,7 +266,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // CreatedByName must be non-null; the factory method passes its argument straight
                 // through, so a null caller value fails inside
                 // CreateThirdPartyPaymentRunningWaterRecord.
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CreatedByName");
                 this.ReportPropertyChanged("CreatedByName");
             }
         }
@@ -275,7 +275,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Remark
         {
@@ -286,7 +286,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("Remark");
-                _Remark = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
                 this.ReportPropertyChanged("Remark");
             }
         }
@@ -295,7 +295,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CheckedOn
         {
@@ -309,7 +309,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 // CheckedOn, CheckedByName, Result and RecordId are all nullable and are not set
                 // by the factory; they stay null until the record is reconciled, so null here
                 // means not yet checked.
-                _CheckedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedOn");
+                _CheckedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CheckedOn");
                 this.ReportPropertyChanged("CheckedOn");
             }
         }
@@ -318,7 +318,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string CheckedByName
         {
@@ -329,7 +329,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("CheckedByName");
-                _CheckedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CheckedByName");
+                _CheckedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CheckedByName");
                 this.ReportPropertyChanged("CheckedByName");
             }
         }
@@ -338,7 +338,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Result
         {
@@ -349,7 +349,7 @@ namespace PelbeRex.Data.Finance.SqlClient
             set
             {
                 this.ReportPropertyChanging("Result");
-                _Result = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Result");
+                _Result = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Result");
                 this.ReportPropertyChanged("Result");
             }
         }
@@ -358,7 +358,7 @@ namespace PelbeRex.Data.Finance.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> RecordId
         {
@@ -371,7 +371,7 @@ namespace PelbeRex.Data.Finance.SqlClient
                 this.ReportPropertyChanging("RecordId");
                 // RecordId is a plain nullable Guid with no navigation property in this class, so
                 // no foreign key is checked when it is assigned.
-                _RecordId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RecordId");
+                _RecordId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RecordId");
                 this.ReportPropertyChanged("RecordId");
             }
         }

@@ -1,12 +1,12 @@
 using System;
 using System.Data.SqlClient;
 using System.Data.Common;
-using System.Data.EntityClient;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
-using System.Data.Objects.SqlClient;
-using System.Data.Metadata.Edm;
+using System.Data.Entity.SqlServer;
+using System.Data.Entity.Core.Metadata.Edm;
 
 namespace PelbeRex.Data.Finance.SqlClient
 {

@@ -10,7 +10,7 @@ using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
 using Mellatec.Core.Excel;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 
 namespace PelbeRex.Finance.Services

@@ -3,8 +3,8 @@ using System.Linq;
 using Mellatec;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api.Enums;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 
 namespace PelbeRex.Orders.Core
 {

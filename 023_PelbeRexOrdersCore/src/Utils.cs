@@ -1,7 +1,7 @@
 using System;
 using System.Data.Entity;
 using System.Collections.Generic;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 
 using Mellatec.Data;

@@ -17,7 +17,7 @@ using Mellatec.Api.Domain.Item.Supplier;
 using Mellatec.Server.Utility;
 using Mellatec.Data.SqlClient;
 using Mellatec.Core;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.SqlClient;
 using PelbeRex.Orders.Core.Cn2ForeignFreightCalculate;
 

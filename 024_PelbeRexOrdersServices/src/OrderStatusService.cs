@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api.Enums;
 using System.Xml;

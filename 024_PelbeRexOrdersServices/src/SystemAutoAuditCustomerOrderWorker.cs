@@ -24,7 +24,7 @@ using PelbeRex.Orders.DataAccess;
 using Mellatec.Trace.Domain;
 using Mellatec.Email;
 using com.alibaba.trade.order.param;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.Entity;
 using Mellatec.Basic.DataTransferObject;
 using Mellatec.Payment.Balance.Contracts;

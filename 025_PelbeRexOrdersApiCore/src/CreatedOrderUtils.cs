@@ -1,7 +1,7 @@
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services;
 using System;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Transactions;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using PelbeRex.Orders.Core;
 using System.Transactions;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Basic.Services;
 using Mellatec.Data.SqlClient;

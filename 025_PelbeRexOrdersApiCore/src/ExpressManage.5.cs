@@ -2,7 +2,7 @@ using PelbeRex.BasicApi.BLL;
 using System;
 using System.Linq;
 using System.Data;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.SqlClient;
 using Mellatec;
 using Mellatec.Api;

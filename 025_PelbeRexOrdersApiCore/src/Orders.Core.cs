@@ -12,7 +12,7 @@ using System.Data.SqlClient;
 using System.Web;
 using Mellatec.BLL.Stock;
 using System.Transactions;
-using System.Data.Objects.SqlClient;
+using System.Data.Entity.SqlServer;
 using Mellatec.Api.Request;
 using System.Security.Cryptography;
 using Mellatec.Api.Eto;

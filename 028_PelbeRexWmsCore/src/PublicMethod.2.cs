@@ -2,7 +2,7 @@ using Aliyun.OSS;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using Mellatec.Api.Enums;
 using Mellatec.Basic.Contracts;

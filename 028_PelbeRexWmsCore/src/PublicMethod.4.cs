@@ -14,7 +14,7 @@ using System.Data.OleDb;
 using System.Data;
 using Mellatec.Web.UI.WebControls;
 using Mellatec.Passport.Client;
-using System.Data.Objects.SqlClient;
+using System.Data.Entity.SqlServer;
 using System.Net;
 
 namespace PelbeRex.Wms.Core

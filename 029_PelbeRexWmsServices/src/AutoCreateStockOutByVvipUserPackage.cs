@@ -172,7 +172,7 @@ namespace PelbeRex.Wms.Services
                             // separate saves.
                             record.StockOutOn = DateTime.Now; 
 
-                            ((System.Data.Objects.ObjectContext)db).SaveChanges();
+                            ((System.Data.Entity.Core.Objects.ObjectContext)db).SaveChanges();
 
                         }
                         catch (Exception exx)

@@ -3,7 +3,7 @@ using Galrenex.NetOceanSDKLib;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;

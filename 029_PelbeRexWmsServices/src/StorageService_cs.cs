@@ -5,7 +5,7 @@ using System.Linq;
 using Mellatec.Api.Domain;
 using Mellatec.Utilities;
 using Mellatec.Wms.Contracts;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq.Expressions;
 
 namespace PelbeRex.Wms.Services

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Threading.Tasks;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;

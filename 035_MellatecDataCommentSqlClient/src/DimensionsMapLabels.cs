@@ -1,7 +1,7 @@
 namespace Mellatec.Data.Comment.SqlClient
 {
     using System;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     
     [EdmEntityTypeAttribute(NamespaceName="PelbeRex_CommentModel", Name="DimensionsMapLabels")]

@@ -2,8 +2,8 @@
 
 namespace Mellatec.Data.Comment.SqlClient
 {
-    using System.Data.Objects;
-    using System.Data.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.EntityClient;
     
     /// <summary>
     /// Object context for the comment model; every entity set name passed to the base must match a

@@ -4,11 +4,11 @@ namespace Mellatec.Data.Comment.SqlClient
 {
     using System;
     using System.ComponentModel;
-    using System.Data.EntityClient;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
-    using System.Data.Objects;
+    using System.Data.Entity.Core.Objects;
 
     #region 实体
 

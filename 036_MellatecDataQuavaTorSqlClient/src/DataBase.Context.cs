@@ -1,7 +1,7 @@
 namespace Mellatec.Data.QuavaTor.SqlClient
 {
-    using System.Data.EntityClient;
-    using System.Data.Objects;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
     
     /// <summary>
     /// Object context for the payment model. Every constructor passes "PelbeRex_QuavaTorEntities" as

@@ -7,10 +7,10 @@ namespace Mellatec.Data.Marketing.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Pelberex_MarketingModel", Name="MarketingCouponFullReductionladder")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Pelberex_MarketingModel", Name="MarketingCouponFullReductionladder")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class MarketingCouponFullReductionladder : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class MarketingCouponFullReductionladder : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -39,7 +39,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -53,7 +53,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -67,7 +67,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid MarketingCouponTemplateId
         {
@@ -79,7 +79,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnMarketingCouponTemplateIdChanging(value);
                 ReportPropertyChanging("MarketingCouponTemplateId");
-                _MarketingCouponTemplateId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "MarketingCouponTemplateId");
+                _MarketingCouponTemplateId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "MarketingCouponTemplateId");
                 ReportPropertyChanged("MarketingCouponTemplateId");
                 OnMarketingCouponTemplateIdChanged();
             }
@@ -92,7 +92,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal MinDiscountAmount
         {
@@ -104,7 +104,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnMinDiscountAmountChanging(value);
                 ReportPropertyChanging("MinDiscountAmount");
-                _MinDiscountAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "MinDiscountAmount");
+                _MinDiscountAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "MinDiscountAmount");
                 ReportPropertyChanged("MinDiscountAmount");
                 OnMinDiscountAmountChanged();
             }
@@ -117,7 +117,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public decimal DiscountAmount
         {
@@ -129,7 +129,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnDiscountAmountChanging(value);
                 ReportPropertyChanging("DiscountAmount");
-                _DiscountAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountAmount");
+                _DiscountAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountAmount");
                 ReportPropertyChanged("DiscountAmount");
                 OnDiscountAmountChanged();
             }
@@ -142,7 +142,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> CreatorUserId
         {
@@ -154,7 +154,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnCreatorUserIdChanging(value);
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }
@@ -167,7 +167,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -179,7 +179,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -192,7 +192,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> LastModifierUserId
         {
@@ -204,7 +204,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnLastModifierUserIdChanging(value);
                 ReportPropertyChanging("LastModifierUserId");
-                _LastModifierUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
+                _LastModifierUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
                 ReportPropertyChanged("LastModifierUserId");
                 OnLastModifierUserIdChanged();
             }
@@ -217,7 +217,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> LastModificationTime
         {
@@ -229,7 +229,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnLastModificationTimeChanging(value);
                 ReportPropertyChanging("LastModificationTime");
-                _LastModificationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
+                _LastModificationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
                 ReportPropertyChanged("LastModificationTime");
                 OnLastModificationTimeChanged();
             }
@@ -245,10 +245,10 @@ namespace Mellatec.Data.Marketing.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Pelberex_MarketingModel", Name="MarketingCouponsProducts")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Pelberex_MarketingModel", Name="MarketingCouponsProducts")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class MarketingCouponsProducts : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class MarketingCouponsProducts : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -277,7 +277,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -291,7 +291,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -305,7 +305,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid MarketingCouponTemplateId
         {
@@ -317,7 +317,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnMarketingCouponTemplateIdChanging(value);
                 ReportPropertyChanging("MarketingCouponTemplateId");
-                _MarketingCouponTemplateId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "MarketingCouponTemplateId");
+                _MarketingCouponTemplateId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "MarketingCouponTemplateId");
                 ReportPropertyChanged("MarketingCouponTemplateId");
                 OnMarketingCouponTemplateIdChanged();
             }
@@ -330,7 +330,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> MarketingCouponsShopsId
         {
@@ -342,7 +342,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnMarketingCouponsShopsIdChanging(value);
                 ReportPropertyChanging("MarketingCouponsShopsId");
-                _MarketingCouponsShopsId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "MarketingCouponsShopsId");
+                _MarketingCouponsShopsId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "MarketingCouponsShopsId");
                 ReportPropertyChanged("MarketingCouponsShopsId");
                 OnMarketingCouponsShopsIdChanged();
             }
@@ -355,7 +355,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ProductId
         {
@@ -367,7 +367,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnProductIdChanging(value);
                 ReportPropertyChanging("ProductId");
-                _ProductId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductId");
+                _ProductId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductId");
                 ReportPropertyChanged("ProductId");
                 OnProductIdChanged();
             }
@@ -380,7 +380,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> ProductSkuId
         {
@@ -392,7 +392,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnProductSkuIdChanging(value);
                 ReportPropertyChanging("ProductSkuId");
-                _ProductSkuId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductSkuId");
+                _ProductSkuId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductSkuId");
                 ReportPropertyChanged("ProductSkuId");
                 OnProductSkuIdChanged();
             }
@@ -405,7 +405,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<int> ProductStock
         {
@@ -417,7 +417,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnProductStockChanging(value);
                 ReportPropertyChanging("ProductStock");
-                _ProductStock = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductStock");
+                _ProductStock = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductStock");
                 ReportPropertyChanged("ProductStock");
                 OnProductStockChanged();
             }
@@ -430,7 +430,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<decimal> DiscountPrice
         {
@@ -442,7 +442,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnDiscountPriceChanging(value);
                 ReportPropertyChanging("DiscountPrice");
-                _DiscountPrice = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountPrice");
+                _DiscountPrice = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountPrice");
                 ReportPropertyChanged("DiscountPrice");
                 OnDiscountPriceChanged();
             }
@@ -455,7 +455,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<byte> ProductState
         {
@@ -467,7 +467,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnProductStateChanging(value);
                 ReportPropertyChanging("ProductState");
-                _ProductState = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductState");
+                _ProductState = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductState");
                 ReportPropertyChanged("ProductState");
                 OnProductStateChanged();
             }
@@ -480,7 +480,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatorUserId
         {
@@ -492,7 +492,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnCreatorUserIdChanging(value);
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }
@@ -505,7 +505,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -517,7 +517,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -530,7 +530,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> LastModifierUserId
         {
@@ -542,7 +542,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnLastModifierUserIdChanging(value);
                 ReportPropertyChanging("LastModifierUserId");
-                _LastModifierUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
+                _LastModifierUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
                 ReportPropertyChanged("LastModifierUserId");
                 OnLastModifierUserIdChanged();
             }
@@ -555,7 +555,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> LastModificationTime
         {
@@ -567,7 +567,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnLastModificationTimeChanging(value);
                 ReportPropertyChanging("LastModificationTime");
-                _LastModificationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
+                _LastModificationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
                 ReportPropertyChanged("LastModificationTime");
                 OnLastModificationTimeChanged();
             }
@@ -580,7 +580,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> ShopId
         {
@@ -592,7 +592,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnShopIdChanging(value);
                 ReportPropertyChanging("ShopId");
-                _ShopId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
+                _ShopId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
                 ReportPropertyChanged("ShopId");
                 OnShopIdChanged();
             }
@@ -605,7 +605,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<int> Delor
         {
@@ -617,7 +617,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnDelorChanging(value);
                 ReportPropertyChanging("Delor");
-                _Delor = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Delor");
+                _Delor = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Delor");
                 ReportPropertyChanged("Delor");
                 OnDelorChanged();
             }
@@ -633,10 +633,10 @@ namespace Mellatec.Data.Marketing.SqlClient
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Pelberex_MarketingModel", Name="MarketingCouponsShops")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Pelberex_MarketingModel", Name="MarketingCouponsShops")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class MarketingCouponsShops : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class MarketingCouponsShops : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -667,7 +667,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -681,7 +681,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -695,7 +695,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid MarketingCouponTemplateId
         {
@@ -707,7 +707,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnMarketingCouponTemplateIdChanging(value);
                 ReportPropertyChanging("MarketingCouponTemplateId");
-                _MarketingCouponTemplateId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "MarketingCouponTemplateId");
+                _MarketingCouponTemplateId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "MarketingCouponTemplateId");
                 ReportPropertyChanged("MarketingCouponTemplateId");
                 OnMarketingCouponTemplateIdChanged();
             }
@@ -720,7 +720,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ShopId
         {
@@ -732,7 +732,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnShopIdChanging(value);
                 ReportPropertyChanging("ShopId");
-                _ShopId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
+                _ShopId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
                 ReportPropertyChanged("ShopId");
                 OnShopIdChanged();
             }
@@ -745,7 +745,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte ProductAllOr
         {
@@ -757,7 +757,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnProductAllOrChanging(value);
                 ReportPropertyChanging("ProductAllOr");
-                _ProductAllOr = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductAllOr");
+                _ProductAllOr = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ProductAllOr");
                 ReportPropertyChanged("ProductAllOr");
                 OnProductAllOrChanged();
             }
@@ -770,7 +770,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long CreatorUserId
         {
@@ -782,7 +782,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnCreatorUserIdChanging(value);
                 ReportPropertyChanging("CreatorUserId");
-                _CreatorUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
+                _CreatorUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorUserId");
                 ReportPropertyChanged("CreatorUserId");
                 OnCreatorUserIdChanged();
             }
@@ -795,7 +795,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -807,7 +807,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -820,7 +820,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<long> LastModifierUserId
         {
@@ -832,7 +832,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnLastModifierUserIdChanging(value);
                 ReportPropertyChanging("LastModifierUserId");
-                _LastModifierUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
+                _LastModifierUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierUserId");
                 ReportPropertyChanged("LastModifierUserId");
                 OnLastModifierUserIdChanged();
             }
@@ -845,7 +845,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> LastModificationTime
         {
@@ -857,7 +857,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnLastModificationTimeChanging(value);
                 ReportPropertyChanging("LastModificationTime");
-                _LastModificationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
+                _LastModificationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
                 ReportPropertyChanged("LastModificationTime");
                 OnLastModificationTimeChanged();
             }
@@ -870,7 +870,7 @@ namespace Mellatec.Data.Marketing.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<int> Delor
         {
@@ -882,7 +882,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 OnDelorChanging(value);
                 ReportPropertyChanging("Delor");
-                _Delor = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Delor");
+                _Delor = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Delor");
                 ReportPropertyChanged("Delor");
                 OnDelorChanged();
             }

@@ -1,7 +1,7 @@
 using System;
-using System.Data.EntityClient;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
@@ -553,7 +553,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                     // differs. Assigning a different key to an entity the context already tracks
                     // makes Entity Framework throw, so set Id before the object is added or
                     // attached.
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     this.ReportPropertyChanged("Id");
                     this.OnIdChanged();
                 }
@@ -584,7 +584,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 // ReportPropertyChanged after it. The change tracker keeps the original value
                 // between the two calls, and reversing them would lose that original.
                 this.ReportPropertyChanging("TemplateId");
-                _TemplateId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TemplateId");
+                _TemplateId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TemplateId");
                 this.ReportPropertyChanged("TemplateId");
                 this.OnTemplateIdChanged();
             }
@@ -610,7 +610,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.ReportPropertyChanging("OwnerCustomerId");
                 // OwnerCustomerId is a non-nullable Int64, so every coupon has an owner value,
                 // even if that value is 0.
-                _OwnerCustomerId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OwnerCustomerId");
+                _OwnerCustomerId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OwnerCustomerId");
                 this.ReportPropertyChanged("OwnerCustomerId");
                 this.OnOwnerCustomerIdChanged();
             }
@@ -636,7 +636,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.ReportPropertyChanging("ShopId");
                 // ShopId here is a nullable Int64. MarketingActivities.ShopID is a nullable Guid,
                 // so the two cannot be compared directly.
-                _ShopId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
+                _ShopId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopId");
                 this.ReportPropertyChanged("ShopId");
                 this.OnShopIdChanged();
             }
@@ -663,7 +663,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 // StatusId is a byte, so only values from 0 through 255 can be stored. A wider
                 // value must be cast by the caller, and an unchecked cast wraps around, for
                 // example 256 becomes 0.
-                _StatusId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StatusId");
+                _StatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StatusId");
                 this.ReportPropertyChanged("StatusId");
                 this.OnStatusIdChanged();
             }
@@ -688,7 +688,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.OnDiscountTypeChanging(value);
                 this.ReportPropertyChanging("DiscountType");
                 // DiscountType is a plain Int32 with no range check in the setter.
-                _DiscountType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountType");
+                _DiscountType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountType");
                 this.ReportPropertyChanged("DiscountType");
                 this.OnDiscountTypeChanged();
             }
@@ -715,7 +715,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 // The false argument marks SerialName as non-nullable. SetValidValue throws a
                 // ConstraintException on null, so a coupon can never hold a null SerialName, even
                 // briefly before saving.
-                _SerialName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SerialName");
+                _SerialName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SerialName");
                 this.ReportPropertyChanged("SerialName");
                 this.OnSerialNameChanged();
             }
@@ -741,7 +741,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.ReportPropertyChanging("SerialNumber");
                 // Non-nullable string, like SerialName. Assigning null throws at once instead of
                 // failing later in the database.
-                _SerialNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SerialNumber");
+                _SerialNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SerialNumber");
                 this.ReportPropertyChanged("SerialNumber");
                 this.OnSerialNumberChanged();
             }
@@ -767,7 +767,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.ReportPropertyChanging("DiscountAmount");
                 // DiscountAmount on a coupon is non-nullable, so a new coupon always carries an
                 // amount, even if it is zero.
-                _DiscountAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountAmount");
+                _DiscountAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountAmount");
                 this.ReportPropertyChanged("DiscountAmount");
                 this.OnDiscountAmountChanged();
             }
@@ -793,7 +793,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.ReportPropertyChanging("EffeectiveDate");
                 // EffeectiveDate and ExpiredOn are both required, but this setter does not check
                 // their order. A start date later than the expiry is accepted.
-                _EffeectiveDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EffeectiveDate");
+                _EffeectiveDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EffeectiveDate");
                 this.ReportPropertyChanged("EffeectiveDate");
                 this.OnEffeectiveDateChanged();
             }
@@ -819,7 +819,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.ReportPropertyChanging("ExpiredOn");
                 // Only the DateTime value is stored. The Kind of the value is not checked, so
                 // callers must agree on local or UTC time.
-                _ExpiredOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExpiredOn");
+                _ExpiredOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExpiredOn");
                 this.ReportPropertyChanged("ExpiredOn");
                 this.OnExpiredOnChanged();
             }
@@ -845,7 +845,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.ReportPropertyChanging("UsedOn");
                 // UsedOn is nullable. Null and a set date are the two states this property can
                 // hold; whether a coupon counts as used is decided by code that reads it.
-                _UsedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UsedOn");
+                _UsedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UsedOn");
                 this.ReportPropertyChanged("UsedOn");
                 this.OnUsedOnChanged();
             }
@@ -871,7 +871,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.ReportPropertyChanging("Superimposed");
                 // Superimposed is a required boolean and defaults to false on a new object until
                 // it is assigned.
-                _Superimposed = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Superimposed");
+                _Superimposed = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Superimposed");
                 this.ReportPropertyChanged("Superimposed");
                 this.OnSuperimposedChanged();
             }
@@ -895,7 +895,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 this.OnOrderAmountChanging(value);
                 this.ReportPropertyChanging("OrderAmount");
-                _OrderAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderAmount");
+                _OrderAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderAmount");
                 this.ReportPropertyChanged("OrderAmount");
                 this.OnOrderAmountChanged();
             }
@@ -921,7 +921,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.ReportPropertyChanging("OrderNo");
                 // The true argument allows null here, so a coupon with no order keeps OrderNo
                 // null. An empty string is stored as given and is not treated as null.
-                _OrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OrderNo");
+                _OrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OrderNo");
                 this.ReportPropertyChanged("OrderNo");
                 this.OnOrderNoChanged();
             }
@@ -947,7 +947,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.ReportPropertyChanging("CreationTime");
                 // CreationTime is set by the caller. Nothing in this class defaults it to the
                 // current time, so an unset value stays at DateTime.MinValue.
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 this.ReportPropertyChanged("CreationTime");
                 this.OnCreationTimeChanged();
             }
@@ -1007,7 +1007,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 {
                     this.OnIdChanging(value);
                     this.ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     this.ReportPropertyChanged("Id");
                     this.OnIdChanged();
                 }
@@ -1034,7 +1034,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.ReportPropertyChanging("CustomerCouponsId");
                 // CustomerCouponsId is nullable, so a log entry can be saved without pointing at a
                 // coupon.
-                _CustomerCouponsId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerCouponsId");
+                _CustomerCouponsId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerCouponsId");
                 this.ReportPropertyChanged("CustomerCouponsId");
                 this.OnCustomerCouponsIdChanged();
             }
@@ -1060,7 +1060,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.ReportPropertyChanging("OrderNo");
                 // Nullable string, like OrderNo on CustomerCoupons. Null is accepted and a log
                 // entry can exist without an order number.
-                _OrderNo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OrderNo");
+                _OrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OrderNo");
                 this.ReportPropertyChanged("OrderNo");
                 this.OnOrderNoChanged();
             }
@@ -1086,7 +1086,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.ReportPropertyChanging("TypeId");
                 // TypeId on the log is a nullable Int32, while MarketingActivities.TypeId is a
                 // non-nullable Guid. The two identifiers are separate.
-                _TypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TypeId");
+                _TypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TypeId");
                 this.ReportPropertyChanged("TypeId");
                 this.OnTypeIdChanged();
             }
@@ -1111,7 +1111,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.OnDescribeChanging(value);
                 this.ReportPropertyChanging("Describe");
                 // Nullable string, so a log entry may have no description.
-                _Describe = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Describe");
+                _Describe = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Describe");
                 this.ReportPropertyChanged("Describe");
                 this.OnDescribeChanged();
             }
@@ -1137,7 +1137,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.ReportPropertyChanging("CreationTime");
                 // CreationTime is required and not filled in automatically. The caller supplies it
                 // through the factory or the setter.
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 this.ReportPropertyChanged("CreationTime");
                 this.OnCreationTimeChanged();
             }
@@ -1201,7 +1201,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 {
                     this.OnIdChanging(value);
                     this.ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     this.ReportPropertyChanged("Id");
                     this.OnIdChanged();
                 }
@@ -1227,7 +1227,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.OnTypeIdChanging(value);
                 this.ReportPropertyChanging("TypeId");
                 // Non-nullable Guid. The factory requires it, and Guid.Empty is still accepted.
-                _TypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TypeId");
+                _TypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TypeId");
                 this.ReportPropertyChanged("TypeId");
                 this.OnTypeIdChanged();
             }
@@ -1253,7 +1253,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.ReportPropertyChanging("ShopID");
                 // ShopID on an activity is a nullable Guid, a different type from
                 // CustomerCoupons.ShopId.
-                _ShopID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopID");
+                _ShopID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShopID");
                 this.ReportPropertyChanged("ShopID");
                 this.OnShopIDChanged();
             }
@@ -1277,7 +1277,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 this.OnPlatformPaymentRateChanging(value);
                 this.ReportPropertyChanging("PlatformPaymentRate");
-                _PlatformPaymentRate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PlatformPaymentRate");
+                _PlatformPaymentRate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PlatformPaymentRate");
                 this.ReportPropertyChanged("PlatformPaymentRate");
                 this.OnPlatformPaymentRateChanged();
             }
@@ -1301,7 +1301,7 @@ namespace Mellatec.Data.Marketing.SqlClient
             {
                 this.OnOrderAmountChanging(value);
                 this.ReportPropertyChanging("OrderAmount");
-                _OrderAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderAmount");
+                _OrderAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderAmount");
                 this.ReportPropertyChanged("OrderAmount");
                 this.OnOrderAmountChanged();
             }
@@ -1327,7 +1327,7 @@ namespace Mellatec.Data.Marketing.SqlClient
                 this.ReportPropertyChanging("DiscountAmount");
                 // Unlike CustomerCoupons.DiscountAmount, this amount is nullable. Code reading it
                 // must handle null.
-                _DiscountAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountAmount");
+                _DiscountAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DiscountAmount");
                 this.ReportPropertyChanged("DiscountAmount");
                 this.OnDiscountAmountChanged();
             }

@@ -9,8 +9,8 @@ namespace Mellatec.Reward.SqlClient
     /// </summary>
     [global::System.Serializable]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="RewardModel", Name="AppRewardOrder")]
-    public partial class AppRewardOrder : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="RewardModel", Name="AppRewardOrder")]
+    public partial class AppRewardOrder : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         /// <summary>
@@ -56,7 +56,7 @@ namespace Mellatec.Reward.SqlClient
         #endregion
         #region Primitive Properties
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Id
         {
@@ -70,7 +70,7 @@ namespace Mellatec.Reward.SqlClient
                 {
                     OnIdChanging(value);
                     ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Id");
                     ReportPropertyChanged("Id");
                     OnIdChanged();
                 }
@@ -80,7 +80,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnIdChanging(global::System.Guid value);
         partial void OnIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid PlatformId
         {
@@ -92,7 +92,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnPlatformIdChanging(value);
                 ReportPropertyChanging("PlatformId");
-                _PlatformId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PlatformId");
+                _PlatformId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PlatformId");
                 ReportPropertyChanged("PlatformId");
                 OnPlatformIdChanged();
             }
@@ -101,7 +101,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnPlatformIdChanging(global::System.Guid value);
         partial void OnPlatformIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String UserId
         {
@@ -113,7 +113,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnUserIdChanging(value);
                 ReportPropertyChanging("UserId");
-                _UserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "UserId");
+                _UserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "UserId");
                 ReportPropertyChanged("UserId");
                 OnUserIdChanged();
             }
@@ -122,7 +122,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnUserIdChanging(global::System.String value);
         partial void OnUserIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ReceiverUserId
         {
@@ -134,7 +134,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnReceiverUserIdChanging(value);
                 ReportPropertyChanging("ReceiverUserId");
-                _ReceiverUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ReceiverUserId");
+                _ReceiverUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ReceiverUserId");
                 ReportPropertyChanged("ReceiverUserId");
                 OnReceiverUserIdChanged();
             }
@@ -143,7 +143,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnReceiverUserIdChanging(global::System.String value);
         partial void OnReceiverUserIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid GiftId
         {
@@ -155,7 +155,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnGiftIdChanging(value);
                 ReportPropertyChanging("GiftId");
-                _GiftId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "GiftId");
+                _GiftId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "GiftId");
                 ReportPropertyChanged("GiftId");
                 OnGiftIdChanged();
             }
@@ -164,7 +164,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnGiftIdChanging(global::System.Guid value);
         partial void OnGiftIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String GiftName
         {
@@ -176,7 +176,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnGiftNameChanging(value);
                 ReportPropertyChanging("GiftName");
-                _GiftName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "GiftName");
+                _GiftName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "GiftName");
                 ReportPropertyChanged("GiftName");
                 OnGiftNameChanged();
             }
@@ -185,7 +185,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnGiftNameChanging(global::System.String value);
         partial void OnGiftNameChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 GiftPrice
         {
@@ -197,7 +197,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnGiftPriceChanging(value);
                 ReportPropertyChanging("GiftPrice");
-                _GiftPrice = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "GiftPrice");
+                _GiftPrice = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "GiftPrice");
                 ReportPropertyChanged("GiftPrice");
                 OnGiftPriceChanged();
             }
@@ -206,7 +206,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnGiftPriceChanging(global::System.Int32 value);
         partial void OnGiftPriceChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Quantity
         {
@@ -218,7 +218,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnQuantityChanging(value);
                 ReportPropertyChanging("Quantity");
-                _Quantity = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Quantity");
+                _Quantity = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Quantity");
                 ReportPropertyChanged("Quantity");
                 OnQuantityChanged();
             }
@@ -227,7 +227,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnQuantityChanging(global::System.Int32 value);
         partial void OnQuantityChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 TotalAmount
         {
@@ -239,7 +239,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnTotalAmountChanging(value);
                 ReportPropertyChanging("TotalAmount");
-                _TotalAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalAmount");
+                _TotalAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TotalAmount");
                 ReportPropertyChanged("TotalAmount");
                 OnTotalAmountChanged();
             }
@@ -248,7 +248,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnTotalAmountChanging(global::System.Int32 value);
         partial void OnTotalAmountChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsCombo
         {
@@ -260,7 +260,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnIsComboChanging(value);
                 ReportPropertyChanging("IsCombo");
-                _IsCombo = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsCombo");
+                _IsCombo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsCombo");
                 ReportPropertyChanged("IsCombo");
                 OnIsComboChanged();
             }
@@ -269,7 +269,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnIsComboChanging(global::System.Boolean value);
         partial void OnIsComboChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ComboCount
         {
@@ -281,7 +281,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnComboCountChanging(value);
                 ReportPropertyChanging("ComboCount");
-                _ComboCount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ComboCount");
+                _ComboCount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ComboCount");
                 ReportPropertyChanged("ComboCount");
                 OnComboCountChanged();
             }
@@ -290,7 +290,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnComboCountChanging(global::System.Int32 value);
         partial void OnComboCountChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> ComboStartTime
         {
@@ -302,7 +302,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnComboStartTimeChanging(value);
                 ReportPropertyChanging("ComboStartTime");
-                _ComboStartTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ComboStartTime");
+                _ComboStartTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ComboStartTime");
                 ReportPropertyChanged("ComboStartTime");
                 OnComboStartTimeChanged();
             }
@@ -311,7 +311,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnComboStartTimeChanging(Nullable<global::System.DateTime> value);
         partial void OnComboStartTimeChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> ComboEndTime
         {
@@ -323,7 +323,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnComboEndTimeChanging(value);
                 ReportPropertyChanging("ComboEndTime");
-                _ComboEndTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ComboEndTime");
+                _ComboEndTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ComboEndTime");
                 ReportPropertyChanged("ComboEndTime");
                 OnComboEndTimeChanged();
             }
@@ -332,7 +332,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnComboEndTimeChanging(Nullable<global::System.DateTime> value);
         partial void OnComboEndTimeChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Status
         {
@@ -344,7 +344,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnStatusChanging(value);
                 ReportPropertyChanging("Status");
-                _Status = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Status");
+                _Status = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Status");
                 ReportPropertyChanged("Status");
                 OnStatusChanged();
             }
@@ -353,7 +353,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnStatusChanging(global::System.Int32 value);
         partial void OnStatusChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FailureReason
         {
@@ -365,7 +365,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnFailureReasonChanging(value);
                 ReportPropertyChanging("FailureReason");
-                _FailureReason = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "FailureReason");
+                _FailureReason = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "FailureReason");
                 ReportPropertyChanged("FailureReason");
                 OnFailureReasonChanged();
             }
@@ -374,7 +374,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnFailureReasonChanging(global::System.String value);
         partial void OnFailureReasonChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> CompletedTime
         {
@@ -386,7 +386,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnCompletedTimeChanging(value);
                 ReportPropertyChanging("CompletedTime");
-                _CompletedTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CompletedTime");
+                _CompletedTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CompletedTime");
                 ReportPropertyChanged("CompletedTime");
                 OnCompletedTimeChanged();
             }
@@ -395,7 +395,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnCompletedTimeChanging(Nullable<global::System.DateTime> value);
         partial void OnCompletedTimeChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Remarks
         {
@@ -407,7 +407,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnRemarksChanging(value);
                 ReportPropertyChanging("Remarks");
-                _Remarks = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remarks");
+                _Remarks = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remarks");
                 ReportPropertyChanged("Remarks");
                 OnRemarksChanged();
             }
@@ -416,7 +416,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnRemarksChanging(global::System.String value);
         partial void OnRemarksChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ExtraProperties
         {
@@ -428,7 +428,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnExtraPropertiesChanging(value);
                 ReportPropertyChanging("ExtraProperties");
-                _ExtraProperties = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ExtraProperties");
+                _ExtraProperties = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ExtraProperties");
                 ReportPropertyChanged("ExtraProperties");
                 OnExtraPropertiesChanged();
             }
@@ -437,7 +437,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnExtraPropertiesChanging(global::System.String value);
         partial void OnExtraPropertiesChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ConcurrencyStamp
         {
@@ -449,7 +449,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnConcurrencyStampChanging(value);
                 ReportPropertyChanging("ConcurrencyStamp");
-                _ConcurrencyStamp = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ConcurrencyStamp");
+                _ConcurrencyStamp = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ConcurrencyStamp");
                 ReportPropertyChanged("ConcurrencyStamp");
                 OnConcurrencyStampChanged();
             }
@@ -458,7 +458,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnConcurrencyStampChanging(global::System.String value);
         partial void OnConcurrencyStampChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreationTime
         {
@@ -470,7 +470,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnCreationTimeChanging(value);
                 ReportPropertyChanging("CreationTime");
-                _CreationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
+                _CreationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreationTime");
                 ReportPropertyChanged("CreationTime");
                 OnCreationTimeChanged();
             }
@@ -479,7 +479,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnCreationTimeChanging(global::System.DateTime value);
         partial void OnCreationTimeChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> CreatorId
         {
@@ -491,7 +491,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnCreatorIdChanging(value);
                 ReportPropertyChanging("CreatorId");
-                _CreatorId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorId");
+                _CreatorId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatorId");
                 ReportPropertyChanged("CreatorId");
                 OnCreatorIdChanged();
             }
@@ -500,7 +500,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnCreatorIdChanging(Nullable<global::System.Guid> value);
         partial void OnCreatorIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> LastModificationTime
         {
@@ -512,7 +512,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnLastModificationTimeChanging(value);
                 ReportPropertyChanging("LastModificationTime");
-                _LastModificationTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
+                _LastModificationTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModificationTime");
                 ReportPropertyChanged("LastModificationTime");
                 OnLastModificationTimeChanged();
             }
@@ -521,7 +521,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnLastModificationTimeChanging(Nullable<global::System.DateTime> value);
         partial void OnLastModificationTimeChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> LastModifierId
         {
@@ -533,7 +533,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnLastModifierIdChanging(value);
                 ReportPropertyChanging("LastModifierId");
-                _LastModifierId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierId");
+                _LastModifierId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastModifierId");
                 ReportPropertyChanged("LastModifierId");
                 OnLastModifierIdChanged();
             }
@@ -542,7 +542,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnLastModifierIdChanging(Nullable<global::System.Guid> value);
         partial void OnLastModifierIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsDeleted
         {
@@ -554,7 +554,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnIsDeletedChanging(value);
                 ReportPropertyChanging("IsDeleted");
-                _IsDeleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
+                _IsDeleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
                 ReportPropertyChanged("IsDeleted");
                 OnIsDeletedChanged();
             }
@@ -563,7 +563,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnIsDeletedChanging(global::System.Boolean value);
         partial void OnIsDeletedChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> DeleterId
         {
@@ -575,7 +575,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnDeleterIdChanging(value);
                 ReportPropertyChanging("DeleterId");
-                _DeleterId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeleterId");
+                _DeleterId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeleterId");
                 ReportPropertyChanged("DeleterId");
                 OnDeleterIdChanged();
             }
@@ -584,7 +584,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnDeleterIdChanging(Nullable<global::System.Guid> value);
         partial void OnDeleterIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> DeletionTime
         {
@@ -596,7 +596,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnDeletionTimeChanging(value);
                 ReportPropertyChanging("DeletionTime");
-                _DeletionTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionTime");
+                _DeletionTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeletionTime");
                 ReportPropertyChanged("DeletionTime");
                 OnDeletionTimeChanged();
             }
@@ -605,7 +605,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnDeletionTimeChanging(Nullable<global::System.DateTime> value);
         partial void OnDeletionTimeChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BytePlusActivityId
         {
@@ -617,7 +617,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnBytePlusActivityIdChanging(value);
                 ReportPropertyChanging("BytePlusActivityId");
-                _BytePlusActivityId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BytePlusActivityId");
+                _BytePlusActivityId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BytePlusActivityId");
                 ReportPropertyChanged("BytePlusActivityId");
                 OnBytePlusActivityIdChanged();
             }
@@ -626,7 +626,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnBytePlusActivityIdChanging(global::System.String value);
         partial void OnBytePlusActivityIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BytePlusUserId
         {
@@ -638,7 +638,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnBytePlusUserIdChanging(value);
                 ReportPropertyChanging("BytePlusUserId");
-                _BytePlusUserId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BytePlusUserId");
+                _BytePlusUserId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BytePlusUserId");
                 ReportPropertyChanged("BytePlusUserId");
                 OnBytePlusUserIdChanged();
             }
@@ -647,7 +647,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnBytePlusUserIdChanging(global::System.String value);
         partial void OnBytePlusUserIdChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BytePlusUserName
         {
@@ -659,7 +659,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnBytePlusUserNameChanging(value);
                 ReportPropertyChanging("BytePlusUserName");
-                _BytePlusUserName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BytePlusUserName");
+                _BytePlusUserName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BytePlusUserName");
                 ReportPropertyChanged("BytePlusUserName");
                 OnBytePlusUserNameChanged();
             }
@@ -668,7 +668,7 @@ namespace Mellatec.Reward.SqlClient
         partial void OnBytePlusUserNameChanging(global::System.String value);
         partial void OnBytePlusUserNameChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> TransactionId
         {
@@ -680,7 +680,7 @@ namespace Mellatec.Reward.SqlClient
             {
                 OnTransactionIdChanging(value);
                 ReportPropertyChanging("TransactionId");
-                _TransactionId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "TransactionId");
+                _TransactionId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TransactionId");
                 ReportPropertyChanged("TransactionId");
                 OnTransactionIdChanged();
             }

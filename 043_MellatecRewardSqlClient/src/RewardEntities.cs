@@ -1,7 +1,7 @@
 using System;
-using System.Data.EntityClient;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using Mellatec.Data.SqlClient;
 
@@ -56,12 +56,12 @@ namespace Mellatec.Reward.SqlClient
         #endregion
         #region ObjectSet 属性
     
-        private System.Data.Objects.ObjectSet<AppRechargeOrder> _AppRechargeOrders;
+        private System.Data.Entity.Core.Objects.ObjectSet<AppRechargeOrder> _AppRechargeOrders;
 
         /// <summary>
         /// 没有元数据文档可用。
         /// </summary>
-        public System.Data.Objects.ObjectSet<AppRechargeOrder> AppRechargeOrders
+        public System.Data.Entity.Core.Objects.ObjectSet<AppRechargeOrder> AppRechargeOrders
         {
             get
             {
@@ -77,12 +77,12 @@ namespace Mellatec.Reward.SqlClient
             }
         }
     
-        private System.Data.Objects.ObjectSet<AppRewardOrder> _AppRewardOrders;
+        private System.Data.Entity.Core.Objects.ObjectSet<AppRewardOrder> _AppRewardOrders;
     
         /// <summary>
         /// 没有元数据文档可用。
         /// </summary>
-        public System.Data.Objects.ObjectSet<AppRewardOrder> AppRewardOrders
+        public System.Data.Entity.Core.Objects.ObjectSet<AppRewardOrder> AppRewardOrders
         {
             get
             {

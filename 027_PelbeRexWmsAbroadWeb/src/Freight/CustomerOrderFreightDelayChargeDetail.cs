@@ -20,7 +20,7 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Web.UI.WebControls;
 using Mellatec.Site.Api.Orders.CustomerOrders;
 using Mellatec.Api.Domain.BaBa.Enums;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using Mellatec.B2B.Orders.Contracts;
 using Mellatec;
 namespace PelbeRex.Wms.Abroad.Web.Freight

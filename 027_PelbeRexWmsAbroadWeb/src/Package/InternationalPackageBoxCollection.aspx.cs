@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using Mellatec;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Data.SqlClient;

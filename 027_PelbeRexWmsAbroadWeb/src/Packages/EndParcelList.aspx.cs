@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Transactions;
 using System.Web.UI.WebControls;
 using PelbeRex.Wms.Core.Impl.Storage;

@@ -6,7 +6,7 @@ using Mellatec;
 using Mellatec.Basic.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Utilities.Helpers;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using Mellatec.Api;
 using Mellatec.Api.Enums;
 using Mellatec.Api.Domain;

@@ -5,7 +5,7 @@ using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;
 using System.Configuration;
 using System.Web.UI.WebControls;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using Newtonsoft.Json;
 using Mellatec.Data.SqlClient;
 

@@ -12,8 +12,8 @@ using Mellatec.Utilities;
 using Mellatec.Network;
 using Mellatec.Web;
 using PelbeRex.Wms.Services.Shipment;
-using System.Data.Objects.SqlClient;
-using System.Data.Objects;
+using System.Data.Entity.SqlServer;
+using System.Data.Entity.Core.Objects;
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
     public partial class TransferLoadCarRemove : MemberPage

@@ -8,7 +8,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
     using Mellatec.Web.UI.WebControls;
     using System;
     using System.Collections.Generic;
-    using System.Data.Objects;
+    using System.Data.Entity.Core.Objects;
     using System.Linq;
     using System.Web.UI;
     using System.Web.UI.WebControls;

@@ -8,7 +8,7 @@ using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
 using System.Transactions;
 using System.Data.Entity;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data;
 using Mellatec.Orb;
 using Mellatec.Utils;

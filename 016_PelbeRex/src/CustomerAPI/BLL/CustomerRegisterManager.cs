@@ -6,7 +6,7 @@ using Mellatec;
 using Mellatec.Api.Response;
 using Mellatec.Api.Enums;
 using Mellatec.Data.SqlClient;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Text.RegularExpressions;
 using System.Data.SqlClient;
 using Mellatec.Basic.Contracts;

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Security.Cryptography;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api;
