@@ -6,18 +6,18 @@ using System.Runtime.Serialization;
 namespace Mellatec.Data.QuavaTor.SqlClient
 {
     /// <summary>
-    /// No Metadoc Comments for GalrenexUserFinanceAccount.
-    /// No Doc Comments for GalrenexUserFinanceAccount EntityType.
+    /// No Metadoc Comments for LodaUserFinanceAccount.
+    /// No Doc Comments for LodaUserFinanceAccount EntityType.
     /// </summary>
     [Serializable()]
     [DataContract(IsReference=true)]
-    [EdmEntityTypeAttribute(NamespaceName="PelbeRex_QuavaTorModel", Name="GalrenexUserFinanceAccount")]
-    public partial class GalrenexUserFinanceAccount : EntityObject
+    [EdmEntityTypeAttribute(NamespaceName="PelbeRex_QuavaTorModel", Name="LodaUserFinanceAccount")]
+    public partial class LodaUserFinanceAccount : EntityObject
     {
         #region Factory Method
     
         /// <summary>
-        /// Create a new GalrenexUserFinanceAccount object.
+        /// Create a new LodaUserFinanceAccount object.
         /// </summary>
         /// <param name="id">Initial value of Id.</param>
         /// <param name="userId">Initial value of UserId.</param>
@@ -29,25 +29,25 @@ namespace Mellatec.Data.QuavaTor.SqlClient
         /// <param name="isDeleted">Initial value of IsDeleted.</param>
         /// <param name="statuId">Initial value of StatuId.</param>
         /// <param name="concurrencyStamp">Initial value of ConcurrencyStamp.</param>
-        public static GalrenexUserFinanceAccount CreateGalrenexUserFinanceAccount(global::System.Guid id, global::System.Guid userId, global::System.Guid bankId, global::System.String owner, global::System.String accountNo, global::System.String currencyCode, global::System.DateTime creationTime, global::System.Boolean isDeleted, global::System.Byte statuId, global::System.String concurrencyStamp)
+        public static LodaUserFinanceAccount CreateLodaUserFinanceAccount(global::System.Guid id, global::System.Guid userId, global::System.Guid bankId, global::System.String owner, global::System.String accountNo, global::System.String currencyCode, global::System.DateTime creationTime, global::System.Boolean isDeleted, global::System.Byte statuId, global::System.String concurrencyStamp)
         {
             // All ten required members, including IsDeleted, StatuId and ConcurrencyStamp, must be
             // supplied; the deletion, audit and extra fields start as null.
-            GalrenexUserFinanceAccount galrenexUserFinanceAccount = new GalrenexUserFinanceAccount();
-            galrenexUserFinanceAccount.Id = id;
-            galrenexUserFinanceAccount.UserId = userId;
-            galrenexUserFinanceAccount.BankId = bankId;
-            galrenexUserFinanceAccount.Owner = owner;
-            galrenexUserFinanceAccount.AccountNo = accountNo;
-            galrenexUserFinanceAccount.CurrencyCode = currencyCode;
-            galrenexUserFinanceAccount.CreationTime = creationTime;
+            LodaUserFinanceAccount lodaUserFinanceAccount = new LodaUserFinanceAccount();
+            lodaUserFinanceAccount.Id = id;
+            lodaUserFinanceAccount.UserId = userId;
+            lodaUserFinanceAccount.BankId = bankId;
+            lodaUserFinanceAccount.Owner = owner;
+            lodaUserFinanceAccount.AccountNo = accountNo;
+            lodaUserFinanceAccount.CurrencyCode = currencyCode;
+            lodaUserFinanceAccount.CreationTime = creationTime;
             // IsDeleted is a plain flag; setting it does not fill DeleterId or DeletionTime, which
             // callers must set themselves.
-            galrenexUserFinanceAccount.IsDeleted = isDeleted;
-            galrenexUserFinanceAccount.StatuId = statuId;
+            lodaUserFinanceAccount.IsDeleted = isDeleted;
+            lodaUserFinanceAccount.StatuId = statuId;
             // ConcurrencyStamp is non-nullable, so a null stamp throws here.
-            galrenexUserFinanceAccount.ConcurrencyStamp = concurrencyStamp;
-            return galrenexUserFinanceAccount;
+            lodaUserFinanceAccount.ConcurrencyStamp = concurrencyStamp;
+            return lodaUserFinanceAccount;
         }
 
         #endregion

@@ -6,37 +6,37 @@ using System.Runtime.Serialization;
 namespace Mellatec.Data.QuavaTor.SqlClient
 {
     /// <summary>
-    /// No Metadoc Comments for GalrenexThirdPartyPaymentChannel.
-    /// No Doc Comments for GalrenexThirdPartyPaymentChannel EntityType.
+    /// No Metadoc Comments for LodaThirdPartyPaymentChannel.
+    /// No Doc Comments for LodaThirdPartyPaymentChannel EntityType.
     /// </summary>
     [Serializable()]
     [DataContract(IsReference=true)]
-    [EdmEntityTypeAttribute(NamespaceName="PelbeRex_QuavaTorModel", Name="GalrenexThirdPartyPaymentChannel")]
-    public partial class GalrenexThirdPartyPaymentChannel : EntityObject
+    [EdmEntityTypeAttribute(NamespaceName="PelbeRex_QuavaTorModel", Name="LodaThirdPartyPaymentChannel")]
+    public partial class LodaThirdPartyPaymentChannel : EntityObject
     {
         #region Factory Method
     
         /// <summary>
-        /// Create a new GalrenexThirdPartyPaymentChannel object.
+        /// Create a new LodaThirdPartyPaymentChannel object.
         /// </summary>
         /// <param name="id">Initial value of Id.</param>
         /// <param name="balanceAuditNo">Initial value of BalanceAuditNo.</param>
         /// <param name="channelType">Initial value of ChannelType.</param>
         /// <param name="amount">Initial value of Amount.</param>
         /// <param name="creationTime">Initial value of CreationTime.</param>
-        public static GalrenexThirdPartyPaymentChannel CreateGalrenexThirdPartyPaymentChannel(global::System.Guid id, global::System.String balanceAuditNo, global::System.String channelType, global::System.Decimal amount, global::System.DateTime creationTime)
+        public static LodaThirdPartyPaymentChannel CreateLodaThirdPartyPaymentChannel(global::System.Guid id, global::System.String balanceAuditNo, global::System.String channelType, global::System.Decimal amount, global::System.DateTime creationTime)
         {
             // Only the five required members are set; CurrencyCode, OutOrderNo, ResultJson,
             // CallbackTime and the audit fields start as null.
-            GalrenexThirdPartyPaymentChannel galrenexThirdPartyPaymentChannel = new GalrenexThirdPartyPaymentChannel();
-            galrenexThirdPartyPaymentChannel.Id = id;
-            galrenexThirdPartyPaymentChannel.BalanceAuditNo = balanceAuditNo;
+            LodaThirdPartyPaymentChannel lodaThirdPartyPaymentChannel = new LodaThirdPartyPaymentChannel();
+            lodaThirdPartyPaymentChannel.Id = id;
+            lodaThirdPartyPaymentChannel.BalanceAuditNo = balanceAuditNo;
             // BalanceAuditNo and ChannelType are non-nullable strings, so null for either makes
             // the property setter throw during construction.
-            galrenexThirdPartyPaymentChannel.ChannelType = channelType;
-            galrenexThirdPartyPaymentChannel.Amount = amount;
-            galrenexThirdPartyPaymentChannel.CreationTime = creationTime;
-            return galrenexThirdPartyPaymentChannel;
+            lodaThirdPartyPaymentChannel.ChannelType = channelType;
+            lodaThirdPartyPaymentChannel.Amount = amount;
+            lodaThirdPartyPaymentChannel.CreationTime = creationTime;
+            return lodaThirdPartyPaymentChannel;
         }
 
         #endregion

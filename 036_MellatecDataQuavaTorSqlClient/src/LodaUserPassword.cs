@@ -6,18 +6,18 @@ using System.Runtime.Serialization;
 namespace Mellatec.Data.QuavaTor.SqlClient
 {
     /// <summary>
-    /// No Metadoc Comments for GalrenexUserPassword.
-    /// No Doc Comments for GalrenexUserPassword EntityType.
+    /// No Metadoc Comments for LodaUserPassword.
+    /// No Doc Comments for LodaUserPassword EntityType.
     /// </summary>
     [Serializable()]
     [DataContract(IsReference=true)]
-    [EdmEntityTypeAttribute(NamespaceName="PelbeRex_QuavaTorModel", Name="GalrenexUserPassword")]
-    public partial class GalrenexUserPassword : EntityObject
+    [EdmEntityTypeAttribute(NamespaceName="PelbeRex_QuavaTorModel", Name="LodaUserPassword")]
+    public partial class LodaUserPassword : EntityObject
     {
         #region Factory Method
     
         /// <summary>
-        /// Create a new GalrenexUserPassword object.
+        /// Create a new LodaUserPassword object.
         /// </summary>
         /// <param name="id">Initial value of Id.</param>
         /// <param name="userId">Initial value of UserId.</param>
@@ -25,19 +25,19 @@ namespace Mellatec.Data.QuavaTor.SqlClient
         /// <param name="typeId">Initial value of TypeId.</param>
         /// <param name="creationTime">Initial value of CreationTime.</param>
         /// <param name="creatorId">Initial value of CreatorId.</param>
-        public static GalrenexUserPassword CreateGalrenexUserPassword(global::System.Guid id, global::System.Guid userId, global::System.String password, global::System.Byte typeId, global::System.DateTime creationTime, global::System.Guid creatorId)
+        public static LodaUserPassword CreateLodaUserPassword(global::System.Guid id, global::System.Guid userId, global::System.String password, global::System.Byte typeId, global::System.DateTime creationTime, global::System.Guid creatorId)
         {
             // Unlike the other entities, CreatorId is required here, so the factory takes it as a
             // non-nullable Guid.
-            GalrenexUserPassword galrenexUserPassword = new GalrenexUserPassword();
-            galrenexUserPassword.Id = id;
-            galrenexUserPassword.UserId = userId;
+            LodaUserPassword lodaUserPassword = new LodaUserPassword();
+            lodaUserPassword.Id = id;
+            lodaUserPassword.UserId = userId;
             // The value is stored exactly as given; this class does not hash or change it.
-            galrenexUserPassword.Password = password;
-            galrenexUserPassword.TypeId = typeId;
-            galrenexUserPassword.CreationTime = creationTime;
-            galrenexUserPassword.CreatorId = creatorId;
-            return galrenexUserPassword;
+            lodaUserPassword.Password = password;
+            lodaUserPassword.TypeId = typeId;
+            lodaUserPassword.CreationTime = creationTime;
+            lodaUserPassword.CreatorId = creatorId;
+            return lodaUserPassword;
         }
 
         #endregion
