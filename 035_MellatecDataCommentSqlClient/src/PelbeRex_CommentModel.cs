@@ -1,5 +1,10 @@
 #pragma warning disable 1591
 
+// The model's relationships, which the navigation properties of its entities name.
+[assembly: System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("PelbeRex_CommentModel", "FK_CommentDetails_Comments", "Comments", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(Mellatec.Data.Comment.SqlClient.Comments), "CommentDetails", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.Comment.SqlClient.CommentDetails))]
+[assembly: System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("PelbeRex_CommentModel", "FK_CommentImgs_CommentDetails", "CommentDetails", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(Mellatec.Data.Comment.SqlClient.CommentDetails), "CommentImgs", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.Comment.SqlClient.CommentImgs))]
+[assembly: System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("PelbeRex_CommentModel", "FK_CommentRatings_CommentDetails", "CommentDetails", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(Mellatec.Data.Comment.SqlClient.CommentDetails), "CommentRatings", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.Comment.SqlClient.CommentRatings))]
+
 namespace Mellatec.Data.Comment.SqlClient
 {
     using System;

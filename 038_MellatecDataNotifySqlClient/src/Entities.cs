@@ -1,3 +1,8 @@
+// The model's relationships, which the navigation properties of its entities name.
+[assembly: System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("PELVORA_DevelopeModel", "FK_EmailQueues_EmailAccounts", "EmailAccount", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(Mellatec.Data.Notify.SqlClient.EmailAccount), "EmailQueue", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.Notify.SqlClient.EmailQueue))]
+[assembly: System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("PELVORA_DevelopeModel", "FK_EmailAttachment_EmailQueues", "EmailQueue", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(Mellatec.Data.Notify.SqlClient.EmailQueue), "EmailAttachment", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.Notify.SqlClient.EmailAttachment))]
+[assembly: System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("PELVORA_DevelopeModel", "FK_EmailTemplateDetails_EmailTemplates", "EmailTemplate", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(Mellatec.Data.Notify.SqlClient.EmailTemplate), "EmailTemplateDetail", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.Notify.SqlClient.EmailTemplateDetail))]
+
 namespace Mellatec.Data.Notify.SqlClient
 {
     using System;
