@@ -4,7 +4,7 @@ using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.Data.Common;
-using System.Data.Common.CommandTrees;
+using System.Data.Entity.Core.Common.CommandTrees;
 using System.Data.Entity.Core.EntityClient;
 using System.Data.SqlClient;
 
