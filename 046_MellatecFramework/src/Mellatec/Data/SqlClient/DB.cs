@@ -95,6 +95,7 @@ namespace Mellatec.Data.SqlClient
             Hk2,
             HkControl,
             Item,
+            Items,
             ItemsErp,
             ItemsSqlServer,
             JEWELERP,
