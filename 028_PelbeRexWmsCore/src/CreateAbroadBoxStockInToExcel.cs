@@ -129,8 +129,8 @@ namespace PelbeRex.Wms.Core
                     // A new style per row; .xls caps the number of cell styles, so very long lists
                     // can exceed it.
                     ICellStyle style = workbook.CreateCellStyle();
-                    style.Alignment = HorizontalAlignment.CENTER;
-                    style.VerticalAlignment = VerticalAlignment.CENTER;
+                    style.Alignment = HorizontalAlignment.Center;
+                    style.VerticalAlignment = VerticalAlignment.Center;
 
                     row.CreateCell(0).SetCellValue(i);
                     row.CreateCell(1).SetCellValue(item.Serail);

@@ -143,8 +143,8 @@ namespace PelbeRex.Wms.Core
                     TransportBox item = items[x];
                     IRow row = sheet.CreateRow(rowindex);
                     ICellStyle style = workbook.CreateCellStyle();
-                    style.Alignment = HorizontalAlignment.CENTER;
-                    style.VerticalAlignment = VerticalAlignment.CENTER;
+                    style.Alignment = HorizontalAlignment.Center;
+                    style.VerticalAlignment = VerticalAlignment.Center;
 
                     row.CreateCell(0).SetCellValue(i);
                     row.CreateCell(1).SetCellValue(item.OrderNo);

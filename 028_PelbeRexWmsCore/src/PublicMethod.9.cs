@@ -18,7 +18,7 @@ using Mellatec.Api;
 
 namespace PelbeRex.Wms.Core
 {
-    public class PublicMethod
+    public partial class PublicMethod
     {
         /// <summary>
         /// 基于商品库存的单据

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace PelbeRex.Wms.Core
 {
-    public class PublicMethod
+    public partial class PublicMethod
     {
 
         /// <summary>
@@ -16,10 +16,10 @@ namespace PelbeRex.Wms.Core
         public List<Mellatec.Api.Domain.OperaterOrder> Merge(List<Mellatec.Api.Domain.OperaterOrder> list, Mellatec.Api.Domain.OperaterOrder item)
         {
             // This adds to the caller's list in place, but the sorted result is a new list, so
-            // callers must use the return value. OrderBy is stable, so an item whose CreatedOn
+            // callers must use the return value. OrderBy is stable, so an item whose OperaterOn
             // ties with existing entries lands after them.
             list.Add(item);
-            return list.OrderBy(o => o.CreatedOn).ToList();
+            return list.OrderBy(o => o.OperaterOn).ToList();
         }
 
         /// <summary>
