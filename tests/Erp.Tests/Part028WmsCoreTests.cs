@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Web.UI.WebControls;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using PelbeRex.Wms.Core;
+using PelbeRex.Wms.Core.Comm;
+using PelbeRex.Wms.Core.Dto;
+using Xunit;
+
+namespace Erp.Tests
+{
+    public class Part028WmsCoreTests
+    {
+        private readonly TransportPackageFreightCalculator _calculator = new TransportPackageFreightCalculator();
+
+        [Fact]
+        public void AirFreightIsChargedByVolumeTier()
+        {
+            Assert.Equal(2.5m, _calculator.GetFreightAmount(1m, 0.01m, 2));
+            Assert.Equal(80m, _calculator.GetFreightAmount(1m, 0.5m, 2));
+            Assert.Equal(310m, _calculator.GetFreightAmount(1m, 2m, 2));
+            Assert.Equal(1450m, _calculator.GetFreightAmount(1m, 10m, 2));
+            Assert.Equal(0m, _calculator.GetFreightAmount(1m, 2m, 3));
+        }
+
+        [Fact]
+        public void SeaFreightChargesDenseCargoByWeightAndTheRestByVolume()
+        {
+            // 200 kg in 0.1 m3 is denser than 1000 kg/m3: 0.18 a kilogram.
+            Assert.Equal(36m, _calculator.GetFreightAmount(200m, 0.1m, 1));
+            Assert.Equal(3m, _calculator.GetFreightAmount(10m, 0.01m, 1));
+            Assert.Equal(60m, _calculator.GetFreightAmount(10m, 0.3m, 1));
+            Assert.Equal(144m, _calculator.GetFreightAmount(10m, 0.8m, 1));
+            Assert.Equal(262.5m, _calculator.GetFreightAmount(10m, 1.5m, 1));
+            Assert.Equal(495m, _calculator.GetFreightAmount(10m, 3m, 1));
+            Assert.Throws<DivideByZeroException>(() => _calculator.GetFreightAmount(10m, 0m, 1));
+        }
+
+        [Fact]
+        public void PackageBoxPriceIsAUnitRateAboveTheMinimumVolume()
+        {
+            Assert.Equal(0m, _calculator.GetPackageBoxPrice(0.2m, 5m, 0.2m, 1));
+            Assert.Equal(180m, _calculator.GetPackageBoxPrice(0.2m, 5m, 0.3m, 1));
+            Assert.Equal(165m, _calculator.GetPackageBoxPrice(0.2m, 5m, 3m, 1));
+            Assert.Equal(160m, _calculator.GetPackageBoxPrice(0.2m, 5m, 6m, 1));
+            Assert.Equal(160m, _calculator.GetPackageBoxPrice(0.2m, 5m, 0.3m, 2));
+            Assert.Equal(145m, _calculator.GetPackageBoxPrice(0.2m, 5m, 3m, 2));
+            Assert.Equal(140m, _calculator.GetPackageBoxPrice(0.2m, 5m, 6m, 2));
+        }
+
+        [Fact]
+        public void BankExportWritesAmountsAsNumbersWithATotalRowUnderTheLastRow()
+        {
+            var table = new DataTable();
+            foreach (var name in new[] { "交易流水号", "转入账号名", "转入账号", "交易时间", "收款账号", "交易金额", "1688订单号", "品名", "支付宝交易号", "订单金额", "采购1688账号", "Profit" })
+            {
+                table.Columns.Add(name);
+            }
+            table.Rows.Add("T1", "A", "001", "2021-05-01", "R1", "100.5", "O1", "goods", "Z1", "120.25", "buyer", "3.5");
+            table.Rows.Add("T2", "B", "002", "2021-05-02", "R2", "50", "O2", "goods", "Z2", "60", "buyer", "-1");
+
+            ISheet sheet = CreateUnNormalBankToExcel.ExportHSSFWorkbook(table).GetSheetAt(0);
+
+            Assert.Equal("交易流水号", sheet.GetRow(0).GetCell(0).StringCellValue);
+            Assert.Equal(CellType.Numeric, sheet.GetRow(1).GetCell(5).CellType);
+            Assert.Equal(100.5, sheet.GetRow(1).GetCell(5).NumericCellValue);
+            Assert.Equal("合计：", sheet.GetRow(3).GetCell(8).StringCellValue);
+            Assert.Equal(180.25, sheet.GetRow(3).GetCell(9).NumericCellValue);
+            Assert.Equal(2.5, sheet.GetRow(3).GetCell(11).NumericCellValue);
+        }
+
+        [Fact]
+        public void AbroadBoxExportShowsReceivedMinusSentVolume()
+        {
+            var table = new DataTable();
+            foreach (var name in new[] { "会员订单", "客户名", "客户代号", "箱子流水号", "CTW订单号", "柜号", "重量", "海外重量", "发往海外日期", "签收日期" })
+            {
+                table.Columns.Add(name);
+            }
+            table.Columns.Add("体积", typeof(decimal));
+            table.Columns.Add("海外体积", typeof(decimal));
+            var sent = table.NewRow();
+            sent["会员订单"] = "M1";
+            sent["箱子流水号"] = "BX1";
+            sent["体积"] = 1.20m;
+            sent["海外体积"] = 1.35m;
+            table.Rows.Add(sent);
+            var unmeasured = table.NewRow();
+            unmeasured["会员订单"] = "M2";
+            unmeasured["海外体积"] = 0.5m;
+            table.Rows.Add(unmeasured);
+
+            var stream = CreateAbroadBoxToExcel.Export(table);
+            ISheet sheet = new HSSFWorkbook(new MemoryStream(stream.ToArray())).GetSheetAt(0);
+
+            Assert.Equal("体积差额m³", sheet.GetRow(0).GetCell(10).StringCellValue);
+            Assert.Equal("BX1", sheet.GetRow(1).GetCell(3).StringCellValue);
+            Assert.Equal(0.15m, decimal.Parse(sheet.GetRow(1).GetCell(10).StringCellValue));
+            Assert.Equal(0.5m, decimal.Parse(sheet.GetRow(2).GetCell(10).StringCellValue));
+        }
+
+        [Fact]
+        public void ListBindersReplaceOrAppendItemsAndMarkTheSelectedOnes()
+        {
+            var data = new List<ListBindData>
+            {
+                new ListBindData { Text = "Air", Value = "2", Selected = 0 },
+                new ListBindData { Text = "Sea", Value = "1", Selected = 1 },
+            };
+
+            var radios = new RadioButtonList();
+            radios.Items.Add("old");
+            ButtonListExtensions.RadioButtonListBind(radios, data);
+            Assert.Equal(new[] { "Air", "Sea" }, radios.Items.Cast<ListItem>().Select(i => i.Text));
+            Assert.Equal("1", radios.SelectedValue);
+
+            var boxes = new CheckBoxList();
+            ButtonListExtensions.CheckBoxButtonListBind(boxes, data);
+            Assert.DoesNotContain(boxes.Items.Cast<ListItem>(), i => i.Selected);
+
+            var appended = new CheckBoxList();
+            appended.Items.Add("kept");
+            ButtonListExtensions.CheckBoxListBind(appended, data);
+            Assert.Equal(new[] { "kept", "Air", "Sea" }, appended.Items.Cast<ListItem>().Select(i => i.Text));
+            Assert.True(appended.Items[2].Selected);
+
+            ButtonListExtensions.RadioButtonListBind(radios, new List<ListBindData>());
+            Assert.Equal(2, radios.Items.Count);
+        }
+
+        [Fact]
+        public void AreaTextFieldFollowsTheLanguageBeforeTheClass()
+        {
+            Assert.Equal("DistrictName", ButtonListExtensions.GetDataBaseForDataTextFieId("KH", 2));
+            Assert.Equal("KHName", ButtonListExtensions.GetDataBaseForDataTextFieId("KH", 3));
+            Assert.Equal("CityName", ButtonListExtensions.GetDataBaseForDataTextFieId("KH", 9));
+            Assert.Equal("CnName", ButtonListExtensions.GetDataBaseForDataTextFieId("CN", 3));
+            Assert.Equal("EnName", ButtonListExtensions.GetDataBaseForDataTextFieId("EN", 2));
+        }
+
+        [Fact]
+        public void FileZipHoldsOnlyThatFileAndLeavesNoTempFolder()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "p028zip" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                var file = Path.Combine(dir, "boxes.txt");
+                File.WriteAllText(file, "BX1");
+                var zip = Path.Combine(dir, "out", "boxes.zip");
+
+                ZipHelper.CompressFileZip(file, zip);
+
+                using (var archive = ZipFile.OpenRead(zip))
+                {
+                    Assert.Equal(new[] { "boxes.txt" }, archive.Entries.Select(e => e.FullName));
+                }
+                Assert.DoesNotContain(Directory.GetDirectories(dir), d => d.EndsWith("_temp"));
+                Assert.Throws<FileNotFoundException>(() => ZipHelper.ZipDirectory(Path.Combine(dir, "missing"), Path.Combine(dir, "z")));
+                Assert.False(Directory.Exists(Path.Combine(dir, "z")));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
