@@ -8,7 +8,6 @@ using Mellatec.Framework;
 using Mellatec.Framework.MellatecSystem;
 using Mellatec.Server;
 using Mellatec.Server.Services;
-using Mellatec.UI;
 using Mellatec.Utilities;
 
 namespace PelbeRex.Wms.Core

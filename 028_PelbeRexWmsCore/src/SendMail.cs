@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using Mellatec.Data.SqlClient;
-using Mellatec.UI;
 using Mellatec.Utilities;
 using Mellatec.Server.Services;
 using Mellatec.Utilities;

@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Web;
-using Mellatec.UI;
 using Mellatec.Data.SqlClient;
 using Mellatec.Utilities;
 
