@@ -1,0 +1,37 @@
+using System;
+using System.Web;
+using Mellatec.Api.Domain;
+
+namespace Mellatec.Server.Services
+{
+    /// <summary>
+    /// The context of the work under way: the staff user (User) whose id and name are written as
+    /// creator and modifier. A request keeps its own context; elsewhere (a worker's thread) the
+    /// context belongs to the thread, and the worker sets User before it runs.
+    /// </summary>
+    public class MellatecContext
+    {
+        private const string ItemKey = "Mellatec.Server.Services.MellatecContext";
+
+        [ThreadStatic]
+        private static MellatecContext threadContext;
+
+        public BackgroundUser User { get; set; }
+
+        public static MellatecContext Current
+        {
+            get
+            {
+                HttpContext http = HttpContext.Current;
+                if (http != null)
+                {
+                    var context = http.Items[ItemKey] as MellatecContext;
+                    if (context == null)
+                        http.Items[ItemKey] = context = new MellatecContext();
+                    return context;
+                }
+                return threadContext ?? (threadContext = new MellatecContext());
+            }
+        }
+    }
+}
