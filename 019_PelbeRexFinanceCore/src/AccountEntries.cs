@@ -1,7 +1,5 @@
 using System;
-using Mellatec.Infrastructure.Exceptions;
 using Mellatec.Server.Services;
-using Mellatec.Utilities.Configs;
 using Mellatec.Utilities.Extensions;
 
 namespace PelbeRex.Finance.Core

@@ -1,6 +1,4 @@
 using Mellatec.Server.Services;
-using Mellatec.Utilities.Configs;
-using Mellatec.Infrastructure.Exceptions;
 using Mellatec.Utilities.Extensions;
 
 namespace PelbeRex.Finance.Core

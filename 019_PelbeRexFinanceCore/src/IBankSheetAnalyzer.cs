@@ -9,9 +9,6 @@ namespace PelbeRex.Finance.Core
     /// </summary>
     public interface IBankSheetAnalyzer
     {
-        bool IsFileWellFormated(DataTable dataTable);
-
-        bool IsRepeatRecord(RunningWaterAccount record);
         List<RunningWaterAccount> GetRecords(DataTable dataTable, long batchId ,int WebsiteId);
         /// <summary>
         /// Returns false when the headers do not match; columnsName then names the offending

@@ -1,6 +1,4 @@
 using Mellatec.Data.SqlClient;
-using Mellatec.Api.Enums;
-using Mellatec.Api.Attributes;
 
 namespace PelbeRex.Finance.Core
 {

@@ -1,6 +1,3 @@
-using Mellatec.Shipment.Contracts;
-using Mellatec.Shipment.Domain;
-using Mellatec.Basic.Contracts;
 using Mellatec.Utilities.Helpers;
 using System.Web.Configuration;
 
