@@ -4,8 +4,7 @@ namespace Mellatec.Api.Domain
 {
     /// <summary>
     /// One fee of an order (a row of the finance table FeeTruck): what is paid from which account
-    /// to which, for which order, and where its review stands. The *Name members carry the texts
-    /// a fee list shows beside the ids.
+    /// to which, for which order, and where its review stands.
     /// </summary>
     [Serializable]
     public class FeeTruck
@@ -24,15 +23,9 @@ namespace Mellatec.Api.Domain
 
         public Guid PaymentAccount { get; set; }
 
-        public string PaymentAccountName { get; set; }
-
         public Guid SettlementAccount { get; set; }
 
-        public string SettlementAccountName { get; set; }
-
         public int FeeItem { get; set; }
-
-        public string FeeItemName { get; set; }
 
         public int PaymentType { get; set; }
 
@@ -56,8 +49,6 @@ namespace Mellatec.Api.Domain
 
         public int FeeStatus { get; set; }
 
-        public string FeeStatusName { get; set; }
-
         public int CreateType { get; set; }
 
         public string Remark { get; set; }
@@ -79,8 +70,6 @@ namespace Mellatec.Api.Domain
         public bool IsMultiPayment { get; set; }
 
         public byte BusinessModelId { get; set; }
-
-        public string BusinessModelName { get; set; }
 
         public long AuditById { get; set; }
 
