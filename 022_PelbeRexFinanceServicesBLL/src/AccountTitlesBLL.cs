@@ -4,7 +4,6 @@ using System.Collections;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
-using Mellatec.Framework.Pager;
 using PelbeRex.Finance.Data;
 using PelbeRex.Finance.Core;
 using System.Transactions;

@@ -1028,7 +1028,7 @@ namespace PelbeRex.Finance.ServicesBLL
             accountEntries.CashierByName = NativeName;
             accountEntries.DeletionStateCode = 0;
             accountEntries.FeeTruckId = feeTruck.FeeTruckId;
-            accountEntries.CreateType = (int)Core.Enums.FinanceCreateTypes.费用单;
+            accountEntries.CreateType = (int)FinanceCreateTypes.费用单;
             return accountEntries;
         }
 
