@@ -1,9 +1,7 @@
 using Mellatec.Server.Services;
-using Mellatec.Utilities.Configs;
 using Mellatec.Basic.Core;
 using System;
 using System.Collections.Generic;
-using Mellatec.Infrastructure.Exceptions;
 using System.Web;
 using System.Text;
 using System.IO;
@@ -13,8 +11,6 @@ using Mellatec.Utilities.Extensions;
 using System.Data.Entity.Migrations;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using Mellatec.Framework.Controls;
-using Aop.Api.Request;
 using System.Linq;
 
 namespace PelbeRex.Finance.Core

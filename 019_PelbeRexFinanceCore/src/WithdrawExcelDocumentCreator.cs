@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Web;
-using Mellatec.Api.Helpers;
 using NPOI.SS.Util;
 using NPOI.HSSF.UserModel;
 using Mellatec.Utilities.Extensions;

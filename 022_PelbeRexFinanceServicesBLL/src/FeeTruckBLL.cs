@@ -5,13 +5,9 @@ using System.Data.SqlClient;
 using System.Collections;
 using System.Collections.Generic;
 using Mellatec.Data.SqlClient;
-using Mellatec.Api.Services;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
 using Mellatec.Utilities.Helpers;
-using Mellatec.Api.DTO;
-using Mellatec.Api.DTO.SqlServer;
-using Mellatec.Api.Tools;
 using System.Linq;
 using PelbeRex.Finance.Data;
 using PelbeRex.Finance.Core;
@@ -116,7 +112,7 @@ namespace PelbeRex.Finance.ServicesBLL
         /// <param name="UserId"></param>
         /// <param name="NativeName"></param>
         /// <returns></returns>
-        public static bool CreateFeeByCustomerOrder(CustomerOrder customerOrder, int UserId, string NativeName)
+        public static bool CreateFeeByCustomerOrder(Mellatec.Data.SqlClient.CustomerOrder customerOrder, int UserId, string NativeName)
         {
             using (ErpEntities ctx = new ErpEntities())
             {
