@@ -255,6 +255,7 @@ namespace SqlServerStandIn.Sql
                     else if (tr.Kind == "COMMIT") Commit();
                     else if (tr.Kind == "ROLLBACK") Rollback();
                     rowCount = 0;
+                    Sink?.Done(0, false, sc.InProc, 0);
                     return Flow.Next;
                 case RaiseStmt re: Raise(re, sc); return Flow.Next;
                 case NoopStmt _: return Flow.Next;

@@ -244,7 +244,7 @@ namespace SqlServerStandIn.Sql
 
         bool Continues(Token k, Token prev, string first, bool sawValues, bool sawSelect, bool sawSet, ref bool sawMain)
         {
-            if (prev.Is("ON") || prev.Is("FOR") || prev.IsOp("(")) return true;
+            if (((prev.Is("ON") || prev.Is("FOR")) && (first == "CREATE" || first == "ALTER")) || prev.IsOp("(")) return true;
             switch (k.Upper)
             {
                 case "SELECT":

@@ -1,0 +1,75 @@
+using System;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+namespace Erp.Tests
+{
+    /// <summary>
+    /// Starts the SQL Server stand-in (stubs/SqlServer, built with the solution) on a free port of
+    /// 127.0.0.1 with the repository's Database/ scripts and a fresh SQLite file; stops it at the end.
+    /// Tests that use the database join the "SqlServer" collection.
+    /// </summary>
+    public sealed class SqlServerFixture : IDisposable
+    {
+        readonly Process process;
+        readonly string file = Path.Combine(Path.GetTempPath(), "erp-tests-" + Guid.NewGuid().ToString("N") + ".db");
+
+        public string ConnectionString { get; }
+
+        public SqlServerFixture()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "Erp.slnx"))) root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+            string dll = new[] { "Debug", "Release" }
+                .Select(c => Path.Combine(root, "stubs", "SqlServer", "bin", c, "net10.0", "SqlServer.dll"))
+                .Where(File.Exists).OrderByDescending(File.GetLastWriteTimeUtc).FirstOrDefault()
+                ?? throw new FileNotFoundException("Build stubs/SqlServer first (dotnet build Erp.slnx).");
+
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+
+            process = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --port {port} --database \"{Path.Combine(root, "Database")}\" --sqlite \"{file}\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            });
+            var ready = new ManualResetEventSlim();
+            process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) ready.Set(); };
+            process.ErrorDataReceived += (s, e) => { };
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            if (!ready.Wait(TimeSpan.FromSeconds(60)))
+            {
+                Dispose();
+                throw new TimeoutException("The SQL Server stand-in did not start.");
+            }
+            ConnectionString = $"Data Source=127.0.0.1,{port};Initial Catalog=Erp;User ID=sa;Password=stand-in";
+        }
+
+        public SqlConnection Open()
+        {
+            var connection = new SqlConnection(ConnectionString);
+            connection.Open();
+            return connection;
+        }
+
+        public void Dispose()
+        {
+            if (!process.HasExited) process.Kill();
+            process.WaitForExit(10000);
+            foreach (var f in new[] { file, file + "-wal", file + "-shm" }) File.Delete(f);
+        }
+    }
+
+    [CollectionDefinition("SqlServer")]
+    public sealed class SqlServerCollection : ICollectionFixture<SqlServerFixture> { }
+}
