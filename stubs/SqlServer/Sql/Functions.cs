@@ -31,7 +31,20 @@ namespace SqlServerStandIn.Sql
             c.CreateFunction("REPLICATE", (object s, object n) => IsNull(s) || IsNull(n) ? null : new StringBuilder().Insert(0, SqlType.ToText(s), (int)Math.Max(0, N(n))).ToString(), true);
             c.CreateFunction("SPACE", (object n) => IsNull(n) ? null : new string(' ', (int)Math.Max(0, N(n))), true);
             c.CreateFunction("STUFF", (object s, object st, object len, object r) => IsNull(s) ? null : Stuff(SqlType.ToText(s), (int)N(st), (int)N(len), SqlType.ToText(r) ?? ""), true);
+            c.CreateFunction("SERVERPROPERTY", (object p) => ServerProperty(SqlType.ToText(p)), true);
             c.CreateFunction("ISNUMERIC", (object v) => !IsNull(v) && double.TryParse(SqlType.ToText(v), NumberStyles.Float, CultureInfo.InvariantCulture, out _) ? 1L : 0L, true);
+        }
+
+        static object ServerProperty(string name)
+        {
+            switch (name?.ToLowerInvariant())
+            {
+                case "engineedition": return 3L;   // Enterprise
+                case "productversion": return "11.0.3128.0";
+                case "edition": return "Enterprise Edition (stand-in on SQLite)";
+                case "servername": case "machinename": return "127.0.0.1";
+                default: return null;
+            }
         }
 
         static bool IsNull(object v) => v == null || v is DBNull;

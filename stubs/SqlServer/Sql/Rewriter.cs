@@ -233,24 +233,45 @@ namespace SqlServerStandIn.Sql
             return t;
         }
 
-        /// <summary>Column aliases whose expression is a CAST/CONVERT (or a CASE of them), an aggregate of a table column,
-        /// or a column of a subquery that has such an alias: alias -> T-SQL type.</summary>
+        /// <summary>Types of the result columns that SQLite can't tell: an alias whose expression is a CAST/CONVERT
+        /// (or a CASE of them), DATEADD/GETDATE, an aggregate of a table column, or a column of a subquery
+        /// (Project1.C1 AS C2) that has such an alias. Aliases are told apart by the subquery they stand in;
+        /// those of the outer select list land in hints.</summary>
         static void CollectHints(List<Token> t, Dictionary<string, string> hints, Func<string, string> columnType)
         {
+            // the innermost parenthesis around each token, and the alias of each subquery "( SELECT ... ) AS alias"
+            var group = new int[t.Count];
+            var alias = new Dictionary<int, string>();
+            var stack = new Stack<int>();
+            for (int i = 0; i < t.Count; i++)
+            {
+                group[i] = stack.Count > 0 ? stack.Peek() : -1;
+                if (t[i].IsOp("(")) stack.Push(i);
+                else if (t[i].IsOp(")") && stack.Count > 0)
+                {
+                    int open = stack.Pop();
+                    int a = i + 1 < t.Count && t[i + 1].Is("AS") ? i + 2 : i + 1;
+                    if (open + 1 < t.Count && t[open + 1].Is("SELECT") && a < t.Count && t[a].IsIdent) alias[open] = t[a].Text;
+                }
+            }
+            string Scope(int i) => group[i] < 0 ? "" : alias.TryGetValue(group[i], out var n) ? n : "#" + group[i];
+
+            var found = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             for (int i = 1; i + 1 < t.Count; i++)
             {
                 if (!t[i].Is("AS") || !t[i + 1].IsIdent) continue;
+                string key = Scope(i) + "." + t[i + 1].Text;
                 var prev = t[i - 1];
                 if (prev.IsOp(")"))
                 {
                     int d = 0, j = i - 1;
                     for (; j >= 0; j--) { if (t[j].IsOp(")")) d++; else if (t[j].IsOp("(") && --d == 0) break; }
-                    if (j > 0 && t[j - 1].Is("CONVERT") && t[j + 1].Kind == TokKind.String) hints[t[i + 1].Text] = t[j + 1].Text;
-                    else if (j > 0 && (t[j - 1].Is("DATEADD") || t[j - 1].Is("GETDATE") || t[j - 1].Is("SYSDATETIME"))) hints[t[i + 1].Text] = "datetime";
+                    if (j > 0 && t[j - 1].Is("CONVERT") && t[j + 1].Kind == TokKind.String) found[key] = t[j + 1].Text;
+                    else if (j > 0 && (t[j - 1].Is("DATEADD") || t[j - 1].Is("GETDATE") || t[j - 1].Is("SYSDATETIME"))) found[key] = "datetime";
                     else if (j > 0 && columnType != null && (t[j - 1].Is("SUM") || t[j - 1].Is("MIN") || t[j - 1].Is("MAX") || t[j - 1].Is("AVG")) && t[i - 2].IsIdent)
                     {
                         var ct = columnType(t[i - 2].Text);
-                        if (ct != null) hints[t[i + 1].Text] = ct;
+                        if (ct != null) found[key] = ct;
                     }
                 }
                 else if (prev.Is("END"))
@@ -258,16 +279,20 @@ namespace SqlServerStandIn.Sql
                     int d = 0, j = i - 1;
                     for (; j >= 0; j--) { if (t[j].Is("END")) d++; else if (t[j].Is("CASE") && --d == 0) break; }
                     for (int k = j + 1; k > 0 && k < i - 2; k++)
-                        if (t[k].Is("CONVERT") && t[k + 1].IsOp("(") && t[k + 2].Kind == TokKind.String) { hints[t[i + 1].Text] = t[k + 2].Text; break; }
+                        if (t[k].Is("CONVERT") && t[k + 1].IsOp("(") && t[k + 2].Kind == TokKind.String) { found[key] = t[k + 2].Text; break; }
                 }
             }
             for (bool changed = true; changed;)
             {
                 changed = false;
-                for (int i = 1; i + 1 < t.Count; i++)
-                    if (t[i].Is("AS") && t[i + 1].IsIdent && t[i - 1].IsIdent && !hints.ContainsKey(t[i + 1].Text) && hints.TryGetValue(t[i - 1].Text, out var h))
-                    { hints[t[i + 1].Text] = h; changed = true; }
+                for (int i = 3; i + 1 < t.Count; i++)
+                {
+                    if (!t[i].Is("AS") || !t[i + 1].IsIdent || !t[i - 1].IsIdent || !t[i - 2].IsOp(".") || !t[i - 3].IsIdent) continue;
+                    string key = Scope(i) + "." + t[i + 1].Text;
+                    if (!found.ContainsKey(key) && found.TryGetValue(t[i - 3].Text + "." + t[i - 1].Text, out var h)) { found[key] = h; changed = true; }
+                }
             }
+            foreach (var f in found) if (f.Key.StartsWith(".")) hints[f.Key.Substring(1)] = f.Value;
         }
     }
 }
