@@ -40,10 +40,17 @@ namespace SqlServerStandIn.Sql
             return block;
         }
 
-        /// <summary>Drops table hints (WITH (NOLOCK), (NOLOCK)) and schema or database qualifiers (dbo., db.dbo., db..).</summary>
+        static readonly HashSet<string> TableWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+            { "FROM", "JOIN", "INTO", "INSERT", "DELETE", "UPDATE", "TABLE", "PROC", "PROCEDURE", "EXEC", "EXECUTE", "REFERENCES", "APPLY", "VIEW" };
+        static readonly HashSet<string> FromEnd = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+            { "WHERE", "GROUP", "ORDER", "HAVING", "UNION", "EXCEPT", "INTERSECT", "SELECT", "INSERT", "UPDATE", "DELETE", "SET", "ON", "OPTION", "FOR", "IF", "BEGIN", "END", "ELSE", "RETURN", "DECLARE", "EXEC", "EXECUTE", "VALUES", "OUTPUT" };
+
+        /// <summary>Drops table hints (WITH (NOLOCK), (NOLOCK)); turns a table or procedure name into one name:
+        /// db.dbo.T, db..T and dbo.T into T, and schema.T of another schema into "schema.T" (SQLite has no schemas).</summary>
         static List<Token> Clean(List<Token> src)
         {
             var r = new List<Token>(src.Count);
+            int depth = 0, fromDepth = -1;
             for (int i = 0; i < src.Count; i++)
             {
                 var k = src[i];
@@ -53,20 +60,47 @@ namespace SqlServerStandIn.Sql
                     i = end;
                     continue;
                 }
+                if (k.IsOp("(")) depth++;
+                else if (k.IsOp(")")) { depth--; if (depth < fromDepth) fromDepth = -1; }
+                else if (k.Kind == TokKind.Word && FromEnd.Contains(k.Text) && depth <= fromDepth) fromDepth = -1;
+                bool tablePosition = r.Count > 0 && ((r[^1].Kind == TokKind.Word && TableWords.Contains(r[^1].Text))
+                    || (r[^1].IsOp(",") && depth == fromDepth)
+                    || (r[^1].Is("ON") && r.Count > 2 && r[^3].Is("INDEX")));
+                if (k.Is("FROM")) fromDepth = depth;
                 if (k.IsIdent && i + 1 < src.Count && src[i + 1].IsOp("."))
                 {
-                    bool schema = k.Text.Equals("dbo", StringComparison.OrdinalIgnoreCase) && i + 2 < src.Count && src[i + 2].IsIdent;
-                    bool dbDot = i + 2 < src.Count && src[i + 2].IsOp(".") && i + 3 < src.Count && src[i + 3].IsIdent;
-                    if (schema || dbDot)
+                    var parts = new List<string> { k.Text };
+                    int j = i + 1;
+                    while (j + 1 < src.Count && src[j].IsOp("."))
                     {
-                        if (r.Count >= 2 && r[^1].IsOp(".") && r[^2].IsIdent && (r.Count < 3 || !r[^3].IsOp("."))) r.RemoveRange(r.Count - 2, 2);
-                        i += dbDot ? 2 : 1;
+                        if (src[j + 1].IsOp(".")) { parts.Add("dbo"); j++; continue; }
+                        if (!src[j + 1].IsIdent) break;
+                        parts.Add(src[j + 1].Text);
+                        j += 2;
+                    }
+                    if (tablePosition && parts.Count >= 2 && parts.Count <= 3)
+                    {
+                        if (parts.Count == 3) parts.RemoveAt(0);
+                        r.Add(new Token(TokKind.Name, parts[0].Equals("dbo", StringComparison.OrdinalIgnoreCase) ? parts[1] : parts[0] + "." + parts[1]));
+                        i = j - 1;
                         continue;
                     }
+                    bool schema = k.Text.Equals("dbo", StringComparison.OrdinalIgnoreCase) && i + 2 < src.Count && src[i + 2].IsIdent;
+                    if (schema) { i++; continue; }
                 }
                 r.Add(k);
             }
             return r;
+        }
+
+        /// <summary>A procedure name as the client sends it ([db].[dbo].[Name], dbo.Name, CRM.Name) as the stand-in keeps it.</summary>
+        public static string ProcedureName(string name)
+        {
+            var parts = new List<string>();
+            foreach (var p in name.Split('.')) parts.Add(p.Trim().Trim('[', ']', '"'));
+            if (parts.Count == 3) parts.RemoveAt(0);
+            if (parts.Count == 2 && (parts[0].Length == 0 || parts[0].Equals("dbo", StringComparison.OrdinalIgnoreCase))) parts.RemoveAt(0);
+            return string.Join(".", parts);
         }
 
         static bool IsHintList(List<Token> s, int open, out int end)
@@ -304,7 +338,7 @@ namespace SqlServerStandIn.Sql
             if (Peek()?.Kind == TokKind.Variable && Peek(1)?.IsOp("=") == true) { e.ReturnVar = Peek().Text; pos += 2; }
             var name = new List<string>();
             while (Peek() != null && Peek().IsIdent) { name.Add(t[pos++].Text); if (Peek()?.IsOp(".") == true) pos++; else break; }
-            e.Proc = name.Count > 0 ? name[^1] : throw new TsqlException(102, "Incorrect syntax near 'EXEC'.", 15);
+            e.Proc = name.Count > 0 ? ProcedureName(string.Join(".", name)) : throw new TsqlException(102, "Incorrect syntax near 'EXEC'.", 15);
             while (Peek() != null && !Peek().IsOp(";") && !(Peek().Kind == TokKind.Word && StartWords.Contains(Peek().Text)))
             {
                 var a = new ExecArg();
@@ -323,7 +357,7 @@ namespace SqlServerStandIn.Sql
             var name = new List<string>();
             while (Peek() != null && Peek().IsIdent) { name.Add(t[pos++].Text); if (Peek()?.IsOp(".") == true) pos++; else break; }
             if (Peek()?.IsOp(";") == true && Peek(1)?.Kind == TokKind.Number) pos += 2;   // numbered procedure
-            p.Name = name[^1];
+            p.Name = ProcedureName(string.Join(".", name));
             bool paren = Peek()?.IsOp("(") == true;
             if (paren) pos++;
             while (Peek()?.Kind == TokKind.Variable)

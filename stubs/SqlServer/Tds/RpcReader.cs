@@ -35,9 +35,7 @@ namespace SqlServerStandIn.Tds
                 call.Name = id == 10 ? "sp_executesql" : throw new TsqlException(50000, "RPC procedure id " + id + " is not supported.");
             }
             else call.Name = Encoding.Unicode.GetString(r.ReadBytes(nameLen * 2));
-            int dot = call.Name.LastIndexOf('.');
-            if (dot >= 0) call.Name = call.Name.Substring(dot + 1);
-            call.Name = call.Name.Trim('[', ']');
+            call.Name = Parser.ProcedureName(call.Name);
             r.ReadUInt16(); // option flags
             while (More)
             {
