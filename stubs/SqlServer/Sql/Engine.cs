@@ -157,7 +157,7 @@ namespace SqlServerStandIn.Sql
         {
             if (TranCount == 0)
             {
-                Raw("BEGIN");
+                Raw("BEGIN IMMEDIATE");   // the write lock now: two writers wait for each other instead of failing at commit
                 Sink?.Transaction(8, 0, ++tranId);
             }
             TranCount++;

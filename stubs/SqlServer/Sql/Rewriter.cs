@@ -5,6 +5,7 @@
 //   DATEADD/DATEDIFF/DATEPART/DATENAME(part, ...) -> the same functions with 'part' as a string
 //   GETDATE(), SYSDATETIME(), GETUTCDATE(), CURRENT_TIMESTAMP, NEWID(), ISNULL, LEFT, RIGHT, COUNT_BIG
 //   SCOPE_IDENTITY(), @@IDENTITY -> last_insert_rowid(); @@ROWCOUNT, @@TRANCOUNT, @@SPID, @@ERROR -> parameters
+//   OBJECT_ID('name') -> the table's rowid in sqlite_master (procedures are not there)
 //   'a' + x (string concatenation) -> 'a' || x; INSERT t -> INSERT INTO t; DELETE t -> DELETE FROM t; TRUNCATE TABLE t -> DELETE FROM t
 using System;
 using System.Collections.Generic;
@@ -78,6 +79,15 @@ namespace SqlServerStandIn.Sql
                         continue;
                     }
                     if (u == "CURRENT_TIMESTAMP") { o.Add(Now); continue; }
+                    if (call && u == "OBJECT_ID" && i + 2 < toks.Count && toks[i + 2].Kind == TokKind.String)
+                    {
+                        int e = Match(toks, i + 1);
+                        string n = Parser.ProcedureName(toks[i + 2].Text.Replace("..", ".dbo."));
+                        n = "'" + n.Replace("'", "''") + "'";
+                        o.Add("(SELECT rowid FROM sqlite_master WHERE name = " + n + " UNION ALL SELECT rowid FROM sqlite_temp_master WHERE name = " + n + " LIMIT 1)");
+                        i = e;
+                        continue;
+                    }
                     if (call && u == "ISNULL") { o.Add("ifnull"); continue; }
                     if (call && u == "LEFT") { o.Add("tsql_left"); continue; }
                     if (call && u == "RIGHT") { o.Add("tsql_right"); continue; }
