@@ -18,7 +18,7 @@ namespace SqlServerStandIn.Sql
         static readonly HashSet<string> Hints = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
             "NOLOCK", "READUNCOMMITTED", "READCOMMITTED", "READPAST", "ROWLOCK", "UPDLOCK", "HOLDLOCK", "TABLOCK", "TABLOCKX",
-            "PAGLOCK", "XLOCK", "SERIALIZABLE", "REPEATABLEREAD", "NOWAIT", "NOEXPAND", "FASTFIRSTROW"
+            "PAGLOCK", "XLOCK", "SERIALIZABLE", "REPEATABLEREAD", "NOWAIT", "NOEXPAND", "FASTFIRSTROW", "READCOMMITTEDLOCK", "SNAPSHOT", "FORCESEEK", "FORCESCAN", "TABLOCKX"
         };
 
         readonly List<Token> t;
