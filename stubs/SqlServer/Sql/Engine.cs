@@ -471,7 +471,12 @@ namespace SqlServerStandIn.Sql
                 }
                 int n = raw.sqlite3_column_count(stmt);
                 for (int i = 0; i < n; i++)
-                    columns.Add((raw.sqlite3_column_name(stmt, i).utf8_to_string(), raw.sqlite3_column_decltype(stmt, i).utf8_to_string()));
+                {
+                    string name = raw.sqlite3_column_name(stmt, i).utf8_to_string();
+                    // SQL Server names no column of an expression without alias (SQLite names it after the expression's text)
+                    if (raw.sqlite3_column_origin_name(stmt, i).utf8_to_string() == null && !rw.Names.Contains(name)) name = "";
+                    columns.Add((name, raw.sqlite3_column_decltype(stmt, i).utf8_to_string()));
+                }
                 while ((rc = raw.sqlite3_step(stmt)) == raw.SQLITE_ROW)
                 {
                     var row = new object[n];

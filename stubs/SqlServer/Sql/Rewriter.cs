@@ -19,6 +19,7 @@ namespace SqlServerStandIn.Sql
         public string Sql;
         public HashSet<string> Params = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public Dictionary<string, string> Hints = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        public HashSet<string> Names = new HashSet<string>(StringComparer.OrdinalIgnoreCase);   // identifiers and aliases the statement names
     }
 
     static class Rewriter
@@ -43,6 +44,7 @@ namespace SqlServerStandIn.Sql
             var r = new Rewritten();
             var toks = Structural(src);
             CollectHints(toks, r.Hints, columnType);
+            foreach (var k in toks) if (k.IsIdent || k.Kind == TokKind.String) r.Names.Add(k.Text);
 
             var o = new List<string>();
             var frames = new Stack<Frame>();

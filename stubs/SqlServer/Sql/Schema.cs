@@ -81,7 +81,12 @@ namespace SqlServerStandIn.Sql
                 {
                     var expr = new List<Token>();
                     if (i + 1 < c.Count && c[i + 1].IsOp("(")) { int e = Rewriter.Match(c, i + 1); expr = c.GetRange(i + 1, e - i); i = e; }
-                    else expr.Add(c[++i]);
+                    else
+                    {
+                        if (i + 2 < c.Count && (c[i + 1].IsOp("-") || c[i + 1].IsOp("+"))) expr.Add(c[++i]);
+                        expr.Add(c[++i]);
+                        if (i + 1 < c.Count && c[i + 1].IsOp("(")) { int e = Rewriter.Match(c, i + 1); expr.AddRange(c.GetRange(i + 1, e - i)); i = e; }
+                    }
                     var rw = Rewriter.Rewrite(expr, _ => false);
                     sb.Append(" DEFAULT (" + rw.Sql + ")");
                 }
