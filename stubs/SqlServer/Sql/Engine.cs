@@ -348,9 +348,11 @@ namespace SqlServerStandIn.Sql
             if (expr.Count == 1 && expr[0].Kind == TokKind.Variable && !expr[0].Text.StartsWith("@@")) return Variable(expr[0].Text, sc).Value;
             var q = new List<Token> { new Token(TokKind.Word, "SELECT") };
             q.AddRange(expr);
-            var rows = Query(Rewriter.Rewrite(q, n => IsString(n, sc)), sc, out _, out _);
+            var rows = Query(Rewrite(q, sc), sc, out _, out _);
             return rows.Count > 0 ? rows[0][0] : DBNull.Value;
         }
+
+        Rewritten Rewrite(List<Token> t, Scope sc) => Rewriter.Rewrite(t, n => IsString(n, sc), c => db.ColumnTypes.TryGetValue(c, out var ct) ? ct : null);
 
         static bool IsString(string name, Scope sc) =>
             sc.Vars.TryGetValue(name, out var v) && ((v.Type != null && v.Type.Kind == SqlKind.NVarChar) || (v.Type == null && v.Value is string));
@@ -368,7 +370,7 @@ namespace SqlServerStandIn.Sql
             var assign = new List<string>();
             if (first == "SELECT") t = Assignments(t, assign);
             t = SelectInto(t);
-            var rw = Rewriter.Rewrite(t, n => IsString(n, sc), c => db.ColumnTypes.TryGetValue(c, out var ct) ? ct : null);
+            var rw = Rewrite(t, sc);
             var rows = Query(rw, sc, out var columns, out long changes);
             if (assign.Count > 0)
             {

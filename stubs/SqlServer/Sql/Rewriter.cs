@@ -6,7 +6,7 @@
 //   GETDATE(), SYSDATETIME(), GETUTCDATE(), CURRENT_TIMESTAMP, NEWID(), ISNULL, LEFT, RIGHT, COUNT_BIG
 //   SCOPE_IDENTITY(), @@IDENTITY -> last_insert_rowid(); @@ROWCOUNT, @@TRANCOUNT, @@SPID, @@ERROR -> parameters
 //   OBJECT_ID('name') -> the table's rowid in sqlite_master (procedures are not there)
-//   'a' + x (string concatenation) -> 'a' || x; INSERT t -> INSERT INTO t; DELETE t -> DELETE FROM t; TRUNCATE TABLE t -> DELETE FROM t
+//   'a' + x, @s + x, Name + x (string concatenation: a string literal, variable or column beside the +) -> ... || x; INSERT t -> INSERT INTO t; DELETE t -> DELETE FROM t; TRUNCATE TABLE t -> DELETE FROM t
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -163,8 +163,10 @@ namespace SqlServerStandIn.Sql
                 if (k.IsOp("+") && i > 0 && IsOperandEnd(toks[i - 1]) && next != null)
                 {
                     var pv = toks[i - 1];
-                    bool left = pv.Kind == TokKind.String || (pv.Kind == TokKind.Variable && isStringVar(pv.Text)) || closedString;
+                    bool left = pv.Kind == TokKind.String || (pv.Kind == TokKind.Variable && isStringVar(pv.Text)) || closedString || CharColumn(pv, columnType);
                     bool right = next.Kind == TokKind.String || (next.Kind == TokKind.Variable && isStringVar(next.Text))
+                        || (next.IsIdent && !(i + 2 < toks.Count && (toks[i + 2].IsOp("(") || toks[i + 2].IsOp("."))) && CharColumn(next, columnType))
+                        || (next.IsIdent && i + 3 < toks.Count && toks[i + 2].IsOp(".") && toks[i + 3].IsIdent && !(i + 4 < toks.Count && toks[i + 4].IsOp("(")) && CharColumn(toks[i + 3], columnType))
                         || (next.Kind == TokKind.Word && (StringFunctions.Contains(next.Text) || (next.Is("CONVERT") && i + 3 < toks.Count && toks[i + 3].Kind == TokKind.String && IsCharType(toks[i + 3].Text))));
                     if (left || right || frames.Peek().Chain) { o.Add("||"); frames.Peek().Chain = true; continue; }
                 }
@@ -174,6 +176,10 @@ namespace SqlServerStandIn.Sql
             r.Sql = string.Join(" ", o);
             return r;
         }
+
+        /// <summary>A column that the schema declares as a character type.</summary>
+        static bool CharColumn(Token t, Func<string, string> columnType) =>
+            t.IsIdent && columnType != null && columnType(t.Text) is string type && IsCharType(type);
 
         static bool IsOperandEnd(Token t) => t.Kind == TokKind.String || t.Kind == TokKind.Variable || t.Kind == TokKind.Number || t.Kind == TokKind.Name || t.IsOp(")") || (t.Kind == TokKind.Word && !ChainBreakers.Contains(t.Text));
 
