@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// No Metadata Documentation available.
@@ -1314,5 +1314,29 @@ namespace PelbeRex.Data.SqlClient
         }
 
         #endregion
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int32 RejectReasonId
+        {
+            get
+            {
+                return _RejectReasonId;
+            }
+            set
+            {
+                OnRejectReasonIdChanging(value);
+                ReportPropertyChanging("RejectReasonId");
+                _RejectReasonId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RejectReasonId");
+                ReportPropertyChanged("RejectReasonId");
+                OnRejectReasonIdChanged();
+            }
+        }
+        private global::System.Int32 _RejectReasonId;
+        partial void OnRejectReasonIdChanging(global::System.Int32 value);
+        partial void OnRejectReasonIdChanged();
     }
 }

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// No Metadata Documentation available.
@@ -706,17 +706,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CategoryFront2Backgrounds_Categories", "CategoryFront2Backgrounds")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.CategoryFront2Backgrounds> CategoryFront2Backgrounds
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::Mellatec.Data.SqlClient.CategoryFront2Backgrounds> CategoryFront2Backgrounds
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryFront2Backgrounds>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Categories", "CategoryFront2Backgrounds");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::Mellatec.Data.SqlClient.CategoryFront2Backgrounds>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Categories", "CategoryFront2Backgrounds");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryFront2Backgrounds>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Categories", "CategoryFront2Backgrounds", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::Mellatec.Data.SqlClient.CategoryFront2Backgrounds>("PelbeRex_DevelopeModel.FK_CategoryFront2Backgrounds_Categories", "CategoryFront2Backgrounds", value);
                 }
             }
         }
@@ -728,17 +728,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CategoryProperties_Categories", "CategoryProperty")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.CategoryProperty> CategoryProperties
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::Mellatec.Data.SqlClient.CategoryProperty> CategoryProperties
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryProperty>("PelbeRex_DevelopeModel.FK_CategoryProperties_Categories", "CategoryProperty");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::Mellatec.Data.SqlClient.CategoryProperty>("PelbeRex_DevelopeModel.FK_CategoryProperties_Categories", "CategoryProperty");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryProperty>("PelbeRex_DevelopeModel.FK_CategoryProperties_Categories", "CategoryProperty", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::Mellatec.Data.SqlClient.CategoryProperty>("PelbeRex_DevelopeModel.FK_CategoryProperties_Categories", "CategoryProperty", value);
                 }
             }
         }
@@ -750,17 +750,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CategoryPropertyValues_Categories", "CategoryPropertyValue")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.CategoryPropertyValue> CategoryPropertyValues
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::Mellatec.Data.SqlClient.CategoryPropertyValue> CategoryPropertyValues
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryPropertyValue>("PelbeRex_DevelopeModel.FK_CategoryPropertyValues_Categories", "CategoryPropertyValue");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::Mellatec.Data.SqlClient.CategoryPropertyValue>("PelbeRex_DevelopeModel.FK_CategoryPropertyValues_Categories", "CategoryPropertyValue");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.CategoryPropertyValue>("PelbeRex_DevelopeModel.FK_CategoryPropertyValues_Categories", "CategoryPropertyValue", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::Mellatec.Data.SqlClient.CategoryPropertyValue>("PelbeRex_DevelopeModel.FK_CategoryPropertyValues_Categories", "CategoryPropertyValue", value);
                 }
             }
         }
@@ -772,17 +772,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Features_Categories", "Feature")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.Feature> Features
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::Mellatec.Data.SqlClient.Feature> Features
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.Feature>("PelbeRex_DevelopeModel.FK_Features_Categories", "Feature");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::Mellatec.Data.SqlClient.Feature>("PelbeRex_DevelopeModel.FK_Features_Categories", "Feature");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.Feature>("PelbeRex_DevelopeModel.FK_Features_Categories", "Feature", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::Mellatec.Data.SqlClient.Feature>("PelbeRex_DevelopeModel.FK_Features_Categories", "Feature", value);
                 }
             }
         }
@@ -794,15 +794,15 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Categories_FreightCalculateModes", "FreightCalculateMode")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::PelbeRex.Data.SqlClient.FreightCalculateMode FreightCalculateMode
+        public global::Mellatec.Data.SqlClient.FreightCalculateMode FreightCalculateMode
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.FreightCalculateMode>("PelbeRex_DevelopeModel.FK_Categories_FreightCalculateModes", "FreightCalculateMode").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.FreightCalculateMode>("PelbeRex_DevelopeModel.FK_Categories_FreightCalculateModes", "FreightCalculateMode").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.FreightCalculateMode>("PelbeRex_DevelopeModel.FK_Categories_FreightCalculateModes", "FreightCalculateMode").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.FreightCalculateMode>("PelbeRex_DevelopeModel.FK_Categories_FreightCalculateModes", "FreightCalculateMode").Value = value;
             }
         }
         /// <summary>
@@ -810,17 +810,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.FreightCalculateMode> FreightCalculateModeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Mellatec.Data.SqlClient.FreightCalculateMode> FreightCalculateModeReference
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.FreightCalculateMode>("PelbeRex_DevelopeModel.FK_Categories_FreightCalculateModes", "FreightCalculateMode");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.FreightCalculateMode>("PelbeRex_DevelopeModel.FK_Categories_FreightCalculateModes", "FreightCalculateMode");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.FreightCalculateMode>("PelbeRex_DevelopeModel.FK_Categories_FreightCalculateModes", "FreightCalculateMode", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Mellatec.Data.SqlClient.FreightCalculateMode>("PelbeRex_DevelopeModel.FK_Categories_FreightCalculateModes", "FreightCalculateMode", value);
                 }
             }
         }
@@ -832,15 +832,15 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Categories_ItemFreightTypes", "ItemFreightType")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::PelbeRex.Data.SqlClient.ItemFreightType ItemFreightType
+        public global::Mellatec.Data.SqlClient.ItemFreightType ItemFreightType
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ItemFreightType>("PelbeRex_DevelopeModel.FK_Categories_ItemFreightTypes", "ItemFreightType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.ItemFreightType>("PelbeRex_DevelopeModel.FK_Categories_ItemFreightTypes", "ItemFreightType").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ItemFreightType>("PelbeRex_DevelopeModel.FK_Categories_ItemFreightTypes", "ItemFreightType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.ItemFreightType>("PelbeRex_DevelopeModel.FK_Categories_ItemFreightTypes", "ItemFreightType").Value = value;
             }
         }
         /// <summary>
@@ -848,17 +848,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.ItemFreightType> ItemFreightTypeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Mellatec.Data.SqlClient.ItemFreightType> ItemFreightTypeReference
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ItemFreightType>("PelbeRex_DevelopeModel.FK_Categories_ItemFreightTypes", "ItemFreightType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.ItemFreightType>("PelbeRex_DevelopeModel.FK_Categories_ItemFreightTypes", "ItemFreightType");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.ItemFreightType>("PelbeRex_DevelopeModel.FK_Categories_ItemFreightTypes", "ItemFreightType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Mellatec.Data.SqlClient.ItemFreightType>("PelbeRex_DevelopeModel.FK_Categories_ItemFreightTypes", "ItemFreightType", value);
                 }
             }
         }
@@ -870,17 +870,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Category2FreightPrices_Categories", "Category2FreightPrices")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.Category2FreightPrices> Category2FreightPrices
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::Mellatec.Data.SqlClient.Category2FreightPrices> Category2FreightPrices
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.Category2FreightPrices>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_Categories", "Category2FreightPrices");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::Mellatec.Data.SqlClient.Category2FreightPrices>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_Categories", "Category2FreightPrices");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.Category2FreightPrices>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_Categories", "Category2FreightPrices", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::Mellatec.Data.SqlClient.Category2FreightPrices>("PelbeRex_DevelopeModel.FK_Category2FreightPrices_Categories", "Category2FreightPrices", value);
                 }
             }
         }
@@ -892,17 +892,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Goods_Category", "Good")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.Good> Goods
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::Mellatec.Data.SqlClient.Good> Goods
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.Good>("PelbeRex_DevelopeModel.FK_Goods_Category", "Good");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::Mellatec.Data.SqlClient.Good>("PelbeRex_DevelopeModel.FK_Goods_Category", "Good");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.Good>("PelbeRex_DevelopeModel.FK_Goods_Category", "Good", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::Mellatec.Data.SqlClient.Good>("PelbeRex_DevelopeModel.FK_Goods_Category", "Good", value);
                 }
             }
         }
@@ -914,17 +914,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_OrderGoods_Categories", "CustomerOrderItem")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.CustomerOrderItem> CustomerOrderItems
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::Mellatec.Data.SqlClient.CustomerOrderItem> CustomerOrderItems
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_OrderGoods_Categories", "CustomerOrderItem");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::Mellatec.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_OrderGoods_Categories", "CustomerOrderItem");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_OrderGoods_Categories", "CustomerOrderItem", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::Mellatec.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_OrderGoods_Categories", "CustomerOrderItem", value);
                 }
             }
         }

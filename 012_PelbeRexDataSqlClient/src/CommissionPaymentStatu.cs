@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 using System.Data.Entity.Core.EntityClient;
 using System.ComponentModel.DataAnnotations;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
         /// <summary>
         /// No Metadata Documentation available.

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// IsReference=true makes DataContractSerializer write shared objects once and refer to them by

@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// 公司类型表
@@ -435,17 +435,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.Company2CompanyTypes> Company2CompanyTypes
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Mellatec.Data.SqlClient.Company2CompanyTypes> Company2CompanyTypes
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.Company2CompanyTypes>("PelbeRex_DevelopeModel.FK_Company2CompanyTypes_CompanyTypes", "Company2CompanyTypes");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Mellatec.Data.SqlClient.Company2CompanyTypes>("PelbeRex_DevelopeModel.FK_Company2CompanyTypes_CompanyTypes", "Company2CompanyTypes");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.Company2CompanyTypes>("PelbeRex_DevelopeModel.FK_Company2CompanyTypes_CompanyTypes", "Company2CompanyTypes", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Mellatec.Data.SqlClient.Company2CompanyTypes>("PelbeRex_DevelopeModel.FK_Company2CompanyTypes_CompanyTypes", "Company2CompanyTypes", value);
                 }
             }
         }

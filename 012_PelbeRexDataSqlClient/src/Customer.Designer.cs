@@ -4,7 +4,7 @@ using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     #region 实体类型
     
@@ -1418,6 +1418,86 @@ namespace PelbeRex.Data.SqlClient
 
         #endregion
 
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String InvitedCode
+        {
+            get
+            {
+                return _InvitedCode;
+            }
+            set
+            {
+                ReportPropertyChanging("InvitedCode");
+                _InvitedCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "InvitedCode");
+                ReportPropertyChanged("InvitedCode");
+            }
+        }
+        private global::System.String _InvitedCode;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Boolean IsLock
+        {
+            get
+            {
+                return _IsLock;
+            }
+            set
+            {
+                ReportPropertyChanging("IsLock");
+                _IsLock = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsLock");
+                ReportPropertyChanged("IsLock");
+            }
+        }
+        private global::System.Boolean _IsLock;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int64 ParentCustomerId
+        {
+            get
+            {
+                return _ParentCustomerId;
+            }
+            set
+            {
+                ReportPropertyChanging("ParentCustomerId");
+                _ParentCustomerId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ParentCustomerId");
+                ReportPropertyChanged("ParentCustomerId");
+            }
+        }
+        private global::System.Int64 _ParentCustomerId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> SettlementRate
+        {
+            get
+            {
+                return _SettlementRate;
+            }
+            set
+            {
+                ReportPropertyChanging("SettlementRate");
+                _SettlementRate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SettlementRate");
+                ReportPropertyChanged("SettlementRate");
+            }
+        }
+        private global::System.Nullable<global::System.Decimal> _SettlementRate;
     }
 
     #endregion

@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     #region 实体
     #region CustomerContact
@@ -12,12 +12,12 @@ namespace PelbeRex.Data.SqlClient
         /// <summary>
         /// 创建新的 CustomerContact 对象。
         /// </summary>
-        public static global::PelbeRex.Data.SqlClient.CustomerContact CreateCustomerContact(long contactId, byte sequence, string contactName, string tel, string telTwo, string fax, long customerId, string customerCode, string customerName, global::System.DateTime createOn, long createdById, string createdByName, global::System.DateTime modifiedOn, long modifiedById, string modifiedByName, byte deletionStateCode, System.Guid uniqueId)
+        public static global::Mellatec.Data.SqlClient.CustomerContact CreateCustomerContact(long contactId, byte sequence, string contactName, string tel, string telTwo, string fax, long customerId, string customerCode, string customerName, global::System.DateTime createOn, long createdById, string createdByName, global::System.DateTime modifiedOn, long modifiedById, string modifiedByName, byte deletionStateCode, System.Guid uniqueId)
         {
             // Factory that fills every non-nullable property in one call, so a new object can be
             // added to a context without failing nullability checks. Remark and the Customer link
             // are left unset and must be assigned separately.
-            global::PelbeRex.Data.SqlClient.CustomerContact customerContact = new global::PelbeRex.Data.SqlClient.CustomerContact();
+            global::Mellatec.Data.SqlClient.CustomerContact customerContact = new global::Mellatec.Data.SqlClient.CustomerContact();
             customerContact.ContactId = contactId;
             customerContact.Sequence = sequence;
             customerContact.ContactName = contactName;
@@ -364,21 +364,21 @@ namespace PelbeRex.Data.SqlClient
         /// between contact and customer; only the data contract serializer carries the link.
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute(), global::System.Xml.Serialization.SoapIgnoreAttribute(), global::System.Runtime.Serialization.DataMemberAttribute(), global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CustomerContacts_Customers", "Customer")]
-        public global::PelbeRex.Data.SqlClient.Customer Customer
+        public global::Mellatec.Data.SqlClient.Customer Customer
         {
             get
             {
                 // Reads the related Customer through the FK_CustomerContacts_Customers
                 // relationship; the value is null when the reference has not been loaded or no
                 // customer is attached, and reading it never loads it by itself.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_CustomerContacts_Customers", "Customer").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_CustomerContacts_Customers", "Customer").Value;
             }
             // Assigning a Customer goes through the relationship manager, so both ends of the
             // association are updated together and tracked by the context; assigning null removes
             // the link.
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_CustomerContacts_Customers", "Customer").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_CustomerContacts_Customers", "Customer").Value = value;
             }
         }
         /// <summary>
@@ -386,14 +386,14 @@ namespace PelbeRex.Data.SqlClient
         /// reference wrapper.
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false), global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.Customer> CustomerReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Mellatec.Data.SqlClient.Customer> CustomerReference
         {
             get
             {
                 // Exposes the reference object itself, so callers can check IsLoaded or call Load
                 // to fetch the customer explicitly, or work with the key without loading the whole
                 // customer.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_CustomerContacts_Customers", "Customer");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_CustomerContacts_Customers", "Customer");
             }
             set
             {
@@ -402,7 +402,7 @@ namespace PelbeRex.Data.SqlClient
                 // deserialization can restore the reference.
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_CustomerContacts_Customers", "Customer", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::Mellatec.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_CustomerContacts_Customers", "Customer", value);
                 }
             }
         }

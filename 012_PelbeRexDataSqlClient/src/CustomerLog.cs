@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     using System;
     using System.Data.Entity.Core.Objects.DataClasses;
@@ -177,5 +177,29 @@ namespace PelbeRex.Data.SqlClient
 
         #endregion
 
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String IPAddress
+        {
+            get
+            {
+                return _IPAddress;
+            }
+            set
+            {
+                OnIPAddressChanging(value);
+                ReportPropertyChanging("IPAddress");
+                _IPAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "IPAddress");
+                ReportPropertyChanged("IPAddress");
+                OnIPAddressChanged();
+            }
+        }
+        private global::System.String _IPAddress;
+        partial void OnIPAddressChanging(global::System.String value);
+        partial void OnIPAddressChanged();
     }
 }

@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient {
+namespace Mellatec.Data.SqlClient {
     using System;
     using System.Data.Entity.Core.Objects;
     using System.Data.Entity.Core.Objects.DataClasses;
@@ -3334,5 +3334,173 @@ namespace PelbeRex.Data.SqlClient {
             }
         }
         #endregion
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int64 AddressId
+        {
+            get
+            {
+                return _AddressId;
+            }
+            set
+            {
+                OnAddressIdChanging(value);
+                ReportPropertyChanging("AddressId");
+                _AddressId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AddressId");
+                ReportPropertyChanged("AddressId");
+                OnAddressIdChanged();
+            }
+        }
+        private global::System.Int64 _AddressId;
+        partial void OnAddressIdChanging(global::System.Int64 value);
+        partial void OnAddressIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String DiscountType
+        {
+            get
+            {
+                return _DiscountType;
+            }
+            set
+            {
+                OnDiscountTypeChanging(value);
+                ReportPropertyChanging("DiscountType");
+                _DiscountType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "DiscountType");
+                ReportPropertyChanged("DiscountType");
+                OnDiscountTypeChanged();
+            }
+        }
+        private global::System.String _DiscountType;
+        partial void OnDiscountTypeChanging(global::System.String value);
+        partial void OnDiscountTypeChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Boolean> IsNeedInsurance
+        {
+            get
+            {
+                return _IsNeedInsurance;
+            }
+            set
+            {
+                OnIsNeedInsuranceChanging(value);
+                ReportPropertyChanging("IsNeedInsurance");
+                _IsNeedInsurance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsNeedInsurance");
+                ReportPropertyChanged("IsNeedInsurance");
+                OnIsNeedInsuranceChanged();
+            }
+        }
+        private global::System.Nullable<global::System.Boolean> _IsNeedInsurance;
+        partial void OnIsNeedInsuranceChanging(global::System.Nullable<global::System.Boolean> value);
+        partial void OnIsNeedInsuranceChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String OrderChannel
+        {
+            get
+            {
+                return _OrderChannel;
+            }
+            set
+            {
+                OnOrderChannelChanging(value);
+                ReportPropertyChanging("OrderChannel");
+                _OrderChannel = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OrderChannel");
+                ReportPropertyChanged("OrderChannel");
+                OnOrderChannelChanged();
+            }
+        }
+        private global::System.String _OrderChannel;
+        partial void OnOrderChannelChanging(global::System.String value);
+        partial void OnOrderChannelChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int32 PaymentTypeId
+        {
+            get
+            {
+                return _PaymentTypeId;
+            }
+            set
+            {
+                OnPaymentTypeIdChanging(value);
+                ReportPropertyChanging("PaymentTypeId");
+                _PaymentTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PaymentTypeId");
+                ReportPropertyChanged("PaymentTypeId");
+                OnPaymentTypeIdChanged();
+            }
+        }
+        private global::System.Int32 _PaymentTypeId;
+        partial void OnPaymentTypeIdChanging(global::System.Int32 value);
+        partial void OnPaymentTypeIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int32> PurchasingSiteId
+        {
+            get
+            {
+                return _PurchasingSiteId;
+            }
+            set
+            {
+                OnPurchasingSiteIdChanging(value);
+                ReportPropertyChanging("PurchasingSiteId");
+                _PurchasingSiteId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchasingSiteId");
+                ReportPropertyChanged("PurchasingSiteId");
+                OnPurchasingSiteIdChanged();
+            }
+        }
+        private global::System.Nullable<global::System.Int32> _PurchasingSiteId;
+        partial void OnPurchasingSiteIdChanging(global::System.Nullable<global::System.Int32> value);
+        partial void OnPurchasingSiteIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> orderConfirmOn
+        {
+            get
+            {
+                return _orderConfirmOn;
+            }
+            set
+            {
+                OnorderConfirmOnChanging(value);
+                ReportPropertyChanging("orderConfirmOn");
+                _orderConfirmOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "orderConfirmOn");
+                ReportPropertyChanged("orderConfirmOn");
+                OnorderConfirmOnChanged();
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _orderConfirmOn;
+        partial void OnorderConfirmOnChanging(global::System.Nullable<global::System.DateTime> value);
+        partial void OnorderConfirmOnChanged();
     }
 }

@@ -5,7 +5,7 @@ using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// Entity Framework entity for one line of a customer order. IsReference keeps WCF from looping
@@ -1835,5 +1835,65 @@ namespace PelbeRex.Data.SqlClient
         }
 
         #endregion
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String Remark
+        {
+            get
+            {
+                return _Remark;
+            }
+            set
+            {
+                ReportPropertyChanging("Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                ReportPropertyChanged("Remark");
+            }
+        }
+        private global::System.String _Remark;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> WaitingOperatingTime
+        {
+            get
+            {
+                return _WaitingOperatingTime;
+            }
+            set
+            {
+                ReportPropertyChanging("WaitingOperatingTime");
+                _WaitingOperatingTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WaitingOperatingTime");
+                ReportPropertyChanged("WaitingOperatingTime");
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _WaitingOperatingTime;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Byte> WaitingType
+        {
+            get
+            {
+                return _WaitingType;
+            }
+            set
+            {
+                ReportPropertyChanging("WaitingType");
+                _WaitingType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WaitingType");
+                ReportPropertyChanged("WaitingType");
+            }
+        }
+        private global::System.Nullable<global::System.Byte> _WaitingType;
     }
 }

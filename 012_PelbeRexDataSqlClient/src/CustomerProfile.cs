@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Mellatec.Data;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// 客户档案系统

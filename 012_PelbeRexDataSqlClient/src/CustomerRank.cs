@@ -3,10 +3,10 @@ using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Mellatec.Data;
-using PelbeRex.Data.SqlClient;
+using Mellatec.Data.SqlClient;
 using System.Data.Entity.Core.Objects;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// 会员等级表
@@ -516,5 +516,25 @@ namespace PelbeRex.Data.SqlClient
                 }
             }
         }
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> ToExchangeRate
+        {
+            get
+            {
+                return _ToExchangeRate;
+            }
+            set
+            {
+                ReportPropertyChanging("ToExchangeRate");
+                _ToExchangeRate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ToExchangeRate");
+                ReportPropertyChanged("ToExchangeRate");
+            }
+        }
+        private global::System.Nullable<global::System.Decimal> _ToExchangeRate;
     }
 }

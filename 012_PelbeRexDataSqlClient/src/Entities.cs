@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     
     /// <summary>
@@ -21,7 +21,7 @@ namespace PelbeRex.Data.SqlClient
         {
             // Only the two non-nullable members are set here. Created, Modified, Id, Iid, NumIid,
             // Url and VideoId start as null.
-            global::PelbeRex.Data.SqlClient.ItemVideo itemVideo = new global::PelbeRex.Data.SqlClient.ItemVideo();
+            global::Mellatec.Data.SqlClient.ItemVideo itemVideo = new global::Mellatec.Data.SqlClient.ItemVideo();
             itemVideo.ItemVideoId = itemVideoId;
             itemVideo.ItemId = itemId;
             return itemVideo;
@@ -274,17 +274,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ItemVideos_TaobaoItems", "TaobaoItem")]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::PelbeRex.Data.SqlClient.TaobaoItem TaobaoItem
+        public global::Mellatec.Data.SqlClient.TaobaoItem TaobaoItem
         {
             get
             {
                 // Reads go through the relationship manager on each call. Value is null when no
                 // TaobaoItem is loaded or attached, even though ItemId always holds a Guid.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemVideos_TaobaoItems", "TaobaoItem").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemVideos_TaobaoItems", "TaobaoItem").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemVideos_TaobaoItems", "TaobaoItem").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemVideos_TaobaoItems", "TaobaoItem").Value = value;
             }
         }
         /// <summary>
@@ -292,13 +292,13 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.TaobaoItem> TaobaoItemReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Mellatec.Data.SqlClient.TaobaoItem> TaobaoItemReference
         {
             get
             {
                 // Returns the reference object itself, which can be loaded or inspected without
                 // touching the TaobaoItem property.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemVideos_TaobaoItems", "TaobaoItem");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemVideos_TaobaoItems", "TaobaoItem");
             }
             set
             {
@@ -308,7 +308,7 @@ namespace PelbeRex.Data.SqlClient
                 // ItemVideo together with its TaobaoItem link.
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemVideos_TaobaoItems", "TaobaoItem", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::Mellatec.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemVideos_TaobaoItems", "TaobaoItem", value);
                 }
             }
         }
@@ -345,7 +345,7 @@ namespace PelbeRex.Data.SqlClient
             // Every non-nullable member of JobTitle is set here, so a null cnName throws from the
             // CnName setter before the object is returned. Code, EnName, Remark, ThName, IdName
             // and VNName stay null.
-            global::PelbeRex.Data.SqlClient.JobTitle jobTitle = new global::PelbeRex.Data.SqlClient.JobTitle();
+            global::Mellatec.Data.SqlClient.JobTitle jobTitle = new global::Mellatec.Data.SqlClient.JobTitle();
             // Set first so the key is in place before the other members report changes.
             jobTitle.ID = id;
             jobTitle.CnName = cnName;
@@ -765,7 +765,7 @@ namespace PelbeRex.Data.SqlClient
             // All non-nullable members are assigned, in declaration order. A null openId,
             // createdByName or modifiedByName throws before the object is returned; Username and
             // AccessToken stay null.
-            global::PelbeRex.Data.SqlClient.JointLogin jointLogin = new global::PelbeRex.Data.SqlClient.JointLogin();
+            global::Mellatec.Data.SqlClient.JointLogin jointLogin = new global::Mellatec.Data.SqlClient.JointLogin();
             // The key is assigned first; on a new, untracked object this change is accepted.
             jointLogin.UniqueId = uniqueId;
             jointLogin.CustomerId = customerId;
@@ -1133,5 +1133,29 @@ namespace PelbeRex.Data.SqlClient
         private global::System.Int32 _FrontWebsiteId;
         partial void OnFrontWebsiteIdChanging(global::System.Int32 value);
         partial void OnFrontWebsiteIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int32 UnionID
+        {
+            get
+            {
+                return _UnionID;
+            }
+            set
+            {
+                OnUnionIDChanging(value);
+                ReportPropertyChanging("UnionID");
+                _UnionID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UnionID");
+                ReportPropertyChanged("UnionID");
+                OnUnionIDChanged();
+            }
+        }
+        private global::System.Int32 _UnionID;
+        partial void OnUnionIDChanging(global::System.Int32 value);
+        partial void OnUnionIDChanged();
     }
 }

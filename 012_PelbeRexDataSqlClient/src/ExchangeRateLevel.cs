@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     using System;
     using System.Data.Entity.Core.Objects.DataClasses;
@@ -349,13 +349,13 @@ namespace PelbeRex.Data.SqlClient
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
         [EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ExchangeRateMaster_ExchangeRateLevels", "ExchangeRateMaster")]
-        public EntityCollection<global::PelbeRex.Data.SqlClient.ExchangeRateMaster> ExchangeRateMasters
+        public EntityCollection<global::Mellatec.Data.SqlClient.ExchangeRateMaster> ExchangeRateMasters
         {
             get
             {
                 // Returns the same tracked collection object on every call. Adding or removing
                 // masters through it changes the relationship in the context.
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.ExchangeRateMaster>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeRateLevels", "ExchangeRateMaster");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::Mellatec.Data.SqlClient.ExchangeRateMaster>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeRateLevels", "ExchangeRateMaster");
             }
             set
             {
@@ -364,7 +364,7 @@ namespace PelbeRex.Data.SqlClient
                 // relationship.
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.ExchangeRateMaster>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeRateLevels", "ExchangeRateMaster", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::Mellatec.Data.SqlClient.ExchangeRateMaster>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeRateLevels", "ExchangeRateMaster", value);
                 }
             }
         }

@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     using System;
     using System.ComponentModel;
@@ -330,19 +330,19 @@ namespace PelbeRex.Data.SqlClient
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
         [EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ExchangeRateMaster_Currencies", "Currency")]
-        public global::PelbeRex.Data.SqlClient.Currency Currency
+        public global::Mellatec.Data.SqlClient.Currency Currency
         {
             get
             {
                 // Returns null when the related currency is not loaded or not set. Reading it does
                 // not load it.
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Currency>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_Currencies", "Currency").Value;
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.Currency>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_Currencies", "Currency").Value;
             }
             // Assigning null here removes the relationship, unlike the Reference setter below,
             // which ignores null.
             set
             {
-                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Currency>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_Currencies", "Currency").Value = value;
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.Currency>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_Currencies", "Currency").Value = value;
             }
         }
         /// <summary>
@@ -351,18 +351,18 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public EntityReference<global::PelbeRex.Data.SqlClient.Currency> CurrencyReference
+        public EntityReference<global::Mellatec.Data.SqlClient.Currency> CurrencyReference
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Currency>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_Currencies", "Currency");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.Currency>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_Currencies", "Currency");
             }
             set
             {
                 // Null is ignored, so deserialization cannot clear an existing reference object.
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.Currency>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_Currencies", "Currency", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Mellatec.Data.SqlClient.Currency>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_Currencies", "Currency", value);
                 }
             }
         }
@@ -375,30 +375,30 @@ namespace PelbeRex.Data.SqlClient
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
         [EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ExchangeRateMaster_Currencies1", "Currency")]
-        public global::PelbeRex.Data.SqlClient.Currency Currency1
+        public global::Mellatec.Data.SqlClient.Currency Currency1
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Currency>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_Currencies1", "Currency").Value;
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.Currency>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_Currencies1", "Currency").Value;
             }
             set
             {
-                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Currency>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_Currencies1", "Currency").Value = value;
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.Currency>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_Currencies1", "Currency").Value = value;
             }
         }
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public EntityReference<global::PelbeRex.Data.SqlClient.Currency> Currency1Reference
+        public EntityReference<global::Mellatec.Data.SqlClient.Currency> Currency1Reference
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Currency>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_Currencies1", "Currency");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.Currency>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_Currencies1", "Currency");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.Currency>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_Currencies1", "Currency", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Mellatec.Data.SqlClient.Currency>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_Currencies1", "Currency", value);
                 }
             }
         }
@@ -411,13 +411,13 @@ namespace PelbeRex.Data.SqlClient
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
         [EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ExchangeRateDetail_ExchangeRateMaster", "ExchangeRateDetail")]
-        public EntityCollection<global::PelbeRex.Data.SqlClient.ExchangeRateDetail> ExchangeRateDetails
+        public EntityCollection<global::Mellatec.Data.SqlClient.ExchangeRateDetail> ExchangeRateDetails
         {
             get
             {
                 // The same tracked collection on every call. Additions take effect in the context
                 // before SaveChanges.
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.ExchangeRateDetail>("PelbeRex_DevelopeModel.FK_ExchangeRateDetail_ExchangeRateMaster", "ExchangeRateDetail");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::Mellatec.Data.SqlClient.ExchangeRateDetail>("PelbeRex_DevelopeModel.FK_ExchangeRateDetail_ExchangeRateMaster", "ExchangeRateDetail");
             }
             set
             {
@@ -425,7 +425,7 @@ namespace PelbeRex.Data.SqlClient
                 // the current one in place.
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.ExchangeRateDetail>("PelbeRex_DevelopeModel.FK_ExchangeRateDetail_ExchangeRateMaster", "ExchangeRateDetail", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::Mellatec.Data.SqlClient.ExchangeRateDetail>("PelbeRex_DevelopeModel.FK_ExchangeRateDetail_ExchangeRateMaster", "ExchangeRateDetail", value);
                 }
             }
         }
@@ -438,30 +438,30 @@ namespace PelbeRex.Data.SqlClient
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
         [EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ExchangeRateMaster_ExchangeDirections", "ExchangeDirection")]
-        public global::PelbeRex.Data.SqlClient.ExchangeDirection ExchangeDirection
+        public global::Mellatec.Data.SqlClient.ExchangeDirection ExchangeDirection
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ExchangeDirection>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeDirections", "ExchangeDirection").Value;
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.ExchangeDirection>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeDirections", "ExchangeDirection").Value;
             }
             set
             {
-                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ExchangeDirection>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeDirections", "ExchangeDirection").Value = value;
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.ExchangeDirection>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeDirections", "ExchangeDirection").Value = value;
             }
         }
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public EntityReference<global::PelbeRex.Data.SqlClient.ExchangeDirection> ExchangeDirectionReference
+        public EntityReference<global::Mellatec.Data.SqlClient.ExchangeDirection> ExchangeDirectionReference
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ExchangeDirection>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeDirections", "ExchangeDirection");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.ExchangeDirection>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeDirections", "ExchangeDirection");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.ExchangeDirection>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeDirections", "ExchangeDirection", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Mellatec.Data.SqlClient.ExchangeDirection>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeDirections", "ExchangeDirection", value);
                 }
             }
         }
@@ -474,26 +474,26 @@ namespace PelbeRex.Data.SqlClient
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
         [EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ExchangeRateMaster_ExchangeRateLevels", "ExchangeRateLevel")]
-        public global::PelbeRex.Data.SqlClient.ExchangeRateLevel ExchangeRateLevel
+        public global::Mellatec.Data.SqlClient.ExchangeRateLevel ExchangeRateLevel
         {
             get
             {
                 // Null until the level is loaded or attached. The scalar ExchangeRateLevelId may
                 // still hold a value meanwhile.
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ExchangeRateLevel>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeRateLevels", "ExchangeRateLevel").Value;
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.ExchangeRateLevel>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeRateLevels", "ExchangeRateLevel").Value;
             }
             set
             {
-                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ExchangeRateLevel>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeRateLevels", "ExchangeRateLevel").Value = value;
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.ExchangeRateLevel>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeRateLevels", "ExchangeRateLevel").Value = value;
             }
         }
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public EntityReference<global::PelbeRex.Data.SqlClient.ExchangeRateLevel> ExchangeRateLevelReference
+        public EntityReference<global::Mellatec.Data.SqlClient.ExchangeRateLevel> ExchangeRateLevelReference
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ExchangeRateLevel>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeRateLevels", "ExchangeRateLevel");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.ExchangeRateLevel>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeRateLevels", "ExchangeRateLevel");
             }
             set
             {
@@ -501,7 +501,7 @@ namespace PelbeRex.Data.SqlClient
                 // reference can replace the tracked one.
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.ExchangeRateLevel>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeRateLevels", "ExchangeRateLevel", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Mellatec.Data.SqlClient.ExchangeRateLevel>("PelbeRex_DevelopeModel.FK_ExchangeRateMaster_ExchangeRateLevels", "ExchangeRateLevel", value);
                 }
             }
         }

@@ -5,7 +5,7 @@ using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// The namespace and entity names here must match the conceptual model exactly. Entity
@@ -2175,5 +2175,125 @@ namespace PelbeRex.Data.SqlClient
         }
         #endregion
     
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String CsClaimByName
+        {
+            get
+            {
+                return _CsClaimByName;
+            }
+            set
+            {
+                ReportPropertyChanging("CsClaimByName");
+                _CsClaimByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CsClaimByName");
+                ReportPropertyChanged("CsClaimByName");
+            }
+        }
+        private global::System.String _CsClaimByName;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> CsClaimOn
+        {
+            get
+            {
+                return _CsClaimOn;
+            }
+            set
+            {
+                ReportPropertyChanging("CsClaimOn");
+                _CsClaimOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CsClaimOn");
+                ReportPropertyChanged("CsClaimOn");
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _CsClaimOn;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Boolean IsOnLocation
+        {
+            get
+            {
+                return _IsOnLocation;
+            }
+            set
+            {
+                ReportPropertyChanging("IsOnLocation");
+                _IsOnLocation = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsOnLocation");
+                ReportPropertyChanged("IsOnLocation");
+            }
+        }
+        private global::System.Boolean _IsOnLocation;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int32 StockInById
+        {
+            get
+            {
+                return _StockInById;
+            }
+            set
+            {
+                ReportPropertyChanging("StockInById");
+                _StockInById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockInById");
+                ReportPropertyChanged("StockInById");
+            }
+        }
+        private global::System.Int32 _StockInById;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String StockInByName
+        {
+            get
+            {
+                return _StockInByName;
+            }
+            set
+            {
+                ReportPropertyChanging("StockInByName");
+                _StockInByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "StockInByName");
+                ReportPropertyChanged("StockInByName");
+            }
+        }
+        private global::System.String _StockInByName;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> StockInOn
+        {
+            get
+            {
+                return _StockInOn;
+            }
+            set
+            {
+                ReportPropertyChanging("StockInOn");
+                _StockInOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockInOn");
+                ReportPropertyChanged("StockInOn");
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _StockInOn;
     }
 }

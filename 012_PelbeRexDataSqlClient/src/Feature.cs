@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
 	/// <summary>
 	/// 表[PelbeRex_Develope.dbo.Features]数据集

@@ -4,7 +4,7 @@ using System.Data.Entity.Core.Objects.DataClasses;
 using System.Data.SqlClient;
 using System.Runtime.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
 	/// <summary>
 	/// 表[PelbeRex_Develope.dbo.FileType]数据集

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
 	/// <summary>
 	/// 表[PelbeRex_Develope.dbo.FinanceAccounts]数据集
@@ -500,6 +500,66 @@ namespace PelbeRex.Data.SqlClient
 		}
 
 		#endregion
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Guid> CostItemId
+        {
+            get
+            {
+                return _CostItemId;
+            }
+            set
+            {
+                ReportPropertyChanging("CostItemId");
+                _CostItemId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CostItemId");
+                ReportPropertyChanged("CostItemId");
+            }
+        }
+        private global::System.Nullable<global::System.Guid> _CostItemId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Boolean IsTest
+        {
+            get
+            {
+                return _IsTest;
+            }
+            set
+            {
+                ReportPropertyChanging("IsTest");
+                _IsTest = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsTest");
+                ReportPropertyChanged("IsTest");
+            }
+        }
+        private global::System.Boolean _IsTest;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String SignCode
+        {
+            get
+            {
+                return _SignCode;
+            }
+            set
+            {
+                ReportPropertyChanging("SignCode");
+                _SignCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SignCode");
+                ReportPropertyChanged("SignCode");
+            }
+        }
+        private global::System.String _SignCode;
 	}
 
 }

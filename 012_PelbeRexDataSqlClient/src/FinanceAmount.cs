@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 using System.ComponentModel;
 using System;
 using System.Data.Entity.Core.Objects.DataClasses;
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     #region Entities
 
@@ -597,6 +597,78 @@ namespace PelbeRex.Data.SqlClient
 
         #endregion
 
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> AccountingTime
+        {
+            get
+            {
+                return _AccountingTime;
+            }
+            set
+            {
+                OnAccountingTimeChanging(value);
+                ReportPropertyChanging("AccountingTime");
+                _AccountingTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccountingTime");
+                ReportPropertyChanged("AccountingTime");
+                OnAccountingTimeChanged();
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _AccountingTime;
+        partial void OnAccountingTimeChanging(global::System.Nullable<global::System.DateTime> value);
+        partial void OnAccountingTimeChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Byte StatusId
+        {
+            get
+            {
+                return _StatusId;
+            }
+            set
+            {
+                OnStatusIdChanging(value);
+                ReportPropertyChanging("StatusId");
+                _StatusId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StatusId");
+                ReportPropertyChanged("StatusId");
+                OnStatusIdChanged();
+            }
+        }
+        private global::System.Byte _StatusId;
+        partial void OnStatusIdChanging(global::System.Byte value);
+        partial void OnStatusIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int32> WebsiteId
+        {
+            get
+            {
+                return _WebsiteId;
+            }
+            set
+            {
+                OnWebsiteIdChanging(value);
+                ReportPropertyChanging("WebsiteId");
+                _WebsiteId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
+                ReportPropertyChanged("WebsiteId");
+                OnWebsiteIdChanged();
+            }
+        }
+        private global::System.Nullable<global::System.Int32> _WebsiteId;
+        partial void OnWebsiteIdChanging(global::System.Nullable<global::System.Int32> value);
+        partial void OnWebsiteIdChanged();
     }
 
     #endregion

@@ -1,9 +1,9 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     using System.Data.Entity.Core.Objects;
     using System.Data.Entity.Core.Objects.DataClasses;
     
-    public partial class PelbeRex_DevelopeEntities : ObjectContext
+    public partial class ErpEntities : ObjectContext
     {
         /// <summary>
         /// Every set property follows the same lazy pattern. The ObjectSet is created on first read

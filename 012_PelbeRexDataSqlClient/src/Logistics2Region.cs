@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     #region 实体
 
@@ -18,7 +18,7 @@ namespace PelbeRex.Data.SqlClient
         {
             // Object initializer assignments run through the property setters, so each one raises
             // the change-tracking notifications before the entity is attached to any context.
-            return new PelbeRex.Data.SqlClient.Logistics2Region
+            return new Mellatec.Data.SqlClient.Logistics2Region
             {
                 LogisRegionId = logisRegionId,
                 CompanyId = companyId,
@@ -446,18 +446,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_Cities", "City")]
-        public PelbeRex.Data.SqlClient.City City
+        public Mellatec.Data.SqlClient.City City
         {
             get
             {
                 // Reading Value returns null when the related City is not loaded or the CityId is
                 // null. It does not load lazily here; callers must load CityReference or include
                 // it in the query.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.City>("PelbeRex_DevelopeModel.FK_Logistics2Region_Cities", "City").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.City>("PelbeRex_DevelopeModel.FK_Logistics2Region_Cities", "City").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.City>("PelbeRex_DevelopeModel.FK_Logistics2Region_Cities", "City").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.City>("PelbeRex_DevelopeModel.FK_Logistics2Region_Cities", "City").Value = value;
             }
         }
 
@@ -466,11 +466,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.City> CityReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Mellatec.Data.SqlClient.City> CityReference
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.City>("PelbeRex_DevelopeModel.FK_Logistics2Region_Cities", "City");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.City>("PelbeRex_DevelopeModel.FK_Logistics2Region_Cities", "City");
             }
             set
             {
@@ -479,7 +479,7 @@ namespace PelbeRex.Data.SqlClient
                 // the association, set the City property or CityId instead.
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.City>("PelbeRex_DevelopeModel.FK_Logistics2Region_Cities", "City", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Mellatec.Data.SqlClient.City>("PelbeRex_DevelopeModel.FK_Logistics2Region_Cities", "City", value);
                 }
             }
         }
@@ -491,17 +491,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_LogisticsCompanies", "Company")]
-        public PelbeRex.Data.SqlClient.Company Company
+        public Mellatec.Data.SqlClient.Company Company
         {
             get
             {
                 // Returns null unless the Company has been loaded into the context, even though
                 // CompanyId is required.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_Logistics2Region_LogisticsCompanies", "Company").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_Logistics2Region_LogisticsCompanies", "Company").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_Logistics2Region_LogisticsCompanies", "Company").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_Logistics2Region_LogisticsCompanies", "Company").Value = value;
             }
         }
 
@@ -510,17 +510,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Company> CompanyReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Mellatec.Data.SqlClient.Company> CompanyReference
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_Logistics2Region_LogisticsCompanies", "Company");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_Logistics2Region_LogisticsCompanies", "Company");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_Logistics2Region_LogisticsCompanies", "Company", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Mellatec.Data.SqlClient.Company>("PelbeRex_DevelopeModel.FK_Logistics2Region_LogisticsCompanies", "Company", value);
                 }
             }
         }
@@ -532,15 +532,15 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_Countries", "Country")]
-        public PelbeRex.Data.SqlClient.Country Country
+        public Mellatec.Data.SqlClient.Country Country
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Logistics2Region_Countries", "Country").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Logistics2Region_Countries", "Country").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Logistics2Region_Countries", "Country").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Logistics2Region_Countries", "Country").Value = value;
             }
         }
 
@@ -549,17 +549,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Country> CountryReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Mellatec.Data.SqlClient.Country> CountryReference
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Logistics2Region_Countries", "Country");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Logistics2Region_Countries", "Country");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Logistics2Region_Countries", "Country", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Mellatec.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Logistics2Region_Countries", "Country", value);
                 }
             }
         }
@@ -571,15 +571,15 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_District", "District")]
-        public PelbeRex.Data.SqlClient.District District
+        public Mellatec.Data.SqlClient.District District
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.District>("PelbeRex_DevelopeModel.FK_Logistics2Region_District", "District").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.District>("PelbeRex_DevelopeModel.FK_Logistics2Region_District", "District").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.District>("PelbeRex_DevelopeModel.FK_Logistics2Region_District", "District").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.District>("PelbeRex_DevelopeModel.FK_Logistics2Region_District", "District").Value = value;
             }
         }
 
@@ -588,17 +588,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.District> DistrictReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Mellatec.Data.SqlClient.District> DistrictReference
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.District>("PelbeRex_DevelopeModel.FK_Logistics2Region_District", "District");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.District>("PelbeRex_DevelopeModel.FK_Logistics2Region_District", "District");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.District>("PelbeRex_DevelopeModel.FK_Logistics2Region_District", "District", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Mellatec.Data.SqlClient.District>("PelbeRex_DevelopeModel.FK_Logistics2Region_District", "District", value);
                 }
             }
         }
@@ -610,15 +610,15 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_Provinces", "Province")]
-        public PelbeRex.Data.SqlClient.Province Province
+        public Mellatec.Data.SqlClient.Province Province
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Logistics2Region_Provinces", "Province").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Logistics2Region_Provinces", "Province").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Logistics2Region_Provinces", "Province").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Logistics2Region_Provinces", "Province").Value = value;
             }
         }
 
@@ -627,17 +627,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Province> ProvinceReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Mellatec.Data.SqlClient.Province> ProvinceReference
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Logistics2Region_Provinces", "Province");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Logistics2Region_Provinces", "Province");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Logistics2Region_Provinces", "Province", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Mellatec.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Logistics2Region_Provinces", "Province", value);
                 }
             }
         }
@@ -649,15 +649,15 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_Regions", "Region")]
-        public PelbeRex.Data.SqlClient.Region Region
+        public Mellatec.Data.SqlClient.Region Region
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Region").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Region").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Region").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Region").Value = value;
             }
         }
 
@@ -666,17 +666,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Region> RegionReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Mellatec.Data.SqlClient.Region> RegionReference
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Region");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Region");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Region", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Mellatec.Data.SqlClient.Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Region", value);
                 }
             }
         }
@@ -688,14 +688,14 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2RegionPrice_Logistics2Region", "Logistics2RegionPrice")]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.Logistics2RegionPrice> Logistics2RegionPrice
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Mellatec.Data.SqlClient.Logistics2RegionPrice> Logistics2RegionPrice
         {
             get
             {
                 // Collection of price bands owned by this area through
                 // FK_Logistics2RegionPrice_Logistics2Region. It is empty until loaded; an empty
                 // result does not by itself mean the area has no prices in the database.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.Logistics2RegionPrice>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2RegionPrice");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Mellatec.Data.SqlClient.Logistics2RegionPrice>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2RegionPrice");
             }
             set
             {
@@ -703,7 +703,7 @@ namespace PelbeRex.Data.SqlClient
                 // cannot be detached through this setter.
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.Logistics2RegionPrice>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2RegionPrice", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Mellatec.Data.SqlClient.Logistics2RegionPrice>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2RegionPrice", value);
                 }
             }
         }

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     #region 实体
 
@@ -15,7 +15,7 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         public static Logistics2RegionPrice CreateLogistics2RegionPrice(int logisPriceId, int logisRegionId, decimal startingPrice, decimal cost, decimal customerPrice, global::System.DateTime createdOn, long createdById, string createdByName, global::System.DateTime modifiedOn, long modifiedById, string modifiedByName, byte deletionStateCode, global::System.Guid uniqueId)
         {
-            return new PelbeRex.Data.SqlClient.Logistics2RegionPrice
+            return new Mellatec.Data.SqlClient.Logistics2RegionPrice
             {
                 LogisPriceId = logisPriceId,
                 LogisRegionId = logisRegionId,
@@ -436,16 +436,16 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region")]
-        public PelbeRex.Data.SqlClient.Logistics2Region Logistics2Region
+        public Mellatec.Data.SqlClient.Logistics2Region Logistics2Region
         {
             get
             {
                 // Null until the parent area is loaded, even though LogisRegionId is always set.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region").Value = value;
             }
         }
 
@@ -454,11 +454,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Logistics2Region> Logistics2RegionReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Mellatec.Data.SqlClient.Logistics2Region> Logistics2RegionReference
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region");
             }
             set
             {
@@ -466,7 +466,7 @@ namespace PelbeRex.Data.SqlClient
                 // reference.
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Mellatec.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2RegionPrice_Logistics2Region", "Logistics2Region", value);
                 }
             }
         }

@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     
     /// <summary>&lt;summary&gt;

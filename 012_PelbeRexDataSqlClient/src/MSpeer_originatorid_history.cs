@@ -2,7 +2,7 @@ using System;
 using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// All seven properties together form the key, and none of them is nullable. Two rows are

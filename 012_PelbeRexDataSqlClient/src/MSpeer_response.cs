@@ -2,7 +2,7 @@ using System;
 using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// Keyed on peer and peer_db together. request_id is neither part of the key nor required.

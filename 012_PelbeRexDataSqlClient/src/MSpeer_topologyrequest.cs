@@ -2,7 +2,7 @@ using System;
 using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// Keyed on id and publication together. sent_date is the only optional member.

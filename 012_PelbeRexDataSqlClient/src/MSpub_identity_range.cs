@@ -2,7 +2,7 @@ using System;
 using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// Five properties together form the key, threshold included. A row with a different range or

@@ -4,7 +4,7 @@ using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// IsReference=true makes DataContract serialization write each object once and refer back to
@@ -436,23 +436,23 @@ namespace PelbeRex.Data.SqlClient
         /// graph. DataMember still includes it in DataContract output.
         /// </summary>
         [XmlIgnore, SoapIgnore, DataMember, EdmRelationshipNavigationProperty("PelbeRex_DevelopeModel", "FK_MallAgentAccounts_Mall", "Mall")]
-        public PelbeRex.Data.SqlClient.Mall Mall
+        public Mellatec.Data.SqlClient.Mall Mall
         {
             // Returns null when the related Mall has not been loaded or attached. It does not
             // query the database by itself; that needs MallReference.Load or an Include.
             get => 
-                ((IEntityWithRelationships) this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Mall>("PelbeRex_DevelopeModel.FK_MallAgentAccounts_Mall", "Mall").Value;
+                ((IEntityWithRelationships) this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Mall>("PelbeRex_DevelopeModel.FK_MallAgentAccounts_Mall", "Mall").Value;
             // Assigning null here removes the relationship. This differs from MallReference, which
             // ignores null.
             set => 
-                ((IEntityWithRelationships) this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Mall>("PelbeRex_DevelopeModel.FK_MallAgentAccounts_Mall", "Mall").Value = value;
+                ((IEntityWithRelationships) this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Mall>("PelbeRex_DevelopeModel.FK_MallAgentAccounts_Mall", "Mall").Value = value;
         }
 
         [Browsable(false), DataMember]
-        public EntityReference<PelbeRex.Data.SqlClient.Mall> MallReference
+        public EntityReference<Mellatec.Data.SqlClient.Mall> MallReference
         {
             get => 
-                ((IEntityWithRelationships) this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Mall>("PelbeRex_DevelopeModel.FK_MallAgentAccounts_Mall", "Mall");
+                ((IEntityWithRelationships) this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Mall>("PelbeRex_DevelopeModel.FK_MallAgentAccounts_Mall", "Mall");
             set
             {
                 // A null assignment is skipped, which leaves the existing reference as it is. This
@@ -460,44 +460,44 @@ namespace PelbeRex.Data.SqlClient
                 // or breaking the relationship.
                 if (value != null)
                 {
-                    ((IEntityWithRelationships) this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Mall>("PelbeRex_DevelopeModel.FK_MallAgentAccounts_Mall", "Mall", value);
+                    ((IEntityWithRelationships) this).RelationshipManager.InitializeRelatedReference<Mellatec.Data.SqlClient.Mall>("PelbeRex_DevelopeModel.FK_MallAgentAccounts_Mall", "Mall", value);
                 }
             }
         }
 
         [XmlIgnore, SoapIgnore, DataMember, EdmRelationshipNavigationProperty("PelbeRex_DevelopeModel", "FK_MallAgentAccounts_MallPayAccounts", "MallPayAccount")]
-        public PelbeRex.Data.SqlClient.MallPayAccount MallPayAccount
+        public Mellatec.Data.SqlClient.MallPayAccount MallPayAccount
         {
             // Same loading rule as Mall: this is null until the related row is loaded or attached.
             get => 
-                ((IEntityWithRelationships) this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.MallPayAccount>("PelbeRex_DevelopeModel.FK_MallAgentAccounts_MallPayAccounts", "MallPayAccount").Value;
+                ((IEntityWithRelationships) this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.MallPayAccount>("PelbeRex_DevelopeModel.FK_MallAgentAccounts_MallPayAccounts", "MallPayAccount").Value;
             set => 
-                ((IEntityWithRelationships) this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.MallPayAccount>("PelbeRex_DevelopeModel.FK_MallAgentAccounts_MallPayAccounts", "MallPayAccount").Value = value;
+                ((IEntityWithRelationships) this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.MallPayAccount>("PelbeRex_DevelopeModel.FK_MallAgentAccounts_MallPayAccounts", "MallPayAccount").Value = value;
         }
 
         [Browsable(false), DataMember]
-        public EntityReference<PelbeRex.Data.SqlClient.MallPayAccount> MallPayAccountReference
+        public EntityReference<Mellatec.Data.SqlClient.MallPayAccount> MallPayAccountReference
         {
             get => 
-                ((IEntityWithRelationships) this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.MallPayAccount>("PelbeRex_DevelopeModel.FK_MallAgentAccounts_MallPayAccounts", "MallPayAccount");
+                ((IEntityWithRelationships) this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.MallPayAccount>("PelbeRex_DevelopeModel.FK_MallAgentAccounts_MallPayAccounts", "MallPayAccount");
             set
             {
                 // As with MallReference, null is ignored so deserialization does not disturb an
                 // existing reference.
                 if (value != null)
                 {
-                    ((IEntityWithRelationships) this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.MallPayAccount>("PelbeRex_DevelopeModel.FK_MallAgentAccounts_MallPayAccounts", "MallPayAccount", value);
+                    ((IEntityWithRelationships) this).RelationshipManager.InitializeRelatedReference<Mellatec.Data.SqlClient.MallPayAccount>("PelbeRex_DevelopeModel.FK_MallAgentAccounts_MallPayAccounts", "MallPayAccount", value);
                 }
             }
         }
 
         [XmlIgnore, SoapIgnore, DataMember, EdmRelationshipNavigationProperty("PelbeRex_DevelopeModel", "FK_PurchaseOrders_MallAgentAccounts", "PurchaseOrder")]
-        public EntityCollection<PelbeRex.Data.SqlClient.PurchaseOrder> PurchaseOrders
+        public EntityCollection<Mellatec.Data.SqlClient.PurchaseOrder> PurchaseOrders
         {
             // Always returns the same collection object for this relationship, which may be empty
             // because it is not loaded yet. It is never null, so callers can add to it directly.
             get => 
-                ((IEntityWithRelationships) this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.PurchaseOrder>("PelbeRex_DevelopeModel.FK_PurchaseOrders_MallAgentAccounts", "PurchaseOrder");
+                ((IEntityWithRelationships) this).RelationshipManager.GetRelatedCollection<Mellatec.Data.SqlClient.PurchaseOrder>("PelbeRex_DevelopeModel.FK_PurchaseOrders_MallAgentAccounts", "PurchaseOrder");
             set
             {
                 // Null is ignored. A non-null value initializes the collection, which is intended
@@ -505,7 +505,7 @@ namespace PelbeRex.Data.SqlClient
                 // or the entity is attached.
                 if (value != null)
                 {
-                    ((IEntityWithRelationships) this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.PurchaseOrder>("PelbeRex_DevelopeModel.FK_PurchaseOrders_MallAgentAccounts", "PurchaseOrder", value);
+                    ((IEntityWithRelationships) this).RelationshipManager.InitializeRelatedCollection<Mellatec.Data.SqlClient.PurchaseOrder>("PelbeRex_DevelopeModel.FK_PurchaseOrders_MallAgentAccounts", "PurchaseOrder", value);
                 }
             }
         }

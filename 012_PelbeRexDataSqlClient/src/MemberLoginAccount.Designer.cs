@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// No Metadata Documentation available.
@@ -651,15 +651,15 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_MemberLoginAccounts_Customers", "Customer")]
-        public global::PelbeRex.Data.SqlClient.Customer Customer
+        public global::Mellatec.Data.SqlClient.Customer Customer
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_Customers", "Customer").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_Customers", "Customer").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_Customers", "Customer").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_Customers", "Customer").Value = value;
             }
         }
         /// <summary>
@@ -667,17 +667,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.Customer> CustomerReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Mellatec.Data.SqlClient.Customer> CustomerReference
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_Customers", "Customer");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_Customers", "Customer");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_Customers", "Customer", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Mellatec.Data.SqlClient.Customer>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_Customers", "Customer", value);
                 }
             }
         }
@@ -688,15 +688,15 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu")]
-        public global::PelbeRex.Data.SqlClient.CustomerLoginAccountStatu CustomerLoginAccountStatu
+        public global::Mellatec.Data.SqlClient.CustomerLoginAccountStatu CustomerLoginAccountStatu
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerLoginAccountStatu>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.CustomerLoginAccountStatu>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerLoginAccountStatu>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.CustomerLoginAccountStatu>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu").Value = value;
             }
         }
         /// <summary>
@@ -704,22 +704,70 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.CustomerLoginAccountStatu> CustomerLoginAccountStatuReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Mellatec.Data.SqlClient.CustomerLoginAccountStatu> CustomerLoginAccountStatuReference
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerLoginAccountStatu>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.CustomerLoginAccountStatu>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.CustomerLoginAccountStatu>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Mellatec.Data.SqlClient.CustomerLoginAccountStatu>("PelbeRex_DevelopeModel.FK_MemberLoginAccounts_CustomerLoginAccountStatus", "CustomerLoginAccountStatu", value);
                 }
             }
         }
 
         #endregion
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Boolean IsCnMobile
+        {
+            get
+            {
+                return _IsCnMobile;
+            }
+            set
+            {
+                OnIsCnMobileChanging(value);
+                ReportPropertyChanging("IsCnMobile");
+                _IsCnMobile = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsCnMobile");
+                ReportPropertyChanged("IsCnMobile");
+                OnIsCnMobileChanged();
+            }
+        }
+        private global::System.Boolean _IsCnMobile;
+        partial void OnIsCnMobileChanging(global::System.Boolean value);
+        partial void OnIsCnMobileChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int32 WebsiteId
+        {
+            get
+            {
+                return _WebsiteId;
+            }
+            set
+            {
+                OnWebsiteIdChanging(value);
+                ReportPropertyChanging("WebsiteId");
+                _WebsiteId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WebsiteId");
+                ReportPropertyChanged("WebsiteId");
+                OnWebsiteIdChanged();
+            }
+        }
+        private global::System.Int32 _WebsiteId;
+        partial void OnWebsiteIdChanging(global::System.Int32 value);
+        partial void OnWebsiteIdChanged();
     }
 }
 

@@ -1,6 +1,6 @@
 using System;
 
-namespace PelbeRex.Data.SqlClient {
+namespace Mellatec.Data.SqlClient {
 /// <summary>
 /// Entity mapped to the PackageStatu type of the PelbeRex_DevelopeModel conceptual model. The Name
 /// value must match the model exactly, because Entity Framework pairs this class with its model

@@ -1,6 +1,6 @@
 using System;
 
-namespace PelbeRex.Data.SqlClient {
+namespace Mellatec.Data.SqlClient {
 /// <summary>
 /// Lookup entity for the PayAccountType model type. It has the same column layout and contract
 /// settings as PackageStatu. The Name value must keep matching the model type name for Entity

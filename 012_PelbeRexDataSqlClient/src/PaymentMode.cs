@@ -1,6 +1,6 @@
 using System;
 
-namespace PelbeRex.Data.SqlClient {
+namespace Mellatec.Data.SqlClient {
 /// <summary>
 /// Entity for the PaymentMode model type. Besides the lookup columns, it is the principal end of
 /// two relationships, to BalanceAduit and to BalanceDetail. IsReference=true matters more here,

@@ -7,7 +7,7 @@
 //------------------------------------------------------------------------------
 [assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmSchemaAttribute()]
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     using System;
     using System.Data.Entity.Core.Objects;

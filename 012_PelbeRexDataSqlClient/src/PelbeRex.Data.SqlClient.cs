@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// There are no comments for conflict_logistics_AbroadOutOrders in the schema.

@@ -4,7 +4,7 @@ using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-namespace PelbeRex.Data.SqlClient {
+namespace Mellatec.Data.SqlClient {
     #region Entities
     /// <summary>
     /// No Metadata Documentation available.
@@ -124,12 +124,12 @@ namespace PelbeRex.Data.SqlClient {
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
         [EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Suppliers2PurchaseOrder_PurchaseOrders", "PurchaseOrder")]
-        public global::PelbeRex.Data.SqlClient.PurchaseOrder PurchaseOrder {
+        public global::Mellatec.Data.SqlClient.PurchaseOrder PurchaseOrder {
             get {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.PurchaseOrder>("PelbeRex_DevelopeModel.FK_Suppliers2PurchaseOrder_PurchaseOrders", "PurchaseOrder").Value;
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.PurchaseOrder>("PelbeRex_DevelopeModel.FK_Suppliers2PurchaseOrder_PurchaseOrders", "PurchaseOrder").Value;
             }
             set {
-                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.PurchaseOrder>("PelbeRex_DevelopeModel.FK_Suppliers2PurchaseOrder_PurchaseOrders", "PurchaseOrder").Value = value;
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.PurchaseOrder>("PelbeRex_DevelopeModel.FK_Suppliers2PurchaseOrder_PurchaseOrders", "PurchaseOrder").Value = value;
             }
         }
         /// <summary>
@@ -137,13 +137,13 @@ namespace PelbeRex.Data.SqlClient {
         /// </summary>
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public EntityReference<global::PelbeRex.Data.SqlClient.PurchaseOrder> PurchaseOrderReference {
+        public EntityReference<global::Mellatec.Data.SqlClient.PurchaseOrder> PurchaseOrderReference {
             get {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.PurchaseOrder>("PelbeRex_DevelopeModel.FK_Suppliers2PurchaseOrder_PurchaseOrders", "PurchaseOrder");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.PurchaseOrder>("PelbeRex_DevelopeModel.FK_Suppliers2PurchaseOrder_PurchaseOrders", "PurchaseOrder");
             }
             set {
                 if ((value != null)) {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.PurchaseOrder>("PelbeRex_DevelopeModel.FK_Suppliers2PurchaseOrder_PurchaseOrders", "PurchaseOrder", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Mellatec.Data.SqlClient.PurchaseOrder>("PelbeRex_DevelopeModel.FK_Suppliers2PurchaseOrder_PurchaseOrders", "PurchaseOrder", value);
                 }
             }
         }

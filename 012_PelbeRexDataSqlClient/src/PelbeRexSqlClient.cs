@@ -4,7 +4,7 @@ using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.ComponentModel;
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// No Metadata Documentation available.
@@ -413,20 +413,20 @@ namespace PelbeRex.Data.SqlClient
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
         [EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ItemSkus_TaobaoItems", "TaobaoItem")]
-        public PelbeRex.Data.SqlClient.TaobaoItem TaobaoItem
+        public Mellatec.Data.SqlClient.TaobaoItem TaobaoItem
         {
             get
             {
                 // Reading goes through the relationship manager rather than a field. The result is
                 // null until the related TaobaoItem is loaded or attached, for example by calling
                 // Load on TaobaoItemReference or by an Include in the query.
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemSkus_TaobaoItems", "TaobaoItem").Value;
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemSkus_TaobaoItems", "TaobaoItem").Value;
             }
             // Assigning null here removes the relationship through the reference, which differs
             // from assigning null to TaobaoItemReference.
             set
             {
-                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemSkus_TaobaoItems", "TaobaoItem").Value = value;
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemSkus_TaobaoItems", "TaobaoItem").Value = value;
             }
         }
         /// <summary>
@@ -434,14 +434,14 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public EntityReference<PelbeRex.Data.SqlClient.TaobaoItem> TaobaoItemReference
+        public EntityReference<Mellatec.Data.SqlClient.TaobaoItem> TaobaoItemReference
         {
             get
             {
                 // Every call returns the reference object from the relationship manager, which
                 // keeps one per relationship end. The reference does not live in a field of this
                 // class.
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemSkus_TaobaoItems", "TaobaoItem");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemSkus_TaobaoItems", "TaobaoItem");
             }
             set
             {
@@ -450,7 +450,7 @@ namespace PelbeRex.Data.SqlClient
                 // TaobaoItem property instead.
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemSkus_TaobaoItems", "TaobaoItem", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Mellatec.Data.SqlClient.TaobaoItem>("PelbeRex_DevelopeModel.FK_ItemSkus_TaobaoItems", "TaobaoItem", value);
                 }
             }
         }
@@ -1261,17 +1261,17 @@ namespace PelbeRex.Data.SqlClient
         [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
         [EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ItemsToSync_Malls", "Mall")]
-        public PelbeRex.Data.SqlClient.Mall Mall
+        public Mellatec.Data.SqlClient.Mall Mall
         {
             get
             {
                 // The value is null until the Mall is loaded or attached. Reading it does not load
                 // the related Mall by itself through the shown code.
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Mall>("PelbeRex_DevelopeModel.FK_ItemsToSync_Malls", "Mall").Value;
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Mall>("PelbeRex_DevelopeModel.FK_ItemsToSync_Malls", "Mall").Value;
             }
             set
             {
-                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Mall>("PelbeRex_DevelopeModel.FK_ItemsToSync_Malls", "Mall").Value = value;
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Mall>("PelbeRex_DevelopeModel.FK_ItemsToSync_Malls", "Mall").Value = value;
             }
         }
         /// <summary>
@@ -1279,11 +1279,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [BrowsableAttribute(false)]
         [DataMemberAttribute()]
-        public EntityReference<PelbeRex.Data.SqlClient.Mall> MallReference
+        public EntityReference<Mellatec.Data.SqlClient.Mall> MallReference
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Mall>("PelbeRex_DevelopeModel.FK_ItemsToSync_Malls", "Mall");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Mall>("PelbeRex_DevelopeModel.FK_ItemsToSync_Malls", "Mall");
             }
             set
             {
@@ -1291,7 +1291,7 @@ namespace PelbeRex.Data.SqlClient
                 // change or clear the relationship.
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Mall>("PelbeRex_DevelopeModel.FK_ItemsToSync_Malls", "Mall", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Mellatec.Data.SqlClient.Mall>("PelbeRex_DevelopeModel.FK_ItemsToSync_Malls", "Mall", value);
                 }
             }
         }

@@ -2,9 +2,9 @@ using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Core.EntityClient;
 using Mellatec.Data.SqlClient;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
-    public partial class PelbeRex_DevelopeEntities : ObjectContext
+    public partial class ErpEntities : ObjectContext
     {
         #region 构造函数
 
@@ -13,7 +13,7 @@ namespace PelbeRex.Data.SqlClient
         /// key "PelbeRex_DevelopeEntities". The second base argument is the default container name, so
         /// it must match the entity container declared in the model metadata.
         /// </summary>
-        public PelbeRex_DevelopeEntities()
+        public ErpEntities()
             : base(DB.GetConnectionString("PelbeRex_DevelopeEntities"), "PelbeRex_DevelopeEntities")
         {
             // Lazy loading is turned on in every constructor, so reading an unloaded navigation
@@ -28,7 +28,7 @@ namespace PelbeRex.Data.SqlClient
         /// container name stays the same as in the default constructor, so the string has to point
         /// at metadata that declares that container.
         /// </summary>
-        public PelbeRex_DevelopeEntities(string connectionString)
+        public ErpEntities(string connectionString)
             : base(connectionString, "PelbeRex_DevelopeEntities")
         {
             // Kept the same as in the other constructors, so every instance behaves alike no
@@ -40,7 +40,7 @@ namespace PelbeRex.Data.SqlClient
         /// Builds the context on an existing EntityConnection. The caller chooses the connection
         /// and its metadata. The container name must still be found in that metadata.
         /// </summary>
-        public PelbeRex_DevelopeEntities(EntityConnection connection)
+        public ErpEntities(EntityConnection connection)
             : base(connection, "PelbeRex_DevelopeEntities")
         {
             this.ContextOptions.LazyLoadingEnabled = true;

@@ -1,15 +1,15 @@
 #pragma warning disable 1591
 
-namespace PelbeRex.Data.SqlClient {
+namespace Mellatec.Data.SqlClient {
     /// <summary>
     /// No Metadoc Comments for this ConceptualEntity.  Possibly this is an abstract class, or a class with no properties
     /// </summary>
-    public partial class PelbeRex_DevelopeEntities : global::System.Data.Entity.Core.Objects.ObjectContext {
+    public partial class ErpEntities : global::System.Data.Entity.Core.Objects.ObjectContext {
         #region AddObject methods
         /// <summary>
         /// Deprecated Method for adding a new object to the RefundPaymentStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToRefundPaymentStatus(global::PelbeRex.Data.SqlClient.RefundPaymentStatu refundPaymentStatu) {
+        public void AddToRefundPaymentStatus(global::Mellatec.Data.SqlClient.RefundPaymentStatu refundPaymentStatu) {
             // The string names the entity set in the container, not the CLR type. Here the set is
             // "RefundPaymentStatus" while the type is RefundPaymentStatu, so the set name cannot
             // be derived from the type name. A misspelled set name compiles but throws when the
@@ -19,7 +19,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the RefundReasons EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToRefundReasons(global::PelbeRex.Data.SqlClient.RefundReason refundReason) {
+        public void AddToRefundReasons(global::Mellatec.Data.SqlClient.RefundReason refundReason) {
             // AddObject only marks the entity as Added in this context's state manager. No row is
             // inserted until SaveChanges runs on the same context instance. Disposing the context
             // first discards the pending insert.
@@ -28,7 +28,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the RegisterCardStates EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToRegisterCardStates(global::PelbeRex.Data.SqlClient.RegisterCardState registerCardState) {
+        public void AddToRegisterCardStates(global::Mellatec.Data.SqlClient.RegisterCardState registerCardState) {
             // A null argument is rejected by ObjectContext.AddObject with an
             // ArgumentNullException, so nothing is queued for a null card state.
             base.AddObject("RegisterCardStates", registerCardState);
@@ -36,7 +36,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the RegularRules EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToRegularRules(global::PelbeRex.Data.SqlClient.RegularRule regularRule) {
+        public void AddToRegularRules(global::Mellatec.Data.SqlClient.RegularRule regularRule) {
             // Any related objects reachable through navigation properties that are not yet
             // attached are added along with this one. Attaching a graph can therefore queue more
             // inserts than the single RegularRule.
@@ -45,7 +45,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the RemittancesStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToRemittancesStatus(global::PelbeRex.Data.SqlClient.RemittancesStatu remittancesStatu) {
+        public void AddToRemittancesStatus(global::Mellatec.Data.SqlClient.RemittancesStatu remittancesStatu) {
             // The set name "RemittancesStatus" must stay in step with the model. Renaming the
             // entity set without updating this literal breaks only this method, and only when it
             // is called.
@@ -54,7 +54,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ReplaceProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToReplaceProperties(global::PelbeRex.Data.SqlClient.ReplaceProperty replaceProperty) {
+        public void AddToReplaceProperties(global::Mellatec.Data.SqlClient.ReplaceProperty replaceProperty) {
             // Adding an object that another context already tracks fails, because an entity can be
             // attached to only one ObjectContext at a time.
             base.AddObject("ReplaceProperties", replaceProperty);
@@ -62,7 +62,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ReportTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToReportTypes(global::PelbeRex.Data.SqlClient.ReportType reportType) {
+        public void AddToReportTypes(global::Mellatec.Data.SqlClient.ReportType reportType) {
             // Store-generated keys stay temporary until SaveChanges writes the row, so the key of
             // the new ReportType cannot be relied on before that call.
             base.AddObject("ReportTypes", reportType);
@@ -70,7 +70,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ReturnCustomerFinancialStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToReturnCustomerFinancialStatus(global::PelbeRex.Data.SqlClient.ReturnCustomerFinancialStatu returnCustomerFinancialStatu) {
+        public void AddToReturnCustomerFinancialStatus(global::Mellatec.Data.SqlClient.ReturnCustomerFinancialStatu returnCustomerFinancialStatu) {
             // The literal must match the set exactly, including the trailing "Status" where the
             // type ends in "Statu".
             base.AddObject("ReturnCustomerFinancialStatus", returnCustomerFinancialStatu);
@@ -78,7 +78,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ReturnFinancialStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToReturnFinancialStatus(global::PelbeRex.Data.SqlClient.ReturnFinancialStatu returnFinancialStatu) {
+        public void AddToReturnFinancialStatus(global::Mellatec.Data.SqlClient.ReturnFinancialStatu returnFinancialStatu) {
             // The argument is queued under "ReturnFinancialStatus". Passing an entity whose type
             // does not belong to that set fails in the base call, not at compile time, because the
             // parameter type is the only static check.
@@ -87,7 +87,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ReturnFreightPayModes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToReturnFreightPayModes(global::PelbeRex.Data.SqlClient.ReturnFreightPayMode returnFreightPayMode) {
+        public void AddToReturnFreightPayModes(global::Mellatec.Data.SqlClient.ReturnFreightPayMode returnFreightPayMode) {
             // The insert is deferred. Database constraints such as uniqueness or foreign keys are
             // only enforced when SaveChanges sends the command.
             base.AddObject("ReturnFreightPayModes", returnFreightPayMode);
@@ -95,7 +95,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ReturnOrderAuditStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToReturnOrderAuditStatus(global::PelbeRex.Data.SqlClient.ReturnOrderAuditStatu returnOrderAuditStatu) {
+        public void AddToReturnOrderAuditStatus(global::Mellatec.Data.SqlClient.ReturnOrderAuditStatu returnOrderAuditStatu) {
             // If SaveChanges fails, the entity stays in the Added state in this context. A retry
             // on the same context would attempt the same insert again.
             base.AddObject("ReturnOrderAuditStatus", returnOrderAuditStatu);
@@ -103,7 +103,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ReturnOrderItemStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToReturnOrderItemStatus(global::PelbeRex.Data.SqlClient.ReturnOrderItemStatu returnOrderItemStatu) {
+        public void AddToReturnOrderItemStatus(global::Mellatec.Data.SqlClient.ReturnOrderItemStatu returnOrderItemStatu) {
             // The set name is matched against the container, so "ReturnOrderItemStatus" must keep
             // this exact spelling and casing.
             base.AddObject("ReturnOrderItemStatus", returnOrderItemStatu);
@@ -111,7 +111,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ReturnOrderModes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToReturnOrderModes(global::PelbeRex.Data.SqlClient.ReturnOrderMode returnOrderMode) {
+        public void AddToReturnOrderModes(global::Mellatec.Data.SqlClient.ReturnOrderMode returnOrderMode) {
             // Like every method in this region, this is a thin wrapper over AddObject. Its only
             // logic is the choice of the entity set name.
             base.AddObject("ReturnOrderModes", returnOrderMode);
@@ -119,7 +119,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ReturnOrderSortings EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToReturnOrderSortings(global::PelbeRex.Data.SqlClient.ReturnOrderSorting returnOrderSorting) {
+        public void AddToReturnOrderSortings(global::Mellatec.Data.SqlClient.ReturnOrderSorting returnOrderSorting) {
             // "ReturnOrderSortings" is a separate set from "ReturnOrderItems" and "ReturnOrders".
             // Passing the set name is what routes the object to the right table mapping.
             base.AddObject("ReturnOrderSortings", returnOrderSorting);
@@ -127,7 +127,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ReturnOrderStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToReturnOrderStatus(global::PelbeRex.Data.SqlClient.ReturnOrderStatu returnOrderStatu) {
+        public void AddToReturnOrderStatus(global::Mellatec.Data.SqlClient.ReturnOrderStatu returnOrderStatu) {
             // The set name here is "ReturnOrderStatus" while the type is ReturnOrderStatu. These
             // two names must not be unified in the literal.
             base.AddObject("ReturnOrderStatus", returnOrderStatu);
@@ -135,7 +135,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ReturnOrderTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToReturnOrderTypes(global::PelbeRex.Data.SqlClient.ReturnOrderType returnOrderType) {
+        public void AddToReturnOrderTypes(global::Mellatec.Data.SqlClient.ReturnOrderType returnOrderType) {
             // The entity is tracked from this call onward. Later property changes before
             // SaveChanges are included in the insert, not issued as a separate update.
             base.AddObject("ReturnOrderTypes", returnOrderType);
@@ -143,7 +143,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ReturnPackageStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToReturnPackageStatus(global::PelbeRex.Data.SqlClient.ReturnPackageStatu returnPackageStatu) {
+        public void AddToReturnPackageStatus(global::Mellatec.Data.SqlClient.ReturnPackageStatu returnPackageStatu) {
             // The literal "ReturnPackageStatus" is distinct from the "ReturnPackages" set added
             // further down. Mixing them up would target a different table.
             base.AddObject("ReturnPackageStatus", returnPackageStatu);
@@ -151,7 +151,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the RMBStockStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToRMBStockStatus(global::PelbeRex.Data.SqlClient.RMBStockStatu rMBStockStatu) {
+        public void AddToRMBStockStatus(global::Mellatec.Data.SqlClient.RMBStockStatu rMBStockStatu) {
             // The set name begins with the upper-case run "RMB" exactly as written. The parameter
             // rMBStockStatu follows the same casing.
             base.AddObject("RMBStockStatus", rMBStockStatu);
@@ -159,7 +159,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the RunningWaterStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToRunningWaterStatus(global::PelbeRex.Data.SqlClient.RunningWaterStatu runningWaterStatu) {
+        public void AddToRunningWaterStatus(global::Mellatec.Data.SqlClient.RunningWaterStatu runningWaterStatu) {
             // The wrapper performs no validation of its own. Required-field and length rules apply
             // only when the row is saved.
             base.AddObject("RunningWaterStatus", runningWaterStatu);
@@ -167,7 +167,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the SalesCommissionStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSalesCommissionStatus(global::PelbeRex.Data.SqlClient.SalesCommissionStatu salesCommissionStatu) {
+        public void AddToSalesCommissionStatus(global::Mellatec.Data.SqlClient.SalesCommissionStatu salesCommissionStatu) {
             // Queued under "SalesCommissionStatus". Calling this twice with two distinct objects
             // queues two inserts, not one.
             base.AddObject("SalesCommissionStatus", salesCommissionStatu);
@@ -175,7 +175,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the SellerDealStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSellerDealStatus(global::PelbeRex.Data.SqlClient.SellerDealStatu sellerDealStatu) {
+        public void AddToSellerDealStatus(global::Mellatec.Data.SqlClient.SellerDealStatu sellerDealStatu) {
             // The set name and the type name differ by the trailing "s". The literal must keep the
             // plural form.
             base.AddObject("SellerDealStatus", sellerDealStatu);
@@ -183,7 +183,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the SellerIncomeTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSellerIncomeTypes(global::PelbeRex.Data.SqlClient.SellerIncomeType sellerIncomeType) {
+        public void AddToSellerIncomeTypes(global::Mellatec.Data.SqlClient.SellerIncomeType sellerIncomeType) {
             // The object joins the context's unit of work and is saved together with every other
             // pending change in one SaveChanges call.
             base.AddObject("SellerIncomeTypes", sellerIncomeType);
@@ -191,7 +191,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the SellerOrderFinancialStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSellerOrderFinancialStatus(global::PelbeRex.Data.SqlClient.SellerOrderFinancialStatu sellerOrderFinancialStatu) {
+        public void AddToSellerOrderFinancialStatus(global::Mellatec.Data.SqlClient.SellerOrderFinancialStatu sellerOrderFinancialStatu) {
             // "SellerOrderFinancialStatus" must match the container spelling character for
             // character.
             base.AddObject("SellerOrderFinancialStatus", sellerOrderFinancialStatu);
@@ -199,7 +199,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the SellerOrderGoodsStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSellerOrderGoodsStatus(global::PelbeRex.Data.SqlClient.SellerOrderGoodsStatu sellerOrderGoodsStatu) {
+        public void AddToSellerOrderGoodsStatus(global::Mellatec.Data.SqlClient.SellerOrderGoodsStatu sellerOrderGoodsStatu) {
             // Same deferral rule as the rest of the region: nothing reaches the database until
             // SaveChanges.
             base.AddObject("SellerOrderGoodsStatus", sellerOrderGoodsStatu);
@@ -207,7 +207,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the SellerOrdersStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSellerOrdersStatus(global::PelbeRex.Data.SqlClient.SellerOrdersStatu sellerOrdersStatu) {
+        public void AddToSellerOrdersStatus(global::Mellatec.Data.SqlClient.SellerOrdersStatu sellerOrdersStatu) {
             // "SellerOrdersStatus" carries a plural "Orders" that the neighbouring
             // "SellerOrderGoodsStatus" does not. Each literal has to be kept exactly as the model
             // defines it.
@@ -216,14 +216,14 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the SellerPaymentTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSellerPaymentTypes(global::PelbeRex.Data.SqlClient.SellerPaymentType sellerPaymentType) {
+        public void AddToSellerPaymentTypes(global::Mellatec.Data.SqlClient.SellerPaymentType sellerPaymentType) {
             // A null sellerPaymentType is rejected by the base method before anything is tracked.
             base.AddObject("SellerPaymentTypes", sellerPaymentType);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ServiceAttitudes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToServiceAttitudes(global::PelbeRex.Data.SqlClient.ServiceAttitude serviceAttitude) {
+        public void AddToServiceAttitudes(global::Mellatec.Data.SqlClient.ServiceAttitude serviceAttitude) {
             // Queued under "ServiceAttitudes". The row gets its key on save if the key is
             // store-generated.
             base.AddObject("ServiceAttitudes", serviceAttitude);
@@ -231,7 +231,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ServiceLevelTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToServiceLevelTypes(global::PelbeRex.Data.SqlClient.ServiceLevelType serviceLevelType) {
+        public void AddToServiceLevelTypes(global::Mellatec.Data.SqlClient.ServiceLevelType serviceLevelType) {
             // Only the set name changes from method to method. The rest is identical by design of
             // this region.
             base.AddObject("ServiceLevelTypes", serviceLevelType);
@@ -239,7 +239,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ServiceWithholdAuditStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToServiceWithholdAuditStatus(global::PelbeRex.Data.SqlClient.ServiceWithholdAuditStatu serviceWithholdAuditStatu) {
+        public void AddToServiceWithholdAuditStatus(global::Mellatec.Data.SqlClient.ServiceWithholdAuditStatu serviceWithholdAuditStatu) {
             // "ServiceWithholdAuditStatus" is a long literal with no compile-time check, so a typo
             // surfaces only at run time.
             base.AddObject("ServiceWithholdAuditStatus", serviceWithholdAuditStatu);
@@ -247,7 +247,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the SettlementMasterStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSettlementMasterStatus(global::PelbeRex.Data.SqlClient.SettlementMasterStatu settlementMasterStatu) {
+        public void AddToSettlementMasterStatus(global::Mellatec.Data.SqlClient.SettlementMasterStatu settlementMasterStatu) {
             // The entity is marked Added. Related entities attached through navigation properties
             // are added too if not already tracked.
             base.AddObject("SettlementMasterStatus", settlementMasterStatu);
@@ -255,14 +255,14 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the SexTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSexTypes(global::PelbeRex.Data.SqlClient.SexType sexType) {
+        public void AddToSexTypes(global::Mellatec.Data.SqlClient.SexType sexType) {
             // Queued under "SexTypes", the plural set name of the SexType type.
             base.AddObject("SexTypes", sexType);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ShipAgentPayTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToShipAgentPayTypes(global::PelbeRex.Data.SqlClient.ShipAgentPayType shipAgentPayType) {
+        public void AddToShipAgentPayTypes(global::Mellatec.Data.SqlClient.ShipAgentPayType shipAgentPayType) {
             // The insert happens on SaveChanges. Until then the object can still be detached to
             // cancel it.
             base.AddObject("ShipAgentPayTypes", shipAgentPayType);
@@ -270,21 +270,21 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ShopClasses EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToShopClasses(global::PelbeRex.Data.SqlClient.ShopClass shopClass) {
+        public void AddToShopClasses(global::Mellatec.Data.SqlClient.ShopClass shopClass) {
             // "ShopClasses" uses the irregular plural "-es". The literal must keep it.
             base.AddObject("ShopClasses", shopClass);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ShopFreightModes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToShopFreightModes(global::PelbeRex.Data.SqlClient.ShopFreightMode shopFreightMode) {
+        public void AddToShopFreightModes(global::Mellatec.Data.SqlClient.ShopFreightMode shopFreightMode) {
             // Same wrapper pattern. The set name "ShopFreightModes" decides the target mapping.
             base.AddObject("ShopFreightModes", shopFreightMode);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ShopRecommendMethods EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToShopRecommendMethods(global::PelbeRex.Data.SqlClient.ShopRecommendMethod shopRecommendMethod) {
+        public void AddToShopRecommendMethods(global::Mellatec.Data.SqlClient.ShopRecommendMethod shopRecommendMethod) {
             // Queued under "ShopRecommendMethods", which is a different set from the
             // "Shop2RecommendMethods" link set added later.
             base.AddObject("ShopRecommendMethods", shopRecommendMethod);
@@ -292,14 +292,14 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ShopSalesTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToShopSalesTypes(global::PelbeRex.Data.SqlClient.ShopSalesType shopSalesType) {
+        public void AddToShopSalesTypes(global::Mellatec.Data.SqlClient.ShopSalesType shopSalesType) {
             // The entity is tracked only by this context instance.
             base.AddObject("ShopSalesTypes", shopSalesType);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ShopsAuditStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToShopsAuditStatus(global::PelbeRex.Data.SqlClient.ShopsAuditStatu shopsAuditStatu) {
+        public void AddToShopsAuditStatus(global::Mellatec.Data.SqlClient.ShopsAuditStatu shopsAuditStatu) {
             // "ShopsAuditStatus" uses the plural "Shops". The neighbouring "ShopStatus" uses the
             // singular, so the two must not be confused.
             base.AddObject("ShopsAuditStatus", shopsAuditStatu);
@@ -307,7 +307,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ShopsCooperationModelStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToShopsCooperationModelStatus(global::PelbeRex.Data.SqlClient.ShopsCooperationModelStatu shopsCooperationModelStatu) {
+        public void AddToShopsCooperationModelStatus(global::Mellatec.Data.SqlClient.ShopsCooperationModelStatu shopsCooperationModelStatu) {
             // The literal is long and unchecked at compile time. Keep it aligned with the model's
             // entity set name.
             base.AddObject("ShopsCooperationModelStatus", shopsCooperationModelStatu);
@@ -315,14 +315,14 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ShopSortings EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToShopSortings(global::PelbeRex.Data.SqlClient.ShopSorting shopSorting) {
+        public void AddToShopSortings(global::Mellatec.Data.SqlClient.ShopSorting shopSorting) {
             // Queued under "ShopSortings". Insertion is deferred until SaveChanges.
             base.AddObject("ShopSortings", shopSorting);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ShopStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToShopStatus(global::PelbeRex.Data.SqlClient.ShopStatu shopStatu) {
+        public void AddToShopStatus(global::Mellatec.Data.SqlClient.ShopStatu shopStatu) {
             // The set is "ShopStatus" for type ShopStatu, following the same naming split as the
             // other status sets.
             base.AddObject("ShopStatus", shopStatu);
@@ -330,21 +330,21 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the ShopsTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToShopsTypes(global::PelbeRex.Data.SqlClient.ShopsType shopsType) {
+        public void AddToShopsTypes(global::Mellatec.Data.SqlClient.ShopsType shopsType) {
             // "ShopsTypes" keeps a plural "Shops" prefix, exactly as the model names it.
             base.AddObject("ShopsTypes", shopsType);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the SingleModes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSingleModes(global::PelbeRex.Data.SqlClient.SingleMode singleMode) {
+        public void AddToSingleModes(global::Mellatec.Data.SqlClient.SingleMode singleMode) {
             // Queued under "SingleModes". No work is done beyond tracking.
             base.AddObject("SingleModes", singleMode);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the SortApplyForStockingOrders EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSortApplyForStockingOrders(global::PelbeRex.Data.SqlClient.SortApplyForStockingOrder sortApplyForStockingOrder) {
+        public void AddToSortApplyForStockingOrders(global::Mellatec.Data.SqlClient.SortApplyForStockingOrder sortApplyForStockingOrder) {
             // "SortApplyForStockingOrders" is distinct from the "ApplyForStockingOrders" set. Each
             // routes to its own mapping.
             base.AddObject("SortApplyForStockingOrders", sortApplyForStockingOrder);
@@ -352,56 +352,56 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the SortCustomerOrders EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSortCustomerOrders(global::PelbeRex.Data.SqlClient.SortCustomerOrder sortCustomerOrder) {
+        public void AddToSortCustomerOrders(global::Mellatec.Data.SqlClient.SortCustomerOrder sortCustomerOrder) {
             // The entity is queued under "SortCustomerOrders", not "CustomerOrders".
             base.AddObject("SortCustomerOrders", sortCustomerOrder);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the SortPurchaseOrders EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSortPurchaseOrders(global::PelbeRex.Data.SqlClient.SortPurchaseOrder sortPurchaseOrder) {
+        public void AddToSortPurchaseOrders(global::Mellatec.Data.SqlClient.SortPurchaseOrder sortPurchaseOrder) {
             // Queued under "SortPurchaseOrders". Deferred insert as elsewhere.
             base.AddObject("SortPurchaseOrders", sortPurchaseOrder);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the SortSellerOrders EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSortSellerOrders(global::PelbeRex.Data.SqlClient.SortSellerOrder sortSellerOrder) {
+        public void AddToSortSellerOrders(global::Mellatec.Data.SqlClient.SortSellerOrder sortSellerOrder) {
             // Queued under "SortSellerOrders", which is separate from "SellerOrders".
             base.AddObject("SortSellerOrders", sortSellerOrder);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the SpecialTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSpecialTypes(global::PelbeRex.Data.SqlClient.SpecialType specialType) {
+        public void AddToSpecialTypes(global::Mellatec.Data.SqlClient.SpecialType specialType) {
             // The entity is marked Added under "SpecialTypes".
             base.AddObject("SpecialTypes", specialType);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StartupMethods EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStartupMethods(global::PelbeRex.Data.SqlClient.StartupMethod startupMethod) {
+        public void AddToStartupMethods(global::Mellatec.Data.SqlClient.StartupMethod startupMethod) {
             // The entity is marked Added under "StartupMethods".
             base.AddObject("StartupMethods", startupMethod);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StationStates EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStationStates(global::PelbeRex.Data.SqlClient.StationState stationState) {
+        public void AddToStationStates(global::Mellatec.Data.SqlClient.StationState stationState) {
             // The entity is marked Added under "StationStates".
             base.AddObject("StationStates", stationState);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StockInModes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStockInModes(global::PelbeRex.Data.SqlClient.StockInMode stockInMode) {
+        public void AddToStockInModes(global::Mellatec.Data.SqlClient.StockInMode stockInMode) {
             // The entity is marked Added under "StockInModes".
             base.AddObject("StockInModes", stockInMode);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StockInOrderSortings EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStockInOrderSortings(global::PelbeRex.Data.SqlClient.StockInOrderSorting stockInOrderSorting) {
+        public void AddToStockInOrderSortings(global::Mellatec.Data.SqlClient.StockInOrderSorting stockInOrderSorting) {
             // "StockInOrderSortings" is a different set from "StockInOrders" and
             // "StockInOrderDetails".
             base.AddObject("StockInOrderSortings", stockInOrderSorting);
@@ -409,21 +409,21 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the StockInOrderStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStockInOrderStatus(global::PelbeRex.Data.SqlClient.StockInOrderStatu stockInOrderStatu) {
+        public void AddToStockInOrderStatus(global::Mellatec.Data.SqlClient.StockInOrderStatu stockInOrderStatu) {
             // The literal is "StockInOrderStatus" for type StockInOrderStatu.
             base.AddObject("StockInOrderStatus", stockInOrderStatu);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StockInTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStockInTypes(global::PelbeRex.Data.SqlClient.StockInType stockInType) {
+        public void AddToStockInTypes(global::Mellatec.Data.SqlClient.StockInType stockInType) {
             // The entity is marked Added under "StockInTypes".
             base.AddObject("StockInTypes", stockInType);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StockOutBoxSorting1 EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStockOutBoxSorting1(global::PelbeRex.Data.SqlClient.StockOutBoxSorting1 stockOutBoxSorting1) {
+        public void AddToStockOutBoxSorting1(global::Mellatec.Data.SqlClient.StockOutBoxSorting1 stockOutBoxSorting1) {
             // Both the set and the type carry the trailing "1" as written. The literal must
             // include it to resolve.
             base.AddObject("StockOutBoxSorting1", stockOutBoxSorting1);
@@ -431,35 +431,35 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the StockOutModes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStockOutModes(global::PelbeRex.Data.SqlClient.StockOutMode stockOutMode) {
+        public void AddToStockOutModes(global::Mellatec.Data.SqlClient.StockOutMode stockOutMode) {
             // The entity is marked Added under "StockOutModes".
             base.AddObject("StockOutModes", stockOutMode);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StockOutOrderSortings EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStockOutOrderSortings(global::PelbeRex.Data.SqlClient.StockOutOrderSorting stockOutOrderSorting) {
+        public void AddToStockOutOrderSortings(global::Mellatec.Data.SqlClient.StockOutOrderSorting stockOutOrderSorting) {
             // "StockOutOrderSortings" is separate from the "StockOutOrders" set.
             base.AddObject("StockOutOrderSortings", stockOutOrderSorting);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StockOutStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStockOutStatus(global::PelbeRex.Data.SqlClient.StockOutStatu stockOutStatu) {
+        public void AddToStockOutStatus(global::Mellatec.Data.SqlClient.StockOutStatu stockOutStatu) {
             // The literal is "StockOutStatus" for type StockOutStatu.
             base.AddObject("StockOutStatus", stockOutStatu);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StockOutTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStockOutTypes(global::PelbeRex.Data.SqlClient.StockOutType stockOutType) {
+        public void AddToStockOutTypes(global::Mellatec.Data.SqlClient.StockOutType stockOutType) {
             // The entity is marked Added under "StockOutTypes".
             base.AddObject("StockOutTypes", stockOutType);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StorageStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStorageStatus(global::PelbeRex.Data.SqlClient.StorageStatu storageStatu) {
+        public void AddToStorageStatus(global::Mellatec.Data.SqlClient.StorageStatu storageStatu) {
             // The literal is "StorageStatus" for type StorageStatu. "Storages" further down is
             // another set.
             base.AddObject("StorageStatus", storageStatu);
@@ -467,7 +467,7 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the TimeOutOrdersCustomerDecisions EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToTimeOutOrdersCustomerDecisions(global::PelbeRex.Data.SqlClient.TimeOutOrdersCustomerDecision timeOutOrdersCustomerDecision) {
+        public void AddToTimeOutOrdersCustomerDecisions(global::Mellatec.Data.SqlClient.TimeOutOrdersCustomerDecision timeOutOrdersCustomerDecision) {
             // The entity is queued under "TimeOutOrdersCustomerDecisions". The seller counterpart
             // is a separate set.
             base.AddObject("TimeOutOrdersCustomerDecisions", timeOutOrdersCustomerDecision);
@@ -475,21 +475,21 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the TimeOutOrdersSellerDecisions EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToTimeOutOrdersSellerDecisions(global::PelbeRex.Data.SqlClient.TimeOutOrdersSellerDecision timeOutOrdersSellerDecision) {
+        public void AddToTimeOutOrdersSellerDecisions(global::Mellatec.Data.SqlClient.TimeOutOrdersSellerDecision timeOutOrdersSellerDecision) {
             // The entity is queued under "TimeOutOrdersSellerDecisions".
             base.AddObject("TimeOutOrdersSellerDecisions", timeOutOrdersSellerDecision);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the TopSaledShopsSortings EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToTopSaledShopsSortings(global::PelbeRex.Data.SqlClient.TopSaledShopsSorting topSaledShopsSorting) {
+        public void AddToTopSaledShopsSortings(global::Mellatec.Data.SqlClient.TopSaledShopsSorting topSaledShopsSorting) {
             // The set name keeps the spelling "TopSaledShopsSortings" exactly as the model has it.
             base.AddObject("TopSaledShopsSortings", topSaledShopsSorting);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the TransnationalFreightModes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToTransnationalFreightModes(global::PelbeRex.Data.SqlClient.TransnationalFreightMode transnationalFreightMode) {
+        public void AddToTransnationalFreightModes(global::Mellatec.Data.SqlClient.TransnationalFreightMode transnationalFreightMode) {
             // "TransnationalFreightModes" and "TransnationalFreightTypes" are two sets whose names
             // differ only in the last word.
             base.AddObject("TransnationalFreightModes", transnationalFreightMode);
@@ -497,80 +497,80 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the TransnationalFreightTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToTransnationalFreightTypes(global::PelbeRex.Data.SqlClient.TransnationalFreightType transnationalFreightType) {
+        public void AddToTransnationalFreightTypes(global::Mellatec.Data.SqlClient.TransnationalFreightType transnationalFreightType) {
             base.AddObject("TransnationalFreightTypes", transnationalFreightType);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the TransportPackageStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToTransportPackageStatus(global::PelbeRex.Data.SqlClient.TransportPackageStatu transportPackageStatu) {
+        public void AddToTransportPackageStatus(global::Mellatec.Data.SqlClient.TransportPackageStatu transportPackageStatu) {
             // "TransportPackageStatus" is separate from the "TransportPackages" set.
             base.AddObject("TransportPackageStatus", transportPackageStatu);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the TransTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToTransTypes(global::PelbeRex.Data.SqlClient.TransType transType) {
+        public void AddToTransTypes(global::Mellatec.Data.SqlClient.TransType transType) {
             base.AddObject("TransTypes", transType);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the TruckAttributes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToTruckAttributes(global::PelbeRex.Data.SqlClient.TruckAttribute truckAttribute) {
+        public void AddToTruckAttributes(global::Mellatec.Data.SqlClient.TruckAttribute truckAttribute) {
             base.AddObject("TruckAttributes", truckAttribute);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the TruckStyles EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToTruckStyles(global::PelbeRex.Data.SqlClient.TruckStyle truckStyle) {
+        public void AddToTruckStyles(global::Mellatec.Data.SqlClient.TruckStyle truckStyle) {
             base.AddObject("TruckStyles", truckStyle);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the TruckTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToTruckTypes(global::PelbeRex.Data.SqlClient.TruckType truckType) {
+        public void AddToTruckTypes(global::Mellatec.Data.SqlClient.TruckType truckType) {
             base.AddObject("TruckTypes", truckType);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Units EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToUnits(global::PelbeRex.Data.SqlClient.Unit unit) {
+        public void AddToUnits(global::Mellatec.Data.SqlClient.Unit unit) {
             base.AddObject("Units", unit);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the UnShippedReasons EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToUnShippedReasons(global::PelbeRex.Data.SqlClient.UnShippedReason unShippedReason) {
+        public void AddToUnShippedReasons(global::Mellatec.Data.SqlClient.UnShippedReason unShippedReason) {
             base.AddObject("UnShippedReasons", unShippedReason);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the UrgencyLevels EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToUrgencyLevels(global::PelbeRex.Data.SqlClient.UrgencyLevel urgencyLevel) {
+        public void AddToUrgencyLevels(global::Mellatec.Data.SqlClient.UrgencyLevel urgencyLevel) {
             base.AddObject("UrgencyLevels", urgencyLevel);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the UserStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToUserStatus(global::PelbeRex.Data.SqlClient.UserStatu userStatu) {
+        public void AddToUserStatus(global::Mellatec.Data.SqlClient.UserStatu userStatu) {
             base.AddObject("UserStatus", userStatu);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the WarehouseTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToWarehouseTypes(global::PelbeRex.Data.SqlClient.WarehouseType warehouseType) {
+        public void AddToWarehouseTypes(global::Mellatec.Data.SqlClient.WarehouseType warehouseType) {
             base.AddObject("WarehouseTypes", warehouseType);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the WeightUnits EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToWeightUnits(global::PelbeRex.Data.SqlClient.WeightUnit weightUnit) {
+        public void AddToWeightUnits(global::Mellatec.Data.SqlClient.WeightUnit weightUnit) {
             base.AddObject("WeightUnits", weightUnit);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the WithdrawCashChanneStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToWithdrawCashChanneStatus(global::PelbeRex.Data.SqlClient.WithdrawCashChanneStatu withdrawCashChanneStatu) {
+        public void AddToWithdrawCashChanneStatus(global::Mellatec.Data.SqlClient.WithdrawCashChanneStatu withdrawCashChanneStatu) {
             // The set name keeps the spelling "WithdrawCashChanneStatus" as the model defines it.
             // Correcting it here alone would stop it resolving.
             base.AddObject("WithdrawCashChanneStatus", withdrawCashChanneStatu);
@@ -578,38 +578,38 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the WithdrawCashStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToWithdrawCashStatus(global::PelbeRex.Data.SqlClient.WithdrawCashStatu withdrawCashStatu) {
+        public void AddToWithdrawCashStatus(global::Mellatec.Data.SqlClient.WithdrawCashStatu withdrawCashStatu) {
             base.AddObject("WithdrawCashStatus", withdrawCashStatu);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the WithholdReasons EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToWithholdReasons(global::PelbeRex.Data.SqlClient.WithholdReason withholdReason) {
+        public void AddToWithholdReasons(global::Mellatec.Data.SqlClient.WithholdReason withholdReason) {
             base.AddObject("WithholdReasons", withholdReason);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the WorkingStatus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToWorkingStatus(global::PelbeRex.Data.SqlClient.WorkingStatu workingStatu) {
+        public void AddToWorkingStatus(global::Mellatec.Data.SqlClient.WorkingStatu workingStatu) {
             base.AddObject("WorkingStatus", workingStatu);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ExternalPackageDelegates EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToExternalPackageDelegates(global::PelbeRex.Data.SqlClient.ExternalPackageDelegate externalPackageDelegate) {
+        public void AddToExternalPackageDelegates(global::Mellatec.Data.SqlClient.ExternalPackageDelegate externalPackageDelegate) {
             // "ExternalPackageDelegates" and "ExternalPackageTraces" are separate sets.
             base.AddObject("ExternalPackageDelegates", externalPackageDelegate);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ExternalPackageTraces EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToExternalPackageTraces(global::PelbeRex.Data.SqlClient.ExternalPackageTrace externalPackageTrace) {
+        public void AddToExternalPackageTraces(global::Mellatec.Data.SqlClient.ExternalPackageTrace externalPackageTrace) {
             base.AddObject("ExternalPackageTraces", externalPackageTrace);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the BalanceItem2FinanceDetails EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToBalanceItem2FinanceDetails(global::PelbeRex.Data.SqlClient.BalanceItem2FinanceDetails balanceItem2FinanceDetails) {
+        public void AddToBalanceItem2FinanceDetails(global::Mellatec.Data.SqlClient.BalanceItem2FinanceDetails balanceItem2FinanceDetails) {
             // For this set, the type name keeps the plural "Details" and matches the set name
             // exactly.
             base.AddObject("BalanceItem2FinanceDetails", balanceItem2FinanceDetails);
@@ -617,55 +617,55 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the BoxFreightItem2FinanceDetails EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToBoxFreightItem2FinanceDetails(global::PelbeRex.Data.SqlClient.BoxFreightItem2FinanceDetails boxFreightItem2FinanceDetails) {
+        public void AddToBoxFreightItem2FinanceDetails(global::Mellatec.Data.SqlClient.BoxFreightItem2FinanceDetails boxFreightItem2FinanceDetails) {
             base.AddObject("BoxFreightItem2FinanceDetails", boxFreightItem2FinanceDetails);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the FeeItems EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToFeeItems(global::PelbeRex.Data.SqlClient.FeeItem feeItem) {
+        public void AddToFeeItems(global::Mellatec.Data.SqlClient.FeeItem feeItem) {
             base.AddObject("FeeItems", feeItem);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the FinanceAccounts EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToFinanceAccounts(global::PelbeRex.Data.SqlClient.FinanceAccount financeAccount) {
+        public void AddToFinanceAccounts(global::Mellatec.Data.SqlClient.FinanceAccount financeAccount) {
             base.AddObject("FinanceAccounts", financeAccount);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the FinanceAmountDetails EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToFinanceAmountDetails(global::PelbeRex.Data.SqlClient.FinanceAmountDetail financeAmountDetail) {
+        public void AddToFinanceAmountDetails(global::Mellatec.Data.SqlClient.FinanceAmountDetail financeAmountDetail) {
             base.AddObject("FinanceAmountDetails", financeAmountDetail);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the FinanceAmounts EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToFinanceAmounts(global::PelbeRex.Data.SqlClient.FinanceAmount financeAmount) {
+        public void AddToFinanceAmounts(global::Mellatec.Data.SqlClient.FinanceAmount financeAmount) {
             base.AddObject("FinanceAmounts", financeAmount);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the FinanceBanks EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToFinanceBanks(global::PelbeRex.Data.SqlClient.FinanceBank financeBank) {
+        public void AddToFinanceBanks(global::Mellatec.Data.SqlClient.FinanceBank financeBank) {
             base.AddObject("FinanceBanks", financeBank);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the FinanceGroups EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToFinanceGroups(global::PelbeRex.Data.SqlClient.FinanceGroup financeGroup) {
+        public void AddToFinanceGroups(global::Mellatec.Data.SqlClient.FinanceGroup financeGroup) {
             base.AddObject("FinanceGroups", financeGroup);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the FreightItem2FinanceDetails EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToFreightItem2FinanceDetails(global::PelbeRex.Data.SqlClient.FreightItem2FinanceDetails freightItem2FinanceDetails) {
+        public void AddToFreightItem2FinanceDetails(global::Mellatec.Data.SqlClient.FreightItem2FinanceDetails freightItem2FinanceDetails) {
             base.AddObject("FreightItem2FinanceDetails", freightItem2FinanceDetails);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the OrderDetail2Refund EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToOrderDetail2Refund(global::PelbeRex.Data.SqlClient.OrderDetail2Refund orderDetail2Refund) {
+        public void AddToOrderDetail2Refund(global::Mellatec.Data.SqlClient.OrderDetail2Refund orderDetail2Refund) {
             // The set name "OrderDetail2Refund" is singular, with no trailing "s", as is
             // "PurchaseDetail2Refund".
             base.AddObject("OrderDetail2Refund", orderDetail2Refund);
@@ -673,31 +673,31 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the OrderItem2FinanceDetails EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToOrderItem2FinanceDetails(global::PelbeRex.Data.SqlClient.OrderItem2FinanceDetails orderItem2FinanceDetails) {
+        public void AddToOrderItem2FinanceDetails(global::Mellatec.Data.SqlClient.OrderItem2FinanceDetails orderItem2FinanceDetails) {
             base.AddObject("OrderItem2FinanceDetails", orderItem2FinanceDetails);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the PurchaseDetail2Refund EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToPurchaseDetail2Refund(global::PelbeRex.Data.SqlClient.PurchaseDetail2Refund purchaseDetail2Refund) {
+        public void AddToPurchaseDetail2Refund(global::Mellatec.Data.SqlClient.PurchaseDetail2Refund purchaseDetail2Refund) {
             base.AddObject("PurchaseDetail2Refund", purchaseDetail2Refund);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the PurchaseItem2FinanceDetails EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToPurchaseItem2FinanceDetails(global::PelbeRex.Data.SqlClient.PurchaseItem2FinanceDetails purchaseItem2FinanceDetails) {
+        public void AddToPurchaseItem2FinanceDetails(global::Mellatec.Data.SqlClient.PurchaseItem2FinanceDetails purchaseItem2FinanceDetails) {
             base.AddObject("PurchaseItem2FinanceDetails", purchaseItem2FinanceDetails);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the TransnationFreightItem2FinanceDetails EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToTransnationFreightItem2FinanceDetails(global::PelbeRex.Data.SqlClient.TransnationFreightItem2FinanceDetails transnationFreightItem2FinanceDetails) {
+        public void AddToTransnationFreightItem2FinanceDetails(global::Mellatec.Data.SqlClient.TransnationFreightItem2FinanceDetails transnationFreightItem2FinanceDetails) {
             base.AddObject("TransnationFreightItem2FinanceDetails", transnationFreightItem2FinanceDetails);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the CN2CNShopFreights EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToCN2CNShopFreights(global::PelbeRex.Data.SqlClient.CN2CNShopFreights cN2CNShopFreights) {
+        public void AddToCN2CNShopFreights(global::Mellatec.Data.SqlClient.CN2CNShopFreights cN2CNShopFreights) {
             // The set and type share the name "CN2CNShopFreights". The parameter starts with the
             // lower-case "cN".
             base.AddObject("CN2CNShopFreights", cN2CNShopFreights);
@@ -705,25 +705,25 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the Brands EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToBrands(global::PelbeRex.Data.SqlClient.Brand brand) {
+        public void AddToBrands(global::Mellatec.Data.SqlClient.Brand brand) {
             base.AddObject("Brands", brand);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Categories EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToCategories(global::PelbeRex.Data.SqlClient.Category category) {
+        public void AddToCategories(global::Mellatec.Data.SqlClient.Category category) {
             base.AddObject("Categories", category);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the DescModuleInfos EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToDescModuleInfos(global::PelbeRex.Data.SqlClient.DescModuleInfo descModuleInfo) {
+        public void AddToDescModuleInfos(global::Mellatec.Data.SqlClient.DescModuleInfo descModuleInfo) {
             base.AddObject("DescModuleInfos", descModuleInfo);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the E3Categories EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToE3Categories(global::PelbeRex.Data.SqlClient.E3Categories e3Categories) {
+        public void AddToE3Categories(global::Mellatec.Data.SqlClient.E3Categories e3Categories) {
             // "E3Categories" and "E3SubCategories" are distinct sets. The type names match the set
             // names exactly.
             base.AddObject("E3Categories", e3Categories);
@@ -731,244 +731,244 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the E3SubCategories EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToE3SubCategories(global::PelbeRex.Data.SqlClient.E3SubCategories e3SubCategories) {
+        public void AddToE3SubCategories(global::Mellatec.Data.SqlClient.E3SubCategories e3SubCategories) {
             base.AddObject("E3SubCategories", e3SubCategories);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the FoodSecuritys EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToFoodSecuritys(global::PelbeRex.Data.SqlClient.FoodSecurity foodSecurity) {
+        public void AddToFoodSecuritys(global::Mellatec.Data.SqlClient.FoodSecurity foodSecurity) {
             // The set name keeps the spelling "FoodSecuritys" as the model has it.
             base.AddObject("FoodSecuritys", foodSecurity);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the GoodProperties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToGoodProperties(global::PelbeRex.Data.SqlClient.GoodProperty goodProperty) {
+        public void AddToGoodProperties(global::Mellatec.Data.SqlClient.GoodProperty goodProperty) {
             base.AddObject("GoodProperties", goodProperty);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Goods EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToGoods(global::PelbeRex.Data.SqlClient.Good good) {
+        public void AddToGoods(global::Mellatec.Data.SqlClient.Good good) {
             base.AddObject("Goods", good);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Goods2Properties EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToGoods2Properties(global::PelbeRex.Data.SqlClient.Goods2Properties goods2Properties) {
+        public void AddToGoods2Properties(global::Mellatec.Data.SqlClient.Goods2Properties goods2Properties) {
             base.AddObject("Goods2Properties", goods2Properties);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ItemImgs EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToItemImgs(global::PelbeRex.Data.SqlClient.ItemImg itemImg) {
+        public void AddToItemImgs(global::Mellatec.Data.SqlClient.ItemImg itemImg) {
             base.AddObject("ItemImgs", itemImg);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ItemSkus EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToItemSkus(global::PelbeRex.Data.SqlClient.ItemSku itemSku) {
+        public void AddToItemSkus(global::Mellatec.Data.SqlClient.ItemSku itemSku) {
             base.AddObject("ItemSkus", itemSku);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ItemsToSyncs EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToItemsToSyncs(global::PelbeRex.Data.SqlClient.ItemsToSync itemsToSync) {
+        public void AddToItemsToSyncs(global::Mellatec.Data.SqlClient.ItemsToSync itemsToSync) {
             base.AddObject("ItemsToSyncs", itemsToSync);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ItemVideos EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToItemVideos(global::PelbeRex.Data.SqlClient.ItemVideo itemVideo) {
+        public void AddToItemVideos(global::Mellatec.Data.SqlClient.ItemVideo itemVideo) {
             base.AddObject("ItemVideos", itemVideo);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the LocalityLifes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToLocalityLifes(global::PelbeRex.Data.SqlClient.LocalityLife localityLife) {
+        public void AddToLocalityLifes(global::Mellatec.Data.SqlClient.LocalityLife localityLife) {
             base.AddObject("LocalityLifes", localityLife);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Locations EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToLocations(global::PelbeRex.Data.SqlClient.Location location) {
+        public void AddToLocations(global::Mellatec.Data.SqlClient.Location location) {
             base.AddObject("Locations", location);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Malls EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToMalls(global::PelbeRex.Data.SqlClient.Mall mall) {
+        public void AddToMalls(global::Mellatec.Data.SqlClient.Mall mall) {
             base.AddObject("Malls", mall);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the PropImgs EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToPropImgs(global::PelbeRex.Data.SqlClient.PropImg propImg) {
+        public void AddToPropImgs(global::Mellatec.Data.SqlClient.PropImg propImg) {
             base.AddObject("PropImgs", propImg);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Sellers EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSellers(global::PelbeRex.Data.SqlClient.Seller seller) {
+        public void AddToSellers(global::Mellatec.Data.SqlClient.Seller seller) {
             base.AddObject("Sellers", seller);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Shop_Promotions EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToShop_Promotions(global::PelbeRex.Data.SqlClient.Shop_Promotions shop_Promotions) {
+        public void AddToShop_Promotions(global::Mellatec.Data.SqlClient.Shop_Promotions shop_Promotions) {
             // The set name contains an underscore, "Shop_Promotions", and must keep it.
             base.AddObject("Shop_Promotions", shop_Promotions);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Shop2RecommendMethods EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToShop2RecommendMethods(global::PelbeRex.Data.SqlClient.Shop2RecommendMethods shop2RecommendMethods) {
+        public void AddToShop2RecommendMethods(global::Mellatec.Data.SqlClient.Shop2RecommendMethods shop2RecommendMethods) {
             base.AddObject("Shop2RecommendMethods", shop2RecommendMethods);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Shops EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToShops(global::PelbeRex.Data.SqlClient.Shop shop) {
+        public void AddToShops(global::Mellatec.Data.SqlClient.Shop shop) {
             base.AddObject("Shops", shop);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ShopsAdmins EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToShopsAdmins(global::PelbeRex.Data.SqlClient.ShopsAdmin shopsAdmin) {
+        public void AddToShopsAdmins(global::Mellatec.Data.SqlClient.ShopsAdmin shopsAdmin) {
             base.AddObject("ShopsAdmins", shopsAdmin);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the TaobaoItems EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToTaobaoItems(global::PelbeRex.Data.SqlClient.TaobaoItem taobaoItem) {
+        public void AddToTaobaoItems(global::Mellatec.Data.SqlClient.TaobaoItem taobaoItem) {
             base.AddObject("TaobaoItems", taobaoItem);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ToBeSynchedProducts EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToToBeSynchedProducts(global::PelbeRex.Data.SqlClient.ToBeSynchedProduct toBeSynchedProduct) {
+        public void AddToToBeSynchedProducts(global::Mellatec.Data.SqlClient.ToBeSynchedProduct toBeSynchedProduct) {
             base.AddObject("ToBeSynchedProducts", toBeSynchedProduct);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the AbroadOutBoxes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToAbroadOutBoxes(global::PelbeRex.Data.SqlClient.AbroadOutBox abroadOutBox) {
+        public void AddToAbroadOutBoxes(global::Mellatec.Data.SqlClient.AbroadOutBox abroadOutBox) {
             base.AddObject("AbroadOutBoxes", abroadOutBox);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the AbroadOutOrders EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToAbroadOutOrders(global::PelbeRex.Data.SqlClient.AbroadOutOrder abroadOutOrder) {
+        public void AddToAbroadOutOrders(global::Mellatec.Data.SqlClient.AbroadOutOrder abroadOutOrder) {
             base.AddObject("AbroadOutOrders", abroadOutOrder);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Category2FreightPrices EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToCategory2FreightPrices(global::PelbeRex.Data.SqlClient.Category2FreightPrices category2FreightPrices) {
+        public void AddToCategory2FreightPrices(global::Mellatec.Data.SqlClient.Category2FreightPrices category2FreightPrices) {
             base.AddObject("Category2FreightPrices", category2FreightPrices);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the CheckInfos EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToCheckInfos(global::PelbeRex.Data.SqlClient.CheckInfo checkInfo) {
+        public void AddToCheckInfos(global::Mellatec.Data.SqlClient.CheckInfo checkInfo) {
             base.AddObject("CheckInfos", checkInfo);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the CollectBoxes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToCollectBoxes(global::PelbeRex.Data.SqlClient.CollectBox collectBox) {
+        public void AddToCollectBoxes(global::Mellatec.Data.SqlClient.CollectBox collectBox) {
             base.AddObject("CollectBoxes", collectBox);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the DelegateExpressOrders EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToDelegateExpressOrders(global::PelbeRex.Data.SqlClient.DelegateExpressOrder delegateExpressOrder) {
+        public void AddToDelegateExpressOrders(global::Mellatec.Data.SqlClient.DelegateExpressOrder delegateExpressOrder) {
             base.AddObject("DelegateExpressOrders", delegateExpressOrder);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the FreightPrices EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToFreightPrices(global::PelbeRex.Data.SqlClient.FreightPrice freightPrice) {
+        public void AddToFreightPrices(global::Mellatec.Data.SqlClient.FreightPrice freightPrice) {
             base.AddObject("FreightPrices", freightPrice);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the GarbageDataRecords EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToGarbageDataRecords(global::PelbeRex.Data.SqlClient.GarbageDataRecord garbageDataRecord) {
+        public void AddToGarbageDataRecords(global::Mellatec.Data.SqlClient.GarbageDataRecord garbageDataRecord) {
             base.AddObject("GarbageDataRecords", garbageDataRecord);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Invoices EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToInvoices(global::PelbeRex.Data.SqlClient.Invoice invoice) {
+        public void AddToInvoices(global::Mellatec.Data.SqlClient.Invoice invoice) {
             base.AddObject("Invoices", invoice);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Invoices2Boxes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToInvoices2Boxes(global::PelbeRex.Data.SqlClient.Invoices2Boxes invoices2Boxes) {
+        public void AddToInvoices2Boxes(global::Mellatec.Data.SqlClient.Invoices2Boxes invoices2Boxes) {
             base.AddObject("Invoices2Boxes", invoices2Boxes);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Logistics2Region EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToLogistics2Region(global::PelbeRex.Data.SqlClient.Logistics2Region logistics2Region) {
+        public void AddToLogistics2Region(global::Mellatec.Data.SqlClient.Logistics2Region logistics2Region) {
             // "Logistics2Region" is singular, and "Logistics2RegionPrice" is a separate set.
             base.AddObject("Logistics2Region", logistics2Region);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Logistics2RegionPrice EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToLogistics2RegionPrice(global::PelbeRex.Data.SqlClient.Logistics2RegionPrice logistics2RegionPrice) {
+        public void AddToLogistics2RegionPrice(global::Mellatec.Data.SqlClient.Logistics2RegionPrice logistics2RegionPrice) {
             base.AddObject("Logistics2RegionPrice", logistics2RegionPrice);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the LogisticsTraces EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToLogisticsTraces(global::PelbeRex.Data.SqlClient.LogisticsTrace logisticsTrace) {
+        public void AddToLogisticsTraces(global::Mellatec.Data.SqlClient.LogisticsTrace logisticsTrace) {
             base.AddObject("LogisticsTraces", logisticsTrace);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the OutOfStorageRecords EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToOutOfStorageRecords(global::PelbeRex.Data.SqlClient.OutOfStorageRecord outOfStorageRecord) {
+        public void AddToOutOfStorageRecords(global::Mellatec.Data.SqlClient.OutOfStorageRecord outOfStorageRecord) {
             base.AddObject("OutOfStorageRecords", outOfStorageRecord);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ProductStocks EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToProductStocks(global::PelbeRex.Data.SqlClient.ProductStock productStock) {
+        public void AddToProductStocks(global::Mellatec.Data.SqlClient.ProductStock productStock) {
             base.AddObject("ProductStocks", productStock);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ReturnPackages EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToReturnPackages(global::PelbeRex.Data.SqlClient.ReturnPackage returnPackage) {
+        public void AddToReturnPackages(global::Mellatec.Data.SqlClient.ReturnPackage returnPackage) {
             base.AddObject("ReturnPackages", returnPackage);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StockInOrderDetails EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStockInOrderDetails(global::PelbeRex.Data.SqlClient.StockInOrderDetail stockInOrderDetail) {
+        public void AddToStockInOrderDetails(global::Mellatec.Data.SqlClient.StockInOrderDetail stockInOrderDetail) {
             base.AddObject("StockInOrderDetails", stockInOrderDetail);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StockInOrders EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStockInOrders(global::PelbeRex.Data.SqlClient.StockInOrder stockInOrder) {
+        public void AddToStockInOrders(global::Mellatec.Data.SqlClient.StockInOrder stockInOrder) {
             base.AddObject("StockInOrders", stockInOrder);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StockOutBoxes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStockOutBoxes(global::PelbeRex.Data.SqlClient.StockOutBox stockOutBox) {
+        public void AddToStockOutBoxes(global::Mellatec.Data.SqlClient.StockOutBox stockOutBox) {
             base.AddObject("StockOutBoxes", stockOutBox);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StockOutCheckInfoes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStockOutCheckInfoes(global::PelbeRex.Data.SqlClient.StockOutCheckInfo stockOutCheckInfo) {
+        public void AddToStockOutCheckInfoes(global::Mellatec.Data.SqlClient.StockOutCheckInfo stockOutCheckInfo) {
             // The set name keeps the spelling "StockOutCheckInfoes", while the other set is
             // "CheckInfos". The two differ in spelling and must not be swapped.
             base.AddObject("StockOutCheckInfoes", stockOutCheckInfo);
@@ -976,369 +976,369 @@ namespace PelbeRex.Data.SqlClient {
         /// <summary>
         /// Deprecated Method for adding a new object to the StockOutCollectBoxes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStockOutCollectBoxes(global::PelbeRex.Data.SqlClient.StockOutCollectBox stockOutCollectBox) {
+        public void AddToStockOutCollectBoxes(global::Mellatec.Data.SqlClient.StockOutCollectBox stockOutCollectBox) {
             base.AddObject("StockOutCollectBoxes", stockOutCollectBox);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StockOutNotices EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStockOutNotices(global::PelbeRex.Data.SqlClient.StockOutNotice stockOutNotice) {
+        public void AddToStockOutNotices(global::Mellatec.Data.SqlClient.StockOutNotice stockOutNotice) {
             base.AddObject("StockOutNotices", stockOutNotice);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StockOutOrders EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStockOutOrders(global::PelbeRex.Data.SqlClient.StockOutOrder stockOutOrder) {
+        public void AddToStockOutOrders(global::Mellatec.Data.SqlClient.StockOutOrder stockOutOrder) {
             base.AddObject("StockOutOrders", stockOutOrder);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StorageAisles EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStorageAisles(global::PelbeRex.Data.SqlClient.StorageAisle storageAisle) {
+        public void AddToStorageAisles(global::Mellatec.Data.SqlClient.StorageAisle storageAisle) {
             base.AddObject("StorageAisles", storageAisle);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StorageFloors EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStorageFloors(global::PelbeRex.Data.SqlClient.StorageFloor storageFloor) {
+        public void AddToStorageFloors(global::Mellatec.Data.SqlClient.StorageFloor storageFloor) {
             base.AddObject("StorageFloors", storageFloor);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StorageLocations EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStorageLocations(global::PelbeRex.Data.SqlClient.StorageLocation storageLocation) {
+        public void AddToStorageLocations(global::Mellatec.Data.SqlClient.StorageLocation storageLocation) {
             base.AddObject("StorageLocations", storageLocation);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StorageNewLocations EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStorageNewLocations(global::PelbeRex.Data.SqlClient.StorageNewLocation storageNewLocation) {
+        public void AddToStorageNewLocations(global::Mellatec.Data.SqlClient.StorageNewLocation storageNewLocation) {
             base.AddObject("StorageNewLocations", storageNewLocation);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Storages EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStorages(global::PelbeRex.Data.SqlClient.Storage storage) {
+        public void AddToStorages(global::Mellatec.Data.SqlClient.Storage storage) {
             base.AddObject("Storages", storage);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StorageZones EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStorageZones(global::PelbeRex.Data.SqlClient.StorageZone storageZone) {
+        public void AddToStorageZones(global::Mellatec.Data.SqlClient.StorageZone storageZone) {
             base.AddObject("StorageZones", storageZone);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the TransnationalExpressOrderItems EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToTransnationalExpressOrderItems(global::PelbeRex.Data.SqlClient.TransnationalExpressOrderItem transnationalExpressOrderItem) {
+        public void AddToTransnationalExpressOrderItems(global::Mellatec.Data.SqlClient.TransnationalExpressOrderItem transnationalExpressOrderItem) {
             base.AddObject("TransnationalExpressOrderItems", transnationalExpressOrderItem);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the TransnationalExpressOrders EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToTransnationalExpressOrders(global::PelbeRex.Data.SqlClient.TransnationalExpressOrder transnationalExpressOrder) {
+        public void AddToTransnationalExpressOrders(global::Mellatec.Data.SqlClient.TransnationalExpressOrder transnationalExpressOrder) {
             base.AddObject("TransnationalExpressOrders", transnationalExpressOrder);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the TransportPackages EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToTransportPackages(global::PelbeRex.Data.SqlClient.TransportPackage transportPackage) {
+        public void AddToTransportPackages(global::Mellatec.Data.SqlClient.TransportPackage transportPackage) {
             base.AddObject("TransportPackages", transportPackage);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the WarehouseReceiveInfoes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToWarehouseReceiveInfoes(global::PelbeRex.Data.SqlClient.WarehouseReceiveInfo warehouseReceiveInfo) {
+        public void AddToWarehouseReceiveInfoes(global::Mellatec.Data.SqlClient.WarehouseReceiveInfo warehouseReceiveInfo) {
             // The set name keeps the spelling "WarehouseReceiveInfoes" as the model defines it.
             base.AddObject("WarehouseReceiveInfoes", warehouseReceiveInfo);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Warehouses EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToWarehouses(global::PelbeRex.Data.SqlClient.Warehouse warehouse) {
+        public void AddToWarehouses(global::Mellatec.Data.SqlClient.Warehouse warehouse) {
             base.AddObject("Warehouses", warehouse);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the SellerFinanceJournals EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSellerFinanceJournals(global::PelbeRex.Data.SqlClient.SellerFinanceJournal sellerFinanceJournal) {
+        public void AddToSellerFinanceJournals(global::Mellatec.Data.SqlClient.SellerFinanceJournal sellerFinanceJournal) {
             base.AddObject("SellerFinanceJournals", sellerFinanceJournal);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the SellerOrderItems EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSellerOrderItems(global::PelbeRex.Data.SqlClient.SellerOrderItem sellerOrderItem) {
+        public void AddToSellerOrderItems(global::Mellatec.Data.SqlClient.SellerOrderItem sellerOrderItem) {
             base.AddObject("SellerOrderItems", sellerOrderItem);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the SellerOrders EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSellerOrders(global::PelbeRex.Data.SqlClient.SellerOrder sellerOrder) {
+        public void AddToSellerOrders(global::Mellatec.Data.SqlClient.SellerOrder sellerOrder) {
             base.AddObject("SellerOrders", sellerOrder);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the SellerReturnOrderItems EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSellerReturnOrderItems(global::PelbeRex.Data.SqlClient.SellerReturnOrderItem sellerReturnOrderItem) {
+        public void AddToSellerReturnOrderItems(global::Mellatec.Data.SqlClient.SellerReturnOrderItem sellerReturnOrderItem) {
             base.AddObject("SellerReturnOrderItems", sellerReturnOrderItem);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the SellerReturnOrders EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSellerReturnOrders(global::PelbeRex.Data.SqlClient.SellerReturnOrder sellerReturnOrder) {
+        public void AddToSellerReturnOrders(global::Mellatec.Data.SqlClient.SellerReturnOrder sellerReturnOrder) {
             base.AddObject("SellerReturnOrders", sellerReturnOrder);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the SellerStockOutOrderItems EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSellerStockOutOrderItems(global::PelbeRex.Data.SqlClient.SellerStockOutOrderItem sellerStockOutOrderItem) {
+        public void AddToSellerStockOutOrderItems(global::Mellatec.Data.SqlClient.SellerStockOutOrderItem sellerStockOutOrderItem) {
             base.AddObject("SellerStockOutOrderItems", sellerStockOutOrderItem);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the SellerStockOutOrders EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSellerStockOutOrders(global::PelbeRex.Data.SqlClient.SellerStockOutOrder sellerStockOutOrder) {
+        public void AddToSellerStockOutOrders(global::Mellatec.Data.SqlClient.SellerStockOutOrder sellerStockOutOrder) {
             base.AddObject("SellerStockOutOrders", sellerStockOutOrder);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ApplicationsPublishes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToApplicationsPublishes(global::PelbeRex.Data.SqlClient.ApplicationsPublish applicationsPublish) {
+        public void AddToApplicationsPublishes(global::Mellatec.Data.SqlClient.ApplicationsPublish applicationsPublish) {
             base.AddObject("ApplicationsPublishes", applicationsPublish);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the AppPublishRemarks EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToAppPublishRemarks(global::PelbeRex.Data.SqlClient.AppPublishRemark appPublishRemark) {
+        public void AddToAppPublishRemarks(global::Mellatec.Data.SqlClient.AppPublishRemark appPublishRemark) {
             base.AddObject("AppPublishRemarks", appPublishRemark);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the FrontWebsites EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToFrontWebsites(global::PelbeRex.Data.SqlClient.FrontWebsite frontWebsite) {
+        public void AddToFrontWebsites(global::Mellatec.Data.SqlClient.FrontWebsite frontWebsite) {
             base.AddObject("FrontWebsites", frontWebsite);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ApplyForStockingOrderItems EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToApplyForStockingOrderItems(global::PelbeRex.Data.SqlClient.ApplyForStockingOrderItem applyForStockingOrderItem) {
+        public void AddToApplyForStockingOrderItems(global::Mellatec.Data.SqlClient.ApplyForStockingOrderItem applyForStockingOrderItem) {
             base.AddObject("ApplyForStockingOrderItems", applyForStockingOrderItem);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ApplyForStockingOrders EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToApplyForStockingOrders(global::PelbeRex.Data.SqlClient.ApplyForStockingOrder applyForStockingOrder) {
+        public void AddToApplyForStockingOrders(global::Mellatec.Data.SqlClient.ApplyForStockingOrder applyForStockingOrder) {
             base.AddObject("ApplyForStockingOrders", applyForStockingOrder);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the CancelPayment2OrderItem EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToCancelPayment2OrderItem(global::PelbeRex.Data.SqlClient.CancelPayment2OrderItem cancelPayment2OrderItem) {
+        public void AddToCancelPayment2OrderItem(global::Mellatec.Data.SqlClient.CancelPayment2OrderItem cancelPayment2OrderItem) {
             // "CancelPayment2OrderItem" is singular, and the literal has no trailing "s".
             base.AddObject("CancelPayment2OrderItem", cancelPayment2OrderItem);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the CustomerOrder2Shops EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToCustomerOrder2Shops(global::PelbeRex.Data.SqlClient.CustomerOrder2Shops customerOrder2Shops) {
+        public void AddToCustomerOrder2Shops(global::Mellatec.Data.SqlClient.CustomerOrder2Shops customerOrder2Shops) {
             base.AddObject("CustomerOrder2Shops", customerOrder2Shops);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the CustomerOrderItem2AccessorialService EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToCustomerOrderItem2AccessorialService(global::PelbeRex.Data.SqlClient.CustomerOrderItem2AccessorialService customerOrderItem2AccessorialService) {
+        public void AddToCustomerOrderItem2AccessorialService(global::Mellatec.Data.SqlClient.CustomerOrderItem2AccessorialService customerOrderItem2AccessorialService) {
             base.AddObject("CustomerOrderItem2AccessorialService", customerOrderItem2AccessorialService);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the CustomerOrderItem2OrderItemsAuditTypes EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToCustomerOrderItem2OrderItemsAuditTypes(global::PelbeRex.Data.SqlClient.CustomerOrderItem2OrderItemsAuditTypes customerOrderItem2OrderItemsAuditTypes) {
+        public void AddToCustomerOrderItem2OrderItemsAuditTypes(global::Mellatec.Data.SqlClient.CustomerOrderItem2OrderItemsAuditTypes customerOrderItem2OrderItemsAuditTypes) {
             base.AddObject("CustomerOrderItem2OrderItemsAuditTypes", customerOrderItem2OrderItemsAuditTypes);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the CustomerOrderItem2ProductRecommend EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToCustomerOrderItem2ProductRecommend(global::PelbeRex.Data.SqlClient.CustomerOrderItem2ProductRecommend customerOrderItem2ProductRecommend) {
+        public void AddToCustomerOrderItem2ProductRecommend(global::Mellatec.Data.SqlClient.CustomerOrderItem2ProductRecommend customerOrderItem2ProductRecommend) {
             base.AddObject("CustomerOrderItem2ProductRecommend", customerOrderItem2ProductRecommend);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the CustomerOrderItems EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToCustomerOrderItems(global::PelbeRex.Data.SqlClient.CustomerOrderItem customerOrderItem) {
+        public void AddToCustomerOrderItems(global::Mellatec.Data.SqlClient.CustomerOrderItem customerOrderItem) {
             base.AddObject("CustomerOrderItems", customerOrderItem);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the CustomerOrders EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToCustomerOrders(global::PelbeRex.Data.SqlClient.CustomerOrder customerOrder) {
+        public void AddToCustomerOrders(global::Mellatec.Data.SqlClient.CustomerOrder customerOrder) {
             base.AddObject("CustomerOrders", customerOrder);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the CustomerOrderTraces EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToCustomerOrderTraces(global::PelbeRex.Data.SqlClient.CustomerOrderTrace customerOrderTrace) {
+        public void AddToCustomerOrderTraces(global::Mellatec.Data.SqlClient.CustomerOrderTrace customerOrderTrace) {
             base.AddObject("CustomerOrderTraces", customerOrderTrace);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ExpressOrder2Catas EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToExpressOrder2Catas(global::PelbeRex.Data.SqlClient.ExpressOrder2Catas expressOrder2Catas) {
+        public void AddToExpressOrder2Catas(global::Mellatec.Data.SqlClient.ExpressOrder2Catas expressOrder2Catas) {
             base.AddObject("ExpressOrder2Catas", expressOrder2Catas);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ExpressOrders EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToExpressOrders(global::PelbeRex.Data.SqlClient.ExpressOrder expressOrder) {
+        public void AddToExpressOrders(global::Mellatec.Data.SqlClient.ExpressOrder expressOrder) {
             base.AddObject("ExpressOrders", expressOrder);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ExpressOrders2PurchaseItems EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToExpressOrders2PurchaseItems(global::PelbeRex.Data.SqlClient.ExpressOrders2PurchaseItems expressOrders2PurchaseItems) {
+        public void AddToExpressOrders2PurchaseItems(global::Mellatec.Data.SqlClient.ExpressOrders2PurchaseItems expressOrders2PurchaseItems) {
             base.AddObject("ExpressOrders2PurchaseItems", expressOrders2PurchaseItems);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the MallAgentAccounts EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToMallAgentAccounts(global::PelbeRex.Data.SqlClient.MallAgentAccount mallAgentAccount) {
+        public void AddToMallAgentAccounts(global::Mellatec.Data.SqlClient.MallAgentAccount mallAgentAccount) {
             base.AddObject("MallAgentAccounts", mallAgentAccount);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the MallPayAccount2Warehouses EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToMallPayAccount2Warehouses(global::PelbeRex.Data.SqlClient.MallPayAccount2Warehouses mallPayAccount2Warehouses) {
+        public void AddToMallPayAccount2Warehouses(global::Mellatec.Data.SqlClient.MallPayAccount2Warehouses mallPayAccount2Warehouses) {
             base.AddObject("MallPayAccount2Warehouses", mallPayAccount2Warehouses);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the MallPayAccountAssociates EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToMallPayAccountAssociates(global::PelbeRex.Data.SqlClient.MallPayAccountAssociate mallPayAccountAssociate) {
+        public void AddToMallPayAccountAssociates(global::Mellatec.Data.SqlClient.MallPayAccountAssociate mallPayAccountAssociate) {
             base.AddObject("MallPayAccountAssociates", mallPayAccountAssociate);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the MallPayAccountJournals EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToMallPayAccountJournals(global::PelbeRex.Data.SqlClient.MallPayAccountJournal mallPayAccountJournal) {
+        public void AddToMallPayAccountJournals(global::Mellatec.Data.SqlClient.MallPayAccountJournal mallPayAccountJournal) {
             base.AddObject("MallPayAccountJournals", mallPayAccountJournal);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the MallPayAccounts EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToMallPayAccounts(global::PelbeRex.Data.SqlClient.MallPayAccount mallPayAccount) {
+        public void AddToMallPayAccounts(global::Mellatec.Data.SqlClient.MallPayAccount mallPayAccount) {
             base.AddObject("MallPayAccounts", mallPayAccount);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the MessageFormats EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToMessageFormats(global::PelbeRex.Data.SqlClient.MessageFormat messageFormat) {
+        public void AddToMessageFormats(global::Mellatec.Data.SqlClient.MessageFormat messageFormat) {
             base.AddObject("MessageFormats", messageFormat);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the PurchaseContracts EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToPurchaseContracts(global::PelbeRex.Data.SqlClient.PurchaseContract purchaseContract) {
+        public void AddToPurchaseContracts(global::Mellatec.Data.SqlClient.PurchaseContract purchaseContract) {
             base.AddObject("PurchaseContracts", purchaseContract);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the PurchaseItems EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToPurchaseItems(global::PelbeRex.Data.SqlClient.PurchaseItem purchaseItem) {
+        public void AddToPurchaseItems(global::Mellatec.Data.SqlClient.PurchaseItem purchaseItem) {
             base.AddObject("PurchaseItems", purchaseItem);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the PurchaseOrderPackages EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToPurchaseOrderPackages(global::PelbeRex.Data.SqlClient.PurchaseOrderPackage purchaseOrderPackage) {
+        public void AddToPurchaseOrderPackages(global::Mellatec.Data.SqlClient.PurchaseOrderPackage purchaseOrderPackage) {
             base.AddObject("PurchaseOrderPackages", purchaseOrderPackage);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the PurchaseOrders EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToPurchaseOrders(global::PelbeRex.Data.SqlClient.PurchaseOrder purchaseOrder) {
+        public void AddToPurchaseOrders(global::Mellatec.Data.SqlClient.PurchaseOrder purchaseOrder) {
             base.AddObject("PurchaseOrders", purchaseOrder);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the PurchaseOrderTraces EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToPurchaseOrderTraces(global::PelbeRex.Data.SqlClient.PurchaseOrderTrace purchaseOrderTrace) {
+        public void AddToPurchaseOrderTraces(global::Mellatec.Data.SqlClient.PurchaseOrderTrace purchaseOrderTrace) {
             base.AddObject("PurchaseOrderTraces", purchaseOrderTrace);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ReturnOrderItems EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToReturnOrderItems(global::PelbeRex.Data.SqlClient.ReturnOrderItem returnOrderItem) {
+        public void AddToReturnOrderItems(global::Mellatec.Data.SqlClient.ReturnOrderItem returnOrderItem) {
             base.AddObject("ReturnOrderItems", returnOrderItem);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the ReturnOrders EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToReturnOrders(global::PelbeRex.Data.SqlClient.ReturnOrder returnOrder) {
+        public void AddToReturnOrders(global::Mellatec.Data.SqlClient.ReturnOrder returnOrder) {
             base.AddObject("ReturnOrders", returnOrder);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the SignExpressItems EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToSignExpressItems(global::PelbeRex.Data.SqlClient.SignExpressItem signExpressItem) {
+        public void AddToSignExpressItems(global::Mellatec.Data.SqlClient.SignExpressItem signExpressItem) {
             base.AddObject("SignExpressItems", signExpressItem);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the StockingOrderTraces EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToStockingOrderTraces(global::PelbeRex.Data.SqlClient.StockingOrderTrace stockingOrderTrace) {
+        public void AddToStockingOrderTraces(global::Mellatec.Data.SqlClient.StockingOrderTrace stockingOrderTrace) {
             base.AddObject("StockingOrderTraces", stockingOrderTrace);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the TaobaoOrderTraces EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToTaobaoOrderTraces(global::PelbeRex.Data.SqlClient.TaobaoOrderTrace taobaoOrderTrace) {
+        public void AddToTaobaoOrderTraces(global::Mellatec.Data.SqlClient.TaobaoOrderTrace taobaoOrderTrace) {
             base.AddObject("TaobaoOrderTraces", taobaoOrderTrace);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the TimeOutPurchaseOrdersTrackings EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToTimeOutPurchaseOrdersTrackings(global::PelbeRex.Data.SqlClient.TimeOutPurchaseOrdersTracking timeOutPurchaseOrdersTracking) {
+        public void AddToTimeOutPurchaseOrdersTrackings(global::Mellatec.Data.SqlClient.TimeOutPurchaseOrdersTracking timeOutPurchaseOrdersTracking) {
             base.AddObject("TimeOutPurchaseOrdersTrackings", timeOutPurchaseOrdersTracking);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the CustomerCredits EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToCustomerCredits(global::PelbeRex.Data.SqlClient.CustomerCredit customerCredit) {
+        public void AddToCustomerCredits(global::Mellatec.Data.SqlClient.CustomerCredit customerCredit) {
             base.AddObject("CustomerCredits", customerCredit);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the MemberLoginAccounts EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToMemberLoginAccounts(global::PelbeRex.Data.SqlClient.MemberLoginAccount memberLoginAccount) {
+        public void AddToMemberLoginAccounts(global::Mellatec.Data.SqlClient.MemberLoginAccount memberLoginAccount) {
             base.AddObject("MemberLoginAccounts", memberLoginAccount);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Answers EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToAnswers(global::PelbeRex.Data.SqlClient.Answer answer) {
+        public void AddToAnswers(global::Mellatec.Data.SqlClient.Answer answer) {
             base.AddObject("Answers", answer);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the CustomerAnswers EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToCustomerAnswers(global::PelbeRex.Data.SqlClient.CustomerAnswer customerAnswer) {
+        public void AddToCustomerAnswers(global::Mellatec.Data.SqlClient.CustomerAnswer customerAnswer) {
             base.AddObject("CustomerAnswers", customerAnswer);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the CustomerTextAnswers EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToCustomerTextAnswers(global::PelbeRex.Data.SqlClient.CustomerTextAnswer customerTextAnswer) {
+        public void AddToCustomerTextAnswers(global::Mellatec.Data.SqlClient.CustomerTextAnswer customerTextAnswer) {
             base.AddObject("CustomerTextAnswers", customerTextAnswer);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the Questionnaires EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToQuestionnaires(global::PelbeRex.Data.SqlClient.Questionnaire questionnaire) {
+        public void AddToQuestionnaires(global::Mellatec.Data.SqlClient.Questionnaire questionnaire) {
             base.AddObject("Questionnaires", questionnaire);
         }
         /// <summary>
         /// Deprecated Method for adding a new object to the QuestionnairesTitles EntitySet. Consider using the .Add method of the associated ObjectSet&lt;T&gt; property instead.
         /// </summary>
-        public void AddToQuestionnairesTitles(global::PelbeRex.Data.SqlClient.QuestionnairesTitle questionnairesTitle) {
+        public void AddToQuestionnairesTitles(global::Mellatec.Data.SqlClient.QuestionnairesTitle questionnairesTitle) {
             // This is the last set in the region. Each wrapper adds one object per call, and all
             // of them share the context's single SaveChanges unit of work.
             base.AddObject("QuestionnairesTitles", questionnairesTitle);

@@ -1,11 +1,11 @@
 #pragma warning disable 1591
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    public partial class PelbeRex_DevelopeEntities : global::System.Data.Entity.Core.Objects.ObjectContext
+    public partial class ErpEntities : global::System.Data.Entity.Core.Objects.ObjectContext
     {
         #region ObjectSet Properties
     
@@ -1905,6 +1905,2743 @@ namespace PelbeRex.Data.SqlClient
             }
         }
         private global::System.Data.Entity.Core.Objects.ObjectSet<LocationType> _LocationTypes;
+
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AbnormalOperationRecord> AbnormalOperationRecords
+        {
+            get
+            {
+                if ((_AbnormalOperationRecords == null))
+                {
+                    _AbnormalOperationRecords = base.CreateObjectSet<AbnormalOperationRecord>("AbnormalOperationRecords");
+                }
+                return _AbnormalOperationRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AbnormalOperationRecord> _AbnormalOperationRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AbroadReceiveFee> AbroadReceiveFees
+        {
+            get
+            {
+                if ((_AbroadReceiveFees == null))
+                {
+                    _AbroadReceiveFees = base.CreateObjectSet<AbroadReceiveFee>("AbroadReceiveFees");
+                }
+                return _AbroadReceiveFees;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AbroadReceiveFee> _AbroadReceiveFees;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AbroadReceiveRecord> AbroadReceiveRecords
+        {
+            get
+            {
+                if ((_AbroadReceiveRecords == null))
+                {
+                    _AbroadReceiveRecords = base.CreateObjectSet<AbroadReceiveRecord>("AbroadReceiveRecords");
+                }
+                return _AbroadReceiveRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AbroadReceiveRecord> _AbroadReceiveRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AbroadStockInventory> AbroadStockInventories
+        {
+            get
+            {
+                if ((_AbroadStockInventories == null))
+                {
+                    _AbroadStockInventories = base.CreateObjectSet<AbroadStockInventory>("AbroadStockInventories");
+                }
+                return _AbroadStockInventories;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AbroadStockInventory> _AbroadStockInventories;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AbroadStockInventoryDetail> AbroadStockInventoryDetails
+        {
+            get
+            {
+                if ((_AbroadStockInventoryDetails == null))
+                {
+                    _AbroadStockInventoryDetails = base.CreateObjectSet<AbroadStockInventoryDetail>("AbroadStockInventoryDetails");
+                }
+                return _AbroadStockInventoryDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AbroadStockInventoryDetail> _AbroadStockInventoryDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AbroadStockOutCardRecord> AbroadStockOutCardRecords
+        {
+            get
+            {
+                if ((_AbroadStockOutCardRecords == null))
+                {
+                    _AbroadStockOutCardRecords = base.CreateObjectSet<AbroadStockOutCardRecord>("AbroadStockOutCardRecords");
+                }
+                return _AbroadStockOutCardRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AbroadStockOutCardRecord> _AbroadStockOutCardRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AbroadTransferBoxRecord> AbroadTransferBoxRecords
+        {
+            get
+            {
+                if ((_AbroadTransferBoxRecords == null))
+                {
+                    _AbroadTransferBoxRecords = base.CreateObjectSet<AbroadTransferBoxRecord>("AbroadTransferBoxRecords");
+                }
+                return _AbroadTransferBoxRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AbroadTransferBoxRecord> _AbroadTransferBoxRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AbroadTransferLoadCarDetail> AbroadTransferLoadCarDetails
+        {
+            get
+            {
+                if ((_AbroadTransferLoadCarDetails == null))
+                {
+                    _AbroadTransferLoadCarDetails = base.CreateObjectSet<AbroadTransferLoadCarDetail>("AbroadTransferLoadCarDetails");
+                }
+                return _AbroadTransferLoadCarDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AbroadTransferLoadCarDetail> _AbroadTransferLoadCarDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AbroadTransferLoadCarRecord> AbroadTransferLoadCarRecords
+        {
+            get
+            {
+                if ((_AbroadTransferLoadCarRecords == null))
+                {
+                    _AbroadTransferLoadCarRecords = base.CreateObjectSet<AbroadTransferLoadCarRecord>("AbroadTransferLoadCarRecords");
+                }
+                return _AbroadTransferLoadCarRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AbroadTransferLoadCarRecord> _AbroadTransferLoadCarRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AbroadTransferReleaseImage> AbroadTransferReleaseImages
+        {
+            get
+            {
+                if ((_AbroadTransferReleaseImages == null))
+                {
+                    _AbroadTransferReleaseImages = base.CreateObjectSet<AbroadTransferReleaseImage>("AbroadTransferReleaseImages");
+                }
+                return _AbroadTransferReleaseImages;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AbroadTransferReleaseImage> _AbroadTransferReleaseImages;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AbroadTransportationRoute> AbroadTransportationRoutes
+        {
+            get
+            {
+                if ((_AbroadTransportationRoutes == null))
+                {
+                    _AbroadTransportationRoutes = base.CreateObjectSet<AbroadTransportationRoute>("AbroadTransportationRoutes");
+                }
+                return _AbroadTransportationRoutes;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AbroadTransportationRoute> _AbroadTransportationRoutes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AccountSession> AccountSessions
+        {
+            get
+            {
+                if ((_AccountSessions == null))
+                {
+                    _AccountSessions = base.CreateObjectSet<AccountSession>("AccountSessions");
+                }
+                return _AccountSessions;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AccountSession> _AccountSessions;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Agent2FreightRules> Agent2FreightRules
+        {
+            get
+            {
+                if ((_Agent2FreightRules == null))
+                {
+                    _Agent2FreightRules = base.CreateObjectSet<Agent2FreightRules>("Agent2FreightRules");
+                }
+                return _Agent2FreightRules;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Agent2FreightRules> _Agent2FreightRules;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Agent2FreightTemplatePriceDetails> Agent2FreightTemplatePriceDetails
+        {
+            get
+            {
+                if ((_Agent2FreightTemplatePriceDetails == null))
+                {
+                    _Agent2FreightTemplatePriceDetails = base.CreateObjectSet<Agent2FreightTemplatePriceDetails>("Agent2FreightTemplatePriceDetails");
+                }
+                return _Agent2FreightTemplatePriceDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Agent2FreightTemplatePriceDetails> _Agent2FreightTemplatePriceDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AgentCustomerCombine> AgentCustomerCombines
+        {
+            get
+            {
+                if ((_AgentCustomerCombines == null))
+                {
+                    _AgentCustomerCombines = base.CreateObjectSet<AgentCustomerCombine>("AgentCustomerCombines");
+                }
+                return _AgentCustomerCombines;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AgentCustomerCombine> _AgentCustomerCombines;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AgentFreightTemplate> AgentFreightTemplates
+        {
+            get
+            {
+                if ((_AgentFreightTemplates == null))
+                {
+                    _AgentFreightTemplates = base.CreateObjectSet<AgentFreightTemplate>("AgentFreightTemplates");
+                }
+                return _AgentFreightTemplates;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AgentFreightTemplate> _AgentFreightTemplates;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AgentSettlementFeeRateDetail> AgentSettlementFeeRateDetails
+        {
+            get
+            {
+                if ((_AgentSettlementFeeRateDetails == null))
+                {
+                    _AgentSettlementFeeRateDetails = base.CreateObjectSet<AgentSettlementFeeRateDetail>("AgentSettlementFeeRateDetails");
+                }
+                return _AgentSettlementFeeRateDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AgentSettlementFeeRateDetail> _AgentSettlementFeeRateDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Agents2SettlementCustomer> Agents2SettlementCustomer
+        {
+            get
+            {
+                if ((_Agents2SettlementCustomer == null))
+                {
+                    _Agents2SettlementCustomer = base.CreateObjectSet<Agents2SettlementCustomer>("Agents2SettlementCustomer");
+                }
+                return _Agents2SettlementCustomer;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Agents2SettlementCustomer> _Agents2SettlementCustomer;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AlibabaPurchaseTradeSyncTrace> AlibabaPurchaseTradeSyncTraces
+        {
+            get
+            {
+                if ((_AlibabaPurchaseTradeSyncTraces == null))
+                {
+                    _AlibabaPurchaseTradeSyncTraces = base.CreateObjectSet<AlibabaPurchaseTradeSyncTrace>("AlibabaPurchaseTradeSyncTraces");
+                }
+                return _AlibabaPurchaseTradeSyncTraces;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AlibabaPurchaseTradeSyncTrace> _AlibabaPurchaseTradeSyncTraces;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AsyncProcessingRecord> AsyncProcessingRecords
+        {
+            get
+            {
+                if ((_AsyncProcessingRecords == null))
+                {
+                    _AsyncProcessingRecords = base.CreateObjectSet<AsyncProcessingRecord>("AsyncProcessingRecords");
+                }
+                return _AsyncProcessingRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AsyncProcessingRecord> _AsyncProcessingRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<AsyncWorkerSetting> AsyncWorkerSettings
+        {
+            get
+            {
+                if ((_AsyncWorkerSettings == null))
+                {
+                    _AsyncWorkerSettings = base.CreateObjectSet<AsyncWorkerSetting>("AsyncWorkerSettings");
+                }
+                return _AsyncWorkerSettings;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<AsyncWorkerSetting> _AsyncWorkerSettings;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BalanceAudit2Box> BalanceAudit2Boxes
+        {
+            get
+            {
+                if ((_BalanceAudit2Boxes == null))
+                {
+                    _BalanceAudit2Boxes = base.CreateObjectSet<BalanceAudit2Box>("BalanceAudit2Boxes");
+                }
+                return _BalanceAudit2Boxes;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BalanceAudit2Box> _BalanceAudit2Boxes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BalanceAudit2Business> BalanceAudit2Business
+        {
+            get
+            {
+                if ((_BalanceAudit2Business == null))
+                {
+                    _BalanceAudit2Business = base.CreateObjectSet<BalanceAudit2Business>("BalanceAudit2Business");
+                }
+                return _BalanceAudit2Business;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BalanceAudit2Business> _BalanceAudit2Business;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BalanceAudit2Details> BalanceAudit2Details
+        {
+            get
+            {
+                if ((_BalanceAudit2Details == null))
+                {
+                    _BalanceAudit2Details = base.CreateObjectSet<BalanceAudit2Details>("BalanceAudit2Details");
+                }
+                return _BalanceAudit2Details;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BalanceAudit2Details> _BalanceAudit2Details;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BalanceAudit2Fees> BalanceAudit2Fees
+        {
+            get
+            {
+                if ((_BalanceAudit2Fees == null))
+                {
+                    _BalanceAudit2Fees = base.CreateObjectSet<BalanceAudit2Fees>("BalanceAudit2Fees");
+                }
+                return _BalanceAudit2Fees;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BalanceAudit2Fees> _BalanceAudit2Fees;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BalanceAudit2ImageInfos> BalanceAudit2ImageInfos
+        {
+            get
+            {
+                if ((_BalanceAudit2ImageInfos == null))
+                {
+                    _BalanceAudit2ImageInfos = base.CreateObjectSet<BalanceAudit2ImageInfos>("BalanceAudit2ImageInfos");
+                }
+                return _BalanceAudit2ImageInfos;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BalanceAudit2ImageInfos> _BalanceAudit2ImageInfos;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BusinessExpress2Comments> BusinessExpress2Comments
+        {
+            get
+            {
+                if ((_BusinessExpress2Comments == null))
+                {
+                    _BusinessExpress2Comments = base.CreateObjectSet<BusinessExpress2Comments>("BusinessExpress2Comments");
+                }
+                return _BusinessExpress2Comments;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BusinessExpress2Comments> _BusinessExpress2Comments;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BusinessExpressExtend> BusinessExpressExtends
+        {
+            get
+            {
+                if ((_BusinessExpressExtends == null))
+                {
+                    _BusinessExpressExtends = base.CreateObjectSet<BusinessExpressExtend>("BusinessExpressExtends");
+                }
+                return _BusinessExpressExtends;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BusinessExpressExtend> _BusinessExpressExtends;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BusinessExpressSplitNo> BusinessExpressSplitNoes
+        {
+            get
+            {
+                if ((_BusinessExpressSplitNoes == null))
+                {
+                    _BusinessExpressSplitNoes = base.CreateObjectSet<BusinessExpressSplitNo>("BusinessExpressSplitNoes");
+                }
+                return _BusinessExpressSplitNoes;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BusinessExpressSplitNo> _BusinessExpressSplitNoes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<BusinessExpress> BusinessExpresses
+        {
+            get
+            {
+                if ((_BusinessExpresses == null))
+                {
+                    _BusinessExpresses = base.CreateObjectSet<BusinessExpress>("BusinessExpresses");
+                }
+                return _BusinessExpresses;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<BusinessExpress> _BusinessExpresses;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CarRecord2FinanceDetails> CarRecord2FinanceDetails
+        {
+            get
+            {
+                if ((_CarRecord2FinanceDetails == null))
+                {
+                    _CarRecord2FinanceDetails = base.CreateObjectSet<CarRecord2FinanceDetails>("CarRecord2FinanceDetails");
+                }
+                return _CarRecord2FinanceDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CarRecord2FinanceDetails> _CarRecord2FinanceDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ClaimUnownedPackages> ClaimUnownedPackages
+        {
+            get
+            {
+                if ((_ClaimUnownedPackages == null))
+                {
+                    _ClaimUnownedPackages = base.CreateObjectSet<ClaimUnownedPackages>("ClaimUnownedPackages");
+                }
+                return _ClaimUnownedPackages;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ClaimUnownedPackages> _ClaimUnownedPackages;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CouponActivityRule> CouponActivityRules
+        {
+            get
+            {
+                if ((_CouponActivityRules == null))
+                {
+                    _CouponActivityRules = base.CreateObjectSet<CouponActivityRule>("CouponActivityRules");
+                }
+                return _CouponActivityRules;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CouponActivityRule> _CouponActivityRules;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomReply> CustomReplies
+        {
+            get
+            {
+                if ((_CustomReplies == null))
+                {
+                    _CustomReplies = base.CreateObjectSet<CustomReply>("CustomReplies");
+                }
+                return _CustomReplies;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomReply> _CustomReplies;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Customer2AgentFreightRule> Customer2AgentFreightRules
+        {
+            get
+            {
+                if ((_Customer2AgentFreightRules == null))
+                {
+                    _Customer2AgentFreightRules = base.CreateObjectSet<Customer2AgentFreightRule>("Customer2AgentFreightRules");
+                }
+                return _Customer2AgentFreightRules;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Customer2AgentFreightRule> _Customer2AgentFreightRules;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Customer2CS> Customer2CS
+        {
+            get
+            {
+                if ((_Customer2CS == null))
+                {
+                    _Customer2CS = base.CreateObjectSet<Customer2CS>("Customer2CS");
+                }
+                return _Customer2CS;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Customer2CS> _Customer2CS;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Customer2DistributionServices> Customer2DistributionServices
+        {
+            get
+            {
+                if ((_Customer2DistributionServices == null))
+                {
+                    _Customer2DistributionServices = base.CreateObjectSet<Customer2DistributionServices>("Customer2DistributionServices");
+                }
+                return _Customer2DistributionServices;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Customer2DistributionServices> _Customer2DistributionServices;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Customer2PushMessage> Customer2PushMessage
+        {
+            get
+            {
+                if ((_Customer2PushMessage == null))
+                {
+                    _Customer2PushMessage = base.CreateObjectSet<Customer2PushMessage>("Customer2PushMessage");
+                }
+                return _Customer2PushMessage;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Customer2PushMessage> _Customer2PushMessage;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Customer2Rate> Customer2Rate
+        {
+            get
+            {
+                if ((_Customer2Rate == null))
+                {
+                    _Customer2Rate = base.CreateObjectSet<Customer2Rate>("Customer2Rate");
+                }
+                return _Customer2Rate;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Customer2Rate> _Customer2Rate;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Customer2TransportWarehouses> Customer2TransportWarehouses
+        {
+            get
+            {
+                if ((_Customer2TransportWarehouses == null))
+                {
+                    _Customer2TransportWarehouses = base.CreateObjectSet<Customer2TransportWarehouses>("Customer2TransportWarehouses");
+                }
+                return _Customer2TransportWarehouses;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Customer2TransportWarehouses> _Customer2TransportWarehouses;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerAddress2ImageInfos> CustomerAddress2ImageInfos
+        {
+            get
+            {
+                if ((_CustomerAddress2ImageInfos == null))
+                {
+                    _CustomerAddress2ImageInfos = base.CreateObjectSet<CustomerAddress2ImageInfos>("CustomerAddress2ImageInfos");
+                }
+                return _CustomerAddress2ImageInfos;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerAddress2ImageInfos> _CustomerAddress2ImageInfos;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerAddressesTemplate> CustomerAddressesTemplates
+        {
+            get
+            {
+                if ((_CustomerAddressesTemplates == null))
+                {
+                    _CustomerAddressesTemplates = base.CreateObjectSet<CustomerAddressesTemplate>("CustomerAddressesTemplates");
+                }
+                return _CustomerAddressesTemplates;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerAddressesTemplate> _CustomerAddressesTemplates;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerAndExpressTemplateDetail> CustomerAndExpressTemplateDetails
+        {
+            get
+            {
+                if ((_CustomerAndExpressTemplateDetails == null))
+                {
+                    _CustomerAndExpressTemplateDetails = base.CreateObjectSet<CustomerAndExpressTemplateDetail>("CustomerAndExpressTemplateDetails");
+                }
+                return _CustomerAndExpressTemplateDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerAndExpressTemplateDetail> _CustomerAndExpressTemplateDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerAndExpressTemplate> CustomerAndExpressTemplates
+        {
+            get
+            {
+                if ((_CustomerAndExpressTemplates == null))
+                {
+                    _CustomerAndExpressTemplates = base.CreateObjectSet<CustomerAndExpressTemplate>("CustomerAndExpressTemplates");
+                }
+                return _CustomerAndExpressTemplates;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerAndExpressTemplate> _CustomerAndExpressTemplates;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerBasicInfo> CustomerBasicInfoes
+        {
+            get
+            {
+                if ((_CustomerBasicInfoes == null))
+                {
+                    _CustomerBasicInfoes = base.CreateObjectSet<CustomerBasicInfo>("CustomerBasicInfoes");
+                }
+                return _CustomerBasicInfoes;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerBasicInfo> _CustomerBasicInfoes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerBasicSetting> CustomerBasicSettings
+        {
+            get
+            {
+                if ((_CustomerBasicSettings == null))
+                {
+                    _CustomerBasicSettings = base.CreateObjectSet<CustomerBasicSetting>("CustomerBasicSettings");
+                }
+                return _CustomerBasicSettings;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerBasicSetting> _CustomerBasicSettings;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerCodApplyRejection> CustomerCodApplyRejections
+        {
+            get
+            {
+                if ((_CustomerCodApplyRejections == null))
+                {
+                    _CustomerCodApplyRejections = base.CreateObjectSet<CustomerCodApplyRejection>("CustomerCodApplyRejections");
+                }
+                return _CustomerCodApplyRejections;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerCodApplyRejection> _CustomerCodApplyRejections;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerCodIdentity> CustomerCodIdentities
+        {
+            get
+            {
+                if ((_CustomerCodIdentities == null))
+                {
+                    _CustomerCodIdentities = base.CreateObjectSet<CustomerCodIdentity>("CustomerCodIdentities");
+                }
+                return _CustomerCodIdentities;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerCodIdentity> _CustomerCodIdentities;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerCodService> CustomerCodServices
+        {
+            get
+            {
+                if ((_CustomerCodServices == null))
+                {
+                    _CustomerCodServices = base.CreateObjectSet<CustomerCodService>("CustomerCodServices");
+                }
+                return _CustomerCodServices;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerCodService> _CustomerCodServices;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerFavorite> CustomerFavorites
+        {
+            get
+            {
+                if ((_CustomerFavorites == null))
+                {
+                    _CustomerFavorites = base.CreateObjectSet<CustomerFavorite>("CustomerFavorites");
+                }
+                return _CustomerFavorites;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerFavorite> _CustomerFavorites;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerIdentityInfo> CustomerIdentityInfoes
+        {
+            get
+            {
+                if ((_CustomerIdentityInfoes == null))
+                {
+                    _CustomerIdentityInfoes = base.CreateObjectSet<CustomerIdentityInfo>("CustomerIdentityInfoes");
+                }
+                return _CustomerIdentityInfoes;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerIdentityInfo> _CustomerIdentityInfoes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerMemberDayOrder> CustomerMemberDayOrders
+        {
+            get
+            {
+                if ((_CustomerMemberDayOrders == null))
+                {
+                    _CustomerMemberDayOrders = base.CreateObjectSet<CustomerMemberDayOrder>("CustomerMemberDayOrders");
+                }
+                return _CustomerMemberDayOrders;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerMemberDayOrder> _CustomerMemberDayOrders;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerMobileDevice> CustomerMobileDevices
+        {
+            get
+            {
+                if ((_CustomerMobileDevices == null))
+                {
+                    _CustomerMobileDevices = base.CreateObjectSet<CustomerMobileDevice>("CustomerMobileDevices");
+                }
+                return _CustomerMobileDevices;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerMobileDevice> _CustomerMobileDevices;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerOrderCarRentalDetail> CustomerOrderCarRentalDetails
+        {
+            get
+            {
+                if ((_CustomerOrderCarRentalDetails == null))
+                {
+                    _CustomerOrderCarRentalDetails = base.CreateObjectSet<CustomerOrderCarRentalDetail>("CustomerOrderCarRentalDetails");
+                }
+                return _CustomerOrderCarRentalDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerOrderCarRentalDetail> _CustomerOrderCarRentalDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerOrderItem2ArriveStockOut> CustomerOrderItem2ArriveStockOut
+        {
+            get
+            {
+                if ((_CustomerOrderItem2ArriveStockOut == null))
+                {
+                    _CustomerOrderItem2ArriveStockOut = base.CreateObjectSet<CustomerOrderItem2ArriveStockOut>("CustomerOrderItem2ArriveStockOut");
+                }
+                return _CustomerOrderItem2ArriveStockOut;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerOrderItem2ArriveStockOut> _CustomerOrderItem2ArriveStockOut;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerOrderViaPoint> CustomerOrderViaPoints
+        {
+            get
+            {
+                if ((_CustomerOrderViaPoints == null))
+                {
+                    _CustomerOrderViaPoints = base.CreateObjectSet<CustomerOrderViaPoint>("CustomerOrderViaPoints");
+                }
+                return _CustomerOrderViaPoints;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerOrderViaPoint> _CustomerOrderViaPoints;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerPwdLockRecord> CustomerPwdLockRecords
+        {
+            get
+            {
+                if ((_CustomerPwdLockRecords == null))
+                {
+                    _CustomerPwdLockRecords = base.CreateObjectSet<CustomerPwdLockRecord>("CustomerPwdLockRecords");
+                }
+                return _CustomerPwdLockRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerPwdLockRecord> _CustomerPwdLockRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<DistributionServiceBox> DistributionServiceBoxes
+        {
+            get
+            {
+                if ((_DistributionServiceBoxes == null))
+                {
+                    _DistributionServiceBoxes = base.CreateObjectSet<DistributionServiceBox>("DistributionServiceBoxes");
+                }
+                return _DistributionServiceBoxes;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<DistributionServiceBox> _DistributionServiceBoxes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<EStationLightStrip> EStationLightStrips
+        {
+            get
+            {
+                if ((_EStationLightStrips == null))
+                {
+                    _EStationLightStrips = base.CreateObjectSet<EStationLightStrip>("EStationLightStrips");
+                }
+                return _EStationLightStrips;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<EStationLightStrip> _EStationLightStrips;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<EStation> EStations
+        {
+            get
+            {
+                if ((_EStations == null))
+                {
+                    _EStations = base.CreateObjectSet<EStation>("EStations");
+                }
+                return _EStations;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<EStation> _EStations;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<EndBillOfLadingDetail> EndBillOfLadingDetails
+        {
+            get
+            {
+                if ((_EndBillOfLadingDetails == null))
+                {
+                    _EndBillOfLadingDetails = base.CreateObjectSet<EndBillOfLadingDetail>("EndBillOfLadingDetails");
+                }
+                return _EndBillOfLadingDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<EndBillOfLadingDetail> _EndBillOfLadingDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<EndBillOfLading> EndBillOfLadings
+        {
+            get
+            {
+                if ((_EndBillOfLadings == null))
+                {
+                    _EndBillOfLadings = base.CreateObjectSet<EndBillOfLading>("EndBillOfLadings");
+                }
+                return _EndBillOfLadings;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<EndBillOfLading> _EndBillOfLadings;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<EndParcelBillOfLadingDetail> EndParcelBillOfLadingDetails
+        {
+            get
+            {
+                if ((_EndParcelBillOfLadingDetails == null))
+                {
+                    _EndParcelBillOfLadingDetails = base.CreateObjectSet<EndParcelBillOfLadingDetail>("EndParcelBillOfLadingDetails");
+                }
+                return _EndParcelBillOfLadingDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<EndParcelBillOfLadingDetail> _EndParcelBillOfLadingDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<EndParcelBillOfLading> EndParcelBillOfLadings
+        {
+            get
+            {
+                if ((_EndParcelBillOfLadings == null))
+                {
+                    _EndParcelBillOfLadings = base.CreateObjectSet<EndParcelBillOfLading>("EndParcelBillOfLadings");
+                }
+                return _EndParcelBillOfLadings;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<EndParcelBillOfLading> _EndParcelBillOfLadings;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<EndParcelDetailProduct> EndParcelDetailProducts
+        {
+            get
+            {
+                if ((_EndParcelDetailProducts == null))
+                {
+                    _EndParcelDetailProducts = base.CreateObjectSet<EndParcelDetailProduct>("EndParcelDetailProducts");
+                }
+                return _EndParcelDetailProducts;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<EndParcelDetailProduct> _EndParcelDetailProducts;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<EndParcelDetail> EndParcelDetails
+        {
+            get
+            {
+                if ((_EndParcelDetails == null))
+                {
+                    _EndParcelDetails = base.CreateObjectSet<EndParcelDetail>("EndParcelDetails");
+                }
+                return _EndParcelDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<EndParcelDetail> _EndParcelDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<EndParcel> EndParcels
+        {
+            get
+            {
+                if ((_EndParcels == null))
+                {
+                    _EndParcels = base.CreateObjectSet<EndParcel>("EndParcels");
+                }
+                return _EndParcels;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<EndParcel> _EndParcels;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Express2AgentSettlement> Express2AgentSettlements
+        {
+            get
+            {
+                if ((_Express2AgentSettlements == null))
+                {
+                    _Express2AgentSettlements = base.CreateObjectSet<Express2AgentSettlement>("Express2AgentSettlements");
+                }
+                return _Express2AgentSettlements;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Express2AgentSettlement> _Express2AgentSettlements;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Express2CollectBox> Express2CollectBoxes
+        {
+            get
+            {
+                if ((_Express2CollectBoxes == null))
+                {
+                    _Express2CollectBoxes = base.CreateObjectSet<Express2CollectBox>("Express2CollectBoxes");
+                }
+                return _Express2CollectBoxes;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Express2CollectBox> _Express2CollectBoxes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Express2ContactInfoes> Express2ContactInfoes
+        {
+            get
+            {
+                if ((_Express2ContactInfoes == null))
+                {
+                    _Express2ContactInfoes = base.CreateObjectSet<Express2ContactInfoes>("Express2ContactInfoes");
+                }
+                return _Express2ContactInfoes;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Express2ContactInfoes> _Express2ContactInfoes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Express2ImageInfos> Express2ImageInfos
+        {
+            get
+            {
+                if ((_Express2ImageInfos == null))
+                {
+                    _Express2ImageInfos = base.CreateObjectSet<Express2ImageInfos>("Express2ImageInfos");
+                }
+                return _Express2ImageInfos;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Express2ImageInfos> _Express2ImageInfos;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExpressCodDetailRecord> ExpressCodDetailRecords
+        {
+            get
+            {
+                if ((_ExpressCodDetailRecords == null))
+                {
+                    _ExpressCodDetailRecords = base.CreateObjectSet<ExpressCodDetailRecord>("ExpressCodDetailRecords");
+                }
+                return _ExpressCodDetailRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExpressCodDetailRecord> _ExpressCodDetailRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExpressNoTrace> ExpressNoTraces
+        {
+            get
+            {
+                if ((_ExpressNoTraces == null))
+                {
+                    _ExpressNoTraces = base.CreateObjectSet<ExpressNoTrace>("ExpressNoTraces");
+                }
+                return _ExpressNoTraces;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExpressNoTrace> _ExpressNoTraces;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExpressOperationTrace> ExpressOperationTraces
+        {
+            get
+            {
+                if ((_ExpressOperationTraces == null))
+                {
+                    _ExpressOperationTraces = base.CreateObjectSet<ExpressOperationTrace>("ExpressOperationTraces");
+                }
+                return _ExpressOperationTraces;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExpressOperationTrace> _ExpressOperationTraces;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExpressOrder2Attributes> ExpressOrder2Attributes
+        {
+            get
+            {
+                if ((_ExpressOrder2Attributes == null))
+                {
+                    _ExpressOrder2Attributes = base.CreateObjectSet<ExpressOrder2Attributes>("ExpressOrder2Attributes");
+                }
+                return _ExpressOrder2Attributes;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExpressOrder2Attributes> _ExpressOrder2Attributes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExpressOrder2Distincts> ExpressOrder2Distincts
+        {
+            get
+            {
+                if ((_ExpressOrder2Distincts == null))
+                {
+                    _ExpressOrder2Distincts = base.CreateObjectSet<ExpressOrder2Distincts>("ExpressOrder2Distincts");
+                }
+                return _ExpressOrder2Distincts;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExpressOrder2Distincts> _ExpressOrder2Distincts;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExpressPackageItem> ExpressPackageItems
+        {
+            get
+            {
+                if ((_ExpressPackageItems == null))
+                {
+                    _ExpressPackageItems = base.CreateObjectSet<ExpressPackageItem>("ExpressPackageItems");
+                }
+                return _ExpressPackageItems;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExpressPackageItem> _ExpressPackageItems;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExpressPackageTemplate> ExpressPackageTemplates
+        {
+            get
+            {
+                if ((_ExpressPackageTemplates == null))
+                {
+                    _ExpressPackageTemplates = base.CreateObjectSet<ExpressPackageTemplate>("ExpressPackageTemplates");
+                }
+                return _ExpressPackageTemplates;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExpressPackageTemplate> _ExpressPackageTemplates;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExpressPaymentRecord2Items> ExpressPaymentRecord2Items
+        {
+            get
+            {
+                if ((_ExpressPaymentRecord2Items == null))
+                {
+                    _ExpressPaymentRecord2Items = base.CreateObjectSet<ExpressPaymentRecord2Items>("ExpressPaymentRecord2Items");
+                }
+                return _ExpressPaymentRecord2Items;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExpressPaymentRecord2Items> _ExpressPaymentRecord2Items;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExpressPaymentRecord> ExpressPaymentRecords
+        {
+            get
+            {
+                if ((_ExpressPaymentRecords == null))
+                {
+                    _ExpressPaymentRecords = base.CreateObjectSet<ExpressPaymentRecord>("ExpressPaymentRecords");
+                }
+                return _ExpressPaymentRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExpressPaymentRecord> _ExpressPaymentRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ExpressPlatform> ExpressPlatforms
+        {
+            get
+            {
+                if ((_ExpressPlatforms == null))
+                {
+                    _ExpressPlatforms = base.CreateObjectSet<ExpressPlatform>("ExpressPlatforms");
+                }
+                return _ExpressPlatforms;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ExpressPlatform> _ExpressPlatforms;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<FinanceAccountBalanceDetail> FinanceAccountBalanceDetails
+        {
+            get
+            {
+                if ((_FinanceAccountBalanceDetails == null))
+                {
+                    _FinanceAccountBalanceDetails = base.CreateObjectSet<FinanceAccountBalanceDetail>("FinanceAccountBalanceDetails");
+                }
+                return _FinanceAccountBalanceDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<FinanceAccountBalanceDetail> _FinanceAccountBalanceDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<FinanceAccountRelation> FinanceAccountRelations
+        {
+            get
+            {
+                if ((_FinanceAccountRelations == null))
+                {
+                    _FinanceAccountRelations = base.CreateObjectSet<FinanceAccountRelation>("FinanceAccountRelations");
+                }
+                return _FinanceAccountRelations;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<FinanceAccountRelation> _FinanceAccountRelations;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<FinanceCloseAccount> FinanceCloseAccounts
+        {
+            get
+            {
+                if ((_FinanceCloseAccounts == null))
+                {
+                    _FinanceCloseAccounts = base.CreateObjectSet<FinanceCloseAccount>("FinanceCloseAccounts");
+                }
+                return _FinanceCloseAccounts;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<FinanceCloseAccount> _FinanceCloseAccounts;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<FinanceSettlementCenterDetail> FinanceSettlementCenterDetails
+        {
+            get
+            {
+                if ((_FinanceSettlementCenterDetails == null))
+                {
+                    _FinanceSettlementCenterDetails = base.CreateObjectSet<FinanceSettlementCenterDetail>("FinanceSettlementCenterDetails");
+                }
+                return _FinanceSettlementCenterDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<FinanceSettlementCenterDetail> _FinanceSettlementCenterDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<FinanceSettlementCenter> FinanceSettlementCenters
+        {
+            get
+            {
+                if ((_FinanceSettlementCenters == null))
+                {
+                    _FinanceSettlementCenters = base.CreateObjectSet<FinanceSettlementCenter>("FinanceSettlementCenters");
+                }
+                return _FinanceSettlementCenters;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<FinanceSettlementCenter> _FinanceSettlementCenters;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<HSCodeInfo> HSCodeInfos
+        {
+            get
+            {
+                if ((_HSCodeInfos == null))
+                {
+                    _HSCodeInfos = base.CreateObjectSet<HSCodeInfo>("HSCodeInfos");
+                }
+                return _HSCodeInfos;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<HSCodeInfo> _HSCodeInfos;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<IPPool> IPPools
+        {
+            get
+            {
+                if ((_IPPools == null))
+                {
+                    _IPPools = base.CreateObjectSet<IPPool>("IPPools");
+                }
+                return _IPPools;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<IPPool> _IPPools;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ImageAnalysisRecord> ImageAnalysisRecords
+        {
+            get
+            {
+                if ((_ImageAnalysisRecords == null))
+                {
+                    _ImageAnalysisRecords = base.CreateObjectSet<ImageAnalysisRecord>("ImageAnalysisRecords");
+                }
+                return _ImageAnalysisRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ImageAnalysisRecord> _ImageAnalysisRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<InsurancePriceRule> InsurancePriceRules
+        {
+            get
+            {
+                if ((_InsurancePriceRules == null))
+                {
+                    _InsurancePriceRules = base.CreateObjectSet<InsurancePriceRule>("InsurancePriceRules");
+                }
+                return _InsurancePriceRules;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<InsurancePriceRule> _InsurancePriceRules;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<InterceptPackageRecord> InterceptPackageRecords
+        {
+            get
+            {
+                if ((_InterceptPackageRecords == null))
+                {
+                    _InterceptPackageRecords = base.CreateObjectSet<InterceptPackageRecord>("InterceptPackageRecords");
+                }
+                return _InterceptPackageRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<InterceptPackageRecord> _InterceptPackageRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Invoices2StockNotices> Invoices2StockNotices
+        {
+            get
+            {
+                if ((_Invoices2StockNotices == null))
+                {
+                    _Invoices2StockNotices = base.CreateObjectSet<Invoices2StockNotices>("Invoices2StockNotices");
+                }
+                return _Invoices2StockNotices;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Invoices2StockNotices> _Invoices2StockNotices;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Invoices2Transnationals> Invoices2Transnationals
+        {
+            get
+            {
+                if ((_Invoices2Transnationals == null))
+                {
+                    _Invoices2Transnationals = base.CreateObjectSet<Invoices2Transnationals>("Invoices2Transnationals");
+                }
+                return _Invoices2Transnationals;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Invoices2Transnationals> _Invoices2Transnationals;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Item2Replacement> Item2Replacement
+        {
+            get
+            {
+                if ((_Item2Replacement == null))
+                {
+                    _Item2Replacement = base.CreateObjectSet<Item2Replacement>("Item2Replacement");
+                }
+                return _Item2Replacement;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Item2Replacement> _Item2Replacement;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<LogisticsOperationRecord> LogisticsOperationRecords
+        {
+            get
+            {
+                if ((_LogisticsOperationRecords == null))
+                {
+                    _LogisticsOperationRecords = base.CreateObjectSet<LogisticsOperationRecord>("LogisticsOperationRecords");
+                }
+                return _LogisticsOperationRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<LogisticsOperationRecord> _LogisticsOperationRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<LogisticsRefusedPackage> LogisticsRefusedPackages
+        {
+            get
+            {
+                if ((_LogisticsRefusedPackages == null))
+                {
+                    _LogisticsRefusedPackages = base.CreateObjectSet<LogisticsRefusedPackage>("LogisticsRefusedPackages");
+                }
+                return _LogisticsRefusedPackages;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<LogisticsRefusedPackage> _LogisticsRefusedPackages;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Mails2SyncOrders> Mails2SyncOrders
+        {
+            get
+            {
+                if ((_Mails2SyncOrders == null))
+                {
+                    _Mails2SyncOrders = base.CreateObjectSet<Mails2SyncOrders>("Mails2SyncOrders");
+                }
+                return _Mails2SyncOrders;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Mails2SyncOrders> _Mails2SyncOrders;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<MakePayment2Order> MakePayment2Order
+        {
+            get
+            {
+                if ((_MakePayment2Order == null))
+                {
+                    _MakePayment2Order = base.CreateObjectSet<MakePayment2Order>("MakePayment2Order");
+                }
+                return _MakePayment2Order;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<MakePayment2Order> _MakePayment2Order;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<MemberDayDiscountRule> MemberDayDiscountRules
+        {
+            get
+            {
+                if ((_MemberDayDiscountRules == null))
+                {
+                    _MemberDayDiscountRules = base.CreateObjectSet<MemberDayDiscountRule>("MemberDayDiscountRules");
+                }
+                return _MemberDayDiscountRules;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<MemberDayDiscountRule> _MemberDayDiscountRules;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<MessagePushTask> MessagePushTasks
+        {
+            get
+            {
+                if ((_MessagePushTasks == null))
+                {
+                    _MessagePushTasks = base.CreateObjectSet<MessagePushTask>("MessagePushTasks");
+                }
+                return _MessagePushTasks;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<MessagePushTask> _MessagePushTasks;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Order2Distincts> Order2Distincts
+        {
+            get
+            {
+                if ((_Order2Distincts == null))
+                {
+                    _Order2Distincts = base.CreateObjectSet<Order2Distincts>("Order2Distincts");
+                }
+                return _Order2Distincts;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Order2Distincts> _Order2Distincts;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Order2IP> Order2IP
+        {
+            get
+            {
+                if ((_Order2IP == null))
+                {
+                    _Order2IP = base.CreateObjectSet<Order2IP>("Order2IP");
+                }
+                return _Order2IP;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Order2IP> _Order2IP;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<OrderItemDeclaredInfo> OrderItemDeclaredInfos
+        {
+            get
+            {
+                if ((_OrderItemDeclaredInfos == null))
+                {
+                    _OrderItemDeclaredInfos = base.CreateObjectSet<OrderItemDeclaredInfo>("OrderItemDeclaredInfos");
+                }
+                return _OrderItemDeclaredInfos;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<OrderItemDeclaredInfo> _OrderItemDeclaredInfos;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<OrderSyncTrace> OrderSyncTraces
+        {
+            get
+            {
+                if ((_OrderSyncTraces == null))
+                {
+                    _OrderSyncTraces = base.CreateObjectSet<OrderSyncTrace>("OrderSyncTraces");
+                }
+                return _OrderSyncTraces;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<OrderSyncTrace> _OrderSyncTraces;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<OwnerCustomer2NetworkWarehouse> OwnerCustomer2NetworkWarehouse
+        {
+            get
+            {
+                if ((_OwnerCustomer2NetworkWarehouse == null))
+                {
+                    _OwnerCustomer2NetworkWarehouse = base.CreateObjectSet<OwnerCustomer2NetworkWarehouse>("OwnerCustomer2NetworkWarehouse");
+                }
+                return _OwnerCustomer2NetworkWarehouse;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<OwnerCustomer2NetworkWarehouse> _OwnerCustomer2NetworkWarehouse;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PSIMessageDetail> PSIMessageDetails
+        {
+            get
+            {
+                if ((_PSIMessageDetails == null))
+                {
+                    _PSIMessageDetails = base.CreateObjectSet<PSIMessageDetail>("PSIMessageDetails");
+                }
+                return _PSIMessageDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PSIMessageDetail> _PSIMessageDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PSIMessageRecord> PSIMessageRecords
+        {
+            get
+            {
+                if ((_PSIMessageRecords == null))
+                {
+                    _PSIMessageRecords = base.CreateObjectSet<PSIMessageRecord>("PSIMessageRecords");
+                }
+                return _PSIMessageRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PSIMessageRecord> _PSIMessageRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PackageCombineDetail> PackageCombineDetails
+        {
+            get
+            {
+                if ((_PackageCombineDetails == null))
+                {
+                    _PackageCombineDetails = base.CreateObjectSet<PackageCombineDetail>("PackageCombineDetails");
+                }
+                return _PackageCombineDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PackageCombineDetail> _PackageCombineDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PackageCombineRecord> PackageCombineRecords
+        {
+            get
+            {
+                if ((_PackageCombineRecords == null))
+                {
+                    _PackageCombineRecords = base.CreateObjectSet<PackageCombineRecord>("PackageCombineRecords");
+                }
+                return _PackageCombineRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PackageCombineRecord> _PackageCombineRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PackageItem2FinanceDetails> PackageItem2FinanceDetails
+        {
+            get
+            {
+                if ((_PackageItem2FinanceDetails == null))
+                {
+                    _PackageItem2FinanceDetails = base.CreateObjectSet<PackageItem2FinanceDetails>("PackageItem2FinanceDetails");
+                }
+                return _PackageItem2FinanceDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PackageItem2FinanceDetails> _PackageItem2FinanceDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PackageSignRecord> PackageSignRecords
+        {
+            get
+            {
+                if ((_PackageSignRecords == null))
+                {
+                    _PackageSignRecords = base.CreateObjectSet<PackageSignRecord>("PackageSignRecords");
+                }
+                return _PackageSignRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PackageSignRecord> _PackageSignRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PackageStockInDetail> PackageStockInDetails
+        {
+            get
+            {
+                if ((_PackageStockInDetails == null))
+                {
+                    _PackageStockInDetails = base.CreateObjectSet<PackageStockInDetail>("PackageStockInDetails");
+                }
+                return _PackageStockInDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PackageStockInDetail> _PackageStockInDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PackageStockInRecord> PackageStockInRecords
+        {
+            get
+            {
+                if ((_PackageStockInRecords == null))
+                {
+                    _PackageStockInRecords = base.CreateObjectSet<PackageStockInRecord>("PackageStockInRecords");
+                }
+                return _PackageStockInRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PackageStockInRecord> _PackageStockInRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PackageStockInSerialNo> PackageStockInSerialNos
+        {
+            get
+            {
+                if ((_PackageStockInSerialNos == null))
+                {
+                    _PackageStockInSerialNos = base.CreateObjectSet<PackageStockInSerialNo>("PackageStockInSerialNos");
+                }
+                return _PackageStockInSerialNos;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PackageStockInSerialNo> _PackageStockInSerialNos;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PlatformSignFailedReason> PlatformSignFailedReasons
+        {
+            get
+            {
+                if ((_PlatformSignFailedReasons == null))
+                {
+                    _PlatformSignFailedReasons = base.CreateObjectSet<PlatformSignFailedReason>("PlatformSignFailedReasons");
+                }
+                return _PlatformSignFailedReasons;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PlatformSignFailedReason> _PlatformSignFailedReasons;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PlatformUpdateTagetWarehouse> PlatformUpdateTagetWarehouses
+        {
+            get
+            {
+                if ((_PlatformUpdateTagetWarehouses == null))
+                {
+                    _PlatformUpdateTagetWarehouses = base.CreateObjectSet<PlatformUpdateTagetWarehouse>("PlatformUpdateTagetWarehouses");
+                }
+                return _PlatformUpdateTagetWarehouses;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PlatformUpdateTagetWarehouse> _PlatformUpdateTagetWarehouses;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<ProductClickQuantity> ProductClickQuantities
+        {
+            get
+            {
+                if ((_ProductClickQuantities == null))
+                {
+                    _ProductClickQuantities = base.CreateObjectSet<ProductClickQuantity>("ProductClickQuantities");
+                }
+                return _ProductClickQuantities;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<ProductClickQuantity> _ProductClickQuantities;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PurchaseOrder2FinanceOperations> PurchaseOrder2FinanceOperations
+        {
+            get
+            {
+                if ((_PurchaseOrder2FinanceOperations == null))
+                {
+                    _PurchaseOrder2FinanceOperations = base.CreateObjectSet<PurchaseOrder2FinanceOperations>("PurchaseOrder2FinanceOperations");
+                }
+                return _PurchaseOrder2FinanceOperations;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PurchaseOrder2FinanceOperations> _PurchaseOrder2FinanceOperations;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PurchaseOrder2OutTrades> PurchaseOrder2OutTrades
+        {
+            get
+            {
+                if ((_PurchaseOrder2OutTrades == null))
+                {
+                    _PurchaseOrder2OutTrades = base.CreateObjectSet<PurchaseOrder2OutTrades>("PurchaseOrder2OutTrades");
+                }
+                return _PurchaseOrder2OutTrades;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PurchaseOrder2OutTrades> _PurchaseOrder2OutTrades;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PurchaseOrder2Settlements> PurchaseOrder2Settlements
+        {
+            get
+            {
+                if ((_PurchaseOrder2Settlements == null))
+                {
+                    _PurchaseOrder2Settlements = base.CreateObjectSet<PurchaseOrder2Settlements>("PurchaseOrder2Settlements");
+                }
+                return _PurchaseOrder2Settlements;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PurchaseOrder2Settlements> _PurchaseOrder2Settlements;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<PurchaseOrderFinanceAmountRecord> PurchaseOrderFinanceAmountRecords
+        {
+            get
+            {
+                if ((_PurchaseOrderFinanceAmountRecords == null))
+                {
+                    _PurchaseOrderFinanceAmountRecords = base.CreateObjectSet<PurchaseOrderFinanceAmountRecord>("PurchaseOrderFinanceAmountRecords");
+                }
+                return _PurchaseOrderFinanceAmountRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<PurchaseOrderFinanceAmountRecord> _PurchaseOrderFinanceAmountRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<RepurchaseOrderItem> RepurchaseOrderItems
+        {
+            get
+            {
+                if ((_RepurchaseOrderItems == null))
+                {
+                    _RepurchaseOrderItems = base.CreateObjectSet<RepurchaseOrderItem>("RepurchaseOrderItems");
+                }
+                return _RepurchaseOrderItems;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<RepurchaseOrderItem> _RepurchaseOrderItems;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<RepurchaseOrder> RepurchaseOrders
+        {
+            get
+            {
+                if ((_RepurchaseOrders == null))
+                {
+                    _RepurchaseOrders = base.CreateObjectSet<RepurchaseOrder>("RepurchaseOrders");
+                }
+                return _RepurchaseOrders;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<RepurchaseOrder> _RepurchaseOrders;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<SerialBasicInfoSetting> SerialBasicInfoSettings
+        {
+            get
+            {
+                if ((_SerialBasicInfoSettings == null))
+                {
+                    _SerialBasicInfoSettings = base.CreateObjectSet<SerialBasicInfoSetting>("SerialBasicInfoSettings");
+                }
+                return _SerialBasicInfoSettings;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<SerialBasicInfoSetting> _SerialBasicInfoSettings;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<SessionConfig> SessionConfigs
+        {
+            get
+            {
+                if ((_SessionConfigs == null))
+                {
+                    _SessionConfigs = base.CreateObjectSet<SessionConfig>("SessionConfigs");
+                }
+                return _SessionConfigs;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<SessionConfig> _SessionConfigs;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Settlement2FinanceDetails> Settlement2FinanceDetails
+        {
+            get
+            {
+                if ((_Settlement2FinanceDetails == null))
+                {
+                    _Settlement2FinanceDetails = base.CreateObjectSet<Settlement2FinanceDetails>("Settlement2FinanceDetails");
+                }
+                return _Settlement2FinanceDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Settlement2FinanceDetails> _Settlement2FinanceDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<StockInOrder2DeclareDetails> StockInOrder2DeclareDetails
+        {
+            get
+            {
+                if ((_StockInOrder2DeclareDetails == null))
+                {
+                    _StockInOrder2DeclareDetails = base.CreateObjectSet<StockInOrder2DeclareDetails>("StockInOrder2DeclareDetails");
+                }
+                return _StockInOrder2DeclareDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<StockInOrder2DeclareDetails> _StockInOrder2DeclareDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<StockInOrderPrintBoxDetail> StockInOrderPrintBoxDetails
+        {
+            get
+            {
+                if ((_StockInOrderPrintBoxDetails == null))
+                {
+                    _StockInOrderPrintBoxDetails = base.CreateObjectSet<StockInOrderPrintBoxDetail>("StockInOrderPrintBoxDetails");
+                }
+                return _StockInOrderPrintBoxDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<StockInOrderPrintBoxDetail> _StockInOrderPrintBoxDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<StockOutBox2CollectBoxes> StockOutBox2CollectBoxes
+        {
+            get
+            {
+                if ((_StockOutBox2CollectBoxes == null))
+                {
+                    _StockOutBox2CollectBoxes = base.CreateObjectSet<StockOutBox2CollectBoxes>("StockOutBox2CollectBoxes");
+                }
+                return _StockOutBox2CollectBoxes;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<StockOutBox2CollectBoxes> _StockOutBox2CollectBoxes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<StockOutBoxDiscountAmount> StockOutBoxDiscountAmounts
+        {
+            get
+            {
+                if ((_StockOutBoxDiscountAmounts == null))
+                {
+                    _StockOutBoxDiscountAmounts = base.CreateObjectSet<StockOutBoxDiscountAmount>("StockOutBoxDiscountAmounts");
+                }
+                return _StockOutBoxDiscountAmounts;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<StockOutBoxDiscountAmount> _StockOutBoxDiscountAmounts;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<StockOutBoxExtend> StockOutBoxExtends
+        {
+            get
+            {
+                if ((_StockOutBoxExtends == null))
+                {
+                    _StockOutBoxExtends = base.CreateObjectSet<StockOutBoxExtend>("StockOutBoxExtends");
+                }
+                return _StockOutBoxExtends;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<StockOutBoxExtend> _StockOutBoxExtends;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<StockOutBoxes2Settlements> StockOutBoxes2Settlements
+        {
+            get
+            {
+                if ((_StockOutBoxes2Settlements == null))
+                {
+                    _StockOutBoxes2Settlements = base.CreateObjectSet<StockOutBoxes2Settlements>("StockOutBoxes2Settlements");
+                }
+                return _StockOutBoxes2Settlements;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<StockOutBoxes2Settlements> _StockOutBoxes2Settlements;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<StockOutBoxesOperationRecord> StockOutBoxesOperationRecords
+        {
+            get
+            {
+                if ((_StockOutBoxesOperationRecords == null))
+                {
+                    _StockOutBoxesOperationRecords = base.CreateObjectSet<StockOutBoxesOperationRecord>("StockOutBoxesOperationRecords");
+                }
+                return _StockOutBoxesOperationRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<StockOutBoxesOperationRecord> _StockOutBoxesOperationRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<StockOutCarOperationRecord> StockOutCarOperationRecords
+        {
+            get
+            {
+                if ((_StockOutCarOperationRecords == null))
+                {
+                    _StockOutCarOperationRecords = base.CreateObjectSet<StockOutCarOperationRecord>("StockOutCarOperationRecords");
+                }
+                return _StockOutCarOperationRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<StockOutCarOperationRecord> _StockOutCarOperationRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<StockOutCarRecord> StockOutCarRecords
+        {
+            get
+            {
+                if ((_StockOutCarRecords == null))
+                {
+                    _StockOutCarRecords = base.CreateObjectSet<StockOutCarRecord>("StockOutCarRecords");
+                }
+                return _StockOutCarRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<StockOutCarRecord> _StockOutCarRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<StockOutCarRecords2Lock> StockOutCarRecords2Lock
+        {
+            get
+            {
+                if ((_StockOutCarRecords2Lock == null))
+                {
+                    _StockOutCarRecords2Lock = base.CreateObjectSet<StockOutCarRecords2Lock>("StockOutCarRecords2Lock");
+                }
+                return _StockOutCarRecords2Lock;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<StockOutCarRecords2Lock> _StockOutCarRecords2Lock;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<StockOutCarRecordsMapNode> StockOutCarRecordsMapNodes
+        {
+            get
+            {
+                if ((_StockOutCarRecordsMapNodes == null))
+                {
+                    _StockOutCarRecordsMapNodes = base.CreateObjectSet<StockOutCarRecordsMapNode>("StockOutCarRecordsMapNodes");
+                }
+                return _StockOutCarRecordsMapNodes;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<StockOutCarRecordsMapNode> _StockOutCarRecordsMapNodes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<StockOutCheck2CarRecords> StockOutCheck2CarRecords
+        {
+            get
+            {
+                if ((_StockOutCheck2CarRecords == null))
+                {
+                    _StockOutCheck2CarRecords = base.CreateObjectSet<StockOutCheck2CarRecords>("StockOutCheck2CarRecords");
+                }
+                return _StockOutCheck2CarRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<StockOutCheck2CarRecords> _StockOutCheck2CarRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<StockOutCollect2AbroadCardRecords> StockOutCollect2AbroadCardRecords
+        {
+            get
+            {
+                if ((_StockOutCollect2AbroadCardRecords == null))
+                {
+                    _StockOutCollect2AbroadCardRecords = base.CreateObjectSet<StockOutCollect2AbroadCardRecords>("StockOutCollect2AbroadCardRecords");
+                }
+                return _StockOutCollect2AbroadCardRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<StockOutCollect2AbroadCardRecords> _StockOutCollect2AbroadCardRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<StockOutCollect2ReceiveRecords> StockOutCollect2ReceiveRecords
+        {
+            get
+            {
+                if ((_StockOutCollect2ReceiveRecords == null))
+                {
+                    _StockOutCollect2ReceiveRecords = base.CreateObjectSet<StockOutCollect2ReceiveRecords>("StockOutCollect2ReceiveRecords");
+                }
+                return _StockOutCollect2ReceiveRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<StockOutCollect2ReceiveRecords> _StockOutCollect2ReceiveRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<StockOutNoticeFreightRecord> StockOutNoticeFreightRecords
+        {
+            get
+            {
+                if ((_StockOutNoticeFreightRecords == null))
+                {
+                    _StockOutNoticeFreightRecords = base.CreateObjectSet<StockOutNoticeFreightRecord>("StockOutNoticeFreightRecords");
+                }
+                return _StockOutNoticeFreightRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<StockOutNoticeFreightRecord> _StockOutNoticeFreightRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<StoragesMapAbility> StoragesMapAbilities
+        {
+            get
+            {
+                if ((_StoragesMapAbilities == null))
+                {
+                    _StoragesMapAbilities = base.CreateObjectSet<StoragesMapAbility>("StoragesMapAbilities");
+                }
+                return _StoragesMapAbilities;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<StoragesMapAbility> _StoragesMapAbilities;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<SyncAccountLog> SyncAccountLogs
+        {
+            get
+            {
+                if ((_SyncAccountLogs == null))
+                {
+                    _SyncAccountLogs = base.CreateObjectSet<SyncAccountLog>("SyncAccountLogs");
+                }
+                return _SyncAccountLogs;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<SyncAccountLog> _SyncAccountLogs;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<SyncAliOrderRecord> SyncAliOrderRecords
+        {
+            get
+            {
+                if ((_SyncAliOrderRecords == null))
+                {
+                    _SyncAliOrderRecords = base.CreateObjectSet<SyncAliOrderRecord>("SyncAliOrderRecords");
+                }
+                return _SyncAliOrderRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<SyncAliOrderRecord> _SyncAliOrderRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<SyncOrderEmail> SyncOrderEmails
+        {
+            get
+            {
+                if ((_SyncOrderEmails == null))
+                {
+                    _SyncOrderEmails = base.CreateObjectSet<SyncOrderEmail>("SyncOrderEmails");
+                }
+                return _SyncOrderEmails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<SyncOrderEmail> _SyncOrderEmails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<SyncUserConfig> SyncUserConfigs
+        {
+            get
+            {
+                if ((_SyncUserConfigs == null))
+                {
+                    _SyncUserConfigs = base.CreateObjectSet<SyncUserConfig>("SyncUserConfigs");
+                }
+                return _SyncUserConfigs;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<SyncUserConfig> _SyncUserConfigs;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TempStockInOrder> TempStockInOrders
+        {
+            get
+            {
+                if ((_TempStockInOrders == null))
+                {
+                    _TempStockInOrders = base.CreateObjectSet<TempStockInOrder>("TempStockInOrders");
+                }
+                return _TempStockInOrders;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TempStockInOrder> _TempStockInOrders;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TemplatePushChannel> TemplatePushChannels
+        {
+            get
+            {
+                if ((_TemplatePushChannels == null))
+                {
+                    _TemplatePushChannels = base.CreateObjectSet<TemplatePushChannel>("TemplatePushChannels");
+                }
+                return _TemplatePushChannels;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TemplatePushChannel> _TemplatePushChannels;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TemuImportRecord> TemuImportRecords
+        {
+            get
+            {
+                if ((_TemuImportRecords == null))
+                {
+                    _TemuImportRecords = base.CreateObjectSet<TemuImportRecord>("TemuImportRecords");
+                }
+                return _TemuImportRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TemuImportRecord> _TemuImportRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TransferBoxConfirm> TransferBoxConfirms
+        {
+            get
+            {
+                if ((_TransferBoxConfirms == null))
+                {
+                    _TransferBoxConfirms = base.CreateObjectSet<TransferBoxConfirm>("TransferBoxConfirms");
+                }
+                return _TransferBoxConfirms;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TransferBoxConfirm> _TransferBoxConfirms;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TransferBoxDetail> TransferBoxDetails
+        {
+            get
+            {
+                if ((_TransferBoxDetails == null))
+                {
+                    _TransferBoxDetails = base.CreateObjectSet<TransferBoxDetail>("TransferBoxDetails");
+                }
+                return _TransferBoxDetails;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TransferBoxDetail> _TransferBoxDetails;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TransferOperationLog> TransferOperationLogs
+        {
+            get
+            {
+                if ((_TransferOperationLogs == null))
+                {
+                    _TransferOperationLogs = base.CreateObjectSet<TransferOperationLog>("TransferOperationLogs");
+                }
+                return _TransferOperationLogs;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TransferOperationLog> _TransferOperationLogs;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TransferSignRecord> TransferSignRecords
+        {
+            get
+            {
+                if ((_TransferSignRecords == null))
+                {
+                    _TransferSignRecords = base.CreateObjectSet<TransferSignRecord>("TransferSignRecords");
+                }
+                return _TransferSignRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TransferSignRecord> _TransferSignRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TransnationalExpressSignFailed> TransnationalExpressSignFaileds
+        {
+            get
+            {
+                if ((_TransnationalExpressSignFaileds == null))
+                {
+                    _TransnationalExpressSignFaileds = base.CreateObjectSet<TransnationalExpressSignFailed>("TransnationalExpressSignFaileds");
+                }
+                return _TransnationalExpressSignFaileds;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TransnationalExpressSignFailed> _TransnationalExpressSignFaileds;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TransnationalOrder2Comments> TransnationalOrder2Comments
+        {
+            get
+            {
+                if ((_TransnationalOrder2Comments == null))
+                {
+                    _TransnationalOrder2Comments = base.CreateObjectSet<TransnationalOrder2Comments>("TransnationalOrder2Comments");
+                }
+                return _TransnationalOrder2Comments;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TransnationalOrder2Comments> _TransnationalOrder2Comments;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TransnationalOrder2PickingHandOvers> TransnationalOrder2PickingHandOvers
+        {
+            get
+            {
+                if ((_TransnationalOrder2PickingHandOvers == null))
+                {
+                    _TransnationalOrder2PickingHandOvers = base.CreateObjectSet<TransnationalOrder2PickingHandOvers>("TransnationalOrder2PickingHandOvers");
+                }
+                return _TransnationalOrder2PickingHandOvers;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TransnationalOrder2PickingHandOvers> _TransnationalOrder2PickingHandOvers;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TransnationalOrderApproveResultSnap> TransnationalOrderApproveResultSnaps
+        {
+            get
+            {
+                if ((_TransnationalOrderApproveResultSnaps == null))
+                {
+                    _TransnationalOrderApproveResultSnaps = base.CreateObjectSet<TransnationalOrderApproveResultSnap>("TransnationalOrderApproveResultSnaps");
+                }
+                return _TransnationalOrderApproveResultSnaps;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TransnationalOrderApproveResultSnap> _TransnationalOrderApproveResultSnaps;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TransnationalOrderOperationRecord> TransnationalOrderOperationRecords
+        {
+            get
+            {
+                if ((_TransnationalOrderOperationRecords == null))
+                {
+                    _TransnationalOrderOperationRecords = base.CreateObjectSet<TransnationalOrderOperationRecord>("TransnationalOrderOperationRecords");
+                }
+                return _TransnationalOrderOperationRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TransnationalOrderOperationRecord> _TransnationalOrderOperationRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TransportPackage2VVipSubUsers> TransportPackage2VVipSubUsers
+        {
+            get
+            {
+                if ((_TransportPackage2VVipSubUsers == null))
+                {
+                    _TransportPackage2VVipSubUsers = base.CreateObjectSet<TransportPackage2VVipSubUsers>("TransportPackage2VVipSubUsers");
+                }
+                return _TransportPackage2VVipSubUsers;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TransportPackage2VVipSubUsers> _TransportPackage2VVipSubUsers;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TransportPackageAndWarehouseRelation> TransportPackageAndWarehouseRelations
+        {
+            get
+            {
+                if ((_TransportPackageAndWarehouseRelations == null))
+                {
+                    _TransportPackageAndWarehouseRelations = base.CreateObjectSet<TransportPackageAndWarehouseRelation>("TransportPackageAndWarehouseRelations");
+                }
+                return _TransportPackageAndWarehouseRelations;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TransportPackageAndWarehouseRelation> _TransportPackageAndWarehouseRelations;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TransportPackageConfiguration> TransportPackageConfigurations
+        {
+            get
+            {
+                if ((_TransportPackageConfigurations == null))
+                {
+                    _TransportPackageConfigurations = base.CreateObjectSet<TransportPackageConfiguration>("TransportPackageConfigurations");
+                }
+                return _TransportPackageConfigurations;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TransportPackageConfiguration> _TransportPackageConfigurations;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TransportPackageExtend> TransportPackageExtends
+        {
+            get
+            {
+                if ((_TransportPackageExtends == null))
+                {
+                    _TransportPackageExtends = base.CreateObjectSet<TransportPackageExtend>("TransportPackageExtends");
+                }
+                return _TransportPackageExtends;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TransportPackageExtend> _TransportPackageExtends;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TransportPackageItem> TransportPackageItems
+        {
+            get
+            {
+                if ((_TransportPackageItems == null))
+                {
+                    _TransportPackageItems = base.CreateObjectSet<TransportPackageItem>("TransportPackageItems");
+                }
+                return _TransportPackageItems;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TransportPackageItem> _TransportPackageItems;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TransportPackageTrace> TransportPackageTraces
+        {
+            get
+            {
+                if ((_TransportPackageTraces == null))
+                {
+                    _TransportPackageTraces = base.CreateObjectSet<TransportPackageTrace>("TransportPackageTraces");
+                }
+                return _TransportPackageTraces;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TransportPackageTrace> _TransportPackageTraces;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<UnownedBoxRecord> UnownedBoxRecords
+        {
+            get
+            {
+                if ((_UnownedBoxRecords == null))
+                {
+                    _UnownedBoxRecords = base.CreateObjectSet<UnownedBoxRecord>("UnownedBoxRecords");
+                }
+                return _UnownedBoxRecords;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<UnownedBoxRecord> _UnownedBoxRecords;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<User2AssignOrders> User2AssignOrders
+        {
+            get
+            {
+                if ((_User2AssignOrders == null))
+                {
+                    _User2AssignOrders = base.CreateObjectSet<User2AssignOrders>("User2AssignOrders");
+                }
+                return _User2AssignOrders;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<User2AssignOrders> _User2AssignOrders;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<UserProfile> UserProfiles
+        {
+            get
+            {
+                if ((_UserProfiles == null))
+                {
+                    _UserProfiles = base.CreateObjectSet<UserProfile>("UserProfiles");
+                }
+                return _UserProfiles;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<UserProfile> _UserProfiles;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<UtmOrderRelation> UtmOrderRelations
+        {
+            get
+            {
+                if ((_UtmOrderRelations == null))
+                {
+                    _UtmOrderRelations = base.CreateObjectSet<UtmOrderRelation>("UtmOrderRelations");
+                }
+                return _UtmOrderRelations;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<UtmOrderRelation> _UtmOrderRelations;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<UtmTrace> UtmTraces
+        {
+            get
+            {
+                if ((_UtmTraces == null))
+                {
+                    _UtmTraces = base.CreateObjectSet<UtmTrace>("UtmTraces");
+                }
+                return _UtmTraces;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<UtmTrace> _UtmTraces;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<VVipUser2Customer> VVipUser2Customers
+        {
+            get
+            {
+                if ((_VVipUser2Customers == null))
+                {
+                    _VVipUser2Customers = base.CreateObjectSet<VVipUser2Customer>("VVipUser2Customers");
+                }
+                return _VVipUser2Customers;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<VVipUser2Customer> _VVipUser2Customers;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<WeChatConfiguration> WeChatConfigurations
+        {
+            get
+            {
+                if ((_WeChatConfigurations == null))
+                {
+                    _WeChatConfigurations = base.CreateObjectSet<WeChatConfiguration>("WeChatConfigurations");
+                }
+                return _WeChatConfigurations;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<WeChatConfiguration> _WeChatConfigurations;
 
         #endregion
     }

@@ -1,8 +1,8 @@
 using System.Data.Entity.Core.Objects;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
-    public partial class PelbeRex_DevelopeEntities : ObjectContext
+    public partial class ErpEntities : ObjectContext
     {
         /// <summary>
         /// Every property in this class follows one pattern. The first read creates an ObjectSet

@@ -1,9 +1,9 @@
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Core.EntityClient;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
-    public partial class PelbeRex_DevelopeEntities : ObjectContext
+    public partial class ErpEntities : ObjectContext
     {
         /// <summary>
         /// Each property below creates its ObjectSet on first access and caches it in a backing

@@ -1,11 +1,11 @@
 #pragma warning disable 1591
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// Default Object Context for the model.
     /// </summary>
-    public partial class PelbeRex_DevelopeEntities : global::System.Data.Entity.Core.Objects.ObjectContext
+    public partial class ErpEntities : global::System.Data.Entity.Core.Objects.ObjectContext
     {
         /// <summary>
         /// Each AddTo method only puts the entity into the Added state in this context. No row is

@@ -1,7 +1,7 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     using System.Data.Entity.Core.Objects;
-    public partial class PelbeRex_DevelopeEntities : ObjectContext
+    public partial class ErpEntities : ObjectContext
     {
         /// <summary>
         /// Each AddTo method in this class is a thin typed wrapper over AddObject with a fixed

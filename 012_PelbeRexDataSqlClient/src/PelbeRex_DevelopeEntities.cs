@@ -3,11 +3,11 @@ using System.Data.Entity.Core.EntityClient;
 using System.ComponentModel;
 using System.Xml.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     #region Contexts
     
-    public partial class PelbeRex_DevelopeEntities : ObjectContext
+    public partial class ErpEntities : ObjectContext
     {
         #region Partial Methods
     
@@ -155,133 +155,6 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         private ObjectSet<SellerAgreementStatu> _SellerAgreementStatus;
         private ObjectSet<SendEmailRecord> _SendEmailRecords;
-        private ObjectSet<SerialNumberConfiguration> _SerialNumberConfigurations;
-        private ObjectSet<SmsLogging> _SmsLoggings;
-        private ObjectSet<StockOutBoxSorting> _StockOutBoxSortings;
-        private ObjectSet<Supplier> _Suppliers;
-        private ObjectSet<Suppliers2PurchaseOrder> _Suppliers2PurchaseOrder;
-        private ObjectSet<sysdiagram> _sysdiagrams;
-        private ObjectSet<sysreplserver> _sysreplservers;
-        private ObjectSet<TranslationWord> _TranslationWords;
-        private ObjectSet<User> _Users;
-        private ObjectSet<WebsiteEmailSetting> _WebsiteEmailSettings;
-        /// <summary>
-        /// From here through _WorkingStatus most sets hold lookup lists of statuses, types, modes
-        /// and sortings. Entities in other sets may refer to their rows by key. Deleting or
-        /// re-keying a row here can leave those references dangling or make SaveChanges fail on a
-        /// foreign-key constraint.
-        /// </summary>
-        private ObjectSet<ActivityLinkType> _ActivityLinkTypes;
-        private ObjectSet<ArrearsStatu> _ArrearsStatus;
-        private ObjectSet<ArticleStatu> _ArticleStatus;
-        private ObjectSet<BalanceAduitSorting> _BalanceAduitSortings;
-        private ObjectSet<BalanceDetailAuditStatu> _BalanceDetailAuditStatus;
-        /// <summary>
-        /// _BalanceDetailSortinfs and _BalanceDetailSortings are two separate sets of two separate
-        /// entity types. Reading one never returns rows of the other.
-        /// </summary>
-        private ObjectSet<BalanceDetailSortinf> _BalanceDetailSortinfs;
-        private ObjectSet<BalanceDetailSorting> _BalanceDetailSortings;
-        private ObjectSet<BalanceDetailType> _BalanceDetailTypes;
-        private ObjectSet<BalanceIncomeType> _BalanceIncomeTypes;
-        private ObjectSet<BalanceMasterState> _BalanceMasterStates;
-        private ObjectSet<BalanceMode> _BalanceModes;
-        private ObjectSet<BalancePayType> _BalancePayTypes;
-        private ObjectSet<BalanceType> _BalanceTypes;
-        private ObjectSet<Base_Dictionary> _Base_Dictionary;
-        private ObjectSet<Base_DicTionaryTypes> _Base_DicTionaryTypes;
-        private ObjectSet<BoxType> _BoxTypes;
-        private ObjectSet<BoxUpStatu> _BoxUpStatus;
-        private ObjectSet<BusinessModel> _BusinessModels;
-        private ObjectSet<BuyIncomeType> _BuyIncomeTypes;
-        private ObjectSet<BuyPaymentType> _BuyPaymentTypes;
-        private ObjectSet<CanShowInHomePage> _CanShowInHomePages;
-        private ObjectSet<CN2CNFreightTypes> _CN2CNFreightTypes;
-        private ObjectSet<CollectBoxStatu> _CollectBoxStatus;
-        private ObjectSet<CommissionPaymentStatu> _CommissionPaymentStatus;
-        private ObjectSet<CommonMode> _CommonModes;
-        private ObjectSet<CompanyType> _CompanyTypes;
-        private ObjectSet<ComplainType> _ComplainTypes;
-        private ObjectSet<ComplainWay> _ComplainWays;
-        /// <summary>
-        /// Countries1 is a distinct entity type from Country, declared for _Countries above. The
-        /// two sets map different tables and share no tracked instances, so an entity loaded
-        /// through one cannot be saved through the other.
-        /// </summary>
-        private ObjectSet<Countries1> _Countries1;
-        /// <summary>
-        /// The field name _CouponConsumeRanges does not follow the type name CouponConsumeRanx. The
-        /// set name comes from the model, so both names must be kept as they are for lookups by
-        /// name to keep working.
-        /// </summary>
-        private ObjectSet<CouponConsumeRanx> _CouponConsumeRanges;
-        private ObjectSet<CouponSorting> _CouponSortings;
-        private ObjectSet<CouponStatu> _CouponStatus;
-        private ObjectSet<CouponType> _CouponTypes;
-        private ObjectSet<CustomerCharacter> _CustomerCharacters;
-        private ObjectSet<CustomerLoginAccountStatu> _CustomerLoginAccountStatus;
-        private ObjectSet<CustomerOrderConsumeSorting> _CustomerOrderConsumeSortings;
-        private ObjectSet<CustomerOrderSource> _CustomerOrderSources;
-        private ObjectSet<CustomerOrigin> _CustomerOrigins;
-        private ObjectSet<CustomerProfile> _CustomerProfiles;
-        private ObjectSet<CustomerSorting> _CustomerSortings;
-        private ObjectSet<CustomerType> _CustomerTypes;
-        private ObjectSet<CustomKind> _CustomKinds;
-        private ObjectSet<CustomMasterState> _CustomMasterStates;
-        private ObjectSet<CustomMode> _CustomModes;
-        private ObjectSet<CustomType> _CustomTypes;
-        private ObjectSet<DataReason> _DataReasons;
-        private ObjectSet<DataRecordType> _DataRecordTypes;
-        private ObjectSet<DeliveryPlaceType> _DeliveryPlaceTypes;
-        private ObjectSet<Dictionary> _Dictionaries;
-        private ObjectSet<DiscountType> _DiscountTypes;
-        private ObjectSet<DispatchOrderState> _DispatchOrderStates;
-        private ObjectSet<DocumentItemType> _DocumentItemTypes;
-        private ObjectSet<DocumentType> _DocumentTypes;
-        private ObjectSet<Duty> _Duties;
-        private ObjectSet<EducationDegree> _EducationDegrees;
-        private ObjectSet<EirType> _EirTypes;
-        private ObjectSet<EmployeementMode> _EmployeementModes;
-        private ObjectSet<EmployeementStatu> _EmployeementStatus;
-        private ObjectSet<ExceptionType> _ExceptionTypes;
-        private ObjectSet<ExchangeDirection> _ExchangeDirections;
-        private ObjectSet<ExchangeRateLevel> _ExchangeRateLevels;
-        private ObjectSet<ExportObject> _ExportObjects;
-        private ObjectSet<ExpressFreightType> _ExpressFreightTypes;
-        private ObjectSet<ExpressOrderItemStatu> _ExpressOrderItemStatus;
-        private ObjectSet<ExpressOrderItemStockStatu> _ExpressOrderItemStockStatus;
-        private ObjectSet<ExpressOrdersSorting> _ExpressOrdersSortings;
-        private ObjectSet<ExpressOrderStatu> _ExpressOrderStatus;
-        private ObjectSet<ExpressOwnerStatu> _ExpressOwnerStatus;
-        private ObjectSet<ExpressPackageStatu> _ExpressPackageStatus;
-        private ObjectSet<FailureReasonType> _FailureReasonTypes;
-        private ObjectSet<FileType> _FileTypes;
-        private ObjectSet<FinanceCreateType> _FinanceCreateTypes;
-        private ObjectSet<FinanceFeeStatu> _FinanceFeeStatus;
-        private ObjectSet<FinanceFeeType> _FinanceFeeTypes;
-        private ObjectSet<FinanceWithholdAuditStatu> _FinanceWithholdAuditStatus;
-        private ObjectSet<FreightCalculateMode> _FreightCalculateModes;
-        private ObjectSet<FreightRecordStatu> _FreightRecordStatus;
-        private ObjectSet<FuelType> _FuelTypes;
-        private ObjectSet<GoodsCategoryFreightCalculateType> _GoodsCategoryFreightCalculateTypes;
-        private ObjectSet<GoodType> _GoodTypes;
-        private ObjectSet<GTCPickUpType> _GTCPickUpTypes;
-        private ObjectSet<HealthStatu> _HealthStatus;
-        private ObjectSet<HotProductSorting> _HotProductSortings;
-        private ObjectSet<IncomeMode> _IncomeModes;
-        private ObjectSet<IncomeStatu> _IncomeStatus;
-        private ObjectSet<IncomeType> _IncomeTypes;
-        private ObjectSet<InspectionType> _InspectionTypes;
-        private ObjectSet<InStockStatu> _InStockStatus;
-        private ObjectSet<InsureType> _InsureTypes;
-        private ObjectSet<IsSatisfaction> _IsSatisfactions;
-        private ObjectSet<ItemFreightType> _ItemFreightTypes;
-        private ObjectSet<ItemSorting> _ItemSortings;
-        private ObjectSet<JobTitle> _JobTitles;
-        private ObjectSet<LoadingType> _LoadingTypes;
-        private ObjectSet<LoanState> _LoanStates;
-        private ObjectSet<LoanType> _LoanTypes;
-        private ObjectSet<LocationType> _LocationTypes;
         /// <summary>
         /// LogisticsCompanyPaymentModes1 is a separate type from LogisticsCompanyPaymentMode,
         /// declared for _LogisticsCompanyPaymentModes above. The two sets are not interchangeable.

@@ -4,7 +4,7 @@ using System.Data.Entity.Core.EntityClient;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 [assembly: EdmSchemaAttribute()]
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     #region Entities
     

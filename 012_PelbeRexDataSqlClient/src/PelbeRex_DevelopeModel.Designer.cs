@@ -5,7 +5,7 @@ using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-namespace PelbeRex.Data.SqlClient {
+namespace Mellatec.Data.SqlClient {
     #region Data Contracts
     /// <summary>
     /// No Metadata Documentation available.
@@ -137,6 +137,26 @@ namespace PelbeRex.Data.SqlClient {
         }
         #endregion
 
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Byte> PackageCategoryId
+        {
+            get
+            {
+                return _PackageCategoryId;
+            }
+            set
+            {
+                ReportPropertyChanging("PackageCategoryId");
+                _PackageCategoryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PackageCategoryId");
+                ReportPropertyChanged("PackageCategoryId");
+            }
+        }
+        private global::System.Nullable<global::System.Byte> _PackageCategoryId;
     }
     
     /// <summary>

@@ -3,7 +3,7 @@ using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-namespace PelbeRex.Data.SqlClient {
+namespace Mellatec.Data.SqlClient {
     
     #region 实体
 

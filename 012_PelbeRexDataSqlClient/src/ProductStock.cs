@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     using System;
     using System.Data.Entity.Core.Objects.DataClasses;
@@ -317,5 +317,85 @@ namespace PelbeRex.Data.SqlClient
                 }
             }
         }
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> FreightCost
+        {
+            get
+            {
+                return _FreightCost;
+            }
+            set
+            {
+                ReportPropertyChanging("FreightCost");
+                _FreightCost = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "FreightCost");
+                ReportPropertyChanged("FreightCost");
+            }
+        }
+        private global::System.Nullable<global::System.Decimal> _FreightCost;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Boolean IsLock
+        {
+            get
+            {
+                return _IsLock;
+            }
+            set
+            {
+                ReportPropertyChanging("IsLock");
+                _IsLock = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsLock");
+                ReportPropertyChanged("IsLock");
+            }
+        }
+        private global::System.Boolean _IsLock;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int64 LocationId
+        {
+            get
+            {
+                return _LocationId;
+            }
+            set
+            {
+                ReportPropertyChanging("LocationId");
+                _LocationId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LocationId");
+                ReportPropertyChanged("LocationId");
+            }
+        }
+        private global::System.Int64 _LocationId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> Price
+        {
+            get
+            {
+                return _Price;
+            }
+            set
+            {
+                ReportPropertyChanging("Price");
+                _Price = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Price");
+                ReportPropertyChanged("Price");
+            }
+        }
+        private global::System.Nullable<global::System.Decimal> _Price;
     }
 }

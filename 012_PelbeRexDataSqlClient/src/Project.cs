@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient {
+namespace Mellatec.Data.SqlClient {
     using System;
     using System.ComponentModel;
     using System.Data.Entity.Core.EntityClient;
@@ -949,5 +949,45 @@ namespace PelbeRex.Data.SqlClient {
             }
         }
         private Nullable<global::System.DateTime> _OperationTime;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Guid> DetailId
+        {
+            get
+            {
+                return _DetailId;
+            }
+            set
+            {
+                ReportPropertyChanging("DetailId");
+                _DetailId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DetailId");
+                ReportPropertyChanged("DetailId");
+            }
+        }
+        private global::System.Nullable<global::System.Guid> _DetailId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String PurchaseOrderNo
+        {
+            get
+            {
+                return _PurchaseOrderNo;
+            }
+            set
+            {
+                ReportPropertyChanging("PurchaseOrderNo");
+                _PurchaseOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PurchaseOrderNo");
+                ReportPropertyChanged("PurchaseOrderNo");
+            }
+        }
+        private global::System.String _PurchaseOrderNo;
     }
 }

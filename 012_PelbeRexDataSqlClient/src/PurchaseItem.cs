@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient {
+namespace Mellatec.Data.SqlClient {
     using System;
     using System.ComponentModel;
     using System.Data.Entity.Core.Objects.DataClasses;
@@ -780,6 +780,26 @@ namespace PelbeRex.Data.SqlClient {
                 }
             }
         }
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int64> ParentId
+        {
+            get
+            {
+                return _ParentId;
+            }
+            set
+            {
+                ReportPropertyChanging("ParentId");
+                _ParentId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ParentId");
+                ReportPropertyChanged("ParentId");
+            }
+        }
+        private global::System.Nullable<global::System.Int64> _ParentId;
     }
     #endregion
     

@@ -6,7 +6,7 @@
     using System.Xml.Serialization;
     using System.Runtime.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// No Metadata Documentation available.
@@ -3008,5 +3008,197 @@ namespace PelbeRex.Data.SqlClient
         }
 
         #endregion
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String DORNEVELOrderNo
+        {
+            get
+            {
+                return _DORNEVELOrderNo;
+            }
+            set
+            {
+                OnDORNEVELOrderNoChanging(value);
+                ReportPropertyChanging("DORNEVELOrderNo");
+                _DORNEVELOrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "DORNEVELOrderNo");
+                ReportPropertyChanged("DORNEVELOrderNo");
+                OnDORNEVELOrderNoChanged();
+            }
+        }
+        private global::System.String _DORNEVELOrderNo;
+        partial void OnDORNEVELOrderNoChanging(global::System.String value);
+        partial void OnDORNEVELOrderNoChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Boolean IsAliCredit
+        {
+            get
+            {
+                return _IsAliCredit;
+            }
+            set
+            {
+                OnIsAliCreditChanging(value);
+                ReportPropertyChanging("IsAliCredit");
+                _IsAliCredit = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsAliCredit");
+                ReportPropertyChanged("IsAliCredit");
+                OnIsAliCreditChanged();
+            }
+        }
+        private global::System.Boolean _IsAliCredit;
+        partial void OnIsAliCreditChanging(global::System.Boolean value);
+        partial void OnIsAliCreditChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Boolean> IsSettlement
+        {
+            get
+            {
+                return _IsSettlement;
+            }
+            set
+            {
+                OnIsSettlementChanging(value);
+                ReportPropertyChanging("IsSettlement");
+                _IsSettlement = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsSettlement");
+                ReportPropertyChanged("IsSettlement");
+                OnIsSettlementChanged();
+            }
+        }
+        private global::System.Nullable<global::System.Boolean> _IsSettlement;
+        partial void OnIsSettlementChanging(global::System.Nullable<global::System.Boolean> value);
+        partial void OnIsSettlementChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Boolean IsSupportCard
+        {
+            get
+            {
+                return _IsSupportCard;
+            }
+            set
+            {
+                OnIsSupportCardChanging(value);
+                ReportPropertyChanging("IsSupportCard");
+                _IsSupportCard = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsSupportCard");
+                ReportPropertyChanged("IsSupportCard");
+                OnIsSupportCardChanged();
+            }
+        }
+        private global::System.Boolean _IsSupportCard;
+        partial void OnIsSupportCardChanging(global::System.Boolean value);
+        partial void OnIsSupportCardChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Boolean IsTaobaoClose
+        {
+            get
+            {
+                return _IsTaobaoClose;
+            }
+            set
+            {
+                OnIsTaobaoCloseChanging(value);
+                ReportPropertyChanging("IsTaobaoClose");
+                _IsTaobaoClose = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsTaobaoClose");
+                ReportPropertyChanged("IsTaobaoClose");
+                OnIsTaobaoCloseChanged();
+            }
+        }
+        private global::System.Boolean _IsTaobaoClose;
+        partial void OnIsTaobaoCloseChanging(global::System.Boolean value);
+        partial void OnIsTaobaoCloseChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> NeedPayment
+        {
+            get
+            {
+                return _NeedPayment;
+            }
+            set
+            {
+                OnNeedPaymentChanging(value);
+                ReportPropertyChanging("NeedPayment");
+                _NeedPayment = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "NeedPayment");
+                ReportPropertyChanged("NeedPayment");
+                OnNeedPaymentChanged();
+            }
+        }
+        private global::System.Nullable<global::System.Decimal> _NeedPayment;
+        partial void OnNeedPaymentChanging(global::System.Nullable<global::System.Decimal> value);
+        partial void OnNeedPaymentChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int64 ParentId
+        {
+            get
+            {
+                return _ParentId;
+            }
+            set
+            {
+                OnParentIdChanging(value);
+                ReportPropertyChanging("ParentId");
+                _ParentId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ParentId");
+                ReportPropertyChanged("ParentId");
+                OnParentIdChanged();
+            }
+        }
+        private global::System.Int64 _ParentId;
+        partial void OnParentIdChanging(global::System.Int64 value);
+        partial void OnParentIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> RepaymentOn
+        {
+            get
+            {
+                return _RepaymentOn;
+            }
+            set
+            {
+                OnRepaymentOnChanging(value);
+                ReportPropertyChanging("RepaymentOn");
+                _RepaymentOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RepaymentOn");
+                ReportPropertyChanged("RepaymentOn");
+                OnRepaymentOnChanged();
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _RepaymentOn;
+        partial void OnRepaymentOnChanging(global::System.Nullable<global::System.DateTime> value);
+        partial void OnRepaymentOnChanged();
     }
 }

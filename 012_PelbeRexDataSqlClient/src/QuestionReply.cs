@@ -1,7 +1,7 @@
 using System;
 using System.Data.Entity.Core.Objects.DataClasses;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     #region Entities
     
@@ -374,18 +374,18 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_QuestionReplys_Questions", "Question")]
-        public PelbeRex.Data.SqlClient.Question Question
+        public Mellatec.Data.SqlClient.Question Question
         {
             get
             {
                 // This uses the Question type through FK_QuestionReplys_Questions, not
                 // QuestionnairesTitle. It is null unless loaded or set.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Question>("PelbeRex_DevelopeModel.FK_QuestionReplys_Questions", "Question").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Question>("PelbeRex_DevelopeModel.FK_QuestionReplys_Questions", "Question").Value;
             }
             // Assigning null clears the link. It does not change the QuestionId scalar.
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Question>("PelbeRex_DevelopeModel.FK_QuestionReplys_Questions", "Question").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Question>("PelbeRex_DevelopeModel.FK_QuestionReplys_Questions", "Question").Value = value;
             }
         }
         /// <summary>
@@ -393,19 +393,19 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Question> QuestionReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Mellatec.Data.SqlClient.Question> QuestionReference
         {
             get
             {
                 // This returns the reference so that callers can Load it explicitly.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Question>("PelbeRex_DevelopeModel.FK_QuestionReplys_Questions", "Question");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Question>("PelbeRex_DevelopeModel.FK_QuestionReplys_Questions", "Question");
             }
             set
             {
                 // A null value is ignored and the existing reference is kept.
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Question>("PelbeRex_DevelopeModel.FK_QuestionReplys_Questions", "Question", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Mellatec.Data.SqlClient.Question>("PelbeRex_DevelopeModel.FK_QuestionReplys_Questions", "Question", value);
                 }
             }
         }

@@ -1,6 +1,6 @@
 using System.Data.Entity.Core.Objects.DataClasses;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     #region Entities
     

@@ -1,7 +1,7 @@
 using System;
 using System.Data.Entity.Core.Objects.DataClasses;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     #region Entities
     
@@ -409,7 +409,7 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_QuestionnairesTitles_QuestionTypes", "QuestionType")]
-        public PelbeRex.Data.SqlClient.QuestionType QuestionType
+        public Mellatec.Data.SqlClient.QuestionType QuestionType
         {
             // This gives the related QuestionType, or null if the reference is not loaded or not
             // set.
@@ -417,11 +417,11 @@ namespace PelbeRex.Data.SqlClient
             {
                 // .Value is read from the reference without loading it, so a null result does not
                 // prove that no related row exists.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.QuestionType>("PelbeRex_DevelopeModel.FK_QuestionnairesTitles_QuestionTypes", "QuestionType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.QuestionType>("PelbeRex_DevelopeModel.FK_QuestionnairesTitles_QuestionTypes", "QuestionType").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.QuestionType>("PelbeRex_DevelopeModel.FK_QuestionnairesTitles_QuestionTypes", "QuestionType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.QuestionType>("PelbeRex_DevelopeModel.FK_QuestionnairesTitles_QuestionTypes", "QuestionType").Value = value;
             }
         }
         /// <summary>
@@ -429,19 +429,19 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.QuestionType> QuestionTypeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Mellatec.Data.SqlClient.QuestionType> QuestionTypeReference
         {
             // This exposes the EntityReference itself, so callers can Load it or check IsLoaded.
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.QuestionType>("PelbeRex_DevelopeModel.FK_QuestionnairesTitles_QuestionTypes", "QuestionType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.QuestionType>("PelbeRex_DevelopeModel.FK_QuestionnairesTitles_QuestionTypes", "QuestionType");
             }
             set
             {
                 // A null value is ignored and the existing reference is kept.
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.QuestionType>("PelbeRex_DevelopeModel.FK_QuestionnairesTitles_QuestionTypes", "QuestionType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Mellatec.Data.SqlClient.QuestionType>("PelbeRex_DevelopeModel.FK_QuestionnairesTitles_QuestionTypes", "QuestionType", value);
                 }
             }
         }
@@ -452,20 +452,20 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Answers_Questions", "Answer")]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.Answer> Answers
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Mellatec.Data.SqlClient.Answer> Answers
         {
             get
             {
                 // This is the live related collection of Answer rows for this question. It may be
                 // empty until loaded.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.Answer>("PelbeRex_DevelopeModel.FK_Answers_Questions", "Answer");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Mellatec.Data.SqlClient.Answer>("PelbeRex_DevelopeModel.FK_Answers_Questions", "Answer");
             }
             set
             {
                 // Null is ignored, so the collection cannot be cleared by assigning null.
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.Answer>("PelbeRex_DevelopeModel.FK_Answers_Questions", "Answer", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Mellatec.Data.SqlClient.Answer>("PelbeRex_DevelopeModel.FK_Answers_Questions", "Answer", value);
                 }
             }
         }
@@ -476,20 +476,20 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CustomerAnswers_Questions", "CustomerAnswer")]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.CustomerAnswer> CustomerAnswers
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Mellatec.Data.SqlClient.CustomerAnswer> CustomerAnswers
         {
             get
             {
                 // These customer answers hang off this question through
                 // FK_CustomerAnswers_Questions.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.CustomerAnswer>("PelbeRex_DevelopeModel.FK_CustomerAnswers_Questions", "CustomerAnswer");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Mellatec.Data.SqlClient.CustomerAnswer>("PelbeRex_DevelopeModel.FK_CustomerAnswers_Questions", "CustomerAnswer");
             }
             set
             {
                 // A null value leaves the current collection in place.
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.CustomerAnswer>("PelbeRex_DevelopeModel.FK_CustomerAnswers_Questions", "CustomerAnswer", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Mellatec.Data.SqlClient.CustomerAnswer>("PelbeRex_DevelopeModel.FK_CustomerAnswers_Questions", "CustomerAnswer", value);
                 }
             }
         }
@@ -500,20 +500,20 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CustomerTextAnswers_QuestionnairesTitles", "CustomerTextAnswer")]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.CustomerTextAnswer> CustomerTextAnswers
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Mellatec.Data.SqlClient.CustomerTextAnswer> CustomerTextAnswers
         {
             get
             {
                 // This is a separate association from CustomerAnswers, and each collection is
                 // tracked on its own.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.CustomerTextAnswer>("PelbeRex_DevelopeModel.FK_CustomerTextAnswers_QuestionnairesTitles", "CustomerTextAnswer");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Mellatec.Data.SqlClient.CustomerTextAnswer>("PelbeRex_DevelopeModel.FK_CustomerTextAnswers_QuestionnairesTitles", "CustomerTextAnswer");
             }
             set
             {
                 // Null is ignored here too.
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.CustomerTextAnswer>("PelbeRex_DevelopeModel.FK_CustomerTextAnswers_QuestionnairesTitles", "CustomerTextAnswer", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Mellatec.Data.SqlClient.CustomerTextAnswer>("PelbeRex_DevelopeModel.FK_CustomerTextAnswers_QuestionnairesTitles", "CustomerTextAnswer", value);
                 }
             }
         }
@@ -524,20 +524,20 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Questions_Questionnaires", "Questionnaire")]
-        public PelbeRex.Data.SqlClient.Questionnaire Questionnaire
+        public Mellatec.Data.SqlClient.Questionnaire Questionnaire
         {
             // The inverse side of Questionnaire.QuestionnairesTitles over the same association.
             get
             {
                 // Null when the parent questionnaire is not loaded or not set. The QuestionnaireId
                 // scalar can still hold a value.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Questionnaire>("PelbeRex_DevelopeModel.FK_Questions_Questionnaires", "Questionnaire").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Questionnaire>("PelbeRex_DevelopeModel.FK_Questions_Questionnaires", "Questionnaire").Value;
             }
             // Assigning here changes the relationship. The QuestionnaireId scalar is a separate
             // property on this class.
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Questionnaire>("PelbeRex_DevelopeModel.FK_Questions_Questionnaires", "Questionnaire").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Questionnaire>("PelbeRex_DevelopeModel.FK_Questions_Questionnaires", "Questionnaire").Value = value;
             }
         }
         /// <summary>
@@ -545,19 +545,19 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Questionnaire> QuestionnaireReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Mellatec.Data.SqlClient.Questionnaire> QuestionnaireReference
         {
             get
             {
                 // This returns the reference object for explicit Load or IsLoaded checks.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Questionnaire>("PelbeRex_DevelopeModel.FK_Questions_Questionnaires", "Questionnaire");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Questionnaire>("PelbeRex_DevelopeModel.FK_Questions_Questionnaires", "Questionnaire");
             }
             set
             {
                 // A null value is skipped, so the current reference object stays attached.
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Questionnaire>("PelbeRex_DevelopeModel.FK_Questions_Questionnaires", "Questionnaire", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Mellatec.Data.SqlClient.Questionnaire>("PelbeRex_DevelopeModel.FK_Questions_Questionnaires", "Questionnaire", value);
                 }
             }
         }

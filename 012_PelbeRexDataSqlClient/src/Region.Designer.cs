@@ -1,6 +1,6 @@
 using System;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// No Metadata Documentation available.
@@ -442,15 +442,15 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Region_Country", "Country")]
-        public PelbeRex.Data.SqlClient.Country Country
+        public Mellatec.Data.SqlClient.Country Country
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Region_Country", "Country").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Region_Country", "Country").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Region_Country", "Country").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Region_Country", "Country").Value = value;
             }
         }
         /// <summary>
@@ -458,17 +458,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PelbeRex.Data.SqlClient.Country> CountryReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Mellatec.Data.SqlClient.Country> CountryReference
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Region_Country", "Country");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Mellatec.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Region_Country", "Country");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PelbeRex.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Region_Country", "Country", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Mellatec.Data.SqlClient.Country>("PelbeRex_DevelopeModel.FK_Region_Country", "Country", value);
                 }
             }
         }
@@ -479,17 +479,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_From_Regions", "LogisticsCompany2AreaPrices")]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices> LogisticsCompany2AreaPrices
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Mellatec.Data.SqlClient.LogisticsCompany2AreaPrices> LogisticsCompany2AreaPrices
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_From_Regions", "LogisticsCompany2AreaPrices");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Mellatec.Data.SqlClient.LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_From_Regions", "LogisticsCompany2AreaPrices");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_From_Regions", "LogisticsCompany2AreaPrices", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Mellatec.Data.SqlClient.LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_From_Regions", "LogisticsCompany2AreaPrices", value);
                 }
             }
         }
@@ -500,17 +500,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_To_Regions", "LogisticsCompany2AreaPrices")]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices> LogisticsCompany2AreaPrices1
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Mellatec.Data.SqlClient.LogisticsCompany2AreaPrices> LogisticsCompany2AreaPrices1
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_To_Regions", "LogisticsCompany2AreaPrices");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Mellatec.Data.SqlClient.LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_To_Regions", "LogisticsCompany2AreaPrices");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_To_Regions", "LogisticsCompany2AreaPrices", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Mellatec.Data.SqlClient.LogisticsCompany2AreaPrices>("PelbeRex_DevelopeModel.FK_To_Regions", "LogisticsCompany2AreaPrices", value);
                 }
             }
         }
@@ -521,17 +521,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Province_Region", "Province")]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.Province> Provinces
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Mellatec.Data.SqlClient.Province> Provinces
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Province_Region", "Province");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Mellatec.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Province_Region", "Province");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Province_Region", "Province", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Mellatec.Data.SqlClient.Province>("PelbeRex_DevelopeModel.FK_Province_Region", "Province", value);
                 }
             }
         }
@@ -542,17 +542,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Logistics2Region_Regions", "Logistics2Region")]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.Logistics2Region> Logistics2Region
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Mellatec.Data.SqlClient.Logistics2Region> Logistics2Region
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Logistics2Region");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Mellatec.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Logistics2Region");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Logistics2Region", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Mellatec.Data.SqlClient.Logistics2Region>("PelbeRex_DevelopeModel.FK_Logistics2Region_Regions", "Logistics2Region", value);
                 }
             }
         }
@@ -563,17 +563,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnPackages_Regions", "ReturnPackage")]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<PelbeRex.Data.SqlClient.ReturnPackage> ReturnPackages
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Mellatec.Data.SqlClient.ReturnPackage> ReturnPackages
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.ReturnPackage>("PelbeRex_DevelopeModel.FK_ReturnPackages_Regions", "ReturnPackage");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Mellatec.Data.SqlClient.ReturnPackage>("PelbeRex_DevelopeModel.FK_ReturnPackages_Regions", "ReturnPackage");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.ReturnPackage>("PelbeRex_DevelopeModel.FK_ReturnPackages_Regions", "ReturnPackage", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Mellatec.Data.SqlClient.ReturnPackage>("PelbeRex_DevelopeModel.FK_ReturnPackages_Regions", "ReturnPackage", value);
                 }
             }
         }

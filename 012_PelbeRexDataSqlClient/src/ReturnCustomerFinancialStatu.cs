@@ -1,6 +1,6 @@
 #pragma warning disable CS1591
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     using System;
     using System.Data.Entity.Core.Objects;
@@ -323,7 +323,7 @@ namespace PelbeRex.Data.SqlClient
             {
                 // The relationship name must match the model's association exactly, including the
                 // namespace prefix, or the lookup fails at runtime.
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrders_ReturnCustomerFinancialStatus", "ReturnOrder");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Mellatec.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrders_ReturnCustomerFinancialStatus", "ReturnOrder");
             }
             set
             {
@@ -331,7 +331,7 @@ namespace PelbeRex.Data.SqlClient
                 // null; deserializers may call this setter with a fresh collection.
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrders_ReturnCustomerFinancialStatus", "ReturnOrder", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Mellatec.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrders_ReturnCustomerFinancialStatus", "ReturnOrder", value);
                 }
             }
         }

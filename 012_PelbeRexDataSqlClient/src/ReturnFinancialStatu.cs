@@ -1,6 +1,6 @@
 #pragma warning disable CS1591
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     using System;
     using System.Data.Entity.Core.Objects;
@@ -315,14 +315,14 @@ namespace PelbeRex.Data.SqlClient
             {
                 // The association name must match the model exactly; a mismatch fails only when
                 // the property is read.
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrders_ReturnFinancialStatus", "ReturnOrder");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Mellatec.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrders_ReturnFinancialStatus", "ReturnOrder");
             }
             set
             {
                 // Null is ignored so the related collection always exists once requested.
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrders_ReturnFinancialStatus", "ReturnOrder", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Mellatec.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrders_ReturnFinancialStatus", "ReturnOrder", value);
                 }
             }
         }

@@ -1,6 +1,6 @@
 #pragma warning disable CS1591
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     using System;
     using System.Data.Entity.Core.Objects;
@@ -319,14 +319,14 @@ namespace PelbeRex.Data.SqlClient
             {
                 // This association name must match the model's freight-record relationship
                 // exactly.
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.ExpressFreightRecord>("PelbeRex_DevelopeModel.FK_ExpressFreightRecords_ReturnFreightPayMode", "ExpressFreightRecord");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Mellatec.Data.SqlClient.ExpressFreightRecord>("PelbeRex_DevelopeModel.FK_ExpressFreightRecords_ReturnFreightPayMode", "ExpressFreightRecord");
             }
             set
             {
                 // A null value is skipped so the collection is never cleared by assignment.
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.ExpressFreightRecord>("PelbeRex_DevelopeModel.FK_ExpressFreightRecords_ReturnFreightPayMode", "ExpressFreightRecord", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Mellatec.Data.SqlClient.ExpressFreightRecord>("PelbeRex_DevelopeModel.FK_ExpressFreightRecords_ReturnFreightPayMode", "ExpressFreightRecord", value);
                 }
             }
         }
@@ -345,14 +345,14 @@ namespace PelbeRex.Data.SqlClient
             {
                 // Keep this name distinct from the freight-record association; swapping them binds
                 // the wrong relationship.
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrders_ReturnFreightPayMode", "ReturnOrder");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Mellatec.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrders_ReturnFreightPayMode", "ReturnOrder");
             }
             set
             {
                 // Null assignment is ignored, as with the freight-record collection.
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrders_ReturnFreightPayMode", "ReturnOrder", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Mellatec.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrders_ReturnFreightPayMode", "ReturnOrder", value);
                 }
             }
         }

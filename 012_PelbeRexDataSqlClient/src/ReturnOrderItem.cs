@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     #region Entities
     
@@ -340,20 +340,20 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnOrderItems_RefundReasons", "RefundReason")]
-        public global::PelbeRex.Data.SqlClient.RefundReason RefundReason
+        public global::Mellatec.Data.SqlClient.RefundReason RefundReason
         {
             get
             {
                 // Reading Value returns null when the reason has not been loaded or attached; it
                 // does not load it, so call Load on RefundReasonReference or include it in the
                 // query first.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.RefundReason>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_RefundReasons", "RefundReason").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.RefundReason>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_RefundReasons", "RefundReason").Value;
             }
             // Setting the reference replaces the related reason on the tracked graph; assigning
             // null removes the link on this side.
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.RefundReason>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_RefundReasons", "RefundReason").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.RefundReason>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_RefundReasons", "RefundReason").Value = value;
             }
         }
         /// <summary>
@@ -361,11 +361,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.RefundReason> RefundReasonReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Mellatec.Data.SqlClient.RefundReason> RefundReasonReference
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.RefundReason>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_RefundReasons", "RefundReason");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.RefundReason>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_RefundReasons", "RefundReason");
             }
             set
             {
@@ -373,7 +373,7 @@ namespace PelbeRex.Data.SqlClient
                 // cannot be detached by setting this property to null.
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.RefundReason>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_RefundReasons", "RefundReason", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Mellatec.Data.SqlClient.RefundReason>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_RefundReasons", "RefundReason", value);
                 }
             }
         }
@@ -385,17 +385,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem")]
-        public global::PelbeRex.Data.SqlClient.CustomerOrderItem CustomerOrderItem
+        public global::Mellatec.Data.SqlClient.CustomerOrderItem CustomerOrderItem
         {
             get
             {
                 // Returns null when the customer order line is not loaded or CustomerOrderItemId
                 // is null, so null here does not prove the item has no customer line.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem").Value = value;
             }
         }
         /// <summary>
@@ -403,17 +403,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.CustomerOrderItem> CustomerOrderItemReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Mellatec.Data.SqlClient.CustomerOrderItem> CustomerOrderItemReference
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Mellatec.Data.SqlClient.CustomerOrderItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_CustomerOrderItems", "CustomerOrderItem", value);
                 }
             }
         }
@@ -425,17 +425,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnOrderItems_PurchaseItems", "PurchaseItem")]
-        public global::PelbeRex.Data.SqlClient.PurchaseItem PurchaseItem
+        public global::Mellatec.Data.SqlClient.PurchaseItem PurchaseItem
         {
             get
             {
                 // Same as the other references: a null Value can mean either no purchase line or
                 // one not yet loaded.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.PurchaseItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_PurchaseItems", "PurchaseItem").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.PurchaseItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_PurchaseItems", "PurchaseItem").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.PurchaseItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_PurchaseItems", "PurchaseItem").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.PurchaseItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_PurchaseItems", "PurchaseItem").Value = value;
             }
         }
         /// <summary>
@@ -443,17 +443,17 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.PurchaseItem> PurchaseItemReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Mellatec.Data.SqlClient.PurchaseItem> PurchaseItemReference
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.PurchaseItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_PurchaseItems", "PurchaseItem");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.PurchaseItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_PurchaseItems", "PurchaseItem");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.PurchaseItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_PurchaseItems", "PurchaseItem", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Mellatec.Data.SqlClient.PurchaseItem>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_PurchaseItems", "PurchaseItem", value);
                 }
             }
         }
@@ -465,17 +465,17 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ReturnOrderItems_ReturnOrders", "ReturnOrder")]
-        public global::PelbeRex.Data.SqlClient.ReturnOrder ReturnOrder
+        public global::Mellatec.Data.SqlClient.ReturnOrder ReturnOrder
         {
             get
             {
                 // The parent return order is reached through the relationship; ReturnOrderId above
                 // and this reference describe the same parent and should stay in agreement.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_ReturnOrders", "ReturnOrder").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_ReturnOrders", "ReturnOrder").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_ReturnOrders", "ReturnOrder").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_ReturnOrders", "ReturnOrder").Value = value;
             }
         }
         /// <summary>
@@ -483,11 +483,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.ReturnOrder> ReturnOrderReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Mellatec.Data.SqlClient.ReturnOrder> ReturnOrderReference
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_ReturnOrders", "ReturnOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_ReturnOrders", "ReturnOrder");
             }
             set
             {
@@ -495,7 +495,7 @@ namespace PelbeRex.Data.SqlClient
                 // reference in place.
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_ReturnOrders", "ReturnOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Mellatec.Data.SqlClient.ReturnOrder>("PelbeRex_DevelopeModel.FK_ReturnOrderItems_ReturnOrders", "ReturnOrder", value);
                 }
             }
         }

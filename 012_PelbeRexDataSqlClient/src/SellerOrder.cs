@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// Entity for one seller order, tracked by an Entity Framework ObjectContext. IsReference on

@@ -4,7 +4,7 @@ using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     [Serializable]
     [DataContract(IsReference=true)]
@@ -2257,5 +2257,29 @@ namespace PelbeRex.Data.SqlClient
 
         #endregion
 
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Decimal ServiceCharge
+        {
+            get
+            {
+                return _ServiceCharge;
+            }
+            set
+            {
+                OnServiceChargeChanging(value);
+                ReportPropertyChanging("ServiceCharge");
+                _ServiceCharge = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ServiceCharge");
+                ReportPropertyChanged("ServiceCharge");
+                OnServiceChargeChanged();
+            }
+        }
+        private global::System.Decimal _ServiceCharge;
+        partial void OnServiceChargeChanging(global::System.Decimal value);
+        partial void OnServiceChargeChanged();
     }
 }

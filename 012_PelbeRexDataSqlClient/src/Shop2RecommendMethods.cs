@@ -6,13 +6,13 @@ using System.Runtime.Serialization;
 
 #region EDM 关系元数据
 
-[assembly: EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_Shop2RecommendMethods_ShopRecommendMethods", "ShopRecommendMethod", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(PelbeRex.Data.SqlClient.ShopRecommendMethod), "Shop2RecommendMethods", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(PelbeRex.Data.SqlClient.Shop2RecommendMethods))]
+[assembly: EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_Shop2RecommendMethods_ShopRecommendMethods", "ShopRecommendMethod", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(Mellatec.Data.SqlClient.ShopRecommendMethod), "Shop2RecommendMethods", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.SqlClient.Shop2RecommendMethods))]
 
-[assembly: EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_Shop2RecommendMethods_Shops", "Shop", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(PelbeRex.Data.SqlClient.Shop), "Shop2RecommendMethods", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(PelbeRex.Data.SqlClient.Shop2RecommendMethods))]
+[assembly: EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_Shop2RecommendMethods_Shops", "Shop", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(Mellatec.Data.SqlClient.Shop), "Shop2RecommendMethods", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.SqlClient.Shop2RecommendMethods))]
 
 #endregion
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     #region 实体
     

@@ -7,11 +7,11 @@ using System.Runtime.Serialization;
 [assembly: EdmSchemaAttribute()]
 #region EDM 关系元数据
 
-[assembly: EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_Shop_Promotions_Shops", "Shop", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(PelbeRex.Data.SqlClient.Shop), "Shop_Promotions", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(PelbeRex.Data.SqlClient.Shop_Promotions))]
+[assembly: EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_Shop_Promotions_Shops", "Shop", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(Mellatec.Data.SqlClient.Shop), "Shop_Promotions", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.SqlClient.Shop_Promotions))]
 
 #endregion
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     #region 实体
     

@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     using System;
     
@@ -434,14 +434,14 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_ExpressOrders_StockInModes", "ExpressOrder")]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::PelbeRex.Data.SqlClient.ExpressOrder> ExpressOrders
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::Mellatec.Data.SqlClient.ExpressOrder> ExpressOrders
         {
             get
             {
                 // The getter never returns null. It returns the relationship manager's collection
                 // for this relationship, which is empty until related express orders are loaded or
                 // added. An empty collection does not mean no rows reference this mode.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::PelbeRex.Data.SqlClient.ExpressOrder>("PelbeRex_DevelopeModel.FK_ExpressOrders_StockInModes", "ExpressOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::Mellatec.Data.SqlClient.ExpressOrder>("PelbeRex_DevelopeModel.FK_ExpressOrders_StockInModes", "ExpressOrder");
             }
             set
             {
@@ -450,7 +450,7 @@ namespace PelbeRex.Data.SqlClient
                 // is intended for entities not yet tracked, such as after deserialization.
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::PelbeRex.Data.SqlClient.ExpressOrder>("PelbeRex_DevelopeModel.FK_ExpressOrders_StockInModes", "ExpressOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::Mellatec.Data.SqlClient.ExpressOrder>("PelbeRex_DevelopeModel.FK_ExpressOrders_StockInModes", "ExpressOrder", value);
                 }
             }
         }

@@ -4,7 +4,7 @@ using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// The NamespaceName and Name must match the conceptual model. Renaming the class or namespace
@@ -1319,5 +1319,125 @@ namespace PelbeRex.Data.SqlClient
                 }
             }
         }
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int64 CarRecordId
+        {
+            get
+            {
+                return _CarRecordId;
+            }
+            set
+            {
+                ReportPropertyChanging("CarRecordId");
+                _CarRecordId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CarRecordId");
+                ReportPropertyChanged("CarRecordId");
+            }
+        }
+        private global::System.Int64 _CarRecordId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String EmployeeNo
+        {
+            get
+            {
+                return _EmployeeNo;
+            }
+            set
+            {
+                ReportPropertyChanging("EmployeeNo");
+                _EmployeeNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EmployeeNo");
+                ReportPropertyChanged("EmployeeNo");
+            }
+        }
+        private global::System.String _EmployeeNo;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Decimal PackageHeight
+        {
+            get
+            {
+                return _PackageHeight;
+            }
+            set
+            {
+                ReportPropertyChanging("PackageHeight");
+                _PackageHeight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PackageHeight");
+                ReportPropertyChanged("PackageHeight");
+            }
+        }
+        private global::System.Decimal _PackageHeight;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Decimal PackageLength
+        {
+            get
+            {
+                return _PackageLength;
+            }
+            set
+            {
+                ReportPropertyChanging("PackageLength");
+                _PackageLength = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PackageLength");
+                ReportPropertyChanged("PackageLength");
+            }
+        }
+        private global::System.Decimal _PackageLength;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Decimal PackageWidth
+        {
+            get
+            {
+                return _PackageWidth;
+            }
+            set
+            {
+                ReportPropertyChanging("PackageWidth");
+                _PackageWidth = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PackageWidth");
+                ReportPropertyChanged("PackageWidth");
+            }
+        }
+        private global::System.Decimal _PackageWidth;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String VipCode
+        {
+            get
+            {
+                return _VipCode;
+            }
+            set
+            {
+                ReportPropertyChanging("VipCode");
+                _VipCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VipCode");
+                ReportPropertyChanged("VipCode");
+            }
+        }
+        private global::System.String _VipCode;
     }
 }

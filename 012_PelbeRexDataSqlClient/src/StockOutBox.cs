@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient {
+namespace Mellatec.Data.SqlClient {
     #region Entities
     
     /// <summary>
@@ -1460,6 +1460,326 @@ namespace PelbeRex.Data.SqlClient {
             }
         }
         #endregion
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Byte> BoxCategoryId
+        {
+            get
+            {
+                return _BoxCategoryId;
+            }
+            set
+            {
+                ReportPropertyChanging("BoxCategoryId");
+                _BoxCategoryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxCategoryId");
+                ReportPropertyChanged("BoxCategoryId");
+            }
+        }
+        private global::System.Nullable<global::System.Byte> _BoxCategoryId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> BoxFreight
+        {
+            get
+            {
+                return _BoxFreight;
+            }
+            set
+            {
+                ReportPropertyChanging("BoxFreight");
+                _BoxFreight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxFreight");
+                ReportPropertyChanged("BoxFreight");
+            }
+        }
+        private global::System.Nullable<global::System.Decimal> _BoxFreight;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> BoxGoodPayment
+        {
+            get
+            {
+                return _BoxGoodPayment;
+            }
+            set
+            {
+                ReportPropertyChanging("BoxGoodPayment");
+                _BoxGoodPayment = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxGoodPayment");
+                ReportPropertyChanged("BoxGoodPayment");
+            }
+        }
+        private global::System.Nullable<global::System.Decimal> _BoxGoodPayment;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int32 BoxGoodTypeId
+        {
+            get
+            {
+                return _BoxGoodTypeId;
+            }
+            set
+            {
+                ReportPropertyChanging("BoxGoodTypeId");
+                _BoxGoodTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BoxGoodTypeId");
+                ReportPropertyChanged("BoxGoodTypeId");
+            }
+        }
+        private global::System.Int32 _BoxGoodTypeId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> CNForkliftFee
+        {
+            get
+            {
+                return _CNForkliftFee;
+            }
+            set
+            {
+                ReportPropertyChanging("CNForkliftFee");
+                _CNForkliftFee = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CNForkliftFee");
+                ReportPropertyChanged("CNForkliftFee");
+            }
+        }
+        private global::System.Nullable<global::System.Decimal> _CNForkliftFee;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Guid> CabinetUniqueId
+        {
+            get
+            {
+                return _CabinetUniqueId;
+            }
+            set
+            {
+                ReportPropertyChanging("CabinetUniqueId");
+                _CabinetUniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CabinetUniqueId");
+                ReportPropertyChanged("CabinetUniqueId");
+            }
+        }
+        private global::System.Nullable<global::System.Guid> _CabinetUniqueId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int32 CalculateFreightTypeId
+        {
+            get
+            {
+                return _CalculateFreightTypeId;
+            }
+            set
+            {
+                ReportPropertyChanging("CalculateFreightTypeId");
+                _CalculateFreightTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CalculateFreightTypeId");
+                ReportPropertyChanged("CalculateFreightTypeId");
+            }
+        }
+        private global::System.Int32 _CalculateFreightTypeId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Boolean IsNeedPayFreight
+        {
+            get
+            {
+                return _IsNeedPayFreight;
+            }
+            set
+            {
+                ReportPropertyChanging("IsNeedPayFreight");
+                _IsNeedPayFreight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsNeedPayFreight");
+                ReportPropertyChanged("IsNeedPayFreight");
+            }
+        }
+        private global::System.Boolean _IsNeedPayFreight;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Boolean IsSync
+        {
+            get
+            {
+                return _IsSync;
+            }
+            set
+            {
+                ReportPropertyChanging("IsSync");
+                _IsSync = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsSync");
+                ReportPropertyChanged("IsSync");
+            }
+        }
+        private global::System.Boolean _IsSync;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> KHForkliftFee
+        {
+            get
+            {
+                return _KHForkliftFee;
+            }
+            set
+            {
+                ReportPropertyChanging("KHForkliftFee");
+                _KHForkliftFee = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "KHForkliftFee");
+                ReportPropertyChanged("KHForkliftFee");
+            }
+        }
+        private global::System.Nullable<global::System.Decimal> _KHForkliftFee;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String OrderNo
+        {
+            get
+            {
+                return _OrderNo;
+            }
+            set
+            {
+                ReportPropertyChanging("OrderNo");
+                _OrderNo = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OrderNo");
+                ReportPropertyChanged("OrderNo");
+            }
+        }
+        private global::System.String _OrderNo;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Byte QuoteTypeId
+        {
+            get
+            {
+                return _QuoteTypeId;
+            }
+            set
+            {
+                ReportPropertyChanging("QuoteTypeId");
+                _QuoteTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "QuoteTypeId");
+                ReportPropertyChanged("QuoteTypeId");
+            }
+        }
+        private global::System.Byte _QuoteTypeId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int64> StorageId
+        {
+            get
+            {
+                return _StorageId;
+            }
+            set
+            {
+                ReportPropertyChanging("StorageId");
+                _StorageId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StorageId");
+                ReportPropertyChanged("StorageId");
+            }
+        }
+        private global::System.Nullable<global::System.Int64> _StorageId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Byte> TranationalFreightTypeId
+        {
+            get
+            {
+                return _TranationalFreightTypeId;
+            }
+            set
+            {
+                ReportPropertyChanging("TranationalFreightTypeId");
+                _TranationalFreightTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TranationalFreightTypeId");
+                ReportPropertyChanged("TranationalFreightTypeId");
+            }
+        }
+        private global::System.Nullable<global::System.Byte> _TranationalFreightTypeId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int32> TransferWarehouseId
+        {
+            get
+            {
+                return _TransferWarehouseId;
+            }
+            set
+            {
+                ReportPropertyChanging("TransferWarehouseId");
+                _TransferWarehouseId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TransferWarehouseId");
+                ReportPropertyChanged("TransferWarehouseId");
+            }
+        }
+        private global::System.Nullable<global::System.Int32> _TransferWarehouseId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String VipCode
+        {
+            get
+            {
+                return _VipCode;
+            }
+            set
+            {
+                ReportPropertyChanging("VipCode");
+                _VipCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VipCode");
+                ReportPropertyChanged("VipCode");
+            }
+        }
+        private global::System.String _VipCode;
     }
     #endregion
 }

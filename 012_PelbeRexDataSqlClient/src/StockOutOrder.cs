@@ -2,7 +2,7 @@
 
 using System;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     #region 实体
     
@@ -1068,6 +1068,54 @@ namespace PelbeRex.Data.SqlClient
         }
         #endregion
     
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Boolean IsAssign
+        {
+            get
+            {
+                return _IsAssign;
+            }
+            set
+            {
+                OnIsAssignChanging(value);
+                ReportPropertyChanging("IsAssign");
+                _IsAssign = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsAssign");
+                ReportPropertyChanged("IsAssign");
+                OnIsAssignChanged();
+            }
+        }
+        private global::System.Boolean _IsAssign;
+        partial void OnIsAssignChanging(global::System.Boolean value);
+        partial void OnIsAssignChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String VipCode
+        {
+            get
+            {
+                return _VipCode;
+            }
+            set
+            {
+                OnVipCodeChanging(value);
+                ReportPropertyChanging("VipCode");
+                _VipCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "VipCode");
+                ReportPropertyChanged("VipCode");
+                OnVipCodeChanged();
+            }
+        }
+        private global::System.String _VipCode;
+        partial void OnVipCodeChanging(global::System.String value);
+        partial void OnVipCodeChanged();
     }
     
     #endregion

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     using System;
     using System.Data.Entity.Core.Objects.DataClasses;

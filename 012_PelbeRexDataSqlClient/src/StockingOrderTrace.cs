@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     using System;
     
@@ -395,7 +395,7 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder")]
-        public global::PelbeRex.Data.SqlClient.ApplyForStockingOrder ApplyForStockingOrder
+        public global::Mellatec.Data.SqlClient.ApplyForStockingOrder ApplyForStockingOrder
         {
             get
             {
@@ -403,11 +403,11 @@ namespace PelbeRex.Data.SqlClient
                 // order was never loaded or attached, this returns null even when OrderId points
                 // to an existing row. Call Load on ApplyForStockingOrderReference, or include the
                 // relation in the query, before depending on it.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ApplyForStockingOrder>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.ApplyForStockingOrder>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ApplyForStockingOrder>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.ApplyForStockingOrder>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder").Value = value;
             }
         }
         /// <summary>
@@ -415,14 +415,14 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.ApplyForStockingOrder> ApplyForStockingOrderReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Mellatec.Data.SqlClient.ApplyForStockingOrder> ApplyForStockingOrderReference
         {
             get
             {
                 // This returns the live EntityReference, not a copy. Load, Attach and IsLoaded on
                 // it act on this entity's relationship directly. Repeated calls yield the same
                 // reference for the same relationship name.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.ApplyForStockingOrder>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.ApplyForStockingOrder>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder");
             }
             set
             {
@@ -433,7 +433,7 @@ namespace PelbeRex.Data.SqlClient
                 // throw.
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.ApplyForStockingOrder>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Mellatec.Data.SqlClient.ApplyForStockingOrder>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_ApplyForStockingOrders", "ApplyForStockingOrder", value);
                 }
             }
         }
@@ -444,7 +444,7 @@ namespace PelbeRex.Data.SqlClient
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_StockingOrderTraces_MessageFormats", "MessageFormat")]
-        public global::PelbeRex.Data.SqlClient.MessageFormat MessageFormat
+        public global::Mellatec.Data.SqlClient.MessageFormat MessageFormat
         {
             get
             {
@@ -452,11 +452,11 @@ namespace PelbeRex.Data.SqlClient
                 // is unset. The scalar id and this navigation value describe the same link and
                 // must agree. Assigning one without the other can leave them pointing at different
                 // rows until the context reconciles them.
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.MessageFormat>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_MessageFormats", "MessageFormat").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.MessageFormat>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_MessageFormats", "MessageFormat").Value;
             }
             set
             {
-                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.MessageFormat>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_MessageFormats", "MessageFormat").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.MessageFormat>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_MessageFormats", "MessageFormat").Value = value;
             }
         }
         /// <summary>
@@ -464,11 +464,11 @@ namespace PelbeRex.Data.SqlClient
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::PelbeRex.Data.SqlClient.MessageFormat> MessageFormatReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Mellatec.Data.SqlClient.MessageFormat> MessageFormatReference
         {
             get
             {
-                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::PelbeRex.Data.SqlClient.MessageFormat>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_MessageFormats", "MessageFormat");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::Mellatec.Data.SqlClient.MessageFormat>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_MessageFormats", "MessageFormat");
             }
             set
             {
@@ -478,7 +478,7 @@ namespace PelbeRex.Data.SqlClient
                 // fresh or detached entity.
                 if ((value != null))
                 {
-                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::PelbeRex.Data.SqlClient.MessageFormat>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_MessageFormats", "MessageFormat", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::Mellatec.Data.SqlClient.MessageFormat>("PelbeRex_DevelopeModel.FK_StockingOrderTraces_MessageFormats", "MessageFormat", value);
                 }
             }
         }

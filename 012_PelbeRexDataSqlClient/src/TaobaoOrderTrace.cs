@@ -1,6 +1,6 @@
-#region PelbeRex.Data.SqlClient 实体类：淘宝订单跟踪搜索临时表类文件
+#region Mellatec.Data.SqlClient 实体类：淘宝订单跟踪搜索临时表类文件
 /***********************************************************
- * 命名空间：PelbeRex.Data.SqlClient
+ * 命名空间：Mellatec.Data.SqlClient
  * 类 名 称：TaobaoOrderTrace
  ***********************************************************/
 #endregion
@@ -13,9 +13,9 @@ using System.Runtime.Serialization;
 using Mellatec.Data;
 using Mellatec.Data.SqlClient;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
-    #region PelbeRex.Data.SqlClient 实体类：淘宝订单跟踪搜索临时表类
+    #region Mellatec.Data.SqlClient 实体类：淘宝订单跟踪搜索临时表类
     
     /// <summary>
     /// 表：TaobaoOrderTraces

@@ -1,6 +1,6 @@
-#region PelbeRex.Data.SqlClient 实体类：超时订单客服解决方式表类文件
+#region Mellatec.Data.SqlClient 实体类：超时订单客服解决方式表类文件
 /***********************************************************
- * 命名空间：PelbeRex.Data.SqlClient
+ * 命名空间：Mellatec.Data.SqlClient
  * 类 名 称：TimeOutOrdersCustomerDecision
  ***********************************************************/
 #endregion
@@ -14,9 +14,9 @@ using System.Xml.Serialization;
 using Mellatec.Data;
 using Mellatec.Data.SqlClient;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
-    #region PelbeRex.Data.SqlClient 实体类：超时订单客服解决方式表类
+    #region Mellatec.Data.SqlClient 实体类：超时订单客服解决方式表类
     
     /// <summary>
     /// 表：TimeOutOrdersCustomerDecisions

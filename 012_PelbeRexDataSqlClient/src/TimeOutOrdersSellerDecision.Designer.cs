@@ -2,7 +2,7 @@
 
 using System;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// No Metadata Documentation available.

@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     using System;
     using System.ComponentModel;
@@ -465,5 +465,685 @@ namespace PelbeRex.Data.SqlClient
                 }
             }
         }
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> ActualCustomerAbroadFreight
+        {
+            get
+            {
+                return _ActualCustomerAbroadFreight;
+            }
+            set
+            {
+                ReportPropertyChanging("ActualCustomerAbroadFreight");
+                _ActualCustomerAbroadFreight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ActualCustomerAbroadFreight");
+                ReportPropertyChanged("ActualCustomerAbroadFreight");
+            }
+        }
+        private global::System.Nullable<global::System.Decimal> _ActualCustomerAbroadFreight;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Guid> AddressUniqueId
+        {
+            get
+            {
+                return _AddressUniqueId;
+            }
+            set
+            {
+                ReportPropertyChanging("AddressUniqueId");
+                _AddressUniqueId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AddressUniqueId");
+                ReportPropertyChanged("AddressUniqueId");
+            }
+        }
+        private global::System.Nullable<global::System.Guid> _AddressUniqueId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int64 AssignedPickUpId
+        {
+            get
+            {
+                return _AssignedPickUpId;
+            }
+            set
+            {
+                ReportPropertyChanging("AssignedPickUpId");
+                _AssignedPickUpId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AssignedPickUpId");
+                ReportPropertyChanged("AssignedPickUpId");
+            }
+        }
+        private global::System.Int64 _AssignedPickUpId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String AssignedPickUpName
+        {
+            get
+            {
+                return _AssignedPickUpName;
+            }
+            set
+            {
+                ReportPropertyChanging("AssignedPickUpName");
+                _AssignedPickUpName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AssignedPickUpName");
+                ReportPropertyChanged("AssignedPickUpName");
+            }
+        }
+        private global::System.String _AssignedPickUpName;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> AssignedPickUpOn
+        {
+            get
+            {
+                return _AssignedPickUpOn;
+            }
+            set
+            {
+                ReportPropertyChanging("AssignedPickUpOn");
+                _AssignedPickUpOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AssignedPickUpOn");
+                ReportPropertyChanged("AssignedPickUpOn");
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _AssignedPickUpOn;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String CityName
+        {
+            get
+            {
+                return _CityName;
+            }
+            set
+            {
+                ReportPropertyChanging("CityName");
+                _CityName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CityName");
+                ReportPropertyChanged("CityName");
+            }
+        }
+        private global::System.String _CityName;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String DistrictName
+        {
+            get
+            {
+                return _DistrictName;
+            }
+            set
+            {
+                ReportPropertyChanging("DistrictName");
+                _DistrictName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "DistrictName");
+                ReportPropertyChanged("DistrictName");
+            }
+        }
+        private global::System.String _DistrictName;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> ExpectPickUpEndTime
+        {
+            get
+            {
+                return _ExpectPickUpEndTime;
+            }
+            set
+            {
+                ReportPropertyChanging("ExpectPickUpEndTime");
+                _ExpectPickUpEndTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExpectPickUpEndTime");
+                ReportPropertyChanged("ExpectPickUpEndTime");
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _ExpectPickUpEndTime;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> ExpectPickUpTime
+        {
+            get
+            {
+                return _ExpectPickUpTime;
+            }
+            set
+            {
+                ReportPropertyChanging("ExpectPickUpTime");
+                _ExpectPickUpTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExpectPickUpTime");
+                ReportPropertyChanged("ExpectPickUpTime");
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _ExpectPickUpTime;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Boolean IsAdvance
+        {
+            get
+            {
+                return _IsAdvance;
+            }
+            set
+            {
+                ReportPropertyChanging("IsAdvance");
+                _IsAdvance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsAdvance");
+                ReportPropertyChanged("IsAdvance");
+            }
+        }
+        private global::System.Boolean _IsAdvance;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Boolean IsQuavaTor
+        {
+            get
+            {
+                return _IsQuavaTor;
+            }
+            set
+            {
+                ReportPropertyChanging("IsQuavaTor");
+                _IsQuavaTor = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsQuavaTor");
+                ReportPropertyChanged("IsQuavaTor");
+            }
+        }
+        private global::System.Boolean _IsQuavaTor;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String LatSize
+        {
+            get
+            {
+                return _LatSize;
+            }
+            set
+            {
+                ReportPropertyChanging("LatSize");
+                _LatSize = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "LatSize");
+                ReportPropertyChanged("LatSize");
+            }
+        }
+        private global::System.String _LatSize;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String LngSize
+        {
+            get
+            {
+                return _LngSize;
+            }
+            set
+            {
+                ReportPropertyChanging("LngSize");
+                _LngSize = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "LngSize");
+                ReportPropertyChanged("LngSize");
+            }
+        }
+        private global::System.String _LngSize;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Byte PackageTypeId
+        {
+            get
+            {
+                return _PackageTypeId;
+            }
+            set
+            {
+                ReportPropertyChanging("PackageTypeId");
+                _PackageTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PackageTypeId");
+                ReportPropertyChanged("PackageTypeId");
+            }
+        }
+        private global::System.Byte _PackageTypeId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int64> PayFreightById
+        {
+            get
+            {
+                return _PayFreightById;
+            }
+            set
+            {
+                ReportPropertyChanging("PayFreightById");
+                _PayFreightById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayFreightById");
+                ReportPropertyChanged("PayFreightById");
+            }
+        }
+        private global::System.Nullable<global::System.Int64> _PayFreightById;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String PayFreightByName
+        {
+            get
+            {
+                return _PayFreightByName;
+            }
+            set
+            {
+                ReportPropertyChanging("PayFreightByName");
+                _PayFreightByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PayFreightByName");
+                ReportPropertyChanged("PayFreightByName");
+            }
+        }
+        private global::System.String _PayFreightByName;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> PayFreightOn
+        {
+            get
+            {
+                return _PayFreightOn;
+            }
+            set
+            {
+                ReportPropertyChanging("PayFreightOn");
+                _PayFreightOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayFreightOn");
+                ReportPropertyChanged("PayFreightOn");
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _PayFreightOn;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int32 PickUpTypeId
+        {
+            get
+            {
+                return _PickUpTypeId;
+            }
+            set
+            {
+                ReportPropertyChanging("PickUpTypeId");
+                _PickUpTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PickUpTypeId");
+                ReportPropertyChanged("PickUpTypeId");
+            }
+        }
+        private global::System.Int32 _PickUpTypeId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int64 PrintedById
+        {
+            get
+            {
+                return _PrintedById;
+            }
+            set
+            {
+                ReportPropertyChanging("PrintedById");
+                _PrintedById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PrintedById");
+                ReportPropertyChanged("PrintedById");
+            }
+        }
+        private global::System.Int64 _PrintedById;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String PrintedByName
+        {
+            get
+            {
+                return _PrintedByName;
+            }
+            set
+            {
+                ReportPropertyChanging("PrintedByName");
+                _PrintedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PrintedByName");
+                ReportPropertyChanged("PrintedByName");
+            }
+        }
+        private global::System.String _PrintedByName;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> PrintedOn
+        {
+            get
+            {
+                return _PrintedOn;
+            }
+            set
+            {
+                ReportPropertyChanging("PrintedOn");
+                _PrintedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PrintedOn");
+                ReportPropertyChanged("PrintedOn");
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _PrintedOn;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String QcAddress
+        {
+            get
+            {
+                return _QcAddress;
+            }
+            set
+            {
+                ReportPropertyChanging("QcAddress");
+                _QcAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "QcAddress");
+                ReportPropertyChanged("QcAddress");
+            }
+        }
+        private global::System.String _QcAddress;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String RandomCode
+        {
+            get
+            {
+                return _RandomCode;
+            }
+            set
+            {
+                ReportPropertyChanging("RandomCode");
+                _RandomCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RandomCode");
+                ReportPropertyChanged("RandomCode");
+            }
+        }
+        private global::System.String _RandomCode;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Guid RecordId
+        {
+            get
+            {
+                return _RecordId;
+            }
+            set
+            {
+                ReportPropertyChanging("RecordId");
+                _RecordId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RecordId");
+                ReportPropertyChanged("RecordId");
+            }
+        }
+        private global::System.Guid _RecordId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int32> SelfPickNumber
+        {
+            get
+            {
+                return _SelfPickNumber;
+            }
+            set
+            {
+                ReportPropertyChanging("SelfPickNumber");
+                _SelfPickNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SelfPickNumber");
+                ReportPropertyChanged("SelfPickNumber");
+            }
+        }
+        private global::System.Nullable<global::System.Int32> _SelfPickNumber;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> SelfPickNumberTime
+        {
+            get
+            {
+                return _SelfPickNumberTime;
+            }
+            set
+            {
+                ReportPropertyChanging("SelfPickNumberTime");
+                _SelfPickNumberTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "SelfPickNumberTime");
+                ReportPropertyChanged("SelfPickNumberTime");
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _SelfPickNumberTime;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int32> ServiceTypeId
+        {
+            get
+            {
+                return _ServiceTypeId;
+            }
+            set
+            {
+                ReportPropertyChanging("ServiceTypeId");
+                _ServiceTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ServiceTypeId");
+                ReportPropertyChanged("ServiceTypeId");
+            }
+        }
+        private global::System.Nullable<global::System.Int32> _ServiceTypeId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Decimal> ShouldCustomerAbroadFreight
+        {
+            get
+            {
+                return _ShouldCustomerAbroadFreight;
+            }
+            set
+            {
+                ReportPropertyChanging("ShouldCustomerAbroadFreight");
+                _ShouldCustomerAbroadFreight = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShouldCustomerAbroadFreight");
+                ReportPropertyChanged("ShouldCustomerAbroadFreight");
+            }
+        }
+        private global::System.Nullable<global::System.Decimal> _ShouldCustomerAbroadFreight;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Byte StatuId
+        {
+            get
+            {
+                return _StatuId;
+            }
+            set
+            {
+                ReportPropertyChanging("StatuId");
+                _StatuId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StatuId");
+                ReportPropertyChanged("StatuId");
+            }
+        }
+        private global::System.Byte _StatuId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int64> StockOutById
+        {
+            get
+            {
+                return _StockOutById;
+            }
+            set
+            {
+                ReportPropertyChanging("StockOutById");
+                _StockOutById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutById");
+                ReportPropertyChanged("StockOutById");
+            }
+        }
+        private global::System.Nullable<global::System.Int64> _StockOutById;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String StockOutByName
+        {
+            get
+            {
+                return _StockOutByName;
+            }
+            set
+            {
+                ReportPropertyChanging("StockOutByName");
+                _StockOutByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "StockOutByName");
+                ReportPropertyChanged("StockOutByName");
+            }
+        }
+        private global::System.String _StockOutByName;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> StockOutOn
+        {
+            get
+            {
+                return _StockOutOn;
+            }
+            set
+            {
+                ReportPropertyChanging("StockOutOn");
+                _StockOutOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StockOutOn");
+                ReportPropertyChanged("StockOutOn");
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _StockOutOn;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int64> StorageId
+        {
+            get
+            {
+                return _StorageId;
+            }
+            set
+            {
+                ReportPropertyChanging("StorageId");
+                _StorageId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StorageId");
+                ReportPropertyChanged("StorageId");
+            }
+        }
+        private global::System.Nullable<global::System.Int64> _StorageId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int32> TargetWarehouseId
+        {
+            get
+            {
+                return _TargetWarehouseId;
+            }
+            set
+            {
+                ReportPropertyChanging("TargetWarehouseId");
+                _TargetWarehouseId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TargetWarehouseId");
+                ReportPropertyChanged("TargetWarehouseId");
+            }
+        }
+        private global::System.Nullable<global::System.Int32> _TargetWarehouseId;
     }
 }

@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     using System;
     using System.ComponentModel;
@@ -153,5 +153,105 @@ namespace PelbeRex.Data.SqlClient
                 }
             }
         }
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int64 NoticeId
+        {
+            get
+            {
+                return _NoticeId;
+            }
+            set
+            {
+                ReportPropertyChanging("NoticeId");
+                _NoticeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "NoticeId");
+                ReportPropertyChanged("NoticeId");
+            }
+        }
+        private global::System.Int64 _NoticeId;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int64 PickById
+        {
+            get
+            {
+                return _PickById;
+            }
+            set
+            {
+                ReportPropertyChanging("PickById");
+                _PickById = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PickById");
+                ReportPropertyChanged("PickById");
+            }
+        }
+        private global::System.Int64 _PickById;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String PickByName
+        {
+            get
+            {
+                return _PickByName;
+            }
+            set
+            {
+                ReportPropertyChanging("PickByName");
+                _PickByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PickByName");
+                ReportPropertyChanged("PickByName");
+            }
+        }
+        private global::System.String _PickByName;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> PickOn
+        {
+            get
+            {
+                return _PickOn;
+            }
+            set
+            {
+                ReportPropertyChanging("PickOn");
+                _PickOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PickOn");
+                ReportPropertyChanged("PickOn");
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _PickOn;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Guid> TransferId
+        {
+            get
+            {
+                return _TransferId;
+            }
+            set
+            {
+                ReportPropertyChanging("TransferId");
+                _TransferId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "TransferId");
+                ReportPropertyChanged("TransferId");
+            }
+        }
+        private global::System.Nullable<global::System.Guid> _TransferId;
     }
 }

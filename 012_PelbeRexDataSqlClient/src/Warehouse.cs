@@ -1,4 +1,4 @@
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     using System;
     using System.ComponentModel;
@@ -941,5 +941,25 @@ namespace PelbeRex.Data.SqlClient
     
         #endregion
 
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String Consignee
+        {
+            get
+            {
+                return _Consignee;
+            }
+            set
+            {
+                ReportPropertyChanging("Consignee");
+                _Consignee = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Consignee");
+                ReportPropertyChanged("Consignee");
+            }
+        }
+        private global::System.String _Consignee;
     }
 }

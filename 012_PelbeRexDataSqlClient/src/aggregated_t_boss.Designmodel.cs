@@ -4,7 +4,7 @@ using System.Data.Entity.Core.EntityClient;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     #region 实体
 

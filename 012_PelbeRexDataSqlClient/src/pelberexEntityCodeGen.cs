@@ -1,6 +1,6 @@
 using System;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     #region Metadata
 

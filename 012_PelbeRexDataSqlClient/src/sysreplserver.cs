@@ -2,7 +2,7 @@ using System;
 using System.Data.Entity.Core.Objects.DataClasses; // EntityObject 클래스가 정의됨
 using System.Runtime.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// No Metadata Documentation available.

@@ -2,7 +2,7 @@ using System;
 using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// Maps the EDM entity type named in the attribute. Every non-nullable column is flagged as

@@ -1,0 +1,136 @@
+using System;
+using System.ComponentModel;
+using System.Data.Entity.Core.Objects.DataClasses;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+namespace Mellatec.Data.SqlClient
+{
+    /// <summary>
+    /// No Metadata Documentation available.
+    /// </summary>
+    [EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="OrderItemsAuditType")]
+    [Serializable()]
+    [DataContractAttribute(IsReference=true)]
+    public partial class OrderItemsAuditType : EntityObject
+    {
+        #region Factory Method
+
+        /// <summary>
+        /// Create a new OrderItemsAuditType object.
+        /// </summary>
+        /// <param name="id">Initial value of the ID property.</param>
+        public static OrderItemsAuditType CreateOrderItemsAuditType(global::System.Byte id)
+        {
+            OrderItemsAuditType orderItemsAuditType = new OrderItemsAuditType();
+            orderItemsAuditType.ID = id;
+            return orderItemsAuditType;
+        }
+
+        #endregion
+
+        #region Primitive Properties
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Byte ID
+        {
+            get
+            {
+                return _ID;
+            }
+            set
+            {
+                if (_ID != value)
+                {
+                    OnIDChanging(value);
+                    ReportPropertyChanging("ID");
+                    _ID = StructuralObject.SetValidValue(value, "ID");
+                    ReportPropertyChanged("ID");
+                    OnIDChanged();
+                }
+            }
+        }
+        private global::System.Byte _ID;
+        partial void OnIDChanging(global::System.Byte value);
+        partial void OnIDChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String CnName
+        {
+            get
+            {
+                return _CnName;
+            }
+            set
+            {
+                OnCnNameChanging(value);
+                ReportPropertyChanging("CnName");
+                _CnName = StructuralObject.SetValidValue(value, true, "CnName");
+                ReportPropertyChanged("CnName");
+                OnCnNameChanged();
+            }
+        }
+        private global::System.String _CnName;
+        partial void OnCnNameChanging(global::System.String value);
+        partial void OnCnNameChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String EnName
+        {
+            get
+            {
+                return _EnName;
+            }
+            set
+            {
+                OnEnNameChanging(value);
+                ReportPropertyChanging("EnName");
+                _EnName = StructuralObject.SetValidValue(value, true, "EnName");
+                ReportPropertyChanged("EnName");
+                OnEnNameChanged();
+            }
+        }
+        private global::System.String _EnName;
+        partial void OnEnNameChanging(global::System.String value);
+        partial void OnEnNameChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String KHName
+        {
+            get
+            {
+                return _KHName;
+            }
+            set
+            {
+                OnKHNameChanging(value);
+                ReportPropertyChanging("KHName");
+                _KHName = StructuralObject.SetValidValue(value, true, "KHName");
+                ReportPropertyChanged("KHName");
+                OnKHNameChanged();
+            }
+        }
+        private global::System.String _KHName;
+        partial void OnKHNameChanging(global::System.String value);
+        partial void OnKHNameChanged();
+
+        #endregion
+
+    }
+}

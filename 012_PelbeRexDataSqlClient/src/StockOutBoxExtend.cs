@@ -1,0 +1,240 @@
+using System;
+using System.ComponentModel;
+using System.Data.Entity.Core.Objects.DataClasses;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+namespace Mellatec.Data.SqlClient
+{
+    /// <summary>
+    /// No Metadata Documentation available.
+    /// </summary>
+    [EdmEntityTypeAttribute(NamespaceName="PelbeRex_DevelopeModel", Name="StockOutBoxExtend")]
+    [Serializable()]
+    [DataContractAttribute(IsReference=true)]
+    public partial class StockOutBoxExtend : EntityObject
+    {
+        #region Factory Method
+
+        /// <summary>
+        /// Create a new StockOutBoxExtend object.
+        /// </summary>
+        /// <param name="uniqueId">Initial value of the UniqueId property.</param>
+        /// <param name="createdById">Initial value of the CreatedById property.</param>
+        /// <param name="createdByName">Initial value of the CreatedByName property.</param>
+        /// <param name="createdOn">Initial value of the CreatedOn property.</param>
+        /// <param name="isSpecBox">Initial value of the IsSpecBox property.</param>
+        public static StockOutBoxExtend CreateStockOutBoxExtend(global::System.Guid uniqueId, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Boolean isSpecBox)
+        {
+            StockOutBoxExtend stockOutBoxExtend = new StockOutBoxExtend();
+            stockOutBoxExtend.UniqueId = uniqueId;
+            stockOutBoxExtend.CreatedById = createdById;
+            stockOutBoxExtend.CreatedByName = createdByName;
+            stockOutBoxExtend.CreatedOn = createdOn;
+            stockOutBoxExtend.IsSpecBox = isSpecBox;
+            return stockOutBoxExtend;
+        }
+
+        #endregion
+
+        #region Primitive Properties
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Guid UniqueId
+        {
+            get
+            {
+                return _UniqueId;
+            }
+            set
+            {
+                if (_UniqueId != value)
+                {
+                    OnUniqueIdChanging(value);
+                    ReportPropertyChanging("UniqueId");
+                    _UniqueId = StructuralObject.SetValidValue(value, "UniqueId");
+                    ReportPropertyChanged("UniqueId");
+                    OnUniqueIdChanged();
+                }
+            }
+        }
+        private global::System.Guid _UniqueId;
+        partial void OnUniqueIdChanging(global::System.Guid value);
+        partial void OnUniqueIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String BoxSerialNo
+        {
+            get
+            {
+                return _BoxSerialNo;
+            }
+            set
+            {
+                OnBoxSerialNoChanging(value);
+                ReportPropertyChanging("BoxSerialNo");
+                _BoxSerialNo = StructuralObject.SetValidValue(value, true, "BoxSerialNo");
+                ReportPropertyChanged("BoxSerialNo");
+                OnBoxSerialNoChanged();
+            }
+        }
+        private global::System.String _BoxSerialNo;
+        partial void OnBoxSerialNoChanging(global::System.String value);
+        partial void OnBoxSerialNoChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Int64 CreatedById
+        {
+            get
+            {
+                return _CreatedById;
+            }
+            set
+            {
+                OnCreatedByIdChanging(value);
+                ReportPropertyChanging("CreatedById");
+                _CreatedById = StructuralObject.SetValidValue(value, "CreatedById");
+                ReportPropertyChanged("CreatedById");
+                OnCreatedByIdChanged();
+            }
+        }
+        private global::System.Int64 _CreatedById;
+        partial void OnCreatedByIdChanging(global::System.Int64 value);
+        partial void OnCreatedByIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.String CreatedByName
+        {
+            get
+            {
+                return _CreatedByName;
+            }
+            set
+            {
+                OnCreatedByNameChanging(value);
+                ReportPropertyChanging("CreatedByName");
+                _CreatedByName = StructuralObject.SetValidValue(value, false, "CreatedByName");
+                ReportPropertyChanged("CreatedByName");
+                OnCreatedByNameChanged();
+            }
+        }
+        private global::System.String _CreatedByName;
+        partial void OnCreatedByNameChanging(global::System.String value);
+        partial void OnCreatedByNameChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.DateTime CreatedOn
+        {
+            get
+            {
+                return _CreatedOn;
+            }
+            set
+            {
+                OnCreatedOnChanging(value);
+                ReportPropertyChanging("CreatedOn");
+                _CreatedOn = StructuralObject.SetValidValue(value, "CreatedOn");
+                ReportPropertyChanged("CreatedOn");
+                OnCreatedOnChanged();
+            }
+        }
+        private global::System.DateTime _CreatedOn;
+        partial void OnCreatedOnChanging(global::System.DateTime value);
+        partial void OnCreatedOnChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Boolean IsSpecBox
+        {
+            get
+            {
+                return _IsSpecBox;
+            }
+            set
+            {
+                OnIsSpecBoxChanging(value);
+                ReportPropertyChanging("IsSpecBox");
+                _IsSpecBox = StructuralObject.SetValidValue(value, "IsSpecBox");
+                ReportPropertyChanged("IsSpecBox");
+                OnIsSpecBoxChanged();
+            }
+        }
+        private global::System.Boolean _IsSpecBox;
+        partial void OnIsSpecBoxChanging(global::System.Boolean value);
+        partial void OnIsSpecBoxChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String Remark
+        {
+            get
+            {
+                return _Remark;
+            }
+            set
+            {
+                OnRemarkChanging(value);
+                ReportPropertyChanging("Remark");
+                _Remark = StructuralObject.SetValidValue(value, true, "Remark");
+                ReportPropertyChanged("Remark");
+                OnRemarkChanged();
+            }
+        }
+        private global::System.String _Remark;
+        partial void OnRemarkChanging(global::System.String value);
+        partial void OnRemarkChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Int32> SpecialPricingTypeId
+        {
+            get
+            {
+                return _SpecialPricingTypeId;
+            }
+            set
+            {
+                OnSpecialPricingTypeIdChanging(value);
+                ReportPropertyChanging("SpecialPricingTypeId");
+                _SpecialPricingTypeId = StructuralObject.SetValidValue(value, "SpecialPricingTypeId");
+                ReportPropertyChanged("SpecialPricingTypeId");
+                OnSpecialPricingTypeIdChanged();
+            }
+        }
+        private Nullable<global::System.Int32> _SpecialPricingTypeId;
+        partial void OnSpecialPricingTypeIdChanging(Nullable<global::System.Int32> value);
+        partial void OnSpecialPricingTypeIdChanged();
+
+        #endregion
+
+    }
+}
