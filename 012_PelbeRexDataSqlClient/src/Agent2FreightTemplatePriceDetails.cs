@@ -25,7 +25,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="ruleId">Initial value of the RuleId property.</param>
         /// <param name="startValue">Initial value of the StartValue property.</param>
         /// <param name="templateId">Initial value of the TemplateId property.</param>
-        public static Agent2FreightTemplatePriceDetails CreateAgent2FreightTemplatePriceDetails(global::System.Byte id, global::System.Byte deletionStateCode, global::System.Decimal price, global::System.Guid ruleId, global::System.Decimal startValue, global::System.Int64 templateId)
+        public static Agent2FreightTemplatePriceDetails CreateAgent2FreightTemplatePriceDetails(global::System.Byte id, global::System.Byte deletionStateCode, global::System.Decimal price, global::System.Guid ruleId, global::System.Decimal startValue, global::System.Guid templateId)
         {
             Agent2FreightTemplatePriceDetails agent2FreightTemplatePriceDetails = new Agent2FreightTemplatePriceDetails();
             agent2FreightTemplatePriceDetails.ID = id;
@@ -241,7 +241,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int64 TemplateId
+        public global::System.Guid TemplateId
         {
             get
             {
@@ -256,8 +256,8 @@ namespace Mellatec.Data.SqlClient
                 OnTemplateIdChanged();
             }
         }
-        private global::System.Int64 _TemplateId;
-        partial void OnTemplateIdChanging(global::System.Int64 value);
+        private global::System.Guid _TemplateId;
+        partial void OnTemplateIdChanging(global::System.Guid value);
         partial void OnTemplateIdChanged();
 
         #endregion

@@ -22,14 +22,16 @@ namespace Mellatec.Data.SqlClient
         /// <param name="id">Initial value of the ID property.</param>
         /// <param name="deletionStateCode">Initial value of the DeletionStateCode property.</param>
         /// <param name="minimumCharge">Initial value of the MinimumCharge property.</param>
+        /// <param name="rate">Initial value of the Rate property.</param>
         /// <param name="typeId">Initial value of the TypeId property.</param>
         /// <param name="websiteId">Initial value of the WebsiteId property.</param>
-        public static BaseRate CreateBaseRate(global::System.Byte id, global::System.Byte deletionStateCode, global::System.Decimal minimumCharge, global::System.Byte typeId, global::System.Int32 websiteId)
+        public static BaseRate CreateBaseRate(global::System.Byte id, global::System.Byte deletionStateCode, global::System.Decimal minimumCharge, global::System.Decimal rate, global::System.Byte typeId, global::System.Int32 websiteId)
         {
             BaseRate baseRate = new BaseRate();
             baseRate.ID = id;
             baseRate.DeletionStateCode = deletionStateCode;
             baseRate.MinimumCharge = minimumCharge;
+            baseRate.Rate = rate;
             baseRate.TypeId = typeId;
             baseRate.WebsiteId = websiteId;
             return baseRate;
@@ -117,9 +119,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Decimal> Rate
+        public global::System.Decimal Rate
         {
             get
             {
@@ -134,8 +136,8 @@ namespace Mellatec.Data.SqlClient
                 OnRateChanged();
             }
         }
-        private Nullable<global::System.Decimal> _Rate;
-        partial void OnRateChanging(Nullable<global::System.Decimal> value);
+        private global::System.Decimal _Rate;
+        partial void OnRateChanging(global::System.Decimal value);
         partial void OnRateChanged();
 
         /// <summary>

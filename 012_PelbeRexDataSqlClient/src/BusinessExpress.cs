@@ -37,7 +37,8 @@ namespace Mellatec.Data.SqlClient
         /// <param name="modifiedByName">Initial value of the ModifiedByName property.</param>
         /// <param name="modifiedOn">Initial value of the ModifiedOn property.</param>
         /// <param name="payTypeId">Initial value of the PayTypeId property.</param>
-        public static BusinessExpress CreateBusinessExpress(global::System.Guid expressId, global::System.Byte cancelReasonId, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Int64 customerId, global::System.String customerName, global::System.Byte expressModeId, global::System.String expressNo, global::System.Int32 expressSourceId, global::System.Byte expressStatuId, global::System.Byte expressTranTypeId, global::System.Byte expressTypeId, global::System.Boolean isNeedSettment, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Int32 payTypeId)
+        /// <param name="sourceId">Initial value of the SourceId property.</param>
+        public static BusinessExpress CreateBusinessExpress(global::System.Guid expressId, global::System.Byte cancelReasonId, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Int64 customerId, global::System.String customerName, global::System.Byte expressModeId, global::System.String expressNo, global::System.Int32 expressSourceId, global::System.Byte expressStatuId, global::System.Byte expressTranTypeId, global::System.Byte expressTypeId, global::System.Boolean isNeedSettment, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Int32 payTypeId, global::System.Byte sourceId)
         {
             BusinessExpress businessExpress = new BusinessExpress();
             businessExpress.ExpressId = expressId;
@@ -58,6 +59,7 @@ namespace Mellatec.Data.SqlClient
             businessExpress.ModifiedByName = modifiedByName;
             businessExpress.ModifiedOn = modifiedOn;
             businessExpress.PayTypeId = payTypeId;
+            businessExpress.SourceId = sourceId;
             return businessExpress;
         }
 
@@ -911,9 +913,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Int32> SourceId
+        public global::System.Byte SourceId
         {
             get
             {
@@ -928,8 +930,8 @@ namespace Mellatec.Data.SqlClient
                 OnSourceIdChanged();
             }
         }
-        private Nullable<global::System.Int32> _SourceId;
-        partial void OnSourceIdChanging(Nullable<global::System.Int32> value);
+        private global::System.Byte _SourceId;
+        partial void OnSourceIdChanging(global::System.Byte value);
         partial void OnSourceIdChanged();
 
         /// <summary>

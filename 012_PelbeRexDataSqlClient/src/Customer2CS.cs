@@ -21,12 +21,14 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         /// <param name="id">Initial value of the ID property.</param>
         /// <param name="customerId">Initial value of the CustomerId property.</param>
+        /// <param name="userId">Initial value of the UserId property.</param>
         /// <param name="userType">Initial value of the UserType property.</param>
-        public static Customer2CS CreateCustomer2CS(global::System.Byte id, global::System.Int64 customerId, global::System.Int32 userType)
+        public static Customer2CS CreateCustomer2CS(global::System.Byte id, global::System.Int64 customerId, global::System.Int64 userId, global::System.Int32 userType)
         {
             Customer2CS customer2CS = new Customer2CS();
             customer2CS.ID = id;
             customer2CS.CustomerId = customerId;
+            customer2CS.UserId = userId;
             customer2CS.UserType = userType;
             return customer2CS;
         }
@@ -89,9 +91,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Int64> UserId
+        public global::System.Int64 UserId
         {
             get
             {
@@ -106,8 +108,8 @@ namespace Mellatec.Data.SqlClient
                 OnUserIdChanged();
             }
         }
-        private Nullable<global::System.Int64> _UserId;
-        partial void OnUserIdChanging(Nullable<global::System.Int64> value);
+        private global::System.Int64 _UserId;
+        partial void OnUserIdChanging(global::System.Int64 value);
         partial void OnUserIdChanged();
 
         /// <summary>

@@ -21,12 +21,14 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         /// <param name="id">Initial value of the ID property.</param>
         /// <param name="customerId">Initial value of the CustomerId property.</param>
+        /// <param name="rate">Initial value of the Rate property.</param>
         /// <param name="rateTypeId">Initial value of the RateTypeId property.</param>
-        public static Customer2Rate CreateCustomer2Rate(global::System.Byte id, global::System.Int64 customerId, global::System.Int32 rateTypeId)
+        public static Customer2Rate CreateCustomer2Rate(global::System.Byte id, global::System.Int64 customerId, global::System.Decimal rate, global::System.Int32 rateTypeId)
         {
             Customer2Rate customer2Rate = new Customer2Rate();
             customer2Rate.ID = id;
             customer2Rate.CustomerId = customerId;
+            customer2Rate.Rate = rate;
             customer2Rate.RateTypeId = rateTypeId;
             return customer2Rate;
         }
@@ -89,9 +91,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Decimal> Rate
+        public global::System.Decimal Rate
         {
             get
             {
@@ -106,8 +108,8 @@ namespace Mellatec.Data.SqlClient
                 OnRateChanged();
             }
         }
-        private Nullable<global::System.Decimal> _Rate;
-        partial void OnRateChanging(Nullable<global::System.Decimal> value);
+        private global::System.Decimal _Rate;
+        partial void OnRateChanging(global::System.Decimal value);
         partial void OnRateChanged();
 
         /// <summary>

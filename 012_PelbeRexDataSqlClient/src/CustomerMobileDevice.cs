@@ -21,12 +21,14 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         /// <param name="id">Initial value of the ID property.</param>
         /// <param name="deletionStateCode">Initial value of the DeletionStateCode property.</param>
+        /// <param name="isNeedPush">Initial value of the IsNeedPush property.</param>
         /// <param name="modifiedOn">Initial value of the ModifiedOn property.</param>
-        public static CustomerMobileDevice CreateCustomerMobileDevice(global::System.Byte id, global::System.Byte deletionStateCode, global::System.DateTime modifiedOn)
+        public static CustomerMobileDevice CreateCustomerMobileDevice(global::System.Byte id, global::System.Byte deletionStateCode, global::System.Boolean isNeedPush, global::System.DateTime modifiedOn)
         {
             CustomerMobileDevice customerMobileDevice = new CustomerMobileDevice();
             customerMobileDevice.ID = id;
             customerMobileDevice.DeletionStateCode = deletionStateCode;
+            customerMobileDevice.IsNeedPush = isNeedPush;
             customerMobileDevice.ModifiedOn = modifiedOn;
             return customerMobileDevice;
         }
@@ -185,9 +187,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Boolean> IsNeedPush
+        public global::System.Boolean IsNeedPush
         {
             get
             {
@@ -202,8 +204,8 @@ namespace Mellatec.Data.SqlClient
                 OnIsNeedPushChanged();
             }
         }
-        private Nullable<global::System.Boolean> _IsNeedPush;
-        partial void OnIsNeedPushChanging(Nullable<global::System.Boolean> value);
+        private global::System.Boolean _IsNeedPush;
+        partial void OnIsNeedPushChanging(global::System.Boolean value);
         partial void OnIsNeedPushChanged();
 
         /// <summary>

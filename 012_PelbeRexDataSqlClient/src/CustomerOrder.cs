@@ -3436,7 +3436,7 @@ namespace Mellatec.Data.SqlClient {
         /// </summary>
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Int32 PaymentTypeId
+        public global::System.Byte PaymentTypeId
         {
             get
             {
@@ -3451,8 +3451,8 @@ namespace Mellatec.Data.SqlClient {
                 OnPaymentTypeIdChanged();
             }
         }
-        private global::System.Int32 _PaymentTypeId;
-        partial void OnPaymentTypeIdChanging(global::System.Int32 value);
+        private global::System.Byte _PaymentTypeId;
+        partial void OnPaymentTypeIdChanging(global::System.Byte value);
         partial void OnPaymentTypeIdChanged();
 
         /// <summary>

@@ -22,6 +22,8 @@ namespace Mellatec.Data.SqlClient
         /// Create a new CustomerOrder2Shops object.
         /// </summary>
         /// <param name="uniqueId">Initial value of the UniqueId property.</param>
+        /// <param name="cn2CnActualFreight">Initial value of the Cn2CnActualFreight property.</param>
+        /// <param name="cn2CnFreight">Initial value of the Cn2CnFreight property.</param>
         /// <param name="createdById">Initial value of the CreatedById property.</param>
         /// <param name="createdByName">Initial value of the CreatedByName property.</param>
         /// <param name="createdOn">Initial value of the CreatedOn property.</param>
@@ -31,10 +33,12 @@ namespace Mellatec.Data.SqlClient
         /// <param name="modifiedByName">Initial value of the ModifiedByName property.</param>
         /// <param name="modifiedOn">Initial value of the ModifiedOn property.</param>
         /// <param name="orderId">Initial value of the OrderId property.</param>
-        public static CustomerOrder2Shops CreateCustomerOrder2Shops(global::System.Guid uniqueId, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Int32 currencyId, global::System.Boolean isFreeShipping, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Int64 orderId)
+        public static CustomerOrder2Shops CreateCustomerOrder2Shops(global::System.Guid uniqueId, global::System.Decimal cn2CnActualFreight, global::System.Decimal cn2CnFreight, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Int32 currencyId, global::System.Boolean isFreeShipping, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Int64 orderId)
         {
             CustomerOrder2Shops customerOrder2Shops = new CustomerOrder2Shops();
             customerOrder2Shops.UniqueId = uniqueId;
+            customerOrder2Shops.Cn2CnActualFreight = cn2CnActualFreight;
+            customerOrder2Shops.Cn2CnFreight = cn2CnFreight;
             customerOrder2Shops.CreatedById = createdById;
             customerOrder2Shops.CreatedByName = createdByName;
             customerOrder2Shops.CreatedOn = createdOn;
@@ -81,9 +85,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Decimal> Cn2CnActualFreight
+        public global::System.Decimal Cn2CnActualFreight
         {
             get
             {
@@ -98,16 +102,16 @@ namespace Mellatec.Data.SqlClient
                 OnCn2CnActualFreightChanged();
             }
         }
-        private Nullable<global::System.Decimal> _Cn2CnActualFreight;
-        partial void OnCn2CnActualFreightChanging(Nullable<global::System.Decimal> value);
+        private global::System.Decimal _Cn2CnActualFreight;
+        partial void OnCn2CnActualFreightChanging(global::System.Decimal value);
         partial void OnCn2CnActualFreightChanged();
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Decimal> Cn2CnFreight
+        public global::System.Decimal Cn2CnFreight
         {
             get
             {
@@ -122,8 +126,8 @@ namespace Mellatec.Data.SqlClient
                 OnCn2CnFreightChanged();
             }
         }
-        private Nullable<global::System.Decimal> _Cn2CnFreight;
-        partial void OnCn2CnFreightChanging(Nullable<global::System.Decimal> value);
+        private global::System.Decimal _Cn2CnFreight;
+        partial void OnCn2CnFreightChanging(global::System.Decimal value);
         partial void OnCn2CnFreightChanged();
 
         /// <summary>

@@ -31,13 +31,14 @@ namespace Mellatec.Data.SqlClient
         /// <param name="customerId">Initial value of the CustomerId property.</param>
         /// <param name="customerName">Initial value of the CustomerName property.</param>
         /// <param name="deletionStateCode">Initial value of the DeletionStateCode property.</param>
+        /// <param name="districtId">Initial value of the DistrictId property.</param>
         /// <param name="districtName">Initial value of the DistrictName property.</param>
         /// <param name="isVerify">Initial value of the IsVerify property.</param>
         /// <param name="modifiedById">Initial value of the ModifiedById property.</param>
         /// <param name="modifiedByName">Initial value of the ModifiedByName property.</param>
         /// <param name="modifiedOn">Initial value of the ModifiedOn property.</param>
         /// <param name="sequence">Initial value of the Sequence property.</param>
-        public static CustomerReceiveAddress CreateCustomerReceiveAddress(global::System.Int64 addressId, global::System.String address, global::System.Byte addressTypeId, global::System.String cityName, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Int64 customerId, global::System.String customerName, global::System.Byte deletionStateCode, global::System.String districtName, global::System.Boolean isVerify, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Byte sequence)
+        public static CustomerReceiveAddress CreateCustomerReceiveAddress(global::System.Int64 addressId, global::System.String address, global::System.Byte addressTypeId, global::System.String cityName, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Int64 customerId, global::System.String customerName, global::System.Byte deletionStateCode, global::System.Int64 districtId, global::System.String districtName, global::System.Boolean isVerify, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Byte sequence)
         {
             CustomerReceiveAddress customerReceiveAddress = new CustomerReceiveAddress();
             customerReceiveAddress.AddressId = addressId;
@@ -50,6 +51,7 @@ namespace Mellatec.Data.SqlClient
             customerReceiveAddress.CustomerId = customerId;
             customerReceiveAddress.CustomerName = customerName;
             customerReceiveAddress.DeletionStateCode = deletionStateCode;
+            customerReceiveAddress.DistrictId = districtId;
             customerReceiveAddress.DistrictName = districtName;
             customerReceiveAddress.IsVerify = isVerify;
             customerReceiveAddress.ModifiedById = modifiedById;
@@ -357,9 +359,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Int64> DistrictId
+        public global::System.Int64 DistrictId
         {
             get
             {
@@ -374,8 +376,8 @@ namespace Mellatec.Data.SqlClient
                 OnDistrictIdChanged();
             }
         }
-        private Nullable<global::System.Int64> _DistrictId;
-        partial void OnDistrictIdChanging(Nullable<global::System.Int64> value);
+        private global::System.Int64 _DistrictId;
+        partial void OnDistrictIdChanging(global::System.Int64 value);
         partial void OnDistrictIdChanged();
 
         /// <summary>

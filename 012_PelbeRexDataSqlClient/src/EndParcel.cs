@@ -26,7 +26,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="parcelStatus">Initial value of the ParcelStatus property.</param>
         /// <param name="parcelType">Initial value of the ParcelType property.</param>
         /// <param name="webSiteId">Initial value of the webSiteId property.</param>
-        public static EndParcel CreateEndParcel(global::System.Int64 id, global::System.String createdByName, global::System.DateTime createdOn, global::System.String modifiedByName, global::System.Int32 parcelStatus, global::System.Byte parcelType, global::System.Int32 webSiteId)
+        public static EndParcel CreateEndParcel(global::System.Int32 id, global::System.String createdByName, global::System.DateTime createdOn, global::System.String modifiedByName, global::System.Int32 parcelStatus, global::System.Byte parcelType, global::System.Int32 webSiteId)
         {
             EndParcel endParcel = new EndParcel();
             endParcel.Id = id;
@@ -48,7 +48,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int64 Id
+        public global::System.Int32 Id
         {
             get
             {
@@ -66,8 +66,8 @@ namespace Mellatec.Data.SqlClient
                 }
             }
         }
-        private global::System.Int64 _Id;
-        partial void OnIdChanging(global::System.Int64 value);
+        private global::System.Int32 _Id;
+        partial void OnIdChanging(global::System.Int32 value);
         partial void OnIdChanged();
 
         /// <summary>

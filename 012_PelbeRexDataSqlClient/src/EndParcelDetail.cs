@@ -27,7 +27,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="modifiedById">Initial value of the ModifiedById property.</param>
         /// <param name="modifiedByName">Initial value of the ModifiedByName property.</param>
         /// <param name="modifiedOn">Initial value of the ModifiedOn property.</param>
-        public static EndParcelDetail CreateEndParcelDetail(global::System.Int64 id, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Int32 logisStatus, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn)
+        public static EndParcelDetail CreateEndParcelDetail(global::System.Int32 id, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Int32 logisStatus, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn)
         {
             EndParcelDetail endParcelDetail = new EndParcelDetail();
             endParcelDetail.Id = id;
@@ -50,7 +50,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int64 Id
+        public global::System.Int32 Id
         {
             get
             {
@@ -68,8 +68,8 @@ namespace Mellatec.Data.SqlClient
                 }
             }
         }
-        private global::System.Int64 _Id;
-        partial void OnIdChanging(global::System.Int64 value);
+        private global::System.Int32 _Id;
+        partial void OnIdChanging(global::System.Int32 value);
         partial void OnIdChanged();
 
         /// <summary>
@@ -341,7 +341,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Int64> ParcelId
+        public Nullable<global::System.Int32> ParcelId
         {
             get
             {
@@ -356,8 +356,8 @@ namespace Mellatec.Data.SqlClient
                 OnParcelIdChanged();
             }
         }
-        private Nullable<global::System.Int64> _ParcelId;
-        partial void OnParcelIdChanging(Nullable<global::System.Int64> value);
+        private Nullable<global::System.Int32> _ParcelId;
+        partial void OnParcelIdChanging(Nullable<global::System.Int32> value);
         partial void OnParcelIdChanged();
 
         /// <summary>

@@ -1139,7 +1139,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Int32 UnionID
+        public global::System.String UnionID
         {
             get
             {
@@ -1149,13 +1149,13 @@ namespace Mellatec.Data.SqlClient
             {
                 OnUnionIDChanging(value);
                 ReportPropertyChanging("UnionID");
-                _UnionID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UnionID");
+                _UnionID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "UnionID");
                 ReportPropertyChanged("UnionID");
                 OnUnionIDChanged();
             }
         }
-        private global::System.Int32 _UnionID;
-        partial void OnUnionIDChanging(global::System.Int32 value);
+        private global::System.String _UnionID;
+        partial void OnUnionIDChanging(global::System.String value);
         partial void OnUnionIDChanged();
     }
 }

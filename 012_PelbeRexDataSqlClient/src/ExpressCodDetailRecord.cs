@@ -20,13 +20,15 @@ namespace Mellatec.Data.SqlClient
         /// Create a new ExpressCodDetailRecord object.
         /// </summary>
         /// <param name="uniqueId">Initial value of the UniqueId property.</param>
+        /// <param name="applyOn">Initial value of the ApplyOn property.</param>
         /// <param name="createdByName">Initial value of the CreatedByName property.</param>
         /// <param name="customerId">Initial value of the CustomerId property.</param>
         /// <param name="isDownload">Initial value of the IsDownload property.</param>
-        public static ExpressCodDetailRecord CreateExpressCodDetailRecord(global::System.Guid uniqueId, global::System.String createdByName, global::System.Int64 customerId, global::System.Boolean isDownload)
+        public static ExpressCodDetailRecord CreateExpressCodDetailRecord(global::System.Guid uniqueId, global::System.DateTime applyOn, global::System.String createdByName, global::System.Int64 customerId, global::System.Boolean isDownload)
         {
             ExpressCodDetailRecord expressCodDetailRecord = new ExpressCodDetailRecord();
             expressCodDetailRecord.UniqueId = uniqueId;
+            expressCodDetailRecord.ApplyOn = applyOn;
             expressCodDetailRecord.CreatedByName = createdByName;
             expressCodDetailRecord.CustomerId = customerId;
             expressCodDetailRecord.IsDownload = isDownload;
@@ -67,9 +69,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.DateTime> ApplyOn
+        public global::System.DateTime ApplyOn
         {
             get
             {
@@ -84,8 +86,8 @@ namespace Mellatec.Data.SqlClient
                 OnApplyOnChanged();
             }
         }
-        private Nullable<global::System.DateTime> _ApplyOn;
-        partial void OnApplyOnChanging(Nullable<global::System.DateTime> value);
+        private global::System.DateTime _ApplyOn;
+        partial void OnApplyOnChanging(global::System.DateTime value);
         partial void OnApplyOnChanged();
 
         /// <summary>

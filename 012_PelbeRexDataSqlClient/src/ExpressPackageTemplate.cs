@@ -23,13 +23,15 @@ namespace Mellatec.Data.SqlClient
         /// <param name="createdOn">Initial value of the CreatedOn property.</param>
         /// <param name="packageAmount">Initial value of the PackageAmount property.</param>
         /// <param name="packageType">Initial value of the PackageType property.</param>
-        public static ExpressPackageTemplate CreateExpressPackageTemplate(global::System.Guid uniqueId, global::System.DateTime createdOn, global::System.Decimal packageAmount, global::System.Int32 packageType)
+        /// <param name="validityDays">Initial value of the ValidityDays property.</param>
+        public static ExpressPackageTemplate CreateExpressPackageTemplate(global::System.Int32 uniqueId, global::System.DateTime createdOn, global::System.Decimal packageAmount, global::System.Int32 packageType, global::System.Double validityDays)
         {
             ExpressPackageTemplate expressPackageTemplate = new ExpressPackageTemplate();
             expressPackageTemplate.UniqueId = uniqueId;
             expressPackageTemplate.CreatedOn = createdOn;
             expressPackageTemplate.PackageAmount = packageAmount;
             expressPackageTemplate.PackageType = packageType;
+            expressPackageTemplate.ValidityDays = validityDays;
             return expressPackageTemplate;
         }
 
@@ -42,7 +44,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Guid UniqueId
+        public global::System.Int32 UniqueId
         {
             get
             {
@@ -60,8 +62,8 @@ namespace Mellatec.Data.SqlClient
                 }
             }
         }
-        private global::System.Guid _UniqueId;
-        partial void OnUniqueIdChanging(global::System.Guid value);
+        private global::System.Int32 _UniqueId;
+        partial void OnUniqueIdChanging(global::System.Int32 value);
         partial void OnUniqueIdChanged();
 
         /// <summary>
@@ -141,7 +143,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.String PackageQuota
+        public Nullable<global::System.Int32> PackageQuota
         {
             get
             {
@@ -151,13 +153,13 @@ namespace Mellatec.Data.SqlClient
             {
                 OnPackageQuotaChanging(value);
                 ReportPropertyChanging("PackageQuota");
-                _PackageQuota = StructuralObject.SetValidValue(value, true, "PackageQuota");
+                _PackageQuota = StructuralObject.SetValidValue(value, "PackageQuota");
                 ReportPropertyChanged("PackageQuota");
                 OnPackageQuotaChanged();
             }
         }
-        private global::System.String _PackageQuota;
-        partial void OnPackageQuotaChanging(global::System.String value);
+        private Nullable<global::System.Int32> _PackageQuota;
+        partial void OnPackageQuotaChanging(Nullable<global::System.Int32> value);
         partial void OnPackageQuotaChanged();
 
         /// <summary>
@@ -235,9 +237,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.String ValidityDays
+        public global::System.Double ValidityDays
         {
             get
             {
@@ -247,13 +249,13 @@ namespace Mellatec.Data.SqlClient
             {
                 OnValidityDaysChanging(value);
                 ReportPropertyChanging("ValidityDays");
-                _ValidityDays = StructuralObject.SetValidValue(value, true, "ValidityDays");
+                _ValidityDays = StructuralObject.SetValidValue(value, "ValidityDays");
                 ReportPropertyChanged("ValidityDays");
                 OnValidityDaysChanged();
             }
         }
-        private global::System.String _ValidityDays;
-        partial void OnValidityDaysChanging(global::System.String value);
+        private global::System.Double _ValidityDays;
+        partial void OnValidityDaysChanging(global::System.Double value);
         partial void OnValidityDaysChanged();
 
         #endregion

@@ -22,12 +22,14 @@ namespace Mellatec.Data.SqlClient
         /// <param name="id">Initial value of the ID property.</param>
         /// <param name="isSync">Initial value of the IsSync property.</param>
         /// <param name="mallID">Initial value of the MallID property.</param>
-        public static Mails2SyncOrders CreateMails2SyncOrders(global::System.Byte id, global::System.Boolean isSync, global::System.Int32 mallID)
+        /// <param name="sendOn">Initial value of the SendOn property.</param>
+        public static Mails2SyncOrders CreateMails2SyncOrders(global::System.Byte id, global::System.Boolean isSync, global::System.Int32 mallID, global::System.DateTime sendOn)
         {
             Mails2SyncOrders mails2SyncOrders = new Mails2SyncOrders();
             mails2SyncOrders.ID = id;
             mails2SyncOrders.IsSync = isSync;
             mails2SyncOrders.MallID = mallID;
+            mails2SyncOrders.SendOn = sendOn;
             return mails2SyncOrders;
         }
 
@@ -185,9 +187,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.DateTime> SendOn
+        public global::System.DateTime SendOn
         {
             get
             {
@@ -202,8 +204,8 @@ namespace Mellatec.Data.SqlClient
                 OnSendOnChanged();
             }
         }
-        private Nullable<global::System.DateTime> _SendOn;
-        partial void OnSendOnChanging(Nullable<global::System.DateTime> value);
+        private global::System.DateTime _SendOn;
+        partial void OnSendOnChanging(global::System.DateTime value);
         partial void OnSendOnChanged();
 
         #endregion

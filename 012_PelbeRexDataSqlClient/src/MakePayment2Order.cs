@@ -25,10 +25,11 @@ namespace Mellatec.Data.SqlClient
         /// <param name="createdOn">Initial value of the CreatedOn property.</param>
         /// <param name="localDifference">Initial value of the LocalDifference property.</param>
         /// <param name="makePaymentTypeId">Initial value of the MakePaymentTypeId property.</param>
+        /// <param name="oldPrice">Initial value of the OldPrice property.</param>
         /// <param name="operationById">Initial value of the OperationById property.</param>
         /// <param name="orderID">Initial value of the OrderID property.</param>
         /// <param name="reasonTypeID">Initial value of the ReasonTypeID property.</param>
-        public static MakePayment2Order CreateMakePayment2Order(global::System.Guid id, global::System.Int64 createdByID, global::System.String createdByName, global::System.DateTime createdOn, global::System.Decimal localDifference, global::System.Byte makePaymentTypeId, global::System.Int64 operationById, global::System.Int64 orderID, global::System.Byte reasonTypeID)
+        public static MakePayment2Order CreateMakePayment2Order(global::System.Guid id, global::System.Int64 createdByID, global::System.String createdByName, global::System.DateTime createdOn, global::System.Decimal localDifference, global::System.Byte makePaymentTypeId, global::System.Decimal oldPrice, global::System.Int64 operationById, global::System.Int64 orderID, global::System.Byte reasonTypeID)
         {
             MakePayment2Order makePayment2Order = new MakePayment2Order();
             makePayment2Order.ID = id;
@@ -37,6 +38,7 @@ namespace Mellatec.Data.SqlClient
             makePayment2Order.CreatedOn = createdOn;
             makePayment2Order.LocalDifference = localDifference;
             makePayment2Order.MakePaymentTypeId = makePaymentTypeId;
+            makePayment2Order.OldPrice = oldPrice;
             makePayment2Order.OperationById = operationById;
             makePayment2Order.OrderID = orderID;
             makePayment2Order.ReasonTypeID = reasonTypeID;
@@ -269,9 +271,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Decimal> OldPrice
+        public global::System.Decimal OldPrice
         {
             get
             {
@@ -286,8 +288,8 @@ namespace Mellatec.Data.SqlClient
                 OnOldPriceChanged();
             }
         }
-        private Nullable<global::System.Decimal> _OldPrice;
-        partial void OnOldPriceChanging(Nullable<global::System.Decimal> value);
+        private global::System.Decimal _OldPrice;
+        partial void OnOldPriceChanging(global::System.Decimal value);
         partial void OnOldPriceChanged();
 
         /// <summary>

@@ -20,15 +20,21 @@ namespace Mellatec.Data.SqlClient
         /// Create a new PackageSignRecord object.
         /// </summary>
         /// <param name="uniqueId">Initial value of the UniqueId property.</param>
+        /// <param name="companyId">Initial value of the CompanyId property.</param>
         /// <param name="expressNo">Initial value of the ExpressNo property.</param>
         /// <param name="isSync">Initial value of the IsSync property.</param>
+        /// <param name="signInById">Initial value of the SignInById property.</param>
+        /// <param name="signInOn">Initial value of the SignInOn property.</param>
         /// <param name="warehouseId">Initial value of the WarehouseId property.</param>
-        public static PackageSignRecord CreatePackageSignRecord(global::System.Guid uniqueId, global::System.String expressNo, global::System.Boolean isSync, global::System.Int32 warehouseId)
+        public static PackageSignRecord CreatePackageSignRecord(global::System.Guid uniqueId, global::System.Int64 companyId, global::System.String expressNo, global::System.Boolean isSync, global::System.Int64 signInById, global::System.DateTime signInOn, global::System.Int32 warehouseId)
         {
             PackageSignRecord packageSignRecord = new PackageSignRecord();
             packageSignRecord.UniqueId = uniqueId;
+            packageSignRecord.CompanyId = companyId;
             packageSignRecord.ExpressNo = expressNo;
             packageSignRecord.IsSync = isSync;
+            packageSignRecord.SignInById = signInById;
+            packageSignRecord.SignInOn = signInOn;
             packageSignRecord.WarehouseId = warehouseId;
             return packageSignRecord;
         }
@@ -67,9 +73,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Int64> CompanyId
+        public global::System.Int64 CompanyId
         {
             get
             {
@@ -84,8 +90,8 @@ namespace Mellatec.Data.SqlClient
                 OnCompanyIdChanged();
             }
         }
-        private Nullable<global::System.Int64> _CompanyId;
-        partial void OnCompanyIdChanging(Nullable<global::System.Int64> value);
+        private global::System.Int64 _CompanyId;
+        partial void OnCompanyIdChanging(global::System.Int64 value);
         partial void OnCompanyIdChanged();
 
         /// <summary>
@@ -139,9 +145,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Int64> SignInById
+        public global::System.Int64 SignInById
         {
             get
             {
@@ -156,8 +162,8 @@ namespace Mellatec.Data.SqlClient
                 OnSignInByIdChanged();
             }
         }
-        private Nullable<global::System.Int64> _SignInById;
-        partial void OnSignInByIdChanging(Nullable<global::System.Int64> value);
+        private global::System.Int64 _SignInById;
+        partial void OnSignInByIdChanging(global::System.Int64 value);
         partial void OnSignInByIdChanged();
 
         /// <summary>
@@ -187,9 +193,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.DateTime> SignInOn
+        public global::System.DateTime SignInOn
         {
             get
             {
@@ -204,8 +210,8 @@ namespace Mellatec.Data.SqlClient
                 OnSignInOnChanged();
             }
         }
-        private Nullable<global::System.DateTime> _SignInOn;
-        partial void OnSignInOnChanging(Nullable<global::System.DateTime> value);
+        private global::System.DateTime _SignInOn;
+        partial void OnSignInOnChanging(global::System.DateTime value);
         partial void OnSignInOnChanged();
 
         /// <summary>

@@ -29,10 +29,13 @@ namespace Mellatec.Data.SqlClient
         /// <param name="modifiedByName">Initial value of the ModifiedByName property.</param>
         /// <param name="modifiedOn">Initial value of the ModifiedOn property.</param>
         /// <param name="packageTypeId">Initial value of the PackageTypeId property.</param>
+        /// <param name="stockInById">Initial value of the StockInById property.</param>
         /// <param name="stockInDataId">Initial value of the StockInDataId property.</param>
+        /// <param name="stockInOn">Initial value of the StockInOn property.</param>
+        /// <param name="targetWarehouseId">Initial value of the TargetWarehouseId property.</param>
         /// <param name="vipCustomerId">Initial value of the VipCustomerId property.</param>
         /// <param name="warehouseId">Initial value of the WarehouseId property.</param>
-        public static PackageStockInRecord CreatePackageStockInRecord(global::System.Int64 uniqueId, global::System.Int64 categoryId, global::System.String expressNo, global::System.Int64 expressOrderId, global::System.Int32 goodTypeId, global::System.Boolean isAsync, global::System.Boolean isDisService, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Int32 packageTypeId, global::System.Int32 stockInDataId, global::System.Int64 vipCustomerId, global::System.Int32 warehouseId)
+        public static PackageStockInRecord CreatePackageStockInRecord(global::System.Guid uniqueId, global::System.Byte categoryId, global::System.String expressNo, global::System.Int64 expressOrderId, global::System.Int32 goodTypeId, global::System.Boolean isAsync, global::System.Boolean isDisService, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Int32 packageTypeId, global::System.Int64 stockInById, global::System.Int32 stockInDataId, global::System.DateTime stockInOn, global::System.Int32 targetWarehouseId, global::System.Int64 vipCustomerId, global::System.Int32 warehouseId)
         {
             PackageStockInRecord packageStockInRecord = new PackageStockInRecord();
             packageStockInRecord.UniqueId = uniqueId;
@@ -45,7 +48,10 @@ namespace Mellatec.Data.SqlClient
             packageStockInRecord.ModifiedByName = modifiedByName;
             packageStockInRecord.ModifiedOn = modifiedOn;
             packageStockInRecord.PackageTypeId = packageTypeId;
+            packageStockInRecord.StockInById = stockInById;
             packageStockInRecord.StockInDataId = stockInDataId;
+            packageStockInRecord.StockInOn = stockInOn;
+            packageStockInRecord.TargetWarehouseId = targetWarehouseId;
             packageStockInRecord.VipCustomerId = vipCustomerId;
             packageStockInRecord.WarehouseId = warehouseId;
             return packageStockInRecord;
@@ -60,7 +66,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int64 UniqueId
+        public global::System.Guid UniqueId
         {
             get
             {
@@ -78,8 +84,8 @@ namespace Mellatec.Data.SqlClient
                 }
             }
         }
-        private global::System.Int64 _UniqueId;
-        partial void OnUniqueIdChanging(global::System.Int64 value);
+        private global::System.Guid _UniqueId;
+        partial void OnUniqueIdChanging(global::System.Guid value);
         partial void OnUniqueIdChanged();
 
         /// <summary>
@@ -159,7 +165,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int64 CategoryId
+        public global::System.Byte CategoryId
         {
             get
             {
@@ -174,8 +180,8 @@ namespace Mellatec.Data.SqlClient
                 OnCategoryIdChanged();
             }
         }
-        private global::System.Int64 _CategoryId;
-        partial void OnCategoryIdChanging(global::System.Int64 value);
+        private global::System.Byte _CategoryId;
+        partial void OnCategoryIdChanging(global::System.Byte value);
         partial void OnCategoryIdChanged();
 
         /// <summary>
@@ -493,9 +499,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Int64> StockInById
+        public global::System.Int64 StockInById
         {
             get
             {
@@ -510,8 +516,8 @@ namespace Mellatec.Data.SqlClient
                 OnStockInByIdChanged();
             }
         }
-        private Nullable<global::System.Int64> _StockInById;
-        partial void OnStockInByIdChanging(Nullable<global::System.Int64> value);
+        private global::System.Int64 _StockInById;
+        partial void OnStockInByIdChanging(global::System.Int64 value);
         partial void OnStockInByIdChanged();
 
         /// <summary>
@@ -565,9 +571,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.DateTime> StockInOn
+        public global::System.DateTime StockInOn
         {
             get
             {
@@ -582,8 +588,8 @@ namespace Mellatec.Data.SqlClient
                 OnStockInOnChanged();
             }
         }
-        private Nullable<global::System.DateTime> _StockInOn;
-        partial void OnStockInOnChanging(Nullable<global::System.DateTime> value);
+        private global::System.DateTime _StockInOn;
+        partial void OnStockInOnChanging(global::System.DateTime value);
         partial void OnStockInOnChanged();
 
         /// <summary>
@@ -613,9 +619,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Int32> TargetWarehouseId
+        public global::System.Int32 TargetWarehouseId
         {
             get
             {
@@ -630,8 +636,8 @@ namespace Mellatec.Data.SqlClient
                 OnTargetWarehouseIdChanged();
             }
         }
-        private Nullable<global::System.Int32> _TargetWarehouseId;
-        partial void OnTargetWarehouseIdChanging(Nullable<global::System.Int32> value);
+        private global::System.Int32 _TargetWarehouseId;
+        partial void OnTargetWarehouseIdChanging(global::System.Int32 value);
         partial void OnTargetWarehouseIdChanged();
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="packageDetailId">Initial value of the PackageDetailId property.</param>
         /// <param name="packageId">Initial value of the PackageId property.</param>
         /// <param name="stockInSerialNo">Initial value of the StockInSerialNo property.</param>
-        public static PackageStockInSerialNo CreatePackageStockInSerialNo(global::System.Byte id, global::System.Int64 packageDetailId, global::System.Guid packageId, global::System.String stockInSerialNo)
+        public static PackageStockInSerialNo CreatePackageStockInSerialNo(global::System.Byte id, global::System.Guid packageDetailId, global::System.Guid packageId, global::System.String stockInSerialNo)
         {
             PackageStockInSerialNo packageStockInSerialNo = new PackageStockInSerialNo();
             packageStockInSerialNo.ID = id;
@@ -93,7 +93,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int64 PackageDetailId
+        public global::System.Guid PackageDetailId
         {
             get
             {
@@ -108,8 +108,8 @@ namespace Mellatec.Data.SqlClient
                 OnPackageDetailIdChanged();
             }
         }
-        private global::System.Int64 _PackageDetailId;
-        partial void OnPackageDetailIdChanging(global::System.Int64 value);
+        private global::System.Guid _PackageDetailId;
+        partial void OnPackageDetailIdChanging(global::System.Guid value);
         partial void OnPackageDetailIdChanged();
 
         /// <summary>

@@ -22,14 +22,16 @@ namespace Mellatec.Data.SqlClient
         /// <param name="recordId">Initial value of the RecordId property.</param>
         /// <param name="createdOn">Initial value of the CreatedOn property.</param>
         /// <param name="expressNo">Initial value of the ExpressNo property.</param>
+        /// <param name="outOperationTime">Initial value of the OutOperationTime property.</param>
         /// <param name="targetStorageId">Initial value of the TargetStorageId property.</param>
         /// <param name="warehouseId">Initial value of the WarehouseId property.</param>
-        public static StockOutCarRecord CreateStockOutCarRecord(global::System.Guid recordId, global::System.DateTime createdOn, global::System.String expressNo, global::System.Int64 targetStorageId, global::System.Int32 warehouseId)
+        public static StockOutCarRecord CreateStockOutCarRecord(global::System.Guid recordId, global::System.DateTime createdOn, global::System.String expressNo, global::System.DateTime outOperationTime, global::System.Int64 targetStorageId, global::System.Int32 warehouseId)
         {
             StockOutCarRecord stockOutCarRecord = new StockOutCarRecord();
             stockOutCarRecord.RecordId = recordId;
             stockOutCarRecord.CreatedOn = createdOn;
             stockOutCarRecord.ExpressNo = expressNo;
+            stockOutCarRecord.OutOperationTime = outOperationTime;
             stockOutCarRecord.TargetStorageId = targetStorageId;
             stockOutCarRecord.WarehouseId = warehouseId;
             return stockOutCarRecord;
@@ -213,9 +215,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.DateTime> OutOperationTime
+        public global::System.DateTime OutOperationTime
         {
             get
             {
@@ -230,8 +232,8 @@ namespace Mellatec.Data.SqlClient
                 OnOutOperationTimeChanged();
             }
         }
-        private Nullable<global::System.DateTime> _OutOperationTime;
-        partial void OnOutOperationTimeChanging(Nullable<global::System.DateTime> value);
+        private global::System.DateTime _OutOperationTime;
+        partial void OnOutOperationTimeChanging(global::System.DateTime value);
         partial void OnOutOperationTimeChanged();
 
         /// <summary>

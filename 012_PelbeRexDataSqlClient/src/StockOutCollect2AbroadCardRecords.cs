@@ -20,6 +20,7 @@ namespace Mellatec.Data.SqlClient
         /// Create a new StockOutCollect2AbroadCardRecords object.
         /// </summary>
         /// <param name="uniqueId">Initial value of the UniqueId property.</param>
+        /// <param name="collectUniqueId">Initial value of the CollectUniqueId property.</param>
         /// <param name="createdById">Initial value of the CreatedById property.</param>
         /// <param name="createdByName">Initial value of the CreatedByName property.</param>
         /// <param name="createdOn">Initial value of the CreatedOn property.</param>
@@ -30,10 +31,11 @@ namespace Mellatec.Data.SqlClient
         /// <param name="recordId">Initial value of the RecordId property.</param>
         /// <param name="transferSignUniqueId">Initial value of the TransferSignUniqueId property.</param>
         /// <param name="typeId">Initial value of the TypeId property.</param>
-        public static StockOutCollect2AbroadCardRecords CreateStockOutCollect2AbroadCardRecords(global::System.Guid uniqueId, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Byte deletionStateCode, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.Guid parentId, global::System.Guid recordId, global::System.Guid transferSignUniqueId, global::System.Byte typeId)
+        public static StockOutCollect2AbroadCardRecords CreateStockOutCollect2AbroadCardRecords(global::System.Guid uniqueId, global::System.Guid collectUniqueId, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Byte deletionStateCode, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.Guid parentId, global::System.Guid recordId, global::System.Guid transferSignUniqueId, global::System.Byte typeId)
         {
             StockOutCollect2AbroadCardRecords stockOutCollect2AbroadCardRecords = new StockOutCollect2AbroadCardRecords();
             stockOutCollect2AbroadCardRecords.UniqueId = uniqueId;
+            stockOutCollect2AbroadCardRecords.CollectUniqueId = collectUniqueId;
             stockOutCollect2AbroadCardRecords.CreatedById = createdById;
             stockOutCollect2AbroadCardRecords.CreatedByName = createdByName;
             stockOutCollect2AbroadCardRecords.CreatedOn = createdOn;
@@ -105,9 +107,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Guid> CollectUniqueId
+        public global::System.Guid CollectUniqueId
         {
             get
             {
@@ -122,8 +124,8 @@ namespace Mellatec.Data.SqlClient
                 OnCollectUniqueIdChanged();
             }
         }
-        private Nullable<global::System.Guid> _CollectUniqueId;
-        partial void OnCollectUniqueIdChanging(Nullable<global::System.Guid> value);
+        private global::System.Guid _CollectUniqueId;
+        partial void OnCollectUniqueIdChanging(global::System.Guid value);
         partial void OnCollectUniqueIdChanged();
 
         /// <summary>

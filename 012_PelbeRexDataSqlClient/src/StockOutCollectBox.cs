@@ -31,9 +31,10 @@ namespace Mellatec.Data.SqlClient
         /// <param name="modifiedByName">Initial value of the ModifiedByName property.</param>
         /// <param name="modifiedOn">Initial value of the ModifiedOn property.</param>
         /// <param name="packingBoxType">Initial value of the PackingBoxType property.</param>
+        /// <param name="tranationalFreightTypeId">Initial value of the TranationalFreightTypeId property.</param>
         /// <param name="typeId">Initial value of the TypeId property.</param>
         /// <param name="warehouseId">Initial value of the WarehouseId property.</param>
-        public static StockOutCollectBox CreateStockOutCollectBox(global::System.Guid uniqueId, global::System.Decimal cTWFreightAmount, global::System.Byte collectBoxTypeId, global::System.Byte collectGoodTypeId, global::System.Int64 createdById, global::System.String createdByName, global::System.Byte deletionStateCode, global::System.Byte inStockStatusId, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Int32 packingBoxType, global::System.Byte typeId, global::System.Int32 warehouseId)
+        public static StockOutCollectBox CreateStockOutCollectBox(global::System.Guid uniqueId, global::System.Decimal cTWFreightAmount, global::System.Byte collectBoxTypeId, global::System.Byte collectGoodTypeId, global::System.Int64 createdById, global::System.String createdByName, global::System.Byte deletionStateCode, global::System.Byte inStockStatusId, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Int32 packingBoxType, global::System.Byte tranationalFreightTypeId, global::System.Byte typeId, global::System.Int32 warehouseId)
         {
             StockOutCollectBox stockOutCollectBox = new StockOutCollectBox();
             stockOutCollectBox.UniqueId = uniqueId;
@@ -48,6 +49,7 @@ namespace Mellatec.Data.SqlClient
             stockOutCollectBox.ModifiedByName = modifiedByName;
             stockOutCollectBox.ModifiedOn = modifiedOn;
             stockOutCollectBox.PackingBoxType = packingBoxType;
+            stockOutCollectBox.TranationalFreightTypeId = tranationalFreightTypeId;
             stockOutCollectBox.TypeId = typeId;
             stockOutCollectBox.WarehouseId = warehouseId;
             return stockOutCollectBox;
@@ -831,9 +833,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Byte> TranationalFreightTypeId
+        public global::System.Byte TranationalFreightTypeId
         {
             get
             {
@@ -848,8 +850,8 @@ namespace Mellatec.Data.SqlClient
                 OnTranationalFreightTypeIdChanged();
             }
         }
-        private Nullable<global::System.Byte> _TranationalFreightTypeId;
-        partial void OnTranationalFreightTypeIdChanging(Nullable<global::System.Byte> value);
+        private global::System.Byte _TranationalFreightTypeId;
+        partial void OnTranationalFreightTypeIdChanging(global::System.Byte value);
         partial void OnTranationalFreightTypeIdChanged();
 
         /// <summary>

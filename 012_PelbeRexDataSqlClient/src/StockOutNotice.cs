@@ -22,18 +22,20 @@ namespace Mellatec.Data.SqlClient
         /// <param name="noticeID">Initial value of the NoticeID property.</param>
         /// <param name="createdById">Initial value of the CreatedById property.</param>
         /// <param name="createdByName">Initial value of the CreatedByName property.</param>
+        /// <param name="createdOn">Initial value of the CreatedOn property.</param>
         /// <param name="customerName">Initial value of the CustomerName property.</param>
         /// <param name="deletionStateCode">Initial value of the DeletionStateCode property.</param>
         /// <param name="modifiedById">Initial value of the ModifiedById property.</param>
         /// <param name="modifiedByName">Initial value of the ModifiedByName property.</param>
         /// <param name="printStatusId">Initial value of the PrintStatusId property.</param>
         /// <param name="uniqueId">Initial value of the UniqueId property.</param>
-        public static StockOutNotice CreateStockOutNotice(global::System.Guid noticeID, global::System.Int64 createdById, global::System.String createdByName, global::System.String customerName, global::System.Byte deletionStateCode, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.Byte printStatusId, global::System.Guid uniqueId)
+        public static StockOutNotice CreateStockOutNotice(global::System.Guid noticeID, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.String customerName, global::System.Byte deletionStateCode, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.Byte printStatusId, global::System.Guid uniqueId)
         {
             StockOutNotice stockOutNotice = new StockOutNotice();
             stockOutNotice.NoticeID = noticeID;
             stockOutNotice.CreatedById = createdById;
             stockOutNotice.CreatedByName = createdByName;
+            stockOutNotice.CreatedOn = createdOn;
             stockOutNotice.CustomerName = customerName;
             stockOutNotice.DeletionStateCode = deletionStateCode;
             stockOutNotice.ModifiedById = modifiedById;
@@ -173,9 +175,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.DateTime> CreatedOn
+        public global::System.DateTime CreatedOn
         {
             get
             {
@@ -190,8 +192,8 @@ namespace Mellatec.Data.SqlClient
                 OnCreatedOnChanged();
             }
         }
-        private Nullable<global::System.DateTime> _CreatedOn;
-        partial void OnCreatedOnChanging(Nullable<global::System.DateTime> value);
+        private global::System.DateTime _CreatedOn;
+        partial void OnCreatedOnChanging(global::System.DateTime value);
         partial void OnCreatedOnChanged();
 
         /// <summary>

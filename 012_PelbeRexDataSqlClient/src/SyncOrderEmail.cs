@@ -22,12 +22,14 @@ namespace Mellatec.Data.SqlClient
         /// <param name="id">Initial value of the ID property.</param>
         /// <param name="isSSL">Initial value of the IsSSL property.</param>
         /// <param name="password">Initial value of the Password property.</param>
-        public static SyncOrderEmail CreateSyncOrderEmail(global::System.Byte id, global::System.Boolean isSSL, global::System.String password)
+        /// <param name="port">Initial value of the Port property.</param>
+        public static SyncOrderEmail CreateSyncOrderEmail(global::System.Byte id, global::System.Boolean isSSL, global::System.String password, global::System.Int32 port)
         {
             SyncOrderEmail syncOrderEmail = new SyncOrderEmail();
             syncOrderEmail.ID = id;
             syncOrderEmail.IsSSL = isSSL;
             syncOrderEmail.Password = password;
+            syncOrderEmail.Port = port;
             return syncOrderEmail;
         }
 
@@ -161,9 +163,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.String Port
+        public global::System.Int32 Port
         {
             get
             {
@@ -173,13 +175,13 @@ namespace Mellatec.Data.SqlClient
             {
                 OnPortChanging(value);
                 ReportPropertyChanging("Port");
-                _Port = StructuralObject.SetValidValue(value, true, "Port");
+                _Port = StructuralObject.SetValidValue(value, "Port");
                 ReportPropertyChanged("Port");
                 OnPortChanged();
             }
         }
-        private global::System.String _Port;
-        partial void OnPortChanging(global::System.String value);
+        private global::System.Int32 _Port;
+        partial void OnPortChanging(global::System.Int32 value);
         partial void OnPortChanged();
 
         #endregion

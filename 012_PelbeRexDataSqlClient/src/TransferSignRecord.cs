@@ -21,6 +21,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         /// <param name="uniqueId">Initial value of the UniqueId property.</param>
         /// <param name="businessEnumValue">Initial value of the BusinessEnumValue property.</param>
+        /// <param name="businessUniqueId">Initial value of the BusinessUniqueId property.</param>
         /// <param name="carTypeEnumValue">Initial value of the CarTypeEnumValue property.</param>
         /// <param name="createdById">Initial value of the CreatedById property.</param>
         /// <param name="createdByName">Initial value of the CreatedByName property.</param>
@@ -32,11 +33,12 @@ namespace Mellatec.Data.SqlClient
         /// <param name="signStorageId">Initial value of the SignStorageId property.</param>
         /// <param name="signWarehouseId">Initial value of the SignWarehouseId property.</param>
         /// <param name="statusEnumValue">Initial value of the StatusEnumValue property.</param>
-        public static TransferSignRecord CreateTransferSignRecord(global::System.Guid uniqueId, global::System.Byte businessEnumValue, global::System.Byte carTypeEnumValue, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Boolean deletionStateCode, global::System.Boolean isAloneCreated, global::System.Boolean isShare, global::System.Int64 lastModifiedById, global::System.Int64 signStorageId, global::System.Int32 signWarehouseId, global::System.Byte statusEnumValue)
+        public static TransferSignRecord CreateTransferSignRecord(global::System.Guid uniqueId, global::System.Byte businessEnumValue, global::System.Guid businessUniqueId, global::System.Byte carTypeEnumValue, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Boolean deletionStateCode, global::System.Boolean isAloneCreated, global::System.Boolean isShare, global::System.Int64 lastModifiedById, global::System.Int64 signStorageId, global::System.Int32 signWarehouseId, global::System.Byte statusEnumValue)
         {
             TransferSignRecord transferSignRecord = new TransferSignRecord();
             transferSignRecord.UniqueId = uniqueId;
             transferSignRecord.BusinessEnumValue = businessEnumValue;
+            transferSignRecord.BusinessUniqueId = businessUniqueId;
             transferSignRecord.CarTypeEnumValue = carTypeEnumValue;
             transferSignRecord.CreatedById = createdById;
             transferSignRecord.CreatedByName = createdByName;
@@ -133,9 +135,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Guid> BusinessUniqueId
+        public global::System.Guid BusinessUniqueId
         {
             get
             {
@@ -150,8 +152,8 @@ namespace Mellatec.Data.SqlClient
                 OnBusinessUniqueIdChanged();
             }
         }
-        private Nullable<global::System.Guid> _BusinessUniqueId;
-        partial void OnBusinessUniqueIdChanging(Nullable<global::System.Guid> value);
+        private global::System.Guid _BusinessUniqueId;
+        partial void OnBusinessUniqueIdChanging(global::System.Guid value);
         partial void OnBusinessUniqueIdChanged();
 
         /// <summary>

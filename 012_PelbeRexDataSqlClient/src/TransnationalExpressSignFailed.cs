@@ -22,14 +22,16 @@ namespace Mellatec.Data.SqlClient
         /// <param name="uniqueId">Initial value of the UniqueId property.</param>
         /// <param name="createOn">Initial value of the CreateOn property.</param>
         /// <param name="expressNo">Initial value of the ExpressNo property.</param>
+        /// <param name="failedNumber">Initial value of the FailedNumber property.</param>
         /// <param name="isSend">Initial value of the IsSend property.</param>
         /// <param name="transnationalId">Initial value of the TransnationalId property.</param>
-        public static TransnationalExpressSignFailed CreateTransnationalExpressSignFailed(global::System.Guid uniqueId, global::System.DateTime createOn, global::System.String expressNo, global::System.Boolean isSend, global::System.Int64 transnationalId)
+        public static TransnationalExpressSignFailed CreateTransnationalExpressSignFailed(global::System.Guid uniqueId, global::System.DateTime createOn, global::System.String expressNo, global::System.Int32 failedNumber, global::System.Boolean isSend, global::System.Int64 transnationalId)
         {
             TransnationalExpressSignFailed transnationalExpressSignFailed = new TransnationalExpressSignFailed();
             transnationalExpressSignFailed.UniqueId = uniqueId;
             transnationalExpressSignFailed.CreateOn = createOn;
             transnationalExpressSignFailed.ExpressNo = expressNo;
+            transnationalExpressSignFailed.FailedNumber = failedNumber;
             transnationalExpressSignFailed.IsSend = isSend;
             transnationalExpressSignFailed.TransnationalId = transnationalId;
             return transnationalExpressSignFailed;
@@ -95,7 +97,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Int64> CreatedById
+        public Nullable<global::System.Int32> CreatedById
         {
             get
             {
@@ -110,8 +112,8 @@ namespace Mellatec.Data.SqlClient
                 OnCreatedByIdChanged();
             }
         }
-        private Nullable<global::System.Int64> _CreatedById;
-        partial void OnCreatedByIdChanging(Nullable<global::System.Int64> value);
+        private Nullable<global::System.Int32> _CreatedById;
+        partial void OnCreatedByIdChanging(Nullable<global::System.Int32> value);
         partial void OnCreatedByIdChanged();
 
         /// <summary>
@@ -141,9 +143,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Int32> FailedNumber
+        public global::System.Int32 FailedNumber
         {
             get
             {
@@ -158,8 +160,8 @@ namespace Mellatec.Data.SqlClient
                 OnFailedNumberChanged();
             }
         }
-        private Nullable<global::System.Int32> _FailedNumber;
-        partial void OnFailedNumberChanging(Nullable<global::System.Int32> value);
+        private global::System.Int32 _FailedNumber;
+        partial void OnFailedNumberChanging(global::System.Int32 value);
         partial void OnFailedNumberChanged();
 
         /// <summary>

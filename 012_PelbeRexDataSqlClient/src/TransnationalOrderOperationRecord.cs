@@ -21,13 +21,15 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         /// <param name="uniqueId">Initial value of the UniqueId property.</param>
         /// <param name="operationById">Initial value of the OperationById property.</param>
+        /// <param name="operationTime">Initial value of the OperationTime property.</param>
         /// <param name="transnationalId">Initial value of the TransnationalId property.</param>
         /// <param name="typeId">Initial value of the TypeId property.</param>
-        public static TransnationalOrderOperationRecord CreateTransnationalOrderOperationRecord(global::System.Guid uniqueId, global::System.Int64 operationById, global::System.Int64 transnationalId, global::System.Byte typeId)
+        public static TransnationalOrderOperationRecord CreateTransnationalOrderOperationRecord(global::System.Guid uniqueId, global::System.Int64 operationById, global::System.DateTime operationTime, global::System.Int64 transnationalId, global::System.Byte typeId)
         {
             TransnationalOrderOperationRecord transnationalOrderOperationRecord = new TransnationalOrderOperationRecord();
             transnationalOrderOperationRecord.UniqueId = uniqueId;
             transnationalOrderOperationRecord.OperationById = operationById;
+            transnationalOrderOperationRecord.OperationTime = operationTime;
             transnationalOrderOperationRecord.TransnationalId = transnationalId;
             transnationalOrderOperationRecord.TypeId = typeId;
             return transnationalOrderOperationRecord;
@@ -139,9 +141,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.DateTime> OperationTime
+        public global::System.DateTime OperationTime
         {
             get
             {
@@ -156,8 +158,8 @@ namespace Mellatec.Data.SqlClient
                 OnOperationTimeChanged();
             }
         }
-        private Nullable<global::System.DateTime> _OperationTime;
-        partial void OnOperationTimeChanging(Nullable<global::System.DateTime> value);
+        private global::System.DateTime _OperationTime;
+        partial void OnOperationTimeChanging(global::System.DateTime value);
         partial void OnOperationTimeChanged();
 
         /// <summary>

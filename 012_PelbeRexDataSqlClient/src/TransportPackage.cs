@@ -31,6 +31,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="customerName">Initial value of the CustomerName property.</param>
         /// <param name="deletionStateCode">Initial value of the DeletionStateCode property.</param>
         /// <param name="deliveryTypeId">Initial value of the DeliveryTypeId property.</param>
+        /// <param name="districtId">Initial value of the DistrictId property.</param>
         /// <param name="districtName">Initial value of the DistrictName property.</param>
         /// <param name="expressNo">Initial value of the ExpressNo property.</param>
         /// <param name="isCreateBySelf">Initial value of the IsCreateBySelf property.</param>
@@ -40,15 +41,17 @@ namespace Mellatec.Data.SqlClient
         /// <param name="modifiedById">Initial value of the ModifiedById property.</param>
         /// <param name="modifiedByName">Initial value of the ModifiedByName property.</param>
         /// <param name="modifiedOn">Initial value of the ModifiedOn property.</param>
+        /// <param name="nativeLogisticsCompanyId">Initial value of the NativeLogisticsCompanyId property.</param>
         /// <param name="provinceId">Initial value of the ProvinceId property.</param>
         /// <param name="provinceName">Initial value of the ProvinceName property.</param>
         /// <param name="regionId">Initial value of the RegionId property.</param>
         /// <param name="regionName">Initial value of the RegionName property.</param>
         /// <param name="sourceTypeId">Initial value of the SourceTypeId property.</param>
+        /// <param name="targetWarehouseId">Initial value of the TargetWarehouseId property.</param>
         /// <param name="transportPackageStatuId">Initial value of the TransportPackageStatuId property.</param>
         /// <param name="transportPackageTypeId">Initial value of the TransportPackageTypeId property.</param>
         /// <param name="warehouseId">Initial value of the WarehouseId property.</param>
-        public static TransportPackage CreateTransportPackage(global::System.Guid uniqueId, global::System.String address, global::System.Int64 cityId, global::System.String cityName, global::System.String createdAt, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Int64 customerId, global::System.String customerName, global::System.Byte deletionStateCode, global::System.Byte deliveryTypeId, global::System.String districtName, global::System.String expressNo, global::System.Boolean isCreateBySelf, global::System.Boolean isNeedBox, global::System.Boolean isNeedQC, global::System.String modifiedAt, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Int64 provinceId, global::System.String provinceName, global::System.Int64 regionId, global::System.String regionName, global::System.Byte sourceTypeId, global::System.Byte transportPackageStatuId, global::System.Byte transportPackageTypeId, global::System.Int32 warehouseId)
+        public static TransportPackage CreateTransportPackage(global::System.Guid uniqueId, global::System.String address, global::System.Int64 cityId, global::System.String cityName, global::System.String createdAt, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Int64 customerId, global::System.String customerName, global::System.Byte deletionStateCode, global::System.Byte deliveryTypeId, global::System.Int64 districtId, global::System.String districtName, global::System.String expressNo, global::System.Boolean isCreateBySelf, global::System.Boolean isNeedBox, global::System.Boolean isNeedQC, global::System.String modifiedAt, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Int64 nativeLogisticsCompanyId, global::System.Int64 provinceId, global::System.String provinceName, global::System.Int64 regionId, global::System.String regionName, global::System.Byte sourceTypeId, global::System.Int32 targetWarehouseId, global::System.Byte transportPackageStatuId, global::System.Byte transportPackageTypeId, global::System.Int32 warehouseId)
         {
             TransportPackage transportPackage = new TransportPackage();
             transportPackage.UniqueId = uniqueId;
@@ -63,6 +66,7 @@ namespace Mellatec.Data.SqlClient
             transportPackage.CustomerName = customerName;
             transportPackage.DeletionStateCode = deletionStateCode;
             transportPackage.DeliveryTypeId = deliveryTypeId;
+            transportPackage.DistrictId = districtId;
             transportPackage.DistrictName = districtName;
             transportPackage.ExpressNo = expressNo;
             transportPackage.IsCreateBySelf = isCreateBySelf;
@@ -72,11 +76,13 @@ namespace Mellatec.Data.SqlClient
             transportPackage.ModifiedById = modifiedById;
             transportPackage.ModifiedByName = modifiedByName;
             transportPackage.ModifiedOn = modifiedOn;
+            transportPackage.NativeLogisticsCompanyId = nativeLogisticsCompanyId;
             transportPackage.ProvinceId = provinceId;
             transportPackage.ProvinceName = provinceName;
             transportPackage.RegionId = regionId;
             transportPackage.RegionName = regionName;
             transportPackage.SourceTypeId = sourceTypeId;
+            transportPackage.TargetWarehouseId = targetWarehouseId;
             transportPackage.TransportPackageStatuId = transportPackageStatuId;
             transportPackage.TransportPackageTypeId = transportPackageTypeId;
             transportPackage.WarehouseId = warehouseId;
@@ -717,9 +723,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Int64> DistrictId
+        public global::System.Int64 DistrictId
         {
             get
             {
@@ -734,8 +740,8 @@ namespace Mellatec.Data.SqlClient
                 OnDistrictIdChanged();
             }
         }
-        private Nullable<global::System.Int64> _DistrictId;
-        partial void OnDistrictIdChanging(Nullable<global::System.Int64> value);
+        private global::System.Int64 _DistrictId;
+        partial void OnDistrictIdChanging(global::System.Int64 value);
         partial void OnDistrictIdChanged();
 
         /// <summary>
@@ -1029,9 +1035,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Int64> NativeLogisticsCompanyId
+        public global::System.Int64 NativeLogisticsCompanyId
         {
             get
             {
@@ -1046,8 +1052,8 @@ namespace Mellatec.Data.SqlClient
                 OnNativeLogisticsCompanyIdChanged();
             }
         }
-        private Nullable<global::System.Int64> _NativeLogisticsCompanyId;
-        partial void OnNativeLogisticsCompanyIdChanging(Nullable<global::System.Int64> value);
+        private global::System.Int64 _NativeLogisticsCompanyId;
+        partial void OnNativeLogisticsCompanyIdChanging(global::System.Int64 value);
         partial void OnNativeLogisticsCompanyIdChanged();
 
         /// <summary>
@@ -1341,9 +1347,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Int32> TargetWarehouseId
+        public global::System.Int32 TargetWarehouseId
         {
             get
             {
@@ -1358,8 +1364,8 @@ namespace Mellatec.Data.SqlClient
                 OnTargetWarehouseIdChanged();
             }
         }
-        private Nullable<global::System.Int32> _TargetWarehouseId;
-        partial void OnTargetWarehouseIdChanging(Nullable<global::System.Int32> value);
+        private global::System.Int32 _TargetWarehouseId;
+        partial void OnTargetWarehouseIdChanging(global::System.Int32 value);
         partial void OnTargetWarehouseIdChanged();
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="latSize">Initial value of the LatSize property.</param>
         /// <param name="lngSize">Initial value of the LngSize property.</param>
         /// <param name="packageId">Initial value of the PackageId property.</param>
-        public static TransportPackageExtend CreateTransportPackageExtend(global::System.Guid uniqueId, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Decimal latSize, global::System.Decimal lngSize, global::System.Guid packageId)
+        public static TransportPackageExtend CreateTransportPackageExtend(global::System.Guid uniqueId, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.String latSize, global::System.String lngSize, global::System.Guid packageId)
         {
             TransportPackageExtend transportPackageExtend = new TransportPackageExtend();
             transportPackageExtend.UniqueId = uniqueId;
@@ -147,7 +147,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Decimal LatSize
+        public global::System.String LatSize
         {
             get
             {
@@ -157,13 +157,13 @@ namespace Mellatec.Data.SqlClient
             {
                 OnLatSizeChanging(value);
                 ReportPropertyChanging("LatSize");
-                _LatSize = StructuralObject.SetValidValue(value, "LatSize");
+                _LatSize = StructuralObject.SetValidValue(value, false, "LatSize");
                 ReportPropertyChanged("LatSize");
                 OnLatSizeChanged();
             }
         }
-        private global::System.Decimal _LatSize;
-        partial void OnLatSizeChanging(global::System.Decimal value);
+        private global::System.String _LatSize;
+        partial void OnLatSizeChanging(global::System.String value);
         partial void OnLatSizeChanged();
 
         /// <summary>
@@ -171,7 +171,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Decimal LngSize
+        public global::System.String LngSize
         {
             get
             {
@@ -181,13 +181,13 @@ namespace Mellatec.Data.SqlClient
             {
                 OnLngSizeChanging(value);
                 ReportPropertyChanging("LngSize");
-                _LngSize = StructuralObject.SetValidValue(value, "LngSize");
+                _LngSize = StructuralObject.SetValidValue(value, false, "LngSize");
                 ReportPropertyChanged("LngSize");
                 OnLngSizeChanged();
             }
         }
-        private global::System.Decimal _LngSize;
-        partial void OnLngSizeChanging(global::System.Decimal value);
+        private global::System.String _LngSize;
+        partial void OnLngSizeChanging(global::System.String value);
         partial void OnLngSizeChanged();
 
         /// <summary>
