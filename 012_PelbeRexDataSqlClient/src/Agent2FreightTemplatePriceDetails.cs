@@ -260,6 +260,30 @@ namespace Mellatec.Data.SqlClient
         partial void OnTemplateIdChanging(global::System.Guid value);
         partial void OnTemplateIdChanged();
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Byte> TypeId
+        {
+            get
+            {
+                return _TypeId;
+            }
+            set
+            {
+                OnTypeIdChanging(value);
+                ReportPropertyChanging("TypeId");
+                _TypeId = StructuralObject.SetValidValue(value, "TypeId");
+                ReportPropertyChanged("TypeId");
+                OnTypeIdChanged();
+            }
+        }
+        private Nullable<global::System.Byte> _TypeId;
+        partial void OnTypeIdChanging(Nullable<global::System.Byte> value);
+        partial void OnTypeIdChanged();
+
         #endregion
 
     }
