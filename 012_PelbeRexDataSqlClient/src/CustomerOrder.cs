@@ -1,3 +1,4 @@
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_Order2Discounts_CustomerOrders", "CustomerOrder", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(Mellatec.Data.SqlClient.CustomerOrder), "Order2Discounts", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.SqlClient.Order2Discounts))]
 namespace Mellatec.Data.SqlClient {
     using System;
     using System.Data.Entity.Core.Objects;
@@ -3502,5 +3503,27 @@ namespace Mellatec.Data.SqlClient {
         private global::System.Nullable<global::System.DateTime> _orderConfirmOn;
         partial void OnorderConfirmOnChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnorderConfirmOnChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Order2Discounts_CustomerOrders", "Order2Discounts")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Order2Discounts> Order2Discounts
+        {
+            get
+            {
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Order2Discounts>("PelbeRex_DevelopeModel.FK_Order2Discounts_CustomerOrders", "Order2Discounts");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Order2Discounts>("PelbeRex_DevelopeModel.FK_Order2Discounts_CustomerOrders", "Order2Discounts", value);
+                }
+            }
+        }
     }
 }

@@ -4,6 +4,8 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_CustomerOrderItem2Notes_CustomerOrderItems", "CustomerOrderItem", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(Mellatec.Data.SqlClient.CustomerOrderItem), "CustomerOrderItem2Notes", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.SqlClient.CustomerOrderItem2Notes))]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_OrderItem2Discounts_CustomerOrderItems", "CustomerOrderItem", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(Mellatec.Data.SqlClient.CustomerOrderItem), "OrderItem2Discounts", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.SqlClient.OrderItem2Discounts))]
 
 namespace Mellatec.Data.SqlClient
 {
@@ -1895,5 +1897,49 @@ namespace Mellatec.Data.SqlClient
             }
         }
         private global::System.Nullable<global::System.Byte> _WaitingType;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CustomerOrderItem2Notes_CustomerOrderItems", "CustomerOrderItem2Notes")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<CustomerOrderItem2Notes> CustomerOrderItem2Notes
+        {
+            get
+            {
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<CustomerOrderItem2Notes>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2Notes_CustomerOrderItems", "CustomerOrderItem2Notes");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<CustomerOrderItem2Notes>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2Notes_CustomerOrderItems", "CustomerOrderItem2Notes", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_OrderItem2Discounts_CustomerOrderItems", "OrderItem2Discounts")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<OrderItem2Discounts> OrderItem2Discounts
+        {
+            get
+            {
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<OrderItem2Discounts>("PelbeRex_DevelopeModel.FK_OrderItem2Discounts_CustomerOrderItems", "OrderItem2Discounts");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<OrderItem2Discounts>("PelbeRex_DevelopeModel.FK_OrderItem2Discounts_CustomerOrderItems", "OrderItem2Discounts", value);
+                }
+            }
+        }
     }
 }

@@ -24,7 +24,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="packageAmount">Initial value of the PackageAmount property.</param>
         /// <param name="packageType">Initial value of the PackageType property.</param>
         /// <param name="validityDays">Initial value of the ValidityDays property.</param>
-        public static ExpressPackageTemplate CreateExpressPackageTemplate(global::System.Guid uniqueId, global::System.DateTime createdOn, global::System.Decimal packageAmount, global::System.Int32 packageType, global::System.Double validityDays)
+        public static ExpressPackageTemplate CreateExpressPackageTemplate(global::System.Int32 uniqueId, global::System.DateTime createdOn, global::System.Decimal packageAmount, global::System.Int32 packageType, global::System.Double validityDays)
         {
             ExpressPackageTemplate expressPackageTemplate = new ExpressPackageTemplate();
             expressPackageTemplate.UniqueId = uniqueId;
@@ -44,7 +44,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Guid UniqueId
+        public global::System.Int32 UniqueId
         {
             get
             {
@@ -62,8 +62,8 @@ namespace Mellatec.Data.SqlClient
                 }
             }
         }
-        private global::System.Guid _UniqueId;
-        partial void OnUniqueIdChanging(global::System.Guid value);
+        private global::System.Int32 _UniqueId;
+        partial void OnUniqueIdChanging(global::System.Int32 value);
         partial void OnUniqueIdChanged();
 
         /// <summary>

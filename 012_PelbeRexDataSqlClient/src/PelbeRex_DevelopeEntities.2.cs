@@ -2790,6 +2790,22 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerOrderItem2Notes> CustomerOrderItem2Notes
+        {
+            get
+            {
+                if ((_CustomerOrderItem2Notes == null))
+                {
+                    _CustomerOrderItem2Notes = base.CreateObjectSet<CustomerOrderItem2Notes>("CustomerOrderItem2Notes");
+                }
+                return _CustomerOrderItem2Notes;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<CustomerOrderItem2Notes> _CustomerOrderItem2Notes;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
         public global::System.Data.Entity.Core.Objects.ObjectSet<CustomerOrderViaPoint> CustomerOrderViaPoints
         {
             get
@@ -3510,6 +3526,22 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<Order2Discounts> Order2Discounts
+        {
+            get
+            {
+                if ((_Order2Discounts == null))
+                {
+                    _Order2Discounts = base.CreateObjectSet<Order2Discounts>("Order2Discounts");
+                }
+                return _Order2Discounts;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<Order2Discounts> _Order2Discounts;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
         public global::System.Data.Entity.Core.Objects.ObjectSet<Order2Distincts> Order2Distincts
         {
             get
@@ -3538,6 +3570,22 @@ namespace Mellatec.Data.SqlClient
             }
         }
         private global::System.Data.Entity.Core.Objects.ObjectSet<Order2IP> _Order2IP;
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<OrderItem2Discounts> OrderItem2Discounts
+        {
+            get
+            {
+                if ((_OrderItem2Discounts == null))
+                {
+                    _OrderItem2Discounts = base.CreateObjectSet<OrderItem2Discounts>("OrderItem2Discounts");
+                }
+                return _OrderItem2Discounts;
+            }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<OrderItem2Discounts> _OrderItem2Discounts;
     
         /// <summary>
         /// No Metadata Documentation available.

@@ -31,10 +31,12 @@ namespace Mellatec.Data.SqlClient
         /// <param name="modifiedByName">Initial value of the ModifiedByName property.</param>
         /// <param name="modifiedOn">Initial value of the ModifiedOn property.</param>
         /// <param name="packingBoxType">Initial value of the PackingBoxType property.</param>
+        /// <param name="totalVolume">Initial value of the TotalVolume property.</param>
+        /// <param name="totalWeight">Initial value of the TotalWeight property.</param>
         /// <param name="tranationalFreightTypeId">Initial value of the TranationalFreightTypeId property.</param>
         /// <param name="typeId">Initial value of the TypeId property.</param>
         /// <param name="warehouseId">Initial value of the WarehouseId property.</param>
-        public static StockOutCollectBox CreateStockOutCollectBox(global::System.Guid uniqueId, global::System.Decimal cTWFreightAmount, global::System.Byte collectBoxTypeId, global::System.Byte collectGoodTypeId, global::System.Int64 createdById, global::System.String createdByName, global::System.Byte deletionStateCode, global::System.Byte inStockStatusId, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Int32 packingBoxType, global::System.Byte tranationalFreightTypeId, global::System.Byte typeId, global::System.Int32 warehouseId)
+        public static StockOutCollectBox CreateStockOutCollectBox(global::System.Guid uniqueId, global::System.Decimal cTWFreightAmount, global::System.Byte collectBoxTypeId, global::System.Byte collectGoodTypeId, global::System.Int64 createdById, global::System.String createdByName, global::System.Byte deletionStateCode, global::System.Byte inStockStatusId, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Int32 packingBoxType, global::System.Decimal totalVolume, global::System.Decimal totalWeight, global::System.Byte tranationalFreightTypeId, global::System.Byte typeId, global::System.Int32 warehouseId)
         {
             StockOutCollectBox stockOutCollectBox = new StockOutCollectBox();
             stockOutCollectBox.UniqueId = uniqueId;
@@ -49,6 +51,8 @@ namespace Mellatec.Data.SqlClient
             stockOutCollectBox.ModifiedByName = modifiedByName;
             stockOutCollectBox.ModifiedOn = modifiedOn;
             stockOutCollectBox.PackingBoxType = packingBoxType;
+            stockOutCollectBox.TotalVolume = totalVolume;
+            stockOutCollectBox.TotalWeight = totalWeight;
             stockOutCollectBox.TranationalFreightTypeId = tranationalFreightTypeId;
             stockOutCollectBox.TypeId = typeId;
             stockOutCollectBox.WarehouseId = warehouseId;
@@ -785,9 +789,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Decimal> TotalVolume
+        public global::System.Decimal TotalVolume
         {
             get
             {
@@ -802,16 +806,16 @@ namespace Mellatec.Data.SqlClient
                 OnTotalVolumeChanged();
             }
         }
-        private Nullable<global::System.Decimal> _TotalVolume;
-        partial void OnTotalVolumeChanging(Nullable<global::System.Decimal> value);
+        private global::System.Decimal _TotalVolume;
+        partial void OnTotalVolumeChanging(global::System.Decimal value);
         partial void OnTotalVolumeChanged();
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Decimal> TotalWeight
+        public global::System.Decimal TotalWeight
         {
             get
             {
@@ -826,8 +830,8 @@ namespace Mellatec.Data.SqlClient
                 OnTotalWeightChanged();
             }
         }
-        private Nullable<global::System.Decimal> _TotalWeight;
-        partial void OnTotalWeightChanging(Nullable<global::System.Decimal> value);
+        private global::System.Decimal _TotalWeight;
+        partial void OnTotalWeightChanging(global::System.Decimal value);
         partial void OnTotalWeightChanged();
 
         /// <summary>
