@@ -169,5 +169,14 @@ namespace Erp.Tests
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void CustomerCodeIsTrimmedUpperCasedAndPrefixedWithKH()
+        {
+            Assert.Equal("KH12", CustomerPackageTemplateService.NormalizeCustomerCode(" kh12 "));
+            Assert.Equal("KH12", CustomerPackageTemplateService.NormalizeCustomerCode("12"));
+            Assert.Equal(string.Empty, CustomerPackageTemplateService.NormalizeCustomerCode("  "));
+            Assert.Equal(string.Empty, CustomerPackageTemplateService.NormalizeCustomerCode(null));
+        }
     }
 }
