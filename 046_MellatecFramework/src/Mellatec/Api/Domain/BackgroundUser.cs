@@ -25,5 +25,7 @@ namespace Mellatec.Api.Domain
         public int? WorkingWarehouseId { get; set; }
 
         public byte WarehouseTypeId { get; set; }
+
+        public string Password { get; set; }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net.Mail;
 using Mellatec.Api.Domain;
+using Mellatec.Api.Response;
 using Mellatec.Api.Rights;
 
 namespace Mellatec.Passport.Contracts
@@ -34,5 +35,11 @@ namespace Mellatec.Passport.Contracts
         List<BackgroundUser> GetAssignUsers();
 
         bool IsOnLine(long userid);
+
+        /// <summary>
+        /// Registers a staff user; a password under six characters or a login name, email or
+        /// native name already taken throws a coded MellatecException in the language.
+        /// </summary>
+        BackgroundUserAddResponse RegisterUser(string login_name, string password, string email, string native_name, string culture_name, string language);
     }
 }
