@@ -1,0 +1,75 @@
+namespace Mellatec.Data.Passport.SqlClient
+{
+    using System;
+    using System.Data.Entity.Core.Objects.DataClasses;
+    using System.Runtime.Serialization;
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// A right a role holds, with the SystemRights flags it grants on it.
+    /// </summary>
+    [EdmEntityTypeAttribute(NamespaceName="PassportModel", Name="Template2Right")]
+    [Serializable()]
+    [DataContractAttribute(IsReference=true)]
+    public partial class Template2Right : EntityObject
+    {
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int Id
+        {
+            get { return _Id; }
+            set
+            {
+                if (_Id != value)
+                {
+                    ReportPropertyChanging("Id");
+                    _Id = value;
+                    ReportPropertyChanged("Id");
+                }
+            }
+        }
+        private int _Id;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int TemplateId
+        {
+            get { return _TemplateId; }
+            set
+            {
+                ReportPropertyChanging("TemplateId");
+                _TemplateId = value;
+                ReportPropertyChanged("TemplateId");
+            }
+        }
+        private int _TemplateId;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int RightId
+        {
+            get { return _RightId; }
+            set
+            {
+                ReportPropertyChanging("RightId");
+                _RightId = value;
+                ReportPropertyChanged("RightId");
+            }
+        }
+        private int _RightId;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int SystemRights
+        {
+            get { return _SystemRights; }
+            set
+            {
+                ReportPropertyChanging("SystemRights");
+                _SystemRights = value;
+                ReportPropertyChanged("SystemRights");
+            }
+        }
+        private int _SystemRights;
+    }
+}

@@ -1,0 +1,61 @@
+namespace Mellatec.Data.Passport.SqlClient
+{
+    using System;
+    using System.Data.Entity.Core.Objects.DataClasses;
+    using System.Runtime.Serialization;
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// A storefront website a user works for.
+    /// </summary>
+    [EdmEntityTypeAttribute(NamespaceName="PassportModel", Name="User2Website")]
+    [Serializable()]
+    [DataContractAttribute(IsReference=true)]
+    public partial class User2Website : EntityObject
+    {
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int Id
+        {
+            get { return _Id; }
+            set
+            {
+                if (_Id != value)
+                {
+                    ReportPropertyChanging("Id");
+                    _Id = value;
+                    ReportPropertyChanged("Id");
+                }
+            }
+        }
+        private int _Id;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int UserId
+        {
+            get { return _UserId; }
+            set
+            {
+                ReportPropertyChanging("UserId");
+                _UserId = value;
+                ReportPropertyChanged("UserId");
+            }
+        }
+        private int _UserId;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int WebsiteId
+        {
+            get { return _WebsiteId; }
+            set
+            {
+                ReportPropertyChanging("WebsiteId");
+                _WebsiteId = value;
+                ReportPropertyChanged("WebsiteId");
+            }
+        }
+        private int _WebsiteId;
+    }
+}
