@@ -70,35 +70,35 @@ namespace Mellatec.Data.Passport.SqlClient
         }
         private ObjectSet<Template> _Templates;
 
-        public ObjectSet<Template2Application> Template2Applications
+        public ObjectSet<Template2Applications> Template2Applications
         {
-            get { return _Template2Applications ?? (_Template2Applications = base.CreateObjectSet<Template2Application>("Template2Applications")); }
+            get { return _Template2Applications ?? (_Template2Applications = base.CreateObjectSet<Template2Applications>("Template2Applications")); }
         }
-        private ObjectSet<Template2Application> _Template2Applications;
+        private ObjectSet<Template2Applications> _Template2Applications;
 
-        public ObjectSet<Template2Right> Template2Rights
+        public ObjectSet<Template2Rights> Template2Rights
         {
-            get { return _Template2Rights ?? (_Template2Rights = base.CreateObjectSet<Template2Right>("Template2Rights")); }
+            get { return _Template2Rights ?? (_Template2Rights = base.CreateObjectSet<Template2Rights>("Template2Rights")); }
         }
-        private ObjectSet<Template2Right> _Template2Rights;
+        private ObjectSet<Template2Rights> _Template2Rights;
 
-        public ObjectSet<User2Template> User2Templates
+        public ObjectSet<User2Templates> User2Templates
         {
-            get { return _User2Templates ?? (_User2Templates = base.CreateObjectSet<User2Template>("User2Templates")); }
+            get { return _User2Templates ?? (_User2Templates = base.CreateObjectSet<User2Templates>("User2Templates")); }
         }
-        private ObjectSet<User2Template> _User2Templates;
+        private ObjectSet<User2Templates> _User2Templates;
 
-        public ObjectSet<User2Website> User2Websites
+        public ObjectSet<User2Websites> User2Websites
         {
-            get { return _User2Websites ?? (_User2Websites = base.CreateObjectSet<User2Website>("User2Websites")); }
+            get { return _User2Websites ?? (_User2Websites = base.CreateObjectSet<User2Websites>("User2Websites")); }
         }
-        private ObjectSet<User2Website> _User2Websites;
+        private ObjectSet<User2Websites> _User2Websites;
 
-        public ObjectSet<User2Warehouse> User2Warehouses
+        public ObjectSet<User2Warehouses> User2Warehouses
         {
-            get { return _User2Warehouses ?? (_User2Warehouses = base.CreateObjectSet<User2Warehouse>("User2Warehouses")); }
+            get { return _User2Warehouses ?? (_User2Warehouses = base.CreateObjectSet<User2Warehouses>("User2Warehouses")); }
         }
-        private ObjectSet<User2Warehouse> _User2Warehouses;
+        private ObjectSet<User2Warehouses> _User2Warehouses;
 
         public ObjectSet<User2MacAddress> User2MacAddress
         {
@@ -124,10 +124,10 @@ namespace Mellatec.Data.Passport.SqlClient
         }
         private ObjectSet<Employee> _Employees;
 
-        public ObjectSet<Organization2Website> Organization2Websites
+        public ObjectSet<Organization2Websites> Organization2Websites
         {
-            get { return _Organization2Websites ?? (_Organization2Websites = base.CreateObjectSet<Organization2Website>("Organization2Websites")); }
+            get { return _Organization2Websites ?? (_Organization2Websites = base.CreateObjectSet<Organization2Websites>("Organization2Websites")); }
         }
-        private ObjectSet<Organization2Website> _Organization2Websites;
+        private ObjectSet<Organization2Websites> _Organization2Websites;
     }
 }

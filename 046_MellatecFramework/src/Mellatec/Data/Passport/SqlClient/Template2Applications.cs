@@ -6,12 +6,12 @@ namespace Mellatec.Data.Passport.SqlClient
     using System.Xml.Serialization;
 
     /// <summary>
-    /// A right a role holds, with the SystemRights flags it grants on it.
+    /// An application a role opens.
     /// </summary>
-    [EdmEntityTypeAttribute(NamespaceName="PassportModel", Name="Template2Right")]
+    [EdmEntityTypeAttribute(NamespaceName="PassportModel", Name="Template2Applications")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    public partial class Template2Right : EntityObject
+    public partial class Template2Applications : EntityObject
     {
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -46,30 +46,26 @@ namespace Mellatec.Data.Passport.SqlClient
 
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public int RightId
+        public int ApplicationId
         {
-            get { return _RightId; }
+            get { return _ApplicationId; }
             set
             {
-                ReportPropertyChanging("RightId");
-                _RightId = value;
-                ReportPropertyChanged("RightId");
+                ReportPropertyChanging("ApplicationId");
+                _ApplicationId = value;
+                ReportPropertyChanged("ApplicationId");
             }
         }
-        private int _RightId;
+        private int _ApplicationId;
 
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
         [DataMemberAttribute()]
-        public int SystemRights
+        [EdmRelationshipNavigationPropertyAttribute("PassportModel", "FK_Template2Applications_Applications", "Application")]
+        public Application Application
         {
-            get { return _SystemRights; }
-            set
-            {
-                ReportPropertyChanging("SystemRights");
-                _SystemRights = value;
-                ReportPropertyChanged("SystemRights");
-            }
+            get { return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Application>("PassportModel.FK_Template2Applications_Applications", "Application").Value; }
+            set { ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Application>("PassportModel.FK_Template2Applications_Applications", "Application").Value = value; }
         }
-        private int _SystemRights;
     }
 }

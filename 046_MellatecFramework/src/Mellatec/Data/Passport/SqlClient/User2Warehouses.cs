@@ -6,12 +6,12 @@ namespace Mellatec.Data.Passport.SqlClient
     using System.Xml.Serialization;
 
     /// <summary>
-    /// A storefront website a user works for.
+    /// A warehouse a user works in.
     /// </summary>
-    [EdmEntityTypeAttribute(NamespaceName="PassportModel", Name="User2Website")]
+    [EdmEntityTypeAttribute(NamespaceName="PassportModel", Name="User2Warehouses")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    public partial class User2Website : EntityObject
+    public partial class User2Warehouses : EntityObject
     {
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -46,16 +46,16 @@ namespace Mellatec.Data.Passport.SqlClient
 
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public int WebsiteId
+        public int WarehouseId
         {
-            get { return _WebsiteId; }
+            get { return _WarehouseId; }
             set
             {
-                ReportPropertyChanging("WebsiteId");
-                _WebsiteId = value;
-                ReportPropertyChanged("WebsiteId");
+                ReportPropertyChanging("WarehouseId");
+                _WarehouseId = value;
+                ReportPropertyChanged("WarehouseId");
             }
         }
-        private int _WebsiteId;
+        private int _WarehouseId;
     }
 }

@@ -6,12 +6,12 @@ namespace Mellatec.Data.Passport.SqlClient
     using System.Xml.Serialization;
 
     /// <summary>
-    /// A role a user holds.
+    /// A storefront website an organization (department) serves.
     /// </summary>
-    [EdmEntityTypeAttribute(NamespaceName="PassportModel", Name="User2Template")]
+    [EdmEntityTypeAttribute(NamespaceName="PassportModel", Name="Organization2Websites")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    public partial class User2Template : EntityObject
+    public partial class Organization2Websites : EntityObject
     {
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -32,30 +32,30 @@ namespace Mellatec.Data.Passport.SqlClient
 
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public int UserId
+        public int OrganizationId
         {
-            get { return _UserId; }
+            get { return _OrganizationId; }
             set
             {
-                ReportPropertyChanging("UserId");
-                _UserId = value;
-                ReportPropertyChanged("UserId");
+                ReportPropertyChanging("OrganizationId");
+                _OrganizationId = value;
+                ReportPropertyChanged("OrganizationId");
             }
         }
-        private int _UserId;
+        private int _OrganizationId;
 
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public int TemplateId
+        public int WebsiteId
         {
-            get { return _TemplateId; }
+            get { return _WebsiteId; }
             set
             {
-                ReportPropertyChanging("TemplateId");
-                _TemplateId = value;
-                ReportPropertyChanged("TemplateId");
+                ReportPropertyChanging("WebsiteId");
+                _WebsiteId = value;
+                ReportPropertyChanged("WebsiteId");
             }
         }
-        private int _TemplateId;
+        private int _WebsiteId;
     }
 }

@@ -6,12 +6,12 @@ namespace Mellatec.Data.Passport.SqlClient
     using System.Xml.Serialization;
 
     /// <summary>
-    /// A warehouse a user works in.
+    /// A storefront website a user works for.
     /// </summary>
-    [EdmEntityTypeAttribute(NamespaceName="PassportModel", Name="User2Warehouse")]
+    [EdmEntityTypeAttribute(NamespaceName="PassportModel", Name="User2Websites")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    public partial class User2Warehouse : EntityObject
+    public partial class User2Websites : EntityObject
     {
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -46,16 +46,16 @@ namespace Mellatec.Data.Passport.SqlClient
 
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public int WarehouseId
+        public int WebsiteId
         {
-            get { return _WarehouseId; }
+            get { return _WebsiteId; }
             set
             {
-                ReportPropertyChanging("WarehouseId");
-                _WarehouseId = value;
-                ReportPropertyChanged("WarehouseId");
+                ReportPropertyChanging("WebsiteId");
+                _WebsiteId = value;
+                ReportPropertyChanged("WebsiteId");
             }
         }
-        private int _WarehouseId;
+        private int _WebsiteId;
     }
 }

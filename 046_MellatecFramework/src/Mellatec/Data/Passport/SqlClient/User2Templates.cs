@@ -6,12 +6,12 @@ namespace Mellatec.Data.Passport.SqlClient
     using System.Xml.Serialization;
 
     /// <summary>
-    /// A storefront website an organization (department) serves.
+    /// A role a user holds.
     /// </summary>
-    [EdmEntityTypeAttribute(NamespaceName="PassportModel", Name="Organization2Website")]
+    [EdmEntityTypeAttribute(NamespaceName="PassportModel", Name="User2Templates")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    public partial class Organization2Website : EntityObject
+    public partial class User2Templates : EntityObject
     {
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -32,30 +32,30 @@ namespace Mellatec.Data.Passport.SqlClient
 
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public int OrganizationId
+        public int UserId
         {
-            get { return _OrganizationId; }
+            get { return _UserId; }
             set
             {
-                ReportPropertyChanging("OrganizationId");
-                _OrganizationId = value;
-                ReportPropertyChanged("OrganizationId");
+                ReportPropertyChanging("UserId");
+                _UserId = value;
+                ReportPropertyChanged("UserId");
             }
         }
-        private int _OrganizationId;
+        private int _UserId;
 
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public int WebsiteId
+        public int TemplateId
         {
-            get { return _WebsiteId; }
+            get { return _TemplateId; }
             set
             {
-                ReportPropertyChanging("WebsiteId");
-                _WebsiteId = value;
-                ReportPropertyChanged("WebsiteId");
+                ReportPropertyChanging("TemplateId");
+                _TemplateId = value;
+                ReportPropertyChanged("TemplateId");
             }
         }
-        private int _WebsiteId;
+        private int _TemplateId;
     }
 }

@@ -6,12 +6,12 @@ namespace Mellatec.Data.Passport.SqlClient
     using System.Xml.Serialization;
 
     /// <summary>
-    /// An application a role opens.
+    /// A right a role holds, with the SystemRights flags it grants on it.
     /// </summary>
-    [EdmEntityTypeAttribute(NamespaceName="PassportModel", Name="Template2Application")]
+    [EdmEntityTypeAttribute(NamespaceName="PassportModel", Name="Template2Rights")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    public partial class Template2Application : EntityObject
+    public partial class Template2Rights : EntityObject
     {
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -46,26 +46,30 @@ namespace Mellatec.Data.Passport.SqlClient
 
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public int ApplicationId
+        public int RightId
         {
-            get { return _ApplicationId; }
+            get { return _RightId; }
             set
             {
-                ReportPropertyChanging("ApplicationId");
-                _ApplicationId = value;
-                ReportPropertyChanged("ApplicationId");
+                ReportPropertyChanging("RightId");
+                _RightId = value;
+                ReportPropertyChanged("RightId");
             }
         }
-        private int _ApplicationId;
+        private int _RightId;
 
-        [XmlIgnoreAttribute()]
-        [SoapIgnoreAttribute()]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("PassportModel", "FK_Template2Applications_Applications", "Application")]
-        public Application Application
+        public int SystemRights
         {
-            get { return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Application>("PassportModel.FK_Template2Applications_Applications", "Application").Value; }
-            set { ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Application>("PassportModel.FK_Template2Applications_Applications", "Application").Value = value; }
+            get { return _SystemRights; }
+            set
+            {
+                ReportPropertyChanging("SystemRights");
+                _SystemRights = value;
+                ReportPropertyChanged("SystemRights");
+            }
         }
+        private int _SystemRights;
     }
 }
