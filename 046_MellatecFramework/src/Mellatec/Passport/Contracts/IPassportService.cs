@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Net.Mail;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Response;
+using Mellatec.Passport.Domain;
 using Mellatec.Api.Rights;
 
 namespace Mellatec.Passport.Contracts
@@ -32,7 +32,7 @@ namespace Mellatec.Passport.Contracts
 
         List<MailAddress> GetBackgroundUserEmailAddresses(Guid role_id, int right_code);
 
-        List<BackgroundUser> GetAssignUsers();
+        List<AssignUser> GetAssignUsers();
 
         bool IsOnLine(long userid);
 

@@ -6,7 +6,7 @@ namespace Mellatec.Data.Passport.SqlClient
     using System.Xml.Serialization;
 
     /// <summary>
-    /// A storefront website a user works for.
+    /// A storefront website a user works for; IsPurchase marks the websites whose paid orders are handed to the user to purchase.
     /// </summary>
     [EdmEntityTypeAttribute(NamespaceName="PassportModel", Name="User2Websites")]
     [Serializable()]
@@ -57,5 +57,19 @@ namespace Mellatec.Data.Passport.SqlClient
             }
         }
         private int _WebsiteId;
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool IsPurchase
+        {
+            get { return _IsPurchase; }
+            set
+            {
+                ReportPropertyChanging("IsPurchase");
+                _IsPurchase = value;
+                ReportPropertyChanged("IsPurchase");
+            }
+        }
+        private bool _IsPurchase;
     }
 }
