@@ -6,6 +6,7 @@ using Mellatec.Api.Domain;
 using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Passport.Contracts;
 using Mellatec.Utilities.Helpers;
+using Employee = Mellatec.Data.Passport.SqlClient.Employee;
 
 namespace Mellatec.Passport.Services
 {
