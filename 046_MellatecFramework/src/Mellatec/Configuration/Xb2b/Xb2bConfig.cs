@@ -24,6 +24,11 @@ namespace Mellatec.Configuration.Xb2b
             get { return Read("CouponsManagementRootPath"); }
         }
 
+        public string CustomerRelationshipManagementRootPath
+        {
+            get { return Read("CustomerRelationshipManagementRootPath"); }
+        }
+
         private static string Read(string name)
         {
             return ConfigurationManager.AppSettings["Xb2b:" + name] ?? string.Empty;

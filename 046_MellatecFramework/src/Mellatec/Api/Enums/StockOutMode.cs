@@ -1,0 +1,10 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// How a customer's goods leave the domestic warehouse (Customer.NativeStockOutModeId).
+    /// </summary>
+    public enum StockOutMode : byte
+    {
+        WaitingToSalesmanToUpdateTheReceivingAccount = 1
+    }
+}
