@@ -12,11 +12,19 @@ namespace Mellatec.Passport.Core
     public class PasswordGenerator
     {
         public PasswordGenerator(Guid passwordSalt)
+            : this(passwordSalt.ToString())
+        {
+        }
+
+        /// <summary>
+        /// The salt as the user's row keeps it (User.PasswordSalt).
+        /// </summary>
+        public PasswordGenerator(string passwordSalt)
         {
             PasswordSalt = passwordSalt;
         }
 
-        public Guid PasswordSalt { get; private set; }
+        public string PasswordSalt { get; private set; }
 
         public string PlainTextPassword { get; set; }
 
@@ -24,7 +32,7 @@ namespace Mellatec.Passport.Core
         {
             using (SHA256 sha = SHA256.Create())
             {
-                byte[] hash = sha.ComputeHash(Encoding.UTF8.GetBytes((PlainTextPassword ?? string.Empty) + PasswordSalt.ToString("N")));
+                byte[] hash = sha.ComputeHash(Encoding.UTF8.GetBytes((PlainTextPassword ?? string.Empty) + PasswordSalt));
                 StringBuilder sb = new StringBuilder(hash.Length * 2);
                 foreach (byte b in hash)
                 {

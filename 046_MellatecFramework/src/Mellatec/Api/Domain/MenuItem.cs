@@ -19,7 +19,7 @@ namespace Mellatec.Api.Domain
 
         public int? RightCode { get; set; }
 
-        public int DataIndex { get; set; }
+        public long DataIndex { get; set; }
 
         public bool IsDefaultOpen { get; set; }
 

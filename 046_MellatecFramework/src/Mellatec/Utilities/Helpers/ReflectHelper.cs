@@ -5,8 +5,8 @@ namespace Mellatec.Utilities.Helpers
 {
     /// <summary>
     /// Reads the text of a row in the reader's language. A row keeps its texts in one property a
-    /// language, named prefix + language + suffix: "Cn", "En", "Th", "Kh" or "Vn" between them
-    /// (EnMessage, ThName, MenuEnName ...).
+    /// language, named language + prefix + suffix, the language being "Cn", "En", "Th", "Kh" or
+    /// "Vn" (EnMessage, ThName, ThDistrictName ...).
     /// </summary>
     public static class ReflectHelper
     {
@@ -24,7 +24,7 @@ namespace Mellatec.Utilities.Helpers
             prefix = prefix ?? string.Empty;
             suffix = suffix ?? string.Empty;
             Type type = obj.GetType();
-            foreach (string name in new[] { prefix + LanguagePart(language) + suffix, prefix + suffix, prefix + "Cn" + suffix })
+            foreach (string name in new[] { LanguagePart(language) + prefix + suffix, prefix + suffix, "Cn" + prefix + suffix })
             {
                 PropertyInfo property = type.GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
                 if (property != null && property.GetIndexParameters().Length == 0)
