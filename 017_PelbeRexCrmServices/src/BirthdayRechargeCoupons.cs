@@ -47,15 +47,15 @@ namespace PelbeRex.Crm.Services
                         _bw.ReportProgress(i * 100 / customerList.Count, string.Format("正在赠送会员：{0}优惠劵：", customer.CustomerName));
                         customer.Customer.BirthdayCouponRechargeOn = DateTime.Now;
 
-                        service.CreatedCoupon(fid: (int)customer.Customer.FrontWebsiteId,
-                                   discount: 300,
-                                   currency: "THB",
-                                   startTime: DateTime.Today,
-                                   expiredTime: DateTime.Today.AddMonths(3),
-                                   expiredTimeTypeId: 1,
-                                   operationType: ((byte)OperationTypes.AutoAssign),
-                                   createByUserId: Constants.SystemUserId,
-                                   createByUecUsername: Constants.SystemUsername, couponTypes: CouponTypes.Multiple, customerId: (long)customer.CustomerId);
+                        service.CreatedCoupon(front_website_id: (int)customer.Customer.FrontWebsiteId,
+                                   coupons_discount_amount: 300,
+                                   coupons_discount_currency_code: "THB",
+                                   conpon_EffeectiveDate: DateTime.Today,
+                                   coupon_ExpiredOn: DateTime.Today.AddMonths(3),
+                                   coupons_Quantity: 1, security_length: 4, end_ignore_num: 4,
+                                   created_id: Constants.SystemUserId,
+                                   created_name: Constants.SystemUsername, sales_employee_id: null, sales_name: string.Empty, owner_customer_id: (long)customer.CustomerId,
+                                   coupon_type: CouponTypes.Multiple, coupon_status: CouponStatus.未读取, coupon_consume_range: CouponConsumeRanges.全部);
                         db.SaveChanges();
                     }
                 }

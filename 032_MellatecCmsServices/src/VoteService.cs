@@ -206,7 +206,7 @@ namespace Mellatec.Cms.Services
                 }
 
                 if(amount > 0)
-                    c.CreatedCoupon(login_account.Customer.FrontWebsiteId, (int)amount, "TH", DateTime.Now, DateTime.Now.AddDays(90), 1, (int)CouponTypes.Integral, (int)CouponTypes.Integral, MellatecContext.Current.User.UserId, MellatecContext.Current.User.NativeName, null, "", customer_id, CouponTypes.BonusVips, CouponStatus.NoBind, CouponConsumeRanges.Product);
+                    c.CreatedCoupon(login_account.Customer.FrontWebsiteId, (int)amount, "TH", DateTime.Now, DateTime.Now.AddDays(90), 1, (int)CouponTypes.Integral, (int)CouponTypes.Integral, (int)MellatecContext.Current.User.UserId, MellatecContext.Current.User.NativeName, null, "", customer_id, CouponTypes.BonusVips, CouponStatus.NoBind, CouponConsumeRanges.Product);
             }
         }
     }

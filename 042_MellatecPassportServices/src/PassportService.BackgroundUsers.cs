@@ -23,7 +23,7 @@ namespace Mellatec.Passport.Services
                 var holders = HoldersOfRight(db, application_id, right_code, system_right);
                 var ofWebsite = db.User2Websites.Where(w => w.WebsiteId == website_id).Select(w => w.UserId);
                 // flag keeps only the users whose account is passed (not disabled).
-                var users = db.Users.Where(u => u.DeletionStateCode == 0 && holders.Contains(u.UserID) && ofWebsite.Contains(u.UserID)
+                var users = db.Users.Where(u => u.DeletionStateCode == 0 && holders.Contains((long)u.UserID) && ofWebsite.Contains((long)u.UserID)
                     && (!flag || u.UserStatusId == (byte)UserStatus.PASS_EXAMINE));
                 return ToBackgroundUsers(users);
             }
@@ -35,7 +35,7 @@ namespace Mellatec.Passport.Services
             {
                 var holders = HoldersOfRight(db, role_id, right_code, system_right);
                 var ofWarehouse = db.User2Warehouses.Where(w => w.WarehouseId == warehouse_id).Select(w => w.UserId);
-                var users = db.Users.Where(u => u.DeletionStateCode == 0 && holders.Contains(u.UserID) && ofWarehouse.Contains(u.UserID));
+                var users = db.Users.Where(u => u.DeletionStateCode == 0 && holders.Contains((long)u.UserID) && ofWarehouse.Contains((long)u.UserID));
                 return ToBackgroundUsers(users);
             }
         }
@@ -49,7 +49,7 @@ namespace Mellatec.Passport.Services
             using (PassportEntities db = new PassportEntities())
             {
                 var holders = HoldersOfRight(db, role_id, right_code, 0);
-                return db.Users.Where(u => u.DeletionStateCode == 0 && holders.Contains(u.UserID) && u.Email != null && u.Email.Length > 0)
+                return db.Users.Where(u => u.DeletionStateCode == 0 && holders.Contains((long)u.UserID) && u.Email != null && u.Email.Length > 0)
                     .OrderBy(u => u.UserID).ToList()
                     .Select(u => new MailAddress(u.Email, u.NativeName)).ToList();
             }
@@ -64,7 +64,7 @@ namespace Mellatec.Passport.Services
             {
                 var links = db.User2Websites.ToList();
                 var userIds = links.Select(l => l.UserId).Distinct().ToList();
-                return db.Users.Where(u => u.DeletionStateCode == 0 && u.UserStatusId == (byte)UserStatus.PASS_EXAMINE && userIds.Contains(u.UserID))
+                return db.Users.Where(u => u.DeletionStateCode == 0 && u.UserStatusId == (byte)UserStatus.PASS_EXAMINE && userIds.Contains((long)u.UserID))
                     .OrderBy(u => u.UserID).ToList()
                     .Select(u => new AssignUser
                     {
@@ -80,7 +80,7 @@ namespace Mellatec.Passport.Services
         /// The ids of the users whose roles hold the right with every flag of system_right (0
         /// asks for none).
         /// </summary>
-        private static IQueryable<int> HoldersOfRight(PassportEntities db, Guid owner_id, int right_code, SystemRights system_right)
+        private static IQueryable<long> HoldersOfRight(PassportEntities db, Guid owner_id, int right_code, SystemRights system_right)
         {
             int flags = (int)system_right;
             // Right code 0 asks for any right of the application or role.
@@ -93,12 +93,12 @@ namespace Mellatec.Passport.Services
                 if (isRole)
                 {
                     var grants = db.Template2Rights.Where(g => roleIds.Contains(g.TemplateId) && (g.SystemRights & flags) == flags
-                        && rights.Select(r => r.RightId).Contains(g.RightId)).Select(g => g.TemplateId);
+                        && rights.Select(r => r.ID).Contains(g.RightId)).Select(g => g.TemplateId);
                     return db.User2Templates.Where(u => grants.Contains(u.TemplateId)).Select(u => u.UserId).Distinct();
                 }
                 rights = rights.Where(r => applicationIds.Contains(r.ApplicationId));
             }
-            var rightIds = rights.Select(r => r.RightId);
+            var rightIds = rights.Select(r => r.ID);
             var templates = db.Template2Rights.Where(g => rightIds.Contains(g.RightId) && (g.SystemRights & flags) == flags).Select(g => g.TemplateId);
             return db.User2Templates.Where(u => templates.Contains(u.TemplateId)).Select(u => u.UserId).Distinct();
         }
