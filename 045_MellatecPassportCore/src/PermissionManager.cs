@@ -22,7 +22,7 @@ namespace Mellatec.Passport.Core
             {
                 var templateIds = db.User2Templates.Where(u => u.UserId == userId).Select(u => u.TemplateId);
                 var rightIds = db.Template2Rights.Where(t => templateIds.Contains(t.TemplateId)).Select(t => t.RightId);
-                return db.Rights.Where(r => r.ApplicationId == applicationId && rightIds.Contains(r.RightId))
+                return db.Rights.Where(r => r.ApplicationId == applicationId && rightIds.Contains(r.ID))
                     .Select(r => r.RightCode).Distinct().OrderBy(c => c).ToList();
             }
         }
@@ -50,7 +50,7 @@ namespace Mellatec.Passport.Core
                 {
                     return new List<int>();
                 }
-                return db.Functions.Where(f => f.Module.ApplicationId == applicationId)
+                return db.Functions.Where(f => f.Module.Application.ApplicationId == applicationId)
                     .Select(f => f.FunctionID).OrderBy(f => f).ToList();
             }
         }

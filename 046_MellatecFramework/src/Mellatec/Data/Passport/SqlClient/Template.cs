@@ -15,7 +15,7 @@ namespace Mellatec.Data.Passport.SqlClient
     {
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public int TemplateId
+        public long TemplateId
         {
             get { return _TemplateId; }
             set
@@ -28,7 +28,7 @@ namespace Mellatec.Data.Passport.SqlClient
                 }
             }
         }
-        private int _TemplateId;
+        private long _TemplateId;
 
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]

@@ -6,7 +6,7 @@ namespace Mellatec.Data.Passport.SqlClient
     using System.Xml.Serialization;
 
     /// <summary>
-    /// A right a role holds, with the SystemRights flags it grants on it.
+    /// A right (Right.ID) a role holds, with the SystemRights flags it grants on it.
     /// </summary>
     [EdmEntityTypeAttribute(NamespaceName="PassportModel", Name="Template2Rights")]
     [Serializable()]
@@ -15,24 +15,24 @@ namespace Mellatec.Data.Passport.SqlClient
     {
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public int Id
+        public long ID
         {
-            get { return _Id; }
+            get { return _ID; }
             set
             {
-                if (_Id != value)
+                if (_ID != value)
                 {
-                    ReportPropertyChanging("Id");
-                    _Id = value;
-                    ReportPropertyChanged("Id");
+                    ReportPropertyChanging("ID");
+                    _ID = value;
+                    ReportPropertyChanged("ID");
                 }
             }
         }
-        private int _Id;
+        private long _ID;
 
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public int TemplateId
+        public long TemplateId
         {
             get { return _TemplateId; }
             set
@@ -42,11 +42,11 @@ namespace Mellatec.Data.Passport.SqlClient
                 ReportPropertyChanged("TemplateId");
             }
         }
-        private int _TemplateId;
+        private long _TemplateId;
 
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public int RightId
+        public byte RightId
         {
             get { return _RightId; }
             set
@@ -56,7 +56,7 @@ namespace Mellatec.Data.Passport.SqlClient
                 ReportPropertyChanged("RightId");
             }
         }
-        private int _RightId;
+        private byte _RightId;
 
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]

@@ -15,24 +15,24 @@ namespace Mellatec.Data.Passport.SqlClient
     {
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public int Id
+        public long ID
         {
-            get { return _Id; }
+            get { return _ID; }
             set
             {
-                if (_Id != value)
+                if (_ID != value)
                 {
-                    ReportPropertyChanging("Id");
-                    _Id = value;
-                    ReportPropertyChanged("Id");
+                    ReportPropertyChanging("ID");
+                    _ID = value;
+                    ReportPropertyChanged("ID");
                 }
             }
         }
-        private int _Id;
+        private long _ID;
 
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public int UserId
+        public long UserId
         {
             get { return _UserId; }
             set
@@ -42,7 +42,7 @@ namespace Mellatec.Data.Passport.SqlClient
                 ReportPropertyChanged("UserId");
             }
         }
-        private int _UserId;
+        private long _UserId;
 
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
