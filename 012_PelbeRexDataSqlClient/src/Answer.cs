@@ -34,6 +34,78 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Int64 AnswerId
+        {
+            get
+            {
+                return _AnswerId;
+            }
+            set
+            {
+                OnAnswerIdChanging(value);
+                ReportPropertyChanging("AnswerId");
+                _AnswerId = StructuralObject.SetValidValue(value, "AnswerId");
+                ReportPropertyChanged("AnswerId");
+                OnAnswerIdChanged();
+            }
+        }
+        private global::System.Int64 _AnswerId;
+        partial void OnAnswerIdChanging(global::System.Int64 value);
+        partial void OnAnswerIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String Choice
+        {
+            get
+            {
+                return _Choice;
+            }
+            set
+            {
+                OnChoiceChanging(value);
+                ReportPropertyChanging("Choice");
+                _Choice = StructuralObject.SetValidValue(value, true, "Choice");
+                ReportPropertyChanged("Choice");
+                OnChoiceChanged();
+            }
+        }
+        private global::System.String _Choice;
+        partial void OnChoiceChanging(global::System.String value);
+        partial void OnChoiceChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Guid UniqueId
+        {
+            get
+            {
+                return _UniqueId;
+            }
+            set
+            {
+                OnUniqueIdChanging(value);
+                ReportPropertyChanging("UniqueId");
+                _UniqueId = StructuralObject.SetValidValue(value, "UniqueId");
+                ReportPropertyChanged("UniqueId");
+                OnUniqueIdChanged();
+            }
+        }
+        private global::System.Guid _UniqueId;
+        partial void OnUniqueIdChanging(global::System.Guid value);
+        partial void OnUniqueIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
         public global::System.Byte ID

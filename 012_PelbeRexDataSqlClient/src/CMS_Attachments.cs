@@ -34,6 +34,126 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Int64 ArticleId
+        {
+            get
+            {
+                return _ArticleId;
+            }
+            set
+            {
+                OnArticleIdChanging(value);
+                ReportPropertyChanging("ArticleId");
+                _ArticleId = StructuralObject.SetValidValue(value, "ArticleId");
+                ReportPropertyChanged("ArticleId");
+                OnArticleIdChanged();
+            }
+        }
+        private global::System.Int64 _ArticleId;
+        partial void OnArticleIdChanging(global::System.Int64 value);
+        partial void OnArticleIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String FreindlyName
+        {
+            get
+            {
+                return _FreindlyName;
+            }
+            set
+            {
+                OnFreindlyNameChanging(value);
+                ReportPropertyChanging("FreindlyName");
+                _FreindlyName = StructuralObject.SetValidValue(value, true, "FreindlyName");
+                ReportPropertyChanged("FreindlyName");
+                OnFreindlyNameChanged();
+            }
+        }
+        private global::System.String _FreindlyName;
+        partial void OnFreindlyNameChanging(global::System.String value);
+        partial void OnFreindlyNameChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String Extension
+        {
+            get
+            {
+                return _Extension;
+            }
+            set
+            {
+                OnExtensionChanging(value);
+                ReportPropertyChanging("Extension");
+                _Extension = StructuralObject.SetValidValue(value, true, "Extension");
+                ReportPropertyChanged("Extension");
+                OnExtensionChanged();
+            }
+        }
+        private global::System.String _Extension;
+        partial void OnExtensionChanging(global::System.String value);
+        partial void OnExtensionChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String VirtualPath
+        {
+            get
+            {
+                return _VirtualPath;
+            }
+            set
+            {
+                OnVirtualPathChanging(value);
+                ReportPropertyChanging("VirtualPath");
+                _VirtualPath = StructuralObject.SetValidValue(value, true, "VirtualPath");
+                ReportPropertyChanged("VirtualPath");
+                OnVirtualPathChanged();
+            }
+        }
+        private global::System.String _VirtualPath;
+        partial void OnVirtualPathChanging(global::System.String value);
+        partial void OnVirtualPathChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Int64 FileSize
+        {
+            get
+            {
+                return _FileSize;
+            }
+            set
+            {
+                OnFileSizeChanging(value);
+                ReportPropertyChanging("FileSize");
+                _FileSize = StructuralObject.SetValidValue(value, "FileSize");
+                ReportPropertyChanged("FileSize");
+                OnFileSizeChanged();
+            }
+        }
+        private global::System.Int64 _FileSize;
+        partial void OnFileSizeChanging(global::System.Int64 value);
+        partial void OnFileSizeChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
         public global::System.Byte ID
