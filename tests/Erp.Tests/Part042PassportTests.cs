@@ -1,7 +1,9 @@
 using System;
 using Mellatec;
 using Mellatec.Api.Domain;
+using Mellatec.Passport.Contracts;
 using Mellatec.Passport.Core;
+using Mellatec.Passport.Services;
 using Mellatec.Utilities.Helpers;
 using Xunit;
 
@@ -9,6 +11,14 @@ namespace Erp.Tests
 {
     public class Part042PassportTests
     {
+        [Fact]
+        public void PassportServiceResolvesAfterItsRegister()
+        {
+            Mellatec.Passport.Services.Register.ServiceRegister.Do();
+
+            Assert.IsType<PassportService>(Kernel.GetService<IPassportService>());
+        }
+
         [Fact]
         public void MemberSiteCallIsLetThroughOnlyWithItsSecurityCodeAndSign()
         {
