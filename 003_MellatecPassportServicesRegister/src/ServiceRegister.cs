@@ -13,6 +13,7 @@ namespace Mellatec.Passport.Services.Register
         {
             Kernel.AddService<IPassportService, PassportService>();
             Kernel.AddService<IPassportWebService, PassportWebService>();
+            Kernel.AddService<Mellatec.Server.Services.Contracts.IMessageFormatService, MessageFormatService>();
         }
     }
 }
