@@ -17,6 +17,7 @@ namespace Erp.Tests
             Mellatec.Passport.Services.Register.ServiceRegister.Do();
 
             Assert.IsType<PassportService>(Kernel.GetService<IPassportService>());
+            Assert.IsType<MessageFormatService>(Kernel.GetService<Mellatec.Server.Services.Contracts.IMessageFormatService>());
         }
 
         [Fact]
