@@ -388,7 +388,7 @@ namespace Mellatec.Passport.Services
                 db.SaveChanges();
 
                 var ckey = string.Format("ErpUserSession:{0}", sessionId.ToString());
-                var ccache = Kernel.GetService<Mellatec.Cache.Contracts.ICenterCacheService>();
+                var ccache = Kernel.GetService<Mellatec.Server.Services.Contracts.ICenterCacheService>();
                 var souer = ccache.GetObject<Mellatec.Framework.Entities.User>(ckey);
                 ccache.SetObject(ckey, souer, System.DateTime.Today.AddDays(1).AddHours(2));
             }
@@ -399,7 +399,7 @@ namespace Mellatec.Passport.Services
 
         public Mellatec.Framework.Entities.User GetSessionUser(string session)
         {
-            var cache = Kernel.GetService<Mellatec.Cache.Contracts.ICenterCacheService>();
+            var cache = Kernel.GetService<Mellatec.Server.Services.Contracts.ICenterCacheService>();
             var user = cache.GetObject<Mellatec.Framework.Entities.User>(session);
 
             if (user == null)
