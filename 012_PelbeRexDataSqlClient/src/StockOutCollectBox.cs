@@ -789,9 +789,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Decimal TotalVolume
+        public Nullable<global::System.Decimal> TotalVolume
         {
             get
             {
@@ -806,16 +806,16 @@ namespace Mellatec.Data.SqlClient
                 OnTotalVolumeChanged();
             }
         }
-        private global::System.Decimal _TotalVolume;
-        partial void OnTotalVolumeChanging(global::System.Decimal value);
+        private Nullable<global::System.Decimal> _TotalVolume;
+        partial void OnTotalVolumeChanging(Nullable<global::System.Decimal> value);
         partial void OnTotalVolumeChanged();
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Decimal TotalWeight
+        public Nullable<global::System.Decimal> TotalWeight
         {
             get
             {
@@ -830,8 +830,8 @@ namespace Mellatec.Data.SqlClient
                 OnTotalWeightChanged();
             }
         }
-        private global::System.Decimal _TotalWeight;
-        partial void OnTotalWeightChanging(global::System.Decimal value);
+        private Nullable<global::System.Decimal> _TotalWeight;
+        partial void OnTotalWeightChanging(Nullable<global::System.Decimal> value);
         partial void OnTotalWeightChanged();
 
         /// <summary>
