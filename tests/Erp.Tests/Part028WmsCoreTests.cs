@@ -5,6 +5,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Web.UI.WebControls;
+using Mellatec.Api.Domain;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using PelbeRex.Wms.Core;
@@ -177,6 +178,34 @@ namespace Erp.Tests
             Assert.Equal("KH12", CustomerPackageTemplateService.NormalizeCustomerCode("12"));
             Assert.Equal(string.Empty, CustomerPackageTemplateService.NormalizeCustomerCode("  "));
             Assert.Equal(string.Empty, CustomerPackageTemplateService.NormalizeCustomerCode(null));
+        }
+
+        [Fact]
+        public void SouthChinaHallsMapToTheirGoodsTypeWithoutALookup()
+        {
+            var method = new PublicMethod();
+            var expected = new Dictionary<int, int> { { 47, 38 }, { 48, 39 }, { 49, 40 }, { 50, 41 }, { 73, 42 }, { 74, 43 }, { 75, 44 } };
+            foreach (var pair in expected)
+            {
+                Assert.Equal(pair.Value, method.GetLocationTypeIdByWareId(5, pair.Key));
+            }
+            Assert.Equal(5, method.GetLocationTypeIdByWareId(5, 6));
+        }
+
+        [Fact]
+        public void TimelineMergeOrdersByTimeAndPutsATieAfterTheEarlierEntries()
+        {
+            var day = new DateTime(2021, 5, 1);
+            var list = new List<OperaterOrder>
+            {
+                new OperaterOrder { ProjectName = "signed", OperaterOn = day.AddHours(3) },
+                new OperaterOrder { ProjectName = "ordered", OperaterOn = day },
+            };
+
+            var merged = new PublicMethod().Merge(list, new OperaterOrder { ProjectName = "checked", OperaterOn = day.AddHours(3) });
+
+            Assert.Equal(new[] { "ordered", "signed", "checked" }, merged.Select(o => o.ProjectName));
+            Assert.Equal(3, list.Count);
         }
     }
 }
