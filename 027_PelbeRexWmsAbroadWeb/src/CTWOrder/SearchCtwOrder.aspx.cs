@@ -19,7 +19,6 @@ using System.Collections.Generic;
 using Mellatec.Api.Domain;
 using PelbeRex.Wms.Core;
 using Mellatec.Wms.Contracts;
-using Mellatec.Web.UI.WebControls.Clone;
 
 namespace PelbeRex.Wms.Abroad.Web.CTWOrder
 {
