@@ -1,0 +1,62 @@
+using System;
+
+namespace Mellatec.Api.Domain
+{
+    /// <summary>
+    /// A warehouse as the services hand it out (the user's warehouses from the cache, a country's
+    /// warehouses from the passport and basic services); the Is… flags tell its kind.
+    /// </summary>
+    [Serializable]
+    public class Warehouse
+    {
+        public int WarehouseId { get; set; }
+
+        public string WarehouseName { get; set; }
+
+        public string WarehouseEnName { get; set; }
+
+        public string WarehouseKhName { get; set; }
+
+        public string WarehouseCode { get; set; }
+
+        public Guid UniqueId { get; set; }
+
+        public int SortOrder { get; set; }
+
+        public bool IsNative { get; set; }
+
+        public bool IsAbroad { get; set; }
+
+        public bool IsAgent { get; set; }
+
+        public bool IsFenCang { get; set; }
+
+        public bool IsZongCang { get; set; }
+
+        public bool IsAbroadFenCang { get; set; }
+
+        public bool IsAbroadZongCang { get; set; }
+
+        public bool IsForTest { get; set; }
+
+        public string Address { get; set; }
+
+        public string Postalcode { get; set; }
+
+        public string Tel { get; set; }
+
+        public string Mobile { get; set; }
+
+        public long? DistrictId { get; set; }
+
+        public string DistrictName { get; set; }
+
+        public string CityName { get; set; }
+
+        public string ProvinceName { get; set; }
+
+        public string RegionName { get; set; }
+
+        public string CountryName { get; set; }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using System.Net.Mail;
+using Mellatec.Api.Domain;
+using Mellatec.Api.Rights;
+
+namespace Mellatec.Passport.Contracts
+{
+    /// <summary>
+    /// The passport (staff users and sign-in) service, PassportService in Mellatec.Passport.Services.
+    /// </summary>
+    public interface IPassportService
+    {
+        /// <summary>
+        /// Address of the passport site, ending with "/", which its pages are appended to.
+        /// </summary>
+        string RootPath { get; }
+
+        /// <summary>
+        /// Staff users of a role that hold the right on the website (the five-argument form with
+        /// true, as PassportService does).
+        /// </summary>
+        List<BackgroundUser> GetBackgroundUsersOfWebsite(Guid application_id, int right_code, int website_id, SystemRights system_right);
+
+        List<BackgroundUser> GetBackgroundUsersOfWebsite(Guid application_id, int right_code, int website_id, SystemRights system_right, bool flag);
+
+        /// <summary>
+        /// Staff users of a role that hold the right on the warehouse.
+        /// </summary>
+        List<BackgroundUser> GetBackgroundUsersOfWarehouse(Guid role_id, int right_code, int warehouse_id, SystemRights system_right);
+
+        List<MailAddress> GetBackgroundUserEmailAddresses(Guid role_id, int right_code);
+
+        List<BackgroundUser> GetAssignUsers();
+
+        bool IsOnLine(long userid);
+    }
+}
