@@ -5,17 +5,11 @@ using System.Web.UI.WebControls;
 using System.Web;
 using System.Data.Entity;
 using Mellatec;
-using Mellatec.Basic.Entities;
-using Mellatec.Finance.Entities;
 using Mellatec.Security;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Data.Passport.SqlClient;
-using Mellatec.Security.BasicLoginMethods;
 using Mellatec.Basic.Contracts;
 using Mellatec.Utilities;
-using Mellatec.B2B.Orders.Entities;
-using Mellatec.Utilities.Os;
-using Mellatec.Trace.Entities;
 
 namespace Mellatec.Web.UI.WebControls
 {

@@ -34,8 +34,6 @@ using Mellatec.Api.Enums;
 using Mellatec.Basic.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Security;
-using Mellatec.Web.Controls;
-using Mellatec.Web.Mvc;
 using Mellatec.Utilities.Helpers;
 
 

@@ -6,7 +6,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Mellatec.Api.Enums;
-using Mellatec.Application.Services.Contracts;
 
 
 

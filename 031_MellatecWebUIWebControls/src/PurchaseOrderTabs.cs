@@ -14,13 +14,11 @@ namespace Mellatec.Web.UI.WebControls
     using Mellatec.Common;
     using Mellatec.Data.SqlClient;
     using Mellatec.Entitys;
-    using Mellatec.EventBus;
     using Mellatec.Finance.Contracts;
     using Mellatec.Security;
     using Mellatec.Server.Services.Contracts;
     using Mellatec.Utilities.Helpers;
     using Mellatec.Utilities;
-    using Mellatec.Web.UI.ImageCheck;
     using Mellatec.Wms.Contracts;
 
     [ToolboxData("<{0}:PurchaseOrderTabs runat=server></{0}:PurchaseOrderTabs>")]

@@ -12,7 +12,6 @@ namespace Mellatec.Web.UI.WebControls
     using Mellatec.Security;
     using Mellatec.Server.Services.Contracts;
     using Mellatec.Utilities.Helpers;
-    using Mellatec.Utilities.Network;
     using Mellatec.Utilities.Security;
     using Mellatec.Wms.Contracts;
 

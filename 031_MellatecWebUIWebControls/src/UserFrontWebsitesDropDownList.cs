@@ -14,7 +14,6 @@ using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Data;
 using System.Data.SqlClient;
 using Mellatec.Data.SqlClient;
-using Mellatec.Api.Query;
 using Mellatec.Cache.Contracts;
 using Mellatec.Passport.Contracts;
 using Mellatec.Server.Services.Contracts;

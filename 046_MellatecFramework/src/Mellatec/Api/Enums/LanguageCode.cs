@@ -1,0 +1,10 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// A language, sent by name to the logistics-company list; set in markup, no member is named in
+    /// code.
+    /// </summary>
+    public enum LanguageCode
+    {
+    }
+}
