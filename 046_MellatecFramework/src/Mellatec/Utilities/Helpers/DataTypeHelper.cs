@@ -6,6 +6,7 @@ namespace Mellatec.Utilities.Helpers
     /// <summary>
     /// Reads values of data rows, settings and posted fields: null, DBNull and text that does not
     /// read as the type give the default (or null for the Get…Null forms).
+    /// Callers use them both as DataTypeHelper.GetInt(x) and as x.GetInt().
     /// </summary>
     public static class DataTypeHelper
     {
@@ -17,17 +18,17 @@ namespace Mellatec.Utilities.Helpers
             return s.Length == 0 ? null : s;
         }
 
-        public static int GetInt(object value)
+        public static int GetInt(this object value)
         {
             return GetInt(value, 0);
         }
 
-        public static int GetInt(object value, int? defaultValue)
+        public static int GetInt(this object value, int? defaultValue)
         {
             return GetIntNull(value) ?? defaultValue.GetValueOrDefault();
         }
 
-        public static int? GetIntNull(object value)
+        public static int? GetIntNull(this object value)
         {
             decimal? d = GetDecimalNull(value);
             if (d.HasValue && d.Value >= int.MinValue && d.Value <= int.MaxValue)
@@ -35,12 +36,12 @@ namespace Mellatec.Utilities.Helpers
             return null;
         }
 
-        public static long? GetLong(object value, long? defaultValue)
+        public static long? GetLong(this object value, long? defaultValue)
         {
             return GetLongNull(value) ?? defaultValue;
         }
 
-        public static long? GetLongNull(object value)
+        public static long? GetLongNull(this object value)
         {
             decimal? d = GetDecimalNull(value);
             if (d.HasValue && d.Value >= long.MinValue && d.Value <= long.MaxValue)
@@ -48,17 +49,17 @@ namespace Mellatec.Utilities.Helpers
             return null;
         }
 
-        public static byte GetByte(object value)
+        public static byte GetByte(this object value)
         {
             return GetByteNull(value).GetValueOrDefault();
         }
 
-        public static byte? GetByteNull(object value)
+        public static byte? GetByteNull(this object value)
         {
             return GetByteNull(value, null);
         }
 
-        public static byte? GetByteNull(object value, byte? defaultValue)
+        public static byte? GetByteNull(this object value, byte? defaultValue)
         {
             decimal? d = GetDecimalNull(value);
             if (d.HasValue && d.Value >= byte.MinValue && d.Value <= byte.MaxValue)
@@ -66,17 +67,17 @@ namespace Mellatec.Utilities.Helpers
             return defaultValue;
         }
 
-        public static decimal GetDecimal(object value)
+        public static decimal GetDecimal(this object value)
         {
             return GetDecimal(value, 0m);
         }
 
-        public static decimal GetDecimal(object value, decimal? defaultValue)
+        public static decimal GetDecimal(this object value, decimal? defaultValue)
         {
             return GetDecimalNull(value) ?? defaultValue.GetValueOrDefault();
         }
 
-        public static decimal? GetDecimalNull(object value)
+        public static decimal? GetDecimalNull(this object value)
         {
             if (value is decimal)
                 return (decimal)value;
@@ -89,12 +90,12 @@ namespace Mellatec.Utilities.Helpers
             return null;
         }
 
-        public static bool IsDecimal(object value)
+        public static bool IsDecimal(this object value)
         {
             return GetDecimalNull(value).HasValue;
         }
 
-        public static double GetDouble(object value)
+        public static double GetDouble(this object value)
         {
             string s = Text(value);
             double d;
@@ -103,12 +104,12 @@ namespace Mellatec.Utilities.Helpers
             return 0d;
         }
 
-        public static DateTime GetDateTime(object value)
+        public static DateTime GetDateTime(this object value)
         {
             return GetDateTimeNull(value) ?? DateTime.MinValue;
         }
 
-        public static DateTime? GetDateTimeNull(object value)
+        public static DateTime? GetDateTimeNull(this object value)
         {
             if (value is DateTime)
                 return (DateTime)value;
@@ -119,12 +120,12 @@ namespace Mellatec.Utilities.Helpers
             return null;
         }
 
-        public static Guid GetGuid(object value)
+        public static Guid GetGuid(this object value)
         {
             return GetGuidNull(value) ?? Guid.Empty;
         }
 
-        public static Guid? GetGuidNull(object value)
+        public static Guid? GetGuidNull(this object value)
         {
             if (value is Guid)
                 return (Guid)value;
@@ -135,12 +136,12 @@ namespace Mellatec.Utilities.Helpers
             return null;
         }
 
-        public static bool IsGuid(object value)
+        public static bool IsGuid(this object value)
         {
             return GetGuidNull(value).HasValue;
         }
 
-        public static bool GetBool(object value)
+        public static bool GetBool(this object value)
         {
             return GetBoolNull(value).GetValueOrDefault();
         }
@@ -148,7 +149,7 @@ namespace Mellatec.Utilities.Helpers
         /// <summary>
         /// True and False as text, or a number: any number but 0 reads as true.
         /// </summary>
-        public static bool? GetBoolNull(object value)
+        public static bool? GetBoolNull(this object value)
         {
             if (value is bool)
                 return (bool)value;
@@ -162,7 +163,7 @@ namespace Mellatec.Utilities.Helpers
             return null;
         }
 
-        public static string GetString(object value)
+        public static string GetString(this object value)
         {
             if (value == null || value is DBNull)
                 return string.Empty;
