@@ -19,6 +19,7 @@ using Mellatec.Passport.Contracts;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Translator;
 using Mellatec.Utilities.Helpers;
+using FrontWebsite = Mellatec.Api.Domain.FrontWebsite;
 namespace Mellatec.Web.UI.WebControls
 {
     #region UserFrontWebsitesDropDownList

@@ -92,6 +92,14 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void CustomerLabelCrownsTheCodeByServiceLevel()
+        {
+            Assert.Equal("<span>C&lt;1&gt; ♚</span>", Html(new CustomerLabel { CustomerCode = "C<1>", ServiceLevelType = 10 }));
+            Assert.Equal("<span>C2 ♚♚</span>", Html(new CustomerLabel { CustomerCode = "C2", ServiceLevelType = 15 }));
+            Assert.Equal("<span>C3</span>", Html(new CustomerLabel { CustomerCode = "C3", ServiceLevelType = 5 }));
+        }
+
+        [Fact]
         public void SellerLinkLinksTaobaoSellersOnly()
         {
             Assert.Contains("touid=a%20b&siteid", Html(new SellerLink { Nick = "a b", MallId = 1 }));

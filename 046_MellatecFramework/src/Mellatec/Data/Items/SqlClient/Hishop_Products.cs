@@ -113,7 +113,7 @@ namespace Mellatec.Data.Items.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.String SaleStatus
+        public global::System.Nullable<global::System.Int32> SaleStatus
         {
             get
             {
@@ -123,13 +123,13 @@ namespace Mellatec.Data.Items.SqlClient
             {
                 OnSaleStatusChanging(value);
                 ReportPropertyChanging("SaleStatus");
-                _SaleStatus = StructuralObject.SetValidValue(value, true, "SaleStatus");
+                _SaleStatus = StructuralObject.SetValidValue(value, "SaleStatus");
                 ReportPropertyChanged("SaleStatus");
                 OnSaleStatusChanged();
             }
         }
-        private global::System.String _SaleStatus;
-        partial void OnSaleStatusChanging(global::System.String value);
+        private global::System.Nullable<global::System.Int32> _SaleStatus;
+        partial void OnSaleStatusChanging(global::System.Nullable<global::System.Int32> value);
         partial void OnSaleStatusChanged();
 
         #endregion
