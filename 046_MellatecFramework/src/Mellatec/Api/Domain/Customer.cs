@@ -24,6 +24,8 @@ namespace Mellatec.Api.Domain
 
         public string Country { get; set; }
 
+        public string Currency { get; set; }
+
         public string Language { get; set; }
 
         public int FrontWebsiteId { get; set; }

@@ -15,5 +15,7 @@ namespace Mellatec.Api.Domain
         public Guid UniqueId { get; set; }
 
         public string DefaultCurrencyCode { get; set; }
+
+        public string Country { get; set; }
     }
 }

@@ -21,7 +21,7 @@ namespace Mellatec.Api.Domain
 
         public Guid UniqueId { get; set; }
 
-        public int SortOrder { get; set; }
+        public long SortOrder { get; set; }
 
         public bool IsNative { get; set; }
 

@@ -14,5 +14,14 @@ namespace Mellatec.Utilities.Helpers
         {
             return CryptHelper.GetMd5(text);
         }
+
+        /// <summary>
+        /// The Guid the text writes (a session key, say); text that is no Guid gives Guid.Empty.
+        /// </summary>
+        public static System.Guid ToGuid(this string text)
+        {
+            System.Guid value;
+            return System.Guid.TryParse(text, out value) ? value : System.Guid.Empty;
+        }
     }
 }
