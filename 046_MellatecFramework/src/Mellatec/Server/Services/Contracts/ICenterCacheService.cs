@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Mellatec.Cache.Contracts
+namespace Mellatec.Server.Services.Contracts
 {
     /// <summary>
     /// The cache that every program shares: objects under a key, lists used as queues (LPush,
