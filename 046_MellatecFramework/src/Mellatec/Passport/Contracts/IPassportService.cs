@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Net.Mail;
 using Mellatec.Api.Domain;
+using Mellatec.Api.Response;
+using Mellatec.Passport.Domain;
 using Mellatec.Api.Rights;
 
 namespace Mellatec.Passport.Contracts
@@ -31,8 +32,14 @@ namespace Mellatec.Passport.Contracts
 
         List<MailAddress> GetBackgroundUserEmailAddresses(Guid role_id, int right_code);
 
-        List<BackgroundUser> GetAssignUsers();
+        List<AssignUser> GetAssignUsers();
 
         bool IsOnLine(long userid);
+
+        /// <summary>
+        /// Registers a staff user; a password under six characters or a login name, email or
+        /// native name already taken throws a coded MellatecException in the language.
+        /// </summary>
+        BackgroundUserAddResponse RegisterUser(string login_name, string password, string email, string native_name, string culture_name, string language);
     }
 }
