@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Mellatec.Data.SqlClient;
 
 namespace Mellatec.Basic.Contracts
@@ -13,5 +14,15 @@ namespace Mellatec.Basic.Contracts
         /// it; null when there is none.
         /// </summary>
         District GetDistrict(long? district_id, string language);
+
+        /// <summary>
+        /// The countries, named in the language.
+        /// </summary>
+        List<Country> GetCountries(string language);
+
+        /// <summary>
+        /// The logistics companies of the country (its code, e.g. "TH"), named in the language.
+        /// </summary>
+        List<Mellatec.Api.Domain.Company> GetLogisticsCompanies(string country_code, string language);
     }
 }
