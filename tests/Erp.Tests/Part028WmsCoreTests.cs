@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Web.UI;
 using System.Web.UI.WebControls;
 using Mellatec.Api.Domain;
 using NPOI.HSSF.UserModel;
@@ -12,6 +13,7 @@ using PelbeRex.Wms.Core;
 using PelbeRex.Wms.Core.Comm;
 using PelbeRex.Wms.Core.Dto;
 using Xunit;
+using MessageBox = Mellatec.Web.UI.WebControls.MessageBox;
 
 namespace Erp.Tests
 {
@@ -206,6 +208,33 @@ namespace Erp.Tests
 
             Assert.Equal(new[] { "ordered", "signed", "checked" }, merged.Select(o => o.ProjectName));
             Assert.Equal(3, list.Count);
+        }
+
+        [Fact]
+        public void TryCatchShowsTheFailureReturnsDefaultAndAlwaysRunsTheLastStep()
+        {
+            var failed = new MessageBox();
+            var cleanedUp = false;
+            var result = ExceptionHelper.TryCatch<int>(() => { throw new InvalidOperationException("box not found", new Exception("no such serial")); },
+                () => cleanedUp = true, null, failed);
+            Assert.Equal(0, result);
+            Assert.True(cleanedUp);
+            Assert.Contains("msgbox-error", Render(failed));
+            Assert.Contains("no such serial", Render(failed));
+
+            var passed = new MessageBox();
+            Assert.Equal(7, ExceptionHelper.TryCatch(() => 7, null, null, passed, null, true));
+            Assert.Contains("操作成功！", Render(passed));
+            var quiet = new MessageBox();
+            ExceptionHelper.TryCatch(() => 7, null, null, quiet);
+            Assert.Equal(string.Empty, Render(quiet));
+        }
+
+        private static string Render(Control control)
+        {
+            var writer = new StringWriter();
+            control.RenderControl(new HtmlTextWriter(writer));
+            return writer.ToString();
         }
     }
 }
