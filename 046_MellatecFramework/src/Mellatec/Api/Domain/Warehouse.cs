@@ -9,7 +9,7 @@ namespace Mellatec.Api.Domain
     [Serializable]
     public class Warehouse
     {
-        public int WarehouseId { get; set; }
+        public long WarehouseId { get; set; }
 
         public string WarehouseName { get; set; }
 
@@ -18,6 +18,8 @@ namespace Mellatec.Api.Domain
         public string WarehouseKhName { get; set; }
 
         public string WarehouseCode { get; set; }
+
+        public string WarehouseFullName { get; set; }
 
         public Guid UniqueId { get; set; }
 
@@ -47,9 +49,15 @@ namespace Mellatec.Api.Domain
 
         public string Mobile { get; set; }
 
+        public string LatSize { get; set; }
+
+        public string LngSize { get; set; }
+
         public long? DistrictId { get; set; }
 
         public string DistrictName { get; set; }
+
+        public long? CityId { get; set; }
 
         public string CityName { get; set; }
 
