@@ -6,6 +6,7 @@ using System.Linq;
 using Mellatec.Api.Domain;
 using System.Data.SqlClient;
 using Warehouse = Mellatec.Api.Domain.Warehouse;
+using Storage = Mellatec.Data.SqlClient.Storage;
 
 
 namespace PelbeRex.Wms.Core
