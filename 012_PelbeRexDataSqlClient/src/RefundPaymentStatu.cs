@@ -63,6 +63,30 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String CnName
+        {
+            get
+            {
+                return _CnName;
+            }
+            set
+            {
+                OnCnNameChanging(value);
+                ReportPropertyChanging("CnName");
+                _CnName = StructuralObject.SetValidValue(value, true, "CnName");
+                ReportPropertyChanged("CnName");
+                OnCnNameChanged();
+            }
+        }
+        private global::System.String _CnName;
+        partial void OnCnNameChanging(global::System.String value);
+        partial void OnCnNameChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
         public global::System.Byte DeletionStateCode
