@@ -10,6 +10,10 @@ namespace Mellatec.Api.Domain
     {
         public long UserId { get; set; }
 
+        public Guid UniqueId { get; set; }
+
+        public string CountryCode { get; set; }
+
         public string NativeName { get; set; }
 
         public string EnName { get; set; }

@@ -1,0 +1,12 @@
+namespace Mellatec.Basic.Services.Register
+{
+    /// <summary>
+    /// Registers the basic services.
+    /// </summary>
+    public class ServiceRegister
+    {
+        public static void Do()
+        {
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System.Net.Http.Headers;
+using System.Web.Http;
+using Mellatec.Web.Http.Filters;
+
+namespace Mellatec.Web.Http
+{
+    /// <summary>
+    /// The web APIs' common set-up, called once from Application_Start after the routes are
+    /// configured: JSON for every media type a client asks for (text/html included, so a browser
+    /// reads JSON), and coded MellatecExceptions answered with their code and text.
+    /// </summary>
+    public static class StartUp
+    {
+        public static void Initialize()
+        {
+            Initialize(GlobalConfiguration.Configuration);
+        }
+
+        public static void Initialize(HttpConfiguration config)
+        {
+            config.Formatters.JsonFormatter.SupportedMediaTypes.Add(new MediaTypeHeaderValue("text/html"));
+            config.Formatters.JsonFormatter.SupportedMediaTypes.Add(new MediaTypeHeaderValue("text/plain"));
+            config.Filters.Add(new MellatecExceptionFilterAttribute());
+        }
+    }
+}
