@@ -20,6 +20,7 @@ using Mellatec.Utilities.Helpers;
 using Mellatec.Server.Services;
 using PelbeRex.BasicApi.BLL;
 using Mellatec.Api.Response.Temp;
+using Customer = Mellatec.Data.SqlClient.Customer;
 
 namespace PelbeRex.CustomerAPI.BLL
 {

@@ -8,7 +8,7 @@ namespace Mellatec.Api.Response
     /// stands for and its kind (1 a customer), and for a joint (third-party) login its id.
     /// </summary>
     [Serializable]
-    public class UserLoginGetResponse : ResponseBase
+    public class UserLoginGetResponse
     {
         public string SessionKey { get; set; }
 
@@ -17,5 +17,9 @@ namespace Mellatec.Api.Response
         public int UserType { get; set; }
 
         public Guid JointLoginId { get; set; }
+
+        public string ErrCode { get; set; }
+
+        public string ErrMsg { get; set; }
     }
 }
