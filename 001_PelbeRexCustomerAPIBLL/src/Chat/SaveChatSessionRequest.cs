@@ -1,0 +1,9 @@
+using System;
+
+namespace PelbeRex.CustomerAPI.BLL.Chat
+{
+    [Serializable]
+    public class SaveChatSessionRequest
+    {
+    }
+}

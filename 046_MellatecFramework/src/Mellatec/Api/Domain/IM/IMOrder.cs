@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+
+namespace Mellatec.Api.Domain.IM
+{
+    [Serializable]
+    public class IMOrder
+    {
+        public List<IMOrderItem> Items { get; set; }
+
+        public long OrderId { get; set; }
+    }
+}

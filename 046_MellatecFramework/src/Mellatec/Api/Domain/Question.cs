@@ -1,0 +1,18 @@
+using System;
+
+namespace Mellatec.Api.Domain
+{
+    [Serializable]
+    public class Question
+    {
+        public System.DateTime CreatedOn { get; set; }
+
+        public System.DateTime ModifiedOn { get; set; }
+
+        public string Title { get; set; }
+
+        public Guid UniqueId { get; set; }
+
+        public string desc { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Mellatec.Api.Domain
+{
+    [Serializable]
+    public class TransitTimeExplanation
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace Mellatec.Api.Request
+{
+    [Serializable]
+    public class Customer2SaleRequest
+    {
+        public string Language { get; set; }
+
+        public int SalesId { get; set; }
+
+        public string Sign { get; set; }
+    }
+}

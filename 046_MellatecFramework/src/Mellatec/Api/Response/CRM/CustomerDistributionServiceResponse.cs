@@ -1,0 +1,9 @@
+using System;
+
+namespace Mellatec.Api.Response.CRM
+{
+    [Serializable]
+    public class CustomerDistributionServiceResponse
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace Mellatec.Api.Response
+{
+    [Serializable]
+    public class ProductFavoritesResponse
+    {
+        public Guid Id { get; set; }
+    }
+}
