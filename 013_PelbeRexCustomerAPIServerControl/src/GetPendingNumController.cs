@@ -1,9 +1,7 @@
 using Mellatec.Api.Response;
-using Mellatec.Api.Services.Contracts;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Security;
 using Mellatec.Server.Services.Contracts;
-using Mellatec.Services.Contracts;
 using Mellatec.Web.Http;
 using Mellatec.Web.Http.Filters;
 using PelbeRex.CustomerAPI.BLL;

@@ -11,7 +11,7 @@ using System.Net.Http;
 using System.Web;
 using System.Web.Http;
 using System.Linq.Expressions;
-using PelbeRex.CustomerAPI.Server.Common;
+using static PelbeRex.CustomerAPI.Server.Common;
 
 namespace PelbeRex.CustomerAPI.Server.Controllers
 {

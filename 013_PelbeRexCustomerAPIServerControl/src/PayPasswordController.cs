@@ -7,14 +7,6 @@ using Mellatec.Api.Request;
 using Mellatec.Api.Response;
 using Mellatec.Api.Response.CRM;
 using Mellatec.Data.SqlClient;
-using Mellatec.Entitys;
-using Mellatec.Entitys.Enum;
-using Mellatec.Entitys.Request;
-using Mellatec.Entitys.TransfersRequestSource;
-using Mellatec.Entitys.TransfersResponseSource;
-using Mellatec.Exceptions;
-using Mellatec.Kernels;
-using Mellatec.Web.Http.Helpers;
 using Mellatec.Trace;
 using Mellatec;
 using Mellatec.Messages;
@@ -23,7 +15,6 @@ using Mellatec.Web.Http.Filters;
 using Mellatec.Web.Http;
 using Mellatec.Passport.Contracts;
 using PelbeRex.CustomerAPI.BLL;
-using PelbeRex.CustomerAPI.BLL.CommonRedis;
 
 namespace PelbeRex.CustomerAPI.Server.Controllers
 {

@@ -2,7 +2,6 @@ using System;
 using System.Web.Http;
 using Mellatec.Api.Request;
 using Mellatec.Api.Response;
-using Mellatec.Api.Services;
 using Mellatec.Trace;
 using Mellatec.Web.Http;
 

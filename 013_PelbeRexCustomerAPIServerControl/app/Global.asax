@@ -1,0 +1,1 @@
+<%@ Application Inherits="PelbeRex.CustomerAPI.Server.WebApiApplication" Language="C#" %>
