@@ -2,9 +2,7 @@ using System.Data.SqlClient;
 using System.Web;
 using Mellatec;
 using Mellatec.Api.Domain;
-using Mellatec.Api.Domain.Member;
 using Mellatec.Api.Response;
-using Mellatec.Api.Response.Temp;
 using Mellatec.Data.SqlClient;
 namespace PelbeRex.CustomerAPI.BLL
 {

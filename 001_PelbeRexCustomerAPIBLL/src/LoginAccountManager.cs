@@ -17,7 +17,7 @@ namespace PelbeRex.CustomerAPI.BLL
     /// </summary>
     public class LoginAccountManager
     {
-        private const string AccountSql = @"SELECT M.AccountId, M.CustomerId, M.Username, M.Password, M.IsActive, M.LastLogin,
+        private const string AccountSql = @"SELECT M.AccountId, M.CustomerId, M.Username, M.Password, C.IsActive, M.LastLogin,
     C.CustomerName, C.CustomerCode, C.UniqueId, C.Language, C.Country, C.DeletionStateCode
 FROM [user].[MemberLoginAccounts] M JOIN [CRM].[Customers] C ON C.CustomerId = M.CustomerId ";
 

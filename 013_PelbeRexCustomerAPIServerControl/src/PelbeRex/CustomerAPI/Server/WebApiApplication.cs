@@ -53,6 +53,8 @@ namespace PelbeRex.CustomerAPI.Server
             // 初始化框架
             StartUp.Initialize();
 
+            GlobalConfiguration.Configure(WebApiConfig.Register);
+
             // 注册健康检查
             RegisterHealthChecks();
 

@@ -1,5 +1,6 @@
 using System.Net.Http.Headers;
 using System.Web.Http;
+using Newtonsoft.Json.Serialization;
 using Mellatec.Web.Http.Filters;
 
 namespace Mellatec.Web.Http
@@ -7,7 +8,8 @@ namespace Mellatec.Web.Http
     /// <summary>
     /// The web APIs' common set-up, called once from Application_Start after the routes are
     /// configured: JSON for every media type a client asks for (text/html included, so a browser
-    /// reads JSON), and coded MellatecExceptions answered with their code and text.
+    /// reads JSON), the properties of [Serializable] objects written by their names (not their
+    /// backing fields), and coded MellatecExceptions answered with their code and text.
     /// </summary>
     public static class StartUp
     {
@@ -20,6 +22,7 @@ namespace Mellatec.Web.Http
         {
             config.Formatters.JsonFormatter.SupportedMediaTypes.Add(new MediaTypeHeaderValue("text/html"));
             config.Formatters.JsonFormatter.SupportedMediaTypes.Add(new MediaTypeHeaderValue("text/plain"));
+            config.Formatters.JsonFormatter.SerializerSettings.ContractResolver = new DefaultContractResolver();
             config.Filters.Add(new MellatecExceptionFilterAttribute());
         }
     }

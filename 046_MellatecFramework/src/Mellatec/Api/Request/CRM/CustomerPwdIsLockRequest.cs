@@ -1,0 +1,18 @@
+using System;
+
+namespace Mellatec.Api.Request.CRM
+{
+    [Serializable]
+    public class CustomerPwdIsLockRequest
+    {
+        public string App_Key { get; set; }
+
+        public string Language { get; set; }
+
+        public string Sign { get; set; }
+
+        public string TypeId { get; set; }
+
+        public Guid UniqueId { get; set; }
+    }
+}

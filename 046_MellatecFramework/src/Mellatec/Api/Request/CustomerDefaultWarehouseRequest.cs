@@ -1,0 +1,16 @@
+using System;
+
+namespace Mellatec.Api.Request
+{
+    [Serializable]
+    public class CustomerDefaultWarehouseRequest
+    {
+        public string App_Key { get; set; }
+
+        public string Language { get; set; }
+
+        public string Sign { get; set; }
+
+        public Guid UniqueId { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace Mellatec.Api.Request
+{
+    [Serializable]
+    public class GetArticleRequest
+    {
+        public string App_Key { get; set; }
+
+        public string Language { get; set; }
+
+        public string Sign { get; set; }
+
+        public Guid UniqueId { get; set; }
+
+        public int WebSiteId { get; set; }
+    }
+}
