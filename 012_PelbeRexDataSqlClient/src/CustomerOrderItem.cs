@@ -4,8 +4,10 @@ using System.ComponentModel.DataAnnotations;
 using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_CustomerOrderItem2Notes_CustomerOrderItems", "CustomerOrderItem", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(Mellatec.Data.SqlClient.CustomerOrderItem), "CustomerOrderItem2Notes", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.SqlClient.CustomerOrderItem2Notes))]
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_OrderItem2Discounts_CustomerOrderItems", "CustomerOrderItem", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(Mellatec.Data.SqlClient.CustomerOrderItem), "OrderItem2Discounts", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.SqlClient.OrderItem2Discounts))]
 
-namespace PelbeRex.Data.SqlClient
+namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// Entity Framework entity for one line of a customer order. IsReference keeps WCF from looping
@@ -1835,5 +1837,109 @@ namespace PelbeRex.Data.SqlClient
         }
 
         #endregion
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String Remark
+        {
+            get
+            {
+                return _Remark;
+            }
+            set
+            {
+                ReportPropertyChanging("Remark");
+                _Remark = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Remark");
+                ReportPropertyChanged("Remark");
+            }
+        }
+        private global::System.String _Remark;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> WaitingOperatingTime
+        {
+            get
+            {
+                return _WaitingOperatingTime;
+            }
+            set
+            {
+                ReportPropertyChanging("WaitingOperatingTime");
+                _WaitingOperatingTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WaitingOperatingTime");
+                ReportPropertyChanged("WaitingOperatingTime");
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _WaitingOperatingTime;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Byte> WaitingType
+        {
+            get
+            {
+                return _WaitingType;
+            }
+            set
+            {
+                ReportPropertyChanging("WaitingType");
+                _WaitingType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WaitingType");
+                ReportPropertyChanged("WaitingType");
+            }
+        }
+        private global::System.Nullable<global::System.Byte> _WaitingType;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_CustomerOrderItem2Notes_CustomerOrderItems", "CustomerOrderItem2Notes")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<CustomerOrderItem2Notes> CustomerOrderItem2Notes
+        {
+            get
+            {
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<CustomerOrderItem2Notes>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2Notes_CustomerOrderItems", "CustomerOrderItem2Notes");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<CustomerOrderItem2Notes>("PelbeRex_DevelopeModel.FK_CustomerOrderItem2Notes_CustomerOrderItems", "CustomerOrderItem2Notes", value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_OrderItem2Discounts_CustomerOrderItems", "OrderItem2Discounts")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<OrderItem2Discounts> OrderItem2Discounts
+        {
+            get
+            {
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<OrderItem2Discounts>("PelbeRex_DevelopeModel.FK_OrderItem2Discounts_CustomerOrderItems", "OrderItem2Discounts");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<OrderItem2Discounts>("PelbeRex_DevelopeModel.FK_OrderItem2Discounts_CustomerOrderItems", "OrderItem2Discounts", value);
+                }
+            }
+        }
     }
 }
