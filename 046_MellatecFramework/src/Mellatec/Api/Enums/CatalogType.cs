@@ -1,0 +1,18 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// The folder of the object storage a file is kept under, by what it belongs to; the
+    /// receiving addresses' pictures are catalog 5, as ReceiveAddressesManager names them.
+    /// </summary>
+    public enum CatalogType
+    {
+        IdentityInfo = 1,
+        COD_File = 2,
+        Express = 3,
+        OutboundImage = 4,
+        Address = 5,
+        BasicApi = 6,
+        Escompte = 7,
+        FormBills = 8
+    }
+}
