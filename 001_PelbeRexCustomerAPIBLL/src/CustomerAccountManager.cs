@@ -9,12 +9,10 @@ using Mellatec.Api.Response;
 using Mellatec.Security;
 using Mellatec.Data;
 using Mellatec.Data.SqlClient;
-using Mellatec.Cloud;
 using Mellatec.Api;
 using System.Collections.Generic;
 using Mellatec;
 using Mellatec.Utilities;
-using Mellatec.Api.Enum;
 namespace PelbeRex.CustomerAPI.BLL
 {
     public class CustomerAccountManager

@@ -8,11 +8,9 @@ using Mellatec.Api.Response;
 using Mellatec.Security;
 using Mellatec.Data;
 using Mellatec.Data.SqlClient;
-using Mellatec.Cloud;
 using Mellatec.Api;
 using Mellatec;
 using Mellatec.Utilities;
-using Mellatec.Api.Enum;
 
 namespace PelbeRex.CustomerAPI.BLL
 {

@@ -16,7 +16,6 @@ using Mellatec.Messages;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities;
-using Mellatec.CRM.Api;
 
 namespace PelbeRex.CustomerAPI.BLL
 {

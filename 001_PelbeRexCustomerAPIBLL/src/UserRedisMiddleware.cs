@@ -4,7 +4,6 @@ using Mellatec.Api.Enums;
 using Mellatec.Api.Request;
 using Mellatec.Api.Request.CRM;
 using Mellatec.Api.Response;
-using Mellatec.CRM.Api;
 using Mellatec.Security;
 using Mellatec.Server.Services.Contracts;
 using System;

@@ -19,7 +19,6 @@ using Mellatec.Trace;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Server.Services;
 using PelbeRex.BasicApi.BLL;
-using Mellatec.Api.Response.Temp;
 using Customer = Mellatec.Data.SqlClient.Customer;
 
 namespace PelbeRex.CustomerAPI.BLL

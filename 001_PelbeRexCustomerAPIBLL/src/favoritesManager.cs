@@ -3,26 +3,18 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Web;
-using AliOss;
 using Mellatec.Api;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Response;
 using Mellatec.Api.Response.CRM;
-using Mellatec.Api.Response.Goods;
-using Mellatec.Api.Response.Route;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services;
 using Mellatec.Utilities.Helpers;
-using Mellatec.Cloud.Service;
 using Mellatec;
 using Mellatec.Api.Request.CRM;
 using Mellatec.Api.Request;
-using Mellatec.Api.Request.OMS;
 using Mellatec.Data.FAQ.SqlClient;
 using Mellatec.Api.Domain.CRM;
-using Mellatec.Api.Request.FAQ;
-using Mellatec.Api.Domain.FAQ;
-using Mellatec.Api.Domain.Sorting;
 using Mellatec.Utilities;
 
 namespace PelbeRex.CustomerAPI.BLL

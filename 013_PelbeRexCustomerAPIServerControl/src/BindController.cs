@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Web;
 using System.Web.Http;
-using Mellatec.Cloud.Api.Response;
 using Mellatec.Data.SqlClient;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Security;

@@ -17,15 +17,12 @@ using Mellatec.Data;
 using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Data.SqlClient;
 using Mellatec.Portal.ApiClient;
-using Mellatec.Portal.ApiClient.Dictionary;
 using Mellatec.Utilities;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Web.Http;
 using Mellatec.Web.Http.Filters;
 using Mellatec.Security;
-using Mellatec.Utilities.Collections;
 using System.Data.SqlClient;
-using Mellatec.Utilities.Encrypt;
 using PelbeRex.CustomerAPI.BLL;
 
 namespace PelbeRex.CustomerAPI.Server.Controllers

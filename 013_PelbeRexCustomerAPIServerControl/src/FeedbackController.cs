@@ -1,7 +1,6 @@
 using Mellatec;
 using Mellatec.Api;
 using Mellatec.Api.Response;
-using Mellatec.Basic.Services.Contracts;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Security;
 using Mellatec.Server.Services.Contracts;
@@ -9,7 +8,6 @@ using Mellatec.Trace;
 using Mellatec.Web.Http;
 using Mellatec.Web.Http.Filters;
 using Mellatec.Api.Domain;
-using Mellatec.Web.Http.Models;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

@@ -1,4 +1,3 @@
-using PelbeRex.CustomerAPI.Entity.Crm;
 using System;
 using System.Net.Http;
 using System.Web;
@@ -8,16 +7,12 @@ using Mellatec.Api.Request.CRM;
 using Mellatec.Api.Response;
 using Mellatec.Api.Response.CRM;
 using Mellatec.Data.SqlClient;
-using PelbeRex.CustomerAPI.Entity.ViewModel;
-using Mellatec.Entitys.Request;
-using Mellatec.Passport.Contracts.Domain;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Server.Services;
 using Mellatec.Trace;
 using Mellatec.Web.Http;
 using Mellatec.Web.Http.Filters;
 using PelbeRex.CustomerAPI.BLL;
-using MessagesLib;
 
 namespace PelbeRex.CustomerAPI.Server.Controllers
 {

@@ -4,7 +4,6 @@ using Mellatec.Api.Request;
 using Mellatec.Api.Response;
 using Mellatec.Api.Response.CRM;
 using Mellatec.Portal.ApiClient.Helpers;
-using Mellatec.Resources;
 using Mellatec.Trace;
 using Mellatec.Web.Http;
 using Mellatec.Web.Http.Filters;

@@ -3,7 +3,6 @@ using Mellatec;
 using Mellatec.Api.Request.CRM;
 using Mellatec.Api.Response.CRM;
 using Mellatec.Portal.ApiClient.Helpers;
-using Mellatec.Resources;
 using Mellatec.Trace;
 using Mellatec.Web.Http;
 using Mellatec.Web.Http.Filters;

@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using Mellatec.Api.Request.Express;
 using Mellatec.Api.Response.Express;
-using Mellatec.Entitys;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Security;
 using Mellatec.Web.Http;

@@ -1,8 +1,6 @@
 using Mellatec.Api.Request.CRM;
 using Mellatec.Api.Response.CRM;
 using Mellatec.Data.SqlClient;
-using Mellatec.Entitys;
-using Mellatec.Resources;
 using Mellatec.Trace;
 using Mellatec.Web.Http;
 using Pelberex.WeChat;

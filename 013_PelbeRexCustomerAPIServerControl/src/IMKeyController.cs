@@ -1,8 +1,6 @@
 using Mellatec;
 using Mellatec.Api.Request.IM;
-using Mellatec.Api.Response.IM;
 using Mellatec.Data.SqlClient;
-using Mellatec.Resources;
 using Mellatec.Web.Http;
 using Mellatec.Web.Http.Filters;
 using System;

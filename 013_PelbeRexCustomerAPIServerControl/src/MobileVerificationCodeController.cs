@@ -8,7 +8,6 @@ using Mellatec.Api.Enums;
 using System;
 using System.Web.Http;
 using Mellatec;
-using Mellatec.Entitys;
 
 namespace PelbeRex.CustomerAPI.Server.Controllers
 {

@@ -1,12 +1,9 @@
-using CommonLib;
 using Mellatec.Api.Enums;
-using Mellatec.Api.Filters;
 using PelbeRex.CustomerAPI.BLL;
 using Mellatec.Api.Request;
 using Mellatec.Api.Response;
 using Mellatec.Web.Http.Filters;
 using Mellatec.Web.Http;
-using Mellatec.Entitys.Request;
 using Mellatec.Messages;
 
 using System;

@@ -1,4 +1,3 @@
-using MessagesLib;
 using System;
 using System.Net.Http;
 using System.Web.Configuration;
@@ -6,25 +5,16 @@ using System.Web.Http;
 using System.Web.Script.Serialization;
 using Mellatec;
 using Mellatec.Api.Enums;
-using Mellatec.Api.Filters;
 using Mellatec.Api.Request;
 using Mellatec.Api.Request.CRM;
-using Mellatec.Api.Request.Customer;
-using Mellatec.Api.Request.OutApi;
-using Mellatec.Api.Request.Passport;
 using Mellatec.Api.Response;
-using Mellatec.Coupons.Contracts;
 using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Data.SqlClient;
-using Mellatec.Entitys.Passport;
-using Mellatec.Localization.Contracts;
 using Mellatec.Passport.Contracts;
-using Mellatec.Passport.Contracts.Domain;
 using System.Security.Principal;
 using System.Web;
 using Mellatec.Web.Http;
 using Mellatec.Web.Http.Filters;
-using Mellatec.Api.Constants;
 using Mellatec.Api.Response.CRM;
 
 namespace PelbeRex.CustomerAPI.Server.Controllers

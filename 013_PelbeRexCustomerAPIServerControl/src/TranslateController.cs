@@ -3,7 +3,6 @@ using System.Linq;
 using System.Web.Http;
 using Mellatec.Api.Request;
 using Mellatec.Api.Response;
-using Mellatec.Api.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Web.Http;
 

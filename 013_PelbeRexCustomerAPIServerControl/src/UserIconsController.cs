@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Web;
 using System.Web.Http;
-using Mellatec.AspxPage;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
 using Mellatec.Api.Request;

@@ -5,7 +5,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Web;
 using System.Web.Http;
-using Mellatec.AspxPage;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
 using Mellatec.Api.Request;
@@ -15,7 +14,6 @@ using Mellatec.Trace;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Security;
-using Mellatec.TypeConvertHelper;
 using Mellatec.Web.Http;
 using Mellatec.Web.Http.Filters;
 
