@@ -8,5 +8,7 @@ namespace Mellatec.Api.Request.ABA
         public string App_Key { get; set; }
 
         public string CustomerCode { get; set; }
+
+        public string Sign { get; set; }
     }
 }
