@@ -2,6 +2,7 @@ using PelbeRex.CustomerAPI.BLL;
 using Mellatec;
 using Mellatec.Api.Request;
 using Mellatec.Api.Response;
+using Mellatec.Entitys;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Security;
 using Mellatec.Trace;

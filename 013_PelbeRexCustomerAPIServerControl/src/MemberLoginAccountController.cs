@@ -5,6 +5,7 @@ using System.Web.Http;
 using Mellatec;
 using Mellatec.Api.Request;
 using Mellatec.Api.Response;
+using Mellatec.Entitys;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Security;
 using Mellatec.Trace;

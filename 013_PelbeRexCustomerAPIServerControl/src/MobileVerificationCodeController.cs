@@ -8,6 +8,7 @@ using Mellatec.Api.Enums;
 using System;
 using System.Web.Http;
 using Mellatec;
+using Mellatec.Entitys;
 
 namespace PelbeRex.CustomerAPI.Server.Controllers
 {
