@@ -1,3 +1,5 @@
+using Mellatec.Basic.Contracts;
+
 namespace Mellatec.Basic.Services.Register
 {
     /// <summary>
@@ -7,6 +9,7 @@ namespace Mellatec.Basic.Services.Register
     {
         public static void Do()
         {
+            Kernel.AddService<IBasicService, BasicService>();
         }
     }
 }
