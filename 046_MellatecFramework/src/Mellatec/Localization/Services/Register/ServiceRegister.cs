@@ -1,7 +1,8 @@
 namespace Mellatec.Localization.Services.Register
 {
     /// <summary>
-    /// Registers the localization services.
+    /// Registers the localization services. The programs call it at their start; no code resolves a
+    /// service of this group through the kernel, so there is nothing to add.
     /// </summary>
     public class ServiceRegister
     {

@@ -1,7 +1,8 @@
 namespace Mellatec.Trace.Services.Register
 {
     /// <summary>
-    /// Registers the trace services.
+    /// Registers the trace services. The programs call it at their start; no code resolves a
+    /// service of this group through the kernel, so there is nothing to add.
     /// </summary>
     public class ServiceRegister
     {
