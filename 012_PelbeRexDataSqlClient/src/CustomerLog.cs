@@ -24,7 +24,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="createdOn">Initial value of the CreatedOn property.</param>
         /// <param name="createdById">Initial value of the CreatedById property.</param>
         /// <param name="createdByName">Initial value of the CreatedByName property.</param>
-        public static CustomerLog CreateCustomerLog(global::System.Guid id, global::System.Int64 customerID, global::System.Byte logTypeID, global::System.DateTime createdOn, global::System.Int32 createdById, global::System.String createdByName)
+        public static CustomerLog CreateCustomerLog(global::System.Guid id, global::System.Int64 customerID, global::System.Byte logTypeID, global::System.DateTime createdOn, global::System.Int64 createdById, global::System.String createdByName)
         {
             // Fills all non-nullable properties; CreatedByName must not be null or its setter
             // throws.
@@ -136,7 +136,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int32 CreatedById
+        public global::System.Int64 CreatedById
         {
             get
             {
@@ -151,7 +151,7 @@ namespace Mellatec.Data.SqlClient
                 ReportPropertyChanged("CreatedById");
             }
         }
-        private global::System.Int32 _CreatedById;
+        private global::System.Int64 _CreatedById;
     
         /// <summary>
         /// No Metadata Documentation available.

@@ -27,9 +27,9 @@ namespace Aliyun.OSS
 
         /// <summary>
         /// Stores the stream's content from its current position as the object bucketName/key,
-        /// replacing an object already there.
+        /// replacing an object already there; answers the stored object's key (001's caller keeps the answer).
         /// </summary>
-        public void PutObject(string bucketName, string key, Stream content)
+        public PutObjectResult PutObject(string bucketName, string key, Stream content)
         {
             var path = GetPath(bucketName, key);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
@@ -37,6 +37,7 @@ namespace Aliyun.OSS
             {
                 content.CopyTo(file);
             }
+            return new PutObjectResult { Key = key };
         }
 
         /// <summary>

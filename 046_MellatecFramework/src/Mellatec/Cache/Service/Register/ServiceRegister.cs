@@ -1,15 +1,27 @@
+using System.Configuration;
+using Mellatec.Api.Domain;
 using Mellatec.Server.Services.Contracts;
 
 namespace Mellatec.Cache.Service.Register
 {
     /// <summary>
-    /// Registers the cache services.
+    /// Registers the cache services. The shared cache is kept in this process here, so it starts
+    /// with the basic settings that the shared (Redis) cache holds for the programs: whether the
+    /// customers' logins are kept in the cache (appSetting "BasicSettings:UserIsRedis", false by default).
     /// </summary>
     public class ServiceRegister
     {
         public static void Do()
         {
             Kernel.AddService<ICenterCacheService, CenterCacheService>();
+            ICenterCacheService cache = Kernel.GetService<ICenterCacheService>();
+            if (!cache.Contains("BasicSettings"))
+            {
+                cache.SetObject("BasicSettings", new RedisBasicSettings
+                {
+                    UserIsRedis = ConfigurationManager.AppSettings["BasicSettings:UserIsRedis"] == "true"
+                });
+            }
         }
     }
 }
