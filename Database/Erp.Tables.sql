@@ -244,7 +244,6 @@ CREATE TABLE [trade].[ExpressOrders] (
 [StockInByName] nvarchar(max) NULL,
 [StockInOn] datetime NULL,
 [Company_CompanyId] bigint NULL,
-[PrintStatu_ID] tinyint NULL,
 CONSTRAINT [PK_ExpressOrders] PRIMARY KEY ([ExpressOrderId])
 )
 GO
@@ -562,7 +561,6 @@ CREATE TABLE [trade].[PurchaseOrders] (
 [NeedPayment] decimal(18,4) NULL,
 [ParentId] bigint NOT NULL,
 [RepaymentOn] datetime NULL,
-[MallAgentAccount_AccountId] bigint NULL,
 [MallPayAccount_MallPayAccountId] bigint NULL,
 CONSTRAINT [PK_PurchaseOrders] PRIMARY KEY ([PurchaseOrderId])
 )
@@ -730,8 +728,6 @@ CREATE TABLE [dbo].[TimeOutPurchaseOrdersTrackings] (
 [ModifiedByName] nvarchar(max) NULL,
 [UniqueId] uniqueidentifier NULL,
 [DeletionStateCode] tinyint NULL,
-[TimeOutOrdersCustomerDecision_ID] tinyint NULL,
-[TimeOutOrdersSellerDecision_ID] tinyint NULL,
 CONSTRAINT [PK_TimeOutPurchaseOrdersTrackings] PRIMARY KEY ([OrdersTrackingId])
 )
 GO
@@ -777,7 +773,6 @@ CREATE TABLE [user].[MemberLoginAccounts] (
 [IsMobileVerified] bit NOT NULL,
 [IsCnMobile] bit NOT NULL,
 [WebsiteId] int NOT NULL,
-[CustomerLoginAccountStatu_ID] tinyint NULL,
 CONSTRAINT [PK_MemberLoginAccounts] PRIMARY KEY ([AccountId])
 )
 GO
@@ -2131,8 +2126,6 @@ CREATE TABLE [balance].[Coupons] (
 [CouponConsumeRangeId] tinyint NULL,
 [OrderAmount] decimal(18,4) NULL,
 [BoxSerialNo] nvarchar(max) NULL,
-[CouponStatu_ID] tinyint NULL,
-[CouponType_ID] tinyint NULL,
 [Customer_CustomerId] bigint NULL,
 CONSTRAINT [PK_Coupons] PRIMARY KEY ([CouponId])
 )
@@ -3252,7 +3245,6 @@ CREATE TABLE [dbo].[CMS_Articles] (
 [IconImageUrl] nvarchar(max) NULL,
 [Sort] int NULL,
 [Language] nvarchar(max) NULL,
-[ArticleStatu_ID] tinyint NULL,
 [CMS_Catalogues_ID] tinyint NULL,
 CONSTRAINT [PK_CMS_Articles] PRIMARY KEY ([ArticleId])
 )
@@ -3460,7 +3452,7 @@ CREATE TABLE [dbo].[ExternalPackages] (
 [ModifiedByName] nvarchar(max) NOT NULL,
 [DeletionStateCode] tinyint NOT NULL,
 [UniqueId] uniqueidentifier NOT NULL,
-[InStockStatu_ID] tinyint NULL,
+[Warehouse_WarehouseId] int NULL,
 CONSTRAINT [PK_ExternalPackages] PRIMARY KEY ([PackageId])
 )
 GO
@@ -8705,7 +8697,6 @@ CREATE TABLE [goods].[Shops] (
 [ReviewTypeId] int NULL,
 [ShopType] tinyint NOT NULL,
 [ServiceCharge] decimal(18,4) NOT NULL,
-[ShopStatu_ID] tinyint NULL,
 CONSTRAINT [PK_Shops] PRIMARY KEY ([ShopId])
 )
 GO
@@ -9174,7 +9165,7 @@ CREATE TABLE [logistics].[StockInOrders] (
 [PackageLength] decimal(18,4) NOT NULL,
 [PackageWidth] decimal(18,4) NOT NULL,
 [VipCode] nvarchar(max) NULL,
-[PrintStatu_ID] tinyint NULL,
+[StorageNewLocation_LocationId] bigint NULL,
 CONSTRAINT [PK_StockInOrders] PRIMARY KEY ([StockInOrderId])
 )
 GO
@@ -9262,7 +9253,7 @@ CREATE TABLE [logistics].[StockOutBoxes] (
 [TranationalFreightTypeId] tinyint NULL,
 [TransferWarehouseId] int NULL,
 [VipCode] nvarchar(max) NULL,
-[InStockStatu_ID] tinyint NULL,
+[Warehouse_WarehouseId] int NULL,
 CONSTRAINT [PK_StockOutBoxes] PRIMARY KEY ([BoxId])
 )
 GO
@@ -9414,8 +9405,7 @@ CREATE TABLE [dbo].[StockOutOrders] (
 [CheckedByName] nvarchar(max) NULL,
 [IsAssign] bit NOT NULL,
 [VipCode] nvarchar(max) NULL,
-[InStockStatu_ID] tinyint NULL,
-[PrintStatu_ID] tinyint NULL,
+[Warehouse_WarehouseId] int NULL,
 CONSTRAINT [PK_StockOutOrders] PRIMARY KEY ([StockOutOrderId])
 )
 GO
@@ -9786,7 +9776,6 @@ CREATE TABLE [seller].[SellerOrders] (
 [testid] datetime NULL,
 [StatusId] tinyint NOT NULL,
 [IsSettlement] bit NULL,
-[SellerOrderGoodsStatu_ID] tinyint NULL,
 [SellerOrdersStatu_ID] tinyint NULL,
 CONSTRAINT [PK_SellerOrders] PRIMARY KEY ([UniqueId])
 )
