@@ -3367,6 +3367,28 @@ GO
 CREATE TABLE [dbo].[EmailAccounts] (
 [ID] tinyint NOT NULL,
 [FrontWebsite_WebsiteId] int NULL,
+[AccountId] bigint IDENTITY(1,1) NULL,
+[WebsiteId] int NULL,
+[Remark] nvarchar(max) NULL,
+[Email] nvarchar(max) NULL,
+[Password] nvarchar(max) NULL,
+[SmtpHost] nvarchar(max) NULL,
+[SmtpPort] nvarchar(max) NULL,
+[FromName] nvarchar(max) NULL,
+[UserName] nvarchar(max) NULL,
+[UseSsl] int NULL,
+[TodayCalledCount] int NULL,
+[OneDayLimit] int NULL,
+[LastCalledOn] datetime NULL,
+[CreatedById] bigint NULL,
+[CreatedOn] datetime NULL,
+[CreatedByName] nvarchar(max) NULL,
+[ModifiedById] bigint NULL,
+[ModifiedOn] datetime NULL,
+[ModifiedByName] nvarchar(max) NULL,
+[DeletionStateCode] tinyint NULL,
+[UniqueId] uniqueidentifier NULL,
+[WebsiteUniqueId] uniqueidentifier NULL,
 CONSTRAINT [PK_EmailAccounts] PRIMARY KEY ([ID])
 )
 GO
@@ -3409,13 +3431,22 @@ CREATE TABLE [dbo].[EmailTemplateDetails] (
 [TemplateId] bigint NOT NULL,
 [Title] nvarchar(max) NOT NULL,
 [WebsiteId] int NOT NULL,
+[DetailId] bigint IDENTITY(1,1) NULL,
+[CreatedById] bigint NULL,
+[CreatedOn] datetime NULL,
+[CreatedByName] nvarchar(max) NULL,
+[ModifiedById] bigint NULL,
+[ModifiedOn] datetime NULL,
+[ModifiedByName] nvarchar(max) NULL,
+[UniqueId] uniqueidentifier NULL,
+[EmailAccountId] bigint NULL,
 CONSTRAINT [PK_EmailTemplateDetails] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [dbo].[EmailTemplates] (
 [TemplateId] bigint IDENTITY(1,1) NOT NULL,
 [TemplateName] nvarchar(max) NOT NULL,
-[ImagePath] nvarchar(max) NOT NULL,
+[ImagePath] nvarchar(max) NULL,
 [CreatedById] bigint NOT NULL,
 [CreatedOn] datetime NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
@@ -3424,7 +3455,7 @@ CREATE TABLE [dbo].[EmailTemplates] (
 [ModifiedByName] nvarchar(max) NOT NULL,
 [DeletionStateCode] tinyint NOT NULL,
 [UniqueId] uniqueidentifier NOT NULL,
-[TemplateType] int NOT NULL,
+[TemplateType] int NULL,
 CONSTRAINT [PK_EmailTemplates] PRIMARY KEY ([TemplateId])
 )
 GO
@@ -3709,6 +3740,7 @@ CONSTRAINT [PK_Users] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[WebsiteEmailSettings] (
 [ID] tinyint NOT NULL,
+[SettingId] bigint IDENTITY(1,1) NULL,
 CONSTRAINT [PK_WebsiteEmailSettings] PRIMARY KEY ([ID])
 )
 GO
@@ -3809,6 +3841,21 @@ CONSTRAINT [PK_BoxUpStatus] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [DIC].[BusinessModels] (
 [ID] tinyint NOT NULL,
+[Code] nvarchar(max) NULL,
+[EnName] nvarchar(max) NULL,
+[CnName] nvarchar(max) NULL,
+[DataIndex] int NULL,
+[DeletionStateCode] tinyint NULL,
+[CreateBy] int NULL,
+[CreateOn] datetime NULL,
+[ModifiedBy] int NULL,
+[ModifiedOn] datetime NULL,
+[Remark] nvarchar(max) NULL,
+[UniqueId] uniqueidentifier NULL,
+[ThName] nvarchar(max) NULL,
+[IdName] nvarchar(max) NULL,
+[KHName] nvarchar(max) NULL,
+[VNName] nvarchar(max) NULL,
 CONSTRAINT [PK_BusinessModels] PRIMARY KEY ([ID])
 )
 GO
@@ -4404,11 +4451,41 @@ CONSTRAINT [PK_FileTypes] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[FinanceCreateTypes] (
 [ID] tinyint NOT NULL,
+[Code] nvarchar(max) NULL,
+[EnName] nvarchar(max) NULL,
+[CnName] nvarchar(max) NULL,
+[DataIndex] int NULL,
+[DeletionStateCode] tinyint NULL,
+[CreateBy] int NULL,
+[CreateOn] datetime NULL,
+[ModifiedBy] int NULL,
+[ModifiedOn] datetime NULL,
+[Remark] nvarchar(max) NULL,
+[UniqueId] uniqueidentifier NULL,
+[ThName] nvarchar(max) NULL,
+[IdName] nvarchar(max) NULL,
+[KHName] nvarchar(max) NULL,
+[VNName] nvarchar(max) NULL,
 CONSTRAINT [PK_FinanceCreateTypes] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [DIC].[FinanceFeeStatus] (
 [ID] tinyint NOT NULL,
+[Code] nvarchar(max) NULL,
+[EnName] nvarchar(max) NULL,
+[CnName] nvarchar(max) NULL,
+[DataIndex] int NULL,
+[DeletionStateCode] tinyint NULL,
+[CreateBy] int NULL,
+[CreateOn] datetime NULL,
+[ModifiedBy] int NULL,
+[ModifiedOn] datetime NULL,
+[Remark] nvarchar(max) NULL,
+[UniqueId] uniqueidentifier NULL,
+[ThName] nvarchar(max) NULL,
+[IdName] nvarchar(max) NULL,
+[KHName] nvarchar(max) NULL,
+[VNName] nvarchar(max) NULL,
 CONSTRAINT [PK_FinanceFeeStatus] PRIMARY KEY ([ID])
 )
 GO
@@ -7366,6 +7443,21 @@ CONSTRAINT [PK_RegularRules] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [DIC].[RemittancesStatus] (
 [ID] tinyint NOT NULL,
+[Code] nvarchar(max) NULL,
+[EnName] nvarchar(max) NULL,
+[CnName] nvarchar(max) NULL,
+[DataIndex] int NULL,
+[DeletionStateCode] tinyint NULL,
+[CreateBy] int NULL,
+[CreateOn] datetime NULL,
+[ModifiedBy] int NULL,
+[ModifiedOn] datetime NULL,
+[Remark] nvarchar(max) NULL,
+[UniqueId] uniqueidentifier NULL,
+[ThName] nvarchar(max) NULL,
+[IdName] nvarchar(max) NULL,
+[KHName] nvarchar(max) NULL,
+[VNName] nvarchar(max) NULL,
 CONSTRAINT [PK_RemittancesStatus] PRIMARY KEY ([ID])
 )
 GO
@@ -7523,11 +7615,41 @@ CONSTRAINT [PK_ReturnPackageStatus] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [DIC].[RMBStockStatus] (
 [ID] tinyint NOT NULL,
+[Code] nvarchar(max) NULL,
+[EnName] nvarchar(max) NULL,
+[CnName] nvarchar(max) NULL,
+[DataIndex] int NULL,
+[DeletionStateCode] tinyint NULL,
+[CreateBy] int NULL,
+[CreateOn] datetime NULL,
+[ModifiedBy] int NULL,
+[ModifiedOn] datetime NULL,
+[Remark] nvarchar(max) NULL,
+[UniqueId] uniqueidentifier NULL,
+[ThName] nvarchar(max) NULL,
+[IdName] nvarchar(max) NULL,
+[KHName] nvarchar(max) NULL,
+[VNName] nvarchar(max) NULL,
 CONSTRAINT [PK_RMBStockStatus] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [DIC].[RunningWaterStatus] (
 [ID] tinyint NOT NULL,
+[Code] nvarchar(max) NULL,
+[EnName] nvarchar(max) NULL,
+[CnName] nvarchar(max) NULL,
+[DataIndex] int NULL,
+[DeletionStateCode] tinyint NULL,
+[CreateBy] int NULL,
+[CreateOn] datetime NULL,
+[ModifiedBy] int NULL,
+[ModifiedOn] datetime NULL,
+[Remark] nvarchar(max) NULL,
+[UniqueId] uniqueidentifier NULL,
+[ThName] nvarchar(max) NULL,
+[IdName] nvarchar(max) NULL,
+[KHName] nvarchar(max) NULL,
+[VNName] nvarchar(max) NULL,
 CONSTRAINT [PK_RunningWaterStatus] PRIMARY KEY ([ID])
 )
 GO
@@ -7654,6 +7776,21 @@ CONSTRAINT [PK_ServiceWithholdAuditStatus] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [DIC].[SettlementMasterStatus] (
 [ID] tinyint NOT NULL,
+[Code] nvarchar(max) NULL,
+[EnName] nvarchar(max) NULL,
+[CnName] nvarchar(max) NULL,
+[DataIndex] int NULL,
+[DeletionStateCode] tinyint NULL,
+[CreateBy] int NULL,
+[CreateOn] datetime NULL,
+[ModifiedBy] int NULL,
+[ModifiedOn] datetime NULL,
+[Remark] nvarchar(max) NULL,
+[UniqueId] uniqueidentifier NULL,
+[ThName] nvarchar(max) NULL,
+[IdName] nvarchar(max) NULL,
+[KHName] nvarchar(max) NULL,
+[VNName] nvarchar(max) NULL,
 CONSTRAINT [PK_SettlementMasterStatus] PRIMARY KEY ([ID])
 )
 GO
@@ -8137,9 +8274,23 @@ GO
 CREATE TABLE [dbo].[FeeItems] (
 [FeeItemId] tinyint NOT NULL,
 [FeeItemType] nvarchar(max) NULL,
-[FeeItemName] nvarchar(max) NOT NULL,
+[FeeItemName] nvarchar(max) NULL,
 [DeletionStateCode] tinyint NOT NULL,
 [UniqueId] uniqueidentifier NOT NULL,
+[FeeId] int IDENTITY(1,1) NULL,
+[FeeCode] nvarchar(max) NULL,
+[FeeCnName] nvarchar(max) NULL,
+[FeeEnName] nvarchar(max) NULL,
+[FeeType] nvarchar(max) NULL,
+[DataIndex] int NULL,
+[IsValid] bit NULL,
+[Remark] nvarchar(max) NULL,
+[CreatedById] bigint NULL,
+[CreatedByName] nvarchar(max) NULL,
+[CreatedOn] datetime NULL,
+[ModifiedById] bigint NULL,
+[ModifiedByName] nvarchar(max) NULL,
+[ModifiedOn] datetime NULL,
 CONSTRAINT [PK_FeeItems] PRIMARY KEY ([FeeItemId])
 )
 GO
@@ -8613,9 +8764,9 @@ GO
 CREATE TABLE [goods].[Shops] (
 [ShopId] bigint IDENTITY(1,1) NOT NULL,
 [ShopName] nvarchar(max) NOT NULL,
-[StoreWebUrl] nvarchar(max) NOT NULL,
-[Cid] bigint NOT NULL,
-[Nick] nvarchar(max) NOT NULL,
+[StoreWebUrl] nvarchar(max) NULL,
+[Cid] bigint NULL,
+[Nick] nvarchar(max) NULL,
 [Created] datetime NULL,
 [Desc] nvarchar(max) NULL,
 [Score] bigint NULL,
@@ -8626,30 +8777,30 @@ CREATE TABLE [goods].[Shops] (
 [PicPath] nvarchar(max) NULL,
 [Sid] bigint NULL,
 [Title] nvarchar(max) NULL,
-[CreatedOn] datetime NOT NULL,
-[CreatedById] bigint NOT NULL,
-[CreatedByName] nvarchar(max) NOT NULL,
+[CreatedOn] datetime NULL,
+[CreatedById] bigint NULL,
+[CreatedByName] nvarchar(max) NULL,
 [ModifiedOn] datetime NULL,
 [ModifiedById] bigint NULL,
 [ModifiedByName] nvarchar(max) NULL,
-[MallId] int NOT NULL,
-[DeletionStateCode] tinyint NOT NULL,
+[MallId] int NULL,
+[DeletionStateCode] tinyint NULL,
 [ShopContact] nvarchar(max) NULL,
 [ShopAddress] nvarchar(max) NULL,
 [Tel] nvarchar(max) NULL,
-[UniqueId] uniqueidentifier NOT NULL,
+[UniqueId] uniqueidentifier NULL,
 [DeliveryScore] decimal(18,4) NULL,
 [ItemScore] decimal(18,4) NULL,
 [ServiceScore] decimal(18,4) NULL,
 [SellerId] uniqueidentifier NULL,
-[SyncPriority] tinyint NOT NULL,
-[SyncPriorityBySystem] tinyint NOT NULL,
+[SyncPriority] tinyint NULL,
+[SyncPriorityBySystem] tinyint NULL,
 [ItemsNamesLastSyncedOn] datetime NULL,
 [ShopInfoLastSyncedOn] datetime NULL,
 [LastSoldOn] datetime NULL,
-[TotalSoldTimes] bigint NOT NULL,
-[TotalSoldQuantity] bigint NOT NULL,
-[SyncErrorCount] int NOT NULL,
+[TotalSoldTimes] bigint NULL,
+[TotalSoldQuantity] bigint NULL,
+[SyncErrorCount] int NULL,
 [IsAddedByAdministrator] bit NULL,
 [IsSynched] bit NULL,
 [ShopStatusId] tinyint NULL,
@@ -8684,10 +8835,10 @@ CREATE TABLE [goods].[Shops] (
 [ShopTypeId] tinyint NULL,
 [SessionKey] nvarchar(max) NULL,
 [RefreshToken] nvarchar(max) NULL,
-[IsNeedMover] bit NOT NULL,
+[IsNeedMover] bit NULL,
 [SessionKeyLastUpdatedOn] datetime NULL,
 [AmountToVerifyBankAccount] decimal(18,4) NULL,
-[ShopSalesTypeId] tinyint NOT NULL,
+[ShopSalesTypeId] tinyint NULL,
 [EnName] nvarchar(max) NULL,
 [VnName] nvarchar(max) NULL,
 [IdentityCard] nvarchar(max) NULL,
@@ -8695,8 +8846,32 @@ CREATE TABLE [goods].[Shops] (
 [License] nvarchar(max) NULL,
 [ReviewReason] nvarchar(max) NULL,
 [ReviewTypeId] int NULL,
-[ShopType] tinyint NOT NULL,
-[ServiceCharge] decimal(18,4) NOT NULL,
+[ShopType] tinyint NULL,
+[ServiceCharge] decimal(18,4) NULL,
+[Id] bigint IDENTITY(1,1) NULL,
+[BeforeName] nvarchar(max) NULL,
+[ShopImg] nvarchar(max) NULL,
+[ShopDescription] nvarchar(max) NULL,
+[UserId] bigint NULL,
+[CreationTime] datetime NULL,
+[CreatorUserId] bigint NULL,
+[IsDeleted] bit NULL,
+[DeleterUserId] bigint NULL,
+[DeletionTime] datetime NULL,
+[LastModifierUserId] bigint NULL,
+[LastModificationTime] datetime NULL,
+[BusinessStatusId] tinyint NULL,
+[Tag] nvarchar(max) NULL,
+[Country] bigint NULL,
+[DeliveryDay] int NULL,
+[OssMappingFolder] uniqueidentifier NULL,
+[PaymentType] tinyint NULL,
+[OrderVATRateOr] bit NULL,
+[ShopKhName] nvarchar(max) NULL,
+[ShopEnName] nvarchar(max) NULL,
+[ShopKhDescription] nvarchar(max) NULL,
+[ShopEnDescription] nvarchar(max) NULL,
+[StoreBusinessModel] tinyint NULL,
 CONSTRAINT [PK_Shops] PRIMARY KEY ([ShopId])
 )
 GO
