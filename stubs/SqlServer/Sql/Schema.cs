@@ -1,7 +1,8 @@
 // SQL Server stand-in: T-SQL CREATE TABLE and CREATE INDEX in SQLite's dialect. Column types keep
 // their T-SQL names (SQLite reports them back, so result sets carry SQL Server types); an IDENTITY
 // column becomes INTEGER PRIMARY KEY AUTOINCREMENT; text columns compare case-insensitively as
-// SQL Server's default collation does; constraints other than PRIMARY KEY, UNIQUE and DEFAULT are left out.
+// SQL Server's default collation does; a rowversion column gets 8 random bytes by default; constraints other than
+// PRIMARY KEY, UNIQUE and DEFAULT are left out.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -65,6 +66,8 @@ namespace SqlServerStandIn.Sql
             var sqlType = SqlType.Parse(typeName);
             var sb = new System.Text.StringBuilder(Q(name) + " " + typeName);
             if (sqlType != null && sqlType.IsText) sb.Append(" COLLATE NOCASE");
+            // a row version, which SQL Server stamps on every row, gets one when the row is written without it
+            if (typeName.Equals("rowversion", StringComparison.OrdinalIgnoreCase) || typeName.Equals("timestamp", StringComparison.OrdinalIgnoreCase)) sb.Append(" DEFAULT (randomblob(8))");
             for (; i < c.Count; i++)
             {
                 var k = c[i];
