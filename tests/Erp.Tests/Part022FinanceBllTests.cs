@@ -1,0 +1,101 @@
+using System;
+using System.Configuration;
+using System.Data.Entity.Core.Objects.DataClasses;
+using System.Linq;
+using System.Reflection;
+using Mellatec.Data.SqlClient;
+using PelbeRex.Data.Finance.SqlClient;
+using PelbeRex.Finance.ServicesBLL;
+using Xunit;
+
+namespace Erp.Tests
+{
+    /// <summary>
+    /// 022's finance BLL through the ERP model (ErpEntities) and the finance model on the SQL Server stand-in,
+    /// each opened by its entity connection string (the embedded CSDL, SSDL and MSL, res://*/...).
+    /// </summary>
+    [Collection("SqlServer")]
+    public class Part022FinanceBllTests
+    {
+        public Part022FinanceBllTests(SqlServerFixture sql)
+        {
+            Configure("PelbeRex_DevelopeEntities", "PelbeRex_DevelopeModel", sql.ConnectionString);
+            Configure("PelbeRex_FinanceEntities", "PelbeRex_Finance", sql.ConnectionString);
+        }
+
+        // The contexts open the connection string of their name from the program's configuration.
+        private static void Configure(string name, string model, string provider)
+        {
+            var strings = ConfigurationManager.ConnectionStrings;
+            foreach (var field in new[] { "readOnly", "_bReadOnly" })
+                typeof(ConfigurationElement).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(strings, false);
+            strings.Remove(name);
+            strings.Add(new ConnectionStringSettings(name, $"metadata=res://*/{model}.csdl|res://*/{model}.ssdl|res://*/{model}.msl;provider=System.Data.SqlClient;provider connection string=\"{provider}\"", "System.Data.EntityClient"));
+        }
+
+        // A new entity whose required text and dates hold values, as a row the database accepts.
+        private static T New<T>(Action<T> set) where T : new()
+        {
+            var entity = new T();
+            foreach (var p in typeof(T).GetProperties())
+            {
+                var column = p.GetCustomAttribute<EdmScalarPropertyAttribute>();
+                if (column == null || column.IsNullable) continue;
+                if (p.PropertyType == typeof(string)) p.SetValue(entity, "");
+                if (p.PropertyType == typeof(DateTime)) p.SetValue(entity, DateTime.Now);
+                if (p.PropertyType == typeof(Guid)) p.SetValue(entity, Guid.NewGuid());
+            }
+            set(entity);
+            return entity;
+        }
+
+        [Fact]
+        public void RefundAuditGivesThePurchaseOrderItsLowestItemFinancialStatus()
+        {
+            string no = "PO-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long orderId;
+            using (var db = new ErpEntities())
+            {
+                var order = New<PurchaseOrder>(o => { o.PurchaseOrderNo = no; o.PurchaseFinancialStatuId = 9; });
+                db.PurchaseOrders.AddObject(order);
+                db.SaveChanges();
+                orderId = order.PurchaseOrderId;
+                foreach (byte status in new byte[] { 4, 2, 6 })
+                    db.PurchaseItems.AddObject(New<PurchaseItem>(i => { i.PurchaseOrderId = orderId; i.PurchaseItemFinancialStatuId = status; }));
+                db.SaveChanges();
+            }
+
+            using (var db = new ErpEntities())
+                RefunAduitBLL.ValidateRefunAduit(db, no);
+
+            using (var db = new ErpEntities())
+                Assert.Equal(2, db.PurchaseOrders.Single(o => o.PurchaseOrderId == orderId).PurchaseFinancialStatuId);
+        }
+
+        [Fact]
+        public void CustomerBalanceAccountIsCreatedOnceFromTheErpCustomer()
+        {
+            string code = "C-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customerId;
+            using (var db = new ErpEntities())
+            {
+                var customer = New<Customer>(c => { c.CustomerCode = code; c.CustomerName = "Somchai"; c.DeletionStateCode = 0; });
+                db.Customers.AddObject(customer);
+                db.SaveChanges();
+                customerId = customer.CustomerId;
+            }
+
+            Guid first = BalanceAccountsBLL.GetBalanceAccountId((int)AccountTypeEnum.Customer, customerId);
+            Guid again = BalanceAccountsBLL.GetBalanceAccountId((int)AccountTypeEnum.Customer, customerId);
+
+            Assert.NotEqual(Guid.Empty, first);
+            Assert.Equal(first, again);
+            using (var finance = new PelbeRex_FinanceEntities())
+            {
+                var account = finance.BalanceAccounts.Single(a => a.LinkId == customerId && a.AccountType == (int)AccountTypeEnum.Customer);
+                Assert.Equal((first, code, "Somchai", (byte)PayPalTypeEnum.WholeSaleAccount), (account.AccountId, account.AccountName, account.Description, account.PayPalTypeId));
+            }
+            Assert.Equal(Guid.Empty, BalanceAccountsBLL.GetBalanceAccountId((int)AccountTypeEnum.Customer, customerId + 1000));
+        }
+    }
+}
