@@ -477,7 +477,10 @@ namespace SqlServerStandIn.Sql
                     string name = raw.sqlite3_column_name(stmt, i).utf8_to_string();
                     // SQL Server names no column of an expression without alias (SQLite names it after the expression's text)
                     if (raw.sqlite3_column_origin_name(stmt, i).utf8_to_string() == null && !rw.Names.Contains(name)) name = "";
-                    columns.Add((name, raw.sqlite3_column_decltype(stmt, i).utf8_to_string()));
+                    string decl = raw.sqlite3_column_decltype(stmt, i).utf8_to_string();
+                    // an identity column is SQLite's INTEGER key: a bigint one (by its table) reads back as bigint
+                    if (decl == "INTEGER" && db.BigIdentity.Contains(raw.sqlite3_column_table_name(stmt, i).utf8_to_string() + "." + raw.sqlite3_column_origin_name(stmt, i).utf8_to_string())) decl = "bigint";
+                    columns.Add((name, decl));
                 }
                 while ((rc = raw.sqlite3_step(stmt)) == raw.SQLITE_ROW)
                 {
@@ -523,7 +526,7 @@ namespace SqlServerStandIn.Sql
                 var (name, decl) = columns[i];
                 SqlType t = null;
                 if (hints.TryGetValue(name, out var hint)) t = SqlType.Parse(hint);
-                if (t == null && decl == "INTEGER") t = new SqlType(db.BigIdentity.Contains(name) ? SqlKind.BigInt : SqlKind.Int);
+                if (t == null && decl == "INTEGER") t = new SqlType(SqlKind.Int);
                 if (t == null && decl != null) t = SqlType.Parse(decl);
                 if (t == null)
                 {

@@ -11,7 +11,7 @@ namespace SqlServerStandIn.Sql
 {
     static class Schema
     {
-        /// <summary>Tokens of CREATE TABLE name ( ... ) ...; names of bigint identity columns go to bigIdentity.</summary>
+        /// <summary>Tokens of CREATE TABLE name ( ... ) ...; bigint identity columns go to bigIdentity as table.column.</summary>
         public static string CreateTable(List<Token> t, ISet<string> bigIdentity, IDictionary<string, string> columnTypes)
         {
             int i = 2;
@@ -40,7 +40,9 @@ namespace SqlServerStandIn.Sql
                     continue;
                 }
                 if (item[k].Is("FOREIGN") || item[k].Is("CHECK") || item[k].Is("INDEX") || k > 0) continue;
-                cols.Add(Column(item, bigIdentity, ref identity, ref pk));
+                var big = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                cols.Add(Column(item, big, ref identity, ref pk));
+                foreach (var b in big) bigIdentity.Add(name + "." + b);
                 if (item.Count > 1) columnTypes[item[0].Text] = item[1].Text + (item.Count > 2 && item[2].IsOp("(") ? string.Concat(item.Skip(2).TakeWhile(x => !x.IsOp(")")).Select(x => x.Text)) + ")" : "");
             }
             if (identity != null)
