@@ -17,20 +17,30 @@ namespace Erp.Tests
     [Collection("SqlServer")]
     public class Part022FinanceBllTests
     {
+        private readonly string erp;
+
         public Part022FinanceBllTests(SqlServerFixture sql)
         {
-            Configure("PelbeRex_DevelopeEntities", "PelbeRex_DevelopeModel", sql.ConnectionString);
-            Configure("PelbeRex_FinanceEntities", "PelbeRex_Finance", sql.ConnectionString);
+            erp = Entity("PelbeRex_DevelopeModel", sql.ConnectionString);
+            Configure("PelbeRex_DevelopeEntities", erp);
+            Configure("PelbeRex_FinanceEntities", Entity("PelbeRex_Finance", sql.ConnectionString));
         }
 
-        // The contexts open the connection string of their name from the program's configuration.
-        private static void Configure(string name, string model, string provider)
+        private static string Entity(string model, string provider) =>
+            $"metadata=res://*/{model}.csdl|res://*/{model}.ssdl|res://*/{model}.msl;provider=System.Data.SqlClient;provider connection string=\"{provider}\"";
+
+        // The contexts' default constructors open the connection string of their name from the program's configuration
+        // (set again until it reads back: another thread's first read of the configuration may replace the section).
+        private static void Configure(string name, string value)
         {
-            var strings = ConfigurationManager.ConnectionStrings;
-            foreach (var field in new[] { "readOnly", "_bReadOnly" })
-                typeof(ConfigurationElement).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(strings, false);
-            strings.Remove(name);
-            strings.Add(new ConnectionStringSettings(name, $"metadata=res://*/{model}.csdl|res://*/{model}.ssdl|res://*/{model}.msl;provider=System.Data.SqlClient;provider connection string=\"{provider}\"", "System.Data.EntityClient"));
+            while (ConfigurationManager.ConnectionStrings[name]?.ConnectionString != value)
+            {
+                var strings = ConfigurationManager.ConnectionStrings;
+                foreach (var field in new[] { "readOnly", "_bReadOnly" })
+                    typeof(ConfigurationElement).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(strings, false);
+                strings.Remove(name);
+                strings.Add(new ConnectionStringSettings(name, value, "System.Data.EntityClient"));
+            }
         }
 
         // A new entity whose required text and dates hold values, as a row the database accepts.
@@ -54,7 +64,7 @@ namespace Erp.Tests
         {
             string no = "PO-" + Guid.NewGuid().ToString("N").Substring(0, 8);
             long orderId;
-            using (var db = new ErpEntities())
+            using (var db = new ErpEntities(erp))
             {
                 var order = New<PurchaseOrder>(o => { o.PurchaseOrderNo = no; o.PurchaseFinancialStatuId = 9; });
                 db.PurchaseOrders.AddObject(order);
@@ -65,10 +75,10 @@ namespace Erp.Tests
                 db.SaveChanges();
             }
 
-            using (var db = new ErpEntities())
+            using (var db = new ErpEntities(erp))
                 RefunAduitBLL.ValidateRefunAduit(db, no);
 
-            using (var db = new ErpEntities())
+            using (var db = new ErpEntities(erp))
                 Assert.Equal(2, db.PurchaseOrders.Single(o => o.PurchaseOrderId == orderId).PurchaseFinancialStatuId);
         }
 
