@@ -2927,7 +2927,7 @@ CREATE TABLE [dbo].[CustomerLogs] (
 [CustomerID] bigint NOT NULL,
 [LogTypeID] tinyint NOT NULL,
 [CreatedOn] datetime NOT NULL,
-[CreatedById] int NOT NULL,
+[CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
 [IPAddress] nvarchar(max) NULL,
 CONSTRAINT [PK_CustomerLogs] PRIMARY KEY ([ID])
