@@ -4399,6 +4399,7 @@ CONSTRAINT [PK_ExpressOrdersSortings] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[ExpressOrderStatus] (
 [ID] tinyint NOT NULL,
+[CnName] nvarchar(max) NULL,
 CONSTRAINT [PK_ExpressOrderStatus] PRIMARY KEY ([ID])
 )
 GO
@@ -7377,12 +7378,14 @@ CONSTRAINT [PK_RefundAuditSortings] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [DIC].[RefundIncomeStatus] (
 [ID] tinyint NOT NULL,
+[CnName] nvarchar(max) NULL,
 [DeletionStateCode] tinyint NOT NULL,
 CONSTRAINT [PK_RefundIncomeStatus] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [DIC].[RefundPaymentStatus] (
 [ID] tinyint NOT NULL,
+[CnName] nvarchar(max) NULL,
 [DeletionStateCode] tinyint NOT NULL,
 CONSTRAINT [PK_RefundPaymentStatus] PRIMARY KEY ([ID])
 )
@@ -9500,8 +9503,8 @@ CREATE TABLE [dbo].[StockOutCollectBoxes] (
 [ShippingMark] nvarchar(max) NULL,
 [TargetWarehouseId] int NULL,
 [TotalQuantity] int NULL,
-[TotalVolume] decimal(18,4) NOT NULL,
-[TotalWeight] decimal(18,4) NOT NULL,
+[TotalVolume] decimal(18,4) NULL,
+[TotalWeight] decimal(18,4) NULL,
 [TranationalFreightTypeId] tinyint NOT NULL,
 [TypeId] tinyint NOT NULL,
 [VipCode] nvarchar(max) NULL,
