@@ -7,10 +7,12 @@ using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Mellatec.Api.Domain;
+using Mellatec.Data.SqlClient;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using PelbeRex.Wms.Core;
 using PelbeRex.Wms.Core.Comm;
+using PelbeRex.Wms.Core.Converters;
 using PelbeRex.Wms.Core.Dto;
 using Xunit;
 using MessageBox = Mellatec.Web.UI.WebControls.MessageBox;
@@ -171,6 +173,68 @@ namespace Erp.Tests
             {
                 Directory.Delete(dir, true);
             }
+        }
+
+        [Fact]
+        public void ExpressOrderBecomesAPackageWithUnknownAreasAndMeasuresAsEmptyAndZero()
+        {
+            var order = new ExpressOrder
+            {
+                ExpressOrderId = 42,
+                ExpressNo = "YT123",
+                SignInByName = "Dara",
+                Mobile = "0123",
+                PostalCode = "12000",
+                ProvinceId = 7,
+                Weight = 2.5m,
+                Company = new Mellatec.Data.SqlClient.Company { CnName = "YTO" },
+                Province = new Province { CnName = "Phnom Penh" },
+                OwnerStatu = new OwnerStatu { CnName = "owned" },
+                ExpressOrderStatu = new ExpressOrderStatu { CnName = "signed" },
+            };
+
+            var package = PackageConverter.ToPackage(order);
+
+            Assert.Equal(42, package.PackageId);
+            Assert.Equal("YT123", package.ExpressNo);
+            Assert.Equal("YTO", package.ExpressCompanyName);
+            Assert.Equal("Dara", package.ReceiverName);
+            Assert.Equal("0123", package.Mobel);
+            Assert.Equal("12000", package.Postalcode);
+            Assert.Equal(7, package.ProvinceId);
+            Assert.Equal("Phnom Penh", package.ProvinceName);
+            Assert.Equal(0, package.CityId);
+            Assert.Equal(string.Empty, package.CityName);
+            Assert.Equal(string.Empty, package.DistrictName);
+            Assert.Equal(2.5m, package.Weight);
+            Assert.Equal(0m, package.Volume);
+            Assert.Equal("owned", package.OwnerStatus);
+            Assert.Equal("signed", package.ExpressOrderStatus);
+            Assert.Null(package.ExpressOrderStatuId);
+        }
+
+        [Fact]
+        public void BoxMailListsEncodedGoodsAndTellsTheFreightOnlyForDelayedCharging()
+        {
+            var detail = new StockInOrderDetail
+            {
+                GoodName = "<b>shoes</b>",
+                Quantity = 2,
+                Good = new Good { DefaultImageUrl = "http://img/1.jpg", GoodURL = "http://item/1" },
+                PurchaseItem = new PurchaseItem { CustomerOrderItem = new CustomerOrderItem { Price = 9.5m, OutSkuTitle = "red" } },
+            };
+            var box = new StockOutBox { BoxSerialNo = "BX1" };
+            var details = new List<StockInOrderDetail> { detail };
+
+            var charged = SendMail.GetStockOutBoxDetailHtml(new CustomerOrder { IsFreightDelayCharge = true }, details, box, true, 120m, 30m, 10m);
+            var unpaid = SendMail.GetStockOutBoxDetailHtml(new CustomerOrder { IsFreightDelayCharge = true }, details, box, false, 120m, 30m, 10m);
+            var prepaid = SendMail.GetStockOutBoxDetailHtml(new CustomerOrder { IsFreightDelayCharge = false }, details, box, true, 120m, 30m, 10m);
+
+            Assert.Contains("&lt;b&gt;shoes&lt;/b&gt;", charged);
+            Assert.Contains(">9.5<", charged);
+            Assert.Contains("箱子：BX1；总共运费计150，", charged);
+            Assert.Contains("余额10 ，箱子：BX1；总共运费计150,不足以支付此次运费", unpaid);
+            Assert.DoesNotContain("运费计", prepaid);
         }
 
         [Fact]
