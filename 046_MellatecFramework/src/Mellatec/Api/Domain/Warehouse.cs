@@ -21,6 +21,14 @@ namespace Mellatec.Api.Domain
 
         public string WarehouseFullName { get; set; }
 
+        public byte WarehouseTypeId { get; set; }
+
+        public int? WebsiteId { get; set; }
+
+        public Guid? RouteId { get; set; }
+
+        public string ShippingMark { get; set; }
+
         public Guid UniqueId { get; set; }
 
         public long SortOrder { get; set; }
@@ -48,6 +56,12 @@ namespace Mellatec.Api.Domain
         public string Tel { get; set; }
 
         public string Mobile { get; set; }
+
+        public string Consignee { get; set; }
+
+        public string ReceiverName { get; set; }
+
+        public string ReceAddress { get; set; }
 
         public string LatSize { get; set; }
 
