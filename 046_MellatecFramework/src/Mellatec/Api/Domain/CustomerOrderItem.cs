@@ -1,0 +1,79 @@
+using System;
+
+namespace Mellatec.Api.Domain
+{
+    /// <summary>
+    /// An item of a customer order as the order services and APIs hand it out: the goods, the
+    /// asked, purchased and audited price and quantity, the cross-border freight, its status, and
+    /// what a return takes back.
+    /// </summary>
+    [Serializable]
+    public class CustomerOrderItem
+    {
+        public long ItemId { get; set; }
+
+        public long CustomerOrderId { get; set; }
+
+        public Guid UniqueId { get; set; }
+
+        public string OutId { get; set; }
+
+        public string OutSkuId { get; set; }
+
+        public long ShopId { get; set; }
+
+        public string Product { get; set; }
+
+        public string SellerName { get; set; }
+
+        public string Weburl { get; set; }
+
+        public string ImagePath { get; set; }
+
+        public string SkuTitle { get; set; }
+
+        public string GoodProperties { get; set; }
+
+        public string ItemMemo { get; set; }
+
+        public decimal Price { get; set; }
+
+        public int Quantity { get; set; }
+
+        public decimal ActualPrice { get; set; }
+
+        public int ActualQuantity { get; set; }
+
+        public decimal AuditPrice { get; set; }
+
+        public int AuditQuantity { get; set; }
+
+        public decimal TotalItemAmount { get; set; }
+
+        public decimal Cn2TransnationalFreightAmount { get; set; }
+
+        public decimal SingleGoodWeight { get; set; }
+
+        public int GoodsStatusId { get; set; }
+
+        public string GoodsStatus { get; set; }
+
+        public int ReturnQuantity { get; set; }
+
+        public int ReturnReasonId { get; set; }
+
+        public decimal ReturnAmount { get; set; }
+
+        public long CreatedById { get; set; }
+
+        public string CreatedByName { get; set; }
+
+        public DateTime CreatedOn { get; set; }
+
+        public long ModifiedById { get; set; }
+
+        public string ModifiedByName { get; set; }
+
+        public DateTime ModifiedOn { get; set; }
+    }
+}
