@@ -221,7 +221,7 @@ namespace Erp.Tests
                 GoodName = "<b>shoes</b>",
                 Quantity = 2,
                 Good = new Good { DefaultImageUrl = "http://img/1.jpg", GoodURL = "http://item/1" },
-                PurchaseItem = new PurchaseItem { CustomerOrderItem = new CustomerOrderItem { Price = 9.5m, OutSkuTitle = "red" } },
+                PurchaseItem = new PurchaseItem { CustomerOrderItem = new Mellatec.Data.SqlClient.CustomerOrderItem { Price = 9.5m, OutSkuTitle = "red" } },
             };
             var box = new StockOutBox { BoxSerialNo = "BX1" };
             var details = new List<StockInOrderDetail> { detail };
