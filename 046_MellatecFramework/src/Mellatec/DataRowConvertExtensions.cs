@@ -40,6 +40,14 @@ namespace Mellatec
         }
 
         /// <summary>
+        /// Every row as a T, as ToList does.
+        /// </summary>
+        public static List<T> ToEntityList<T>(this DataTable table) where T : new()
+        {
+            return ToList<T>(table);
+        }
+
+        /// <summary>
         /// The first row as a T, or default(T) when the table has no rows.
         /// </summary>
         public static T ToEntity<T>(this DataTable table) where T : new()

@@ -1,0 +1,24 @@
+namespace Mellatec.Api.Domain.Items
+{
+    /// <summary>
+    /// One SKU of a product: its values joined by ';', price in yuan and stock.
+    /// </summary>
+    public class GoodsSku
+    {
+        public string OutSkuId { get; set; }
+
+        public string Title { get; set; }
+
+        public string EnTitle { get; set; }
+
+        public string CnTitle { get; set; }
+
+        public string Value { get; set; }
+
+        public string RmbPrice { get; set; }
+
+        public int StockQty { get; set; }
+
+        public string ImgUrl { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Mellatec.Api.TaoWorldDtos
+{
+    public class PreviewAuditOrderDto
+    {
+        public List<PreviewAuditOrderItem> FeeItems { get; set; }
+    }
+}
