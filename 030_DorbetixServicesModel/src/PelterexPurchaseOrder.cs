@@ -5,6 +5,43 @@ using System.Collections.Generic;
 namespace Dorbetix.Services.Model
 {
     /// <summary>
+    /// A purchase order as the query answers it: the amounts in fen, our order number
+    /// (OuterPurchaseId) and its sub-orders.
+    /// </summary>
+    public class PelterexPurchaseOrder
+    {
+        [JsonProperty("purchaseId")]
+        public long? PurchaseId { get; set; }
+
+        [JsonProperty("outerPurchaseId")]
+        public string OuterPurchaseId { get; set; }
+
+        [JsonProperty("status")]
+        public string Status { get; set; }
+
+        [JsonProperty("purchaseAmount")]
+        public long? PurchaseAmount { get; set; }
+
+        [JsonProperty("purchaseCurrency")]
+        public string PurchaseCurrency { get; set; }
+
+        [JsonProperty("payAmount")]
+        public long? PayAmount { get; set; }
+
+        [JsonProperty("payCurrency")]
+        public string PayCurrency { get; set; }
+
+        [JsonProperty("domesticPostFee")]
+        public long? DomesticPostFee { get; set; }
+
+        [JsonProperty("orderRemark")]
+        public string OrderRemark { get; set; }
+
+        [JsonProperty("subPurchaseOrders")]
+        public List<PelterexSubPurchaseOrder> SubPurchaseOrders { get; set; }
+    }
+
+    /// <summary>
     /// One sub-order line of a purchase order as the API returns it, with its amounts, status and
     /// delivery tracking. Every value type is nullable, so a field the response leaves out reads as
     /// null rather than zero.

@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace Dorbetix.Services.Model
+{
+    public class BatchShippingFeeResponse : BaseReponse<List<BatchShippingFeeItem>>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dorbetix.Services.Model
+{
+    public class CreateOrderResponse : BaseReponse<CreateOrderData>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dorbetix.Services.Model
+{
+    public class PelterexQueryOrderResponse : BaseReponse<PelterexQueryOrderData>
+    {
+    }
+}
