@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using Mellatec.Api.Domain.Data;
-using Mellatec.Data.Domain.Data;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
 

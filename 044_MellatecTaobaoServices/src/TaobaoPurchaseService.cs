@@ -8,9 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Mellatec.Api.TaoWorldDtos;
-using Mellatec.Entitys.TaobaoModels;
 using Mellatec.Server.Services.Contracts;
-using Mellatec.Taobao.Services.Utils;
 using TaoWorld.Services;
 
 namespace Mellatec.Taobao.Services
