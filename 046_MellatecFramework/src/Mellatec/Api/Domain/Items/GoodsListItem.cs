@@ -20,5 +20,9 @@ namespace Mellatec.Api.Domain.Items
         public string ImgUrl { get; set; }
 
         public bool IsSelf { get; set; }
+
+        public int SalesNum { get; set; }
+
+        public string CategoryId { get; set; }
     }
 }

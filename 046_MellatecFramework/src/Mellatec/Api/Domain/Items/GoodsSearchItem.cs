@@ -50,5 +50,7 @@ namespace Mellatec.Api.Domain.Items
         public List<GoodsSku> SkuMap { get; set; }
 
         public List<GoodsSkuItem> Skus { get; set; }
+
+        public bool IsBlacklist { get; set; }
     }
 }

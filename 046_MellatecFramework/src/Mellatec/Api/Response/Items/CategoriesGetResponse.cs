@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Mellatec.Api.Domain;
+
+namespace Mellatec.Api.Response.Items
+{
+    public class CategoriesGetResponse
+    {
+        public List<Categories> Categories { get; set; }
+    }
+}
