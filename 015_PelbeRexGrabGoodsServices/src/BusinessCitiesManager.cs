@@ -10,6 +10,7 @@ using Mellatec.Api.Response.Items;
 using Mellatec.Caching;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
+using City = Mellatec.Api.Domain.City;
 
 namespace PelbeRex.GrabGoods.Services
 {

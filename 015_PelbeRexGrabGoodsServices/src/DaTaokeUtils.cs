@@ -51,7 +51,7 @@ namespace PelbeRex.GrabGoods.Services
 
             var dataokeVersion = WebConfigurationManager.AppSettings["Top100Version"];
 
-            var httpUrl = "https://openapi.dataoke.com/api/goods/get-ranking-list?";
+            var httpUrl = (WebConfigurationManager.AppSettings["DaTaoke:BaseUrl"] ?? "https://openapi.dataoke.com").TrimEnd('/') + "/api/goods/get-ranking-list?";
 
             // Asks for the first 200 entries of ranking type 2.
             string data = $"version={dataokeVersion}" + $"&pageId=1&pageSize=200&rankType=2&appKey={_appkey}&cid={category}";

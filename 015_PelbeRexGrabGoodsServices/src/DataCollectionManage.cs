@@ -5,7 +5,6 @@ using Mellatec.Api.Domain.Items;
 using Mellatec.Caching;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
-using Mellatec.Trace.ServerSide.Public;
 
 namespace PelbeRex.GrabGoods.Services
 {
@@ -69,7 +68,7 @@ namespace PelbeRex.GrabGoods.Services
 
         public static string WXErrMsgPush(string mobile, string err_msg)
         {
-            var button_url = "https://qyapi.weixin.qq.com/cgi-bin/webhook/send?key=YOUR_WEBHOOK_KEY";
+            var button_url = System.Configuration.ConfigurationManager.AppSettings["WeChatWork:WebhookUrl"] ?? "https://qyapi.weixin.qq.com/cgi-bin/webhook/send?key=YOUR_WEBHOOK_KEY";
             string text_content = string.Format("手机号：{0}。程序出错:{1}", mobile, err_msg);
             var body = Newtonsoft.Json.JsonConvert.SerializeObject(new ErrNoticeModel
             {

@@ -1,5 +1,4 @@
 using PelbeRex.GrabGoods.Services.JDWX;
-using Loda.Extensions;
 using Mellatec.Utilities.Helpers;
 
 namespace PelbeRex.GrabGoods.Services
@@ -14,7 +13,7 @@ namespace PelbeRex.GrabGoods.Services
         /// <returns></returns>
         public static PddResponse GetPddResponse(string outid)
         {
-            var response = HttpClientHelper.GetResponse<PddResponse>($"https://way.jd.com/TONGLI/GoodsDetail?goods_id={outid}&appkey={AppKey}");
+            var response = HttpClientHelper.GetResponse<PddResponse>($"{(System.Configuration.ConfigurationManager.AppSettings["JDWX:BaseUrl"] ?? "https://way.jd.com").TrimEnd('/')}/TONGLI/GoodsDetail?goods_id={outid}&appkey={AppKey}");
             if (response.remain < 1000 && response.code == "10000")
             {
                 DataCollectionManage.WXErrMsgPush("PDD京东万象接口", $"接口余额：{response.remain},请及时充值。response:{Newtonsoft.Json.JsonConvert.SerializeObject(response)}");

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Mellatec.Api.Domain.Requests;
 
 namespace PelbeRex.GrabGoods.Services
 {
