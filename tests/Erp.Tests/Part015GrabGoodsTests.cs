@@ -30,6 +30,7 @@ namespace Erp.Tests
 
         public Part015GrabGoodsTests()
         {
+            ExeConfiguration.Keep();
             Kernel.AddService<ICenterCacheService, CenterCacheService>();
             _cache = Kernel.GetService<ICenterCacheService>();
         }

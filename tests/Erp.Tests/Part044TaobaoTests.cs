@@ -112,6 +112,7 @@ namespace Erp.Tests
 
         public Part044TaobaoTests()
         {
+            ExeConfiguration.Keep();
             Kernel.AddService<ICenterCacheService, CenterCacheService>();
             Kernel.GetService<ICenterCacheService>().SetObject("TaoAccounts", new List<TaobaoOpenAccountModel>
             {
