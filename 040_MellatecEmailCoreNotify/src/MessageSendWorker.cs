@@ -87,7 +87,7 @@ namespace Mellatec.Email.Core.Notify
             var SignD = WebUtils.SignPostMdEncoding(paramJeson, app_sercet);
             MessageImportDoEntity.Sign = SignD;
             var requestdata = JsonConvert.SerializeObject(MessageImportDoEntity);
-            var serverRes = HttpHelper.PostAsyncJson("http://203.0.113.10:8009/api/AcceptSendInfo/SendMessagepattern", requestdata);
+            var serverRes = HttpHelper.PostAsyncJson(System.Configuration.ConfigurationManager.AppSettings["MessageSendUrl"], requestdata);
             // Success is judged only by this text appearing in the response body; an empty or
             // different reply returns false.
             if (serverRes.Contains("推送成功"))
