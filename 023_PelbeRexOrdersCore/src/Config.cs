@@ -1,5 +1,3 @@
-using Mellatec.AspxPage.Configuration;
-using Mellatec.Framework.Utility.CustomConfigurationHandler;
 
 namespace PelbeRex.Orders.Core
 {

@@ -3,14 +3,6 @@ using Mellatec.Utilities.Helpers;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Web.UI;
-using Mellatec.Cache.Contracts;
-using Mellatec.Service.Contracts.Models;
-using Mellatec.Basic.Contracts;
-using Mellatec.Api.Enums;
-using Mellatec.Service.Contracts;
-using Mellatec.Api.Contracts;
-using Mellatec.Api.Models.MellatecApi.OcOrder;
-using Mellatec.Api.Models.MellatecApi.Order;
 
 namespace PelbeRex.Orders.Core.FreightCalculate
 {

@@ -1,12 +1,7 @@
 using Mellatec.Data.SqlClient;
 using System.Web;
-using Mellatec.Api.Enums;
-using Mellatec.Api.Contracts;
-using Mellatec.Basic.Contracts;
 using Mellatec;
-using Mellatec.Service.Contracts;
 using Mellatec.Data;
-using Mellatec.WebCrawler.Service.DDNet;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Utilities;
 

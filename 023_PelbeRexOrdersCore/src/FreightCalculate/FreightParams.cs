@@ -1,8 +1,6 @@
 using Mellatec.Data.SqlClient;
 using Mellatec.Utilities.Helpers;
 using System.Net.Http;
-using Mellatec.Cache.Contracts;
-using Mellatec.Service.Contracts.Models;
 
 namespace PelbeRex.Orders.Core.FreightCalculate
 {

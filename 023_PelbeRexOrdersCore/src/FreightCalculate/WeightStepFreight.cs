@@ -2,8 +2,6 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Utilities.Helpers;
 using System;
 using System.Net.Http;
-using Mellatec.Cache.Contracts;
-using Mellatec.Service.Contracts.Models;
 
 namespace PelbeRex.Orders.Core.FreightCalculate
 {
