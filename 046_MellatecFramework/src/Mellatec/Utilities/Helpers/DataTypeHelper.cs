@@ -4,51 +4,90 @@ using System.Globalization;
 namespace Mellatec.Utilities.Helpers
 {
     /// <summary>
-    /// Tolerant conversions of cell values, strings and boxed numbers: null, DBNull, empty text or
-    /// text that does not parse gives the type's default (GetXxx) or null (GetXxxNull).
+    /// Reads values of data rows, settings and posted fields: null, DBNull and text that does not
+    /// read as the type give the default (or null for the Get…Null forms).
+    /// Callers use them both as DataTypeHelper.GetInt(x) and as x.GetInt().
     /// </summary>
     public static class DataTypeHelper
     {
         private static string Text(object value)
         {
-            if (value == null || value == DBNull.Value)
-            {
+            if (value == null || value is DBNull)
                 return null;
-            }
-            var text = Convert.ToString(value, CultureInfo.InvariantCulture);
-            return string.IsNullOrWhiteSpace(text) ? null : text.Trim();
+            string s = Convert.ToString(value, CultureInfo.InvariantCulture).Trim();
+            return s.Length == 0 ? null : s;
         }
 
-        public static string GetString(this object value)
+        public static int GetInt(this object value)
         {
-            return value == null || value == DBNull.Value ? string.Empty : value.ToString();
+            return GetInt(value, 0);
         }
 
-        public static decimal? GetDecimalNull(this object value)
+        public static int GetInt(this object value, int? defaultValue)
         {
-            decimal result;
-            var text = Text(value);
-            if (text != null && (decimal.TryParse(text, NumberStyles.Any, CultureInfo.InvariantCulture, out result)
-                || decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out result)))
-            {
-                return result;
-            }
+            return GetIntNull(value) ?? defaultValue.GetValueOrDefault();
+        }
+
+        public static int? GetIntNull(this object value)
+        {
+            decimal? d = GetDecimalNull(value);
+            if (d.HasValue && d.Value >= int.MinValue && d.Value <= int.MaxValue)
+                return (int)d.Value;
             return null;
         }
 
-        public static decimal? GetDecimalNull(this object value, decimal? defaultValue)
+        public static long? GetLong(this object value, long? defaultValue)
         {
-            return GetDecimalNull(value) ?? defaultValue;
+            return GetLongNull(value) ?? defaultValue;
+        }
+
+        public static long? GetLongNull(this object value)
+        {
+            decimal? d = GetDecimalNull(value);
+            if (d.HasValue && d.Value >= long.MinValue && d.Value <= long.MaxValue)
+                return (long)d.Value;
+            return null;
+        }
+
+        public static byte GetByte(this object value)
+        {
+            return GetByteNull(value).GetValueOrDefault();
+        }
+
+        public static byte? GetByteNull(this object value)
+        {
+            return GetByteNull(value, null);
+        }
+
+        public static byte? GetByteNull(this object value, byte? defaultValue)
+        {
+            decimal? d = GetDecimalNull(value);
+            if (d.HasValue && d.Value >= byte.MinValue && d.Value <= byte.MaxValue)
+                return (byte)d.Value;
+            return defaultValue;
         }
 
         public static decimal GetDecimal(this object value)
         {
-            return GetDecimalNull(value) ?? 0m;
+            return GetDecimal(value, 0m);
         }
 
-        public static decimal GetDecimal(this object value, decimal defaultValue)
+        public static decimal GetDecimal(this object value, decimal? defaultValue)
         {
-            return GetDecimalNull(value) ?? defaultValue;
+            return GetDecimalNull(value) ?? defaultValue.GetValueOrDefault();
+        }
+
+        public static decimal? GetDecimalNull(this object value)
+        {
+            if (value is decimal)
+                return (decimal)value;
+            if (value is bool)
+                return (bool)value ? 1m : 0m;
+            string s = Text(value);
+            decimal d;
+            if (s != null && decimal.TryParse(s, NumberStyles.Any, CultureInfo.InvariantCulture, out d))
+                return d;
+            return null;
         }
 
         public static bool IsDecimal(this object value)
@@ -58,93 +97,11 @@ namespace Mellatec.Utilities.Helpers
 
         public static double GetDouble(this object value)
         {
-            double result;
-            var text = Text(value);
-            return text != null && double.TryParse(text, NumberStyles.Any, CultureInfo.InvariantCulture, out result) ? result : 0d;
-        }
-
-        public static long? GetLongNull(this object value)
-        {
-            long result;
-            var text = Text(value);
-            if (text == null)
-            {
-                return null;
-            }
-            if (long.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out result))
-            {
-                return result;
-            }
-            var number = GetDecimalNull(text);
-            return number.HasValue && number.Value >= long.MinValue && number.Value <= long.MaxValue ? (long?)decimal.Truncate(number.Value) : null;
-        }
-
-        public static long? GetLong(this object value, long? defaultValue)
-        {
-            return GetLongNull(value) ?? defaultValue;
-        }
-
-        public static long GetLong(this object value)
-        {
-            return GetLongNull(value) ?? 0L;
-        }
-
-        public static int? GetIntNull(this object value)
-        {
-            var number = GetLongNull(value);
-            return number.HasValue && number.Value >= int.MinValue && number.Value <= int.MaxValue ? (int?)number.Value : null;
-        }
-
-        public static int GetInt(this object value)
-        {
-            return GetIntNull(value) ?? 0;
-        }
-
-        public static byte? GetByteNull(this object value)
-        {
-            var number = GetLongNull(value);
-            return number.HasValue && number.Value >= byte.MinValue && number.Value <= byte.MaxValue ? (byte?)number.Value : null;
-        }
-
-        public static byte GetByte(this object value)
-        {
-            return GetByteNull(value) ?? 0;
-        }
-
-        public static bool? GetBoolNull(this object value)
-        {
-            if (value is bool)
-            {
-                return (bool)value;
-            }
-            var text = Text(value);
-            if (text == null)
-            {
-                return null;
-            }
-            bool result;
-            if (bool.TryParse(text, out result))
-            {
-                return result;
-            }
-            var number = GetLongNull(text);
-            return number.HasValue ? (bool?)(number.Value != 0) : null;
-        }
-
-        public static bool GetBool(this object value)
-        {
-            return GetBoolNull(value) ?? false;
-        }
-
-        public static DateTime? GetDateTimeNull(this object value)
-        {
-            if (value is DateTime)
-            {
-                return (DateTime)value;
-            }
-            DateTime result;
-            var text = Text(value);
-            return text != null && DateTime.TryParse(text, out result) ? (DateTime?)result : null;
+            string s = Text(value);
+            double d;
+            if (s != null && double.TryParse(s, NumberStyles.Any, CultureInfo.InvariantCulture, out d))
+                return d;
+            return 0d;
         }
 
         public static DateTime GetDateTime(this object value)
@@ -152,15 +109,15 @@ namespace Mellatec.Utilities.Helpers
             return GetDateTimeNull(value) ?? DateTime.MinValue;
         }
 
-        public static Guid? GetGuidNull(this object value)
+        public static DateTime? GetDateTimeNull(this object value)
         {
-            if (value is Guid)
-            {
-                return (Guid)value;
-            }
-            Guid result;
-            var text = Text(value);
-            return text != null && Guid.TryParse(text, out result) ? (Guid?)result : null;
+            if (value is DateTime)
+                return (DateTime)value;
+            string s = Text(value);
+            DateTime d;
+            if (s != null && (DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.None, out d) || DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out d)))
+                return d;
+            return null;
         }
 
         public static Guid GetGuid(this object value)
@@ -168,9 +125,49 @@ namespace Mellatec.Utilities.Helpers
             return GetGuidNull(value) ?? Guid.Empty;
         }
 
+        public static Guid? GetGuidNull(this object value)
+        {
+            if (value is Guid)
+                return (Guid)value;
+            string s = Text(value);
+            Guid g;
+            if (s != null && Guid.TryParse(s, out g))
+                return g;
+            return null;
+        }
+
         public static bool IsGuid(this object value)
         {
             return GetGuidNull(value).HasValue;
+        }
+
+        public static bool GetBool(this object value)
+        {
+            return GetBoolNull(value).GetValueOrDefault();
+        }
+
+        /// <summary>
+        /// True and False as text, or a number: any number but 0 reads as true.
+        /// </summary>
+        public static bool? GetBoolNull(this object value)
+        {
+            if (value is bool)
+                return (bool)value;
+            string s = Text(value);
+            bool b;
+            if (s != null && bool.TryParse(s, out b))
+                return b;
+            decimal? d = GetDecimalNull(value);
+            if (d.HasValue)
+                return d.Value != 0m;
+            return null;
+        }
+
+        public static string GetString(this object value)
+        {
+            if (value == null || value is DBNull)
+                return string.Empty;
+            return value.ToString();
         }
     }
 }
