@@ -90,6 +90,11 @@ namespace Mellatec.Utilities.Helpers
             return null;
         }
 
+        public static decimal? GetDecimalNull(this object value, decimal? defaultValue)
+        {
+            return GetDecimalNull(value) ?? defaultValue;
+        }
+
         public static bool IsDecimal(this object value)
         {
             return GetDecimalNull(value).HasValue;
