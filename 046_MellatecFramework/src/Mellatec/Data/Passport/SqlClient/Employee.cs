@@ -46,6 +46,342 @@ namespace Mellatec.Data.Passport.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Byte SexTypeId
+        {
+            get
+            {
+                return _SexTypeId;
+            }
+            set
+            {
+                OnSexTypeIdChanging(value);
+                ReportPropertyChanging("SexTypeId");
+                _SexTypeId = StructuralObject.SetValidValue(value, "SexTypeId");
+                ReportPropertyChanged("SexTypeId");
+                OnSexTypeIdChanged();
+            }
+        }
+        private global::System.Byte _SexTypeId;
+        partial void OnSexTypeIdChanging(global::System.Byte value);
+        partial void OnSexTypeIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Byte HealthStatusId
+        {
+            get
+            {
+                return _HealthStatusId;
+            }
+            set
+            {
+                OnHealthStatusIdChanging(value);
+                ReportPropertyChanging("HealthStatusId");
+                _HealthStatusId = StructuralObject.SetValidValue(value, "HealthStatusId");
+                ReportPropertyChanged("HealthStatusId");
+                OnHealthStatusIdChanged();
+            }
+        }
+        private global::System.Byte _HealthStatusId;
+        partial void OnHealthStatusIdChanging(global::System.Byte value);
+        partial void OnHealthStatusIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Byte EmployeementModeId
+        {
+            get
+            {
+                return _EmployeementModeId;
+            }
+            set
+            {
+                OnEmployeementModeIdChanging(value);
+                ReportPropertyChanging("EmployeementModeId");
+                _EmployeementModeId = StructuralObject.SetValidValue(value, "EmployeementModeId");
+                ReportPropertyChanged("EmployeementModeId");
+                OnEmployeementModeIdChanged();
+            }
+        }
+        private global::System.Byte _EmployeementModeId;
+        partial void OnEmployeementModeIdChanging(global::System.Byte value);
+        partial void OnEmployeementModeIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.DateTime Birthday
+        {
+            get
+            {
+                return _Birthday;
+            }
+            set
+            {
+                OnBirthdayChanging(value);
+                ReportPropertyChanging("Birthday");
+                _Birthday = StructuralObject.SetValidValue(value, "Birthday");
+                ReportPropertyChanged("Birthday");
+                OnBirthdayChanged();
+            }
+        }
+        private global::System.DateTime _Birthday;
+        partial void OnBirthdayChanging(global::System.DateTime value);
+        partial void OnBirthdayChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Byte WorkingStatusId
+        {
+            get
+            {
+                return _WorkingStatusId;
+            }
+            set
+            {
+                OnWorkingStatusIdChanging(value);
+                ReportPropertyChanging("WorkingStatusId");
+                _WorkingStatusId = StructuralObject.SetValidValue(value, "WorkingStatusId");
+                ReportPropertyChanged("WorkingStatusId");
+                OnWorkingStatusIdChanged();
+            }
+        }
+        private global::System.Byte _WorkingStatusId;
+        partial void OnWorkingStatusIdChanging(global::System.Byte value);
+        partial void OnWorkingStatusIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Byte EducationDegreeId
+        {
+            get
+            {
+                return _EducationDegreeId;
+            }
+            set
+            {
+                OnEducationDegreeIdChanging(value);
+                ReportPropertyChanging("EducationDegreeId");
+                _EducationDegreeId = StructuralObject.SetValidValue(value, "EducationDegreeId");
+                ReportPropertyChanged("EducationDegreeId");
+                OnEducationDegreeIdChanged();
+            }
+        }
+        private global::System.Byte _EducationDegreeId;
+        partial void OnEducationDegreeIdChanging(global::System.Byte value);
+        partial void OnEducationDegreeIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.DateTime EntryDate
+        {
+            get
+            {
+                return _EntryDate;
+            }
+            set
+            {
+                OnEntryDateChanging(value);
+                ReportPropertyChanging("EntryDate");
+                _EntryDate = StructuralObject.SetValidValue(value, "EntryDate");
+                ReportPropertyChanged("EntryDate");
+                OnEntryDateChanged();
+            }
+        }
+        private global::System.DateTime _EntryDate;
+        partial void OnEntryDateChanging(global::System.DateTime value);
+        partial void OnEntryDateChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Int64 CreatedById
+        {
+            get
+            {
+                return _CreatedById;
+            }
+            set
+            {
+                OnCreatedByIdChanging(value);
+                ReportPropertyChanging("CreatedById");
+                _CreatedById = StructuralObject.SetValidValue(value, "CreatedById");
+                ReportPropertyChanged("CreatedById");
+                OnCreatedByIdChanged();
+            }
+        }
+        private global::System.Int64 _CreatedById;
+        partial void OnCreatedByIdChanging(global::System.Int64 value);
+        partial void OnCreatedByIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String CreatedByName
+        {
+            get
+            {
+                return _CreatedByName;
+            }
+            set
+            {
+                OnCreatedByNameChanging(value);
+                ReportPropertyChanging("CreatedByName");
+                _CreatedByName = StructuralObject.SetValidValue(value, true, "CreatedByName");
+                ReportPropertyChanged("CreatedByName");
+                OnCreatedByNameChanged();
+            }
+        }
+        private global::System.String _CreatedByName;
+        partial void OnCreatedByNameChanging(global::System.String value);
+        partial void OnCreatedByNameChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.DateTime CreatedOn
+        {
+            get
+            {
+                return _CreatedOn;
+            }
+            set
+            {
+                OnCreatedOnChanging(value);
+                ReportPropertyChanging("CreatedOn");
+                _CreatedOn = StructuralObject.SetValidValue(value, "CreatedOn");
+                ReportPropertyChanged("CreatedOn");
+                OnCreatedOnChanged();
+            }
+        }
+        private global::System.DateTime _CreatedOn;
+        partial void OnCreatedOnChanging(global::System.DateTime value);
+        partial void OnCreatedOnChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Guid UniqueId
+        {
+            get
+            {
+                return _UniqueId;
+            }
+            set
+            {
+                OnUniqueIdChanging(value);
+                ReportPropertyChanging("UniqueId");
+                _UniqueId = StructuralObject.SetValidValue(value, "UniqueId");
+                ReportPropertyChanged("UniqueId");
+                OnUniqueIdChanged();
+            }
+        }
+        private global::System.Guid _UniqueId;
+        partial void OnUniqueIdChanging(global::System.Guid value);
+        partial void OnUniqueIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Int64 ModifiedById
+        {
+            get
+            {
+                return _ModifiedById;
+            }
+            set
+            {
+                OnModifiedByIdChanging(value);
+                ReportPropertyChanging("ModifiedById");
+                _ModifiedById = StructuralObject.SetValidValue(value, "ModifiedById");
+                ReportPropertyChanged("ModifiedById");
+                OnModifiedByIdChanged();
+            }
+        }
+        private global::System.Int64 _ModifiedById;
+        partial void OnModifiedByIdChanging(global::System.Int64 value);
+        partial void OnModifiedByIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String ModifiedByName
+        {
+            get
+            {
+                return _ModifiedByName;
+            }
+            set
+            {
+                OnModifiedByNameChanging(value);
+                ReportPropertyChanging("ModifiedByName");
+                _ModifiedByName = StructuralObject.SetValidValue(value, true, "ModifiedByName");
+                ReportPropertyChanged("ModifiedByName");
+                OnModifiedByNameChanged();
+            }
+        }
+        private global::System.String _ModifiedByName;
+        partial void OnModifiedByNameChanging(global::System.String value);
+        partial void OnModifiedByNameChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.DateTime ModifiedOn
+        {
+            get
+            {
+                return _ModifiedOn;
+            }
+            set
+            {
+                OnModifiedOnChanging(value);
+                ReportPropertyChanging("ModifiedOn");
+                _ModifiedOn = StructuralObject.SetValidValue(value, "ModifiedOn");
+                ReportPropertyChanged("ModifiedOn");
+                OnModifiedOnChanged();
+            }
+        }
+        private global::System.DateTime _ModifiedOn;
+        partial void OnModifiedOnChanging(global::System.DateTime value);
+        partial void OnModifiedOnChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
         public global::System.Int32 EmployeeId

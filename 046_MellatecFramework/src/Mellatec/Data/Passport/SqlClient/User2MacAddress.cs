@@ -21,7 +21,7 @@ namespace Mellatec.Data.Passport.SqlClient
         /// </summary>
         /// <param name="id">Initial value of the ID property.</param>
         /// <param name="userID">Initial value of the UserID property.</param>
-        public static User2MacAddress CreateUser2MacAddress(global::System.Byte id, global::System.Int32 userID)
+        public static User2MacAddress CreateUser2MacAddress(global::System.Guid id, global::System.Int32 userID)
         {
             User2MacAddress user2MacAddress = new User2MacAddress();
             user2MacAddress.ID = id;
@@ -38,7 +38,7 @@ namespace Mellatec.Data.Passport.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Byte ID
+        public global::System.Guid ID
         {
             get
             {
@@ -56,8 +56,8 @@ namespace Mellatec.Data.Passport.SqlClient
                 }
             }
         }
-        private global::System.Byte _ID;
-        partial void OnIDChanging(global::System.Byte value);
+        private global::System.Guid _ID;
+        partial void OnIDChanging(global::System.Guid value);
         partial void OnIDChanged();
 
         /// <summary>
