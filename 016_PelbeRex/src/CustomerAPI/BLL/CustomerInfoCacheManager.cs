@@ -6,6 +6,7 @@ using Mellatec;
 using Mellatec.Api.Domain;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Data.SqlClient;
+using Customer = Mellatec.Api.Domain.Customer;
 
 namespace PelbeRex.CustomerAPI.BLL
 {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Mellatec.Api.Domain
 {
@@ -31,5 +32,22 @@ namespace Mellatec.Api.Domain
         public int FrontWebsiteId { get; set; }
 
         public FrontWebsite Website { get; set; }
+
+        /// <summary>
+        /// The third-party sign-ins bound to the account (JointLogins), as the cached profile
+        /// (CustomerInfoCacheManager) carries them.
+        /// </summary>
+        public bool WeChatBinding { get; set; }
+
+        public bool FBBinding { get; set; }
+
+        public bool GoogleBinding { get; set; }
+
+        /// <summary>
+        /// The chat (IM) user signature made when the profile is cached.
+        /// </summary>
+        public string Usersig { get; set; }
+
+        public List<LoginSecurityRecord> LoginSecurityRecords { get; set; }
     }
 }
