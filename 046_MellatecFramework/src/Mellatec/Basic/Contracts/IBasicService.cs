@@ -1,3 +1,5 @@
+using Mellatec.Api.Domain;
+using Mellatec.Api.Enums;
 using Mellatec.Data.SqlClient;
 
 namespace Mellatec.Basic.Contracts
@@ -13,5 +15,10 @@ namespace Mellatec.Basic.Contracts
         /// it; null when there is none.
         /// </summary>
         District GetDistrict(long? district_id, string language);
+
+        /// <summary>
+        /// The rate of the given table and direction from one currency to another.
+        /// </summary>
+        ExchangeRate GetExchangeRate(ExchangeRateLevels level, ExchangeDirections direction, string fromCurrency, string toCurrency, string language);
     }
 }
