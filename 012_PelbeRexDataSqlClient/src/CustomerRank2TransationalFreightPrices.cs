@@ -58,6 +58,78 @@ namespace Mellatec.Data.SqlClient
         partial void OnIDChanging(global::System.Byte value);
         partial void OnIDChanged();
 
+        /// <summary>
+        /// The price tier (FreightLadderPriceDetail.FreightPriceId) this member-rank price replaces.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Int64 FreightPriceId
+        {
+            get
+            {
+                return _FreightPriceId;
+            }
+            set
+            {
+                OnFreightPriceIdChanging(value);
+                ReportPropertyChanging("FreightPriceId");
+                _FreightPriceId = StructuralObject.SetValidValue(value, "FreightPriceId");
+                ReportPropertyChanged("FreightPriceId");
+                OnFreightPriceIdChanged();
+            }
+        }
+        private global::System.Int64 _FreightPriceId;
+        partial void OnFreightPriceIdChanging(global::System.Int64 value);
+        partial void OnFreightPriceIdChanged();
+
+        /// <summary>
+        /// The customer rank the price is for.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Int32 RankId
+        {
+            get
+            {
+                return _RankId;
+            }
+            set
+            {
+                OnRankIdChanging(value);
+                ReportPropertyChanging("RankId");
+                _RankId = StructuralObject.SetValidValue(value, "RankId");
+                ReportPropertyChanged("RankId");
+                OnRankIdChanged();
+            }
+        }
+        private global::System.Int32 _RankId;
+        partial void OnRankIdChanging(global::System.Int32 value);
+        partial void OnRankIdChanged();
+
+        /// <summary>
+        /// The price per unit of weight or volume for that rank.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Decimal Amount
+        {
+            get
+            {
+                return _Amount;
+            }
+            set
+            {
+                OnAmountChanging(value);
+                ReportPropertyChanging("Amount");
+                _Amount = StructuralObject.SetValidValue(value, "Amount");
+                ReportPropertyChanged("Amount");
+                OnAmountChanged();
+            }
+        }
+        private global::System.Decimal _Amount;
+        partial void OnAmountChanging(global::System.Decimal value);
+        partial void OnAmountChanged();
+
         #endregion
 
     }
