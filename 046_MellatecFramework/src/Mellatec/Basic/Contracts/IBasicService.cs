@@ -1,5 +1,6 @@
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
+using System.Collections.Generic;
 using Mellatec.Data.SqlClient;
 
 namespace Mellatec.Basic.Contracts
@@ -20,5 +21,15 @@ namespace Mellatec.Basic.Contracts
         /// The rate of the given table and direction from one currency to another.
         /// </summary>
         ExchangeRate GetExchangeRate(ExchangeRateLevels level, ExchangeDirections direction, string fromCurrency, string toCurrency, string language);
+
+        /// <summary>
+        /// The countries, named in the language.
+        /// </summary>
+        List<Country> GetCountries(string language);
+
+        /// <summary>
+        /// The logistics companies of the country (its code, e.g. "TH"), named in the language.
+        /// </summary>
+        List<Mellatec.Api.Domain.Company> GetLogisticsCompanies(string country_code, string language);
     }
 }
