@@ -1,5 +1,11 @@
 using System;
+using System.Collections.Generic;
+using Mellatec;
+using Mellatec.Api;
+using Mellatec.Api.Domain;
+using Mellatec.Cache.Contracts;
 using Mellatec.Data.SqlClient;
+using PelbeRex.Orders.Core.Cn2ForeignFreightCalculate;
 using PelbeRex.Orders.Core.FreightCalculate;
 using Xunit;
 
@@ -60,6 +66,58 @@ namespace Erp.Tests
             Assert.Equal(0m, Freight(E_MallFreightType.到付, 500m, 3, 4m, "8"));
             var error = Assert.Throws<Exception>(() => Freight(E_MallFreightType.固定运费, 0, 3, 0));
             Assert.Contains("运费", error.Message);
+        }
+    
+        // The rate tables as Cn2ForeignFreightFactory keeps them in the local cache.
+        private sealed class RateCache : ICacheService
+        {
+            private readonly Dictionary<string, object> data = new Dictionary<string, object>();
+            public bool Contains(string key) { return data.ContainsKey(key); }
+            public void AddData(string key, object value, DateTime expiresOn) { data[key] = value; }
+            public T GetData<T>(string key) { return (T)data[key]; }
+            public List<DictionaryEntry> GetDictionary(Dictionaries dictionary) { throw new NotSupportedException(); }
+            public List<DictionaryEntry> GetDictionary(Dictionaries dictionary, string culture) { throw new NotSupportedException(); }
+            public List<DictionaryEntry> GetDictionary(int dictionaryTableId, string culture) { throw new NotSupportedException(); }
+            public List<DictionaryEntry> Get2CDictionary(int dictionaryId, string culture) { throw new NotSupportedException(); }
+            public Mellatec.Api.Domain.Warehouse GetWarehouses(int warehouseId) { throw new NotSupportedException(); }
+            public List<Mellatec.Api.Domain.Warehouse> GetUserWarehouses() { throw new NotSupportedException(); }
+            public List<Mellatec.Api.Domain.Storage> GetUserWarehouseStorages() { throw new NotSupportedException(); }
+            public List<Mellatec.Api.Domain.FrontWebsite> GetUserWebsites() { throw new NotSupportedException(); }
+        }
+
+        private static FreightLadderPriceClass Route(byte item, string country)
+        {
+            return new FreightLadderPriceClass { FreightItemId = item, TransnationalFreightModeId = 1, ItemFreightTypeId = 1, FreightCalculateModeId = (byte)E_FreightCalculateMode.计重, IsBrandItem = false, ToCountryCode = country };
+        }
+
+        private static FreightLadderPriceDetail Tier(long id, byte item, decimal from, decimal to, decimal price)
+        {
+            return new FreightLadderPriceDetail { FreightPriceId = id, FreightItemId = item, AmountStart = from, AmountEnd = to, CustomerPrice = price, CurrencyCode = "THB" };
+        }
+
+        // China to Thailand: 20 a kg below 10 kg of order weight, 15 from 10 kg; China to Cambodia 30 a kg;
+        // rank 3 pays 12 a kg in Thailand's heavy tier.
+        private static decimal CrossBorder(string country, decimal weight, decimal orderWeight, int? rankId, decimal discount)
+        {
+            Kernel.AddService<ICacheService, RateCache>();
+            var cache = Kernel.GetService<ICacheService>();
+            cache.AddData("Cn2ThFreight", new List<FreightLadderPriceClass> { Route(1, "TH"), Route(2, "KH") }, DateTime.Now.AddHours(1));
+            cache.AddData("FreightLadderPriceDetails", new List<FreightLadderPriceDetail> { Tier(11, 1, 0, 10, 20), Tier(12, 1, 10, 1000, 15), Tier(21, 2, 0, 1000, 30) }, DateTime.Now.AddHours(1));
+            cache.AddData("CustomerRank2TransationalFreightPrices", new List<CustomerRank2TransationalFreightPrices> { new CustomerRank2TransationalFreightPrices { FreightPriceId = 12, RankId = 3, Amount = 12 } }, DateTime.Now.AddHours(1));
+            return ExeConfiguration.Run(() => new Cn2ForeignFreightFactory(1, weight, 0, 1, false, orderWeight, 0, (byte)E_FreightCalculateMode.计重, "THB", rankId, discount, 1, country).Feight);
+        }
+
+        [Fact]
+        public void ChinaToAbroadChargesTheTierOfTheOrderWeightByRegionRankAndDiscount()
+        {
+            Assert.Equal(40m, CrossBorder("TH", 2m, 5m, null, 1m));
+            Assert.Equal(30m, CrossBorder("TH", 2m, 12m, null, 1m));
+            Assert.Equal(27m, CrossBorder("TH", 2m, 12m, null, 0.9m));
+            Assert.Equal(24m, CrossBorder("TH", 2m, 12m, 3, 1m));
+            Assert.Equal(40m, CrossBorder("TH", 2m, 5m, 3, 1m));
+            Assert.Equal(60m, CrossBorder("KH", 2m, 12m, null, 1m));
+            var error = Assert.Throws<Exception>(() => CrossBorder("VN", 2m, 5m, null, 1m));
+            Assert.Equal("找不到跨国运费计算方式。", error.Message);
         }
     }
 }

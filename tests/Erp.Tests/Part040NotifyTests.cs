@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading.Tasks;
@@ -49,34 +48,10 @@ namespace Erp.Tests
             Assert.Equal(Md5Hex("sApp_Keyktitleabcs"), WebUtils.SignPostMdEncoding(item, "s"));
         }
 
-        // Under Mono, once any test has made an HttpContext, ConfigurationManager reads System.Web's
-        // configuration (no application, so none of this assembly's App.config); the test runs the
-        // worker with the program's own configuration, as it would in the worker server.
-        private static T WithExeConfiguration<T>(Func<T> action)
-        {
-            var manager = typeof(System.Configuration.ConfigurationManager);
-            var current = manager.GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
-            var client = manager.Assembly.GetType("System.Configuration.ClientConfigurationSystem");
-            var change = manager.GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static);
-            if (current == null || client == null || change == null || current.GetType() == client)
-            {
-                return action();
-            }
-            var previous = change.Invoke(null, new[] { Activator.CreateInstance(client, true) });
-            try
-            {
-                return action();
-            }
-            finally
-            {
-                change.Invoke(null, new[] { previous });
-            }
-        }
-
         [Fact]
         public void SendMessagePostsOneSignedSmsEntryToTheConfiguredService()
         {
-            var url = WithExeConfiguration(() => System.Configuration.ConfigurationManager.AppSettings["MessageSendUrl"]);
+            var url = ExeConfiguration.Run(() => System.Configuration.ConfigurationManager.AppSettings["MessageSendUrl"]);
             Assert.StartsWith("http://127.0.0.1:", url);
             string body = null;
             using (var listener = new HttpListener())
@@ -105,7 +80,7 @@ namespace Erp.Tests
                     SiteID = 3,
                     MessageDetailInput = new MessageDetailInput { ShopId = 42, Mobile = "+86-13800000000" }
                 };
-                Assert.True(WithExeConfiguration(() => new MessageSendWorker().SendMessage(input, "key1", "secret1")));
+                Assert.True(ExeConfiguration.Run(() => new MessageSendWorker().SendMessage(input, "key1", "secret1")));
                 Assert.True(serve.Wait(TimeSpan.FromSeconds(10)));
             }
 

@@ -1,0 +1,36 @@
+using System;
+using System.Reflection;
+
+namespace Erp.Tests
+{
+    /// <summary>
+    /// Under Mono, the first use of System.Web in the test process (an HttpContext, or Entity
+    /// Framework looking for a web host when it opens a context) switches ConfigurationManager to
+    /// System.Web's configuration, which has no application here and so none of App.config's
+    /// settings and connection strings. Run runs code with the test assembly's own configuration,
+    /// as a program reads its App.config, and puts the other back afterwards.
+    /// </summary>
+    internal static class ExeConfiguration
+    {
+        public static T Run<T>(Func<T> action)
+        {
+            var manager = typeof(System.Configuration.ConfigurationManager);
+            var current = manager.GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
+            var client = manager.Assembly.GetType("System.Configuration.ClientConfigurationSystem");
+            var change = manager.GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            if (current == null || client == null || change == null || current.GetType() == client)
+            {
+                return action();
+            }
+            var previous = change.Invoke(null, new[] { Activator.CreateInstance(client, true) });
+            try
+            {
+                return action();
+            }
+            finally
+            {
+                change.Invoke(null, new[] { previous });
+            }
+        }
+    }
+}
