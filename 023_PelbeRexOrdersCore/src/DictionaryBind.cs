@@ -9,6 +9,7 @@ using Mellatec.Api.Domain;
 using Mellatec.Basic.Contracts;
 using Mellatec.Cache.Contracts;
 using Mellatec.Data.SqlClient;
+using Unit = Mellatec.Data.SqlClient.Unit;
 
 namespace PelbeRex.Orders.Core;
 
