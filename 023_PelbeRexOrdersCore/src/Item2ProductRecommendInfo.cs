@@ -10,6 +10,8 @@ using Mellatec.Basic.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Utilities.Helpers;
 using CustomerOrderItem2ProductRecommend = Mellatec.Api.Domain.CustomerOrderItem2ProductRecommend;
+using Customer = Mellatec.Data.SqlClient.Customer;
+using FrontWebsite = Mellatec.Api.Domain.FrontWebsite;
 
 namespace PelbeRex.Orders.Core;
 
