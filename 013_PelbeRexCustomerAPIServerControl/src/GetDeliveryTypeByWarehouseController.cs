@@ -4,7 +4,6 @@ using Mellatec.Api.Request;
 using Mellatec.Api.Response;
 using Mellatec.Entitys;
 using Mellatec.Portal.ApiClient.Helpers;
-using Mellatec.Resources;
 using Mellatec.Security;
 using Mellatec.Trace;
 using Mellatec.Web.Http;

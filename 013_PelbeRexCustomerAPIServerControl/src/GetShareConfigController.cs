@@ -1,8 +1,6 @@
 using Mellatec.Api.Request.CRM;
 using Mellatec.Api.Response.CRM;
 using Mellatec.Data.SqlClient;
-using Mellatec.Entitys;
-using Mellatec.Resources;
 using Mellatec.Trace;
 using Mellatec.Web.Http;
 using Pelberex.WeChat;
@@ -11,7 +9,7 @@ using System.Net.Http;
 using System.Web;
 using System.Web.Http;
 using System.Linq.Expressions;
-using PelbeRex.CustomerAPI.Server.Common;
+using static PelbeRex.CustomerAPI.Server.Common;
 
 namespace PelbeRex.CustomerAPI.Server.Controllers
 {

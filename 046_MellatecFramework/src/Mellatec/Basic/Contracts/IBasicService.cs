@@ -1,5 +1,3 @@
-using Mellatec.Api.Domain;
-using Mellatec.Api.Enums;
 using System.Collections.Generic;
 using Mellatec.Data.SqlClient;
 
@@ -16,11 +14,6 @@ namespace Mellatec.Basic.Contracts
         /// it; null when there is none.
         /// </summary>
         District GetDistrict(long? district_id, string language);
-
-        /// <summary>
-        /// The rate of the given table and direction from one currency to another.
-        /// </summary>
-        ExchangeRate GetExchangeRate(ExchangeRateLevels level, ExchangeDirections direction, string fromCurrency, string toCurrency, string language);
 
         /// <summary>
         /// The countries, named in the language.
