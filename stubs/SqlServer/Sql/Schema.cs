@@ -1,7 +1,8 @@
 // SQL Server stand-in: T-SQL CREATE TABLE and CREATE INDEX in SQLite's dialect. Column types keep
 // their T-SQL names (SQLite reports them back, so result sets carry SQL Server types); an IDENTITY
 // column becomes INTEGER PRIMARY KEY AUTOINCREMENT; text columns compare case-insensitively as
-// SQL Server's default collation does; constraints other than PRIMARY KEY, UNIQUE and DEFAULT are left out.
+// SQL Server's default collation does; a rowversion column gets 8 random bytes by default; constraints other than
+// PRIMARY KEY, UNIQUE and DEFAULT are left out.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,7 +11,7 @@ namespace SqlServerStandIn.Sql
 {
     static class Schema
     {
-        /// <summary>Tokens of CREATE TABLE name ( ... ) ...; names of bigint identity columns go to bigIdentity.</summary>
+        /// <summary>Tokens of CREATE TABLE name ( ... ) ...; bigint identity columns go to bigIdentity as table.column.</summary>
         public static string CreateTable(List<Token> t, ISet<string> bigIdentity, IDictionary<string, string> columnTypes)
         {
             int i = 2;
@@ -39,7 +40,9 @@ namespace SqlServerStandIn.Sql
                     continue;
                 }
                 if (item[k].Is("FOREIGN") || item[k].Is("CHECK") || item[k].Is("INDEX") || k > 0) continue;
-                cols.Add(Column(item, bigIdentity, ref identity, ref pk));
+                var big = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                cols.Add(Column(item, big, ref identity, ref pk));
+                foreach (var b in big) bigIdentity.Add(name + "." + b);
                 if (item.Count > 1) columnTypes[item[0].Text] = item[1].Text + (item.Count > 2 && item[2].IsOp("(") ? string.Concat(item.Skip(2).TakeWhile(x => !x.IsOp(")")).Select(x => x.Text)) + ")" : "");
             }
             if (identity != null)
@@ -65,6 +68,8 @@ namespace SqlServerStandIn.Sql
             var sqlType = SqlType.Parse(typeName);
             var sb = new System.Text.StringBuilder(Q(name) + " " + typeName);
             if (sqlType != null && sqlType.IsText) sb.Append(" COLLATE NOCASE");
+            // a row version, which SQL Server stamps on every row, gets one when the row is written without it
+            if (typeName.Equals("rowversion", StringComparison.OrdinalIgnoreCase) || typeName.Equals("timestamp", StringComparison.OrdinalIgnoreCase)) sb.Append(" DEFAULT (randomblob(8))");
             for (; i < c.Count; i++)
             {
                 var k = c[i];
