@@ -2475,6 +2475,9 @@ CREATE TABLE [dbo].[CustomerRank2TransationalFreightPrices] (
 [ID] tinyint NOT NULL,
 [FreightLadderPriceDetail_FreightPriceId] bigint NULL,
 [CustomerRank_RankId] int NULL,
+[FreightPriceId] bigint NOT NULL,
+[RankId] int NOT NULL,
+[Amount] decimal(18,4) NOT NULL,
 CONSTRAINT [PK_CustomerRank2TransationalFreightPrices] PRIMARY KEY ([ID])
 )
 GO
@@ -8455,6 +8458,17 @@ CREATE TABLE [dbo].[CN2CNShopFreights] (
 [ID] tinyint NOT NULL,
 [CN2CNFreightTypes_ID] tinyint NULL,
 [Shop_ShopId] bigint NULL,
+[FreightTypeId] int NOT NULL,
+[ParameterValue1] nvarchar(max) NULL,
+[ParameterValue2] nvarchar(max) NULL,
+[ParameterValue3] nvarchar(max) NULL,
+[ParameterValue4] nvarchar(max) NULL,
+[ParameterValue5] nvarchar(max) NULL,
+[ParameterValue6] nvarchar(max) NULL,
+[ParameterValue7] nvarchar(max) NULL,
+[ParameterValue8] nvarchar(max) NULL,
+[ParameterValue9] nvarchar(max) NULL,
+[ParameterValue10] nvarchar(max) NULL,
 CONSTRAINT [PK_CN2CNShopFreights] PRIMARY KEY ([ID])
 )
 GO
