@@ -1,18 +1,16 @@
 using System;
-using System.Configuration;
-using System.Configuration.Internal;
 using System.Reflection;
-using System.Runtime.CompilerServices;
-using System.Web;
 
 namespace Erp.Tests
 {
     /// <summary>
-    /// On Mono the start of System.Web (HttpRuntime's static constructor, run by the first
-    /// HttpContext a test makes) swaps this process's configuration for the web one, which here,
-    /// outside any web application, holds none of App.config's settings. Tests whose code reads
-    /// App.config call Keep() first: it lets that swap happen now, once, and puts the program's own
-    /// configuration back, so the order in which test classes run does not matter.
+    /// Under Mono, the first use of System.Web in the test process (an HttpContext, or Entity
+    /// Framework looking for a web host when it opens a context) switches ConfigurationManager to
+    /// System.Web's configuration, which has no application here and so none of App.config's
+    /// settings and connection strings. Run runs code with the test assembly's own configuration,
+    /// as a program reads its App.config, and puts the other back afterwards. Keep lets the switch
+    /// happen once, now, and puts the test assembly's configuration back for good, for tests whose
+    /// code reads App.config from many calls (parts 044 and 015).
     /// </summary>
     internal static class ExeConfiguration
     {
@@ -27,17 +25,36 @@ namespace Erp.Tests
                 {
                     return;
                 }
-                FieldInfo field = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
-                MethodInfo change = typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static);
-                if (field != null && change != null)
+                var manager = typeof(System.Configuration.ConfigurationManager);
+                var client = manager.Assembly.GetType("System.Configuration.ClientConfigurationSystem");
+                var change = manager.GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static);
+                if (client != null && change != null)
                 {
-                    object current = field.GetValue(null);
-                    Type client = typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
-                    object own = current != null && current.GetType() == client ? current : Activator.CreateInstance(client, true);
-                    RuntimeHelpers.RunClassConstructor(typeof(HttpRuntime).TypeHandle);
-                    change.Invoke(null, new[] { (IInternalConfigSystem)own });
+                    System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(System.Web.HttpRuntime).TypeHandle);
+                    change.Invoke(null, new[] { Activator.CreateInstance(client, true) });
                 }
                 _kept = true;
+            }
+        }
+
+        public static T Run<T>(Func<T> action)
+        {
+            var manager = typeof(System.Configuration.ConfigurationManager);
+            var current = manager.GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
+            var client = manager.Assembly.GetType("System.Configuration.ClientConfigurationSystem");
+            var change = manager.GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            if (current == null || client == null || change == null || current.GetType() == client)
+            {
+                return action();
+            }
+            var previous = change.Invoke(null, new[] { Activator.CreateInstance(client, true) });
+            try
+            {
+                return action();
+            }
+            finally
+            {
+                change.Invoke(null, new[] { previous });
             }
         }
     }
