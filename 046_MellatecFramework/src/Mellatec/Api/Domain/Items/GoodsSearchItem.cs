@@ -3,7 +3,8 @@ using System.Collections.Generic;
 namespace Mellatec.Api.Domain.Items
 {
     /// <summary>
-    /// A product fetched from a marketplace, with its SKUs and the attributes they vary by.
+    /// A product fetched from a marketplace, with its SKUs and the attributes they vary by; prices as text (in
+    /// yuan, Price and DiscountPrice in the customer's currency), IsShelves when it is off sale.
     /// </summary>
     public class GoodsSearchItem
     {
@@ -32,6 +33,16 @@ namespace Mellatec.Api.Domain.Items
         public int MinQuantity { get; set; }
 
         public string RmbPrice { get; set; }
+
+        public string Price { get; set; }
+
+        public string DiscountPrice { get; set; }
+
+        public int StockQty { get; set; }
+
+        public int InitialPurchaseQuantity { get; set; }
+
+        public bool IsShelves { get; set; }
 
         public string MasterImg { get; set; }
 

@@ -17,6 +17,12 @@ namespace Mellatec.Api.Domain.Items
 
         public string RmbPrice { get; set; }
 
+        public string Price { get; set; }
+
+        public string DiscountPrice { get; set; }
+
+        public int InitialPurchaseQuantity { get; set; }
+
         public int StockQty { get; set; }
 
         public string ImgUrl { get; set; }
