@@ -1,0 +1,87 @@
+-- Tables that the stored procedures (Database/Procedures.*.sql) read and that no EF model maps.
+-- Each holds only the columns its procedures take or return.
+
+-- Vehicle models and the cars of each model (028 VehicleCarsManage: dbo.GetVehicleModels, dbo.GetVehicleCars).
+CREATE TABLE [dbo].[VehicleModels] (
+[Id] uniqueidentifier NOT NULL,
+[ModelName] nvarchar(100) NOT NULL,
+[ModelEnName] nvarchar(100) NULL,
+[ModelKhName] nvarchar(100) NULL,
+[DeletionStateCode] tinyint NOT NULL DEFAULT 0,
+CONSTRAINT [PK_VehicleModels] PRIMARY KEY ([Id])
+)
+GO
+CREATE TABLE [dbo].[VehicleCars] (
+[Id] uniqueidentifier NOT NULL,
+[ModelId] uniqueidentifier NOT NULL,
+[LicensePlate] nvarchar(50) NOT NULL,
+[DeletionStateCode] tinyint NOT NULL DEFAULT 0,
+CONSTRAINT [PK_VehicleCars] PRIMARY KEY ([Id])
+)
+GO
+-- The fence points of a business city (015 BusinessCitiesManager: dbo.GetBusinessCities, its second result set).
+CREATE TABLE [dbo].[CityElectronicFences] (
+[Id] int IDENTITY(1,1) NOT NULL,
+[BusinessCityId] uniqueidentifier NOT NULL,
+[Sort] int NOT NULL,
+[LatSize] float NOT NULL,
+[LngSize] float NOT NULL,
+CONSTRAINT [PK_CityElectronicFences] PRIMARY KEY ([Id])
+)
+GO
+-- Open-platform (Taobao/1688) accounts of a mall and the scopes each serves (044 TaobaoOpenAccountUtils: GetAliAccounts).
+CREATE TABLE [dbo].[AliAccounts] (
+[AccountId] bigint NOT NULL,
+[MallId] int NOT NULL,
+[Open1688Id] uniqueidentifier NOT NULL,
+[AppKey] nvarchar(100) NULL,
+[AppSecret] nvarchar(100) NULL,
+[IsOverseasInterface] bit NOT NULL DEFAULT 0,
+[Token] nvarchar(500) NULL,
+[RefreshToken] nvarchar(500) NULL,
+[MasterAccountId] bigint NULL,
+[IsActive] bit NOT NULL DEFAULT 1,
+CONSTRAINT [PK_AliAccounts] PRIMARY KEY ([AccountId])
+)
+GO
+CREATE TABLE [dbo].[AliAccountScopes] (
+[Id] int IDENTITY(1,1) NOT NULL,
+[AccountId] bigint NOT NULL,
+[Scope] int NOT NULL,
+CONSTRAINT [PK_AliAccountScopes] PRIMARY KEY ([Id])
+)
+GO
+-- The users who take stock in at a warehouse (031 StockInUserDropDownList: dbo.GetWarehouseStockInUser).
+CREATE TABLE [dbo].[WarehouseStockInUsers] (
+[WarehouseId] int NOT NULL,
+[UserId] bigint NOT NULL,
+[NativeName] nvarchar(100) NOT NULL,
+CONSTRAINT [PK_WarehouseStockInUsers] PRIMARY KEY ([WarehouseId], [UserId])
+)
+GO
+-- The warehouse a customer's goods of a type are received at (028 PublicMethod.9: dbo.GetCustomerReceiveWarehouse).
+CREATE TABLE [dbo].[CustomerReceiveWarehouses] (
+[CustomerId] bigint NOT NULL,
+[TypeId] tinyint NOT NULL,
+[WarehouseId] int NOT NULL,
+CONSTRAINT [PK_CustomerReceiveWarehouses] PRIMARY KEY ([CustomerId], [TypeId])
+)
+GO
+-- The employee who stocks out goods going from one warehouse to another (028 PublicMethod.9: dbo.GetStockOutEmployeeNoByWareId).
+CREATE TABLE [dbo].[WarehouseStockOutEmployees] (
+[FromWarehouseId] int NOT NULL,
+[WarehouseId] int NOT NULL,
+[EmployeeID] int NOT NULL,
+[EmployeeNo] nvarchar(50) NOT NULL,
+CONSTRAINT [PK_WarehouseStockOutEmployees] PRIMARY KEY ([FromWarehouseId], [WarehouseId])
+)
+GO
+-- Business express numbers set aside for a warehouse, handed out once each (028 PublicMethod.9: dbo.GetBusinessExpressNoByWare).
+CREATE TABLE [dbo].[BusinessExpressNos] (
+[ExpressNo] nvarchar(50) NOT NULL,
+[WarehouseId] int NOT NULL,
+[IsUsed] bit NOT NULL DEFAULT 0,
+[UsedOn] datetime NULL,
+CONSTRAINT [PK_BusinessExpressNos] PRIMARY KEY ([ExpressNo])
+)
+GO
