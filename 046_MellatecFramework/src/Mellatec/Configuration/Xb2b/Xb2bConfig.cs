@@ -29,6 +29,11 @@ namespace Mellatec.Configuration.Xb2b
             get { return Read("CustomerRelationshipManagementRootPath"); }
         }
 
+        public string FinanceManagementRootPath
+        {
+            get { return Read("FinanceManagementRootPath"); }
+        }
+
         private static string Read(string name)
         {
             return ConfigurationManager.AppSettings["Xb2b:" + name] ?? string.Empty;
