@@ -21,7 +21,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         /// <param name="id">Initial value of the ID property.</param>
         /// <param name="financeAccountBankId">Initial value of the FinanceAccountBankId property.</param>
-        public static FinanceAccountRelation CreateFinanceAccountRelation(global::System.Byte id, global::System.Int32 financeAccountBankId)
+        public static FinanceAccountRelation CreateFinanceAccountRelation(global::System.Byte id, global::System.Guid financeAccountBankId)
         {
             FinanceAccountRelation financeAccountRelation = new FinanceAccountRelation();
             financeAccountRelation.ID = id;
@@ -65,7 +65,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int32 FinanceAccountBankId
+        public global::System.Guid FinanceAccountBankId
         {
             get
             {
@@ -80,10 +80,56 @@ namespace Mellatec.Data.SqlClient
                 OnFinanceAccountBankIdChanged();
             }
         }
-        private global::System.Int32 _FinanceAccountBankId;
-        partial void OnFinanceAccountBankIdChanging(global::System.Int32 value);
+        private global::System.Guid _FinanceAccountBankId;
+        partial void OnFinanceAccountBankIdChanging(global::System.Guid value);
         partial void OnFinanceAccountBankIdChanged();
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Guid FinanceAccountId
+        {
+            get
+            {
+                return _FinanceAccountId;
+            }
+            set
+            {
+                OnFinanceAccountIdChanging(value);
+                ReportPropertyChanging("FinanceAccountId");
+                _FinanceAccountId = StructuralObject.SetValidValue(value, "FinanceAccountId");
+                ReportPropertyChanged("FinanceAccountId");
+                OnFinanceAccountIdChanged();
+            }
+        }
+        private global::System.Guid _FinanceAccountId;
+        partial void OnFinanceAccountIdChanging(global::System.Guid value);
+        partial void OnFinanceAccountIdChanged();
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Boolean IsDefault
+        {
+            get
+            {
+                return _IsDefault;
+            }
+            set
+            {
+                OnIsDefaultChanging(value);
+                ReportPropertyChanging("IsDefault");
+                _IsDefault = StructuralObject.SetValidValue(value, "IsDefault");
+                ReportPropertyChanged("IsDefault");
+                OnIsDefaultChanged();
+            }
+        }
+        private global::System.Boolean _IsDefault;
+        partial void OnIsDefaultChanging(global::System.Boolean value);
+        partial void OnIsDefaultChanged();
         #endregion
 
     }

@@ -525,6 +525,29 @@ namespace Mellatec.Data.SqlClient
         private global::System.String _Remark;
         partial void OnRemarkChanging(global::System.String value);
         partial void OnRemarkChanged();
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.Nullable<global::System.Byte> TypeId
+        {
+            get
+            {
+                return _TypeId;
+            }
+            set
+            {
+                OnTypeIdChanging(value);
+                ReportPropertyChanging("TypeId");
+                _TypeId = StructuralObject.SetValidValue(value, "TypeId");
+                ReportPropertyChanged("TypeId");
+                OnTypeIdChanged();
+            }
+        }
+        private global::System.Nullable<global::System.Byte> _TypeId;
+        partial void OnTypeIdChanging(global::System.Nullable<global::System.Byte> value);
+        partial void OnTypeIdChanged();
         #endregion
 
         #region Navigation Properties

@@ -25,7 +25,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="operationTypeId">Initial value of the OperationTypeId property.</param>
         /// <param name="purchaseOrderId">Initial value of the PurchaseOrderId property.</param>
         /// <param name="recordId">Initial value of the RecordId property.</param>
-        public static PurchaseOrder2FinanceOperations CreatePurchaseOrder2FinanceOperations(global::System.Byte id, global::System.Guid financeAmountId, global::System.Int64 operationById, global::System.Int32 operationTypeId, global::System.Int64 purchaseOrderId, global::System.Int64 recordId)
+        public static PurchaseOrder2FinanceOperations CreatePurchaseOrder2FinanceOperations(global::System.Guid id, global::System.Guid financeAmountId, global::System.Int64 operationById, global::System.Int32 operationTypeId, global::System.Int64 purchaseOrderId, global::System.Guid recordId)
         {
             PurchaseOrder2FinanceOperations purchaseOrder2FinanceOperations = new PurchaseOrder2FinanceOperations();
             purchaseOrder2FinanceOperations.ID = id;
@@ -46,7 +46,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Byte ID
+        public global::System.Guid ID
         {
             get
             {
@@ -64,8 +64,8 @@ namespace Mellatec.Data.SqlClient
                 }
             }
         }
-        private global::System.Byte _ID;
-        partial void OnIDChanging(global::System.Byte value);
+        private global::System.Guid _ID;
+        partial void OnIDChanging(global::System.Guid value);
         partial void OnIDChanged();
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int64 RecordId
+        public global::System.Guid RecordId
         {
             get
             {
@@ -256,8 +256,8 @@ namespace Mellatec.Data.SqlClient
                 OnRecordIdChanged();
             }
         }
-        private global::System.Int64 _RecordId;
-        partial void OnRecordIdChanging(global::System.Int64 value);
+        private global::System.Guid _RecordId;
+        partial void OnRecordIdChanging(global::System.Guid value);
         partial void OnRecordIdChanged();
 
         #endregion

@@ -30,7 +30,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="modifiedById">Initial value of the ModifiedById property.</param>
         /// <param name="modifiedByName">Initial value of the ModifiedByName property.</param>
         /// <param name="modifiedOn">Initial value of the ModifiedOn property.</param>
-        public static PurchaseOrderFinanceAmountRecord CreatePurchaseOrderFinanceAmountRecord(global::System.Int64 recordId, global::System.Guid accountId, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Byte deletionStateCode, global::System.Guid financeAccountId, global::System.Int32 financeTypeId, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn)
+        public static PurchaseOrderFinanceAmountRecord CreatePurchaseOrderFinanceAmountRecord(global::System.Guid recordId, global::System.Guid accountId, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Byte deletionStateCode, global::System.Guid financeAccountId, global::System.Int32 financeTypeId, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn)
         {
             PurchaseOrderFinanceAmountRecord purchaseOrderFinanceAmountRecord = new PurchaseOrderFinanceAmountRecord();
             purchaseOrderFinanceAmountRecord.RecordId = recordId;
@@ -56,7 +56,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int64 RecordId
+        public global::System.Guid RecordId
         {
             get
             {
@@ -74,8 +74,8 @@ namespace Mellatec.Data.SqlClient
                 }
             }
         }
-        private global::System.Int64 _RecordId;
-        partial void OnRecordIdChanging(global::System.Int64 value);
+        private global::System.Guid _RecordId;
+        partial void OnRecordIdChanging(global::System.Guid value);
         partial void OnRecordIdChanged();
 
         /// <summary>

@@ -990,7 +990,7 @@ namespace PelbeRex.Finance.ServicesBLL
         {
             AccountEntries accountEntries = new AccountEntries();
             // The fee item must exist; a null result would throw on the lines below.
-            FeeItems items = FeeItemsBLL.GetModel(feeTruck.FeeItem);
+            var items = FeeItemsBLL.GetModel(feeTruck.FeeItem);
             accountEntries.EntryId = Guid.NewGuid();
             accountEntries.Remark = items.FeeCnName;
             accountEntries.DebitAccount = feeTruck.PaymentAccount;
