@@ -9,6 +9,7 @@ namespace Mellatec.Api.Enums
     {
         GXPurchaseCost = 1,
         DomesticDelivery = 2,
-        SettlementServiceFeeX = 3
+        SettlementServiceFeeX = 3,
+        ServiceFee = 4
     }
 }

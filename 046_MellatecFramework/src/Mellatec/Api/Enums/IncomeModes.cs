@@ -1,0 +1,20 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// How money comes into a customer's balance (BalanceDetails.IncomeModeId), stored as a
+    /// tinyint. Only the members the finance services name are here; their numbers are this
+    /// code's own, as no caller writes one of them as a number.
+    /// </summary>
+    public enum IncomeModes : byte
+    {
+        CashOut = 1,
+        Exchange = 2,
+        ManualAdj = 3,
+        MarketingActivity = 4,
+        ShippingOrderCancle = 5,
+        TransnationalRefund = 6,
+        使用优惠券充值 = 7,
+        经理返利 = 8,
+        销售返利 = 9
+    }
+}

@@ -1,0 +1,23 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// How money leaves a customer's balance (BalanceDetails.PaymentModeId), stored as a tinyint.
+    /// Only the members the finance services name are here; their numbers are this code's own, as
+    /// no caller writes one of them as a number.
+    /// </summary>
+    public enum PaymentModes : byte
+    {
+        AliPay = 1,
+        ChongZhiKuan = 2,
+        ConsumptionPayment = 3,
+        EWallePayment = 4,
+        Exchange = 5,
+        MobilePayUI = 6,
+        Payment_Balance = 7,
+        StoreValue = 8,
+        UsedBalance = 9,
+        优惠券抵扣 = 11,
+        客户账 = 12,
+        订单支出 = 13
+    }
+}
