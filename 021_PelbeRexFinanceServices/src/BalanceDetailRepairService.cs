@@ -5,7 +5,6 @@ using System.Web;
 using System.Xml;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api.Domain;
-using Mellatec.Api.Service;
 using Mellatec;
 using Mellatec.Api.Enums;
 using Mellatec.Server.Services;

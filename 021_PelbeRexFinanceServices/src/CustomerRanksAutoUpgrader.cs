@@ -1,15 +1,12 @@
 using PelbeRex.Data.Finance.SqlClient;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
-using Mellatec.Server.Services.ProcessMessage;
-using Mellatec.Server.Services.Server;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
-using Mellatec.Core.Excel;
 using System.Data.Entity.Core.Objects;
 
 

@@ -2,7 +2,6 @@ using PelbeRex.Finance.ServicesBLL;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
-using Mellatec.Api.Core;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
 using Mellatec.Data.SqlClient;
@@ -14,6 +13,8 @@ using System.Data;
 using Mellatec.Api;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Server.Services;
+using FeeTruck = Mellatec.Api.Domain.FeeTruck;
+using Remittance = Mellatec.Api.Domain.Remittance;
 
 namespace PelbeRex.Finance.Services
 {

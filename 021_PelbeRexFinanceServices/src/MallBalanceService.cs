@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Api.Domain;
-using Mellatec.Api.Interface;
 using Mellatec.Api.Enums;
 using System.Xml.Serialization;
 using PelbeRex.Finance.ServicesBLL;

@@ -90,7 +90,7 @@ namespace PelbeRex.Finance.Services
 
                         // Only this order type is settled; other non-null types pass through
                         // without a message and stay unsettled.
-                        if (po.PurchaseOrderTypeId.Value == (int)PurchaseOrderType.Hyaltos)
+                        if (po.PurchaseOrderTypeId.Value == (int)Mellatec.Api.Enums.PurchaseOrderTypes.ShopCooperation)
                         {
                             if (Kernel.GetService<IFinanceService>().CreatePurchaseOrder2Settlement(po.PurchaseOrderId, MellatecContext.Current.User.NativeName, MellatecContext.Current.User.UserId))
                             {

@@ -52,7 +52,7 @@ namespace PelbeRex.Finance.Services
                                 // each run it against the database again.
                                 var feeItem = entities.OrderItem2FinanceDetails.Where(
                                     p =>
-                                    p.OrderId == orderModel.OrderId && (p.FeeItem == (int)FeeItem.ServiceFee)
+                                    p.OrderId == orderModel.OrderId && (p.FeeItem == (int)Mellatec.Api.Enums.FeeItems.ServiceFee)
                                         && p.Credit > (decimal?)0);
                                 // Total positive service-fee credit on the order; with no such
                                 // rows Sum throws and the order is reported as failed.
