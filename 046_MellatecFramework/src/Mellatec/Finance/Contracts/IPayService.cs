@@ -1,0 +1,17 @@
+using Mellatec.Data.SqlClient;
+
+namespace Mellatec.Finance.Contracts
+{
+    /// <summary>
+    /// The payment service: paying international freight (and coupons against it) from the
+    /// customer's balance. The members other callers use come with the PayService files that hold
+    /// them: RootPath (PayService.6, for 031's tab strips), PayForCustomerOrderList (PayService.5,
+    /// for OnlinePayService), DealPayExpressFee and DealPayTransferFee (025, not written in any file).
+    /// </summary>
+    public interface IPayService
+    {
+        Mellatec.Data.SqlClient.BalanceDetail PayInterFreight(ErpEntities db, int WebsiteId, long CustomerId, string CustomerCode, string CustomerName, decimal GJFreight, decimal GWFreight, decimal BXFee, decimal BZFee, string CurrencyCode, decimal Rate, string CouponCode, string BoxNo, string MsgLanguage);
+
+        Mellatec.Data.SqlClient.BalanceDetail PayInterFreight(ErpEntities db, int WebsiteId, long CustomerId, string CustomerCode, string CustomerName, decimal GJFreight, decimal GWFreight, decimal BXFee, decimal BZFee, string CurrencyCode, decimal Rate, string CouponCode, string BoxNo, string MsgLanguage, long user_id, string user_name);
+    }
+}
