@@ -20,7 +20,7 @@ using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 namespace PelbeRex.Finance.Services
 {
-    public class PayService : IPayService
+    public partial class PayService : IPayService
     {
         #region 订单支付
         /// <summary>

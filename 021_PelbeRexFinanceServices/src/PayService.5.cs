@@ -23,7 +23,7 @@ namespace PelbeRex.Finance.Services
     /// <summary>
     /// 支付订单
     /// </summary>
-    public class PayService : IPayService
+    public partial class PayService : IPayService
     {
         /// <summary>
         /// 支付订单

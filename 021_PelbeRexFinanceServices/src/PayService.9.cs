@@ -4,20 +4,14 @@ using Mellatec.Finance.Contracts;
 using Mellatec.Server.Services.Contracts;
 using SECS = Mellatec.Server.Services.Contracts;
 using System.Linq;
-using Mellatec.Trace.Common.Public;
 using System.Data;
-using Mellatec.Caching;
 using Mellatec.Api.Enums;
 using Mellatec.Api;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Domain.Finance;
-using Mellatec.Api.Contracts.Finance;
-using Mellatec.Api.Domain.Mail;
-using Mellatec.Api.Domain.Sms;
 using Mellatec;
 using System.Linq.Expressions;
 using PelbeRex.Data.Finance.SqlClient;
-using Mellatec.Data.SqlClient.Utilities;
 using PelbeRex.Finance.ServicesBLL;
 
 namespace PelbeRex.Finance.Services
