@@ -5883,7 +5883,9 @@ CONSTRAINT [PK_FinanceAccountBalanceDetails] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[FinanceAccountRelations] (
 [ID] tinyint NOT NULL,
-[FinanceAccountBankId] int NOT NULL,
+[FinanceAccountBankId] uniqueidentifier NOT NULL,
+[FinanceAccountId] uniqueidentifier NOT NULL,
+[IsDefault] bit NOT NULL,
 CONSTRAINT [PK_FinanceAccountRelations] PRIMARY KEY ([ID])
 )
 GO
@@ -6323,7 +6325,7 @@ CONSTRAINT [PK_ProductClickQuantities] PRIMARY KEY ([Id])
 )
 GO
 CREATE TABLE [dbo].[PurchaseOrder2FinanceOperations] (
-[ID] tinyint NOT NULL,
+[ID] uniqueidentifier NOT NULL,
 [FinanceAmountId] uniqueidentifier NOT NULL,
 [OperationById] bigint NOT NULL,
 [OperationByName] nvarchar(max) NULL,
@@ -6331,7 +6333,7 @@ CREATE TABLE [dbo].[PurchaseOrder2FinanceOperations] (
 [OperationTypeId] int NOT NULL,
 [PurchaseAmount] decimal(18,4) NULL,
 [PurchaseOrderId] bigint NOT NULL,
-[RecordId] bigint NOT NULL,
+[RecordId] uniqueidentifier NOT NULL,
 CONSTRAINT [PK_PurchaseOrder2FinanceOperations] PRIMARY KEY ([ID])
 )
 GO
@@ -6370,7 +6372,7 @@ CONSTRAINT [PK_PurchaseOrder2Settlements] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[PurchaseOrderFinanceAmountRecords] (
-[RecordId] bigint IDENTITY(1,1) NOT NULL,
+[RecordId] uniqueidentifier NOT NULL,
 [AccountId] uniqueidentifier NOT NULL,
 [AccountingTime] datetime NULL,
 [CreatedById] bigint NOT NULL,
@@ -8361,6 +8363,7 @@ CREATE TABLE [Finance].[FinanceAmounts] (
 [AccountingTime] datetime NULL,
 [StatusId] tinyint NOT NULL,
 [WebsiteId] int NULL,
+[TypeId] tinyint NULL,
 CONSTRAINT [PK_FinanceAmounts] PRIMARY KEY ([AmountId])
 )
 GO
