@@ -1,0 +1,81 @@
+using System;
+using System.Data.Entity;
+using System.Linq;
+using Mellatec;
+using Mellatec.Api.Domain;
+using Mellatec.Api.Enums;
+using Mellatec.Data.SqlClient;
+using Mellatec.Finance.Contracts;
+using Mellatec.Server.Services;
+using Mellatec.Server.Services.Contracts;
+using PelbeRex.Finance.Services;
+using Xunit;
+
+namespace Erp.Tests
+{
+    /// <summary>
+    /// 021's finance services: the rules that stage rows on the caller's context (no database reached: the
+    /// context is opened on the ERP model with a server address nothing answers), and the contracts that
+    /// register 010 binds.
+    /// </summary>
+    public class Part021FinanceServicesTests
+    {
+        // The ERP model from the assembly, on a server that is never contacted (nothing here saves or queries).
+        private static ErpEntities Detached() => new ErpEntities(
+            "metadata=res://*/PelbeRex_DevelopeModel.csdl|res://*/PelbeRex_DevelopeModel.ssdl|res://*/PelbeRex_DevelopeModel.msl;" +
+            "provider=System.Data.SqlClient;provider connection string=\"Data Source=127.0.0.1,1;Initial Catalog=Erp;User ID=sa;Password=x\"");
+
+        private static T[] Added<T>(ErpEntities db) =>
+            db.ObjectStateManager.GetObjectStateEntries(EntityState.Added).Select(e => e.Entity).OfType<T>().ToArray();
+
+        [Fact]
+        public void RegisterBindsEveryFinanceContractToItsService()
+        {
+            PelbeRex.Finance.Services.Register.ServiceRegister.Do();
+
+            Assert.IsType<FinanceServices>(Kernel.GetService<IFinanceService>());
+            Assert.IsType<FinanceAmountsServices>(Kernel.GetService<IFinanceAmountsServices>());
+            Assert.IsType<CustomerBalanceService>(Kernel.GetService<ICustomerBalanceService>());
+            Assert.IsType<PayService>(Kernel.GetService<IPayService>());
+            Assert.IsType<OrderItem2FinanceDetailsService>(Kernel.GetService<IOrderItem2FinanceDetailsService>());
+            Assert.IsType<MallBalanceService>(Kernel.GetService<IMallBalanceService>());
+        }
+
+        [Fact]
+        public void BalanceItemDetailBooksGoodsValueApartFromFeesAndOnlyPositiveAmounts()
+        {
+            MellatecContext.Current.User = new BackgroundUser { UserId = 7, NativeName = "tester" };
+            var service = new FinanceAmountsServices();
+            using (var db = Detached())
+            {
+                // Fee item 1 is goods value: kept at two decimals even in riel; any other item is a fee, in whole riel.
+                Guid goods = service.CreateBalanceItemDetail(db, 5, 1000.555m, -3m, 1, "KHR", null, null);
+                Guid fee = service.CreateBalanceItemDetail(db, 5, 1000.555m, null, 2, "KHR", null, null);
+
+                var rows = Added<BalanceItemDetail>(db);
+                Assert.Equal(2, rows.Length);
+                var goodsRow = rows.Single(r => r.BalanceItemId == goods);
+                Assert.Equal(1000.56m, goodsRow.Credit);
+                Assert.Null(goodsRow.Debit);
+                Assert.Equal(1001m, rows.Single(r => r.BalanceItemId == fee).Credit);
+                Assert.Equal(7, goodsRow.CreatedById);
+            }
+        }
+
+        [Fact]
+        public void OrderItemFinanceDetailStoresMissingAmountsAsZeroAndLeavesPriceEmpty()
+        {
+            using (var db = Detached())
+            {
+                Assert.True(new OrderItem2FinanceDetailsService().AddOrderItem2FinanceDetails(db, 11, 12, 13, 14, 3, null, null, 2, null, 4.5m, "USD"));
+
+                var row = Added<OrderItem2FinanceDetails>(db).Single();
+                Assert.Equal(0m, row.Credit);
+                Assert.Equal(0m, row.Debit);
+                Assert.Null(row.Price);
+                Assert.Equal(4.5m, row.CnPrice);
+                Assert.Equal(12, row.ItemId);
+            }
+        }
+    }
+}
