@@ -1,4 +1,3 @@
-using Aop.Api.Domain;
 using System; using Mellatec.Server.Services.Contracts;
 using System.ComponentModel;
 using PelbeRex.Data.Finance.SqlClient;

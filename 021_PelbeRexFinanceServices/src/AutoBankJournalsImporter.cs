@@ -11,8 +11,6 @@ using System.Web;
 using System.Web.Script.Serialization;
 
 using Mellatec.Data;
-using Mellatec.Framework.Security;
-using Mellatec.Framework.Serialization;
 
 using Mellatec.Server.Services.Contracts;
 using PelbeRex.Data.Finance.SqlClient;
