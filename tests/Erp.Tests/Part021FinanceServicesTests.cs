@@ -1,6 +1,8 @@
 using System;
+using System.Configuration;
 using System.Data.Entity;
 using System.Linq;
+using System.Reflection;
 using Mellatec;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
@@ -76,6 +78,59 @@ namespace Erp.Tests
                 Assert.Equal(4.5m, row.CnPrice);
                 Assert.Equal(12, row.ItemId);
             }
+        }
+    }
+
+    /// <summary>
+    /// 021's finance close check on the SQL Server stand-in, through the ERP model's connection string.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class Part021FinanceCloseTests
+    {
+        private readonly string erp;
+
+        public Part021FinanceCloseTests(SqlServerFixture sql)
+        {
+            erp = "metadata=res://*/PelbeRex_DevelopeModel.csdl|res://*/PelbeRex_DevelopeModel.ssdl|res://*/PelbeRex_DevelopeModel.msl;" +
+                $"provider=System.Data.SqlClient;provider connection string=\"{sql.ConnectionString}\"";
+        }
+
+        // The service opens its context by name; set again until it reads back, as the first use of System.Web (Entity
+        // Framework opening a context) switches the process to another configuration (see ExeConfiguration).
+        private void Configure()
+        {
+            const string name = "PelbeRex_DevelopeEntities";
+            while (ConfigurationManager.ConnectionStrings[name]?.ConnectionString != erp)
+            {
+                var strings = ConfigurationManager.ConnectionStrings;
+                foreach (var field in new[] { "readOnly", "_bReadOnly" })
+                    typeof(ConfigurationElement).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(strings, false);
+                strings.Remove(name);
+                strings.Add(new ConnectionStringSettings(name, erp, "System.Data.EntityClient"));
+            }
+        }
+
+        [Fact]
+        public void BookingsOnOrBeforeTheActiveCloseOfTheirKindAreRefused()
+        {
+            using (var db = new ErpEntities(erp))
+            {
+                if (!db.FinanceCloseAccounts.Any(c => c.ID == 21))
+                {
+                    db.FinanceCloseAccounts.AddObject(new FinanceCloseAccount
+                    {
+                        ID = 21, WebsiteId = 9021, CloseTypeId = (int)FinanceCloseType.ProductPurchase,
+                        CloseTime = new DateTime(2024, 6, 30), StatuId = (byte)InUseStatus.active, DeletionStateCode = 0
+                    });
+                    db.SaveChanges();
+                }
+            }
+            Configure();
+            var finance = new FinanceServices();
+
+            Assert.Throws<MellatecException>(() => finance.CheckFinanceCloseAccount(FinanceCloseType.ProductPurchase, new DateTime(2024, 6, 30), 9021, "zh-cn"));
+            Assert.True(finance.CheckFinanceCloseAccount(FinanceCloseType.ProductPurchase, new DateTime(2024, 7, 1), 9021, "zh-cn"));
+            Assert.True(finance.CheckFinanceCloseAccount(FinanceCloseType.中转账单, new DateTime(2024, 6, 1), 9021, "zh-cn"));
         }
     }
 }
