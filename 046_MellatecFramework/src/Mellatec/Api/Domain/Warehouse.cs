@@ -9,7 +9,7 @@ namespace Mellatec.Api.Domain
     [Serializable]
     public class Warehouse
     {
-        public int WarehouseId { get; set; }
+        public long WarehouseId { get; set; }
 
         public string WarehouseName { get; set; }
 
@@ -18,6 +18,16 @@ namespace Mellatec.Api.Domain
         public string WarehouseKhName { get; set; }
 
         public string WarehouseCode { get; set; }
+
+        public string WarehouseFullName { get; set; }
+
+        public byte WarehouseTypeId { get; set; }
+
+        public int? WebsiteId { get; set; }
+
+        public Guid? RouteId { get; set; }
+
+        public string ShippingMark { get; set; }
 
         public Guid UniqueId { get; set; }
 
@@ -47,9 +57,21 @@ namespace Mellatec.Api.Domain
 
         public string Mobile { get; set; }
 
+        public string Consignee { get; set; }
+
+        public string ReceiverName { get; set; }
+
+        public string ReceAddress { get; set; }
+
+        public string LatSize { get; set; }
+
+        public string LngSize { get; set; }
+
         public long? DistrictId { get; set; }
 
         public string DistrictName { get; set; }
+
+        public long? CityId { get; set; }
 
         public string CityName { get; set; }
 
