@@ -211,3 +211,158 @@ BEGIN
     ORDER BY m.ModelName
 END
 GO
+
+-- PublicMethod.9.GetAbroadCurrentWarehouseStroage (027's storage drop-downs): the storages of a warehouse (StorageId, WareStorage).
+CREATE PROCEDURE [dbo].[GetAbraodCurrentWarehouseStorage]
+    @Language nvarchar(10),
+    @WarehouseId int
+AS
+BEGIN
+    SELECT s.StorageId, s.StorageName AS WareStorage, s.StorageCode, s.WarehouseId
+    FROM logistics.Storages s
+    WHERE s.WarehouseId = @WarehouseId AND s.DeletionStateCode = 0
+    ORDER BY s.SortOrder, s.StorageId
+END
+GO
+
+-- PublicMethod.9.GetWareCollectInfoByAbroadCarRecordList and 027's load-car ticket: one summary row for each abroad
+-- load-car record whose SerialNo is in @SerialNo (one, or several separated by commas): its target warehouse and the
+-- collect boxes loaded on it (count, weight, volume). The counts by box kind (CoCount, ReCount, PickCount, benTu...,
+-- heBaoCount, kongYunCount) come back 0: the code shows no rule that sorts the boxes into those kinds.
+CREATE PROCEDURE [dbo].[GetWareCollectInfoByAbroadCarRecordList]
+    @SerialNo nvarchar(max)
+AS
+BEGIN
+    SELECT r.SerialNo, r.CardOrderNo, r.StockOutOn, w.WareHouseName, w.WareHouseCode AS Code, w.WareHouseCode AS WarehouseEnName, r.Remark,
+           0 AS CoCount, 0 AS ReCount, 0 AS PickCount, 0 AS benTuCount, 0 AS benTuDuoCount, 0 AS heBaoCount, 0 AS kongYunCount,
+           (SELECT COUNT(*) FROM dbo.StockOutCollect2AbroadCardRecords x WHERE x.RecordId = r.UniqueId AND x.DeletionStateCode = 0) AS BoxCount,
+           (SELECT COUNT(*) FROM dbo.StockOutCollect2AbroadCardRecords x WHERE x.RecordId = r.UniqueId AND x.DeletionStateCode = 0) AS TotalCount,
+           (SELECT CAST(ISNULL(SUM(c.TotalWeight), 0) AS decimal(18,4)) FROM dbo.StockOutCollect2AbroadCardRecords x JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = x.CollectUniqueId WHERE x.RecordId = r.UniqueId AND x.DeletionStateCode = 0) AS TotalWeight,
+           (SELECT CAST(ISNULL(SUM(c.TotalVolume), 0) AS decimal(18,4)) FROM dbo.StockOutCollect2AbroadCardRecords x JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = x.CollectUniqueId WHERE x.RecordId = r.UniqueId AND x.DeletionStateCode = 0) AS TotalVolume,
+           (SELECT CAST(ISNULL(SUM(c.TotalVolume), 0) AS decimal(18,4)) FROM dbo.StockOutCollect2AbroadCardRecords x JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = x.CollectUniqueId WHERE x.RecordId = r.UniqueId AND x.DeletionStateCode = 0) AS VolCount
+    FROM dbo.AbroadStockOutCardRecords r
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = r.TargetWarehouseId
+    WHERE CHARINDEX(N',' + r.SerialNo + N',', N',' + REPLACE(@SerialNo, N' ', N'') + N',') > 0
+    ORDER BY r.SerialNo
+END
+GO
+
+-- CreateAbroadBoxStockInToExcel.GetList: the boxes received at an abroad warehouse and not yet stocked out there.
+CREATE PROCEDURE [dbo].[SDP_GetAbroadTransportBoxInStockReport]
+    @WarehouseId int
+AS
+BEGIN
+    SELECT b.BoxSerialNo AS boxserialno, b.ReceivedOn, b.CustomerCode AS customercode, ISNULL(b.CTWOrderNo, b.OrderNo) AS orderno,
+           c.Email AS email, c.Mobile AS mobile, t.CnName AS freightType,
+           CASE WHEN b.PayFreightOn IS NULL THEN N'否' ELSE N'是' END AS ispay
+    FROM logistics.StockOutBoxes b
+    LEFT JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
+    LEFT JOIN dic.TransnationalFreightTypes t ON t.ID = b.TranationalFreightTypeId
+    WHERE b.TargetWarehouseId = @WarehouseId AND b.ReceivedOn IS NOT NULL AND b.StockOutOn IS NULL AND b.DeletionStateCode = 0
+    ORDER BY b.CustomerCode, b.BoxSerialNo
+END
+GO
+
+-- CreateAbroadReceiveFreightBoxToExcel.GetList: the boxes of a freight type received at an abroad warehouse between
+-- @StartDate and @EndDate. @TypeId is taken; the caller shows not what it selects.
+CREATE PROCEDURE [dbo].[SDP_GetAbroadTransportBoxListByReceive_NEW]
+    @WarehouseId int,
+    @FreightTypeId tinyint,
+    @StartDate datetime,
+    @EndDate datetime,
+    @TypeId nvarchar(20)
+AS
+BEGIN
+    SELECT b.BoxSerialNo AS boxserialno, b.CTWOrderNo AS ctworderno, b.StockOutOn AS stockouton, b.ReceivedOn,
+           b.CustomerCode AS customercode, c.CustomerName AS customername, b.OrderNo AS orderno
+    FROM logistics.StockOutBoxes b
+    LEFT JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
+    WHERE b.TargetWarehouseId = @WarehouseId AND b.TranationalFreightTypeId = @FreightTypeId AND b.DeletionStateCode = 0
+      AND b.ReceivedOn >= @StartDate AND b.ReceivedOn <= @EndDate
+    ORDER BY b.ReceivedOn, b.BoxSerialNo
+END
+GO
+
+-- CreateToExcel.ExportStockOutCarRecordDetail: the boxes of the collect boxes loaded on a car record (its check infos),
+-- one row per box.
+CREATE PROCEDURE [dbo].[GetStockCheckInfoByCarCabinet]
+    @id uniqueidentifier
+AS
+BEGIN
+    SELECT c.UniqueId AS CollectUniqueId, b.E3SubCataName, b.BoxSerialNo AS serialno, c.CollectSerialNo,
+           (SELECT ISNULL(SUM(s.TotalQuantity), 0) FROM logistics.StockInOrders s WHERE s.BoxId = b.BoxId) AS qty,
+           b.BoxWeight, b.BoxVolume, c.TotalQuantity AS totalqty, b.BoxLength, b.BoxWidth, b.BoxHeight, c.CollectBoxTypeId AS collectBoxType
+    FROM dbo.StockOutCheck2CarRecords r
+    JOIN dbo.StockOutCollectBoxes c ON c.CheckUniqueId = r.CheckUniqueId AND c.DeletionStateCode = 0
+    JOIN logistics.StockOutBoxes b ON b.CollectUniqueId = c.UniqueId AND b.DeletionStateCode = 0
+    WHERE r.CardRecordId = @id
+    ORDER BY c.CollectSerialNo, b.BoxSerialNo
+END
+GO
+
+-- CreateToExcel.ExportStockOutCarRecordDetail: the check infos loaded on a car record with their weight and volume.
+CREATE PROCEDURE [dbo].[GetLoadTheCarListDetails]
+    @RecordId uniqueidentifier
+AS
+BEGIN
+    SELECT i.UniqueId AS CheckUniqueId, i.OrderNo, i.CustomerCode, i.TotalPcs, i.TotalQuantity,
+           CAST(ISNULL(i.TotalWeight, 0) AS decimal(18,4)) AS TotalWeight, CAST(ISNULL(i.TotalVolume, 0) AS decimal(18,4)) AS TotalVolume
+    FROM dbo.StockOutCheck2CarRecords r
+    JOIN dbo.StockOutCheckInfoes i ON i.UniqueId = r.CheckUniqueId
+    WHERE r.CardRecordId = @RecordId
+    ORDER BY i.OrderNo
+END
+GO
+
+-- CreateToExcel (packing list of a check info): the boxes of its collect boxes, one row per box.
+CREATE PROCEDURE [dbo].[GetStockCheckInfoPackingListBy2019]
+    @id uniqueidentifier
+AS
+BEGIN
+    SELECT c.UniqueId AS CollectUniqueId, b.E3SubCataName, b.BoxSerialNo AS serialno, c.CollectSerialNo,
+           (SELECT ISNULL(SUM(s.TotalQuantity), 0) FROM logistics.StockInOrders s WHERE s.BoxId = b.BoxId) AS qty,
+           c.TotalQuantity AS totalqty, b.BoxLength, b.BoxWidth, b.BoxHeight, c.CollectBoxTypeId AS collectBoxType, b.BoxWeight, b.BoxVolume
+    FROM dbo.StockOutCollectBoxes c
+    JOIN logistics.StockOutBoxes b ON b.CollectUniqueId = c.UniqueId AND b.DeletionStateCode = 0
+    WHERE c.CheckUniqueId = @id AND c.DeletionStateCode = 0
+    ORDER BY c.CollectSerialNo, b.BoxSerialNo
+END
+GO
+
+-- CreateToExcel (invoice-style packing list of a check info): table 0 the goods in its collect boxes (from the purchase
+-- items of the stock-in orders in each box), table 1 the totals, table 2 the sender, receiver and route.
+-- Brand and Material come back empty: no model keeps them on an item.
+CREATE PROCEDURE [dbo].[SDP_GetStockCheckInfoPackingListByYuan]
+    @id uniqueidentifier
+AS
+BEGIN
+    SELECT c.UniqueId AS CollectUniqueId, b.E3SubCataName, c.CollectSerialNo, pi.PurchaseQuantity AS quantity, pi.GoodImgUrl,
+           N'' AS Brand, N'' AS Material, pi.PurchaseSkuTitle AS SepType, pi.PurchasePrice AS purchaseprice,
+           CAST(pi.PurchaseQuantity * pi.PurchasePrice AS decimal(18,4)) AS Amount, e.ExpressNo AS expressno
+    FROM dbo.StockOutCollectBoxes c
+    JOIN logistics.StockOutBoxes b ON b.CollectUniqueId = c.UniqueId AND b.DeletionStateCode = 0
+    JOIN logistics.StockInOrders s ON s.BoxId = b.BoxId AND s.DeletionStateCode = 0
+    JOIN trade.PurchaseOrders po ON po.PurchaseOrderNo = s.PurchaseOrderNo
+    JOIN trade.PurchaseItems pi ON pi.PurchaseOrderId = po.PurchaseOrderId AND pi.DeletionStateCode = 0
+    LEFT JOIN trade.ExpressOrders e ON e.ExpressOrderId = s.ExpressOrderId
+    WHERE c.CheckUniqueId = @id AND c.DeletionStateCode = 0
+    ORDER BY c.CollectSerialNo
+    SELECT ISNULL(SUM(pi.PurchaseQuantity), 0) AS qty, CAST(ISNULL(SUM(pi.PurchaseQuantity * pi.PurchasePrice), 0) AS decimal(18,4)) AS Amount,
+           (SELECT COUNT(*) FROM dbo.StockOutCollectBoxes x WHERE x.CheckUniqueId = @id AND x.DeletionStateCode = 0) AS CollectCount,
+           N'CNY' AS CurrencyCode
+    FROM dbo.StockOutCollectBoxes c
+    JOIN logistics.StockOutBoxes b ON b.CollectUniqueId = c.UniqueId AND b.DeletionStateCode = 0
+    JOIN logistics.StockInOrders s ON s.BoxId = b.BoxId AND s.DeletionStateCode = 0
+    JOIN trade.PurchaseOrders po ON po.PurchaseOrderNo = s.PurchaseOrderNo
+    JOIN trade.PurchaseItems pi ON pi.PurchaseOrderId = po.PurchaseOrderId AND pi.DeletionStateCode = 0
+    WHERE c.CheckUniqueId = @id AND c.DeletionStateCode = 0
+    SELECT cu.CustomerName AS CompanyName, t.Consignee AS Receiver, t.Mobile AS ReceMobile, t.Address AS ReceAddress,
+           f.Consignee AS Sender, f.Address AS SendAddress, t.CountryName AS Country, i.CustomerCode AS MarkingCode, f.Mobile,
+           f.CityName AS FromPlace
+    FROM dbo.StockOutCheckInfoes i
+    LEFT JOIN logistics.Warehouses f ON f.WarehouseId = i.WarehouseId
+    LEFT JOIN logistics.Warehouses t ON t.WarehouseId = i.TargetWarehouseId
+    LEFT JOIN CRM.Customers cu ON cu.CustomerCode = i.CustomerCode
+    WHERE i.UniqueId = @id
+END
+GO
