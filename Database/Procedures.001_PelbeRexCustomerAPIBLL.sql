@@ -21,3 +21,34 @@ BEGIN
     ORDER BY t.RowNo
 END
 GO
+
+-- CrmManager.GetDistrictIdByCityName, 027's InternationalPackageCreateAddress: the district of that name in the city of
+-- that name (names in any of the languages kept). @WebsiteId is taken; districts are not kept per website.
+CREATE PROCEDURE [dbo].[GetBasicDistrictIdByCityName]
+    @WebsiteId int,
+    @CityName nvarchar(100),
+    @DistrictName nvarchar(100)
+AS
+BEGIN
+    SELECT TOP 1 d.DistrictId, d.DistrictName, c.CityId, c.CityName
+    FROM dbo.Districts d
+    JOIN dbo.Cities c ON c.CityId = d.CityId
+    WHERE d.DeletionStateCode = 0
+      AND (c.CityName = @CityName OR c.EnName = @CityName OR c.CnName = @CityName OR c.ThCityName = @CityName)
+      AND (d.DistrictName = @DistrictName OR d.EnName = @DistrictName OR d.CnName = @DistrictName OR d.ThDistrictName = @DistrictName)
+    ORDER BY d.DistrictId
+END
+GO
+
+-- CrmManager.GetCustomerExpressAddressList: the customer's addresses of a type (Name, Mobile, Address).
+CREATE PROCEDURE [dbo].[GetCustomerExpressAddress]
+    @CustomerId bigint,
+    @TypeId nvarchar(10)
+AS
+BEGIN
+    SELECT a.AddressId, a.ReceiverName AS Name, a.Mobile, ISNULL(a.FullAddress, a.Address) AS Address, a.DistrictId
+    FROM dbo.CustomerReceiveAddresses a
+    WHERE a.CustomerId = @CustomerId AND a.DeletionStateCode = 0 AND CAST(a.AddressTypeId AS nvarchar(10)) = @TypeId
+    ORDER BY a.IsDefaultAddress DESC, a.AddressId
+END
+GO

@@ -26,3 +26,22 @@ BEGIN
     SELECT f.BusinessCityId, f.Sort, f.LatSize, f.LngSize FROM dbo.CityElectronicFences f ORDER BY f.BusinessCityId, f.Sort
 END
 GO
+
+
+-- SellerManage.CheckOnlyOnlinePay, TakeawayOrdersManage: whether the customer may pay deliveries online only (OkMess).
+CREATE PROCEDURE [dbo].[GetDeliverBlackListCount]
+    @CustomerId bigint
+AS
+BEGIN
+    SELECT CAST(CASE WHEN EXISTS (SELECT 1 FROM dbo.DeliverBlackLists WHERE CustomerId = @CustomerId) THEN 1 ELSE 0 END AS bit) AS OkMess
+END
+GO
+
+-- SellerManage.CheckActivityOrders: how many orders the customer has placed (OrdersNum).
+CREATE PROCEDURE [dbo].[ExistCustomerOrders]
+    @CustomerId bigint
+AS
+BEGIN
+    SELECT COUNT(*) AS OrdersNum FROM trade.CustomerOrders WHERE CustomerId = @CustomerId AND DeletionStateCode = 0
+END
+GO

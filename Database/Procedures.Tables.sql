@@ -85,3 +85,24 @@ CREATE TABLE [dbo].[BusinessExpressNos] (
 CONSTRAINT [PK_BusinessExpressNos] PRIMARY KEY ([ExpressNo])
 )
 GO
+-- Wing (third-party payment) account names whose top-ups are held back (021 SyncThirdPartyPaymentRecordsWorker: dbo.CheckThirdWingPaymentIsLimit).
+CREATE TABLE [dbo].[ThirdWingPaymentLimits] (
+[AccountName] nvarchar(200) NOT NULL,
+CONSTRAINT [PK_ThirdWingPaymentLimits] PRIMARY KEY ([AccountName])
+)
+GO
+-- Customers who may pay deliveries online only (015 SellerManage, 025 TakeawayOrdersManage: dbo.GetDeliverBlackListCount).
+CREATE TABLE [dbo].[DeliverBlackLists] (
+[CustomerId] bigint NOT NULL,
+[CreatedOn] datetime NULL,
+CONSTRAINT [PK_DeliverBlackLists] PRIMARY KEY ([CustomerId])
+)
+GO
+-- Photos of a customer's receiving address (025 TakeawayOrdersManage, 013 CustomerAddressNewController: dbo.GetCustomerReceiveAddressDetail, table 1).
+CREATE TABLE [dbo].[CustomerReceiveAddressImages] (
+[Id] int IDENTITY(1,1) NOT NULL,
+[AddressId] bigint NOT NULL,
+[ImageUrl] nvarchar(500) NOT NULL,
+CONSTRAINT [PK_CustomerReceiveAddressImages] PRIMARY KEY ([Id])
+)
+GO

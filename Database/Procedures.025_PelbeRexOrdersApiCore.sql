@@ -1,0 +1,44 @@
+-- Stored procedures that part 025 (PelbeRex.Orders.Api.Core) calls through DB.GetData / DB.GetDataSet,
+-- in their plainest working form: the parameters the callers pass, the columns they read.
+
+-- OrdersManage.2/.3: a customer's receiving address with its district, city, province and region.
+CREATE PROCEDURE [dbo].[GetCustomerReceiveAddress]
+    @CustomerId bigint,
+    @AddressId bigint
+AS
+BEGIN
+    SELECT a.AddressId, a.ReceiverName, a.Mobile, a.Tel, a.Postalcode, a.Address,
+           CAST(ISNULL(r.RegionId, 0) AS bigint) AS RegionId, r.RegionName, CAST(ISNULL(p.ProvinceId, 0) AS bigint) AS ProvinceId, p.ProvinceName,
+           CAST(ISNULL(c.CityId, 0) AS bigint) AS CityId, ISNULL(c.CityName, a.CityName) AS CityName, CAST(ISNULL(a.DistrictId, 0) AS bigint) AS DistrictId, ISNULL(d.DistrictName, a.DistrictName) AS DistrictName
+    FROM dbo.CustomerReceiveAddresses a
+    LEFT JOIN dbo.Districts d ON d.DistrictId = a.DistrictId
+    LEFT JOIN dbo.Cities c ON c.CityId = d.CityId
+    LEFT JOIN dbo.Provinces p ON p.ProvinceId = c.ProvinceId
+    LEFT JOIN dbo.Regions r ON r.RegionId = p.RegionId
+    WHERE a.CustomerId = @CustomerId AND a.AddressId = @AddressId AND a.DeletionStateCode = 0
+END
+GO
+
+-- TakeawayOrdersManage (by @AddressId) and 013's CustomerAddressNewController (by @AddressUniqueId): a receiving address
+-- of the customer (table 0) and its photos (table 1, ImageUrl).
+CREATE PROCEDURE [dbo].[GetCustomerReceiveAddressDetail]
+    @CustomerId bigint,
+    @AddressId bigint = NULL,
+    @AddressUniqueId uniqueidentifier = NULL,
+    @Language nvarchar(10)
+AS
+BEGIN
+    SELECT a.AddressId, a.UniqueId, a.CustomerId, a.CustomerCode, a.CustomerName, a.ReceiverName, a.Mobile, a.Tel, a.Postalcode,
+           a.Address, a.FullAddress, a.AddressLabel, a.AddressTypeId, CASE WHEN a.IsVerify = 1 THEN 1 ELSE 0 END AS IsVerify,
+           a.IsDefaultAddress, a.CityName, a.DistrictId, a.DistrictName, a.LatSize, a.LngSize, a.Remark
+    FROM dbo.CustomerReceiveAddresses a
+    WHERE a.CustomerId = @CustomerId AND a.DeletionStateCode = 0
+      AND ((@AddressId IS NOT NULL AND a.AddressId = @AddressId) OR (@AddressUniqueId IS NOT NULL AND a.UniqueId = @AddressUniqueId))
+    SELECT i.ImageUrl
+    FROM dbo.CustomerReceiveAddressImages i
+    JOIN dbo.CustomerReceiveAddresses a ON a.AddressId = i.AddressId
+    WHERE a.CustomerId = @CustomerId
+      AND ((@AddressId IS NOT NULL AND a.AddressId = @AddressId) OR (@AddressUniqueId IS NOT NULL AND a.UniqueId = @AddressUniqueId))
+    ORDER BY i.Id
+END
+GO
