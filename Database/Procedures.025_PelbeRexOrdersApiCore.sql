@@ -42,3 +42,33 @@ BEGIN
     ORDER BY i.Id
 END
 GO
+
+-- DeliveryExpressManage.9, 028 PublicMethod.6, 029 ExpressService: whether the customer's flash deliveries go free.
+-- Code 100 with IsReduction: no free-delivery rule is kept here, so IsReduction is 0.
+CREATE PROCEDURE [dbo].[CheckCustomerIsReduction]
+    @CustomerId bigint,
+    @SourceId tinyint
+AS
+BEGIN
+    SELECT 100 AS Code, 0 AS IsReduction, CAST(0 AS decimal(18,4)) AS Freight
+END
+GO
+
+-- DeliveryExpressManage.9, 028 PublicMethod.6, 029 ExpressService: the flash-delivery freight estimate. Code 1 tells the
+-- callers the freight calculator is not turned on (no rate card for it is kept here); Freight 0.
+CREATE PROCEDURE [dbo].[GetExpressFlashPackageEstimateFreight]
+    @WebsiteId int,
+    @TranToolId nvarchar(20),
+    @Weight decimal(18,4),
+    @SendLatSize nvarchar(50),
+    @SendLngSize nvarchar(50),
+    @ReceiveLatSize nvarchar(50),
+    @ReceiveLngSize nvarchar(50),
+    @Language nvarchar(10),
+    @CustomerId bigint = NULL,
+    @SourceId tinyint = NULL
+AS
+BEGIN
+    SELECT 1 AS Code, CAST(0 AS decimal(18,4)) AS Freight, 0 AS IsReduction
+END
+GO
