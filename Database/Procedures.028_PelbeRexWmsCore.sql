@@ -366,3 +366,105 @@ BEGIN
     WHERE i.UniqueId = @id
 END
 GO
+
+-- PublicMethod.10.CheckCustomerIsRefuse: whether the warehouse refuses the customer's packages of a type (Refused 1).
+CREATE PROCEDURE [dbo].[CheckCustomerIsRefusedByWarehouse]
+    @CustomerCode nvarchar(50),
+    @WareId int,
+    @TypeId tinyint
+AS
+BEGIN
+    SELECT CASE WHEN EXISTS (SELECT 1 FROM dbo.CustomerRefusedWarehouses WHERE CustomerCode = @CustomerCode AND WarehouseId = @WareId AND TypeId = @TypeId)
+                THEN 1 ELSE 0 END AS Refused
+END
+GO
+
+-- PublicMethod.10.GetShippingMarkByWebsiteAndFreightType: the shipping mark of the website, freight type and warehouse.
+CREATE PROCEDURE [dbo].[GetShippingMarkByWebsiteAndFreightType]
+    @WebsiteId int,
+    @FreightTypeId tinyint,
+    @WareId int
+AS
+BEGIN
+    SELECT m.ShippingMark FROM dbo.ShippingMarks m WHERE m.WebsiteId = @WebsiteId AND m.FreightTypeId = @FreightTypeId AND m.WarehouseId = @WareId
+END
+GO
+
+-- PublicMethod.10 (the user's storages): every storage with its warehouse (no user-to-warehouse map is kept).
+CREATE PROCEDURE [dbo].[GetAdminUserWarehouseStorages]
+    @UserId bigint,
+    @Language nvarchar(10)
+AS
+BEGIN
+    SELECT s.UniqueId, s.StorageId, s.WarehouseId, CAST(s.SortOrder AS bigint) AS SortOrder, s.StorageCode, w.WareHouseName AS WarehouseName,
+           ISNULL(w.WareHouseName, N'') + N'-' + ISNULL(s.StorageName, N'') AS WareStorage
+    FROM logistics.Storages s
+    JOIN logistics.Warehouses w ON w.WarehouseId = s.WarehouseId
+    WHERE s.DeletionStateCode = 0 AND w.DeletionStateCode = 0
+    ORDER BY w.SortOrder, s.SortOrder
+END
+GO
+
+-- PublicMethod.10 (the next self-pick number): the highest self-pick number given out at the warehouse on that day.
+CREATE PROCEDURE [dbo].[GetDeliveryOrderZiTiNumberByDate]
+    @WarehouseId int,
+    @OperationDate datetime
+AS
+BEGIN
+    SELECT CAST(ISNULL(MAX(t.SelfPickNumber), 0) AS int) AS Number
+    FROM logistics.TransnationalExpressOrders t
+    WHERE t.WarehouseId = @WarehouseId AND t.SelfPickNumberTime >= CAST(CAST(@OperationDate AS date) AS datetime)
+      AND t.SelfPickNumberTime < DATEADD(day, 1, CAST(CAST(@OperationDate AS date) AS datetime))
+END
+GO
+
+-- ReturnOrderCreator: how many of a customer order item (@ItemId) or purchase item (@PurItemId) are already returned.
+CREATE PROCEDURE [dbo].[GetReturnOrderItemHasQty]
+    @ItemId bigint = NULL,
+    @PurItemId bigint = NULL
+AS
+BEGIN
+    SELECT ISNULL(SUM(i.ReturnQuantity), 0) AS hasQty
+    FROM trade.ReturnOrderItems i
+    WHERE (@ItemId IS NOT NULL AND i.CustomerOrderItemId = @ItemId) OR (@PurItemId IS NOT NULL AND i.PurchaseItemId = @PurItemId)
+END
+GO
+
+-- FreightReturnCalculator.GetHasReturnQty: how many items of a customer order (@OrderId) or purchase order (@PurOrderId)
+-- are already returned. @ShopId is taken.
+CREATE PROCEDURE [dbo].[GetReturnOrderItemHasQtyByOrder]
+    @OrderId bigint = NULL,
+    @PurOrderId bigint = NULL,
+    @ShopId bigint = NULL
+AS
+BEGIN
+    SELECT ISNULL(SUM(i.ReturnQuantity), 0) AS hasQty
+    FROM trade.ReturnOrderItems i
+    WHERE (@OrderId IS NOT NULL AND i.CustomerOrderItemId IN (SELECT c.ItemId FROM trade.CustomerOrderItems c WHERE c.OrderId = @OrderId))
+       OR (@PurOrderId IS NOT NULL AND i.PurchaseItemId IN (SELECT p.PurchaseItemId FROM trade.PurchaseItems p WHERE p.PurchaseOrderId = @PurOrderId))
+END
+GO
+
+-- FreightReturnCalculator.Calculate2025: how many customer orders the purchase items in @xml (EntityToXmlHelper's list of
+-- PurchaseOrderItem, each with <PurchaseItemId>) belong to; the first cell of the one row.
+CREATE PROCEDURE [dbo].[GetReturnOrdersForOrderItemsCount]
+    @xml nvarchar(max)
+AS
+BEGIN
+    DECLARE @pos int, @end int
+    CREATE TABLE #Items (PurchaseItemId bigint)
+    SET @pos = CHARINDEX(N'<PurchaseItemId>', @xml)
+    WHILE @pos > 0
+    BEGIN
+        SET @end = CHARINDEX(N'</PurchaseItemId>', @xml, @pos)
+        IF @end = 0 BREAK
+        INSERT INTO #Items (PurchaseItemId) VALUES (CAST(SUBSTRING(@xml, @pos + 16, @end - @pos - 16) AS bigint))
+        SET @pos = CHARINDEX(N'<PurchaseItemId>', @xml, @end)
+    END
+    SELECT COUNT(DISTINCT c.OrderId) AS OrderCount
+    FROM #Items x
+    JOIN trade.PurchaseItems p ON p.PurchaseItemId = x.PurchaseItemId
+    JOIN trade.CustomerOrderItems c ON c.ItemId = p.OrderGoodId
+    DROP TABLE #Items
+END
+GO

@@ -106,3 +106,20 @@ CREATE TABLE [dbo].[CustomerReceiveAddressImages] (
 CONSTRAINT [PK_CustomerReceiveAddressImages] PRIMARY KEY ([Id])
 )
 GO
+-- Customers whose packages a warehouse refuses to sign in (028 PublicMethod.10: dbo.CheckCustomerIsRefusedByWarehouse).
+CREATE TABLE [dbo].[CustomerRefusedWarehouses] (
+[CustomerCode] nvarchar(50) NOT NULL,
+[WarehouseId] int NOT NULL,
+[TypeId] tinyint NOT NULL,
+CONSTRAINT [PK_CustomerRefusedWarehouses] PRIMARY KEY ([CustomerCode], [WarehouseId], [TypeId])
+)
+GO
+-- The shipping mark of a website's goods of a freight type at a warehouse (028 PublicMethod.10: dbo.GetShippingMarkByWebsiteAndFreightType).
+CREATE TABLE [dbo].[ShippingMarks] (
+[WebsiteId] int NOT NULL,
+[FreightTypeId] tinyint NOT NULL,
+[WarehouseId] int NOT NULL,
+[ShippingMark] nvarchar(100) NOT NULL,
+CONSTRAINT [PK_ShippingMarks] PRIMARY KEY ([WebsiteId], [FreightTypeId], [WarehouseId])
+)
+GO
