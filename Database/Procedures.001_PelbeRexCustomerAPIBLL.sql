@@ -52,3 +52,32 @@ BEGIN
     ORDER BY a.IsDefaultAddress DESC, a.AddressId
 END
 GO
+
+-- CrmManager.GetCustomerDistributionService: the customer's delivery service (StatuId 1 normal, 0 not; its type).
+CREATE PROCEDURE [dbo].[CheckCustomerDistributionService]
+    @CustomerId bigint,
+    @Language nvarchar(10)
+AS
+BEGIN
+    SELECT TOP 1 CASE WHEN s.IsNormal = 1 THEN 1 ELSE 0 END AS StatuId,
+           CASE WHEN s.IsNormal = 1 THEN N'Normal' ELSE N'Abnormal' END AS StatuName,
+           s.DeliveryServiceTypeId, s.IsAutoDelivery, s.IsAutoDeduction, s.AddressId
+    FROM dbo.Customer2DistributionServices s
+    WHERE s.CustomerId = @CustomerId
+END
+GO
+
+-- CrmManager.GetCustomerPwdIsLock: whether the customer is locked (IsLock; LockTime empty: no lock time is kept).
+-- @TypeId is taken.
+CREATE PROCEDURE [dbo].[CheckCustomerPwdIsLockByType]
+    @CustomerId bigint,
+    @TypeId nvarchar(10)
+AS
+BEGIN
+    SELECT CASE WHEN c.IsLock = 1 THEN 1 ELSE 0 END AS IsLock, CAST(NULL AS datetime) AS LockTime
+    FROM CRM.Customers c
+    WHERE c.CustomerId = @CustomerId
+    UNION ALL
+    SELECT 0, CAST(NULL AS datetime) WHERE NOT EXISTS (SELECT 1 FROM CRM.Customers WHERE CustomerId = @CustomerId)
+END
+GO
