@@ -49,3 +49,52 @@ BEGIN
         SELECT 0 AS RankId
 END
 GO
+
+-- StorageService.9 (the customer's transport boxes): each box of the customer with its warehouse and stock status.
+-- SendAbroadOn is when the box left China (its stock-out), SendCustomerOn when the abroad box left for the customer;
+-- CustomerOrderUniqueId and IsFreightDelayCharge are not kept on a box (NULL and 0).
+CREATE PROCEDURE [dbo].[GetCustomerTransportBoxes]
+    @CustomerId bigint
+AS
+BEGIN
+    SELECT b.UniqueId, b.BoxSerialNo, b.CTWOrderNo, b.OrderNo, b.CustomerCode, b.WarehouseId, w.WareHouseName AS WarehouseName,
+           b.InStockStatusId, CAST(b.InStockStatusId AS nvarchar(10)) AS StatuName, b.BoxWeight, b.BoxVolume,
+           b.CN2THFreightAmount, b.TH2THFreightAmount, b.ShouldIncomeCN2THFreightAmount, b.ShouldIncomeTH2THFreightAmount,
+           b.PayFreightOn, b.ReceivedOn, b.StockOutOn, b.StockOutOn AS SendAbroadOn,
+           (SELECT MAX(a.StockOutOn) FROM logistics.StockOutBoxes a WHERE a.BoxSerialNo = b.BoxSerialNo AND a.TargetWarehouseId IS NOT NULL) AS SendCustomerOn,
+           b.AuditedById, b.AuditedByName, b.AuditedOn, b.th2thAuditedById, b.th2thAuditedByName, b.th2thAudietdOn,
+           CAST(NULL AS uniqueidentifier) AS CustomerOrderUniqueId, 0 AS IsFreightDelayCharge, b.Remark,
+           b.CreatedById, b.CreatedByName, b.CreatedOn, b.ModifiedById, b.ModifiedByName, b.ModifiedOn
+    FROM logistics.StockOutBoxes b
+    JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = b.WarehouseId
+    WHERE c.CustomerId = @CustomerId AND b.TargetWarehouseId IS NULL AND b.DeletionStateCode = 0
+    ORDER BY b.CreatedOn DESC
+END
+GO
+
+-- AutoTransportBoxReceiveCheckCode: the boxes received and not yet stocked out whose customers have not been told
+-- (BoxId; the worker checks each against the operation record). @Id (the operation record) is taken.
+CREATE PROCEDURE [dbo].[GetStockOutBoxListByOperation]
+    @Id uniqueidentifier
+AS
+BEGIN
+    SELECT b.BoxId, b.BoxSerialNo, b.CustomerCode
+    FROM logistics.StockOutBoxes b
+    WHERE b.SynNotifiedOn IS NULL AND b.ReceivedOn IS NOT NULL AND b.StockOutOn IS NULL AND b.DeletionStateCode = 0
+    ORDER BY b.ReceivedOn
+END
+GO
+
+-- AutoSyncTransportBoxByBoxData: the China-side boxes (no target warehouse) that have no abroad box of the same serial
+-- number yet.
+CREATE PROCEDURE [dbo].[GetUnFoundTranBoxByChinaBox]
+AS
+BEGIN
+    SELECT b.BoxSerialNo
+    FROM logistics.StockOutBoxes b
+    WHERE b.TargetWarehouseId IS NULL AND b.StockOutOn IS NOT NULL AND b.DeletionStateCode = 0
+      AND NOT EXISTS (SELECT 1 FROM logistics.StockOutBoxes a WHERE a.BoxSerialNo = b.BoxSerialNo AND a.TargetWarehouseId IS NOT NULL)
+    ORDER BY b.StockOutOn
+END
+GO
