@@ -98,3 +98,20 @@ BEGIN
     ORDER BY b.StockOutOn
 END
 GO
+
+-- StorageService.13.GetTransportPackageNewLocation: the locations of the warehouse's storages with how many stock-in
+-- orders lie there not yet stocked out (num); the caller takes the emptiest. @WebsiteId and @FreightType are taken.
+CREATE PROCEDURE [dbo].[GetPackageLocationId]
+    @WarehouseId int,
+    @WebsiteId int,
+    @FreightType nvarchar(20)
+AS
+BEGIN
+    SELECT l.LocationId AS locationId, l.LocationName,
+           (SELECT COUNT(*) FROM logistics.StockInOrders o WHERE o.LocationId = l.LocationId AND o.StockOutOn IS NULL AND o.DeletionStateCode = 0) AS num
+    FROM dbo.StorageNewLocations l
+    JOIN logistics.Storages s ON s.StorageId = l.StorageId
+    WHERE s.WarehouseId = @WarehouseId AND l.DeletionStateCode = 0 AND s.DeletionStateCode = 0
+    ORDER BY l.SortOrder, l.LocationId
+END
+GO
