@@ -317,6 +317,22 @@ namespace Mellatec.Data.Passport.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        public ObjectSet<UserDevice> UserDevices
+        {
+            get
+            {
+                if ((_UserDevices == null))
+                {
+                    _UserDevices = base.CreateObjectSet<UserDevice>("UserDevices");
+                }
+                return _UserDevices;
+            }
+        }
+        private ObjectSet<UserDevice> _UserDevices;
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
         public ObjectSet<User> Users
         {
             get

@@ -24,10 +24,10 @@ namespace Mellatec.Data.Passport.SqlClient
         /// <param name="isLockMac">Initial value of the IsLockMac property.</param>
         /// <param name="multiLoginType">Initial value of the MultiLoginType property.</param>
         /// <param name="password">Initial value of the Password property.</param>
-        /// <param name="passwordErrorTimes">Initial value of the PasswordErrorTimes property.</param>
+        /// <param name="specifyDisabling">Initial value of the SpecifyDisabling property.</param>
         /// <param name="uniqueId">Initial value of the UniqueId property.</param>
         /// <param name="userStatusId">Initial value of the UserStatusId property.</param>
-        public static User CreateUser(global::System.Int32 userID, global::System.Byte deletionStateCode, global::System.Boolean isLockMac, global::System.Int32 multiLoginType, global::System.String password, global::System.Int32 passwordErrorTimes, global::System.Guid uniqueId, global::System.Int32 userStatusId)
+        public static User CreateUser(global::System.Int32 userID, global::System.Byte deletionStateCode, global::System.Boolean isLockMac, global::System.Int32 multiLoginType, global::System.String password, global::System.Boolean specifyDisabling, global::System.Guid uniqueId, global::System.Int32 userStatusId)
         {
             User user = new User();
             user.UserID = userID;
@@ -35,7 +35,7 @@ namespace Mellatec.Data.Passport.SqlClient
             user.IsLockMac = isLockMac;
             user.MultiLoginType = multiLoginType;
             user.Password = password;
-            user.PasswordErrorTimes = passwordErrorTimes;
+            user.SpecifyDisabling = specifyDisabling;
             user.UniqueId = uniqueId;
             user.UserStatusId = userStatusId;
             return user;
@@ -363,6 +363,30 @@ namespace Mellatec.Data.Passport.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String OutColumn1
+        {
+            get
+            {
+                return _OutColumn1;
+            }
+            set
+            {
+                OnOutColumn1Changing(value);
+                ReportPropertyChanging("OutColumn1");
+                _OutColumn1 = StructuralObject.SetValidValue(value, true, "OutColumn1");
+                ReportPropertyChanged("OutColumn1");
+                OnOutColumn1Changed();
+            }
+        }
+        private global::System.String _OutColumn1;
+        partial void OnOutColumn1Changing(global::System.String value);
+        partial void OnOutColumn1Changed();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
         public global::System.String Password
@@ -387,9 +411,9 @@ namespace Mellatec.Data.Passport.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Int32 PasswordErrorTimes
+        public Nullable<global::System.Int32> PasswordErrorTimes
         {
             get
             {
@@ -404,9 +428,33 @@ namespace Mellatec.Data.Passport.SqlClient
                 OnPasswordErrorTimesChanged();
             }
         }
-        private global::System.Int32 _PasswordErrorTimes;
-        partial void OnPasswordErrorTimesChanging(global::System.Int32 value);
+        private Nullable<global::System.Int32> _PasswordErrorTimes;
+        partial void OnPasswordErrorTimesChanging(Nullable<global::System.Int32> value);
         partial void OnPasswordErrorTimesChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Int32> PasswordErrorTotalTimes
+        {
+            get
+            {
+                return _PasswordErrorTotalTimes;
+            }
+            set
+            {
+                OnPasswordErrorTotalTimesChanging(value);
+                ReportPropertyChanging("PasswordErrorTotalTimes");
+                _PasswordErrorTotalTimes = StructuralObject.SetValidValue(value, "PasswordErrorTotalTimes");
+                ReportPropertyChanged("PasswordErrorTotalTimes");
+                OnPasswordErrorTotalTimesChanged();
+            }
+        }
+        private Nullable<global::System.Int32> _PasswordErrorTotalTimes;
+        partial void OnPasswordErrorTotalTimesChanging(Nullable<global::System.Int32> value);
+        partial void OnPasswordErrorTotalTimesChanged();
 
         /// <summary>
         /// No Metadata Documentation available.
@@ -485,7 +533,7 @@ namespace Mellatec.Data.Passport.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Guid> ShopIdentifier
+        public Nullable<global::System.Int32> ShopIdentifier
         {
             get
             {
@@ -500,8 +548,8 @@ namespace Mellatec.Data.Passport.SqlClient
                 OnShopIdentifierChanged();
             }
         }
-        private Nullable<global::System.Guid> _ShopIdentifier;
-        partial void OnShopIdentifierChanging(Nullable<global::System.Guid> value);
+        private Nullable<global::System.Int32> _ShopIdentifier;
+        partial void OnShopIdentifierChanging(Nullable<global::System.Int32> value);
         partial void OnShopIdentifierChanged();
 
         /// <summary>
@@ -531,9 +579,9 @@ namespace Mellatec.Data.Passport.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.String SpecifyDisabling
+        public global::System.Boolean SpecifyDisabling
         {
             get
             {
@@ -543,13 +591,13 @@ namespace Mellatec.Data.Passport.SqlClient
             {
                 OnSpecifyDisablingChanging(value);
                 ReportPropertyChanging("SpecifyDisabling");
-                _SpecifyDisabling = StructuralObject.SetValidValue(value, true, "SpecifyDisabling");
+                _SpecifyDisabling = StructuralObject.SetValidValue(value, "SpecifyDisabling");
                 ReportPropertyChanged("SpecifyDisabling");
                 OnSpecifyDisablingChanged();
             }
         }
-        private global::System.String _SpecifyDisabling;
-        partial void OnSpecifyDisablingChanging(global::System.String value);
+        private global::System.Boolean _SpecifyDisabling;
+        partial void OnSpecifyDisablingChanging(global::System.Boolean value);
         partial void OnSpecifyDisablingChanged();
 
         /// <summary>
