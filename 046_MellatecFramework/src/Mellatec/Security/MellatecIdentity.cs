@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Security.Principal;
 using Mellatec.Api.Domain;
 
@@ -31,6 +32,8 @@ namespace Mellatec.Security
         public Customer Customer { get; set; }
 
         public BackgroundUser Employee { get; set; }
+
+        public List<int> Rights { get; set; }
 
         public string AuthenticationType
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Mellatec.Api.Domain;
 
 namespace Mellatec.Api.Response
@@ -15,6 +16,8 @@ namespace Mellatec.Api.Response
         public BackgroundUser User { get; set; }
 
         public int UserType { get; set; }
+
+        public List<int> Rights { get; set; }
 
         public Guid JointLoginId { get; set; }
 

@@ -39,6 +39,10 @@ namespace Mellatec.Framework.Entities
 
         public int? WarehouseTypeId { get; set; }
 
+        public string OutCustomerId { get; set; }
+
+        public long LoginAccountId { get; set; }
+
         public Customer Customer { get; set; }
     }
 }
