@@ -53,7 +53,7 @@ namespace Mellatec.Web.UI.WebControls
         {
             if (!this.DesignMode)
             {
-                Security.MellatecIdentity user = (Security.MellatecIdentity)HttpContext.Current.User.Identity;
+                Mellatec.Security.MellatecIdentity user = (Mellatec.Security.MellatecIdentity)HttpContext.Current.User.Identity;
 
                 using (ErpEntities erp = new ErpEntities())
                 {

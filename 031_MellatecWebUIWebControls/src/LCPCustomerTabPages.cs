@@ -30,7 +30,7 @@ namespace Mellatec.Web.UI.WebControls
         protected override void CreateChildControls()
         {
             Guid customer_unique_id = Mellatec.Utilities.Helpers.DataTypeHelper.GetGuid(HttpContext.Current.Request.QueryString["CustomerUniqueId"]);
-            var identity = (Security.MellatecIdentity)HttpContext.Current.User.Identity;
+            var identity = (Mellatec.Security.MellatecIdentity)HttpContext.Current.User.Identity;
             // A missing or unparseable id leaves Guid.Empty, which hides the whole tab bar instead
             // of linking to a blank customer.
             if (customer_unique_id == Guid.Empty)

@@ -26,6 +26,14 @@ using Mellatec.Passport.Client.Utils;
 using Mellatec.Web.Security;
 using Mellatec.Api.Enums;
 using Mellatec.MultiLanguage;
+// User, Employee and Application are the passport model's (the ERP model and Api.Domain hold types of those names too);
+// so is Warehouse; OrganizationType and WarehouseType are the enums, not the ERP model's tables.
+using User = Mellatec.Data.Passport.SqlClient.User;
+using Employee = Mellatec.Data.Passport.SqlClient.Employee;
+using Application = Mellatec.Data.Passport.SqlClient.Application;
+using OrganizationType = Mellatec.Services.Enums.BaseInfo.OrganizationType;
+using WarehouseType = Mellatec.Services.Enums.BaseInfo.WarehouseType;
+using Warehouse = Mellatec.Data.Passport.SqlClient.Warehouse;
 
 namespace Mellatec.Passport.Core
 {
@@ -49,7 +57,7 @@ namespace Mellatec.Passport.Core
             RSA rsa = new RSA();
             if (string.IsNullOrEmpty(_privateKeys))
             {
-                string keyFile = Path.Combine(Application.StartupPath, "App_Data\\PrivateKey.config");
+                string keyFile = Path.Combine(System.Windows.Forms.Application.StartupPath, "App_Data\\PrivateKey.config");
                 if (!File.Exists(keyFile))
                 {
                     throw new FileNotFoundException("找不到Passport站点的私钥，路径：" + keyFile);
