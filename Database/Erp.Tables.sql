@@ -2510,6 +2510,9 @@ CONSTRAINT [PK_Districts] PRIMARY KEY ([DistrictId])
 GO
 CREATE TABLE [dbo].[ExchangeRateDetails] (
 [ID] tinyint NOT NULL,
+[Rate] decimal(18,6) NOT NULL,
+[CustomerRate] decimal(18,6) NULL,
+[CreatedOn] datetime NOT NULL,
 [ExchangeRateMaster_RateMasterId] int NULL,
 CONSTRAINT [PK_ExchangeRateDetails] PRIMARY KEY ([ID])
 )

@@ -20,10 +20,14 @@ namespace Mellatec.Data.SqlClient
         /// Create a new ExchangeRateDetail object.
         /// </summary>
         /// <param name="id">Initial value of the ID property.</param>
-        public static ExchangeRateDetail CreateExchangeRateDetail(global::System.Byte id)
+        /// <param name="rate">Initial value of the Rate property.</param>
+        /// <param name="createdOn">Initial value of the CreatedOn property.</param>
+        public static ExchangeRateDetail CreateExchangeRateDetail(global::System.Byte id, global::System.Decimal rate, global::System.DateTime createdOn)
         {
             ExchangeRateDetail exchangeRateDetail = new ExchangeRateDetail();
             exchangeRateDetail.ID = id;
+            exchangeRateDetail.Rate = rate;
+            exchangeRateDetail.CreatedOn = createdOn;
             return exchangeRateDetail;
         }
 
@@ -57,6 +61,78 @@ namespace Mellatec.Data.SqlClient
         private global::System.Byte _ID;
         partial void OnIDChanging(global::System.Byte value);
         partial void OnIDChanged();
+
+        /// <summary>
+        /// The rate: one unit of the master's base currency in its target currency.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Decimal Rate
+        {
+            get
+            {
+                return _Rate;
+            }
+            set
+            {
+                OnRateChanging(value);
+                ReportPropertyChanging("Rate");
+                _Rate = StructuralObject.SetValidValue(value, "Rate");
+                ReportPropertyChanged("Rate");
+                OnRateChanged();
+            }
+        }
+        private global::System.Decimal _Rate;
+        partial void OnRateChanging(global::System.Decimal value);
+        partial void OnRateChanged();
+
+        /// <summary>
+        /// The rate a customer is charged at, where it differs from Rate.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Decimal> CustomerRate
+        {
+            get
+            {
+                return _CustomerRate;
+            }
+            set
+            {
+                OnCustomerRateChanging(value);
+                ReportPropertyChanging("CustomerRate");
+                _CustomerRate = StructuralObject.SetValidValue(value, "CustomerRate");
+                ReportPropertyChanged("CustomerRate");
+                OnCustomerRateChanged();
+            }
+        }
+        private Nullable<global::System.Decimal> _CustomerRate;
+        partial void OnCustomerRateChanging(Nullable<global::System.Decimal> value);
+        partial void OnCustomerRateChanged();
+
+        /// <summary>
+        /// When the rate was set; the latest rate of a master is the one in force.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.DateTime CreatedOn
+        {
+            get
+            {
+                return _CreatedOn;
+            }
+            set
+            {
+                OnCreatedOnChanging(value);
+                ReportPropertyChanging("CreatedOn");
+                _CreatedOn = StructuralObject.SetValidValue(value, "CreatedOn");
+                ReportPropertyChanged("CreatedOn");
+                OnCreatedOnChanged();
+            }
+        }
+        private global::System.DateTime _CreatedOn;
+        partial void OnCreatedOnChanging(global::System.DateTime value);
+        partial void OnCreatedOnChanged();
 
         #endregion
 
