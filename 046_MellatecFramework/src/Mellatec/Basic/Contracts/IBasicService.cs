@@ -24,5 +24,11 @@ namespace Mellatec.Basic.Contracts
         /// The logistics companies of the country (its code, e.g. "TH"), named in the language.
         /// </summary>
         List<Mellatec.Api.Domain.Company> GetLogisticsCompanies(string country_code, string language);
+
+        /// <summary>
+        /// The rate in force from one currency (its code, e.g. "RMB") to another at the level and in the
+        /// direction asked for; one between a currency and itself.
+        /// </summary>
+        Mellatec.Api.Domain.ExchangeRate GetExchangeRate(Mellatec.Api.Enums.ExchangeRateLevels level, Mellatec.Api.Enums.ExchangeDirections direction, string from_currency, string to_currency, string language);
     }
 }

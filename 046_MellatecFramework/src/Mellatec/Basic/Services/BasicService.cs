@@ -60,5 +60,36 @@ namespace Mellatec.Basic.Services
                 }).ToList();
             }
         }
+
+        /// <summary>
+        /// The latest rate (ExchangeRateDetails, by CreatedOn) of the master that is not deleted for the level,
+        /// the direction and the two currencies (Currencies.Code); CustomerRate is Rate where the detail has
+        /// none. A currency to itself is one. No such rate throws.
+        /// </summary>
+        public Mellatec.Api.Domain.ExchangeRate GetExchangeRate(Mellatec.Api.Enums.ExchangeRateLevels level, Mellatec.Api.Enums.ExchangeDirections direction, string from_currency, string to_currency, string language)
+        {
+            if (from_currency == to_currency)
+            {
+                return new Mellatec.Api.Domain.ExchangeRate { Rate = decimal.One, CustomerRate = decimal.One };
+            }
+            byte levelId = (byte)level;
+            byte directionId = (byte)direction;
+            using (ErpEntities db = new ErpEntities())
+            {
+                var detail = (from m in db.ExchangeRateMasters
+                              join f in db.Currencies on m.BaCurrencyId equals f.CurrencyId
+                              join t in db.Currencies on m.ToCurrencyId equals t.CurrencyId
+                              from d in m.ExchangeRateDetails
+                              where m.ExchangeRateLevelId == levelId && m.ExchangeDirectonId == directionId && m.DeletionStateCode == 0
+                                    && f.Code == from_currency && t.Code == to_currency
+                              orderby d.CreatedOn descending
+                              select d).FirstOrDefault();
+                if (detail == null)
+                {
+                    throw new MellatecException("No exchange rate from " + from_currency + " to " + to_currency + " (level " + level + ", direction " + direction + ").");
+                }
+                return new Mellatec.Api.Domain.ExchangeRate { Rate = detail.Rate, CustomerRate = detail.CustomerRate ?? detail.Rate };
+            }
+        }
     }
 }
