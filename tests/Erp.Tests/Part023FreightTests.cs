@@ -1,7 +1,20 @@
 using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Data.Entity.Core.Objects.DataClasses;
+using System.Linq;
+using System.Reflection;
+using Mellatec;
+using Mellatec.Api;
+using Mellatec.Api.Enums;
+using Mellatec.Basic.Contracts;
+using Mellatec.Basic.Services;
+using Mellatec.Cache.Contracts;
 using Mellatec.Data.SqlClient;
+using PelbeRex.Orders.Core.Cn2ForeignFreightCalculate;
 using PelbeRex.Orders.Core.FreightCalculate;
 using Xunit;
+using DictionaryEntry = Mellatec.Api.Domain.DictionaryEntry;
 
 namespace Erp.Tests
 {
@@ -61,6 +74,112 @@ namespace Erp.Tests
             var error = Assert.Throws<Exception>(() => Freight(E_MallFreightType.固定运费, 0, 3, 0));
             Assert.Contains("运费", error.Message);
         }
-    
+    }
+
+    /// <summary>
+    /// China-to-abroad freight (Cn2ForeignFreightFactory): the rate tables as the factory keeps them in the local
+    /// cache, and the exchange rate from the ERP model (BasicService) on the SQL Server stand-in.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class Part023CrossBorderFreightTests
+    {
+        private sealed class RateCache : ICacheService
+        {
+            private readonly Dictionary<string, object> data = new Dictionary<string, object>();
+            public bool Contains(string key) { return data.ContainsKey(key); }
+            public void AddData(string key, object value, DateTime expiresOn) { data[key] = value; }
+            public T GetData<T>(string key) { return (T)data[key]; }
+            public List<DictionaryEntry> GetDictionary(Dictionaries dictionary) { throw new NotSupportedException(); }
+            public List<DictionaryEntry> GetDictionary(Dictionaries dictionary, string culture) { throw new NotSupportedException(); }
+            public List<DictionaryEntry> GetDictionary(int dictionaryTableId, string culture) { throw new NotSupportedException(); }
+            public List<DictionaryEntry> Get2CDictionary(int dictionaryId, string culture) { throw new NotSupportedException(); }
+            public Mellatec.Api.Domain.Warehouse GetWarehouses(int warehouseId) { throw new NotSupportedException(); }
+            public List<Mellatec.Api.Domain.Warehouse> GetUserWarehouses() { throw new NotSupportedException(); }
+            public List<Mellatec.Api.Domain.Storage> GetUserWarehouseStorages() { throw new NotSupportedException(); }
+            public List<Mellatec.Api.Domain.FrontWebsite> GetUserWebsites() { throw new NotSupportedException(); }
+        }
+
+        public Part023CrossBorderFreightTests(SqlServerFixture sql)
+        {
+            string erp = $"metadata=res://*/PelbeRex_DevelopeModel.csdl|res://*/PelbeRex_DevelopeModel.ssdl|res://*/PelbeRex_DevelopeModel.msl;provider=System.Data.SqlClient;provider connection string=\"{sql.ConnectionString}\"";
+            // One RMB is 5 THB at the level and in the direction the factory asks for (the latest of two rates).
+            using (var db = new ErpEntities(erp))
+            {
+                if (!db.ExchangeRateMasters.Any(m => m.ExchangeRateLevelId == (byte)ExchangeRateLevels.TopConsider))
+                {
+                    var rmb = New<Currency>(c => c.Code = "RMB");
+                    var thb = New<Currency>(c => c.Code = "THB");
+                    db.Currencies.AddObject(rmb);
+                    db.Currencies.AddObject(thb);
+                    db.SaveChanges();
+                    var master = New<ExchangeRateMaster>(m => { m.ExchangeRateLevelId = (byte)ExchangeRateLevels.TopConsider; m.ExchangeDirectonId = (byte)ExchangeDirections.USD2RMB; m.BaCurrencyId = rmb.CurrencyId; m.ToCurrencyId = thb.CurrencyId; });
+                    master.ExchangeRateDetails.Add(new ExchangeRateDetail { ID = 1, Rate = 4.5m, CreatedOn = DateTime.Today.AddDays(-7) });
+                    master.ExchangeRateDetails.Add(new ExchangeRateDetail { ID = 2, Rate = 5m, CreatedOn = DateTime.Today });
+                    db.ExchangeRateMasters.AddObject(master);
+                    db.SaveChanges();
+                }
+            }
+            // BasicService opens ErpEntities by its name in the configuration (set again until it reads back).
+            while (ConfigurationManager.ConnectionStrings["PelbeRex_DevelopeEntities"]?.ConnectionString != erp)
+            {
+                var strings = ConfigurationManager.ConnectionStrings;
+                foreach (var field in new[] { "readOnly", "_bReadOnly" })
+                    typeof(ConfigurationElement).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(strings, false);
+                strings.Remove("PelbeRex_DevelopeEntities");
+                strings.Add(new ConnectionStringSettings("PelbeRex_DevelopeEntities", erp, "System.Data.EntityClient"));
+            }
+            Kernel.AddService<IBasicService, BasicService>();
+        }
+
+        // A new entity whose required text, dates and ids hold values, as a row the database accepts.
+        private static T New<T>(Action<T> set) where T : new()
+        {
+            var entity = new T();
+            foreach (var p in typeof(T).GetProperties())
+            {
+                var column = p.GetCustomAttribute<EdmScalarPropertyAttribute>();
+                if (column == null || column.IsNullable) continue;
+                if (p.PropertyType == typeof(string)) p.SetValue(entity, "");
+                if (p.PropertyType == typeof(DateTime)) p.SetValue(entity, DateTime.Now);
+                if (p.PropertyType == typeof(Guid)) p.SetValue(entity, Guid.NewGuid());
+            }
+            set(entity);
+            return entity;
+        }
+
+        private static FreightLadderPriceClass Route(byte item, string country)
+        {
+            return new FreightLadderPriceClass { FreightItemId = item, TransnationalFreightModeId = 1, ItemFreightTypeId = 1, FreightCalculateModeId = (byte)E_FreightCalculateMode.计重, IsBrandItem = false, ToCountryCode = country };
+        }
+
+        private static FreightLadderPriceDetail Tier(long id, byte item, decimal from, decimal to, decimal price, string currency)
+        {
+            return new FreightLadderPriceDetail { FreightPriceId = id, FreightItemId = item, AmountStart = from, AmountEnd = to, CustomerPrice = price, CurrencyCode = currency };
+        }
+
+        // China to Thailand: 20 THB a kg below 10 kg of order weight, 15 from 10 kg, rank 3 paying 12 in the heavy tier;
+        // China to Cambodia 6 RMB a kg. The customer pays in THB.
+        private static decimal CrossBorder(string country, decimal weight, decimal orderWeight, int? rankId, decimal discount)
+        {
+            Kernel.AddService<ICacheService, RateCache>();
+            var cache = Kernel.GetService<ICacheService>();
+            cache.AddData("Cn2ThFreight", new List<FreightLadderPriceClass> { Route(1, "TH"), Route(2, "KH") }, DateTime.Now.AddHours(1));
+            cache.AddData("FreightLadderPriceDetails", new List<FreightLadderPriceDetail> { Tier(11, 1, 0, 10, 20, "THB"), Tier(12, 1, 10, 1000, 15, "THB"), Tier(21, 2, 0, 1000, 6, "RMB") }, DateTime.Now.AddHours(1));
+            cache.AddData("CustomerRank2TransationalFreightPrices", new List<CustomerRank2TransationalFreightPrices> { new CustomerRank2TransationalFreightPrices { FreightPriceId = 12, RankId = 3, Amount = 12 } }, DateTime.Now.AddHours(1));
+            return new Cn2ForeignFreightFactory(1, weight, 0, 1, false, orderWeight, 0, (byte)E_FreightCalculateMode.计重, "THB", rankId, discount, 1, country).Feight;
+        }
+
+        [Fact]
+        public void ChinaToAbroadChargesTheTierOfTheOrderWeightByRegionRankDiscountAndRate()
+        {
+            Assert.Equal(40m, CrossBorder("TH", 2m, 5m, null, 1m));
+            Assert.Equal(30m, CrossBorder("TH", 2m, 12m, null, 1m));
+            Assert.Equal(27m, CrossBorder("TH", 2m, 12m, null, 0.9m));
+            Assert.Equal(24m, CrossBorder("TH", 2m, 12m, 3, 1m));
+            Assert.Equal(40m, CrossBorder("TH", 2m, 5m, 3, 1m));
+            Assert.Equal(60m, CrossBorder("KH", 2m, 12m, null, 1m));
+            var error = Assert.Throws<Exception>(() => CrossBorder("VN", 2m, 5m, null, 1m));
+            Assert.Equal("找不到跨国运费计算方式。", error.Message);
+        }
     }
 }
