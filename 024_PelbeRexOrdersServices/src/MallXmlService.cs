@@ -4,7 +4,6 @@ using Mellatec.Server.Services.Contracts;
 using System.Xml.Linq;
 using Mellatec.Basic.Contracts;
 using Mellatec.Utilities.Helpers;
-using Mellatec.Trace.ServerSide.Public;
 
 namespace PelbeRex.Orders.Services
 {
