@@ -10,12 +10,9 @@ using Mellatec.Utilities;
 using Mellatec.Utilities.Helpers;
 using System.Data.SqlClient;
 using Mellatec.Trace;
-using Mellatec.Api.Redis;
 using Newtonsoft.Json;
-using Mellatec.Email.Services;
 using Mellatec.Api.Domain;
-using Mellatec.Passport.Client;
-using Mellatec.WebCrawler.Service;
+using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
 
 
 namespace PelbeRex.Orders.Services
