@@ -5932,9 +5932,15 @@ CONSTRAINT [PK_FinanceSettlementCenters] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [dbo].[HSCodeInfos] (
-[ID] tinyint NOT NULL,
-[DefaultUnit] nvarchar(max) NULL,
-CONSTRAINT [PK_HSCodeInfos] PRIMARY KEY ([ID])
+[Id] uniqueidentifier NOT NULL,
+[ParentId] uniqueidentifier NOT NULL,
+[HSName] nvarchar(max) NULL,
+[HSCode] nvarchar(max) NULL,
+[IsLeaf] bit NOT NULL,
+[IsSupervise] bit NOT NULL,
+[DefaultUnit] tinyint NOT NULL,
+[DeletionStateCode] tinyint NOT NULL,
+CONSTRAINT [PK_HSCodeInfos] PRIMARY KEY ([Id])
 )
 GO
 CREATE TABLE [dbo].[IPPools] (
@@ -8178,6 +8184,7 @@ GO
 CREATE TABLE [dbo].[Units] (
 [ID] tinyint NOT NULL,
 [DeletionStateCode] tinyint NOT NULL,
+[CnName] nvarchar(max) NULL,
 CONSTRAINT [PK_Units] PRIMARY KEY ([ID])
 )
 GO

@@ -84,6 +84,31 @@ namespace Mellatec.Data.SqlClient
         partial void OnDeletionStateCodeChanging(global::System.Byte value);
         partial void OnDeletionStateCodeChanged();
 
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String CnName
+        {
+            get
+            {
+                return _CnName;
+            }
+            set
+            {
+                OnCnNameChanging(value);
+                ReportPropertyChanging("CnName");
+                _CnName = StructuralObject.SetValidValue(value, true, "CnName");
+                ReportPropertyChanged("CnName");
+                OnCnNameChanged();
+            }
+        }
+        private global::System.String _CnName;
+        partial void OnCnNameChanging(global::System.String value);
+        partial void OnCnNameChanged();
+
         #endregion
 
     }
