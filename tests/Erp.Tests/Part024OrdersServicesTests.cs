@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Mellatec;
+using Mellatec.Api.Domain.HSCode;
+using Mellatec.Cache.Service;
+using Mellatec.Server.Services.Contracts;
+using PelbeRex.Orders.Services;
+using Xunit;
+
+namespace Erp.Tests
+{
+    /// <summary>
+    /// 024's rules that need no database: the XML forms of mall hosts, order items and promotions,
+    /// and the HS code list served from the shared cache.
+    /// </summary>
+    public class Part024OrdersServicesTests
+    {
+        [Fact]
+        public void MallHostsGoToXmlAndBackInOrderFromAnyDepth()
+        {
+            var service = new MallXmlService();
+            var hosts = new List<string> { "item.taobao.com", "detail.tmall.com" };
+
+            string xml = service.GetXmlFromHosts(hosts);
+            Assert.Equal(hosts, service.GetHostsFromXml(xml));
+
+            Assert.Equal(new[] { "a.com", "b.com" }, service.GetHostsFromXml("<mall><hosts><host>a.com</host></hosts><host>b.com</host></mall>"));
+        }
+
+        [Fact]
+        public void MalformedXmlIsRefused()
+        {
+            Assert.Throws<ArgumentException>(() => new MallXmlService().GetHostsFromXml("<hosts><host>a.com</hosts>"));
+            Assert.Throws<ArgumentException>(() => new OrderXmlService().GetCustomerOrderItemsFromXml(""));
+        }
+
+        [Fact]
+        public void OrderItemsGoToXmlWithoutNullCharactersAndComeBack()
+        {
+            var service = new OrderXmlService();
+            var items = new List<Mellatec.Data.SqlClient.CustomerOrderItem>
+            {
+                new Mellatec.Data.SqlClient.CustomerOrderItem { GoodsName = "Shirt\0", GoodsImgURL = "http://img/1.jpg", OutSkuTitle = "Red;XL" }
+            };
+
+            var read = service.GetCustomerOrderItemsFromXml(service.GetXmlFromCustomerOrderItems(items)).Single();
+
+            Assert.Equal("Shirt", read.Product);
+            Assert.Equal("http://img/1.jpg", read.ImagePath);
+            Assert.Equal("Red;XL", read.SkuTitle);
+        }
+
+        [Fact]
+        public void PromotionDatesBefore2001AreRaisedAndUnreadableOnesGoAYearBack()
+        {
+            string xml = "<promotions>"
+                + "<promotion><name>A</name><description>d</description><out_promotion_id>p1</out_promotion_id><start_time>1999-05-01</start_time><end_time>2024-06-30 10:00</end_time><price>12.50</price></promotion>"
+                + "<promotion><name>B</name><description></description><out_promotion_id>p2</out_promotion_id><start_time>soon</start_time><end_time></end_time><price>3</price></promotion>"
+                + "</promotions>";
+
+            var promotions = new OrderXmlService().GetCustomerOrderItemPromotionsFromXml(xml);
+
+            Assert.Equal(new DateTime(2001, 1, 1), promotions[0].StartTime);
+            Assert.Equal(new DateTime(2024, 6, 30, 10, 0, 0), promotions[0].EndTime);
+            Assert.Equal(12.50m, promotions[0].Price);
+            Assert.Equal("p1", promotions[0].OutPromotionId);
+            Assert.Equal(DateTime.Today.AddDays(-365), promotions[1].StartTime);
+            Assert.Equal(DateTime.Today.AddDays(-365), promotions[1].EndTime);
+        }
+
+        [Fact]
+        public void HSCodesAreServedFromTheSharedCacheWhenItHoldsAny()
+        {
+            Kernel.AddService<ICenterCacheService, CenterCacheService>();
+            var cached = new List<HSCodeInfo> { new HSCodeInfo { Id = Guid.NewGuid(), HSName = "Cotton shirts", HSCode = "6205200099", IsLeaf = true } };
+            Kernel.GetService<ICenterCacheService>().SetObject("HSCodeInfoList", cached);
+
+            var codes = new HSCodeService().GetAllHSCodeInfos();
+
+            Assert.Equal("6205200099", codes.Single().HSCode);
+        }
+    }
+}
