@@ -2510,6 +2510,9 @@ CONSTRAINT [PK_Districts] PRIMARY KEY ([DistrictId])
 GO
 CREATE TABLE [dbo].[ExchangeRateDetails] (
 [ID] tinyint NOT NULL,
+[Rate] decimal(18,6) NOT NULL,
+[CustomerRate] decimal(18,6) NULL,
+[CreatedOn] datetime NOT NULL,
 [ExchangeRateMaster_RateMasterId] int NULL,
 CONSTRAINT [PK_ExchangeRateDetails] PRIMARY KEY ([ID])
 )
@@ -5887,7 +5890,9 @@ CONSTRAINT [PK_FinanceAccountBalanceDetails] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[FinanceAccountRelations] (
 [ID] tinyint NOT NULL,
-[FinanceAccountBankId] int NOT NULL,
+[FinanceAccountBankId] uniqueidentifier NOT NULL,
+[FinanceAccountId] uniqueidentifier NOT NULL,
+[IsDefault] bit NOT NULL,
 CONSTRAINT [PK_FinanceAccountRelations] PRIMARY KEY ([ID])
 )
 GO
@@ -6333,7 +6338,7 @@ CONSTRAINT [PK_ProductClickQuantities] PRIMARY KEY ([Id])
 )
 GO
 CREATE TABLE [dbo].[PurchaseOrder2FinanceOperations] (
-[ID] tinyint NOT NULL,
+[ID] uniqueidentifier NOT NULL,
 [FinanceAmountId] uniqueidentifier NOT NULL,
 [OperationById] bigint NOT NULL,
 [OperationByName] nvarchar(max) NULL,
@@ -6341,7 +6346,7 @@ CREATE TABLE [dbo].[PurchaseOrder2FinanceOperations] (
 [OperationTypeId] int NOT NULL,
 [PurchaseAmount] decimal(18,4) NULL,
 [PurchaseOrderId] bigint NOT NULL,
-[RecordId] bigint NOT NULL,
+[RecordId] uniqueidentifier NOT NULL,
 CONSTRAINT [PK_PurchaseOrder2FinanceOperations] PRIMARY KEY ([ID])
 )
 GO
@@ -6380,7 +6385,7 @@ CONSTRAINT [PK_PurchaseOrder2Settlements] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[PurchaseOrderFinanceAmountRecords] (
-[RecordId] bigint IDENTITY(1,1) NOT NULL,
+[RecordId] uniqueidentifier NOT NULL,
 [AccountId] uniqueidentifier NOT NULL,
 [AccountingTime] datetime NULL,
 [CreatedById] bigint NOT NULL,
@@ -8374,6 +8379,7 @@ CREATE TABLE [Finance].[FinanceAmounts] (
 [AccountingTime] datetime NULL,
 [StatusId] tinyint NOT NULL,
 [WebsiteId] int NULL,
+[TypeId] tinyint NULL,
 CONSTRAINT [PK_FinanceAmounts] PRIMARY KEY ([AmountId])
 )
 GO
