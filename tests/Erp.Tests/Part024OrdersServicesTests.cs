@@ -1,7 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
 using Mellatec;
+using Mellatec.Api.Redis;
 using Mellatec.Api.Domain.HSCode;
 using Mellatec.Cache.Service;
 using Mellatec.Server.Services.Contracts;
@@ -79,6 +87,67 @@ namespace Erp.Tests
             var codes = new HSCodeService().GetAllHSCodeInfos();
 
             Assert.Equal("6205200099", codes.Single().HSCode);
+        }
+    
+        [Fact]
+        public void PaidOrdersOnTheQueueAreToldToTheSellerSystemOneByOne()
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+
+            Kernel.AddService<ICenterCacheService, CenterCacheService>();
+            Kernel.GetService<ICenterCacheService>().LPush("SellerOrderPaymentQueue", new List<PaymentComplete>
+            {
+                new PaymentComplete { OrderNo = "CO1001", PaidAmount = 10m, TotalAmount = 10m },
+                new PaymentComplete { OrderNo = "CO1002", PaidAmount = 5m, DiscountAmount = 1m, TotalAmount = 6m }
+            });
+
+            var received = new List<string>();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                listener.Start();
+                var serve = Task.Run(() =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        var context = listener.GetContext();
+                        using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                        {
+                            received.Add(context.Request.HttpMethod + " " + context.Request.Url.AbsolutePath + " " + reader.ReadToEnd());
+                        }
+                        context.Response.Close();
+                    }
+                });
+
+                ExeConfiguration.Run(() =>
+                {
+                    // Mono builds AppSettings afresh from the loaded configuration at each read, so the
+                    // setting goes into that configuration (in memory; the file stays as it is).
+                    var system = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                    var configuration = (System.Configuration.Configuration)system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system);
+                    configuration.AppSettings.Settings.Add("SellersApi", "http://127.0.0.1:" + port);
+                    try
+                    {
+                        new SellerOrderPaymentWorker().Run(new BackgroundWorker { WorkerReportsProgress = true });
+                    }
+                    finally
+                    {
+                        configuration.AppSettings.Settings.Remove("SellersApi");
+                    }
+                    return true;
+                });
+                Assert.True(serve.Wait(TimeSpan.FromSeconds(10)));
+            }
+
+            Assert.Equal(new[]
+            {
+                "POST /api/services/app/CustomerOrder/OrderPayment {\"orderNo\": \"CO1001\"}",
+                "POST /api/services/app/CustomerOrder/OrderPayment {\"orderNo\": \"CO1002\"}"
+            }, received);
+            Assert.Null(Kernel.GetService<ICenterCacheService>().LPop<List<PaymentComplete>>("SellerOrderPaymentQueue"));
         }
     }
 }
