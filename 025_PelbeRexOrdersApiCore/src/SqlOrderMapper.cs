@@ -191,8 +191,8 @@ namespace PelbeRex.OrdersApi.Core
             // Takes only non-null scalar or string properties, skipping JsonIgnore-marked, enum
             // and EF key or state properties, so enums are never written by this mapper.
             var lists = entity.GetType().GetProperties().Where(i =>
-                 i.PropertyType != typeof(System.Data.EntityKey) &&
-                 i.PropertyType != typeof(System.Data.EntityState) &&
+                 i.PropertyType != typeof(System.Data.Entity.Core.EntityKey) &&
+                 i.PropertyType != typeof(System.Data.Entity.EntityState) &&
                  i.GetValue(entity, null) != null &&
                  i.GetCustomAttributes(typeof(JsonIgnoreAttribute),false).Count() == 0 &&
                  !i.PropertyType.IsEnum &&
@@ -244,8 +244,8 @@ namespace PelbeRex.OrdersApi.Core
         private static Tuple<string, SqlParameter[]> GetUpdateSql(ISqlUpdateEntity entity)
         {
             var lists = entity.GetType().GetProperties().Where(i =>
-                i.PropertyType != typeof(System.Data.EntityKey) &&
-                i.PropertyType != typeof(System.Data.EntityState) &&
+                i.PropertyType != typeof(System.Data.Entity.Core.EntityKey) &&
+                i.PropertyType != typeof(System.Data.Entity.EntityState) &&
                 i.GetValue(entity, null) != null &&
                 i.GetCustomAttributes(typeof(JsonIgnoreAttribute),false).Count() == 0 &&
                 !i.PropertyType.IsEnum &&
