@@ -1,0 +1,14 @@
+using System;
+
+namespace Mellatec.Api.Domain
+{
+    /// <summary>
+    /// A notice shown to a customer or a staff user.
+    /// </summary>
+    public class Notification
+    {
+        public Guid UniqueId { get; set; }
+
+        public string Title { get; set; }
+    }
+}

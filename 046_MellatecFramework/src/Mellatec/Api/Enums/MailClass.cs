@@ -1,0 +1,19 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// The kind of a mail, which picks its template: the value is the template's id
+    /// (EmailTemplates.TemplateId). Callers also ask for a template by a bare id, as
+    /// (MailClass)1160039 for the password text sent on registration.
+    /// </summary>
+    public enum MailClass
+    {
+        AccountActive,
+        ValidateEMail,
+        CustomerMobileCode,
+        CustomerServiceAssignedOrder,
+        FreightAmountChange,
+        ResetPasswordForCustomerSendActivationMail,
+        VComShopCustomerActivationMail,
+        SendUserRegisterPassword
+    }
+}

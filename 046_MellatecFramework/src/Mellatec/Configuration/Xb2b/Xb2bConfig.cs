@@ -1,0 +1,32 @@
+using System.Configuration;
+
+namespace Mellatec.Configuration.Xb2b
+{
+    /// <summary>
+    /// The addresses of the back-office sites that services hand to pages building links to each
+    /// other (a service's RootPath). Each is read from the program's appSettings under
+    /// "Xb2b:&lt;name&gt;"; one that is not set is empty, so links stay relative.
+    /// </summary>
+    public class Xb2bConfig
+    {
+        public static Xb2bConfig GetConfig()
+        {
+            return new Xb2bConfig();
+        }
+
+        public string NotifyManagementRootPath
+        {
+            get { return Read("NotifyManagementRootPath"); }
+        }
+
+        public string CouponsManagementRootPath
+        {
+            get { return Read("CouponsManagementRootPath"); }
+        }
+
+        private static string Read(string name)
+        {
+            return ConfigurationManager.AppSettings["Xb2b:" + name] ?? string.Empty;
+        }
+    }
+}
