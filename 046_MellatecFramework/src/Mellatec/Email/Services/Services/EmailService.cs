@@ -37,7 +37,13 @@ namespace Mellatec.Email.Services.Services
         /// </summary>
         public static string StorePath
         {
-            get { return ConfigurationManager.AppSettings["Email:StorePath"]; }
+            get { return FullPath(ConfigurationManager.AppSettings["Email:StorePath"]); }
+        }
+
+        // A relative folder in the settings is taken from the program's folder.
+        private static string FullPath(string path)
+        {
+            return string.IsNullOrEmpty(path) ? path : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path);
         }
 
         public Mail GetTemplate(int front_website_id, MailClass mail_class, string language)
@@ -73,7 +79,7 @@ namespace Mellatec.Email.Services.Services
             try
             {
                 using (var message = CreateMessage(mail))
-                using (var client = new System.Net.Mail.SmtpClient())
+                using (var client = CreateClient())
                 {
                     client.Send(message);
                 }
@@ -120,6 +126,34 @@ namespace Mellatec.Email.Services.Services
             {
                 return (Mail)MailSerializer.Deserialize(stream);
             }
+        }
+
+        /// <summary>
+        /// The client as system.net/mailSettings/smtp sets it (Mono's SmtpClient does not read that
+        /// section itself): a pickup directory, created when missing, or a server with its port,
+        /// SSL and account.
+        /// </summary>
+        private static System.Net.Mail.SmtpClient CreateClient()
+        {
+            var smtp = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+            var client = new System.Net.Mail.SmtpClient();
+            client.DeliveryMethod = smtp.DeliveryMethod;
+            if (smtp.DeliveryMethod == System.Net.Mail.SmtpDeliveryMethod.SpecifiedPickupDirectory)
+            {
+                client.PickupDirectoryLocation = FullPath(smtp.SpecifiedPickupDirectory.PickupDirectoryLocation);
+                Directory.CreateDirectory(client.PickupDirectoryLocation);
+            }
+            else
+            {
+                client.Host = smtp.Network.Host;
+                client.Port = smtp.Network.Port;
+                client.EnableSsl = smtp.Network.EnableSsl;
+                if (!string.IsNullOrEmpty(smtp.Network.UserName))
+                {
+                    client.Credentials = new System.Net.NetworkCredential(smtp.Network.UserName, smtp.Network.Password);
+                }
+            }
+            return client;
         }
 
         /// <summary>
