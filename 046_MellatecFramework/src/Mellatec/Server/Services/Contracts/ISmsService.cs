@@ -7,7 +7,7 @@ namespace Mellatec.Server.Services.Contracts
     /// </summary>
     public interface ISmsService
     {
-        bool SendSms(int front_website_id, string mobile, string message, bool is_international);
+        bool SendSms(int front_website_id, string mobile, string message, bool option);
 
         bool SendLcpSms(string mobile, string template_id, string[] values);
     }
