@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using ServerSide;
+using Mellatec.Trace.ServerSide;
 using Mellatec.Data.SqlClient;
 using Mellatec.Email.Services;
 using Mellatec.Email.Services.Sms;
