@@ -1,0 +1,35 @@
+using System;
+using System.IO;
+using Mellatec.Coupons.Services;
+using NPOI.HSSF.UserModel;
+using Xunit;
+
+namespace Erp.Tests
+{
+    public class Part034CouponsTests
+    {
+        [Fact]
+        public void ActivityRecipientSheetStopsAtTheFirstRowWithoutAnEmailAndMissingMobileIsEmpty()
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "activity-" + Guid.NewGuid().ToString("N") + ".xls");
+            var book = new HSSFWorkbook();
+            var sheet = book.CreateSheet("recipients");
+            var r0 = sheet.CreateRow(0); r0.CreateCell(0).SetCellValue("a@erp.test"); r0.CreateCell(1).SetCellValue("0901000001");
+            var r1 = sheet.CreateRow(1); r1.CreateCell(0).SetCellValue("b@erp.test");
+            var r2 = sheet.CreateRow(2); r2.CreateCell(1).SetCellValue("0901000003");
+            var r3 = sheet.CreateRow(3); r3.CreateCell(0).SetCellValue("d@erp.test"); r3.CreateCell(1).SetCellValue("0901000004");
+            using (var file = File.Create(path))
+            {
+                book.Write(file);
+            }
+
+            var table = new AutoActivityNotificationEmail().ImportExcelFile(path);
+
+            Assert.Equal(2, table.Rows.Count);
+            Assert.Equal("a@erp.test", table.Rows[0]["Email"]);
+            Assert.Equal("0901000001", table.Rows[0]["Mobile"]);
+            Assert.Equal("b@erp.test", table.Rows[1]["Email"]);
+            Assert.Equal("", table.Rows[1]["Mobile"]);
+        }
+    }
+}
