@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
 using Mellatec.Data.SqlClient;
+using Coupon = Mellatec.Api.Domain.Coupon;
 
 namespace Mellatec.Server.Services.Contracts
 {
