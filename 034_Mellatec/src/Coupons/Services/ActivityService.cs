@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Mellatec.Api;
 using Mellatec.Api.Domain;
-using Mellatec.Api.Services;
 using Mellatec.Api.Domain.Coupons;
 using Mellatec.Coupons.Core;
 

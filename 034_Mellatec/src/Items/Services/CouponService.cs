@@ -7,7 +7,6 @@ using System.Data.Entity.Core.Objects;
 using System.Security.Cryptography;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api;
-using Mellatec.Api.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;

@@ -4,10 +4,7 @@ using System.Configuration;
 using System.Data;
 using System.Linq;
 using System.Web;
-using Mellatec.Api.Request;
-using Mellatec.Api.Request.ServiceRequest;
 using Mellatec.Api.Response;
-using Mellatec.Api.Response.ResultResponse;
 using Mellatec.Configuration.Xb2b;
 using Mellatec.Data.SqlClient;
 using Mellatec.Mobile.Notify;
@@ -16,7 +13,6 @@ using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Utilities.Helpers;
-using NvarcharCode = Mellatec.Api.Domain.NvarcharCode;
 using Push = Mellatec.Api.Enums.Push;
 
 namespace Mellatec.Email.Services

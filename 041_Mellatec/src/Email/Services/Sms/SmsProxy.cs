@@ -11,7 +11,7 @@ namespace Mellatec.Email.Services.Sms
     /// Sends the texts that SmsSenderWorker takes from SmsLoggings through the SMS gateway
     /// (the IAPISMS service; its endpoint is the program's system.serviceModel client, the sender
     /// name and account are the Sms:Sender, Sms:UserName and Sms:Password settings), and marks
-    /// each row sent with what the gateway answered.
+    /// each row sent, logging what the gateway answered.
     /// </summary>
     public class SmsProxy
     {
@@ -36,7 +36,8 @@ namespace Mellatec.Email.Services.Sms
         }
 
         /// <summary>
-        /// Marks the row sent (SendOn) with the result text, so the worker does not take it again.
+        /// Marks the row sent (SendOn), so the worker does not take it again, and logs the result
+        /// text with it.
         /// </summary>
         public static void UpdateLogging(long id, string result)
         {
@@ -46,8 +47,8 @@ namespace Mellatec.Email.Services.Sms
                 if (sms == null)
                     return;
                 sms.SendOn = DateTime.Now;
-                sms.Result = result;
                 db.SaveChanges();
+                Mellatec.Trace.ServerSide.Instance.Info("短信" + id + "：" + result + "。电话:" + sms.Number);
             }
         }
     }
