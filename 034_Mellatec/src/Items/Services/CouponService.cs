@@ -388,7 +388,7 @@ namespace Mellatec.Items.Services
             List<PointCoupons> list = new List<PointCoupons>();
 
             // CouponRangesId must have a value. A null here throws before the call is made.
-            return CouponPointsConfigsBLL.GetPointCouponListByDataSet(PageIndex, PageSize, CouponRangesId.Value, ref RowCount);
+            return CouponPointsConfigsBLL.GetPointCouponListByDataSet(PageIndex, PageSize, CouponRangesId.Value, out RowCount);
         }
 
 
