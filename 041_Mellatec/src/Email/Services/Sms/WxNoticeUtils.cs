@@ -11,7 +11,7 @@ namespace Mellatec.Email.Services.Sms
 {
     public class WxNoticeUtils
     {
-        public static string SEND_URL = "https://api.weixin.qq.com/cgi-bin/message/template/send?access_token={0}";
+        public static string SEND_URL = System.Configuration.ConfigurationManager.AppSettings["WeChat:TemplateSendUrl"] ?? "https://api.weixin.qq.com/cgi-bin/message/template/send?access_token={0}";
 
         /// 获取accessToken
         /// <summary>
