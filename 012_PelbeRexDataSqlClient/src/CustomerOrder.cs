@@ -1,4 +1,5 @@
-namespace PelbeRex.Data.SqlClient {
+[assembly: global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_Order2Discounts_CustomerOrders", "CustomerOrder", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(Mellatec.Data.SqlClient.CustomerOrder), "Order2Discounts", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.SqlClient.Order2Discounts))]
+namespace Mellatec.Data.SqlClient {
     using System;
     using System.Data.Entity.Core.Objects;
     using System.Data.Entity.Core.Objects.DataClasses;
@@ -3334,5 +3335,195 @@ namespace PelbeRex.Data.SqlClient {
             }
         }
         #endregion
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Int64 AddressId
+        {
+            get
+            {
+                return _AddressId;
+            }
+            set
+            {
+                OnAddressIdChanging(value);
+                ReportPropertyChanging("AddressId");
+                _AddressId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AddressId");
+                ReportPropertyChanged("AddressId");
+                OnAddressIdChanged();
+            }
+        }
+        private global::System.Int64 _AddressId;
+        partial void OnAddressIdChanging(global::System.Int64 value);
+        partial void OnAddressIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String DiscountType
+        {
+            get
+            {
+                return _DiscountType;
+            }
+            set
+            {
+                OnDiscountTypeChanging(value);
+                ReportPropertyChanging("DiscountType");
+                _DiscountType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "DiscountType");
+                ReportPropertyChanged("DiscountType");
+                OnDiscountTypeChanged();
+            }
+        }
+        private global::System.String _DiscountType;
+        partial void OnDiscountTypeChanging(global::System.String value);
+        partial void OnDiscountTypeChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Boolean> IsNeedInsurance
+        {
+            get
+            {
+                return _IsNeedInsurance;
+            }
+            set
+            {
+                OnIsNeedInsuranceChanging(value);
+                ReportPropertyChanging("IsNeedInsurance");
+                _IsNeedInsurance = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsNeedInsurance");
+                ReportPropertyChanged("IsNeedInsurance");
+                OnIsNeedInsuranceChanged();
+            }
+        }
+        private global::System.Nullable<global::System.Boolean> _IsNeedInsurance;
+        partial void OnIsNeedInsuranceChanging(global::System.Nullable<global::System.Boolean> value);
+        partial void OnIsNeedInsuranceChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.String OrderChannel
+        {
+            get
+            {
+                return _OrderChannel;
+            }
+            set
+            {
+                OnOrderChannelChanging(value);
+                ReportPropertyChanging("OrderChannel");
+                _OrderChannel = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OrderChannel");
+                ReportPropertyChanged("OrderChannel");
+                OnOrderChannelChanged();
+            }
+        }
+        private global::System.String _OrderChannel;
+        partial void OnOrderChannelChanging(global::System.String value);
+        partial void OnOrderChannelChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Byte PaymentTypeId
+        {
+            get
+            {
+                return _PaymentTypeId;
+            }
+            set
+            {
+                OnPaymentTypeIdChanging(value);
+                ReportPropertyChanging("PaymentTypeId");
+                _PaymentTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PaymentTypeId");
+                ReportPropertyChanged("PaymentTypeId");
+                OnPaymentTypeIdChanged();
+            }
+        }
+        private global::System.Byte _PaymentTypeId;
+        partial void OnPaymentTypeIdChanging(global::System.Byte value);
+        partial void OnPaymentTypeIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int32> PurchasingSiteId
+        {
+            get
+            {
+                return _PurchasingSiteId;
+            }
+            set
+            {
+                OnPurchasingSiteIdChanging(value);
+                ReportPropertyChanging("PurchasingSiteId");
+                _PurchasingSiteId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PurchasingSiteId");
+                ReportPropertyChanged("PurchasingSiteId");
+                OnPurchasingSiteIdChanged();
+            }
+        }
+        private global::System.Nullable<global::System.Int32> _PurchasingSiteId;
+        partial void OnPurchasingSiteIdChanging(global::System.Nullable<global::System.Int32> value);
+        partial void OnPurchasingSiteIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> orderConfirmOn
+        {
+            get
+            {
+                return _orderConfirmOn;
+            }
+            set
+            {
+                OnorderConfirmOnChanging(value);
+                ReportPropertyChanging("orderConfirmOn");
+                _orderConfirmOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "orderConfirmOn");
+                ReportPropertyChanged("orderConfirmOn");
+                OnorderConfirmOnChanged();
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _orderConfirmOn;
+        partial void OnorderConfirmOnChanging(global::System.Nullable<global::System.DateTime> value);
+        partial void OnorderConfirmOnChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [global::System.Xml.Serialization.XmlIgnoreAttribute()]
+        [global::System.Xml.Serialization.SoapIgnoreAttribute()]
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_Order2Discounts_CustomerOrders", "Order2Discounts")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Order2Discounts> Order2Discounts
+        {
+            get
+            {
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Order2Discounts>("PelbeRex_DevelopeModel.FK_Order2Discounts_CustomerOrders", "Order2Discounts");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Order2Discounts>("PelbeRex_DevelopeModel.FK_Order2Discounts_CustomerOrders", "Order2Discounts", value);
+                }
+            }
+        }
     }
 }
