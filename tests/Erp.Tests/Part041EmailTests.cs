@@ -7,7 +7,9 @@ using Mellatec;
 using Mellatec.Api.Domain;
 using Mellatec.Basic.Contracts;
 using Mellatec.Email.Services.Services;
+using Mellatec.Email.Services.Sms;
 using Mellatec.Trace.Services;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Erp.Tests
@@ -42,6 +44,26 @@ namespace Erp.Tests
             Assert.Single(sent);
             Assert.Contains("buyer@erp.test", sent[0]);
             Assert.Contains("service@erp.test", sent[0]);
+        }
+
+        [Fact]
+        public void PushTextTakesTheLastDigitsOfANumberAndLeavesAShortOneWhole()
+        {
+            var worker = new DeployDataWorker(0);
+
+            Assert.Equal("67890", worker.GetLastStr("SF1234567890", 5));
+            Assert.Equal("ABC", worker.GetLastStr("ABC", 5));
+        }
+
+        [Fact]
+        public void WeChatDeliveryNoticeFillsTheTemplateKeywordsInOrderInBlack()
+        {
+            var data = JObject.FromObject(WxNoticeUtils.DeliveryNotice("您的订单已发货", "SO1001", "2026-12-14 10:00", "2 件", "已发货", "谢谢"));
+
+            Assert.Equal(new[] { "first", "keyword1", "keyword2", "keyword3", "keyword4", "remark" }, data.Properties().Select(p => p.Name).ToArray());
+            Assert.Equal("SO1001", (string)data["keyword1"]["value"]);
+            Assert.Equal("已发货", (string)data["keyword4"]["value"]);
+            Assert.All(data.Properties(), p => Assert.Equal("#000", (string)p.Value["color"]));
         }
     }
 }
