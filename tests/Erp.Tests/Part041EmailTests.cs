@@ -7,7 +7,9 @@ using Mellatec;
 using Mellatec.Api.Domain;
 using Mellatec.Basic.Contracts;
 using Mellatec.Email.Services.Services;
+using Mellatec.Email.Services;
 using Mellatec.Email.Services.Sms;
+using Mellatec.Mobile.Notify;
 using Mellatec.Trace.Services;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -64,6 +66,27 @@ namespace Erp.Tests
             Assert.Equal("SO1001", (string)data["keyword1"]["value"]);
             Assert.Equal("已发货", (string)data["keyword4"]["value"]);
             Assert.All(data.Properties(), p => Assert.Equal("#000", (string)p.Value["color"]));
+        }
+
+        [Fact]
+        public void BaiduPushSendsAnIosDeviceTheApsNoticeAndAnAndroidDeviceTheTitledOne()
+        {
+            string ios = "ios-" + Guid.NewGuid().ToString("N");
+            string android = "android-" + Guid.NewGuid().ToString("N");
+            var service = new NotifyService();
+
+            service.SendNotificationByBaidu(ios, 11, 2, "Box", "Your box has arrived");
+            service.SendNotificationByBaidu(android, 12, 1, "Box", "Your box has arrived");
+
+            string[] sent;
+            lock (PushOutbox.Sent) sent = PushOutbox.Sent.ToArray();
+            var toIos = sent.Single(l => l.Contains(ios)).Split('\t');
+            var toAndroid = sent.Single(l => l.Contains(android)).Split('\t');
+            Assert.Equal(ios + "/11", toIos[1]);
+            Assert.Equal("Box Your box has arrived", (string)JObject.Parse(toIos[2])["aps"]["alert"]);
+            Assert.Equal(android + "/12", toAndroid[1]);
+            Assert.Equal("Box", (string)JObject.Parse(toAndroid[2])["title"]);
+            Assert.Null(JObject.Parse(toAndroid[2])["aps"]);
         }
     }
 }
