@@ -6,20 +6,18 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Mellatec.Security;
 using Mellatec.Api.Rights;
-using Mellatec.Api.Domain.Orders;
 using Mellatec.Api.Domain;
-using Mellatec.Api.Domain.Items;
 using Mellatec.Api.Enums;
 using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Data;
 using System.Data.SqlClient;
 using Mellatec.Data.SqlClient;
-using Mellatec.Api.Query;
 using Mellatec.Cache.Contracts;
 using Mellatec.Passport.Contracts;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Translator;
 using Mellatec.Utilities.Helpers;
+using FrontWebsite = Mellatec.Api.Domain.FrontWebsite;
 namespace Mellatec.Web.UI.WebControls
 {
     #region UserFrontWebsitesDropDownList
