@@ -6,6 +6,7 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Api.Domain;
 using System.Data;
 using Mellatec.Api;
+using Activity = Mellatec.Api.Domain.Activity;
 namespace Mellatec.Coupons.Core
 {
     /// <summary>
