@@ -23,59 +23,30 @@ namespace Erp.Tests
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mail", name);
         }
 
-        /// <summary>
-        /// The mail job, run in an application domain of its own: once a test has run System.Web
-        /// (the web controls' tests), Mono reads ConfigurationManager's settings through the web
-        /// configuration, which knows nothing of this assembly's App.config.
-        /// </summary>
-        public class MailJob : MarshalByRefObject
-        {
-            public string[] StoreAndSend(string subject)
-            {
-                Kernel.AddService<IEmailSendService, EmailService>();
-                var mail = new Mail
-                {
-                    Website = new FrontWebsite { WebsiteId = 15, WebsiteName = "Customer Service" },
-                    Subject = subject,
-                    HtmlMsg = "<p>Your box is ready</p>",
-                    To = new List<MailAddress> { new MailAddress("buyer@erp.test", "Buyer") }
-                };
-                if (!Kernel.GetService<IEmailSendService>().StoreMailToHardDisk(mail) || Directory.GetFiles(Folder("store"), "*.xml").Length == 0)
-                    return null;
-
-                new EmailSenderWorker().Run(new BackgroundWorker { WorkerReportsProgress = true });
-
-                return Directory.GetFiles(Folder("store"), "*.xml")
-                    .Concat(Directory.GetFiles(Folder("pickup"), "*.eml").Select(File.ReadAllText).Where(t => t.Contains(subject)))
-                    .ToArray();
-            }
-        }
-
         [Fact]
         public void StoredMailIsSentIntoThePickupDirectoryByTheMailWorker()
         {
+            ExeConfiguration.Keep();
+            Kernel.AddService<IEmailSendService, EmailService>();
             string subject = "Order " + Guid.NewGuid().ToString("N");
-            var setup = new AppDomainSetup
+            var mail = new Mail
             {
-                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = typeof(MailJob).Assembly.Location + ".config"
+                Website = new FrontWebsite { WebsiteId = 15, WebsiteName = "Customer Service" },
+                Subject = subject,
+                HtmlMsg = "<p>Your box is ready</p>",
+                To = new List<MailAddress> { new MailAddress("buyer@erp.test", "Buyer") }
             };
-            var domain = AppDomain.CreateDomain("mail job", null, setup);
-            string[] left;
-            try
-            {
-                var job = (MailJob)domain.CreateInstanceAndUnwrap(typeof(MailJob).Assembly.FullName, typeof(MailJob).FullName);
-                left = job.StoreAndSend(subject);
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
 
-            Assert.NotNull(left);
-            var sent = Assert.Single(left);
-            Assert.Contains("buyer@erp.test", sent);
-            Assert.Contains("service@erp.test", sent);
+            Assert.True(Kernel.GetService<IEmailSendService>().StoreMailToHardDisk(mail));
+            Assert.NotEmpty(Directory.GetFiles(Folder("store"), "*.xml"));
+
+            new EmailSenderWorker().Run(new BackgroundWorker { WorkerReportsProgress = true });
+
+            Assert.Empty(Directory.GetFiles(Folder("store"), "*.xml"));
+            var sent = Directory.GetFiles(Folder("pickup"), "*.eml").Select(File.ReadAllText).Where(t => t.Contains(subject)).ToList();
+            Assert.Single(sent);
+            Assert.Contains("buyer@erp.test", sent[0]);
+            Assert.Contains("service@erp.test", sent[0]);
         }
 
         [Fact]
