@@ -2510,6 +2510,9 @@ CONSTRAINT [PK_Districts] PRIMARY KEY ([DistrictId])
 GO
 CREATE TABLE [dbo].[ExchangeRateDetails] (
 [ID] tinyint NOT NULL,
+[Rate] decimal(18,6) NOT NULL,
+[CustomerRate] decimal(18,6) NULL,
+[CreatedOn] datetime NOT NULL,
 [ExchangeRateMaster_RateMasterId] int NULL,
 CONSTRAINT [PK_ExchangeRateDetails] PRIMARY KEY ([ID])
 )
@@ -4402,6 +4405,7 @@ CONSTRAINT [PK_ExpressOrdersSortings] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[ExpressOrderStatus] (
 [ID] tinyint NOT NULL,
+[CnName] nvarchar(max) NULL,
 CONSTRAINT [PK_ExpressOrderStatus] PRIMARY KEY ([ID])
 )
 GO
@@ -5886,7 +5890,9 @@ CONSTRAINT [PK_FinanceAccountBalanceDetails] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[FinanceAccountRelations] (
 [ID] tinyint NOT NULL,
-[FinanceAccountBankId] int NOT NULL,
+[FinanceAccountBankId] uniqueidentifier NOT NULL,
+[FinanceAccountId] uniqueidentifier NOT NULL,
+[IsDefault] bit NOT NULL,
 CONSTRAINT [PK_FinanceAccountRelations] PRIMARY KEY ([ID])
 )
 GO
@@ -6326,7 +6332,7 @@ CONSTRAINT [PK_ProductClickQuantities] PRIMARY KEY ([Id])
 )
 GO
 CREATE TABLE [dbo].[PurchaseOrder2FinanceOperations] (
-[ID] tinyint NOT NULL,
+[ID] uniqueidentifier NOT NULL,
 [FinanceAmountId] uniqueidentifier NOT NULL,
 [OperationById] bigint NOT NULL,
 [OperationByName] nvarchar(max) NULL,
@@ -6334,7 +6340,7 @@ CREATE TABLE [dbo].[PurchaseOrder2FinanceOperations] (
 [OperationTypeId] int NOT NULL,
 [PurchaseAmount] decimal(18,4) NULL,
 [PurchaseOrderId] bigint NOT NULL,
-[RecordId] bigint NOT NULL,
+[RecordId] uniqueidentifier NOT NULL,
 CONSTRAINT [PK_PurchaseOrder2FinanceOperations] PRIMARY KEY ([ID])
 )
 GO
@@ -6373,7 +6379,7 @@ CONSTRAINT [PK_PurchaseOrder2Settlements] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[PurchaseOrderFinanceAmountRecords] (
-[RecordId] bigint IDENTITY(1,1) NOT NULL,
+[RecordId] uniqueidentifier NOT NULL,
 [AccountId] uniqueidentifier NOT NULL,
 [AccountingTime] datetime NULL,
 [CreatedById] bigint NOT NULL,
@@ -7380,12 +7386,14 @@ CONSTRAINT [PK_RefundAuditSortings] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [DIC].[RefundIncomeStatus] (
 [ID] tinyint NOT NULL,
+[CnName] nvarchar(max) NULL,
 [DeletionStateCode] tinyint NOT NULL,
 CONSTRAINT [PK_RefundIncomeStatus] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [DIC].[RefundPaymentStatus] (
 [ID] tinyint NOT NULL,
+[CnName] nvarchar(max) NULL,
 [DeletionStateCode] tinyint NOT NULL,
 CONSTRAINT [PK_RefundPaymentStatus] PRIMARY KEY ([ID])
 )
@@ -8364,6 +8372,7 @@ CREATE TABLE [Finance].[FinanceAmounts] (
 [AccountingTime] datetime NULL,
 [StatusId] tinyint NOT NULL,
 [WebsiteId] int NULL,
+[TypeId] tinyint NULL,
 CONSTRAINT [PK_FinanceAmounts] PRIMARY KEY ([AmountId])
 )
 GO
@@ -9514,8 +9523,8 @@ CREATE TABLE [dbo].[StockOutCollectBoxes] (
 [ShippingMark] nvarchar(max) NULL,
 [TargetWarehouseId] int NULL,
 [TotalQuantity] int NULL,
-[TotalVolume] decimal(18,4) NOT NULL,
-[TotalWeight] decimal(18,4) NOT NULL,
+[TotalVolume] decimal(18,4) NULL,
+[TotalWeight] decimal(18,4) NULL,
 [TranationalFreightTypeId] tinyint NOT NULL,
 [TypeId] tinyint NOT NULL,
 [VipCode] nvarchar(max) NULL,
