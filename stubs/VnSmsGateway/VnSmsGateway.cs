@@ -19,7 +19,7 @@ namespace VnSmsGateway
 
         public string Outbox { get; set; }
 
-        public static ServiceHost Start(string address, string outbox)
+        public static IDisposable Start(string address, string outbox)
         {
             var host = new ServiceHost(new VnSmsGateway { Outbox = outbox }, new Uri(address));
             host.AddServiceEndpoint(typeof(IAPISMS), new BasicHttpBinding(), "");
