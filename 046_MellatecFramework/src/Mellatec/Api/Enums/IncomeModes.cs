@@ -15,6 +15,7 @@ namespace Mellatec.Api.Enums
         TransnationalRefund = 6,
         使用优惠券充值 = 7,
         经理返利 = 8,
-        销售返利 = 9
+        销售返利 = 9,
+        充值优惠券 = 10
     }
 }
