@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using Mellatec.Api.Enums;
 using Mellatec.Coupons.Services;
+using Mellatec.Items.Services;
 using NPOI.HSSF.UserModel;
 using Xunit;
 
@@ -30,6 +32,15 @@ namespace Erp.Tests
             Assert.Equal("0901000001", table.Rows[0]["Mobile"]);
             Assert.Equal("b@erp.test", table.Rows[1]["Email"]);
             Assert.Equal("", table.Rows[1]["Mobile"]);
+        }
+
+        [Fact]
+        public void CouponsEffectiveAfterTheyExpireAreRefusedBeforeAnyIsMade()
+        {
+            var ex = Assert.Throws<Exception>(() => new CouponService().CreatedCoupon(9, 100, "THB", DateTime.Today.AddDays(8), DateTime.Today.AddDays(7), 3, 4, 4,
+                0, "系统", null, "系统", 1001, CouponTypes.SendCoupon, CouponStatus.未读取, CouponConsumeRanges.全部));
+
+            Assert.Equal("生效时间不能大于失效时间!", ex.Message);
         }
     }
 }
