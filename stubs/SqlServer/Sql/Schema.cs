@@ -1,6 +1,6 @@
 // SQL Server stand-in: T-SQL CREATE TABLE and CREATE INDEX in SQLite's dialect. Column types keep
 // their T-SQL names (SQLite reports them back, so result sets carry SQL Server types); an IDENTITY
-// column becomes INTEGER PRIMARY KEY AUTOINCREMENT; text columns compare case-insensitively as
+// column becomes INTEGER PRIMARY KEY AUTOINCREMENT (a second one is set from it by a trigger); text columns compare case-insensitively as
 // SQL Server's default collation does; a rowversion column gets 8 random bytes by default; constraints other than
 // PRIMARY KEY, UNIQUE and DEFAULT are left out.
 using System;
@@ -25,7 +25,7 @@ namespace SqlServerStandIn.Sql
 
             var cols = new List<string>();
             var constraints = new List<string>();
-            string identity = null;
+            var identities = new List<string>();
             List<string> pk = null;
             foreach (var item in items)
             {
@@ -41,22 +41,29 @@ namespace SqlServerStandIn.Sql
                 }
                 if (item[k].Is("FOREIGN") || item[k].Is("CHECK") || item[k].Is("INDEX") || k > 0) continue;
                 var big = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-                cols.Add(Column(item, big, ref identity, ref pk));
+                cols.Add(Column(item, big, identities, ref pk));
                 foreach (var b in big) bigIdentity.Add(name + "." + b);
                 if (item.Count > 1) columnTypes[item[0].Text] = item[1].Text + (item.Count > 2 && item[2].IsOp("(") ? string.Concat(item.Skip(2).TakeWhile(x => !x.IsOp(")")).Select(x => x.Text)) + ")" : "");
             }
+            // the identity that is the primary key (else the first) becomes the row id; a table that two models map with
+            // an identity each (goods.Shops: ShopId and Id) has the others set to the same number when the insert leaves them out
+            string identity = identities.FirstOrDefault(x => pk != null && pk.Count == 1 && pk[0].Equals(x, StringComparison.OrdinalIgnoreCase)) ?? identities.FirstOrDefault();
+            var triggers = "";
             if (identity != null)
             {
                 for (int c = 0; c < cols.Count; c++)
                     if (cols[c].StartsWith(Q(identity) + " ")) cols[c] = Q(identity) + " INTEGER PRIMARY KEY AUTOINCREMENT";
                 if (pk != null && !(pk.Count == 1 && pk[0].Equals(identity, StringComparison.OrdinalIgnoreCase)))
                     constraints.Add("UNIQUE (" + string.Join(", ", pk.Select(Q)) + ")");
+                foreach (var other in identities.Where(x => x != identity))
+                    triggers += "; CREATE " + (temp ? "TEMP " : "") + "TRIGGER IF NOT EXISTS " + Q(name + "_" + other + "_identity") + " AFTER INSERT ON " + Q(name)
+                        + " WHEN new." + Q(other) + " IS NULL BEGIN UPDATE " + Q(name) + " SET " + Q(other) + " = new.rowid WHERE rowid = new.rowid; END";
             }
             else if (pk != null) constraints.Add("PRIMARY KEY (" + string.Join(", ", pk.Select(Q)) + ")");
-            return "CREATE " + (temp ? "TEMP " : "") + "TABLE IF NOT EXISTS " + Q(name) + " (" + string.Join(", ", cols.Concat(constraints)) + ")";
+            return "CREATE " + (temp ? "TEMP " : "") + "TABLE IF NOT EXISTS " + Q(name) + " (" + string.Join(", ", cols.Concat(constraints)) + ")" + triggers;
         }
 
-        static string Column(List<Token> c, ISet<string> bigIdentity, ref string identity, ref List<string> pk)
+        static string Column(List<Token> c, ISet<string> bigIdentity, List<string> identities, ref List<string> pk)
         {
             string name = c[0].Text;
             int i = 1;
@@ -75,7 +82,7 @@ namespace SqlServerStandIn.Sql
                 var k = c[i];
                 if (k.Is("IDENTITY"))
                 {
-                    identity = name;
+                    identities.Add(name);
                     if (sqlType?.Kind == SqlKind.BigInt) bigIdentity.Add(name);
                     if (i + 1 < c.Count && c[i + 1].IsOp("(")) i = Rewriter.Match(c, i + 1);
                 }
