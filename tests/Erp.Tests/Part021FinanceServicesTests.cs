@@ -82,7 +82,7 @@ namespace Erp.Tests
     }
 
     /// <summary>
-    /// 021's finance close check on the SQL Server stand-in, through the ERP model's connection string.
+    /// 021's finance close check and wallet balance on the SQL Server stand-in, through the ERP model's connection string.
     /// </summary>
     [Collection("SqlServer")]
     public class Part021FinanceCloseTests
@@ -131,6 +131,29 @@ namespace Erp.Tests
             Assert.Throws<MellatecException>(() => finance.CheckFinanceCloseAccount(FinanceCloseType.ProductPurchase, new DateTime(2024, 6, 30), 9021, "zh-cn"));
             Assert.True(finance.CheckFinanceCloseAccount(FinanceCloseType.ProductPurchase, new DateTime(2024, 7, 1), 9021, "zh-cn"));
             Assert.True(finance.CheckFinanceCloseAccount(FinanceCloseType.中转账单, new DateTime(2024, 6, 1), 9021, "zh-cn"));
+        }
+
+        [Fact]
+        public void MallBalanceIsIncomeLessPayOfLiveJournalRowsPerCurrency()
+        {
+            using (var db = new ErpEntities(erp))
+            {
+                // whole amounts in riel, cents in dollars; the deleted row drops out
+                foreach (var (currency, income, pay, deleted) in new[] { ("KHR", 100m, 0m, 0), ("KHR", 0m, 40m, 0), ("USD", 10.25m, 0m, 0), ("USD", 0m, 3.5m, 0), ("USD", 0m, 5m, 1) })
+                    db.MallPayAccountJournals.AddObject(new MallPayAccountJournal
+                    {
+                        MallPayAccountJournalNo = "J" + Guid.NewGuid().ToString("N"), OutTradeSN = "T", PayAccountId = 9021, CurrencyCode = currency,
+                        Income = income, Pay = pay, CreatedOn = DateTime.Now, CreatedById = 1, CreatedByName = "t", ModifiedOn = DateTime.Now,
+                        ModifiedById = 1, ModifiedByName = "t", DeletionStateCode = (byte)deleted, UniqueId = Guid.NewGuid()
+                    });
+                db.SaveChanges();
+            }
+            Configure();
+            var service = new MallBalanceService();
+
+            Assert.Equal(60m, service.GetMallBalance(9021, "KHR"));
+            Assert.Equal(6.75m, service.GetMallBalance(9021, "USD"));
+            Assert.Equal(0m, service.GetMallBalance(9021, "EUR"));
         }
     }
 }

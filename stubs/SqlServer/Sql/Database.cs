@@ -15,7 +15,8 @@ namespace SqlServerStandIn.Sql
         readonly string connectionString;
         readonly ConcurrentDictionary<string, BlockStmt> parsed = new ConcurrentDictionary<string, BlockStmt>();
         public readonly ConcurrentDictionary<string, Procedure> Procedures = new ConcurrentDictionary<string, Procedure>(StringComparer.OrdinalIgnoreCase);
-        public readonly ConcurrentDictionary<string, string> ColumnTypes = new ConcurrentDictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        public readonly ConcurrentDictionary<string, string> ColumnTypes = new ConcurrentDictionary<string, string>(StringComparer.OrdinalIgnoreCase);   // by column name alone (the last table's)
+        public readonly ConcurrentDictionary<string, Dictionary<string, string>> TableColumns = new ConcurrentDictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);   // by table, then column
         public readonly ISet<string> BigIdentity = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public string Name = "Erp";
 

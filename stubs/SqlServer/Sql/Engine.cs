@@ -352,7 +352,7 @@ namespace SqlServerStandIn.Sql
             return rows.Count > 0 ? rows[0][0] : DBNull.Value;
         }
 
-        Rewritten Rewrite(List<Token> t, Scope sc) => Rewriter.Rewrite(t, n => IsString(n, sc), c => db.ColumnTypes.TryGetValue(c, out var ct) ? ct : null);
+        Rewritten Rewrite(List<Token> t, Scope sc) => Rewriter.Rewrite(t, n => IsString(n, sc), db.TableColumns, db.ColumnTypes);
 
         static bool IsString(string name, Scope sc) =>
             sc.Vars.TryGetValue(name, out var v) && ((v.Type != null && v.Type.Kind == SqlKind.NVarChar) || (v.Type == null && v.Value is string));
@@ -361,7 +361,7 @@ namespace SqlServerStandIn.Sql
         {
             if (t.Count == 0) return;
             string first = t[0].Upper;
-            if (first == "CREATE" && t.Count > 2 && t[1].Is("TABLE")) { Raw(Schema.CreateTable(t, db.BigIdentity, db.ColumnTypes)); return; }
+            if (first == "CREATE" && t.Count > 2 && t[1].Is("TABLE")) { Raw(Schema.CreateTable(t, db.BigIdentity, db.ColumnTypes, db.TableColumns)); return; }
             if (first == "CREATE" && t.Take(4).Any(x => x.Is("INDEX"))) { Raw(Schema.CreateIndex(t)); return; }
             if (first == "ALTER" && t.Count > 3 && t[1].Is("TABLE") && (t[3].Is("ADD") && t.Count > 4 && (t[4].Is("CONSTRAINT") || t[4].Is("PRIMARY") || t[4].Is("FOREIGN")) || t[3].Is("WITH") || t[3].Is("CHECK") || t[3].Is("NOCHECK"))) return;
             if (first == "DROP" && t.Count > 2 && (t[1].Is("PROC") || t[1].Is("PROCEDURE"))) { db.Procedures.TryRemove(t[^1].Text, out _); return; }
@@ -382,7 +382,7 @@ namespace SqlServerStandIn.Sql
             }
             if (columns.Count > 0)
             {
-                Sink?.Rows(Types(columns, rows, rw.Hints), rows);
+                Sink?.Rows(Types(columns, rows, rw), rows);
                 rowCount = rows.Count;
             }
             else rowCount = changes;
@@ -517,15 +517,17 @@ namespace SqlServerStandIn.Sql
             }
         }
 
-        /// <summary>The SQL Server type of each result column: a CAST in the query, else the column's declared type, else its values.</summary>
-        List<ResultColumn> Types(List<(string Name, string DeclType)> columns, List<object[]> rows, Dictionary<string, string> hints)
+        /// <summary>The SQL Server type of each result column: the type the query gives it (a CAST, an aggregate or arithmetic
+        /// of typed columns), else the column's declared type, else its values.</summary>
+        List<ResultColumn> Types(List<(string Name, string DeclType)> columns, List<object[]> rows, Rewritten rw)
         {
             var r = new List<ResultColumn>();
             for (int i = 0; i < columns.Count; i++)
             {
                 var (name, decl) = columns[i];
                 SqlType t = null;
-                if (hints.TryGetValue(name, out var hint)) t = SqlType.Parse(hint);
+                if (rw.Hints.TryGetValue(name, out var hint)) t = SqlType.Parse(hint);
+                if (t == null && decl == null && rw.Columns != null && rw.Columns.Count == columns.Count) t = SqlType.Parse(rw.Columns[i]);
                 if (t == null && decl == "INTEGER") t = new SqlType(SqlKind.Int);
                 if (t == null && decl != null) t = SqlType.Parse(decl);
                 if (t == null)

@@ -20,6 +20,7 @@ namespace SqlServerStandIn.Sql
         public HashSet<string> Params = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public Dictionary<string, string> Hints = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         public HashSet<string> Names = new HashSet<string>(StringComparer.OrdinalIgnoreCase);   // identifiers and aliases the statement names
+        public List<string> Columns;   // the type of each item of the outer select list that SQLite can't tell (else null); null where it has a *
     }
 
     static class Rewriter
@@ -39,11 +40,15 @@ namespace SqlServerStandIn.Sql
         public static string GuidExpression => NewGuid;
         public static string NowExpression => Now;
 
-        public static Rewritten Rewrite(List<Token> src, Func<string, bool> isStringVar, Func<string, string> columnType = null)
+        /// <summary>tables: the column types of each table by its name; columns: a type for each column name, for a column
+        /// that no table of the statement holds.</summary>
+        public static Rewritten Rewrite(List<Token> src, Func<string, bool> isStringVar,
+            IReadOnlyDictionary<string, Dictionary<string, string>> tables = null, IReadOnlyDictionary<string, string> columns = null)
         {
             var r = new Rewritten();
             var toks = Structural(src);
-            CollectHints(toks, r.Hints, columnType);
+            var columnType = ColumnTypes(toks, tables, columns);
+            r.Columns = CollectHints(toks, r.Hints, columnType);
             foreach (var k in toks) if (k.IsIdent || k.Kind == TokKind.String) r.Names.Add(k.Text);
 
             var o = new List<string>();
@@ -163,10 +168,11 @@ namespace SqlServerStandIn.Sql
                 if (k.IsOp("+") && i > 0 && IsOperandEnd(toks[i - 1]) && next != null)
                 {
                     var pv = toks[i - 1];
-                    bool left = pv.Kind == TokKind.String || (pv.Kind == TokKind.Variable && isStringVar(pv.Text)) || closedString || CharColumn(pv, columnType);
+                    bool left = pv.Kind == TokKind.String || (pv.Kind == TokKind.Variable && isStringVar(pv.Text)) || closedString
+                        || CharColumn(i > 2 && toks[i - 2].IsOp(".") ? toks[i - 3].Text : null, pv, columnType);
                     bool right = next.Kind == TokKind.String || (next.Kind == TokKind.Variable && isStringVar(next.Text))
-                        || (next.IsIdent && !(i + 2 < toks.Count && (toks[i + 2].IsOp("(") || toks[i + 2].IsOp("."))) && CharColumn(next, columnType))
-                        || (next.IsIdent && i + 3 < toks.Count && toks[i + 2].IsOp(".") && toks[i + 3].IsIdent && !(i + 4 < toks.Count && toks[i + 4].IsOp("(")) && CharColumn(toks[i + 3], columnType))
+                        || (next.IsIdent && !(i + 2 < toks.Count && (toks[i + 2].IsOp("(") || toks[i + 2].IsOp("."))) && CharColumn(null, next, columnType))
+                        || (next.IsIdent && i + 3 < toks.Count && toks[i + 2].IsOp(".") && toks[i + 3].IsIdent && !(i + 4 < toks.Count && toks[i + 4].IsOp("(")) && CharColumn(next.Text, toks[i + 3], columnType))
                         || (next.Kind == TokKind.Word && (StringFunctions.Contains(next.Text) || (next.Is("CONVERT") && i + 3 < toks.Count && toks[i + 3].Kind == TokKind.String && IsCharType(toks[i + 3].Text))));
                     if (left || right || frames.Peek().Chain) { o.Add("||"); frames.Peek().Chain = true; continue; }
                 }
@@ -178,8 +184,35 @@ namespace SqlServerStandIn.Sql
         }
 
         /// <summary>A column that the schema declares as a character type.</summary>
-        static bool CharColumn(Token t, Func<string, string> columnType) =>
-            t.IsIdent && columnType != null && columnType(t.Text) is string type && IsCharType(type);
+        static bool CharColumn(string qualifier, Token t, Func<string, string, string> columnType) =>
+            t.IsIdent && columnType(qualifier, t.Text) is string type && IsCharType(type);
+
+        static readonly HashSet<string> NoAlias = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+            { "WHERE", "ON", "INNER", "LEFT", "RIGHT", "FULL", "CROSS", "OUTER", "JOIN", "GROUP", "ORDER", "HAVING", "UNION", "EXCEPT", "INTERSECT",
+              "SET", "VALUES", "SELECT", "OPTION", "WITH", "OUTPUT", "DEFAULT", "FROM", "AND", "OR", "WHEN", "THEN", "ELSE", "END", "FOR", "INTO", "IS", "IN", "NOT", "APPLY" };
+
+        /// <summary>The declared type of a column as the statement names it (qualifier: a table or its alias, or null):
+        /// looked up in the table the qualifier stands for, else in the tables the statement names, else by its name alone.</summary>
+        static Func<string, string, string> ColumnTypes(List<Token> t, IReadOnlyDictionary<string, Dictionary<string, string>> tables, IReadOnlyDictionary<string, string> columns)
+        {
+            var aliases = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            var named = new List<Dictionary<string, string>>();
+            for (int i = 0; tables != null && i < t.Count; i++)
+            {
+                if (!t[i].IsIdent || (i > 0 && t[i - 1].IsOp(".")) || (i + 1 < t.Count && t[i + 1].IsOp(".")) || !tables.TryGetValue(t[i].Text, out var cols)) continue;
+                named.Add(cols);
+                aliases[t[i].Text] = t[i].Text;
+                int a = i + 1 < t.Count && t[i + 1].Is("AS") ? i + 2 : i + 1;
+                if (a < t.Count && (t[a].Kind == TokKind.Name || (t[a].Kind == TokKind.Word && !NoAlias.Contains(t[a].Text)))) aliases[t[a].Text] = t[i].Text;
+            }
+            return (qualifier, column) =>
+            {
+                string type;
+                if (qualifier != null && aliases.TryGetValue(qualifier, out var table)) return tables[table].TryGetValue(column, out type) ? type : null;
+                foreach (var cols in named) if (cols.TryGetValue(column, out type)) return type;
+                return columns != null && columns.TryGetValue(column, out type) ? type : null;
+            };
+        }
 
         static bool IsOperandEnd(Token t) => t.Kind == TokKind.String || t.Kind == TokKind.Variable || t.Kind == TokKind.Number || t.Kind == TokKind.Name || t.IsOp(")") || (t.Kind == TokKind.Word && !ChainBreakers.Contains(t.Text));
 
@@ -251,11 +284,17 @@ namespace SqlServerStandIn.Sql
             return t;
         }
 
-        /// <summary>Types of the result columns that SQLite can't tell: an alias whose expression is a CAST/CONVERT
-        /// (or a CASE of them), DATEADD/GETDATE, an aggregate of a table column, or a column of a subquery
-        /// (Project1.C1 AS C2) that has such an alias. Aliases are told apart by the subquery they stand in;
-        /// those of the outer select list land in hints.</summary>
-        static void CollectHints(List<Token> t, Dictionary<string, string> hints, Func<string, string> columnType)
+        static readonly HashSet<string> ItemEnd = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+            { "FROM", "WHERE", "GROUP", "ORDER", "HAVING", "UNION", "EXCEPT", "INTERSECT", "INTO", "OPTION", "FOR" };
+
+        /// <summary>Types of the result columns that SQLite can't tell, worked out as SQL Server does for each select item
+        /// of every subquery: a CAST/CONVERT, DATEADD/GETDATE, a CASE (its branches), ISNULL, arithmetic (decimal - decimal is
+        /// decimal, money + money money ...) and SUM/MIN/MAX/AVG follow their operands, down to the columns of the tables that
+        /// the statement names (by table or alias) and of its subqueries ([GroupBy1].[A1] over SUM([Filter1].[A1]) over
+        /// [Extent1].[Income] - [Extent1].[Pay] AS [A1]). Aliases are told apart by the subquery they stand in. The outer select
+        /// list's land in hints by alias, and come back by position (null for a plain table column, whose type SQLite reports;
+        /// no list where the select list has a *).</summary>
+        static List<string> CollectHints(List<Token> t, Dictionary<string, string> hints, Func<string, string, string> columnType)
         {
             // the innermost parenthesis around each token, and the alias of each subquery "( SELECT ... ) AS alias"
             var group = new int[t.Count];
@@ -274,43 +313,247 @@ namespace SqlServerStandIn.Sql
             }
             string Scope(int i) => group[i] < 0 ? "" : alias.TryGetValue(group[i], out var n) ? n : "#" + group[i];
 
-            var found = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            for (int i = 1; i + 1 < t.Count; i++)
+            // the select items: (first token, end, alias token or -1, the parenthesis of their select)
+            var items = new List<(int From, int To, int As, int Group)>();
+            List<int> outer = null;
+            bool star = false;
+            for (int i = 0; i < t.Count; i++)
             {
-                if (!t[i].Is("AS") || !t[i + 1].IsIdent) continue;
-                string key = Scope(i) + "." + t[i + 1].Text;
-                var prev = t[i - 1];
-                if (prev.IsOp(")"))
+                if (!t[i].Is("SELECT")) continue;
+                int g = group[i], j = i + 1;
+                if (j < t.Count && (t[j].Is("DISTINCT") || t[j].Is("ALL"))) j++;
+                if (j < t.Count && t[j].Is("TOP"))
                 {
-                    int d = 0, j = i - 1;
-                    for (; j >= 0; j--) { if (t[j].IsOp(")")) d++; else if (t[j].IsOp("(") && --d == 0) break; }
-                    if (j > 0 && t[j - 1].Is("CONVERT") && t[j + 1].Kind == TokKind.String) found[key] = t[j + 1].Text;
-                    else if (j > 0 && (t[j - 1].Is("DATEADD") || t[j - 1].Is("GETDATE") || t[j - 1].Is("SYSDATETIME"))) found[key] = "datetime";
-                    else if (j > 0 && columnType != null && (t[j - 1].Is("SUM") || t[j - 1].Is("MIN") || t[j - 1].Is("MAX") || t[j - 1].Is("AVG")) && t[i - 2].IsIdent)
-                    {
-                        var ct = columnType(t[i - 2].Text);
-                        if (ct != null) found[key] = ct;
-                    }
+                    j++;
+                    j = j < t.Count && t[j].IsOp("(") ? Match(t, j) + 1 : j + 1;
+                    if (j < t.Count && t[j].Is("PERCENT")) j++;
+                    if (j + 1 < t.Count && t[j].Is("WITH") && t[j + 1].Is("TIES")) j += 2;
                 }
-                else if (prev.Is("END"))
+                bool isOuter = g < 0 && outer == null;
+                if (isOuter) outer = new List<int>();
+                for (int start = j; j <= t.Count; j++)
                 {
-                    int d = 0, j = i - 1;
-                    for (; j >= 0; j--) { if (t[j].Is("END")) d++; else if (t[j].Is("CASE") && --d == 0) break; }
-                    for (int k = j + 1; k > 0 && k < i - 2; k++)
-                        if (t[k].Is("CONVERT") && t[k + 1].IsOp("(") && t[k + 2].Kind == TokKind.String) { found[key] = t[k + 2].Text; break; }
+                    if (j < t.Count && !(group[j] == g && (t[j].IsOp(",") || t[j].IsOp(")") || t[j].IsOp(";") || (t[j].Kind == TokKind.Word && ItemEnd.Contains(t[j].Text))))) continue;
+                    if (j > start)
+                    {
+                        int a = -1;
+                        if (j - start > 2 && t[j - 2].Is("AS") && t[j - 1].IsIdent) a = j - 1;
+                        else if (j - start > 1 && (t[j - 1].Kind == TokKind.Name || (t[j - 1].Kind == TokKind.Word && !t[j - 1].Is("END") && !t[j - 1].Is("NULL")))
+                            && (t[j - 2].IsOp(")") || t[j - 2].IsIdent) && !t[j - 2].Is("CASE")) a = j - 1;
+                        if (isOuter) { outer.Add(items.Count); star |= t[(a < 0 ? j : a) - 1].IsOp("*"); }
+                        items.Add((start, a < 0 ? j : a > 0 && t[a - 1].Is("AS") ? a - 1 : a, a, g));
+                    }
+                    if (j == t.Count || !t[j].IsOp(",")) break;
+                    start = j + 1;
                 }
             }
+
+            // the type of each alias of each subquery (Filter1.A1), worked out until nothing more is found
+            var types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            string Column(string qualifier, string column)
+            {
+                if (qualifier != null) return types.TryGetValue(qualifier + "." + column, out var q) ? q : columnType(qualifier, column);
+                foreach (var k in types) if (!k.Key.StartsWith(".") && !k.Key.StartsWith("#") && k.Key.EndsWith("." + column, StringComparison.OrdinalIgnoreCase)) return k.Value;
+                return columnType(null, column);
+            }
+            string First(int open) { foreach (var it in items) if (it.Group == open) return ExprType(t, it.From, it.To, Column, First); return null; }
             for (bool changed = true; changed;)
             {
                 changed = false;
-                for (int i = 3; i + 1 < t.Count; i++)
+                foreach (var it in items)
                 {
-                    if (!t[i].Is("AS") || !t[i + 1].IsIdent || !t[i - 1].IsIdent || !t[i - 2].IsOp(".") || !t[i - 3].IsIdent) continue;
-                    string key = Scope(i) + "." + t[i + 1].Text;
-                    if (!found.ContainsKey(key) && found.TryGetValue(t[i - 3].Text + "." + t[i - 1].Text, out var h)) { found[key] = h; changed = true; }
+                    if (it.As < 0) continue;
+                    string key = Scope(it.As) + "." + t[it.As].Text;
+                    if (types.ContainsKey(key)) continue;
+                    var type = ExprType(t, it.From, it.To, Column, First);
+                    if (type != null) { types[key] = type; changed = true; }
                 }
             }
-            foreach (var f in found) if (f.Key.StartsWith(".")) hints[f.Key.Substring(1)] = f.Value;
+
+            if (outer == null || star) return null;
+            var r = new List<string>();
+            foreach (int n in outer)
+            {
+                var it = items[n];
+                // a column of a table: SQLite gives its declared type
+                bool plain = (it.To - it.From == 1 && t[it.From].IsIdent && Column(null, t[it.From].Text) == columnType(null, t[it.From].Text))
+                    || (it.To - it.From == 3 && t[it.From + 1].IsOp(".") && !types.ContainsKey(t[it.From].Text + "." + t[it.From + 2].Text));
+                string type = plain ? null : ExprType(t, it.From, it.To, Column, First);
+                r.Add(type);
+                if (type != null && it.As >= 0) hints[t[it.As].Text] = type;
+            }
+            return r;
+        }
+
+        static readonly HashSet<string> Arithmetic = new HashSet<string> { "+", "-", "*", "/", "%" };
+        static readonly HashSet<string> Keywords = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "NULL", "CASE", "WHEN", "THEN", "ELSE", "END", "AND", "OR", "NOT", "IS", "IN", "LIKE", "BETWEEN", "DISTINCT", "ALL" };
+
+        /// <summary>The SQL Server type of the expression t[from..to) (a T-SQL type name), or null where it can't be told.</summary>
+        static string ExprType(List<Token> t, int from, int to, Func<string, string, string> column, Func<int, string> subquery)
+        {
+            if (to <= from) return null;
+            if (t[from].IsOp("(") && Match(t, from) == to - 1)
+                return from + 1 < to && t[from + 1].Is("SELECT") ? subquery(from) : ExprType(t, from + 1, to - 1, column, subquery);
+            // operands of + - * / % at this level, folded left to right
+            var cuts = new List<int>();
+            int d = 0;
+            for (int k = from; k < to; k++)
+            {
+                var x = t[k];
+                if (x.IsOp("(") || x.Is("CASE")) d++;
+                else if (x.IsOp(")") || x.Is("END")) d--;
+                else if (d == 0 && k > from && x.Kind == TokKind.Op && Arithmetic.Contains(x.Text))
+                {
+                    var p = t[k - 1];
+                    if (p.IsOp(")") || p.Is("END") || p.Kind == TokKind.Number || p.Kind == TokKind.String || p.Kind == TokKind.Variable || (p.IsIdent && !Keywords.Contains(p.Text))) cuts.Add(k);
+                }
+                else if (d == 0 && ((x.Kind == TokKind.Op && !Arithmetic.Contains(x.Text) && x.Text != ".") || (x.Kind == TokKind.Word && Keywords.Contains(x.Text)))) return null;   // a comparison or condition
+            }
+            if (cuts.Count > 0)
+            {
+                string type = ExprType(t, from, cuts[0], column, subquery);
+                for (int c = 0; c < cuts.Count; c++)
+                    type = Arith(type, t[cuts[c]].Text, ExprType(t, cuts[c] + 1, c + 1 < cuts.Count ? cuts[c + 1] : to, column, subquery));
+                return type;
+            }
+            var f = t[from];
+            if (f.IsOp("-") || f.IsOp("+")) return ExprType(t, from + 1, to, column, subquery);
+            if (to - from == 1)
+            {
+                if (f.Kind == TokKind.Number)
+                {
+                    string n = f.Text;
+                    if (n.IndexOfAny(new[] { 'e', 'E' }) >= 0) return "float";
+                    int dot = n.IndexOf('.');
+                    if (dot >= 0) return "decimal(" + Math.Max(1, n.Length - 1) + "," + (n.Length - dot - 1) + ")";
+                    return long.TryParse(n, out var v) && v <= int.MaxValue ? "int" : "bigint";
+                }
+                return f.IsIdent && !Keywords.Contains(f.Text) ? column(null, f.Text) : null;
+            }
+            if (to - from == 3 && f.IsIdent && t[from + 1].IsOp(".") && t[from + 2].IsIdent) return column(f.Text, t[from + 2].Text);
+            if (f.Is("CASE") && t[to - 1].Is("END"))
+            {
+                // the branches' widest type
+                string type = null;
+                d = 0;
+                for (int k = from + 1, start = -1; k < to; k++)
+                {
+                    var x = t[k];
+                    if (d == 0 && (x.Is("WHEN") || x.Is("ELSE") || x.Is("END")) && start >= 0) { type = Widest(type, ExprType(t, start, k, column, subquery)); start = -1; }
+                    if (d == 0 && (x.Is("THEN") || x.Is("ELSE"))) start = k + 1;
+                    if (x.IsOp("(") || x.Is("CASE")) d++;
+                    else if (x.IsOp(")") || x.Is("END")) d--;
+                }
+                return type;
+            }
+            if (f.Kind == TokKind.Word && t[from + 1].IsOp("(") && Match(t, from + 1) == to - 1)
+            {
+                var args = new List<(int, int)>();
+                d = 0;
+                for (int k = from + 2, start = from + 2; k < to; k++)
+                {
+                    if (t[k].IsOp("(")) d++;
+                    else if (t[k].IsOp(")") && k < to - 1) d--;
+                    if (k == to - 1 || (d == 0 && t[k].IsOp(","))) { args.Add((start, k)); start = k + 1; }
+                }
+                string Arg(int i) => i < args.Count ? ExprType(t, args[i].Item1 + (t[args[i].Item1].Is("DISTINCT") || t[args[i].Item1].Is("ALL") ? 1 : 0), args[i].Item2, column, subquery) : null;
+                switch (f.Upper)
+                {
+                    case "CONVERT": return t[from + 2].Kind == TokKind.String ? t[from + 2].Text : null;
+                    case "DATEADD": case "GETDATE": case "SYSDATETIME": case "GETUTCDATE": case "SYSUTCDATETIME": return "datetime";
+                    case "COUNT": return "int";
+                    case "COUNT_BIG": return "bigint";
+                    case "SUM": case "AVG":
+                        var s = SqlType.Parse(Arg(0));
+                        if (s == null) return null;
+                        switch (s.Kind)
+                        {
+                            case SqlKind.Decimal: return "decimal(38," + (f.Is("AVG") ? Math.Max((int)s.Scale, 6) : s.Scale) + ")";
+                            case SqlKind.Money: return "money";
+                            case SqlKind.BigInt: return "bigint";
+                            case SqlKind.Int: case SqlKind.SmallInt: case SqlKind.TinyInt: case SqlKind.Bit: return "int";
+                            case SqlKind.Float: case SqlKind.Real: return "float";
+                            default: return null;
+                        }
+                    case "MIN": case "MAX": case "ABS": case "ROUND": case "FLOOR": case "CEILING": return Arg(0);
+                    case "ISNULL": return Arg(0) ?? Arg(1);
+                    case "COALESCE":
+                        string w = null;
+                        for (int i = 0; i < args.Count; i++) w = Widest(w, Arg(i));
+                        return w;
+                }
+            }
+            return null;
+        }
+
+        static readonly SqlKind[] Precedence = { SqlKind.DateTime, SqlKind.Float, SqlKind.Real, SqlKind.Decimal, SqlKind.Money, SqlKind.BigInt, SqlKind.Int, SqlKind.SmallInt, SqlKind.TinyInt, SqlKind.Bit };
+
+        /// <summary>The type of branches (CASE, COALESCE) of types x and y: the one of higher precedence, numbers widened.</summary>
+        static string Widest(string x, string y)
+        {
+            var l = SqlType.Parse(x);
+            var r = SqlType.Parse(y);
+            if (l == null || r == null) return l != null ? x : r != null ? y : null;
+            int a = Array.IndexOf(Precedence, l.Kind), b = Array.IndexOf(Precedence, r.Kind);
+            if (a < 0 || b < 0) return a >= 0 ? x : b >= 0 ? y : x;
+            if (l.Kind == SqlKind.Decimal || r.Kind == SqlKind.Decimal)
+            {
+                if (a < Array.IndexOf(Precedence, SqlKind.Decimal) || b < Array.IndexOf(Precedence, SqlKind.Decimal)) return a < b ? x : y;
+                var (p1, s1) = Digits(l);
+                var (p2, s2) = Digits(r);
+                int s = Math.Max(s1, s2);
+                return Dec(s + Math.Max(p1 - s1, p2 - s2), s);
+            }
+            return a <= b ? x : y;
+        }
+
+        /// <summary>The type of x op y for numbers as SQL Server gives it; a side of unknown type leaves the other's where that is decimal, money or float.</summary>
+        static string Arith(string x, string op, string y)
+        {
+            var l = SqlType.Parse(x);
+            var r = SqlType.Parse(y);
+            if (l == null || r == null)
+            {
+                var k = l ?? r;
+                return k != null && (k.Kind == SqlKind.Decimal || k.Kind == SqlKind.Money || k.Kind == SqlKind.Float || k.Kind == SqlKind.Real || k.Kind == SqlKind.DateTime) ? (l != null ? x : y) : null;
+            }
+            if (l.Kind == SqlKind.DateTime || r.Kind == SqlKind.DateTime) return "datetime";
+            bool Integer(SqlType q) => q.Kind == SqlKind.Int || q.Kind == SqlKind.BigInt || q.Kind == SqlKind.SmallInt || q.Kind == SqlKind.TinyInt || q.Kind == SqlKind.Bit;
+            if (!(Integer(l) || l.Kind == SqlKind.Decimal || l.Kind == SqlKind.Money || l.Kind == SqlKind.Float || l.Kind == SqlKind.Real)
+                || !(Integer(r) || r.Kind == SqlKind.Decimal || r.Kind == SqlKind.Money || r.Kind == SqlKind.Float || r.Kind == SqlKind.Real)) return null;
+            if (l.Kind == SqlKind.Float || l.Kind == SqlKind.Real || r.Kind == SqlKind.Float || r.Kind == SqlKind.Real) return "float";
+            if (Integer(l) && Integer(r)) return l.Kind == SqlKind.BigInt || r.Kind == SqlKind.BigInt ? "bigint" : "int";
+            if ((l.Kind == SqlKind.Money || Integer(l)) && (r.Kind == SqlKind.Money || Integer(r))) return "money";
+            var (p1, s1) = Digits(l);
+            var (p2, s2) = Digits(r);
+            switch (op)
+            {
+                case "*": return Dec(p1 + p2 + 1, s1 + s2);
+                case "/": { int s = Math.Max(6, s1 + p2 + 1); return Dec(p1 - s1 + s2 + s, s); }
+                case "%": { int s = Math.Max(s1, s2); return Dec(Math.Min(p1 - s1, p2 - s2) + s, s); }
+                default: { int s = Math.Max(s1, s2); return Dec(s + Math.Max(p1 - s1, p2 - s2) + 1, s); }
+            }
+        }
+
+        static (int, int) Digits(SqlType t)
+        {
+            switch (t.Kind)
+            {
+                case SqlKind.Decimal: return (t.Precision, t.Scale);
+                case SqlKind.Money: return (19, 4);
+                case SqlKind.BigInt: return (19, 0);
+                case SqlKind.Int: return (10, 0);
+                case SqlKind.SmallInt: return (5, 0);
+                case SqlKind.TinyInt: return (3, 0);
+                default: return (1, 0);
+            }
+        }
+
+        /// <summary>decimal(p,s), past 38 digits cut to 38 keeping the integer digits and at least 6 decimals, as SQL Server does.</summary>
+        static string Dec(int p, int s)
+        {
+            if (p > 38) { s = Math.Max(Math.Min(s, 6), s - (p - 38)); p = 38; }
+            return "decimal(" + Math.Max(p, 1) + "," + s + ")";
         }
     }
 }

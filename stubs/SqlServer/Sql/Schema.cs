@@ -11,8 +11,9 @@ namespace SqlServerStandIn.Sql
 {
     static class Schema
     {
-        /// <summary>Tokens of CREATE TABLE name ( ... ) ...; bigint identity columns go to bigIdentity as table.column.</summary>
-        public static string CreateTable(List<Token> t, ISet<string> bigIdentity, IDictionary<string, string> columnTypes)
+        /// <summary>Tokens of CREATE TABLE name ( ... ) ...; bigint identity columns go to bigIdentity as table.column, the
+        /// declared types to tableColumns by table and to columnTypes by column name.</summary>
+        public static string CreateTable(List<Token> t, ISet<string> bigIdentity, IDictionary<string, string> columnTypes, IDictionary<string, Dictionary<string, string>> tableColumns)
         {
             int i = 2;
             string name = t[i].Text;
@@ -25,6 +26,7 @@ namespace SqlServerStandIn.Sql
 
             var cols = new List<string>();
             var constraints = new List<string>();
+            var types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             var identities = new List<string>();
             List<string> pk = null;
             foreach (var item in items)
@@ -43,7 +45,7 @@ namespace SqlServerStandIn.Sql
                 var big = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
                 cols.Add(Column(item, big, identities, ref pk));
                 foreach (var b in big) bigIdentity.Add(name + "." + b);
-                if (item.Count > 1) columnTypes[item[0].Text] = item[1].Text + (item.Count > 2 && item[2].IsOp("(") ? string.Concat(item.Skip(2).TakeWhile(x => !x.IsOp(")")).Select(x => x.Text)) + ")" : "");
+                if (item.Count > 1) columnTypes[item[0].Text] = types[item[0].Text] = item[1].Text + (item.Count > 2 && item[2].IsOp("(") ? string.Concat(item.Skip(2).TakeWhile(x => !x.IsOp(")")).Select(x => x.Text)) + ")" : "");
             }
             // the identity that is the primary key (else the first) becomes the row id; a table that two models map with
             // an identity each (goods.Shops: ShopId and Id) has the others set to the same number when the insert leaves them out
@@ -60,6 +62,7 @@ namespace SqlServerStandIn.Sql
                         + " WHEN new." + Q(other) + " IS NULL BEGIN UPDATE " + Q(name) + " SET " + Q(other) + " = new.rowid WHERE rowid = new.rowid; END";
             }
             else if (pk != null) constraints.Add("PRIMARY KEY (" + string.Join(", ", pk.Select(Q)) + ")");
+            if (temp || !tableColumns.ContainsKey(name)) tableColumns[name] = types;
             return "CREATE " + (temp ? "TEMP " : "") + "TABLE IF NOT EXISTS " + Q(name) + " (" + string.Join(", ", cols.Concat(constraints)) + ")" + triggers;
         }
 
