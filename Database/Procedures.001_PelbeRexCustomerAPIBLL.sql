@@ -1,0 +1,83 @@
+-- Stored procedures that part 001 (the Customer API's BLL) calls through DB.GetDataSet,
+-- in their plainest working form: the parameters the callers pass, the columns they read.
+
+-- favoritesManager.GetFavorites: a page of the customer's favourites, newest first.
+-- First result set: the total count (first cell); second: the rows of page @PageIndex (from 1) of @PageSize rows.
+CREATE PROCEDURE [dbo].[GetCustomerFavorites]
+    @CustomerId bigint,
+    @PageIndex int,
+    @PageSize int
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT COUNT(*) AS Total FROM CRM.CustomerFavorites WHERE CustomerId = @CustomerId
+    SELECT t.ID, t.CustomerId, t.MallId, t.OutProductId, t.ProductName, t.ProductUrl, t.ProductImgUrl, t.CreatedOn
+    FROM (SELECT f.ID, f.CustomerId, f.MallId, f.OutProductId, f.ProductName, f.ProductUrl, f.ProductImgUrl, f.CreatedOn,
+                 ROW_NUMBER() OVER (ORDER BY f.CreatedOn DESC) AS RowNo
+          FROM CRM.CustomerFavorites f
+          WHERE f.CustomerId = @CustomerId) t
+    WHERE t.RowNo > (@PageIndex - 1) * @PageSize AND t.RowNo <= @PageIndex * @PageSize
+    ORDER BY t.RowNo
+END
+GO
+
+-- CrmManager.GetDistrictIdByCityName, 027's InternationalPackageCreateAddress: the district of that name in the city of
+-- that name (names in any of the languages kept). @WebsiteId is taken; districts are not kept per website.
+CREATE PROCEDURE [dbo].[GetBasicDistrictIdByCityName]
+    @WebsiteId int,
+    @CityName nvarchar(100),
+    @DistrictName nvarchar(100)
+AS
+BEGIN
+    SELECT TOP 1 d.DistrictId, d.DistrictName, c.CityId, c.CityName
+    FROM dbo.Districts d
+    JOIN dbo.Cities c ON c.CityId = d.CityId
+    WHERE d.DeletionStateCode = 0
+      AND (c.CityName = @CityName OR c.EnName = @CityName OR c.CnName = @CityName OR c.ThCityName = @CityName)
+      AND (d.DistrictName = @DistrictName OR d.EnName = @DistrictName OR d.CnName = @DistrictName OR d.ThDistrictName = @DistrictName)
+    ORDER BY d.DistrictId
+END
+GO
+
+-- CrmManager.GetCustomerExpressAddressList: the customer's addresses of a type (Name, Mobile, Address).
+CREATE PROCEDURE [dbo].[GetCustomerExpressAddress]
+    @CustomerId bigint,
+    @TypeId nvarchar(10)
+AS
+BEGIN
+    SELECT a.AddressId, a.ReceiverName AS Name, a.Mobile, ISNULL(a.FullAddress, a.Address) AS Address, a.DistrictId
+    FROM dbo.CustomerReceiveAddresses a
+    WHERE a.CustomerId = @CustomerId AND a.DeletionStateCode = 0 AND CAST(a.AddressTypeId AS nvarchar(10)) = @TypeId
+    ORDER BY a.IsDefaultAddress DESC, a.AddressId
+END
+GO
+
+-- CrmManager.GetCustomerDistributionService: the customer's delivery service (StatuId 1 normal, 0 not; its type).
+CREATE PROCEDURE [dbo].[CheckCustomerDistributionService]
+    @CustomerId bigint,
+    @Language nvarchar(10)
+AS
+BEGIN
+    SELECT TOP 1 CASE WHEN s.IsNormal = 1 THEN 1 ELSE 0 END AS StatuId,
+           CASE WHEN s.IsNormal = 1 THEN N'Normal' ELSE N'Abnormal' END AS StatuName,
+           s.DeliveryServiceTypeId, s.IsAutoDelivery, s.IsAutoDeduction, s.AddressId
+    FROM dbo.Customer2DistributionServices s
+    WHERE s.CustomerId = @CustomerId
+END
+GO
+
+-- CrmManager.GetCustomerPwdIsLock: whether the customer is locked (IsLock; LockTime empty: no lock time is kept).
+-- @TypeId is taken.
+CREATE PROCEDURE [dbo].[CheckCustomerPwdIsLockByType]
+    @CustomerId bigint,
+    @TypeId nvarchar(10)
+AS
+BEGIN
+    SELECT CASE WHEN c.IsLock = 1 THEN 1 ELSE 0 END AS IsLock, CAST(NULL AS datetime) AS LockTime
+    FROM CRM.Customers c
+    WHERE c.CustomerId = @CustomerId
+    UNION ALL
+    SELECT 0, CAST(NULL AS datetime) WHERE NOT EXISTS (SELECT 1 FROM CRM.Customers WHERE CustomerId = @CustomerId)
+END
+GO
