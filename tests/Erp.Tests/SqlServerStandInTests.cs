@@ -82,6 +82,26 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void AggregatesOfColumnArithmeticTakeTheColumnsTypesOfTheirOwnTable()
+        {
+            using (var c = server.Open())
+            {
+                // the same column names, decimal and money in one table, int in the other (created last)
+                Exec(c, "CREATE TABLE StandInWallet (Amount decimal(18,2) NOT NULL, Fee money NOT NULL)");
+                Exec(c, "CREATE TABLE StandInTally (Amount int NOT NULL, Fee int NOT NULL)");
+                Exec(c, "INSERT INTO StandInWallet (Amount, Fee) VALUES (10, 4) INSERT INTO StandInWallet (Amount, Fee) VALUES (2.5, 0) INSERT INTO StandInTally (Amount, Fee) VALUES (3, 1)");
+                using (var r = new SqlCommand("SELECT SUM(Amount - Fee), MAX(w.Amount) FROM StandInWallet w; SELECT SUM(Amount - Fee) AS Total FROM StandInTally", c).ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal(8.5m, r.GetDecimal(0));
+                    Assert.Equal(10m, r.GetDecimal(1));
+                    Assert.True(r.NextResult() && r.Read());
+                    Assert.Equal(2, r.GetInt32(0));
+                }
+            }
+        }
+
+        [Fact]
         public void StoredProcedureSetsOutputParameterAndReturnValue()
         {
             using (var c = server.Open())
