@@ -2,11 +2,9 @@ using Mellatec.Api.Domain;
 using Mellatec.Api.Response;
 using System.Data.SqlClient;
 using System.Transactions;
-using Mellatec.Api.Exceptions;
 using Mellatec.Api.Request;
 using Mellatec.Api;
 using Mellatec.Data.SqlClient;
-using Mellatec.Api.Response.Orders;
 
 namespace PelbeRex.OrdersApi.Core
 {

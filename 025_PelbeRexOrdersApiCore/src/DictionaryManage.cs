@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
-using Mellatec.Api.Exceptions;
 using Mellatec.Api.Request;
 using Mellatec.Api.Response;
 using Mellatec.Api;
