@@ -7,6 +7,7 @@ using Mellatec.Basic.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Passport.Contracts;
 using Mellatec.Utilities.Extensions;
+using FrontWebsite = Mellatec.Api.Domain.FrontWebsite;
 
 namespace PelbeRex.Finance.Core
 {
