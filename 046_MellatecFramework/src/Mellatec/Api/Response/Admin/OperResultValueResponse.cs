@@ -1,0 +1,16 @@
+using System;
+
+namespace Mellatec.Api.Response.Admin
+{
+    /// <summary>
+    /// The outcome row of an operation procedure: OkStaus 1 means it failed, with StatusErrorcode
+    /// as "service.context.code" (e.g. 300.245.3).
+    /// </summary>
+    [Serializable]
+    public class OperResultValueResponse
+    {
+        public int OkStaus { get; set; }
+
+        public string StatusErrorcode { get; set; }
+    }
+}
