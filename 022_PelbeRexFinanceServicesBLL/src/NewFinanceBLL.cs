@@ -7,6 +7,8 @@ using PelbeRex.Finance.Data.Base;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api.Domain;
 using Mellatec.Data.Passport.SqlClient;
+using Employee = Mellatec.Data.Passport.SqlClient.Employee;
+using Organization = Mellatec.Api.Domain.Organization;
 
 namespace PelbeRex.Finance.ServicesBLL
 {

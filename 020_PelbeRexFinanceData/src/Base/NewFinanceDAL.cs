@@ -8,6 +8,8 @@ using System.Text;
 using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
 using Mellatec.Data.Passport.SqlClient;
+using Employee = Mellatec.Data.Passport.SqlClient.Employee;
+using Organization = Mellatec.Data.Passport.SqlClient.Organization;
 using System.Data.SqlClient;
 
 namespace PelbeRex.Finance.Data.Base
