@@ -1,0 +1,82 @@
+using System;
+using System.ComponentModel;
+using System.Threading;
+using Mellatec.Server.Services.Contracts;
+
+namespace Mellatec.Server
+{
+    /// <summary>
+    /// Runs one IAsyncWorker on its own schedule: a timer ticks every IntevalSecondes seconds, and a tick
+    /// whose time of day lies between FromTime and EndTime (a window whose FromTime is later than its
+    /// EndTime runs over midnight) starts Run on this host's BackgroundWorker, unless the last run is still
+    /// busy. The worker's progress messages and a run's exception go to the server-side log; the next
+    /// tick runs the worker again.
+    /// </summary>
+    public class AsyncWorkerHost : IDisposable
+    {
+        private readonly IAsyncWorker _worker;
+        private readonly BackgroundWorker _bw = new BackgroundWorker { WorkerReportsProgress = true };
+        private Timer _timer;
+
+        public AsyncWorkerHost(IAsyncWorker worker)
+        {
+            _worker = worker;
+            _bw.DoWork += (s, e) => _worker.Run((BackgroundWorker)s);
+            _bw.ProgressChanged += (s, e) => ServerSide.Instance.Info(_worker.Name + ": " + e.UserState);
+            _bw.RunWorkerCompleted += (s, e) =>
+            {
+                if (e.Error != null)
+                {
+                    ServerSide.Instance.Error(_worker.Name + " 运行失败", e.Error);
+                }
+            };
+        }
+
+        public bool IsBusy
+        {
+            get { return _bw.IsBusy; }
+        }
+
+        public void Start()
+        {
+            _timer = new Timer(_ => Tick(DateTime.Now.TimeOfDay), null, 0, _worker.IntevalSecondes * 1000L);
+        }
+
+        /// <summary>
+        /// Starts a run if now lies in the worker's window and its last run is over; returns whether it did.
+        /// </summary>
+        public bool Tick(TimeSpan now)
+        {
+            bool inWindow = _worker.FromTime <= _worker.EndTime
+                ? now >= _worker.FromTime && now <= _worker.EndTime
+                : now >= _worker.FromTime || now <= _worker.EndTime;
+            lock (_bw)
+            {
+                if (!inWindow || _bw.IsBusy)
+                {
+                    return false;
+                }
+                ServerSide.Instance.Debug(_worker.Name + " 开始运行");
+                _bw.RunWorkerAsync();
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// Stops the timer; a run in progress goes on to its end (see IsBusy).
+        /// </summary>
+        public void Dispose()
+        {
+            if (_timer != null)
+            {
+                using (var stopped = new ManualResetEvent(false))
+                {
+                    if (_timer.Dispose(stopped))
+                    {
+                        stopped.WaitOne();
+                    }
+                }
+            }
+        }
+    }
+}

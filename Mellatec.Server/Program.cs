@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Mellatec.Server.Services.Contracts;
+
+namespace Mellatec.Server
+{
+    /// <summary>
+    /// The worker server. It calls every part's ServiceRegister.Do in the library, then runs each
+    /// IAsyncWorker of the library on its own AsyncWorkerHost until Ctrl+C or the end of its input,
+    /// and lets the runs in progress finish before it ends.
+    /// </summary>
+    public static class Program
+    {
+        public static void Main()
+        {
+            Type[] types = typeof(IAsyncWorker).Assembly.GetTypes();
+
+            // 必须调用 ServiceRegister.Do 方法以注册各应用程序使用的服务。
+            foreach (Type register in types.Where(t => t.Name == "ServiceRegister"))
+            {
+                MethodInfo method = register.GetMethod("Do", BindingFlags.Public | BindingFlags.Static, null, Type.EmptyTypes, null);
+                if (method != null)
+                {
+                    method.Invoke(null, null);
+                }
+            }
+
+            var hosts = new List<AsyncWorkerHost>();
+            foreach (Type type in types.Where(t => typeof(IAsyncWorker).IsAssignableFrom(t) && t.IsClass && !t.IsAbstract))
+            {
+                try
+                {
+                    var worker = (IAsyncWorker)Activator.CreateInstance(type);
+                    ServerSide.Instance.Info(string.Format("{0} ({1}): {2} - {3}, 每 {4} 秒", worker.Name, type.FullName, worker.FromTime, worker.EndTime, worker.IntevalSecondes));
+                    hosts.Add(new AsyncWorkerHost(worker));
+                }
+                catch (Exception ex)
+                {
+                    ServerSide.Instance.Error(type.FullName + " 无法创建", ex);
+                }
+            }
+
+            var stop = new ManualResetEvent(false);
+            // The first Ctrl+C stops the server cleanly; a second one ends it at once.
+            Console.CancelKeyPress += (s, e) => { e.Cancel = !stop.WaitOne(0); stop.Set(); };
+            new Thread(() => { while (Console.In.ReadLine() != null) { } stop.Set(); }) { IsBackground = true }.Start();
+
+            ServerSide.Instance.Info("工作服务器启动，" + hosts.Count + " 个任务。");
+            hosts.ForEach(h => h.Start());
+            stop.WaitOne();
+
+            ServerSide.Instance.Info("工作服务器停止中……");
+            hosts.ForEach(h => h.Dispose());
+            while (hosts.Any(h => h.IsBusy))
+            {
+                Thread.Sleep(200);
+            }
+            ServerSide.Instance.Info("工作服务器已停止。");
+        }
+    }
+}
