@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -31,15 +32,26 @@ namespace Mellatec.Server
             var hosts = new List<AsyncWorkerHost>();
             foreach (Type type in types.Where(t => typeof(IAsyncWorker).IsAssignableFrom(t) && t.IsClass && !t.IsAbstract))
             {
-                try
+                // A worker made with an index (DeployDataWorker(int) ...) splits its tasks among instances 0 .. n-1,
+                // n from the setting "<type name>:Instances" (1 if not set).
+                bool plain = type.GetConstructor(Type.EmptyTypes) != null;
+                int instances;
+                if (plain || !int.TryParse(ConfigurationManager.AppSettings[type.Name + ":Instances"], out instances))
                 {
-                    var worker = (IAsyncWorker)Activator.CreateInstance(type);
-                    ServerSide.Instance.Info(string.Format("{0} ({1}): {2} - {3}, 每 {4} 秒", worker.Name, type.FullName, worker.FromTime, worker.EndTime, worker.IntevalSecondes));
-                    hosts.Add(new AsyncWorkerHost(worker));
+                    instances = 1;
                 }
-                catch (Exception ex)
+                for (int index = 0; index < instances; index++)
                 {
-                    ServerSide.Instance.Error(type.FullName + " 无法创建", ex);
+                    try
+                    {
+                        var worker = (IAsyncWorker)(plain ? Activator.CreateInstance(type) : Activator.CreateInstance(type, index));
+                        ServerSide.Instance.Info(string.Format("{0} ({1}): {2} - {3}, 每 {4} 秒", worker.Name, type.FullName, worker.FromTime, worker.EndTime, worker.IntevalSecondes));
+                        hosts.Add(new AsyncWorkerHost(worker));
+                    }
+                    catch (Exception ex)
+                    {
+                        ServerSide.Instance.Error(type.FullName + " 无法创建", ex);
+                    }
                 }
             }
 
