@@ -10,6 +10,8 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities;
 using Mellatec.Wms.Contracts;
+using AsyncWorkerSetting = Mellatec.Api.Domain.AsyncWorkerSetting;
+using Warehouse = Mellatec.Data.SqlClient.Warehouse;
 
 namespace PelbeRex.Wms.Services
 {

@@ -1,15 +1,10 @@
-using Mellatec.AspxPage;
 using Mellatec.Cache.Service;
 using Mellatec.Data;
 using Mellatec.Data.SqlClient;
 using Mellatec.Framework;
 using Mellatec.Messages;
 using Mellatec.Server.Services.Contracts;
-using Mellatec.Trace.ServerSide.Public;
 using Mellatec.Utilities;
-using Mellatec.Utilities.ASPNET;
-using Galrenex.Framework.Rabbit;
-using Galrenex.NetOceanSDKLib;
 using Newtonsoft.Json;
 using System;
 using System.Data;
@@ -25,9 +20,7 @@ using System.Web;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
 using Mellatec.Api;
-using Mellatec.Cloud;
 using Mellatec.Configuration;
-using Mellatec.Data.OracleClient;
 
 using Mellatec.Data.Passport.SqlClient;
 

@@ -10,11 +10,7 @@ using Mellatec.Api.Domain;
 using Mellatec.Cache;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
-using Mellatec.Utilities.COM;
 using System.Data.SqlClient;
-using Mellatec.Encrypt;
-using Mellatec.Orm;
-using Mellatec.Data.OracleClient;
 
 namespace PelbeRex.Wms.Services
 {

@@ -1,4 +1,3 @@
-using Mellatec.Api.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api.Enums;
 using Mellatec.Server.Services;
@@ -7,9 +6,7 @@ using System.Security.Principal;
 using Mellatec.Api.Domain;
 using Mellatec.Data;
 using Mellatec.Utilities;
-using Mellatec.Services.Contracts;
 using Mellatec.Api;
-using Mellatec.Server.Services.Services;
 using Newtonsoft.Json;
 using PelbeRex.Wms.Core;
 namespace PelbeRex.Wms.Services

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data.Entity;
 using System.Linq;
 using Mellatec;
-using Mellatec.Cache.Service.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services;
 using Mellatec.Wms.Contracts;

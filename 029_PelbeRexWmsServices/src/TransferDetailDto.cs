@@ -1,21 +1,11 @@
 using Mellatec.Api.Domain.Stock;
-using Mellatec.Common.Extensions;
 using System;
 using System.Web;
 using Mellatec.Data.SqlClient;
 using Mellatec.Data.Passport.SqlClient;
-using NetOceanSDKLib;
-using Mellatec.Api.Kdniao;
-using Mellatec.Api.IServices;
-using Mellatec.Api.Domain.Wms;
-using Mellatec.Server.Services.Transfer;
 using Mellatec.Server.Services;
-using Mellatec.De3.SqlClient;
 using Pelberex.Shop.Data.SqlClient;
 using System.Transactions;
-using Mellatec.Api.Domain.Enums;
-using Mellatec.Api.Domain.Shop.Handler;
-using Mellatec.Api.Domain.Enums.Shop;
 using PelbeRex.Data.Finance.SqlClient;
 
 namespace PelbeRex.Wms.Services
