@@ -54,5 +54,20 @@ namespace Mellatec.Wms.Contracts
         /// Adds a purchase's items to the express order already registered under unique_id.
         /// </summary>
         bool SaveExpressOrder(ErpEntities db, PurchaseOrder purchaseOrder, List<PurchaseItem> items, List<ExpressOrders2PurchaseItems> express_orders_2_purchase_order_items, Guid unique_id, DateTime sent_on, long created_by_id, string created_by_name, Guid page_id);
+
+        /// <summary>
+        /// The budgeted freight of a cross-border (CTW) order number.
+        /// </summary>
+        decimal CTWOrderNoBudgetFreightAmount(ErpEntities db, string ctw_order_no);
+
+        /// <summary>
+        /// The freight actually paid for a cross-border (CTW) order number.
+        /// </summary>
+        decimal CTWOrderNoActualPaymentFreightAmount(ErpEntities db, string ctw_order_no);
+
+        /// <summary>
+        /// Registers a parcel that arrived without an owner as an express order of the warehouse.
+        /// </summary>
+        ExpressOrder CreateOwnerlessExpressOrder(ErpEntities db, long company_id, string express_no, int warehouse_id, byte express_order_statu_id, byte freight_mode_id, decimal amount, decimal? weight, decimal? volume, int box_count, decimal payment_amount);
     }
 }
