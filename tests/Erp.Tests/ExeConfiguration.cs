@@ -37,6 +37,18 @@ namespace Erp.Tests
             }
         }
 
+        /// <summary>
+        /// Reads the test assembly's configuration file afresh (Mono's RefreshSection keeps the
+        /// settings it read first), for a test that has just written a setting into it.
+        /// </summary>
+        public static void Reload()
+        {
+            var manager = typeof(System.Configuration.ConfigurationManager);
+            var client = manager.Assembly.GetType("System.Configuration.ClientConfigurationSystem");
+            var change = manager.GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            change.Invoke(null, new[] { Activator.CreateInstance(client, true) });
+        }
+
         public static T Run<T>(Func<T> action)
         {
             var manager = typeof(System.Configuration.ConfigurationManager);

@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+using PelbeRex.Wms.Services;
+using Xunit;
+
+namespace Erp.Tests
+{
+    public class Part029WmsServicesTests
+    {
+        [Fact]
+        public void WechatWebhookSendsALongMessageInWholeLineChunksOfAtMost2048Bytes()
+        {
+            int port;
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var prefix = "http://127.0.0.1:" + port + "/";
+
+            // Three lines of 900 bytes each (300 three-byte characters): two fit in one chunk, the third goes alone.
+            var line = new string('仓', 300);
+            var message = line + "\n" + line + "\n" + line;
+            var bodies = new List<string>();
+            var queries = new List<string>();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add(prefix);
+                listener.Start();
+                var serve = Task.Run(() =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        var context = listener.GetContext();
+                        queries.Add(context.Request.Url.Query);
+                        using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                        {
+                            bodies.Add(reader.ReadToEnd());
+                        }
+                        var answer = Encoding.UTF8.GetBytes("{\"errcode\":0}");
+                        context.Response.OutputStream.Write(answer, 0, answer.Length);
+                        context.Response.Close();
+                    }
+                });
+
+                // The webhook's address and key are settings; the test points them at its listener for this one call.
+                var config = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile }, ConfigurationUserLevel.None);
+                config.AppSettings.Settings.Add("WebhookUrl", prefix + "cgi-bin/webhook/send");
+                config.AppSettings.Settings.Add("WebhookKey", "k1");
+                config.Save(ConfigurationSaveMode.Modified);
+                try
+                {
+                    ExeConfiguration.Reload();
+                    SendWechatMessageHelper.SendWechatWebhook(message);
+                }
+                finally
+                {
+                    config.AppSettings.Settings.Remove("WebhookUrl");
+                    config.AppSettings.Settings.Remove("WebhookKey");
+                    config.Save(ConfigurationSaveMode.Modified);
+                    ExeConfiguration.Reload();
+                }
+                Assert.True(serve.Wait(TimeSpan.FromSeconds(10)));
+            }
+
+            Assert.All(queries, q => Assert.Equal("?key=k1", q));
+            var texts = bodies.Select(b => JObject.Parse(b)).ToList();
+            Assert.All(texts, t => Assert.Equal("text", (string)t["msgtype"]));
+            var contents = texts.Select(t => (string)t["text"]["content"]).ToList();
+            Assert.Equal(line + "\n" + line + "\n", contents[0]);
+            Assert.Equal(line, contents[1]);
+            Assert.All(contents, c => Assert.True(Encoding.UTF8.GetByteCount(c) <= 2048));
+        }
+    }
+}
