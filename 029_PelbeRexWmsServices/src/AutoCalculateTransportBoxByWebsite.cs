@@ -9,6 +9,8 @@ using System.Linq;
 using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
+using AsyncWorkerSetting = Mellatec.Api.Domain.AsyncWorkerSetting;
+using Customer = Mellatec.Data.SqlClient.Customer;
 
 namespace PelbeRex.Wms.Services
 {
