@@ -7,6 +7,8 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
+using System.Data.SqlClient;
+using System.Reflection;
 using Newtonsoft.Json.Linq;
 using PelbeRex.Wms.Services;
 using Xunit;
@@ -77,6 +79,56 @@ namespace Erp.Tests
             Assert.Equal(line + "\n" + line + "\n", contents[0]);
             Assert.Equal(line, contents[1]);
             Assert.All(contents, c => Assert.True(Encoding.UTF8.GetByteCount(c) <= 2048));
+        }
+    }
+
+    /// <summary>
+    /// The box-pricing worker of combined transport packages on the SQL Server stand-in: its schedule read from the
+    /// worker settings, and the padding of a box side before the freight band is looked up.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class Part029BoxPriceWorkerTests
+    {
+        public Part029BoxPriceWorkerTests(SqlServerFixture sql)
+        {
+            string erp = $"metadata=res://*/PelbeRex_DevelopeModel.csdl|res://*/PelbeRex_DevelopeModel.ssdl|res://*/PelbeRex_DevelopeModel.msl;provider=System.Data.SqlClient;provider connection string=\"{sql.ConnectionString}\"";
+            // The worker opens ErpEntities by its name in the configuration (set again until it reads back).
+            while (ConfigurationManager.ConnectionStrings["PelbeRex_DevelopeEntities"]?.ConnectionString != erp)
+            {
+                var strings = ConfigurationManager.ConnectionStrings;
+                foreach (var field in new[] { "readOnly", "_bReadOnly" })
+                    typeof(ConfigurationElement).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(strings, false);
+                strings.Remove("PelbeRex_DevelopeEntities");
+                strings.Add(new ConnectionStringSettings("PelbeRex_DevelopeEntities", erp, "System.Data.EntityClient"));
+            }
+            using (var connection = sql.Open())
+            using (var command = new SqlCommand("DELETE FROM dbo.AsyncWorkerSettings WHERE WorkerTypeId = @type; "
+                + "INSERT INTO dbo.AsyncWorkerSettings (ID, FromHour, FromMinute, FromSecond, EndHour, EndMinute, EndSecond, Interval, WorkerTypeId) "
+                + "VALUES (@type, 2, 15, 0, 3, 45, 30, 600, @type)", connection))
+            {
+                command.Parameters.AddWithValue("@type", (byte)41);
+                command.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void ScheduleComesFromWorkerSetting41()
+        {
+            var worker = new AutoCalculateCombineTransportPackageBoxPrice();
+
+            Assert.Equal(new TimeSpan(2, 15, 0), worker.FromTime);
+            Assert.Equal(new TimeSpan(3, 45, 30), worker.EndTime);
+            Assert.Equal(600, worker.IntevalSecondes);
+        }
+
+        [Fact]
+        public void BoxSideIsPaddedByItsShareOfTheSidesAndRoundedUp()
+        {
+            var worker = new AutoCalculateCombineTransportPackageBoxPrice();
+
+            Assert.Equal(51m, worker.GetFuDongSize(0.005m, 50m, 100m));
+            Assert.Equal(50m, worker.GetFuDongSize(0m, 50m, 100m));
+            Assert.Equal(31m, worker.GetFuDongSize(0.01m, 30m, 60m));
         }
     }
 }
