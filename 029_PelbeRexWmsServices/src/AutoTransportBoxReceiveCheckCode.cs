@@ -10,10 +10,7 @@ using Mellatec;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
 using Mellatec.Cache;
-using Mellatec.Data.OracleClient;
 using Mellatec.Data.SqlClient;
-using Mellatec.Encrypt;
-using Mellatec.Extensions;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace.ServerSide;
 namespace PelbeRex.Wms.Services
