@@ -49,6 +49,14 @@ namespace Mellatec
         {
         }
 
+        /// <summary>
+        /// A coded error named by enums: the kind of error, the module and the module's error.
+        /// </summary>
+        public MellatecException(ExceptionType type, Enum module, Enum error, string culture = null, params object[] args)
+            : this((int)type, Convert.ToInt32(module), Convert.ToInt64(error), culture, args)
+        {
+        }
+
         private static string Describe(int service_id, int context_id, long opCode, object[] args)
         {
             string code = service_id + "." + context_id + "." + opCode;

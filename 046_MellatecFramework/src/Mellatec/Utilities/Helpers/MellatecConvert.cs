@@ -39,14 +39,14 @@ namespace Mellatec.Utilities.Helpers
         /// <summary>
         /// The first row of the table, or default when the table is null or empty.
         /// </summary>
-        public static T ToModel<T>(DataTable table) where T : new()
+        public static T ToModel<T>(this DataTable table) where T : new()
         {
             if (table == null || table.Rows.Count == 0)
                 return default(T);
             return ToModel<T>(table.Rows[0]);
         }
 
-        public static List<T> ToModelList<T>(DataTable table) where T : new()
+        public static List<T> ToModelList<T>(this DataTable table) where T : new()
         {
             var list = new List<T>();
             if (table == null)

@@ -1,0 +1,14 @@
+namespace Mellatec
+{
+    /// <summary>
+    /// The kind of a coded error, the first part of its code: what was asked for does not exist
+    /// (NotFound), may not be done by the caller (Forbidden), or the customer's data do not allow it
+    /// (Customer, as the customer services' other value errors).
+    /// </summary>
+    public enum ExceptionType
+    {
+        Customer = 300,
+        Forbidden = 403,
+        NotFound = 404
+    }
+}
