@@ -5,6 +5,7 @@ namespace Mellatec.Api.Enums
     /// </summary>
     public enum StockOutMode : byte
     {
-        WaitingToSalesmanToUpdateTheReceivingAccount = 1
+        WaitingToSalesmanToUpdateTheReceivingAccount = 1,
+        Auto = 2
     }
 }

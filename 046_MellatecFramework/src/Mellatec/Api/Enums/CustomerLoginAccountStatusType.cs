@@ -1,0 +1,10 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// A login account's status (MemberLoginAccount.CustomerLoginAccountStatusId).
+    /// </summary>
+    public enum CustomerLoginAccountStatusType : byte
+    {
+        Active = 1
+    }
+}

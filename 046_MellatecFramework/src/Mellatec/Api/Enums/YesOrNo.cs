@@ -1,0 +1,8 @@
+namespace Mellatec.Api.Enums
+{
+    public enum YesOrNo : byte
+    {
+        No = 0,
+        Yes = 1
+    }
+}
