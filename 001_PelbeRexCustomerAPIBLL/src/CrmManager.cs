@@ -20,6 +20,7 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec.Api.Response.CRM;
 using Newtonsoft.Json;
 using Mellatec.Api.Enums;
+using ExceptionType = Mellatec.ExceptionType;
 
 namespace PelbeRex.CustomerAPI.BLL
 {
@@ -1003,7 +1004,7 @@ namespace PelbeRex.CustomerAPI.BLL
             // The customer is taken from the current HTTP user, so this only works inside an
             // authenticated request whose identity is a MellatecIdentity.
             var userIdentity = (Mellatec.Security.MellatecIdentity)System.Web.HttpContext.Current.User.Identity;
-            Mellatec.Security.MellatecCustomer customer = userIdentity.Customer;
+            var customer = userIdentity.Customer;
             long customerId = userIdentity.Customer.CustomerId;
             using (var entity = new ErpEntities())
             {
@@ -1028,7 +1029,7 @@ namespace PelbeRex.CustomerAPI.BLL
                     if (entity.SaveChanges() > 0)
                     {
                         var customerCacheService = Mellatec.Kernel.GetService<ICenterCacheService>();
-                        UserManager.InitCustomerInRedis(customerCacheService, customerId);
+                        CustomerInfoCacheManager.InitCustomerInRedis(customerCacheService, customerId);
                         return 1;
                     }
                     else

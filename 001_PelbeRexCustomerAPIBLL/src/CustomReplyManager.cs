@@ -59,7 +59,7 @@ namespace PelbeRex.CustomerAPI.BLL
                 }
                 // The first reply a customer adds gets Sort 1000. Later replies take the current
                 // highest Sort value.
-                int sort = replies.Count == 0 ? 1000 : replies.Max(p => p.Sort);
+                int sort = replies.Count == 0 ? 1000 : replies.Max(p => p.Sort) ?? 1000;
                 CustomReply cr = new CustomReply()
                 {
                     Id = Guid.NewGuid(),

@@ -13,6 +13,8 @@ using Mellatec.Utilities.Helpers;
 using Mellatec.Api.Request;
 using Mellatec.Api.Response;
 using PelbeRex.CustomerAPI.BLL;
+using StockOutMode = Mellatec.Api.Enums.StockOutMode;
+using CustomerCharacter = Mellatec.Api.Enums.CustomerCharacter;
 
 namespace PelbeRex.CustomerAPI.BLL
 {

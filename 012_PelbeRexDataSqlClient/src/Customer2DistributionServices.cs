@@ -71,9 +71,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Int64 AddressId
+        public Nullable<global::System.Int64> AddressId
         {
             get
             {
@@ -88,8 +88,8 @@ namespace Mellatec.Data.SqlClient
                 OnAddressIdChanged();
             }
         }
-        private global::System.Int64 _AddressId;
-        partial void OnAddressIdChanging(global::System.Int64 value);
+        private Nullable<global::System.Int64> _AddressId;
+        partial void OnAddressIdChanging(Nullable<global::System.Int64> value);
         partial void OnAddressIdChanged();
 
         /// <summary>

@@ -280,6 +280,102 @@ namespace Mellatec.Data.SqlClient
         partial void OnOutUserIdChanging(global::System.String value);
         partial void OnOutUserIdChanged();
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Guid MobileDeviceId
+        {
+            get
+            {
+                return _MobileDeviceId;
+            }
+            set
+            {
+                OnMobileDeviceIdChanging(value);
+                ReportPropertyChanging("MobileDeviceId");
+                _MobileDeviceId = StructuralObject.SetValidValue(value, "MobileDeviceId");
+                ReportPropertyChanged("MobileDeviceId");
+                OnMobileDeviceIdChanged();
+            }
+        }
+        private global::System.Guid _MobileDeviceId;
+        partial void OnMobileDeviceIdChanging(global::System.Guid value);
+        partial void OnMobileDeviceIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Int64 CreatedById
+        {
+            get
+            {
+                return _CreatedById;
+            }
+            set
+            {
+                OnCreatedByIdChanging(value);
+                ReportPropertyChanging("CreatedById");
+                _CreatedById = StructuralObject.SetValidValue(value, "CreatedById");
+                ReportPropertyChanged("CreatedById");
+                OnCreatedByIdChanged();
+            }
+        }
+        private global::System.Int64 _CreatedById;
+        partial void OnCreatedByIdChanging(global::System.Int64 value);
+        partial void OnCreatedByIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.DateTime CreatedOn
+        {
+            get
+            {
+                return _CreatedOn;
+            }
+            set
+            {
+                OnCreatedOnChanging(value);
+                ReportPropertyChanging("CreatedOn");
+                _CreatedOn = StructuralObject.SetValidValue(value, "CreatedOn");
+                ReportPropertyChanged("CreatedOn");
+                OnCreatedOnChanged();
+            }
+        }
+        private global::System.DateTime _CreatedOn;
+        partial void OnCreatedOnChanging(global::System.DateTime value);
+        partial void OnCreatedOnChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Int64 ModifiedById
+        {
+            get
+            {
+                return _ModifiedById;
+            }
+            set
+            {
+                OnModifiedByIdChanging(value);
+                ReportPropertyChanging("ModifiedById");
+                _ModifiedById = StructuralObject.SetValidValue(value, "ModifiedById");
+                ReportPropertyChanged("ModifiedById");
+                OnModifiedByIdChanged();
+            }
+        }
+        private global::System.Int64 _ModifiedById;
+        partial void OnModifiedByIdChanging(global::System.Int64 value);
+        partial void OnModifiedByIdChanged();
+
         #endregion
 
     }

@@ -11,7 +11,6 @@ using System.Text.RegularExpressions;
 using System.Data.SqlClient;
 using Mellatec.Basic.Contracts;
 
-using Mellatec.Server.Bases;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Api.Request;
