@@ -9,7 +9,7 @@ namespace Mellatec.Api.Request
 
         public long AddressId { get; set; }
 
-        public byte DeliveryServiceTypeId { get; set; }
+        public byte? DeliveryServiceTypeId { get; set; }
 
         public bool? IsAutoDeduction { get; set; }
 

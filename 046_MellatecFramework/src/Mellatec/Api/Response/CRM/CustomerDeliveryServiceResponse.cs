@@ -5,7 +5,7 @@ namespace Mellatec.Api.Response.CRM
     [Serializable]
     public class CustomerDeliveryServiceResponse
     {
-        public long AddressId { get; set; }
+        public long? AddressId { get; set; }
 
         public byte? DeliveryServiceTypeId { get; set; }
 
