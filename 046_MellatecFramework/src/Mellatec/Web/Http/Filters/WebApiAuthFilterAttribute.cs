@@ -41,9 +41,9 @@ namespace Mellatec.Web.Http.Filters
             MellatecPrincipal principal;
             try
             {
-                // The session keys that logins write on the customers' login accounts. UserRedisMiddleware
-                // (waiting for part 012) picks between this and the Redis user list.
-                principal = LoginAccountManager.GetCustomerWebApiPrincipal(sessionKey, language);
+                // The session keys that logins hand out: UserRedisMiddleware reads them from the Redis user
+                // list or from the customers' login accounts, as the settings pick.
+                principal = new UserRedisMiddleware().GetCustomerPrincipal(sessionKey, language);
             }
             catch (MellatecException ex)
             {
