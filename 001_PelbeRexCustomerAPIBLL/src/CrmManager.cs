@@ -21,6 +21,7 @@ using Mellatec.Api.Response.CRM;
 using Newtonsoft.Json;
 using Mellatec.Api.Enums;
 using ExceptionType = Mellatec.ExceptionType;
+using WarehouseType = Mellatec.Api.Enums.WarehouseTypes;
 
 namespace PelbeRex.CustomerAPI.BLL
 {
@@ -817,7 +818,7 @@ namespace PelbeRex.CustomerAPI.BLL
                 if (service.ApplyStatu == (byte)CustomerCodApplyStatus.AuditFaild)
                 {
                     rejectionReasonList = entity.CustomerCodApplyRejections
-                        .Join(entity.Base_Dictionary, a => new { RejectionType = a.RejectionType, Type = (byte)BasicDictionaryType.拒绝理由 }, b => new { RejectionType = b.Value, Type = b.Type },
+                        .Join(entity.Base_Dictionary, a => new { RejectionType = (int)a.RejectionType, Type = (int?)(byte)BasicDictionaryType.拒绝理由 }, b => new { RejectionType = b.Value, Type = b.Type },
                             (a, b) => new { a, b })
                         .Where(h => h.a.CodServiceId == service.UniqueId)
                         .Select(h => new Rejection() { RejectionType = h.a.RejectionType, RejectionReason = language.ToUpper() == "KH" ? h.b.KHName : (language.ToUpper() == "EN" ? h.b.EnName : h.b.CnName) })

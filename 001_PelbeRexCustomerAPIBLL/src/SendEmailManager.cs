@@ -16,6 +16,7 @@ using Mellatec.Messages;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities;
+using FrontWebsite = Mellatec.Api.Domain.FrontWebsite;
 
 namespace PelbeRex.CustomerAPI.BLL
 {

@@ -476,6 +476,78 @@ namespace Mellatec.Data.SqlClient
         partial void OnRemarkChanging(global::System.String value);
         partial void OnRemarkChanged();
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Guid UniqueId
+        {
+            get
+            {
+                return _UniqueId;
+            }
+            set
+            {
+                OnUniqueIdChanging(value);
+                ReportPropertyChanging("UniqueId");
+                _UniqueId = StructuralObject.SetValidValue(value, "UniqueId");
+                ReportPropertyChanged("UniqueId");
+                OnUniqueIdChanged();
+            }
+        }
+        private global::System.Guid _UniqueId;
+        partial void OnUniqueIdChanging(global::System.Guid value);
+        partial void OnUniqueIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String CreatedByName
+        {
+            get
+            {
+                return _CreatedByName;
+            }
+            set
+            {
+                OnCreatedByNameChanging(value);
+                ReportPropertyChanging("CreatedByName");
+                _CreatedByName = StructuralObject.SetValidValue(value, true, "CreatedByName");
+                ReportPropertyChanged("CreatedByName");
+                OnCreatedByNameChanged();
+            }
+        }
+        private global::System.String _CreatedByName;
+        partial void OnCreatedByNameChanging(global::System.String value);
+        partial void OnCreatedByNameChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.DateTime CreatedOn
+        {
+            get
+            {
+                return _CreatedOn;
+            }
+            set
+            {
+                OnCreatedOnChanging(value);
+                ReportPropertyChanging("CreatedOn");
+                _CreatedOn = StructuralObject.SetValidValue(value, "CreatedOn");
+                ReportPropertyChanged("CreatedOn");
+                OnCreatedOnChanged();
+            }
+        }
+        private global::System.DateTime _CreatedOn;
+        partial void OnCreatedOnChanging(global::System.DateTime value);
+        partial void OnCreatedOnChanged();
+
         #endregion
 
     }

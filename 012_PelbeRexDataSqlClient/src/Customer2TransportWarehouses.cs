@@ -188,6 +188,54 @@ namespace Mellatec.Data.SqlClient
         partial void OnWarehouseIdChanging(global::System.Int32 value);
         partial void OnWarehouseIdChanged();
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> ModifiedOn
+        {
+            get
+            {
+                return _ModifiedOn;
+            }
+            set
+            {
+                OnModifiedOnChanging(value);
+                ReportPropertyChanging("ModifiedOn");
+                _ModifiedOn = StructuralObject.SetValidValue(value, "ModifiedOn");
+                ReportPropertyChanged("ModifiedOn");
+                OnModifiedOnChanged();
+            }
+        }
+        private Nullable<global::System.DateTime> _ModifiedOn;
+        partial void OnModifiedOnChanging(Nullable<global::System.DateTime> value);
+        partial void OnModifiedOnChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String ModifiedByName
+        {
+            get
+            {
+                return _ModifiedByName;
+            }
+            set
+            {
+                OnModifiedByNameChanging(value);
+                ReportPropertyChanging("ModifiedByName");
+                _ModifiedByName = StructuralObject.SetValidValue(value, true, "ModifiedByName");
+                ReportPropertyChanged("ModifiedByName");
+                OnModifiedByNameChanged();
+            }
+        }
+        private global::System.String _ModifiedByName;
+        partial void OnModifiedByNameChanging(global::System.String value);
+        partial void OnModifiedByNameChanged();
+
         #endregion
 
     }

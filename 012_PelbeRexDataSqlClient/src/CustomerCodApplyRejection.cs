@@ -61,9 +61,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.String RejectionType
+        public global::System.Byte RejectionType
         {
             get
             {
@@ -73,14 +73,38 @@ namespace Mellatec.Data.SqlClient
             {
                 OnRejectionTypeChanging(value);
                 ReportPropertyChanging("RejectionType");
-                _RejectionType = StructuralObject.SetValidValue(value, true, "RejectionType");
+                _RejectionType = StructuralObject.SetValidValue(value, "RejectionType");
                 ReportPropertyChanged("RejectionType");
                 OnRejectionTypeChanged();
             }
         }
-        private global::System.String _RejectionType;
-        partial void OnRejectionTypeChanging(global::System.String value);
+        private global::System.Byte _RejectionType;
+        partial void OnRejectionTypeChanging(global::System.Byte value);
         partial void OnRejectionTypeChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Guid CodServiceId
+        {
+            get
+            {
+                return _CodServiceId;
+            }
+            set
+            {
+                OnCodServiceIdChanging(value);
+                ReportPropertyChanging("CodServiceId");
+                _CodServiceId = StructuralObject.SetValidValue(value, "CodServiceId");
+                ReportPropertyChanged("CodServiceId");
+                OnCodServiceIdChanged();
+            }
+        }
+        private global::System.Guid _CodServiceId;
+        partial void OnCodServiceIdChanging(global::System.Guid value);
+        partial void OnCodServiceIdChanged();
 
         #endregion
 
