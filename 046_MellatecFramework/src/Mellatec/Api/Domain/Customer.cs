@@ -23,6 +23,10 @@ namespace Mellatec.Api.Domain
 
         public string Mobile { get; set; }
 
+        public bool IsMobileVerified { get; set; }
+
+        public string OutCustomerId { get; set; }
+
         public string Country { get; set; }
 
         public string Currency { get; set; }

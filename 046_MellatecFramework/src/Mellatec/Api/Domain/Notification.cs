@@ -10,5 +10,11 @@ namespace Mellatec.Api.Domain
         public Guid UniqueId { get; set; }
 
         public string Title { get; set; }
+
+        public byte NoticeTypeId { get; set; }
+
+        public bool IsRead { get; set; }
+
+        public DateTime CreatedOn { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace Mellatec.Api.Request
     [Serializable]
     public class ProductFavoritesRequest
     {
-        public Guid Id { get; set; }
+        public Guid? Id { get; set; }
 
         public int MallId { get; set; }
 

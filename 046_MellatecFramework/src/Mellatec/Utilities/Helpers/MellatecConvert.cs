@@ -46,6 +46,19 @@ namespace Mellatec.Utilities.Helpers
             return ToModel<T>(table.Rows[0]);
         }
 
+        /// <summary>
+        /// The rows picked from a table (DataTable.Select), each a model.
+        /// </summary>
+        public static List<T> ToModelList<T>(DataRow[] rows) where T : new()
+        {
+            var list = new List<T>();
+            if (rows == null)
+                return list;
+            foreach (DataRow row in rows)
+                list.Add(ToModel<T>(row));
+            return list;
+        }
+
         public static List<T> ToModelList<T>(this DataTable table) where T : new()
         {
             var list = new List<T>();
