@@ -91,7 +91,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
                     // never shows a binding that failed to persist.
                     if (context.SaveChanges() > 0)
                     {
-                        UserManager.InitCustomerInRedis(Kernel.GetService<ICenterCacheService>(), identity.CustomerId);
+                        CustomerInfoCacheManager.InitCustomerInRedis(Kernel.GetService<ICenterCacheService>(), identity.CustomerId);
 
                         // SalesId.Value is safe here because it was just assigned from the
                         // request.

@@ -20,6 +20,7 @@ using Mellatec.Portal.ApiClient;
 using Mellatec.Utilities;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Web.Http;
+using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Web.Http.Filters;
 using Mellatec.Security;
 using System.Data.SqlClient;

@@ -83,7 +83,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
                     db.SaveChanges();
 
                     //刷新客户缓存
-                    UserManager.InitCustomerInRedis(Mellatec.Kernel.GetService<Mellatec.Server.Services.Contracts.ICenterCacheService>(), ue.CustomerId);
+                    CustomerInfoCacheManager.InitCustomerInRedis(Mellatec.Kernel.GetService<Mellatec.Server.Services.Contracts.ICenterCacheService>(), ue.CustomerId);
 
                     ServerSide.Instance.Info("修改支付密码后", string.Format("CustomerId:{0}", ue.CustomerId.ToString()));
                     response.Message = "success";

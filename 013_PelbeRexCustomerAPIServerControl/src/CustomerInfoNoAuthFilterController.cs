@@ -11,6 +11,7 @@ using Mellatec.Web.Http.Filters;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api.Domain;
+using Customer = Mellatec.Api.Domain.Customer;
 
 namespace PelbeRex.CustomerAPI.Server.Controllers
 {

@@ -13,6 +13,7 @@ using Mellatec.Trace;
 using Mellatec.Web.Http;
 using Mellatec.Web.Http.Filters;
 using PelbeRex.CustomerAPI.BLL;
+using Mellatec.Api.Enums;
 
 namespace PelbeRex.CustomerAPI.Server.Controllers
 {

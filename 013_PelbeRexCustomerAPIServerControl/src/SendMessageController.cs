@@ -11,6 +11,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
     using Mellatec.Trace;
     using Mellatec.Portal.ApiClient.Helpers;
     using BLL;
+    using Mellatec.Api.Domain;
 
     public class SendMessageController : MellatecApiController
     {

@@ -7,6 +7,7 @@ using System.Linq;
 using Mellatec.Data.SqlClient;
 using Mellatec.Trace;
 using Mellatec.Web.Http.Filters;
+using PelbeRex.CustomerAPI.BLL;
 
 namespace PelbeRex.CustomerAPI.Server.Controllers
 {
