@@ -5242,7 +5242,7 @@ CONSTRAINT [PK_Customer2CS] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[Customer2DistributionServices] (
 [ID] tinyint NOT NULL,
-[AddressId] bigint NOT NULL,
+[AddressId] bigint NULL,
 [CustomerId] bigint NOT NULL,
 [DeliveryServiceTypeId] tinyint NULL,
 [IsAutoDeduction] bit NULL,
@@ -5259,6 +5259,9 @@ CREATE TABLE [dbo].[Customer2DistributionServices] (
 [ReceiverMobile] nvarchar(max) NULL,
 [ReceiverName] nvarchar(max) NULL,
 [Remark] nvarchar(max) NULL,
+[UniqueId] uniqueidentifier NOT NULL,
+[CreatedByName] nvarchar(max) NULL,
+[CreatedOn] datetime NOT NULL,
 CONSTRAINT [PK_Customer2DistributionServices] PRIMARY KEY ([ID])
 )
 GO
@@ -5284,6 +5287,8 @@ CREATE TABLE [dbo].[Customer2TransportWarehouses] (
 [CustomerId] bigint NOT NULL,
 [TransportPackageTypeId] tinyint NOT NULL,
 [WarehouseId] int NOT NULL,
+[ModifiedOn] datetime NULL,
+[ModifiedByName] nvarchar(max) NULL,
 CONSTRAINT [PK_Customer2TransportWarehouses] PRIMARY KEY ([ID])
 )
 GO
@@ -5362,7 +5367,8 @@ CONSTRAINT [PK_CustomerBasicSettings] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[CustomerCodApplyRejections] (
 [ID] tinyint NOT NULL,
-[RejectionType] nvarchar(max) NULL,
+[RejectionType] tinyint NOT NULL,
+[CodServiceId] uniqueidentifier NOT NULL,
 CONSTRAINT [PK_CustomerCodApplyRejections] PRIMARY KEY ([ID])
 )
 GO
@@ -5382,6 +5388,10 @@ CREATE TABLE [dbo].[CustomerCodIdentities] (
 [ModifiedById] bigint NOT NULL,
 [ModifiedOn] datetime NOT NULL,
 [RealName] nvarchar(max) NULL,
+[UniqueId] uniqueidentifier NOT NULL,
+[CustomerId] bigint NOT NULL,
+[CreatedOn] datetime NOT NULL,
+[CreatedById] bigint NOT NULL,
 CONSTRAINT [PK_CustomerCodIdentities] PRIMARY KEY ([ID])
 )
 GO
@@ -5397,6 +5407,9 @@ CREATE TABLE [dbo].[CustomerCodServices] (
 [ModifiedOn] datetime NOT NULL,
 [OperationTime] datetime NULL,
 [Remark] nvarchar(max) NULL,
+[CustomerCode] nvarchar(max) NULL,
+[CreatedOn] datetime NOT NULL,
+[CreatedByName] nvarchar(max) NULL,
 CONSTRAINT [PK_CustomerCodServices] PRIMARY KEY ([UniqueId])
 )
 GO
@@ -5460,6 +5473,10 @@ CREATE TABLE [dbo].[CustomerMobileDevices] (
 [MobileDeviceType] int NULL,
 [ModifiedOn] datetime NOT NULL,
 [OutUserId] nvarchar(max) NULL,
+[MobileDeviceId] uniqueidentifier NOT NULL,
+[CreatedById] bigint NOT NULL,
+[CreatedOn] datetime NOT NULL,
+[ModifiedById] bigint NOT NULL,
 CONSTRAINT [PK_CustomerMobileDevices] PRIMARY KEY ([ID])
 )
 GO
