@@ -3,7 +3,12 @@ using System.Net;
 using System.Net.Http;
 using System.Threading;
 using System.Web.Http;
+using System.Collections.Generic;
+using Mellatec;
+using Mellatec.Api.Domain;
+using Mellatec.Api.Request.CRM;
 using Mellatec.HealthCheck;
+using Mellatec.Server.Services.Contracts;
 using Mellatec.Web.Http;
 using Newtonsoft.Json.Linq;
 using PelbeRex.CustomerAPI.BLL;
@@ -97,6 +102,53 @@ namespace Erp.Tests
             Assert.Equal("https://eldefen.oss-ap-southeast-1.aliyuncs.com/CustomerAddress/1/a.png", OssConfig.GetOssUrl("CustomerAddress/1/a.png"));
             Assert.Equal("https://cdn.example/a.png", OssConfig.GetOssUrl("https://cdn.example/a.png"));
             Assert.Null(OssConfig.GetOssUrl(""));
+        }
+
+        [Fact]
+        public void With_the_logins_in_the_cache_a_session_key_passes_while_it_lives()
+        {
+            Mellatec.Cache.Service.Register.ServiceRegister.Do();
+            var cache = Kernel.GetService<ICenterCacheService>();
+            var settings = cache.GetObject<RedisBasicSettings>("BasicSettings");
+            settings.UserIsRedis = true;
+            cache.SetObject("BasicSettings", settings);
+            try
+            {
+                cache.AddList("UserInfoList", new UserLoginRedis
+                {
+                    AccountId = 3, CustomerId = 7, CustomerCode = "KH000007", CustomerName = "c7",
+                    Sessions = new List<UserSession>
+                    {
+                        new UserSession { SessionKey = "LIVE", ExpiredOn = DateTime.Now.AddHours(1) },
+                        new UserSession { SessionKey = "OLD", ExpiredOn = DateTime.Now.AddHours(-1) }
+                    }
+                }, DateTime.Now.AddHours(1));
+
+                var old = new HttpRequestMessage(HttpMethod.Get, "api/GetPendingNum");
+                old.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", "OLD");
+                var refused = client.SendAsync(old).Result;
+                Assert.Equal(HttpStatusCode.Unauthorized, refused.StatusCode);
+                Assert.Equal("400.152.1", (string)Read(refused)["ErrCode"]);
+
+                var live = new HttpRequestMessage(HttpMethod.Get, "api/GetPendingNum");
+                live.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", "LIVE");
+                Assert.NotEqual(HttpStatusCode.Unauthorized, client.SendAsync(live).Result.StatusCode);
+            }
+            finally
+            {
+                settings.UserIsRedis = false;
+                cache.SetObject("BasicSettings", settings);
+                cache.Remove("UserInfoList");
+            }
+        }
+
+        [Fact]
+        public void Changing_the_registered_login_needs_the_key_registration_handed_out()
+        {
+            Mellatec.Cache.Service.Register.ServiceRegister.Do();
+            var ex = Assert.Throws<MellatecException>(() => CustomerRegisterManager.RegisterUpdateInfo(
+                new RegisterUpdateInfoRequest { UpdateVerifyId = Guid.NewGuid().ToString("N"), LoginName = "new-name", Language = "EN" }));
+            Assert.Equal("100.38.10", ex.ErrorCode);
         }
     }
 }
