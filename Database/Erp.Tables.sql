@@ -2510,6 +2510,9 @@ CONSTRAINT [PK_Districts] PRIMARY KEY ([DistrictId])
 GO
 CREATE TABLE [dbo].[ExchangeRateDetails] (
 [ID] tinyint NOT NULL,
+[Rate] decimal(18,6) NOT NULL,
+[CustomerRate] decimal(18,6) NULL,
+[CreatedOn] datetime NOT NULL,
 [ExchangeRateMaster_RateMasterId] int NULL,
 CONSTRAINT [PK_ExchangeRateDetails] PRIMARY KEY ([ID])
 )
@@ -4402,6 +4405,7 @@ CONSTRAINT [PK_ExpressOrdersSortings] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[ExpressOrderStatus] (
 [ID] tinyint NOT NULL,
+[CnName] nvarchar(max) NULL,
 CONSTRAINT [PK_ExpressOrderStatus] PRIMARY KEY ([ID])
 )
 GO
@@ -5903,7 +5907,9 @@ CONSTRAINT [PK_FinanceAccountBalanceDetails] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[FinanceAccountRelations] (
 [ID] tinyint NOT NULL,
-[FinanceAccountBankId] int NOT NULL,
+[FinanceAccountBankId] uniqueidentifier NOT NULL,
+[FinanceAccountId] uniqueidentifier NOT NULL,
+[IsDefault] bit NOT NULL,
 CONSTRAINT [PK_FinanceAccountRelations] PRIMARY KEY ([ID])
 )
 GO
@@ -6343,7 +6349,7 @@ CONSTRAINT [PK_ProductClickQuantities] PRIMARY KEY ([Id])
 )
 GO
 CREATE TABLE [dbo].[PurchaseOrder2FinanceOperations] (
-[ID] tinyint NOT NULL,
+[ID] uniqueidentifier NOT NULL,
 [FinanceAmountId] uniqueidentifier NOT NULL,
 [OperationById] bigint NOT NULL,
 [OperationByName] nvarchar(max) NULL,
@@ -6351,7 +6357,7 @@ CREATE TABLE [dbo].[PurchaseOrder2FinanceOperations] (
 [OperationTypeId] int NOT NULL,
 [PurchaseAmount] decimal(18,4) NULL,
 [PurchaseOrderId] bigint NOT NULL,
-[RecordId] bigint NOT NULL,
+[RecordId] uniqueidentifier NOT NULL,
 CONSTRAINT [PK_PurchaseOrder2FinanceOperations] PRIMARY KEY ([ID])
 )
 GO
@@ -6390,7 +6396,7 @@ CONSTRAINT [PK_PurchaseOrder2Settlements] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[PurchaseOrderFinanceAmountRecords] (
-[RecordId] bigint IDENTITY(1,1) NOT NULL,
+[RecordId] uniqueidentifier NOT NULL,
 [AccountId] uniqueidentifier NOT NULL,
 [AccountingTime] datetime NULL,
 [CreatedById] bigint NOT NULL,
@@ -7397,12 +7403,14 @@ CONSTRAINT [PK_RefundAuditSortings] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [DIC].[RefundIncomeStatus] (
 [ID] tinyint NOT NULL,
+[CnName] nvarchar(max) NULL,
 [DeletionStateCode] tinyint NOT NULL,
 CONSTRAINT [PK_RefundIncomeStatus] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [DIC].[RefundPaymentStatus] (
 [ID] tinyint NOT NULL,
+[CnName] nvarchar(max) NULL,
 [DeletionStateCode] tinyint NOT NULL,
 CONSTRAINT [PK_RefundPaymentStatus] PRIMARY KEY ([ID])
 )
@@ -8381,6 +8389,7 @@ CREATE TABLE [Finance].[FinanceAmounts] (
 [AccountingTime] datetime NULL,
 [StatusId] tinyint NOT NULL,
 [WebsiteId] int NULL,
+[TypeId] tinyint NULL,
 CONSTRAINT [PK_FinanceAmounts] PRIMARY KEY ([AmountId])
 )
 GO
@@ -9531,8 +9540,8 @@ CREATE TABLE [dbo].[StockOutCollectBoxes] (
 [ShippingMark] nvarchar(max) NULL,
 [TargetWarehouseId] int NULL,
 [TotalQuantity] int NULL,
-[TotalVolume] decimal(18,4) NOT NULL,
-[TotalWeight] decimal(18,4) NOT NULL,
+[TotalVolume] decimal(18,4) NULL,
+[TotalWeight] decimal(18,4) NULL,
 [TranationalFreightTypeId] tinyint NOT NULL,
 [TypeId] tinyint NOT NULL,
 [VipCode] nvarchar(max) NULL,
