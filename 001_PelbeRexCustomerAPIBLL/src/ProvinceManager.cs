@@ -18,7 +18,7 @@ namespace PelbeRex.CustomerAPI.BLL
             {
                 return new ProvinceResponse
                 {
-                    provinceList = db.Provinces.Where(a => a.RegionId == regionId).Select(a => new Mellatec.Api.Domain.Province() { ProvinceId = a.ProvinceId, RegionId = a.RegionId, ProvinceName = a.ProvinceName, UniqueId = a.UniqueId }).ToList()
+                    provinceList = db.Provinces.Where(a => a.RegionId == regionId).Select(a => new Mellatec.Api.Domain.ProvinceInfo() { ProvinceId = a.ProvinceId, RegionId = a.RegionId, ProvinceName = a.ProvinceName, UniqueId = a.UniqueId }).ToList()
                 };
             }
         }
@@ -33,7 +33,7 @@ namespace PelbeRex.CustomerAPI.BLL
                 var regionIds = db.Regions.Where(r => db.Countries.Any(c => c.CountryId == r.CountryId && c.CountryCode == "CN")).Select(r => r.RegionId);
                 return new ProvinceResponse
                 {
-                    provinceList = db.Provinces.Where(a => regionIds.Contains(a.RegionId)).Select(a => new Mellatec.Api.Domain.Province() { ProvinceId = a.ProvinceId, RegionId = a.RegionId, ProvinceName = a.ProvinceName, UniqueId = a.UniqueId }).ToList()
+                    provinceList = db.Provinces.Where(a => regionIds.Contains(a.RegionId)).Select(a => new Mellatec.Api.Domain.ProvinceInfo() { ProvinceId = a.ProvinceId, RegionId = a.RegionId, ProvinceName = a.ProvinceName, UniqueId = a.UniqueId }).ToList()
                 };
             }
         }

@@ -6,6 +6,6 @@ namespace Mellatec.Api.Response
     [Serializable]
     public class ProvinceResponse
     {
-        public List<Mellatec.Api.Domain.Province> provinceList { get; set; }
+        public List<Mellatec.Api.Domain.ProvinceInfo> provinceList { get; set; }
     }
 }

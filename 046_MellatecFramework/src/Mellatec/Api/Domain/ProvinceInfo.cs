@@ -2,8 +2,11 @@ using System;
 
 namespace Mellatec.Api.Domain
 {
+    /// <summary>
+    /// A province as the province list answers it (named apart from the ERP model's Province).
+    /// </summary>
     [Serializable]
-    public class Province
+    public class ProvinceInfo
     {
         public long ProvinceId { get; set; }
 
