@@ -25,7 +25,6 @@ using Mellatec.Messages;
 using Mellatec.Web.Http;
 using Mellatec.Web.Http.Filters;
 using PelbeRex.CustomerAPI.BLL;
-using Resources = Mellatec.Api.Resources.Resource;
 namespace PelbeRex.CustomerAPI.Server.Controllers
 {
     public class PhoneRegisterController : MellatecApiController
