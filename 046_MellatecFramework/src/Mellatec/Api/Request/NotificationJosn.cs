@@ -3,8 +3,9 @@ using System;
 namespace Mellatec.Api.Request
 {
     /// <summary>
-X
-    /// ids), the title (at most 20 characters), the text and its HTML, and the language.
+    /// A web notice to send to a customer (NotifyController's POST): the customer's outside id
+    /// (OutCustomerId, which holds a "/"), the title (at most 20 characters), the text and its
+    /// HTML, and the language.
     /// </summary>
     [Serializable]
     public class NotificationJosn
