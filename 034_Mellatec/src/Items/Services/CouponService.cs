@@ -7,7 +7,6 @@ using System.Data.Entity.Core.Objects;
 using System.Security.Cryptography;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api;
-using Mellatec.Api.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
@@ -389,7 +388,7 @@ namespace Mellatec.Items.Services
             List<PointCoupons> list = new List<PointCoupons>();
 
             // CouponRangesId must have a value. A null here throws before the call is made.
-            return CouponPointsConfigsBLL.GetPointCouponListByDataSet(PageIndex, PageSize, CouponRangesId.Value, ref RowCount);
+            return CouponPointsConfigsBLL.GetPointCouponListByDataSet(PageIndex, PageSize, CouponRangesId.Value, out RowCount);
         }
 
 
