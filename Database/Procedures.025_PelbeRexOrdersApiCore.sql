@@ -1,21 +1,31 @@
 -- Stored procedures that part 025 (PelbeRex.Orders.Api.Core) calls through DB.GetData / DB.GetDataSet,
 -- in their plainest working form: the parameters the callers pass, the columns they read.
 
--- OrdersManage.2/.3: a customer's receiving address with its district, city, province and region.
+-- OrdersManage.2/.3: a customer's receiving address with its district, city, province and region; 001's
+-- ReceiveAddressesManager (no @AddressId): all the customer's addresses, default first, those whose receiver, mobile or
+-- address holds @SearchText when given (it filters the type itself).
 CREATE PROCEDURE [dbo].[GetCustomerReceiveAddress]
     @CustomerId bigint,
-    @AddressId bigint
+    @AddressId bigint = NULL,
+    @AddressTypeId bigint = NULL,
+    @SearchText nvarchar(200) = NULL,
+    @Language nvarchar(10) = NULL
 AS
 BEGIN
     SELECT a.AddressId, a.ReceiverName, a.Mobile, a.Tel, a.Postalcode, a.Address,
            CAST(ISNULL(r.RegionId, 0) AS bigint) AS RegionId, r.RegionName, CAST(ISNULL(p.ProvinceId, 0) AS bigint) AS ProvinceId, p.ProvinceName,
-           CAST(ISNULL(c.CityId, 0) AS bigint) AS CityId, ISNULL(c.CityName, a.CityName) AS CityName, CAST(ISNULL(a.DistrictId, 0) AS bigint) AS DistrictId, ISNULL(d.DistrictName, a.DistrictName) AS DistrictName
+           CAST(ISNULL(c.CityId, 0) AS bigint) AS CityId, ISNULL(c.CityName, a.CityName) AS CityName, CAST(ISNULL(a.DistrictId, 0) AS bigint) AS DistrictId, ISNULL(d.DistrictName, a.DistrictName) AS DistrictName,
+           ISNULL(c.CityName, a.CityName) AS City, a.AddressTypeId, CASE WHEN a.IsDefaultAddress = 1 THEN 1 ELSE 0 END AS IsDefaultAddress,
+           CASE WHEN a.IsVerify = 1 THEN 1 ELSE 0 END AS IsVerify, a.LatSize, a.LngSize, a.UniqueId
     FROM dbo.CustomerReceiveAddresses a
     LEFT JOIN dbo.Districts d ON d.DistrictId = a.DistrictId
     LEFT JOIN dbo.Cities c ON c.CityId = d.CityId
     LEFT JOIN dbo.Provinces p ON p.ProvinceId = c.ProvinceId
     LEFT JOIN dbo.Regions r ON r.RegionId = p.RegionId
-    WHERE a.CustomerId = @CustomerId AND a.AddressId = @AddressId AND a.DeletionStateCode = 0
+    WHERE a.CustomerId = @CustomerId AND (@AddressId IS NULL OR a.AddressId = @AddressId) AND a.DeletionStateCode = 0
+      AND (@SearchText IS NULL OR @SearchText = '' OR a.ReceiverName LIKE '%' + @SearchText + '%' OR a.Mobile LIKE '%' + @SearchText + '%'
+           OR a.Address LIKE '%' + @SearchText + '%')
+    ORDER BY CASE WHEN a.IsDefaultAddress = 1 THEN 0 ELSE 1 END, a.AddressId DESC
 END
 GO
 
