@@ -128,6 +128,9 @@ namespace Erp.Tests
                     // setting goes into that configuration (in memory; the file stays as it is).
                     var system = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
                     var configuration = (System.Configuration.Configuration)system.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system);
+                    // The test assembly's own SellersApi (the worker server test's) is put back afterwards.
+                    var previous = configuration.AppSettings.Settings["SellersApi"]?.Value;
+                    configuration.AppSettings.Settings.Remove("SellersApi");
                     configuration.AppSettings.Settings.Add("SellersApi", "http://127.0.0.1:" + port);
                     try
                     {
@@ -136,6 +139,10 @@ namespace Erp.Tests
                     finally
                     {
                         configuration.AppSettings.Settings.Remove("SellersApi");
+                        if (previous != null)
+                        {
+                            configuration.AppSettings.Settings.Add("SellersApi", previous);
+                        }
                     }
                     return true;
                 });
