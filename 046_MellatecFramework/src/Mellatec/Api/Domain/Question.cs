@@ -14,5 +14,11 @@ namespace Mellatec.Api.Domain
         public Guid UniqueId { get; set; }
 
         public string desc { get; set; }
+
+        public string ContactName { get; set; }
+
+        public string Tel { get; set; }
+
+        public string Email { get; set; }
     }
 }
