@@ -6,17 +6,18 @@ using Mellatec.Server.Services.Contracts;
 namespace Mellatec.Cms.Services.Register
 {
     /// <summary>
-    /// Binds the article and vote contracts to their implementations in the central kernel.
+    /// Binds the article, vote and question contracts to their implementations in the central kernel.
     /// </summary>
     public class ServiceRegister
     {
         /// <summary>
-        /// Call at startup, before anything resolves IArticleService or IVoteService.
+        /// Call at startup, before anything resolves IArticleService, IVoteService or IQuestionService.
         /// </summary>
         public static void Do()
         {
             Kernel.AddService<IArticleService, ArticleService>();
             Kernel.AddService<IVoteService, VoteService>();
+            Kernel.AddService<IQuestionService, QuestionService>();
         }
     }
 }
