@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Mellatec.Api.Response
 {
@@ -10,5 +11,11 @@ namespace Mellatec.Api.Response
         public string ErrMsg { get; set; }
 
         public string SubErrMsg { get; set; }
+
+        public long CustomerId { get; set; }
+
+        public Mellatec.Api.Domain.Questionnaire Questionnaire { get; set; }
+
+        public List<Mellatec.Api.Domain.Vote> Votes { get; set; }
     }
 }
