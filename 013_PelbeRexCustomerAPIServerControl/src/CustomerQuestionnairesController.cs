@@ -17,6 +17,7 @@ using Mellatec.Security;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Web.Http;
 using Mellatec.Web.Http.Filters;
+using CustomerAnswer = Mellatec.Data.SqlClient.CustomerAnswer;
 
 namespace PelbeRex.CustomerAPI.Server.Controllers
 {
