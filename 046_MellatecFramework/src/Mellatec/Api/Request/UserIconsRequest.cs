@@ -13,7 +13,7 @@ namespace Mellatec.Api.Request
 
         public Guid UniqueId { get; set; }
 
-        public int customer_icon { get; set; }
+        public byte[] customer_icon { get; set; }
 
         public string unique_id { get; set; }
     }
