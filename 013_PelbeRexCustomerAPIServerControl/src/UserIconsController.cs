@@ -190,7 +190,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
                     accountmodel.ModifiedById = customer.CustomerId;
                     accountmodel.ModifiedByName = customer.Name;
                     accountmodel.ModifiedOn = System.DateTime.Now;
-                    accountmodel.DeletionStateCode = (byte)DeletionStateCode.NonDelete;
+                    accountmodel.DeletionStateCode = (byte)Mellatec.Api.DeletionStateCode.Valid;
 
                     if (isCreate)
                     {
