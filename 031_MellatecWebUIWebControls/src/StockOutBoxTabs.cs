@@ -12,7 +12,7 @@ namespace Mellatec.Web.UI.WebControls
     using Mellatec.Security;
     using Mellatec.Server.Services.Contracts;
     using Mellatec.Utilities.Helpers;
-    using Mellatec.Utilities.Security;
+    // using Mellatec.Utilities.Security; (no part declares that namespace, and nothing here uses it)
     using Mellatec.Wms.Contracts;
 
     [ToolboxData("<{0}:StockOutBoxTabs runat=server></{0}:StockOutBoxTabs>")]
