@@ -243,6 +243,11 @@ namespace PelbeRex.Orders.Core
         public List<PurchaseNo> PurchaseNos { get; set; }
 
         /// <summary>
+        /// Whether the order needs attachments; DataTableToEntity sets it false for every row it builds.
+        /// </summary>
+        public bool IsNeedAttach { get; set; }
+
+        /// <summary>
         /// 是否 VIP
         /// </summary>
         public bool IsVip { get; set; }

@@ -1,18 +1,12 @@
-using PelbeRex.Orders.Entity.Api;
-using PelbeRex.Orders.Entity.Api.Domain;
+using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
 using PelbeRex.Orders.Entity.Orders;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
-using Order = Mellatec.DDJB.Core.Entity.Order;
-using OrderSupplement = Mellatec.DDJB.Core.Entity.OrderSupplement;
-using Purchase = Mellatec.DDJB.Core.Entity.Purchase;
-using PurchaseGroup = Mellatec.DDJB.Core.Entity.PurchaseGroup;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api.Domain;
 using Mellatec.Utilities.Helpers;
-using PelbeRex.Orders.Core.DAL;
 
 namespace PelbeRex.Orders.Core
 {
