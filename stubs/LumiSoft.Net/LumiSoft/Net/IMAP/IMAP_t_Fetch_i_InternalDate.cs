@@ -1,0 +1,11 @@
+// Part of the stand-in for LumiSoft.Net (not served by NuGet here), written from 023's SyncOrder2Email: the FETCH
+// data item INTERNALDATE.
+namespace LumiSoft.Net.IMAP
+{
+    public class IMAP_t_Fetch_i_InternalDate : IMAP_t_Fetch_i
+    {
+        public IMAP_t_Fetch_i_InternalDate() : base("INTERNALDATE")
+        {
+        }
+    }
+}
