@@ -20,6 +20,8 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec.Api.Response.CRM;
 using Newtonsoft.Json;
 using Mellatec.Api.Enums;
+using ExceptionType = Mellatec.ExceptionType;
+using WarehouseType = Mellatec.Api.Enums.WarehouseTypes;
 
 namespace PelbeRex.CustomerAPI.BLL
 {
@@ -816,7 +818,7 @@ namespace PelbeRex.CustomerAPI.BLL
                 if (service.ApplyStatu == (byte)CustomerCodApplyStatus.AuditFaild)
                 {
                     rejectionReasonList = entity.CustomerCodApplyRejections
-                        .Join(entity.Base_Dictionary, a => new { RejectionType = a.RejectionType, Type = (byte)BasicDictionaryType.拒绝理由 }, b => new { RejectionType = b.Value, Type = b.Type },
+                        .Join(entity.Base_Dictionary, a => new { RejectionType = (int)a.RejectionType, Type = (int?)(byte)BasicDictionaryType.拒绝理由 }, b => new { RejectionType = b.Value, Type = b.Type },
                             (a, b) => new { a, b })
                         .Where(h => h.a.CodServiceId == service.UniqueId)
                         .Select(h => new Rejection() { RejectionType = h.a.RejectionType, RejectionReason = language.ToUpper() == "KH" ? h.b.KHName : (language.ToUpper() == "EN" ? h.b.EnName : h.b.CnName) })
@@ -1003,7 +1005,7 @@ namespace PelbeRex.CustomerAPI.BLL
             // The customer is taken from the current HTTP user, so this only works inside an
             // authenticated request whose identity is a MellatecIdentity.
             var userIdentity = (Mellatec.Security.MellatecIdentity)System.Web.HttpContext.Current.User.Identity;
-            Mellatec.Security.MellatecCustomer customer = userIdentity.Customer;
+            var customer = userIdentity.Customer;
             long customerId = userIdentity.Customer.CustomerId;
             using (var entity = new ErpEntities())
             {
@@ -1028,7 +1030,7 @@ namespace PelbeRex.CustomerAPI.BLL
                     if (entity.SaveChanges() > 0)
                     {
                         var customerCacheService = Mellatec.Kernel.GetService<ICenterCacheService>();
-                        UserManager.InitCustomerInRedis(customerCacheService, customerId);
+                        CustomerInfoCacheManager.InitCustomerInRedis(customerCacheService, customerId);
                         return 1;
                     }
                     else
