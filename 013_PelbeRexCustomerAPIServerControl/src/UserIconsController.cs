@@ -15,7 +15,7 @@ using Mellatec.Framework;
 using Mellatec.Security;
 using Mellatec.Web.Http;
 using Mellatec.Web.Http.Filters;
-using Common = Mellatec.Basic.Common;
+using Common = PelbeRex.CustomerAPI.Server.Common;
 
 namespace PelbeRex.CustomerAPI.Server.Controllers
 {

@@ -27,6 +27,7 @@ namespace PelbeRex.CustomerAPI.Server
         /// </summary>
         protected void Application_Start()
         {
+            Common.RootPath = System.Web.HttpRuntime.AppDomainAppPath;
 
             #region 初始化服务
 
