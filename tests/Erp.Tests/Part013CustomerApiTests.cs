@@ -150,5 +150,40 @@ namespace Erp.Tests
                 new RegisterUpdateInfoRequest { UpdateVerifyId = Guid.NewGuid().ToString("N"), LoginName = "new-name", Language = "EN" }));
             Assert.Equal("100.38.10", ex.ErrorCode);
         }
+
+        [Fact]
+        public void Chat_init_creates_the_contact_in_the_shop_inbox_and_sessions_count_unread_replies()
+        {
+            using (var chatwoot = new FakePlatform("http://127.0.0.1:18048/"))
+            {
+                const string inbox = "/public/api/v1/inboxes/inbox-7/contacts";
+                chatwoot.Answer(inbox, "{\"id\":42,\"source_id\":\"erp_5\",\"pubsub_token\":\"tok\"}");
+                string conversations = "[{\"id\":3,\"status\":\"resolved\",\"messages\":[]},{\"id\":9,\"status\":\"open\",\"contact_last_seen_at\":100,"
+                    + "\"messages\":[{\"content\":\"hi\",\"message_type\":0,\"created_at\":90},{\"content\":\"hello\",\"message_type\":1,\"created_at\":120}]}]";
+                chatwoot.Answer(inbox + "/erp_5/conversations", conversations);
+                chatwoot.Answer(inbox + "/erp_5/conversations", conversations);
+                var manager = new PelbeRex.CustomerAPI.BLL.Chat.CustomerChatManager();
+
+                var init = ExeConfiguration.Run(() => manager.Init(5, 7, "EN"));
+                var sessions = ExeConfiguration.Run(() => manager.GetSessions(5, 1, 1, "EN"));
+                var closed = ExeConfiguration.Run(() => manager.Init(5, 8, "EN"));
+
+                var calls = chatwoot.Take();
+                Assert.Equal("POST", calls[0].Method);
+                Assert.Equal("erp_5", JObject.Parse(calls[0].Body).Value<string>("source_id"));
+                Assert.True(init.Success, init.Message);
+                Assert.Equal(42, init.ContactId);
+                Assert.Equal("tok", init.PubsubToken);
+                Assert.Equal(9, init.ConversationId);
+                Assert.Equal(2, sessions.Total);
+                var latest = Assert.Single(sessions.Items);
+                Assert.Equal(9, latest.ConversationId);
+                Assert.Equal("hello", latest.LastMessage);
+                Assert.Equal(1, latest.UnreadCount);
+                Assert.False(closed.Success);
+                Assert.Equal("This shop has not enabled customer service", closed.Message);
+                Assert.Equal(3, calls.Count);
+            }
+        }
     }
 }
