@@ -20,7 +20,7 @@ namespace Mellatec.Api.Domain
 
         public string OutSkuId { get; set; }
 
-        public long ShopId { get; set; }
+        public long? ShopId { get; set; }
 
         public string Product { get; set; }
 
