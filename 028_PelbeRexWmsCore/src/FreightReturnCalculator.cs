@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
-using Mellatec.Server.Services.Contracts.HW;
 using System.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities.Helpers;
