@@ -301,4 +301,70 @@ namespace Erp.Tests
             return writer.ToString();
         }
     }
+    /// <summary>
+    /// 028's FreightReturnCalculator on the SQL Server stand-in: a purchase-item return is refused when its items
+    /// (sent to dbo.GetReturnOrdersForOrderItemsCount as XML) belong to more than one customer order.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class Part028FreightReturnTests
+    {
+        readonly SqlServerFixture sql;
+
+        public Part028FreightReturnTests(SqlServerFixture sql)
+        {
+            this.sql = sql;
+            ExeConfiguration.Keep();
+            Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
+            Configure("PelbeRex_DevelopeEntities",
+                $"metadata=res://*/PelbeRex_DevelopeModel.csdl|res://*/PelbeRex_DevelopeModel.ssdl|res://*/PelbeRex_DevelopeModel.msl;provider=System.Data.SqlClient;provider connection string=\"{sql.ConnectionString}\"",
+                "System.Data.EntityClient");
+        }
+
+        // Set again until it reads back: another thread's first read of the configuration may replace the section.
+        private static void Configure(string name, string value, string provider)
+        {
+            while (System.Configuration.ConfigurationManager.ConnectionStrings[name]?.ConnectionString != value)
+            {
+                var strings = System.Configuration.ConfigurationManager.ConnectionStrings;
+                foreach (var field in new[] { "readOnly", "_bReadOnly" })
+                    typeof(System.Configuration.ConfigurationElement).GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(strings, false);
+                strings.Remove(name);
+                strings.Add(new System.Configuration.ConnectionStringSettings(name, value, provider));
+            }
+        }
+
+        [Fact]
+        public void PurchaseItemsOfTwoCustomerOrdersAreRefused()
+        {
+            using (var connection = sql.Open())
+            {
+                foreach (var (item, order) in new[] { (9280001L, 9280101L), (9280002L, 9280102L) })
+                {
+                    var command = new System.Data.SqlClient.SqlCommand(
+                        "INSERT INTO trade.CustomerOrderItems (ItemId, OrderId, GoodsImgURL, Quantity, Price, TaobaoCategoryId, Currency, ShopName, "
+                        + "IsCombinePurchase, Status, CN2THFreight, DeletionStateCode, ModifiedOn, ModifiedById, ModifiedByName, CreatedOn, CreatedById, "
+                        + "CreatedByName, NeedQuantity, NeedPrice, UniqueId, IsFreeShipping, IsNeedBox, IsSnyc) VALUES (@item, @order, '', 1, 10, 0, 'CNY', "
+                        + "'shop', 0, 1, 0, 0, @now, 1, 'clerk', @now, 1, 'clerk', 1, 10, @guid, 0, 0, 0); "
+                        + "INSERT INTO trade.PurchaseItems (PurchaseItemId, PurchaseOrderId, OrderGoodId, PurchaseQuantity, PurchasePrice, CreatedOn, "
+                        + "CreatedById, CreatedByName, DeletionStateCode, ModifiedOn, ModifiedById, ModifiedByName, PurchaseItemGoodsStatuId, "
+                        + "PurchaseItemFinancialStatuId, UniqueId) VALUES (@item, 9280201, @item, 1, 10, @now, 1, 'clerk', 0, @now, 1, 'clerk', 1, 1, @guid)",
+                        connection);
+                    command.Parameters.AddWithValue("@item", item);
+                    command.Parameters.AddWithValue("@order", order);
+                    command.Parameters.AddWithValue("@now", DateTime.Now);
+                    command.Parameters.AddWithValue("@guid", Guid.NewGuid());
+                    command.ExecuteNonQuery();
+                }
+            }
+            var items = new List<PurchaseOrderItem>
+            {
+                new PurchaseOrderItem { PurchaseItemId = 9280001, ReturnQuantity = 1 },
+                new PurchaseOrderItem { PurchaseItemId = 9280002, ReturnQuantity = 1 },
+            };
+
+            var refused = Assert.Throws<Exception>(() => new FreightReturnCalculator().Calculate2025(null, items));
+
+            Assert.Contains("多个会员订单", refused.Message);
+        }
+    }
 }
