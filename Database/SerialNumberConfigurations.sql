@@ -1,18 +1,6 @@
 -- Serial numbers that DB.GetSequenceNo hands out: one row per table and column (or key the caller composes).
--- PREFIX + the date in DateTimeFormat + LastNumber padded with zeros to NumbersLength.
-CREATE TABLE [dbo].[SerialNumberConfigurations] (
-    [SequenceId] int IDENTITY(1,1) NOT NULL,
-    [TableName] nvarchar(100) NOT NULL,
-    [ColumnName] nvarchar(100) NOT NULL,
-    [PREFIX] nvarchar(20) NULL,
-    [DateTimeFormat] nvarchar(20) NULL,
-    [NumbersLength] int NOT NULL,
-    [LastNumber] nvarchar(20) NOT NULL,
-    [LastSerialNumber] nvarchar(50) NULL,
-    [LastGenerated] datetime NOT NULL,
-    CONSTRAINT [PK_SerialNumberConfigurations] PRIMARY KEY CLUSTERED ([SequenceId] ASC)
-)
-GO
+-- PREFIX + the date in DateTimeFormat + LastNumber padded with zeros to NumbersLength. The table is the ERP
+-- model's (Erp.Tables.sql, loaded first).
 CREATE UNIQUE NONCLUSTERED INDEX [IX_SerialNumberConfigurations_TableColumn] ON [dbo].[SerialNumberConfigurations] ([TableName] ASC, [ColumnName] ASC)
 GO
 -- One row for each (TableName, ColumnName) that a caller of DB.GetSequenceNo passes; keys that callers compose
@@ -21,7 +9,6 @@ GO
 -- China-to-Thailand freight code CE, ET, AT). The code shows no prefixes or date formats: these are plain ones
 -- (a short letter code of the table and key, the date as yyMMdd, five digits; member codes: the country code and
 -- six digits, no date). Member order numbers carry no prefix: their callers put their own letters before them.
--- The ERP model's table of this name (Erp.Tables.sql, loaded first) is the one in effect; it also requires UniqueId.
 INSERT INTO [dbo].[SerialNumberConfigurations] ([TableName], [ColumnName], [PREFIX], [DateTimeFormat], [NumbersLength], [LastNumber], [LastSerialNumber], [LastGenerated], [UniqueId]) VALUES (N'AbroadStockInventory', N'SerialNo', N'INV', N'yyMMdd', 5, N'0', N'', '2000-01-01', NEWID())
 INSERT INTO [dbo].[SerialNumberConfigurations] ([TableName], [ColumnName], [PREFIX], [DateTimeFormat], [NumbersLength], [LastNumber], [LastSerialNumber], [LastGenerated], [UniqueId]) VALUES (N'AbroadStockOutCardRecords', N'SerialNo', N'CR', N'yyMMdd', 5, N'0', N'', '2000-01-01', NEWID())
 INSERT INTO [dbo].[SerialNumberConfigurations] ([TableName], [ColumnName], [PREFIX], [DateTimeFormat], [NumbersLength], [LastNumber], [LastSerialNumber], [LastGenerated], [UniqueId]) VALUES (N'AbroadStockOutCardRecords', N'ZhuanSerialNo', N'ZCR', N'yyMMdd', 5, N'0', N'', '2000-01-01', NEWID())
