@@ -22,23 +22,8 @@ namespace Erp.Tests
             ExeConfiguration.Keep();
             MellatecContext.Current.User = new BackgroundUser { UserId = 7, NativeName = "clerk" };
             // DB opens the connection string named after its DataBase member, else "Default"; the ERP model its own.
-            Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
-            Configure("PelbeRex_DevelopeEntities",
-                $"metadata=res://*/PelbeRex_DevelopeModel.csdl|res://*/PelbeRex_DevelopeModel.ssdl|res://*/PelbeRex_DevelopeModel.msl;provider=System.Data.SqlClient;provider connection string=\"{sql.ConnectionString}\"",
-                "System.Data.EntityClient");
-        }
-
-        // Set again until it reads back: another thread's first read of the configuration may replace the section.
-        private static void Configure(string name, string value, string provider)
-        {
-            while (ConfigurationManager.ConnectionStrings[name]?.ConnectionString != value)
-            {
-                var strings = ConfigurationManager.ConnectionStrings;
-                foreach (var field in new[] { "readOnly", "_bReadOnly" })
-                    typeof(ConfigurationElement).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(strings, false);
-                strings.Remove(name);
-                strings.Add(new ConnectionStringSettings(name, value, provider));
-            }
+            SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
+            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
         }
 
         [Fact]

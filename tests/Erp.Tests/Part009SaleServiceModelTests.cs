@@ -18,22 +18,7 @@ namespace Erp.Tests
         {
             // Entity Framework's first look for a web host switches the configuration; the connection string is set after it.
             ExeConfiguration.Keep();
-            const string model = "PelbeRex_SaleServiceModel";
-            Configure("PelbeRex_SaleServiceEntities",
-                $"metadata=res://*/{model}.csdl|res://*/{model}.ssdl|res://*/{model}.msl;provider=System.Data.SqlClient;provider connection string=\"{sql.ConnectionString}\"");
-        }
-
-        // Set again until it reads back: another thread's first read of the configuration may replace the section.
-        private static void Configure(string name, string value)
-        {
-            while (ConfigurationManager.ConnectionStrings[name]?.ConnectionString != value)
-            {
-                var strings = ConfigurationManager.ConnectionStrings;
-                foreach (var field in new[] { "readOnly", "_bReadOnly" })
-                    typeof(ConfigurationElement).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(strings, false);
-                strings.Remove(name);
-                strings.Add(new ConnectionStringSettings(name, value, "System.Data.EntityClient"));
-            }
+            SqlServerFixture.Configure("PelbeRex_SaleServiceEntities", sql.Entity("PelbeRex_SaleServiceModel"));
         }
 
         [Fact]

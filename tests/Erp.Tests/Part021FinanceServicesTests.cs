@@ -91,24 +91,12 @@ namespace Erp.Tests
 
         public Part021FinanceCloseTests(SqlServerFixture sql)
         {
-            erp = "metadata=res://*/PelbeRex_DevelopeModel.csdl|res://*/PelbeRex_DevelopeModel.ssdl|res://*/PelbeRex_DevelopeModel.msl;" +
-                $"provider=System.Data.SqlClient;provider connection string=\"{sql.ConnectionString}\"";
+            erp = sql.Entity("PelbeRex_DevelopeModel");
         }
 
-        // The service opens its context by name; set again until it reads back, as the first use of System.Web (Entity
-        // Framework opening a context) switches the process to another configuration (see ExeConfiguration).
-        private void Configure()
-        {
-            const string name = "PelbeRex_DevelopeEntities";
-            while (ConfigurationManager.ConnectionStrings[name]?.ConnectionString != erp)
-            {
-                var strings = ConfigurationManager.ConnectionStrings;
-                foreach (var field in new[] { "readOnly", "_bReadOnly" })
-                    typeof(ConfigurationElement).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(strings, false);
-                strings.Remove(name);
-                strings.Add(new ConnectionStringSettings(name, erp, "System.Data.EntityClient"));
-            }
-        }
+        // The service opens its context by name; set after the first use of System.Web (Entity Framework opening a
+        // context) has switched the process to another configuration (see ExeConfiguration).
+        private void Configure() => SqlServerFixture.Configure("PelbeRex_DevelopeEntities", erp);
 
         [Fact]
         public void BookingsOnOrBeforeTheActiveCloseOfTheirKindAreRefused()

@@ -21,26 +21,10 @@ namespace Erp.Tests
 
         public Part022FinanceBllTests(SqlServerFixture sql)
         {
-            erp = Entity("PelbeRex_DevelopeModel", sql.ConnectionString);
-            Configure("PelbeRex_DevelopeEntities", erp);
-            Configure("PelbeRex_FinanceEntities", Entity("PelbeRex_Finance", sql.ConnectionString));
-        }
-
-        private static string Entity(string model, string provider) =>
-            $"metadata=res://*/{model}.csdl|res://*/{model}.ssdl|res://*/{model}.msl;provider=System.Data.SqlClient;provider connection string=\"{provider}\"";
-
-        // The contexts' default constructors open the connection string of their name from the program's configuration
-        // (set again until it reads back: another thread's first read of the configuration may replace the section).
-        private static void Configure(string name, string value)
-        {
-            while (ConfigurationManager.ConnectionStrings[name]?.ConnectionString != value)
-            {
-                var strings = ConfigurationManager.ConnectionStrings;
-                foreach (var field in new[] { "readOnly", "_bReadOnly" })
-                    typeof(ConfigurationElement).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(strings, false);
-                strings.Remove(name);
-                strings.Add(new ConnectionStringSettings(name, value, "System.Data.EntityClient"));
-            }
+            erp = sql.Entity("PelbeRex_DevelopeModel");
+            // The contexts' default constructors open the connection string of their name from the program's configuration.
+            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", erp);
+            SqlServerFixture.Configure("PelbeRex_FinanceEntities", sql.Entity("PelbeRex_Finance"));
         }
 
         // A new entity whose required text and dates hold values, as a row the database accepts.

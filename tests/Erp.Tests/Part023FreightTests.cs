@@ -101,7 +101,7 @@ namespace Erp.Tests
 
         public Part023CrossBorderFreightTests(SqlServerFixture sql)
         {
-            string erp = $"metadata=res://*/PelbeRex_DevelopeModel.csdl|res://*/PelbeRex_DevelopeModel.ssdl|res://*/PelbeRex_DevelopeModel.msl;provider=System.Data.SqlClient;provider connection string=\"{sql.ConnectionString}\"";
+            string erp = sql.Entity("PelbeRex_DevelopeModel");
             // One RMB is 5 THB at the level and in the direction the factory asks for (the latest of two rates).
             using (var db = new ErpEntities(erp))
             {
@@ -119,15 +119,8 @@ namespace Erp.Tests
                     db.SaveChanges();
                 }
             }
-            // BasicService opens ErpEntities by its name in the configuration (set again until it reads back).
-            while (ConfigurationManager.ConnectionStrings["PelbeRex_DevelopeEntities"]?.ConnectionString != erp)
-            {
-                var strings = ConfigurationManager.ConnectionStrings;
-                foreach (var field in new[] { "readOnly", "_bReadOnly" })
-                    typeof(ConfigurationElement).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(strings, false);
-                strings.Remove("PelbeRex_DevelopeEntities");
-                strings.Add(new ConnectionStringSettings("PelbeRex_DevelopeEntities", erp, "System.Data.EntityClient"));
-            }
+            // BasicService opens ErpEntities by its name in the configuration.
+            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", erp);
             Kernel.AddService<IBasicService, BasicService>();
         }
 

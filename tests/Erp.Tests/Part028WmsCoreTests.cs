@@ -314,23 +314,8 @@ namespace Erp.Tests
         {
             this.sql = sql;
             ExeConfiguration.Keep();
-            Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
-            Configure("PelbeRex_DevelopeEntities",
-                $"metadata=res://*/PelbeRex_DevelopeModel.csdl|res://*/PelbeRex_DevelopeModel.ssdl|res://*/PelbeRex_DevelopeModel.msl;provider=System.Data.SqlClient;provider connection string=\"{sql.ConnectionString}\"",
-                "System.Data.EntityClient");
-        }
-
-        // Set again until it reads back: another thread's first read of the configuration may replace the section.
-        private static void Configure(string name, string value, string provider)
-        {
-            while (System.Configuration.ConfigurationManager.ConnectionStrings[name]?.ConnectionString != value)
-            {
-                var strings = System.Configuration.ConfigurationManager.ConnectionStrings;
-                foreach (var field in new[] { "readOnly", "_bReadOnly" })
-                    typeof(System.Configuration.ConfigurationElement).GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(strings, false);
-                strings.Remove(name);
-                strings.Add(new System.Configuration.ConnectionStringSettings(name, value, provider));
-            }
+            SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
+            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
         }
 
         [Fact]

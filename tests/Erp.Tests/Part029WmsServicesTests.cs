@@ -91,16 +91,8 @@ namespace Erp.Tests
     {
         public Part029BoxPriceWorkerTests(SqlServerFixture sql)
         {
-            string erp = $"metadata=res://*/PelbeRex_DevelopeModel.csdl|res://*/PelbeRex_DevelopeModel.ssdl|res://*/PelbeRex_DevelopeModel.msl;provider=System.Data.SqlClient;provider connection string=\"{sql.ConnectionString}\"";
-            // The worker opens ErpEntities by its name in the configuration (set again until it reads back).
-            while (ConfigurationManager.ConnectionStrings["PelbeRex_DevelopeEntities"]?.ConnectionString != erp)
-            {
-                var strings = ConfigurationManager.ConnectionStrings;
-                foreach (var field in new[] { "readOnly", "_bReadOnly" })
-                    typeof(ConfigurationElement).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(strings, false);
-                strings.Remove("PelbeRex_DevelopeEntities");
-                strings.Add(new ConnectionStringSettings("PelbeRex_DevelopeEntities", erp, "System.Data.EntityClient"));
-            }
+            // The worker opens ErpEntities by its name in the configuration.
+            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
             using (var connection = sql.Open())
             using (var command = new SqlCommand("DELETE FROM dbo.AsyncWorkerSettings WHERE WorkerTypeId = @type; "
                 + "INSERT INTO dbo.AsyncWorkerSettings (ID, FromHour, FromMinute, FromSecond, EndHour, EndMinute, EndSecond, Interval, WorkerTypeId) "

@@ -23,19 +23,12 @@ namespace Erp.Tests
 
         public Part045LoginManagerTests(SqlServerFixture sql)
         {
-            passport = $"metadata=res://*/PassportModel.csdl|res://*/PassportModel.ssdl|res://*/PassportModel.msl;provider=System.Data.SqlClient;provider connection string=\"{sql.ConnectionString}\"";
-            // LoginManager opens PassportEntities by its name in the configuration (set again until it reads back), set once
+            passport = sql.Entity("PassportModel");
+            // LoginManager opens PassportEntities by its name in the configuration, set once
             // Entity Framework has opened a context (which under Mono switches to System.Web's configuration).
             using (var db = new PassportEntities(passport))
                 db.Users.Any();
-            while (ConfigurationManager.ConnectionStrings["PassportEntities"]?.ConnectionString != passport)
-            {
-                var strings = ConfigurationManager.ConnectionStrings;
-                foreach (var field in new[] { "readOnly", "_bReadOnly" })
-                    typeof(ConfigurationElement).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(strings, false);
-                strings.Remove("PassportEntities");
-                strings.Add(new ConnectionStringSettings("PassportEntities", passport, "System.Data.EntityClient"));
-            }
+            SqlServerFixture.Configure("PassportEntities", passport);
             Kernel.AddService<ICenterCacheService, CenterCacheService>();
         }
 

@@ -1,10 +1,12 @@
 using System;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using Xunit;
 
@@ -60,6 +62,26 @@ namespace Erp.Tests
             var connection = new SqlConnection(ConnectionString);
             connection.Open();
             return connection;
+        }
+
+        /// <summary>The entity connection string of an embedded model (res://*/model.csdl ...) on this server.</summary>
+        public string Entity(string model) =>
+            $"metadata=res://*/{model}.csdl|res://*/{model}.ssdl|res://*/{model}.msl;provider=System.Data.SqlClient;provider connection string=\"{ConnectionString}\"";
+
+        /// <summary>
+        /// Puts a connection string into the program's configuration, where the code reads it by name (set again
+        /// until it reads back: another thread's first read of the configuration may replace the section).
+        /// </summary>
+        public static void Configure(string name, string value, string provider = "System.Data.EntityClient")
+        {
+            while (ConfigurationManager.ConnectionStrings[name]?.ConnectionString != value)
+            {
+                var strings = ConfigurationManager.ConnectionStrings;
+                foreach (var field in new[] { "readOnly", "_bReadOnly" })
+                    typeof(ConfigurationElement).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(strings, false);
+                strings.Remove(name);
+                strings.Add(new ConnectionStringSettings(name, value, provider));
+            }
         }
 
         public void Dispose()
