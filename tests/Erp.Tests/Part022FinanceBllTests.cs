@@ -27,22 +27,6 @@ namespace Erp.Tests
             SqlServerFixture.Configure("PelbeRex_FinanceEntities", sql.Entity("PelbeRex_Finance"));
         }
 
-        // A new entity whose required text and dates hold values, as a row the database accepts.
-        private static T New<T>(Action<T> set) where T : new()
-        {
-            var entity = new T();
-            foreach (var p in typeof(T).GetProperties())
-            {
-                var column = p.GetCustomAttribute<EdmScalarPropertyAttribute>();
-                if (column == null || column.IsNullable) continue;
-                if (p.PropertyType == typeof(string)) p.SetValue(entity, "");
-                if (p.PropertyType == typeof(DateTime)) p.SetValue(entity, DateTime.Now);
-                if (p.PropertyType == typeof(Guid)) p.SetValue(entity, Guid.NewGuid());
-            }
-            set(entity);
-            return entity;
-        }
-
         [Fact]
         public void RefundAuditGivesThePurchaseOrderItsLowestItemFinancialStatus()
         {
@@ -50,12 +34,12 @@ namespace Erp.Tests
             long orderId;
             using (var db = new ErpEntities(erp))
             {
-                var order = New<PurchaseOrder>(o => { o.PurchaseOrderNo = no; o.PurchaseFinancialStatuId = 9; });
+                var order = SqlServerFixture.New<PurchaseOrder>(o => { o.PurchaseOrderNo = no; o.PurchaseFinancialStatuId = 9; });
                 db.PurchaseOrders.AddObject(order);
                 db.SaveChanges();
                 orderId = order.PurchaseOrderId;
                 foreach (byte status in new byte[] { 4, 2, 6 })
-                    db.PurchaseItems.AddObject(New<PurchaseItem>(i => { i.PurchaseOrderId = orderId; i.PurchaseItemFinancialStatuId = status; }));
+                    db.PurchaseItems.AddObject(SqlServerFixture.New<PurchaseItem>(i => { i.PurchaseOrderId = orderId; i.PurchaseItemFinancialStatuId = status; }));
                 db.SaveChanges();
             }
 
@@ -73,7 +57,7 @@ namespace Erp.Tests
             long customerId;
             using (var db = new ErpEntities())
             {
-                var customer = New<Customer>(c => { c.CustomerCode = code; c.CustomerName = "Somchai"; c.DeletionStateCode = 0; });
+                var customer = SqlServerFixture.New<Customer>(c => { c.CustomerCode = code; c.CustomerName = "Somchai"; c.DeletionStateCode = 0; });
                 db.Customers.AddObject(customer);
                 db.SaveChanges();
                 customerId = customer.CustomerId;

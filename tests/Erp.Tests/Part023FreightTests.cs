@@ -107,12 +107,12 @@ namespace Erp.Tests
             {
                 if (!db.ExchangeRateMasters.Any(m => m.ExchangeRateLevelId == (byte)ExchangeRateLevels.TopConsider))
                 {
-                    var rmb = New<Currency>(c => c.Code = "RMB");
-                    var thb = New<Currency>(c => c.Code = "THB");
+                    var rmb = SqlServerFixture.New<Currency>(c => c.Code = "RMB");
+                    var thb = SqlServerFixture.New<Currency>(c => c.Code = "THB");
                     db.Currencies.AddObject(rmb);
                     db.Currencies.AddObject(thb);
                     db.SaveChanges();
-                    var master = New<ExchangeRateMaster>(m => { m.ExchangeRateLevelId = (byte)ExchangeRateLevels.TopConsider; m.ExchangeDirectonId = (byte)ExchangeDirections.USD2RMB; m.BaCurrencyId = rmb.CurrencyId; m.ToCurrencyId = thb.CurrencyId; });
+                    var master = SqlServerFixture.New<ExchangeRateMaster>(m => { m.ExchangeRateLevelId = (byte)ExchangeRateLevels.TopConsider; m.ExchangeDirectonId = (byte)ExchangeDirections.USD2RMB; m.BaCurrencyId = rmb.CurrencyId; m.ToCurrencyId = thb.CurrencyId; });
                     master.ExchangeRateDetails.Add(new ExchangeRateDetail { ID = 1, Rate = 4.5m, CreatedOn = DateTime.Today.AddDays(-7) });
                     master.ExchangeRateDetails.Add(new ExchangeRateDetail { ID = 2, Rate = 5m, CreatedOn = DateTime.Today });
                     db.ExchangeRateMasters.AddObject(master);
@@ -122,22 +122,6 @@ namespace Erp.Tests
             // BasicService opens ErpEntities by its name in the configuration.
             SqlServerFixture.Configure("PelbeRex_DevelopeEntities", erp);
             Kernel.AddService<IBasicService, BasicService>();
-        }
-
-        // A new entity whose required text, dates and ids hold values, as a row the database accepts.
-        private static T New<T>(Action<T> set) where T : new()
-        {
-            var entity = new T();
-            foreach (var p in typeof(T).GetProperties())
-            {
-                var column = p.GetCustomAttribute<EdmScalarPropertyAttribute>();
-                if (column == null || column.IsNullable) continue;
-                if (p.PropertyType == typeof(string)) p.SetValue(entity, "");
-                if (p.PropertyType == typeof(DateTime)) p.SetValue(entity, DateTime.Now);
-                if (p.PropertyType == typeof(Guid)) p.SetValue(entity, Guid.NewGuid());
-            }
-            set(entity);
-            return entity;
         }
 
         private static FreightLadderPriceClass Route(byte item, string country)

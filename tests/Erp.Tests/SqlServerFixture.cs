@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
@@ -82,6 +83,22 @@ namespace Erp.Tests
                 strings.Remove(name);
                 strings.Add(new ConnectionStringSettings(name, value, provider));
             }
+        }
+
+        /// <summary>A new entity whose required text, dates and ids hold values, as a row the database accepts.</summary>
+        public static T New<T>(Action<T> set) where T : new()
+        {
+            var entity = new T();
+            foreach (var p in typeof(T).GetProperties())
+            {
+                var column = p.GetCustomAttribute<EdmScalarPropertyAttribute>();
+                if (column == null || column.IsNullable) continue;
+                if (p.PropertyType == typeof(string)) p.SetValue(entity, "");
+                if (p.PropertyType == typeof(DateTime)) p.SetValue(entity, DateTime.Now);
+                if (p.PropertyType == typeof(Guid)) p.SetValue(entity, Guid.NewGuid());
+            }
+            set(entity);
+            return entity;
         }
 
         public void Dispose()
