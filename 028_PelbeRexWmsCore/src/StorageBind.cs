@@ -7,6 +7,7 @@ using Mellatec.Api.Domain;
 using System.Data.SqlClient;
 using Warehouse = Mellatec.Api.Domain.Warehouse;
 using Storage = Mellatec.Data.SqlClient.Storage;
+using StorageLocation = Mellatec.Data.SqlClient.StorageLocation;
 
 
 namespace PelbeRex.Wms.Core

@@ -11,6 +11,7 @@ using System.Data;
 using System.Data.SqlClient;
 using AsyncWorkerSetting = Mellatec.Api.Domain.AsyncWorkerSetting;
 using Customer = Mellatec.Data.SqlClient.Customer;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
 
 namespace PelbeRex.Wms.Services
 {

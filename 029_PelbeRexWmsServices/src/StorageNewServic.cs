@@ -5,6 +5,7 @@ using Mellatec;
 using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
 using Mellatec.Trace.ServerSide;
+using StorageLocation = Mellatec.Api.Domain.StorageLocation;
 
 namespace PelbeRex.Wms.Services
 {
