@@ -34,6 +34,26 @@ namespace Mellatec.Configuration.Xb2b
             get { return Read("FinanceManagementRootPath"); }
         }
 
+        public string LocalWarehouseManagementRootPath
+        {
+            get { return Read("LocalWarehouseManagementRootPath"); }
+        }
+
+        public string AgentWarehouseRootPath
+        {
+            get { return Read("AgentWarehouseRootPath"); }
+        }
+
+        public string ExpressWarehouseRootPath
+        {
+            get { return Read("ExpressWarehouseRootPath"); }
+        }
+
+        public string AbroadWarehouseManagementRootPath
+        {
+            get { return Read("AbroadWarehouseManagementRootPath"); }
+        }
+
         private static string Read(string name)
         {
             return ConfigurationManager.AppSettings["Xb2b:" + name] ?? string.Empty;
