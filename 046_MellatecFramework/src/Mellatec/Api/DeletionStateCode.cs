@@ -1,11 +1,14 @@
 namespace Mellatec.Api
 {
     /// <summary>
-    /// A row's deletion state: 0 is a row in use, as the queries that write the number compare.
+    /// A row's deletion state: 0 is a row in use, as the queries that write the number compare
+    /// (Valid, and NoDeleted and Normal as the warehouse services name it).
     /// </summary>
     public enum DeletionStateCode
     {
         Valid = 0,
+        NoDeleted = 0,
+        Normal = 0,
         Invalid = 1
     }
 }

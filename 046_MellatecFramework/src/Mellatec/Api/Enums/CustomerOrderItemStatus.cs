@@ -5,6 +5,7 @@ namespace Mellatec.Api.Enums
     /// Status is the least of its items'). The numbers are this code's own, in the order
     /// PayService compares them: items between Payment and WaitingSent are the ones a payment moves
     /// on, an out-of-stock item waits for its make-up payment, and an item after Putaway is shelved.
+    /// The warehouse's sign-for states (short, over, finished) lie between WaitingSent and Putaway.
     /// </summary>
     public enum CustomerOrderItemStatus : byte
     {
@@ -12,6 +13,9 @@ namespace Mellatec.Api.Enums
         OutOfStock = 15,
         WaitingAudited = 20,
         WaitingSent = 30,
+        SignForShortage = 32,
+        SignForExceed = 34,
+        FinishSignFor = 36,
         Putaway = 40,
         Closed = 99
     }

@@ -2,8 +2,9 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// Where an express order (parcel) was entered from (ExpressOrder.PackageSourceId, the ids of
-    /// dbo.PackageSources): the system, the API, the Taobao sync and its tool, or a stocking order's
-    /// shipment. No code gives the ids of these names, so they are numbered here.
+    /// dbo.PackageSources): the system, the API, the Taobao sync and its tool, a stocking order's
+    /// shipment, a parcel entered by hand, or unknown (an ownerless parcel). No code gives the ids of
+    /// these names, so they are numbered here.
     /// </summary>
     public enum PackageSources : byte
     {
@@ -11,6 +12,8 @@ namespace Mellatec.Api.Enums
         Api = 2,
         TaobaoSync = 3,
         TaoBaoPackageSyncTool = 4,
-        备货发货 = 5
+        备货发货 = 5,
+        ManualAdd = 6,
+        Unknown = 7
     }
 }

@@ -1,0 +1,12 @@
+namespace PelbeRex.Wms.Enums
+{
+    /// <summary>
+    /// The kind of a storage location (StorageLocation.LocationTypeId, the ids of dbo.LocationTypes):
+    /// 1 is the normal storage location, as StorageService's location queries write it.
+    /// </summary>
+    public enum LocationType : byte
+    {
+        Normal = 1,
+        StorageLocation = 1
+    }
+}
