@@ -22,6 +22,8 @@ namespace Mellatec.Api.Domain
         /// </summary>
         public string Location { get; set; }
 
+        public string LocationName { get; set; }
+
         public string CustomerCode { get; set; }
 
         public string CustomerOrderNo { get; set; }

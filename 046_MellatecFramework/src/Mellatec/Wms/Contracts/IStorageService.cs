@@ -9,8 +9,7 @@ namespace Mellatec.Wms.Contracts
     /// <summary>
     /// The warehouse's storage jobs (StorageService in PelbeRex.Wms.Services): the warehouse sites' root
     /// addresses, express orders and stock-in details of purchases, the freight of transport boxes and
-    /// the freight mail. Members whose parameter types no part declares yet (StockOutTypes,
-    /// PackageSources) wait with those types.
+    /// the freight mail, the stock-out orders made for stocked-in goods.
     /// </summary>
     public interface IStorageService
     {
@@ -69,5 +68,34 @@ namespace Mellatec.Wms.Contracts
         /// Registers a parcel that arrived without an owner as an express order of the warehouse.
         /// </summary>
         ExpressOrder CreateOwnerlessExpressOrder(ErpEntities db, long company_id, string express_no, int warehouse_id, byte express_order_statu_id, byte freight_mode_id, decimal amount, decimal? weight, decimal? volume, int box_count, decimal payment_amount);
+
+        /// <summary>
+        /// Makes one stock-out order of the given type for the stock-in orders (by unique id) still
+        /// waiting to go out and in no stock-out order, to the customer order's receiver (given by
+        /// id with its target warehouse, or else the first stock-in order's); false when none of
+        /// them waits.
+        /// </summary>
+        bool CreateStockOutOrder(List<Guid> stock_in_unique_ids, int? warehouse_id, long? customer_order_id, StockOutTypes stock_out_types);
+
+        /// <summary>
+        /// Makes the stock-out order for a customer order's stocked-in goods waiting in normal locations.
+        /// </summary>
+        bool CreateStockOutOrder(Guid customer_order_unique_id, StockOutTypes stock_out_types);
+
+        /// <summary>
+        /// Makes one stock-out order for the stocked-in goods of all customer orders shipped together
+        /// under the combined shipping identifier.
+        /// </summary>
+        bool CreateStockOutOrderByCombinedShippingIdentifier(Guid combined_unique_id, StockOutTypes stock_out_types);
+
+        /// <summary>
+        /// Adds (unsaved) a stock-out order to the receiver's address, from one warehouse to another.
+        /// </summary>
+        Mellatec.Data.SqlClient.StockOutOrder CreateStockOutOrder(ErpEntities db, string customer_code, int warehouse_id, int target_warehouse_id, long district_id, string address, string postalCode, string receiver_name, string mobile, string phone, StockOutTypes stock_out_type);
+
+        /// <summary>
+        /// Records (unsaved) the freight of a parcel of an express company.
+        /// </summary>
+        bool CreateExpressFreightRecord(ErpEntities db, long company_id, string express_no, long express_order_id, long? return_order_id, byte? receiver_freight_mode_id, byte? return_freight_mode_id, decimal amount, int warehouse_id, decimal extra_amount, decimal payment_amount, ExpressFreightTypes express_freight_type, bool? is_payment_vcb);
     }
 }

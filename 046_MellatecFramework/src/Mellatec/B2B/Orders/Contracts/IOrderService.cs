@@ -44,5 +44,11 @@ namespace Mellatec.B2B.Orders.Contracts
         Mellatec.Data.SqlClient.CustomerOrder GetCustomerOrderByBoxId(ErpEntities db, Guid box_unique_id);
 
         int GetPurchaseOrderItemsTotalQuantity(ErpEntities db, string order_no);
+
+        /// <summary>
+        /// The status of the given customer orders and items, from a current to a target
+        /// MemberOrdersStatus, on the caller's context (029's SaveExpressOrder calls it).
+        /// </summary>
+        void UpdateCustomerOrderStatus(long[] customer_order_ids, Mellatec.Api.Enums.MemberOrdersStatus customer_order_current_status, Mellatec.Api.Enums.MemberOrdersStatus customer_order_target_status, long[] customer_order_item_ids, Mellatec.Api.Enums.MemberOrdersStatus customer_order_item_current_status, Mellatec.Api.Enums.MemberOrdersStatus customer_order_item_target_status, DateTime last_modified_on, ErpEntities db);
     }
 }
