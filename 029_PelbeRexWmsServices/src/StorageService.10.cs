@@ -17,6 +17,11 @@ using Mellatec.Server.Services;
 using Mellatec.Wms.Contracts;
 using Mellatec.Utilities;
 using Mellatec.Utilities.Helpers;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using StockOutOrder = Mellatec.Data.SqlClient.StockOutOrder;
+using StockOutMode = PelbeRex.Wms.Enums.StockOutMode;
+using StockInMode = PelbeRex.Wms.Enums.StockInMode;
+using FrontWebsite = Mellatec.Api.Domain.FrontWebsite;
 
 namespace PelbeRex.Wms.Services
 {
@@ -110,7 +115,7 @@ namespace PelbeRex.Wms.Services
                 PrintStatusId = (byte)PrintStatus.NotPrinted,
                 StockInModeId = (byte)StockInMode.NormalStockIn,
                 PackageReceiveFreightModeId = freight_mode_id,
-                PackageSourceId = (byte)ExpressOrderSources.Unknown,
+                PackageSourceId = (byte)PackageSources.Unknown,
                 FreightAmount = amount,
                 IsNeedQc = true,
                 FreightCurrency = "RMB",
@@ -427,7 +432,7 @@ namespace PelbeRex.Wms.Services
                             express_order.OwnerStatuId = (byte)WarehousePackageStatus.Owner;
                             express_order.CustomerCode = customer_code;
                             express_order.CustomerName = customer_name;
-                            express_order.PackageSourceId = (byte)ExpressOrderSources.ManualAdd;
+                            express_order.PackageSourceId = (byte)PackageSources.ManualAdd;
                         }
 
                     }

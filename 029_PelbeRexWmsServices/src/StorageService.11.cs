@@ -1,30 +1,23 @@
-using PelbeRex.Shop.Data.SqlClient;
-using Loda.NetOceanSDKLib.ApiDomin.Request;
-using Loda.NetOceanSDKLib.ApiDomin.Response;
-using Loda.NetOceanSDKLib.ApiDomin.Turntable;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Mellatec.Api.Attributes;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
 using Mellatec.Cache;
 using Mellatec.Data;
 using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Data.SqlClient;
-using Mellatec.ImportExport;
-using Mellatec.ImportExport.Excel;
 using Mellatec.Server;
-using Mellatec.Server.Configuration;
 using Mellatec.Server.Services;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Wms.Contracts;
-using Mellatec.Wms.Messages;
-using static PelbeRex.Wms.Core.Entities.Api.Enums;
-using static PelbeRex.Wms.Core.Entities.Api.Values;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using StockOutOrder = Mellatec.Data.SqlClient.StockOutOrder;
+using StockOutMode = PelbeRex.Wms.Enums.StockOutMode;
+using Company = Mellatec.Data.SqlClient.Company;
 using WarehouseEx = Mellatec.Data.SqlClient.Warehouse;
 
 namespace PelbeRex.Wms.Services

@@ -204,5 +204,19 @@ namespace PelbeRex.Wms.Services
             }
 
         }
+
+        /// <summary>
+        /// The budgeted China-to-overseas freight of a collected box: its cubic metres at the price
+        /// of the default, undeleted CTW freight row (CTWCalculationTransnationFreights) for the
+        /// order's freight mode and for brand goods or not; 0 when no such row stands, which the
+        /// caller refuses as no budget. The cabinet takes no part in the price.
+        /// </summary>
+        private decimal GetCTWFreightAmount(ErpEntities db, decimal cbm, byte? freight_type_id, bool is_brand, string cabinet_no)
+        {
+            var price = db.CTWCalculationTransnationFreights.Where(p => p.IsDefault && p.DeletionStateCode == 0
+                && p.TransnationalFreightModeId == freight_type_id && p.IsBrandItem == is_brand)
+                .Select(p => (decimal?)p.Price).FirstOrDefault();
+            return price.HasValue ? cbm * price.Value : 0;
+        }
     }
 }

@@ -1,4 +1,3 @@
-using PelbeRex.Wms.Domain;
 using PelbeRex.Wms.Enums;
 using System;
 using System.Collections.Generic;
@@ -14,6 +13,7 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities.Helpers;
+using PackingOrder = PelbeRex.Wms.Core.Domain.PackingOrder;
 
 namespace PelbeRex.Wms.Services
 {

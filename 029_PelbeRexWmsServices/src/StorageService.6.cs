@@ -6,8 +6,8 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Wms.Contracts;
 using Mellatec.Api.Domain;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
 using Newtonsoft.Json;
-using Mellatec.Api.Wms.Request;
 
 namespace PelbeRex.Wms.Services
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Mellatec.Api.Contracts;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
 using Mellatec.Wms.Contracts;
@@ -10,6 +9,10 @@ using Mellatec.Data;
 using Mellatec;
 using Mellatec.Server.Services;
 using Mellatec.Utilities.Helpers;
+using StockOutOrder = Mellatec.Data.SqlClient.StockOutOrder;
+using StockOutMode = PelbeRex.Wms.Enums.StockOutMode;
+using LocationType = PelbeRex.Wms.Enums.LocationType;
+using DeletionStateCode = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.Wms.Services
 {

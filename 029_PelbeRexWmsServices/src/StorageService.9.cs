@@ -11,11 +11,9 @@ namespace PelbeRex.Wms.Services
     using System.Xml;
 
     using Mellatec;
-    using Mellatec.Framework.Database;
 
     using Mellatec.Data.SqlClient;
     using Mellatec.Api;
-    using Mellatec.Api.Contracts;
     using Mellatec.Api.Domain;
     using Mellatec.Api.Enums;
 
@@ -25,10 +23,11 @@ namespace PelbeRex.Wms.Services
     using Mellatec.B2B.Orders;
     using Mellatec.B2B.Orders.Contracts;
     using Mellatec.Wms.Contracts;
+    using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
 
     #endregion
 
-    public class StorageService : IStorageService
+    public partial class StorageService : IStorageService
     {
         #region 订单操作日志
 

@@ -108,15 +108,15 @@ namespace PelbeRex.Wms.Services
                 var o = new ReceiveInformation();
 
                 //关联区域
-                if (ret.DistrictId.HasValue)
+                if (ret.DistrictId != 0)
                 {
                     // Navigates District → City → Province for the region ids; this runs only when
-                    // DistrictId has a value, so orders without a district leave all four ids at
+                    // DistrictId is set, so orders without a district leave all four ids at
                     // their defaults.
                     o.RegionId = ret.District.City.Province.RegionId;
                     o.ProvinceId = ret.District.City.ProvinceId;
                     o.CityId = ret.District.CityId;
-                    o.DistrictId = ret.DistrictId.Value;
+                    o.DistrictId = ret.DistrictId;
                 }
                 o.Address = ret.Address;
                 o.Tel = ret.Phone;

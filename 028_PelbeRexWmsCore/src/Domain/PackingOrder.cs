@@ -27,6 +27,15 @@ namespace PelbeRex.Wms.Core.Domain
         [XmlElement("volume")]
         public decimal Volume { get; set; }
 
+        [XmlElement("goods_name")]
+        public string GoodsName { get; set; }
+
+        [XmlElement("goods_url")]
+        public string GoodsUrl { get; set; }
+
+        [XmlElement("goods_img_url")]
+        public string GoodsImgUrl { get; set; }
+
         [XmlElement("express_no")]
         public string ExpressNo { get; set; }
 
