@@ -1,0 +1,24 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// Where a stock-out order or box stands on its way out (StockOutOrder/StockOutBox.InStockStatusId,
+    /// the ids of dbo.InStockStatus). No code gives the ids of these names, so they are numbered here
+    /// in the order of the way: forecast, packing, collecting, sealed, out, abroad.
+    /// </summary>
+    public enum InStockStatus : byte
+    {
+        NotYet = 1,
+        Forecast = 2,
+        WaitPacking = 3,
+        GoOutOrder = 4,
+        采集 = 5,
+        IntoBagging = 6,
+        FinishedInStock = 7,
+        Sealed = 8,
+        Outbound = 9,
+        已出库 = 10,
+        发往海外 = 11,
+        ConfirmTransfer = 12,
+        已入仓 = 13
+    }
+}

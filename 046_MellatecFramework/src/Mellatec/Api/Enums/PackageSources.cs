@@ -1,0 +1,16 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// Where an express order (parcel) was entered from (ExpressOrder.PackageSourceId, the ids of
+    /// dbo.PackageSources): the system, the API, the Taobao sync and its tool, or a stocking order's
+    /// shipment. No code gives the ids of these names, so they are numbered here.
+    /// </summary>
+    public enum PackageSources : byte
+    {
+        System = 1,
+        Api = 2,
+        TaobaoSync = 3,
+        TaoBaoPackageSyncTool = 4,
+        备货发货 = 5
+    }
+}
