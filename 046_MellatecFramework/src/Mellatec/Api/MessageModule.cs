@@ -6,5 +6,10 @@ namespace Mellatec.Api
     public static class MessageModule
     {
         public const int Mellatec_Passport_UserRole = 26;
+
+        /// <summary>
+        /// The warehouse's returns messages (ReturnService raises 300.81.n; ReturnOrderCreator names the group LangModule.Wms).
+        /// </summary>
+        public const int Wms = 81;
     }
 }
