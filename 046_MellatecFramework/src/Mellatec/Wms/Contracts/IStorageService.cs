@@ -9,8 +9,8 @@ namespace Mellatec.Wms.Contracts
     /// <summary>
     /// The warehouse's storage jobs (StorageService in PelbeRex.Wms.Services): the warehouse sites' root
     /// addresses, express orders and stock-in details of purchases, the freight of transport boxes and
-    /// the freight mail. Members whose parameter types no part declares yet (StockOutTypes,
-    /// PackageSources) wait with those types.
+    /// the freight mail. Members whose parameter types no part declares yet (PackageSources) wait
+    /// with those types.
     /// </summary>
     public interface IStorageService
     {
@@ -69,5 +69,11 @@ namespace Mellatec.Wms.Contracts
         /// Registers a parcel that arrived without an owner as an express order of the warehouse.
         /// </summary>
         ExpressOrder CreateOwnerlessExpressOrder(ErpEntities db, long company_id, string express_no, int warehouse_id, byte express_order_statu_id, byte freight_mode_id, decimal amount, decimal? weight, decimal? volume, int box_count, decimal payment_amount);
+
+        /// <summary>
+        /// Makes a stock-out order of the waiting stock-in records given (warehouse and customer order
+        /// both given or both null), for the reason given.
+        /// </summary>
+        bool CreateStockOutOrder(List<Guid> stock_in_unique_ids, int? warehouse_id, long? customer_order_id, StockOutTypes stock_out_types);
     }
 }
