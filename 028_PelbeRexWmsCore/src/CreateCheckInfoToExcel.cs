@@ -7,6 +7,7 @@ using NPOI.SS.UserModel;
 using NPOI.HPSF;
 using NPOI.SS.Util;
 using Mellatec.Data.SqlClient;
+using DeletionStateCode = Mellatec.Api.DeletionStateCode;
 namespace PelbeRex.Wms.Core
 {
     public class CreateCheckInfoToExcel
