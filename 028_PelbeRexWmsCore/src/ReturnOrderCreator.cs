@@ -4,6 +4,7 @@ using Mellatec;
 using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
 using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
+using ReturnOrderItem = Mellatec.Data.SqlClient.ReturnOrderItem;
 using Mellatec.Framework;
 using LangModule = Mellatec.Api.MessageModule;
 using Mellatec.Server;
