@@ -13,6 +13,7 @@ using DB = Mellatec.Data.SqlClient.DB;
 using E = Mellatec.Api.Enums;
 using DateTime = System.DateTime;
 using PurchaseOrderItem = Mellatec.Api.Domain.PurchaseOrderItem;
+using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
 
 namespace PelbeRex.Wms.Services
 {

@@ -16,6 +16,8 @@ using Mellatec.Server.Services;
 using Mellatec.Api.Dto.Finance;
 using Mellatec.Model.Api.Dto.MallOrderModel;
 using Mellatec.Model.Api.Dto.MallModel;
+using FeeItem = PelbeRex.Wms.Core.FeeItem;
+using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
 
 namespace PelbeRex.Wms.Services
 {
@@ -23,9 +25,8 @@ namespace PelbeRex.Wms.Services
     /// Builds warehouse return orders for items already sent by sellers. One return order, refund
     /// audit and set of fee lines is produced per distinct purchase order in the input.
     /// </summary>
-    public class ReturnService : IReturnService
+    public partial class ReturnService : IReturnService
     {
-        private ReturnOrderCreator _returnOrderCreator;
 
         /// <summary>
         /// Every item's PurchaseOrderId must match a stored purchase order. For non-stocking

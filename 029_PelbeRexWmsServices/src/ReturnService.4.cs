@@ -9,6 +9,8 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Api.Domain;
 using Mellatec.Utilities.Helpers;
 using PelbeRex.Wms.Core;
+using FeeItem = PelbeRex.Wms.Core.FeeItem;
+using FeeItems = Mellatec.Api.Enums.FeeItems;
 
 namespace PelbeRex.Wms.Services
 {

@@ -10,6 +10,8 @@ using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
 using Mellatec.Utilities.Helpers;
 using PelbeRex.Wms.Core;
+using FeeItem = PelbeRex.Wms.Core.FeeItem;
+using FeeItems = Mellatec.Api.Enums.FeeItems;
 
 namespace PelbeRex.Wms.Services
 {

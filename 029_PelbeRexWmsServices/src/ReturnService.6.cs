@@ -11,6 +11,9 @@ using PelbeRex.Wms.Core;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Utilities;
 using Mellatec.Api.Enums;
+using CustomerOrderItem = Mellatec.Api.Domain.CustomerOrderItem;
+using FeeItem = PelbeRex.Wms.Core.FeeItem;
+using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
 
 namespace PelbeRex.Wms.Services
 {

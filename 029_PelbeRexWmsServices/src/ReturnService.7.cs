@@ -8,15 +8,13 @@ using Mellatec.Data.SqlClient;
 using System.Data.Entity;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
-using Mellatec.Server.Services.Contracts.Marketing;
-using Mellatec.Server.Services.Properties;
 using PelbeRex.Wms.Core;
 using Mellatec.Api.Enums;
-using Mellatec.Data.Entity;
-using Mellatec.Server.Services.Contracts.Finance;
 using Mellatec;
-using static Mellatec.Api.Enums.NationalityIdentity;
 using FeeItem = PelbeRex.Wms.Core.FeeItem;
+using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
+using ReturnOrderItem = Mellatec.Data.SqlClient.ReturnOrderItem;
+using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
 
 namespace PelbeRex.Wms.Services
 {

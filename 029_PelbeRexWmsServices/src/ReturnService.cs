@@ -18,6 +18,8 @@ using TP = Mellatec.Api.Domain;
 
 using System.Net.Mail;
 using PelbeRex.Wms.Core;
+using FeeItem = PelbeRex.Wms.Core.FeeItem;
+using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
 
 namespace PelbeRex.Wms.Services
 {

@@ -11,6 +11,9 @@ using Mellatec.Api.Enums;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
+using FeeItem = PelbeRex.Wms.Core.FeeItem;
+using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
+using ReturnOrderItem = Mellatec.Data.SqlClient.ReturnOrderItem;
 
 namespace PelbeRex.Wms.Services
 {
