@@ -6,6 +6,7 @@ namespace Mellatec.Api
     public enum DeletionStateCode
     {
         Valid = 0,
-        Invalid = 1
+        Invalid = 1,
+        NoDeleted = Valid
     }
 }
