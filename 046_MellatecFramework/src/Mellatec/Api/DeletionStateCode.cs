@@ -7,6 +7,7 @@ namespace Mellatec.Api
     {
         Valid = 0,
         Invalid = 1,
-        NoDeleted = Valid
+        NoDeleted = Valid,
+        NormalData = Valid
     }
 }

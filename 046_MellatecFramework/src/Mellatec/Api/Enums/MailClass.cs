@@ -14,6 +14,7 @@ namespace Mellatec.Api.Enums
         FreightAmountChange,
         ResetPasswordForCustomerSendActivationMail,
         VComShopCustomerActivationMail,
-        SendUserRegisterPassword
+        SendUserRegisterPassword,
+        发送转运费用
     }
 }

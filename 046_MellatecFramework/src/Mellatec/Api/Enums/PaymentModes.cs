@@ -18,6 +18,7 @@ namespace Mellatec.Api.Enums
         UsedBalance = 9,
         优惠券抵扣 = 11,
         客户账 = 12,
-        订单支出 = 13
+        订单支出 = 13,
+        Abroad2Domestic = 14
     }
 }

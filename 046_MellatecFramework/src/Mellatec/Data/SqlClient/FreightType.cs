@@ -1,0 +1,15 @@
+namespace Mellatec.Data.SqlClient
+{
+    /// <summary>
+    /// How a box or parcel is charged for and carried (CalculateFreightTypeId, the ids of the
+    /// freight calculation types). 025 compares the ids 1, 20 and 40 (by volume, by waybill ...)
+    /// under other names; the carriers that 028's PublicMethod.GetPrintSize labels by weight have
+    /// no id in any code, so they take 2, 3 and 4 here.
+    /// </summary>
+    public enum FreightType : byte
+    {
+        JdExpress = 2,
+        ZhongWaiYun = 3,
+        YouShuContinentalFreight = 4
+    }
+}
