@@ -4952,6 +4952,7 @@ CREATE TABLE [dbo].[AbroadTransportationRoutes] (
 [UniqueId] uniqueidentifier NOT NULL,
 [DeletionStateCode] tinyint NOT NULL,
 [IsSelf] bit NOT NULL,
+[RouteCode] nvarchar(max) NULL,
 [RouteName] nvarchar(max) NULL,
 [WebsiteId] int NOT NULL,
 CONSTRAINT [PK_AbroadTransportationRoutes] PRIMARY KEY ([UniqueId])
@@ -6227,9 +6228,13 @@ GO
 CREATE TABLE [dbo].[PackageCombineRecords] (
 [UniqueId] uniqueidentifier NOT NULL,
 [CalculateFreight] datetime NULL,
+[CreatedByName] nvarchar(max) NULL,
+[CreatedOn] datetime NOT NULL,
 [CustomerCode] nvarchar(max) NULL,
+[EndTime] datetime NOT NULL,
 [IsEnd] bit NOT NULL,
 [Remark] nvarchar(max) NULL,
+[StartTime] datetime NOT NULL,
 [StockOutOn] datetime NULL,
 [WarehouseId] int NOT NULL,
 CONSTRAINT [PK_PackageCombineRecords] PRIMARY KEY ([UniqueId])
@@ -9235,7 +9240,7 @@ CREATE TABLE [dbo].[OutOfStorageRecords] (
 [DeletionStateCode] tinyint NOT NULL,
 [FreightCost] decimal(18,4) NULL,
 [IsNormal] bit NOT NULL,
-[LocationId] bigint NOT NULL,
+[LocationId] bigint NULL,
 [ModifiedById] bigint NOT NULL,
 [ModifiedByName] nvarchar(max) NOT NULL,
 [ModifiedOn] datetime NOT NULL,
@@ -9268,7 +9273,7 @@ CREATE TABLE [logistics].[ProductStocks] (
 [DeletionStateCode] tinyint NOT NULL,
 [FreightCost] decimal(18,4) NULL,
 [IsLock] bit NOT NULL,
-[LocationId] bigint NOT NULL,
+[LocationId] bigint NULL,
 [Price] decimal(18,4) NULL,
 CONSTRAINT [PK_ProductStocks] PRIMARY KEY ([ID])
 )

@@ -242,6 +242,7 @@ CREATE TABLE [dbo].[Warehouses] (
 [Postalcode] nvarchar(max) NULL,
 [ProvinceName] nvarchar(max) NOT NULL,
 [RegionName] nvarchar(max) NOT NULL,
+[RouteId] uniqueidentifier NULL,
 [SortOrder] bigint NOT NULL,
 [Tel] nvarchar(max) NULL,
 [UniqueId] uniqueidentifier NOT NULL,

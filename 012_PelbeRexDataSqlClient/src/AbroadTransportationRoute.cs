@@ -117,6 +117,30 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
+        public global::System.String RouteCode
+        {
+            get
+            {
+                return _RouteCode;
+            }
+            set
+            {
+                OnRouteCodeChanging(value);
+                ReportPropertyChanging("RouteCode");
+                _RouteCode = StructuralObject.SetValidValue(value, true, "RouteCode");
+                ReportPropertyChanged("RouteCode");
+                OnRouteCodeChanged();
+            }
+        }
+        private global::System.String _RouteCode;
+        partial void OnRouteCodeChanging(global::System.String value);
+        partial void OnRouteCodeChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
         public global::System.String RouteName
         {
             get

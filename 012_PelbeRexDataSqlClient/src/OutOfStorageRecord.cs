@@ -25,7 +25,6 @@ namespace Mellatec.Data.SqlClient
         /// <param name="createdOn">Initial value of the CreatedOn property.</param>
         /// <param name="deletionStateCode">Initial value of the DeletionStateCode property.</param>
         /// <param name="isNormal">Initial value of the IsNormal property.</param>
-        /// <param name="locationId">Initial value of the LocationId property.</param>
         /// <param name="modifiedById">Initial value of the ModifiedById property.</param>
         /// <param name="modifiedByName">Initial value of the ModifiedByName property.</param>
         /// <param name="modifiedOn">Initial value of the ModifiedOn property.</param>
@@ -35,7 +34,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="sellingPrice">Initial value of the SellingPrice property.</param>
         /// <param name="stockStatusID">Initial value of the StockStatusID property.</param>
         /// <param name="stockTypeID">Initial value of the StockTypeID property.</param>
-        public static OutOfStorageRecord CreateOutOfStorageRecord(global::System.Guid id, global::System.Int64 createById, global::System.String createByName, global::System.DateTime createdOn, global::System.Byte deletionStateCode, global::System.Boolean isNormal, global::System.Int64 locationId, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Guid noticeID, global::System.Guid productUniqueId, global::System.Int32 quantity, global::System.Decimal sellingPrice, global::System.Int32 stockStatusID, global::System.Int32 stockTypeID)
+        public static OutOfStorageRecord CreateOutOfStorageRecord(global::System.Guid id, global::System.Int64 createById, global::System.String createByName, global::System.DateTime createdOn, global::System.Byte deletionStateCode, global::System.Boolean isNormal, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Guid noticeID, global::System.Guid productUniqueId, global::System.Int32 quantity, global::System.Decimal sellingPrice, global::System.Int32 stockStatusID, global::System.Int32 stockTypeID)
         {
             OutOfStorageRecord outOfStorageRecord = new OutOfStorageRecord();
             outOfStorageRecord.ID = id;
@@ -44,7 +43,6 @@ namespace Mellatec.Data.SqlClient
             outOfStorageRecord.CreatedOn = createdOn;
             outOfStorageRecord.DeletionStateCode = deletionStateCode;
             outOfStorageRecord.IsNormal = isNormal;
-            outOfStorageRecord.LocationId = locationId;
             outOfStorageRecord.ModifiedById = modifiedById;
             outOfStorageRecord.ModifiedByName = modifiedByName;
             outOfStorageRecord.ModifiedOn = modifiedOn;
@@ -235,9 +233,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Int64 LocationId
+        public global::System.Nullable<global::System.Int64> LocationId
         {
             get
             {
@@ -252,8 +250,8 @@ namespace Mellatec.Data.SqlClient
                 OnLocationIdChanged();
             }
         }
-        private global::System.Int64 _LocationId;
-        partial void OnLocationIdChanging(global::System.Int64 value);
+        private global::System.Nullable<global::System.Int64> _LocationId;
+        partial void OnLocationIdChanging(global::System.Nullable<global::System.Int64> value);
         partial void OnLocationIdChanged();
 
         /// <summary>

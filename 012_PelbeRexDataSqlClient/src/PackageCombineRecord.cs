@@ -20,13 +20,19 @@ namespace Mellatec.Data.SqlClient
         /// Create a new PackageCombineRecord object.
         /// </summary>
         /// <param name="uniqueId">Initial value of the UniqueId property.</param>
+        /// <param name="createdOn">Initial value of the CreatedOn property.</param>
+        /// <param name="endTime">Initial value of the EndTime property.</param>
         /// <param name="isEnd">Initial value of the IsEnd property.</param>
+        /// <param name="startTime">Initial value of the StartTime property.</param>
         /// <param name="warehouseId">Initial value of the WarehouseId property.</param>
-        public static PackageCombineRecord CreatePackageCombineRecord(global::System.Guid uniqueId, global::System.Boolean isEnd, global::System.Int32 warehouseId)
+        public static PackageCombineRecord CreatePackageCombineRecord(global::System.Guid uniqueId, global::System.DateTime createdOn, global::System.DateTime endTime, global::System.Boolean isEnd, global::System.DateTime startTime, global::System.Int32 warehouseId)
         {
             PackageCombineRecord packageCombineRecord = new PackageCombineRecord();
             packageCombineRecord.UniqueId = uniqueId;
+            packageCombineRecord.CreatedOn = createdOn;
+            packageCombineRecord.EndTime = endTime;
             packageCombineRecord.IsEnd = isEnd;
+            packageCombineRecord.StartTime = startTime;
             packageCombineRecord.WarehouseId = warehouseId;
             return packageCombineRecord;
         }
@@ -91,6 +97,54 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
+        public global::System.String CreatedByName
+        {
+            get
+            {
+                return _CreatedByName;
+            }
+            set
+            {
+                OnCreatedByNameChanging(value);
+                ReportPropertyChanging("CreatedByName");
+                _CreatedByName = StructuralObject.SetValidValue(value, true, "CreatedByName");
+                ReportPropertyChanged("CreatedByName");
+                OnCreatedByNameChanged();
+            }
+        }
+        private global::System.String _CreatedByName;
+        partial void OnCreatedByNameChanging(global::System.String value);
+        partial void OnCreatedByNameChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.DateTime CreatedOn
+        {
+            get
+            {
+                return _CreatedOn;
+            }
+            set
+            {
+                OnCreatedOnChanging(value);
+                ReportPropertyChanging("CreatedOn");
+                _CreatedOn = StructuralObject.SetValidValue(value, "CreatedOn");
+                ReportPropertyChanged("CreatedOn");
+                OnCreatedOnChanged();
+            }
+        }
+        private global::System.DateTime _CreatedOn;
+        partial void OnCreatedOnChanging(global::System.DateTime value);
+        partial void OnCreatedOnChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
         public global::System.String CustomerCode
         {
             get
@@ -109,6 +163,30 @@ namespace Mellatec.Data.SqlClient
         private global::System.String _CustomerCode;
         partial void OnCustomerCodeChanging(global::System.String value);
         partial void OnCustomerCodeChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.DateTime EndTime
+        {
+            get
+            {
+                return _EndTime;
+            }
+            set
+            {
+                OnEndTimeChanging(value);
+                ReportPropertyChanging("EndTime");
+                _EndTime = StructuralObject.SetValidValue(value, "EndTime");
+                ReportPropertyChanged("EndTime");
+                OnEndTimeChanged();
+            }
+        }
+        private global::System.DateTime _EndTime;
+        partial void OnEndTimeChanging(global::System.DateTime value);
+        partial void OnEndTimeChanged();
 
         /// <summary>
         /// No Metadata Documentation available.
@@ -157,6 +235,30 @@ namespace Mellatec.Data.SqlClient
         private global::System.String _Remark;
         partial void OnRemarkChanging(global::System.String value);
         partial void OnRemarkChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.DateTime StartTime
+        {
+            get
+            {
+                return _StartTime;
+            }
+            set
+            {
+                OnStartTimeChanging(value);
+                ReportPropertyChanging("StartTime");
+                _StartTime = StructuralObject.SetValidValue(value, "StartTime");
+                ReportPropertyChanged("StartTime");
+                OnStartTimeChanged();
+            }
+        }
+        private global::System.DateTime _StartTime;
+        partial void OnStartTimeChanging(global::System.DateTime value);
+        partial void OnStartTimeChanged();
 
         /// <summary>
         /// No Metadata Documentation available.

@@ -361,9 +361,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Int64 LocationId
+        public global::System.Nullable<global::System.Int64> LocationId
         {
             get
             {
@@ -376,7 +376,7 @@ namespace Mellatec.Data.SqlClient
                 ReportPropertyChanged("LocationId");
             }
         }
-        private global::System.Int64 _LocationId;
+        private global::System.Nullable<global::System.Int64> _LocationId;
 
         /// <summary>
         /// No Metadata Documentation available.

@@ -505,6 +505,30 @@ namespace Mellatec.Data.Passport.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Guid> RouteId
+        {
+            get
+            {
+                return _RouteId;
+            }
+            set
+            {
+                OnRouteIdChanging(value);
+                ReportPropertyChanging("RouteId");
+                _RouteId = StructuralObject.SetValidValue(value, "RouteId");
+                ReportPropertyChanged("RouteId");
+                OnRouteIdChanged();
+            }
+        }
+        private Nullable<global::System.Guid> _RouteId;
+        partial void OnRouteIdChanging(Nullable<global::System.Guid> value);
+        partial void OnRouteIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
         public global::System.Int64 SortOrder
