@@ -390,16 +390,18 @@ BEGIN
 END
 GO
 
--- PublicMethod.10 (the user's storages): every storage with its warehouse (no user-to-warehouse map is kept).
+-- PublicMethod.10 (the user's storages): every storage with its warehouse and its default website (no user-to-warehouse map is kept).
 CREATE PROCEDURE [dbo].[GetAdminUserWarehouseStorages]
     @UserId bigint,
     @Language nvarchar(10)
 AS
 BEGIN
     SELECT s.UniqueId, s.StorageId, s.WarehouseId, CAST(s.SortOrder AS bigint) AS SortOrder, s.StorageCode, w.WareHouseName AS WarehouseName,
-           ISNULL(w.WareHouseName, N'') + N'-' + ISNULL(s.StorageName, N'') AS WareStorage
+           ISNULL(w.WareHouseName, N'') + N'-' + ISNULL(s.StorageName, N'') AS WareStorage,
+           s.DefaultWebsiteId AS WebsiteId, f.WebsiteName
     FROM logistics.Storages s
     JOIN logistics.Warehouses w ON w.WarehouseId = s.WarehouseId
+    LEFT JOIN SSO.FrontWebsites f ON f.WebsiteId = s.DefaultWebsiteId
     WHERE s.DeletionStateCode = 0 AND w.DeletionStateCode = 0
     ORDER BY w.SortOrder, s.SortOrder
 END
