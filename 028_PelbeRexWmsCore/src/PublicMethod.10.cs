@@ -15,6 +15,8 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Framework;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
+using Storage = Mellatec.Api.Domain.Storage;
+using Warehouse = Mellatec.Data.Passport.SqlClient.Warehouse;
 
 namespace PelbeRex.Wms.Core
 {

@@ -7,7 +7,7 @@ using System.Linq;
 using Mellatec.Api.Enums;
 using Mellatec.Basic.Contracts;
 using Mellatec.Data.SqlClient;
-using Mellatec.Trace.ServerSide.Public;
+using ExchangeRate = Mellatec.Api.Domain.ExchangeRate;
 
 namespace PelbeRex.Wms.Core
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Mellatec.Data.SqlClient;
-using Mellatec.Utilities.DataTypes;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Passport.Client;
 using Mellatec.Server.Services;
