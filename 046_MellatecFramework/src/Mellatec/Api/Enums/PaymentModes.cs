@@ -20,6 +20,7 @@ namespace Mellatec.Api.Enums
         客户账 = 12,
         订单支出 = 13,
         TransportFreight = 14,
-        Other = 15
+        Other = 15,
+        Abroad2Domestic = 16
     }
 }
