@@ -24,6 +24,8 @@ namespace Mellatec.Api.Domain
 
         public bool IsCnMobile { get; set; }
 
+        public string Language { get; set; }
+
         public Customer Customer { get; set; }
     }
 }

@@ -2,11 +2,12 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// Where a purchase order or item stands (PurchaseGoodsStatuId, PurchaseItemGoodsStatuId),
-    /// stored as a tinyint. Only the member the built code names is here; its number is this
-    /// code's own.
+    /// stored as a tinyint. Only the members the built code names are here; their numbers are
+    /// this code's own (Ordered, paid and to be ordered, is PurchaseGoodsStatu.WaitingOD).
     /// </summary>
     public enum PurchaseGoodsStatus : byte
     {
-        Review = 1
+        Review = 1,
+        Ordered = 2
     }
 }

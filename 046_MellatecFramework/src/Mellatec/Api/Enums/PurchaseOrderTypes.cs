@@ -2,10 +2,12 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// A purchase order's type (PurchaseOrders.PurchaseOrderTypeId), stored as a tinyint. Only the
-    /// member the built code names is here; its number is this code's own.
+    /// members the built code names are here; their numbers are this code's own (SellBack, a
+    /// customer order's purchase, is PurchaseOrderType.NoSourceGoods).
     /// </summary>
     public enum PurchaseOrderTypes : byte
     {
-        ShopCooperation = 1
+        ShopCooperation = 1,
+        SellBack = 2
     }
 }

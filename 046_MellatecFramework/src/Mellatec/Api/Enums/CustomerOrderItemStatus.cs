@@ -1,0 +1,18 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// Where a customer order item stands in the payment (CustomerOrderItems.Status; an order's
+    /// Status is the least of its items'). The numbers are this code's own, in the order
+    /// PayService compares them: items between Payment and WaitingSent are the ones a payment moves
+    /// on, an out-of-stock item waits for its make-up payment, and an item after Putaway is shelved.
+    /// </summary>
+    public enum CustomerOrderItemStatus : byte
+    {
+        Payment = 10,
+        OutOfStock = 15,
+        WaitingAudited = 20,
+        WaitingSent = 30,
+        Putaway = 40,
+        Closed = 99
+    }
+}

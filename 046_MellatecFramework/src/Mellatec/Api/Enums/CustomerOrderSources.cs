@@ -1,0 +1,11 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// Where a customer order comes from (CustomerOrders.CustomerOrderSourceId): 商铺, a shop's
+    /// order (one of the seller sources 10, 50, 55, 65 that PayService reports to the seller system).
+    /// </summary>
+    public enum CustomerOrderSources : byte
+    {
+        商铺 = 10
+    }
+}
