@@ -9,15 +9,15 @@ using Mellatec.Api.Domain;
 using Mellatec.Api.Redis;
 using Mellatec;
 using Mellatec.Api.Enums;
-using Mellatec.Api.ETO;
-using Mellatec.Api.ETO.BSS;
-using Mellatec.Api.ETO.Erp;
-using Mellatec.Api.Extensions;
-using Mellatec.Api.Resources;
-using Mellatec.Api.Services;
 using Mellatec.Data;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
+using Coupon = Mellatec.Data.SqlClient.Coupon;
+using Customer = Mellatec.Data.SqlClient.Customer;
+using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
+using MakePaymentStatu = Mellatec.Api.Enums.MakePaymentStatu;
+using PurchaseGoodsStatu = Mellatec.Api.Enums.PurchaseGoodsStatu;
+using PurchaseOrderType = Mellatec.Api.Enums.PurchaseOrderType;
 namespace PelbeRex.Finance.Services
 {
     public partial class PayService : IPayService
@@ -289,7 +289,7 @@ namespace PelbeRex.Finance.Services
 
                         if (shop != null)
                         {
-                            shop.Cn2CnFreight = item.NewPrice;
+                            shop.Cn2CnFreight = (decimal)item.NewPrice;
                             shop.Cn2CnActualFreight = shop.Cn2CnActualFreight + item.LocalDifference;
                         }
                         item.OperationTime = DateTime.Now;

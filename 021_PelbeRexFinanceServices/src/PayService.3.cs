@@ -13,9 +13,6 @@ using Mellatec.Api.Response;
 using Mellatec.Data.SqlClient;
 using Mellatec.Finance.Contracts;
 using Mellatec.Server.Services.Contracts;
-using Mellatec.Server.Services.Helper;
-using Mellatec.Server.Services.Orders;
-using Mellatec.Server.Services.Redis;
 using Mellatec.Utilities.Helpers;
 
 namespace PelbeRex.Finance.Services

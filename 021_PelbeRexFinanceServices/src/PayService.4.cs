@@ -14,6 +14,7 @@ using Mellatec.Api.Enums;
 using Mellatec.Configuration;
 using Mellatec.Finance.Contracts;
 using Mellatec.Data.Marketing.SqlClient;
+using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
 
 namespace PelbeRex.Finance.Services
 {
@@ -368,7 +369,7 @@ namespace PelbeRex.Finance.Services
                         {
                             o.Status = (byte)OrderStatues.BackUp;
                         });
-                        orderShops.Cn2CnFreight = mr.NewPrice;
+                        orderShops.Cn2CnFreight = (decimal)mr.NewPrice;
                         orderShops.Cn2CnActualFreight = orderShops.Cn2CnActualFreight + mr.LocalDifference;
                         mr.OperationTime = DateTime.Now;
                         mr.OperationById = audited_by_id;

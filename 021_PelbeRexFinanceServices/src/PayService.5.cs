@@ -2,8 +2,6 @@ using Mellatec;
 using Mellatec.Data;
 using Mellatec.Api;
 using Mellatec.Api.Domain;
-using Mellatec.Api.DataContracts;
-using Mellatec.Api.Services.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
 using System;
@@ -13,10 +11,9 @@ using Mellatec.Finance.Contracts;
 using Mellatec.Api.Enums;
 using Mellatec.Api.Request;
 using Mellatec.Api.Response;
-using Mellatec.Api.Services;
 using Mellatec.Api.Redis;
 using Mellatec.Api.Domain.Finance;
-using Mellatec.Server.DataObjects;
+using BalanceDetails = PelbeRex.Finance.Core.BalanceDetails;
 
 namespace PelbeRex.Finance.Services
 {
@@ -100,7 +97,7 @@ namespace PelbeRex.Finance.Services
                             if ((StatusCodes.CustomerOrder)(customerOrder.Status) >= StatusCodes.CustomerOrder.PAYED)
                                 throw new MellatecException((int)Mellatec.HttpResponseCode.ERROR, (int)ApiStatusCode.ORDER_STATUS_ERROR, 55, customer.Language);
 
-                            if ((StatusCodes.CustomerOrder2Source)(customerOrder.CustomerOrderSourceId.GetValueOrDefault()) == StatusCodes.CustomerOrder2Source.WAP_CZ_API)
+                            if ((StatusCodes.CustomerOrder2Source)(customerOrder.CustomerOrderSourceId) == StatusCodes.CustomerOrder2Source.WAP_CZ_API)
                             {
                                 PhoneRecharge phoneOne = new PhoneRecharge()
                                 {
@@ -219,7 +216,7 @@ namespace PelbeRex.Finance.Services
                                     item.MakePaymentStatuId = (byte)MakePaymentStatus.COMPLATE;
                                     aduitedUnPaidOrderItems.Where(p => p.ShopId == item.ShopID && p.Status == (byte)StatusCodes.CustomerOrderItem.AUDITED_UNPAID).ToList().ForEach(o => { o.Status = (byte)StatusCodes.CustomerOrderItem.CONFIRMD_SUCCESS; });
 
-                                    shopItemObj.Cn2CnFreight = item.NewPrice;
+                                    shopItemObj.Cn2CnFreight = (decimal)item.NewPrice;
                                     shopItemObj.Cn2CnActualFreight += item.LocalDifference;
 
                                     item.OperationTime = DateTime.Now;

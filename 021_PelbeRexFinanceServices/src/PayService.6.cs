@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Mellatec;
 using Mellatec.Api.Domain;
-using Mellatec.Api.File;
 using Mellatec.Passport.Client;
 using Mellatec.Configuration.Xb2b;
 using Mellatec.Api;
@@ -18,7 +17,6 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace;
 using Mellatec.Utilities;
 using Mellatec.Utilities.Helpers;
-using Mellatec.Utilities.Localization;
 
 namespace PelbeRex.Finance.Services
 {
@@ -483,11 +481,9 @@ namespace PelbeRex.Finance.Services
                     WebsiteId = website_id,
                     CustomerId = customer_id,
                     CustomerCode = customer_code,
-                    CustomerName = customer_name,
                     AccountName = account_name,
                     AccountNo = account_no,
                     BankId = bank_id,
-                    BankName = bank_name,
                     BranchName = swift_code,
                     WithdrawCashStatuId = (byte)WithdrawCashStatuses.未审核,
                     Amount = amount,

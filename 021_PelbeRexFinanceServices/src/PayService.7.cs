@@ -12,6 +12,7 @@ namespace PelbeRex.Finance.Services
     using Mellatec.Server.Services;
     using Mellatec.Server.Services.Contracts;
     using Mellatec.Utilities.Helpers;
+    using Company = Mellatec.Api.Domain.Company;
 
     /// <summary>
     /// 支付类接口实现

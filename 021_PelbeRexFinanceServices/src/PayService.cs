@@ -16,8 +16,8 @@ using Mellatec.Server.Services;
 using Mellatec.Finance.Contracts;
 using Mellatec.Basic.Contracts;
 using Mellatec.Data.SqlClient;
-using Mellatec.Messages.Interface;
 using Mellatec.Server.Services.Contracts;
+using Coupon = Mellatec.Data.SqlClient.Coupon;
 
 
 namespace PelbeRex.Finance.Services

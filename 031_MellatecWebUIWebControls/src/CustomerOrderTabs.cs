@@ -10,6 +10,7 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Mellatec.Data.SqlClient;
+using Unit = System.Web.UI.WebControls.Unit;
 
 namespace Mellatec.Web.UI.WebControls
 {

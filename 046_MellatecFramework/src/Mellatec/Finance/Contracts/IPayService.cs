@@ -4,8 +4,8 @@ namespace Mellatec.Finance.Contracts
 {
     /// <summary>
     /// The payment service: paying international freight (and coupons against it) from the
-    /// customer's balance. The members other callers use come with the PayService files that hold
-    /// them: RootPath (PayService.6, for 031's tab strips), PayForCustomerOrderList (PayService.5,
+    /// customer's balance, and the finance site's root address for 031's tab strips. The members
+    /// other callers use come with the files that call them: PayForCustomerOrderList (PayService.5,
     /// for OnlinePayService), DealPayExpressFee and DealPayTransferFee (025, not written in any file).
     /// </summary>
     public interface IPayService
@@ -13,5 +13,10 @@ namespace Mellatec.Finance.Contracts
         Mellatec.Data.SqlClient.BalanceDetail PayInterFreight(ErpEntities db, int WebsiteId, long CustomerId, string CustomerCode, string CustomerName, decimal GJFreight, decimal GWFreight, decimal BXFee, decimal BZFee, string CurrencyCode, decimal Rate, string CouponCode, string BoxNo, string MsgLanguage);
 
         Mellatec.Data.SqlClient.BalanceDetail PayInterFreight(ErpEntities db, int WebsiteId, long CustomerId, string CustomerCode, string CustomerName, decimal GJFreight, decimal GWFreight, decimal BXFee, decimal BZFee, string CurrencyCode, decimal Rate, string CouponCode, string BoxNo, string MsgLanguage, long user_id, string user_name);
+
+        /// <summary>
+        /// The finance management site's root address, which the tab strips put before their pages.
+        /// </summary>
+        string RootPath { get; }
     }
 }
