@@ -1,0 +1,103 @@
+using System;
+using System.Linq;
+using Mellatec;
+using Mellatec.Api.Domain;
+using Mellatec.Api.Enums;
+using Mellatec.Data.SqlClient;
+using Mellatec.Finance.Contracts;
+using Mellatec.Server.Services;
+using PelbeRex.Finance.Services;
+using Xunit;
+using Customer = Mellatec.Data.SqlClient.Customer;
+using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
+
+namespace Erp.Tests
+{
+    /// <summary>
+    /// 021's PayService on the SQL Server stand-in: paying several customer orders at once from the customer's
+    /// balance, with the balance service that register 010 binds.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class Part021PayServiceTests
+    {
+        private readonly string erp;
+
+        public Part021PayServiceTests(SqlServerFixture sql)
+        {
+            erp = sql.Entity("PelbeRex_DevelopeModel");
+            ExeConfiguration.Keep();
+            SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
+            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", erp);
+            PelbeRex.Finance.Services.Register.ServiceRegister.Do();
+            MellatecContext.Current.User = new BackgroundUser { UserId = 7, NativeName = "cashier" };
+        }
+
+        // A customer with 100 THB on the balance and one audited, unpaid order (status 15, one item) of each amount.
+        private long CustomerWithOrders(string prefix, params decimal[] amounts)
+        {
+            using (var db = new ErpEntities(erp))
+            {
+                var customer = SqlServerFixture.New<Customer>(c => { c.CustomerCode = prefix; c.CustomerName = "Somchai"; c.Language = "TH"; });
+                db.Customers.AddObject(customer);
+                db.SaveChanges();
+                db.BalanceDetails.AddObject(SqlServerFixture.New<BalanceDetail>(d =>
+                {
+                    d.CustomerId = customer.CustomerId; d.SerialNo = prefix + "-R"; d.Income = 100m; d.CurrencyCode = "THB"; d.CreatedByName = "cashier";
+                }));
+                for (int i = 0; i < amounts.Length; i++)
+                {
+                    var order = SqlServerFixture.New<CustomerOrder>(o =>
+                    {
+                        o.OrderNo = prefix + "-" + i; o.CustomerId = customer.CustomerId; o.CustomerName = "Somchai"; o.Status = 15;
+                        o.TotalAmount = amounts[i]; o.PaidAmount = 0m; o.TotalAmountCurrencyCode = "THB";
+                    });
+                    order.CustomerOrderItems.Add(SqlServerFixture.New<CustomerOrderItem>(it => { it.Quantity = 1; it.Status = 15; }));
+                    db.CustomerOrders.AddObject(order);
+                }
+                db.SaveChanges();
+                return customer.CustomerId;
+            }
+        }
+
+        private static CustomerLoginAccount User(long customerId) =>
+            new CustomerLoginAccount { Customer = new Mellatec.Api.Domain.Customer { CustomerId = customerId } };
+
+        [Fact]
+        public void SeveralOrdersArePaidFromTheBalanceOnlyWhenItCoversEachInTurn()
+        {
+            string prefix = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customerId = CustomerWithOrders(prefix, 60m, 30m);
+            var pay = Kernel.GetService<IPayService>();
+            Assert.IsType<PayService>(pay);
+
+            using (var db = new ErpEntities(erp))
+            {
+                var response = ((PayService)pay).PayForManyCustomerOrder(db, User(customerId), prefix + "-0|" + prefix + "-1", 7, "cashier", true, null);
+                Assert.Equal(new[] { 60m, 30m }, response.Details.OrderBy(d => d.OrderNo).Select(d => d.Pay).ToArray());
+            }
+
+            using (var db = new ErpEntities(erp))
+            {
+                var orders = db.CustomerOrders.Include("CustomerOrderItems").Where(o => o.CustomerId == customerId).ToList();
+                Assert.All(orders, o => Assert.Equal((byte)CustomerOrderStatuses.已挂账, o.Status));
+                Assert.All(orders, o => Assert.Equal(o.TotalAmount, o.PaidAmount));
+                Assert.All(orders.SelectMany(o => o.CustomerOrderItems), i => Assert.Equal((byte)CustomerOrderStatuses.已挂账, i.Status));
+                var ids = orders.Select(o => o.OrderId).ToList();
+                Assert.Equal(2, db.CustomerOrderTraces.Count(t => ids.Contains(t.OrderId)));
+            }
+            Assert.Equal(10m, new CustomerBalanceService().GetCustomerBalance(customerId, "THB"));
+
+            // 60 then 50 against 100: the second order finds 40 left, and nothing of either is kept.
+            string other = "Q" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long poorId = CustomerWithOrders(other, 60m, 50m);
+            using (var db = new ErpEntities(erp))
+            {
+                var error = Assert.Throws<Exception>(() => ((PayService)pay).PayForManyCustomerOrder(db, User(poorId), other + "-0|" + other + "-1", 7, "cashier", true, null));
+                Assert.Equal("余额不足以支付本订单!", error.Message);
+            }
+            using (var db = new ErpEntities(erp))
+                Assert.All(db.CustomerOrders.Where(o => o.CustomerId == poorId).ToList(), o => Assert.Equal(15, o.Status));
+            Assert.Equal(100m, new CustomerBalanceService().GetCustomerBalance(poorId, "THB"));
+        }
+    }
+}
