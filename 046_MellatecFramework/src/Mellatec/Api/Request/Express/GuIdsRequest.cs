@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+
+namespace Mellatec.Api.Request.Express
+{
+    /// <summary>
+    /// The records (by their unique ids) an action works on.
+    /// </summary>
+    [Serializable]
+    public class GuIdsRequest
+    {
+        public List<Guid> Ids { get; set; }
+    }
+}
