@@ -82,3 +82,15 @@ BEGIN
     SELECT 1 AS Code, CAST(0 AS decimal(18,4)) AS Freight, 0 AS IsReduction
 END
 GO
+
+-- AccountManage.GetMallAgentAccountList (026's CheckAccountController): the malls' purchasing agent accounts in use
+-- (not deleted), each with its AccountName and bigint AccountId.
+CREATE PROCEDURE [dbo].[GetAgentAccountList]
+AS
+BEGIN
+    SELECT a.AccountId, a.AccountName
+    FROM [trade].[MallAgentAccounts] a
+    WHERE a.DeletionStateCode = 0
+    ORDER BY a.SortOrder, a.AccountId
+END
+GO

@@ -5,7 +5,6 @@ using Mellatec.Api;
 using Mellatec.Api.Request.Orders;
 using Mellatec.Api.Response.Admin;
 using Mellatec.Api.Response.Items;
-using Mellatec.Domain;
 using Mellatec.Security;
 
 namespace PelbeRex.OrdersApi.Server.Controllers

@@ -5,15 +5,11 @@ using Mellatec.Api.Request.Express;
 using Mellatec.Api.Request.Shipment;
 using Mellatec.Api.Response.Express;
 using Mellatec.Data;
-using Mellatec.Data.AccessAdapter;
 using Mellatec.Portal.ApiClient.Helpers;
-using Mellatec.Server.Entities;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities;
 using Mellatec.Web.Http;
-using PelbeRex.Orders.Services.Contracts.Domain;
 using PelbeRex.OrdersApi.Core.Shipment;
-using PelbeRex.Orders.Services.Contracts;
 
 namespace PelbeRex.OrdersApi.Server.Controllers.Shipment
 {

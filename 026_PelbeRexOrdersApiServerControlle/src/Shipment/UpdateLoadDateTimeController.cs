@@ -6,15 +6,10 @@ using Mellatec.Api.Request.Shipment;
 using Mellatec.Api.Response.Express;
 using Mellatec.Security;
 using Mellatec.Portal.ApiClient.Helpers;
-using Mellatec.Server.Entities;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities;
 using Mellatec.Web.Http;
-using PelbeRex.Orders.Services.Contracts.Domain;
 using PelbeRex.OrdersApi.Core.Shipment;
-using PelbeRex.Orders.Services.Contracts;
-using PelbeRex.OrdersApi.Core.BillingLog;
-using PelbeRex.Orders.Services.Contracts.Express;
 using PelbeRex.Wms.Core;
 
 namespace PelbeRex.OrdersApi.Server.Controllers.Shipment
@@ -33,7 +28,7 @@ namespace PelbeRex.OrdersApi.Server.Controllers.Shipment
                 try
                 {
                     BoxOperationHelper manage = new BoxOperationHelper();
-                    manage.UpdateLoadDateTimeByLoadCarId(request.RecordId);
+                    System.Threading.Tasks.Task.Run(() => manage.UpdateLoadDateTimeByLoadCarIdAsync(request.RecordId)).GetAwaiter().GetResult();
                     return new NullResponse();
                 }
                 catch (MellatecException ex)

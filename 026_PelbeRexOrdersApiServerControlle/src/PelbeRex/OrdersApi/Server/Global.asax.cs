@@ -44,6 +44,7 @@ namespace PelbeRex.OrdersApi.Server
             Mellatec.Trace.ServerSide.Instance.Info("网站启动。");
 
             StartUp.Initialize();//Mellatec.Web.Http.StartUp.Initialize();统一设置Content-Type中指定的Mediatype.
+            GlobalConfiguration.Configure(WebApiConfig.Register);
             RegisterHealthChecks();//暴露健康检查服务，便于外部监控
             GlobalConfiguration.Configuration.EnsureInitialized();
         }

@@ -5,7 +5,7 @@ namespace PelbeRex.OrdersApi.Server.Comm
         /// <summary>
         ///     按 ClassID 拼接查询条件字符串
         /// </summary>
-        public static string SearchSplicingForSting(string StoredName, string StoredValue, int ClassID)
+        public static string SearchSplicingForSting(string StoredName, string StoredValue, int ClassID = 0)
         {
             var temArray = string.Empty;
             if (!string.IsNullOrEmpty(StoredValue))

@@ -1,0 +1,1 @@
+<%@ Application Inherits="PelbeRex.OrdersApi.Server.WebApiApplication" Language="C#" %>
