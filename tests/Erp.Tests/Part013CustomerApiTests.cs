@@ -30,6 +30,7 @@ namespace Erp.Tests
         public Part013CustomerApiTests()
         {
             var config = new HttpConfiguration();
+            config.Services.Replace(typeof(System.Web.Http.Dispatcher.IAssembliesResolver), new ProgramAssemblies(typeof(WebApiConfig).Assembly));
             StartUp.Initialize(config);
             WebApiConfig.Register(config);
             config.EnsureInitialized();

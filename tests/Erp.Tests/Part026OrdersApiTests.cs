@@ -1,0 +1,121 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Security.Cryptography;
+using System.Text;
+using System.Web.Http;
+using System.Web.Http.Dispatcher;
+using Mellatec.Web.Http;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Erp.Tests
+{
+    /// <summary>
+    /// The Orders API through Web API's own in-memory server, configured as its start does (StartUp.Initialize,
+    /// WebApiConfig.Register), its controllers calling 025's managers on the SQL Server stand-in.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class Part026OrdersApiTests : IDisposable
+    {
+        readonly SqlServerFixture sql;
+        readonly HttpServer server;
+        readonly HttpClient client;
+        readonly string appKey = "orders-" + Guid.NewGuid().ToString("N");
+        const string AppSecret = "orders-secret";
+
+        public Part026OrdersApiTests(SqlServerFixture sql)
+        {
+            this.sql = sql;
+            SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
+            Execute("INSERT INTO [SSO].[FrontWebsites] (WebsiteName, HomePage, AppKey, AppSecret, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, "
+                + "CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) "
+                + "VALUES ('Shop', 'http://shop', @key, @secret, 'KH', 'USD', 1, GETDATE(), 'test', 1, GETDATE(), 'test', 0, NEWID(), 1)",
+                new SqlParameter("@key", appKey), new SqlParameter("@secret", AppSecret));
+
+            var config = new HttpConfiguration();
+            config.Services.Replace(typeof(IAssembliesResolver), new ProgramAssemblies(typeof(PelbeRex.OrdersApi.Server.WebApiConfig).Assembly));
+            StartUp.Initialize(config);
+            PelbeRex.OrdersApi.Server.WebApiConfig.Register(config);
+            config.EnsureInitialized();
+            server = new HttpServer(config);
+            client = new HttpClient(server) { BaseAddress = new Uri("http://localhost/") };
+        }
+
+        public void Dispose()
+        {
+            client.Dispose();
+            server.Dispose();
+        }
+
+        void Execute(string text, params SqlParameter[] parameters)
+        {
+            using (var connection = sql.Open())
+            using (var command = new SqlCommand(text, connection))
+            {
+                command.Parameters.AddRange(parameters);
+                command.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>The partner's sign: MD5 (upper-case hex) of the name=value pairs sorted by name, joined by '&amp;', then the secret.</summary>
+        static string Sign(params (string Name, string Value)[] values)
+        {
+            string text = string.Join("&", values.OrderBy(o => o.Name, StringComparer.Ordinal).Select(o => o.Name + "=" + o.Value)) + AppSecret;
+            using (var md5 = MD5.Create())
+            {
+                return string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(text)).Select(b => b.ToString("X2")));
+            }
+        }
+
+        [Fact]
+        public void A_signed_dictionary_call_answers_the_type_values_in_the_language_asked()
+        {
+            Execute("DELETE FROM [DIC].[Base_Dictionary] WHERE ID IN (201, 202, 203)");
+            Execute("INSERT INTO [DIC].[Base_Dictionary] (ID, CnName, EnName, DeletionStateCode, Type, Value) VALUES "
+                + "(201, N'空运', 'Air', 0, 77, 1), (202, N'海运', 'Sea', 0, 77, 2), (203, N'陆运', 'Land', 0, 78, 3)");
+            string sign = Sign(("App_Key", appKey), ("Language", "EN"), ("TypeId", "77"));
+
+            var response = client.GetAsync("api/Dictionary?App_Key=" + appKey + "&Language=EN&TypeId=77&Sign=" + sign).Result;
+
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            var values = JObject.Parse(response.Content.ReadAsStringAsync().Result)["Dictonarys"]
+                .Select(o => (string)o["Value"] + ":" + (string)o["Name"]).OrderBy(o => o).ToArray();
+            Assert.Equal(new[] { "1:Air", "2:Sea" }, values);
+        }
+
+        [Fact]
+        public void Unsigned_and_signed_out_calls_are_refused()
+        {
+            var unsigned = client.GetAsync("api/Dictionary?App_Key=" + appKey + "&Language=EN&TypeId=77&Sign=WRONG").Result;
+            Assert.Equal(HttpStatusCode.BadRequest, unsigned.StatusCode);
+            Assert.Equal("400.1.2", (string)JObject.Parse(unsigned.Content.ReadAsStringAsync().Result)["ErrCode"]);
+
+            var noSession = client.GetAsync("api/Outbound?App_Key=" + appKey + "&OrderUniqueId=" + Guid.NewGuid() + "&Sign=x").Result;
+            Assert.Equal(HttpStatusCode.Unauthorized, noSession.StatusCode);
+            Assert.Equal("400.152.1", (string)JObject.Parse(noSession.Content.ReadAsStringAsync().Result)["ErrCode"]);
+        }
+
+        [Fact]
+        public void Check_account_lists_the_purchasing_accounts_in_use()
+        {
+            string live = "buyer-" + Guid.NewGuid().ToString("N"), deleted = "gone-" + Guid.NewGuid().ToString("N");
+            foreach (var account in new[] { (live, 0), (deleted, 1) })
+            {
+                Execute("INSERT INTO [trade].[MallAgentAccounts] (AccountName, MallId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, "
+                    + "ModifiedByName, DeletionStateCode, UniqueId, SortOrder, NeedSystemSyncOrders, WebsiteId, IsPublic) "
+                    + "VALUES (@name, 1, GETDATE(), 1, 'test', GETDATE(), 1, 'test', @deleted, NEWID(), 1, 0, 1, 1)",
+                    new SqlParameter("@name", account.Item1), new SqlParameter("@deleted", (byte)account.Item2));
+            }
+
+            var response = client.GetAsync("api/CheckAccount").Result;
+
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            var names = JObject.Parse(response.Content.ReadAsStringAsync().Result)["Accounts"].Select(o => (string)o["AgentAccountName"]).ToList();
+            Assert.Contains(live, names);
+            Assert.DoesNotContain(deleted, names);
+        }
+    }
+}
