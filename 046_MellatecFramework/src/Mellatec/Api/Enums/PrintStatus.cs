@@ -9,6 +9,7 @@ namespace Mellatec.Api.Enums
     {
         NotPrinted = 1,
         NotPrint = 1,
+        UnPrinted = 1,
         WaitPrint = 1,
         未打印 = 1
     }

@@ -13,12 +13,14 @@ namespace Mellatec.Api.Enums
         WaitStockOut = 5,
         WaitingStockOut = 5,
         WaittingOut = 5,
+        ForDelivery = 5,
         Pending = 5,
         PendingPacking = 5,
         NoStockHasOut = 5,
         InStock = 10,
         AllocationSuccess = 10,
         FinishedStockOut = 15,
-        AllStockHasOut = 15
+        AllStockHasOut = 15,
+        Delivered = 15
     }
 }
