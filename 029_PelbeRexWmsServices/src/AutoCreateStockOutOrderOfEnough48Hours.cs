@@ -6,6 +6,7 @@ using Mellatec.Data.SqlClient;
 using System.ComponentModel;
 using Mellatec.Wms.Contracts;
 using Mellatec.Api.Enums;
+using StockInStatuTypes = Mellatec.Api.Enums.StockOutStatus;
 
 namespace PelbeRex.Wms.Services
 {

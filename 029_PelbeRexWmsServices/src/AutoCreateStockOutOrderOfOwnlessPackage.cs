@@ -5,14 +5,13 @@ using System.ComponentModel;
 using System.Linq;
 using Mellatec;
 using Mellatec.Api.Enums;
-using Mellatec.Api.Services.Wms;
 using Mellatec.Data.SqlClient;
-using Mellatec.Kernel.Extensions;
 using Mellatec.Localization;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities.Helpers;
-using MellatecJob.Framework.Compiler;
+using OrderPrintStatus = Mellatec.Api.Enums.PrintStatus;
+using StockOutMode = PelbeRex.Wms.Enums.StockOutMode;
 
 namespace PelbeRex.Wms.Services
 {
