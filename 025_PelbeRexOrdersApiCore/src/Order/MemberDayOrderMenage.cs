@@ -1,5 +1,3 @@
-using Loda.NetOceanSDKLib;
-using Loda.NetOceanSDKLib.NOceanHttpCommon;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
