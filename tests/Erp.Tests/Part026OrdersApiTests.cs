@@ -29,7 +29,10 @@ namespace Erp.Tests
         public Part026OrdersApiTests(SqlServerFixture sql)
         {
             this.sql = sql;
+            // The controllers run under System.Web, whose first use would switch the configuration away from App.config's.
+            ExeConfiguration.Keep();
             SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
+            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
             Execute("INSERT INTO [SSO].[FrontWebsites] (WebsiteName, HomePage, AppKey, AppSecret, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, "
                 + "CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) "
                 + "VALUES ('Shop', 'http://shop', @key, @secret, 'KH', 'USD', 1, GETDATE(), 'test', 1, GETDATE(), 'test', 0, NEWID(), 1)",
@@ -116,6 +119,30 @@ namespace Erp.Tests
             var names = JObject.Parse(response.Content.ReadAsStringAsync().Result)["Accounts"].Select(o => (string)o["AgentAccountName"]).ToList();
             Assert.Contains(live, names);
             Assert.DoesNotContain(deleted, names);
+        }
+        [Fact]
+        public void Member_day_sync_records_the_paid_happy_shopping_orders_of_the_day_once()
+        {
+            string paid = "MD" + Guid.NewGuid().ToString("N").Substring(0, 10), unpaid = "MD" + Guid.NewGuid().ToString("N").Substring(0, 10),
+                other = "MD" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                // Source 5 is the happy-shopping platform; freight types 1 and 2 are domestic and cross-border direct mail.
+                db.CustomerOrders.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrder>(o => { o.OrderNo = paid; o.CustomerCode = "C026"; o.CustomerOrderSourceId = 5; o.TransnationalFreightTypeId = 2; o.PayAuditOn = DateTime.Now; }));
+                db.CustomerOrders.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrder>(o => { o.OrderNo = unpaid; o.CustomerCode = "C026"; o.CustomerOrderSourceId = 5; o.TransnationalFreightTypeId = 1; o.PayAuditOn = null; }));
+                db.CustomerOrders.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrder>(o => { o.OrderNo = other; o.CustomerCode = "C026"; o.CustomerOrderSourceId = 1; o.TransnationalFreightTypeId = 1; o.PayAuditOn = DateTime.Now; }));
+                db.SaveChanges();
+            }
+
+            Assert.Equal(HttpStatusCode.OK, client.GetAsync("api/SyncMemberDayOrder").Result.StatusCode);
+            var second = JObject.Parse(client.GetAsync("api/SyncMemberDayOrder").Result.Content.ReadAsStringAsync().Result);
+            Assert.True(second["ErrCode"].Type == JTokenType.Null, second.ToString());
+
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var synced = db.CustomerMemberDayOrders.Where(o => o.CustomerCode == "C026").Select(o => o.CustomerOrderNo).ToList();
+                Assert.Equal(new[] { paid }, synced.Where(o => o == paid || o == unpaid || o == other).ToArray());
+            }
         }
     }
 }
