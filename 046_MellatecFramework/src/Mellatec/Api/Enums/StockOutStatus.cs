@@ -14,6 +14,7 @@ namespace Mellatec.Api.Enums
         WaitingStockOut = 5,
         WaittingOut = 5,
         ForDelivery = 5,
+        质检完成 = 5,
         Pending = 5,
         PendingPacking = 5,
         NoStockHasOut = 5,
@@ -21,6 +22,7 @@ namespace Mellatec.Api.Enums
         AllocationSuccess = 10,
         FinishedStockOut = 15,
         AllStockHasOut = 15,
-        Delivered = 15
+        Delivered = 15,
+        已出库 = 15
     }
 }

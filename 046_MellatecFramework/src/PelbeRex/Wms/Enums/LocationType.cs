@@ -7,6 +7,7 @@ namespace PelbeRex.Wms.Enums
     public enum LocationType : byte
     {
         Normal = 1,
-        StorageLocation = 1
+        StorageLocation = 1,
+        Area = 1
     }
 }
