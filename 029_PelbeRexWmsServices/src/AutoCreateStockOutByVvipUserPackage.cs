@@ -8,19 +8,22 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Api;
-using Mellatec.Data.Inventory.SqlClient;
 using System.Data.SqlClient;
 using System.Data;
 using Mellatec.B2B.Orders.Contracts;
 using Mellatec.Wms.Contracts;
 using Microsoft.SqlServer.Server;
 using Mellatec.Services.Contracts;
-using Mellatec.Cloud.Contracts;
-using Mellatec.Cloud.Domain;
-using Mellatec.Cloud;
 using Mellatec.Utilities;
 using PelbeRex.Wms.Core;
 using Mellatec.Api.Domain;
+using Mellatec.Api.Enums;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using StockOutOrder = Mellatec.Data.SqlClient.StockOutOrder;
+using StockOutMode = PelbeRex.Wms.Enums.StockOutMode;
+using DeletionStateCodes = Mellatec.Api.DeletionStateCode;
+using StockStatuses = Mellatec.Api.Enums.StockOutStatus;
+using AsyncWorkerTypes = Mellatec.Api.Enums.AsyncWorkerType;
 
 namespace PelbeRex.Wms.Services
 {

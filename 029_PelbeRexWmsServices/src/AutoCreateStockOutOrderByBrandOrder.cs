@@ -13,8 +13,12 @@ using System.Text;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Data;
-using Mellatec.Api.Contracts;
 using Mellatec.Utilities;
+using Mellatec.Api.Enums;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using DeletionStateCodes = Mellatec.Api.DeletionStateCode;
+using StockStatuses = Mellatec.Api.Enums.StockOutStatus;
+using AsyncWorkerTypes = Mellatec.Api.Enums.AsyncWorkerType;
 
 namespace PelbeRex.Wms.Services
 {

@@ -14,11 +14,12 @@ using Mellatec.B2B.Orders.Contracts;
 using System.Data.SqlClient;
 using System.Data;
 using Mellatec.Services.Contracts;
-using Mellatec.Cloud.Contracts;
 using Mellatec.Data;
-using Mellatec.Cloud.Domain;
 using Mellatec.Utilities;
 using PelbeRex.Wms.Core;
+using DeletionStateCodes = Mellatec.Api.DeletionStateCode;
+using StockStatuses = Mellatec.Api.Enums.StockOutStatus;
+using AsyncWorkerTypes = Mellatec.Api.Enums.AsyncWorkerType;
 
 namespace PelbeRex.Wms.Services
 {

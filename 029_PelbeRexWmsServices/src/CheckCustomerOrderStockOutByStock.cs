@@ -1,27 +1,18 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using PelbeRex.Data.SqlClient;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
 using PelbeRex.Wms.Core;
-using Mellatec.Server.Services.Transfer;
-using Mellatec.Api.IServices;
-using Mellatec.Api.Domain.Wms;
-using Mellatec.Api.Domain.Enums;
-using Mellatec.Common.Extensions;
 using Mellatec.Api.Domain.Stock;
-using Mellatec.Cloud;
 using PelbeRex.Data.Finance.SqlClient;
-using Mellatec.Api.Domain.Shop.Handler;
-using Mellatec.Api.Domain.Enums.Shop;
 using Mellatec.Configuration;
 using Mellatec.Api.Domain.Finance;
-using Mellatec.Api.Domain.Baozun;
-using Mellatec.Api.Rabbit;
 using Newtonsoft.Json;
-using Mellatec.Logging;
 using Pelberex.Shop.Data.SqlClient;
+using Mellatec.Common.Extensions;
+using DeletionStateCode = Mellatec.Api.DeletionStateCode;
+using WorkflowAsyncWorkerType = Mellatec.Api.Enums.AsyncWorkerType;
 
 namespace PelbeRex.Wms.Services
 {

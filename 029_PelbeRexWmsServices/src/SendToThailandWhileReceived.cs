@@ -50,8 +50,8 @@ namespace PelbeRex.Wms.Services
                 // number.
                 var query = db.StockInOrders.Where(a =>
                    a.StockOutStatuId == (int)Mellatec.Api.Enums.StockOutStatus.Pending &&
-                   a.DeletionStateCode == (byte)Mellatec.Api.Enums.DeletionStateCode.Normal &&
-                   a.IsNormalStockOut && a.StorageLocation.LocationTypeId == (int)Mellatec.AspxPage.LocationTypes.Area &&
+                   a.DeletionStateCode == (byte)Mellatec.Api.DeletionStateCode.Normal &&
+                   a.IsNormalStockOut && a.StorageLocation.LocationTypeId == (int)PelbeRex.Wms.Enums.LocationType.Area &&
                     a.WarehouseId == (int)Mellatec.Api.Enums.Warehouses.BangKok &&
                     !String.IsNullOrEmpty(a.CustomerOrderNo)
                     && a.StockOutOrderId == null).Select(a => a.CustomerOrderNo).Distinct();
@@ -67,9 +67,9 @@ namespace PelbeRex.Wms.Services
                     // A missing order throws and stops the whole run, leaving the remaining orders
                     // for the next run.
                     if (order == null) { throw new Exception("不存在会员订单号"); }
-                    if (order.Customer.NativeStockOutModeId == (int)Mellatec.Api.Enums.NativeStockOutModes.Auto)
+                    if (order.Customer.NativeStockOutModeId == (int)Mellatec.Api.Enums.StockOutMode.Auto)
                     {
-                        _bw.ReportProgress(progress, String.Format("{0} 因为客户 {1} 的出货模式是 {2}，所以出货。", orderNo, order.CustomerCode, Mellatec.Api.Enums.NativeStockOutModes.Auto));
+                        _bw.ReportProgress(progress, String.Format("{0} 因为客户 {1} 的出货模式是 {2}，所以出货。", orderNo, order.CustomerCode, Mellatec.Api.Enums.StockOutMode.Auto));
                         // Orders shipped together get one stock-out order for the whole group
                         // instead of one per order.
                         if (order.CombinedShippingIdentifier.HasValue)
