@@ -10,6 +10,7 @@ namespace Mellatec.Api
         NoDeleted = 0,
         Normal = 0,
         NormalData = 0,
+        NomarlData = 0,
         NotDelete = 0,
         Invalid = 1
     }

@@ -8,6 +8,7 @@ namespace Mellatec.Api.Enums
     public enum BoxUpStatus : byte
     {
         No = 1,
+        Not = 1,
         NotBoxUp = 1,
         UnBoxUp = 1,
         UnBoxedUp = 1,

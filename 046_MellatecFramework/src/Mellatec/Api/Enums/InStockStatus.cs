@@ -10,6 +10,7 @@ namespace Mellatec.Api.Enums
         NotYet = 1,
         Forecast = 2,
         WaitPacking = 3,
+        Confirmed = 3,
         GoOutOrder = 4,
         采集 = 5,
         IntoBagging = 6,

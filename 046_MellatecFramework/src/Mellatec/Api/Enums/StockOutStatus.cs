@@ -15,6 +15,7 @@ namespace Mellatec.Api.Enums
         WaittingOut = 5,
         ForDelivery = 5,
         质检完成 = 5,
+        未出库 = 5,
         Pending = 5,
         PendingPacking = 5,
         NoStockHasOut = 5,
@@ -23,6 +24,7 @@ namespace Mellatec.Api.Enums
         FinishedStockOut = 15,
         AllStockHasOut = 15,
         Delivered = 15,
-        已出库 = 15
+        已出库 = 15,
+        出库 = 15
     }
 }
