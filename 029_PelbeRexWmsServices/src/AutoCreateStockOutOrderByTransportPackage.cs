@@ -11,6 +11,14 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services;
 using Mellatec.Wms.Contracts;
 using System.ComponentModel;
+using AsyncWorkerSetting = Mellatec.Api.Domain.AsyncWorkerSetting;
+using CustomerBasicSetting = Mellatec.Api.Domain.CustomerBasicSetting;
+using Location = Mellatec.Data.SqlClient.Db.Location;
+using StockOutStatuTypes = Mellatec.Api.Enums.StockOutStatus;
+using TransportPackageStatuType = Mellatec.Api.Enums.TransportPackageStatus;
+using PackageSourceType = Mellatec.Api.Enums.PackageSources;
+using WarehouseIdType = Mellatec.Api.Enums.Warehouses;
+using WorkServiceType = Mellatec.Api.Enums.AsyncWorkerType;
 
 namespace PelbeRex.Wms.Services
 {

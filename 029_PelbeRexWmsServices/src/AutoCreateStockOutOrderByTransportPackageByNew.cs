@@ -1,3 +1,7 @@
+using StockOutStatusEnum = Mellatec.Api.Enums.StockOutStatus;
+using TransportPackageStatusEnum = Mellatec.Api.Enums.TransportPackageStatus;
+using AsyncWorkers = Mellatec.Api.Enums.AsyncWorkerType;
+
 namespace PelbeRex.Wms.Services
 {
     using System;
@@ -6,7 +10,6 @@ namespace PelbeRex.Wms.Services
     using System.Text;
     using System.ComponentModel;
     using Mellatec;
-    using Mellatec.Api.Extensions;
     using Mellatec.Server.Services;
     using Mellatec.Data.SqlClient;
     using Mellatec.Trace.ServerSide;
@@ -15,13 +18,10 @@ namespace PelbeRex.Wms.Services
     using System.Data;
     using System.Transactions;
     using PelbeRex.Wms.Core;
-    using Mellatec.Api.Consts;
-    using Mellatec.Kernel.SqlClient;
     using Newtonsoft.Json;
     using Mellatec.Api.Enums;
     using System.Data.Entity;
     using Mellatec.Data.Passport.SqlClient;
-    using Mellatec.B2B.Tools;
 
     /// <summary>
     /// 转运到齐

@@ -8,6 +8,10 @@ using Mellatec.Wms.Contracts;
 using Mellatec.Api.Enums;
 using PelbeRex.Wms.Core;
 using Mellatec.Server.Services;
+using PackageSource = Mellatec.Api.Enums.PackageSources;
+using TransportPackageStatu = Mellatec.Api.Enums.TransportPackageStatus;
+using StockInStatuTypes = Mellatec.Api.Enums.StockOutStatus;
+using WorkerTypeEnum = Mellatec.Api.Enums.AsyncWorkerType;
 
 namespace PelbeRex.Wms.Services
 {

@@ -1,4 +1,3 @@
-using Loda.Common;
 using PelbeRex.Wms.Core;
 using Mellatec;
 using Mellatec.Api.Domain;
@@ -10,12 +9,19 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Mellatec.Wms.Contracts;
-using ES.WebService.Business;
 
 using System.ComponentModel;
 using Mellatec.Utilities.Helpers;
 using Newtonsoft.Json;
 using Pelberex.Shop.Data.SqlClient;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using StockOutOrder = Mellatec.Data.SqlClient.StockOutOrder;
+using CustomerOrderSource = Mellatec.Api.Enums.CustomerOrderSources;
+using EnumStockInStatus = Mellatec.Api.Enums.InStockStatus;
+using EnumBoxingStatus = Mellatec.Api.Enums.BoxUpStatus;
+using EnumPrintStatus = Mellatec.Api.Enums.PrintStatus;
+using EnumStockOutMode = PelbeRex.Wms.Enums.StockOutMode;
+using DeletionStateCode = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.Wms.Services
 {
