@@ -115,3 +115,17 @@ BEGIN
     ORDER BY l.SortOrder, l.LocationId
 END
 GO
+
+-- AutoCreateStockOutOrderOfEnough96Hours (LODA orders forced out after N days): the customer orders whose goods have
+-- waited in the warehouse @WarehouseId more than 96 hours without a stock-out order, each with the warehouse the goods
+-- go to (the stock-in's target warehouse).
+CREATE PROCEDURE [dbo].[GetLodaCustomerOrderTimeOutList]
+    @WarehouseId int
+AS
+BEGIN
+    SELECT DISTINCT s.CustomerOrderNo AS OrderNo, s.TargetWarehouseId AS WarehouseId
+    FROM logistics.StockInOrders s
+    WHERE s.WarehouseId = @WarehouseId AND s.StockOutStatuId = 5 AND s.StockOutOrderId IS NULL AND s.DeletionStateCode = 0
+      AND s.TargetWarehouseId IS NOT NULL AND s.CustomerOrderNo IS NOT NULL AND s.CreatedOn < DATEADD(hour, -96, GETDATE())
+END
+GO
