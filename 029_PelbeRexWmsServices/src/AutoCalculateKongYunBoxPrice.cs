@@ -7,7 +7,6 @@ using Mellatec.Server.Services.Contracts;
 using System.Collections.Generic;
 using PelbeRex.Wms.Core;
 using Mellatec.Api.Domain;
-using Mellatec.Trace.ServerSide.Public;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api;
 

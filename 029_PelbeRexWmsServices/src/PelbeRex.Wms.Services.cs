@@ -30,7 +30,7 @@ namespace PelbeRex.Wms.Services
 
 		public decimal TotalVolume { get; set; }
 
-		public List<Mellatec.Api.Domain.StockOutCollectBox> collectBox { get; set; }
+		public List<StockOutCollectBox> collectBox { get; set; }
 	}
 
 	public class AutoCalculateStockCollectBoxPrice : IAsyncWorker
