@@ -15,6 +15,7 @@ using Mellatec.Utilities.Helpers;
 using PelbeRex.Data.Common.Enums;
 using PelbeRex.Wms.Core;
 using DB = Mellatec.Data.SqlClient.DB;
+using InStockStatus = Mellatec.Api.Enums.InStockStatus;
 
 namespace PelbeRex.Wms.Services
 {
