@@ -1,12 +1,19 @@
+using Mellatec.Data.SqlClient;
+
 namespace Mellatec.Server.Services.Contracts
 {
     /// <summary>
-    /// The API's view of warehouse documents (WmsEntityService in PelbeRex.Wms.Services). No caller in
-    /// the repository resolves it; the members the service implements explicitly (GetStockInOrder,
-    /// GetStockOutOrder, GetStockOutBox, GetPackage) wait for the Mellatec.Api.Domain types they
-    /// return (StockInOrder, StockOutOrder, Box and their items), which no part declares yet.
+    /// The API's view of warehouse documents (WmsEntityService in PelbeRex.Wms.Services): the ERP
+    /// model's stock-in order, stock-out order, box and parcel as Mellatec.Api.Domain hands them out.
     /// </summary>
     public interface IWmsEntityService
     {
+        Mellatec.Api.Domain.StockInOrder GetStockInOrder(ErpEntities db, StockInOrder stock_in_order);
+
+        Mellatec.Api.Domain.StockOutOrder GetStockOutOrder(ErpEntities db, StockOutOrder stock_out_order);
+
+        Mellatec.Api.Domain.Box GetStockOutBox(StockOutBox stock_out_box);
+
+        Mellatec.Api.Domain.Package GetPackage(ErpEntities db, ExpressOrder express_order);
     }
 }

@@ -1,0 +1,39 @@
+using System;
+
+namespace Mellatec.Api.Domain
+{
+    /// <summary>
+    /// A stock-out box as the warehouse services and pages hand it out: its serial number,
+    /// international order, customer, weight, warehouses, freight type and state.
+    /// </summary>
+    [Serializable]
+    public class Box
+    {
+        /// <summary>
+        /// The international (CTW) order number the box travels under.
+        /// </summary>
+        public string OrderNo { get; set; }
+
+        public string SerailNo { get; set; }
+
+        public string CustomerCode { get; set; }
+
+        public decimal Weight { get; set; }
+
+        public int WarehouseId { get; set; }
+
+        public string WarehouseName { get; set; }
+
+        public int? TargetWarehouseId { get; set; }
+
+        public string TargetWarehouseName { get; set; }
+
+        public byte? TranationalFreightTypeId { get; set; }
+
+        public string InStockStatus { get; set; }
+
+        public DateTime? StockOutOn { get; set; }
+
+        public string Remark { get; set; }
+    }
+}
