@@ -3842,6 +3842,7 @@ CONSTRAINT [PK_BoxTypes] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[BoxUpStatus] (
 [ID] tinyint NOT NULL,
+[CnName] nvarchar(max) NULL,
 CONSTRAINT [PK_BoxUpStatus] PRIMARY KEY ([ID])
 )
 GO
@@ -8010,6 +8011,7 @@ CONSTRAINT [PK_StockOutBoxSorting1] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[StockOutModes] (
 [ID] tinyint NOT NULL,
+[CnName] nvarchar(max) NULL,
 CONSTRAINT [PK_StockOutModes] PRIMARY KEY ([ID])
 )
 GO

@@ -58,6 +58,30 @@ namespace Mellatec.Data.SqlClient
         partial void OnIDChanging(global::System.Byte value);
         partial void OnIDChanged();
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String CnName
+        {
+            get
+            {
+                return _CnName;
+            }
+            set
+            {
+                OnCnNameChanging(value);
+                ReportPropertyChanging("CnName");
+                _CnName = StructuralObject.SetValidValue(value, true, "CnName");
+                ReportPropertyChanged("CnName");
+                OnCnNameChanged();
+            }
+        }
+        private global::System.String _CnName;
+        partial void OnCnNameChanging(global::System.String value);
+        partial void OnCnNameChanged();
+
         #endregion
 
     }
