@@ -7,6 +7,8 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
 using System.Xml.Linq;
 using Mellatec.Utilities.Helpers;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using StockOutOrder = Mellatec.Data.SqlClient.StockOutOrder;
 
 namespace PelbeRex.Wms.Services
 {
