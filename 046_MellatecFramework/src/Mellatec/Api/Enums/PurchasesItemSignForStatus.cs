@@ -1,13 +1,14 @@
 namespace Mellatec.Api.Enums
 {
     /// <summary>
-    /// How a purchase item's goods were signed for (PurchaseItem.PurchaseItemGoodsStatuId, the ids of
-    /// dbo.PurchaseItemGoodsStatus). No code gives the ids; they are numbered here.
+    /// How a purchase item's goods were signed for at the warehouse (PurchaseItem.PurchaseItemGoodsStatuId),
+    /// after PurchaseItemGoodsStatuEnum.Received (5) on the same scale: short, over, finished. No code
+    /// gives the ids; they are numbered here.
     /// </summary>
     public enum PurchasesItemSignForStatus : byte
     {
-        Shortage = 1,
-        SignForExceed = 2,
-        FinishSignFor = 3
+        Shortage = 6,
+        SignForExceed = 7,
+        FinishSignFor = 8
     }
 }
