@@ -3,6 +3,8 @@ using Mellatec.Data.SqlClient;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Mellatec.Wms.Enums;
+using DeletionStateCode = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.Wms.Services
 {

@@ -55,6 +55,13 @@ namespace Mellatec.Wms.Contracts
         bool SaveExpressOrder(ErpEntities db, PurchaseOrder purchaseOrder, List<PurchaseItem> items, List<ExpressOrders2PurchaseItems> express_orders_2_purchase_order_items, Guid unique_id, DateTime sent_on, long created_by_id, string created_by_name, Guid page_id);
 
         /// <summary>
+        /// Enters a seller's shipment of a purchase as a new express order (parcel) from the given
+        /// source, links the purchase items to it and moves the items, the purchase order and the
+        /// customer order on; refused when the tracking number is entered already or nothing ships.
+        /// </summary>
+        bool SaveExpressOrder(ErpEntities db, PurchaseOrder purchaseOrder, List<PurchaseItem> items, List<ExpressOrders2PurchaseItems> express_orders_2_purchase_order_items, byte stock_in_mode_id, long express_company_id, string express_order_no, DateTime sent_on, long created_by_id, string created_by_name, Guid page_id, PackageSources pack_source_id);
+
+        /// <summary>
         /// The budgeted freight of a cross-border (CTW) order number.
         /// </summary>
         decimal CTWOrderNoBudgetFreightAmount(ErpEntities db, string ctw_order_no);
