@@ -16,7 +16,7 @@ namespace Erp.Tests
 {
     /// <summary>
     /// 029's StorageService on the SQL Server stand-in: the stock-out orders made for stocked-in goods (a customer
-    /// order's, and ownerless parcels' to another warehouse).
+    /// order's, and ownerless parcels' to another warehouse), and the refusals of a seller's shipment.
     /// </summary>
     [Collection("SqlServer")]
     public class Part029StorageTests
@@ -185,6 +185,30 @@ namespace Erp.Tests
                 Assert.Equal(77, stockOut.DistrictId);
                 Assert.Equal("C029D", stockOut.CustomerCode);
                 Assert.Equal((byte)StockOutTypes.Housekeeping, stockOut.StockOutTypeId.Value);
+            }
+        }
+
+        [Fact]
+        public void ASellersShipmentIsRefusedWhenNothingShipsOrItsTrackingNumberIsEnteredAlready()
+        {
+            string number = "YT" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            using (var db = new ErpEntities())
+            {
+                db.ExpressOrders.AddObject(SqlServerFixture.New<ExpressOrder>(e => { e.ExpressCompanyId = 31; e.ExpressNo = number; e.CreatedByName = "clerk"; }));
+                db.SaveChanges();
+            }
+
+            using (var db = new ErpEntities())
+            {
+                var purchase = new PurchaseOrder();
+                var line = new List<ExpressOrders2PurchaseItems> { new ExpressOrders2PurchaseItems { PurchaseItemId = 1, Quantity = 2 } };
+                var nothing = new List<ExpressOrders2PurchaseItems> { new ExpressOrders2PurchaseItems { PurchaseItemId = 1, Quantity = 0 } };
+
+                var entered = Assert.Throws<Exception>(() => service.SaveExpressOrder(db, purchase, new List<PurchaseItem>(), line, 1, 31, number, DateTime.Now, 7, "clerk", Guid.NewGuid(), PackageSources.Api));
+                Assert.Contains(number, entered.Message);
+                Assert.Throws<Exception>(() => service.SaveExpressOrder(db, purchase, new List<PurchaseItem>(), nothing, 1, 31, "NEW" + number, DateTime.Now, 7, "clerk", Guid.NewGuid(), PackageSources.Api));
+                Assert.Throws<Exception>(() => service.SaveExpressOrder(db, purchase, new List<PurchaseItem>(), new List<ExpressOrders2PurchaseItems>(), 1, 31, "NEW" + number, DateTime.Now, 7, "clerk", Guid.NewGuid(), PackageSources.Api));
+                Assert.Equal(1, db.ExpressOrders.Count(e => e.ExpressNo.EndsWith(number)));
             }
         }
     }
