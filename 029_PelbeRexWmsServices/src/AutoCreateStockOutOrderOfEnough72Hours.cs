@@ -12,6 +12,7 @@ using Mellatec.Data;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Wms.Contracts;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
 
 namespace PelbeRex.Wms.Services
 {

@@ -14,6 +14,8 @@ using Mellatec.Data;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Wms.Contracts;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using AsyncWorkerSetting = Mellatec.Api.Domain.AsyncWorkerSetting;
 
 namespace PelbeRex.Wms.Services
 {
