@@ -16,12 +16,14 @@ namespace Erp.Tests
 {
     /// <summary>
     /// 029's StorageService on the SQL Server stand-in: the stock-out orders made for stocked-in goods (a customer
-    /// order's, and ownerless parcels' to another warehouse), and the refusals of a seller's shipment.
+    /// order's, and ownerless parcels' to another warehouse), the refusals of a seller's shipment, and an international
+    /// order's actual freight read from the E3 system (its tables on the same server, through the Oracle stand-in).
     /// </summary>
     [Collection("SqlServer")]
     public class Part029StorageTests
     {
         private readonly StorageService service = new StorageService();
+        private readonly SqlServerFixture sql;
 
         public Part029StorageTests(SqlServerFixture sql)
         {
@@ -30,6 +32,9 @@ namespace Erp.Tests
             // Serial numbers come through DB (the "Default" connection string), the rows through the ERP model.
             SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
             SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
+            // The E3 system's Oracle tables stand on the same server (stubs/OracleClient reads the setting "Oracle").
+            SqlServerFixture.Configure("Oracle", sql.ConnectionString, "System.Data.SqlClient");
+            this.sql = sql;
             Kernel.AddService<IStorageService, StorageService>();
         }
 
@@ -209,6 +214,40 @@ namespace Erp.Tests
                 Assert.Throws<Exception>(() => service.SaveExpressOrder(db, purchase, new List<PurchaseItem>(), nothing, 1, 31, "NEW" + number, DateTime.Now, 7, "clerk", Guid.NewGuid(), PackageSources.Api));
                 Assert.Throws<Exception>(() => service.SaveExpressOrder(db, purchase, new List<PurchaseItem>(), new List<ExpressOrders2PurchaseItems>(), 1, 31, "NEW" + number, DateTime.Now, 7, "clerk", Guid.NewGuid(), PackageSources.Api));
                 Assert.Equal(1, db.ExpressOrders.Count(e => e.ExpressNo.EndsWith(number)));
+            }
+        }
+
+        [Fact]
+        public void AnInternationalOrdersActualFreightIsE3sCarriageOfItsBillStoredOnce()
+        {
+            string orderNo = "CTW" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long po = DateTime.Now.Ticks % 1000000000;
+            using (var db = new ErpEntities())
+            {
+                db.StockOutCheckInfoes.AddObject(SqlServerFixture.New<StockOutCheckInfo>(c => c.OrderNo = orderNo));
+                db.SaveChanges();
+            }
+            using (var connection = sql.Open())
+            using (var command = new System.Data.SqlClient.SqlCommand("INSERT INTO E3TEST.TAB_POINFO (POID, billcode) VALUES (@po, @bill); "
+                + "INSERT INTO E3TEST.TAB_POIN (PO_ID, carriage) VALUES (@po, 120.5); INSERT INTO E3TEST.TAB_POIN (PO_ID, carriage) VALUES (@po, 79.5)", connection))
+            {
+                command.Parameters.AddWithValue("@po", po);
+                command.Parameters.AddWithValue("@bill", orderNo);
+                command.ExecuteNonQuery();
+            }
+
+            using (var db = new ErpEntities())
+            {
+                Assert.Equal(200m, service.CTWOrderNoActualPaymentFreightAmount(db, orderNo));
+            }
+            using (var db = new ErpEntities())
+            {
+                Assert.Equal(200m, db.StockOutCheckInfoes.Single(c => c.OrderNo == orderNo).CTWActualFreightAmount.Value);
+                // Stored once: the order is not looked up again, and an order E3 doesn't know is refused.
+                Assert.Throws<Exception>(() => service.CTWOrderNoActualPaymentFreightAmount(db, orderNo));
+                db.StockOutCheckInfoes.AddObject(SqlServerFixture.New<StockOutCheckInfo>(c => c.OrderNo = "X" + orderNo));
+                db.SaveChanges();
+                Assert.Throws<Exception>(() => service.CTWOrderNoActualPaymentFreightAmount(db, "X" + orderNo));
             }
         }
     }
