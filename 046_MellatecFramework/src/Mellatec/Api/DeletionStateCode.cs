@@ -9,6 +9,7 @@ namespace Mellatec.Api
         Valid = 0,
         NoDeleted = 0,
         Normal = 0,
+        NormalData = 0,
         Invalid = 1
     }
 }
