@@ -4,8 +4,8 @@ namespace Mellatec.Api.Domain
 {
     /// <summary>
     /// An item of a customer order as the order services and APIs hand it out: the goods, the
-    /// asked, purchased and audited price and quantity, the cross-border freight, its status, and
-    /// what a return takes back.
+    /// asked, purchased and audited price and quantity (and the price in RMB), the cross-border freight,
+    /// its status, and what a return takes back (quantity, reason, remark and pictures).
     /// </summary>
     [Serializable]
     public class CustomerOrderItem
@@ -38,6 +38,8 @@ namespace Mellatec.Api.Domain
 
         public decimal Price { get; set; }
 
+        public decimal? CnPrice { get; set; }
+
         public int Quantity { get; set; }
 
         public decimal ActualPrice { get; set; }
@@ -60,9 +62,21 @@ namespace Mellatec.Api.Domain
 
         public int ReturnQuantity { get; set; }
 
-        public int ReturnReasonId { get; set; }
+        public byte ReturnReasonId { get; set; }
 
         public decimal ReturnAmount { get; set; }
+
+        public string Remark { get; set; }
+
+        public string ReturnImg1 { get; set; }
+
+        public string ReturnImg2 { get; set; }
+
+        public string ReturnImg3 { get; set; }
+
+        public string ReturnImg4 { get; set; }
+
+        public string ReturnImg5 { get; set; }
 
         public long CreatedById { get; set; }
 

@@ -13,6 +13,8 @@ namespace Mellatec.Api.Domain
     {
         public long PurchaseItemId { get; set; }
 
+        public long PurchaseOrderId { get; set; }
+
         public long CustomerOrderItemId { get; set; }
 
         public string OutProductId { get; set; }
