@@ -8,6 +8,9 @@ namespace Mellatec
     public enum ExceptionType
     {
         Customer = 300,
+        MellatecSystem = Customer,
+        BusinessError = Customer,
+        SERVICE_COMMON = Customer,
         Forbidden = 403,
         NotFound = 404
     }

@@ -11,5 +11,14 @@ namespace Mellatec.Api
         /// The warehouse's returns messages (ReturnService raises 300.81.n; ReturnOrderCreator names the group LangModule.Wms).
         /// </summary>
         public const int Wms = 81;
+
+        /// <summary>
+        /// The same group under the names ReturnService's pieces give it.
+        /// </summary>
+        public const int ReturnService = Wms;
+
+        public const int RETURN_ORDER = Wms;
+
+        public const int PURCHASE = Wms;
     }
 }

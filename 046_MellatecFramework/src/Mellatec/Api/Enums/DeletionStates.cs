@@ -14,6 +14,8 @@ namespace Mellatec.Api.Enums
         Normal = 0,
         Original = 0,
         Default = 0,
+        NORMAL = 0,
+        Ok = 0,
         UserDelete = 1
     }
 }

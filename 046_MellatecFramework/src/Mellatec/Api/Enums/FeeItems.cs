@@ -4,7 +4,8 @@ namespace Mellatec.Api.Enums
     /// A fee item of a finance detail row (Settlement2FinanceDetails.FeeItem, OrderItem2FinanceDetails.FeeItem and the
     /// other item details), stored as a tinyint. It holds the members that 021, 023 and 029 name; their numbers are this
     /// code's own, as no caller writes one of them as a number, but for InsuranceFee: 025's SqlOrderEntity and 028's
-    /// FreightReturnCalculator read the insurance fee of an order's OrderItem2FinanceDetails as fee item 17.
+    /// FreightReturnCalculator read the insurance fee of an order's OrderItem2FinanceDetails as fee item 17. ReturnService's
+    /// pieces name the same column's kinds FeeItemType, FeeItemIdEnums, BillItemType and FeeItem too; their members follow.
     /// </summary>
     public enum FeeItems : byte
     {
@@ -50,6 +51,31 @@ namespace Mellatec.Api.Enums
         Refund = 40,
         AbroadFreight = 41,
         PurchaseService = 42,
-        TaiVat = 43
+        TaiVat = 43,
+        GoodsPrice = 44,
+        ChineseFreight = 45,
+        ReviewPackage = 46,
+        PurchaseFee = 47,
+        TransactionTax = 48,
+        GoodsFee = 49,
+        Cn2CnFreight = 50,
+        Freigth = 51,
+        GoodsID = 52,
+        CN2CN = 53,
+        Transnational = 54,
+        International = 55,
+        VAT = 56,
+        Merchandise = 57,
+        CN_2_CN_Freight = 58,
+        InternationalFreight = 59,
+        AbroadLogistics = 60,
+        PurchaseServices = 61,
+        基价 = 62,
+        国内快递费 = 63,
+        仓内运费 = 64,
+        海外运费 = 65,
+        技术服务费 = 66,
+        保险费 = 67,
+        VAT增值税 = 68
     }
 }

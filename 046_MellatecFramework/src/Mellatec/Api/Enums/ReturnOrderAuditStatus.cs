@@ -12,6 +12,8 @@ namespace Mellatec.Api.Enums
         NoPass = 4,
         Order_Finished = 5,
         UNAVAILABLE = 6,
-        销售退采购 = 7
+        销售退采购 = 7,
+        ReviewPass = Pass,
+        WaitingAudit = Pending
     }
 }

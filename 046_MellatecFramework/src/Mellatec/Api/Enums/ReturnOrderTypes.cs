@@ -12,6 +12,7 @@ namespace Mellatec.Api.Enums
         BUYER = 4,
         PurchaseTypePlus = 5,
         PurchaseCloseTransaction = 6,
-        CloseOrder = 7
+        CloseOrder = 7,
+        WarehouseReturns = 8
     }
 }
