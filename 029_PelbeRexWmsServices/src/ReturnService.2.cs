@@ -6,7 +6,6 @@ using Mellatec;
 using Mellatec.Api;
 using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
-using Mellatec.Server.Contract;
 using Mellatec.Server.Services;
 using Mellatec.Utilities.Helpers;
 using DB = Mellatec.Data.SqlClient.DB;
@@ -14,6 +13,7 @@ using E = Mellatec.Api.Enums;
 using DateTime = System.DateTime;
 using PurchaseOrderItem = Mellatec.Api.Domain.PurchaseOrderItem;
 using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
+using DeletionState = Mellatec.Api.Enums.DeletionStates;
 
 namespace PelbeRex.Wms.Services
 {
@@ -55,7 +55,7 @@ namespace PelbeRex.Wms.Services
             // Stocking orders have no customer order, so the website and order number come from
             // the apply-for-stocking order, and the customer code is a fixed label instead of a
             // real customer.
-            if (orderSource != (byte)E.CustomerOrderSource.Stocking)
+            if (orderSource != (byte)E.PurchaseOrderSourceEnum.NET)
             {
                 var customerOrder = db.CustomerOrders.FirstOrDefault(p => p.OrderNo == purchase_order.CustomerOrderNo);
                 websiteId = customerOrder.WebsiteId;
@@ -121,7 +121,7 @@ namespace PelbeRex.Wms.Services
 
 
             orderSource = purchase_order.PurchaseOrderSourceId;
-            if (orderSource != (byte)E.CustomerOrderSource.Stocking)
+            if (orderSource != (byte)E.PurchaseOrderSourceEnum.NET)
             {
                 var customer_order = db.CustomerOrders.FirstOrDefault(p => p.OrderNo == purchase_order.CustomerOrderNo);
 
@@ -237,7 +237,7 @@ namespace PelbeRex.Wms.Services
 
             // An empty list is rejected before any return order is created.
             if (purchase_item_list.Count() < 1)
-                throw new MellatecException((int)ResponseStandardCode.OPERATE_ERROR, (int)Mellatec.Api.Enums.StandardCode.OnlyAllowPart, (int)Mellatec.Api.Enums.StandardSource.Framework, MellatecContext.Current.User.Language);
+                throw new MellatecException(300, MessageModule.Wms, 1, MellatecContext.Current.User.Language);
 
 
 
@@ -264,7 +264,7 @@ namespace PelbeRex.Wms.Services
                 string customerOrderNo = string.Empty, customerCode = string.Empty;
                 string customer_order_currency_code = null;
                 int? orderSource = purchase_order.PurchaseOrderSourceId;
-                if (orderSource != (byte)E.CustomerOrderSource.Stocking)
+                if (orderSource != (byte)E.PurchaseOrderSourceEnum.NET)
                 {
                     var customerOrder = db.CustomerOrders.FirstOrDefault(p => p.OrderNo == purchase_order.CustomerOrderNo);
                     websiteId = customerOrder.WebsiteId;
@@ -351,7 +351,7 @@ namespace PelbeRex.Wms.Services
 
 
                 orderSource = purchase_order.PurchaseOrderSourceId;
-                if (orderSource != (byte)E.CustomerOrderSource.Stocking)
+                if (orderSource != (byte)E.PurchaseOrderSourceEnum.NET)
                 {
                     var customer_order = db.CustomerOrders.FirstOrDefault(p => p.OrderNo == purchase_order.CustomerOrderNo);
                     if (customer_order.ExchangeRate == null)
@@ -383,7 +383,7 @@ namespace PelbeRex.Wms.Services
 
                         decimal returnedVATAmountTotal = 0m;
                         //计算退货税费
-                        if (customer_order.WebsiteId == (int)Mellatec.Api.Enums.Website.INTL
+                        if (customer_order.WebsiteId == (int)Mellatec.Api.Enums.Websites.INTL
                             && freight.VATAmount > 0)
                         {
                             var itemTotalAmount = customer_order.TotalAmount.Value - freight.VATAmount;

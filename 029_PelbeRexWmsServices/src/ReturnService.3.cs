@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using Mellatec;
 using Mellatec.Api;
 using Mellatec.Api.Domain;
-using Mellatec.Api.Dto;
 using Mellatec.Api.Enums;
 using PelbeRex.Wms.Core;
 using Mellatec.Data.SqlClient;
@@ -11,13 +10,15 @@ using Mellatec.Utilities.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Mellatec.Api.Enums.Status;
 using Mellatec.Server.Services;
-using Mellatec.Api.Dto.Finance;
-using Mellatec.Model.Api.Dto.MallOrderModel;
-using Mellatec.Model.Api.Dto.MallModel;
 using FeeItem = PelbeRex.Wms.Core.FeeItem;
 using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
+using ReturnAudit = Mellatec.Api.Enums.ReturnOrderAuditStatus;
+using ReturnType = Mellatec.Api.Enums.ReturnOrderTypes;
+using FeeItemType = Mellatec.Api.Enums.FeeItems;
+using WebSite = Mellatec.Api.Enums.Websites;
+using PurchaseOrderSource = Mellatec.Api.Enums.PurchaseOrderSourceEnum;
+using ReturnFreightPayMode = Mellatec.Api.Enums.ReturnFreightPayModes;
 
 namespace PelbeRex.Wms.Services
 {
@@ -58,7 +59,7 @@ namespace PelbeRex.Wms.Services
             // An empty item list is rejected before anything is added to the context.
             if (purchase_item_list.Count() < 1)
             {
-                throw new MellatecException(ResultCode.Params_Invalid_PurchaseOrderItem, MellatecContext.Current.User.Language);
+                throw new MellatecException(300, MessageModule.Wms, 1, MellatecContext.Current.User.Language);
             }
 
             // Items are grouped by purchase order so each group gets its own return order number
@@ -153,7 +154,7 @@ namespace PelbeRex.Wms.Services
                         // aborts the whole call.
                         if (item.ReturnQuantity < 1)
                         {
-                            throw new MellatecException(ResultCode.Params_Invalid_ReturnQuantity, MellatecContext.Current.User.Language);
+                            throw new MellatecException(300, MessageModule.Wms, 3, MellatecContext.Current.User.Language);
                         }
 
                         // The quantity is checked against the purchase item before the return
@@ -258,7 +259,7 @@ namespace PelbeRex.Wms.Services
                             {
                                 if (should_income.Value == decimal.Zero)
                                 {
-                                    throw new MellatecException(ResultCode.Params_Invalid_NegotiatedAmountZero, MellatecContext.Current.User.Language);
+                                    throw new MellatecException(300, MessageModule.Wms, 2, MellatecContext.Current.User.Language);
                                 }
                                 else
                                 {
@@ -539,8 +540,8 @@ namespace PelbeRex.Wms.Services
         /// </summary>
         public string CreateRefundAudit(ErpEntities db,
          int warehouse_id, int website_id, long return_order_id, long customer_id, string customer_code, string customer_name
-         , decimal should_income, decimal? cn_2_cn_freight_amount, decimal should_payment, decimal should_total_amount, Freight freight, RefundIncomeStatus refund_income_statu, RefundPaymentStatus refund_payment_statu, string customer_order_no, string purchase_order_no, long? account_id,
-            bool is_created_by_customer, string customer_currency_code)
+         , decimal should_income, decimal? cn_2_cn_freight_amount, decimal should_payment, decimal should_total_amount, Freight freight, RefundIncomeStatus refund_income_statu, RefundPaymentStatus refund_payment_statu, string customer_order_no, string purchase_order_no = null, long? account_id = null,
+            bool is_created_by_customer = false, string customer_currency_code = null)
         {
             var refund_aduits = new RefundAduit
             {

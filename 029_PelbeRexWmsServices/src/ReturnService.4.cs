@@ -11,6 +11,11 @@ using Mellatec.Utilities.Helpers;
 using PelbeRex.Wms.Core;
 using FeeItem = PelbeRex.Wms.Core.FeeItem;
 using FeeItems = Mellatec.Api.Enums.FeeItems;
+using CodePrefix = Mellatec.ExceptionType;
+using ModuleFlag = Mellatec.Api.MessageModule;
+using EntityConnections = Mellatec.Data.SqlClient.DB.DataBase;
+using DeletionState = Mellatec.Api.Enums.DeletionStates;
+using OrderSources = Mellatec.Api.Enums.CustomerOrderSources;
 
 namespace PelbeRex.Wms.Services
 {

@@ -117,7 +117,7 @@ namespace PelbeRex.Wms.Services
                 }
 
                 // i is passed on as the line's position within this return order.
-                _returnOrderCreator.AddReturnOrderItemForCustomerOrderItem(db: db, i: i, return_order_id: return_order.ReturnOrderId, customer_order, customer_order_item_id: CustomerOrderItem.ItemId, return_quantity: CustomerOrderItem.ReturnQuantity, refund_reason_id: CustomerOrderItem.ReturnReasonId);
+                _returnOrderCreator.AddReturnOrderItemForCustomerOrderItem(db: db, tempPrimaryKey: i, return_order_id: return_order.ReturnOrderId, customer_order, customer_order_item_id: CustomerOrderItem.ItemId, return_quantity: CustomerOrderItem.ReturnQuantity, refund_reason_statu_id: CustomerOrderItem.ReturnReasonId);
                 
                 // Example: 3 units at 12.50 add 37.50.
                 RefundAmount += (CustomerOrderItem.ReturnQuantity * CustomerOrderItem.Price);//计算退回总金额
@@ -180,20 +180,20 @@ namespace PelbeRex.Wms.Services
                 // below.
                 var aa03 = CreateRefundAudit(db: db, 
                 warehouse_id: customer_order.WarehouseId.Value, 
-                websiteid: customer_order.WebsiteId, 
+                website_id: customer_order.WebsiteId, 
                 return_order_id: return_order.ReturnOrderId, 
                 customer_id: customer_order.CustomerId, 
                 customer_code: customer_order.CustomerCode, 
                 customer_name: customer_order.CustomerName, 
-                refund_amount: RefundCurrencyAmount, 
-                cn_currency_amount: null, 
-                payment_amount: RefundAmount, 
-                exchange_amount: rAmount,
-                freighttruck: Freight, 
-                refundincomestatus: RefundIncomeStatus.PaymentUpload, 
-                return_type: RefundPaymentStatus.Wait, 
-                order_no: customer_order.OrderNo, 
-                currencycode:Freight.AbroadFreightCurrencyCode);
+                should_income: RefundCurrencyAmount, 
+                cn_2_cn_freight_amount: null, 
+                should_payment: RefundAmount, 
+                should_total_amount: rAmount,
+                freight: Freight, 
+                refund_income_statu: RefundIncomeStatus.PaymentUpload, 
+                refund_payment_statu: RefundPaymentStatus.Wait, 
+                customer_order_no: customer_order.OrderNo, 
+                customer_currency_code:Freight.AbroadFreightCurrencyCode);
 
                 #region 退款计入订单财务费用
                 // The CN2CN row keeps both the CN amount in CnPrice and its converted value in

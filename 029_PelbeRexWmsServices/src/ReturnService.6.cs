@@ -14,6 +14,9 @@ using Mellatec.Api.Enums;
 using CustomerOrderItem = Mellatec.Api.Domain.CustomerOrderItem;
 using FeeItem = PelbeRex.Wms.Core.FeeItem;
 using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
+using ErrorGroups = Mellatec.ExceptionType;
+using PurchaseEnum = Mellatec.Api.Enums.PurchaseFinancial;
+using PurchaseOrderSources = Mellatec.Api.Enums.PurchaseOrderSourceEnum;
 
 namespace PelbeRex.Wms.Services
 {
@@ -265,7 +268,7 @@ namespace PelbeRex.Wms.Services
                     OrderId = customer_order.OrderId,
                     ItemId = item.ItemId,
                     ShopId = item.ShopId,
-                    FeeItemId = (byte)Mellatec.Api.Enums.BillItemType.基价,
+                    FeeItemId = (byte)Mellatec.Api.Enums.FeeItems.基价,
                     Quantity = item.ReturnQuantity,
                     Price = item.Price,
                     CnPrice = item.CnPrice ?? cn_price,
@@ -311,7 +314,7 @@ namespace PelbeRex.Wms.Services
                 // 审核通过 财务指向
                 var financeRefundAuditId = CreateRefundAudit(db, customer_order.WarehouseId.Value, customer_order.WebsiteId, returnOrder.ReturnOrderId,
                     customer_order.CustomerId, customer_order.CustomerCode, customer_order.CustomerName, returnAmount, null, itemAmount, refund_amount, freight,
-                    RefundIncomeStatus.退货, RefundPaymentStatus.销售退采购, customer_order.OrderNo, currency_code: freight.AbroadFreightCurrencyCode);
+                    RefundIncomeStatus.退货, RefundPaymentStatus.销售退采购, customer_order.OrderNo, customer_currency_code: freight.AbroadFreightCurrencyCode);
 
                 // The domestic freight line keeps the original amount in CnPrice and the converted
                 // amount in Price and OrderAmount.
@@ -324,7 +327,7 @@ namespace PelbeRex.Wms.Services
                         Quantity = 1,
                         Price = freight.CN2CNFreightAmount * exchangeRate,
                         CnPrice = freight.CN2CNFreightAmount,
-                        FeeItemId = (byte)Mellatec.Api.Enums.BillItemType.国内快递费,
+                        FeeItemId = (byte)Mellatec.Api.Enums.FeeItems.国内快递费,
                         OrderAmount = freight.CN2CNFreightAmount * exchangeRate,
                         OrderCurrencyCode = customer_order.CustomerCurrencyCode,
                         ItemId = first_item_id
@@ -340,7 +343,7 @@ namespace PelbeRex.Wms.Services
                     {
                         OrderId = customer_order.OrderId,
                         ShopId = shopId,
-                        FeeItemId = (byte)Mellatec.Api.Enums.BillItemType.仓内运费,
+                        FeeItemId = (byte)Mellatec.Api.Enums.FeeItems.仓内运费,
                         OrderAmount = freight.TransnationalFreightAmount,
                         OrderCurrencyCode = customer_order.CustomerCurrencyCode,
                         ItemId = first_item_id
@@ -356,7 +359,7 @@ namespace PelbeRex.Wms.Services
                     {
                         OrderId = customer_order.OrderId,
                         ShopId = shopId,
-                        FeeItemId = (byte)Mellatec.Api.Enums.BillItemType.海外运费,
+                        FeeItemId = (byte)Mellatec.Api.Enums.FeeItems.海外运费,
                         OrderAmount = freight.AbroadFreightAmount,
                         OrderCurrencyCode = customer_order.CustomerCurrencyCode,
                         ItemId = first_item_id
@@ -372,7 +375,7 @@ namespace PelbeRex.Wms.Services
                     {
                         OrderId = customer_order.OrderId,
                         ShopId = shopId,
-                        FeeItemId = (byte)Mellatec.Api.Enums.BillItemType.技术服务费,
+                        FeeItemId = (byte)Mellatec.Api.Enums.FeeItems.技术服务费,
                         OrderAmount = freight.PurchaseServiceFees,
                         OrderCurrencyCode = customer_order.CustomerCurrencyCode,
                         ItemId = first_item_id
@@ -389,7 +392,7 @@ namespace PelbeRex.Wms.Services
                     var feeItem = new FeeItem
                     {
                         OrderId = customer_order.OrderId,
-                        FeeItemId = (byte)Mellatec.Api.Enums.BillItemType.保险费,
+                        FeeItemId = (byte)Mellatec.Api.Enums.FeeItems.保险费,
                         OrderAmount = freight.InsuranceFees,
                         OrderCurrencyCode = customer_order.CustomerCurrencyCode,
                         ItemId = first_item_id
@@ -404,7 +407,7 @@ namespace PelbeRex.Wms.Services
                     var feeItem = new FeeItem
                     {
                         OrderId = customer_order.OrderId,
-                        FeeItemId = (byte)Mellatec.Api.Enums.BillItemType.VAT增值税,
+                        FeeItemId = (byte)Mellatec.Api.Enums.FeeItems.VAT增值税,
                         OrderAmount = vatAmoutn,
                         OrderCurrencyCode = customer_order.CustomerCurrencyCode,
                         ItemId = first_item_id

@@ -48,7 +48,7 @@ namespace PelbeRex.Wms.Services
                         // The domestic freight passed in by the caller is added only once per
                         // call. It is attached to the first purchase order that has items, not
                         // spread across all of them.
-                        var add_item_fee = new FeeItem { PurchaseOrderId = purchaseOrderId, FeeItemId = (byte)Mellatec.Api.Enums.FeeItem.CN_2_CN_Freight, PurchaseAmount = cn_2_cn_freight_amount.Value, PurchaseCurrencyCode = "RMB" };
+                        var add_item_fee = new FeeItem { PurchaseOrderId = purchaseOrderId, FeeItemId = (byte)Mellatec.Api.Enums.FeeItems.CN_2_CN_Freight, PurchaseAmount = cn_2_cn_freight_amount.Value, PurchaseCurrencyCode = "RMB" };
                         if (!fee_item_list.Contains(add_item_fee))
                         {
                             fee_item_list.Add(add_item_fee);
@@ -125,7 +125,7 @@ namespace PelbeRex.Wms.Services
                         OrderId = citem.OrderId,
                         ItemId = citem.ItemId,
                         ShopId = citem.ShopId,
-                        FeeItemId = (byte)Mellatec.Api.Enums.FeeItem.Merchandise,
+                        FeeItemId = (byte)Mellatec.Api.Enums.FeeItems.Merchandise,
                         Quantity = item.ReturnQuantity,
                         Price = citem.Price,
                         CnPrice = citem.CnPrice != null ? citem.CnPrice : item.PurchasePrice,
@@ -185,7 +185,7 @@ namespace PelbeRex.Wms.Services
                             Quantity = 1,
                             Price = freightNew.CN2CNFreightAmount * ex_rate,
                             CnPrice = freightNew.CN2CNFreightAmount,
-                            FeeItemId = (byte)Mellatec.Api.Enums.FeeItem.CN_2_CN_Freight,
+                            FeeItemId = (byte)Mellatec.Api.Enums.FeeItems.CN_2_CN_Freight,
                             OrderAmount = freightNew.CN2CNFreightAmount * ex_rate,
                             OrderCurrencyCode = wsOrder.CustomerCurrencyCode
                         };
@@ -202,7 +202,7 @@ namespace PelbeRex.Wms.Services
                             OrderId = wsOrder.OrderId,
                             ShopId = purchaseOrder.ShopId,
                             ItemId = item_id,
-                            FeeItemId = (byte)Mellatec.Api.Enums.FeeItem.InternationalFreight,
+                            FeeItemId = (byte)Mellatec.Api.Enums.FeeItems.InternationalFreight,
                             OrderAmount = freightNew.TransnationalFreightAmount,
                             OrderCurrencyCode = wsOrder.CustomerCurrencyCode
                         };
@@ -220,7 +220,7 @@ namespace PelbeRex.Wms.Services
                             OrderId = wsOrder.OrderId,
                             ShopId = purchaseOrder.ShopId,
                             ItemId = item_id,
-                            FeeItemId = (byte)Mellatec.Api.Enums.FeeItem.AbroadLogistics,
+                            FeeItemId = (byte)Mellatec.Api.Enums.FeeItems.AbroadLogistics,
                             OrderAmount = freightNew.AbroadFreightAmount,
                             OrderCurrencyCode = wsOrder.CustomerCurrencyCode
                         };
@@ -237,7 +237,7 @@ namespace PelbeRex.Wms.Services
                         {
                             OrderId = wsOrder.OrderId,
                             ShopId = purchaseOrder.ShopId,
-                            FeeItemId = (byte)Mellatec.Api.Enums.FeeItem.PurchaseServices,
+                            FeeItemId = (byte)Mellatec.Api.Enums.FeeItems.PurchaseServices,
                             OrderAmount = freightNew.PurchaseServiceFees,
                             OrderCurrencyCode = wsOrder.CustomerCurrencyCode
                         };
@@ -254,7 +254,7 @@ namespace PelbeRex.Wms.Services
                         {
                             OrderId = wsOrder.OrderId,
                             ItemId = item_id,
-                            FeeItemId = (byte)Mellatec.Api.Enums.FeeItem.InsuranceFees,
+                            FeeItemId = (byte)Mellatec.Api.Enums.FeeItems.InsuranceFees,
                             OrderAmount = freightNew.InsuranceFees,
                             OrderCurrencyCode = wsOrder.CustomerCurrencyCode
                         };
@@ -271,7 +271,7 @@ namespace PelbeRex.Wms.Services
                         {
                             OrderId = wsOrder.OrderId,
                             ItemId = item_id,
-                            FeeItemId = (byte)Mellatec.Api.Enums.FeeItem.VAT,
+                            FeeItemId = (byte)Mellatec.Api.Enums.FeeItems.VAT,
                             OrderAmount = vat,
                             OrderCurrencyCode = wsOrder.CustomerCurrencyCode
                         };
@@ -338,7 +338,7 @@ namespace PelbeRex.Wms.Services
                     OrderId = customOrder.OrderId,
                     ItemId = customOrderitem.ItemId,
                     ShopId = customOrderitem.ShopId,
-                    FeeItemId = (byte)Mellatec.Api.Enums.FeeItem.Merchandise,
+                    FeeItemId = (byte)Mellatec.Api.Enums.FeeItems.Merchandise,
                     Quantity = returnOrderItem.ReturnQuantity,
                     Price = price,
                     CnPrice = price / ex_rate,
@@ -351,7 +351,7 @@ namespace PelbeRex.Wms.Services
                 // context and still unsaved.
                 if (customOrderitem.PurchaseItems.ToList().Sum(p => p.PurchaseQuantity) == db.ReturnOrderItems.Where(p => p.CustomerOrderItemId == customOrderitem.ItemId).Sum(p => p.ReturnQuantity))
                 {
-                    customOrderitem.Status = (byte)PelbeRex.Data.SqlClient.Enums.CustomerOrderItemStatusID.Cancel; //整个订单商品状态
+                    customOrderitem.Status = (byte)Mellatec.Api.Enums.CustomerOrderItemStatus.Closed; //整个订单商品状态
                 }
                 // This is price times quantity for the single goods item, the same as its order
                 // amount.
@@ -375,7 +375,7 @@ namespace PelbeRex.Wms.Services
                             OrderId = customOrder.OrderId,
                             ShopId = customOrderitem.ShopId,
                             ItemId = customOrderitem.ItemId,
-                            FeeItemId = (byte)Mellatec.Api.Enums.FeeItem.PurchaseServices,
+                            FeeItemId = (byte)Mellatec.Api.Enums.FeeItems.PurchaseServices,
                             OrderAmount = purchaseServiceFees,
                             OrderCurrencyCode = customOrder.CustomerCurrencyCode
                         };
@@ -417,7 +417,7 @@ namespace PelbeRex.Wms.Services
             {
 
                 data.AbroadFreightAmount += customerOrder.NativeLogisticsAmout.Value;//退掉异国运费
-                citem.Status = (byte)PelbeRex.Data.SqlClient.Enums.CustomerOrderItemStatusID.Cancel; //整个订单商品状态
+                citem.Status = (byte)Mellatec.Api.Enums.CustomerOrderItemStatus.Closed; //整个订单商品状态
             }
             //退国际运费
             data.TransnationalFreightAmount += citem.CN2THFreight * (decimal)retitem.ReturnQuantity / (decimal)citem.Quantity;
@@ -432,7 +432,7 @@ namespace PelbeRex.Wms.Services
             // order currency always applies.
             data.TransnationalFreightCurrencyCode = customerOrder.CustomerCurrencyCode;
             //退保险费
-            var fee = db.OrderItem2FinanceDetails.FirstOrDefault(p => p.FeeItem == (byte)Mellatec.Api.Enums.FeeItem.InsuranceFees && p.Credit != null && p.OrderId == customerOrder.OrderId);
+            var fee = db.OrderItem2FinanceDetails.FirstOrDefault(p => p.FeeItem == (byte)Mellatec.Api.Enums.FeeItems.InsuranceFees && p.Credit != null && p.OrderId == customerOrder.OrderId);
             if (fee != null)
             {
                 data.InsuranceFees = fee.Credit.Value;

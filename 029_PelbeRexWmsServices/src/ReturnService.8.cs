@@ -61,10 +61,10 @@ namespace PelbeRex.Wms.Services
                 ModifiedByName = MellatecContext.Current.User.NativeName,
                 UniqueId = System.Guid.NewGuid(),
                 ReturnOrderStatuId = (byte)Mellatec.Api.Enums.ReturnOrderStatus.PendingReview,
-                ReturnOrderAuditId = (byte)Mellatec.Api.Enums.ReturnOrderAuditStateCode.Pending,
+                ReturnOrderAuditId = (byte)Mellatec.Api.Enums.ReturnOrderAuditStatus.Pending,
                 ReturnOrderTypeId = (byte)return_order_type,
                 ExpressOrderId = null,
-                DeletionStateCode = (byte)Mellatec.Api.Enums.DeletionStateCode.Normal,
+                DeletionStateCode = (byte)Mellatec.Api.Enums.DeletionStates.Normal,
                 WarehouseId = purchase_order.WarehouseId,
                 WebsiteId = customer_order.WebsiteId,
                 CustomerCode = customer_order.CustomerCode,
@@ -197,10 +197,10 @@ namespace PelbeRex.Wms.Services
                 ModifiedByName = MellatecContext.Current.User.NativeName,
                 UniqueId = System.Guid.NewGuid(),
                 ReturnOrderStatuId = (byte)return_order_statu,
-                ReturnOrderAuditId = (byte)Mellatec.Api.Enums.ReturnOrderAuditStateCode.Pending,
+                ReturnOrderAuditId = (byte)Mellatec.Api.Enums.ReturnOrderAuditStatus.Pending,
                 ReturnOrderTypeId = (byte)return_order_type,
                 ExpressOrderId = null,
-                DeletionStateCode = (byte)Mellatec.Api.Enums.DeletionStateCode.Normal,
+                DeletionStateCode = (byte)Mellatec.Api.Enums.DeletionStates.Normal,
                 WarehouseId = purchase_order.WarehouseId,
                 WebsiteId = customer_order.WebsiteId,
                 CustomerCode = customer_order.CustomerCode,
@@ -221,7 +221,7 @@ namespace PelbeRex.Wms.Services
                 FeeItem thaiFeeitem = null;
                 // Ocean orders add no item refund and no fee line, so their amount is built from
                 // freight alone.
-                if (purchase_order.PurchaseOrderSourceId != (int?)Mellatec.Api.Enums.PurchaseOrderSources.OceanOrder)
+                if (purchase_order.PurchaseOrderSourceId != (int?)Mellatec.Api.Enums.PurchaseOrderSourceEnum.OceanOrder)
                 {
                     // Throws a NullReferenceException if the purchase item is not found, since no
                     // null check is made.
@@ -266,7 +266,7 @@ namespace PelbeRex.Wms.Services
             // subtraction goes negative the customer owes the excess, so it is taken from the item
             // subtotal and the freight is kept at zero. Example: freight 10, paid 15, rate 5 gives
             // freight 0 and a subtotal reduced by 25.
-            if (pay_mode_id == (int?)Mellatec.Api.Enums.CustomerOrderPayMode.Balance && freight_amount.HasValue)
+            if (pay_mode_id == (int?)Mellatec.Api.Enums.ReturnFreightPayModes.Balance && freight_amount.HasValue)
             {
                 freight.CN2CNFreightAmount -= freight_amount.Value;
                 re_cn2cn = freight.CN2CNFreightAmount;

@@ -4,22 +4,21 @@ using System.Linq;
 using Mellatec.Api;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
-using Mellatec.Api.Services;
-using Mellatec.Api.Services.Exports.ReturnRefund;
-using Mellatec.AspxPage.Controls;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities;
 using Mellatec.Utilities.Helpers;
-using Mellatec.Utilities.SuperExcel;
-using Mellatec.Utilities.SuperExcel.Dtos;
 using TP = Mellatec.Api.Domain;
 
 using System.Net.Mail;
 using PelbeRex.Wms.Core;
 using FeeItem = PelbeRex.Wms.Core.FeeItem;
 using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
+using Mellatec;
+using DeletionState = Mellatec.Api.Enums.DeletionStates;
+using PurchaseOrderSources = Mellatec.Api.Enums.PurchaseOrderSourceEnum;
+using FeeItemIdEnums = Mellatec.Api.Enums.FeeItems;
 
 namespace PelbeRex.Wms.Services
 {
@@ -181,7 +180,7 @@ namespace PelbeRex.Wms.Services
                     #region 退款金额
                     decimal order_amount = 0;//会员退款金额
                     decimal purchase_amount = 0;//采购退款金额
-                    ulong? item_id = null;
+                    long? item_id = null;
 
                     #endregion
                     foreach (var item in tmpPurchaseItems)
@@ -300,7 +299,7 @@ namespace PelbeRex.Wms.Services
                             }
                             // The audit is created before the fee items, which need it when they
                             // are handed to finance. Its income status is fixed as Completed here.
-                            var tmpAudit = this.CreateRefundAudit(db, customerOrder.WarehouseId.Value, customerOrder.WebsiteId, tmpInfo.ReturnOrderId, customerOrder.CustomerId, customerOrder.CustomerCode, customerOrder.CustomerName, purchase_amount, cn_2_cn_freight_amount, order_amount, income_amount, fre_tmp, refund_income_status, RefundPaymentStatus.Unpaid, customerOrder.OrderNo, purchase_order_no, fromSql: false, abroadFreightCurrencyCode: fre_tmp.AbroadFreightCurrencyCode);
+                            var tmpAudit = this.CreateRefundAudit(db, customerOrder.WarehouseId.Value, customerOrder.WebsiteId, tmpInfo.ReturnOrderId, customerOrder.CustomerId, customerOrder.CustomerCode, customerOrder.CustomerName, purchase_amount, cn_2_cn_freight_amount, order_amount, income_amount, fre_tmp, refund_income_status, RefundPaymentStatus.Unpaid, customerOrder.OrderNo, purchase_order_no, customer_currency_code: fre_tmp.AbroadFreightCurrencyCode);
 
                             // This single instance is used for domestic freight only. Quantity 1
                             // with Price equal to OrderAmount represents the whole converted
@@ -425,7 +424,7 @@ namespace PelbeRex.Wms.Services
                             // customer_code fills both the code and name, and an empty Freight is
                             // passed, giving zero freight and fee amounts.
                             var tmpAudit = this.CreateRefundAudit(db, warehouse_id, website_id, tmpInfo.ReturnOrderId, 0, customer_code, customer_code, purchase_amount, cn_2_cn_freight_amount, order_amount, 0,
-                               fre, income_status, RefundPaymentStatus.SystemAutomaticRefund, customer_order_no, purchase_order_no, fromSql: false, abroadFreightCurrencyCode: fre.AbroadFreightCurrencyCode);
+                               fre, income_status, RefundPaymentStatus.SystemAutomaticRefund, customer_order_no, purchase_order_no, customer_currency_code: fre.AbroadFreightCurrencyCode);
                             #endregion 创建入账记录
 
                             // Finance gets purchase-side items only when money is actually owed

@@ -1,5 +1,4 @@
 using PelbeRex.Wms.Core;
-using GALRENEX.NetOceanSDK;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -14,6 +13,13 @@ using Mellatec.Server.Services.Contracts;
 using FeeItem = PelbeRex.Wms.Core.FeeItem;
 using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
 using ReturnOrderItem = Mellatec.Data.SqlClient.ReturnOrderItem;
+using Errors = Mellatec.ExceptionType;
+using ErpServicesStatus = Mellatec.Api.MessageModule;
+using ReturnOrderAudit = Mellatec.Api.Enums.ReturnOrderAuditStatus;
+using FeeItemType = Mellatec.Api.Enums.FeeItems;
+using WebSite = Mellatec.Api.Enums.Websites;
+using DeleteFlag = Mellatec.Api.Enums.DeletionStates;
+using PurchaseOrderSource = Mellatec.Api.Enums.PurchaseOrderSourceEnum;
 
 namespace PelbeRex.Wms.Services
 {
