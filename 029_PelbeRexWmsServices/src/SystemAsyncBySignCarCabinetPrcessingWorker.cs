@@ -8,6 +8,7 @@ using Mellatec.Api.Enums;
 using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
+using TranationalFreightType = Mellatec.Api.Enums.TransnationalFreightTypeEnum;
 
 namespace PelbeRex.Wms.Services
 {
@@ -228,12 +229,12 @@ namespace PelbeRex.Wms.Services
                                                        {
                                                            foreach (var otherco in otherCollects)
                                                            {
-                                                               var col2Re = db.StockOutCollect2ReceiveRecords.FirstOrDefault(p => p.CollectUniqueId == otherco.UniqueId);
-                                                               if (col2Re != null)
+                                                               var otherCol2Re = db.StockOutCollect2ReceiveRecords.FirstOrDefault(p => p.CollectUniqueId == otherco.UniqueId);
+                                                               if (otherCol2Re != null)
                                                                {
-                                                                   if (! col2Re.RecordId.HasValue)
+                                                                   if (! otherCol2Re.RecordId.HasValue)
                                                                    {
-                                                                       col2Re.RecordId = sign.RecordId;
+                                                                       otherCol2Re.RecordId = sign.RecordId;
                                                                    }
                                                                }
                                                                else
