@@ -129,3 +129,15 @@ BEGIN
       AND s.TargetWarehouseId IS NOT NULL AND s.CustomerOrderNo IS NOT NULL AND s.CreatedOn < DATEADD(hour, -96, GETDATE())
 END
 GO
+
+-- AutoCreateStockOutOrderByBrandOrder (the air orders, freight type CE, shipped out by order number): the customer
+-- orders with CE goods waiting to go out (quality-checked, no stock-out order yet), each with the warehouse they wait in.
+CREATE PROCEDURE [dbo].[GetStockInOrderNoSpecFreightType]
+AS
+BEGIN
+    SELECT DISTINCT s.CustomerOrderNo, s.WarehouseId
+    FROM logistics.StockInOrders s
+    WHERE s.StockOutStatuId = 5 AND s.StockOutOrderId IS NULL AND s.DeletionStateCode = 0
+      AND s.TransnationalFreightTypes = 'CE' AND s.CustomerOrderNo IS NOT NULL AND s.CustomerOrderNo <> ''
+END
+GO

@@ -193,6 +193,113 @@ namespace Erp.Tests
             Assert.Null(outs[manual]);
         }
 
+        [Fact]
+        public void BrandOrderWorkerShipsAnOrdersWaitingAirGoodsByOrderNumberAndLeavesItsOtherGoods()
+        {
+            Guid air1, air2, land;
+            using (var db = new ErpEntities())
+            {
+                var shelf = Shelf(db);
+                var order = Order(db, "CBRA");
+                var goods = new[] { "CE", "CE", "LT" }.Select(type =>
+                {
+                    var s = Waiting(db, order, shelf, DateTime.Now);
+                    s.TransnationalFreightTypes = type;
+                    return s.UniqueId;
+                }).ToList();
+                db.SaveChanges();
+                air1 = goods[0]; air2 = goods[1]; land = goods[2];
+            }
+
+            new AutoCreateStockOutOrderByBrandOrder().Run(Worker());
+
+            var outs = StockOuts(air1, air2, land);
+            Assert.Equal((byte)StockOutTypes.订单号出库, outs[air1].StockOutTypeId);
+            Assert.Equal(outs[air1].StockOutOrderId, outs[air2].StockOutOrderId);
+            Assert.Null(outs[land]);
+        }
+
+        [Fact]
+        public void OwnlessPackageWorkerMovesStockingGoodsOfSmallQuantitiesFromBritainToWarehouse6InOneOrder()
+        {
+            Guid small1, small2, many;
+            Mellatec.Data.SqlClient.Warehouse target;
+            using (var db = new ErpEntities())
+            {
+                // The worker sends to warehouse 6, whose address the order takes.
+                while (!db.Warehouses.Any(w => w.WarehouseId == 6))
+                {
+                    db.Warehouses.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.Warehouse>(w => { w.WareHouseName = "Bangkok"; w.Address = "9 Rama IV"; w.DistrictId = 77; }));
+                    db.SaveChanges();
+                }
+                target = db.Warehouses.Single(w => w.WarehouseId == 6);
+                var shelf = Shelf(db);
+                var stocking = Order(db, "TH备货单");
+                var goods = new[] { 2, 5, 6 }.Select(quantity =>
+                {
+                    var s = Waiting(db, stocking, shelf, DateTime.Now, warehouse_id: 5);
+                    db.SaveChanges();
+                    db.StockInOrderDetails.AddObject(SqlServerFixture.New<StockInOrderDetail>(d => { d.StockInOrderId = s.StockInOrderId; d.Quantity = quantity; }));
+                    return s.UniqueId;
+                }).ToList();
+                db.SaveChanges();
+                small1 = goods[0]; small2 = goods[1]; many = goods[2];
+            }
+
+            new AutoCreateStockOutOrderOfOwnlessPackage().Run(Worker());
+
+            var outs = StockOuts(small1, small2, many);
+            var order = outs[small1];
+            Assert.Equal((byte)StockOutTypes.InternalMove, order.StockOutTypeId);
+            Assert.Equal(5, order.WarehouseId);
+            Assert.Equal(6, order.TargetWarehouseId);
+            Assert.Equal(target.Address, order.Address);
+            Assert.Equal(order.StockOutOrderId, outs[small2].StockOutOrderId);
+            Assert.Null(outs[many]);
+        }
+
+        [Fact]
+        public void ContainerSignInRecordsTheReceiptAndLinksEachCainiaoCollectBoxPerWarehouseOfItsBoxes()
+        {
+            var car = SqlServerFixture.New<StockOutCarRecord>(c =>
+            {
+                c.RecordId = Guid.NewGuid(); c.ExpressNo = "CAR1"; c.TargetWarehouseId = 7;
+                c.AbroadReceiveById = 8; c.AbroadReceiveByName = "receiver"; c.AbroadReceiveOn = new DateTime(2024, 3, 1);
+            });
+            var check = Guid.NewGuid();
+            var collect = SqlServerFixture.New<StockOutCollectBox>(c =>
+            {
+                c.CheckUniqueId = check; c.CTWOrderNo = "CTW1"; c.DeletionStateCode = 0;
+                c.TranationalFreightTypeId = (byte)TransnationalFreightTypeEnum.菜鸟;
+            });
+            var task = SqlServerFixture.New<AsyncProcessingRecord>(r => { r.AsyncTypeId = (short)AsyncTypeEnum.绑定柜号签收; r.BussinessId = car.RecordId; });
+            using (var db = new ErpEntities())
+            {
+                db.StockOutCarRecords.AddObject(car);
+                db.StockOutCheck2CarRecords.AddObject(SqlServerFixture.New<StockOutCheck2CarRecords>(c => { c.ID = (byte)new Random().Next(256); c.CardRecordId = car.RecordId; c.CheckUniqueId = check; }));
+                db.StockOutCollectBoxes.AddObject(collect);
+                foreach (var (warehouse, weight) in new[] { (2, 10m), (2, 5m), (3, 4m) })
+                    db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(b => { b.CollectUniqueId = collect.UniqueId; b.WarehouseId = warehouse; b.AbroadBoxWeight = weight; b.AbroadBoxVolume = 0.1m; }));
+                db.AsyncProcessingRecords.AddObject(task);
+                db.SaveChanges();
+            }
+
+            new SystemAsyncBySignCarCabinetPrcessingWorker().Run(Worker());
+
+            using (var db = new ErpEntities())
+            {
+                var links = db.StockOutCollect2ReceiveRecords.Where(l => l.CollectUniqueId == collect.UniqueId).ToList();
+                Assert.Equal(new[] { 2, 3 }, links.Select(l => l.TargetWarehouseId.Value).OrderBy(w => w));
+                Assert.Equal(15m, links.Single(l => l.TargetWarehouseId == 2).Weight);
+                var receiptId = links[0].RecordId.Value;
+                var receipt = db.AbroadReceiveRecords.Single(r => r.RecordId == receiptId);
+                Assert.Equal(7, receipt.WarehouseId);
+                Assert.Equal(new DateTime(2024, 3, 1), receipt.ReceivedOn);
+                Assert.Equal(links[0].RecordId, links[1].RecordId);
+                Assert.NotNull(db.AsyncProcessingRecords.Single(r => r.UniqueId == task.UniqueId).FinishTime);
+            }
+        }
+
         /// <summary>Satisfies the workers' look-up of the order service; none of the workers tested calls it.</summary>
         sealed class UnusedOrderService : IOrderService
         {
