@@ -300,6 +300,62 @@ namespace Erp.Tests
             }
         }
 
+        [Fact]
+        public void GoodsIsReadyShipsDirectMailGoodsOneByOneAndAnOrderOnlyOnceAllItsPurchasesArrived()
+        {
+            var pending = new Dictionary<string, List<Guid>>();
+            using (var db = new ErpEntities())
+            {
+                var shelf = Shelf(db);
+                void Pending(CustomerOrder order, string name, int count)
+                {
+                    pending[name] = new List<Guid>();
+                    for (int i = 0; i < count; i++)
+                    {
+                        var s = Waiting(db, order, shelf, DateTime.Now, warehouse_id: 5);
+                        db.TempStockInOrders.AddObject(SqlServerFixture.New<TempStockInOrder>(t =>
+                        {
+                            t.StockInSerialNo = s.StockInSerialNo; t.StockInOrderUniqueId = s.UniqueId; t.CustomerOrderNo = order.OrderNo; t.WarehouseId = 5;
+                        }));
+                        pending[name].Add(s.UniqueId);
+                    }
+                }
+                var direct = Order(db, "CGRA");
+                direct.TransnationalFreightTypeId = 3;
+                Pending(direct, "direct", 2);
+                // An order whose only item is a gift has nothing left to arrive.
+                var arrived = Order(db, "CGRB");
+                arrived.TransnationalFreightTypeId = 1;
+                Pending(arrived, "arrived", 2);
+                var waiting = Order(db, "CGRC");
+                waiting.TransnationalFreightTypeId = 1;
+                Pending(waiting, "waiting", 1);
+                db.SaveChanges();
+                db.CustomerOrderItems.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.OrderId = arrived.OrderId; i.Quantity = 0; }));
+                var item = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.OrderId = waiting.OrderId; i.Quantity = 2; });
+                db.CustomerOrderItems.AddObject(item);
+                db.SaveChanges();
+                // Two bought, one stocked in so far.
+                var purchase = SqlServerFixture.New<PurchaseItem>(p => { p.OrderGoodId = item.ItemId; p.PurchaseItemGoodsStatuId = 8; p.PurchaseQuantity = 2; });
+                db.PurchaseItems.AddObject(purchase);
+                db.SaveChanges();
+                var waitingId = pending["waiting"][0];
+                var stockIn = db.StockInOrders.Single(s => s.UniqueId == waitingId);
+                db.StockInOrderDetails.AddObject(SqlServerFixture.New<StockInOrderDetail>(d => { d.StockInOrderId = stockIn.StockInOrderId; d.PurchaseItemId = purchase.PurchaseItemId; d.Quantity = 1; }));
+                db.SaveChanges();
+            }
+
+            new GoodsIsReady().Run(Worker());
+
+            var direct2 = StockOuts(pending["direct"].ToArray()).Values.ToList();
+            Assert.All(direct2, o => Assert.Equal((byte)StockOutTypes.ReadyToStock, o.StockOutTypeId));
+            Assert.NotEqual(direct2[0].StockOutOrderId, direct2[1].StockOutOrderId);
+            var arrived2 = StockOuts(pending["arrived"].ToArray()).Values.ToList();
+            Assert.Equal((byte)StockOutTypes.ComeAndReady, arrived2[0].StockOutTypeId);
+            Assert.Equal(arrived2[0].StockOutOrderId, arrived2[1].StockOutOrderId);
+            Assert.Null(StockOuts(pending["waiting"].ToArray()).Values.Single());
+        }
+
         /// <summary>Satisfies the workers' look-up of the order service; none of the workers tested calls it.</summary>
         sealed class UnusedOrderService : IOrderService
         {
