@@ -5,7 +5,8 @@ namespace Mellatec.Api.Enums
     /// order numbers begin with them; callers store the name (ToString()). LT 1, AT 3 and CE 4 are
     /// the ids 025's order creation gives those prefixes; ET's id no code gives, so it takes the
     /// next one. The sign-in of a container names air freight 空运 (AT) and the collect boxes' Cainiao,
-    /// direct-mail and special-offer lines, whose ids no code gives (6, 7, 8 here).
+    /// direct-mail and special-offer lines, and the parcel box price worker the air direct and air
+    /// consolidated lines, whose ids no code gives (6 to 10 here).
     /// </summary>
     public enum TransnationalFreightTypeEnum : byte
     {
@@ -16,6 +17,8 @@ namespace Mellatec.Api.Enums
         空运 = AT,
         菜鸟 = 6,
         直邮 = 7,
-        特惠 = 8
+        特惠 = 8,
+        航空直发 = 9,
+        空运拼箱 = 10
     }
 }

@@ -2,10 +2,15 @@ namespace PelbeRex.Data.Common.Enums
 {
     /// <summary>
     /// How a box's freight is charged (StockOutBox.CalculateFreightTypeId, the ids of the freight calculation types):
-    /// 1 is the standard freight, charged by the box's own weight and volume (025 compares 1 as 按体积计费).
+    /// 1 is the standard freight, charged by the box's own weight and volume (025 compares 1 as 按体积计费); the
+    /// abroad-to-abroad kinds, by the company's land mode and by box, are the 10, 20 and 30 that the parcel box price
+    /// workers select beside 2.
     /// </summary>
     public enum CalculateFreightType : byte
     {
-        StandardFreight = 1
+        StandardFreight = 1,
+        Abroad2ABroad = 10,
+        Abroad2ABroadByCompanyLandMode = 20,
+        Abroad2ABroadByCompanyLandModeAndByBox = 30
     }
 }
