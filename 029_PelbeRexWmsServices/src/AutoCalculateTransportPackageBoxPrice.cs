@@ -9,8 +9,10 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace;
-using Mellatec.Utilities.ASPNET;
 using Mellatec.Wms.Contracts;
+using AsyncWorkerType = Mellatec.Api.Enums.AsyncWorkerType;
+using FreightTypeCategory = PelbeRex.Data.Common.Enums.CalculateFreightType;
+using EmShippingMethod = Mellatec.Api.Enums.TransnationalFreightTypeEnum;
 
 namespace PelbeRex.Wms.Services
 {

@@ -7,13 +7,14 @@ using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Wms.Contracts;
 using Mellatec.Data.SqlClient;
-using System.Data.Assistants;
 using Mellatec.Api;
 using Mellatec.Framework;
 using Mellatec.Trace;
 using Mellatec.Api.Domain;
 using Mellatec.Data;
 using PelbeRex.Wms.Core;
+using Customer = Mellatec.Data.SqlClient.Customer;
+using AsyncWorkerSetting = Mellatec.Api.Domain.AsyncWorkerSetting;
 namespace PelbeRex.Wms.Services
 {
     /// <summary>
