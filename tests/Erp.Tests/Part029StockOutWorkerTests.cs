@@ -356,6 +356,58 @@ namespace Erp.Tests
             Assert.Null(StockOuts(pending["waiting"].ToArray()).Values.Single());
         }
 
+        [Fact]
+        public void TransportPackageWorkerShipsADeliveredPackagesGoodsToItsTargetWarehouseAndMarksThePackageOut()
+        {
+            var expressNo = "TP" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Guid stockInId;
+            using (var db = new ErpEntities())
+            {
+                var shelf = Shelf(db);
+                var express = SqlServerFixture.New<ExpressOrder>(e => { e.ExpressNo = expressNo; e.WarehouseId = 2; e.PackageSourceId = (byte)PackageSources.转运包裹; });
+                db.ExpressOrders.AddObject(express);
+                db.TransportPackages.AddObject(SqlServerFixture.New<TransportPackage>(p =>
+                {
+                    p.ExpressNo = expressNo; p.CustomerCode = "CTPA"; p.DeliveryTypeId = (byte)DeliveryType.Express; p.TargetWarehouseId = 9;
+                    p.DistrictId = 4; p.Address = "1 Sukhumvit"; p.ReceiverName = "Somchai";
+                }));
+                db.SaveChanges();
+                // The worker passes over goods without a target warehouse (the model's CarRecordId is never null).
+                var stockIn = Waiting(db, Order(db, "CTPA"), shelf, DateTime.Now, target_warehouse_id: 2);
+                stockIn.ExpressOrderId = express.ExpressOrderId;
+                db.SaveChanges();
+                stockInId = stockIn.UniqueId;
+                // The pending row carries its stock-in's id (the model takes that column for a store-generated key).
+                using (var connection = sql.Open())
+                using (var command = new SqlCommand("INSERT INTO dbo.TempStockInOrders (StockInOrderId, CreatedOn, CustomerCode, ExpressOrderId, PackageSourceId, StockInOrderUniqueId, StockInSerialNo, UniqueId, WarehouseId) "
+                    + "VALUES (@id, GETDATE(), 'CTPA', @express, @source, @unique, @serial, NEWID(), 2)", connection))
+                {
+                    command.Parameters.AddWithValue("@id", stockIn.StockInOrderId);
+                    command.Parameters.AddWithValue("@express", express.ExpressOrderId);
+                    command.Parameters.AddWithValue("@source", (byte)PackageSources.转运包裹);
+                    command.Parameters.AddWithValue("@unique", stockIn.UniqueId);
+                    command.Parameters.AddWithValue("@serial", stockIn.StockInSerialNo);
+                    command.ExecuteNonQuery();
+                }
+            }
+
+            new AutoCreateStockOutOrderByTransportPackage().Run(Worker());
+
+            var order = StockOuts(stockInId)[stockInId];
+            Assert.Equal((byte)StockOutTypes.转运包裹, order.StockOutTypeId);
+            Assert.Equal(2, order.WarehouseId);
+            Assert.Equal(9, order.TargetWarehouseId);
+            Assert.Equal("Somchai", order.ReceiverName);
+            using (var db = new ErpEntities())
+            {
+                Assert.Equal((byte)StockOutStatus.出库, db.StockInOrders.Single(s => s.UniqueId == stockInId).StockOutStatuId);
+                Assert.False(db.TempStockInOrders.Any(t => t.StockInOrderUniqueId == stockInId));
+                var package = db.TransportPackages.Single(p => p.ExpressNo == expressNo);
+                Assert.Equal((byte)TransportPackageStatus.国内出库, package.TransportPackageStatuId);
+                Assert.NotNull(package.ChinaStockOutOn);
+            }
+        }
+
         /// <summary>Satisfies the workers' look-up of the order service; none of the workers tested calls it.</summary>
         sealed class UnusedOrderService : IOrderService
         {
