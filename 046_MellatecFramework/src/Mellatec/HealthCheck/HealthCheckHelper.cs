@@ -39,6 +39,38 @@ namespace Mellatec.HealthCheck
             }
         }
 
+        /// <summary>
+        /// Registers the standard checks of a web site: free space on the drive that holds the site
+        /// stays at least minDiskFreeSpaceInMB, the process's working set stays under
+        /// runningWorkingSetLimitInMB, and the thread pool has worker threads free.
+        /// </summary>
+        public static void RegisterStandardChecks(int minDiskFreeSpaceInMB, int runningWorkingSetLimitInMB)
+        {
+            lock (_sync)
+            {
+                _checks.RemoveAll(o => o.Key == "disk" || o.Key == "memory" || o.Key == "threadpool");
+                _checks.Add(new KeyValuePair<string, Func<string>>("disk", () =>
+                {
+                    var drive = new System.IO.DriveInfo(System.IO.Path.GetPathRoot(AppDomain.CurrentDomain.BaseDirectory));
+                    long freeMB = drive.AvailableFreeSpace / (1024 * 1024);
+                    return freeMB < minDiskFreeSpaceInMB ? string.Format("disk {0}MB free under {1}MB", freeMB, minDiskFreeSpaceInMB) : null;
+                }));
+                _checks.Add(new KeyValuePair<string, Func<string>>("memory", () =>
+                {
+                    Process process = Process.GetCurrentProcess();
+                    process.Refresh();
+                    long memoryMB = process.WorkingSet64 / (1024 * 1024);
+                    return memoryMB > runningWorkingSetLimitInMB ? string.Format("memory {0}MB over {1}MB", memoryMB, runningWorkingSetLimitInMB) : null;
+                }));
+                _checks.Add(new KeyValuePair<string, Func<string>>("threadpool", () =>
+                {
+                    int workers, ports;
+                    System.Threading.ThreadPool.GetAvailableThreads(out workers, out ports);
+                    return workers == 0 ? "no worker thread free" : null;
+                }));
+            }
+        }
+
         private static string SystemCheck(int cpuThreshold, int memoryThresholdMB)
         {
             Process process = Process.GetCurrentProcess();

@@ -39,10 +39,23 @@ namespace Mellatec.Framework.Entities
 
         public int? WarehouseTypeId { get; set; }
 
+        /// <summary>
+        /// The warehouse the staff user works in (the passport's User2Warehouses row marked IsWorkingWare).
+        /// </summary>
+        public int? WorkingWarehouseId { get; set; }
+
         public string OutCustomerId { get; set; }
 
         public long LoginAccountId { get; set; }
 
         public Customer Customer { get; set; }
+
+        /// <summary>
+        /// Whether the user's roles hold the right of this code in the site.
+        /// </summary>
+        public bool HasRight(int rightCode)
+        {
+            return Rights != null && Rights.Contains(rightCode);
+        }
     }
 }
