@@ -4,7 +4,7 @@ using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-[assembly: EdmRelationshipAttribute("PassportModel", "FK_Template2Applications_Applications", "Application", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(Mellatec.Data.Passport.SqlClient.Application), "Template2Applications", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.Passport.SqlClient.Template2Applications))]
+[assembly: EdmRelationshipAttribute("PassportModel", "FK_Template2Applications_Applications", "Application", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(Mellatec.Data.Passport.SqlClient.Application), "Template2Applications", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.Passport.SqlClient.Template2Applications))]
 
 namespace Mellatec.Data.Passport.SqlClient
 {
