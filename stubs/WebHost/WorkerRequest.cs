@@ -11,7 +11,7 @@ namespace WebHost
 {
     public class WorkerRequest : SimpleWorkerRequest
     {
-        readonly string verb, remoteAddress;
+        readonly string verb, remoteAddress, filePath, pathInfo;
         readonly string[][] headers;
         readonly byte[] body;
         readonly int localPort;
@@ -24,6 +24,24 @@ namespace WebHost
             : base(page, query, TextWriter.Null)
         {
             this.verb = verb; this.headers = headers; this.body = body; this.remoteAddress = remoteAddress; this.localPort = localPort; this.done = done;
+            // A page in a folder (Home/Login.aspx): the file is the path up to the first segment with an extension, the rest is
+            // its path info (SimpleWorkerRequest alone takes the first segment as the file).
+            var segments = page.Split('/');
+            for (int i = 0; i < segments.Length; i++)
+            {
+                if (segments[i].IndexOf('.') < 0) continue;
+                filePath = "/" + string.Join("/", segments, 0, i + 1);
+                pathInfo = i + 1 < segments.Length ? "/" + string.Join("/", segments, i + 1, segments.Length - i - 1) : string.Empty;
+                break;
+            }
+        }
+
+        public override string GetFilePath() { return filePath ?? base.GetFilePath(); }
+        public override string GetPathInfo() { return filePath != null ? pathInfo : base.GetPathInfo(); }
+        public override string GetUriPath() { return filePath != null ? filePath + pathInfo : base.GetUriPath(); }
+        public override string GetFilePathTranslated()
+        {
+            return filePath != null ? Path.Combine(GetAppPathTranslated(), filePath.TrimStart('/').Replace('/', Path.DirectorySeparatorChar)) : base.GetFilePathTranslated();
         }
 
         public override string GetHttpVerbName() { return verb; }
