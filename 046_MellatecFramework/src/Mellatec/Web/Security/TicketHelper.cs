@@ -12,6 +12,8 @@ namespace Mellatec.Web.Security
     {
         public static void AddLoginCookie(int userId, string userData, bool isPersistent)
         {
+            // Reads the forms settings (timeout, cookie name and path) first: Mono hands out a zero timeout before that.
+            FormsAuthentication.Initialize();
             DateTime now = DateTime.Now;
             FormsAuthenticationTicket ticket = new FormsAuthenticationTicket(
                 1, userId.ToString(), now, now.Add(FormsAuthentication.Timeout), isPersistent, userData, FormsAuthentication.FormsCookiePath);
