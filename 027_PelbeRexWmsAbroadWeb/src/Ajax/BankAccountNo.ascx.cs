@@ -1,5 +1,4 @@
 using Mellatec.Web.UI;
-using Microsoft.International.Converters.PinYinConverter;
 using System;
 
 

@@ -8,7 +8,6 @@ using Mellatec.Web.UI.Pages;
 using Mellatec.Data.SqlClient;
 using PelbeRex.Finance.Services;
 using System.Net.Http;
-using Galrenex.Framework.Rabbit;
 using Mellatec.Api;
 using Microsoft.Reporting.WebForms;
 

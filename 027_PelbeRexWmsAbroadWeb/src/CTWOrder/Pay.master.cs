@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Web.UI.WebControls;
 using Mellatec;
 using Mellatec.Data.SqlClient;
-using Mellatec.Web.Globalization;
 using Mellatec.Web.UI.Pages;
 
 namespace PelbeRex.Wms.Abroad.Web.CTWOrder

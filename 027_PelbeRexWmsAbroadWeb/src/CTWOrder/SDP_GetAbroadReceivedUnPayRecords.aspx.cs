@@ -8,11 +8,9 @@ using Microsoft.Reporting.WebForms;
 using Mellatec.Basic.Contracts;
 using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Data.SqlClient;
-using Mellatec.Entity;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Web.Security;
 using Mellatec.Web.UI.Pages;
-using Mellatec.Web.UI.Utils;
 using Mellatec.Web.UI.WebControls;
 
 namespace PelbeRex.Wms.Abroad.Web.CTWOrder

@@ -3,7 +3,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Mellatec.Api.Enums;
 
-using Mellatec.Api.Services.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Web.UI.Pages;
 

@@ -1,11 +1,7 @@
 using System.Data.OleDb;
 using System.Web.UI.WebControls;
 using Mellatec;
-using Mellatec.Api.Eto;
-using Mellatec.Api.Request.Admin;
 using Mellatec.Api.Response.Admin;
-using Mellatec.Trace.ServerSide.Public.Model;
-using Mellatec.Trace.ServerSide.Public.Service;
 using Mellatec.Web.UI.Pages;
 
 namespace PelbeRex.Wms.Abroad.Web.Comm

@@ -1,9 +1,5 @@
-using Mellatec.Framework.Configs.DataConfig;
-using Mellatec.Passport.Service;
-using Mellatec.Passport.Service.ClientSide;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Utilities;
-using Mellatec.Utils;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;
 using System;

@@ -1,14 +1,10 @@
 using PelbeRex.Wms.Core;
-using PelbeRex.Wms.Services.ConcreteService;
 using Mellatec;
 using Mellatec.Api;
 using Mellatec.Api.Domain;
-using Mellatec.Api.Domain.StockIns;
-using Mellatec.Api.Domain.TransportPackages;
 using Mellatec.Data.SqlClient;
 using Mellatec.Email.Services;
 using Mellatec.Passport.Services;
-using Mellatec.Web.UI.Pages.Handlers;
 
 namespace PelbeRex.Wms.Abroad.Web.Package
 {

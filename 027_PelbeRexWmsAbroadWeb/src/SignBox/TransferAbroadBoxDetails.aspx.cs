@@ -12,7 +12,6 @@ using System.Web.UI.WebControls.WebParts;
 using PelbeRex.Wms.Core;
 using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
-using Mellatec.Portal.Utils.Bussiness;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Web.UI.WebControls;

@@ -3,7 +3,6 @@ using System;
 using Mellatec.Data.SqlClient;
 using Mellatec.Utilities;
 using PelbeRex.Wms.Core;
-using Mellatec.Api.Responses.V1303;
 using System.Data.SqlClient;
 
 namespace PelbeRex.Wms.Abroad.Web.StockIn

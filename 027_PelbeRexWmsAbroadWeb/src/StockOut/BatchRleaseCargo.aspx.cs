@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
 using Mellatec.Web.UI.Pages;
-using Mellatec.Utilities.ASPNET;
 using System.Text;
 using System.Web.UI.HtmlControls;
 using Mellatec.Api;

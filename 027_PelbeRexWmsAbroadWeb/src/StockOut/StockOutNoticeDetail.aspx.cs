@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using Mellatec.Api;
 using Mellatec.Api.Enums;
 using Mellatec.Data.SqlClient;
-using Mellatec.Spring;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;

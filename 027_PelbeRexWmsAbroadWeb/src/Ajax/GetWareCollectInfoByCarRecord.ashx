@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="GetWareCollectInfoByCarRecord.ashx.cs" Class="PelbeRex.Wms.Abroad.Web.Ajax.GetWareCollectInfoByCarRecord" %>

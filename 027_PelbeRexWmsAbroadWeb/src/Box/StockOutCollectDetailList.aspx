@@ -1,0 +1,10 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="StockOutCollectDetailList.aspx.cs" Inherits="PelbeRex.Wms.Abroad.Web.Box.StockOutCollectDetailList" MasterPageFile="~/SignBox/Site1.Master" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <mellatec:MessageBox ID="msg" runat="server"></mellatec:MessageBox>
+    <asp:TextBox ID="txtBoxSerialNo" runat="server"></asp:TextBox>
+    <asp:Button ID="btnConfrim" runat="server" OnClick="btnConfrim_Click"></asp:Button>
+    <asp:RadioButtonList ID="rblConfirm" runat="server" OnSelectedIndexChanged="rblConfirm_SelectedIndexChanged" AutoPostBack="true"></asp:RadioButtonList>
+    <asp:TextBox ID="txtCollectSerial" runat="server"></asp:TextBox>
+    <asp:Button ID="btnToggle" runat="server" OnClick="btnToggle_Click"></asp:Button>
+    <asp:Repeater ID="rptList" runat="server" OnItemDataBound="rptList_ItemDataBound" OnItemCommand="rptList_ItemCommand"></asp:Repeater>
+</asp:Content>

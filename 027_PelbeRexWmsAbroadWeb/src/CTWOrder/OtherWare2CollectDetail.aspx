@@ -1,0 +1,7 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="OtherWare2CollectDetail.aspx.cs" Inherits="PelbeRex.Wms.Abroad.Web.CTWOrder.OtherWare2CollectDetail" MasterPageFile="~/CTWOrder/Site1.Master" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <mellatec:PageTitle ID="title" runat="server"></mellatec:PageTitle>
+    <mellatec:MessageBox ID="msg" runat="server"></mellatec:MessageBox>
+    <asp:Repeater ID="rptList" runat="server" OnItemDataBound="rptList_ItemDataBound" OnItemCommand="rptList_ItemCommand"></asp:Repeater>
+    <asp:Label ID="BoxCount" runat="server"></asp:Label>
+</asp:Content>

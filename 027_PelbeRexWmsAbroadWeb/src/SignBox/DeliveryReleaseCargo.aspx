@@ -1,0 +1,10 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="DeliveryReleaseCargo.aspx.cs" Inherits="PelbeRex.Wms.Abroad.Web.SignBox.DeliveryReleaseCargo" MasterPageFile="~/SignBox/Site1.Master" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <mellatec:PageTitle ID="pgTitle" runat="server"></mellatec:PageTitle>
+    <mellatec:MessageBox ID="msg" runat="server"></mellatec:MessageBox>
+    <mellatec:UserWarehousesDropDownList ID="UserWarehousesDropDownList" runat="server"></mellatec:UserWarehousesDropDownList>
+    <asp:TextBox ID="txtSerialNo" runat="server"></asp:TextBox>
+    <asp:Button ID="btnScan" runat="server" OnClick="btnScan_Click"></asp:Button>
+    <asp:Repeater ID="rptBoxList" runat="server" OnItemDataBound="rptBoxList_ItemDataBound"></asp:Repeater>
+    <mellatec:Button ID="btnRelease" runat="server" OnClick="btnRelease_Click"></mellatec:Button>
+</asp:Content>

@@ -1,0 +1,15 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="InventoryEdit.aspx.cs" Inherits="PelbeRex.Wms.Abroad.Web.StockIn.InventoryEdit" MasterPageFile="~/StockIn/Site.Master" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <mellatec:PageTitle ID="title" runat="server"></mellatec:PageTitle>
+    <mellatec:MessageBox ID="msg" runat="server"></mellatec:MessageBox>
+    <asp:TextBox ID="txtBoxSerialNo" runat="server"></asp:TextBox>
+    <asp:Button ID="btnCheck" runat="server" OnClick="btnCheck_Click"></asp:Button>
+    <mellatec:UserWarehousesDropDownList ID="ddlWarehouse" runat="server"></mellatec:UserWarehousesDropDownList>
+    <asp:TextBox ID="txtPage" runat="server"></asp:TextBox>
+    <mellatec:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click"></mellatec:Button>
+    <asp:Repeater ID="rptList" runat="server" OnItemDataBound="rptList_ItemDataBound"></asp:Repeater>
+    <asp:TextBox ID="txtRemark" runat="server"></asp:TextBox>
+    <asp:Button ID="btnPiSure" runat="server" OnClick="btnPiSure_Click"></asp:Button>
+    <asp:Button ID="btnPiDelete" runat="server" OnClick="btnPiDelete_Click"></asp:Button>
+    <mellatec:Pager ID="Pager1" runat="server" OnPageIndex_Changed="Pager1_PageIndex_Changed"></mellatec:Pager>
+</asp:Content>
