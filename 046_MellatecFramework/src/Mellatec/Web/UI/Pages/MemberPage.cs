@@ -46,6 +46,11 @@ namespace Mellatec.Web.UI.Pages
         public Guid PageId { get; set; }
 
         /// <summary>
+        /// The number of the page's issue (its entry in the issue list; each page sets its own).
+        /// </summary>
+        public int IssueId { get; set; }
+
+        /// <summary>
         /// The user named by the request's forms ticket, or null.
         /// </summary>
         public static User GetSignedInUser(HttpContext context)
