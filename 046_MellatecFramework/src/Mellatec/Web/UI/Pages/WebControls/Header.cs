@@ -21,7 +21,8 @@ namespace Mellatec.Web.UI.Pages.WebControls
             writer.RenderBeginTag(HtmlTextWriterTag.A);
             writer.Write(HttpUtility.HtmlEncode(Mellatec.Translator.Engine.GetText("首页", null)));
             writer.RenderEndTag();
-            var user = MemberPage.GetSignedInUser(Context);
+            var page = Page as MemberPage;
+            var user = page != null ? page.User : MemberPage.GetSignedInUser(Context);
             if (user != null)
             {
                 writer.Write(" | ");
