@@ -1,0 +1,178 @@
+using System;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Mellatec.Passport.Core;
+using Xunit;
+
+namespace Erp.Tests
+{
+    /// <summary>
+    /// The overseas-warehouse web site (027) as it runs: its application folder (a copy whose Web.config points at the
+    /// test's SQL Server stand-in) hosted by stubs/WebHost, the staff's sign-in on Home/Login.aspx through the passport's
+    /// tables, and a staff page (a MemberPage under the site's master page) opened with the ticket it writes.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class Part027WmsAbroadWebTests : IDisposable
+    {
+        readonly SqlServerFixture sql;
+        readonly string app;
+        Process host;
+        string site;
+
+        public Part027WmsAbroadWebTests(SqlServerFixture sql)
+        {
+            this.sql = sql;
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "Erp.slnx"))) root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+            app = Path.Combine(Path.GetTempPath(), "wms-abroad-" + Guid.NewGuid().ToString("N"));
+            Copy(Path.Combine(root, "027_PelbeRexWmsAbroadWeb", "src"), app);
+            string port = Regex.Match(sql.ConnectionString, @"127\.0\.0\.1,(\d+)").Groups[1].Value;
+            string config = Path.Combine(app, "Web.config");
+            File.WriteAllText(config, File.ReadAllText(config).Replace("127.0.0.1,14330", "127.0.0.1," + port));
+
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            site = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            string webHost = Path.Combine(root, "stubs", "WebHost", "bin", "Debug", "net48", "WebHost.exe");
+            host = Process.Start(new ProcessStartInfo(File.Exists("/usr/bin/mono") ? "/usr/bin/mono" : "mono", $"\"{webHost}\" \"{app}\" {site}")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            });
+            var ready = new ManualResetEventSlim();
+            host.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("Listening")) ready.Set(); };
+            host.ErrorDataReceived += (s, e) => { };
+            host.BeginOutputReadLine();
+            host.BeginErrorReadLine();
+            Assert.True(ready.Wait(TimeSpan.FromSeconds(60)), "stubs/WebHost did not start");
+        }
+
+        static void Copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (var file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+            foreach (var dir in Directory.GetDirectories(from))
+                if (Path.GetFileName(dir) != "obj") Copy(dir, Path.Combine(to, Path.GetFileName(dir)));
+        }
+
+        public void Dispose()
+        {
+            if (host != null && !host.HasExited) host.Kill();
+            host?.WaitForExit(10000);
+            try { Directory.Delete(app, true); } catch (IOException) { }
+        }
+
+        void Execute(SqlConnection c, string text, params object[] values)
+        {
+            using (var command = new SqlCommand(text, c))
+            {
+                for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i]);
+                command.ExecuteNonQuery();
+            }
+        }
+
+        int Next(SqlConnection c, string table)
+        {
+            using (var command = new SqlCommand("SELECT ISNULL(MAX(ID), 0) + 1 FROM " + table, c))
+                return Convert.ToInt32(command.ExecuteScalar());
+        }
+
+        // A warehouse staff user whose password is "secret", whose template opens the site's application (Web.config's
+        // ApplicationId 1) and holds its right 13 (the stock-out notice detail page).
+        string NewStaff()
+        {
+            string name = "wh" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            string salt = Guid.NewGuid().ToString();
+            int userId = (Guid.NewGuid().GetHashCode() & 0x3fffffff) + 1;
+            long template = 27000 + userId % 1000;
+            using (var c = sql.Open())
+            {
+                using (var exists = new SqlCommand("SELECT COUNT(*) FROM [dbo].[Applications] WHERE ApplicationId = 1", c))
+                    if (Convert.ToInt32(exists.ExecuteScalar()) == 0)
+                        Execute(c, "INSERT INTO [dbo].[Applications] (ApplicationId, ApplicationName, DeletionStateCode, GroupId, IsVisible, SortOrder, UniqueId) VALUES (1, @p0, 0, @p1, 1, 1, @p2)",
+                            "WMS Abroad", Guid.NewGuid(), Guid.NewGuid());
+                Execute(c, "INSERT INTO [dbo].[Users] (UserID, LoginName, NativeName, CultureInfoName, DeletionStateCode, IsLockMac, MultiLoginType, Password, PasswordSalt, SpecifyDisabling, UniqueId, UserStatusId) VALUES (@p0, @p1, @p2, 'zh-CN', 0, 0, 0, @p3, @p4, 0, @p5, 1)",
+                    userId, name, "Staff " + name, new PasswordGenerator(salt) { PlainTextPassword = "secret" }.GetStringForSave(), salt, Guid.NewGuid());
+                Execute(c, "INSERT INTO [dbo].[User2Templates] (ID, TemplateId, UserId) VALUES (@p0, @p1, @p2)", Next(c, "[dbo].[User2Templates]"), template, userId);
+                Execute(c, "INSERT INTO [dbo].[Template2Applications] (ID, ApplicationId, TemplateId) VALUES (@p0, 1, @p1)", Next(c, "[dbo].[Template2Applications]"), template);
+                int right = Next(c, "[dbo].[Rights]");
+                Execute(c, "INSERT INTO [dbo].[Rights] (ID, ApplicationId, RightCode) VALUES (@p0, 1, 13)", right);
+                Execute(c, "INSERT INTO [dbo].[Template2Rights] (ID, TemplateId, RightId, SystemRights) VALUES (@p0, @p1, @p2, 0)", Next(c, "[dbo].[Template2Rights]"), template, right);
+            }
+            return name;
+        }
+
+        HttpWebResponse Send(string path, CookieContainer cookies, string form = null)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(site + path);
+            request.AllowAutoRedirect = false;
+            request.CookieContainer = cookies;
+            request.Timeout = 120000;
+            if (form != null)
+            {
+                request.Method = "POST";
+                request.ContentType = "application/x-www-form-urlencoded";
+                byte[] body = Encoding.UTF8.GetBytes(form);
+                using (var stream = request.GetRequestStream()) stream.Write(body, 0, body.Length);
+            }
+            try { return (HttpWebResponse)request.GetResponse(); }
+            catch (WebException ex) when (ex.Response != null) { return (HttpWebResponse)ex.Response; }
+        }
+
+        static string Read(HttpWebResponse response)
+        {
+            using (response)
+            using (var reader = new StreamReader(response.GetResponseStream())) return reader.ReadToEnd();
+        }
+
+        string SignIn(CookieContainer cookies, string name, string password, out HttpWebResponse answer)
+        {
+            string form = Read(Send("Home/Login.aspx", cookies));
+            Assert.Contains("name=\"UserName\"", form);
+            string viewState = Regex.Match(form, "id=\"__VIEWSTATE\" value=\"([^\"]*)\"").Groups[1].Value;
+            answer = Send("Home/Login.aspx?ReturnUrl=%2fStockOut%2fStockOutNoticeDetail.aspx", cookies,
+                "__VIEWSTATE=" + Uri.EscapeDataString(viewState) + "&UserName=" + Uri.EscapeDataString(name) + "&Password=" + Uri.EscapeDataString(password));
+            return answer.StatusCode == HttpStatusCode.OK ? Read(answer) : null;
+        }
+
+        [Fact]
+        public void Staff_sign_in_with_their_passport_password_and_a_wrong_one_is_refused()
+        {
+            string name = NewStaff();
+
+            // An anonymous visitor is sent to the login page.
+            var anonymous = Send("StockOut/StockOutNoticeDetail.aspx", new CookieContainer());
+            Assert.Equal(HttpStatusCode.Found, anonymous.StatusCode);
+            Assert.StartsWith("/Home/Login.aspx", anonymous.Headers["Location"]);
+
+            // A wrong password: the page shows the passport's refusal and writes no ticket.
+            var refused = new CookieContainer();
+            HttpWebResponse answer;
+            string page = SignIn(refused, name, "wrong", out answer);
+            Assert.Contains("login-error", page);
+            Assert.Contains("300.247.7", page);
+            Assert.Null(refused.GetCookies(new Uri(site))[".WMSABROADAUTH"]);
+
+            // The right password: back to the page asked for, which shows the signed-in user under the master page.
+            var cookies = new CookieContainer();
+            SignIn(cookies, name, "secret", out answer);
+            Assert.Equal(HttpStatusCode.Found, answer.StatusCode);
+            Assert.Equal("/StockOut/StockOutNoticeDetail.aspx", answer.Headers["Location"]);
+            answer.Close();
+            var staffPage = Send("StockOut/StockOutNoticeDetail.aspx", cookies);
+            Assert.Equal(HttpStatusCode.OK, staffPage.StatusCode);
+            string html = Read(staffPage);
+            Assert.Contains("Staff " + name, html);
+            Assert.Contains("出库明细", html);
+        }
+    }
+}
