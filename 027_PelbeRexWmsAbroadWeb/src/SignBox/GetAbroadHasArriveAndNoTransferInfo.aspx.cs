@@ -4,7 +4,9 @@ using System.Data.SqlClient;
 using System.Linq;
 using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
-using Mellatec.Kernel;
+using Mellatec;
+// Api.Domain and the ERP model both hold a Warehouse; the user's warehouses (ICacheService) are Api.Domain's.
+using Warehouse = Mellatec.Api.Domain.Warehouse;
 using Mellatec.Cache.Contracts;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;

@@ -9,7 +9,9 @@ using System.Web.UI.WebControls;
 using Microsoft.Reporting.WebForms;
 using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
-using Mellatec.Kernel;
+using Mellatec;
+// Api.Domain and the ERP model both hold a Warehouse; the user's warehouses (ICacheService) are Api.Domain's.
+using Warehouse = Mellatec.Api.Domain.Warehouse;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Cache.Contracts;
 using System.Data.SqlClient;

@@ -1,0 +1,12 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="GetAbroadStockOutCardRecord.aspx.cs" Inherits="PelbeRex.Wms.Abroad.Web.SignBox.GetAbroadStockOutCardRecord" MasterPageFile="~/SignBox/Site1.Master" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server"></asp:ScriptManager>
+    <mellatec:PageTitle ID="pgTitle" runat="server"></mellatec:PageTitle>
+    <mellatec:MessageBox ID="msg" runat="server"></mellatec:MessageBox>
+    <mellatec:DatePicker ID="dpFrom" runat="server"></mellatec:DatePicker>
+    <mellatec:DatePicker ID="dpTo" runat="server"></mellatec:DatePicker>
+    <asp:DropDownList ID="ddlWarehouse" runat="server" OnSelectedIndexChanged="ddlWarehouse_SelectedIndexChanged" AutoPostBack="true"></asp:DropDownList>
+    <asp:DropDownList ID="ddlPaiSong" runat="server"></asp:DropDownList>
+    <mellatec:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click"></mellatec:Button>
+    <mellatec:LodaReportViewer ID="LodaReportViewer1" runat="server"></mellatec:LodaReportViewer>
+</asp:Content>
