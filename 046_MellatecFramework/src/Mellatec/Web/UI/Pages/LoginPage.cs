@@ -14,7 +14,7 @@ namespace Mellatec.Web.UI.Pages
 {
     /// <summary>
     /// The staff sign-in page of a site. A form posted with the fields UserName and Password (and
-    /// Language, zh-CN when not given) is checked by the passport (LoginManager: the user, the password,
+    /// Language: CN or EN, as the pages compare it; CN when not given) is checked by the passport (LoginManager: the user, the password,
     /// the user's state), then the user must be allowed to the site's application (appSettings
     /// "ApplicationId", the passport's Applications.ApplicationId). The site's forms ticket then carries
     /// the user, the right codes the user's roles hold in the site and the working warehouse, and the
@@ -37,7 +37,7 @@ namespace Mellatec.Web.UI.Pages
             {
                 return;
             }
-            string language = string.IsNullOrEmpty(Request.Form["Language"]) ? "zh-CN" : Request.Form["Language"];
+            string language = string.IsNullOrEmpty(Request.Form["Language"]) ? "CN" : Request.Form["Language"];
             try
             {
                 var user = LoginManager.Current.LoginByApp(loginName, password ?? string.Empty, false, Guid.NewGuid(), language);
