@@ -6,6 +6,9 @@ using System.Data.SqlClient;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api;
 using System.Collections.Generic;
+// The user's warehouses (ICacheService) are Api.Domain's; the storages are read from the ERP model.
+using Warehouse = Mellatec.Api.Domain.Warehouse;
+using Storage = Mellatec.Data.SqlClient.Storage;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
