@@ -5,6 +5,7 @@ using Mellatec.Server.Services;
 using Mellatec.Finance.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api.Domain;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Finance.Services
 {

@@ -13,6 +13,7 @@ using Mellatec.Trace;
 using Newtonsoft.Json;
 using Mellatec.Api.Domain;
 using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 
 namespace PelbeRex.Orders.Services

@@ -6,6 +6,7 @@ using Mellatec.Data.SqlClient;
 using System.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities.Helpers;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Wms.Core
 {

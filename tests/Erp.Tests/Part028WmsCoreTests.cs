@@ -16,6 +16,7 @@ using PelbeRex.Wms.Core.Converters;
 using PelbeRex.Wms.Core.Dto;
 using Xunit;
 using MessageBox = Mellatec.Web.UI.WebControls.MessageBox;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace Erp.Tests
 {

@@ -1,11 +1,12 @@
 using System;
+using System.Collections.Generic;
 
 namespace Mellatec.Api.Domain
 {
     /// <summary>
     /// An item of a customer order as the order services and APIs hand it out: the goods, the
-    /// asked, purchased and audited price and quantity, the cross-border freight, its status, and
-    /// what a return takes back.
+    /// asked, purchased and audited price and quantity, the cross-border freight, its status, the
+    /// cabinets it was loaded into, and what a return takes back.
     /// </summary>
     [Serializable]
     public class CustomerOrderItem
@@ -53,6 +54,24 @@ namespace Mellatec.Api.Domain
         public decimal Cn2TransnationalFreightAmount { get; set; }
 
         public decimal SingleGoodWeight { get; set; }
+
+        public int BoughtQuantity { get; set; }
+
+        public int ReceivedQuantity { get; set; }
+
+        public decimal SingleGoodVolume { get; set; }
+
+        public decimal SingleGoodCost { get; set; }
+
+        public bool IsNeedBox { get; set; }
+
+        public byte FreightCalculateModeId { get; set; }
+
+        public Guid? ProductUniqueId { get; set; }
+
+        public Guid? ProductSkuUniqueId { get; set; }
+
+        public List<ItemCabinetInfo> CabinetInfos { get; set; }
 
         public int GoodsStatusId { get; set; }
 

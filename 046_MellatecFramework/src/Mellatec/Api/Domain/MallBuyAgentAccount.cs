@@ -3,7 +3,7 @@ using System;
 namespace Mellatec.Api.Domain
 {
     /// <summary>
-    /// A purchase (buy agent) account: its id and name.
+    /// A purchase (buy agent) account: its id, name and password.
     /// </summary>
     [Serializable]
     public class MallBuyAgentAccount
@@ -11,5 +11,7 @@ namespace Mellatec.Api.Domain
         public long AgentAccountId { get; set; }
 
         public string AgentAccountName { get; set; }
+
+        public string Password { get; set; }
     }
 }

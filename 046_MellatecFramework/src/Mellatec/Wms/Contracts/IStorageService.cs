@@ -3,14 +3,15 @@ using System.Collections.Generic;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
 using Mellatec.Data.SqlClient;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace Mellatec.Wms.Contracts
 {
     /// <summary>
     /// The warehouse's storage jobs (StorageService in PelbeRex.Wms.Services): the warehouse sites' root
     /// addresses, express orders and stock-in details of purchases, the freight of transport boxes and
-    /// the freight mail. Members whose parameter types no part declares yet (StockOutTypes,
-    /// PackageSources) wait with those types.
+    /// the freight mail. Members whose parameter types no part declares yet (StockOutTypes) wait
+    /// with those types.
     /// </summary>
     public interface IStorageService
     {
@@ -54,6 +55,12 @@ namespace Mellatec.Wms.Contracts
         /// Adds a purchase's items to the express order already registered under unique_id.
         /// </summary>
         bool SaveExpressOrder(ErpEntities db, PurchaseOrder purchaseOrder, List<PurchaseItem> items, List<ExpressOrders2PurchaseItems> express_orders_2_purchase_order_items, Guid unique_id, DateTime sent_on, long created_by_id, string created_by_name, Guid page_id);
+
+        /// <summary>
+        /// Registers a new express order (parcel) of the purchase by the company and its number, with
+        /// the purchase's items in it.
+        /// </summary>
+        bool SaveExpressOrder(ErpEntities db, PurchaseOrder purchaseOrder, List<PurchaseItem> items, List<ExpressOrders2PurchaseItems> express_orders_2_purchase_order_items, byte stock_in_mode_id, long express_company_id, string express_order_no, DateTime sent_on, long created_by_id, string created_by_name, Guid page_id, PackageSources pack_source_id);
 
         /// <summary>
         /// The budgeted freight of a cross-border (CTW) order number.

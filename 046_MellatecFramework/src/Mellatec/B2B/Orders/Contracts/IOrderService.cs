@@ -1,6 +1,8 @@
 using System;
 using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using TransportPackage = Mellatec.Data.SqlClient.TransportPackage;
 
 namespace Mellatec.B2B.Orders.Contracts
 {
