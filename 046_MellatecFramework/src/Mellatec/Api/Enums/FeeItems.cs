@@ -4,7 +4,8 @@ namespace Mellatec.Api.Enums
     /// A fee item of a finance detail row (Settlement2FinanceDetails.FeeItem, OrderItem2FinanceDetails.FeeItem and the
     /// other item details), stored as a tinyint. It holds the members that 021, 023 and 029 name; their numbers are this
     /// code's own, as no caller writes one of them as a number, but for InsuranceFee: 025's SqlOrderEntity and 028's
-    /// FreightReturnCalculator read the insurance fee of an order's OrderItem2FinanceDetails as fee item 17.
+    /// FreightReturnCalculator read the insurance fee of an order's OrderItem2FinanceDetails as fee item 17. 包装盒费 (a packing box, which
+    /// 024's OrderService charges per order as a FeeTruck) comes after the others.
     /// </summary>
     public enum FeeItems : byte
     {
@@ -50,6 +51,7 @@ namespace Mellatec.Api.Enums
         Refund = 40,
         AbroadFreight = 41,
         PurchaseService = 42,
-        TaiVat = 43
+        TaiVat = 43,
+        包装盒费 = 44
     }
 }

@@ -2,10 +2,25 @@ namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// 客户订单状态: the status codes of a customer order and its items (CustomerOrders.Status,
-    /// CustomerOrderItems.Status), as OrderStatusService.UpdateOrderStatusForRedis takes them. The
-    /// named codes (客服分配订单, 等待采购提交订单 ...) come with OrderService, their first reader.
+    /// CustomerOrderItems.Status), as OrderStatusService.UpdateOrderStatusForRedis takes them, under
+    /// the names 024's OrderService gives them. The ids are those of DIC.MemberOrdersStatus, which no
+    /// code gives; they are numbered here once for all the enums that name a customer order's or item's
+    /// status (Data.SqlClient.CustomerOrderStatus, Api.Enums MemberOrdersStatus, GoodsStatus,
+    /// OrderItemStatus, MallOrderStatus), in the order an order goes through them: 1 需分拣审核 (sorted for
+    /// audit), 2 客服分配订单 (audit CS assigned), 3 等待客服分配订单 (waiting to be handed to purchasing), 4
+    /// 等待采购提交订单 / WaitingForBuy / 待采购 (waiting to be bought), 5 BeingDelivered (shipped by the seller),
+    /// 6 WaitingForReviewQC (at the warehouse, waiting for QC), 7 待仓库发货 / WaitingStockOut (waiting to
+    /// leave the warehouse), 8 已出库 / OutOfStorage / InTransit (left the warehouse, on its way), 9 已取消
+    /// (cancelled).
     /// </summary>
     public enum CustomerOrderStatus : byte
     {
+        需分拣审核 = 1,
+        客服分配订单 = 2,
+        等待客服分配订单 = 3,
+        等待采购提交订单 = 4,
+        待仓库发货 = 7,
+        已出库 = 8,
+        已取消 = 9
     }
 }

@@ -1,0 +1,18 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// Where a customer order item's goods stand (CustomerOrderItem.Status) once its purchase order is
+    /// paid: 待采购. The ids are those of DIC.MemberOrdersStatus, which no code gives; they are numbered
+    /// here once for all the enums that name a customer order's or item's status
+    /// (Data.SqlClient.CustomerOrderStatus, Api.Enums MemberOrdersStatus, GoodsStatus, OrderItemStatus,
+    /// MallOrderStatus), in the order an order goes through them: 1 需分拣审核 (sorted for audit), 2 客服分配订单
+    /// (audit CS assigned), 3 等待客服分配订单 (waiting to be handed to purchasing), 4 等待采购提交订单 / WaitingForBuy
+    /// / 待采购 (waiting to be bought), 5 BeingDelivered (shipped by the seller), 6 WaitingForReviewQC (at
+    /// the warehouse, waiting for QC), 7 待仓库发货 / WaitingStockOut (waiting to leave the warehouse), 8
+    /// 已出库 / OutOfStorage / InTransit (left the warehouse, on its way), 9 已取消 (cancelled).
+    /// </summary>
+    public enum GoodsStatus : byte
+    {
+        待采购 = 4
+    }
+}
