@@ -30,5 +30,17 @@ namespace Mellatec.Basic.Contracts
         /// direction asked for; one between a currency and itself.
         /// </summary>
         Mellatec.Api.Domain.ExchangeRate GetExchangeRate(Mellatec.Api.Enums.ExchangeRateLevels level, Mellatec.Api.Enums.ExchangeDirections direction, string from_currency, string to_currency, string language);
+        /// <summary>
+        /// The rate from RMB to the currency of the web site (its default currency) that a customer
+        /// of it pays in; the customer may be unknown (null).
+        /// </summary>
+        Mellatec.Api.Domain.ExchangeRate GetExchangeRate(long? customerId, int website_id);
+
+        /// <summary>
+        /// The logistics company that a synchronised system (e.g. "同步淘宝订单", the Taobao sync)
+        /// names by the name it shows: its name, Chinese or English name, abbreviation or one of its
+        /// aliases; the country is the one whose couriers the name is of.
+        /// </summary>
+        Mellatec.Api.Domain.Company GetLogisticCompanyBySynSystem(string company_name, string country_code, string sync_system);
     }
 }

@@ -91,5 +91,52 @@ namespace Mellatec.Basic.Services
                 return new Mellatec.Api.Domain.ExchangeRate { Rate = detail.Rate, CustomerRate = detail.CustomerRate ?? detail.Rate };
             }
         }
+
+        /// <summary>
+        /// The rate (level Shop, direction ToDestination) from RMB to the web site's default
+        /// currency (FrontWebsites.DefaultCurrencyCode); an unknown web site throws. The customer
+        /// does not change the rate.
+        /// </summary>
+        public Mellatec.Api.Domain.ExchangeRate GetExchangeRate(long? customerId, int website_id)
+        {
+            string currency;
+            using (ErpEntities db = new ErpEntities())
+            {
+                var website = db.FrontWebsites.FirstOrDefault(w => w.WebsiteId == website_id);
+                if (website == null)
+                {
+                    throw new MellatecException("No web site " + website_id + ".");
+                }
+                currency = website.DefaultCurrencyCode;
+            }
+            return GetExchangeRate(Mellatec.Api.Enums.ExchangeRateLevels.Shop, Mellatec.Api.Enums.ExchangeDirections.ToDestination, "RMB", currency, "CN");
+        }
+
+        /// <summary>
+        /// The logistics company, not deleted, whose CompanyName, CnName, EnName or AbbreviationName
+        /// is the name (trimmed), else the one with a CompanyAlias row of that name. None throws,
+        /// naming the system that asked and the country.
+        /// </summary>
+        public Mellatec.Api.Domain.Company GetLogisticCompanyBySynSystem(string company_name, string country_code, string sync_system)
+        {
+            string name = (company_name ?? string.Empty).Trim();
+            using (ErpEntities db = new ErpEntities())
+            {
+                var company = db.Companies.Where(c => c.DeletionStateCode == 0)
+                                  .FirstOrDefault(c => c.CompanyName == name || c.CnName == name || c.EnName == name || c.AbbreviationName == name)
+                              ?? db.Companies.Where(c => c.DeletionStateCode == 0)
+                                  .FirstOrDefault(c => c.CompanyAlias.Any(a => a.CompanyAlias == name));
+                if (company == null)
+                {
+                    throw new MellatecException(sync_system + ": no logistics company named " + name + " (" + country_code + ").");
+                }
+                return new Mellatec.Api.Domain.Company
+                {
+                    CompanyId = company.CompanyId,
+                    CompanyName = company.CompanyName,
+                    CompanyIcon = company.Icon
+                };
+            }
+        }
     }
 }

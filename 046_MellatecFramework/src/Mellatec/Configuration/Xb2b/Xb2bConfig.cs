@@ -34,6 +34,26 @@ namespace Mellatec.Configuration.Xb2b
             get { return Read("FinanceManagementRootPath"); }
         }
 
+        public string CustomerOrdersRootPath
+        {
+            get { return Read("CustomerOrdersRootPath"); }
+        }
+
+        public string PurchaseOrdersRootPath
+        {
+            get { return Read("PurchaseOrdersRootPath"); }
+        }
+
+        public string SellerOrderRootPath
+        {
+            get { return Read("SellerOrderRootPath"); }
+        }
+
+        public string FrontSiteRootPath
+        {
+            get { return Read("FrontSiteRootPath"); }
+        }
+
         private static string Read(string name)
         {
             return ConfigurationManager.AppSettings["Xb2b:" + name] ?? string.Empty;
