@@ -6163,10 +6163,14 @@ CONSTRAINT [PK_OrderItem2Discounts] PRIMARY KEY ([Id])
 )
 GO
 CREATE TABLE [dbo].[OrderItemDeclaredInfos] (
-[ID] tinyint NOT NULL,
+[Id] uniqueidentifier NOT NULL,
 [HSCode] nvarchar(max) NULL,
 [OrderItemId] bigint NOT NULL,
-CONSTRAINT [PK_OrderItemDeclaredInfos] PRIMARY KEY ([ID])
+[ProductDescription] nvarchar(max) NULL,
+[DeclaredName] nvarchar(max) NULL,
+[Unit] tinyint NULL,
+[CreatedOn] datetime NULL,
+CONSTRAINT [PK_OrderItemDeclaredInfos] PRIMARY KEY ([Id])
 )
 GO
 CREATE TABLE [dbo].[OrderSyncTraces] (
@@ -6730,7 +6734,7 @@ CREATE TABLE [dbo].[SyncAliOrderRecords] (
 [LastSyncOn] datetime NULL,
 [OutTradeSN] nvarchar(max) NOT NULL,
 [PaymentOn] datetime NULL,
-[Status] tinyint NOT NULL,
+[Status] nvarchar(max) NOT NULL,
 CONSTRAINT [PK_SyncAliOrderRecords] PRIMARY KEY ([UniqueId])
 )
 GO

@@ -11,7 +11,7 @@ namespace Mellatec.Data.SqlClient
     [Serializable()]
     [DataContract(IsReference=true)]
     [EdmEntityType(NamespaceName="PelbeRex_DevelopeModel", Name="Mall")]
-    public class Mall : EntityObject
+    public partial class Mall : EntityObject
     {
         #region Factory Method
         /// <summary>

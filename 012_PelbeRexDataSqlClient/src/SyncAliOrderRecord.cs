@@ -25,7 +25,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="freight">Initial value of the Freight property.</param>
         /// <param name="outTradeSN">Initial value of the OutTradeSN property.</param>
         /// <param name="status">Initial value of the Status property.</param>
-        public static SyncAliOrderRecord CreateSyncAliOrderRecord(global::System.Guid uniqueId, global::System.Decimal amount, global::System.String expressNo, global::System.Decimal freight, global::System.String outTradeSN, global::System.Byte status)
+        public static SyncAliOrderRecord CreateSyncAliOrderRecord(global::System.Guid uniqueId, global::System.Decimal amount, global::System.String expressNo, global::System.Decimal freight, global::System.String outTradeSN, global::System.String status)
         {
             SyncAliOrderRecord syncAliOrderRecord = new SyncAliOrderRecord();
             syncAliOrderRecord.UniqueId = uniqueId;
@@ -289,7 +289,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Byte Status
+        public global::System.String Status
         {
             get
             {
@@ -299,13 +299,13 @@ namespace Mellatec.Data.SqlClient
             {
                 OnStatusChanging(value);
                 ReportPropertyChanging("Status");
-                _Status = StructuralObject.SetValidValue(value, "Status");
+                _Status = StructuralObject.SetValidValue(value, false, "Status");
                 ReportPropertyChanged("Status");
                 OnStatusChanged();
             }
         }
-        private global::System.Byte _Status;
-        partial void OnStatusChanging(global::System.Byte value);
+        private global::System.String _Status;
+        partial void OnStatusChanging(global::System.String value);
         partial void OnStatusChanged();
 
         #endregion
