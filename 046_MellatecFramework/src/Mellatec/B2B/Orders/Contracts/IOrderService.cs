@@ -9,7 +9,7 @@ namespace Mellatec.B2B.Orders.Contracts
     /// <summary>
     /// The customer and purchase order service (OrderService in PelbeRex.Orders.Services): the
     /// members that the order API, the warehouse web site, the WMS services, the web controls and
-    /// 024's workers call.
+    /// 024's workers call, and the Orders API's Taobao sync.
     /// </summary>
     public interface IOrderService
     {
@@ -46,5 +46,22 @@ namespace Mellatec.B2B.Orders.Contracts
         Mellatec.Data.SqlClient.CustomerOrder GetCustomerOrderByBoxId(ErpEntities db, Guid box_unique_id);
 
         int GetPurchaseOrderItemsTotalQuantity(ErpEntities db, string order_no);
+
+        /// <summary>
+        /// Saves what the Taobao sync assistant read of a Taobao order (state, payment, parcels) on
+        /// its purchase order; the text tells what was done.
+        /// </summary>
+        string SysTaobaoOrders(TaobaoOrder order);
+
+        /// <summary>
+        /// Moves the customer orders and their items from one status to another, in the caller's
+        /// context (saved by the caller).
+        /// </summary>
+        void UpdateCustomerOrderStatus(long[] customer_order_ids, Mellatec.Api.Enums.MemberOrdersStatus customer_order_current_status, Mellatec.Api.Enums.MemberOrdersStatus customer_order_target_status, long[] customer_order_item_ids, Mellatec.Api.Enums.MemberOrdersStatus customer_order_item_current_status, Mellatec.Api.Enums.MemberOrdersStatus customer_order_item_target_status, DateTime last_modified_on, ErpEntities db);
+
+        /// <summary>
+        /// Adds a line to the customer order's trace in the caller's context (saved by the caller).
+        /// </summary>
+        bool AddCustomerOrderTraceMessage(ErpEntities db, CustomerOrder customer_order, Mellatec.Api.MessageFormats message_format, string param_1, string param_2, string param_3, string param_4, string param_5, string param_6, int operator_id, string operator_name);
     }
 }
