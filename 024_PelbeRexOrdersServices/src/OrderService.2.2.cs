@@ -8,19 +8,21 @@ using Mellatec.B2B.Orders.Contracts;
 using Mellatec.Data;
 using Mellatec.Data.SqlClient;
 using Mellatec.Email.Services;
-using Mellatec.Framework.Configuration;
 using Mellatec.Messages;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
-using Mellatec.Service;
-using Mellatec.Utilities.Constants;
-using Mellatec.Utilities.Exceptions;
 using Mellatec.Utilities.Helpers;
-using Mellatec.ViewModel;
 using Mellatec.Passport.Contracts;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Rights;
 using Mellatec.Trace.ServerSide;
+using FeeItem = Mellatec.Api.Enums.FeeItems;
+using PaymentType = Mellatec.Api.Enums.FinancePaymentTypes;
+using FeeType = Mellatec.Api.Enums.FinanceFeeTypes;
+using FeeStatus = Mellatec.Api.Enums.FinanceFeeStatuss;
+using FeeCreateType = Mellatec.Api.Enums.FinanceCreateTypes;
+using FreightCaculateModes = Mellatec.Api.Enums.FreightCalculateModes;
+using PurchaseGoodsStatus = Mellatec.Api.Enums.PurchaseGoodsStatus;
 
 
 namespace PelbeRex.Orders.Services

@@ -3,19 +3,17 @@ using System.Collections.Generic;
 using System.Linq;
 using Mellatec;
 using Mellatec.B2B.Orders.Contracts;
-using Mellatec.B2B.Orders.Contracts.Messages;
 using System.Data.SqlClient;
 using System.Data;
 using Mellatec.Data.SqlClient;
 using Mellatec.Utilities.Helpers;
-using Mellatec.Utilities.Application;
-using Mellatec.B2B.Orders.Contracts.Messages.ItemFreight;
 using Mellatec.Api.Domain;
-using Mellatec.B2B.Orders.Functions.Common;
 using Mellatec.Basic.Contracts;
 using System.Text.RegularExpressions;
 using Mellatec.Api;
-using Mellatec.Exceptions;
+using AccessorialService = Mellatec.Api.Domain.AccessorialService;
+using Customer = Mellatec.Api.Domain.Customer;
+using CustomerOrderItem = Mellatec.Api.Domain.CustomerOrderItem;
 
 namespace PelbeRex.Orders.Services
 {

@@ -13,6 +13,8 @@ using System.Configuration;
 using Mellatec.Data.SaleService.SqlClient;
 using Mellatec.Configuration.Xb2b;
 using Mellatec.Api.Domain;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using OrderItemsAuditType = Mellatec.Api.Enums.OrderItemsAuditTypes;
 
 namespace PelbeRex.Orders.Services
 {

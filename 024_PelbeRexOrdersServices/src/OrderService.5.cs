@@ -8,12 +8,6 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec;
 using Mellatec.Basic.Contracts;
 using Mellatec.Api.Enums;
-using Mellatec.Data.Tools;
-using Mellatec.B2B.Catalogs.Contracts;
-using Mellatec.Server.Services.DataContracts;
-using Mellatec.B2B.Logistics.Contracts;
-using Mellatec.Server.Services.DataContracts.Orders;
-using Mellatec.Server.Services.ReportModels.TransportNotice;
 using Mellatec.Utilities;
 using PelbeRex.Orders.Core;
 

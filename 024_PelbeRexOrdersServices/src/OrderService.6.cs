@@ -6,23 +6,15 @@ using System.Data.Entity;
 
 using Mellatec.Data.SqlClient;
 using System.Data.Entity.Core.Objects;
-using Mellatec.Domain;
 using Mellatec.Messages;
 using System.Web;
-using Mellatec.Framework.Context;
 using Mellatec.Api;
-using Mellatec.Frameworks;
 using System.Transactions;
 using System.ComponentModel;
-using Mellatec.Api.Enum;
-using Mellatec.ShoppingOrders.Contracts.Activity;
 
 using system = System.Data.SqlClient;
 using System.Net.Http;
-using Mellatec.Passport.Client.Contract;
 using Newtonsoft.Json;
-using Mellatec.B2B.Shoppingcart.Contracts;
-using Mellatec.Payments.Server;
 using Mellatec.Api.Domain;
 
 namespace PelbeRex.Orders.Services

@@ -9,36 +9,16 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec.Server.Services;
 using Mellatec.Api.Response;
 using Mellatec.Api.Domain;
-using Mellatec.Utilities.Data;
 using Mellatec.Api;
 using Mellatec;
 using Pelberex.Shop.Data.SqlClient;
 using Mellatec.B2B.Orders.Contracts;
 using PelbeRex.Orders.Core;
-using Mellatec.Api.Domain.QyWeChat;
-using Mellatec.PassportService;
-using Mellatec.WebCrawler.Service.Contracts;
-using Loda.NetOceanSDKLib;
 using Mellatec.Api.Enums;
 using Mellatec.Api.Request;
-using Mellatec.Api.Request.Amazon;
 using Newtonsoft.Json;
-using Mellatec.Api.Domain.ExpressOrders;
-using Mellatec.Email.Services.Contracts;
-using Mellatec.Utilities.Processor;
-using Mellatec.Api.Request.LongDistancePayment;
-using Mellatec.Data.SqlClient.DTO;
-using Mellatec.Data.SqlClient.SaleSalve;
 using Mellatec.Utilities;
-using Mellatec.Framework.InteractiveMarketing.WebChat;
-using Mellatec.Api.Request.MQ;
-using Mellatec.Trace.ServerSide.Public;
-using Mellatec.Api.Request.Trace;
-using Mellatec.Api.Model.Trace;
-using PelbeRex.Orders.Api.Response;
-using PelbeRex.Ocean.SDKDataLib;
-using PelbeRex.Orders.Core.MSBap;
-using PelbeRex.Orders.Core.MSBap.Bap;
+using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
 
 namespace PelbeRex.Orders.Services
 {

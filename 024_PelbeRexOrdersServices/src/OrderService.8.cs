@@ -7,12 +7,9 @@ using Mellatec.Api.Rights;
 using Mellatec.B2B.Orders.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Email.Services;
-using Mellatec.Framework.Contracts;
 using Mellatec.Passport.Contracts;
 using Mellatec.Server.Services;
-using Mellatec.Service;
 using Mellatec.Utilities.Helpers;
-using Mellatec.ViewModel;
 using System.Configuration;
 using System.Net;
 

@@ -9,8 +9,9 @@ using Mellatec.Server.Services;
 using Mellatec.Api.Enums;
 using Mellatec.Basic.Contracts;
 using System.Linq.Expressions;
-using Mellatec.Dispatch.Contracts;
 using Mellatec.Utilities.Helpers;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using TransportPackage = Mellatec.Data.SqlClient.TransportPackage;
 
 namespace PelbeRex.Orders.Services
 {
