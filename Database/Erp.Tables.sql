@@ -4952,6 +4952,7 @@ CREATE TABLE [dbo].[AbroadTransportationRoutes] (
 [UniqueId] uniqueidentifier NOT NULL,
 [DeletionStateCode] tinyint NOT NULL,
 [IsSelf] bit NOT NULL,
+[RouteCode] nvarchar(max) NULL,
 [RouteName] nvarchar(max) NULL,
 [WebsiteId] int NOT NULL,
 CONSTRAINT [PK_AbroadTransportationRoutes] PRIMARY KEY ([UniqueId])
@@ -6231,9 +6232,13 @@ GO
 CREATE TABLE [dbo].[PackageCombineRecords] (
 [UniqueId] uniqueidentifier NOT NULL,
 [CalculateFreight] datetime NULL,
+[CreatedByName] nvarchar(max) NULL,
+[CreatedOn] datetime NOT NULL,
 [CustomerCode] nvarchar(max) NULL,
+[EndTime] datetime NOT NULL,
 [IsEnd] bit NOT NULL,
 [Remark] nvarchar(max) NULL,
+[StartTime] datetime NOT NULL,
 [StockOutOn] datetime NULL,
 [WarehouseId] int NOT NULL,
 CONSTRAINT [PK_PackageCombineRecords] PRIMARY KEY ([UniqueId])
@@ -9239,7 +9244,7 @@ CREATE TABLE [dbo].[OutOfStorageRecords] (
 [DeletionStateCode] tinyint NOT NULL,
 [FreightCost] decimal(18,4) NULL,
 [IsNormal] bit NOT NULL,
-[LocationId] bigint NOT NULL,
+[LocationId] bigint NULL,
 [ModifiedById] bigint NOT NULL,
 [ModifiedByName] nvarchar(max) NOT NULL,
 [ModifiedOn] datetime NOT NULL,
@@ -9272,7 +9277,7 @@ CREATE TABLE [logistics].[ProductStocks] (
 [DeletionStateCode] tinyint NOT NULL,
 [FreightCost] decimal(18,4) NULL,
 [IsLock] bit NOT NULL,
-[LocationId] bigint NOT NULL,
+[LocationId] bigint NULL,
 [Price] decimal(18,4) NULL,
 CONSTRAINT [PK_ProductStocks] PRIMARY KEY ([ID])
 )

@@ -23,6 +23,8 @@ using FeeStatus = Mellatec.Api.Enums.FinanceFeeStatuss;
 using FeeCreateType = Mellatec.Api.Enums.FinanceCreateTypes;
 using FreightCaculateModes = Mellatec.Api.Enums.FreightCalculateModes;
 using PurchaseGoodsStatus = Mellatec.Api.Enums.PurchaseGoodsStatus;
+using DeletionStates = Mellatec.Api.Enums.DeletionStates;
+using PurchaseFinancialStatus = Mellatec.Api.Enums.PurchaseFinancialStatus;
 
 
 namespace PelbeRex.Orders.Services

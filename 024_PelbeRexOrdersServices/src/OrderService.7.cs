@@ -19,6 +19,7 @@ using Mellatec.Api.Request;
 using Newtonsoft.Json;
 using Mellatec.Utilities;
 using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
+using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
 
 namespace PelbeRex.Orders.Services
 {

@@ -3,12 +3,14 @@ using System.Linq;
 using Mellatec;
 using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
-using Mellatec.Data.SqlClient.StoredProcFunctions;
+using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
+using ReturnOrderItem = Mellatec.Data.SqlClient.ReturnOrderItem;
 using Mellatec.Framework;
-using Mellatec.Framework.MellatecSystem;
+using LangModule = Mellatec.Api.MessageModule;
 using Mellatec.Server;
 using Mellatec.Server.Services;
 using Mellatec.Utilities;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Wms.Core
 {

@@ -1,25 +1,18 @@
 namespace Mellatec.Api.Enums
 {
     /// <summary>
-    /// Where a customer order or item stands (CustomerOrder.Status, CustomerOrderItem.Status), under
-    /// the names 024's OrderService and 029's StorageService give it. The ids are those of
-    /// DIC.MemberOrdersStatus, which no code gives; they are numbered here once for all the enums that
-    /// name a customer order's or item's status (Data.SqlClient.CustomerOrderStatus, Api.Enums
-    /// MemberOrdersStatus, GoodsStatus, OrderItemStatus, MallOrderStatus), in the order an order goes
-    /// through them: 1 需分拣审核 (sorted for audit), 2 客服分配订单 (audit CS assigned), 3 等待客服分配订单 (waiting to
-    /// be handed to purchasing), 4 等待采购提交订单 / WaitingForBuy / 待采购 (waiting to be bought), 5 已下单
-    /// (ordered from the seller), 6 BeingDelivered / 卖家已发货 (shipped by the seller), 7
-    /// WaitingForReviewQC (at the warehouse, waiting for QC), 8 商品待组织发货 (checked, waiting to be made
-    /// ready to ship), 9 待仓库发货 / WaitingStockOut (waiting to leave the warehouse), 10 已出库 /
-    /// OutOfStorage / InTransit (left the warehouse, on its way), 11 已取消 (cancelled).
+    /// Where a customer order or its item stands (CustomerOrder.Status and CustomerOrderItem.Status,
+    /// the ids of dbo.MemberOrdersStatus) as the warehouse moves it when a seller's parcel is entered:
+    /// ordered, waiting to be bought, shipped by the seller, waiting for QC review, goods waiting to
+    /// be sent on, being delivered. No code gives the ids; they are numbered here in that order.
     /// </summary>
     public enum MemberOrdersStatus : byte
     {
-        WaitingForBuy = 4,
-        已下单 = 5,
-        BeingDelivered = 6,
-        卖家已发货 = 6,
-        WaitingForReviewQC = 7,
-        商品待组织发货 = 8
+        已下单 = 1,
+        WaitingForBuy = 2,
+        卖家已发货 = 3,
+        WaitingForReviewQC = 4,
+        商品待组织发货 = 5,
+        BeingDelivered = 6
     }
 }

@@ -2,26 +2,25 @@ namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// 客户订单状态: the status codes of a customer order and its items (CustomerOrders.Status,
-    /// CustomerOrderItems.Status), as OrderStatusService.UpdateOrderStatusForRedis takes them, under
-    /// the names 024's OrderService gives them. The ids are those of DIC.MemberOrdersStatus, which no
-    /// code gives; they are numbered here once for all the enums that name a customer order's or item's
-    /// status (Data.SqlClient.CustomerOrderStatus, Api.Enums MemberOrdersStatus, GoodsStatus,
-    /// OrderItemStatus, MallOrderStatus), in the order an order goes through them: 1 需分拣审核 (sorted for
-    /// audit), 2 客服分配订单 (audit CS assigned), 3 等待客服分配订单 (waiting to be handed to purchasing), 4
-    /// 等待采购提交订单 / WaitingForBuy / 待采购 (waiting to be bought), 5 已下单 (ordered from the seller), 6
-    /// BeingDelivered / 卖家已发货 (shipped by the seller), 7 WaitingForReviewQC (at the warehouse, waiting
-    /// for QC), 8 商品待组织发货 (checked, waiting to be made ready to ship), 9 待仓库发货 / WaitingStockOut
-    /// (waiting to leave the warehouse), 10 已出库 / OutOfStorage / InTransit (left the warehouse, on its
-    /// way), 11 已取消 (cancelled).
+    /// CustomerOrderItems.Status), as OrderStatusService.UpdateOrderStatusForRedis takes them.
+    /// Payment and Finish are the bounds PayService.PayForCustomerOrder pays between (after
+    /// Payment, before Finish); their numbers are this code's own, on the scale of
+    /// Mellatec.Api.Enums.CustomerOrderItemStatus, as an order's status is its items' least. The
+    /// named codes of 024's OrderService are numbered here on that scale, as no code gives their
+    /// ids: the audit and its CS assignment come before Payment; waiting for purchasing, waiting for
+    /// the warehouse to ship and shipped out (which OrderService lists as still to be paid) lie
+    /// between Payment and Finish; a cancelled order is 99, as the items' Closed.
     /// </summary>
     public enum CustomerOrderStatus : byte
     {
         需分拣审核 = 1,
         客服分配订单 = 2,
         等待客服分配订单 = 3,
-        等待采购提交订单 = 4,
-        待仓库发货 = 9,
-        已出库 = 10,
-        已取消 = 11
+        Payment = 10,
+        等待采购提交订单 = 11,
+        待仓库发货 = 12,
+        已出库 = 13,
+        Finish = 20,
+        已取消 = 99
     }
 }

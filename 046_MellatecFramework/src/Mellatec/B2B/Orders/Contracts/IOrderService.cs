@@ -48,16 +48,16 @@ namespace Mellatec.B2B.Orders.Contracts
         int GetPurchaseOrderItemsTotalQuantity(ErpEntities db, string order_no);
 
         /// <summary>
+        /// The status of the given customer orders and items, from a current to a target
+        /// MemberOrdersStatus, on the caller's context (029's SaveExpressOrder calls it).
+        /// </summary>
+        void UpdateCustomerOrderStatus(long[] customer_order_ids, Mellatec.Api.Enums.MemberOrdersStatus customer_order_current_status, Mellatec.Api.Enums.MemberOrdersStatus customer_order_target_status, long[] customer_order_item_ids, Mellatec.Api.Enums.MemberOrdersStatus customer_order_item_current_status, Mellatec.Api.Enums.MemberOrdersStatus customer_order_item_target_status, DateTime last_modified_on, ErpEntities db);
+
+        /// <summary>
         /// Saves what the Taobao sync assistant read of a Taobao order (state, payment, parcels) on
         /// its purchase order; the text tells what was done.
         /// </summary>
         string SysTaobaoOrders(TaobaoOrder order);
-
-        /// <summary>
-        /// Moves the customer orders and their items from one status to another, in the caller's
-        /// context (saved by the caller).
-        /// </summary>
-        void UpdateCustomerOrderStatus(long[] customer_order_ids, Mellatec.Api.Enums.MemberOrdersStatus customer_order_current_status, Mellatec.Api.Enums.MemberOrdersStatus customer_order_target_status, long[] customer_order_item_ids, Mellatec.Api.Enums.MemberOrdersStatus customer_order_item_current_status, Mellatec.Api.Enums.MemberOrdersStatus customer_order_item_target_status, DateTime last_modified_on, ErpEntities db);
 
         /// <summary>
         /// Adds a line to the customer order's trace in the caller's context (saved by the caller).
