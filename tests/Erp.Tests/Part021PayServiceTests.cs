@@ -10,6 +10,7 @@ using PelbeRex.Finance.Services;
 using Xunit;
 using Customer = Mellatec.Data.SqlClient.Customer;
 using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace Erp.Tests
 {

@@ -13,6 +13,7 @@ using Xunit;
 using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
 using ReturnOrderItem = Mellatec.Data.SqlClient.ReturnOrderItem;
 using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace Erp.Tests
 {
