@@ -1,0 +1,160 @@
+using System;
+using System.Linq;
+using Mellatec;
+using Mellatec.Api.Domain;
+using Mellatec.Api.Enums;
+using Mellatec.Data.SqlClient;
+using Mellatec.Server.Services;
+using PelbeRex.Orders.Services;
+using Xunit;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
+
+namespace Erp.Tests
+{
+    /// <summary>
+    /// 024's OrderService on the SQL Server stand-in: a customer order's status moved one step at a
+    /// time, the customer's confirmation of receipt, and the cancelling of an order.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class Part024OrderServiceTests
+    {
+        private readonly string erp;
+
+        public Part024OrderServiceTests(SqlServerFixture sql)
+        {
+            erp = sql.Entity("PelbeRex_DevelopeModel");
+            ExeConfiguration.Keep();
+            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", erp);
+            MellatecContext.Current.User = new BackgroundUser { UserId = 9, NativeName = "cs" };
+        }
+
+        // An order of a new customer in the status, last modified at the time, with one item per status given.
+        private CustomerOrder Order(byte status, DateTime modified, params byte[] itemStatuses)
+        {
+            using (var db = new ErpEntities(erp))
+            {
+                var order = SqlServerFixture.New<CustomerOrder>(o =>
+                {
+                    o.OrderNo = "O" + Guid.NewGuid().ToString("N").Substring(0, 10);
+                    o.CustomerId = 1000 + DateTime.Now.Ticks % 100000;
+                    o.CustomerName = "Somchai";
+                    o.Status = status;
+                    o.ModifiedOn = modified;
+                    o.PaidAmount = 0m;
+                });
+                foreach (var s in itemStatuses)
+                {
+                    order.CustomerOrderItems.Add(SqlServerFixture.New<CustomerOrderItem>(i => { i.Quantity = 2; i.Status = s; i.GoodsName = "Shirt"; }));
+                }
+                db.CustomerOrders.AddObject(order);
+                db.SaveChanges();
+                return order;
+            }
+        }
+
+        private void StatusRow(byte id, string name)
+        {
+            using (var db = new ErpEntities(erp))
+            {
+                if (!db.MemberOrdersStatus.Any(s => s.ID == id))
+                {
+                    db.MemberOrdersStatus.AddObject(new MemberOrdersStatu { ID = id, CnName = name });
+                    db.SaveChanges();
+                }
+            }
+        }
+
+        [Fact]
+        public void AMemberOrderMovesOneStepForwardFromTheStateLastReadAndIsTraced()
+        {
+            var modified = new DateTime(2026, 3, 1, 10, 0, 0);
+            StatusRow((byte)MemberOrdersStatus.WaitingForBuy, "待采购");
+            var order = Order((byte)MemberOrdersStatus.WaitingForBuy, modified);
+            var service = new OrderService();
+
+            using (var db = new ErpEntities(erp))
+            {
+                Assert.Contains("跨越", Assert.Throws<Exception>(() => service.UpdateMemberOrderStatus(order.OrderNo, MemberOrdersStatus.WaitingForReviewQC, modified, 9, "cs", db)).Message);
+                Assert.Contains("改回", Assert.Throws<Exception>(() => service.UpdateMemberOrderStatus(order.OrderNo, MemberOrdersStatus.已下单, modified, 9, "cs", db)).Message);
+                Assert.Contains("他人改动", Assert.Throws<Exception>(() => service.UpdateMemberOrderStatus(order.OrderNo, MemberOrdersStatus.卖家已发货, modified.AddMinutes(-5), 9, "cs", db)).Message);
+
+                Assert.True(service.UpdateMemberOrderStatus(order.OrderNo, MemberOrdersStatus.卖家已发货, modified, 9, "cs", db));
+                db.SaveChanges();
+            }
+
+            using (var db = new ErpEntities(erp))
+            {
+                var saved = db.CustomerOrders.Single(o => o.OrderId == order.OrderId);
+                Assert.Equal((byte)MemberOrdersStatus.卖家已发货, saved.Status);
+                Assert.Equal("cs", saved.ModifiedByName);
+                var trace = db.CustomerOrderTraces.Single(t => t.OrderId == order.OrderId);
+                Assert.Equal(7, trace.OrderTraceMessageFormatId);
+                Assert.Equal("cs", trace.Param1);
+            }
+        }
+
+        [Fact]
+        public void ReceiptIsConfirmedOnlyOnceEveryItemIsDeliveredAndThenClosesItsPurchases()
+        {
+            var waiting = Order(180, DateTime.Now, 185, 170);
+            var service = new OrderService();
+            Assert.Throws<MellatecException>(() => service.ConfirmReceipt(waiting.OrderId, waiting.CustomerId, "TH"));
+
+            var delivered = Order(180, DateTime.Now, 185, 190);
+            long purchaseItemId;
+            using (var db = new ErpEntities(erp))
+            {
+                var item = db.CustomerOrderItems.First(i => i.OrderId == delivered.OrderId);
+                var purchase = SqlServerFixture.New<PurchaseOrder>(p => { p.PurchaseOrderNo = "P" + delivered.OrderNo; p.CustomerOrderNo = delivered.OrderNo; p.PurchaseGoodsStatuId = 5; });
+                var purchaseItem = SqlServerFixture.New<PurchaseItem>(p => { p.PurchaseQuantity = 2; p.PurchaseItemGoodsStatuId = 5; p.OrderGoodId = item.ItemId; });
+                purchase.PurchaseItems.Add(purchaseItem);
+                item.PurchaseItems.Add(purchaseItem);
+                db.PurchaseOrders.AddObject(purchase);
+                db.SaveChanges();
+                purchaseItemId = purchaseItem.PurchaseItemId;
+            }
+
+            var response = service.ConfirmReceipt(delivered.OrderId, delivered.CustomerId, "TH");
+
+            Assert.Equal(delivered.OrderNo, response.Order.OrderNo);
+            using (var db = new ErpEntities(erp))
+            {
+                Assert.Equal(200, db.CustomerOrders.Single(o => o.OrderId == delivered.OrderId).Status);
+                Assert.All(db.CustomerOrderItems.Where(i => i.OrderId == delivered.OrderId).ToList(), i => Assert.Equal(200, i.Status));
+                var purchaseItem = db.PurchaseItems.Include("PurchaseOrder").Single(p => p.PurchaseItemId == purchaseItemId);
+                Assert.Equal(200, purchaseItem.PurchaseItemGoodsStatuId);
+                Assert.Equal(200, purchaseItem.PurchaseOrder.PurchaseGoodsStatuId);
+                Assert.NotNull(db.CustomerOrders.Single(o => o.OrderId == delivered.OrderId).orderConfirmOn);
+            }
+        }
+
+        [Fact]
+        public void OnlyTheCustomersUnpaidOrderIsCancelledWithItsItems()
+        {
+            var order = Order((byte)CustomerOrderStatus.需分拣审核, DateTime.Now, (byte)CustomerOrderStatus.需分拣审核, (byte)CustomerOrderStatus.需分拣审核);
+            var paid = Order((byte)CustomerOrderStatus.需分拣审核, DateTime.Now, (byte)CustomerOrderStatus.需分拣审核);
+            using (var db = new ErpEntities(erp))
+            {
+                db.CustomerOrders.Single(o => o.OrderId == paid.OrderId).PaidAmount = 50m;
+                db.SaveChanges();
+            }
+            var service = new OrderService();
+
+            Assert.False(service.CancelCustomerOrder(order.UniqueId, order.CustomerId + 1, true, 3));
+            Assert.False(service.CancelCustomerOrder(paid.UniqueId, paid.CustomerId, true, 3));
+            Assert.True(service.CancelCustomerOrder(order.UniqueId, order.CustomerId, true, 3));
+            Assert.False(service.CancelCustomerOrder(order.UniqueId, order.CustomerId, false));
+
+            using (var db = new ErpEntities(erp))
+            {
+                Assert.Equal((byte)CustomerOrderStatus.已取消, db.CustomerOrders.Single(o => o.OrderId == order.OrderId).Status);
+                Assert.All(db.CustomerOrderItems.Where(i => i.OrderId == order.OrderId).ToList(), i => Assert.Equal((byte)CustomerOrderStatus.已取消, i.Status));
+                Assert.Equal((byte)CustomerOrderStatus.需分拣审核, db.CustomerOrders.Single(o => o.OrderId == paid.OrderId).Status);
+                var trace = db.CustomerOrderTraces.Single(t => t.OrderId == order.OrderId);
+                Assert.Equal("Somchai", trace.Param1);
+                Assert.Equal("3", trace.Param2);
+            }
+        }
+    }
+}
