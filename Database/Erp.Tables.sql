@@ -10271,6 +10271,7 @@ CREATE TABLE [trade].[CustomerOrderItems] (
 [MakePaymentStatuId] tinyint NULL,
 [MakeupPaymentOn] datetime NULL,
 [IsSnyc] bit NOT NULL,
+[IsNeedRepurchase] bit NOT NULL DEFAULT 0,
 [LocalActualAmount] decimal(18,4) NULL,
 [HaveEvaluation] bit NULL,
 [RemarkImg] nvarchar(max) NULL,

@@ -1292,6 +1292,27 @@ namespace Mellatec.Data.SqlClient
         }
         private global::System.Boolean _IsSnyc;
         
+        /// <summary>
+        /// Whether the item is to be bought again (a repurchase): only its top-level purchase
+        /// items (ParentId null) then count as bought.
+        /// </summary>
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [DataMember()]
+        public global::System.Boolean IsNeedRepurchase
+        {
+            get
+            {
+                return _IsNeedRepurchase;
+            }
+            set
+            {
+                this.ReportPropertyChanging("IsNeedRepurchase");
+                _IsNeedRepurchase = StructuralObject.SetValidValue(value, "IsNeedRepurchase");
+                this.ReportPropertyChanged("IsNeedRepurchase");
+            }
+        }
+        private global::System.Boolean _IsNeedRepurchase;
+        
         [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public global::System.Nullable<global::System.Decimal> LocalActualAmount
