@@ -1,31 +1,23 @@
 using PelbeRex.Orders.Core;
 using Mellatec;
-using Mellatec.Buffering;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
-using Mellatec.Server.Services.Orders;
 using Mellatec.Services.Contracts.B2B.Orders;
 using Mellatec.Utilities;
 using Mellatec.Api;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
-using Mellatec.Api.Enums.Zero000;
 using Mellatec.Messages;
-using Mellatec.Messages.CustomerOrder;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Mellatec.UnitOfWork;
-using Mellatec.Model;
-using Mellatec.Server.Services.Contracts.B2B;
 using Mellatec.Api.Request;
 using Mellatec.Api.Response;
-using Mellatec.Extesions;
-using Mellatec.Messages.PurchaseOrder;
-using Mellatec.Server.Services.Contracts.StockOrder;
-using Mellatec.Api.DistributionService.GuangxuGo;
-using Mellatec.Provider.GGSOAP;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
+using ReturnOrderItem = Mellatec.Data.SqlClient.ReturnOrderItem;
 
 namespace PelbeRex.Orders.Services
 {

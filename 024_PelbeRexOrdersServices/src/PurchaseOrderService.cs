@@ -182,7 +182,7 @@ namespace PelbeRex.Orders.Services
             db.PurchaseOrders.DeleteObject(po);
             // The customer order trace is added through the same context, so it is saved together
             // with the deletions.
-            Kernel.GetService<IOrderService>().AddCustomerOrderTraceMessage(db, customerOrder, MessageFormats.PurchaseItemDeleted, MellatecContext.Current.User.NativeName, DateTime.Now.ToString(), po.PurchaseOrderNo, null, null, null, MellatecContext.Current.User.UserId, MellatecContext.Current.User.NativeName);
+            Kernel.GetService<IOrderService>().AddCustomerOrderTraceMessage(db, customerOrder, MessageFormats.PurchaseItemDeleted, MellatecContext.Current.User.NativeName, DateTime.Now.ToString(), po.PurchaseOrderNo, null, null, null, Convert.ToInt32(MellatecContext.Current.User.UserId), MellatecContext.Current.User.NativeName);
         }
     }
 }
