@@ -12,6 +12,8 @@ using Mellatec.Data;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Wms.Contracts;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Wms.Services
 {

@@ -14,6 +14,9 @@ using Mellatec.Data;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Wms.Contracts;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using AsyncWorkerSetting = Mellatec.Api.Domain.AsyncWorkerSetting;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Wms.Services
 {

@@ -5,8 +5,9 @@ namespace Mellatec.Api.Domain
 {
     /// <summary>
     /// An item of a customer order as the order services and APIs hand it out: the goods, the
-    /// asked, purchased and audited price and quantity, the cross-border freight, its status, the
-    /// cabinets it was loaded into, and what a return takes back.
+    /// asked, purchased and audited price and quantity (and the price in RMB), the cross-border freight,
+    /// its status, the cabinets it was loaded into, and what a return takes back (quantity, reason,
+    /// remark and pictures).
     /// </summary>
     [Serializable]
     public class CustomerOrderItem
@@ -38,6 +39,8 @@ namespace Mellatec.Api.Domain
         public string ItemMemo { get; set; }
 
         public decimal Price { get; set; }
+
+        public decimal? CnPrice { get; set; }
 
         public int Quantity { get; set; }
 
@@ -79,9 +82,21 @@ namespace Mellatec.Api.Domain
 
         public int ReturnQuantity { get; set; }
 
-        public int ReturnReasonId { get; set; }
+        public byte ReturnReasonId { get; set; }
 
         public decimal ReturnAmount { get; set; }
+
+        public string Remark { get; set; }
+
+        public string ReturnImg1 { get; set; }
+
+        public string ReturnImg2 { get; set; }
+
+        public string ReturnImg3 { get; set; }
+
+        public string ReturnImg4 { get; set; }
+
+        public string ReturnImg5 { get; set; }
 
         public long CreatedById { get; set; }
 
