@@ -6165,10 +6165,14 @@ CONSTRAINT [PK_OrderItem2Discounts] PRIMARY KEY ([Id])
 )
 GO
 CREATE TABLE [dbo].[OrderItemDeclaredInfos] (
-[ID] tinyint NOT NULL,
+[Id] uniqueidentifier NOT NULL,
 [HSCode] nvarchar(max) NULL,
 [OrderItemId] bigint NOT NULL,
-CONSTRAINT [PK_OrderItemDeclaredInfos] PRIMARY KEY ([ID])
+[ProductDescription] nvarchar(max) NULL,
+[DeclaredName] nvarchar(max) NULL,
+[Unit] tinyint NULL,
+[CreatedOn] datetime NULL,
+CONSTRAINT [PK_OrderItemDeclaredInfos] PRIMARY KEY ([Id])
 )
 GO
 CREATE TABLE [dbo].[OrderSyncTraces] (
@@ -6736,7 +6740,7 @@ CREATE TABLE [dbo].[SyncAliOrderRecords] (
 [LastSyncOn] datetime NULL,
 [OutTradeSN] nvarchar(max) NOT NULL,
 [PaymentOn] datetime NULL,
-[Status] tinyint NOT NULL,
+[Status] nvarchar(max) NOT NULL,
 CONSTRAINT [PK_SyncAliOrderRecords] PRIMARY KEY ([UniqueId])
 )
 GO
@@ -10267,6 +10271,7 @@ CREATE TABLE [trade].[CustomerOrderItems] (
 [MakePaymentStatuId] tinyint NULL,
 [MakeupPaymentOn] datetime NULL,
 [IsSnyc] bit NOT NULL,
+[IsNeedRepurchase] bit NOT NULL DEFAULT 0,
 [LocalActualAmount] decimal(18,4) NULL,
 [HaveEvaluation] bit NULL,
 [RemarkImg] nvarchar(max) NULL,

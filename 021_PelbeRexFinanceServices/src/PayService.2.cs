@@ -18,6 +18,7 @@ using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
 using MakePaymentStatu = Mellatec.Api.Enums.MakePaymentStatu;
 using PurchaseGoodsStatu = Mellatec.Api.Enums.PurchaseGoodsStatu;
 using PurchaseOrderType = Mellatec.Api.Enums.PurchaseOrderType;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 namespace PelbeRex.Finance.Services
 {
     public partial class PayService : IPayService

@@ -15,6 +15,7 @@ using Mellatec.Configuration;
 using Mellatec.Finance.Contracts;
 using Mellatec.Data.Marketing.SqlClient;
 using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Finance.Services
 {

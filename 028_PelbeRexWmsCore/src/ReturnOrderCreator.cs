@@ -10,6 +10,7 @@ using LangModule = Mellatec.Api.MessageModule;
 using Mellatec.Server;
 using Mellatec.Server.Services;
 using Mellatec.Utilities;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Wms.Core
 {

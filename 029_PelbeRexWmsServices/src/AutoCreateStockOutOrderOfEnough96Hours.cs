@@ -16,6 +16,7 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec.Wms.Contracts;
 using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
 using AsyncWorkerSetting = Mellatec.Api.Domain.AsyncWorkerSetting;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Wms.Services
 {

@@ -15,6 +15,7 @@ using FeeItem = PelbeRex.Wms.Core.FeeItem;
 using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
 using ReturnOrderItem = Mellatec.Data.SqlClient.ReturnOrderItem;
 using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Wms.Services
 {
