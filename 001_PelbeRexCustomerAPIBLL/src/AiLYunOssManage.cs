@@ -89,6 +89,22 @@ namespace PelbeRex.CustomerAPI.BLL
 
 
         /// <summary>
+        /// 上传object(文件的字节),返回Url
+        /// </summary>
+        /// <param name="customerId"></param>
+        /// <param name="bytes"></param>
+        public string PutObjectGetUrl(long customerId, byte[] bytes)
+        {
+            var path = "CustomerAddress/" + customerId + "/";
+            var filename = Guid.NewGuid().ToString() + ".png";
+            using (MemoryStream memoryStream = new MemoryStream(bytes))
+            {
+                _ossClient.PutObject(OssConfig.BucketName, path + filename, memoryStream);
+                return OssConfig.GetOssUrl(path + filename);
+            }
+        }
+
+        /// <summary>
         /// 获取AccessToken
         /// </summary>
         /// <returns></returns>

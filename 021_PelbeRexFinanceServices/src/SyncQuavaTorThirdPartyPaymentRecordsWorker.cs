@@ -1,6 +1,5 @@
 using PelbeRex.Data.Finance.SqlClient;
 using PelbeRex.Finance.Core.Contants;
-using PelbeRex.Finance.Core.Helpers;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel;
@@ -8,7 +7,6 @@ using System.Linq;
 using System.Web.Configuration;
 using Mellatec;
 using Mellatec.Api.Domain.ThirdPartyPayment;
-using Mellatec.Api.Domain.ThirdPartyPayment.Wing;
 using Mellatec.Api.Request;
 using Mellatec.Api.Response;
 using Mellatec.Data.QuavaTor.SqlClient;
@@ -17,7 +15,6 @@ using Mellatec.Portal.Model.Enums;
 using Mellatec.Portal.Utils;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
-using Mellatec.Utilities.Files;
 using Mellatec.Utilities.Helpers;
 
 namespace PelbeRex.Finance.Services

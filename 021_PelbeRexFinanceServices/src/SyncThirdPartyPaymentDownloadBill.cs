@@ -14,7 +14,6 @@ using Mellatec.Portal.Model.Enums;
 using Mellatec.Portal.Utils;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
-using Mellatec.Trace.ServerSide.Public;
 
 namespace PelbeRex.Finance.Services
 {

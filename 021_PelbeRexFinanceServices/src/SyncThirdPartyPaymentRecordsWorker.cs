@@ -1,5 +1,4 @@
 using PelbeRex.Data.Finance.SqlClient;
-using PelbeRex.Finance.Contracts;
 using PelbeRex.Finance.ServicesBLL;
 using Newtonsoft.Json;
 using System;
@@ -16,7 +15,6 @@ using Mellatec.Api.Response;
 using Mellatec.Basic.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Finance.Contracts;
-using Mellatec.Finance.Services;
 using Mellatec.Portal.Model.Enums;
 using Mellatec.Portal.Utils;
 using Mellatec.Server.Services;

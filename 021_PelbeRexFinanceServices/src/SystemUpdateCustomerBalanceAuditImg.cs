@@ -5,6 +5,7 @@ using System.Text;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
+using PelbeRex.CustomerAPI.BLL;
 
 namespace PelbeRex.Finance.Services
 {
