@@ -15,6 +15,9 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Framework;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
+using Storage = Mellatec.Api.Domain.Storage;
+using Warehouse = Mellatec.Data.Passport.SqlClient.Warehouse;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
 
 namespace PelbeRex.Wms.Core
 {
