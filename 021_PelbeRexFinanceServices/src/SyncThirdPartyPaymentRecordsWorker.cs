@@ -593,7 +593,7 @@ namespace PelbeRex.Finance.Services
                                     }
 
                                     string waybillNo = string.Empty;//运单号
-                                    var chinaBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == box.BoxSerialNo && p.TargetWarehouseId != null && p.DeletionStateCode == (byte)Mellatec.Data.SqlClient.DeletionStates.Original);
+                                    var chinaBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == box.BoxSerialNo && p.TargetWarehouseId != null && p.DeletionStateCode == (byte)Mellatec.Api.Enums.DeletionStates.Original);
                                     if (chinaBox != null)
                                     {
                                         var stockInTh = db.StockInOrders.FirstOrDefault(p => p.BoxId == chinaBox.BoxId && p.CustomerOrderNo != null && p.CustomerOrderNo != "");
