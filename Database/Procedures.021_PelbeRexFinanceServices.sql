@@ -35,3 +35,16 @@ BEGIN
     ORDER BY t.RowNo
 END
 GO
+
+-- SyncThirdPartyPaymentDownloadBill, after a day's MPay running water is stored: each record not yet checked whose order
+-- number a third-party balance audit check record names is marked checked and linked to that record.
+CREATE PROCEDURE [dbo].[UpdateBalanceAuditThirdPaymentCheckRecords]
+AS
+BEGIN
+    UPDATE dbo.ThirdPartyPaymentRunningWaterRecords
+    SET CheckedOn = GETDATE(), CheckedByName = N'System',
+        RecordId = (SELECT MIN(c.UniqueId) FROM dbo.ThirdPartyBalanceAuditCheckRecords c WHERE c.OutOrderNo = ThirdPartyPaymentRunningWaterRecords.OutOrderNo)
+    WHERE CheckedOn IS NULL
+      AND EXISTS (SELECT 1 FROM dbo.ThirdPartyBalanceAuditCheckRecords c WHERE c.OutOrderNo = ThirdPartyPaymentRunningWaterRecords.OutOrderNo)
+END
+GO

@@ -1,4 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading.Tasks;
 using System.Configuration;
 using System.Data.Entity;
 using System.Linq;
@@ -10,6 +16,8 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Finance.Contracts;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
+using Newtonsoft.Json;
+using PelbeRex.Data.Finance.SqlClient;
 using PelbeRex.Finance.Services;
 using Xunit;
 
@@ -142,6 +150,82 @@ namespace Erp.Tests
             Assert.Equal(60m, service.GetMallBalance(9021, "KHR"));
             Assert.Equal(6.75m, service.GetMallBalance(9021, "USD"));
             Assert.Equal(0m, service.GetMallBalance(9021, "EUR"));
+        }
+    }
+
+    /// <summary>
+    /// 021's SyncThirdPartyPaymentDownloadBill on the SQL Server stand-in, with the payment gateway (OtherPayUrl)
+    /// answered by the test.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class Part021PaymentDownloadBillTests
+    {
+        private readonly string finance;
+
+        public Part021PaymentDownloadBillTests(SqlServerFixture sql)
+        {
+            finance = sql.Entity("PelbeRex_Finance");
+            ExeConfiguration.Keep();
+            SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
+            SqlServerFixture.Configure("PelbeRex_FinanceEntities", finance);
+            MellatecContext.Current.User = new BackgroundUser { UserId = 7, NativeName = "cashier" };
+        }
+
+        [Fact]
+        public void TheDaysSinceTheLatestRecordAreDownloadedOnceEachAndCheckedAgainstTheAudits()
+        {
+            DateTime yesterday = DateTime.Today.AddDays(-1);
+            using (var db = new PelbeRex_FinanceEntities(finance))
+            {
+                db.ThirdPartyPaymentRunningWaterRecords.AddObject(SqlServerFixture.New<ThirdPartyPaymentRunningWaterRecord>(r =>
+                {
+                    r.ID = Guid.NewGuid(); r.PaymentType = "MPay"; r.OutOrderNo = "MP-OLD"; r.OperationOn = yesterday; r.OperationType = "Consume"; r.Amount = 5m;
+                }));
+                db.ThirdPartyBalanceAuditCheckRecords.AddObject(SqlServerFixture.New<ThirdPartyBalanceAuditCheckRecord>(c =>
+                {
+                    c.UniqueId = Guid.NewGuid(); c.BalanceAuditNo = "BA1"; c.OutOrderNo = "MP-NEW"; c.StatuId = 1;
+                }));
+                db.SaveChanges();
+            }
+
+            var asked = new List<string>();
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add("http://127.0.0.1:18049/");
+                listener.Start();
+                var serve = Task.Run(() =>
+                {
+                    var context = listener.GetContext();
+                    using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                        asked.Add(context.Request.HttpMethod + " " + context.Request.Url.AbsolutePath + " " + reader.ReadToEnd());
+                    byte[] body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new
+                    {
+                        RecordList = new[]
+                        {
+                            new { PayTime = yesterday.AddHours(9), InOrderNo = "MP-OLD", PayType = "QR", Amount = 5m, Fee = 0m },
+                            new { PayTime = yesterday.AddHours(10), InOrderNo = "MP-NEW", PayType = "QR", Amount = 12.5m, Fee = 0.1m }
+                        }
+                    }));
+                    context.Response.ContentType = "application/json";
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                });
+
+                new SyncThirdPartyPaymentDownloadBill().Run(new BackgroundWorker { WorkerReportsProgress = true });
+                Assert.True(serve.Wait(TimeSpan.FromSeconds(10)));
+            }
+
+            Assert.Equal(new[] { "POST /api/RunningWaterRecord " + JsonConvert.SerializeObject(new { DateString = yesterday.ToString("yyyyMMdd"), Type = "SUCCESS" }) }, asked);
+            using (var db = new PelbeRex_FinanceEntities(finance))
+            {
+                Assert.Equal(1, db.ThirdPartyPaymentRunningWaterRecords.Count(r => r.OutOrderNo == "MP-OLD"));
+                var added = db.ThirdPartyPaymentRunningWaterRecords.Single(r => r.OutOrderNo == "MP-NEW");
+                Assert.Equal(12.5m, added.Amount);
+                Assert.Equal("SUCCESS", added.Status);
+                Assert.Equal(yesterday.AddHours(10), added.OperationOn);
+                Assert.Contains("<订单号>MP-NEW</订单号>", added.Result);
+                Assert.NotNull(added.CheckedOn);
+            }
         }
     }
 }
