@@ -10,6 +10,7 @@ namespace Mellatec.Api.Enums
     {
         Unpaid = 1,
         WaitPayment = 2,
+        Refunded = 3,
         Pending = 4,
         Wait = 5,
         WaitingAudit = 6,

@@ -13,6 +13,7 @@ namespace Mellatec.Api.Enums
         PurchaseTypePlus = 5,
         PurchaseCloseTransaction = 6,
         CloseOrder = 7,
-        WarehouseReturns = 8
+        WarehouseReturns = 8,
+        FreightPay = 9
     }
 }
