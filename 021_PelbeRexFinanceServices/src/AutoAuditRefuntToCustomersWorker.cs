@@ -5,30 +5,28 @@ using System.Linq;
 using System.Text;
 using System.Web;
 using Mellatec;
-using Mellatec.Aops.Entities;
 using Mellatec.Configuration;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Data.SqlClient;
-using Mellatec.WebSite.AspxPage;
 using Mellatec.Data;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Core.Objects.DataClasses;
 using System.Data;
 using System.Net.Http;
-using Mellatec.Server.Services.Contracts.OrderEntities;
 using PelbeRex.Finance.Services;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
 using Mellatec.Api;
-using Mellatec.Api.Requests;
-using Mellatec.Server.Services.ReceiptXPPEntites;
 using Mellatec.Portal.ApiClient;
-using Mellatec.Portal.Model;
 using Newtonsoft.Json;
 using PelbeRex.Finance.ServicesBLL;
 using PelbeRex.Finance.Core;
 using System.Web.Script.Serialization;
+using FeeItems = Mellatec.Api.Enums.FeeItems;
+using OrderSource = Mellatec.Api.Enums.CustomerOrderSources;
+using RefundStatus = Mellatec.Api.Enums.RefundPaymentStatus;
+using ReturnOrderType = Mellatec.Api.Enums.ReturnOrderTypes;
 
 namespace PelbeRex.Finance.Services
 {
