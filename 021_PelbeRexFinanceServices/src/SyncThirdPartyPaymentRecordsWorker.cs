@@ -1,5 +1,4 @@
 using PelbeRex.Data.Finance.SqlClient;
-using PelbeRex.Finance.Contracts;
 using PelbeRex.Finance.ServicesBLL;
 using Newtonsoft.Json;
 using System;
@@ -16,7 +15,6 @@ using Mellatec.Api.Response;
 using Mellatec.Basic.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Finance.Contracts;
-using Mellatec.Finance.Services;
 using Mellatec.Portal.Model.Enums;
 using Mellatec.Portal.Utils;
 using Mellatec.Server.Services;
@@ -595,7 +593,7 @@ namespace PelbeRex.Finance.Services
                                     }
 
                                     string waybillNo = string.Empty;//运单号
-                                    var chinaBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == box.BoxSerialNo && p.TargetWarehouseId != null && p.DeletionStateCode == (byte)Mellatec.Data.SqlClient.DeletionStates.Original);
+                                    var chinaBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == box.BoxSerialNo && p.TargetWarehouseId != null && p.DeletionStateCode == (byte)Mellatec.Api.Enums.DeletionStates.Original);
                                     if (chinaBox != null)
                                     {
                                         var stockInTh = db.StockInOrders.FirstOrDefault(p => p.BoxId == chinaBox.BoxId && p.CustomerOrderNo != null && p.CustomerOrderNo != "");
