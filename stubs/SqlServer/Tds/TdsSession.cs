@@ -1,5 +1,7 @@
 // SQL Server stand-in: one client connection. Reads TDS messages (PRELOGIN, LOGIN7, SQL batch, RPC,
-// transaction manager requests, attention), hands them to the Engine, and sends back the tokens.
+// transaction manager requests, attention), hands them to the Engine, and sends back the tokens. With MARS
+// (asked for at pre-login) the messages after login come in SMP sessions (SmpConnection.cs) that share the
+// connection's Engine, and so its transaction.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,6 +20,7 @@ namespace SqlServerStandIn.Tds
         readonly int spid;
         int packetSize = 4096;
         byte packetId;
+        bool mars;
         Engine engine;
 
         public TdsSession(TcpClient client, Database db, int spid)
@@ -32,25 +35,16 @@ namespace SqlServerStandIn.Tds
         {
             try
             {
+                var header = new byte[8];
                 while (true)
                 {
-                    var (type, status, payload) = ReadMessage();
+                    if (!ReadExactly(header, 0, 8)) return;
+                    // after login a MARS connection carries SMP packets (SMID 0x53) instead of TDS packets
+                    if (mars && header[0] == SmpConnection.Smid) { new SmpConnection(this, stream).Run(header); return; }
+                    var (type, status, payload) = ReadMessage(header);
                     if (payload == null) return;
-                    if ((status & 0x18) != 0) engine?.Reset();   // RESETCONNECTION / RESETCONNECTIONSKIPTRAN
-                    switch (type)
-                    {
-                        case PreLogin: Send(PreLoginResponse()); break;
-                        case Login7: Send(Login(payload)); break;
-                        case SqlBatch: Send(Batch(payload)); break;
-                        case Rpc: Send(RpcRequest(payload)); break;
-                        case TransactionManager: Send(Tm(payload)); break;
-                        case Attention:
-                            var a = new TokenWriter();
-                            a.Done(TokenWriter.DoneToken, TokenWriter.DoneAttention, 0, 0);
-                            Send(a.Finish());
-                            break;
-                        default: throw new InvalidDataException("TDS message type " + type + " is not supported.");
-                    }
+                    foreach (var packet in Packets(Handle(type, status, payload), ref packetId)) stream.Write(packet, 0, packet.Length);
+                    stream.Flush();
                 }
             }
             catch (IOException) { }
@@ -62,27 +56,43 @@ namespace SqlServerStandIn.Tds
             }
         }
 
-        (byte, byte, byte[]) ReadMessage()
+        /// <summary>Answers one request message (of the connection, or of one of its MARS sessions): the response's token stream.</summary>
+        internal byte[] Handle(byte type, byte status, byte[] payload)
         {
-            var body = new MemoryStream();
-            var header = new byte[8];
-            byte type = 0, status0 = 0;
-            bool first = true;
-            while (true)
+            if ((status & 0x18) != 0) engine?.Reset();   // RESETCONNECTION / RESETCONNECTIONSKIPTRAN
+            switch (type)
             {
-                if (!ReadExactly(header, 8)) return (0, 0, null);
-                int len = (header[2] << 8) | header[3];
-                var data = new byte[len - 8];
-                if (!ReadExactly(data, data.Length)) return (0, 0, null);
-                if (first) { type = header[0]; status0 = header[1]; first = false; }
-                body.Write(data);
-                if ((header[1] & 0x01) != 0) return (type, status0, body.ToArray());
+                case PreLogin: return PreLoginResponse(payload);
+                case Login7: return Login(payload);
+                case SqlBatch: return Batch(payload);
+                case Rpc: return RpcRequest(payload);
+                case TransactionManager: return Tm(payload);
+                case Attention:
+                    var a = new TokenWriter();
+                    a.Done(TokenWriter.DoneToken, TokenWriter.DoneAttention, 0, 0);
+                    return a.Finish();
+                default: throw new InvalidDataException("TDS message type " + type + " is not supported.");
             }
         }
 
-        bool ReadExactly(byte[] b, int n)
+        (byte, byte, byte[]) ReadMessage(byte[] header)
         {
-            int off = 0;
+            var body = new MemoryStream();
+            byte type = header[0], status0 = header[1];
+            while (true)
+            {
+                int len = (header[2] << 8) | header[3];
+                var data = new byte[len - 8];
+                if (!ReadExactly(data, 0, data.Length)) return (0, 0, null);
+                body.Write(data);
+                if ((header[1] & 0x01) != 0) return (type, status0, body.ToArray());
+                if (!ReadExactly(header, 0, 8)) return (0, 0, null);
+            }
+        }
+
+        internal bool ReadExactly(byte[] b, int off, int n)
+        {
+            n += off;
             while (off < n)
             {
                 int r = stream.Read(b, off, n - off);
@@ -92,8 +102,10 @@ namespace SqlServerStandIn.Tds
             return true;
         }
 
-        void Send(byte[] data)
+        /// <summary>The TDS packets (of the negotiated size) that carry one response.</summary>
+        internal List<byte[]> Packets(byte[] data, ref byte id)
         {
+            var list = new List<byte[]>();
             int max = packetSize - 8, off = 0;
             do
             {
@@ -103,20 +115,23 @@ namespace SqlServerStandIn.Tds
                 p[1] = (byte)(off + n >= data.Length ? 0x01 : 0x00);
                 p[2] = (byte)((n + 8) >> 8); p[3] = (byte)(n + 8);
                 p[4] = (byte)(spid >> 8); p[5] = (byte)spid;
-                p[6] = ++packetId;
+                p[6] = ++id;
                 Array.Copy(data, off, p, 8, n);
-                stream.Write(p, 0, p.Length);
+                list.Add(p);
                 off += n;
             } while (off < data.Length);
-            stream.Flush();
+            return list;
         }
 
-        static byte[] PreLoginResponse()
+        byte[] PreLoginResponse(byte[] request)
         {
-            // VERSION (6 bytes), ENCRYPTION = NOT_SUP, INSTOPT = 0, MARS = 0, terminator
+            // MARS is on when the client asks for it (option 4 of its PRE-LOGIN)
+            for (int i = 0; i + 4 < request.Length && request[i] != 0xFF; i += 5)
+                if (request[i] == 4 && ((request[i + 1] << 8) | request[i + 2]) < request.Length) mars = request[(request[i + 1] << 8) | request[i + 2]] == 1;
+            // VERSION (6 bytes), ENCRYPTION = NOT_SUP, INSTOPT = 0, MARS, terminator
             var opts = new (byte Token, byte[] Data)[]
             {
-                (0, new byte[] { 11, 0, 0x0C, 0x38, 0, 0 }), (1, new byte[] { 2 }), (2, new byte[] { 0 }), (4, new byte[] { 0 })
+                (0, new byte[] { 11, 0, 0x0C, 0x38, 0, 0 }), (1, new byte[] { 2 }), (2, new byte[] { 0 }), (4, new byte[] { (byte)(mars ? 1 : 0) })
             };
             var ms = new MemoryStream();
             int offset = opts.Length * 5 + 1;
