@@ -94,3 +94,34 @@ BEGIN
     ORDER BY a.SortOrder, a.AccountId
 END
 GO
+
+-- The table type of the photos of a parcel's claim: one ExpressPic (the photo's OSS path) a row, the column that 027's
+-- ClaimUnownedPackages page gives its table.
+CREATE TYPE [dbo].[udt_ExpressPicList] AS TABLE (
+    [ExpressPic] nvarchar(500) NULL
+)
+GO
+
+-- ClaimUnownedPackagesManage.OperActionPackagesManage (027's ClaimUnownedPackages page also passes @Remark): a customer's
+-- claim of an unowned parcel by its express number, written as a claim in status 1 (waiting for approval, the status in
+-- which 027's detail page approves or rejects it) by the operator, with its photos (the rows of @udt_ExpressPicList).
+-- Answers one row: OkStaus 0 and an empty StatusErrorcode. The claims table keeps no parcel name (@PackageName).
+CREATE PROCEDURE [dbo].[OperActionClaimUnownedPackages]
+    @ExpressNo nvarchar(100),
+    @CustomerId bigint,
+    @PackageName nvarchar(200),
+    @OperUserId bigint,
+    @OperUserName nvarchar(50),
+    @udt_ExpressPicList [dbo].[udt_ExpressPicList] READONLY,
+    @Remark nvarchar(500) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Id uniqueidentifier = NEWID()
+    INSERT INTO dbo.ClaimUnownedPackages (Id, CustomerId, ExpressNo, ModifiedById, ModifiedByName, ModifiedOn, PrintedById, Remark, StatuId)
+    VALUES (@Id, @CustomerId, @ExpressNo, @OperUserId, @OperUserName, GETDATE(), 0, @Remark, 1)
+    INSERT INTO dbo.ClaimUnownedPackagePics (PackageId, PicOssPath)
+    SELECT @Id, p.ExpressPic FROM @udt_ExpressPicList p WHERE p.ExpressPic IS NOT NULL AND p.ExpressPic <> ''
+    SELECT 0 AS OkStaus, '' AS StatusErrorcode
+END
+GO

@@ -123,3 +123,12 @@ CREATE TABLE [dbo].[ShippingMarks] (
 CONSTRAINT [PK_ShippingMarks] PRIMARY KEY ([WebsiteId], [FreightTypeId], [WarehouseId])
 )
 GO
+-- The photos of a claim of an unowned parcel (025 ClaimUnownedPackagesManage: dbo.OperActionClaimUnownedPackages writes them,
+-- dbo.GetClaimUnownedPackagesList returns them as table 1, PackageId being the claim's Id).
+CREATE TABLE [dbo].[ClaimUnownedPackagePics] (
+[Id] int IDENTITY(1,1) NOT NULL,
+[PackageId] uniqueidentifier NOT NULL,
+[PicOssPath] nvarchar(500) NOT NULL,
+CONSTRAINT [PK_ClaimUnownedPackagePics] PRIMARY KEY ([Id])
+)
+GO

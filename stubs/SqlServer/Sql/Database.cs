@@ -17,6 +17,7 @@ namespace SqlServerStandIn.Sql
         public readonly ConcurrentDictionary<string, Procedure> Procedures = new ConcurrentDictionary<string, Procedure>(StringComparer.OrdinalIgnoreCase);
         public readonly ConcurrentDictionary<string, string> ColumnTypes = new ConcurrentDictionary<string, string>(StringComparer.OrdinalIgnoreCase);   // by column name alone (the last table's)
         public readonly ConcurrentDictionary<string, Dictionary<string, string>> TableColumns = new ConcurrentDictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);   // by table, then column
+        public readonly ConcurrentDictionary<string, List<(string Name, string Type)>> TableTypes = new ConcurrentDictionary<string, List<(string, string)>>(StringComparer.OrdinalIgnoreCase);   // by type name without schema
         public readonly ISet<string> BigIdentity = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public string Name = "Erp";
 
@@ -61,6 +62,7 @@ namespace SqlServerStandIn.Sql
                         foreach (var s in block.Body)
                         {
                             if (s is CreateProcStmt cp) Procedures[cp.Proc.Name] = cp.Proc;
+                            else if (s is SqlStmt q && AddTableType(q.Tokens)) { }
                             else if (runScripts) engine.Run(s);
                         }
                     }
@@ -71,6 +73,38 @@ namespace SqlServerStandIn.Sql
                 }
             }
             Console.WriteLine("Loaded {0} procedures from {1}", Procedures.Count, folder);
+        }
+
+        /// <summary>CREATE TYPE name AS TABLE (column type, ...): keeps the table type's columns (for table-valued parameters);
+        /// false for any other statement.</summary>
+        public bool AddTableType(List<Token> t)
+        {
+            if (t.Count < 2 || !t[0].Is("CREATE") || !t[1].Is("TYPE")) return false;
+            int i = 2;
+            string name = null;
+            while (i < t.Count && !t[i].Is("AS")) { if (t[i].IsIdent) name = t[i].Text; i++; }
+            if (i + 2 >= t.Count || !t[i + 1].Is("TABLE") || !t[i + 2].IsOp("(")) return true;   // an alias type: nothing to keep
+            var columns = new List<(string, string)>();
+            var def = new List<Token>();
+            int depth = 0;
+            for (i += 3; i < t.Count; i++)
+            {
+                if (t[i].IsOp("(")) depth++;
+                if (t[i].IsOp(")") && depth-- == 0 || t[i].IsOp(",") && depth == 0)
+                {
+                    if (def.Count > 1 && !new[] { "PRIMARY", "UNIQUE", "INDEX", "CONSTRAINT", "CHECK" }.Any(w => def[0].Is(w)))
+                    {
+                        var type = def.Skip(1).TakeWhile(k => !new[] { "NULL", "NOT", "PRIMARY", "UNIQUE", "DEFAULT", "IDENTITY", "CHECK", "COLLATE" }.Any(w => k.Is(w)));
+                        columns.Add((def[0].Text, string.Concat(type.Select(k => k.Text))));
+                    }
+                    def.Clear();
+                    if (depth < 0) break;
+                    continue;
+                }
+                def.Add(t[i]);
+            }
+            TableTypes[name] = columns;
+            return true;
         }
     }
 }

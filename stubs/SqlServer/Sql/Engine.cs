@@ -18,7 +18,10 @@ namespace SqlServerStandIn.Sql
         void Transaction(byte envType, long oldId, long newId);
     }
 
-    sealed class Var { public SqlType Type; public object Value = DBNull.Value; }
+    sealed class Var { public SqlType Type; public object Value = DBNull.Value; public string Table; }   // Table: the SQLite table of a table-valued parameter
+
+    /// <summary>The value of a table-valued parameter: the type's name as the client gives it, each column's type, the rows.</summary>
+    sealed class TableValue { public string TypeName; public List<SqlType> Types = new List<SqlType>(); public List<object[]> Rows = new List<object[]>(); }
 
     sealed class Scope
     {
@@ -71,19 +74,22 @@ namespace SqlServerStandIn.Sql
         public void ExecuteSql(string sql, string declarations, List<(string Name, object Value, SqlType Type, bool Output)> args, Dictionary<string, object> outputs)
         {
             var scope = new Scope { InProc = true };
-            var declared = Declarations(declarations);
+            var tableTypes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            var declared = Declarations(declarations, tableTypes);
             foreach (var a in args)
             {
                 declared.TryGetValue(a.Name, out var t);
+                if (a.Value is TableValue tv) { scope.Vars[a.Name] = TableParameter(a.Name, tableTypes.GetValueOrDefault(a.Name), tv); continue; }
                 var type = t ?? a.Type;
                 scope.Vars[a.Name] = new Var { Type = type, Value = type != null ? type.ToSqlite(a.Value) : SqlType.PlainToSqlite(a.Value) };
             }
             foreach (var d in declared) if (!scope.Vars.ContainsKey(d.Key)) throw new TsqlException(8178, "The parameterized query expects the parameter '" + d.Key + "', which was not supplied.");
-            Exec(db.Parse(sql), scope);
+            try { Exec(db.Parse(sql), scope); }
+            finally { DropTables(scope); }
             foreach (var a in args) if (a.Output) outputs[a.Name] = scope.Vars[a.Name].Value;
         }
 
-        static Dictionary<string, SqlType> Declarations(string decl)
+        static Dictionary<string, SqlType> Declarations(string decl, Dictionary<string, string> typeNames)
         {
             var r = new Dictionary<string, SqlType>(StringComparer.OrdinalIgnoreCase);
             if (string.IsNullOrWhiteSpace(decl)) return r;
@@ -93,8 +99,9 @@ namespace SqlServerStandIn.Sql
                 if (toks[i].Kind != TokKind.Variable) continue;
                 int j = i + 1, d = 0;
                 var type = new List<Token>();
-                while (j < toks.Count && !(d == 0 && toks[j].IsOp(","))) { if (toks[j].IsOp("(")) d++; if (toks[j].IsOp(")")) d--; if (!toks[j].Is("OUTPUT") && !toks[j].Is("OUT")) type.Add(toks[j]); j++; }
-                r[toks[i].Text] = SqlType.Parse(string.Concat(type.Select(x => x.Text)));
+                while (j < toks.Count && !(d == 0 && toks[j].IsOp(","))) { if (toks[j].IsOp("(")) d++; if (toks[j].IsOp(")")) d--; if (!toks[j].Is("OUTPUT") && !toks[j].Is("OUT") && !toks[j].Is("READONLY")) type.Add(toks[j]); j++; }
+                typeNames[toks[i].Text] = string.Concat(type.Select(x => x.Text));
+                r[toks[i].Text] = SqlType.Parse(typeNames[toks[i].Text]);
                 i = j;
             }
             return r;
@@ -118,6 +125,7 @@ namespace SqlServerStandIn.Sql
                         if (a.Name == null) throw new TsqlException(8144, "Procedure or function " + proc.Name + " has too many arguments specified.");
                         throw new TsqlException(8145, a.Name + " is not a parameter for procedure " + proc.Name + ".");
                     }
+                    if (a.Value is TableValue tv) { scope.Vars[p.Name] = TableParameter(p.Name, p.Type, tv); continue; }
                     var t = SqlType.Parse(p.Type);
                     scope.Vars[p.Name] = new Var { Type = t, Value = t != null ? t.ToSqlite(a.Value) : (plainValues ? SqlType.PlainToSqlite(a.Value) : a.Value ?? DBNull.Value) };
                 }
@@ -130,7 +138,8 @@ namespace SqlServerStandIn.Sql
                     scope.Vars[p.Name] = new Var { Type = t, Value = t != null ? t.ToSqlite(v) : v };
                 }
                 bool noCount = NoCount;
-                Exec(proc.Body, scope);
+                try { Exec(proc.Body, scope); }
+                finally { DropTables(scope); }
                 NoCount = noCount;
                 for (int i = 0; i < args.Count; i++)
                 {
@@ -149,6 +158,43 @@ namespace SqlServerStandIn.Sql
             if (proc == null || !db.Procedures.TryGetValue(proc, out var p)) return null;
             var pp = p.Params.FirstOrDefault(x => x.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
             return pp == null ? null : SqlType.Parse(pp.Type);
+        }
+
+        /// <summary>A table-valued parameter: its rows go into a temporary SQLite table named for the parameter (e.g. "@udt_List"),
+        /// with the columns of its table type (CREATE TYPE ... AS TABLE); FROM @udt_List / JOIN @udt_List read that table.</summary>
+        Var TableParameter(string name, string typeName, TableValue value)
+        {
+            if (!db.TableTypes.TryGetValue(TypeKey(typeName), out var columns) && !db.TableTypes.TryGetValue(TypeKey(value.TypeName), out columns))
+                throw new TsqlException(2715, "Column, parameter, or variable " + name + ": Cannot find data type " + (typeName ?? value.TypeName) + ".");
+            string table = "\"" + name.Replace("\"", "\"\"") + "\"";
+            Raw("DROP TABLE IF EXISTS temp." + table);
+            Raw("CREATE TEMP TABLE " + table + " (" + string.Join(", ", columns.Select(c => "\"" + c.Name + "\" " + c.Type)) + ")");
+            if (value.Rows.Count > 0)
+            {
+                string insert = "INSERT INTO temp." + table + " VALUES (" + string.Join(", ", columns.Select(c => "?")) + ")";
+                if (raw.sqlite3_prepare_v2(h, insert, out sqlite3_stmt stmt) != raw.SQLITE_OK) throw Error(insert);
+                using (stmt)
+                    foreach (var row in value.Rows)
+                    {
+                        raw.sqlite3_reset(stmt);
+                        for (int i = 0; i < columns.Count; i++)
+                        {
+                            object v = i < row.Length ? row[i] : null;
+                            var t = SqlType.Parse(columns[i].Type);
+                            Bind(stmt, i + 1, t != null ? t.ToSqlite(v) : SqlType.PlainToSqlite(v));
+                        }
+                        if (raw.sqlite3_step(stmt) != raw.SQLITE_DONE) throw Error(insert);
+                    }
+            }
+            return new Var { Table = name };
+        }
+
+        static string TypeKey(string typeName) => typeName == null ? "" : typeName.Substring(typeName.LastIndexOf('.') + 1);
+
+        void DropTables(Scope sc)
+        {
+            foreach (var v in sc.Vars.Values)
+                if (v.Table != null) Raw("DROP TABLE IF EXISTS temp.\"" + v.Table.Replace("\"", "\"\"") + "\"");
         }
 
         // ---- transactions
@@ -352,7 +398,12 @@ namespace SqlServerStandIn.Sql
             return rows.Count > 0 ? rows[0][0] : DBNull.Value;
         }
 
-        Rewritten Rewrite(List<Token> t, Scope sc) => Rewriter.Rewrite(t, n => IsString(n, sc), db.TableColumns, db.ColumnTypes);
+        Rewritten Rewrite(List<Token> t, Scope sc)
+        {
+            if (t.Any(k => k.Kind == TokKind.Variable && sc.Vars.TryGetValue(k.Text, out var v) && v.Table != null))
+                t = t.Select(k => k.Kind == TokKind.Variable && sc.Vars.TryGetValue(k.Text, out var v) && v.Table != null ? new Token(TokKind.Name, v.Table) : k).ToList();
+            return Rewriter.Rewrite(t, n => IsString(n, sc), db.TableColumns, db.ColumnTypes);
+        }
 
         static bool IsString(string name, Scope sc) =>
             sc.Vars.TryGetValue(name, out var v) && ((v.Type != null && v.Type.Kind == SqlKind.NVarChar) || (v.Type == null && v.Value is string));
@@ -361,6 +412,7 @@ namespace SqlServerStandIn.Sql
         {
             if (t.Count == 0) return;
             string first = t[0].Upper;
+            if (first == "CREATE" && db.AddTableType(t)) return;
             if (first == "CREATE" && t.Count > 2 && t[1].Is("TABLE")) { Raw(Schema.CreateTable(t, db.BigIdentity, db.ColumnTypes, db.TableColumns)); return; }
             if (first == "CREATE" && t.Take(4).Any(x => x.Is("INDEX"))) { Raw(Schema.CreateIndex(t)); return; }
             if (first == "ALTER" && t.Count > 3 && t[1].Is("TABLE") && (t[3].Is("ADD") && t.Count > 4 && (t[4].Is("CONSTRAINT") || t[4].Is("PRIMARY") || t[4].Is("FOREIGN")) || t[3].Is("WITH") || t[3].Is("CHECK") || t[3].Is("NOCHECK"))) return;
