@@ -17,8 +17,8 @@ using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
 namespace Erp.Tests
 {
     /// <summary>
-    /// 028's ReturnOrderCreator and CreateCheckInfoToExcel on the SQL Server stand-in. (AutoStockOut's run queries each
-    /// order while the list of waiting orders is still being read, which needs MARS; the stand-in speaks no MARS.)
+    /// 028's ReturnOrderCreator and CreateCheckInfoToExcel on the SQL Server stand-in. (AutoStockOut's run, which needs
+    /// MARS, is in Part028AutoStockOutTests.)
     /// </summary>
     [Collection("SqlServer")]
     public class Part028StockOutReturnTests
