@@ -1,0 +1,34 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// Where a customer's transport package stands (TransportPackage.TransportPackageStatuId, the ids of
+    /// dbo.TransportPackageStatus, which no code lists; numbered here in the order a package goes). The code
+    /// relies on: 1, the package as the customer entered it (a stock-out box refuses packages past it);
+    /// 5, signed in at the Chinese warehouse (sign-in moves a package under 5 to 5; a customer may delete a
+    /// package only below it); above 10, past stock in; 15, out of the Chinese warehouse (a customer may
+    /// change a package only below it); 20, an international package entered. Several names stand for one
+    /// state (the Chinese names of the warehouse pages beside the English ones).
+    /// </summary>
+    public enum TransportPackageStatus : byte
+    {
+        Upload = 1,
+        HasRegistered = 1,
+        已打单 = 2,
+        Check = 3,
+        已处理 = 4,
+        SignIn = 5,
+        ChinaSignIn = 5,
+        Signed = 5,
+        已收货 = 5,
+        已取货 = 5,
+        InStocked = 10,
+        已入库待转运 = 10,
+        已打箱 = 12,
+        ChinaStockOut = 15,
+        ChinaSendAbroad = 20,
+        AbroadSignIn = 25,
+        AbroadStockOut = 30,
+        RecevieForLoda = 35,
+        已完成 = 40
+    }
+}

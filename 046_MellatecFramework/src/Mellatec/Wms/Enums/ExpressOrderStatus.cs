@@ -1,0 +1,18 @@
+namespace Mellatec.Wms.Enums
+{
+    /// <summary>
+    /// Where a parcel (express order) stands at the warehouse (ExpressOrder.ExpressOrderStatuId, the
+    /// ids of dbo.ExpressOrderStatus). The code gives two ids: 1, a parcel entered but not signed in
+    /// (Normal, as a seller's shipment is entered), and 5, signed in (ExpressService moves 1 to 5 at
+    /// sign-in; Received names the same state). Auto (a parcel entered by the system, not in use)
+    /// and InBox (packed into a box) are numbered here.
+    /// </summary>
+    public enum ExpressOrderStatus : byte
+    {
+        Normal = 1,
+        Auto = 2,
+        SignIn = 5,
+        Received = 5,
+        InBox = 10
+    }
+}
