@@ -16,6 +16,7 @@ namespace Mellatec.Api.Enums
         使用优惠券充值 = 7,
         经理返利 = 8,
         销售返利 = 9,
-        充值优惠券 = 10
+        充值优惠券 = 10,
+        TransportPackage = 11
     }
 }

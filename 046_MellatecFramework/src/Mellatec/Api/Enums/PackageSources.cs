@@ -3,7 +3,8 @@ namespace Mellatec.Api.Enums
     /// <summary>
     /// Where an express order (parcel) was entered from (ExpressOrder.PackageSourceId, the ids of
     /// dbo.PackageSources): the system, the API, the Taobao sync and its tool, a stocking order's
-    /// shipment, a parcel entered by hand, or unknown (an ownerless parcel). No code gives the ids of
+    /// shipment, a parcel entered by hand, unknown (an ownerless parcel), or a member's transport package
+    /// (025's TransportPackageManage names it PackageSource.Member). No code gives the ids of
     /// these names, so they are numbered here.
     /// </summary>
     public enum PackageSources : byte
@@ -14,6 +15,7 @@ namespace Mellatec.Api.Enums
         TaoBaoPackageSyncTool = 4,
         备货发货 = 5,
         ManualAdd = 6,
-        Unknown = 7
+        Unknown = 7,
+        Member = 8
     }
 }

@@ -1,0 +1,15 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// Whether the warehouse knows a parcel's owner (ExpressOrder.OwnerStatuId, the ids of
+    /// dbo.OwnerStatus), as the purchase and transport-package code names it: an owned parcel taken
+    /// from a Taobao purchase is 1, as WarehousePackageStatus.Owner and the transport packages' parcels
+    /// (OwnerStatuId 1) are; a temporary owner (Temp) and an owner confirmed from it (In) are numbered here.
+    /// </summary>
+    public enum ExpressOrderOwnerStatu : byte
+    {
+        AcquiredFromTaobao = 1,
+        Temp = 3,
+        In = 4
+    }
+}
