@@ -75,7 +75,11 @@ namespace Mellatec.Api.Domain
 
         public string CityName { get; set; }
 
+        public long ProvinceId { get; set; }
+
         public string ProvinceName { get; set; }
+
+        public long RegionId { get; set; }
 
         public string RegionName { get; set; }
 

@@ -1,0 +1,17 @@
+using System;
+
+namespace Mellatec.Api.Domain
+{
+    /// <summary>
+    /// A customs (E3) goods category: its code and name in the caller's language.
+    /// </summary>
+    [Serializable]
+    public class E3Category
+    {
+        public Guid UniqueId { get; set; }
+
+        public string E3CataCode { get; set; }
+
+        public string E3CataName { get; set; }
+    }
+}

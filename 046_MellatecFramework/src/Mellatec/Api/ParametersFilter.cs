@@ -1,0 +1,32 @@
+using System;
+
+namespace Mellatec.Api
+{
+    /// <summary>
+    /// Checks of the values an API action hands a manager as text: each returns the value read, or raises
+    /// the parameter error (MellatecException 100.0.1, with the parameter's name and the value given) when
+    /// the text does not hold one.
+    /// </summary>
+    public static class ParametersFilter
+    {
+        public static int RequireInt32(string value, string name, string language)
+        {
+            int result;
+            if (!int.TryParse(value, out result))
+            {
+                throw new MellatecException(100, 0, 1, language, name, value);
+            }
+            return result;
+        }
+
+        public static Guid RequireGuid(string value, string name, string language)
+        {
+            Guid result;
+            if (!Guid.TryParse(value, out result))
+            {
+                throw new MellatecException(100, 0, 1, language, name, value);
+            }
+            return result;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Mellatec.Api.Response
+{
+    [Serializable]
+    public class TransportPackageAddResponse : MellatecResponse
+    {
+    }
+}
