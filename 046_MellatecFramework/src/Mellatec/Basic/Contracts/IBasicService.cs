@@ -30,5 +30,10 @@ namespace Mellatec.Basic.Contracts
         /// direction asked for; one between a currency and itself.
         /// </summary>
         Mellatec.Api.Domain.ExchangeRate GetExchangeRate(Mellatec.Api.Enums.ExchangeRateLevels level, Mellatec.Api.Enums.ExchangeDirections direction, string from_currency, string to_currency, string language);
+
+        /// <summary>
+        /// The warehouses of the country (its code, e.g. "TH"), named in the language.
+        /// </summary>
+        List<Mellatec.Api.Domain.Warehouse> GetWarehouses(string country_code, string language);
     }
 }

@@ -91,5 +91,45 @@ namespace Mellatec.Basic.Services
                 return new Mellatec.Api.Domain.ExchangeRate { Rate = detail.Rate, CustomerRate = detail.CustomerRate ?? detail.Rate };
             }
         }
+
+        /// <summary>
+        /// The passport's warehouses of the country (Warehouses.CountryCode) that are not deleted nor for
+        /// tests, in their sort order, named in the language (KH: WarehouseKhName, EN: WarehouseEnName,
+        /// else WareHouseName).
+        /// </summary>
+        public List<Mellatec.Api.Domain.Warehouse> GetWarehouses(string country_code, string language)
+        {
+            using (Mellatec.Data.Passport.SqlClient.PassportEntities db = new Mellatec.Data.Passport.SqlClient.PassportEntities())
+            {
+                var warehouses = db.Warehouses.Where(w => w.CountryCode == country_code && w.DeletionStateCode == 0 && !w.IsForTest)
+                    .OrderBy(w => w.SortOrder).ToList();
+                return warehouses.Select(w => new Mellatec.Api.Domain.Warehouse
+                {
+                    WarehouseId = w.WarehouseId,
+                    WarehouseName = language == "KH" && !string.IsNullOrEmpty(w.WarehouseKhName) ? w.WarehouseKhName
+                        : language == "EN" && !string.IsNullOrEmpty(w.WarehouseEnName) ? w.WarehouseEnName
+                        : w.WareHouseName,
+                    WarehouseEnName = w.WarehouseEnName,
+                    WarehouseKhName = w.WarehouseKhName,
+                    WarehouseCode = w.WareHouseCode,
+                    WebsiteId = w.WebsiteId,
+                    UniqueId = w.UniqueId,
+                    SortOrder = w.SortOrder,
+                    IsNative = w.IsNative,
+                    IsAbroad = w.IsAbroad,
+                    IsForTest = w.IsForTest,
+                    Address = w.Address,
+                    Postalcode = w.Postalcode,
+                    Tel = w.Tel,
+                    Mobile = w.Mobile,
+                    DistrictId = w.DistrictId,
+                    DistrictName = w.DistrictName,
+                    CityName = w.CityName,
+                    ProvinceName = w.ProvinceName,
+                    RegionName = w.RegionName,
+                    CountryName = w.CountryName
+                }).ToList();
+            }
+        }
     }
 }

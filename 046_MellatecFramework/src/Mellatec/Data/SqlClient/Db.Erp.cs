@@ -14,6 +14,11 @@ namespace Mellatec.Data.SqlClient
     {
         private const string DefaultName = "PelbeRex_DevelopeEntities";
 
+        /// <summary>
+        /// The context that writes the ERP database (its Writing connection where the program names one).
+        /// </summary>
+        public const Location DB_ERP_Write = Location.Writing;
+
         public enum Location
         {
             Default,
