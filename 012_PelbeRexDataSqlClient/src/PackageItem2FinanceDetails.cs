@@ -121,6 +121,30 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
+        public Nullable<global::System.Decimal> Debit
+        {
+            get
+            {
+                return _Debit;
+            }
+            set
+            {
+                OnDebitChanging(value);
+                ReportPropertyChanging("Debit");
+                _Debit = StructuralObject.SetValidValue(value, "Debit");
+                ReportPropertyChanged("Debit");
+                OnDebitChanged();
+            }
+        }
+        private Nullable<global::System.Decimal> _Debit;
+        partial void OnDebitChanging(Nullable<global::System.Decimal> value);
+        partial void OnDebitChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
         public global::System.String CurrencyCode
         {
             get
@@ -191,9 +215,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Int32 FeeRate
+        public Nullable<global::System.Int32> FeeRate
         {
             get
             {
@@ -208,8 +232,8 @@ namespace Mellatec.Data.SqlClient
                 OnFeeRateChanged();
             }
         }
-        private global::System.Int32 _FeeRate;
-        partial void OnFeeRateChanging(global::System.Int32 value);
+        private Nullable<global::System.Int32> _FeeRate;
+        partial void OnFeeRateChanging(Nullable<global::System.Int32> value);
         partial void OnFeeRateChanged();
 
         /// <summary>

@@ -139,9 +139,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Int32 PackageCount
+        public Nullable<global::System.Int32> PackageCount
         {
             get
             {
@@ -156,8 +156,8 @@ namespace Mellatec.Data.SqlClient
                 OnPackageCountChanged();
             }
         }
-        private global::System.Int32 _PackageCount;
-        partial void OnPackageCountChanging(global::System.Int32 value);
+        private Nullable<global::System.Int32> _PackageCount;
+        partial void OnPackageCountChanging(Nullable<global::System.Int32> value);
         partial void OnPackageCountChanged();
 
         /// <summary>
