@@ -20,6 +20,7 @@ using Mellatec.Wms.Contracts;
 using Mellatec.Wms.Enums;
 using TransportPackageItem = Mellatec.Data.SqlClient.TransportPackageItem;
 using Warehouse = Mellatec.Api.Domain.Warehouse;
+using PackageSource = Mellatec.Api.Enums.PackageSources;
 namespace PelbeRex.OrdersApi.Core
 {
     public class TransportPackageManage
@@ -1263,9 +1264,9 @@ namespace PelbeRex.OrdersApi.Core
             transportPackage.RegionName = warehouse.RegionName;
             transportPackage.ProvinceId = warehouse.ProvinceId;
             transportPackage.ProvinceName = warehouse.ProvinceName;
-            transportPackage.CityId = warehouse.CityId;
+            transportPackage.CityId = (long)warehouse.CityId;
             transportPackage.CityName = warehouse.CityName;
-            transportPackage.DistrictId = warehouse.DistrictId;
+            transportPackage.DistrictId = (long)warehouse.DistrictId;
             transportPackage.DistrictName = warehouse.DistrictName;
             transportPackage.Mobile = warehouse.Mobile;
             transportPackage.Phone = warehouse.Tel;
@@ -1896,7 +1897,7 @@ namespace PelbeRex.OrdersApi.Core
                     var packageItems = bd.TransportPackageItems.Where(p => p.PackageId == transportPackage.UniqueId).ToList();
                     if (packageItems.Count() > 0)
                     {
-                        quantity = packageItems.Sum(p => p.Quantity);
+                        quantity = (int)packageItems.Sum(p => p.Quantity);
                     }
                     if (chinaCompanyId != null)
                     {

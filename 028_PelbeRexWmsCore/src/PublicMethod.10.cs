@@ -18,6 +18,7 @@ using Mellatec.Server.Services.Contracts;
 using Storage = Mellatec.Api.Domain.Storage;
 using Warehouse = Mellatec.Data.Passport.SqlClient.Warehouse;
 using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using TransportPackage = Mellatec.Data.SqlClient.TransportPackage;
 
 namespace PelbeRex.Wms.Core
 {

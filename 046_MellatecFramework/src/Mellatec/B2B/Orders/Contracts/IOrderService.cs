@@ -29,7 +29,7 @@ namespace Mellatec.B2B.Orders.Contracts
 
         void Outbound(Guid orderid);
 
-        Mellatec.Data.SqlClient.CustomerOrder CreateCustomerOrderByTransportPackage(ErpEntities db, TransportPackage transport_package, CustomerLoginAccount user, int abroad_warehouse_id, string language);
+        Mellatec.Data.SqlClient.CustomerOrder CreateCustomerOrderByTransportPackage(ErpEntities db, Mellatec.Data.SqlClient.TransportPackage transport_package, CustomerLoginAccount user, int abroad_warehouse_id, string language);
 
         Mellatec.Data.SqlClient.CustomerOrderItem CreateCustomerOrderItem(ErpEntities db, long order_id, long user_id, string user_name);
 
