@@ -3,7 +3,7 @@ using System;
 namespace Mellatec.Api.Domain
 {
     /// <summary>
-    /// An item of a customer order as the order services and APIs hand it out: the goods, the
+    /// An item of a customer order as the order services and APIs hand it out: the goods (its ids here, its marketplace category, or the own product and sku), the
     /// asked, purchased and audited price and quantity (and the price in RMB), the cross-border freight,
     /// its status, and what a return takes back (quantity, reason, remark and pictures).
     /// </summary>
@@ -19,6 +19,14 @@ namespace Mellatec.Api.Domain
         public string OutId { get; set; }
 
         public string OutSkuId { get; set; }
+
+        public long? GoodId { get; set; }
+
+        public long TaobaoCategoryId { get; set; }
+
+        public Guid? ProductUniqueId { get; set; }
+
+        public Guid? ProductSkuUniqueId { get; set; }
 
         public long? ShopId { get; set; }
 

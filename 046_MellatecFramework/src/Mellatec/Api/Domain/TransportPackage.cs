@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Mellatec.Api.Domain
 {
     /// <summary>
-    /// A customer's transport package as the Orders API lists and shows it: its express number, status, freight and delivery type, warehouses, the dates it passed each stage, and its goods lines.
+    /// A customer's transport package as the Orders API lists and shows it: its express number, status, freight and delivery type, warehouses, its customs (E3) category and subcategory with their names, whether it needs a quality check, the dates it passed each stage, and its goods lines.
     /// </summary>
     [Serializable]
     public class TransportPackage
@@ -72,6 +72,22 @@ namespace Mellatec.Api.Domain
         public string E3CataCode { get; set; }
 
         public string E3CataName { get; set; }
+
+        public string E3CataCnName { get; set; }
+
+        public string E3CataEnName { get; set; }
+
+        public string E3CataThName { get; set; }
+
+        public string E3SubCataCode { get; set; }
+
+        public string E3SubCataCnName { get; set; }
+
+        public string E3SubCataEnName { get; set; }
+
+        public string E3SubCataThName { get; set; }
+
+        public bool IsNeedQC { get; set; }
 
         public decimal? GoodAmount { get; set; }
 

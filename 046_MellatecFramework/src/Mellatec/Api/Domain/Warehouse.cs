@@ -67,11 +67,11 @@ namespace Mellatec.Api.Domain
 
         public string LngSize { get; set; }
 
-        public long? DistrictId { get; set; }
+        public long DistrictId { get; set; }
 
         public string DistrictName { get; set; }
 
-        public long? CityId { get; set; }
+        public long CityId { get; set; }
 
         public string CityName { get; set; }
 

@@ -14,9 +14,17 @@ namespace Mellatec.Server.Services.Contracts
         /// the receiving and target warehouses, the stage dates known so far, the address the warehouse
         /// describes, its status, remark, count, address id, freight and delivery type.
         /// </summary>
-        TransportPackage CreateTransportPackage(ErpEntities db, int warehouse_id, int target_warehouse_id, long? company_id, string express_no, long customer_id, string customer_name, string customer_code,
+        Mellatec.Api.Domain.TransportPackage CreateTransportPackage(ErpEntities db, int warehouse_id, int target_warehouse_id, long? company_id, string express_no, long customer_id, string customer_name, string customer_code,
             DateTime? china_sign_in_on, DateTime? china_stock_in_on, DateTime? china_stock_out_on, DateTime? china_send_abroad, DateTime? abroad_sign_in_on, DateTime? abroad_stock_out_on,
             bool is_need_qc, string e3_cata_code, string product_url, string cn2th_freight_type,
             Mellatec.Api.Domain.Warehouse warehouse, long local_company_id, TransportPackageStatus transport_statu_id = TransportPackageStatus.已收货, string remark = "", DateTime? syn_customer_on = null, int? quantity = null, long address_id = 0, byte freight_type_id = 1, byte delivery_type_id = 1);
+
+        /// <summary>
+        /// For the live transport package of the express number, adds an express order (through the storage
+        /// service's ownerless one) that belongs to the package's customer, and marks the package picked up;
+        /// null when no such package exists.
+        /// </summary>
+        ExpressOrder CreateExpressOrderByTransportPackage(ErpEntities db, string express_no, long company_id, int warehouse_id, byte express_order_statu_id,
+            byte freight_mode_id, decimal amount, decimal? weight, decimal? volume, int box_count, decimal payment_amount);
     }
 }
