@@ -15,6 +15,9 @@ using Mellatec.Api.Enums;
 using CustomerOrderItem = Mellatec.Api.Domain.CustomerOrderItem;
 using TransportPackage = Mellatec.Api.Domain.TransportPackage;
 using TransportPackageItem = Mellatec.Api.Domain.TransportPackageItem;
+using Warehouse = Mellatec.Api.Domain.Warehouse;
+using CustomerReceiveAddress = Mellatec.Data.SqlClient.CustomerReceiveAddress;
+using District = Mellatec.Data.SqlClient.District;
 
 namespace PelbeRex.Wms.Services
 {
