@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using Mellatec;
 using Mellatec.Api;
 using Mellatec.Basic.Services;
-using Mellatec.Cloud;
 using Mellatec.Data;
 using Mellatec.Data.SqlClient;
 using Mellatec.Framework;
@@ -15,7 +14,6 @@ using Mellatec.Portal.ApiClient;
 using Mellatec.Server.Services;
 using Mellatec.Utilities;
 using Mellatec.Web;
-using Mellatec.Utilities.ASPNET;
 using Mellatec.Api.Response.Express;
 
 namespace PelbeRex.OrdersApi.Core

@@ -3,7 +3,6 @@ using System.Web;
 using System.Web.Http;
 using Mellatec.Api.Request.Express;
 using Mellatec.Api.Response.Express;
-using Mellatec.Controller;
 using Mellatec.Entitys;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Security;
