@@ -144,5 +144,66 @@ namespace Erp.Tests
                 Assert.Equal(new[] { paid }, synced.Where(o => o == paid || o == unpaid || o == other).ToArray());
             }
         }
+            /// <summary>A customer with a login whose session key the auth filter takes; returns the key.</summary>
+        string SignIn(long customerId)
+        {
+            Mellatec.Cache.Service.Register.ServiceRegister.Do();
+            string session = "S" + Guid.NewGuid().ToString("N");
+            Execute("DELETE FROM [CRM].[Customers] WHERE CustomerId = @id", new SqlParameter("@id", customerId));
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                db.Customers.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.Customer>(o => { o.CustomerId = customerId; o.CustomerCode = "KH" + customerId; o.CustomerName = "c" + customerId; o.DefaultCurrencyCode = "USD"; o.FrontWebsiteId = 1; }));
+                db.MemberLoginAccounts.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.MemberLoginAccount>(o => { o.CustomerId = customerId; o.CustomerName = "c" + customerId; o.MobileSessionKey = session; o.LastLogin = DateTime.Now; }));
+                db.SaveChanges();
+            }
+            return session;
+        }
+
+        /// <summary>Posts a request signed with the site's secret (its simple properties but Sign), under the session, with the ASP.NET context the controllers read.</summary>
+        JObject Post(string path, string session, JObject body)
+        {
+            body["App_Key"] = appKey;
+            body["Sign"] = Sign(body.Properties().Where(o => o.Value.Type != JTokenType.Null && o.Value.Type != JTokenType.Array && o.Value.Type != JTokenType.Object)
+                .Select(o => (o.Name, o.Value.Type == JTokenType.Boolean ? ((bool)o.Value ? "true" : "false") : (string)o.Value)).ToArray());
+            var request = new HttpRequestMessage(HttpMethod.Post, path) { Content = new StringContent(body.ToString(), Encoding.UTF8, "application/json") };
+            request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", session);
+            System.Web.HttpContext.Current = new System.Web.HttpContext(new System.Web.HttpRequest("", "http://localhost/" + path, ""), new System.Web.HttpResponse(new System.IO.StringWriter()));
+            try
+            {
+                return JObject.Parse(client.SendAsync(request).Result.Content.ReadAsStringAsync().Result);
+            }
+            finally
+            {
+                System.Web.HttpContext.Current = null;
+            }
+        }
+
+        [Fact]
+        public void An_express_order_is_cancelled_only_while_created_and_unpaid()
+        {
+            string session = SignIn(26001);
+            string created = "BE" + Guid.NewGuid().ToString("N").Substring(0, 10), paid = "BE" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                db.BusinessExpresses.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.BusinessExpress>(o => { o.ExpressNo = created; o.CustomerId = 26001; o.ExpressStatuId = 1; o.SourceId = 1; }));
+                db.BusinessExpresses.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.BusinessExpress>(o => { o.ExpressNo = paid; o.CustomerId = 26001; o.ExpressStatuId = 1; o.SourceId = 1; o.PayOn = DateTime.Now; }));
+                db.SaveChanges();
+            }
+
+            var refused = Post("api/DeleteExpressOrder", session, new JObject { ["ExpressNo"] = paid, ["Language"] = "EN", ["ReasonId"] = 2, ["Remark"] = "late" });
+            Assert.Equal("300.255.84", (string)refused["ErrCode"]);
+            var cancelled = Post("api/DeleteExpressOrder", session, new JObject { ["ExpressNo"] = created, ["Language"] = "EN", ["ReasonId"] = 2, ["Remark"] = "late" });
+            Assert.Equal(created, (string)cancelled["ExpressNo"]);
+
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var orders = db.BusinessExpresses.Where(o => o.ExpressNo == created || o.ExpressNo == paid).ToDictionary(o => o.ExpressNo);
+                Assert.Equal(0, orders[created].ExpressStatuId);
+                Assert.Equal(2, orders[created].CancelReasonId);
+                Assert.Equal(1, orders[paid].ExpressStatuId);
+                Guid id = orders[created].ExpressId;
+                Assert.Equal(new byte[] { 0 }, db.ExpressOperationTraces.Where(o => o.ExpressId == id).Select(o => o.ExpressStatuId).ToArray());
+            }
+        }
     }
 }
