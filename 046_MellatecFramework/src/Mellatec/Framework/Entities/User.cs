@@ -6,7 +6,7 @@ namespace Mellatec.Framework.Entities
 {
     /// <summary>
     /// The signed-in user a session key stands for in the shared cache: a staff user or, with
-    /// AuthType "Customer", a customer, with the rights it holds.
+    /// AuthType "Customer", a customer, with the rights it holds and the warehouse a staff user works at.
     /// </summary>
     [Serializable]
     public class User
@@ -38,6 +38,8 @@ namespace Mellatec.Framework.Entities
         public List<int> Rights { get; set; }
 
         public int? WarehouseTypeId { get; set; }
+
+        public int? WorkingWarehouseId { get; set; }
 
         public string OutCustomerId { get; set; }
 
