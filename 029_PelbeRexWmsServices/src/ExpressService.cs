@@ -18,8 +18,6 @@ using System.Data.SqlClient;
 using System.Collections.Concurrent;
 using Newtonsoft.Json;
 using System.Data;
-using Mellatec.Server.Services.Common;
-using Mellatec.Server.Services.Common.Exceptions;
 using Pelberex.Shop.Data.SqlClient;
 using Mellatec.Wms.Contracts;
 using Mellatec.Api.Request;
@@ -30,8 +28,6 @@ using Mellatec.Api.Exceptions;
 using Mellatec.Api.Eto;
 using Mellatec.Api.Response.Express;
 using static Mellatec.Server.Services.Common.Enums.OtherModel;
-using Mellatec.Data.SqlClient.Helpers;
-using Mellatec.Server.Services.Common.Model;
 using System.Configuration;
 using Galrenex.Framework.Rabbit;
 using PelbeRex.Data.Finance.SqlClient;
@@ -1075,7 +1071,7 @@ namespace PelbeRex.Wms.Services
                     throw new MellatecException("包裹扣费金额异常");
                 }
 
-                var customer = GetPaymentCustomer(db, IsSelfWarehouse, express.TargetWarehouseId, User);
+                var customer = GetPaymentCustomer(db, IsSelfWarehouse, express.TargetWarehouseId.GetValueOrDefault(), User);
                 if (customer == null)
                 {
                     throw new MellatecException("未找到结算账号");
@@ -1214,7 +1210,7 @@ namespace PelbeRex.Wms.Services
             }
 
 
-            var tempWarehouseId = tempExpressOrderList.Select(p=>p.TargetWarehouseId).Distinct().ToList();
+            var tempWarehouseId = tempExpressOrderList.Select(p=>p.TargetWarehouseId.GetValueOrDefault()).Distinct().ToList();
 
             // Blocks on the task result; GetWarehouseTypeId finishes synchronously, so this cannot
             // deadlock.
