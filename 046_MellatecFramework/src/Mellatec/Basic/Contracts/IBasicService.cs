@@ -42,5 +42,10 @@ namespace Mellatec.Basic.Contracts
         /// aliases; the country is the one whose couriers the name is of.
         /// </summary>
         Mellatec.Api.Domain.Company GetLogisticCompanyBySynSystem(string company_name, string country_code, string sync_system);
+
+        /// <summary>
+        /// The warehouses of the country (its code, e.g. "TH"), named in the language.
+        /// </summary>
+        List<Mellatec.Api.Domain.Warehouse> GetWarehouses(string country_code, string language);
     }
 }
