@@ -13,14 +13,10 @@ namespace PelbeRex.Wms.Abroad.Web
         void Application_Start(object sender, EventArgs e)
         {
             // 在应用程序启动时运行的代码
-#if WMS_SERVICES_REGISTER
             PelbeRex.Wms.Services.Register.ServiceRegister.Do();
-#endif
             PelbeRex.Finance.Services.Register.ServiceRegister.Do();
             Mellatec.Basic.Services.Register.ServiceRegister.Do();
-#if ORDERS_SERVICES_REGISTER
             PelbeRex.Orders.Services.Register.ServiceRegister.Do();
-#endif
             Mellatec.Email.Services.Register.ServiceRegister.Do();
             Mellatec.Coupons.Services.Register.ServiceRegister.Do();
             Mellatec.Trace.Services.Register.ServiceRegister.Do();
