@@ -3,11 +3,12 @@ namespace Mellatec.Api.Enums
     /// <summary>
     /// The warehouse check of an item of a parcel
     /// (ExpressOrders2PurchaseItems.ExpressOrderItemStockStatuId, the ids of
-    /// dbo.ExpressOrderItemStockStatus): NoArrivedWarehouse, not yet at the warehouse. No code gives
-    /// the ids of these names, so they are numbered here, in the order a row goes through them.
+    /// dbo.ExpressOrderItemStockStatus): NoArrivedWarehouse, not yet at the warehouse, and UnChecked,
+    /// not yet checked. No code gives the ids of these names, so they are numbered here.
     /// </summary>
     public enum ExpressOrderItemStockStatus : byte
     {
-        NoArrivedWarehouse = 1
+        NoArrivedWarehouse = 1,
+        UnChecked = 2
     }
 }

@@ -6,18 +6,24 @@ namespace Mellatec.Data.SqlClient
     /// Payment and Finish are the bounds PayService.PayForCustomerOrder pays between (after
     /// Payment, before Finish); their numbers are this code's own, on the scale of
     /// Mellatec.Api.Enums.CustomerOrderItemStatus, as an order's status is its items' least. The
-    /// named codes of 024's OrderService are numbered here on that scale, as no code gives their
-    /// ids: the audit and its CS assignment come before Payment; waiting for purchasing, waiting for
-    /// the warehouse to ship and shipped out (which OrderService lists as still to be paid) lie
-    /// between Payment and Finish; a cancelled order is 99, as the items' Closed.
+    /// named codes of 024's OrderService and its workers are numbered here on that scale, as no
+    /// code gives their ids: the audit and its CS assignment (客服分配订单, which the audit worker
+    /// calls Assigned) come before Payment, with the hand-over to purchasing (等待客服分配订单, the
+    /// purchase worker's 待处理); waiting for purchasing (等待采购提交订单, the purchase worker's
+    /// 采购员审核中), waiting for the warehouse to ship and shipped out (which OrderService lists as
+    /// still to be paid) lie between Payment and Finish; a cancelled order is 99, as the items'
+    /// Closed.
     /// </summary>
     public enum CustomerOrderStatus : byte
     {
         需分拣审核 = 1,
         客服分配订单 = 2,
+        Assigned = 2,
         等待客服分配订单 = 3,
+        待处理 = 3,
         Payment = 10,
         等待采购提交订单 = 11,
+        采购员审核中 = 11,
         待仓库发货 = 12,
         已出库 = 13,
         Finish = 20,
