@@ -6060,7 +6060,7 @@ CONSTRAINT [PK_LogisticsRefusedPackages] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [trade].[Mails2SyncOrders] (
-[ID] tinyint NOT NULL,
+[ID] uniqueidentifier NOT NULL,
 [IsSync] bit NOT NULL,
 [LogisticsCompany] nvarchar(max) NULL,
 [LogisticsNo] nvarchar(max) NULL,

@@ -23,7 +23,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="isSync">Initial value of the IsSync property.</param>
         /// <param name="mallID">Initial value of the MallID property.</param>
         /// <param name="sendOn">Initial value of the SendOn property.</param>
-        public static Mails2SyncOrders CreateMails2SyncOrders(global::System.Byte id, global::System.Boolean isSync, global::System.Int32 mallID, global::System.DateTime sendOn)
+        public static Mails2SyncOrders CreateMails2SyncOrders(global::System.Guid id, global::System.Boolean isSync, global::System.Int32 mallID, global::System.DateTime sendOn)
         {
             Mails2SyncOrders mails2SyncOrders = new Mails2SyncOrders();
             mails2SyncOrders.ID = id;
@@ -42,7 +42,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Byte ID
+        public global::System.Guid ID
         {
             get
             {
@@ -60,8 +60,8 @@ namespace Mellatec.Data.SqlClient
                 }
             }
         }
-        private global::System.Byte _ID;
-        partial void OnIDChanging(global::System.Byte value);
+        private global::System.Guid _ID;
+        partial void OnIDChanging(global::System.Guid value);
         partial void OnIDChanged();
 
         /// <summary>
