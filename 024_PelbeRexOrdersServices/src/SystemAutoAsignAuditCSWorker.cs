@@ -15,6 +15,8 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace;
 using Mellatec.Api.Domain;
 using Mellatec.Utilities.Helpers;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using OrderStatus = Mellatec.Data.SqlClient.CustomerOrderStatus;
 namespace PelbeRex.Orders.Services
 {
     /// <summary>

@@ -9,15 +9,8 @@ using System.Linq;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Server.Services;
-using Mellatec.Trace.Domain;
 using Mellatec.Api.Rights;
-using Mellatec.Configuration.Constants;
-using Mellatec.Kernel.String.Helpers;
-using Mellatec.Utilities.Helpers.Email;
 using System.Net.Mail;
-using Mellatec.Framework.ServerSide.Helpers;
-using Mellatec.Kernel.String.Constants;
-using Mellatec.Api.Rights.Constants;
 
 using System.Net.Mime;
 using Mellatec.Data.SaleService.SqlClient;
@@ -27,11 +20,15 @@ using Mellatec.Configuration;
 using Mellatec;
 using Mellatec.Passport.Contracts;
 using Mellatec.Passport.Client;
-using Mellatec.Api.Constants;
+using static Mellatec.Api.Constants;
 using Mellatec.Data;
 using Newtonsoft.Json;
 using System.Xml;
 using System.Data.SqlTypes;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using ServerSideTrace = Mellatec.Trace.ServerSide;
+using CustomerOrder2Status = Mellatec.Data.SqlClient.CustomerOrderStatus;
+using CustomerOrderItemStatus = Mellatec.Data.SqlClient.CustomerOrderStatus;
 
 
 namespace PelbeRex.Orders.Services

@@ -7,6 +7,7 @@ using Mellatec.Api.Enums;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities.Helpers;
+using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
 
 namespace PelbeRex.Orders.Services
 {
