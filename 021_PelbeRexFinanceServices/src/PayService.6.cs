@@ -17,6 +17,7 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace;
 using Mellatec.Utilities;
 using Mellatec.Utilities.Helpers;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Finance.Services
 {

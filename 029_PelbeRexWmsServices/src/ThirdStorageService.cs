@@ -18,6 +18,7 @@ using TransportPackageItem = Mellatec.Api.Domain.TransportPackageItem;
 using Warehouse = Mellatec.Api.Domain.Warehouse;
 using CustomerReceiveAddress = Mellatec.Data.SqlClient.CustomerReceiveAddress;
 using District = Mellatec.Data.SqlClient.District;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Wms.Services
 {

@@ -35,5 +35,18 @@ namespace Mellatec.Basic.Contracts
         /// The warehouses of the country (its code, e.g. "TH"), named in the language.
         /// </summary>
         List<Mellatec.Api.Domain.Warehouse> GetWarehouses(string country_code, string language);
+
+        /// <summary>
+        /// The rate from RMB to the currency of the web site (its default currency) that a customer
+        /// of it pays in; the customer may be unknown (null).
+        /// </summary>
+        Mellatec.Api.Domain.ExchangeRate GetExchangeRate(long? customerId, int website_id);
+
+        /// <summary>
+        /// The logistics company that a synchronised system (e.g. "同步淘宝订单", the Taobao sync)
+        /// names by the name it shows: its name, Chinese or English name, abbreviation or one of its
+        /// aliases; the country is the one whose couriers the name is of.
+        /// </summary>
+        Mellatec.Api.Domain.Company GetLogisticCompanyBySynSystem(string company_name, string country_code, string sync_system);
     }
 }
