@@ -74,10 +74,6 @@ namespace Mellatec.Api.Domain
 
         public byte FreightCalculateModeId { get; set; }
 
-        public Guid? ProductUniqueId { get; set; }
-
-        public Guid? ProductSkuUniqueId { get; set; }
-
         public List<ItemCabinetInfo> CabinetInfos { get; set; }
 
         public int GoodsStatusId { get; set; }

@@ -16,6 +16,8 @@ namespace Mellatec.Api.Enums
         备货发货 = 5,
         ManualAdd = 6,
         Unknown = 7,
+        转运包裹 = 8,
+        ChinaTransport = 8,
         Member = 8
     }
 }

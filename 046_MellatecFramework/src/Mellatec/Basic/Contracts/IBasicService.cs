@@ -30,12 +30,6 @@ namespace Mellatec.Basic.Contracts
         /// direction asked for; one between a currency and itself.
         /// </summary>
         Mellatec.Api.Domain.ExchangeRate GetExchangeRate(Mellatec.Api.Enums.ExchangeRateLevels level, Mellatec.Api.Enums.ExchangeDirections direction, string from_currency, string to_currency, string language);
-
-        /// <summary>
-        /// The warehouses of the country (its code, e.g. "TH"), named in the language.
-        /// </summary>
-        List<Mellatec.Api.Domain.Warehouse> GetWarehouses(string country_code, string language);
-
         /// <summary>
         /// The rate from RMB to the currency of the web site (its default currency) that a customer
         /// of it pays in; the customer may be unknown (null).
@@ -48,5 +42,10 @@ namespace Mellatec.Basic.Contracts
         /// aliases; the country is the one whose couriers the name is of.
         /// </summary>
         Mellatec.Api.Domain.Company GetLogisticCompanyBySynSystem(string company_name, string country_code, string sync_system);
+
+        /// <summary>
+        /// The warehouses of the country (its code, e.g. "TH"), named in the language.
+        /// </summary>
+        List<Mellatec.Api.Domain.Warehouse> GetWarehouses(string country_code, string language);
     }
 }
