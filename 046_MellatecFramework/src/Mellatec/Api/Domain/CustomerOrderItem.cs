@@ -26,6 +26,10 @@ namespace Mellatec.Api.Domain
 
         public long TaobaoCategoryId { get; set; }
 
+        public Guid? ProductUniqueId { get; set; }
+
+        public Guid? ProductSkuUniqueId { get; set; }
+
         public long? ShopId { get; set; }
 
         public string Product { get; set; }
