@@ -6,7 +6,7 @@ namespace Mellatec.Framework.Entities
 {
     /// <summary>
     /// The signed-in user a session key stands for in the shared cache: a staff user or, with
-    /// AuthType "Customer", a customer, with the rights it holds.
+    /// AuthType "Customer", a customer, with the rights it holds and the warehouse a staff user works at.
     /// </summary>
     [Serializable]
     public class User
