@@ -6060,7 +6060,7 @@ CONSTRAINT [PK_LogisticsRefusedPackages] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [trade].[Mails2SyncOrders] (
-[ID] tinyint NOT NULL,
+[ID] uniqueidentifier NOT NULL,
 [IsSync] bit NOT NULL,
 [LogisticsCompany] nvarchar(max) NULL,
 [LogisticsNo] nvarchar(max) NULL,
@@ -6165,10 +6165,14 @@ CONSTRAINT [PK_OrderItem2Discounts] PRIMARY KEY ([Id])
 )
 GO
 CREATE TABLE [dbo].[OrderItemDeclaredInfos] (
-[ID] tinyint NOT NULL,
+[Id] uniqueidentifier NOT NULL,
 [HSCode] nvarchar(max) NULL,
 [OrderItemId] bigint NOT NULL,
-CONSTRAINT [PK_OrderItemDeclaredInfos] PRIMARY KEY ([ID])
+[ProductDescription] nvarchar(max) NULL,
+[DeclaredName] nvarchar(max) NULL,
+[Unit] tinyint NULL,
+[CreatedOn] datetime NULL,
+CONSTRAINT [PK_OrderItemDeclaredInfos] PRIMARY KEY ([Id])
 )
 GO
 CREATE TABLE [dbo].[OrderSyncTraces] (
@@ -6245,10 +6249,11 @@ CREATE TABLE [dbo].[PackageItem2FinanceDetails] (
 [ID] uniqueidentifier NOT NULL,
 [BusinessTypeId] tinyint NOT NULL,
 [Credit] decimal(18,4) NULL,
+[Debit] decimal(18,4) NULL,
 [CurrencyCode] nvarchar(max) NULL,
 [ExpressNo] nvarchar(max) NOT NULL,
 [FeeItem] tinyint NOT NULL,
-[FeeRate] int NOT NULL,
+[FeeRate] int NULL,
 [GoodAmount] decimal(18,4) NULL,
 [OperationTime] datetime NULL,
 [PackageId] uniqueidentifier NOT NULL,
@@ -6736,7 +6741,7 @@ CREATE TABLE [dbo].[SyncAliOrderRecords] (
 [LastSyncOn] datetime NULL,
 [OutTradeSN] nvarchar(max) NOT NULL,
 [PaymentOn] datetime NULL,
-[Status] tinyint NOT NULL,
+[Status] nvarchar(max) NOT NULL,
 CONSTRAINT [PK_SyncAliOrderRecords] PRIMARY KEY ([UniqueId])
 )
 GO
@@ -6973,7 +6978,7 @@ CREATE TABLE [dbo].[TransportPackageItems] (
 [E3CataCode] nvarchar(max) NULL,
 [GoodName] nvarchar(max) NULL,
 [PackType] tinyint NOT NULL,
-[PackageCount] int NOT NULL,
+[PackageCount] int NULL,
 [PackageHeight] decimal(18,4) NULL,
 [PackageId] uniqueidentifier NOT NULL,
 [PackageLength] decimal(18,4) NULL,
@@ -10267,6 +10272,7 @@ CREATE TABLE [trade].[CustomerOrderItems] (
 [MakePaymentStatuId] tinyint NULL,
 [MakeupPaymentOn] datetime NULL,
 [IsSnyc] bit NOT NULL,
+[IsNeedRepurchase] bit NOT NULL DEFAULT 0,
 [LocalActualAmount] decimal(18,4) NULL,
 [HaveEvaluation] bit NULL,
 [RemarkImg] nvarchar(max) NULL,

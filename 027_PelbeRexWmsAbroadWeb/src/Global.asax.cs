@@ -1,5 +1,4 @@
 using Microsoft.Reporting.WebForms;
-using Owin;
 using System;
 using System.Web;
 using System.Web.Security;

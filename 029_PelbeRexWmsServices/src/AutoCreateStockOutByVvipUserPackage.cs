@@ -24,6 +24,7 @@ using StockOutMode = PelbeRex.Wms.Enums.StockOutMode;
 using DeletionStateCodes = Mellatec.Api.DeletionStateCode;
 using StockStatuses = Mellatec.Api.Enums.StockOutStatus;
 using AsyncWorkerTypes = Mellatec.Api.Enums.AsyncWorkerType;
+using TransportPackage = Mellatec.Data.SqlClient.TransportPackage;
 
 namespace PelbeRex.Wms.Services
 {

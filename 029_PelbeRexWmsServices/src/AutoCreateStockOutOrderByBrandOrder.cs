@@ -19,6 +19,7 @@ using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
 using DeletionStateCodes = Mellatec.Api.DeletionStateCode;
 using StockStatuses = Mellatec.Api.Enums.StockOutStatus;
 using AsyncWorkerTypes = Mellatec.Api.Enums.AsyncWorkerType;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Wms.Services
 {

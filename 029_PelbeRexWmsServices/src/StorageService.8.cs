@@ -13,6 +13,7 @@ using StockOutOrder = Mellatec.Data.SqlClient.StockOutOrder;
 using StockOutMode = PelbeRex.Wms.Enums.StockOutMode;
 using LocationType = PelbeRex.Wms.Enums.LocationType;
 using DeletionStateCode = Mellatec.Api.DeletionStateCode;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Wms.Services
 {

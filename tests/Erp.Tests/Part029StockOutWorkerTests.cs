@@ -17,6 +17,7 @@ using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
 using StockOutOrder = Mellatec.Data.SqlClient.StockOutOrder;
 using StockOutMode = Mellatec.Api.Enums.StockOutMode;
 using StorageLocation = Mellatec.Data.SqlClient.StorageLocation;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace Erp.Tests
 {
@@ -37,9 +38,7 @@ namespace Erp.Tests
             SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
             SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
             Kernel.AddService<IStorageService, StorageService>();
-            // Some workers look the order service up without calling it; OrderService (024) may not be in the build.
-            try { Kernel.GetService<IOrderService>(); }
-            catch (InvalidOperationException) { Kernel.AddService<IOrderService, UnusedOrderService>(); }
+            PelbeRex.Orders.Services.Register.ServiceRegister.Do();
             // Goods other tests left waiting would join these workers' stock-outs: they are set gone out first.
             using (var connection = sql.Open())
             using (var command = new SqlCommand("UPDATE logistics.StockInOrders SET StockOutStatuId = 15 WHERE StockOutStatuId = 5 AND StockOutOrderId IS NULL", connection))
@@ -366,7 +365,7 @@ namespace Erp.Tests
                 var shelf = Shelf(db);
                 var express = SqlServerFixture.New<ExpressOrder>(e => { e.ExpressNo = expressNo; e.WarehouseId = 2; e.PackageSourceId = (byte)PackageSources.转运包裹; });
                 db.ExpressOrders.AddObject(express);
-                db.TransportPackages.AddObject(SqlServerFixture.New<TransportPackage>(p =>
+                db.TransportPackages.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransportPackage>(p =>
                 {
                     p.ExpressNo = expressNo; p.CustomerCode = "CTPA"; p.DeliveryTypeId = (byte)DeliveryType.Express; p.TargetWarehouseId = 9;
                     p.DistrictId = 4; p.Address = "1 Sukhumvit"; p.ReceiverName = "Somchai";
@@ -408,22 +407,5 @@ namespace Erp.Tests
             }
         }
 
-        /// <summary>Satisfies the workers' look-up of the order service; none of the workers tested calls it.</summary>
-        sealed class UnusedOrderService : IOrderService
-        {
-            public string CustomerOrderRootPath => throw new NotSupportedException();
-            public string PurchaseRootPath => throw new NotSupportedException();
-            public bool CancelCustomerOrder(Guid customer_order_unique_id, long customer_id, bool is_customer_cancel, byte cancel_reason_type_id = 0) => throw new NotSupportedException();
-            public void Outbound(Guid orderid) => throw new NotSupportedException();
-            public CustomerOrder CreateCustomerOrderByTransportPackage(ErpEntities db, TransportPackage transport_package, CustomerLoginAccount user, int abroad_warehouse_id, string language) => throw new NotSupportedException();
-            public Mellatec.Data.SqlClient.CustomerOrderItem CreateCustomerOrderItem(ErpEntities db, long order_id, long user_id, string user_name) => throw new NotSupportedException();
-            public PurchaseOrder CreatePurchaseOrder(ErpEntities db, string order_no, int warehouse_id, string receiver_name, string mobile) => throw new NotSupportedException();
-            public PurchaseItem CreatePurchaseItem(ErpEntities db, long purchase_order_id, long customer_order_item_id) => throw new NotSupportedException();
-            public bool CreateFeeTruckByBoxCost(string order_no, decimal box_cost, string currency_code) => throw new NotSupportedException();
-            public Freight GetCN2THFreightByFreightScheme(ErpEntities db, Guid scheme_unique_id, decimal weight, decimal volume, byte freight_mode_id, bool is_brand, byte? calculate_mode_id, decimal freight_discount) => throw new NotSupportedException();
-            public CustomerOrder GetCustomerOrderByBoxId(ErpEntities db, Guid box_unique_id) => throw new NotSupportedException();
-            public int GetPurchaseOrderItemsTotalQuantity(ErpEntities db, string order_no) => throw new NotSupportedException();
-            public void UpdateCustomerOrderStatus(long[] customer_order_ids, MemberOrdersStatus customer_order_current_status, MemberOrdersStatus customer_order_target_status, long[] customer_order_item_ids, MemberOrdersStatus customer_order_item_current_status, MemberOrdersStatus customer_order_item_target_status, DateTime last_modified_on, ErpEntities db) => throw new NotSupportedException();
-        }
     }
 }

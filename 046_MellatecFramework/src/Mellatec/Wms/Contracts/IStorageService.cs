@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
 using Mellatec.Data.SqlClient;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace Mellatec.Wms.Contracts
 {
