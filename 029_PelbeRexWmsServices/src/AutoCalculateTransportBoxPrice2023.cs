@@ -2,28 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
-using System.ServiceProcess;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Server.Services;
-using Mellatec.Api.Controllers;
 using Mellatec.Api;
-using Mellatec.Kernel.Platform;
-using Mellatec.Domain;
-using Mellatec.Wms.Orders;
 using Mellatec.Wms;
-using Mellatec.Wms.Stocks;
-using Mellatec.Communication;
-using Mellatec.Storage;
 using Mellatec.Utilities;
-using Mellatec.Communication.Handlers;
-using Mellatec.ChatServer.Controllers;
-using Mellatec.Framework.Tasks;
-using Mellatec.Utilities.Provider;
-using Mellatec.Model;
-using Mellatec.AspxPage;
 using Mellatec.B2B.Orders.Contracts;
 using Mellatec.B2B.Orders;
-using Mellatec.Payment.Contracts;
 using Mellatec.Wms.Contracts;
 using Pelberex.Shop.Data.SqlClient;
 using System.Data.SqlClient;
@@ -33,12 +18,8 @@ using System.Data;
 using System.Data.Entity;
 
 using Mellatec.Data.SqlClient;
-using Mellatec.Cache.Providers;
 using PelbeRex.Wms.Core;
 using PelbeRex.Wms.Core.Domain;
-using Mellatec.Payment.Domain;
-using Mellatec.Wms.Settings.Contracts;
-using Mellatec.Losc.Api;
 
 
 namespace PelbeRex.Wms.Services

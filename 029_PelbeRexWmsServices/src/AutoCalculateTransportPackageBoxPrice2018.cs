@@ -8,9 +8,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using PelbeRex.Wms.Core.Domain;
-using Mellatec.Api.Services;
 using System.Data;
 using System.Data.SqlClient;
+using AsyncWorkerSetting = Mellatec.Api.Domain.AsyncWorkerSetting;
 
 namespace PelbeRex.Wms.Services
 {
