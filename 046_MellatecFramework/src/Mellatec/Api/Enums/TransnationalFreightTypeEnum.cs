@@ -6,7 +6,8 @@ namespace Mellatec.Api.Enums
     /// the ids 025's order creation gives those prefixes; ET's id no code gives, so it takes the
     /// next one. The sign-in of a container names air freight 空运 (AT) and the collect boxes' Cainiao,
     /// direct-mail and special-offer lines, and the parcel box price worker the air direct and air
-    /// consolidated lines, whose ids no code gives (6 to 10 here).
+    /// consolidated lines, the 2018 box price worker's air and sea lines, whose ids no code gives (6 to
+    /// 12 here).
     /// </summary>
     public enum TransnationalFreightTypeEnum : byte
     {
@@ -19,6 +20,8 @@ namespace Mellatec.Api.Enums
         直邮 = 7,
         特惠 = 8,
         航空直发 = 9,
-        空运拼箱 = 10
+        空运拼箱 = 10,
+        五美国际空运 = 11,
+        五天国际海运 = 12
     }
 }
