@@ -5,17 +5,15 @@ using System.ComponentModel;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Data;
-using NetOceanSDKLib;
 using PelbeRex.Data.Finance;
-using PelbeRex.Data.Finance.Entities;
-using Mellatec.Trace.ServerSide.Public;
 using PelbeRex.Wms.Core;
-using Mellatec.Lib.Utilities;
 using Mellatec.B2B.Orders.Contracts;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Wms.Contracts;
-using Mellatec.Server.Services.Domain;
 using PelbeRex.Wms.Core.Domain;
+using PelbeRex.Data.Common.Enums;
+using FreightType = Mellatec.Api.Enums.TransnationalFreightTypeEnum;
+using QuoteType = PelbeRex.Data.Common.Enums.BoxQuoteType;
 namespace PelbeRex.Wms.Services
 {
     /// <summary>
