@@ -1,11 +1,13 @@
 using System.Configuration;
 using Mellatec.Api.Domain;
+using Mellatec.Cache.Contracts;
 using Mellatec.Server.Services.Contracts;
 
 namespace Mellatec.Cache.Service.Register
 {
     /// <summary>
-    /// Registers the cache services. The shared cache is kept in this process here, so it starts
+    /// Registers the cache services: the local cache of the web programs (CacheService) and the
+    /// shared cache. The shared cache is kept in this process here, so it starts
     /// with the basic settings that the shared (Redis) cache holds for the programs: whether the
     /// customers' logins are kept in the cache (appSetting "BasicSettings:UserIsRedis", false by default).
     /// </summary>
@@ -13,6 +15,7 @@ namespace Mellatec.Cache.Service.Register
     {
         public static void Do()
         {
+            Kernel.AddService<ICacheService, CacheService>();
             Kernel.AddService<ICenterCacheService, CenterCacheService>();
             ICenterCacheService cache = Kernel.GetService<ICenterCacheService>();
             if (!cache.Contains("BasicSettings"))
