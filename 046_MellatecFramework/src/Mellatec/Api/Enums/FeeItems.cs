@@ -6,6 +6,7 @@ namespace Mellatec.Api.Enums
     /// code's own, as no caller writes one of them as a number, but for InsuranceFee: 025's SqlOrderEntity and 028's
     /// FreightReturnCalculator read the insurance fee of an order's OrderItem2FinanceDetails as fee item 17. ReturnService's
     /// pieces name the same column's kinds FeeItemType, FeeItemIdEnums, BillItemType and FeeItem too; their members follow.
+    /// 包装盒费 (a packing box, which 024's OrderService charges per order as a FeeTruck) comes after them.
     /// </summary>
     public enum FeeItems : byte
     {
@@ -76,6 +77,7 @@ namespace Mellatec.Api.Enums
         海外运费 = 65,
         技术服务费 = 66,
         保险费 = 67,
-        VAT增值税 = 68
+        VAT增值税 = 68,
+        包装盒费 = 69
     }
 }
