@@ -9,6 +9,7 @@ using Mellatec.Api.Domain;
 using Mellatec.Data.Passport.SqlClient;
 using Employee = Mellatec.Data.Passport.SqlClient.Employee;
 using Organization = Mellatec.Api.Domain.Organization;
+using Currency = Mellatec.Data.SqlClient.Currency;
 
 namespace PelbeRex.Finance.ServicesBLL
 {

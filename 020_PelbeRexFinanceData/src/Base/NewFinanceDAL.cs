@@ -10,6 +10,7 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Data.Passport.SqlClient;
 using Employee = Mellatec.Data.Passport.SqlClient.Employee;
 using Organization = Mellatec.Data.Passport.SqlClient.Organization;
+using Currency = Mellatec.Data.SqlClient.Currency;
 using System.Data.SqlClient;
 
 namespace PelbeRex.Finance.Data.Base

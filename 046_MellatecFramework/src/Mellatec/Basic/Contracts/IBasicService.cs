@@ -30,6 +30,42 @@ namespace Mellatec.Basic.Contracts
         /// direction asked for; one between a currency and itself.
         /// </summary>
         Mellatec.Api.Domain.ExchangeRate GetExchangeRate(Mellatec.Api.Enums.ExchangeRateLevels level, Mellatec.Api.Enums.ExchangeDirections direction, string from_currency, string to_currency, string language);
+
+        /// <summary>
+        /// The currencies, each with its code and its name in the language.
+        /// </summary>
+        List<Mellatec.Api.Domain.Currency> GetCurrencies(string language);
+
+        /// <summary>
+        /// The regions of the country (its code, e.g. "TH").
+        /// </summary>
+        List<Region> GetRegions(string country_code, string language);
+
+        /// <summary>
+        /// The provinces of the region.
+        /// </summary>
+        List<Province> GetProvince(long region_id, string language);
+
+        /// <summary>
+        /// The cities of the province.
+        /// </summary>
+        List<City> GetCities(long province_id, string language);
+
+        /// <summary>
+        /// The districts of the city.
+        /// </summary>
+        List<District> GetDistricts(long city_id, string language);
+
+        /// <summary>
+        /// The companies of the kind that serve the country, and where given its region, province,
+        /// city and district, named in the language.
+        /// </summary>
+        List<Mellatec.Api.Domain.Company> GetCompanies(Mellatec.Api.Enums.CompanyTypes company_type, long country_id, long? region_id = null, long? province_id = null, long? city_id = null, long? district_id = null, string language = null);
+
+        /// <summary>
+        /// The warehouses of the country (its code), with their places named in the language.
+        /// </summary>
+        List<Mellatec.Api.Domain.Warehouse> GetWarehouses(string country_code, string language);
         /// <summary>
         /// The rate from RMB to the currency of the web site (its default currency) that a customer
         /// of it pays in; the customer may be unknown (null).

@@ -138,5 +138,99 @@ namespace Mellatec.Basic.Services
                 };
             }
         }
+
+        /// <summary>
+        /// The currencies that are not deleted (Currencies), named in the language (EN: EnName,
+        /// else CnName).
+        /// </summary>
+        public List<Mellatec.Api.Domain.Currency> GetCurrencies(string language)
+        {
+            using (ErpEntities db = new ErpEntities())
+            {
+                return db.Currencies.Where(c => c.DeletionStateCode == 0).OrderBy(c => c.CurrencyId).ToList()
+                    .Select(c => new Mellatec.Api.Domain.Currency
+                    {
+                        Code = c.Code,
+                        Name = IsEnglish(language) && !string.IsNullOrEmpty(c.EnName) ? c.EnName : c.CnName
+                    }).ToList();
+            }
+        }
+
+        private static bool IsEnglish(string language)
+        {
+            return (language ?? string.Empty).StartsWith("EN", System.StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// The regions of the country (Countries.CountryCode) that are not deleted. As with the
+        /// countries, the names are the model's.
+        /// </summary>
+        public List<Region> GetRegions(string country_code, string language)
+        {
+            using (ErpEntities db = new ErpEntities())
+            {
+                return db.Regions.Where(r => r.DeletionStateCode == 0 && r.Country.CountryCode == country_code).OrderBy(r => r.RegionId).ToList();
+            }
+        }
+
+        public List<Province> GetProvince(long region_id, string language)
+        {
+            using (ErpEntities db = new ErpEntities())
+            {
+                return db.Provinces.Where(p => p.DeletionStateCode == 0 && p.RegionId == region_id).OrderBy(p => p.ProvinceId).ToList();
+            }
+        }
+
+        public List<City> GetCities(long province_id, string language)
+        {
+            using (ErpEntities db = new ErpEntities())
+            {
+                return db.Cities.Where(c => c.DeletionStateCode == 0 && c.ProvinceId == province_id).OrderBy(c => c.CityId).ToList();
+            }
+        }
+
+        public List<District> GetDistricts(long city_id, string language)
+        {
+            using (ErpEntities db = new ErpEntities())
+            {
+                return db.Districts.Where(d => d.DeletionStateCode == 0 && d.CityId == city_id).OrderBy(d => d.DistrictId).ToList();
+            }
+        }
+
+        /// <summary>
+        /// The companies of the kind (Company2CompanyTypes) with a place they serve (Logistics2Region)
+        /// in the country and, where given, in the region, province, city and district; not deleted,
+        /// in their sort order, named as GetLogisticsCompanies names them.
+        /// </summary>
+        public List<Mellatec.Api.Domain.Company> GetCompanies(Mellatec.Api.Enums.CompanyTypes company_type, long country_id, long? region_id = null, long? province_id = null, long? city_id = null, long? district_id = null, string language = null)
+        {
+            byte typeId = (byte)company_type;
+            using (ErpEntities db = new ErpEntities())
+            {
+                var companies = db.Companies
+                    .Where(c => c.DeletionStateCode == 0 && c.Company2CompanyTypes.Any(t => t.TypeId == typeId)
+                        && c.Logistics2Region.Any(l => l.DeletionStateCode == 0 && l.CountryId == country_id
+                            && (region_id == null || l.RegionId == region_id) && (province_id == null || l.ProvinceId == province_id)
+                            && (city_id == null || l.CityId == city_id) && (district_id == null || l.DistrictId == district_id)))
+                    .OrderBy(c => c.SortOrder)
+                    .ToList();
+                return companies.Select(c => new Mellatec.Api.Domain.Company
+                {
+                    CompanyId = c.CompanyId,
+                    CompanyName = language == "CN" && !string.IsNullOrEmpty(c.CnName) ? c.CnName
+                        : language == "EN" && !string.IsNullOrEmpty(c.EnName) ? c.EnName
+                        : c.CompanyName,
+                    CompanyIcon = c.Icon
+                }).ToList();
+            }
+        }
+
+        /// <summary>
+        /// The country's warehouses as the passport lists them (PassportService.GetWarehousesList).
+        /// </summary>
+        public List<Mellatec.Api.Domain.Warehouse> GetWarehouses(string country_code, string language)
+        {
+            return new Mellatec.Passport.Services.PassportService().GetWarehousesList(country_code, language);
+        }
     }
 }
