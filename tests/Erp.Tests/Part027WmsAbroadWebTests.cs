@@ -87,12 +87,18 @@ namespace Erp.Tests
         }
 
         // A warehouse staff user whose password is "secret", whose template opens the site's application (Web.config's
-        // ApplicationId 1) and holds its right 13 (the stock-out notice detail page).
-        string NewStaff()
+        // ApplicationId 1) and holds its right 13 (the stock-out notice detail page) and the rights given.
+        string NewStaff(params int[] rights)
+        {
+            int userId;
+            return NewStaff(out userId, rights);
+        }
+
+        string NewStaff(out int userId, params int[] rights)
         {
             string name = "wh" + Guid.NewGuid().ToString("N").Substring(0, 10);
             string salt = Guid.NewGuid().ToString();
-            int userId = (Guid.NewGuid().GetHashCode() & 0x3fffffff) + 1;
+            userId = (Guid.NewGuid().GetHashCode() & 0x3fffffff) + 1;
             long template = 27000 + userId % 1000;
             using (var c = sql.Open())
             {
@@ -104,9 +110,12 @@ namespace Erp.Tests
                     userId, name, "Staff " + name, new PasswordGenerator(salt) { PlainTextPassword = "secret" }.GetStringForSave(), salt, Guid.NewGuid());
                 Execute(c, "INSERT INTO [dbo].[User2Templates] (ID, TemplateId, UserId) VALUES (@p0, @p1, @p2)", Next(c, "[dbo].[User2Templates]"), template, userId);
                 Execute(c, "INSERT INTO [dbo].[Template2Applications] (ID, ApplicationId, TemplateId) VALUES (@p0, 1, @p1)", Next(c, "[dbo].[Template2Applications]"), template);
-                int right = Next(c, "[dbo].[Rights]");
-                Execute(c, "INSERT INTO [dbo].[Rights] (ID, ApplicationId, RightCode) VALUES (@p0, 1, 13)", right);
-                Execute(c, "INSERT INTO [dbo].[Template2Rights] (ID, TemplateId, RightId, SystemRights) VALUES (@p0, @p1, @p2, 0)", Next(c, "[dbo].[Template2Rights]"), template, right);
+                foreach (int code in new[] { 13 }.Concat(rights))
+                {
+                    int right = Next(c, "[dbo].[Rights]");
+                    Execute(c, "INSERT INTO [dbo].[Rights] (ID, ApplicationId, RightCode) VALUES (@p0, 1, @p1)", right, code);
+                    Execute(c, "INSERT INTO [dbo].[Template2Rights] (ID, TemplateId, RightId, SystemRights) VALUES (@p0, @p1, @p2, 0)", Next(c, "[dbo].[Template2Rights]"), template, right);
+                }
             }
             return name;
         }
@@ -173,6 +182,67 @@ namespace Erp.Tests
             string html = Read(staffPage);
             Assert.Contains("Staff " + name, html);
             Assert.Contains("出库明细", html);
+        }
+
+        // A passport warehouse (abroad) with the name given; linked to the user when userId is given.
+        void NewWarehouse(SqlConnection c, int warehouseId, string name, int? userId)
+        {
+            Execute(c, "INSERT INTO [dbo].[Warehouses] (WarehouseId, Address, CityName, CountryCode, CountryName, DeletionStateCode, DistrictId, DistrictName, IsAbroad, IsForTest, IsNative, PickUpWarehouseId, ProvinceName, RegionName, SortOrder, UniqueId, WareHouseCode, WareHouseName, WebsiteId) VALUES (@p0, N'', N'', 'KH', N'', 0, 0, N'', 1, 0, 0, 0, N'', N'', @p0, @p1, @p2, @p3, 1)",
+                warehouseId, Guid.NewGuid(), "W" + warehouseId, name);
+            if (userId.HasValue)
+                Execute(c, "INSERT INTO [dbo].[User2Warehouses] (ID, UserId, WarehouseId, IsWorkingWare) VALUES (@p0, @p1, @p2, 0)", Next(c, "[dbo].[User2Warehouses]"), userId.Value, warehouseId);
+        }
+
+        [Fact]
+        public void A_warehouse_list_offers_the_signed_in_users_own_warehouses_from_the_passport()
+        {
+            int userId;
+            string name = NewStaff(out userId, 98);
+            int first = 27000 + (userId % 100) * 3;
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, first, "Mine-" + name, userId);
+                NewWarehouse(c, first + 1, "Other-" + name, null);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            // The arrived-not-transferred list (right 98) binds its warehouse drop-down from ICacheService.GetUserWarehouses.
+            var page = Send("SignBox/GetAbroadHasArriveAndNoTransferInfo.aspx", cookies);
+            Assert.Equal(HttpStatusCode.OK, page.StatusCode);
+            string html = Read(page);
+            Assert.Contains("value=\"" + first + "\">Mine-" + name, html);
+            Assert.DoesNotContain("Other-" + name, html);
+        }
+
+        [Fact]
+        public void A_dictionary_control_lists_the_entries_of_the_table_that_dbo_Dictionaries_names_in_the_users_language()
+        {
+            string name = NewStaff();
+            using (var c = sql.Open())
+            {
+                Execute(c, "INSERT INTO [dbo].[Dictionaries] (Code, CnName, TableName, DeletionStateCode, UniqueId) VALUES ('MemberOrderStatus', N'会员订单状态', 'DIC.MemberOrdersStatus', 0, @p0)", Guid.NewGuid());
+                Execute(c, "INSERT INTO [DIC].[MemberOrdersStatus] (ID, CnName, EnName, DataIndex, DeletionStateCode) VALUES (201, N'待审核', 'Pending', 2, 0)");
+                Execute(c, "INSERT INTO [DIC].[MemberOrdersStatus] (ID, CnName, EnName, DataIndex, DeletionStateCode) VALUES (202, N'已发货', 'Shipped', 1, 0)");
+                Execute(c, "INSERT INTO [DIC].[MemberOrdersStatus] (ID, CnName, EnName, DataIndex, DeletionStateCode) VALUES (203, N'已作废', 'Void', 3, 1)");
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            // The stock-in detail's DictionaryRadios (the member order statuses) through ICacheService.GetDictionary:
+            // the Chinese names of a zh-CN user, in DataIndex order, without the deleted entry.
+            var page = Send("StockIn/AbroadStockInOrderDetail.aspx", cookies);
+            Assert.Equal(HttpStatusCode.OK, page.StatusCode);
+            string html = Read(page);
+            int shipped = html.IndexOf("value=\"202\"");
+            int pending = html.IndexOf("value=\"201\"");
+            Assert.True(shipped > 0 && pending > shipped, html);
+            Assert.Contains("已发货", html);
+            Assert.DoesNotContain("value=\"203\"", html);
         }
     }
 }

@@ -1,11 +1,8 @@
 using System;
 using System.Linq;
 using Mellatec;
-using Mellatec.Api.Contracts;
 using Mellatec.Basic.Contracts;
-using Mellatec.CodeBlock;
 using Mellatec.Data.SqlClient;
-using Mellatec.Domain;
 using ydb = Mellatec.Data.SqlClient.DB;
 
 namespace PelbeRex.Wms.Abroad.Web.Express

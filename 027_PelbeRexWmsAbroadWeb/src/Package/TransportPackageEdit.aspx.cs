@@ -10,6 +10,10 @@ using System.Data.SqlClient;
 using Mellatec;
 using Mellatec.Api.Domain;
 using Mellatec.Basic.Contracts;
+// Api.Domain and the ERP model both hold these places; IBasicService hands out the ERP model's.
+using Region = Mellatec.Data.SqlClient.Region;
+using City = Mellatec.Data.SqlClient.City;
+using District = Mellatec.Data.SqlClient.District;
 
 namespace PelbeRex.Wms.Abroad.Web.Package
 {

@@ -11,13 +11,13 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Finance.Contracts;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
-using Mellatec.Trace.Contracts;
-using Mellatec.Trace.Domain;
 using Mellatec.Utilities;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Wms.Contracts;
 using Exception = System.Exception;
 using Kernel = Mellatec.Kernel;
+// Api.Domain and the ERP model both hold a Customer; the one read from dbContext.Customers is the ERP model's.
+using Customer = Mellatec.Data.SqlClient.Customer;
 
 #endregion
 
