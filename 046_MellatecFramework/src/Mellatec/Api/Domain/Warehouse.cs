@@ -67,15 +67,19 @@ namespace Mellatec.Api.Domain
 
         public string LngSize { get; set; }
 
-        public long? DistrictId { get; set; }
+        public long DistrictId { get; set; }
 
         public string DistrictName { get; set; }
 
-        public long? CityId { get; set; }
+        public long CityId { get; set; }
 
         public string CityName { get; set; }
 
+        public long ProvinceId { get; set; }
+
         public string ProvinceName { get; set; }
+
+        public long RegionId { get; set; }
 
         public string RegionName { get; set; }
 

@@ -63,10 +63,6 @@ namespace Mellatec.Basic.Contracts
         List<Mellatec.Api.Domain.Company> GetCompanies(Mellatec.Api.Enums.CompanyTypes company_type, long country_id, long? region_id = null, long? province_id = null, long? city_id = null, long? district_id = null, string language = null);
 
         /// <summary>
-        /// The warehouses of the country (its code), with their places named in the language.
-        /// </summary>
-        List<Mellatec.Api.Domain.Warehouse> GetWarehouses(string country_code, string language);
-        /// <summary>
         /// The rate from RMB to the currency of the web site (its default currency) that a customer
         /// of it pays in; the customer may be unknown (null).
         /// </summary>
@@ -78,5 +74,10 @@ namespace Mellatec.Basic.Contracts
         /// aliases; the country is the one whose couriers the name is of.
         /// </summary>
         Mellatec.Api.Domain.Company GetLogisticCompanyBySynSystem(string company_name, string country_code, string sync_system);
+
+        /// <summary>
+        /// The warehouses of the country (its code, e.g. "TH"), named in the language.
+        /// </summary>
+        List<Mellatec.Api.Domain.Warehouse> GetWarehouses(string country_code, string language);
     }
 }
