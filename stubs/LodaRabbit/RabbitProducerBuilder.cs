@@ -1,19 +1,19 @@
 // Stand-in for the RabbitMQ producer of the Loda framework (Loda.Framework.Rabbit), which can't be
-// had here; 025's ExpressManage announces flash-delivery orders through it. It names the exchange
-// and routing key as the code sets them; Build hands out a producer that keeps each published
-// message, with where it was sent, in Published instead of sending it to a broker.
+// had here; 025's ExpressManage announces flash-delivery orders through it. Written from its callers:
+// the builder takes the exchange (name, type, durable) and the routing key, and the producer publishes
+// each message as UTF-8 text, with its priority, through the RabbitMQ client (RabbitMQ.Client) to the
+// broker that the setting "RabbitMQ" names (an amqp:// address; this machine's default port when it is
+// missing), as stubs/GalrenexRabbit does. With no broker there, PublishMessage throws, as a failed
+// publish does.
 using System;
-using System.Collections.Generic;
+using System.Configuration;
+using System.Text;
+using RabbitMQ.Client;
 
 namespace Loda.Framework.Rabbit
 {
     public class RabbitProducerBuilder
     {
-        /// <summary>
-        /// Every message published by a producer of this stand-in: exchange, routing key, body.
-        /// </summary>
-        public static readonly List<string[]> Published = new List<string[]>();
-
         private string _exchange;
         private string _exchangeType;
         private bool _durable;
@@ -44,27 +44,34 @@ namespace Loda.Framework.Rabbit
 
         public class RabbitProducer : IRabbitProducer
         {
-            public string Exchange { get; private set; }
-
-            public string ExchangeType { get; private set; }
-
-            public bool Durable { get; private set; }
-
-            public string RoutingKey { get; private set; }
+            private readonly string _exchange;
+            private readonly string _exchangeType;
+            private readonly bool _durable;
+            private readonly string _routingKey;
 
             internal RabbitProducer(string exchange, string exchangeType, bool durable, string routingKey)
             {
-                Exchange = exchange;
-                ExchangeType = exchangeType;
-                Durable = durable;
-                RoutingKey = routingKey;
+                _exchange = exchange;
+                _exchangeType = exchangeType;
+                _durable = durable;
+                _routingKey = routingKey;
             }
 
             public void PublishMessage(string message, int priority = 0)
             {
-                lock (Published)
+                var factory = new ConnectionFactory
                 {
-                    Published.Add(new[] { Exchange, RoutingKey, message });
+                    Uri = new Uri(ConfigurationManager.AppSettings["RabbitMQ"] ?? "amqp://guest:guest@127.0.0.1:5672/")
+                };
+                using (IConnection connection = factory.CreateConnection())
+                using (IModel channel = connection.CreateModel())
+                {
+                    channel.ExchangeDeclare(_exchange, _exchangeType, _durable, false, null);
+                    IBasicProperties properties = channel.CreateBasicProperties();
+                    properties.ContentType = "application/json";
+                    properties.Persistent = _durable;
+                    properties.Priority = (byte)priority;
+                    channel.BasicPublish(_exchange, _routingKey ?? string.Empty, properties, Encoding.UTF8.GetBytes(message));
                 }
             }
         }
