@@ -25,3 +25,17 @@ BEGIN
     ORDER BY CreatedOn
 END
 GO
+
+-- CancelUnPaiedCustomerOrdersWorker: the customer orders audited more than 72 hours ago whose payment
+-- has not come (status 3, audited, as the payment reminder worker reads it, with no payment audit).
+-- One row per order, the OrderId in the first column.
+CREATE PROCEDURE [dbo].[GetBeCancelledOrders]
+AS
+BEGIN
+    SELECT OrderId
+    FROM trade.CustomerOrders
+    WHERE Status = 3 AND OrderAuditOn IS NOT NULL AND PayAuditOn IS NULL
+      AND OrderAuditOn < DATEADD(hour, -72, GETDATE()) AND DeletionStateCode = 0
+    ORDER BY OrderAuditOn
+END
+GO

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using Mellatec;
 using Mellatec.Api.Domain;
@@ -14,7 +15,8 @@ namespace Erp.Tests
 {
     /// <summary>
     /// 024's OrderService on the SQL Server stand-in: a customer order's status moved one step at a
-    /// time, the customer's confirmation of receipt, and the cancelling of an order.
+    /// time, the customer's confirmation of receipt, and the cancelling of an order (by its customer,
+    /// and by the worker that cancels orders left unpaid), with the services 014's register binds.
     /// </summary>
     [Collection("SqlServer")]
     public class Part024OrderServiceTests
@@ -26,6 +28,9 @@ namespace Erp.Tests
             erp = sql.Entity("PelbeRex_DevelopeModel");
             ExeConfiguration.Keep();
             SqlServerFixture.Configure("PelbeRex_DevelopeEntities", erp);
+            SqlServerFixture.Configure("PelbeRex_SellersEntities", sql.Entity("PelbeRex_SellersModel"));
+            SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
+            PelbeRex.Orders.Services.Register.ServiceRegister.Do();
             MellatecContext.Current.User = new BackgroundUser { UserId = 9, NativeName = "cs" };
         }
 
@@ -154,6 +159,28 @@ namespace Erp.Tests
                 var trace = db.CustomerOrderTraces.Single(t => t.OrderId == order.OrderId);
                 Assert.Equal("Somchai", trace.Param1);
                 Assert.Equal("3", trace.Param2);
+            }
+        }
+
+        [Fact]
+        public void TheWorkerCancelsOrdersLeftUnpaidForThreeDaysAfterTheirAudit()
+        {
+            var stale = Order(3, DateTime.Now, 3);
+            var fresh = Order(3, DateTime.Now, 3);
+            using (var db = new ErpEntities(erp))
+            {
+                db.CustomerOrders.Single(o => o.OrderId == stale.OrderId).OrderAuditOn = DateTime.Now.AddHours(-80);
+                db.CustomerOrders.Single(o => o.OrderId == fresh.OrderId).OrderAuditOn = DateTime.Now.AddHours(-20);
+                db.SaveChanges();
+            }
+
+            new CancelUnPaiedCustomerOrdersWorker().Run(new BackgroundWorker { WorkerReportsProgress = true });
+
+            using (var db = new ErpEntities(erp))
+            {
+                Assert.Equal((byte)CustomerOrderStatus.已取消, db.CustomerOrders.Single(o => o.OrderId == stale.OrderId).Status);
+                Assert.Equal(3, db.CustomerOrders.Single(o => o.OrderId == fresh.OrderId).Status);
+                Assert.Equal("system", db.CustomerOrderTraces.Single(t => t.OrderId == stale.OrderId).Param1);
             }
         }
     }
