@@ -183,5 +183,33 @@ namespace Erp.Tests
                 Assert.Equal("system", db.CustomerOrderTraces.Single(t => t.OrderId == stale.OrderId).Param1);
             }
         }
+
+        [Fact]
+        public void AnOrdersDetailSpreadsItsFreightOverItsItemsByWeightIntoEachItemsLandedCost()
+        {
+            // Rate 5 (local per RMB); domestic freight 4 RMB and local freight 6 over 2 kg of goods
+            // (one item of 0.5 kg x 4): per kg 2 RMB and 3 local.
+            var order = Order(4, DateTime.Now);
+            using (var db = new ErpEntities(erp))
+            {
+                var saved = db.CustomerOrders.Single(o => o.OrderId == order.OrderId);
+                saved.ExchangeRate = 5m; saved.NativeLogisticsAmout = 6m; saved.CustomerCurrencyCode = "THB";
+                saved.CustomerOrder2Shops.Add(SqlServerFixture.New<CustomerOrder2Shops>(f => { f.Cn2CnFreight = 4m; }));
+                saved.CustomerOrderItems.Add(SqlServerFixture.New<CustomerOrderItem>(i =>
+                {
+                    i.Quantity = 4; i.NeedQuantity = 4; i.Price = 10m; i.ChargedWeight = 0.5m; i.CN2THFreight = 20m; i.Status = 4; i.GoodsName = "Shirt";
+                }));
+                db.SaveChanges();
+            }
+
+            var detail = new OrderService().GetCustomerOrderDetail(order.CustomerId, order.OrderNo, "CN");
+
+            Assert.Equal(order.OrderNo, detail.OrderNo);
+            Assert.Equal(4m, detail.CnFreightAmount);
+            var item = detail.ResponseList.Single();
+            // 10 x 5 + 0.5 x 2 x 5 + 0.5 x 3 + 20 / 4
+            Assert.Equal(61.5m, item.SingleGoodCost);
+            Assert.Equal(4 * 10m + 20m, detail.ItemsTotalAmount);
+        }
     }
 }
