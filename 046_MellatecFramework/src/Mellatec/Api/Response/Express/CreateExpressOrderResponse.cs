@@ -1,0 +1,19 @@
+using System;
+
+namespace Mellatec.Api.Response.Express
+{
+    /// <summary>
+    /// The express order created: its id and number, and how it came and is picked up.
+    /// </summary>
+    [Serializable]
+    public class CreateExpressOrderResponse
+    {
+        public string ExpressId { get; set; }
+
+        public string ExpressNo { get; set; }
+
+        public byte PackageSourceId { get; set; }
+
+        public byte PickMethondId { get; set; }
+    }
+}
