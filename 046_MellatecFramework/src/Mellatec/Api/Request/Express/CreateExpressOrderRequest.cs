@@ -75,7 +75,7 @@ namespace Mellatec.Api.Request.Express
 
         public List<string> ImageList { get; set; }
 
-        public int VehicleModelId { get; set; }
+        public Guid? VehicleModelId { get; set; }
 
         public string VehicleModelName { get; set; }
 
