@@ -22,12 +22,15 @@ namespace Mellatec.Api.Request.Express
         public List<BatchExpressPayItem> Items { get; set; }
 
         /// <summary>
-        /// One express order of the batch, by its number.
+        /// One express order of the batch, by its number, with the amount the customer was shown
+        /// for it.
         /// </summary>
         [Serializable]
         public class BatchExpressPayItem
         {
             public string ExpressNo { get; set; }
+
+            public decimal Amount { get; set; }
         }
     }
 }
