@@ -205,5 +205,27 @@ namespace Erp.Tests
                 Assert.Equal(new byte[] { 0 }, db.ExpressOperationTraces.Where(o => o.ExpressId == id).Select(o => o.ExpressStatuId).ToArray());
             }
         }
+            [Fact]
+        public void Confirming_an_express_order_sets_it_confirmed_with_a_trace_and_refuses_an_unknown_number()
+        {
+            string session = SignIn(26002);
+            string no = "BE" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                db.BusinessExpresses.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.BusinessExpress>(o => { o.ExpressNo = no; o.CustomerId = 26002; o.ExpressStatuId = 1; o.SourceId = 1; }));
+                db.SaveChanges();
+            }
+
+            var unknown = Post("api/ConfirmExpressOrder", session, new JObject { ["ExpressNo"] = "BE-NONE", ["Language"] = "EN" });
+            Assert.Equal("300.255.83", (string)unknown["ErrCode"]);
+            Post("api/ConfirmExpressOrder", session, new JObject { ["ExpressNo"] = no, ["Language"] = "EN" });
+
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var order = db.BusinessExpresses.Single(o => o.ExpressNo == no);
+                Assert.Equal(20, order.ExpressStatuId);
+                Assert.Equal(new[] { "c26002" }, db.ExpressOperationTraces.Where(o => o.ExpressId == order.ExpressId && o.ExpressStatuId == 20).Select(o => o.OperationName).ToArray());
+            }
+        }
     }
 }
