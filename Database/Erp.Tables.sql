@@ -5109,7 +5109,7 @@ GO
 CREATE TABLE [dbo].[BusinessExpressExtends] (
 [UniqueId] uniqueidentifier NOT NULL,
 [BillingMethod] tinyint NOT NULL,
-[CodAmount] int NULL,
+[CodAmount] decimal(18,4) NULL,
 [CodCurrencyCode] nvarchar(max) NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,
@@ -5126,7 +5126,7 @@ CREATE TABLE [dbo].[BusinessExpressExtends] (
 [PickupMethodId] tinyint NULL,
 [Rate] decimal(18,4) NULL,
 [TranToolId] uniqueidentifier NULL,
-[VehicleModelId] int NOT NULL,
+[VehicleModelId] uniqueidentifier NULL,
 CONSTRAINT [PK_BusinessExpressExtends] PRIMARY KEY ([UniqueId])
 )
 GO
@@ -5306,18 +5306,21 @@ CONSTRAINT [PK_CustomerAddress2ImageInfos] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[CustomerAddressesTemplates] (
-[ID] tinyint NOT NULL,
-[Address] nvarchar(max) NOT NULL,
+[UniqueId] uniqueidentifier NOT NULL,
 [CustomerId] bigint NOT NULL,
-[LatSize] decimal(18,4) NOT NULL,
-[LngSize] decimal(18,4) NOT NULL,
-[Mobile] nvarchar(max) NULL,
-[ModifiedOn] datetime NOT NULL,
-[ShipMethod] nvarchar(max) NULL,
+[CustomerCode] nvarchar(max) NULL,
+[CustomerName] nvarchar(max) NULL,
 [SourceId] tinyint NULL,
 [UserName] nvarchar(max) NULL,
-[WarehouseId] int NOT NULL,
-CONSTRAINT [PK_CustomerAddressesTemplates] PRIMARY KEY ([ID])
+[Mobile] nvarchar(max) NULL,
+[Address] nvarchar(max) NULL,
+[LatSize] nvarchar(max) NULL,
+[LngSize] nvarchar(max) NULL,
+[WarehouseId] int NULL,
+[ShipMethod] tinyint NOT NULL,
+[CreatedOn] datetime NOT NULL,
+[ModifiedOn] datetime NOT NULL,
+CONSTRAINT [PK_CustomerAddressesTemplates] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [express].[CustomerAndExpressTemplateDetails] (

@@ -28,8 +28,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="isDeliverGoods">Initial value of the IsDeliverGoods property.</param>
         /// <param name="modifiedByName">Initial value of the ModifiedByName property.</param>
         /// <param name="modifiedOn">Initial value of the ModifiedOn property.</param>
-        /// <param name="vehicleModelId">Initial value of the VehicleModelId property.</param>
-        public static BusinessExpressExtend CreateBusinessExpressExtend(global::System.Guid uniqueId, global::System.Byte billingMethod, global::System.String createdByName, global::System.DateTime createdOn, global::System.Guid expressId, global::System.Boolean isCodFreightDeduction, global::System.Boolean isDeliverGoods, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Int32 vehicleModelId)
+        public static BusinessExpressExtend CreateBusinessExpressExtend(global::System.Guid uniqueId, global::System.Byte billingMethod, global::System.String createdByName, global::System.DateTime createdOn, global::System.Guid expressId, global::System.Boolean isCodFreightDeduction, global::System.Boolean isDeliverGoods, global::System.String modifiedByName, global::System.DateTime modifiedOn)
         {
             BusinessExpressExtend businessExpressExtend = new BusinessExpressExtend();
             businessExpressExtend.UniqueId = uniqueId;
@@ -41,7 +40,6 @@ namespace Mellatec.Data.SqlClient
             businessExpressExtend.IsDeliverGoods = isDeliverGoods;
             businessExpressExtend.ModifiedByName = modifiedByName;
             businessExpressExtend.ModifiedOn = modifiedOn;
-            businessExpressExtend.VehicleModelId = vehicleModelId;
             return businessExpressExtend;
         }
 
@@ -105,7 +103,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Int32> CodAmount
+        public Nullable<global::System.Decimal> CodAmount
         {
             get
             {
@@ -120,8 +118,8 @@ namespace Mellatec.Data.SqlClient
                 OnCodAmountChanged();
             }
         }
-        private Nullable<global::System.Int32> _CodAmount;
-        partial void OnCodAmountChanging(Nullable<global::System.Int32> value);
+        private Nullable<global::System.Decimal> _CodAmount;
+        partial void OnCodAmountChanging(Nullable<global::System.Decimal> value);
         partial void OnCodAmountChanged();
 
         /// <summary>
@@ -511,9 +509,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Int32 VehicleModelId
+        public Nullable<global::System.Guid> VehicleModelId
         {
             get
             {
@@ -528,8 +526,8 @@ namespace Mellatec.Data.SqlClient
                 OnVehicleModelIdChanged();
             }
         }
-        private global::System.Int32 _VehicleModelId;
-        partial void OnVehicleModelIdChanging(global::System.Int32 value);
+        private Nullable<global::System.Guid> _VehicleModelId;
+        partial void OnVehicleModelIdChanging(Nullable<global::System.Guid> value);
         partial void OnVehicleModelIdChanged();
 
         #endregion

@@ -19,23 +19,19 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// Create a new CustomerAddressesTemplate object.
         /// </summary>
-        /// <param name="id">Initial value of the ID property.</param>
-        /// <param name="address">Initial value of the Address property.</param>
+        /// <param name="uniqueId">Initial value of the UniqueId property.</param>
         /// <param name="customerId">Initial value of the CustomerId property.</param>
-        /// <param name="latSize">Initial value of the LatSize property.</param>
-        /// <param name="lngSize">Initial value of the LngSize property.</param>
+        /// <param name="shipMethod">Initial value of the ShipMethod property.</param>
+        /// <param name="createdOn">Initial value of the CreatedOn property.</param>
         /// <param name="modifiedOn">Initial value of the ModifiedOn property.</param>
-        /// <param name="warehouseId">Initial value of the WarehouseId property.</param>
-        public static CustomerAddressesTemplate CreateCustomerAddressesTemplate(global::System.Byte id, global::System.String address, global::System.Int64 customerId, global::System.Decimal latSize, global::System.Decimal lngSize, global::System.DateTime modifiedOn, global::System.Int32 warehouseId)
+        public static CustomerAddressesTemplate CreateCustomerAddressesTemplate(global::System.Guid uniqueId, global::System.Int64 customerId, global::System.Byte shipMethod, global::System.DateTime createdOn, global::System.DateTime modifiedOn)
         {
             CustomerAddressesTemplate customerAddressesTemplate = new CustomerAddressesTemplate();
-            customerAddressesTemplate.ID = id;
-            customerAddressesTemplate.Address = address;
+            customerAddressesTemplate.UniqueId = uniqueId;
             customerAddressesTemplate.CustomerId = customerId;
-            customerAddressesTemplate.LatSize = latSize;
-            customerAddressesTemplate.LngSize = lngSize;
+            customerAddressesTemplate.ShipMethod = shipMethod;
+            customerAddressesTemplate.CreatedOn = createdOn;
             customerAddressesTemplate.ModifiedOn = modifiedOn;
-            customerAddressesTemplate.WarehouseId = warehouseId;
             return customerAddressesTemplate;
         }
 
@@ -48,51 +44,27 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Byte ID
+        public global::System.Guid UniqueId
         {
             get
             {
-                return _ID;
+                return _UniqueId;
             }
             set
             {
-                if (_ID != value)
+                if (_UniqueId != value)
                 {
-                    OnIDChanging(value);
-                    ReportPropertyChanging("ID");
-                    _ID = StructuralObject.SetValidValue(value, "ID");
-                    ReportPropertyChanged("ID");
-                    OnIDChanged();
+                    OnUniqueIdChanging(value);
+                    ReportPropertyChanging("UniqueId");
+                    _UniqueId = StructuralObject.SetValidValue(value, "UniqueId");
+                    ReportPropertyChanged("UniqueId");
+                    OnUniqueIdChanged();
                 }
             }
         }
-        private global::System.Byte _ID;
-        partial void OnIDChanging(global::System.Byte value);
-        partial void OnIDChanged();
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
-        [DataMemberAttribute()]
-        public global::System.String Address
-        {
-            get
-            {
-                return _Address;
-            }
-            set
-            {
-                OnAddressChanging(value);
-                ReportPropertyChanging("Address");
-                _Address = StructuralObject.SetValidValue(value, false, "Address");
-                ReportPropertyChanged("Address");
-                OnAddressChanged();
-            }
-        }
-        private global::System.String _Address;
-        partial void OnAddressChanging(global::System.String value);
-        partial void OnAddressChanged();
+        private global::System.Guid _UniqueId;
+        partial void OnUniqueIdChanging(global::System.Guid value);
+        partial void OnUniqueIdChanged();
 
         /// <summary>
         /// No Metadata Documentation available.
@@ -121,122 +93,50 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Decimal LatSize
+        public global::System.String CustomerCode
         {
             get
             {
-                return _LatSize;
+                return _CustomerCode;
             }
             set
             {
-                OnLatSizeChanging(value);
-                ReportPropertyChanging("LatSize");
-                _LatSize = StructuralObject.SetValidValue(value, "LatSize");
-                ReportPropertyChanged("LatSize");
-                OnLatSizeChanged();
+                OnCustomerCodeChanging(value);
+                ReportPropertyChanging("CustomerCode");
+                _CustomerCode = StructuralObject.SetValidValue(value, true, "CustomerCode");
+                ReportPropertyChanged("CustomerCode");
+                OnCustomerCodeChanged();
             }
         }
-        private global::System.Decimal _LatSize;
-        partial void OnLatSizeChanging(global::System.Decimal value);
-        partial void OnLatSizeChanged();
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
-        [DataMemberAttribute()]
-        public global::System.Decimal LngSize
-        {
-            get
-            {
-                return _LngSize;
-            }
-            set
-            {
-                OnLngSizeChanging(value);
-                ReportPropertyChanging("LngSize");
-                _LngSize = StructuralObject.SetValidValue(value, "LngSize");
-                ReportPropertyChanged("LngSize");
-                OnLngSizeChanged();
-            }
-        }
-        private global::System.Decimal _LngSize;
-        partial void OnLngSizeChanging(global::System.Decimal value);
-        partial void OnLngSizeChanged();
+        private global::System.String _CustomerCode;
+        partial void OnCustomerCodeChanging(global::System.String value);
+        partial void OnCustomerCodeChanged();
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.String Mobile
+        public global::System.String CustomerName
         {
             get
             {
-                return _Mobile;
+                return _CustomerName;
             }
             set
             {
-                OnMobileChanging(value);
-                ReportPropertyChanging("Mobile");
-                _Mobile = StructuralObject.SetValidValue(value, true, "Mobile");
-                ReportPropertyChanged("Mobile");
-                OnMobileChanged();
+                OnCustomerNameChanging(value);
+                ReportPropertyChanging("CustomerName");
+                _CustomerName = StructuralObject.SetValidValue(value, true, "CustomerName");
+                ReportPropertyChanged("CustomerName");
+                OnCustomerNameChanged();
             }
         }
-        private global::System.String _Mobile;
-        partial void OnMobileChanging(global::System.String value);
-        partial void OnMobileChanged();
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
-        [DataMemberAttribute()]
-        public global::System.DateTime ModifiedOn
-        {
-            get
-            {
-                return _ModifiedOn;
-            }
-            set
-            {
-                OnModifiedOnChanging(value);
-                ReportPropertyChanging("ModifiedOn");
-                _ModifiedOn = StructuralObject.SetValidValue(value, "ModifiedOn");
-                ReportPropertyChanged("ModifiedOn");
-                OnModifiedOnChanged();
-            }
-        }
-        private global::System.DateTime _ModifiedOn;
-        partial void OnModifiedOnChanging(global::System.DateTime value);
-        partial void OnModifiedOnChanged();
-
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
-        [DataMemberAttribute()]
-        public global::System.String ShipMethod
-        {
-            get
-            {
-                return _ShipMethod;
-            }
-            set
-            {
-                OnShipMethodChanging(value);
-                ReportPropertyChanging("ShipMethod");
-                _ShipMethod = StructuralObject.SetValidValue(value, true, "ShipMethod");
-                ReportPropertyChanged("ShipMethod");
-                OnShipMethodChanged();
-            }
-        }
-        private global::System.String _ShipMethod;
-        partial void OnShipMethodChanging(global::System.String value);
-        partial void OnShipMethodChanged();
+        private global::System.String _CustomerName;
+        partial void OnCustomerNameChanging(global::System.String value);
+        partial void OnCustomerNameChanged();
 
         /// <summary>
         /// No Metadata Documentation available.
@@ -289,9 +189,105 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Int32 WarehouseId
+        public global::System.String Mobile
+        {
+            get
+            {
+                return _Mobile;
+            }
+            set
+            {
+                OnMobileChanging(value);
+                ReportPropertyChanging("Mobile");
+                _Mobile = StructuralObject.SetValidValue(value, true, "Mobile");
+                ReportPropertyChanged("Mobile");
+                OnMobileChanged();
+            }
+        }
+        private global::System.String _Mobile;
+        partial void OnMobileChanging(global::System.String value);
+        partial void OnMobileChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String Address
+        {
+            get
+            {
+                return _Address;
+            }
+            set
+            {
+                OnAddressChanging(value);
+                ReportPropertyChanging("Address");
+                _Address = StructuralObject.SetValidValue(value, true, "Address");
+                ReportPropertyChanged("Address");
+                OnAddressChanged();
+            }
+        }
+        private global::System.String _Address;
+        partial void OnAddressChanging(global::System.String value);
+        partial void OnAddressChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String LatSize
+        {
+            get
+            {
+                return _LatSize;
+            }
+            set
+            {
+                OnLatSizeChanging(value);
+                ReportPropertyChanging("LatSize");
+                _LatSize = StructuralObject.SetValidValue(value, true, "LatSize");
+                ReportPropertyChanged("LatSize");
+                OnLatSizeChanged();
+            }
+        }
+        private global::System.String _LatSize;
+        partial void OnLatSizeChanging(global::System.String value);
+        partial void OnLatSizeChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String LngSize
+        {
+            get
+            {
+                return _LngSize;
+            }
+            set
+            {
+                OnLngSizeChanging(value);
+                ReportPropertyChanging("LngSize");
+                _LngSize = StructuralObject.SetValidValue(value, true, "LngSize");
+                ReportPropertyChanged("LngSize");
+                OnLngSizeChanged();
+            }
+        }
+        private global::System.String _LngSize;
+        partial void OnLngSizeChanging(global::System.String value);
+        partial void OnLngSizeChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Int32> WarehouseId
         {
             get
             {
@@ -306,11 +302,82 @@ namespace Mellatec.Data.SqlClient
                 OnWarehouseIdChanged();
             }
         }
-        private global::System.Int32 _WarehouseId;
-        partial void OnWarehouseIdChanging(global::System.Int32 value);
+        private Nullable<global::System.Int32> _WarehouseId;
+        partial void OnWarehouseIdChanging(Nullable<global::System.Int32> value);
         partial void OnWarehouseIdChanged();
 
-        #endregion
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Byte ShipMethod
+        {
+            get
+            {
+                return _ShipMethod;
+            }
+            set
+            {
+                OnShipMethodChanging(value);
+                ReportPropertyChanging("ShipMethod");
+                _ShipMethod = StructuralObject.SetValidValue(value, "ShipMethod");
+                ReportPropertyChanged("ShipMethod");
+                OnShipMethodChanged();
+            }
+        }
+        private global::System.Byte _ShipMethod;
+        partial void OnShipMethodChanging(global::System.Byte value);
+        partial void OnShipMethodChanged();
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.DateTime CreatedOn
+        {
+            get
+            {
+                return _CreatedOn;
+            }
+            set
+            {
+                OnCreatedOnChanging(value);
+                ReportPropertyChanging("CreatedOn");
+                _CreatedOn = StructuralObject.SetValidValue(value, "CreatedOn");
+                ReportPropertyChanged("CreatedOn");
+                OnCreatedOnChanged();
+            }
+        }
+        private global::System.DateTime _CreatedOn;
+        partial void OnCreatedOnChanging(global::System.DateTime value);
+        partial void OnCreatedOnChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.DateTime ModifiedOn
+        {
+            get
+            {
+                return _ModifiedOn;
+            }
+            set
+            {
+                OnModifiedOnChanging(value);
+                ReportPropertyChanging("ModifiedOn");
+                _ModifiedOn = StructuralObject.SetValidValue(value, "ModifiedOn");
+                ReportPropertyChanged("ModifiedOn");
+                OnModifiedOnChanged();
+            }
+        }
+        private global::System.DateTime _ModifiedOn;
+        partial void OnModifiedOnChanging(global::System.DateTime value);
+        partial void OnModifiedOnChanged();
+
+        #endregion
     }
 }
