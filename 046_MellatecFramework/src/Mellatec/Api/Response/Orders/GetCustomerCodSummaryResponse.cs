@@ -1,0 +1,18 @@
+using System;
+
+namespace Mellatec.Api.Response.Orders
+{
+    /// <summary>
+    /// A customer's cash-on-delivery sums over a period: all, settled and not yet settled
+    /// (the three result sets of dbo.GetCustomerCodSummaryRecord).
+    /// </summary>
+    [Serializable]
+    public class GetCustomerCodSummaryResponse
+    {
+        public CustomerCodSummary TotalCodSummary { get; set; }
+
+        public CustomerCodSummary HasSettCodSummary { get; set; }
+
+        public CustomerCodSummary UnSettCodSummary { get; set; }
+    }
+}
