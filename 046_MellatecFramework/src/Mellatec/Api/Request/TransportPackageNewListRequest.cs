@@ -1,0 +1,33 @@
+using System;
+
+namespace Mellatec.Api.Request
+{
+    /// <summary>
+    /// The signed query for a page of the customer's transport packages (TransportPackageNewController): the filters as the query gives them.
+    /// </summary>
+    [Serializable]
+    public class TransportPackageNewListRequest
+    {
+        public string App_Key { get; set; }
+
+        public Guid UniqueId { get; set; }
+
+        public string Language { get; set; }
+
+        public string page_size { get; set; }
+
+        public string page_index { get; set; }
+
+        public string statu_id { get; set; }
+
+        public string express_no { get; set; }
+
+        public string start_date { get; set; }
+
+        public string end_date { get; set; }
+
+        public string freight_type_id { get; set; }
+
+        public string combine_statu_id { get; set; }
+    }
+}
