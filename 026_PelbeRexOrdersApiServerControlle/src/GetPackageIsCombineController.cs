@@ -3,7 +3,6 @@ using System.Web;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Request;
 using Mellatec.Api.Response;
-using Mellatec.Collections;
 using Mellatec.Security;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Web.Http;

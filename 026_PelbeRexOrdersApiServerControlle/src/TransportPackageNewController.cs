@@ -11,7 +11,6 @@ using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Security;
 using Mellatec.Web.Http;
 using PelbeRex.OrdersApi.Core;
-using PelbeRex.OrdersApi.Core.BillingLog;
 using Mellatec.Web.Http.Filters;
 namespace PelbeRex.OrdersApi.Server.Controllers
 {
