@@ -94,3 +94,70 @@ BEGIN
     ORDER BY a.SortOrder, a.AccountId
 END
 GO
+
+-- TransportPackageManage.GetCustomerTransportPackageListByNew2025 (TransportPackageController's list): page @PageIndex (from 1)
+-- of @PageSize of the customer's transport packages that are not deleted, newest first (table 0), and how many there are
+-- (table 1). The filters come as text: a status, freight type or source of '' or '0' takes all; @CombineStatuId '1' takes
+-- the combined packages, '2' the others; @ExpressNo matches part of the number; @StartDate and @EndDate bound CreatedOn.
+-- The status, delivery, type and source tables keep no names here, so their names are the ids; no country is kept for the
+-- warehouses, so FromCountryCode is empty.
+CREATE PROCEDURE [dbo].[GetTransportPackagesFromCustomer]
+    @PageSize int,
+    @PageIndex int,
+    @CustomerID bigint,
+    @StatuId nvarchar(10) = NULL,
+    @Language nvarchar(10) = NULL,
+    @FreightTypeId nvarchar(10) = NULL,
+    @CombineStatuId nvarchar(10) = NULL,
+    @SourceTypeId nvarchar(10) = NULL,
+    @StartDate nvarchar(30) = NULL,
+    @EndDate nvarchar(30) = NULL,
+    @ExpressNo nvarchar(100) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT t.StatuName, t.ExpressNo, t.UniqueId, t.CustomerCode, t.CreatedOn, t.TransportPackageStatuId, t.FreightType, t.CustomerRemark,
+           t.Address, t.ReceiverName, t.CompanyName, t.ModifiedOn, t.ChinaSignInOn, t.ChinaStockInOn, t.ChinaStockOutOn, t.ChinaSendAbroad,
+           t.AbroadSignInOn, t.AbroadStockOutOn, t.Quantity, t.E3CataCode, t.E3CataName, t.DeliveryTypeId, t.DeliveryName,
+           t.CombinedShippingIdentifier, t.TransportPackageTypeName, t.TransportPackageTypeId, t.SourceTypeId, t.SourceType,
+           t.FromCountryCode, t.WarehouseId, t.WarehouseName
+    FROM (SELECT CAST(p.TransportPackageStatuId AS nvarchar(10)) AS StatuName, p.ExpressNo, p.UniqueId, p.CustomerCode, p.CreatedOn,
+                 p.TransportPackageStatuId,
+                 ISNULL(CASE @Language WHEN 'EN' THEN f.EnName WHEN 'KH' THEN f.KHName ELSE f.CnName END, p.TransnationalFreightTypes) AS FreightType,
+                 p.CustomerRemark, p.Address, p.ReceiverName, c.CompanyName, p.ModifiedOn, p.ChinaSignInOn, p.ChinaStockInOn, p.ChinaStockOutOn,
+                 p.ChinaSendAbroad, p.AbroadSignInOn, p.AbroadStockOutOn, p.Quantity, p.E3CataCode,
+                 CASE @Language WHEN 'EN' THEN e.E3CataEnName ELSE e.E3CataCnName END AS E3CataName,
+                 p.DeliveryTypeId, CAST(p.DeliveryTypeId AS nvarchar(10)) AS DeliveryName, p.CombinedShippingIdentifier,
+                 CAST(p.TransportPackageTypeId AS nvarchar(10)) AS TransportPackageTypeName, p.TransportPackageTypeId, p.SourceTypeId,
+                 CAST(p.SourceTypeId AS nvarchar(10)) AS SourceType, '' AS FromCountryCode, p.WarehouseId, w.WareHouseName AS WarehouseName,
+                 ROW_NUMBER() OVER (ORDER BY p.CreatedOn DESC, p.ExpressNo) AS RowNo
+          FROM dbo.TransportPackages p
+          LEFT JOIN dic.TransnationalFreightTypes f ON f.ID = p.TransnationalFreightTypeId
+          LEFT JOIN basic.Companies c ON c.CompanyId = p.NativeLogisticsCompanyId
+          LEFT JOIN dbo.E3Categories e ON e.E3CataCode = p.E3CataCode
+          LEFT JOIN logistics.Warehouses w ON w.WarehouseId = p.WarehouseId
+          WHERE p.CustomerId = @CustomerID AND p.DeletionStateCode = 0
+            AND (@StatuId IS NULL OR @StatuId = '' OR @StatuId = '0' OR p.TransportPackageStatuId = CAST(@StatuId AS int))
+            AND (@FreightTypeId IS NULL OR @FreightTypeId = '' OR @FreightTypeId = '0' OR p.TransnationalFreightTypeId = CAST(@FreightTypeId AS int))
+            AND (@SourceTypeId IS NULL OR @SourceTypeId = '' OR @SourceTypeId = '0' OR p.SourceTypeId = CAST(@SourceTypeId AS int))
+            AND (@CombineStatuId IS NULL OR (@CombineStatuId = '1' AND p.CombinedShippingIdentifier IS NOT NULL)
+                 OR (@CombineStatuId = '2' AND p.CombinedShippingIdentifier IS NULL) OR @CombineStatuId NOT IN ('1', '2'))
+            AND (@ExpressNo IS NULL OR @ExpressNo = '' OR p.ExpressNo LIKE '%' + @ExpressNo + '%')
+            AND (@StartDate IS NULL OR @StartDate = '' OR p.CreatedOn >= CAST(@StartDate AS datetime))
+            AND (@EndDate IS NULL OR @EndDate = '' OR p.CreatedOn < DATEADD(day, 1, CAST(@EndDate AS datetime)))) t
+    WHERE t.RowNo > (@PageIndex - 1) * @PageSize AND t.RowNo <= @PageIndex * @PageSize
+    ORDER BY t.RowNo
+    SELECT COUNT(*) AS Total
+    FROM dbo.TransportPackages p
+    WHERE p.CustomerId = @CustomerID AND p.DeletionStateCode = 0
+      AND (@StatuId IS NULL OR @StatuId = '' OR @StatuId = '0' OR p.TransportPackageStatuId = CAST(@StatuId AS int))
+      AND (@FreightTypeId IS NULL OR @FreightTypeId = '' OR @FreightTypeId = '0' OR p.TransnationalFreightTypeId = CAST(@FreightTypeId AS int))
+      AND (@SourceTypeId IS NULL OR @SourceTypeId = '' OR @SourceTypeId = '0' OR p.SourceTypeId = CAST(@SourceTypeId AS int))
+      AND (@CombineStatuId IS NULL OR (@CombineStatuId = '1' AND p.CombinedShippingIdentifier IS NOT NULL)
+           OR (@CombineStatuId = '2' AND p.CombinedShippingIdentifier IS NULL) OR @CombineStatuId NOT IN ('1', '2'))
+      AND (@ExpressNo IS NULL OR @ExpressNo = '' OR p.ExpressNo LIKE '%' + @ExpressNo + '%')
+      AND (@StartDate IS NULL OR @StartDate = '' OR p.CreatedOn >= CAST(@StartDate AS datetime))
+      AND (@EndDate IS NULL OR @EndDate = '' OR p.CreatedOn < DATEADD(day, 1, CAST(@EndDate AS datetime)))
+END
+GO

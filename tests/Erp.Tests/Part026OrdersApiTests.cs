@@ -5,6 +5,8 @@ using System.Net;
 using System.Net.Http;
 using System.Security.Cryptography;
 using System.Text;
+using System.IO;
+using System.Web;
 using System.Web.Http;
 using System.Web.Http.Dispatcher;
 using Mellatec.Web.Http;
@@ -142,6 +144,92 @@ namespace Erp.Tests
             {
                 var synced = db.CustomerMemberDayOrders.Where(o => o.CustomerCode == "C026").Select(o => o.CustomerOrderNo).ToList();
                 Assert.Equal(new[] { paid }, synced.Where(o => o == paid || o == unpaid || o == other).ToArray());
+            }
+        }
+
+        /// <summary>A customer signed in with a session key (the login accounts' MobileSessionKey); its id.</summary>
+        long SignIn(string session_key)
+        {
+            // The logins' cache, as the program's start registers it; without Redis users the keys are read from the login accounts.
+            Mellatec.Cache.Service.Register.ServiceRegister.Do();
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var customer = SqlServerFixture.New<Mellatec.Data.SqlClient.Customer>(c => { c.CustomerCode = "TP" + session_key.Substring(0, 6); c.CustomerName = "tp"; });
+                db.Customers.AddObject(customer);
+                db.SaveChanges();
+                db.MemberLoginAccounts.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.MemberLoginAccount>(a => { a.CustomerId = customer.CustomerId; a.CustomerName = "tp"; a.MobileSessionKey = session_key; a.LastLogin = DateTime.Now; }));
+                db.SaveChanges();
+                return customer.CustomerId;
+            }
+        }
+
+        Guid AddPackage(long customer_id, string express_no, byte statu_id)
+        {
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var package = SqlServerFixture.New<Mellatec.Data.SqlClient.TransportPackage>(p => { p.CustomerId = customer_id; p.ExpressNo = express_no; p.TransportPackageStatuId = statu_id; p.DeliveryTypeId = 1; p.TransportPackageTypeId = 1; p.SourceTypeId = 1; });
+                db.TransportPackages.AddObject(package);
+                db.SaveChanges();
+                return package.UniqueId;
+            }
+        }
+
+        /// <summary>Sends the request with the session key inside a request context, as the controllers read the customer from HttpContext.</summary>
+        JObject Send(HttpRequestMessage request, string session_key)
+        {
+            request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", session_key);
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/" + request.RequestUri, ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                return JObject.Parse(client.SendAsync(request).Result.Content.ReadAsStringAsync().Result);
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
+        [Fact]
+        public void The_transport_package_list_holds_the_signed_in_customers_packages_only()
+        {
+            string key = Guid.NewGuid().ToString("N"), other = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key), someone = SignIn(other);
+            string mine = "TP" + Guid.NewGuid().ToString("N").Substring(0, 10), theirs = "TP" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            AddPackage(customer, mine, 1);
+            AddPackage(someone, theirs, 1);
+            string uniqueId = Guid.NewGuid().ToString();
+            string sign = Sign(("App_Key", appKey), ("UniqueId", uniqueId), ("Language", "EN"), ("page_size", "10"), ("page_index", "1"), ("statu_id", "0"),
+                ("express_no", ""), ("start_date", ""), ("end_date", ""), ("source_type_id", "0"), ("freight_type_id", "0"), ("combine_statu_id", "0"));
+
+            var list = Send(new HttpRequestMessage(HttpMethod.Get, "api/TransportPackage?app_key=" + appKey + "&page_size=10&page_index=1&language=EN&sign=" + sign
+                + "&uniqueid=" + uniqueId + "&freight_type_id=0&combine_statu_id=0&statu_id=0&source_type_id=0"), key);
+
+            Assert.Equal(1, (int)list["TotalRecordsCount"]);
+            Assert.Equal(new[] { mine }, list["TransportPackageList"].Select(o => (string)o["ExpressNo"]).ToArray());
+        }
+
+        [Fact]
+        public void A_customer_deletes_a_package_not_yet_signed_in_but_not_one_signed_in()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            string open = "TP" + Guid.NewGuid().ToString("N").Substring(0, 10), signed = "TP" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Guid openId = AddPackage(customer, open, 1), signedId = AddPackage(customer, signed, 5);
+            Func<Guid, HttpRequestMessage> delete = id => new HttpRequestMessage(HttpMethod.Post, "api/TransportPackageDelete")
+            {
+                Content = new StringContent(new JObject { ["App_Key"] = appKey, ["Language"] = "EN", ["PackageUniqueId"] = id.ToString(),
+                    ["Sign"] = Sign(("App_Key", appKey), ("Language", "EN"), ("PackageUniqueId", id.ToString())) }.ToString(), Encoding.UTF8, "application/json")
+            };
+
+            var deleted = Send(delete(openId), key);
+            var refused = Send(delete(signedId), key);
+
+            Assert.True((bool)deleted["IsDelete"], deleted.ToString());
+            Assert.Equal("300.244.20", (string)refused["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.NotEqual(0, db.TransportPackages.Single(p => p.UniqueId == openId).DeletionStateCode);
+                Assert.Equal(0, db.TransportPackages.Single(p => p.UniqueId == signedId).DeletionStateCode);
             }
         }
     }
