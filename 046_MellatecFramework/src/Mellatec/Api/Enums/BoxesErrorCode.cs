@@ -1,0 +1,10 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// A box error's number (MellatecException's third, context ErrorExceptionType.Boxes): the box does not exist.
+    /// </summary>
+    public enum BoxesErrorCode
+    {
+        BoxNotExist = 1
+    }
+}
