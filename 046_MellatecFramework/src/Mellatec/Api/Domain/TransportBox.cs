@@ -159,5 +159,57 @@ namespace Mellatec.Api.Domain
         public string ModifiedByName { get; set; }
 
         public DateTime? ModifiedOn { get; set; }
+
+        public long CompanyId { get; set; }
+
+        public bool IsDelivery { get; set; }
+
+        public bool IsCheckPay { get; set; }
+
+        public decimal TotalAmount { get; set; }
+
+        public string PickUpType { get; set; }
+
+        public decimal OtherAmount { get; set; }
+
+        public string CalculateBoxType { get; set; }
+
+        public int PackageCount { get; set; }
+
+        public bool IsReceTimeOut { get; set; }
+
+        public DateTime? EstimateTime { get; set; }
+
+        public DateTime? ConfirmReceTime { get; set; }
+
+        public string ConfirmReceCity { get; set; }
+
+        public byte QuoteTypeId { get; set; }
+
+        public decimal WeightVolume { get; set; }
+
+        public decimal VolumeWeight { get; set; }
+
+        public decimal UsdBoxCost { get; set; }
+
+        public decimal UsdBoxFreight { get; set; }
+
+        public decimal UsdBoxGoodPayment { get; set; }
+
+        public string ShippingMark { get; set; }
+
+        public decimal DeliveryFee { get; set; }
+
+        public bool IsNeedCheckRange { get; set; }
+
+        public decimal? DiscountAmount { get; set; }
+
+        public bool IsFlashDelivery { get; set; }
+
+        public string NotFlashDeliveryReason { get; set; }
+
+        public string FromCountry { get; set; }
+
+        public string FromCountryCode { get; set; }
     }
 }

@@ -35,5 +35,10 @@ namespace Mellatec.Basic.Contracts
         /// The warehouses of the country (its code, e.g. "TH"), named in the language.
         /// </summary>
         List<Mellatec.Api.Domain.Warehouse> GetWarehouses(string country_code, string language);
+
+        /// <summary>
+        /// The rate from RMB to the currency of the customer (of its website where the customer has none).
+        /// </summary>
+        Mellatec.Api.Domain.ExchangeRate GetExchangeRate(long customer_id, int website_id);
     }
 }

@@ -131,5 +131,23 @@ namespace Mellatec.Basic.Services
                 }).ToList();
             }
         }
+
+        /// <summary>
+        /// The shop's rate (Shop, ToDestination) from RMB to the customer's DefaultCurrencyCode, or its
+        /// website's (FrontWebsites) where the customer has none.
+        /// </summary>
+        public Mellatec.Api.Domain.ExchangeRate GetExchangeRate(long customer_id, int website_id)
+        {
+            string currency;
+            using (ErpEntities db = new ErpEntities())
+            {
+                currency = db.Customers.Where(c => c.CustomerId == customer_id).Select(c => c.DefaultCurrencyCode).FirstOrDefault();
+                if (string.IsNullOrEmpty(currency))
+                {
+                    currency = db.FrontWebsites.Where(w => w.WebsiteId == website_id).Select(w => w.DefaultCurrencyCode).FirstOrDefault();
+                }
+            }
+            return GetExchangeRate(Mellatec.Api.Enums.ExchangeRateLevels.Shop, Mellatec.Api.Enums.ExchangeDirections.ToDestination, "RMB", currency, null);
+        }
     }
 }

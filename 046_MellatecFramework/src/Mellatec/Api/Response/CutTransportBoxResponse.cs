@@ -1,0 +1,13 @@
+using System;
+
+namespace Mellatec.Api.Response
+{
+    /// <summary>
+    /// The payment of the customer's transport boxes' freight: ReturnCode 200 when paid (500 on a failure).
+    /// </summary>
+    [Serializable]
+    public class CutTransportBoxResponse : MellatecResponse
+    {
+        public int ReturnCode { get; set; }
+    }
+}
