@@ -8,6 +8,7 @@ using System.Transactions;
 using Mellatec;
 using Mellatec.Api;
 using Mellatec.Api.Domain;
+using Mellatec.Api.Enums;
 using Mellatec.Api.Request;
 using Mellatec.Api.Response;
 using Mellatec.Data.SqlClient;
