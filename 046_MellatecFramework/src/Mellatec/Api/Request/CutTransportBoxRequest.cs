@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Mellatec.Api.Request
 {
     /// <summary>
-    /// The customer's transport boxes (their ids) whose freight to pay (TransportBoxController's Post), at the warehouse, with a coupon when given.
+    /// The customer's transport boxes (their ids) whose freight to pay (TransportBoxController's Post), at the warehouse, with the pay password and a coupon when given; the controller sets CustomerId from the session.
     /// </summary>
     [Serializable]
     public class CutTransportBoxRequest
@@ -15,6 +15,8 @@ namespace Mellatec.Api.Request
 
         public string Language { get; set; }
 
+        public long CustomerId { get; set; }
+
         public string CustomerCode { get; set; }
 
         public int WarehouseId { get; set; }
@@ -22,5 +24,7 @@ namespace Mellatec.Api.Request
         public List<long> BoxIds { get; set; }
 
         public string CouponNo { get; set; }
+
+        public string PayPwd { get; set; }
     }
 }
