@@ -1,6 +1,4 @@
 using PelbeRex.Wms.Core;
-using PelbeRex.Wms.Core.TransportBoxB2B;
-using PelbeRex.Wms.Core.TransportBoxB2B.Model;
 using PelbeRex.OrdersApi.Core;
 using System;
 using System.Net.Http;
@@ -13,7 +11,6 @@ using Mellatec.Api.Request;
 using Mellatec.Api.Response;
 using Mellatec.Data;
 using Mellatec.Security;
-using Swashbuckle.Swagger.Annotations;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Web.Http;
 using Mellatec.Web.Http.Filters;

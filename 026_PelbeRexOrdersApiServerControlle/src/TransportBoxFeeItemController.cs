@@ -1,7 +1,5 @@
 using PelbeRex.OrdersApi.Core;
 using PelbeRex.Wms.Core;
-using PelbeRex.Wms.Core.TransportBoxB2B;
-using PelbeRex.Wms.Core.TransportBoxB2B.Model;
 using System;
 using System.Net.Http;
 
