@@ -161,3 +161,19 @@ BEGIN
       AND (@EndDate IS NULL OR @EndDate = '' OR p.CreatedOn < DATEADD(day, 1, CAST(@EndDate AS datetime)))
 END
 GO
+
+-- TransportBoxManage.GetDeliveryDetail (DeliveryDetailController): the boxes of a cross-border express order (the boxes'
+-- OrderNo) that belong to the customer (by its code), not deleted, with their volume and weight abroad (0 when not
+-- measured) and when they were received.
+CREATE PROCEDURE [dbo].[GetTransnationalExpressBoxList]
+    @OrderNo nvarchar(100),
+    @CustomerId bigint
+AS
+BEGIN
+    SELECT b.BoxSerialNo, ISNULL(b.AbroadBoxVolume, 0) AS AbroadBoxVolume, ISNULL(b.AbroadBoxWeight, 0) AS AbroadBoxWeight, b.ReceivedOn
+    FROM logistics.StockOutBoxes b
+    JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
+    WHERE b.OrderNo = @OrderNo AND c.CustomerId = @CustomerId AND b.DeletionStateCode = 0
+    ORDER BY b.BoxSerialNo
+END
+GO

@@ -232,5 +232,33 @@ namespace Erp.Tests
                 Assert.Equal(0, db.TransportPackages.Single(p => p.UniqueId == signedId).DeletionStateCode);
             }
         }
+
+        [Fact]
+        public void An_express_orders_box_list_holds_the_signed_in_customers_boxes_of_the_order()
+        {
+            string key = Guid.NewGuid().ToString("N"), other = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key), someone = SignIn(other);
+            string orderNo = "EX" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Mellatec.Basic.Services.Register.ServiceRegister.Do(); // the basic services, which the box manager takes as it is made
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                string mine = db.Customers.Single(c => c.CustomerId == customer).CustomerCode, theirs = db.Customers.Single(c => c.CustomerId == someone).CustomerCode;
+                foreach (var box in new[] { (orderNo + "-1", mine, orderNo), (orderNo + "-2", mine, orderNo), (orderNo + "-3", theirs, orderNo), (orderNo + "-4", mine, "OTHER") })
+                {
+                    db.StockOutBoxes.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.StockOutBox>(b => { b.BoxSerialNo = box.Item1; b.CustomerCode = box.Item2; b.OrderNo = box.Item3; b.AbroadBoxWeight = 2.5m; }));
+                }
+                db.SaveChanges();
+            }
+            var request = new HttpRequestMessage(HttpMethod.Post, "api/DeliveryDetail")
+            {
+                Content = new StringContent(new JObject { ["App_Key"] = appKey, ["Language"] = "EN", ["OrderNo"] = orderNo,
+                    ["Sign"] = Sign(("App_Key", appKey), ("Language", "EN"), ("OrderNo", orderNo)) }.ToString(), Encoding.UTF8, "application/json")
+            };
+
+            var boxes = Send(request, key)["BoxDetailList"];
+
+            Assert.Equal(new[] { orderNo + "-1", orderNo + "-2" }, boxes.Select(o => (string)o["BoxSerialNo"]).ToArray());
+            Assert.Equal(2.5m, (decimal)boxes[0]["AbroadBoxWeight"]);
+        }
     }
 }
