@@ -22,6 +22,7 @@ using StockOutOrder = Mellatec.Data.SqlClient.StockOutOrder;
 using StockOutMode = PelbeRex.Wms.Enums.StockOutMode;
 using StockInMode = PelbeRex.Wms.Enums.StockInMode;
 using FrontWebsite = Mellatec.Api.Domain.FrontWebsite;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Wms.Services
 {

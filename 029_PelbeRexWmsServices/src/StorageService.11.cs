@@ -19,6 +19,7 @@ using StockOutOrder = Mellatec.Data.SqlClient.StockOutOrder;
 using StockOutMode = PelbeRex.Wms.Enums.StockOutMode;
 using Company = Mellatec.Data.SqlClient.Company;
 using WarehouseEx = Mellatec.Data.SqlClient.Warehouse;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Wms.Services
 {

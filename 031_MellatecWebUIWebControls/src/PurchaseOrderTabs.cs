@@ -20,6 +20,7 @@ namespace Mellatec.Web.UI.WebControls
     using Mellatec.Utilities.Helpers;
     using Mellatec.Utilities;
     using Mellatec.Wms.Contracts;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
     [ToolboxData("<{0}:PurchaseOrderTabs runat=server></{0}:PurchaseOrderTabs>")]
     public class PurchaseOrderTabs : WebControl, INamingContainer

@@ -11,6 +11,7 @@ using PelbeRex.Wms.Services;
 using Xunit;
 using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
 using StorageLocation = Mellatec.Data.SqlClient.StorageLocation;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace Erp.Tests
 {
