@@ -4,7 +4,8 @@ using System.Collections.Generic;
 namespace Mellatec.Api.Domain
 {
     /// <summary>
-    /// A customer's transport package as the Orders API lists and shows it: its express number, status, freight and delivery type, warehouses, the dates it passed each stage, and its goods lines.
+    /// A customer's transport package as the Orders API lists and shows it (and as a stock-in customer order names it): its
+    /// express number, unique id, status, freight and delivery type, warehouses, the dates it passed each stage, and its goods lines.
     /// </summary>
     [Serializable]
     public class TransportPackage

@@ -2,15 +2,25 @@ namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// 客户订单状态: the status codes of a customer order and its items (CustomerOrders.Status,
-    /// CustomerOrderItems.Status), as OrderStatusService.UpdateOrderStatusForRedis takes them. The
-    /// named codes (客服分配订单, 等待采购提交订单 ...) come with OrderService, their first reader.
+    /// CustomerOrderItems.Status), as OrderStatusService.UpdateOrderStatusForRedis takes them.
     /// Payment and Finish are the bounds PayService.PayForCustomerOrder pays between (after
     /// Payment, before Finish); their numbers are this code's own, on the scale of
-    /// Mellatec.Api.Enums.CustomerOrderItemStatus, as an order's status is its items' least.
+    /// Mellatec.Api.Enums.CustomerOrderItemStatus, as an order's status is its items' least. The
+    /// named codes of 024's OrderService are numbered here on that scale, as no code gives their
+    /// ids: the audit and its CS assignment come before Payment; waiting for purchasing, waiting for
+    /// the warehouse to ship and shipped out (which OrderService lists as still to be paid) lie
+    /// between Payment and Finish; a cancelled order is 99, as the items' Closed.
     /// </summary>
     public enum CustomerOrderStatus : byte
     {
+        需分拣审核 = 1,
+        客服分配订单 = 2,
+        等待客服分配订单 = 3,
         Payment = 10,
-        Finish = 20
+        等待采购提交订单 = 11,
+        待仓库发货 = 12,
+        已出库 = 13,
+        Finish = 20,
+        已取消 = 99
     }
 }
