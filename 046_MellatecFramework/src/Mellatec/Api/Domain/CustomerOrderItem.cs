@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Mellatec.Api.Domain
 {
     /// <summary>
-    /// An item of a customer order as the order services and APIs hand it out: the goods, the
+    /// An item of a customer order as the order services and APIs hand it out: the goods (its ids here, its marketplace category, or the own product and sku), the
     /// asked, purchased and audited price and quantity (and the price in RMB), the cross-border freight,
     /// its status, the cabinets it was loaded into, and what a return takes back (quantity, reason,
     /// remark and pictures).
@@ -21,6 +21,14 @@ namespace Mellatec.Api.Domain
         public string OutId { get; set; }
 
         public string OutSkuId { get; set; }
+
+        public long? GoodId { get; set; }
+
+        public long TaobaoCategoryId { get; set; }
+
+        public Guid? ProductUniqueId { get; set; }
+
+        public Guid? ProductSkuUniqueId { get; set; }
 
         public long? ShopId { get; set; }
 
@@ -69,10 +77,6 @@ namespace Mellatec.Api.Domain
         public bool IsNeedBox { get; set; }
 
         public byte FreightCalculateModeId { get; set; }
-
-        public Guid? ProductUniqueId { get; set; }
-
-        public Guid? ProductSkuUniqueId { get; set; }
 
         public List<ItemCabinetInfo> CabinetInfos { get; set; }
 

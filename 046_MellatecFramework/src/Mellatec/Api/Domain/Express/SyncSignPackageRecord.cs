@@ -3,7 +3,8 @@ using System;
 namespace Mellatec.Api.Domain.Express
 {
     /// <summary>
-    /// A parcel a courier reports signed for: its tracking number and the courier company's id (as dbo.PackageSignRecords holds it).
+    /// A package that a third-party express company signed for at a warehouse, by its express number and
+    /// company (a row of dbo.PackageSignRecords).
     /// </summary>
     [Serializable]
     public class SyncSignPackageRecord

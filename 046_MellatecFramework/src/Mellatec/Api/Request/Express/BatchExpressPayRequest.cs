@@ -4,9 +4,9 @@ using System.Collections.Generic;
 namespace Mellatec.Api.Request.Express
 {
     /// <summary>
-    /// Pays (or asks the fees of) several express orders of a customer at once; AllAmount is the
-    /// total the customer was shown, which must equal the sum the system computes (signed by the
-    /// calling site).
+    /// Pays the freight and fees of several business express packages at once from the customer's balance
+    /// (signed by the calling site, with the customer's pay password): the packages' numbers and the amount
+    /// the caller expects in all.
     /// </summary>
     [Serializable]
     public class BatchExpressPayRequest
@@ -17,13 +17,14 @@ namespace Mellatec.Api.Request.Express
 
         public string Sign { get; set; }
 
+        public string Pwd { get; set; }
+
         public decimal AllAmount { get; set; }
 
         public List<BatchExpressPayItem> Items { get; set; }
 
         /// <summary>
-        /// One express order of the batch, by its number, with the amount the customer was shown
-        /// for it.
+        /// A package to pay, by its express number, with the amount the customer was shown for it.
         /// </summary>
         [Serializable]
         public class BatchExpressPayItem

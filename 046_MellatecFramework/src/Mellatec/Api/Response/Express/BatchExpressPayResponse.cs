@@ -3,19 +3,11 @@ using System;
 namespace Mellatec.Api.Response.Express
 {
     /// <summary>
-    /// How paying several express orders at once went: nothing set when it succeeded, else the
-    /// error's code and text.
+    /// How a batch payment of express packages went: ErrCode and ErrMsg are set when it failed (nothing is charged then).
     /// </summary>
     [Serializable]
-    public class BatchExpressPayResponse
+    public class BatchExpressPayResponse : MellatecResponse
     {
-        public string ErrCode { get; set; }
-
         public string ErrMsg { get; set; }
-
-        public bool IsError
-        {
-            get { return !string.IsNullOrEmpty(ErrCode); }
-        }
     }
 }
