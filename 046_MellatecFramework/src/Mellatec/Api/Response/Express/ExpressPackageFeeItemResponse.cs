@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Mellatec.Api.Domain.Express;
 
 namespace Mellatec.Api.Response.Express
 {
