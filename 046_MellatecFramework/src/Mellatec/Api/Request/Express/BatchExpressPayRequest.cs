@@ -11,6 +11,8 @@ namespace Mellatec.Api.Request.Express
     [Serializable]
     public class BatchExpressPayRequest
     {
+        public string App_Key { get; set; }
+
         public string Language { get; set; }
 
         public string Sign { get; set; }
@@ -22,12 +24,14 @@ namespace Mellatec.Api.Request.Express
         public List<BatchExpressPayItem> Items { get; set; }
 
         /// <summary>
-        /// A package to pay, by its express number.
+        /// A package to pay, by its express number, with the amount the customer was shown for it.
         /// </summary>
         [Serializable]
         public class BatchExpressPayItem
         {
             public string ExpressNo { get; set; }
+
+            public decimal Amount { get; set; }
         }
     }
 }
