@@ -2,12 +2,11 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// The cross-border freight types by their codes (dic.TransnationalFreightTypes: Code, ID), as
-    /// order numbers begin with them; callers store the name (ToString()). LT 1, AT 3 and CE 4 are
-    /// the ids 025's order creation gives those prefixes; ET's id no code gives, so it takes the
-    /// next one. The sign-in of a container names air freight 空运 (AT) and the collect boxes' Cainiao,
-    /// direct-mail and special-offer lines, and the parcel box price worker the air direct and air
-    /// consolidated lines, the 2018 box price worker's air and sea lines, whose ids no code gives (6 to
-    /// 12 here).
+    /// order numbers begin with them; callers store the name (ToString()), so each name has its own id.
+    /// LT 1, AT 3 and CE 4 are the ids 025's order creation gives those prefixes; ET's id no code gives,
+    /// so it takes the next one. The collect boxes' Cainiao, direct-mail and special-offer lines, the
+    /// parcel box price worker's air-direct and air-consolidated lines and the 2018 box price worker's
+    /// air and sea lines have ids no code gives (6 to 12 here).
     /// </summary>
     public enum TransnationalFreightTypeEnum : byte
     {
@@ -15,7 +14,6 @@ namespace Mellatec.Api.Enums
         AT = 3,
         CE = 4,
         ET = 5,
-        空运 = AT,
         菜鸟 = 6,
         直邮 = 7,
         特惠 = 8,
