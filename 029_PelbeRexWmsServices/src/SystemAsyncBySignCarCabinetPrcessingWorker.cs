@@ -106,7 +106,7 @@ namespace PelbeRex.Wms.Services
                                                 ModifiedOn = DateTime.Now,
                                                 DeletionStateCode = 0,
                                                 AbroadCompanyId =15,
-                                                FreightTypeId = (byte)TranationalFreightType.空运
+                                                FreightTypeId = (byte)TranationalFreightType.AT
                                             };
                                             db.AbroadReceiveRecords.AddObject(sign);
 
