@@ -407,5 +407,45 @@ namespace Erp.Tests
             }
         }
 
+
+        [Fact]
+        public void UnusualOrderWorkerShipsTheListedCustomersWarehouseCollectedParcelsAtOnce()
+        {
+            string listed = "UN" + Guid.NewGuid().ToString("N").Substring(0, 10), other = "UN" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var stockIns = new Dictionary<string, Guid>();
+            using (var db = new ErpEntities())
+            {
+                var shelf = Shelf(db);
+                // CUNA is the customer the setting SpecCustomerStockOut names (tests' App.config); CUNB is not named.
+                foreach (var (expressNo, code) in new[] { (listed, "CUNA"), (other, "CUNB") })
+                {
+                    var express = SqlServerFixture.New<ExpressOrder>(e => { e.ExpressNo = expressNo; e.WarehouseId = 2; e.PackageSourceId = (byte)PackageSources.ChinaTransport; });
+                    db.ExpressOrders.AddObject(express);
+                    db.TransportPackages.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransportPackage>(p =>
+                    {
+                        p.ExpressNo = expressNo; p.CustomerCode = code; p.DeliveryTypeId = (byte)DeliveryType.ToWarehouse; p.WarehouseId = 2; p.TargetWarehouseId = 9;
+                        p.ReceiverName = "Somchai";
+                    }));
+                    db.SaveChanges();
+                    var stockIn = Waiting(db, Order(db, code), shelf, DateTime.Now);
+                    stockIn.ExpressOrderId = express.ExpressOrderId;
+                    db.SaveChanges();
+                    stockIns[code] = stockIn.UniqueId;
+                }
+            }
+
+            new AutoCreateStockOutOrderByUnNormalOrder().Run(Worker());
+
+            var outs = StockOuts(stockIns["CUNA"], stockIns["CUNB"]);
+            var order = outs[stockIns["CUNA"]];
+            Assert.Equal((byte)StockOutTypes.SetAsideTransport_stockOutOnWareHouse, order.StockOutTypeId);
+            Assert.Equal(9, order.TargetWarehouseId);
+            Assert.Null(outs[stockIns["CUNB"]]);
+            using (var db = new ErpEntities())
+            {
+                Assert.Equal((byte)TransportPackageStatus.Delivered, db.TransportPackages.Single(p => p.ExpressNo == listed).TransportPackageStatuId);
+                Assert.NotEqual((byte)TransportPackageStatus.Delivered, db.TransportPackages.Single(p => p.ExpressNo == other).TransportPackageStatuId);
+            }
+        }
     }
 }
