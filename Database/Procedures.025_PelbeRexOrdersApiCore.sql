@@ -175,6 +175,8 @@ BEGIN
     JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
     WHERE b.OrderNo = @OrderNo AND c.CustomerId = @CustomerId AND b.DeletionStateCode = 0
     ORDER BY b.BoxSerialNo
+END
+GO
 
 -- The table type of the photos of a parcel's claim: one ExpressPic (the photo's OSS path) a row, the column that 027's
 -- ClaimUnownedPackages page gives its table.
