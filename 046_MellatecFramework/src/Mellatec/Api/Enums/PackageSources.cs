@@ -3,8 +3,8 @@ namespace Mellatec.Api.Enums
     /// <summary>
     /// Where an express order (parcel) was entered from (ExpressOrder.PackageSourceId, the ids of
     /// dbo.PackageSources): the system, the API, the Taobao sync and its tool, a stocking order's
-    /// shipment, a parcel entered by hand, unknown (an ownerless parcel), or a customer's transport
-    /// package (025's TransportPackageManage names it PackageSource.Member). No code gives the ids of
+    /// shipment, a parcel entered by hand, unknown (an ownerless parcel), or a member's transport package
+    /// (025's TransportPackageManage names it PackageSource.Member). No code gives the ids of
     /// these names, so they are numbered here.
     /// </summary>
     public enum PackageSources : byte
