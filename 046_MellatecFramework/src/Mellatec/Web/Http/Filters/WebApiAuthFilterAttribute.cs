@@ -17,7 +17,8 @@ namespace Mellatec.Web.Http.Filters
     /// <summary>
     /// Lets a request through only with a valid session key, the one a login hands out: sent as
     /// "Authorization: Bearer KEY", or in a SessionKey header or query parameter. The customer it
-    /// stands for becomes the request's principal (HttpContext.User and the request context's).
+    /// stands for becomes the request's principal (HttpContext.User and the request context's) and the
+    /// work's user (MellatecContext.Current.User), whom the services write as creator and modifier.
     /// Anything else is answered 401 with the error code and text.
     /// </summary>
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Method, AllowMultiple = false, Inherited = true)]
@@ -55,6 +56,18 @@ namespace Mellatec.Web.Http.Filters
             if (HttpContext.Current != null)
             {
                 HttpContext.Current.User = principal;
+            }
+            // The services write the work's user as creator and modifier; in a customer's call that is the customer.
+            var identity = principal.Identity as MellatecIdentity;
+            if (identity != null)
+            {
+                Mellatec.Server.Services.MellatecContext.Current.User = new Mellatec.Api.Domain.BackgroundUser
+                {
+                    UserId = identity.CustomerId,
+                    Username = identity.Name,
+                    NativeName = identity.DisplayName,
+                    Language = language
+                };
             }
         }
 
