@@ -269,6 +269,47 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void A_customer_enters_a_transport_package_with_its_goods_once()
+        {
+            PelbeRex.Wms.Services.Register.ServiceRegister.Do(); // the warehouse services the package manager resolves
+            string session = Guid.NewGuid().ToString("N");
+            long customer = SignedInCustomer(session), addressId;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                // The address reaches its district, city, province and region through the model's associations.
+                var region = SqlServerFixture.New<Mellatec.Data.SqlClient.Region>(o => o.RegionName = "Central");
+                var province = SqlServerFixture.New<Mellatec.Data.SqlClient.Province>(o => { o.Region = region; o.ProvinceName = "Phnom Penh"; });
+                var city = SqlServerFixture.New<Mellatec.Data.SqlClient.City>(o => { o.Province = province; o.CityName = "Phnom Penh"; });
+                var district = SqlServerFixture.New<Mellatec.Data.SqlClient.District>(o => { o.City = city; o.DistrictName = "Daun Penh"; });
+                var address = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerReceiveAddress>(o => { o.CustomerId = customer; o.District = district; o.ReceiverName = "tp"; o.Address = "street 1"; });
+                db.CustomerReceiveAddresses.AddObject(address);
+                if (!db.TransnationalFreightTypes.Any(o => o.ID == 1))
+                {
+                    db.TransnationalFreightTypes.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransnationalFreightType>(o => { o.ID = 1; o.Code = "LT"; o.CnName = "LT"; }));
+                }
+                db.SaveChanges();
+                addressId = address.AddressId;
+            }
+            string expressNo = "TP" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Func<JObject> entry = () => new JObject { ["Language"] = "EN", ["CountryCode"] = "KH", ["ExpressNo"] = expressNo, ["AbroadCompanyId"] = 1, ["ReceiveWarehouseId"] = 1,
+                ["TargetWarehouseId"] = 2, ["FreightTypeId"] = 1, ["DeliveryTypeId"] = 1, ["SourceTypeId"] = 1, ["TransportPackageTypeId"] = 1, ["AddressId"] = addressId,
+                ["IsNeedBox"] = false, ["PackageItemList"] = new JArray { new JObject { ["GoodName"] = "shoes", ["Quantity"] = 2 } } };
+
+            var created = Post("api/TransportPackage", session, entry());
+            var again = Post("api/TransportPackage", session, entry());
+
+            Assert.True(created["ErrCode"].Type == JTokenType.Null, created.ToString());
+            Assert.Equal("100.255.42", (string)again["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var package = db.TransportPackages.Single(p => p.ExpressNo == expressNo);
+                Assert.Equal(customer, package.CustomerId);
+                Assert.Equal((byte)Mellatec.Api.Enums.TransportPackageStatus.Upload, package.TransportPackageStatuId);
+                Assert.Equal(new[] { "shoes:2" }, db.TransportPackageItems.Where(i => i.PackageId == package.UniqueId).ToList().Select(i => i.GoodName + ":" + i.Quantity).ToArray());
+            }
+        }
+
+        [Fact]
         public void A_customer_deletes_a_package_not_yet_signed_in_but_not_one_signed_in()
         {
             string session = Guid.NewGuid().ToString("N");
