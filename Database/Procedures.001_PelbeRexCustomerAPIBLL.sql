@@ -81,3 +81,47 @@ BEGIN
     SELECT 0, CAST(NULL AS datetime) WHERE NOT EXISTS (SELECT 1 FROM CRM.Customers WHERE CustomerId = @CustomerId)
 END
 GO
+
+-- ==== procs: procedures that compiled code calls and Database/ lacked (branch procs) ====
+
+-- CrmManager.GetFrontWebsiteEmployeeList: the passport's employees of a country (not deleted), by employee number.
+CREATE PROCEDURE [dbo].[GetFrontWebsiteEmployeeList]
+    @CountryCode nvarchar(10)
+AS
+BEGIN
+    SELECT e.EmployeeId, e.FirstName, e.LastName, e.EmployeeNo, e.JobTitleId
+    FROM dbo.Employees e
+    WHERE e.CountryCode = @CountryCode AND e.DeletionStateCode = 0
+    ORDER BY e.EmployeeNo, e.EmployeeId
+END
+GO
+
+-- CrmManager.GetFrontWebsiteEmployeeListById: the employees of the front website's country (FrontWebsites.CountryCode).
+CREATE PROCEDURE [dbo].[GetFrontWebsiteEmployeeListById]
+    @WebsiteId int
+AS
+BEGIN
+    SELECT e.EmployeeId, e.FirstName, e.LastName, e.EmployeeNo, e.JobTitleId
+    FROM dbo.Employees e
+    JOIN dbo.FrontWebsites w ON w.CountryCode = e.CountryCode
+    WHERE w.WebsiteId = @WebsiteId AND e.DeletionStateCode = 0
+    ORDER BY e.EmployeeNo, e.EmployeeId
+END
+GO
+
+-- CrmManager.GetCustomerIdentityInfo: the customer's identity record (the latest one), no row when none.
+-- SexTypeId and StatuId come back as tinyint (the caller unboxes them as byte). No table here names the sexes or the
+-- review states (dbo.SexTypes holds only ids), so SexType and StatuName carry the ids as text; @Language is taken.
+CREATE PROCEDURE [dbo].[GetCustomerIdentityInfo]
+    @CustomerId bigint,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT TOP 1 i.Name, i.Birthday, CAST(i.SexTypeId AS tinyint) AS SexTypeId, CAST(i.SexTypeId AS nvarchar(10)) AS SexType,
+           CAST(i.StatuId AS tinyint) AS StatuId, CAST(i.StatuId AS nvarchar(10)) AS StatuName,
+           i.IDCard, i.IDCardFrontPath, i.IDCardEndPath, i.IDCardHoldPath
+    FROM dbo.CustomerIdentityInfoes i
+    WHERE i.CustomerId = @CustomerId
+    ORDER BY i.CreatedOn DESC
+END
+GO
