@@ -25,3 +25,71 @@ BEGIN
     ORDER BY CreatedOn
 END
 GO
+
+-- ==== procs: procedures that compiled code calls and Database/ lacked (branch procs) ====
+
+-- OrderStatusService.ChinaOutBoundUpdateOrderStatus(list, dt): the batch form of ChinaOutBoundUpdateOrderStatus(db, list).
+-- @xml is EntityToXmlHelper's list of PurchaseItemToXml (each with <PurchaseItemId>). Each purchase item of a customer
+-- order at goods status 6 (in the domestic warehouse) goes to 7 (left it), its customer order item to 160, and its
+-- order's ChinaSendLastOn to @modifiedOn; items at other statuses are left. Then the parent orders roll up as
+-- UpdatePurchaseOrderStatus and UpdateCustomerOrderStatus do: an order under 200 takes the lowest status of its items
+-- under 200 (a customer order: of those with a quantity, and only a status that DIC.MemberOrdersStatus holds), or the
+-- lowest of all its items when none is under 200.
+CREATE PROCEDURE [dbo].[ChinaOutBoundUpdateOrderStatus_New]
+    @xml nvarchar(max),
+    @modifiedOn datetime
+AS
+BEGIN
+    DECLARE @pos int, @end int
+    CREATE TABLE #OutItems (PurchaseItemId bigint)
+    SET @pos = CHARINDEX(N'<PurchaseItemId>', @xml)
+    WHILE @pos > 0
+    BEGIN
+        SET @end = CHARINDEX(N'</PurchaseItemId>', @xml, @pos)
+        IF @end = 0 BREAK
+        INSERT INTO #OutItems (PurchaseItemId) VALUES (CAST(SUBSTRING(@xml, @pos + 16, @end - @pos - 16) AS bigint))
+        SET @pos = CHARINDEX(N'<PurchaseItemId>', @xml, @end)
+    END
+
+    -- the items that move: at status 6 and tied to a customer order item
+    DELETE FROM #OutItems
+    WHERE PurchaseItemId NOT IN (SELECT p.PurchaseItemId FROM trade.PurchaseItems p
+                                 WHERE p.PurchaseItemGoodsStatuId = 6 AND p.OrderGoodId IS NOT NULL)
+
+    UPDATE trade.PurchaseItems SET PurchaseItemGoodsStatuId = 7, ModifiedOn = @modifiedOn
+    WHERE PurchaseItemId IN (SELECT PurchaseItemId FROM #OutItems)
+
+    UPDATE trade.CustomerOrderItems SET Status = 160, ModifiedOn = @modifiedOn
+    WHERE ItemId IN (SELECT p.OrderGoodId FROM trade.PurchaseItems p JOIN #OutItems x ON x.PurchaseItemId = p.PurchaseItemId)
+
+    UPDATE trade.CustomerOrders SET ChinaSendLastOn = @modifiedOn
+    WHERE OrderId IN (SELECT c.OrderId FROM trade.CustomerOrderItems c JOIN trade.PurchaseItems p ON p.OrderGoodId = c.ItemId
+                      JOIN #OutItems x ON x.PurchaseItemId = p.PurchaseItemId)
+
+    -- the new status of each parent order, then the orders take it
+    CREATE TABLE #PoStatus (PoId bigint, NewStatus tinyint)
+    INSERT INTO #PoStatus (PoId, NewStatus)
+    SELECT p.PurchaseOrderId, ISNULL(MIN(CASE WHEN p.PurchaseItemGoodsStatuId < 200 THEN p.PurchaseItemGoodsStatuId END), MIN(p.PurchaseItemGoodsStatuId))
+    FROM trade.PurchaseItems p
+    WHERE p.PurchaseOrderId IN (SELECT i.PurchaseOrderId FROM trade.PurchaseItems i JOIN #OutItems x ON x.PurchaseItemId = i.PurchaseItemId)
+    GROUP BY p.PurchaseOrderId
+    UPDATE trade.PurchaseOrders SET PurchaseGoodsStatuId = (SELECT s.NewStatus FROM #PoStatus s WHERE s.PoId = PurchaseOrderId)
+    WHERE PurchaseGoodsStatuId < 200 AND PurchaseOrderId IN (SELECT PoId FROM #PoStatus)
+
+    CREATE TABLE #CoStatus (CoId bigint, NewStatus tinyint)
+    INSERT INTO #CoStatus (CoId, NewStatus)
+    SELECT c.OrderId, CASE WHEN MIN(c.Status) < 200 THEN MIN(CASE WHEN c.Quantity > 0 AND c.Status < 200 THEN c.Status END) ELSE MIN(c.Status) END
+    FROM trade.CustomerOrderItems c
+    WHERE c.OrderId IN (SELECT i.OrderId FROM trade.CustomerOrderItems i JOIN trade.PurchaseItems p ON p.OrderGoodId = i.ItemId
+                        JOIN #OutItems x ON x.PurchaseItemId = p.PurchaseItemId)
+    GROUP BY c.OrderId
+    -- a status under 200 is taken only when DIC.MemberOrdersStatus holds it
+    DELETE FROM #CoStatus WHERE NewStatus IS NULL OR (NewStatus < 200 AND NewStatus NOT IN (SELECT m.ID FROM DIC.MemberOrdersStatus m))
+    UPDATE trade.CustomerOrders SET Status = (SELECT s.NewStatus FROM #CoStatus s WHERE s.CoId = OrderId), ModifiedOn = @modifiedOn
+    WHERE Status < 200 AND OrderId IN (SELECT CoId FROM #CoStatus)
+
+    DROP TABLE #PoStatus
+    DROP TABLE #CoStatus
+    DROP TABLE #OutItems
+END
+GO
