@@ -141,3 +141,173 @@ BEGIN
       AND s.TransnationalFreightTypes = 'CE' AND s.CustomerOrderNo IS NOT NULL AND s.CustomerOrderNo <> ''
 END
 GO
+
+-- ==== procs: procedures that compiled code calls and Database/ lacked (branch procs) ====
+
+-- AutoCreateStockOutOrderOfPriorityOut (货到即发): the member orders, by target warehouse, that have an item marked to be
+-- sent on arrival (CustomerOrderItem2ArriveStockOut) and stock-ins waiting to go out (TempStockInOrders) for that
+-- warehouse. One row per order and warehouse (CustomerOrderNo, WarehouseId); the worker makes one quick-send order each.
+CREATE PROCEDURE [dbo].[GetCustomerOrderArriveStockOutByOrderItem]
+AS
+BEGIN
+    SELECT t.CustomerOrderNo, t.TargetWarehouseId AS WarehouseId
+    FROM dbo.TempStockInOrders t
+    WHERE t.TargetWarehouseId IS NOT NULL AND t.CustomerOrderNo IS NOT NULL
+      AND EXISTS (SELECT 1 FROM trade.CustomerOrders o
+                  JOIN trade.CustomerOrderItems i ON i.OrderId = o.OrderId
+                  JOIN dbo.CustomerOrderItem2ArriveStockOut a ON a.ItemUniqueId = i.UniqueId
+                  WHERE o.OrderNo = t.CustomerOrderNo)
+    GROUP BY t.CustomerOrderNo, t.TargetWarehouseId
+    ORDER BY MIN(t.CreatedOn)
+END
+GO
+
+-- AutoCreateStockOutByVvipUserPackage (VIP包裹出库): the package combine records not yet stocked out whose combining
+-- time is over (IsEnd, or EndTime passed), with their VIP stock-ins waiting (TempStockInOrders with a VipCode) by VIP code
+-- and freight type: VipCode, TransnationalFreightTypes, WarehouseId, CustomerCode, UniqueId (the record), ExpressNo
+-- (a transport package of the record: the worker takes its receiver).
+CREATE PROCEDURE [dbo].[GetStockOutVipCodeByPackages]
+AS
+BEGIN
+    SELECT t.VipCode, t.TransnationalFreightTypes, r.WarehouseId, r.CustomerCode, r.UniqueId, MIN(p.ExpressNo) AS ExpressNo
+    FROM dbo.PackageCombineRecords r
+    JOIN dbo.TransportPackages p ON p.CombinedShippingIdentifier = r.UniqueId AND p.DeletionStateCode = 0
+    JOIN trade.ExpressOrders e ON e.ExpressNo = p.ExpressNo
+    JOIN dbo.TempStockInOrders t ON t.ExpressOrderId = e.ExpressOrderId
+    WHERE r.StockOutOn IS NULL AND (r.IsEnd = 1 OR r.EndTime <= GETDATE())
+      AND t.VipCode IS NOT NULL AND t.VipCode <> ''
+    GROUP BY t.VipCode, t.TransnationalFreightTypes, r.WarehouseId, r.CustomerCode, r.UniqueId
+    ORDER BY r.UniqueId
+END
+GO
+
+-- AutoCreateStockOutByVvipUserPackage.CreateStockOutOrder: the stock-ins of the combine record @RecordId waiting to go out
+-- with the freight type @FreightType. First result set: Flag (1: more remain than this set holds; the worker then makes
+-- another order; 0 here, every waiting stock-in comes in one set); second: VipCode, TransnationalFreightTypes, StockInSerialNo.
+CREATE PROCEDURE [dbo].[GetStockInOrderListByVip]
+    @RecordId uniqueidentifier,
+    @FreightType nvarchar(50)
+AS
+BEGIN
+    SELECT 0 AS Flag
+    SELECT t.VipCode, t.TransnationalFreightTypes, t.StockInSerialNo
+    FROM dbo.TempStockInOrders t
+    JOIN trade.ExpressOrders e ON e.ExpressOrderId = t.ExpressOrderId
+    JOIN dbo.TransportPackages p ON p.ExpressNo = e.ExpressNo AND p.DeletionStateCode = 0
+    WHERE p.CombinedShippingIdentifier = @RecordId AND t.TransnationalFreightTypes = @FreightType
+    ORDER BY t.CreatedOn
+END
+GO
+
+-- AutoCreateStockOutOrderByEveryDay (N天集包发货): at warehouse @WarehouseId, the customers' package groups whose combining
+-- time is over (the combine record not stocked out, IsEnd or EndTime passed), with stock-ins waiting to go out, by freight
+-- type: CustomerCode, ExpressNo (a transport package of the group), TransnationalFreightTypes, WarehouseId,
+-- CombinedShippingIdentifier (the combine record).
+CREATE PROCEDURE [dbo].[GetTransportPackageTimeOutCodeList]
+    @WarehouseId int
+AS
+BEGIN
+    SELECT r.CustomerCode, MIN(p.ExpressNo) AS ExpressNo, t.TransnationalFreightTypes, r.WarehouseId,
+           r.UniqueId AS CombinedShippingIdentifier
+    FROM dbo.PackageCombineRecords r
+    JOIN dbo.TransportPackages p ON p.CombinedShippingIdentifier = r.UniqueId AND p.DeletionStateCode = 0
+    JOIN trade.ExpressOrders e ON e.ExpressNo = p.ExpressNo
+    JOIN dbo.TempStockInOrders t ON t.ExpressOrderId = e.ExpressOrderId
+    WHERE r.WarehouseId = @WarehouseId AND r.StockOutOn IS NULL AND (r.IsEnd = 1 OR r.EndTime <= GETDATE())
+    GROUP BY r.CustomerCode, t.TransnationalFreightTypes, r.WarehouseId, r.UniqueId
+    ORDER BY r.CustomerCode
+END
+GO
+
+-- AutoCreateStockOutOrderByEveryDay.CreateStockOutOrder: the next ten stock-ins (the worker calls again while a call gives
+-- ten) of the customer at the warehouse waiting to go out with freight type @Type, of the combine record @CombineId (any
+-- when NULL), oldest first: StockInSerialNo.
+CREATE PROCEDURE [dbo].[GetTransportPackageTimeOutCodeDetails]
+    @WarehouseId int,
+    @CombineId uniqueidentifier = NULL,
+    @CustomerCode nvarchar(50),
+    @Type nvarchar(50)
+AS
+BEGIN
+    SELECT TOP 10 t.StockInSerialNo
+    FROM dbo.TempStockInOrders t
+    JOIN trade.ExpressOrders e ON e.ExpressOrderId = t.ExpressOrderId
+    JOIN dbo.TransportPackages p ON p.ExpressNo = e.ExpressNo AND p.DeletionStateCode = 0
+    WHERE t.WarehouseId = @WarehouseId AND t.CustomerCode = @CustomerCode AND t.TransnationalFreightTypes = @Type
+      AND (@CombineId IS NULL OR p.CombinedShippingIdentifier = @CombineId)
+    ORDER BY t.CreatedOn, t.StockInOrderId
+END
+GO
+
+-- AutoCreateStockOutOrderEveryDayByVip: the combine records (not stocked out, combining over) whose waiting stock-ins
+-- carry no VIP code. First result set: UniqueId (the record), ExpressNo (a transport package of it); second: each record's
+-- freight types (UniqueId, TransnationalFreightTypes); third: its waiting stock-ins (UniqueId, TransnationalFreightTypes,
+-- StockInSerialNo).
+CREATE PROCEDURE [dbo].[GetTransportPackageByCombineService]
+AS
+BEGIN
+    CREATE TABLE #Waiting (UniqueId uniqueidentifier, ExpressNo nvarchar(100), TransnationalFreightTypes nvarchar(50), StockInSerialNo nvarchar(50))
+    INSERT INTO #Waiting (UniqueId, ExpressNo, TransnationalFreightTypes, StockInSerialNo)
+    SELECT r.UniqueId, p.ExpressNo, t.TransnationalFreightTypes, t.StockInSerialNo
+    FROM dbo.PackageCombineRecords r
+    JOIN dbo.TransportPackages p ON p.CombinedShippingIdentifier = r.UniqueId AND p.DeletionStateCode = 0
+    JOIN trade.ExpressOrders e ON e.ExpressNo = p.ExpressNo
+    JOIN dbo.TempStockInOrders t ON t.ExpressOrderId = e.ExpressOrderId
+    WHERE r.StockOutOn IS NULL AND (r.IsEnd = 1 OR r.EndTime <= GETDATE()) AND (t.VipCode IS NULL OR t.VipCode = '')
+    SELECT UniqueId, MIN(ExpressNo) AS ExpressNo FROM #Waiting GROUP BY UniqueId ORDER BY UniqueId
+    SELECT DISTINCT UniqueId, TransnationalFreightTypes FROM #Waiting ORDER BY UniqueId
+    SELECT UniqueId, TransnationalFreightTypes, StockInSerialNo FROM #Waiting ORDER BY UniqueId, StockInSerialNo
+    DROP TABLE #Waiting
+END
+GO
+
+-- AutoCalculateCombineTransportPackageBoxPrice (合包报价): the package combine records whose freight is not calculated yet
+-- (CalculateFreight NULL) and whose combining is over. First result set: the records (UniqueId); second: each record's groups
+-- by target warehouse and freight type (UniqueId, TargetWarehouseId, TranationalFreightTypeId); third: the boxes of each
+-- group (UniqueId, TargetWarehouseId, TranationalFreightTypeId, BoxSerialNo): the boxes holding the record's transport
+-- packages, as their China-side rows (with a target warehouse) give them.
+CREATE PROCEDURE [dbo].[GetWaitCalculateCombinePackage]
+AS
+BEGIN
+    CREATE TABLE #Boxes (UniqueId uniqueidentifier, TargetWarehouseId int, TranationalFreightTypeId tinyint, BoxSerialNo nvarchar(50))
+    INSERT INTO #Boxes (UniqueId, TargetWarehouseId, TranationalFreightTypeId, BoxSerialNo)
+    SELECT DISTINCT r.UniqueId, b.TargetWarehouseId, b.TranationalFreightTypeId, b.BoxSerialNo
+    FROM dbo.PackageCombineRecords r
+    JOIN dbo.TransportPackages p ON p.CombinedShippingIdentifier = r.UniqueId AND p.DeletionStateCode = 0
+    JOIN logistics.StockOutBoxes b ON b.BoxSerialNo = p.BoxSerialNo AND b.TargetWarehouseId IS NOT NULL AND b.DeletionStateCode = 0
+    WHERE r.CalculateFreight IS NULL AND (r.IsEnd = 1 OR r.EndTime <= GETDATE()) AND b.TranationalFreightTypeId IS NOT NULL
+    SELECT DISTINCT UniqueId FROM #Boxes
+    SELECT DISTINCT UniqueId, TargetWarehouseId, TranationalFreightTypeId FROM #Boxes
+    SELECT UniqueId, TargetWarehouseId, TranationalFreightTypeId, BoxSerialNo FROM #Boxes ORDER BY UniqueId, BoxSerialNo
+    DROP TABLE #Boxes
+END
+GO
+
+-- Galrenex's collect-box pricing worker (PelbeRex.Wms.Services.cs): the collect boxes, by the warehouse of their boxes, whose
+-- settlement for that warehouse (StockOutCollect2ReceiveRecords) is not priced yet and not paid: UniqueId (the collect
+-- box), WarehouseId.
+CREATE PROCEDURE [dbo].[GetWaitCalculateAgentStockOutCollectBoxByGalrenex]
+AS
+BEGIN
+    SELECT DISTINCT c.UniqueId, b.WarehouseId
+    FROM dbo.StockOutCollectBoxes c
+    JOIN logistics.StockOutBoxes b ON b.CollectUniqueId = c.UniqueId AND b.DeletionStateCode = 0
+    WHERE c.DeletionStateCode = 0
+      AND NOT EXISTS (SELECT 1 FROM dbo.StockOutCollect2ReceiveRecords s
+                      WHERE s.CollectUniqueId = c.UniqueId AND s.TargetWarehouseId = b.WarehouseId
+                        AND (s.SettlementCost IS NOT NULL OR s.PayFreightOn IS NOT NULL))
+END
+GO
+
+-- ExpressService.GetFullInfo: the full text of a customer's receive address (its FullAddress, else address, district and
+-- city joined); no row for an unknown address.
+CREATE PROCEDURE [dbo].[GetFullInfo]
+    @AddressId bigint
+AS
+BEGIN
+    SELECT CASE WHEN a.FullAddress IS NULL OR a.FullAddress = '' THEN a.Address + N' ' + a.DistrictName + N' ' + a.CityName
+                ELSE a.FullAddress END AS FullInfo
+    FROM dbo.CustomerReceiveAddresses a
+    WHERE a.AddressId = @AddressId
+END
+GO
