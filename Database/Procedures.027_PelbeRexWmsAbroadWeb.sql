@@ -29,3 +29,180 @@ BEGIN
     WHERE c.CollectSerialNo = @CollectSerialNo AND b.DeletionStateCode = 0
 END
 GO
+
+-- ==== procs: procedures that compiled code calls and Database/ lacked (branch procs) ====
+
+-- BasicInformation/RouteManage.aspx: the transport routes (AbroadTransportationRoutes, not deleted) of the website
+-- (@WebSiteId 0 or NULL: all), whose name holds @RouteName, that take warehouse @WareId (0, '' or NULL: any), one row per
+-- route and warehouse (the passport's dbo.Warehouses.RouteId ties a warehouse to its route; a route without warehouses
+-- has one row with none). Warehouse names in English for @Language 'EN'.
+CREATE PROCEDURE [dbo].[GetRouteManageList]
+    @Language nvarchar(10) = NULL,
+    @WebSiteId int = NULL,
+    @RouteName nvarchar(100) = NULL,
+    @WareId nvarchar(20) = NULL
+AS
+BEGIN
+    SELECT r.UniqueId, r.RouteName, r.RouteCode AS Code, r.IsSelf, r.WebsiteId, f.WebsiteName, w.WarehouseId,
+           CASE WHEN @Language = 'EN' AND w.WarehouseEnName IS NOT NULL THEN w.WarehouseEnName ELSE w.WareHouseName END AS WarehouseName
+    FROM dbo.AbroadTransportationRoutes r
+    LEFT JOIN dbo.FrontWebsites f ON f.WebsiteId = r.WebsiteId
+    LEFT JOIN dbo.Warehouses w ON w.RouteId = r.UniqueId AND w.DeletionStateCode = 0
+    WHERE r.DeletionStateCode = 0
+      AND (@WebSiteId IS NULL OR @WebSiteId = 0 OR r.WebsiteId = @WebSiteId)
+      AND (@RouteName IS NULL OR @RouteName = '' OR r.RouteName LIKE '%' + @RouteName + '%')
+      AND (@WareId IS NULL OR @WareId = '' OR @WareId = '0'
+           OR EXISTS (SELECT 1 FROM dbo.Warehouses x WHERE x.RouteId = r.UniqueId AND CAST(x.WarehouseId AS nvarchar(20)) = @WareId))
+    ORDER BY r.WebsiteId, r.RouteName, w.SortOrder
+END
+GO
+
+-- BasicInformation/RouteManageCreateAndEdite.aspx: the route @UniqueId (first result set; none when NULL or unknown), and
+-- the abroad warehouses (not deleted) that a route can take, IsCheck set for those on this route (second).
+CREATE PROCEDURE [dbo].[GetWarehouseByRouteManage]
+    @Language nvarchar(10) = NULL,
+    @UniqueId uniqueidentifier = NULL
+AS
+BEGIN
+    SELECT r.UniqueId, r.RouteName, r.RouteCode AS Code, r.IsSelf, r.WebsiteId, f.WebsiteName
+    FROM dbo.AbroadTransportationRoutes r
+    LEFT JOIN dbo.FrontWebsites f ON f.WebsiteId = r.WebsiteId
+    WHERE r.UniqueId = @UniqueId AND r.DeletionStateCode = 0
+    SELECT w.WarehouseId,
+           CASE WHEN @Language = 'EN' AND w.WarehouseEnName IS NOT NULL THEN w.WarehouseEnName ELSE w.WareHouseName END AS WarehouseName,
+           CAST(CASE WHEN @UniqueId IS NOT NULL AND w.RouteId = @UniqueId THEN 1 ELSE 0 END AS bit) AS IsCheck
+    FROM dbo.Warehouses w
+    WHERE w.DeletionStateCode = 0 AND w.IsAbroad = 1
+    ORDER BY w.SortOrder, w.WarehouseId
+END
+GO
+
+-- RouteManageCreateAndEdite.aspx (save): adds a route (no @UniqueId) or changes route @UniqueId, then puts on it the
+-- warehouses of @WarehouseIds ("3,7,": ids each followed by a comma) and takes off it the others. Answers one cell:
+-- 1 when the route to change does not exist (or is deleted), else 0. @OperatorByName is taken (routes keep no operator).
+CREATE PROCEDURE [dbo].[InsertOrUpdateRouteManage]
+    @RouteName nvarchar(100),
+    @Code nvarchar(50) = NULL,
+    @IsSelf bit = 0,
+    @WebsiteId int,
+    @WarehouseIds nvarchar(max) = NULL,
+    @OperatorByName nvarchar(50) = NULL,
+    @UniqueId uniqueidentifier = NULL
+AS
+BEGIN
+    IF @UniqueId IS NULL
+    BEGIN
+        SET @UniqueId = NEWID()
+        INSERT INTO dbo.AbroadTransportationRoutes (UniqueId, DeletionStateCode, IsSelf, RouteCode, RouteName, WebsiteId)
+        VALUES (@UniqueId, 0, @IsSelf, @Code, @RouteName, @WebsiteId)
+    END
+    ELSE
+    BEGIN
+        IF NOT EXISTS (SELECT 1 FROM dbo.AbroadTransportationRoutes WHERE UniqueId = @UniqueId AND DeletionStateCode = 0)
+        BEGIN
+            SELECT 1 AS Result
+            RETURN
+        END
+        UPDATE dbo.AbroadTransportationRoutes SET RouteName = @RouteName, RouteCode = @Code, IsSelf = @IsSelf, WebsiteId = @WebsiteId
+        WHERE UniqueId = @UniqueId
+    END
+    UPDATE dbo.Warehouses SET RouteId = NULL WHERE RouteId = @UniqueId
+    UPDATE dbo.Warehouses SET RouteId = @UniqueId
+    WHERE CHARINDEX(',' + CAST(WarehouseId AS nvarchar(20)) + ',', ',' + ISNULL(@WarehouseIds, '')) > 0
+    SELECT 0 AS Result
+END
+GO
+
+-- RouteManage.aspx (delete): marks route @UniqueId deleted and takes its warehouses off it. One cell: 1 when no such route
+-- (not deleted) exists, else 0. @OperatorByName is taken.
+CREATE PROCEDURE [dbo].[DeleteRouteManageByUniqueId]
+    @UniqueId uniqueidentifier,
+    @OperatorByName nvarchar(50) = NULL
+AS
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM dbo.AbroadTransportationRoutes WHERE UniqueId = @UniqueId AND DeletionStateCode = 0)
+    BEGIN
+        SELECT 1 AS Result
+        RETURN
+    END
+    UPDATE dbo.AbroadTransportationRoutes SET DeletionStateCode = 1 WHERE UniqueId = @UniqueId
+    UPDATE dbo.Warehouses SET RouteId = NULL WHERE RouteId = @UniqueId
+    SELECT 0 AS Result
+END
+GO
+
+-- StockIn/InventoryRecordList.aspx: page @PageIndex (0: the first) of @PageSize of the warehouse's stock-taking records
+-- (AbroadStockInventories) whose serial number holds @SerialNo, made between @StartDate and @EndDate (either may be NULL),
+-- newest first. First result set: TotalCount; second: the rows (RecordId is what the detail link carries), with how many
+-- boxes each counted.
+CREATE PROCEDURE [dbo].[GetAbroadStockInventoryRecordList]
+    @PageSize int,
+    @PageIndex int,
+    @SerialNo nvarchar(50) = NULL,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @WarehouseId int
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.AbroadStockInventories i
+    WHERE i.WarehouseId = @WarehouseId
+      AND (@SerialNo IS NULL OR @SerialNo = '' OR i.SerialNo LIKE '%' + @SerialNo + '%')
+      AND (@StartDate IS NULL OR i.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR i.CreatedOn < DATEADD(day, 1, @EndDate))
+    SELECT i.RecordId, i.RecordId AS UniqueId, i.SerialNo, i.WarehouseId, i.OperationTime, i.Remark, i.CreatedByName, i.CreatedOn,
+           (SELECT COUNT(*) FROM dbo.AbroadStockInventoryDetails d WHERE d.RecordId = i.RecordId) AS BoxCount
+    FROM dbo.AbroadStockInventories i
+    WHERE i.WarehouseId = @WarehouseId
+      AND (@SerialNo IS NULL OR @SerialNo = '' OR i.SerialNo LIKE '%' + @SerialNo + '%')
+      AND (@StartDate IS NULL OR i.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR i.CreatedOn < DATEADD(day, 1, @EndDate))
+    ORDER BY i.CreatedOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+END
+GO
+
+-- StockIn/InventoryDetails.aspx: page @PageIndex (0: the first) of @PageSize of the boxes counted in stock-taking @RecordId
+-- at its warehouse. First result set: TotalCount; second: the rows, each with its box's customer, weight and volume and
+-- ispay (bit: the box's freight is paid).
+CREATE PROCEDURE [dbo].[GetAbroadStockInventoryDetailsAndList]
+    @PageSize int,
+    @PageIndex int,
+    @RecordId uniqueidentifier,
+    @WarehouseId int
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT COUNT(*) AS TotalCount FROM dbo.AbroadStockInventoryDetails d WHERE d.RecordId = @RecordId AND d.WarehouseId = @WarehouseId
+    SELECT d.UniqueId, d.BoxserialNo, d.StatuId, d.CheckedByName, d.CheckedOn, b.CustomerCode, b.BoxWeight, b.BoxVolume,
+           CAST(CASE WHEN b.PayFreightOn IS NULL THEN 0 ELSE 1 END AS bit) AS ispay
+    FROM dbo.AbroadStockInventoryDetails d
+    LEFT JOIN logistics.StockOutBoxes b ON b.BoxSerialNo = d.BoxserialNo AND b.WarehouseId = d.WarehouseId AND b.DeletionStateCode = 0
+    WHERE d.RecordId = @RecordId AND d.WarehouseId = @WarehouseId
+    ORDER BY d.CheckedOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+END
+GO
+
+-- StockIn/InventoryEdit.aspx: page @PageIndex (0: the first) of @PageSize of the warehouse's boxes sent to stock-taking and
+-- waiting for confirmation (StatuId 1, as the page writes them; 8 is deleted). First result set: TotalCount; second: the
+-- rows (UniqueId is what the delete command carries), with ispay as above.
+CREATE PROCEDURE [dbo].[GetAbroadStockInventoryDetails]
+    @PageSize int,
+    @PageIndex int,
+    @WarehouseId int
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT COUNT(*) AS TotalCount FROM dbo.AbroadStockInventoryDetails d WHERE d.WarehouseId = @WarehouseId AND d.StatuId = 1
+    SELECT d.UniqueId, d.BoxserialNo, d.StatuId, d.CheckedByName, d.CheckedOn, b.CustomerCode, b.BoxWeight, b.BoxVolume,
+           CAST(CASE WHEN b.PayFreightOn IS NULL THEN 0 ELSE 1 END AS bit) AS ispay
+    FROM dbo.AbroadStockInventoryDetails d
+    LEFT JOIN logistics.StockOutBoxes b ON b.BoxSerialNo = d.BoxserialNo AND b.WarehouseId = d.WarehouseId AND b.DeletionStateCode = 0
+    WHERE d.WarehouseId = @WarehouseId AND d.StatuId = 1
+    ORDER BY d.CheckedOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+END
+GO
