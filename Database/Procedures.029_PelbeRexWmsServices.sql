@@ -311,3 +311,18 @@ BEGIN
     WHERE a.AddressId = @AddressId
 END
 GO
+
+-- AutoCreateStockOutOrderByTransportPackageByNew (转运到齐): the stock-ins waiting to go out (TempStockInOrders) of the
+-- transport packages (not deleted) that are not combined with others (a combine record's stock-ins go out through the combine
+-- workers) and carry no VIP code, oldest first: StockInSerialNo. The worker checks the rest (car record, outbound order, source).
+CREATE PROCEDURE [dbo].[GetStockInOrderOutByTransportPackage_NEW]
+AS
+BEGIN
+    SELECT t.StockInSerialNo
+    FROM dbo.TempStockInOrders t
+    JOIN trade.ExpressOrders e ON e.ExpressOrderId = t.ExpressOrderId
+    JOIN dbo.TransportPackages p ON p.ExpressNo = e.ExpressNo AND p.DeletionStateCode = 0
+    WHERE p.CombinedShippingIdentifier IS NULL AND (t.VipCode IS NULL OR t.VipCode = '')
+    ORDER BY t.CreatedOn, t.StockInOrderId
+END
+GO
