@@ -26,6 +26,7 @@ namespace Erp.Tests
             erp = sql.Entity("PelbeRex_DevelopeModel");
             ExeConfiguration.Keep();
             SqlServerFixture.Configure("PelbeRex_DevelopeEntities", erp);
+            SqlServerFixture.Configure("Erp", sql.ConnectionString, "System.Data.SqlClient");
             MellatecContext.Current.User = new BackgroundUser { UserId = 9, NativeName = "cs" };
         }
 
@@ -154,6 +155,45 @@ namespace Erp.Tests
                 var trace = db.CustomerOrderTraces.Single(t => t.OrderId == order.OrderId);
                 Assert.Equal("Somchai", trace.Param1);
                 Assert.Equal("3", trace.Param2);
+            }
+        }
+
+        [Fact]
+        public void ChinaOutBoundMovesOnlyItemsInTheDomesticWarehouseAndRollsTheirOrdersUp()
+        {
+            StatusRow(140, "国内已入库");
+            var order = Order(130, DateTime.Now, 140, 140);
+            long moved, waiting, purchaseOrderId;
+            using (var db = new ErpEntities(erp))
+            {
+                var items = db.CustomerOrderItems.Where(i => i.OrderId == order.OrderId).OrderBy(i => i.ItemId).ToList();
+                var po = SqlServerFixture.New<PurchaseOrder>(p => p.PurchaseGoodsStatuId = 3);
+                db.PurchaseOrders.AddObject(po);
+                db.SaveChanges();
+                purchaseOrderId = po.PurchaseOrderId;
+                var pis = new[] { (items[0].ItemId, (byte)6), (items[1].ItemId, (byte)5) }.Select(x =>
+                {
+                    var pi = SqlServerFixture.New<PurchaseItem>(p => { p.PurchaseOrderId = po.PurchaseOrderId; p.OrderGoodId = x.Item1; p.PurchaseItemGoodsStatuId = x.Item2; });
+                    db.PurchaseItems.AddObject(pi);
+                    return pi;
+                }).ToList();
+                db.SaveChanges();
+                moved = pis[0].PurchaseItemId;
+                waiting = pis[1].PurchaseItemId;
+            }
+            var sent = new DateTime(2026, 4, 2, 9, 30, 0);
+
+            new OrderStatusService().ChinaOutBoundUpdateOrderStatus(new[] { moved, waiting }.Select(id => new PurchaseItemToXml { PurchaseItemId = id }).ToList(), sent);
+
+            using (var db = new ErpEntities(erp))
+            {
+                Assert.Equal(7, db.PurchaseItems.Single(p => p.PurchaseItemId == moved).PurchaseItemGoodsStatuId);
+                Assert.Equal(5, db.PurchaseItems.Single(p => p.PurchaseItemId == waiting).PurchaseItemGoodsStatuId);
+                Assert.Equal(new byte[] { 160, 140 }, db.CustomerOrderItems.Where(i => i.OrderId == order.OrderId).OrderBy(i => i.ItemId).Select(i => i.Status).ToArray());
+                Assert.Equal(5, db.PurchaseOrders.Single(p => p.PurchaseOrderId == purchaseOrderId).PurchaseGoodsStatuId);
+                var after = db.CustomerOrders.Single(o => o.OrderId == order.OrderId);
+                Assert.Equal(140, after.Status);
+                Assert.Equal(sent, after.ChinaSendLastOn);
             }
         }
     }
