@@ -354,5 +354,40 @@ namespace Erp.Tests
             Assert.Equal(arrived2[0].StockOutOrderId, arrived2[1].StockOutOrderId);
             Assert.Null(StockOuts(pending["waiting"].ToArray()).Values.Single());
         }
+
+        [Fact]
+        public void PriorityOutSendsQuicklyOnlyTheWaitingGoodsOfOrdersWithAnItemMarkedToGoOnArrival()
+        {
+            Guid marked, unmarked;
+            using (var db = new ErpEntities())
+            {
+                var shelf = Shelf(db);
+                var quick = Order(db, "CQS1");
+                var plain = Order(db, "CQS2");
+                db.SaveChanges();
+                var item = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.OrderId = quick.OrderId; i.Quantity = 1; });
+                db.CustomerOrderItems.AddObject(item);
+                db.CustomerOrderItems.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.OrderId = plain.OrderId; i.Quantity = 1; }));
+                db.CustomerOrderItem2ArriveStockOut.AddObject(new CustomerOrderItem2ArriveStockOut { UniqueId = Guid.NewGuid(), ItemUniqueId = item.UniqueId });
+                var goods = new[] { quick, plain }.Select(order =>
+                {
+                    var s = Waiting(db, order, shelf, DateTime.Now, target_warehouse_id: 6);
+                    db.TempStockInOrders.AddObject(SqlServerFixture.New<TempStockInOrder>(t =>
+                    {
+                        t.StockInOrderUniqueId = s.UniqueId; t.StockInSerialNo = s.StockInSerialNo; t.CustomerOrderNo = order.OrderNo;
+                        t.CustomerCode = order.CustomerCode; t.WarehouseId = 2; t.TargetWarehouseId = 6; t.CreatedOn = DateTime.Now;
+                    }));
+                    return s.UniqueId;
+                }).ToList();
+                db.SaveChanges();
+                marked = goods[0]; unmarked = goods[1];
+            }
+
+            new AutoCreateStockOutOrderOfPriorityOut().Run(Worker());
+
+            var outs = StockOuts(marked, unmarked);
+            Assert.Equal((byte)StockOutTypes.QuickSend, outs[marked].StockOutTypeId);
+            Assert.Null(outs[unmarked]);
+        }
     }
 }
