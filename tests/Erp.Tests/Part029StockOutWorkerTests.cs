@@ -389,5 +389,57 @@ namespace Erp.Tests
             Assert.Equal((byte)StockOutTypes.QuickSend, outs[marked].StockOutTypeId);
             Assert.Null(outs[unmarked]);
         }
+
+        [Fact]
+        public void EveryDayCombineShipsTheWaitingGoodsOfPackageGroupsWhoseCombiningIsOverAndLeavesOpenGroups()
+        {
+            Guid over, open;
+            using (var db = new ErpEntities())
+            {
+                var shelf = Shelf(db);
+                db.Customers.AddObject(SqlServerFixture.New<Customer>(c => { c.CustomerCode = "CEV1"; c.CustomerName = "Somchai"; }));
+                Guid Group(bool ended)
+                {
+                    var record = SqlServerFixture.New<PackageCombineRecord>(r =>
+                    {
+                        r.CustomerCode = "CEV1"; r.WarehouseId = (int)Warehouses.CA美东仓; r.IsEnd = ended;
+                        r.StartTime = DateTime.Now.AddDays(-5); r.EndTime = ended ? DateTime.Now.AddDays(-1) : DateTime.Now.AddDays(3);
+                    });
+                    string expressNo = "EV" + Guid.NewGuid().ToString("N").Substring(0, 10);
+                    var express = SqlServerFixture.New<ExpressOrder>(e => { e.ExpressNo = expressNo; e.CustomerCode = "CEV1"; e.WarehouseId = record.WarehouseId; });
+                    db.PackageCombineRecords.AddObject(record);
+                    db.TransportPackages.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransportPackage>(p =>
+                    {
+                        p.ExpressNo = expressNo; p.CombinedShippingIdentifier = record.UniqueId; p.CustomerCode = "CEV1";
+                        p.WarehouseId = record.WarehouseId; p.TargetWarehouseId = 6; p.DistrictId = 4; p.ReceiverName = "Somchai";
+                    }));
+                    db.ExpressOrders.AddObject(express);
+                    db.SaveChanges();
+                    var stockIn = SqlServerFixture.New<StockInOrder>(s =>
+                    {
+                        s.StockInSerialNo = "SE" + Guid.NewGuid().ToString("N").Substring(0, 10); s.ExpressOrderId = express.ExpressOrderId;
+                        s.CustomerCode = "CEV1"; s.WarehouseId = record.WarehouseId; s.LocationId = shelf;
+                        s.StockOutStatuId = (byte)StockOutStatus.WaitStockOut; s.IsNormalStockOut = true;
+                    });
+                    db.StockInOrders.AddObject(stockIn);
+                    db.TempStockInOrders.AddObject(SqlServerFixture.New<TempStockInOrder>(t =>
+                    {
+                        t.StockInOrderUniqueId = stockIn.UniqueId; t.StockInSerialNo = stockIn.StockInSerialNo; t.ExpressOrderId = express.ExpressOrderId;
+                        t.CustomerCode = "CEV1"; t.WarehouseId = record.WarehouseId; t.TransnationalFreightTypes = "1"; t.CreatedOn = DateTime.Now;
+                    }));
+                    db.SaveChanges();
+                    return stockIn.UniqueId;
+                }
+                over = Group(true);
+                open = Group(false);
+            }
+
+            new AutoCreateStockOutOrderByEveryDay().Run(Worker());
+
+            var outs = StockOuts(over, open);
+            Assert.Equal((byte)StockOutTypes.装箱出库, outs[over].StockOutTypeId);
+            Assert.Equal(6, outs[over].TargetWarehouseId);
+            Assert.Null(outs[open]);
+        }
     }
 }
