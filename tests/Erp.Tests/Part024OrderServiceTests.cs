@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using Mellatec;
 using Mellatec.Api.Domain;
@@ -14,7 +15,8 @@ namespace Erp.Tests
 {
     /// <summary>
     /// 024's OrderService on the SQL Server stand-in: a customer order's status moved one step at a
-    /// time, the customer's confirmation of receipt, and the cancelling of an order.
+    /// time, the customer's confirmation of receipt, and the cancelling of an order (by its customer,
+    /// and by the worker that cancels orders left unpaid), with the services 014's register binds.
     /// </summary>
     [Collection("SqlServer")]
     public class Part024OrderServiceTests
@@ -26,7 +28,9 @@ namespace Erp.Tests
             erp = sql.Entity("PelbeRex_DevelopeModel");
             ExeConfiguration.Keep();
             SqlServerFixture.Configure("PelbeRex_DevelopeEntities", erp);
-            SqlServerFixture.Configure("Erp", sql.ConnectionString, "System.Data.SqlClient");
+            SqlServerFixture.Configure("PelbeRex_SellersEntities", sql.Entity("PelbeRex_SellersModel"));
+            SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
+            PelbeRex.Orders.Services.Register.ServiceRegister.Do();
             MellatecContext.Current.User = new BackgroundUser { UserId = 9, NativeName = "cs" };
         }
 
@@ -195,6 +199,56 @@ namespace Erp.Tests
                 Assert.Equal(140, after.Status);
                 Assert.Equal(sent, after.ChinaSendLastOn);
             }
+        }
+
+        [Fact]
+        public void TheWorkerCancelsOrdersLeftUnpaidForThreeDaysAfterTheirAudit()
+        {
+            var stale = Order(3, DateTime.Now, 3);
+            var fresh = Order(3, DateTime.Now, 3);
+            using (var db = new ErpEntities(erp))
+            {
+                db.CustomerOrders.Single(o => o.OrderId == stale.OrderId).OrderAuditOn = DateTime.Now.AddHours(-80);
+                db.CustomerOrders.Single(o => o.OrderId == fresh.OrderId).OrderAuditOn = DateTime.Now.AddHours(-20);
+                db.SaveChanges();
+            }
+
+            new CancelUnPaiedCustomerOrdersWorker().Run(new BackgroundWorker { WorkerReportsProgress = true });
+
+            using (var db = new ErpEntities(erp))
+            {
+                Assert.Equal((byte)CustomerOrderStatus.已取消, db.CustomerOrders.Single(o => o.OrderId == stale.OrderId).Status);
+                Assert.Equal(3, db.CustomerOrders.Single(o => o.OrderId == fresh.OrderId).Status);
+                Assert.Equal("system", db.CustomerOrderTraces.Single(t => t.OrderId == stale.OrderId).Param1);
+            }
+        }
+
+        [Fact]
+        public void AnOrdersDetailSpreadsItsFreightOverItsItemsByWeightIntoEachItemsLandedCost()
+        {
+            // Rate 5 (local per RMB); domestic freight 4 RMB and local freight 6 over 2 kg of goods
+            // (one item of 0.5 kg x 4): per kg 2 RMB and 3 local.
+            var order = Order(4, DateTime.Now);
+            using (var db = new ErpEntities(erp))
+            {
+                var saved = db.CustomerOrders.Single(o => o.OrderId == order.OrderId);
+                saved.ExchangeRate = 5m; saved.NativeLogisticsAmout = 6m; saved.CustomerCurrencyCode = "THB";
+                saved.CustomerOrder2Shops.Add(SqlServerFixture.New<CustomerOrder2Shops>(f => { f.Cn2CnFreight = 4m; }));
+                saved.CustomerOrderItems.Add(SqlServerFixture.New<CustomerOrderItem>(i =>
+                {
+                    i.Quantity = 4; i.NeedQuantity = 4; i.Price = 10m; i.ChargedWeight = 0.5m; i.CN2THFreight = 20m; i.Status = 4; i.GoodsName = "Shirt";
+                }));
+                db.SaveChanges();
+            }
+
+            var detail = new OrderService().GetCustomerOrderDetail(order.CustomerId, order.OrderNo, "CN");
+
+            Assert.Equal(order.OrderNo, detail.OrderNo);
+            Assert.Equal(4m, detail.CnFreightAmount);
+            var item = detail.ResponseList.Single();
+            // 10 x 5 + 0.5 x 2 x 5 + 0.5 x 3 + 20 / 4
+            Assert.Equal(61.5m, item.SingleGoodCost);
+            Assert.Equal(4 * 10m + 20m, detail.ItemsTotalAmount);
         }
     }
 }
