@@ -96,6 +96,8 @@ BEGIN
 
     SELECT 0 AS QUANTITY, N'' AS ACCESSORIALSERVICENAME, CAST(0 AS decimal(18,4)) AS PRICE
     FROM trade.CustomerOrders o WHERE 1 = 0
+END
+GO
 
 -- ==== procs: procedures that compiled code calls and Database/ lacked (branch procs) ====
 
