@@ -125,3 +125,45 @@ BEGIN
     SELECT 0 AS OkStaus, '' AS StatusErrorcode
 END
 GO
+
+-- ==== procs: procedures that compiled code calls and Database/ lacked (branch procs) ====
+
+-- TransportPackageManage.GetTransportPackageStatus (TransportPackageController): the transport package statuses
+-- (dbo.TransportPackageStatus). The table keeps no names, so StatuName is the id; @Language is taken.
+CREATE PROCEDURE [dbo].[GetTransportPackageStatuList]
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT s.ID AS StatuId, CAST(s.ID AS nvarchar(10)) AS StatuName
+    FROM dbo.TransportPackageStatus s
+    ORDER BY s.ID
+END
+GO
+
+-- TransportPackageManage.GetPackageIsCombineByCustomer (GetPackageIsCombineController, 包裹是否允许合箱): IsCombine 1 when
+-- the customer may have its packages boxed together (its VVipUser2Customers row says IsCombine), else 0; always one row.
+CREATE PROCEDURE [dbo].[GetCustomerPackageIsCombine]
+    @Language nvarchar(10) = NULL,
+    @CustomerId bigint
+AS
+BEGIN
+    SELECT CASE WHEN EXISTS (SELECT 1 FROM dbo.VVipUser2Customers v WHERE v.CustomerId = @CustomerId AND v.IsCombine = 1)
+                THEN 1 ELSE 0 END AS IsCombine
+END
+GO
+
+-- TransportPackageManage.GetCombinePackageList (TransportPackageCombineController): the customer's transport packages (not
+-- deleted) combined under @CombineId (CombinedShippingIdentifier), with their box. The status table keeps no names, so
+-- StatuName is the status id; @Language is taken.
+CREATE PROCEDURE [dbo].[GetCombinePackageListById]
+    @CustomerId bigint,
+    @CombineId uniqueidentifier,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT p.ExpressNo, CAST(p.TransportPackageStatuId AS nvarchar(10)) AS StatuName, p.BoxSerialNo
+    FROM dbo.TransportPackages p
+    WHERE p.CustomerId = @CustomerId AND p.CombinedShippingIdentifier = @CombineId AND p.DeletionStateCode = 0
+    ORDER BY p.CreatedOn, p.ExpressNo
+END
+GO
