@@ -206,3 +206,40 @@ BEGIN
     OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
 END
 GO
+
+-- Ajax/GetWareCollectInfoByCarRecord.ashx: the car (cabinet) record @id, its abroad order number and when it went out
+-- (first result set), and its collect boxes (tied through StockOutCheck2CarRecords and the boxes' CheckUniqueId, not deleted)
+-- by target warehouse and collect-box type, with how many and their total weight and volume (second).
+CREATE PROCEDURE [dbo].[GetWareCollectInfoByCarRecord]
+    @id uniqueidentifier
+AS
+BEGIN
+    SELECT r.AbroadOrderNo, r.OutOperationTime, r.ExpressNo
+    FROM dbo.StockOutCarRecords r
+    WHERE r.RecordId = @id
+    SELECT w.WareHouseName, c.CollectBoxTypeId AS CollectType, COUNT(*) AS CollectCount,
+           ISNULL(SUM(c.TotalWeight), 0) AS TotalWeight, ISNULL(SUM(c.TotalVolume), 0) AS TotalVolume
+    FROM dbo.StockOutCheck2CarRecords k
+    JOIN dbo.StockOutCollectBoxes c ON c.CheckUniqueId = k.CheckUniqueId AND c.DeletionStateCode = 0
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = c.TargetWarehouseId
+    WHERE k.CardRecordId = @id
+    GROUP BY w.WareHouseName, c.TargetWarehouseId, c.CollectBoxTypeId
+    ORDER BY c.TargetWarehouseId, c.CollectBoxTypeId
+END
+GO
+
+-- Ajax/GetCheckInfoByCarRecord.ashx: how many collect boxes (not deleted) the car record @id carries to each target
+-- warehouse (qty, WareHouseName), numbered from 1 (Sort).
+CREATE PROCEDURE [dbo].[GetStockOutCheckInfoQtyByCarRecord]
+    @id uniqueidentifier
+AS
+BEGIN
+    SELECT ROW_NUMBER() OVER (ORDER BY c.TargetWarehouseId) AS Sort, w.WareHouseName, COUNT(*) AS qty
+    FROM dbo.StockOutCheck2CarRecords k
+    JOIN dbo.StockOutCollectBoxes c ON c.CheckUniqueId = k.CheckUniqueId AND c.DeletionStateCode = 0
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = c.TargetWarehouseId
+    WHERE k.CardRecordId = @id
+    GROUP BY c.TargetWarehouseId, w.WareHouseName
+    ORDER BY c.TargetWarehouseId
+END
+GO
