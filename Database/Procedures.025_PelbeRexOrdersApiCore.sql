@@ -250,3 +250,95 @@ BEGIN
     ORDER BY p.CreatedOn, p.ExpressNo
 END
 GO
+
+-- ClaimUnownedPackagesManage.GetList (ClaimUnownedPackagesListController), 027's ClaimUnownedPackagesDal.GetList (the claims'
+-- list and detail pages): page @page_number (from 1) of @page_size of the claims of unowned parcels, newest change first.
+-- @query_value holds the filters as CommDataDealResult.SearchSplicingForSting writes them after "1;": "|Name||Value|;" each,
+-- a free-text value ending in a comma (matched as part of the text): CustomerId, CustomerCode, ExpressNo, StatuId,
+-- ClaimUnownedPackagesId (the claim), BoxStatuId and StorageId (of the box that holds the parcel), StartTime and EndTime
+-- (yyyy-MM-dd, bounding CreatedOn, the claim's last change: the claims table keeps no creation time). @sort is taken.
+-- First result set: the page's claims, each with row_count (how many match), its customer, the parcel's box and its goods
+-- (PackageName: the express order's Commodity; the claims table keeps no parcel name); StatuName is the status id (no table
+-- names the claim statuses). Second: the photos of those claims (PackageId, PicOssPath). Third: their audit trail, the last
+-- change each claim keeps (who, when, status, remark).
+CREATE PROCEDURE [dbo].[GetClaimUnownedPackagesList]
+    @page_size int,
+    @page_number int,
+    @query_value nvarchar(max) = NULL,
+    @sort nvarchar(100) = NULL
+AS
+BEGIN
+    DECLARE @rest nvarchar(max), @p int, @e int, @n nvarchar(100), @v nvarchar(400)
+    DECLARE @CustomerId nvarchar(50), @CustomerCode nvarchar(100), @ExpressNo nvarchar(100), @StatuId nvarchar(10),
+            @ClaimId nvarchar(50), @BoxStatuId nvarchar(10), @StorageId nvarchar(20), @StartTime nvarchar(30), @EndTime nvarchar(30)
+    IF @page_number IS NULL OR @page_number < 1 SET @page_number = 1
+    IF @page_size IS NULL OR @page_size < 1 SET @page_size = 20
+    SET @rest = ISNULL(@query_value, '')
+    SET @p = CHARINDEX('|', @rest)
+    WHILE @p > 0
+    BEGIN
+        SET @rest = SUBSTRING(@rest, @p + 1, LEN(@rest))
+        SET @e = CHARINDEX('||', @rest)
+        IF @e = 0 BREAK
+        SET @n = SUBSTRING(@rest, 1, @e - 1)
+        SET @rest = SUBSTRING(@rest, @e + 2, LEN(@rest))
+        SET @e = CHARINDEX('|;', @rest)
+        IF @e = 0 BREAK
+        SET @v = SUBSTRING(@rest, 1, @e - 1)
+        SET @rest = SUBSTRING(@rest, @e + 2, LEN(@rest))
+        IF RIGHT(@v, 1) = ',' SET @v = LEFT(@v, LEN(@v) - 1)
+        IF @n = 'CustomerId' SET @CustomerId = @v
+        IF @n = 'CustomerCode' SET @CustomerCode = @v
+        IF @n = 'ExpressNo' SET @ExpressNo = @v
+        IF @n = 'StatuId' SET @StatuId = @v
+        IF @n = 'ClaimUnownedPackagesId' SET @ClaimId = @v
+        IF @n = 'BoxStatuId' SET @BoxStatuId = @v
+        IF @n = 'StorageId' SET @StorageId = @v
+        IF @n = 'StartTime' SET @StartTime = @v
+        IF @n = 'EndTime' SET @EndTime = @v
+        SET @p = CHARINDEX('|', @rest)
+    END
+
+    CREATE TABLE #Claims (Id uniqueidentifier, CustomerId bigint, CustomerName nvarchar(200), CustomerCode nvarchar(100), ExpressNo nvarchar(100),
+                          StatuId int, Remark nvarchar(max), ModifiedOn datetime, ModifiedByName nvarchar(100), BoxSerialNo nvarchar(100),
+                          PackageName nvarchar(400), RowNo int)
+    INSERT INTO #Claims (Id, CustomerId, CustomerName, CustomerCode, ExpressNo, StatuId, Remark, ModifiedOn, ModifiedByName, BoxSerialNo, PackageName, RowNo)
+    SELECT t.Id, t.CustomerId, t.CustomerName, t.CustomerCode, t.ExpressNo, t.StatuId, t.Remark, t.ModifiedOn, t.ModifiedByName, t.BoxSerialNo,
+           t.PackageName, ROW_NUMBER() OVER (ORDER BY t.ModifiedOn DESC, t.ExpressNo)
+    FROM (SELECT c.Id, c.CustomerId, u.CustomerName, u.CustomerCode, c.ExpressNo, c.StatuId, c.Remark, c.ModifiedOn, c.ModifiedByName,
+                 (SELECT MAX(b.BoxSerialNo) FROM trade.ExpressOrders e JOIN logistics.StockInOrders s ON s.ExpressOrderId = e.ExpressOrderId
+                  JOIN logistics.StockOutBoxes b ON b.BoxId = s.BoxId WHERE e.ExpressNo = c.ExpressNo) AS BoxSerialNo,
+                 (SELECT MAX(e.Commodity) FROM trade.ExpressOrders e WHERE e.ExpressNo = c.ExpressNo) AS PackageName
+          FROM dbo.ClaimUnownedPackages c
+          LEFT JOIN CRM.Customers u ON u.CustomerId = c.CustomerId
+          WHERE (@CustomerId IS NULL OR CAST(c.CustomerId AS nvarchar(50)) = @CustomerId)
+            AND (@CustomerCode IS NULL OR u.CustomerCode LIKE '%' + @CustomerCode + '%')
+            AND (@ExpressNo IS NULL OR c.ExpressNo LIKE '%' + @ExpressNo + '%')
+            AND (@StatuId IS NULL OR CAST(c.StatuId AS nvarchar(10)) = @StatuId)
+            AND (@ClaimId IS NULL OR c.Id = CAST(@ClaimId AS uniqueidentifier))
+            AND (@StartTime IS NULL OR c.ModifiedOn >= CAST(@StartTime AS datetime))
+            AND (@EndTime IS NULL OR c.ModifiedOn < DATEADD(day, 1, CAST(@EndTime AS datetime)))
+            AND (@BoxStatuId IS NULL OR @BoxStatuId = '0' OR EXISTS (SELECT 1 FROM trade.ExpressOrders e
+                 JOIN logistics.StockInOrders s ON s.ExpressOrderId = e.ExpressOrderId JOIN logistics.StockOutBoxes b ON b.BoxId = s.BoxId
+                 WHERE e.ExpressNo = c.ExpressNo AND CAST(b.InStockStatusId AS nvarchar(10)) = @BoxStatuId))
+            AND (@StorageId IS NULL OR @StorageId = '0' OR EXISTS (SELECT 1 FROM trade.ExpressOrders e
+                 JOIN logistics.StockInOrders s ON s.ExpressOrderId = e.ExpressOrderId JOIN logistics.StockOutBoxes b ON b.BoxId = s.BoxId
+                 WHERE e.ExpressNo = c.ExpressNo AND CAST(b.StorageId AS nvarchar(20)) = @StorageId))) t
+
+    SELECT (SELECT COUNT(*) FROM #Claims) AS row_count, x.Id, x.CustomerId, x.CustomerName, x.CustomerCode, x.ExpressNo, x.StatuId,
+           CAST(x.StatuId AS nvarchar(10)) AS StatuName, x.Remark, x.ModifiedOn, x.ModifiedOn AS CreatedOn, x.BoxSerialNo, x.PackageName
+    FROM #Claims x
+    WHERE x.RowNo > (@page_number - 1) * @page_size AND x.RowNo <= @page_number * @page_size
+    ORDER BY x.RowNo
+    SELECT p.PackageId, p.PicOssPath
+    FROM dbo.ClaimUnownedPackagePics p
+    JOIN #Claims x ON x.Id = p.PackageId
+    WHERE x.RowNo > (@page_number - 1) * @page_size AND x.RowNo <= @page_number * @page_size
+    ORDER BY x.RowNo, p.PicOssPath
+    SELECT x.Id AS PackageId, x.StatuId, CAST(x.StatuId AS nvarchar(10)) AS StatuName, x.ModifiedByName, x.ModifiedOn, x.Remark
+    FROM #Claims x
+    WHERE x.RowNo > (@page_number - 1) * @page_size AND x.RowNo <= @page_number * @page_size
+    ORDER BY x.RowNo
+    DROP TABLE #Claims
+END
+GO
