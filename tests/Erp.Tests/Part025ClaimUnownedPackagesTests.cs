@@ -46,5 +46,32 @@ namespace Erp.Tests
                 Assert.All(rows.Rows.Cast<DataRow>(), r => { Assert.Equal(42L, r["CustomerId"]); Assert.Equal(1, r["StatuId"]); Assert.Equal("clerk", r["ModifiedByName"]); });
             }
         }
+
+        [Fact]
+        public void TheClaimsListGivesOnlyTheCustomersMatchingClaimsWithTheirPhotos()
+        {
+            long customer = 500000 + DateTime.Now.Ticks % 100000;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var manage = new ClaimUnownedPackagesManage();
+            DataTable Pics(string name)
+            {
+                var pics = new DataTable();
+                pics.Columns.Add("ExpressPic");
+                pics.Rows.Add(name);
+                return pics;
+            }
+            manage.OperActionPackagesManage("YT" + tag + "1", customer, "shoes", 7, "clerk", Pics("claims/1.jpg"), "CN");
+            manage.OperActionPackagesManage("YT" + tag + "2", customer, "bag", 7, "clerk", Pics("claims/2.jpg"), "CN");
+            manage.OperActionPackagesManage("ZT" + tag + "3", customer, "hat", 7, "clerk", Pics("claims/3.jpg"), "CN");
+            manage.OperActionPackagesManage("YT" + tag + "4", customer + 1, "cap", 7, "clerk", Pics("claims/4.jpg"), "CN");
+
+            var list = manage.GetListResponse(1, 10, "1;|CustomerId||" + customer + "|;|ExpressNo||YT" + tag + "|;", "CN");
+
+            Assert.Equal(2, list.TotalRecordsCount);
+            Assert.Equal(new[] { "YT" + tag + "1", "YT" + tag + "2" }, list.ClaimUnownedPackagesList.Select(c => c.ExpressNo).OrderBy(n => n));
+            Assert.All(list.ClaimUnownedPackagesList, c => Assert.Equal(1, c.StatuId));
+            Assert.Equal("claims/2.jpg", list.ClaimUnownedPackagesList.Single(c => c.ExpressNo.EndsWith("2")).ClaimUnownedPackagePics.Single().PicOssPath);
+            Assert.Single(manage.GetListResponse(2, 1, "1;|CustomerId||" + customer + "|;|ExpressNo||YT" + tag + "|;", "CN").ClaimUnownedPackagesList);
+        }
     }
 }
