@@ -243,3 +243,18 @@ BEGIN
     ORDER BY c.TargetWarehouseId
 END
 GO
+
+-- SignBox/DeliveryReleaseCargo.aspx (scan): the boxes (not deleted) of the cross-border express order @OrderNo (the boxes'
+-- OrderNo) in warehouse @WareHouseId, which the page then releases to the customer by BoxId; StockOutOn is set once released.
+CREATE PROCEDURE [dbo].[GetDeleveryBoxList]
+    @OrderNo nvarchar(50),
+    @WareHouseId int
+AS
+BEGIN
+    SELECT b.BoxId, b.BoxSerialNo, b.OrderNo, b.CustomerCode, b.WarehouseId, b.AbroadBoxWeight, b.AbroadBoxVolume, b.BoxWeight, b.BoxVolume,
+           b.ReceivedOn, b.StockOutOn
+    FROM logistics.StockOutBoxes b
+    WHERE b.OrderNo = @OrderNo AND b.WarehouseId = @WareHouseId AND b.DeletionStateCode = 0
+    ORDER BY b.BoxSerialNo
+END
+GO
