@@ -3,10 +3,16 @@ namespace Mellatec.Api.Enums
     /// <summary>
     /// The fee item of a balance item detail (BalanceItemDetails.FeeItem, as
     /// FinanceAmountsServices.CreateBalanceItemDetail takes it): Recharge, a top-up. The number is
-    /// this code's own.
+    /// this code's own. The collect-box fee items that 029's CalculateCollectBoxFreightAsync writes
+    /// (the overseas collect-box freight, the box cost, the collection service charge and the box
+    /// fee) have ids no code gives: 1 to 4 here (30 and 31, its unloading fees, it writes as numbers).
     /// </summary>
     public enum BalanceItemTypes : byte
     {
+        OverseasCollectionBoxFreight = 1,
+        BoxCost = 2,
+        PackageCollectionServiceCharge = 3,
+        BoxFreight = 4,
         Recharge = 7
     }
 }

@@ -1,0 +1,14 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// The status of an overseas transfer (AbroadStockOutCardRecords.StatuId, the ids of the transfer
+    /// statuses). 1 loading, 2 dispatched and 3 arrived are the numbers 027's transfer pages compare;
+    /// a transfer signed for at its target (SignReceived, arrived) becomes Completed once its freight
+    /// is paid, an id no code gives: 4 here.
+    /// </summary>
+    public enum AbroadLoadCarStatus : byte
+    {
+        SignReceived = 3,
+        Completed = 4
+    }
+}
