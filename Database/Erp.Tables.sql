@@ -4811,7 +4811,7 @@ CREATE TABLE [dbo].[AbroadReceiveRecords] (
 [AbroadCompanyId] tinyint NULL,
 [AbroadOrderNo] nvarchar(max) NULL,
 [CN2THFreightAmount] decimal(18,4) NULL,
-[CarRecordId] bigint NOT NULL,
+[CarRecordId] uniqueidentifier NOT NULL,
 [CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,

@@ -30,7 +30,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="modifiedOn">Initial value of the ModifiedOn property.</param>
         /// <param name="storageId">Initial value of the StorageId property.</param>
         /// <param name="warehouseId">Initial value of the WarehouseId property.</param>
-        public static AbroadReceiveRecord CreateAbroadReceiveRecord(global::System.Guid recordId, global::System.Int64 carRecordId, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Byte deletionStateCode, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Int64 storageId, global::System.Int32 warehouseId)
+        public static AbroadReceiveRecord CreateAbroadReceiveRecord(global::System.Guid recordId, global::System.Guid carRecordId, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Byte deletionStateCode, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Int64 storageId, global::System.Int32 warehouseId)
         {
             AbroadReceiveRecord abroadReceiveRecord = new AbroadReceiveRecord();
             abroadReceiveRecord.RecordId = recordId;
@@ -155,7 +155,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int64 CarRecordId
+        public global::System.Guid CarRecordId
         {
             get
             {
@@ -170,8 +170,8 @@ namespace Mellatec.Data.SqlClient
                 OnCarRecordIdChanged();
             }
         }
-        private global::System.Int64 _CarRecordId;
-        partial void OnCarRecordIdChanging(global::System.Int64 value);
+        private global::System.Guid _CarRecordId;
+        partial void OnCarRecordIdChanging(global::System.Guid value);
         partial void OnCarRecordIdChanged();
 
         /// <summary>
