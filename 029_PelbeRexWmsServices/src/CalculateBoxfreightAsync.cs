@@ -684,7 +684,7 @@ namespace PelbeRex.Wms.Services
                                                x.EndValue >= boxWeight);
                                             if (md != null)
                                             {
-                                                rece = cn2th * (new decimal(1) - md.Discount);
+                                                rece = cn2th * (new decimal(1) - md.Discount.Value);
                                                 if (cn2th >= rece)
                                                 {
                                                     cmda.DiscountAmount = rece;

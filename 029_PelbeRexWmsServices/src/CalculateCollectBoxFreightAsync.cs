@@ -12,10 +12,15 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Finance.Contracts;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
-using static Mellatec.Api.Enums.BasicEtoEnums;
+using BasicEtoEnums = Mellatec.Api.Enums.BasicEtoEnums;
 using Mellatec.Api.Enums;
 using PelbeRex.Wms.Core;
-using static Mellatec.Api.Services.RequestEtoEnums;
+using Trace = Mellatec.Trace;
+using WarehouseTypeEnums = Mellatec.Services.Enums.BaseInfo.WarehouseType;
+using AbroadStockOutCarStatusEnums = Mellatec.Api.Enums.AbroadLoadCarStatus;
+using BalanceItemTypeEnums = Mellatec.Api.Enums.BalanceItemTypes;
+using WarehouseEnums = Mellatec.Api.Enums.Warehouses;
+using DeletionStateCodeEnums = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.Wms.Services
 {
@@ -634,7 +639,7 @@ namespace PelbeRex.Wms.Services
                         // exchange-rate service is the fallback. If both are null,
                         // payDiscount.Value below throws and the package is reported as an error.
                         decimal? payDiscount = customer.SettlementRate
-                        ?? basicService.GetExchangeRate(customerId: customer.CustomerId, websiteId: customer.FrontWebsiteId)?.CustomerRate;
+                        ?? basicService.GetExchangeRate(customerId: customer.CustomerId, website_id: customer.FrontWebsiteId)?.CustomerRate;
                         try
                         {
                             //扣费,集包费用全部转移代理仓客户扣费
@@ -744,7 +749,7 @@ namespace PelbeRex.Wms.Services
             IReadOnlyList<StockOutCollect2ReceiveRecords> mainList = new List<StockOutCollect2ReceiveRecords>();
             using (ErpEntities db = new ErpEntities())
             {
-                mainList = db.StockOutCollect2ReceiveRecords.Where(m => param.Contains(m.CollectUniqueId)).ToList();
+                mainList = db.StockOutCollect2ReceiveRecords.Where(m => param.Contains(m.CollectUniqueId.Value)).ToList();
             }
             return CollectPayment(mainList, out var _, out var _);
         }
