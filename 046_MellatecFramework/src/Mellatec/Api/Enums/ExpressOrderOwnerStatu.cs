@@ -4,12 +4,14 @@ namespace Mellatec.Api.Enums
     /// Whether the warehouse knows a parcel's owner (ExpressOrder.OwnerStatuId, the ids of
     /// dbo.OwnerStatus), as the purchase and transport-package code names it: an owned parcel taken
     /// from a Taobao purchase is 1, as WarehousePackageStatus.Owner and the transport packages' parcels
-    /// (OwnerStatuId 1) are; a temporary owner (Temp) and an owner confirmed from it (In) are numbered here.
+    /// (OwnerStatuId 1) are; a temporary owner (Temp) and an owner confirmed from it (In) are numbered here,
+    /// and so is Distribution (5), an ownerless parcel 029's sign-in worker binds to a shop's order.
     /// </summary>
     public enum ExpressOrderOwnerStatu : byte
     {
         AcquiredFromTaobao = 1,
         Temp = 3,
-        In = 4
+        In = 4,
+        Distribution = 5
     }
 }

@@ -4,11 +4,13 @@ namespace Mellatec.Data.SqlClient
     /// Who pays a purchase order's domestic freight to the warehouse
     /// (PurchaseOrder.PackageReceiveFreightModeId): the warehouse on receipt, the seller (no freight
     /// charged), or us (the freight paid with the order). No code gives the ids of these names, so they
-    /// are numbered here, in the order a row goes through them.
+    /// are numbered here, in the order a row goes through them. ToPay (到付), the freight the warehouse
+    /// pays the carrier on receipt, is the first (029's sign-in worker writes it with no freight charged).
     /// </summary>
     public enum PackageReceiveFreightModes : byte
     {
         仓库对收件人 = 1,
+        ToPay = 1,
         ForeignFreightPaidByRemote = 2,
         ForeignFreightPaidByYea = 3
     }
