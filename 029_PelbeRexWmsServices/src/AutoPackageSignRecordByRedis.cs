@@ -1,5 +1,4 @@
 using Pelberex.Shop.Data.SqlClient;
-using Galrenex.NetOceanSDKLib;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -13,6 +12,10 @@ using Mellatec.Api.Enums;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Wms.Contracts;
+using SignPackageRecord = Mellatec.Api.Domain.Express.SyncSignPackageRecord;
+using ExpressOrderStatu = Mellatec.Wms.Enums.ExpressOrderStatus;
+using PackageReceiveFreightMode = Mellatec.Data.SqlClient.PackageReceiveFreightModes;
+using ExpressOrderOwnerStatus = Mellatec.Api.Enums.ExpressOrderOwnerStatu;
 
 namespace PelbeRex.Wms.Services
 {
