@@ -1,0 +1,13 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// Where a transfer sign record stands (TransferSignRecords.StatusEnumValue): None, nothing done
+    /// with it yet (0, as 027's TransferLoadCarRemove writes when it takes a record off a transfer), and
+    /// Waiting, loaded on a transfer that waits to leave (1, chosen here).
+    /// </summary>
+    public enum TransferSignRecordStatus : byte
+    {
+        None = 0,
+        Waiting = 1
+    }
+}
