@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web.UI.WebControls;
-using PelbeRex.Wms.Abroad.Web.Privileges;
 using PelbeRex.Wms.Core;
 using PelbeRex.Wms.Core.Domain;
 using PelbeRex.Wms.Services;

@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Transactions;
 using Mellatec.Data.SqlClient;
-using Mellatec.Tool;
 using Mellatec.Web.UI.WebControls;
 using Mellatec.Api.Domain;
 using System.Data;
@@ -329,7 +328,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                     {
                                         //验证是否有签收记录
                                         if (collectMethod.CheckTransferSignRecordByBusinessUniqueId(db, item.Id,
-                                            Mellatec.Api.Enums.CardType.Transfer, express.TargetWarehouseId) == false)
+                                            Mellatec.Api.Enums.CardType.Transfer, (int)express.TargetWarehouseId) == false)
                                         {
 
                                             throw new Mellatec.MellatecException("当前记录还未操作中转签收，不能扫描");
@@ -464,12 +463,12 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 ModifiedById = this.User.UserId,
                 ModifiedByName = this.User.NativeName,
                 ModifiedOn = now,
-                DeletionStateCode = (byte)Mellatec.Api.Enums.DeletionStateCode.Normal,
+                DeletionStateCode = (byte)Mellatec.Api.DeletionStateCode.Normal,
                 TypeId = typeId,
                 MergeNO = transferSignModel?.BusinessOrderNo,
                 BusinessNo = transferSignModel?.BusinessOrderNo,
                 DeviceId = deviceId,
-                TransferSignUniqueId = transferSignModel?.UniqueId
+                TransferSignUniqueId = transferSignModel?.UniqueId ?? Guid.Empty
 
             });
         }
