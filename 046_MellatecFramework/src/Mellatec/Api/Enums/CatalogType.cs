@@ -2,7 +2,8 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// The folder of the object storage a file is kept under, by what it belongs to; the
-    /// receiving addresses' pictures are catalog 5, as ReceiveAddressesManager names them.
+    /// receiving addresses' pictures are catalog 5, as ReceiveAddressesManager names them;
+    /// 售后凭证 holds the pictures a buyer gives as proof with an after-sale request (025's SaleServiceManage).
     /// </summary>
     public enum CatalogType
     {
@@ -13,6 +14,7 @@ namespace Mellatec.Api.Enums
         Address = 5,
         BasicApi = 6,
         Escompte = 7,
-        FormBills = 8
+        FormBills = 8,
+        售后凭证 = 9
     }
 }
