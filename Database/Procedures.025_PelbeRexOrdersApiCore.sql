@@ -208,3 +208,140 @@ BEGIN
     SELECT 0 AS OkStaus, '' AS StatusErrorcode
 END
 GO
+
+-- SaleServiceManage.SaleList (SaleListController): a page of the after-sale orders the customer asked for (their
+-- CreationUserId, the customer's id), newest first, by state, type, order number and creation dates when given: the
+-- count (table 0), the page (table 1) and the items of its orders (table 2).
+CREATE PROCEDURE [dbo].[GetAfterSaleOrderListByCustomer_New]
+    @PageSize int,
+    @PageIndex int,
+    @CustomerId bigint,
+    @StatuId tinyint = NULL,
+    @TypeId tinyint = NULL,
+    @OrderNo nvarchar(100) = NULL,
+    @StartDate nvarchar(30) = NULL,
+    @EndDate nvarchar(30) = NULL,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT COUNT(*) AS Total
+    FROM dbo.AfterSaleOrders s
+    WHERE s.CreationUserId = CAST(@CustomerId AS nvarchar(20))
+      AND (@StatuId IS NULL OR @StatuId = 0 OR s.StatuId = @StatuId)
+      AND (@TypeId IS NULL OR @TypeId = 0 OR s.SaleTypeId = @TypeId)
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR s.OrderNo = @OrderNo)
+      AND (@StartDate IS NULL OR @StartDate = '' OR s.CreationTime >= CAST(@StartDate AS datetime))
+      AND (@EndDate IS NULL OR @EndDate = '' OR s.CreationTime < DATEADD(day, 1, CAST(@EndDate AS datetime)))
+    SELECT t.Id, t.SaleOrderNo, t.OrderNo, t.SaleTypeId, t.StatuId, t.Amount, t.CreationTime
+    INTO #Page
+    FROM (SELECT s.Id, s.SaleOrderNo, s.OrderNo, s.SaleTypeId, s.StatuId, s.Amount, s.CreationTime,
+                 ROW_NUMBER() OVER (ORDER BY s.CreationTime DESC, s.SaleOrderNo DESC) AS RowNo
+          FROM dbo.AfterSaleOrders s
+          WHERE s.CreationUserId = CAST(@CustomerId AS nvarchar(20))
+            AND (@StatuId IS NULL OR @StatuId = 0 OR s.StatuId = @StatuId)
+            AND (@TypeId IS NULL OR @TypeId = 0 OR s.SaleTypeId = @TypeId)
+            AND (@OrderNo IS NULL OR @OrderNo = '' OR s.OrderNo = @OrderNo)
+            AND (@StartDate IS NULL OR @StartDate = '' OR s.CreationTime >= CAST(@StartDate AS datetime))
+            AND (@EndDate IS NULL OR @EndDate = '' OR s.CreationTime < DATEADD(day, 1, CAST(@EndDate AS datetime)))) t
+    WHERE t.RowNo > (@PageIndex - 1) * @PageSize AND t.RowNo <= @PageIndex * @PageSize
+    SELECT p.Id, p.SaleOrderNo, p.OrderNo, p.SaleTypeId, p.StatuId, p.Amount, p.CreationTime FROM #Page p ORDER BY p.CreationTime DESC, p.SaleOrderNo DESC
+    SELECT i.SaleOrderId, i.ProductName, i.SkuTitle, i.Quantity
+    FROM dbo.AfterSaleOrderItems i
+    JOIN #Page p ON p.Id = i.SaleOrderId
+    DROP TABLE #Page
+END
+GO
+
+-- SaleServiceManage.GetSaleOrderListByOrderNo (SaleOrderListController): the after-sale orders of an order, newest
+-- first: their count (table 0), the orders (table 1) and their items (table 2).
+CREATE PROCEDURE [dbo].[GetAfterSaleOrderListByOrderNo]
+    @OrderNo nvarchar(100),
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT COUNT(*) AS Total FROM dbo.AfterSaleOrders s WHERE s.OrderNo = @OrderNo
+    SELECT s.Id, s.SaleOrderNo, s.OrderNo, s.SaleTypeId, s.StatuId, s.Amount, s.CreationTime
+    FROM dbo.AfterSaleOrders s
+    WHERE s.OrderNo = @OrderNo
+    ORDER BY s.CreationTime DESC, s.SaleOrderNo DESC
+    SELECT i.SaleOrderId, i.ProductName, i.SkuTitle, i.Quantity
+    FROM dbo.AfterSaleOrderItems i
+    JOIN dbo.AfterSaleOrders s ON s.Id = i.SaleOrderId
+    WHERE s.OrderNo = @OrderNo
+END
+GO
+
+-- SaleServiceManage.SaleOrderDetail (SaleOrderDetailController): an after-sale order by its number (table 0; its type and
+-- state named by their ids, no names being kept here), its items with the order items' picture and price (table 1), its
+-- operations, newest first, with the express company's name (table 2), their pictures (table 3) and the address where
+-- the order's shop takes parcels back (table 4).
+CREATE PROCEDURE [dbo].[GetSaleOrderDetail]
+    @SaleOrderNo nvarchar(100),
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT s.Id, s.SaleOrderNo, CAST(s.SaleTypeId AS nvarchar(10)) AS SaleType, CAST(s.StatuId AS nvarchar(10)) AS Statu, s.StatuId, s.Amount
+    FROM dbo.AfterSaleOrders s
+    WHERE s.SaleOrderNo = @SaleOrderNo
+    SELECT oi.ProductImgUrl, i.ProductName, i.SkuTitle, i.Remark, CAST(i.ReasonId AS nvarchar(10)) AS Reason, ISNULL(oi.Price, 0) AS Price, i.Quantity
+    FROM dbo.AfterSaleOrderItems i
+    JOIN dbo.AfterSaleOrders s ON s.Id = i.SaleOrderId
+    LEFT JOIN dbo.OrderItems oi ON oi.ItemId = i.ItemUniqueId
+    WHERE s.SaleOrderNo = @SaleOrderNo
+    SELECT r.Id, r.CreationName, r.CreationTime, CAST(r.OperationTypeId AS nvarchar(10)) AS OperationType, r.Remark, c.CompanyName AS Company, r.ExpressNo
+    FROM dbo.AfterSaleOrderOperationRecords r
+    JOIN dbo.AfterSaleOrders s ON s.Id = r.SaleOrderId
+    LEFT JOIN basic.Companies c ON c.CompanyId = r.CompanyId
+    WHERE s.SaleOrderNo = @SaleOrderNo
+    ORDER BY r.CreationTime DESC
+    SELECT g.RecordId, g.ImgUrl
+    FROM dbo.AfterSaleOrder2Images g
+    JOIN dbo.AfterSaleOrderOperationRecords r ON r.Id = g.RecordId
+    JOIN dbo.AfterSaleOrders s ON s.Id = r.SaleOrderId
+    WHERE s.SaleOrderNo = @SaleOrderNo
+    SELECT TOP 1 a.Address, a.Mobile
+    FROM dbo.ShopContactAddresses a
+    JOIN dbo.Orders o ON o.ShopId = a.ShopId
+    JOIN dbo.AfterSaleOrders s ON s.OrderNo = o.OrderNo
+    WHERE s.SaleOrderNo = @SaleOrderNo
+END
+GO
+
+-- SaleServiceManage.GetOrderItemByItemId (ShopOrderItemController): the order items of the ids given (@ItemIds, the
+-- items' ItemId joined by commas) (table 0), what they come to after discounts (table 1), the receiver of their order
+-- (table 2) and the address where its shop takes parcels back (table 3).
+CREATE PROCEDURE [dbo].[GetOrderItemListByItemId]
+    @ItemIds nvarchar(max),
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT i.ItemId, i.OrderId, i.ProductImgUrl, i.ProductName, i.SkuTitle, i.Price, i.DiscountPrice, i.Quantity
+    INTO #Items
+    FROM dbo.OrderItems i
+    WHERE CHARINDEX(CAST(i.ItemId AS nvarchar(36)), UPPER(@ItemIds)) > 0
+    SELECT t.ProductImgUrl, t.ProductName, t.SkuTitle, t.Price, t.Quantity FROM #Items t
+    SELECT ISNULL(SUM((t.Price - ISNULL(t.DiscountPrice, 0)) * t.Quantity), 0) AS TotalAmount FROM #Items t
+    SELECT TOP 1 o.ReceiverAddress, o.Mobile, o.ReceiverName
+    FROM dbo.Orders o
+    JOIN #Items t ON t.OrderId = o.OrderId
+    SELECT TOP 1 a.Address, a.Mobile
+    FROM dbo.ShopContactAddresses a
+    JOIN dbo.Orders o ON o.ShopId = a.ShopId
+    JOIN #Items t ON t.OrderId = o.OrderId
+    DROP TABLE #Items
+END
+GO
+
+-- SaleServiceManage.GetShopContactAddress (ShopContactAddressController): where a shop takes parcels back.
+CREATE PROCEDURE [dbo].[GetShopContactAddresseList]
+    @ShopId bigint,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT a.Address, a.Mobile
+    FROM dbo.ShopContactAddresses a
+    WHERE a.ShopId = @ShopId
+END
+GO

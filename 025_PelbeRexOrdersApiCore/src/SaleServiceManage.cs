@@ -15,12 +15,10 @@ using Mellatec.Api.Domain.SaleService;
 using Mellatec.Api.Enums;
 using Mellatec.Api.Request.SaleService;
 using Mellatec.Api.Response.SaleService;
-using Mellatec.AspxPage;
 using Mellatec.Data.SaleService.SqlClient;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services;
 using Mellatec.Trace;
-using Mellatec.Web.Utilities;
 using MellatecDB = Mellatec.Data.SqlClient.DB.DataBase;
 
 namespace PelbeRex.OrdersApi.Core
@@ -502,7 +500,7 @@ namespace PelbeRex.OrdersApi.Core
                         //图片添加
                         if (req.ImgUrlList.Count > 0)
                         {
-                            var ossUpload = new AliYunOssUploadFile();
+                            var ossUpload = new PelbeRex.BasicApi.BLL.AliYunBasicOssUploadFile(Mellatec.Api.Enums.CatalogType.售后凭证);
                             foreach (var imgUrl in req.ImgUrlList)
                             {
 

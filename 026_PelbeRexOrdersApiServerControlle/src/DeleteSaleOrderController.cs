@@ -1,5 +1,4 @@
 using PelbeRex.OrdersApi.Core;
-using PelbeRex.OrdersApi.Core.Helpers;
 using System;
 using System.Web;
 using System.Web.Http;
