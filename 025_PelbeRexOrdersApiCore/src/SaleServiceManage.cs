@@ -895,7 +895,7 @@ namespace PelbeRex.OrdersApi.Core
                 }
                 SqlParameter[] sqlParameterArray = new SqlParameter[]
                 {
-                new SqlParameter("@ItemIds ", string.Join(",",req.ItemIds.ToArray())),
+                new SqlParameter("@ItemIds", string.Join(",",req.ItemIds.ToArray())),
                 new SqlParameter("@Language", req.Language)
                 };
                 var ds = DB.GetDataSet(MellatecDB.PelbeRex_OrderDB, "GetOrderItemListByItemId", sqlParameterArray);

@@ -321,5 +321,140 @@ namespace Erp.Tests
                 Assert.Equal(new[] { "tp" }, db.ExpressOperationTraces.Where(o => o.ExpressId == order.ExpressId && o.ExpressStatuId == 20).Select(o => o.OperationName).ToArray());
             }
         }
+            /// <summary>A seller's order (005's sellers model) of a new shop with a return address, in the state given: two cups at 10 less 1 (18 paid, 2 freight).</summary>
+        (string OrderNo, Guid ItemId, Guid OutItemId) AddShopOrder(long customer_id, byte statu_id)
+        {
+            SqlServerFixture.Configure("PelbeRex_SellersEntities", sql.Entity("PelbeRex_SellersModel"));
+            SqlServerFixture.Configure("PelbeRex_SaleServiceEntities", sql.Entity("PelbeRex_SaleServiceModel"));
+            string no = "SO" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Guid itemId = Guid.NewGuid(), outItemId = Guid.NewGuid();
+            using (var db = new Pelberex.Shop.Data.SqlClient.PelbeRex_SellersEntities())
+            {
+                var shop = Pelberex.Shop.Data.SqlClient.Shops.CreateShops(0, "after-sale shop", 7, 1, 1, DateTime.Now, false, 1, 1, false);
+                db.Shops.AddObject(shop);
+                db.SaveChanges();
+                var order = Pelberex.Shop.Data.SqlClient.Orders.CreateOrders(Guid.NewGuid(), no, customer_id, "buyer", "12 River Rd", "Dara", "0123", statu_id, shop.Id, 1, 1, "USD", DateTime.Now, false);
+                order.PaymentOn = DateTime.Now;
+                order.PaidAmount = 18m;
+                order.Freight = 2m;
+                db.Orders.AddObject(order);
+                var item = Pelberex.Shop.Data.SqlClient.OrderItems.CreateOrderItems(itemId, order.OrderId, "cup.png", 2, 10m, 1, "cup", 1, outItemId, DateTime.Now, false);
+                item.DiscountPrice = 1m;
+                db.OrderItems.AddObject(item);
+                db.SaveChanges();
+                Execute("INSERT INTO [dbo].[ShopContactAddresses] (Id, ShopId, DistrictId, Address, Mobile) VALUES (NEWID(), @shop, 1, 'Return desk 5', '0999')",
+                    new SqlParameter("@shop", shop.Id));
+            }
+            return (no, itemId, outItemId);
+        }
+
+        /// <summary>An after-sale order of the state given, written straight into 009's model; its number.</summary>
+        string AddSaleOrder(byte statu_id)
+        {
+            SqlServerFixture.Configure("PelbeRex_SaleServiceEntities", sql.Entity("PelbeRex_SaleServiceModel"));
+            string no = "AS" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            using (var db = new Mellatec.Data.SaleService.SqlClient.PelbeRex_SaleServiceEntities())
+            {
+                db.AfterSaleOrders.Add(new Mellatec.Data.SaleService.SqlClient.AfterSaleOrders { Id = Guid.NewGuid(), SaleOrderNo = no, BusinessOrderId = Guid.NewGuid(), OrderNo = "SO-" + no,
+                    StatuId = statu_id, SaleTypeId = 1, Amount = 5m, CreationTime = DateTime.Now, LastModificationTime = DateTime.Now });
+                db.SaveChanges();
+            }
+            return no;
+        }
+
+        [Fact]
+        public void A_return_is_asked_only_on_a_shipped_order_and_listed_for_the_customer()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var shipped = AddShopOrder(customer, 6);
+            var unshipped = AddShopOrder(customer, 3);
+            Func<string, Guid, JObject> ask = (no, item) => Post("api/SaleOrder", key, new JObject { ["Language"] = "EN", ["OrderNo"] = no, ["BusinessTypeId"] = 1,
+                ["SaleTypeId"] = 1, ["ReasonId"] = 2, ["TotalAmount"] = 9, ["Remark"] = "cracked",
+                ["SaleOrderItems"] = new JArray(new JObject { ["ItemUniqueId"] = item.ToString(), ["Quantity"] = 1 }) });
+
+            var refused = ask(unshipped.OrderNo, unshipped.OutItemId);
+            Assert.Equal("100", (string)refused["ErrCode"]);
+            Assert.Equal("已发货才能发起退换货", (string)refused["Message"]);
+            Assert.True(ask(shipped.OrderNo, shipped.OutItemId)["ErrCode"].Type == JTokenType.Null);
+
+            var list = Post("api/SaleList", key, new JObject { ["Language"] = "EN", ["PageIndex"] = 1, ["PageSize"] = 10 });
+            Assert.Equal(1, (int)list["TotalCount"]);
+            var order = list["SaleOrderList"].Single();
+            Assert.Equal(shipped.OrderNo, (string)order["OrderNo"]);
+            Assert.Equal(1, (int)order["StatuId"]);
+            Assert.Equal(9m, (decimal)order["Amount"]);
+            Assert.Equal(new[] { "cup:1" }, order["SaleOrderItemList"].Select(o => (string)o["ProductName"] + ":" + (int)o["Quantity"]).ToArray());
+        }
+
+        [Fact]
+        public void A_paid_order_not_shipped_is_cancelled_once_for_what_was_paid()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var order = AddShopOrder(customer, 3);
+            Func<JObject> cancel = () => Post("api/SaleCancelOrder", key, new JObject { ["Language"] = "EN", ["OrderNo"] = order.OrderNo, ["BusinessTypeId"] = 1, ["ReasonId"] = 3, ["Remark"] = "late" });
+
+            Assert.True(cancel()["ErrCode"].Type == JTokenType.Null);
+            Assert.Equal("该订单已取消,请勿再次操作", (string)cancel()["Message"]);
+
+            using (var db = new Mellatec.Data.SaleService.SqlClient.PelbeRex_SaleServiceEntities())
+            {
+                var sale = db.AfterSaleOrders.Single(o => o.OrderNo == order.OrderNo);
+                Assert.Equal(new object[] { (byte)4, (byte)1, 18m, 2m }, new object[] { sale.SaleTypeId, sale.StatuId, sale.Amount, sale.FreightAmount });
+                Assert.Equal(new[] { 2 }, db.AfterSaleOrderItems.Where(i => i.SaleOrderId == sale.Id).Select(i => i.Quantity).ToArray());
+            }
+        }
+
+        [Fact]
+        public void Only_an_after_sale_order_not_yet_reviewed_is_voided()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            SignIn(key);
+            string open = AddSaleOrder(1), waiting = AddSaleOrder(5);
+
+            Post("api/DeleteSaleOrder", key, new JObject { ["Language"] = "EN", ["SaleOrderNo"] = open });
+            var refused = Post("api/DeleteSaleOrder", key, new JObject { ["Language"] = "EN", ["SaleOrderNo"] = waiting });
+
+            Assert.Equal("未审核售后单才能操作作废", (string)refused["Message"]);
+            using (var db = new Mellatec.Data.SaleService.SqlClient.PelbeRex_SaleServiceEntities())
+            {
+                Assert.Equal(20, db.AfterSaleOrders.Single(o => o.SaleOrderNo == open).StatuId);
+                Assert.Equal(5, db.AfterSaleOrders.Single(o => o.SaleOrderNo == waiting).StatuId);
+            }
+        }
+
+        [Fact]
+        public void The_parcel_sent_back_shows_in_the_after_sale_orders_detail()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            SignIn(key);
+            string no = AddSaleOrder(5);
+            Guid id;
+            using (var db = new Mellatec.Data.SaleService.SqlClient.PelbeRex_SaleServiceEntities())
+                id = db.AfterSaleOrders.Single(o => o.SaleOrderNo == no).Id;
+
+            Post("api/SaleAddExpress", key, new JObject { ["Language"] = "EN", ["AfterSaleId"] = id.ToString(), ["ExpressNo"] = "YT123", ["CompanyId"] = 3 });
+            var again = Post("api/SaleAddExpress", key, new JObject { ["Language"] = "EN", ["AfterSaleId"] = id.ToString(), ["ExpressNo"] = "YT124", ["CompanyId"] = 3 });
+            var detail = Post("api/SaleOrderDetail", key, new JObject { ["Language"] = "EN", ["SaleOrderNo"] = no });
+
+            Assert.Equal("待客户寄件状态才能操作寄件按钮", (string)again["Message"]);
+            Assert.Equal(6, (int)detail["StatuId"]);
+            Assert.Equal(new[] { "YT123" }, detail["RecordList"].Select(o => (string)o["ExpressNo"]).ToArray());
+        }
+
+        [Fact]
+        public void The_items_asked_for_a_return_come_with_their_amount_the_receiver_and_the_shops_return_address()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var order = AddShopOrder(customer, 6);
+
+            var items = Post("api/ShopOrderItem", key, new JObject { ["Language"] = "EN", ["ItemIds"] = new JArray(order.ItemId.ToString()) });
+
+            Assert.Equal(18m, (decimal)items["TotalAmount"]);
+            Assert.Equal(new[] { "cup" }, items["Items"].Select(o => (string)o["ProductName"]).ToArray());
+            Assert.Equal(new[] { "Dara", "12 River Rd", "Return desk 5" }, new[] { (string)items["ReceiverName"], (string)items["ReceiverAddress"], (string)items["ShopAddress"] });
+        }
     }
 }
