@@ -2,10 +2,11 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// The cross-border freight types by their codes (dic.TransnationalFreightTypes: Code, ID), as
-    /// order numbers begin with them; callers store the name (ToString()). LT 1, AT 3 and CE 4 are
-    /// the ids 025's order creation gives those prefixes; ET's id no code gives, so it takes the
-    /// next one. The sign-in of a container names air freight 空运 (AT) and the collect boxes' Cainiao,
-    /// direct-mail and special-offer lines, whose ids no code gives (6, 7, 8 here).
+    /// order numbers begin with them; callers store the name (ToString()), so each name has its own id.
+    /// LT 1, AT 3 and CE 4 are the ids 025's order creation gives those prefixes; ET's id no code gives,
+    /// so it takes the next one. The collect boxes' Cainiao, direct-mail and special-offer lines, the
+    /// parcel box price worker's air-direct and air-consolidated lines and the 2018 box price worker's
+    /// air and sea lines have ids no code gives (6 to 12 here).
     /// </summary>
     public enum TransnationalFreightTypeEnum : byte
     {
@@ -13,9 +14,12 @@ namespace Mellatec.Api.Enums
         AT = 3,
         CE = 4,
         ET = 5,
-        空运 = AT,
         菜鸟 = 6,
         直邮 = 7,
-        特惠 = 8
+        特惠 = 8,
+        航空直发 = 9,
+        空运拼箱 = 10,
+        五美国际空运 = 11,
+        五天国际海运 = 12
     }
 }
