@@ -1,0 +1,15 @@
+using System;
+
+namespace Mellatec.Api.Domain
+{
+    /// <summary>
+    /// An option a buyer chose for a takeaway item: the product's note and the note's option.
+    /// </summary>
+    [Serializable]
+    public class TakeawayOrderNoteItem
+    {
+        public int NoteId { get; set; }
+
+        public Guid ItemId { get; set; }
+    }
+}
