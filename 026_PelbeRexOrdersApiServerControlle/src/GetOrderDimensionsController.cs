@@ -4,7 +4,6 @@ using System.Web.Http;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Request;
 using Mellatec.Api.Response;
-using Mellatec.Collections;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Web.Http;
 using Mellatec.Web.Http.Filters;
