@@ -497,5 +497,33 @@ namespace Erp.Tests
             Assert.Equal(new[] { "cup" }, items["Items"].Select(o => (string)o["ProductName"]).ToArray());
             Assert.Equal(new[] { "Dara", "12 River Rd", "Return desk 5" }, new[] { (string)items["ReceiverName"], (string)items["ReceiverAddress"], (string)items["ShopAddress"] });
         }
+            [Fact]
+        public void A_completed_orders_rating_dimensions_come_in_the_language_asked_and_an_open_order_has_none()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            SqlServerFixture.Configure("PelbeRex_CommentEntities", sql.Entity("PelbeRex_CommentModel"));
+            Execute("DELETE FROM [dbo].[CommentDimensions] WHERE OrderSourceId = 5");
+            Execute("INSERT INTO [dbo].[CommentDimensions] (Id, DimensionName, DimensionEnName, DimensionCnName, Sort, ObjectTypeId, OrderSourceId, MaxRating, CreationTime, CreatorUserId, IsDeleted) VALUES "
+                + "(211, 'Vitesse', 'Speed', N'速度', 2, 4, 5, 5, GETDATE(), 1, 0), (212, 'Soin', 'Care', N'包装', 1, 4, 5, 5, GETDATE(), 1, 0), (213, 'Prix', 'Price', N'价格', 1, 2, 5, 5, GETDATE(), 1, 0)");
+            string done = "CO" + Guid.NewGuid().ToString("N").Substring(0, 10), open = "CO" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Guid doneId;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var order = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrder>(o => { o.OrderNo = done; o.CustomerId = customer; o.CustomerOrderSourceId = 5; o.Status = 190; });
+                db.CustomerOrders.AddObject(order);
+                db.CustomerOrders.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrder>(o => { o.OrderNo = open; o.CustomerId = customer; o.CustomerOrderSourceId = 5; o.Status = 100; }));
+                db.SaveChanges();
+                doneId = order.UniqueId;
+            }
+
+            var dims = Post("api/GetOrderDimensions", key, new JObject { ["Language"] = "EN", ["OrderNo"] = done });
+            var refused = Post("api/GetOrderDimensions", key, new JObject { ["Language"] = "EN", ["OrderNo"] = open });
+
+            var logistics = dims["Objects"].Single();
+            Assert.Equal(new object[] { 4, doneId.ToString() }, new object[] { (int)logistics["ObjectTypeId"], (string)logistics["ObjectId"] });
+            Assert.Equal(new[] { "Care", "Speed" }, logistics["SourceDimensions"].Select(o => (string)o["DimensionName"]).OrderBy(o => o).ToArray());
+            Assert.Equal("100.177.14", (string)refused["ErrCode"]);
+        }
     }
 }
