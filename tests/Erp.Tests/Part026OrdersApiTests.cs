@@ -525,5 +525,24 @@ namespace Erp.Tests
             Assert.Equal(new[] { "Care", "Speed" }, logistics["SourceDimensions"].Select(o => (string)o["DimensionName"]).OrderBy(o => o).ToArray());
             Assert.Equal("100.177.14", (string)refused["ErrCode"]);
         }
+            [Fact]
+        public void The_platform_is_called_in_only_on_an_after_sale_the_shop_refused()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            SignIn(key);
+            string refusedByShop = AddSaleOrder((byte)Mellatec.Api.Enums.ShopSaleStatu.退款关闭), open = AddSaleOrder((byte)Mellatec.Api.Enums.ShopSaleStatu.待系统确认);
+
+            Post("api/SalePlatformIntervention", key, new JObject { ["Language"] = "EN", ["SaleOrderNo"] = refusedByShop, ["Remark"] = "unfair" });
+            var refused = Post("api/SalePlatformIntervention", key, new JObject { ["Language"] = "EN", ["SaleOrderNo"] = open, ["Remark"] = "unfair" });
+
+            Assert.Equal("驳回售后单才能申请平台介入", (string)refused["Message"]);
+            using (var db = new Mellatec.Data.SaleService.SqlClient.PelbeRex_SaleServiceEntities())
+            {
+                var sale = db.AfterSaleOrders.Single(o => o.SaleOrderNo == refusedByShop);
+                Assert.Equal((byte)Mellatec.Api.Enums.ShopSaleStatu.介入处理中, sale.StatuId);
+                Assert.StartsWith("PI", db.AfterSaleOrder2PlatformInterventions.Single(i => i.SaleOrderId == sale.Id).SerialNo);
+                Assert.Equal(new[] { "unfair" }, db.AfterSaleOrderOperationRecords.Where(r => r.SaleOrderId == sale.Id).Select(r => r.Remark).ToArray());
+            }
+        }
     }
 }
