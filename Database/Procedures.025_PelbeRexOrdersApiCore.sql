@@ -208,3 +208,14 @@ BEGIN
     SELECT 0 AS OkStaus, '' AS StatusErrorcode
 END
 GO
+
+-- UnownedPackagesManage.AutoAuditUnownedPackage (026's UnownedPackageAudit, the scheduled run): the claims of unowned
+-- parcels still waiting for approval (status 1, as OperActionClaimUnownedPackages writes them), one Id a row, oldest first;
+-- the manager moves each to its claimant and sets it 2.
+CREATE PROCEDURE [dbo].[GetWaitAuditUnownedPackage]
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT Id FROM dbo.ClaimUnownedPackages WHERE StatuId = 1 ORDER BY ModifiedOn
+END
+GO

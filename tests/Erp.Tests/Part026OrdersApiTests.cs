@@ -321,5 +321,55 @@ namespace Erp.Tests
                 Assert.Equal(new[] { "tp" }, db.ExpressOperationTraces.Where(o => o.ExpressId == order.ExpressId && o.ExpressStatuId == 20).Select(o => o.OperationName).ToArray());
             }
         }
+
+        /// <summary>An unowned parcel (express order, stock-in row, box and transport package all under the unowned account) claimed by the customer.</summary>
+        Guid AddUnownedClaim(long claimant, string express_no, DateTime? box_paid_on)
+        {
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                long unowned = db.Customers.Where(c => c.CustomerCode == "KH无主包裹").Select(c => c.CustomerId).FirstOrDefault();
+                if (unowned == 0)
+                {
+                    var account = SqlServerFixture.New<Mellatec.Data.SqlClient.Customer>(c => { c.CustomerCode = "KH无主包裹"; c.CustomerName = "unowned"; });
+                    db.Customers.AddObject(account);
+                    db.SaveChanges();
+                    unowned = account.CustomerId;
+                }
+                var express = SqlServerFixture.New<Mellatec.Data.SqlClient.ExpressOrder>(o => { o.ExpressNo = express_no; o.CustomerCode = "KH无主包裹"; });
+                var box = SqlServerFixture.New<Mellatec.Data.SqlClient.StockOutBox>(b => { b.BoxSerialNo = express_no + "-B"; b.CustomerCode = "KH无主包裹"; b.PayFreightOn = box_paid_on; });
+                db.ExpressOrders.AddObject(express);
+                db.StockOutBoxes.AddObject(box);
+                db.SaveChanges();
+                db.StockInOrders.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.StockInOrder>(o => { o.ExpressOrderId = express.ExpressOrderId; o.BoxId = box.BoxId; o.CustomerCode = "KH无主包裹"; }));
+                var claim = SqlServerFixture.New<Mellatec.Data.SqlClient.ClaimUnownedPackages>(c => { c.CustomerId = claimant; c.ExpressNo = express_no; c.StatuId = 1; });
+                db.ClaimUnownedPackages.AddObject(claim);
+                db.SaveChanges();
+                AddPackage(unowned, express_no, 1);
+                return claim.Id;
+            }
+        }
+
+        [Fact]
+        public void The_unowned_parcel_audit_moves_a_claimed_parcel_to_its_claimant_but_not_one_whose_box_is_charged()
+        {
+            long claimant = SignIn(Guid.NewGuid().ToString("N"));
+            string moved = "UN" + Guid.NewGuid().ToString("N").Substring(0, 10), charged = "UN" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Guid movedClaim = AddUnownedClaim(claimant, moved, null), chargedClaim = AddUnownedClaim(claimant, charged, DateTime.Now);
+
+            Assert.Equal(HttpStatusCode.OK, client.GetAsync("api/UnownedPackageAudit").Result.StatusCode);
+
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                string code = db.Customers.Single(c => c.CustomerId == claimant).CustomerCode;
+                Assert.Equal(2, db.ClaimUnownedPackages.Single(c => c.Id == movedClaim).StatuId);
+                Assert.Equal(1, db.ClaimUnownedPackages.Single(c => c.Id == chargedClaim).StatuId);
+                Assert.Equal(code, db.StockOutBoxes.Single(b => b.BoxSerialNo == moved + "-B").CustomerCode);
+                Assert.Equal("KH无主包裹", db.StockOutBoxes.Single(b => b.BoxSerialNo == charged + "-B").CustomerCode);
+                Assert.Equal(code, db.ExpressOrders.Single(o => o.ExpressNo == moved).CustomerCode);
+                Assert.Equal(claimant, db.TransportPackages.Single(p => p.ExpressNo == moved).CustomerId);
+                Assert.Equal(new byte[] { 2, 2 }, db.TransportPackageTraces.Where(t => t.SerialNo == moved).Select(t => t.TypeId).ToArray());
+                Assert.False(db.TransportPackageTraces.Any(t => t.SerialNo == charged));
+            }
+        }
     }
 }

@@ -6,16 +6,8 @@ using System.Linq.Expressions;
 using Mellatec.Api;
 using Mellatec.Api.Request.Express;
 using Mellatec.Api.Response.Express;
-using Mellatec.Api.Response.Stock;
-using Mellatec.Common.Data;
-using Mellatec.Cs;
 using Mellatec.Data.SqlClient;
-using Mellatec.Data.SqlClient.AdHoc;
 using Mellatec.Finance.Contracts;
-using Mellatec.Framework.File;
-using Mellatec.Framework.Rpc;
-using Mellatec.Portal.Utils.Model;
-using Mellatec.Rpc;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Utilities;
 using PelbeRex.Wms.Core;
@@ -137,7 +129,7 @@ namespace PelbeRex.OrdersApi.Core.Expresse
         /// <param name="packageTemplateId"></param>
         /// <param name="language"></param>
         /// <param name="remark"></param>
-        public void OpenCustomerPackage(long customerId, string customerName, Guid packageTemplateId, string language, string remark)
+        public void OpenCustomerPackage(long customerId, string customerName, int packageTemplateId, string language, string remark)
         {
             var now = DateTime.Now;
             using (var cm = new ErpEntities())

@@ -5,11 +5,7 @@ using System.Linq;
 using Newtonsoft.Json;
 using Mellatec.Api;
 using Mellatec.Api.Response.Express;
-using Mellatec.Cs;
 using Mellatec.Data.SqlClient;
-using Mellatec.Framework.File;
-using Mellatec.Framework.Rpc;
-using Mellatec.Portal.Utils.Model;
 using Mellatec.Trace.ServerSide;
 using PelbeRex.OrdersApi.Core.Expresse.Dto;
 
@@ -176,7 +172,7 @@ namespace PelbeRex.OrdersApi.Core.Expresse
                         SerialNo = package.ExpressNo,
                         OperationByName = "System",
                         OperationTime = DateTime.Now,
-                        TypeId = (byte)TransportPackageOperationEnum.改包裹客户代码,
+                        TypeId = (byte)Mellatec.Api.Enums.TrackTypes.改包裹客户代码,
                         Remark = "旧客户代码:" + oldCustomerCode + "' 新客户代码:" + packageCustomers.CustomerCode
                     };
                     cm.TransportPackageTraces.AddObject(log);
@@ -187,7 +183,7 @@ namespace PelbeRex.OrdersApi.Core.Expresse
                         PackageId = package.Id,
                         CustomerCode = packageCustomers.CustomerCode,
                         SerialNo = package.ExpressNo,
-                        TypeId = (byte)TransportPackageOperationEnum.改包裹客户代码,
+                        TypeId = (byte)Mellatec.Api.Enums.TrackTypes.改包裹客户代码,
                         Remark = "旧客户代码:" + oldCustomerCode + "' 新客户代码:" + packageCustomers.CustomerCode,
                         OperationByName = "System",
                         OperationTime = DateTime.Now

@@ -27,7 +27,7 @@ namespace PelbeRex.OrdersApi.Server.Controllers.Expresse
 				{
 					throw new ArgumentNullException(nameof(value));
 				}
-				if (value.PackageTemplateId == Guid.Empty)
+				if (value.PackageTemplateId <= 0)
 				{
 					throw new Exception("请选择套餐模板");
 				}
