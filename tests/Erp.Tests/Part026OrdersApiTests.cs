@@ -371,5 +371,35 @@ namespace Erp.Tests
                 Assert.False(db.TransportPackageTraces.Any(t => t.SerialNo == charged));
             }
         }
+
+        [Fact]
+        public void Opening_a_package_needs_the_password_and_refuses_a_second_trial()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            int trial;
+            PelbeRex.Crm.Services.Register.ServiceRegister.Do(); // the password check, and the payment the manager takes as it is made
+            PelbeRex.Finance.Services.Register.ServiceRegister.Do();
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                db.MemberLoginAccounts.Single(a => a.CustomerId == customer).Password = "secret";
+                // PackageType 1 is the trial package.
+                var template = SqlServerFixture.New<Mellatec.Data.SqlClient.ExpressPackageTemplate>(t => { t.PackageName = "trial"; t.PackageAmount = 5; t.PackageQuota = 10; t.PackageType = 1; t.ValidityDays = 30; });
+                db.ExpressPackageTemplates.AddObject(template);
+                db.CustomerAndExpressTemplates.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerAndExpressTemplate>(r => { r.CustomerId = customer; r.PackageType = 1; r.Status = 2; }));
+                db.SaveChanges();
+                trial = template.UniqueId;
+            }
+
+            var wrong = Post("api/OpenCustomerPackageByPwd", key, new JObject { ["PackageTemplateId"] = trial, ["Pwd"] = "guess", ["Language"] = "EN" });
+            var second = Post("api/OpenCustomerPackageByPwd", key, new JObject { ["PackageTemplateId"] = trial, ["Pwd"] = "secret", ["Language"] = "EN" });
+
+            Assert.Equal("300.26.11", (string)wrong["ErrCode"]);
+            Assert.Contains("体验卡每个客户只能申请一次", second.ToString());
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal(1, db.CustomerAndExpressTemplates.Count(r => r.CustomerId == customer));
+            }
+        }
     }
 }
