@@ -373,11 +373,11 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void Opening_a_package_needs_the_password_and_refuses_a_second_trial()
+        public void Opening_a_package_pays_it_from_the_wallet_and_needs_the_password_and_refuses_a_second_trial()
         {
             string key = Guid.NewGuid().ToString("N");
             long customer = SignIn(key);
-            int trial;
+            int trial, monthly;
             PelbeRex.Crm.Services.Register.ServiceRegister.Do(); // the password check, and the payment the manager takes as it is made
             PelbeRex.Finance.Services.Register.ServiceRegister.Do();
             using (var db = new Mellatec.Data.SqlClient.ErpEntities())
@@ -385,20 +385,32 @@ namespace Erp.Tests
                 db.MemberLoginAccounts.Single(a => a.CustomerId == customer).Password = "secret";
                 // PackageType 1 is the trial package.
                 var template = SqlServerFixture.New<Mellatec.Data.SqlClient.ExpressPackageTemplate>(t => { t.PackageName = "trial"; t.PackageAmount = 5; t.PackageQuota = 10; t.PackageType = 1; t.ValidityDays = 30; });
+                var paid = SqlServerFixture.New<Mellatec.Data.SqlClient.ExpressPackageTemplate>(t => { t.PackageName = "monthly"; t.PackageAmount = 8; t.PackageQuota = 50; t.PackageType = 2; t.ValidityDays = 30; });
                 db.ExpressPackageTemplates.AddObject(template);
+                db.ExpressPackageTemplates.AddObject(paid);
+                db.Customers.Single(c => c.CustomerId == customer).DefaultCurrencyCode = "USD";
+                db.BalanceDetails.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.BalanceDetail>(b => { b.CustomerId = customer; b.Income = 20; b.Balance = 20; b.CurrencyCode = "USD"; }));
                 db.CustomerAndExpressTemplates.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerAndExpressTemplate>(r => { r.CustomerId = customer; r.PackageType = 1; r.Status = 2; }));
                 db.SaveChanges();
                 trial = template.UniqueId;
+                monthly = paid.UniqueId;
             }
 
             var wrong = Post("api/OpenCustomerPackageByPwd", key, new JObject { ["PackageTemplateId"] = trial, ["Pwd"] = "guess", ["Language"] = "EN" });
             var second = Post("api/OpenCustomerPackageByPwd", key, new JObject { ["PackageTemplateId"] = trial, ["Pwd"] = "secret", ["Language"] = "EN" });
+            var opened = Post("api/OpenCustomerPackageByPwd", key, new JObject { ["PackageTemplateId"] = monthly, ["Pwd"] = "secret", ["Language"] = "EN" });
 
             Assert.Equal("300.26.11", (string)wrong["ErrCode"]);
             Assert.Contains("体验卡每个客户只能申请一次", second.ToString());
             using (var db = new Mellatec.Data.SqlClient.ErpEntities())
             {
-                Assert.Equal(1, db.CustomerAndExpressTemplates.Count(r => r.CustomerId == customer));
+                Assert.True(opened["ErrCode"].Type == JTokenType.Null, opened.ToString());
+                var records = db.CustomerAndExpressTemplates.Where(r => r.CustomerId == customer).OrderBy(r => r.PackageType).ToList();
+                Assert.Equal(new[] { 1, 2 }, records.Select(r => r.PackageType).ToArray());
+                Assert.Equal(monthly, records[1].PackageTemplateId);
+                Assert.Equal(50, records[1].PackageQuota);
+                Assert.Equal((byte)1, records[1].Status);
+                Assert.Equal(new[] { 8m }, db.BalanceDetails.Where(b => b.CustomerId == customer && b.Pay > 0).Select(b => b.Pay).ToArray());
             }
         }
     }
