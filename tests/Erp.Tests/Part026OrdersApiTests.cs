@@ -454,5 +454,31 @@ namespace Erp.Tests
                 Assert.Equal(new[] { 8m }, db.BalanceDetails.Where(b => b.CustomerId == customer && b.Pay > 0).Select(b => b.Pay).ToArray());
             }
         }
+
+        [Fact]
+        public void A_customer_sees_the_packages_and_usage_of_their_own_only()
+        {
+            string key = Guid.NewGuid().ToString("N"), other = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key), someone = SignIn(other);
+            Guid mine = Guid.NewGuid(), theirs = Guid.NewGuid();
+            PelbeRex.Finance.Services.Register.ServiceRegister.Do(); // the payment the manager takes as it is made
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                db.CustomerAndExpressTemplates.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerAndExpressTemplate>(r => { r.UniqueId = mine; r.CustomerId = customer; r.PackageName = "mine"; r.Status = 1; }));
+                db.CustomerAndExpressTemplates.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerAndExpressTemplate>(r => { r.UniqueId = theirs; r.CustomerId = someone; r.PackageName = "theirs"; r.Status = 1; }));
+                db.CustomerAndExpressTemplateDetails.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerAndExpressTemplateDetail>(d => { d.TemplateUniqueId = mine; d.ExpressNo = "PK-1"; d.IsDeducted = true; }));
+                db.SaveChanges();
+            }
+
+            var list = Send(new HttpRequestMessage(HttpMethod.Get, "api/CustomerPackageOpenList?page_index=1&page_size=10"), key);
+            var usage = Send(new HttpRequestMessage(HttpMethod.Get, "api/CustomerPackageUsageDetail?template_unique_id=" + mine), key);
+            var refused = client.SendAsync(new HttpRequestMessage(HttpMethod.Get, "api/CustomerPackageUsageDetail?template_unique_id=" + theirs)
+                { Headers = { Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", key) } }).Result;
+
+            Assert.Equal(1, (int)list["TotalRecordsCount"]);
+            Assert.Equal(new[] { "mine" }, list["Data"].Select(o => (string)o["PackageName"]).ToArray());
+            Assert.Equal(new[] { "PK-1" }, usage["Details"].Select(o => (string)o["ExpressNo"]).ToArray());
+            Assert.False(refused.IsSuccessStatusCode);
+        }
     }
 }
