@@ -544,5 +544,123 @@ namespace Erp.Tests
                 Assert.Equal(new[] { "unfair" }, db.AfterSaleOrderOperationRecords.Where(r => r.SaleOrderId == sale.Id).Select(r => r.Remark).ToArray());
             }
         }
+
+        /// <summary>An unowned parcel (express order, stock-in row, box and transport package all under the unowned account) claimed by the customer.</summary>
+        Guid AddUnownedClaim(long claimant, string express_no, DateTime? box_paid_on)
+        {
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                long unowned = db.Customers.Where(c => c.CustomerCode == "KH无主包裹").Select(c => c.CustomerId).FirstOrDefault();
+                if (unowned == 0)
+                {
+                    var account = SqlServerFixture.New<Mellatec.Data.SqlClient.Customer>(c => { c.CustomerCode = "KH无主包裹"; c.CustomerName = "unowned"; });
+                    db.Customers.AddObject(account);
+                    db.SaveChanges();
+                    unowned = account.CustomerId;
+                }
+                var express = SqlServerFixture.New<Mellatec.Data.SqlClient.ExpressOrder>(o => { o.ExpressNo = express_no; o.CustomerCode = "KH无主包裹"; });
+                var box = SqlServerFixture.New<Mellatec.Data.SqlClient.StockOutBox>(b => { b.BoxSerialNo = express_no + "-B"; b.CustomerCode = "KH无主包裹"; b.PayFreightOn = box_paid_on; });
+                db.ExpressOrders.AddObject(express);
+                db.StockOutBoxes.AddObject(box);
+                db.SaveChanges();
+                db.StockInOrders.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.StockInOrder>(o => { o.ExpressOrderId = express.ExpressOrderId; o.BoxId = box.BoxId; o.CustomerCode = "KH无主包裹"; }));
+                var claim = SqlServerFixture.New<Mellatec.Data.SqlClient.ClaimUnownedPackages>(c => { c.CustomerId = claimant; c.ExpressNo = express_no; c.StatuId = 1; });
+                db.ClaimUnownedPackages.AddObject(claim);
+                db.SaveChanges();
+                AddPackage(unowned, express_no, 1);
+                return claim.Id;
+            }
+        }
+
+        [Fact]
+        public void The_unowned_parcel_audit_moves_a_claimed_parcel_to_its_claimant_but_not_one_whose_box_is_charged()
+        {
+            long claimant = SignIn(Guid.NewGuid().ToString("N"));
+            string moved = "UN" + Guid.NewGuid().ToString("N").Substring(0, 10), charged = "UN" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Guid movedClaim = AddUnownedClaim(claimant, moved, null), chargedClaim = AddUnownedClaim(claimant, charged, DateTime.Now);
+
+            Assert.Equal(HttpStatusCode.OK, client.GetAsync("api/UnownedPackageAudit").Result.StatusCode);
+
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                string code = db.Customers.Single(c => c.CustomerId == claimant).CustomerCode;
+                Assert.Equal(2, db.ClaimUnownedPackages.Single(c => c.Id == movedClaim).StatuId);
+                Assert.Equal(1, db.ClaimUnownedPackages.Single(c => c.Id == chargedClaim).StatuId);
+                Assert.Equal(code, db.StockOutBoxes.Single(b => b.BoxSerialNo == moved + "-B").CustomerCode);
+                Assert.Equal("KH无主包裹", db.StockOutBoxes.Single(b => b.BoxSerialNo == charged + "-B").CustomerCode);
+                Assert.Equal(code, db.ExpressOrders.Single(o => o.ExpressNo == moved).CustomerCode);
+                Assert.Equal(claimant, db.TransportPackages.Single(p => p.ExpressNo == moved).CustomerId);
+                Assert.Equal(new byte[] { 2, 2 }, db.TransportPackageTraces.Where(t => t.SerialNo == moved).Select(t => t.TypeId).ToArray());
+                Assert.False(db.TransportPackageTraces.Any(t => t.SerialNo == charged));
+            }
+        }
+
+        [Fact]
+        public void Opening_a_package_pays_it_from_the_wallet_and_needs_the_password_and_refuses_a_second_trial()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            int trial, monthly;
+            PelbeRex.Crm.Services.Register.ServiceRegister.Do(); // the password check, and the payment the manager takes as it is made
+            PelbeRex.Finance.Services.Register.ServiceRegister.Do();
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                db.MemberLoginAccounts.Single(a => a.CustomerId == customer).Password = "secret";
+                // PackageType 1 is the trial package.
+                var template = SqlServerFixture.New<Mellatec.Data.SqlClient.ExpressPackageTemplate>(t => { t.PackageName = "trial"; t.PackageAmount = 5; t.PackageQuota = 10; t.PackageType = 1; t.ValidityDays = 30; });
+                var paid = SqlServerFixture.New<Mellatec.Data.SqlClient.ExpressPackageTemplate>(t => { t.PackageName = "monthly"; t.PackageAmount = 8; t.PackageQuota = 50; t.PackageType = 2; t.ValidityDays = 30; });
+                db.ExpressPackageTemplates.AddObject(template);
+                db.ExpressPackageTemplates.AddObject(paid);
+                db.Customers.Single(c => c.CustomerId == customer).DefaultCurrencyCode = "USD";
+                db.BalanceDetails.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.BalanceDetail>(b => { b.CustomerId = customer; b.Income = 20; b.Balance = 20; b.CurrencyCode = "USD"; }));
+                db.CustomerAndExpressTemplates.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerAndExpressTemplate>(r => { r.CustomerId = customer; r.PackageType = 1; r.Status = 2; }));
+                db.SaveChanges();
+                trial = template.UniqueId;
+                monthly = paid.UniqueId;
+            }
+
+            var wrong = Post("api/OpenCustomerPackageByPwd", key, new JObject { ["PackageTemplateId"] = trial, ["Pwd"] = "guess", ["Language"] = "EN" });
+            var second = Post("api/OpenCustomerPackageByPwd", key, new JObject { ["PackageTemplateId"] = trial, ["Pwd"] = "secret", ["Language"] = "EN" });
+            var opened = Post("api/OpenCustomerPackageByPwd", key, new JObject { ["PackageTemplateId"] = monthly, ["Pwd"] = "secret", ["Language"] = "EN" });
+
+            Assert.Equal("300.26.11", (string)wrong["ErrCode"]);
+            Assert.Contains("体验卡每个客户只能申请一次", second.ToString());
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.True(opened["ErrCode"].Type == JTokenType.Null, opened.ToString());
+                var records = db.CustomerAndExpressTemplates.Where(r => r.CustomerId == customer).OrderBy(r => r.PackageType).ToList();
+                Assert.Equal(new[] { 1, 2 }, records.Select(r => r.PackageType).ToArray());
+                Assert.Equal(monthly, records[1].PackageTemplateId);
+                Assert.Equal(50, records[1].PackageQuota);
+                Assert.Equal((byte)1, records[1].Status);
+                Assert.Equal(new[] { 8m }, db.BalanceDetails.Where(b => b.CustomerId == customer && b.Pay > 0).Select(b => b.Pay).ToArray());
+            }
+        }
+
+        [Fact]
+        public void A_customer_sees_the_packages_and_usage_of_their_own_only()
+        {
+            string key = Guid.NewGuid().ToString("N"), other = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key), someone = SignIn(other);
+            Guid mine = Guid.NewGuid(), theirs = Guid.NewGuid();
+            PelbeRex.Finance.Services.Register.ServiceRegister.Do(); // the payment the manager takes as it is made
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                db.CustomerAndExpressTemplates.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerAndExpressTemplate>(r => { r.UniqueId = mine; r.CustomerId = customer; r.PackageName = "mine"; r.Status = 1; }));
+                db.CustomerAndExpressTemplates.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerAndExpressTemplate>(r => { r.UniqueId = theirs; r.CustomerId = someone; r.PackageName = "theirs"; r.Status = 1; }));
+                db.CustomerAndExpressTemplateDetails.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerAndExpressTemplateDetail>(d => { d.TemplateUniqueId = mine; d.ExpressNo = "PK-1"; d.IsDeducted = true; }));
+                db.SaveChanges();
+            }
+
+            var list = Send(new HttpRequestMessage(HttpMethod.Get, "api/CustomerPackageOpenList?page_index=1&page_size=10"), key);
+            var usage = Send(new HttpRequestMessage(HttpMethod.Get, "api/CustomerPackageUsageDetail?template_unique_id=" + mine), key);
+            var refused = client.SendAsync(new HttpRequestMessage(HttpMethod.Get, "api/CustomerPackageUsageDetail?template_unique_id=" + theirs)
+                { Headers = { Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", key) } }).Result;
+
+            Assert.Equal(1, (int)list["TotalRecordsCount"]);
+            Assert.Equal(new[] { "mine" }, list["Data"].Select(o => (string)o["PackageName"]).ToArray());
+            Assert.Equal(new[] { "PK-1" }, usage["Details"].Select(o => (string)o["ExpressNo"]).ToArray());
+            Assert.False(refused.IsSuccessStatusCode);
+        }
     }
 }
