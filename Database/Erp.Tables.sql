@@ -1950,7 +1950,7 @@ CREATE TABLE [dbo].[PurchaseOrderFees] (
 CONSTRAINT [PK_PurchaseOrderFees] PRIMARY KEY ([ID])
 )
 GO
-CREATE TABLE [dbo].[BalanceAduits] (
+CREATE TABLE [balance].[BalanceAduit] (
 [SerialId] bigint IDENTITY(1,1) NOT NULL,
 [WebsiteId] int NOT NULL,
 [DealNumber] nvarchar(max) NOT NULL,
@@ -1996,7 +1996,7 @@ CREATE TABLE [dbo].[BalanceAduits] (
 [FinanceBankId] uniqueidentifier NULL,
 [RejectReasonId] int NOT NULL,
 [IncomeStatu_ID] tinyint NULL,
-CONSTRAINT [PK_BalanceAduits] PRIMARY KEY ([SerialId])
+CONSTRAINT [PK_BalanceAduit] PRIMARY KEY ([SerialId])
 )
 GO
 CREATE TABLE [balance].[BalanceDetails] (
