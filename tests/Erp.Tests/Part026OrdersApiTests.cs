@@ -311,6 +311,36 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void Outbound_stocks_out_the_items_the_warehouse_holds_enough_of_and_takes_them_from_the_stock()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            SignIn(key);
+            PelbeRex.Orders.Services.Register.ServiceRegister.Do(); // the order service, as the program's start registers it
+            Guid product = Guid.NewGuid(), sku = Guid.NewGuid(), order = Guid.NewGuid();
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var o = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrder>(x => { x.OrderNo = "OB" + key.Substring(0, 10); x.UniqueId = order; x.WarehouseId = 7; x.CustomerName = "tp"; });
+                o.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.ProductUniqueId = product; i.ProductSkuUniqueId = sku; i.Quantity = 2; i.Status = 13; i.GoodsName = "Shirt"; }));
+                o.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.ProductUniqueId = Guid.NewGuid(); i.Quantity = 2; i.Status = 13; i.GoodsName = "Hat"; }));
+                db.CustomerOrders.AddObject(o);
+                db.ProductStocks.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.ProductStock>(x => { x.ProductUniqueId = product; x.SkuID = sku; x.WarehouseId = 7; x.StockQuantity = 5; }));
+                db.SaveChanges();
+            }
+
+            string sign = Sign(("App_Key", appKey), ("OrderUniqueId", order.ToString()));
+            var answer = Send(new HttpRequestMessage(HttpMethod.Get, "api/Outbound?App_Key=" + appKey + "&OrderUniqueId=" + order + "&Sign=" + sign), key);
+
+            Assert.True(answer["ErrCode"] == null || answer["ErrCode"].Type == JTokenType.Null, answer.ToString());
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal(3, db.ProductStocks.Single(x => x.ProductUniqueId == product).StockQuantity);
+                var record = db.OutOfStorageRecords.Single(x => x.ProductUniqueId == product);
+                Assert.Equal(sku, record.SkuID);
+                Assert.Equal("OB" + key.Substring(0, 10), db.StockOutNotices.Single(x => x.NoticeID == record.NoticeID).OrderNo);
+            }
+        }
+
+        [Fact]
         public void An_express_order_is_cancelled_only_while_created_and_unpaid()
         {
             string key = Guid.NewGuid().ToString("N");

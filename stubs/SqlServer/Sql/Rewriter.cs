@@ -7,6 +7,8 @@
 //   SCOPE_IDENTITY(), @@IDENTITY -> last_insert_rowid(); @@ROWCOUNT, @@TRANCOUNT, @@SPID, @@ERROR -> parameters
 //   OBJECT_ID('name') -> the table's rowid in sqlite_master (procedures are not there)
 //   'a' + x, @s + x, Name + x (string concatenation: a string literal, variable or column beside the +) -> ... || x; INSERT t -> INSERT INTO t; DELETE t -> DELETE FROM t; TRUNCATE TABLE t -> DELETE FROM t
+//   an unqualified column of a join's ON clause that one source joined so far holds (and a later one too) -> source.column
+//   an aggregate in a subquery over columns of an outer query only (WHERE RankId = MAX(b.RankId)) -> (SELECT MAX(b.RankId))
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -47,6 +49,8 @@ namespace SqlServerStandIn.Sql
         {
             var r = new Rewritten();
             var toks = Structural(src);
+            if (tables != null) toks = ScopeJoins(toks, tables);
+            toks = OuterAggregates(toks);
             var columnType = ColumnTypes(toks, tables, columns);
             r.Columns = CollectHints(toks, r.Hints, columnType);
             foreach (var k in toks) if (k.IsIdent || k.Kind == TokKind.String) r.Names.Add(k.Text);
@@ -181,6 +185,174 @@ namespace SqlServerStandIn.Sql
             while (frames.Count > 0) { var fr = frames.Pop(); if (fr.Limit != null) { o.Add("LIMIT"); Emit(fr.Limit, o, r); } }
             r.Sql = string.Join(" ", o);
             return r;
+        }
+
+        static readonly HashSet<string> JoinWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+            { "JOIN", "INNER", "LEFT", "RIGHT", "FULL", "CROSS", "OUTER", "APPLY" };
+        static readonly HashSet<string> FromEnds = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+            { "WHERE", "GROUP", "ORDER", "HAVING", "UNION", "EXCEPT", "INTERSECT", "OPTION", "FOR", "SELECT", "INSERT", "UPDATE", "DELETE", "SET", "OUTPUT" };
+
+        /// <summary>SQL Server resolves a column of a join's ON clause among the sources joined so far; SQLite among all the
+        /// sources of the FROM. An unqualified column that only one source so far holds but a later one holds as well
+        /// gets that source's name or alias.</summary>
+        static List<Token> ScopeJoins(List<Token> t, IReadOnlyDictionary<string, Dictionary<string, string>> tables)
+        {
+            var depth = new int[t.Count];
+            for (int i = 0, d = 0; i < t.Count; i++) { if (t[i].IsOp(")")) d--; depth[i] = d; if (t[i].IsOp("(")) d++; }
+            var qualify = new Dictionary<int, string>();
+            for (int f = 0; f < t.Count; f++)
+            {
+                if (!t[f].Is("FROM")) continue;
+                int d = depth[f];
+                // the sources: (name to qualify with, their columns or null if unknown, the range of their ON clause)
+                var sources = new List<(string Name, ICollection<string> Cols, int OnFrom, int OnTo)>();
+                int j = f + 1;
+                while (j < t.Count && depth[j] >= d)
+                {
+                    if (depth[j] == d && (t[j].IsOp(")") || t[j].IsOp(";") || (t[j].Kind == TokKind.Word && FromEnds.Contains(t[j].Text)))) break;
+                    while (j < t.Count && depth[j] == d && (t[j].IsOp(",") || (t[j].Kind == TokKind.Word && JoinWords.Contains(t[j].Text)))) j++;
+                    if (j >= t.Count) break;
+                    string name = null;
+                    ICollection<string> cols = null;
+                    if (t[j].IsOp("("))
+                    {
+                        int e = Match(t, j);
+                        if (j + 1 < e && t[j + 1].Is("SELECT")) cols = SelectNames(t, j + 1, e);
+                        j = e + 1;
+                    }
+                    else if (t[j].IsIdent)
+                    {
+                        name = t[j].Text;
+                        if (tables.TryGetValue(name, out var tc)) cols = tc.Keys;
+                        j++;
+                    }
+                    else break;
+                    if (j < t.Count && t[j].Is("AS")) j++;
+                    if (j < t.Count && depth[j] == d && (t[j].Kind == TokKind.Name || (t[j].Kind == TokKind.Word && !NoAlias.Contains(t[j].Text)))) name = t[j++].Text;
+                    int on = -1, end = j;
+                    if (j < t.Count && t[j].Is("ON"))
+                    {
+                        on = j + 1;
+                        for (end = on; end < t.Count && depth[end] >= d; end++)
+                            if (depth[end] == d && (t[end].IsOp(",") || t[end].IsOp(";") || (t[end].Kind == TokKind.Word && (JoinWords.Contains(t[end].Text) || FromEnds.Contains(t[end].Text))))) break;
+                        j = end;
+                    }
+                    sources.Add((name, cols, on, end));
+                }
+                for (int s = 0; s < sources.Count; s++)
+                {
+                    if (sources[s].OnFrom < 0) continue;
+                    for (int k = sources[s].OnFrom; k < sources[s].OnTo; k++)
+                    {
+                        if (t[k].IsOp("(") && k + 1 < t.Count && t[k + 1].Is("SELECT")) { k = Match(t, k); continue; }
+                        if (!t[k].IsIdent || Keywords.Contains(t[k].Text) || (k > 0 && t[k - 1].IsOp(".")) || (k + 1 < t.Count && (t[k + 1].IsOp(".") || t[k + 1].IsOp("(")))) continue;
+                        if (t[k].Kind == TokKind.Word && (NoAlias.Contains(t[k].Text) || t[k].Is("BETWEEN") || t[k].Is("LIKE") || t[k].Is("NULL"))) continue;
+                        var holders = new List<int>();
+                        bool unknown = false;
+                        for (int x = 0; x <= s; x++)
+                        {
+                            if (sources[x].Cols == null) unknown = true;
+                            else if (sources[x].Cols.Contains(t[k].Text, StringComparer.OrdinalIgnoreCase)) holders.Add(x);
+                        }
+                        if (unknown || holders.Count != 1 || sources[holders[0]].Name == null) continue;
+                        bool later = false;
+                        for (int x = s + 1; x < sources.Count; x++) later |= sources[x].Cols == null || sources[x].Cols.Contains(t[k].Text, StringComparer.OrdinalIgnoreCase);
+                        if (later) qualify[k] = sources[holders[0]].Name;
+                    }
+                }
+            }
+            if (qualify.Count == 0) return t;
+            var r = new List<Token>(t.Count + qualify.Count * 2);
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (qualify.TryGetValue(i, out var q)) { r.Add(new Token(TokKind.Name, q)); r.Add(new Token(TokKind.Op, ".")); }
+                r.Add(t[i]);
+            }
+            return r;
+        }
+
+        static readonly HashSet<string> Aggregates = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "MAX", "MIN", "SUM", "AVG", "COUNT", "COUNT_BIG" };
+
+        /// <summary>SQL Server counts an aggregate inside a subquery whose columns all belong to an outer query
+        /// (where RankId = MAX(b.RankId)) as an aggregate of that outer query; SQLite calls it a misuse where the
+        /// subquery allows none (its WHERE), and takes it as the outer query's in a select list without FROM:
+        /// such an aggregate becomes (SELECT MAX(b.RankId)).</summary>
+        static List<Token> OuterAggregates(List<Token> t)
+        {
+            List<(int From, int To)> wrap = null;
+            for (int i = 0; i + 1 < t.Count; i++)
+            {
+                if (t[i].Kind != TokKind.Word || !Aggregates.Contains(t[i].Text) || !t[i + 1].IsOp("(") || (i > 0 && t[i - 1].IsOp("."))) continue;
+                int close = Match(t, i + 1);
+                // the innermost subquery around the call: ( SELECT ... FROM sources ... )
+                int open = -1;
+                for (int k = i - 1, d = 0; k >= 0; k--)
+                {
+                    if (t[k].IsOp(")")) d++;
+                    else if (t[k].IsOp("(") && d-- == 0 && k + 1 < t.Count && t[k + 1].Is("SELECT")) { open = k; break; }
+                }
+                if (open < 0) continue;
+                int end = Match(t, open);
+                var own = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                bool from = false;
+                for (int k = open + 1, d = 0; k < end; k++)
+                {
+                    if (t[k].IsOp("(")) { d++; continue; }
+                    if (t[k].IsOp(")")) { d--; continue; }
+                    if (d != 0) continue;
+                    if (t[k].Is("FROM")) from = true;
+                    if (!from || !(t[k].Is("FROM") || t[k].Is("JOIN") || t[k].Is("APPLY") || t[k].IsOp(","))) continue;
+                    int n = k + 1;
+                    if (n < end && t[n].IsOp("(")) n = Match(t, n);
+                    else if (n < end && t[n].IsIdent) own.Add(t[n].Text);
+                    n++;
+                    if (n < end && t[n].Is("AS")) n++;
+                    if (n < end && (t[n].Kind == TokKind.Name || (t[n].Kind == TokKind.Word && !NoAlias.Contains(t[n].Text)))) own.Add(t[n].Text);
+                }
+                if (!from) continue;
+                // every column of the arguments named through a table or alias of an outer query
+                bool outer = true, any = false;
+                for (int k = i + 2; k < close && outer; k++)
+                {
+                    if (!t[k].IsIdent || Keywords.Contains(t[k].Text) || (k + 1 < close && t[k + 1].IsOp("("))) continue;
+                    if (k + 2 < close && t[k + 1].IsOp(".")) { outer = !own.Contains(t[k].Text); any = true; k += 2; continue; }
+                    outer = false;
+                }
+                if (outer && any) (wrap ??= new List<(int, int)>()).Add((i, close));
+            }
+            if (wrap == null) return t;
+            var r = new List<Token>(t);
+            for (int w = wrap.Count - 1; w >= 0; w--)
+            {
+                r.Insert(wrap[w].To + 1, new Token(TokKind.Op, ")"));
+                r.Insert(wrap[w].From, new Token(TokKind.Word, "SELECT"));
+                r.Insert(wrap[w].From, new Token(TokKind.Op, "("));
+            }
+            return r;
+        }
+
+        /// <summary>The names of the columns of SELECT t[from..to): each item's alias, else the column it names.</summary>
+        static ICollection<string> SelectNames(List<Token> t, int from, int to)
+        {
+            var names = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            int d = 0, start = from + 1, i = from + 1;
+            if (i < to && (t[i].Is("DISTINCT") || t[i].Is("ALL"))) start = ++i;
+            if (i < to && t[i].Is("TOP")) { i++; i = t[i].IsOp("(") ? Match(t, i) + 1 : i + 1; start = i; }
+            for (; i <= to; i++)
+            {
+                if (i < to && t[i].IsOp("(")) d++;
+                else if (i < to && t[i].IsOp(")")) d--;
+                if (i < to && !(d == 0 && (t[i].IsOp(",") || t[i].Is("FROM")))) continue;
+                if (i > start)
+                {
+                    var last = t[i - 1];
+                    if (last.IsOp("*")) return null;
+                    if (last.IsIdent) names.Add(last.Text);
+                }
+                if (i == to || t[i].Is("FROM")) break;
+                start = i + 1;
+            }
+            return names;
         }
 
         /// <summary>A column that the schema declares as a character type.</summary>
