@@ -25,6 +25,7 @@ using FreightCaculateModes = Mellatec.Api.Enums.FreightCalculateModes;
 using PurchaseGoodsStatus = Mellatec.Api.Enums.PurchaseGoodsStatus;
 using DeletionStates = Mellatec.Api.Enums.DeletionStates;
 using PurchaseFinancialStatus = Mellatec.Api.Enums.PurchaseFinancialStatus;
+using Shop = Mellatec.Data.SqlClient.Shop;
 
 
 namespace PelbeRex.Orders.Services

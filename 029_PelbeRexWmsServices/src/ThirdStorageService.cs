@@ -19,6 +19,7 @@ using Warehouse = Mellatec.Api.Domain.Warehouse;
 using CustomerReceiveAddress = Mellatec.Data.SqlClient.CustomerReceiveAddress;
 using District = Mellatec.Data.SqlClient.District;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using Shop = Mellatec.Data.SqlClient.Shop;
 
 namespace PelbeRex.Wms.Services
 {

@@ -19,6 +19,45 @@ namespace Mellatec.Api
             return result;
         }
 
+        public static long RequireLong(string value, string name, string language)
+        {
+            long result;
+            if (!long.TryParse(value, out result))
+            {
+                throw new MellatecException(100, 0, 1, language, name, value);
+            }
+            return result;
+        }
+
+        public static byte RequireByte(string value, string name, string language)
+        {
+            byte result;
+            if (!byte.TryParse(value, out result))
+            {
+                throw new MellatecException(100, 0, 1, language, name, value);
+            }
+            return result;
+        }
+
+        public static bool RequireBoolean(string value, string name, string language)
+        {
+            bool result;
+            if (!bool.TryParse(value, out result))
+            {
+                throw new MellatecException(100, 0, 1, language, name, value);
+            }
+            return result;
+        }
+
+        public static string RequireString(string value, string name, string language)
+        {
+            if (string.IsNullOrEmpty(value))
+            {
+                throw new MellatecException(100, 0, 1, language, name, value);
+            }
+            return value;
+        }
+
         public static Guid RequireGuid(string value, string name, string language)
         {
             Guid result;

@@ -29,6 +29,10 @@ namespace Mellatec.Api.Domain
 
         public string Country { get; set; }
 
+        public string OutSalesId { get; set; }
+
+        public string SalesName { get; set; }
+
         public string Currency { get; set; }
 
         public string Language { get; set; }

@@ -6,12 +6,24 @@ namespace Mellatec.Api.Enums
     /// EmipreOrder, whose refunds ReturnService books as the FR seller refund (id chosen: no code shows it);
     /// TransnationalJump, a jump order, whose refunds 021's AutoAuditRefuntToCustomersWorker audits at once (30, chosen here);
     /// HubOrder_CrossBorder, an order imported from the HUB (70, chosen here: no code gives it).
+    /// The seller-side sources that OrdersManage cancels and confirms with the seller copy (团购 group
+    /// buy, 秒杀 flash sale, 快抢 rush buy, 买一送一) take the other seller ids 50, 55, 65 and 75 (chosen);
+    /// MallEnCharge (绩优充值, a top-up) is 40, the source whose paid orders CancelCustomerOrder keeps;
+    /// JingPinTuanGou (精品团购), Ancientone and Yecao (the collected-cart sources) are 45, 80 and 85 (chosen).
     /// </summary>
     public enum CustomerOrderSources : byte
     {
         商铺 = 10,
         EmipreOrder = 1,
         TransnationalJump = 30,
-        HubOrder_CrossBorder = 70
+        HubOrder_CrossBorder = 70,
+        MallEnCharge = 40,
+        JingPinTuanGou = 45,
+        TuanGou = 50,
+        MiaoSha = 55,
+        KuaiQiang = 65,
+        BuyOneFree = 75,
+        Ancientone = 80,
+        Yecao = 85
     }
 }

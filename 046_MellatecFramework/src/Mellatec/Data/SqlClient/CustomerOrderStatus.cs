@@ -12,7 +12,9 @@ namespace Mellatec.Data.SqlClient
     /// purchase worker's 待处理); waiting for purchasing (等待采购提交订单, the purchase worker's
     /// 采购员审核中), waiting for the warehouse to ship and shipped out (which OrderService lists as
     /// still to be paid) lie between Payment and Finish; a cancelled order is 99, as the items'
-    /// Closed.
+    /// Closed. PATMENTS_SUCCESSED (paid, from where a seller-side order can no longer be cancelled) is
+    /// the first step after Payment, 11; CUSTOMER_CONFIRM_RECEIPT, the customer confirmed receipt, comes
+    /// after 已出库, 14.
     /// </summary>
     public enum CustomerOrderStatus : byte
     {
@@ -27,6 +29,8 @@ namespace Mellatec.Data.SqlClient
         待仓库发货 = 12,
         已出库 = 13,
         Finish = 20,
-        已取消 = 99
+        已取消 = 99,
+        PATMENTS_SUCCESSED = 11,
+        CUSTOMER_CONFIRM_RECEIPT = 14
     }
 }

@@ -6,6 +6,11 @@ namespace Mellatec.Server.Services.Contracts
     public interface IShopService
     {
         /// <summary>
+        /// The shop of the mall with the name (or the page given), made when the mall has none yet.
+        /// </summary>
+        Mellatec.Api.Domain.Shop GetShop(int mall_id, string out_shop_id, string shop_name, string url);
+
+        /// <summary>
         /// The goods of the shop with the name, made (with the category, price, page, image and
         /// marketplace id given) when the shop has none of that name yet.
         /// </summary>

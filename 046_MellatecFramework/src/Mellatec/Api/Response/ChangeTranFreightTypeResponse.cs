@@ -1,0 +1,13 @@
+using System;
+
+namespace Mellatec.Api.Response
+{
+    /// <summary>
+    /// The answer of an order's freight type change (or track number sync).
+    /// </summary>
+    [Serializable]
+    public class ChangeTranFreightTypeResponse : MellatecResponse
+    {
+
+    }
+}
