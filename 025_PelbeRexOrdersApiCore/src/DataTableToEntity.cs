@@ -7,6 +7,8 @@ using Mellatec;
 using Mellatec.Data.SqlClient;
 using Mellatec.Utilities.Helpers;
 using Utilities = Mellatec.Utilities;
+using CustomerOrder = Mellatec.Api.Domain.CustomerOrder;
+using CustomerOrderItem = Mellatec.Api.Domain.CustomerOrderItem;
 
 namespace PelbeRex.OrdersApi.Core
 {

@@ -16,6 +16,8 @@ using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities.Helpers;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
 
 namespace PelbeRex.OrdersApi.Core
 {

@@ -13,14 +13,10 @@ using Mellatec.Api.Response;
 using Mellatec.Basic.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Entitys;
-using Mellatec.Framework.Messages;
 using Mellatec.Portal.ApiClient.Helpers;
-using Mellatec.Server.ApiClient;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities;
-using Mellatec.Utilities.Enums;
 using Mellatec.Utilities.Helpers;
-using Mellatec.Utilities.Zip;
 using Mellatec.Web;
 using TransportPackage = Mellatec.Api.Domain.TransportPackage;
 

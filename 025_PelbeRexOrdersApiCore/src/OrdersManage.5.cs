@@ -1,4 +1,3 @@
-using PelbeRex.AfterSaleService.DataAccess;
 using PelbeRex.Orders.Core;
 using Pelberex.Shop.Data.SqlClient;
 using System;
@@ -23,7 +22,7 @@ using ReturnOrderItem = Mellatec.Data.SqlClient.ReturnOrderItem;
 
 namespace PelbeRex.OrdersApi.Core
 {
-    public class OrdersManage
+    public partial class OrdersManage
     {
         public CustomerOrdersListGetResponse GetCustomerOrdersList(string customer_id, string date_from, string date_to, string status_id, string page_size, string page_index, string order_by, string sort_order, string order_sources, string Language, string orderNo, string keys,string shopid)
         {

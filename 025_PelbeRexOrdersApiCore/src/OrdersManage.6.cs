@@ -1,4 +1,3 @@
-using Galrenex.NetOceanSDKLib.Model;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -9,70 +8,29 @@ using System.Web;
 using PelbeRex.Orders.Core;
 using Mellatec;
 using Mellatec.Api.Domain;
-using Mellatec.Api.Domain.FeeTruckTypes;
 using Mellatec.Api.Enums;
-using Mellatec.Api.Enums.AccountEnum;
-using Mellatec.Api.ExtendInterfaces;
 using Mellatec.Api.Request;
-using Mellatec.Api.Request.Account;
-using Mellatec.Api.Request.CustomerPlatform;
-using Mellatec.Api.Request.ERP;
-using Mellatec.Api.Request.ERP.CashOut;
 using Mellatec.Api.Request.Orders;
-using Mellatec.Api.Request.SallerPlatform;
-using Mellatec.Api.Request.SendBill;
 using Mellatec.Api.Response;
-using Mellatec.Api.Response.Log;
-using Mellatec.Api.Response.SallerPlatform;
-using Mellatec.Basic.Services.Contracts;
-using Mellatec.Basic.Services.Implements;
 using Mellatec.Data;
 using Mellatec.Data.SqlClient;
-using Mellatec.Framework.Queues;
-using Mellatec.Framework.Queues.Messaging.Business;
 using Mellatec.Messages;
-using Mellatec.Messages.Domain.B2B;
-using Mellatec.Messages.Domain.Tanslation;
-using Mellatec.Portal.ApiClient.ClientImp.ERP;
-using Mellatec.Portal.Caching;
-using Mellatec.Portal.UI;
 using Mellatec.Portal.Utils;
-using Mellatec.Portal.Utils.Helpers;
-using Mellatec.Portal.Utils.Helpers.Escrow;
-using Mellatec.Portal.Utils.Logging;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
-using Mellatec.Server.Services.Contracts.Account;
-using Mellatec.Server.Services.Contracts.Basic;
-using Mellatec.Server.Services.Contracts.Customer;
-using Mellatec.Server.Services.Contracts.Log;
-using Mellatec.Server.Services.Contracts.Orders;
 using Mellatec.Services;
 using Mellatec.Services.Contracts;
 using Mellatec.Services.Contracts.B2B;
 using Mellatec.Services.Contracts.B2B.Orders;
-using Mellatec.Services.Contracts.Brand;
-using Mellatec.Services.Contracts.Customer;
-using Mellatec.Services.Contracts.Logistics;
-using Mellatec.Services.Contracts.Logistics.Models;
-using Mellatec.Services.Contracts.Logistics.Models.Kabayi;
-using Mellatec.Services.Contracts.Logistics.Models.Packages;
-using Mellatec.Services.Contracts.Logistics.Models.Tenants;
-using Mellatec.Services.Implements.B2B.Orders;
-using Mellatec.Services.Models.B2B;
-using Mellatec.Trace.ServerSide.Public;
 using Mellatec.Utilities;
-using Mellatec.Utilities.ASPNET;
-using Mellatec.Utilities.Extension;
 using Mellatec.Utilities.Extensions;
 using Mellatec.Utilities.Helpers;
-using Mellatec.MellatecErp;
 using CustomerOrder = Mellatec.Api.Domain.CustomerOrder;
 using CustomerOrderItem = Mellatec.Api.Domain.CustomerOrderItem;
 
 namespace PelbeRex.OrdersApi.Core
 {
-    public class OrdersManage
+    public partial class OrdersManage
     {
         #region 供应商运费
 
