@@ -1,6 +1,6 @@
 using System;
 
-namespace Mellatec.Api.Response
+namespace Mellatec.Api
 {
     /// <summary>
     /// The answer of an order's freight type change (or track number sync).
