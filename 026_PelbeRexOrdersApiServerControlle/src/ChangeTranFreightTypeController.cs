@@ -5,8 +5,6 @@ using System.Web.Http;
 using Mellatec.Api;
 using Mellatec.Api.Request.Orders;
 using Mellatec.Api.Response.Admin;
-using Mellatec.Controller;
-using Mellatec.Entitys.Orders;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Security;
 using Mellatec.Web.Http;

@@ -1,8 +1,6 @@
 using PelbeRex.OrdersApi.Core;
 using System;
 using Mellatec.Api.Request.Package;
-using Mellatec.Api.Response.Errors;
-using Mellatec.Logger;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Web.Http;
 
