@@ -35,6 +35,7 @@ namespace Erp.Tests
             ExeConfiguration.Keep();
             SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
             SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
+            SqlServerFixture.Configure("PelbeRex_SellersEntities", sql.Entity("PelbeRex_SellersModel"));
             Execute("INSERT INTO [SSO].[FrontWebsites] (WebsiteName, HomePage, AppKey, AppSecret, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, "
                 + "CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) "
                 + "VALUES ('Shop', 'http://shop', @key, @secret, 'KH', 'USD', 1, GETDATE(), 'test', 1, GETDATE(), 'test', 0, NEWID(), 1)",
@@ -44,6 +45,7 @@ namespace Erp.Tests
             config.Services.Replace(typeof(IAssembliesResolver), new ProgramAssemblies(typeof(PelbeRex.OrdersApi.Server.WebApiConfig).Assembly));
             StartUp.Initialize(config);
             PelbeRex.OrdersApi.Server.WebApiConfig.Register(config);
+            config.IncludeErrorDetailPolicy = IncludeErrorDetailPolicy.Always; // DBGX
             config.EnsureInitialized();
             server = new HttpServer(config);
             client = new HttpClient(server) { BaseAddress = new Uri("http://localhost/") };
@@ -319,6 +321,98 @@ namespace Erp.Tests
                 var order = db.BusinessExpresses.Single(o => o.ExpressNo == no);
                 Assert.Equal(20, order.ExpressStatuId);
                 Assert.Equal(new[] { "tp" }, db.ExpressOperationTraces.Where(o => o.ExpressId == order.ExpressId && o.ExpressStatuId == 20).Select(o => o.OperationName).ToArray());
+            }
+        }
+
+        // A customer order of the customer from the source, in the status, paid by the payment type, with one item per status given.
+        Mellatec.Data.SqlClient.CustomerOrder AddOrder(long customer_id, byte source_id, byte status, byte payment_type_id, params byte[] item_statuses)
+        {
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var order = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrder>(o =>
+                {
+                    o.OrderNo = "CO" + Guid.NewGuid().ToString("N").Substring(0, 10);
+                    o.CustomerId = customer_id;
+                    o.CustomerName = "tp";
+                    o.CustomerOrderSourceId = source_id;
+                    o.Status = status;
+                    o.PaymentTypeId = payment_type_id;
+                    o.PaidAmount = 0m;
+                });
+                foreach (var s in item_statuses)
+                {
+                    order.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.Quantity = 1; i.Status = s; i.GoodsName = "Shirt"; }));
+                }
+                db.CustomerOrders.AddObject(order);
+                db.SaveChanges();
+                return order;
+            }
+        }
+
+        // The services OrdersManage takes, as the program's start registers them.
+        static void RegisterOrderServices()
+        {
+            PelbeRex.Orders.Services.Register.ServiceRegister.Do();
+            Mellatec.Mall.Service.Register.ServiceRegister.Do();
+        }
+
+        JObject Cancel(string session_key, long order_id)
+        {
+            string uniqueId = Guid.NewGuid().ToString(), orderId = order_id.ToString();
+            string sign = Sign(("App_Key", appKey), ("OrderID", orderId), ("CancelReasonTypeID", "3"), ("UniqueId", uniqueId), ("Language", "EN"));
+            return Send(new HttpRequestMessage(HttpMethod.Get, "api/CancelOrder?app_key=" + appKey + "&uniqueid=" + uniqueId + "&sign=" + sign + "&orderid=" + orderId
+                + "&cancelreasonTypeID=3&language=EN"), session_key);
+        }
+
+        [Fact]
+        public void A_customer_cancels_an_unpaid_order_but_not_a_shipped_flash_sale_order_paid_online()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var open = AddOrder(customer, 10, 1, 2, 1);
+            var shipped = AddOrder(customer, (byte)Mellatec.Api.Enums.CustomerOrderSources.MiaoSha, 13, 1, 180);
+
+            var cancelled = Cancel(key, open.OrderId);
+            var refused = Cancel(key, shipped.OrderId);
+
+            Assert.True(cancelled["ErrCode"] == null || cancelled["ErrCode"].Type == JTokenType.Null, "DBG " + cancelled + refused);
+            Assert.True("500" == (string)refused["ErrCode"], "DBG " + refused);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal(99, db.CustomerOrders.Single(o => o.OrderId == open.OrderId).Status);
+                Assert.Equal(13, db.CustomerOrders.Single(o => o.OrderId == shipped.OrderId).Status);
+            }
+        }
+
+        [Fact]
+        public void A_customer_confirms_receipt_of_a_delivered_order_but_not_of_one_still_on_its_way()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var delivered = AddOrder(customer, 10, 180, 2, 180, 180);
+            var onItsWay = AddOrder(customer, 10, 30, 2, 180, 30);
+            Func<long, JObject> confirm = id =>
+            {
+                string uniqueId = Guid.NewGuid().ToString();
+                string sign = Sign(("App_Key", appKey), ("OrderId", id.ToString()), ("UniqueId", uniqueId), ("Language", "EN"));
+                return Send(new HttpRequestMessage(HttpMethod.Get, "api/ConfirmOrder?app_key=" + appKey + "&uniqueid=" + uniqueId + "&sign=" + sign + "&orderid=" + id + "&language=EN"), key);
+            };
+
+            var confirmed = confirm(delivered.OrderId);
+            confirm(onItsWay.OrderId);
+
+            Assert.True(confirmed["Order"] != null && confirmed["Order"].Type != JTokenType.Null, "DBG " + confirmed);
+            Assert.Equal(delivered.OrderNo, (string)confirmed["Order"]["OrderNo"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var order = db.CustomerOrders.Single(o => o.OrderId == delivered.OrderId);
+                Assert.Equal(200, order.Status);
+                Assert.NotNull(order.orderConfirmOn);
+                Assert.All(db.CustomerOrderItems.Where(i => i.OrderId == delivered.OrderId).ToList(), i => Assert.Equal(200, i.Status));
+                Assert.Equal(new byte[] { 180, 30 }, db.CustomerOrderItems.Where(i => i.OrderId == onItsWay.OrderId).OrderByDescending(i => i.Status).Select(i => i.Status).ToArray());
+                Assert.Equal(30, db.CustomerOrders.Single(o => o.OrderId == onItsWay.OrderId).Status);
             }
         }
     }

@@ -6,9 +6,9 @@ namespace Mellatec.Api.Enums
     /// PayService compares them: items between Payment and WaitingSent are the ones a payment moves
     /// on, an out-of-stock item waits for its make-up payment, and an item after Putaway is shelved.
     /// The warehouse's sign-for states (short, over, finished) lie between WaitingSent and Putaway.
-    /// After Putaway the item is posted to the customer (POST, 50), its receipt confirmed
-    /// (CUSTOMER_CONFIRM_RECEIPT, 60) or its payment refunded (ORIGINAL_REFUND_SUCCESS, 90; an item
-    /// at or past it no longer counts in its order).
+    /// Delivery uses the numbers of 024's OrderService.ConfirmReceipt: an item at or past POST (180)
+    /// is delivered and its receipt can be confirmed, CUSTOMER_CONFIRM_RECEIPT is 200; an item refunded
+    /// (ORIGINAL_REFUND_SUCCESS, 190, chosen between them) or past it no longer counts.
     /// </summary>
     public enum CustomerOrderItemStatus : byte
     {
@@ -20,9 +20,9 @@ namespace Mellatec.Api.Enums
         SignForExceed = 34,
         FinishSignFor = 36,
         Putaway = 40,
-        POST = 50,
-        CUSTOMER_CONFIRM_RECEIPT = 60,
-        ORIGINAL_REFUND_SUCCESS = 90,
+        POST = 180,
+        ORIGINAL_REFUND_SUCCESS = 190,
+        CUSTOMER_CONFIRM_RECEIPT = 200,
         Closed = 99
     }
 }

@@ -13,8 +13,8 @@ namespace Mellatec.Data.SqlClient
     /// 采购员审核中), waiting for the warehouse to ship and shipped out (which OrderService lists as
     /// still to be paid) lie between Payment and Finish; a cancelled order is 99, as the items'
     /// Closed. PATMENTS_SUCCESSED (paid, from where a seller-side order can no longer be cancelled) is
-    /// the first step after Payment, 11; CUSTOMER_CONFIRM_RECEIPT, the customer confirmed receipt, comes
-    /// after 已出库, 14.
+    /// the first step after Payment, 11; CUSTOMER_CONFIRM_RECEIPT, the customer confirmed receipt, is 200,
+    /// the status 024's OrderService.ConfirmReceipt sets.
     /// </summary>
     public enum CustomerOrderStatus : byte
     {
@@ -31,6 +31,6 @@ namespace Mellatec.Data.SqlClient
         Finish = 20,
         已取消 = 99,
         PATMENTS_SUCCESSED = 11,
-        CUSTOMER_CONFIRM_RECEIPT = 14
+        CUSTOMER_CONFIRM_RECEIPT = 200
     }
 }

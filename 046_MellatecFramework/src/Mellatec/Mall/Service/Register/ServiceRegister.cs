@@ -1,14 +1,15 @@
 namespace Mellatec.Mall.Service.Register
 {
     /// <summary>
-    /// Registers the mall services. The Orders API calls it at its start; the mall contract that
-    /// code resolves here (IMallService) has no implementation in any part, so there is nothing to
-    /// add (IMallBalanceService is registered by the finance register).
+    /// Registers the mall services. The Orders API calls it at its start: the malls' shops and goods
+    /// (IShopService, which OrdersManage takes on its making). IMallService has no implementation in
+    /// any part (IMallBalanceService is registered by the finance register).
     /// </summary>
     public class ServiceRegister
     {
         public static void Do()
         {
+            Kernel.AddService<Mellatec.Server.Services.Contracts.IShopService, Mellatec.Server.Services.Services.ShopService>();
         }
     }
 }
