@@ -45,7 +45,6 @@ namespace Erp.Tests
             config.Services.Replace(typeof(IAssembliesResolver), new ProgramAssemblies(typeof(PelbeRex.OrdersApi.Server.WebApiConfig).Assembly));
             StartUp.Initialize(config);
             PelbeRex.OrdersApi.Server.WebApiConfig.Register(config);
-            config.IncludeErrorDetailPolicy = IncludeErrorDetailPolicy.Always; // DBGX
             config.EnsureInitialized();
             server = new HttpServer(config);
             client = new HttpClient(server) { BaseAddress = new Uri("http://localhost/") };
@@ -417,8 +416,8 @@ namespace Erp.Tests
             var cancelled = Cancel(key, open.OrderId);
             var refused = Cancel(key, shipped.OrderId);
 
-            Assert.True(cancelled["ErrCode"] == null || cancelled["ErrCode"].Type == JTokenType.Null, "DBG " + cancelled + refused);
-            Assert.True("500" == (string)refused["ErrCode"], "DBG " + refused);
+            Assert.Null((string)cancelled["ErrCode"]);
+            Assert.Equal("500", (string)refused["ErrCode"]);
             using (var db = new Mellatec.Data.SqlClient.ErpEntities())
             {
                 Assert.Equal(99, db.CustomerOrders.Single(o => o.OrderId == open.OrderId).Status);
@@ -444,7 +443,6 @@ namespace Erp.Tests
             var confirmed = confirm(delivered.OrderId);
             confirm(onItsWay.OrderId);
 
-            Assert.True(confirmed["Order"] != null && confirmed["Order"].Type != JTokenType.Null, "DBG " + confirmed);
             Assert.Equal(delivered.OrderNo, (string)confirmed["Order"]["OrderNo"]);
             using (var db = new Mellatec.Data.SqlClient.ErpEntities())
             {
