@@ -454,5 +454,30 @@ namespace Erp.Tests
                 Assert.Equal(30, db.CustomerOrders.Single(o => o.OrderId == onItsWay.OrderId).Status);
             }
         }
+
+        [Fact]
+        public void A_customer_changes_the_freight_type_of_an_order_not_yet_at_the_warehouse_only()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var open = AddOrder(customer, 10, 1, 2, 1);
+            var late = AddOrder(customer, 10, 160, 2, 160);
+            Func<long, JObject> change = id => Send(new HttpRequestMessage(HttpMethod.Post, "api/ChangeTranFreightType")
+            {
+                Content = new StringContent(new JObject { ["OrderId"] = id, ["TransportationType"] = 3, ["Language"] = "EN" }.ToString(), Encoding.UTF8, "application/json")
+            }, key);
+
+            change(open.OrderId);
+            var refused = change(late.OrderId);
+
+            Assert.Equal("100.152.30", (string)refused["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal(3, db.CustomerOrders.Single(o => o.OrderId == open.OrderId).TransnationalFreightTypeId);
+                Assert.Equal(new[] { "3" }, db.CustomerOrderTraces.Where(t => t.OrderId == open.OrderId && t.OrderTraceMessageFormatId == 663).Select(t => t.Param4).ToArray());
+                Assert.NotEqual(3, db.CustomerOrders.Single(o => o.OrderId == late.OrderId).TransnationalFreightTypeId);
+            }
+        }
     }
 }
