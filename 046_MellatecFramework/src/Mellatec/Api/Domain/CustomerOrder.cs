@@ -54,13 +54,13 @@ namespace Mellatec.Api.Domain
 
         public string TotalAmountCurrencyCode { get; set; }
 
-        public decimal TotalAmountExchangeRate { get; set; }
+        public decimal? TotalAmountExchangeRate { get; set; }
 
         public decimal? TotalPayment { get; set; }
 
         public string TotalPaymentCurrencyCode { get; set; }
 
-        public decimal TotalPaymentExchangeRate { get; set; }
+        public decimal? TotalPaymentExchangeRate { get; set; }
 
         public decimal PaidAmount { get; set; }
 
@@ -113,5 +113,33 @@ namespace Mellatec.Api.Domain
         public string ModifiedByName { get; set; }
 
         public DateTime ModifiedOn { get; set; }
+
+        public string CustomerCurrencyCode { get; set; }
+
+        public byte CustomerOrderSourceId { get; set; }
+
+        public string CustomerOrderSourceName { get; set; }
+
+        public string CustomerStatus { get; set; }
+
+        public string HaveAfterSale { get; set; }
+
+        public bool HaveEvaluation { get; set; }
+
+        public bool IsFreeBuy { get; set; }
+
+        public string LabelMessage { get; set; }
+
+        public DateTime? OutDate { get; set; }
+
+        public byte PaymentTypeId { get; set; }
+
+        public int PurchasingSiteId { get; set; }
+
+        public long? ShopId { get; set; }
+
+        public decimal SupplyFeightAmount { get; set; }
+
+        public string TransnationalFreightType { get; set; }
     }
 }

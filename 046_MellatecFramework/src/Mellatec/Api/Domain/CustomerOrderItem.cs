@@ -88,7 +88,7 @@ namespace Mellatec.Api.Domain
 
         public byte ReturnReasonId { get; set; }
 
-        public decimal ReturnAmount { get; set; }
+        public decimal? ReturnAmount { get; set; }
 
         public string Remark { get; set; }
 
@@ -113,5 +113,15 @@ namespace Mellatec.Api.Domain
         public string ModifiedByName { get; set; }
 
         public DateTime ModifiedOn { get; set; }
+
+        public string CustomerGoodsStatus { get; set; }
+
+        public string FailureReasonTypeName { get; set; }
+
+        public string HaveAfterSale { get; set; }
+
+        public bool HaveEvaluation { get; set; }
+
+        public int MallId { get; set; }
     }
 }
