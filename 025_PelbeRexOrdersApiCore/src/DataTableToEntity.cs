@@ -9,6 +9,7 @@ using Mellatec.Utilities.Helpers;
 using Utilities = Mellatec.Utilities;
 using CustomerOrder = Mellatec.Api.Domain.CustomerOrder;
 using CustomerOrderItem = Mellatec.Api.Domain.CustomerOrderItem;
+using Customer = Mellatec.Api.Domain.Customer;
 
 namespace PelbeRex.OrdersApi.Core
 {

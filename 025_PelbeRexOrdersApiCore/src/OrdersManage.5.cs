@@ -149,7 +149,7 @@ namespace PelbeRex.OrdersApi.Core
                     continue;
                 }
 
-                if (shopIdSet.Contains(order.ShopId.Value) && order.PaymentTypeId == 2 && order.StatusId == (byte)StatusEnum.已取消)
+                if (shopIdSet.Contains(order.ShopId.Value) && order.PaymentTypeId == 2 && order.StatusId == (byte)CustomerOrderStatus.已取消)
                 {
                     order.HaveAfterSale = "1";
                 }
