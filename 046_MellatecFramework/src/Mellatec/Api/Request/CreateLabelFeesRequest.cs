@@ -19,5 +19,7 @@ namespace Mellatec.Api.Request
         public long OrderID { get; set; }
 
         public string LabelMessage { get; set; }
+
+        public string ApiName { get; set; }
     }
 }

@@ -3,7 +3,7 @@ using System;
 namespace Mellatec.Api.Request
 {
     /// <summary>
-    /// A page of a customer's return orders or of the orders it can return: dates, status, a keyword, page and size, as the list procedures take them.
+    /// A page of a customer's return orders or of the orders it can return: dates, status, a keyword and the page, as the list procedures take them (TypeID: 1 after-sale, 2 in-sale, 3 pre-sale list), or the item whose return is asked about; ApiName is the action's path, signed with the rest.
     /// </summary>
     [Serializable]
     public class ReturnOrderGetRequest
@@ -26,6 +26,10 @@ namespace Mellatec.Api.Request
 
         public string page_index { get; set; }
 
-        public string page_size { get; set; }
+        public string ApiName { get; set; }
+
+        public string itemid { get; set; }
+
+        public byte TypeID { get; set; }
     }
 }
