@@ -479,5 +479,68 @@ namespace Erp.Tests
                 Assert.NotEqual(3, db.CustomerOrders.Single(o => o.OrderId == late.OrderId).TransnationalFreightTypeId);
             }
         }
+
+        [Fact]
+        public void A_customer_sets_an_orders_label_message_of_at_most_20_characters_and_clears_it()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var order = AddOrder(customer, 10, 1, 2, 1);
+            Func<string, JObject> label = text => Post("api/CreateLabelFees", key, new JObject { ["OrderID"] = order.OrderId, ["LabelMessage"] = text, ["Language"] = "EN", ["UniqueId"] = Guid.Empty.ToString() });
+
+            var refused = label(new string('x', 21));
+            var labelled = label("FRAGILE");
+
+            Assert.Equal("300.255.6", (string)refused["ErrCode"]);
+            Assert.Equal(order.OrderNo, (string)labelled["CustomerOrder"]["OrderNo"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal("FRAGILE", db.CustomerOrders.Single(o => o.OrderId == order.OrderId).LabelMessage);
+            }
+
+            string uniqueId = Guid.NewGuid().ToString();
+            string sign = Sign(("ApiName", "api/CreateLabelFees/"), ("App_Key", appKey), ("OrderID", order.OrderId.ToString()), ("UniqueId", uniqueId), ("Language", "EN"));
+            Send(new HttpRequestMessage(HttpMethod.Get, "api/CreateLabelFees?app_key=" + appKey + "&orderId=" + order.OrderId + "&uniqueid=" + uniqueId + "&sign=" + sign + "&language=EN"), key);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Null(db.CustomerOrders.Single(o => o.OrderId == order.OrderId).LabelMessage);
+            }
+        }
+
+        [Fact]
+        public void A_customer_returns_an_order_item_once_for_its_whole_quantity()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var order = AddOrder(customer, 10, 180, 2, 180);
+            long itemId;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var row = db.CustomerOrders.Single(o => o.OrderId == order.OrderId);
+                row.WarehouseId = 1;
+                var item = db.CustomerOrderItems.Single(i => i.OrderId == order.OrderId);
+                item.ShopId = 7;
+                itemId = item.ItemId;
+                db.SaveChanges();
+            }
+            Func<JObject> ret = () => Post("api/ReturnOrder", key, new JObject { ["OrderId"] = order.OrderId, ["ItemId"] = itemId, ["Qty"] = 1, ["ReturnTypeId"] = 2,
+                ["Language"] = "EN", ["UniqueId"] = Guid.Empty.ToString() });
+
+            var created = ret();
+            var refused = ret();
+
+            Assert.Equal("100.101.8", (string)refused["ErrCode"]);
+            string no = (string)created["ReturnOrder"]["ReturnOrderNo"];
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var returnOrder = db.ReturnOrders.Include("ReturnOrderItems").Single(r => r.ReturnOrderNo == no);
+                Assert.Equal(order.OrderNo, returnOrder.CustomerOrderNo);
+                Assert.Equal(1, returnOrder.ReturnOrderAuditId);
+                Assert.Equal(new long?[] { itemId }, returnOrder.ReturnOrderItems.Select(i => i.CustomerOrderItemId).ToArray());
+                Assert.Equal(1, db.ReturnOrderItems.Count(i => i.CustomerOrderItemId == itemId));
+            }
+        }
     }
 }
