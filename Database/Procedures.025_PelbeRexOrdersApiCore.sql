@@ -208,3 +208,49 @@ BEGIN
     SELECT 0 AS OkStaus, '' AS StatusErrorcode
 END
 GO
+
+-- OrdersManage.GetReturnOrderList (ReturnOrderController's list): a page of 20 of the customer's return orders (those of the
+-- customer's orders, not deleted), newest first, one row a returned item: the return and order numbers, when it was made,
+-- the goods (name, page, product id: the item's own id when it has no product), the audit state (the id, as no names are
+-- kept) and the amount (the item's price times the quantity returned) (table 0), and the number of all that match (table
+-- 1). @Status '' takes every audit state; @KeyWord matches part of the return or order number; @FromDate and @ToDate bound
+-- the creation date.
+CREATE PROCEDURE [dbo].[GetReturnOrderList]
+    @PageIndex nvarchar(10) = NULL,
+    @CustomerID bigint,
+    @FromDate nvarchar(30) = NULL,
+    @ToDate nvarchar(30) = NULL,
+    @Status nvarchar(10) = NULL,
+    @KeyWord nvarchar(100) = NULL,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    DECLARE @Page int = 1
+    IF @PageIndex IS NOT NULL AND @PageIndex <> '' SET @Page = CAST(@PageIndex AS int)
+    IF @Page < 1 SET @Page = 1
+    SELECT t.ReturnOrderNo, t.CustomerOrderNo, t.CreatedOn, t.GoodsName, t.GoodsURL, t.ProductUniqueId, t.Status, t.ActualPayment
+    FROM (SELECT r.ReturnOrderNo, r.CustomerOrderNo, r.CreatedOn, i.GoodsName, i.GoodsURL, ISNULL(i.ProductUniqueId, i.UniqueId) AS ProductUniqueId,
+                 CAST(r.ReturnOrderAuditId AS nvarchar(10)) AS Status, i.Price * ri.ReturnQuantity AS ActualPayment,
+                 ROW_NUMBER() OVER (ORDER BY r.CreatedOn DESC, r.ReturnOrderId DESC) AS RowNo
+          FROM trade.ReturnOrders r
+          JOIN trade.CustomerOrders o ON o.OrderNo = r.CustomerOrderNo
+          JOIN trade.ReturnOrderItems ri ON ri.ReturnOrderId = r.ReturnOrderId
+          JOIN trade.CustomerOrderItems i ON i.ItemId = ri.CustomerOrderItemId
+          WHERE o.CustomerId = @CustomerID AND r.DeletionStateCode = 0
+            AND (@Status IS NULL OR @Status = '' OR r.ReturnOrderAuditId = CAST(@Status AS int))
+            AND (@KeyWord IS NULL OR @KeyWord = '' OR r.ReturnOrderNo LIKE '%' + @KeyWord + '%' OR r.CustomerOrderNo LIKE '%' + @KeyWord + '%')
+            AND (@FromDate IS NULL OR @FromDate = '' OR r.CreatedOn >= CAST(@FromDate AS datetime))
+            AND (@ToDate IS NULL OR @ToDate = '' OR r.CreatedOn < DATEADD(day, 1, CAST(@ToDate AS datetime)))) t
+    WHERE t.RowNo > (@Page - 1) * 20 AND t.RowNo <= @Page * 20
+    ORDER BY t.RowNo
+    SELECT COUNT(*) AS Total
+    FROM trade.ReturnOrders r
+    JOIN trade.CustomerOrders o ON o.OrderNo = r.CustomerOrderNo
+    JOIN trade.ReturnOrderItems ri ON ri.ReturnOrderId = r.ReturnOrderId
+    WHERE o.CustomerId = @CustomerID AND r.DeletionStateCode = 0
+      AND (@Status IS NULL OR @Status = '' OR r.ReturnOrderAuditId = CAST(@Status AS int))
+      AND (@KeyWord IS NULL OR @KeyWord = '' OR r.ReturnOrderNo LIKE '%' + @KeyWord + '%' OR r.CustomerOrderNo LIKE '%' + @KeyWord + '%')
+      AND (@FromDate IS NULL OR @FromDate = '' OR r.CreatedOn >= CAST(@FromDate AS datetime))
+      AND (@ToDate IS NULL OR @ToDate = '' OR r.CreatedOn < DATEADD(day, 1, CAST(@ToDate AS datetime)))
+END
+GO

@@ -541,6 +541,14 @@ namespace Erp.Tests
                 Assert.Equal(new long?[] { itemId }, returnOrder.ReturnOrderItems.Select(i => i.CustomerOrderItemId).ToArray());
                 Assert.Equal(1, db.ReturnOrderItems.Count(i => i.CustomerOrderItemId == itemId));
             }
+
+            string uniqueId = Guid.NewGuid().ToString();
+            string sign = Sign(("App_Key", appKey), ("TypeID", "1"), ("page_index", "1"), ("keyword", ""), ("status_id", ""),
+                ("UniqueId", uniqueId), ("Language", "EN"));
+            var list = Send(new HttpRequestMessage(HttpMethod.Get, "api/ReturnOrder?app_key=" + appKey + "&page_index=1&typeid=1&date_from=&date_to=&uniqueid=" + uniqueId
+                + "&sign=" + sign + "&language=EN"), key);
+            Assert.Equal(1, (int)list["TotalCount"]);
+            Assert.Equal(new[] { no }, list["ReturnOrders"].Select(o => (string)o["ReturnOrderNo"]).ToArray());
         }
     }
 }
