@@ -163,6 +163,45 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void ChinaOutBoundMovesOnlyItemsInTheDomesticWarehouseAndRollsTheirOrdersUp()
+        {
+            StatusRow(140, "国内已入库");
+            var order = Order(130, DateTime.Now, 140, 140);
+            long moved, waiting, purchaseOrderId;
+            using (var db = new ErpEntities(erp))
+            {
+                var items = db.CustomerOrderItems.Where(i => i.OrderId == order.OrderId).OrderBy(i => i.ItemId).ToList();
+                var po = SqlServerFixture.New<PurchaseOrder>(p => p.PurchaseGoodsStatuId = 3);
+                db.PurchaseOrders.AddObject(po);
+                db.SaveChanges();
+                purchaseOrderId = po.PurchaseOrderId;
+                var pis = new[] { (items[0].ItemId, (byte)6), (items[1].ItemId, (byte)5) }.Select(x =>
+                {
+                    var pi = SqlServerFixture.New<PurchaseItem>(p => { p.PurchaseOrderId = po.PurchaseOrderId; p.OrderGoodId = x.Item1; p.PurchaseItemGoodsStatuId = x.Item2; });
+                    db.PurchaseItems.AddObject(pi);
+                    return pi;
+                }).ToList();
+                db.SaveChanges();
+                moved = pis[0].PurchaseItemId;
+                waiting = pis[1].PurchaseItemId;
+            }
+            var sent = new DateTime(2026, 4, 2, 9, 30, 0);
+
+            new OrderStatusService().ChinaOutBoundUpdateOrderStatus(new[] { moved, waiting }.Select(id => new PurchaseItemToXml { PurchaseItemId = id }).ToList(), sent);
+
+            using (var db = new ErpEntities(erp))
+            {
+                Assert.Equal(7, db.PurchaseItems.Single(p => p.PurchaseItemId == moved).PurchaseItemGoodsStatuId);
+                Assert.Equal(5, db.PurchaseItems.Single(p => p.PurchaseItemId == waiting).PurchaseItemGoodsStatuId);
+                Assert.Equal(new byte[] { 160, 140 }, db.CustomerOrderItems.Where(i => i.OrderId == order.OrderId).OrderBy(i => i.ItemId).Select(i => i.Status).ToArray());
+                Assert.Equal(5, db.PurchaseOrders.Single(p => p.PurchaseOrderId == purchaseOrderId).PurchaseGoodsStatuId);
+                var after = db.CustomerOrders.Single(o => o.OrderId == order.OrderId);
+                Assert.Equal(140, after.Status);
+                Assert.Equal(sent, after.ChinaSendLastOn);
+            }
+        }
+
+        [Fact]
         public void TheWorkerCancelsOrdersLeftUnpaidForThreeDaysAfterTheirAudit()
         {
             var stale = Order(3, DateTime.Now, 3);

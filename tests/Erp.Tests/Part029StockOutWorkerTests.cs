@@ -354,5 +354,185 @@ namespace Erp.Tests
             Assert.Equal(arrived2[0].StockOutOrderId, arrived2[1].StockOutOrderId);
             Assert.Null(StockOuts(pending["waiting"].ToArray()).Values.Single());
         }
+
+        [Fact]
+        public void TransportPackageWorkerShipsADeliveredPackagesGoodsToItsTargetWarehouseAndMarksThePackageOut()
+        {
+            var expressNo = "TP" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Guid stockInId;
+            using (var db = new ErpEntities())
+            {
+                var shelf = Shelf(db);
+                var express = SqlServerFixture.New<ExpressOrder>(e => { e.ExpressNo = expressNo; e.WarehouseId = 2; e.PackageSourceId = (byte)PackageSources.转运包裹; });
+                db.ExpressOrders.AddObject(express);
+                db.TransportPackages.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransportPackage>(p =>
+                {
+                    p.ExpressNo = expressNo; p.CustomerCode = "CTPA"; p.DeliveryTypeId = (byte)DeliveryType.Express; p.TargetWarehouseId = 9;
+                    p.DistrictId = 4; p.Address = "1 Sukhumvit"; p.ReceiverName = "Somchai";
+                }));
+                db.SaveChanges();
+                // The worker passes over goods without a target warehouse (the model's CarRecordId is never null).
+                var stockIn = Waiting(db, Order(db, "CTPA"), shelf, DateTime.Now, target_warehouse_id: 2);
+                stockIn.ExpressOrderId = express.ExpressOrderId;
+                db.SaveChanges();
+                stockInId = stockIn.UniqueId;
+                // The pending row carries its stock-in's id (the model takes that column for a store-generated key).
+                using (var connection = sql.Open())
+                using (var command = new SqlCommand("INSERT INTO dbo.TempStockInOrders (StockInOrderId, CreatedOn, CustomerCode, ExpressOrderId, PackageSourceId, StockInOrderUniqueId, StockInSerialNo, UniqueId, WarehouseId) "
+                    + "VALUES (@id, GETDATE(), 'CTPA', @express, @source, @unique, @serial, NEWID(), 2)", connection))
+                {
+                    command.Parameters.AddWithValue("@id", stockIn.StockInOrderId);
+                    command.Parameters.AddWithValue("@express", express.ExpressOrderId);
+                    command.Parameters.AddWithValue("@source", (byte)PackageSources.转运包裹);
+                    command.Parameters.AddWithValue("@unique", stockIn.UniqueId);
+                    command.Parameters.AddWithValue("@serial", stockIn.StockInSerialNo);
+                    command.ExecuteNonQuery();
+                }
+            }
+
+            new AutoCreateStockOutOrderByTransportPackage().Run(Worker());
+
+            var order = StockOuts(stockInId)[stockInId];
+            Assert.Equal((byte)StockOutTypes.转运包裹, order.StockOutTypeId);
+            Assert.Equal(2, order.WarehouseId);
+            Assert.Equal(9, order.TargetWarehouseId);
+            Assert.Equal("Somchai", order.ReceiverName);
+            using (var db = new ErpEntities())
+            {
+                Assert.Equal((byte)StockOutStatus.出库, db.StockInOrders.Single(s => s.UniqueId == stockInId).StockOutStatuId);
+                Assert.False(db.TempStockInOrders.Any(t => t.StockInOrderUniqueId == stockInId));
+                var package = db.TransportPackages.Single(p => p.ExpressNo == expressNo);
+                Assert.Equal((byte)TransportPackageStatus.国内出库, package.TransportPackageStatuId);
+                Assert.NotNull(package.ChinaStockOutOn);
+            }
+        }
+
+
+        [Fact]
+        public void UnusualOrderWorkerShipsTheListedCustomersWarehouseCollectedParcelsAtOnce()
+        {
+            string listed = "UN" + Guid.NewGuid().ToString("N").Substring(0, 10), other = "UN" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            var stockIns = new Dictionary<string, Guid>();
+            using (var db = new ErpEntities())
+            {
+                var shelf = Shelf(db);
+                // CUNA is the customer the setting SpecCustomerStockOut names (tests' App.config); CUNB is not named.
+                foreach (var (expressNo, code) in new[] { (listed, "CUNA"), (other, "CUNB") })
+                {
+                    var express = SqlServerFixture.New<ExpressOrder>(e => { e.ExpressNo = expressNo; e.WarehouseId = 2; e.PackageSourceId = (byte)PackageSources.ChinaTransport; });
+                    db.ExpressOrders.AddObject(express);
+                    db.TransportPackages.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransportPackage>(p =>
+                    {
+                        p.ExpressNo = expressNo; p.CustomerCode = code; p.DeliveryTypeId = (byte)DeliveryType.ToWarehouse; p.WarehouseId = 2; p.TargetWarehouseId = 9;
+                        p.ReceiverName = "Somchai";
+                    }));
+                    db.SaveChanges();
+                    var stockIn = Waiting(db, Order(db, code), shelf, DateTime.Now);
+                    stockIn.ExpressOrderId = express.ExpressOrderId;
+                    db.SaveChanges();
+                    stockIns[code] = stockIn.UniqueId;
+                }
+            }
+
+            new AutoCreateStockOutOrderByUnNormalOrder().Run(Worker());
+
+            var outs = StockOuts(stockIns["CUNA"], stockIns["CUNB"]);
+            var order = outs[stockIns["CUNA"]];
+            Assert.Equal((byte)StockOutTypes.SetAsideTransport_stockOutOnWareHouse, order.StockOutTypeId);
+            Assert.Equal(9, order.TargetWarehouseId);
+            Assert.Null(outs[stockIns["CUNB"]]);
+            using (var db = new ErpEntities())
+            {
+                Assert.Equal((byte)TransportPackageStatus.Delivered, db.TransportPackages.Single(p => p.ExpressNo == listed).TransportPackageStatuId);
+                Assert.NotEqual((byte)TransportPackageStatus.Delivered, db.TransportPackages.Single(p => p.ExpressNo == other).TransportPackageStatuId);
+            }
+        }
+
+        [Fact]
+        public void PriorityOutSendsQuicklyOnlyTheWaitingGoodsOfOrdersWithAnItemMarkedToGoOnArrival()
+        {
+            Guid marked, unmarked;
+            using (var db = new ErpEntities())
+            {
+                var shelf = Shelf(db);
+                var quick = Order(db, "CQS1");
+                var plain = Order(db, "CQS2");
+                db.SaveChanges();
+                var item = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.OrderId = quick.OrderId; i.Quantity = 1; });
+                db.CustomerOrderItems.AddObject(item);
+                db.CustomerOrderItems.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.OrderId = plain.OrderId; i.Quantity = 1; }));
+                db.CustomerOrderItem2ArriveStockOut.AddObject(new CustomerOrderItem2ArriveStockOut { UniqueId = Guid.NewGuid(), ItemUniqueId = item.UniqueId });
+                var goods = new[] { quick, plain }.Select(order =>
+                {
+                    var s = Waiting(db, order, shelf, DateTime.Now, target_warehouse_id: 6);
+                    db.TempStockInOrders.AddObject(SqlServerFixture.New<TempStockInOrder>(t =>
+                    {
+                        t.StockInOrderUniqueId = s.UniqueId; t.StockInSerialNo = s.StockInSerialNo; t.CustomerOrderNo = order.OrderNo;
+                        t.CustomerCode = order.CustomerCode; t.WarehouseId = 2; t.TargetWarehouseId = 6; t.CreatedOn = DateTime.Now;
+                    }));
+                    return s.UniqueId;
+                }).ToList();
+                db.SaveChanges();
+                marked = goods[0]; unmarked = goods[1];
+            }
+
+            new AutoCreateStockOutOrderOfPriorityOut().Run(Worker());
+
+            var outs = StockOuts(marked, unmarked);
+            Assert.Equal((byte)StockOutTypes.QuickSend, outs[marked].StockOutTypeId);
+            Assert.Null(outs[unmarked]);
+        }
+
+        [Fact]
+        public void EveryDayCombineShipsTheWaitingGoodsOfPackageGroupsWhoseCombiningIsOverAndLeavesOpenGroups()
+        {
+            Guid over, open;
+            using (var db = new ErpEntities())
+            {
+                var shelf = Shelf(db);
+                db.Customers.AddObject(SqlServerFixture.New<Customer>(c => { c.CustomerCode = "CEV1"; c.CustomerName = "Somchai"; }));
+                Guid Group(bool ended)
+                {
+                    var record = SqlServerFixture.New<PackageCombineRecord>(r =>
+                    {
+                        r.CustomerCode = "CEV1"; r.WarehouseId = (int)Warehouses.CA美东仓; r.IsEnd = ended;
+                        r.StartTime = DateTime.Now.AddDays(-5); r.EndTime = ended ? DateTime.Now.AddDays(-1) : DateTime.Now.AddDays(3);
+                    });
+                    string expressNo = "EV" + Guid.NewGuid().ToString("N").Substring(0, 10);
+                    var express = SqlServerFixture.New<ExpressOrder>(e => { e.ExpressNo = expressNo; e.CustomerCode = "CEV1"; e.WarehouseId = record.WarehouseId; });
+                    db.PackageCombineRecords.AddObject(record);
+                    db.TransportPackages.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransportPackage>(p =>
+                    {
+                        p.ExpressNo = expressNo; p.CombinedShippingIdentifier = record.UniqueId; p.CustomerCode = "CEV1";
+                        p.WarehouseId = record.WarehouseId; p.TargetWarehouseId = 6; p.DistrictId = 4; p.ReceiverName = "Somchai";
+                    }));
+                    db.ExpressOrders.AddObject(express);
+                    db.SaveChanges();
+                    var stockIn = SqlServerFixture.New<StockInOrder>(s =>
+                    {
+                        s.StockInSerialNo = "SE" + Guid.NewGuid().ToString("N").Substring(0, 10); s.ExpressOrderId = express.ExpressOrderId;
+                        s.CustomerCode = "CEV1"; s.WarehouseId = record.WarehouseId; s.LocationId = shelf;
+                        s.StockOutStatuId = (byte)StockOutStatus.WaitStockOut; s.IsNormalStockOut = true;
+                    });
+                    db.StockInOrders.AddObject(stockIn);
+                    db.TempStockInOrders.AddObject(SqlServerFixture.New<TempStockInOrder>(t =>
+                    {
+                        t.StockInOrderUniqueId = stockIn.UniqueId; t.StockInSerialNo = stockIn.StockInSerialNo; t.ExpressOrderId = express.ExpressOrderId;
+                        t.CustomerCode = "CEV1"; t.WarehouseId = record.WarehouseId; t.TransnationalFreightTypes = "1"; t.CreatedOn = DateTime.Now;
+                    }));
+                    db.SaveChanges();
+                    return stockIn.UniqueId;
+                }
+                over = Group(true);
+                open = Group(false);
+            }
+
+            new AutoCreateStockOutOrderByEveryDay().Run(Worker());
+
+            var outs = StockOuts(over, open);
+            Assert.Equal((byte)StockOutTypes.装箱出库, outs[over].StockOutTypeId);
+            Assert.Equal(6, outs[over].TargetWarehouseId);
+            Assert.Null(outs[open]);
+        }
     }
 }
