@@ -252,6 +252,8 @@ BEGIN
       AND (@KeyWord IS NULL OR @KeyWord = '' OR r.ReturnOrderNo LIKE '%' + @KeyWord + '%' OR r.CustomerOrderNo LIKE '%' + @KeyWord + '%')
       AND (@FromDate IS NULL OR @FromDate = '' OR r.CreatedOn >= CAST(@FromDate AS datetime))
       AND (@ToDate IS NULL OR @ToDate = '' OR r.CreatedOn < DATEADD(day, 1, CAST(@ToDate AS datetime)))
+END
+GO
 
 -- ==== procs: procedures that compiled code calls and Database/ lacked (branch procs) ====
 
