@@ -16,6 +16,11 @@ namespace Mellatec.Services.Contracts.B2B.Orders
         void Purchase(ErpEntities db, PurchaseOrder purchased_order, long purchase_by_id, string purchase_by_name, DateTime happened_on);
 
         /// <summary>
+        /// The customer order's purchase went on (its items bought, returned or failed).
+        /// </summary>
+        void Purchase(ErpEntities db, CustomerOrder customerOrder, long purchase_by_id, string purchase_by_name, DateTime happened_on);
+
+        /// <summary>
         /// The seller sent the purchase order's goods.
         /// </summary>
         void SellerSend(ErpEntities db, PurchaseOrder purchased_order, long purchase_by_id, string purchase_by_name, DateTime happened_on);
