@@ -1,4 +1,3 @@
-using PelbeRex.OrdersApi.Core.Helpers;
 using PelbeRex.OrdersApi.Core;
 using System.Web.Http;
 using Mellatec.Api.Request;
