@@ -550,5 +550,67 @@ namespace Erp.Tests
             Assert.Equal(1, (int)list["TotalCount"]);
             Assert.Equal(new[] { no }, list["ReturnOrders"].Select(o => (string)o["ReturnOrderNo"]).ToArray());
         }
+
+        [Fact]
+        public void A_customer_tags_an_order_and_its_items_with_notes_but_not_an_unknown_order()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var order = AddOrder(customer, 10, 1, 2, 1);
+            long itemId;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                itemId = db.CustomerOrderItems.Single(i => i.OrderId == order.OrderId).ItemId;
+            }
+            Func<long, JObject> tag = id => Post("api/CustomerTagging", key, new JObject { ["OrderID"] = id, ["OrderReamrk"] = "gift", ["Language"] = "EN",
+                ["UniqueId"] = Guid.Empty.ToString(), ["Items"] = new JArray { new JObject { ["ItemID"] = itemId, ["ItemRemark"] = "blue one" } } });
+
+            var tagged = tag(order.OrderId);
+            var unknown = tag(-1);
+
+            Assert.Equal(order.OrderNo, (string)tagged["CustomerOrder"]["OrderNo"]);
+            Assert.Equal("400.177.51", (string)unknown["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal("gift", db.CustomerOrders.Single(o => o.OrderId == order.OrderId).CustomerRemark);
+                Assert.Equal("blue one", db.CustomerOrderItems.Single(i => i.ItemId == itemId).CustomerMemo);
+            }
+        }
+
+        [Fact]
+        public void A_customer_waits_on_a_failed_item_for_its_goods_to_come_back_but_not_on_an_item_that_waits_for_nothing()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var order = AddOrder(customer, 10, 1, 2, 1, 1);
+            long failed, plain;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var items = db.CustomerOrderItems.Where(i => i.OrderId == order.OrderId).OrderBy(i => i.ItemId).ToList();
+                items[0].WaitingType = (byte)Mellatec.Api.Enums.OrderWaitingType.PurchaseFail;
+                db.SaveChanges();
+                failed = items[0].ItemId;
+                plain = items[1].ItemId;
+            }
+            Func<long, JObject> wait = id => Send(new HttpRequestMessage(HttpMethod.Post, "api/FailOrderWaiting")
+            {
+                Content = new StringContent(new JObject { ["ItemID"] = id, ["IsWaiting"] = true, ["Language"] = "EN" }.ToString(), Encoding.UTF8, "application/json")
+            }, key);
+
+            var waiting = wait(failed);
+            var refused = wait(plain);
+
+            Assert.Equal(order.OrderNo, (string)waiting["CustomerOrder"]["OrderNo"]);
+            Assert.Equal("400.177.54", (string)refused["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var item = db.CustomerOrderItems.Single(i => i.ItemId == failed);
+                Assert.Equal((byte)Mellatec.Api.Enums.OrderWaitingType.WaitingReturnGoods, item.WaitingType);
+                Assert.NotNull(item.WaitingOperatingTime);
+                Assert.Null(db.CustomerOrderItems.Single(i => i.ItemId == plain).WaitingType);
+            }
+        }
     }
 }
