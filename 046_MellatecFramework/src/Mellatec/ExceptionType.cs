@@ -12,6 +12,7 @@ namespace Mellatec
         BusinessError = Customer,
         SERVICE_COMMON = Customer,
         Forbidden = 403,
-        NotFound = 404
+        NotFound = 404,
+        Information = 400
     }
 }

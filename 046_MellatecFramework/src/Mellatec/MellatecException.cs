@@ -57,6 +57,14 @@ namespace Mellatec
         {
         }
 
+        /// <summary>
+        /// A coded error named by numbers: the kind of error, the module's error and the module.
+        /// </summary>
+        public MellatecException(ExceptionType type, int error, int module, string culture = null, params object[] args)
+            : this((int)type, module, (long)error, culture, args)
+        {
+        }
+
         private static string Describe(int service_id, int context_id, long opCode, object[] args)
         {
             string code = service_id + "." + context_id + "." + opCode;

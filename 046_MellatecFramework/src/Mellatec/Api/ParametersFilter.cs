@@ -58,6 +58,14 @@ namespace Mellatec.Api
             return value;
         }
 
+        public static void CheckMinLength(string value, string name, int min_length, string language)
+        {
+            if (value == null || value.Length < min_length)
+            {
+                throw new MellatecException(100, 0, 1, language, name, value);
+            }
+        }
+
         public static Guid RequireGuid(string value, string name, string language)
         {
             Guid result;

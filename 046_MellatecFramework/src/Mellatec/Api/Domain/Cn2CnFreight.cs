@@ -20,5 +20,11 @@ namespace Mellatec.Api.Domain
         public decimal LocalFreightAmount { get; set; }
 
         public string LocalCurrencyCode { get; set; }
+
+        public long ShopId { get; set; }
+
+        public decimal? LocalDifference { get; set; }
+
+        public string ReasonType { get; set; }
     }
 }

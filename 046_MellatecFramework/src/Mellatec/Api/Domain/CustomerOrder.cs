@@ -141,5 +141,27 @@ namespace Mellatec.Api.Domain
         public decimal SupplyFeightAmount { get; set; }
 
         public string TransnationalFreightType { get; set; }
+
+        public DateTime? PayAuditOn { get; set; }
+
+        public decimal LocalCnCnFreight { get; set; }
+
+        public decimal InsuranceFees { get; set; }
+
+        public decimal PurchaseFees { get; set; }
+
+        public decimal VATFees { get; set; }
+
+        public byte TransnationalFreightTypeId { get; set; }
+
+        public string PaymentType { get; set; }
+
+        public string WarehouseAddress { get; set; }
+
+        public DateTime? PaymentDeadline { get; set; }
+
+        public decimal? OldPurchaseFees { get; set; }
+
+        public SellerExpress Expresses { get; set; }
     }
 }

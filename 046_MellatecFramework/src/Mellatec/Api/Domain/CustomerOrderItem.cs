@@ -123,5 +123,19 @@ namespace Mellatec.Api.Domain
         public bool HaveEvaluation { get; set; }
 
         public int MallId { get; set; }
+
+        public decimal PurchaseFees { get; set; }
+
+        public string RemarkUrl { get; set; }
+
+        public bool IsArriveStockOut { get; set; }
+
+        public decimal? LocalActualAmount { get; set; }
+
+        public byte? WaitingTypeID { get; set; }
+
+        public string WaitingTypeName { get; set; }
+
+        public string ReasonType { get; set; }
     }
 }

@@ -18,5 +18,7 @@ namespace Mellatec.Api.Domain
         public int SKUNumAmount { get; set; }
 
         public int NumToCabinet { get; set; }
+
+        public DateTime? OutDate { get; set; }
     }
 }

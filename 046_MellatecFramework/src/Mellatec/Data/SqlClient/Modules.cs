@@ -7,6 +7,11 @@ namespace Mellatec.Data.SqlClient
     /// </summary>
     public static class Modules
     {
+        /// <summary>
+        /// The orders module (177), whose 51 is an order not found (CancelCustomerOrder's 400.177.51).
+        /// </summary>
+        public const int ApiOrderService = 177;
+
         public enum Service
         {
             Login = 176
