@@ -19,6 +19,12 @@ using Mellatec.Utilities;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Web;
 using TransportPackage = Mellatec.Api.Domain.TransportPackage;
+using CustomerOrder = Mellatec.Api.Domain.CustomerOrder;
+using CustomerOrderItem = Mellatec.Api.Domain.CustomerOrderItem;
+using Customer = Mellatec.Api.Domain.Customer;
+using AccessorialService = Mellatec.Api.Domain.AccessorialService;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using ExceptionType = Mellatec.ExceptionType;
 
 
 namespace PelbeRex.OrdersApi.Core
