@@ -612,5 +612,34 @@ namespace Erp.Tests
                 Assert.Null(db.CustomerOrderItems.Single(i => i.ItemId == plain).WaitingType);
             }
         }
+
+        [Fact]
+        public void A_customer_holds_an_item_until_it_arrives_but_not_one_already_past_the_warehouse()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var order = AddOrder(customer, 10, 30, 2, 30, 150);
+            Mellatec.Data.SqlClient.CustomerOrderItem open, late;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var items = db.CustomerOrderItems.Where(i => i.OrderId == order.OrderId).ToList();
+                open = items.Single(i => i.Status == 30);
+                late = items.Single(i => i.Status == 150);
+            }
+            Func<long, JObject> hold = id => Post("api/SetItemArriveStockOut", key, new JObject { ["Language"] = "EN", ["UniqueId"] = Guid.Empty.ToString(),
+                ["ItemList"] = new JArray { new JObject { ["ItemId"] = id.ToString(), ["IsArriveStockOut"] = "1" } } });
+
+            var held = hold(open.ItemId);
+            var refused = hold(late.ItemId);
+
+            Assert.Equal(order.OrderNo, (string)held["CustomerOrder"]["OrderNo"]);
+            Assert.Equal("100.255.89", (string)refused["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.True(db.CustomerOrderItem2ArriveStockOut.Any(a => a.ItemUniqueId == open.UniqueId));
+                Assert.False(db.CustomerOrderItem2ArriveStockOut.Any(a => a.ItemUniqueId == late.UniqueId));
+            }
+        }
     }
 }
