@@ -363,6 +363,306 @@ namespace Erp.Tests
                 Assert.Equal(new[] { "tp" }, db.ExpressOperationTraces.Where(o => o.ExpressId == order.ExpressId && o.ExpressStatuId == 20).Select(o => o.OperationName).ToArray());
             }
         }
+            /// <summary>A seller's order (005's sellers model) of a new shop with a return address, in the state given: two cups at 10 less 1 (18 paid, 2 freight).</summary>
+        (string OrderNo, Guid ItemId, Guid OutItemId) AddShopOrder(long customer_id, byte statu_id)
+        {
+            SqlServerFixture.Configure("PelbeRex_SellersEntities", sql.Entity("PelbeRex_SellersModel"));
+            SqlServerFixture.Configure("PelbeRex_SaleServiceEntities", sql.Entity("PelbeRex_SaleServiceModel"));
+            string no = "SO" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Guid itemId = Guid.NewGuid(), outItemId = Guid.NewGuid();
+            using (var db = new Pelberex.Shop.Data.SqlClient.PelbeRex_SellersEntities())
+            {
+                var shop = Pelberex.Shop.Data.SqlClient.Shops.CreateShops(0, "after-sale shop", 7, 1, 1, DateTime.Now, false, 1, 1, false);
+                db.Shops.AddObject(shop);
+                db.SaveChanges();
+                var order = Pelberex.Shop.Data.SqlClient.Orders.CreateOrders(Guid.NewGuid(), no, customer_id, "buyer", "12 River Rd", "Dara", "0123", statu_id, shop.Id, 1, 1, "USD", DateTime.Now, false);
+                order.PaymentOn = DateTime.Now;
+                order.PaidAmount = 18m;
+                order.Freight = 2m;
+                db.Orders.AddObject(order);
+                var item = Pelberex.Shop.Data.SqlClient.OrderItems.CreateOrderItems(itemId, order.OrderId, "cup.png", 2, 10m, 1, "cup", 1, outItemId, DateTime.Now, false);
+                item.DiscountPrice = 1m;
+                db.OrderItems.AddObject(item);
+                db.SaveChanges();
+                Execute("INSERT INTO [dbo].[ShopContactAddresses] (Id, ShopId, DistrictId, Address, Mobile) VALUES (NEWID(), @shop, 1, 'Return desk 5', '0999')",
+                    new SqlParameter("@shop", shop.Id));
+            }
+            return (no, itemId, outItemId);
+        }
+
+        /// <summary>An after-sale order of the state given, written straight into 009's model; its number.</summary>
+        string AddSaleOrder(byte statu_id)
+        {
+            SqlServerFixture.Configure("PelbeRex_SaleServiceEntities", sql.Entity("PelbeRex_SaleServiceModel"));
+            string no = "AS" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            using (var db = new Mellatec.Data.SaleService.SqlClient.PelbeRex_SaleServiceEntities())
+            {
+                db.AfterSaleOrders.Add(new Mellatec.Data.SaleService.SqlClient.AfterSaleOrders { Id = Guid.NewGuid(), SaleOrderNo = no, BusinessOrderId = Guid.NewGuid(), OrderNo = "SO-" + no,
+                    StatuId = statu_id, SaleTypeId = 1, Amount = 5m, CreationTime = DateTime.Now, LastModificationTime = DateTime.Now });
+                db.SaveChanges();
+            }
+            return no;
+        }
+
+        [Fact]
+        public void A_return_is_asked_only_on_a_shipped_order_and_listed_for_the_customer()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var shipped = AddShopOrder(customer, 6);
+            var unshipped = AddShopOrder(customer, 3);
+            Func<string, Guid, JObject> ask = (no, item) => Post("api/SaleOrder", key, new JObject { ["Language"] = "EN", ["OrderNo"] = no, ["BusinessTypeId"] = 1,
+                ["SaleTypeId"] = 1, ["ReasonId"] = 2, ["TotalAmount"] = 9, ["Remark"] = "cracked",
+                ["SaleOrderItems"] = new JArray(new JObject { ["ItemUniqueId"] = item.ToString(), ["Quantity"] = 1 }) });
+
+            var refused = ask(unshipped.OrderNo, unshipped.OutItemId);
+            Assert.Equal("100", (string)refused["ErrCode"]);
+            Assert.Equal("已发货才能发起退换货", (string)refused["Message"]);
+            Assert.True(ask(shipped.OrderNo, shipped.OutItemId)["ErrCode"].Type == JTokenType.Null);
+
+            var list = Post("api/SaleList", key, new JObject { ["Language"] = "EN", ["PageIndex"] = 1, ["PageSize"] = 10 });
+            Assert.Equal(1, (int)list["TotalCount"]);
+            var order = list["SaleOrderList"].Single();
+            Assert.Equal(shipped.OrderNo, (string)order["OrderNo"]);
+            Assert.Equal(1, (int)order["StatuId"]);
+            Assert.Equal(9m, (decimal)order["Amount"]);
+            Assert.Equal(new[] { "cup:1" }, order["SaleOrderItemList"].Select(o => (string)o["ProductName"] + ":" + (int)o["Quantity"]).ToArray());
+        }
+
+        [Fact]
+        public void A_paid_order_not_shipped_is_cancelled_once_for_what_was_paid()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var order = AddShopOrder(customer, 3);
+            Func<JObject> cancel = () => Post("api/SaleCancelOrder", key, new JObject { ["Language"] = "EN", ["OrderNo"] = order.OrderNo, ["BusinessTypeId"] = 1, ["ReasonId"] = 3, ["Remark"] = "late" });
+
+            Assert.True(cancel()["ErrCode"].Type == JTokenType.Null);
+            Assert.Equal("该订单已取消,请勿再次操作", (string)cancel()["Message"]);
+
+            using (var db = new Mellatec.Data.SaleService.SqlClient.PelbeRex_SaleServiceEntities())
+            {
+                var sale = db.AfterSaleOrders.Single(o => o.OrderNo == order.OrderNo);
+                Assert.Equal(new object[] { (byte)4, (byte)1, 18m, 2m }, new object[] { sale.SaleTypeId, sale.StatuId, sale.Amount, sale.FreightAmount });
+                Assert.Equal(new[] { 2 }, db.AfterSaleOrderItems.Where(i => i.SaleOrderId == sale.Id).Select(i => i.Quantity).ToArray());
+            }
+        }
+
+        [Fact]
+        public void Only_an_after_sale_order_not_yet_reviewed_is_voided()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            SignIn(key);
+            string open = AddSaleOrder(1), waiting = AddSaleOrder(5);
+
+            Post("api/DeleteSaleOrder", key, new JObject { ["Language"] = "EN", ["SaleOrderNo"] = open });
+            var refused = Post("api/DeleteSaleOrder", key, new JObject { ["Language"] = "EN", ["SaleOrderNo"] = waiting });
+
+            Assert.Equal("未审核售后单才能操作作废", (string)refused["Message"]);
+            using (var db = new Mellatec.Data.SaleService.SqlClient.PelbeRex_SaleServiceEntities())
+            {
+                Assert.Equal(20, db.AfterSaleOrders.Single(o => o.SaleOrderNo == open).StatuId);
+                Assert.Equal(5, db.AfterSaleOrders.Single(o => o.SaleOrderNo == waiting).StatuId);
+            }
+        }
+
+        [Fact]
+        public void The_parcel_sent_back_shows_in_the_after_sale_orders_detail()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            SignIn(key);
+            string no = AddSaleOrder(5);
+            Guid id;
+            using (var db = new Mellatec.Data.SaleService.SqlClient.PelbeRex_SaleServiceEntities())
+                id = db.AfterSaleOrders.Single(o => o.SaleOrderNo == no).Id;
+
+            Post("api/SaleAddExpress", key, new JObject { ["Language"] = "EN", ["AfterSaleId"] = id.ToString(), ["ExpressNo"] = "YT123", ["CompanyId"] = 3 });
+            var again = Post("api/SaleAddExpress", key, new JObject { ["Language"] = "EN", ["AfterSaleId"] = id.ToString(), ["ExpressNo"] = "YT124", ["CompanyId"] = 3 });
+            var detail = Post("api/SaleOrderDetail", key, new JObject { ["Language"] = "EN", ["SaleOrderNo"] = no });
+
+            Assert.Equal("待客户寄件状态才能操作寄件按钮", (string)again["Message"]);
+            Assert.Equal(6, (int)detail["StatuId"]);
+            Assert.Equal(new[] { "YT123" }, detail["RecordList"].Select(o => (string)o["ExpressNo"]).ToArray());
+        }
+
+        [Fact]
+        public void The_items_asked_for_a_return_come_with_their_amount_the_receiver_and_the_shops_return_address()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var order = AddShopOrder(customer, 6);
+
+            var items = Post("api/ShopOrderItem", key, new JObject { ["Language"] = "EN", ["ItemIds"] = new JArray(order.ItemId.ToString()) });
+
+            Assert.Equal(18m, (decimal)items["TotalAmount"]);
+            Assert.Equal(new[] { "cup" }, items["Items"].Select(o => (string)o["ProductName"]).ToArray());
+            Assert.Equal(new[] { "Dara", "12 River Rd", "Return desk 5" }, new[] { (string)items["ReceiverName"], (string)items["ReceiverAddress"], (string)items["ShopAddress"] });
+        }
+            [Fact]
+        public void A_completed_orders_rating_dimensions_come_in_the_language_asked_and_an_open_order_has_none()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            SqlServerFixture.Configure("PelbeRex_CommentEntities", sql.Entity("PelbeRex_CommentModel"));
+            Execute("DELETE FROM [dbo].[CommentDimensions] WHERE OrderSourceId = 5");
+            Execute("INSERT INTO [dbo].[CommentDimensions] (Id, DimensionName, DimensionEnName, DimensionCnName, Sort, ObjectTypeId, OrderSourceId, MaxRating, CreationTime, CreatorUserId, IsDeleted) VALUES "
+                + "(211, 'Vitesse', 'Speed', N'速度', 2, 4, 5, 5, GETDATE(), 1, 0), (212, 'Soin', 'Care', N'包装', 1, 4, 5, 5, GETDATE(), 1, 0), (213, 'Prix', 'Price', N'价格', 1, 2, 5, 5, GETDATE(), 1, 0)");
+            string done = "CO" + Guid.NewGuid().ToString("N").Substring(0, 10), open = "CO" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Guid doneId;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var order = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrder>(o => { o.OrderNo = done; o.CustomerId = customer; o.CustomerOrderSourceId = 5; o.Status = 190; });
+                db.CustomerOrders.AddObject(order);
+                db.CustomerOrders.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrder>(o => { o.OrderNo = open; o.CustomerId = customer; o.CustomerOrderSourceId = 5; o.Status = 100; }));
+                db.SaveChanges();
+                doneId = order.UniqueId;
+            }
+
+            var dims = Post("api/GetOrderDimensions", key, new JObject { ["Language"] = "EN", ["OrderNo"] = done });
+            var refused = Post("api/GetOrderDimensions", key, new JObject { ["Language"] = "EN", ["OrderNo"] = open });
+
+            var logistics = dims["Objects"].Single();
+            Assert.Equal(new object[] { 4, doneId.ToString() }, new object[] { (int)logistics["ObjectTypeId"], (string)logistics["ObjectId"] });
+            Assert.Equal(new[] { "Care", "Speed" }, logistics["SourceDimensions"].Select(o => (string)o["DimensionName"]).OrderBy(o => o).ToArray());
+            Assert.Equal("100.177.14", (string)refused["ErrCode"]);
+        }
+            [Fact]
+        public void The_platform_is_called_in_only_on_an_after_sale_the_shop_refused()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            SignIn(key);
+            string refusedByShop = AddSaleOrder((byte)Mellatec.Api.Enums.ShopSaleStatu.退款关闭), open = AddSaleOrder((byte)Mellatec.Api.Enums.ShopSaleStatu.待系统确认);
+
+            Post("api/SalePlatformIntervention", key, new JObject { ["Language"] = "EN", ["SaleOrderNo"] = refusedByShop, ["Remark"] = "unfair" });
+            var refused = Post("api/SalePlatformIntervention", key, new JObject { ["Language"] = "EN", ["SaleOrderNo"] = open, ["Remark"] = "unfair" });
+
+            Assert.Equal("驳回售后单才能申请平台介入", (string)refused["Message"]);
+            using (var db = new Mellatec.Data.SaleService.SqlClient.PelbeRex_SaleServiceEntities())
+            {
+                var sale = db.AfterSaleOrders.Single(o => o.SaleOrderNo == refusedByShop);
+                Assert.Equal((byte)Mellatec.Api.Enums.ShopSaleStatu.介入处理中, sale.StatuId);
+                Assert.StartsWith("PI", db.AfterSaleOrder2PlatformInterventions.Single(i => i.SaleOrderId == sale.Id).SerialNo);
+                Assert.Equal(new[] { "unfair" }, db.AfterSaleOrderOperationRecords.Where(r => r.SaleOrderId == sale.Id).Select(r => r.Remark).ToArray());
+            }
+        }
+
+        /// <summary>An unowned parcel (express order, stock-in row, box and transport package all under the unowned account) claimed by the customer.</summary>
+        Guid AddUnownedClaim(long claimant, string express_no, DateTime? box_paid_on)
+        {
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                long unowned = db.Customers.Where(c => c.CustomerCode == "KH无主包裹").Select(c => c.CustomerId).FirstOrDefault();
+                if (unowned == 0)
+                {
+                    var account = SqlServerFixture.New<Mellatec.Data.SqlClient.Customer>(c => { c.CustomerCode = "KH无主包裹"; c.CustomerName = "unowned"; });
+                    db.Customers.AddObject(account);
+                    db.SaveChanges();
+                    unowned = account.CustomerId;
+                }
+                var express = SqlServerFixture.New<Mellatec.Data.SqlClient.ExpressOrder>(o => { o.ExpressNo = express_no; o.CustomerCode = "KH无主包裹"; });
+                var box = SqlServerFixture.New<Mellatec.Data.SqlClient.StockOutBox>(b => { b.BoxSerialNo = express_no + "-B"; b.CustomerCode = "KH无主包裹"; b.PayFreightOn = box_paid_on; });
+                db.ExpressOrders.AddObject(express);
+                db.StockOutBoxes.AddObject(box);
+                db.SaveChanges();
+                db.StockInOrders.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.StockInOrder>(o => { o.ExpressOrderId = express.ExpressOrderId; o.BoxId = box.BoxId; o.CustomerCode = "KH无主包裹"; }));
+                var claim = SqlServerFixture.New<Mellatec.Data.SqlClient.ClaimUnownedPackages>(c => { c.CustomerId = claimant; c.ExpressNo = express_no; c.StatuId = 1; });
+                db.ClaimUnownedPackages.AddObject(claim);
+                db.SaveChanges();
+                AddPackage(unowned, express_no, 1);
+                return claim.Id;
+            }
+        }
+
+        [Fact]
+        public void The_unowned_parcel_audit_moves_a_claimed_parcel_to_its_claimant_but_not_one_whose_box_is_charged()
+        {
+            long claimant = SignIn(Guid.NewGuid().ToString("N"));
+            string moved = "UN" + Guid.NewGuid().ToString("N").Substring(0, 10), charged = "UN" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Guid movedClaim = AddUnownedClaim(claimant, moved, null), chargedClaim = AddUnownedClaim(claimant, charged, DateTime.Now);
+
+            Assert.Equal(HttpStatusCode.OK, client.GetAsync("api/UnownedPackageAudit").Result.StatusCode);
+
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                string code = db.Customers.Single(c => c.CustomerId == claimant).CustomerCode;
+                Assert.Equal(2, db.ClaimUnownedPackages.Single(c => c.Id == movedClaim).StatuId);
+                Assert.Equal(1, db.ClaimUnownedPackages.Single(c => c.Id == chargedClaim).StatuId);
+                Assert.Equal(code, db.StockOutBoxes.Single(b => b.BoxSerialNo == moved + "-B").CustomerCode);
+                Assert.Equal("KH无主包裹", db.StockOutBoxes.Single(b => b.BoxSerialNo == charged + "-B").CustomerCode);
+                Assert.Equal(code, db.ExpressOrders.Single(o => o.ExpressNo == moved).CustomerCode);
+                Assert.Equal(claimant, db.TransportPackages.Single(p => p.ExpressNo == moved).CustomerId);
+                Assert.Equal(new byte[] { 2, 2 }, db.TransportPackageTraces.Where(t => t.SerialNo == moved).Select(t => t.TypeId).ToArray());
+                Assert.False(db.TransportPackageTraces.Any(t => t.SerialNo == charged));
+            }
+        }
+
+        [Fact]
+        public void Opening_a_package_pays_it_from_the_wallet_and_needs_the_password_and_refuses_a_second_trial()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            int trial, monthly;
+            PelbeRex.Crm.Services.Register.ServiceRegister.Do(); // the password check, and the payment the manager takes as it is made
+            PelbeRex.Finance.Services.Register.ServiceRegister.Do();
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                db.MemberLoginAccounts.Single(a => a.CustomerId == customer).Password = "secret";
+                // PackageType 1 is the trial package.
+                var template = SqlServerFixture.New<Mellatec.Data.SqlClient.ExpressPackageTemplate>(t => { t.PackageName = "trial"; t.PackageAmount = 5; t.PackageQuota = 10; t.PackageType = 1; t.ValidityDays = 30; });
+                var paid = SqlServerFixture.New<Mellatec.Data.SqlClient.ExpressPackageTemplate>(t => { t.PackageName = "monthly"; t.PackageAmount = 8; t.PackageQuota = 50; t.PackageType = 2; t.ValidityDays = 30; });
+                db.ExpressPackageTemplates.AddObject(template);
+                db.ExpressPackageTemplates.AddObject(paid);
+                db.Customers.Single(c => c.CustomerId == customer).DefaultCurrencyCode = "USD";
+                db.BalanceDetails.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.BalanceDetail>(b => { b.CustomerId = customer; b.Income = 20; b.Balance = 20; b.CurrencyCode = "USD"; }));
+                db.CustomerAndExpressTemplates.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerAndExpressTemplate>(r => { r.CustomerId = customer; r.PackageType = 1; r.Status = 2; }));
+                db.SaveChanges();
+                trial = template.UniqueId;
+                monthly = paid.UniqueId;
+            }
+
+            var wrong = Post("api/OpenCustomerPackageByPwd", key, new JObject { ["PackageTemplateId"] = trial, ["Pwd"] = "guess", ["Language"] = "EN" });
+            var second = Post("api/OpenCustomerPackageByPwd", key, new JObject { ["PackageTemplateId"] = trial, ["Pwd"] = "secret", ["Language"] = "EN" });
+            var opened = Post("api/OpenCustomerPackageByPwd", key, new JObject { ["PackageTemplateId"] = monthly, ["Pwd"] = "secret", ["Language"] = "EN" });
+
+            Assert.Equal("300.26.11", (string)wrong["ErrCode"]);
+            Assert.Contains("体验卡每个客户只能申请一次", second.ToString());
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.True(opened["ErrCode"].Type == JTokenType.Null, opened.ToString());
+                var records = db.CustomerAndExpressTemplates.Where(r => r.CustomerId == customer).OrderBy(r => r.PackageType).ToList();
+                Assert.Equal(new[] { 1, 2 }, records.Select(r => r.PackageType).ToArray());
+                Assert.Equal(monthly, records[1].PackageTemplateId);
+                Assert.Equal(50, records[1].PackageQuota);
+                Assert.Equal((byte)1, records[1].Status);
+                Assert.Equal(new[] { 8m }, db.BalanceDetails.Where(b => b.CustomerId == customer && b.Pay > 0).Select(b => b.Pay).ToArray());
+            }
+        }
+
+        [Fact]
+        public void A_customer_sees_the_packages_and_usage_of_their_own_only()
+        {
+            string key = Guid.NewGuid().ToString("N"), other = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key), someone = SignIn(other);
+            Guid mine = Guid.NewGuid(), theirs = Guid.NewGuid();
+            PelbeRex.Finance.Services.Register.ServiceRegister.Do(); // the payment the manager takes as it is made
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                db.CustomerAndExpressTemplates.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerAndExpressTemplate>(r => { r.UniqueId = mine; r.CustomerId = customer; r.PackageName = "mine"; r.Status = 1; }));
+                db.CustomerAndExpressTemplates.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerAndExpressTemplate>(r => { r.UniqueId = theirs; r.CustomerId = someone; r.PackageName = "theirs"; r.Status = 1; }));
+                db.CustomerAndExpressTemplateDetails.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerAndExpressTemplateDetail>(d => { d.TemplateUniqueId = mine; d.ExpressNo = "PK-1"; d.IsDeducted = true; }));
+                db.SaveChanges();
+            }
+
+            var list = Send(new HttpRequestMessage(HttpMethod.Get, "api/CustomerPackageOpenList?page_index=1&page_size=10"), key);
+            var usage = Send(new HttpRequestMessage(HttpMethod.Get, "api/CustomerPackageUsageDetail?template_unique_id=" + mine), key);
+            var refused = client.SendAsync(new HttpRequestMessage(HttpMethod.Get, "api/CustomerPackageUsageDetail?template_unique_id=" + theirs)
+                { Headers = { Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", key) } }).Result;
+
+            Assert.Equal(1, (int)list["TotalRecordsCount"]);
+            Assert.Equal(new[] { "mine" }, list["Data"].Select(o => (string)o["PackageName"]).ToArray());
+            Assert.Equal(new[] { "PK-1" }, usage["Details"].Select(o => (string)o["ExpressNo"]).ToArray());
+            Assert.False(refused.IsSuccessStatusCode);
+        }
 
         // A customer order of the customer from the source, in the status, paid by the payment type, with one item per status given.
         Mellatec.Data.SqlClient.CustomerOrder AddOrder(long customer_id, byte source_id, byte status, byte payment_type_id, params byte[] item_statuses)
