@@ -4,12 +4,15 @@ namespace Mellatec.Data.SqlClient
     /// Who pays a purchase order's domestic freight to the warehouse
     /// (PurchaseOrder.PackageReceiveFreightModeId): the warehouse on receipt, the seller (no freight
     /// charged), or us (the freight paid with the order). No code gives the ids of these names, so they
-    /// are numbered here, in the order a row goes through them.
+    /// are numbered here, in the order a row goes through them. The purchase callbacks name the seller's
+    /// (the freight included in the price) FreightFeeIncluded and ours (charged apart) FreightFeeNotIncluded.
     /// </summary>
     public enum PackageReceiveFreightModes : byte
     {
         仓库对收件人 = 1,
         ForeignFreightPaidByRemote = 2,
-        ForeignFreightPaidByYea = 3
+        ForeignFreightPaidByYea = 3,
+        FreightFeeIncluded = ForeignFreightPaidByRemote,
+        FreightFeeNotIncluded = ForeignFreightPaidByYea
     }
 }

@@ -1,0 +1,14 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// A purchase order's and its items' goods state (PurchaseGoodsStatuId, PurchaseItemGoodsStatuId) as the
+    /// purchase callbacks set it: NotArrive (paid, not yet sent) 2 and Sent 4, as PurchaseOrderGoodsStatus's NotSend
+    /// and Shipped; Clearanceed, cleared (closed), 6 (chosen).
+    /// </summary>
+    public enum PurchaseOrderGoodsStatuses : byte
+    {
+        NotArrive = 2,
+        Sent = 4,
+        Clearanceed = 6
+    }
+}
