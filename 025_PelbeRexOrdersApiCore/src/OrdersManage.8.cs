@@ -6,21 +6,19 @@ using Mellatec;
 using Mellatec.Api;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Domain.Orders;
-using Mellatec.Api.Domain.Package;
-using Mellatec.Api.Domain.Purchase;
 using Mellatec.Api.Enums;
 using Mellatec.Api.TaoWorldDtos;
 using Mellatec.Basic.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Portal.ApiClient;
-using Mellatec.Server.Contracts;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Wms.Contracts;
+using Company = Mellatec.Api.Domain.Company;
 
 namespace PelbeRex.OrdersApi.Core
 {
-    public class OrdersManage
+    public partial class OrdersManage
     {
         /// <summary>
         /// Handles a purchasing platform message. It can replace the trade number, post payment
