@@ -4,7 +4,7 @@ namespace Mellatec.Api.Response.Admin
 {
     /// <summary>
     /// The outcome row of an operation procedure: OkStaus 1 means it failed, with StatusErrorcode
-    /// as "service.context.code" (e.g. 300.245.3).
+    /// as "service.context.code" (e.g. 300.245.3) and Message its text.
     /// </summary>
     [Serializable]
     public class OperResultValueResponse
@@ -12,5 +12,7 @@ namespace Mellatec.Api.Response.Admin
         public int OkStaus { get; set; }
 
         public string StatusErrorcode { get; set; }
+
+        public string Message { get; set; }
     }
 }
