@@ -2,11 +2,9 @@ using System;
 using System.Web.UI;
 using Mellatec.Data.SqlClient;
 using System.Linq;
-using Mellatec.Api.Contracts;
 using System.Web.Script.Serialization;
 using System.Collections.Generic;
 using Mellatec.Utilities;
-using Mellatec.B2B.ClassExtensions;
 using System.Data;
 using Newtonsoft.Json;
 

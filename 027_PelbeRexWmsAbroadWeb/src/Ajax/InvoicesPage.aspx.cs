@@ -9,17 +9,11 @@ using System.Web.Script.Serialization;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
 using System.Drawing.Imaging;
-using ZXing.Common;
-using ZXing;
-using ZXing.OneD;
-using Mellatec.Cloud.BarCode;
 using Mellatec.Data.SqlClient;
 using Microsoft.Reporting.WebForms;
-using Aliyun.OSS.Util;
-using RemotingHelper;
-using ERP;
 using System.Transactions;
 using WebEntities = System.Web.UI.WebControls;
+using PelbeRex.Wms.Abroad.Web.SignBox;
 
 namespace PelbeRex.Wms.Abroad.Web.Ajax
 {

@@ -15,7 +15,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                 .Where(p => p.RecordId == carRecordId && p.NodeEnumValue == 35)
                 .OrderByDescending(p => p.NodeOccurrenceTime)
                 .Select(p => p.NodeOccurrenceTime)
-                .FirstOrDefault();
+                .FirstOrDefault() ?? default(DateTime);
 
             // 2. 校验：业务上必须存在清关放行时间
             if (clearanceDateTime == default(DateTime))

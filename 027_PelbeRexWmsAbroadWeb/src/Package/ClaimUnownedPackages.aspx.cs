@@ -7,6 +7,7 @@ using Mellatec.Api.Response.Admin;
 using Mellatec.Data.SqlClient;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Web.UI.WebControls;
+using Button = Mellatec.Web.UI.WebControls.Button;
 
 namespace PelbeRex.Wms.Abroad.Web.Package {
     /// <summary>

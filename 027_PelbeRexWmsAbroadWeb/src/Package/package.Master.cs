@@ -1,18 +1,14 @@
 using Mellatec;
 using Mellatec.Api;
 using Mellatec.Api.Domain;
-using Mellatec.Api.Domain.StockIns;
-using Mellatec.Api.Domain.TransportPackages;
 using Mellatec.Data.SqlClient;
 using Mellatec.Email.Services;
 using Mellatec.Passport.Services;
-using Mellatec.Web.UI.Pages.Handlers; using System.Web.UI;
+using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System;
 using PelbeRex.Wms.Core;
-using PelbeRex.Wms.Core.Utility;
-using PelbeRex.Wms.Services.ConcreteService;
 using Mellatec.Web.UI.Pages;
 namespace PelbeRex.Wms.Abroad.Web.Package
 {

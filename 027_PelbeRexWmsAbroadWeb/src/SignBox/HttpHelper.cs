@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Net.Http;
 using System.Text;
+using PelbeRex.OrdersApi.Core.EndParcel;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PelbeRex.Wms.Abroad.Web.Privileges;
 using PelbeRex.Wms.Core;
 using Store=Mellatec.Data.SqlClient;
 using Mellatec.Trace;
@@ -12,6 +11,7 @@ using Mellatec.Web.UI.Pages;
 using Mellatec;
 using PelbeRex.Wms.Services;
 using PelbeRex.Wms.Core.Domain;
+using PelbeRex.Wms.Abroad.Web.Privileges;
 
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
@@ -54,6 +54,70 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             //验证所选仓库是否为海外仓，非海外仓则提示
             PublicMethod.CheckWarehouse(wareId);
             BindStorage();
+        }
+
+        /// <summary>
+        /// 签收箱子: signs a live box of the selected warehouse in at the chosen storage area. A live box of another
+        /// warehouse (with no target warehouse) is refused with a MellatecException, which btnCheck_Click records as
+        /// an abnormal receipt (低仓收高仓); a box that the head warehouse has not confirmed as received, or that is
+        /// signed already, is refused.
+        /// </summary>
+        private void CheckBox(string boxSerialNo, long storageId)
+        {
+            int wareId = ddlWarehouse.SelectedWarehouseId;
+            using (Store.ErpEntities db = new Store.ErpEntities())
+            {
+                // Numbers containing "W" are printed box numbers: they are mapped to the box serial.
+                if (boxSerialNo.Contains("W"))
+                {
+                    var printBox = db.StockInOrderPrintBoxDetails.FirstOrDefault(p => p.PringBoxNo == boxSerialNo);
+                    if (printBox != null)
+                    {
+                        boxSerialNo = printBox.BoxSerialNo;
+                    }
+                }
+                var box = db.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == boxSerialNo && p.DeletionStateCode == 0 && p.WarehouseId == wareId);
+                if (box == null)
+                {
+                    var otherBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == boxSerialNo && p.DeletionStateCode == 0 && !p.TargetWarehouseId.HasValue);
+                    if (otherBox == null)
+                    {
+                        throw new Exception("此箱子流水号不存在，请检查数据正确性");
+                    }
+                    var otherWare = db.Warehouses.FirstOrDefault(p => p.WarehouseId == otherBox.WarehouseId);
+                    throw new MellatecException(string.Format("此箱子为：{0}箱子 ，非本仓库箱子，请勿操作入库", otherWare == null ? otherBox.WarehouseId.ToString() : otherWare.WareHouseName));
+                }
+                var storage = db.Storages.FirstOrDefault(p => p.StorageId == storageId && p.WarehouseId == wareId);
+                if (storage == null)
+                {
+                    throw new Exception("未找到对应的库区");
+                }
+                // The head warehouse must have confirmed the box's collect as received for this warehouse.
+                if (!db.StockOutCollect2ReceiveRecords.Any(p => p.CollectUniqueId == box.CollectUniqueId && p.TargetWarehouseId == box.WarehouseId && p.RecordId.HasValue))
+                {
+                    throw new Exception("总仓未确认收货，请勿操作件签动作");
+                }
+                if (box.ReceivedOn.HasValue || box.ReceivedById.HasValue || !string.IsNullOrEmpty(box.ReceivedByName))
+                {
+                    throw new Exception(string.Format("此箱子已在{0} 被{1}签收", box.ReceivedOn, box.ReceivedByName));
+                }
+                box.ReceivedOn = DateTime.Now;
+                box.ReceivedById = User.UserId;
+                box.ReceivedByName = User.NativeName;
+                db.StockOutBoxesOperationRecords.AddObject(new StockOutBoxesOperationRecord
+                {
+                    UniqueId = Guid.NewGuid(),
+                    BoxSerialNo = boxSerialNo,
+                    OperationType = (short)StockOutBoxOperationRecordType.收货验货456,
+                    WarehouseId = wareId,
+                    CreatedOn = DateTime.Now,
+                    CreatedById = User.UserId,
+                    CreatedByName = User.NativeName,
+                    Remark = storage.StorageCode
+                });
+                db.SaveChanges();
+                msg.Show(string.Format(GetText("箱子{0}已签收到库区{1}"), boxSerialNo, storage.StorageCode));
+            }
         }
 
         protected void btnCheck_Click(object sender, EventArgs e)
