@@ -244,5 +244,78 @@ namespace Erp.Tests
             Assert.Contains("已发货", html);
             Assert.DoesNotContain("value=\"203\"", html);
         }
+
+        static string Field(string html, string id)
+        {
+            return Regex.Match(html, "name=\"([^\"]*" + id + ")\"").Groups[1].Value;
+        }
+
+        static string Hidden(string html, string id)
+        {
+            return Regex.Match(html, "id=\"" + id + "\" value=\"([^\"]*)\"").Groups[1].Value;
+        }
+
+        static object Scalar(SqlConnection c, string text, params object[] values)
+        {
+            using (var command = new SqlCommand(text, c))
+            {
+                for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i]);
+                return command.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void SignForBox_signs_a_box_of_the_chosen_warehouse_in_and_refuses_a_box_of_another_warehouse()
+        {
+            int userId;
+            string name = NewStaff(out userId, 1); // 1: the site's right CheckSign
+            int ware = 27600 + (userId % 100) * 3;
+            string mine = "SB" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            string other = "SB" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            long storageId;
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                DateTime now = DateTime.Now;
+                Execute(c, "INSERT INTO [logistics].[Storages] (WarehouseId, StorageName, StorageCode, SortOrder, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, N'A', @p1, 1, @p2, 1, N'', @p2, 1, N'', 0, @p3)",
+                    ware, "A-" + ware, now, Guid.NewGuid());
+                storageId = Convert.ToInt64(Scalar(c, "SELECT MAX(StorageId) FROM [logistics].[Storages] WHERE WarehouseId = @p0", ware));
+                Guid collect = Guid.NewGuid();
+                foreach (var box in new[] { new { No = mine, Ware = ware }, new { No = other, Ware = ware + 1 } })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, InStockStatusId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, CollectUniqueId) VALUES (@p0, @p1, 11, @p2, 1, N'', @p2, 1, N'', 0, @p3, 1, 0, 1, 0, 0, 0, @p4)",
+                        box.No, box.Ware, now, Guid.NewGuid(), collect);
+                // The head warehouse confirmed the collect as received for this warehouse.
+                Execute(c, "INSERT INTO [dbo].[StockOutCollect2ReceiveRecords] (UniqueId, CollectUniqueId, RecordId, SettlementWeight, TargetWarehouseId, Voulme) VALUES (@p0, @p1, @p2, 0, @p3, 0)",
+                    Guid.NewGuid(), collect, Guid.NewGuid(), ware);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string html = Read(Send("SignBox/SignForBox.aspx", cookies));
+            Assert.Contains("value=\"" + storageId + "\"", html);
+            Func<string, string, string> scan = (page, box) => Read(Send("SignBox/SignForBox.aspx", cookies,
+                "__VIEWSTATE=" + Uri.EscapeDataString(Hidden(page, "__VIEWSTATE")) + "&__EVENTVALIDATION=" + Uri.EscapeDataString(Hidden(page, "__EVENTVALIDATION")) +
+                "&" + Uri.EscapeDataString(Field(page, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(page, "rblStorage")) + "=" + storageId +
+                "&" + Uri.EscapeDataString(Field(page, "txtBoxSerialNo")) + "=" + box + "&" + Uri.EscapeDataString(Field(page, "btnCheck")) + "=check"));
+
+            // The warehouse's own box is signed in at the storage area, with its receipt-check record.
+            html = scan(html, mine.ToLower());
+            using (var c = sql.Open())
+            {
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT ReceivedByName FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", mine));
+                Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[StockOutBoxesOperationRecords] WHERE BoxSerialNo = @p0 AND OperationType = 456 AND WarehouseId = @p1", mine, ware)));
+            }
+
+            // Another warehouse's box is refused, stays unsigned, and leaves an abnormal receipt (低仓收高仓) naming its own warehouse.
+            html = scan(html, other);
+            Assert.Contains("非本仓库箱子", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(DBNull.Value, Scalar(c, "SELECT ReceivedByName FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", other));
+                Assert.Equal(ware + 1, Convert.ToInt32(Scalar(c, "SELECT ActualWarehouseId FROM [dbo].[AbnormalOperationRecords] WHERE DocumentNo = @p0 AND WarehouseId = @p1", other, ware)));
+            }
+        }
     }
 }
