@@ -17,6 +17,12 @@ namespace Mellatec.Api.Enums
         经理返利 = 8,
         销售返利 = 9,
         充值优惠券 = 10,
-        TransportPackage = 11
+        TransportPackage = 11,
+
+        /// <summary>
+        /// 优惠券: a coupon's amount credited before it pays (027's freight charge pages), the income that 使用优惠券充值 names
+        /// </summary>
+        优惠券 = 使用优惠券充值,
+        CouPonIncomeMoneys = 使用优惠券充值
     }
 }

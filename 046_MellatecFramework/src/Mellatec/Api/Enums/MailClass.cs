@@ -15,6 +15,11 @@ namespace Mellatec.Api.Enums
         ResetPasswordForCustomerSendActivationMail,
         VComShopCustomerActivationMail,
         SendUserRegisterPassword,
-        发送转运费用
+        发送转运费用,
+
+        /// <summary>
+        /// 运费出账提醒: the mail of a box's freight charge, which the sibling page sends as FreightAmountChange
+        /// </summary>
+        运费出账提醒 = FreightAmountChange
     }
 }

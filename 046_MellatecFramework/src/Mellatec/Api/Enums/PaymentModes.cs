@@ -21,6 +21,12 @@ namespace Mellatec.Api.Enums
         订单支出 = 13,
         TransportFreight = 14,
         Other = 15,
-        Abroad2Domestic = 16
+        Abroad2Domestic = 16,
+
+        /// <summary>
+        /// 抵用券抵免: a coupon spent on a charge (027's freight charge pages), the payment that 优惠券抵扣 names
+        /// </summary>
+        抵用券抵免 = 优惠券抵扣,
+        CouponPayTheMoney = 优惠券抵扣
     }
 }
