@@ -12,17 +12,15 @@ using Mellatec.Utilities.Helpers;
 using Mellatec.Wms.Contracts;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Server.Services;
-using Mellatec.B2B.Web.CustomControls;
 using Mellatec.Api.Enums;
 using Mellatec.Api;
 using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
 using Mellatec.Web.UI.WebControls;
-using Mellatec.Site.Api.Orders.CustomerOrders;
-using Mellatec.Api.Domain.BaBa.Enums;
 using System.Data.Entity.Core.Objects;
 using Mellatec.B2B.Orders.Contracts;
 using Mellatec;
+using Button = Mellatec.Web.UI.WebControls.Button;
 namespace PelbeRex.Wms.Abroad.Web.Freight
 {
     public partial class CustomerOrderFreightDelayChargeDetail : MemberPage

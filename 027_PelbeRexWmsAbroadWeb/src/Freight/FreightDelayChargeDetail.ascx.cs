@@ -17,6 +17,8 @@ using System.Data;
 using Mellatec.Wms.Contracts;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.B2B.Orders.Contracts;
+using Button = Mellatec.Web.UI.WebControls.Button;
+using Coupon = Mellatec.Data.SqlClient.Coupon;
 
 namespace PelbeRex.Wms.Abroad.Web.Freight
 {
