@@ -7,11 +7,8 @@ using System.Web.UI.WebControls;
 using Mellatec.Data.SqlClient;
 using Mellatec.Framework;
 using Mellatec.Utilities;
-using Mellatec.Utilities.ASPNET.PostUpload;
 using Mellatec.Web.UI.Pages;
-using Mellatec.Basic.Services.Support;
 using Mellatec.Data.Items.SqlClient;
-using Mellatec.Integration.Base;
 using PelbeRex.Wms.Abroad.Web.CTWOrder;
 using System.Text;
 using PelbeRex.Wms.Core;
@@ -132,7 +129,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTW
                     try
                     {
                         //添加到异步队列
-                        PublicMethod.CreateAsyncPrcessingRecord(erp, (byte)AsyncTaskHandlerEnum.海外异步, record.RecordId,
+                        PublicMethod.CreateAsyncPrcessingRecord(erp, (byte)Mellatec.Api.Enums.AsyncTypeEnum.海外异步, record.RecordId,
                             User.UserId, User.NativeName);
                     }
                     catch (Exception ex) { }

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using Mellatec.Api;
 using Mellatec.Api.Enums;
 using Mellatec.Data.SqlClient;
-using Mellatec.Spring;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Web.UI.WebControls;
@@ -164,7 +163,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
 
                     // A pay date is shown only for boxes whose freight is calculated as a
                     // transfer.
-                    if (_item.CalculateFreightTypeId == (int)FreightTypeEnum.Transfer)
+                    if (_item.CalculateFreightTypeId == (int)PelbeRex.Data.Common.Enums.CalculateFreightType.Transfer)
                     {
                         TransferBoxDetail detail = entities.TransferBoxDetails.FirstOrDefault(p => p.BoxId == _item.BoxId);
                         if (detail != null)
