@@ -27,6 +27,11 @@ namespace Mellatec.Api.Enums
         /// 抵用券抵免: a coupon spent on a charge (027's freight charge pages), the payment that 优惠券抵扣 names
         /// </summary>
         抵用券抵免 = 优惠券抵扣,
-        CouponPayTheMoney = 优惠券抵扣
+        CouponPayTheMoney = 优惠券抵扣,
+
+        /// <summary>
+        /// Freight: a box's freight paid from the customer's balance (027's FreightDelayChargeEdit), the payment TransportFreight names
+        /// </summary>
+        Freight = TransportFreight
     }
 }
