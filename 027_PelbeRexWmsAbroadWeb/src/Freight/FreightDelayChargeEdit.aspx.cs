@@ -15,6 +15,15 @@ namespace PelbeRex.Wms.Abroad.Web.Freight
 {
     public partial class FreightDelayChargeEdit : MemberPage
     {
+        /// <summary>
+        /// The box's ModifiedOn when the page was opened (kept in ViewState): saving finds the box only if no one changed it since.
+        /// </summary>
+        private DateTime ModifiedOn
+        {
+            get { return (DateTime)ViewState["ModifiedOn"]; }
+            set { ViewState["ModifiedOn"] = value; }
+        }
+
         
 
         protected void Page_Load(object sender, EventArgs e)

@@ -7,15 +7,10 @@ using Mellatec.Framework;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;
 using PelbeRex.Wms.Core;
-using Mellatec.Cloud.UI.Tools;
-using Mellatec.Cloud.Server.Tools.FinanceHelper;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Collections.Generic;
-using PelbeRex.Wms.Services.Services;
-using Mellatec.Cloud.Server.Entities;
 using Mellatec.Messages;
-using ChnCharInfo;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
