@@ -8,15 +8,11 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Mellatec;
 using Mellatec.Api.Domain;
-using Mellatec.Api.Services.Contracts;
 using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Data.SqlClient;
-using Mellatec.Data.SqlClient.DataAccess;
-using Mellatec.Entity;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Web.Security;
 using Mellatec.Web.UI.Pages;
-using Mellatec.Web.UI.Utils;
 using Mellatec.Web.UI.WebControls;
 using Mellatec.Wms.Contracts;
 
