@@ -1,0 +1,15 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="TransportBoxSettingList.aspx.cs" Inherits="PelbeRex.Wms.Abroad.Web.SignBox.TransportBoxSettingList" MasterPageFile="~/SignBox/Site1.Master" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <mellatec:PageTitle ID="pgTitle" runat="server"></mellatec:PageTitle>
+    <mellatec:MessageBox ID="msg" runat="server"></mellatec:MessageBox>
+    <asp:TextBox ID="txtSerialNo" runat="server"></asp:TextBox>
+    <mellatec:DictionaryDropDownList1 ID="ddlType" runat="server"></mellatec:DictionaryDropDownList1>
+    <mellatec:DictionaryDropDownList1 ID="ddlStatu" runat="server"></mellatec:DictionaryDropDownList1>
+    <mellatec:UserWarehousesDropDownList ID="ddlWarehouse" runat="server"></mellatec:UserWarehousesDropDownList>
+    <mellatec:Button ID="btnQuery" runat="server" OnClick="btnQuery_Click"></mellatec:Button>
+    <mellatec:DatePicker ID="dpFrom" runat="server"></mellatec:DatePicker>
+    <mellatec:DatePicker ID="dpTo" runat="server"></mellatec:DatePicker>
+    <mellatec:UserWarehousesDropDownList ID="ddlChinaWare" runat="server"></mellatec:UserWarehousesDropDownList>
+    <asp:Repeater ID="rptMaster" runat="server" OnItemCommand="rptMaster_ItemCommand" OnItemDataBound="rptMaster_ItemDataBound"></asp:Repeater>
+    <mellatec:Pager ID="Pager1" runat="server" OnPageIndex_Changed="Pager1_PageIndex_Changed"></mellatec:Pager>
+</asp:Content>
