@@ -1950,7 +1950,7 @@ CREATE TABLE [dbo].[PurchaseOrderFees] (
 CONSTRAINT [PK_PurchaseOrderFees] PRIMARY KEY ([ID])
 )
 GO
-CREATE TABLE [dbo].[BalanceAduits] (
+CREATE TABLE [balance].[BalanceAduit] (
 [SerialId] bigint IDENTITY(1,1) NOT NULL,
 [WebsiteId] int NOT NULL,
 [DealNumber] nvarchar(max) NOT NULL,
@@ -1996,7 +1996,7 @@ CREATE TABLE [dbo].[BalanceAduits] (
 [FinanceBankId] uniqueidentifier NULL,
 [RejectReasonId] int NOT NULL,
 [IncomeStatu_ID] tinyint NULL,
-CONSTRAINT [PK_BalanceAduits] PRIMARY KEY ([SerialId])
+CONSTRAINT [PK_BalanceAduit] PRIMARY KEY ([SerialId])
 )
 GO
 CREATE TABLE [balance].[BalanceDetails] (
@@ -4811,7 +4811,7 @@ CREATE TABLE [dbo].[AbroadReceiveRecords] (
 [AbroadCompanyId] tinyint NULL,
 [AbroadOrderNo] nvarchar(max) NULL,
 [CN2THFreightAmount] decimal(18,4) NULL,
-[CarRecordId] bigint NOT NULL,
+[CarRecordId] uniqueidentifier NOT NULL,
 [CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,
