@@ -941,5 +941,26 @@ namespace Erp.Tests
                 Assert.False(db.CustomerOrderItem2ArriveStockOut.Any(a => a.ItemUniqueId == late.UniqueId));
             }
         }
+
+        [Fact]
+        public void An_orders_priority_delivery_day_is_set_once()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var order = AddOrder(customer, 10, 1, 2, 1);
+            Func<int, JObject> day = d => Post("api/PriorityDelivering", key, new JObject { ["OrderID"] = order.OrderId, ["PriorityDeliveringDay"] = d, ["Language"] = "EN",
+                ["UniqueId"] = Guid.Empty.ToString() });
+
+            var set = day(3);
+            var again = day(5);
+
+            Assert.Equal(order.OrderNo, (string)set["CustomerOrder"]["OrderNo"]);
+            Assert.Equal("100.101.6", (string)again["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal(3, db.CustomerOrders.Single(o => o.OrderId == order.OrderId).PriorityDeliveringDay);
+            }
+        }
     }
 }
