@@ -13,16 +13,18 @@ using Mellatec.Api.Response;
 using Mellatec.Basic.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Entitys;
-using Mellatec.Framework.Messages;
 using Mellatec.Portal.ApiClient.Helpers;
-using Mellatec.Server.ApiClient;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities;
-using Mellatec.Utilities.Enums;
 using Mellatec.Utilities.Helpers;
-using Mellatec.Utilities.Zip;
 using Mellatec.Web;
 using TransportPackage = Mellatec.Api.Domain.TransportPackage;
+using CustomerOrder = Mellatec.Api.Domain.CustomerOrder;
+using CustomerOrderItem = Mellatec.Api.Domain.CustomerOrderItem;
+using Customer = Mellatec.Api.Domain.Customer;
+using AccessorialService = Mellatec.Api.Domain.AccessorialService;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using ExceptionType = Mellatec.ExceptionType;
 
 
 namespace PelbeRex.OrdersApi.Core

@@ -54,13 +54,13 @@ namespace Mellatec.Api.Domain
 
         public string TotalAmountCurrencyCode { get; set; }
 
-        public decimal TotalAmountExchangeRate { get; set; }
+        public decimal? TotalAmountExchangeRate { get; set; }
 
         public decimal? TotalPayment { get; set; }
 
         public string TotalPaymentCurrencyCode { get; set; }
 
-        public decimal TotalPaymentExchangeRate { get; set; }
+        public decimal? TotalPaymentExchangeRate { get; set; }
 
         public decimal PaidAmount { get; set; }
 
@@ -113,5 +113,55 @@ namespace Mellatec.Api.Domain
         public string ModifiedByName { get; set; }
 
         public DateTime ModifiedOn { get; set; }
+
+        public string CustomerCurrencyCode { get; set; }
+
+        public byte CustomerOrderSourceId { get; set; }
+
+        public string CustomerOrderSourceName { get; set; }
+
+        public string CustomerStatus { get; set; }
+
+        public string HaveAfterSale { get; set; }
+
+        public bool HaveEvaluation { get; set; }
+
+        public bool IsFreeBuy { get; set; }
+
+        public string LabelMessage { get; set; }
+
+        public DateTime? OutDate { get; set; }
+
+        public byte PaymentTypeId { get; set; }
+
+        public int PurchasingSiteId { get; set; }
+
+        public long? ShopId { get; set; }
+
+        public decimal SupplyFeightAmount { get; set; }
+
+        public string TransnationalFreightType { get; set; }
+
+        public DateTime? PayAuditOn { get; set; }
+
+        public decimal LocalCnCnFreight { get; set; }
+
+        public decimal InsuranceFees { get; set; }
+
+        public decimal PurchaseFees { get; set; }
+
+        public decimal VATFees { get; set; }
+
+        public byte TransnationalFreightTypeId { get; set; }
+
+        public string PaymentType { get; set; }
+
+        public string WarehouseAddress { get; set; }
+
+        public DateTime? PaymentDeadline { get; set; }
+
+        public decimal? OldPurchaseFees { get; set; }
+
+        public SellerExpress Expresses { get; set; }
     }
 }
