@@ -1996,6 +1996,7 @@ CREATE TABLE [balance].[BalanceAduit] (
 [FinanceBankId] uniqueidentifier NULL,
 [RejectReasonId] int NOT NULL,
 [IncomeStatu_ID] tinyint NULL,
+[TransactionNo] nvarchar(max) NULL,
 CONSTRAINT [PK_BalanceAduit] PRIMARY KEY ([SerialId])
 )
 GO
@@ -2294,6 +2295,7 @@ CREATE TABLE [balance].[WithdrawCashAudits] (
 [WithdrawCashStatuId] tinyint NOT NULL,
 [Company_CompanyId] bigint NULL,
 [WithdrawCashStatu_ID] tinyint NULL,
+[AuditOn] datetime NULL,
 CONSTRAINT [PK_WithdrawCashAudits] PRIMARY KEY ([AuditId])
 )
 GO
