@@ -536,3 +536,114 @@ BEGIN
     SELECT Id FROM dbo.ClaimUnownedPackages WHERE StatuId = 1 ORDER BY ModifiedOn
 END
 GO
+
+-- ==== procs2: the Orders API's order routes ====
+
+-- OrdersManage.GetCustomerOrdersList (OrdersController's list): page @PageIndex (from 1) of @PageSize of the customer's
+-- orders that are not deleted (table 0), the items of those orders (table 1), how many orders match (table 2) and how
+-- many of the customer's orders stand at each status (table 3: ID, Count; the status tabs). @OrderfldName is the
+-- controller's order_by (0 order number, 1 order time, 2 total amount, 3 paid or not, 4 payment time, 5 status; else
+-- the order time), @OrderType its sort_order (1 ascending, else descending). Filters, each taking all when empty:
+-- @FromDate and @ToDate bound the order time; @CustomerOrderSourceId the source (1: all sources, as the controller says);
+-- @Status; @CustomerOrderNo part of the order number; @Keys part of the order number or of an item's goods name;
+-- @ShopId an item's shop. Names (status, freight type, source) are in @Language. An order's ShopId is the shop of its
+-- items; HaveEvaluation counts its items not yet evaluated (the reader takes 0 as evaluated); nothing here records an
+-- order's cabinets, supplementary freight or free buy, so OutDate is NULL, SupplyFeightAmount 0 and IsFreeBuy 0;
+-- HaveAfterSale is left empty for the reader to set from the after-sale orders.
+CREATE PROCEDURE [dbo].[GetCustomerOrderList]
+    @OrderfldName nvarchar(10) = NULL,
+    @PageSize int,
+    @PageIndex int,
+    @OrderType int = 0,
+    @CustomerID bigint,
+    @FromDate nvarchar(30) = NULL,
+    @ToDate nvarchar(30) = NULL,
+    @CustomerOrderSourceId tinyint = NULL,
+    @Status tinyint = NULL,
+    @Language nvarchar(10) = NULL,
+    @CustomerOrderNo nvarchar(50) = NULL,
+    @Keys nvarchar(200) = NULL,
+    @ShopId nvarchar(20) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    CREATE TABLE #Page (OrderId bigint, RowNo int)
+    INSERT INTO #Page (OrderId, RowNo)
+    SELECT o.OrderId,
+           ROW_NUMBER() OVER (ORDER BY
+               CASE WHEN @OrderType = 1 AND @OrderfldName = '0' THEN o.OrderNo END,
+               CASE WHEN @OrderType <> 1 AND @OrderfldName = '0' THEN o.OrderNo END DESC,
+               CASE WHEN @OrderType = 1 AND @OrderfldName = '2' THEN o.TotalAmount END,
+               CASE WHEN @OrderType <> 1 AND @OrderfldName = '2' THEN o.TotalAmount END DESC,
+               CASE WHEN @OrderType = 1 AND @OrderfldName = '3' THEN CASE WHEN o.PayAuditOn IS NULL THEN 0 ELSE 1 END END,
+               CASE WHEN @OrderType <> 1 AND @OrderfldName = '3' THEN CASE WHEN o.PayAuditOn IS NULL THEN 0 ELSE 1 END END DESC,
+               CASE WHEN @OrderType = 1 AND @OrderfldName = '4' THEN o.PayAuditOn END,
+               CASE WHEN @OrderType <> 1 AND @OrderfldName = '4' THEN o.PayAuditOn END DESC,
+               CASE WHEN @OrderType = 1 AND @OrderfldName = '5' THEN o.Status END,
+               CASE WHEN @OrderType <> 1 AND @OrderfldName = '5' THEN o.Status END DESC,
+               CASE WHEN @OrderType = 1 THEN o.CreatedOn END,
+               CASE WHEN @OrderType <> 1 THEN o.CreatedOn END DESC,
+               o.OrderId DESC) AS RowNo
+    FROM trade.CustomerOrders o
+    WHERE o.CustomerId = @CustomerID AND o.DeletionStateCode = 0
+      AND (@FromDate IS NULL OR @FromDate = '' OR o.CreatedOn >= CAST(@FromDate AS datetime))
+      AND (@ToDate IS NULL OR @ToDate = '' OR o.CreatedOn < DATEADD(day, 1, CAST(@ToDate AS datetime)))
+      AND (@CustomerOrderSourceId IS NULL OR @CustomerOrderSourceId = 1 OR o.CustomerOrderSourceId = @CustomerOrderSourceId)
+      AND (@Status IS NULL OR o.Status = @Status)
+      AND (@CustomerOrderNo IS NULL OR @CustomerOrderNo = '' OR o.OrderNo LIKE '%' + @CustomerOrderNo + '%')
+      AND (@Keys IS NULL OR @Keys = '' OR o.OrderNo LIKE '%' + @Keys + '%'
+           OR EXISTS (SELECT 1 FROM trade.CustomerOrderItems k WHERE k.OrderId = o.OrderId AND k.GoodsName LIKE '%' + @Keys + '%'))
+      AND (@ShopId IS NULL OR @ShopId = '' OR EXISTS (SELECT 1 FROM trade.CustomerOrderItems s WHERE s.OrderId = o.OrderId AND s.ShopId = CAST(@ShopId AS bigint)))
+
+    SELECT o.OrderNo, o.OrderId AS OrderID, o.AssignedById, o.AssignedName, o.CustomerCurrencyCode, o.CreatedOn, o.CreateById,
+           o.CreateByName, o.ModifiedById, o.LabelMessage, o.ModifiedByName, o.ModifiedOn, o.UniqueId, o.ExchangeRate,
+           (SELECT SUM(f.Cn2CnActualFreight) FROM trade.CustomerOrder2Shops f WHERE f.OrderId = o.OrderId) AS Cn2CnActualFreight,
+           o.Country, o.CustomerCode, o.CustomerId, o.CustomerName,
+           (SELECT MAX(i.ShopId) FROM trade.CustomerOrderItems i WHERE i.OrderId = o.OrderId) AS ShopId,
+           CASE @Language WHEN 'EN' THEN t.EnName WHEN 'TH' THEN t.ThName WHEN 'KH' THEN t.KHName WHEN 'ID' THEN t.IdName WHEN 'VN' THEN t.VNName ELSE t.CnName END AS TransnationalFreightType,
+           (SELECT SUM(i.CN2THFreight) FROM trade.CustomerOrderItems i WHERE i.OrderId = o.OrderId) AS CN2THFreight,
+           o.TransnationalFreightDiscount, o.NativeLogisticsAmout,
+           CASE @Language WHEN 'EN' THEN s.EnName WHEN 'TH' THEN s.ThName WHEN 'KH' THEN s.KHName WHEN 'ID' THEN s.IdName WHEN 'VN' THEN s.VNName ELSE s.CnName END AS OrderStatus,
+           o.Status, o.PaymentTypeId, o.ReceiverName, o.Address, o.CityName, o.DistrictName, o.Postalcode, o.ProvinceName,
+           o.RegionName, o.Mobile, o.Phone, o.PurchasingSiteId,
+           (SELECT COUNT(*) FROM trade.CustomerOrderItems i WHERE i.OrderId = o.OrderId AND ISNULL(i.HaveEvaluation, 0) = 0) AS HaveEvaluation,
+           CAST(NULL AS datetime) AS OutDate, o.TotalAmountCurrencyCode, o.TotalPaymentCurrencyCode,
+           (SELECT SUM(i.Quantity) FROM trade.CustomerOrderItems i WHERE i.OrderId = o.OrderId) AS GoodsQuantity,
+           o.PaidAmountCurrencyCode, o.PaidAmount, o.CustomerRemark, CAST(0 AS decimal(18,4)) AS SupplyFeightAmount,
+           o.TotalAmount, o.TotalPayment,
+           (SELECT SUM(i.Price * i.Quantity) FROM trade.CustomerOrderItems i WHERE i.OrderId = o.OrderId) AS GoodsAmount,
+           o.CustomerOrderSourceId,
+           CASE @Language WHEN 'EN' THEN c.EnName WHEN 'TH' THEN c.ThName WHEN 'KH' THEN c.KHName WHEN 'ID' THEN c.IdName WHEN 'VN' THEN c.VNName ELSE c.CnName END AS CustomerOrderSourcesName,
+           CAST(0 AS bit) AS IsFreeBuy, N'' AS HaveAfterSale
+    FROM #Page p
+    INNER JOIN trade.CustomerOrders o ON o.OrderId = p.OrderId
+    LEFT JOIN DIC.MemberOrdersStatus s ON s.ID = o.Status
+    LEFT JOIN dic.TransnationalFreightTypes t ON t.ID = o.TransnationalFreightTypeId
+    LEFT JOIN DIC.CustomerOrderSources c ON c.ID = o.CustomerOrderSourceId
+    WHERE p.RowNo > (@PageIndex - 1) * @PageSize AND p.RowNo <= @PageIndex * @PageSize
+    ORDER BY p.RowNo
+
+    SELECT i.OrderId, i.ItemId, i.OutId AS OutID, i.GoodsURL, i.GoodsId AS GoodsID, i.GoodsName, i.OutSkuTitle,
+           ISNULL(i.MallId, 0) AS MallId, i.GoodsImgURL, i.Price, i.Quantity,
+           CASE @Language WHEN 'EN' THEN r.EnName WHEN 'TH' THEN r.ThName WHEN 'KH' THEN r.KHName WHEN 'ID' THEN r.IdName WHEN 'VN' THEN r.VNName ELSE r.CnName END AS FailureReasonTypeName,
+           CASE @Language WHEN 'EN' THEN s.EnName WHEN 'TH' THEN s.ThName WHEN 'KH' THEN s.KHName WHEN 'ID' THEN s.IdName WHEN 'VN' THEN s.VNName ELSE s.CnName END AS ItemStatus,
+           i.Status AS ItemStatusID, i.HaveEvaluation
+    FROM #Page p
+    INNER JOIN trade.CustomerOrderItems i ON i.OrderId = p.OrderId
+    LEFT JOIN DIC.MemberOrdersStatus s ON s.ID = i.Status
+    LEFT JOIN dbo.FailureReasonTypes r ON r.ID = i.FailureReasonTypeID
+    WHERE p.RowNo > (@PageIndex - 1) * @PageSize AND p.RowNo <= @PageIndex * @PageSize AND i.DeletionStateCode = 0
+    ORDER BY i.OrderId, i.ItemId
+
+    SELECT COUNT(*) AS Total FROM #Page
+
+    SELECT o.Status AS ID, COUNT(*) AS [Count]
+    FROM trade.CustomerOrders o
+    WHERE o.CustomerId = @CustomerID AND o.DeletionStateCode = 0
+    GROUP BY o.Status
+    ORDER BY o.Status
+
+    DROP TABLE #Page
+END
+GO
