@@ -992,5 +992,43 @@ namespace Erp.Tests
                 Assert.Equal(3, db.CustomerOrders.Single(o => o.OrderId == order.OrderId).PriorityDeliveringDay);
             }
         }
+
+        /// <summary>An order of the customer, made @days_ago days ago, with one item of the goods named.</summary>
+        string AddOrder(long customer_id, int days_ago, string goods)
+        {
+            SqlServerFixture.Configure("PelbeRex_SaleServiceEntities", sql.Entity("PelbeRex_SaleServiceModel")); // the list reads the orders' after-sale orders
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                string no = "OL" + Guid.NewGuid().ToString("N").Substring(0, 12);
+                var o = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrder>(x => { x.OrderNo = no; x.CustomerId = customer_id; x.CustomerName = "tp"; x.CreatedOn = DateTime.Now.AddDays(-days_ago); x.Status = 3; x.CustomerCurrencyCode = "THB"; x.ExchangeRate = 5; });
+                o.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.Quantity = 2; i.Price = 4; i.Status = 3; i.GoodsName = goods; }));
+                db.CustomerOrders.AddObject(o);
+                db.SaveChanges();
+                return no;
+            }
+        }
+
+        [Fact]
+        public void The_order_list_holds_the_signed_in_customers_orders_newest_first_by_page()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key), someone = SignIn(Guid.NewGuid().ToString("N"));
+            RegisterOrderServices();
+            string oldest = AddOrder(customer, 3, "cup"), middle = AddOrder(customer, 2, "pan"), newest = AddOrder(customer, 1, "hat");
+            AddOrder(someone, 0, "pot");
+            Func<string, JObject> page = index =>
+            {
+                string uniqueId = Guid.NewGuid().ToString();
+                string sign = Sign(("App_Key", appKey), ("UniqueId", uniqueId), ("Language", "EN"), ("page_size", "2"), ("page_index", index), ("sort_order", "0"),
+                    ("order_by", ""), ("date_from", ""), ("date_to", ""), ("order_sources", ""), ("status_id", ""), ("order_no", ""), ("keys", ""), ("shopid", ""));
+                return Send(new HttpRequestMessage(HttpMethod.Get, "api/Orders?app_key=" + appKey + "&page_size=2&page_index=" + index + "&language=EN&sort_order=0&sign=" + sign
+                    + "&uniqueid=" + uniqueId), key);
+            };
+
+            var first = page("1");
+            Assert.Equal(3, (int)first["TotalRecordsCount"]);
+            Assert.Equal(new[] { newest + ":hat", middle + ":pan" }, first["Orders"].Select(o => (string)o["OrderNo"] + ":" + (string)o["ResponseList"].Single()["Product"]).ToArray());
+            Assert.Equal(new[] { oldest }, page("2")["Orders"].Select(o => (string)o["OrderNo"]).ToArray());
+        }
     }
 }
