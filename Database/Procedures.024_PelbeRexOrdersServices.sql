@@ -40,14 +40,20 @@ BEGIN
 END
 GO
 
--- OrderService.GetCustomerOrderDetail: one customer order (of the customer, by its number) in five
--- result sets, in this order: the order with its status names and its logistics company; the
--- domestic freight of each shop; the items with their purchase, return and status names and the
--- weights freight is spread by; the cabinets the items were loaded into; the extra services.
--- This schema records no cabinets or extra services of an order, so those two sets come empty.
+-- OrderService.GetCustomerOrderDetail and 025's OrdersManage.GetCustomerOrder (the Orders API's order, which also passes
+-- @Language): one customer order (of the customer, by its number) in seven result sets, in this order: the order with its
+-- status names and its logistics company; the domestic freight of each shop; the items with their purchase, return and
+-- status names and the weights freight is spread by; the cabinets the items were loaded into; the extra services; the
+-- order's supplier; the couriers. Status, freight type and failure reason names are in @Language (Chinese when none is
+-- given); no payment type names are kept, so PaymentType is the id. This schema records no cabinets, extra services or
+-- couriers of an order, so those sets come empty; nor an order's insurance, purchase or VAT fees (0), warehouse address,
+-- payment deadline or free buy, whether an item reached the stock-out (0), an item's waiting type name, a freight
+-- difference's reason, or a supplier's contact and bank (empty). HaveEvaluation of the order
+-- counts its items not yet evaluated (025's reader takes 0 as evaluated); HaveAfterSale is left empty.
 CREATE PROCEDURE [dbo].[GetCustomerOrder]
     @CustomerId bigint,
-    @CustomerOrderNo nvarchar(50)
+    @CustomerOrderNo nvarchar(50),
+    @Language nvarchar(10) = NULL
 AS
 BEGIN
     SELECT o.OrderId, o.AssignedById, o.AssignedName, o.CreatedOn, o.CreateById, o.CreateByName,
@@ -58,13 +64,24 @@ BEGIN
            o.RegionName, o.Mobile, o.Phone, o.TotalAmount, o.ExchangeRate, o.TotalAmountCurrencyCode,
            o.TotalPayment, o.TotalPaymentCurrencyCode, o.PaidAmountCurrencyCode, o.PaidAmount,
            o.CustomerRemark AS OrderMemo, c.CompanyName, o.CustomerOrderSourceId, o.WebsiteId,
-           o.CustomerCurrencyCode
+           o.CustomerCurrencyCode,
+           (SELECT MAX(i.ShopId) FROM trade.CustomerOrderItems i WHERE i.OrderId = o.OrderId) AS ShopId,
+           o.PurchasingSiteId, o.LabelMessage, o.PayAuditOn,
+           CASE @Language WHEN 'EN' THEN s.EnName WHEN 'TH' THEN s.ThName WHEN 'KH' THEN s.KHName WHEN 'ID' THEN s.IdName WHEN 'VN' THEN s.VNName ELSE s.CnName END AS Status,
+           CAST(0 AS decimal(18,4)) AS InsuranceFees, CAST(0 AS decimal(18,4)) AS PurchaseFees, CAST(0 AS decimal(18,4)) AS VATFees,
+           (SELECT COUNT(*) FROM trade.CustomerOrderItems i WHERE i.OrderId = o.OrderId AND ISNULL(i.HaveEvaluation, 0) = 0) AS HaveEvaluation,
+           CASE @Language WHEN 'EN' THEN t.EnName WHEN 'TH' THEN t.ThName WHEN 'KH' THEN t.KHName WHEN 'ID' THEN t.IdName WHEN 'VN' THEN t.VNName ELSE t.CnName END AS TransnationalFreightType,
+           o.TransnationalFreightTypeId,
+           CAST(o.PaymentTypeId AS nvarchar(10)) AS PaymentType,
+           o.PaymentTypeId, N'' AS WarehouseAddress, CAST(NULL AS datetime) AS PaymentDeadline, CAST(0 AS bit) AS IsFreeBuy
     FROM trade.CustomerOrders o
     LEFT JOIN DIC.MemberOrdersStatus s ON s.ID = o.Status
     LEFT JOIN basic.Companies c ON c.CompanyId = o.NativeLogisticsCompanyId
+    LEFT JOIN dic.TransnationalFreightTypes t ON t.ID = o.TransnationalFreightTypeId
     WHERE o.CustomerId = @CustomerId AND o.OrderNo = @CustomerOrderNo
 
-    SELECT f.Cn2CnFreight, sh.ShopName, sh.Nick
+    SELECT f.Cn2CnFreight, sh.ShopName, sh.Nick, f.Cn2CnActualFreight, ISNULL(f.ShopId, 0) AS ShopID,
+           CAST(NULL AS decimal(18,4)) AS LocalActualAmount, N'' AS ReasonType
     FROM trade.CustomerOrder2Shops f
     INNER JOIN trade.CustomerOrders o ON o.OrderId = f.OrderId
     LEFT JOIN goods.Shops sh ON sh.ShopId = f.ShopId
@@ -82,20 +99,34 @@ BEGIN
            i.ChargedWeight, i.ChargedVolume, g.StandardWeight AS GoodWeight, ct.StandardWeight AS CategoryWeight,
            i.CustomerMemo, i.OutSkuTitle AS SkuTitle, i.Status AS GoodsStatusId, s.CnName AS CnStatusName,
            s.ThName AS ThStatusName, s.EnName AS EnStatusName, s.KHName AS KMStatusName, i.OutId, i.OutSkuId,
-           i.UniqueId, i.ProductUniqueId, i.ProductSkuUniqueId, i.IsNeedBox, i.FreightCalculateModeId
+           i.UniqueId, i.ProductUniqueId, i.ProductSkuUniqueId, i.IsNeedBox, i.FreightCalculateModeId,
+           CASE @Language WHEN 'EN' THEN s.EnName WHEN 'TH' THEN s.ThName WHEN 'KH' THEN s.KHName WHEN 'ID' THEN s.IdName WHEN 'VN' THEN s.VNName ELSE s.CnName END AS ItemStatus,
+           i.ShopId AS ShopID, ISNULL(i.MallId, 0) AS MallId, i.PurchaseServiceFees, i.Remark, i.RemarkImg,
+           0 AS IsArriveStockOut, i.CnPrice, i.LocalActualAmount,
+           CASE @Language WHEN 'EN' THEN r.EnName WHEN 'TH' THEN r.ThName WHEN 'KH' THEN r.KHName WHEN 'ID' THEN r.IdName WHEN 'VN' THEN r.VNName ELSE r.CnName END AS FailureReasonType,
+           i.WaitingType, N'' AS WaitingTypeName, N'' AS ReasonType, i.HaveEvaluation, N'' AS HaveAfterSale
     FROM trade.CustomerOrderItems i
     INNER JOIN trade.CustomerOrders o ON o.OrderId = i.OrderId
     LEFT JOIN DIC.MemberOrdersStatus s ON s.ID = i.Status
+    LEFT JOIN dbo.FailureReasonTypes r ON r.ID = i.FailureReasonTypeID
     LEFT JOIN dbo.Goods g ON g.GoodsId = i.GoodsId
     LEFT JOIN dbo.Categories ct ON ct.CategoryId = i.Category_CategoryId
     WHERE o.CustomerId = @CustomerId AND o.OrderNo = @CustomerOrderNo
     ORDER BY i.ItemId
 
-    SELECT i.ItemId AS itemid, N'' AS CabinetNo, NULL AS SynCabinetNoDate, 0 AS skuQuantity, 0 AS Quantity
+    SELECT i.ItemId AS itemid, N'' AS CabinetNo, NULL AS SynCabinetNoDate, 0 AS skuQuantity, 0 AS Quantity, NULL AS OutDate
     FROM trade.CustomerOrderItems i WHERE 1 = 0
 
     SELECT 0 AS QUANTITY, N'' AS ACCESSORIALSERVICENAME, CAST(0 AS decimal(18,4)) AS PRICE
     FROM trade.CustomerOrders o WHERE 1 = 0
+
+    SELECT su.SupplierId, o.CustomerId, su.SupplierName, N'' AS Email, N'' AS Tel, N'' AS Mobile, N'' AS Contact, N'' AS QQ,
+           N'' AS SKYPE, N'' AS BankAccountName, N'' AS BankName, N'' AS Subbranch, N'' AS BankAccount
+    FROM trade.CustomerOrders o
+    INNER JOIN dbo.Suppliers su ON su.SupplierId = o.SupplierId
+    WHERE o.CustomerId = @CustomerId AND o.OrderNo = @CustomerOrderNo
+
+    SELECT o.OrderId FROM trade.CustomerOrders o WHERE 1 = 0
 END
 GO
 

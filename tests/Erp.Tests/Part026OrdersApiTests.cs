@@ -1001,7 +1001,7 @@ namespace Erp.Tests
             {
                 string no = "OL" + Guid.NewGuid().ToString("N").Substring(0, 12);
                 var o = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrder>(x => { x.OrderNo = no; x.CustomerId = customer_id; x.CustomerName = "tp"; x.CreatedOn = DateTime.Now.AddDays(-days_ago); x.Status = 3; x.CustomerCurrencyCode = "THB"; x.ExchangeRate = 5; });
-                o.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.Quantity = 2; i.Price = 4; i.Status = 3; i.GoodsName = goods; }));
+                o.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.Quantity = 2; i.Price = 4; i.Status = 3; i.GoodsName = goods; i.ChargedWeight = 0.5m; }));
                 db.CustomerOrders.AddObject(o);
                 db.SaveChanges();
                 return no;
@@ -1029,6 +1029,28 @@ namespace Erp.Tests
             Assert.Equal(3, (int)first["TotalRecordsCount"]);
             Assert.Equal(new[] { newest + ":hat", middle + ":pan" }, first["Orders"].Select(o => (string)o["OrderNo"] + ":" + (string)o["ResponseList"].Single()["Product"]).ToArray());
             Assert.Equal(new[] { oldest }, page("2")["Orders"].Select(o => (string)o["OrderNo"]).ToArray());
+        }
+
+        [Fact]
+        public void One_order_is_answered_with_its_items_to_its_customer_only()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key), someone = SignIn(Guid.NewGuid().ToString("N"));
+            RegisterOrderServices();
+            Mellatec.Basic.Services.Register.ServiceRegister.Do(); // the basic services, which the order reads its rate from
+            string mine = AddOrder(customer, 1, "cup"), theirs = AddOrder(someone, 1, "pot");
+            Func<string, JObject> get = no =>
+            {
+                string uniqueId = Guid.NewGuid().ToString();
+                string sign = Sign(("App_Key", appKey), ("UniqueId", uniqueId), ("Language", "EN"), ("order_no", no));
+                return Send(new HttpRequestMessage(HttpMethod.Get, "api/Orders?app_key=" + appKey + "&order_no=" + no + "&language=EN&sign=" + sign + "&uniqueid=" + uniqueId), key);
+            };
+
+            var order = get(mine)["CustomerOrder"];
+            Assert.Equal(mine, (string)order["OrderNo"]);
+            Assert.Equal(new[] { "cup:2" }, order["ResponseList"].Select(o => (string)o["Product"] + ":" + (int)o["Quantity"]).ToArray());
+            Assert.Equal(8m, (decimal)order["ItemsTotalAmount"]);
+            Assert.Equal("400.177.51", (string)get(theirs)["ErrCode"]); // the order does not exist for this customer
         }
     }
 }
