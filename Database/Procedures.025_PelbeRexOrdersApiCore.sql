@@ -647,3 +647,61 @@ BEGIN
     DROP TABLE #Page
 END
 GO
+
+-- OrdersManage.GetCanReturnOrders (CanReturnOrderController's list: the delivered orders a return can be asked on): a
+-- page of 20 (as the return list's) of the customer's orders, not deleted, newest first (table 0: OrderId, OrderNo,
+-- CreatedOn), the items of those orders that can still be returned (table 1), and how many orders match (table 2). An
+-- item can be returned when it is delivered (at or past POST, 180, as ConfirmReceipt counts it, and not refunded, 190),
+-- has a quantity, and not all of it was asked back already (CreateReturnOrder refuses that); an order is listed when
+-- one of its items can. @KeyWord matches part of the order number or of a goods name; @FromDate and @ToDate bound the
+-- order's creation date.
+CREATE PROCEDURE [dbo].[GetCanReturnOrderList]
+    @PageIndex nvarchar(10) = NULL,
+    @CustomerID bigint,
+    @FromDate nvarchar(30) = NULL,
+    @ToDate nvarchar(30) = NULL,
+    @KeyWord nvarchar(100) = NULL,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    DECLARE @Page int = 1
+    IF @PageIndex IS NOT NULL AND @PageIndex <> '' SET @Page = CAST(@PageIndex AS int)
+    IF @Page < 1 SET @Page = 1
+    CREATE TABLE #Items (ItemId bigint, OrderId bigint)
+    INSERT INTO #Items (ItemId, OrderId)
+    SELECT i.ItemId, i.OrderId
+    FROM trade.CustomerOrderItems i
+    JOIN trade.CustomerOrders o ON o.OrderId = i.OrderId
+    WHERE o.CustomerId = @CustomerID AND o.DeletionStateCode = 0 AND i.DeletionStateCode = 0
+      AND i.Quantity > 0 AND i.Status >= 180 AND i.Status <> 190
+      AND i.Quantity > ISNULL((SELECT SUM(ri.ReturnQuantity) FROM trade.ReturnOrderItems ri JOIN trade.ReturnOrders r ON r.ReturnOrderId = ri.ReturnOrderId
+                               WHERE ri.CustomerOrderItemId = i.ItemId AND r.DeletionStateCode = 0), 0)
+      AND (@KeyWord IS NULL OR @KeyWord = '' OR o.OrderNo LIKE '%' + @KeyWord + '%'
+           OR EXISTS (SELECT 1 FROM trade.CustomerOrderItems k WHERE k.OrderId = o.OrderId AND k.GoodsName LIKE '%' + @KeyWord + '%'))
+      AND (@FromDate IS NULL OR @FromDate = '' OR o.CreatedOn >= CAST(@FromDate AS datetime))
+      AND (@ToDate IS NULL OR @ToDate = '' OR o.CreatedOn < DATEADD(day, 1, CAST(@ToDate AS datetime)))
+
+    CREATE TABLE #Page (OrderId bigint, RowNo int)
+    INSERT INTO #Page (OrderId, RowNo)
+    SELECT o.OrderId, ROW_NUMBER() OVER (ORDER BY o.CreatedOn DESC, o.OrderId DESC)
+    FROM trade.CustomerOrders o
+    WHERE o.OrderId IN (SELECT OrderId FROM #Items)
+
+    SELECT o.OrderId, o.OrderNo, o.CreatedOn
+    FROM #Page p JOIN trade.CustomerOrders o ON o.OrderId = p.OrderId
+    WHERE p.RowNo > (@Page - 1) * 20 AND p.RowNo <= @Page * 20
+    ORDER BY p.RowNo
+
+    SELECT i.OrderId, i.ItemId, i.GoodsURL, i.GoodsName, i.GoodsImgURL, i.Price, ISNULL(i.PurchaseServiceFees, 0) AS PurchaseServiceFees, i.Quantity
+    FROM #Page p
+    JOIN #Items x ON x.OrderId = p.OrderId
+    JOIN trade.CustomerOrderItems i ON i.ItemId = x.ItemId
+    WHERE p.RowNo > (@Page - 1) * 20 AND p.RowNo <= @Page * 20
+    ORDER BY i.OrderId, i.ItemId
+
+    SELECT COUNT(*) AS Total FROM #Page
+
+    DROP TABLE #Page
+    DROP TABLE #Items
+END
+GO

@@ -1052,5 +1052,32 @@ namespace Erp.Tests
             Assert.Equal(8m, (decimal)order["ItemsTotalAmount"]);
             Assert.Equal("400.177.51", (string)get(theirs)["ErrCode"]); // the order does not exist for this customer
         }
+
+        [Fact]
+        public void The_orders_that_can_be_returned_are_the_customers_delivered_ones_with_their_delivered_items()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key), someone = SignIn(Guid.NewGuid().ToString("N"));
+            var delivered = AddOrder(customer, 10, 180, 2, 180, 3);
+            AddOrder(customer, 10, 3, 2, 3);
+            AddOrder(someone, 10, 180, 2, 180);
+            long deliveredItem;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                deliveredItem = db.CustomerOrderItems.Single(i => i.OrderId == delivered.OrderId && i.Status == 180).ItemId;
+            }
+            string uniqueId = Guid.NewGuid().ToString();
+            string sign = Sign(("App_Key", appKey), ("ApiName", "api/CanReturnOrder/"), ("TypeID", "0"), ("page_index", "1"), ("keyword", ""),
+                ("UniqueId", uniqueId), ("Language", "EN"));
+
+            var list = Send(new HttpRequestMessage(HttpMethod.Get, "api/CanReturnOrder?app_key=" + appKey + "&page_index=1&date_from=&date_to=&uniqueid=" + uniqueId
+                + "&sign=" + sign + "&language=EN"), key);
+
+            Assert.Equal(1, (int)list["TotalRecordsCount"]);
+            var order = list["Orders"].Single();
+            Assert.Equal(delivered.OrderNo, (string)order["OrderNo"]);
+            Assert.Equal(new[] { deliveredItem }, order["ResponseList"].Select(o => (long)o["ItemId"]).ToArray());
+        }
     }
 }
