@@ -1079,5 +1079,27 @@ namespace Erp.Tests
             Assert.Equal(delivered.OrderNo, (string)order["OrderNo"]);
             Assert.Equal(new[] { deliveredItem }, order["ResponseList"].Select(o => (long)o["ItemId"]).ToArray());
         }
+
+        [Fact]
+        public void The_supplementary_freight_view_of_an_order_holds_only_its_items_in_the_warehouse()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            RegisterOrderServices();
+            Mellatec.Basic.Services.Register.ServiceRegister.Do();
+            string no = AddOrder(customer, 1, "cup");
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var row = db.CustomerOrders.Single(o => o.OrderNo == no);
+                row.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.Quantity = 1; i.Price = 6; i.Status = 8; i.GoodsName = "lamp"; i.ChargedWeight = 1m; }));
+                db.SaveChanges();
+            }
+            string uniqueId = Guid.NewGuid().ToString();
+            string sign = Sign(("App_Key", appKey), ("UniqueId", uniqueId), ("Language", "EN"), ("OrderNo", no));
+
+            var order = Send(new HttpRequestMessage(HttpMethod.Get, "api/SupplyFeight?App_Key=" + appKey + "&OrderNo=" + no + "&Language=EN&Sign=" + sign + "&UniqueId=" + uniqueId), key)["CustomerOrder"];
+
+            Assert.Equal(new[] { "lamp" }, order["ResponseList"].Select(o => (string)o["Product"]).ToArray());
+        }
     }
 }
