@@ -705,3 +705,21 @@ BEGIN
     DROP TABLE #Items
 END
 GO
+
+-- OrdersManage.GetPackageTraces (PackageTracesController) and 027's GetTransportPackageTraces report: the traces of the
+-- transport packages of an express number (the packages' ExpressNo), newest first: when (OperationTime), the
+-- package's warehouse (WareHouseName) and what happened (typeName: the trace's type, dbo.TrackTypes, whose names are
+-- kept nowhere here, so the id).
+CREATE PROCEDURE [dbo].[SDP_GetTransportPackageTraces]
+    @ExpressNo nvarchar(100),
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT t.OperationTime, w.WareHouseName, CAST(t.TypeId AS nvarchar(10)) AS typeName
+    FROM dbo.TransportPackageTraces t
+    JOIN dbo.TransportPackages p ON p.UniqueId = t.PackageId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = p.WarehouseId
+    WHERE p.ExpressNo = @ExpressNo
+    ORDER BY t.OperationTime DESC
+END
+GO

@@ -1101,5 +1101,30 @@ namespace Erp.Tests
 
             Assert.Equal(new[] { "lamp" }, order["ResponseList"].Select(o => (string)o["Product"]).ToArray());
         }
+
+        [Fact]
+        public void A_packages_traces_are_answered_newest_first_by_its_express_number()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            RegisterOrderServices();
+            string expressNo = "PT" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Guid package = AddPackage(customer, expressNo, 1);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                foreach (var trace in new[] { (Type: (byte)1, On: new DateTime(2026, 3, 1, 9, 30, 0)), (Type: (byte)2, On: new DateTime(2026, 3, 2, 17, 5, 0)) })
+                {
+                    db.TransportPackageTraces.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransportPackageTrace>(t => { t.ID = Guid.NewGuid(); t.PackageId = package; t.TypeId = trace.Type; t.OperationTime = trace.On; }));
+                }
+                db.SaveChanges();
+            }
+            string uniqueId = Guid.NewGuid().ToString();
+            string sign = Sign(("App_Key", appKey), ("ApiName", "api/PackageTraces/"), ("UniqueId", uniqueId), ("Language", "EN"), ("ExpressNo", expressNo));
+
+            var traces = Send(new HttpRequestMessage(HttpMethod.Get, "api/PackageTraces?app_key=" + appKey + "&expressNo=" + expressNo + "&language=EN&sign=" + sign + "&uniqueid=" + uniqueId), key)["Traces"];
+
+            Assert.Equal(new[] { "2026-03-02 17:05:00 2", "2026-03-01 09:30:00 1" },
+                traces.Select(t => (string)t["OperationDate"] + " " + (string)t["OperationTime"] + " " + (string)t["TraceMessage"]).ToArray());
+        }
     }
 }
