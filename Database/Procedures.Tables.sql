@@ -132,3 +132,32 @@ CREATE TABLE [dbo].[ClaimUnownedPackagePics] (
 CONSTRAINT [PK_ClaimUnownedPackagePics] PRIMARY KEY ([Id])
 )
 GO
+-- The sensitive keywords of declared goods names and descriptions, and the HS codes that keep their own list of them
+-- (024 HSCodeService.CleanDescription's given SQL: an HS code with links takes only its linked keywords, else all that
+-- are not deleted).
+CREATE TABLE [basic].[HSKeywordFiltering] (
+[Id] uniqueidentifier NOT NULL,
+[Keyword] nvarchar(200) NOT NULL,
+[FilterType] int NOT NULL,
+[FieldType] tinyint NOT NULL,
+[SpecifyAttributes] nvarchar(200) NULL,
+[DeletedOn] datetime NULL,
+CONSTRAINT [PK_HSKeywordFiltering] PRIMARY KEY ([Id])
+)
+GO
+CREATE TABLE [basic].[HSCode2Filterings] (
+[HSCodeId] uniqueidentifier NOT NULL,
+[FilterId] uniqueidentifier NOT NULL,
+CONSTRAINT [PK_HSCode2Filterings] PRIMARY KEY ([HSCodeId], [FilterId])
+)
+GO
+-- The customer orders left unpaid that 021's SystemPayUnOrderWorker pays from the customer's balance, one by one in
+-- order-number order, and marks paid (PayOn) (its given SQL).
+CREATE TABLE [dbo].[UnPayOrderTemp] (
+[UniqueId] uniqueidentifier NOT NULL,
+[CustomerId] bigint NOT NULL,
+[OrderNo] nvarchar(50) NOT NULL,
+[PayOn] datetime NULL,
+CONSTRAINT [PK_UnPayOrderTemp] PRIMARY KEY ([UniqueId])
+)
+GO
