@@ -591,9 +591,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Guid RouteId
+        public Nullable<global::System.Guid> RouteId
         {
             get
             {
@@ -608,8 +608,8 @@ namespace Mellatec.Data.SqlClient
                 OnRouteIdChanged();
             }
         }
-        private global::System.Guid _RouteId;
-        partial void OnRouteIdChanging(global::System.Guid value);
+        private Nullable<global::System.Guid> _RouteId;
+        partial void OnRouteIdChanging(Nullable<global::System.Guid> value);
         partial void OnRouteIdChanged();
 
         /// <summary>

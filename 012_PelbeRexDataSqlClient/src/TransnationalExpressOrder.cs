@@ -929,9 +929,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Guid RecordId
+        public global::System.Nullable<global::System.Guid> RecordId
         {
             get
             {
@@ -944,7 +944,7 @@ namespace Mellatec.Data.SqlClient
                 ReportPropertyChanged("RecordId");
             }
         }
-        private global::System.Guid _RecordId;
+        private global::System.Nullable<global::System.Guid> _RecordId;
 
         /// <summary>
         /// No Metadata Documentation available.

@@ -11,6 +11,7 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Web;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;
+using Warehouse = Mellatec.Data.SqlClient.Warehouse;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
