@@ -8,6 +8,7 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Framework.Entities;
 using Mellatec.Web.UI.Pages;
 using System.Data.SqlClient;
+using Warehouse = Mellatec.Data.Passport.SqlClient.Warehouse;
 
 namespace PelbeRex.Wms.Abroad.Web.Package
 {
@@ -117,7 +118,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                 }
                 using (ErpEntities entities = new ErpEntities())
                 {
-                    int tempParcelType = int.Parse(ddlSource.SelectedValue);
+                    byte tempParcelType = byte.Parse(ddlSource.SelectedValue);
                     // A duplicate is the same number together with the same parcel source, so one
                     // number may exist once per source.
                     EndParcel tempItem = entities.EndParcels.FirstOrDefault(m => m.BigBagID == txtNumberNo.Text.Trim() && m.ParcelType == tempParcelType);
@@ -207,7 +208,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                         new
                         {
                             Name = GetText("中国包裹"),
-                            Id = (byte)1
+                            Id = 1
                         }
                         );
                 }
