@@ -121,7 +121,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                                     // Test, the state a hold sets. For a box that is still held
                                     // this finds nothing and the code below throws.
                                     var exitBoxs = from p in db.StockOutBoxes
-                                                   where boxNos.Contains(p.BoxSerialNo) && (p.DeletionStateCode == DeletionStateCode.Normal && p.TargetWarehouseId == null)
+                                                   where boxNos.Contains(p.BoxSerialNo) && (p.DeletionStateCode == (byte)Mellatec.Api.DeletionStateCode.Normal && p.TargetWarehouseId == null)
                                                    select p;
                                     if (exitBoxs.Count() == 0)
                                     {
@@ -133,7 +133,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                                         // Restores the state that placing the hold changed to
                                         // Test; the hold remark and any raised freight stay as
                                         // they are.
-                                        item.DeletionStateCode = DeletionStateCode.Normal;
+                                        item.DeletionStateCode = (byte)Mellatec.Api.DeletionStateCode.Normal;
                                         item.ModifiedById = this.User.UserId;
                                         item.ModifiedByName = this.User.NativeName;
                                         item.ModifiedOn = DateTime.Now;

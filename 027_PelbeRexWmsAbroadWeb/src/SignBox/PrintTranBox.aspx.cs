@@ -43,7 +43,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         void checkWare()
         {
             int wareid = ddlWarehouse.SelectedWarehouseId;
-            wareid.CheckWarehouse();
+            PublicMethod.CheckWarehouse(wareid);
         }
         /// <summary>
         /// Resolves a scanned box number to a stock-out box in the selected warehouse, or to an
@@ -83,13 +83,13 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         }
                     }
 
-                    var storageBox = context.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == boxSerialNo && p.DeletionStateCode == DeletionStateCode.Nomarl && p.WarehouseId == wareId);
+                    var storageBox = context.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == boxSerialNo && p.DeletionStateCode == (byte)Mellatec.Api.DeletionStateCode.Normal && p.WarehouseId == wareId);
                     if (storageBox == null) //这个箱子号在当前操作仓库下不存在， 要判断它是否存在于其他仓库
                     {
                         // Falls back to a box in any warehouse with no target warehouse. It is
                         // accepted only when it has a transfer warehouse; otherwise the error
                         // names its owning warehouse.
-                        StockOutBox otherBox = context.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == boxSerialNo && p.DeletionStateCode == DeletionStateCode.Nomarl && p.TargetWarehouseId==null);
+                        StockOutBox otherBox = context.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == boxSerialNo && p.DeletionStateCode == (byte)Mellatec.Api.DeletionStateCode.Normal && p.TargetWarehouseId==null);
                         if (otherBox != null)
                         {
                             boxNo = otherBox.BoxSerialNo;
