@@ -96,6 +96,22 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             }
         }
 
+		/// <summary>
+		/// Shows the transfer load's serial number and lists its fee rows (CarRecord2FinanceDetails of the load
+		/// record the RecordId query value names), in the order they were added.
+		/// </summary>
+		private void BindData()
+		{
+			Guid recordId = Guid.Parse(Request.QueryString["RecordId"]);
+			using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+			{
+				var record = db.AbroadTransferLoadCarRecords.FirstOrDefault(p => p.UniqueId == recordId);
+				this.labOrderNo.Text = record == null ? string.Empty : record.SerialNo;
+				this.rptList.DataSource = db.CarRecord2FinanceDetails.Where(p => p.RecordId == recordId).OrderBy(p => p.OperationTime).ToList();
+				this.rptList.DataBind();
+			}
+		}
+
 		protected void rptList_ItemDataBound(object sender, RepeaterItemEventArgs e)
 		{
 			
