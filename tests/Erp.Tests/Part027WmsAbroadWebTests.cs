@@ -317,5 +317,43 @@ namespace Erp.Tests
                 Assert.Equal(ware + 1, Convert.ToInt32(Scalar(c, "SELECT ActualWarehouseId FROM [dbo].[AbnormalOperationRecords] WHERE DocumentNo = @p0 AND WarehouseId = @p1", other, ware)));
             }
         }
+            [Fact]
+        public void TransferCarFeeItemList_adds_a_fee_to_a_transfer_load_and_refuses_staff_without_its_right()
+        {
+            string name = NewStaff(80); // 80: the transfer-load fee page's right
+            Guid record = Guid.NewGuid();
+            string serial = "TL" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                Execute(c, "INSERT INTO [dbo].[AbroadTransferLoadCarRecords] (UniqueId, SerialNo, CarTypeId, CarUniqueId, CreatedById, CreatedByName, CreatedOn, DeliveryById, ModifiedById, ModifiedByName, ModifiedOn, RouteId, StatuId, WarehouseId) VALUES (@p0, @p1, 1, @p2, 1, N'', @p3, 1, 1, N'', @p3, @p4, 1, 1)",
+                    record, serial, Guid.NewGuid(), now, Guid.NewGuid());
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[FeeItems] WHERE FeeItemId = 12")) == 0)
+                    Execute(c, "INSERT INTO [dbo].[FeeItems] (FeeItemId, FeeItemName, DeletionStateCode, UniqueId) VALUES (12, N'Load fee', 0, @p0)", Guid.NewGuid());
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string html = Read(Send("SignBox/TransferCarFeeItemList.aspx?RecordId=" + record, cookies));
+            Assert.Contains(serial, html);
+            html = Read(Send("SignBox/TransferCarFeeItemList.aspx?RecordId=" + record, cookies,
+                "__VIEWSTATE=" + Uri.EscapeDataString(Hidden(html, "__VIEWSTATE")) + "&__EVENTVALIDATION=" + Uri.EscapeDataString(Hidden(html, "__EVENTVALIDATION")) +
+                "&" + Uri.EscapeDataString(Field(html, "ddlFeeItem")) + "=12&" + Uri.EscapeDataString(Field(html, "txtAmount")) + "=50&" + Uri.EscapeDataString(Field(html, "btnSave")) + "=save"));
+            Assert.Contains("添加费用成功", html);
+            using (var c = sql.Open())
+                Assert.Equal(50m, Convert.ToDecimal(Scalar(c, "SELECT Credit FROM [dbo].[CarRecord2FinanceDetails] WHERE RecordId = @p0 AND FeeItem = 12", record)));
+
+            // Staff without the right are refused the page: it names the right and shows nothing of the load.
+            var others = new CookieContainer();
+            SignIn(others, NewStaff(), "secret", out answer);
+            answer.Close();
+            answer = Send("SignBox/TransferCarFeeItemList.aspx?RecordId=" + record, others);
+            Assert.NotEqual(HttpStatusCode.OK, answer.StatusCode);
+            html = Read(answer);
+            Assert.Contains("您没有此操作的权限 (80)", html);
+            Assert.DoesNotContain(serial, html);
+        }
     }
 }
