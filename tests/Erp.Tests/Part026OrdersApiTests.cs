@@ -35,6 +35,7 @@ namespace Erp.Tests
             ExeConfiguration.Keep();
             SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
             SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
+            SqlServerFixture.Configure("PelbeRex_SellersEntities", sql.Entity("PelbeRex_SellersModel"));
             Execute("INSERT INTO [SSO].[FrontWebsites] (WebsiteName, HomePage, AppKey, AppSecret, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, "
                 + "CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) "
                 + "VALUES ('Shop', 'http://shop', @key, @secret, 'KH', 'USD', 1, GETDATE(), 'test', 1, GETDATE(), 'test', 0, NEWID(), 1)",
@@ -308,6 +309,36 @@ namespace Erp.Tests
             body["Sign"] = Sign(body.Properties().Where(o => o.Value.Type != JTokenType.Null && o.Value.Type != JTokenType.Array && o.Value.Type != JTokenType.Object)
                 .Select(o => (o.Name, o.Value.Type == JTokenType.Boolean ? ((bool)o.Value ? "true" : "false") : (string)o.Value)).ToArray());
             return Send(new HttpRequestMessage(HttpMethod.Post, path) { Content = new StringContent(body.ToString(), Encoding.UTF8, "application/json") }, session_key);
+        }
+
+        [Fact]
+        public void Outbound_stocks_out_the_items_the_warehouse_holds_enough_of_and_takes_them_from_the_stock()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            SignIn(key);
+            PelbeRex.Orders.Services.Register.ServiceRegister.Do(); // the order service, as the program's start registers it
+            Guid product = Guid.NewGuid(), sku = Guid.NewGuid(), order = Guid.NewGuid();
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var o = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrder>(x => { x.OrderNo = "OB" + key.Substring(0, 10); x.UniqueId = order; x.WarehouseId = 7; x.CustomerName = "tp"; });
+                o.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.ProductUniqueId = product; i.ProductSkuUniqueId = sku; i.Quantity = 2; i.Status = 13; i.GoodsName = "Shirt"; }));
+                o.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.ProductUniqueId = Guid.NewGuid(); i.Quantity = 2; i.Status = 13; i.GoodsName = "Hat"; }));
+                db.CustomerOrders.AddObject(o);
+                db.ProductStocks.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.ProductStock>(x => { x.ProductUniqueId = product; x.SkuID = sku; x.WarehouseId = 7; x.StockQuantity = 5; }));
+                db.SaveChanges();
+            }
+
+            string sign = Sign(("App_Key", appKey), ("OrderUniqueId", order.ToString()));
+            var answer = Send(new HttpRequestMessage(HttpMethod.Get, "api/Outbound?App_Key=" + appKey + "&OrderUniqueId=" + order + "&Sign=" + sign), key);
+
+            Assert.True(answer["ErrCode"] == null || answer["ErrCode"].Type == JTokenType.Null, answer.ToString());
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal(3, db.ProductStocks.Single(x => x.ProductUniqueId == product).StockQuantity);
+                var record = db.OutOfStorageRecords.Single(x => x.ProductUniqueId == product);
+                Assert.Equal(sku, record.SkuID);
+                Assert.Equal("OB" + key.Substring(0, 10), db.StockOutNotices.Single(x => x.NoticeID == record.NoticeID).OrderNo);
+            }
         }
 
         [Fact]
@@ -661,6 +692,305 @@ namespace Erp.Tests
             Assert.Equal(new[] { "mine" }, list["Data"].Select(o => (string)o["PackageName"]).ToArray());
             Assert.Equal(new[] { "PK-1" }, usage["Details"].Select(o => (string)o["ExpressNo"]).ToArray());
             Assert.False(refused.IsSuccessStatusCode);
+        }
+
+        // A customer order of the customer from the source, in the status, paid by the payment type, with one item per status given.
+        Mellatec.Data.SqlClient.CustomerOrder AddOrder(long customer_id, byte source_id, byte status, byte payment_type_id, params byte[] item_statuses)
+        {
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var order = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrder>(o =>
+                {
+                    o.OrderNo = "CO" + Guid.NewGuid().ToString("N").Substring(0, 10);
+                    o.CustomerId = customer_id;
+                    o.CustomerName = "tp";
+                    o.CustomerOrderSourceId = source_id;
+                    o.Status = status;
+                    o.PaymentTypeId = payment_type_id;
+                    o.PaidAmount = 0m;
+                });
+                foreach (var s in item_statuses)
+                {
+                    order.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.Quantity = 1; i.Status = s; i.GoodsName = "Shirt"; }));
+                }
+                db.CustomerOrders.AddObject(order);
+                db.SaveChanges();
+                return order;
+            }
+        }
+
+        // The services OrdersManage takes, as the program's start registers them.
+        static void RegisterOrderServices()
+        {
+            PelbeRex.Orders.Services.Register.ServiceRegister.Do();
+            Mellatec.Mall.Service.Register.ServiceRegister.Do();
+        }
+
+        JObject Cancel(string session_key, long order_id)
+        {
+            string uniqueId = Guid.NewGuid().ToString(), orderId = order_id.ToString();
+            string sign = Sign(("App_Key", appKey), ("OrderID", orderId), ("CancelReasonTypeID", "3"), ("UniqueId", uniqueId), ("Language", "EN"));
+            return Send(new HttpRequestMessage(HttpMethod.Get, "api/CancelOrder?app_key=" + appKey + "&uniqueid=" + uniqueId + "&sign=" + sign + "&orderid=" + orderId
+                + "&cancelreasonTypeID=3&language=EN"), session_key);
+        }
+
+        [Fact]
+        public void A_customer_cancels_an_unpaid_order_but_not_a_shipped_flash_sale_order_paid_online()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var open = AddOrder(customer, 10, 1, 2, 1);
+            var shipped = AddOrder(customer, (byte)Mellatec.Api.Enums.CustomerOrderSources.MiaoSha, 13, 1, 180);
+
+            var cancelled = Cancel(key, open.OrderId);
+            var refused = Cancel(key, shipped.OrderId);
+
+            Assert.Null((string)cancelled["ErrCode"]);
+            Assert.Equal("500", (string)refused["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal(99, db.CustomerOrders.Single(o => o.OrderId == open.OrderId).Status);
+                Assert.Equal(13, db.CustomerOrders.Single(o => o.OrderId == shipped.OrderId).Status);
+            }
+        }
+
+        [Fact]
+        public void A_customer_confirms_receipt_of_a_delivered_order_but_not_of_one_still_on_its_way()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var delivered = AddOrder(customer, 10, 180, 2, 180, 180);
+            var onItsWay = AddOrder(customer, 10, 30, 2, 180, 30);
+            Func<long, JObject> confirm = id =>
+            {
+                string uniqueId = Guid.NewGuid().ToString();
+                string sign = Sign(("App_Key", appKey), ("OrderId", id.ToString()), ("UniqueId", uniqueId), ("Language", "EN"));
+                return Send(new HttpRequestMessage(HttpMethod.Get, "api/ConfirmOrder?app_key=" + appKey + "&uniqueid=" + uniqueId + "&sign=" + sign + "&orderid=" + id + "&language=EN"), key);
+            };
+
+            var confirmed = confirm(delivered.OrderId);
+            confirm(onItsWay.OrderId);
+
+            Assert.Equal(delivered.OrderNo, (string)confirmed["Order"]["OrderNo"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var order = db.CustomerOrders.Single(o => o.OrderId == delivered.OrderId);
+                Assert.Equal(200, order.Status);
+                Assert.NotNull(order.orderConfirmOn);
+                Assert.All(db.CustomerOrderItems.Where(i => i.OrderId == delivered.OrderId).ToList(), i => Assert.Equal(200, i.Status));
+                Assert.Equal(new byte[] { 180, 30 }, db.CustomerOrderItems.Where(i => i.OrderId == onItsWay.OrderId).OrderByDescending(i => i.Status).Select(i => i.Status).ToArray());
+                Assert.Equal(30, db.CustomerOrders.Single(o => o.OrderId == onItsWay.OrderId).Status);
+            }
+        }
+
+        [Fact]
+        public void A_customer_changes_the_freight_type_of_an_order_not_yet_at_the_warehouse_only()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var open = AddOrder(customer, 10, 1, 2, 1);
+            var late = AddOrder(customer, 10, 160, 2, 160);
+            Func<long, JObject> change = id => Send(new HttpRequestMessage(HttpMethod.Post, "api/ChangeTranFreightType")
+            {
+                Content = new StringContent(new JObject { ["OrderId"] = id, ["TransportationType"] = 3, ["Language"] = "EN" }.ToString(), Encoding.UTF8, "application/json")
+            }, key);
+
+            change(open.OrderId);
+            var refused = change(late.OrderId);
+
+            Assert.Equal("100.152.30", (string)refused["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal(3, db.CustomerOrders.Single(o => o.OrderId == open.OrderId).TransnationalFreightTypeId);
+                Assert.Equal(new[] { "3" }, db.CustomerOrderTraces.Where(t => t.OrderId == open.OrderId && t.OrderTraceMessageFormatId == 663).Select(t => t.Param4).ToArray());
+                Assert.NotEqual(3, db.CustomerOrders.Single(o => o.OrderId == late.OrderId).TransnationalFreightTypeId);
+            }
+        }
+
+        [Fact]
+        public void A_customer_sets_an_orders_label_message_of_at_most_20_characters_and_clears_it()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var order = AddOrder(customer, 10, 1, 2, 1);
+            Func<string, JObject> label = text => Post("api/CreateLabelFees", key, new JObject { ["OrderID"] = order.OrderId, ["LabelMessage"] = text, ["Language"] = "EN", ["UniqueId"] = Guid.Empty.ToString() });
+
+            var refused = label(new string('x', 21));
+            var labelled = label("FRAGILE");
+
+            Assert.Equal("300.255.6", (string)refused["ErrCode"]);
+            Assert.Equal(order.OrderNo, (string)labelled["CustomerOrder"]["OrderNo"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal("FRAGILE", db.CustomerOrders.Single(o => o.OrderId == order.OrderId).LabelMessage);
+            }
+
+            string uniqueId = Guid.NewGuid().ToString();
+            string sign = Sign(("ApiName", "api/CreateLabelFees/"), ("App_Key", appKey), ("OrderID", order.OrderId.ToString()), ("UniqueId", uniqueId), ("Language", "EN"));
+            Send(new HttpRequestMessage(HttpMethod.Get, "api/CreateLabelFees?app_key=" + appKey + "&orderId=" + order.OrderId + "&uniqueid=" + uniqueId + "&sign=" + sign + "&language=EN"), key);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Null(db.CustomerOrders.Single(o => o.OrderId == order.OrderId).LabelMessage);
+            }
+        }
+
+        [Fact]
+        public void A_customer_returns_an_order_item_once_for_its_whole_quantity()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var order = AddOrder(customer, 10, 180, 2, 180);
+            long itemId;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var row = db.CustomerOrders.Single(o => o.OrderId == order.OrderId);
+                row.WarehouseId = 1;
+                var item = db.CustomerOrderItems.Single(i => i.OrderId == order.OrderId);
+                item.ShopId = 7;
+                itemId = item.ItemId;
+                db.SaveChanges();
+            }
+            Func<JObject> ret = () => Post("api/ReturnOrder", key, new JObject { ["OrderId"] = order.OrderId, ["ItemId"] = itemId, ["Qty"] = 1, ["ReturnTypeId"] = 2,
+                ["Language"] = "EN", ["UniqueId"] = Guid.Empty.ToString() });
+
+            var created = ret();
+            var refused = ret();
+
+            Assert.Equal("100.101.8", (string)refused["ErrCode"]);
+            string no = (string)created["ReturnOrder"]["ReturnOrderNo"];
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var returnOrder = db.ReturnOrders.Include("ReturnOrderItems").Single(r => r.ReturnOrderNo == no);
+                Assert.Equal(order.OrderNo, returnOrder.CustomerOrderNo);
+                Assert.Equal(1, returnOrder.ReturnOrderAuditId);
+                Assert.Equal(new long?[] { itemId }, returnOrder.ReturnOrderItems.Select(i => i.CustomerOrderItemId).ToArray());
+                Assert.Equal(1, db.ReturnOrderItems.Count(i => i.CustomerOrderItemId == itemId));
+            }
+
+            string uniqueId = Guid.NewGuid().ToString();
+            string sign = Sign(("App_Key", appKey), ("TypeID", "1"), ("page_index", "1"), ("keyword", ""), ("status_id", ""),
+                ("UniqueId", uniqueId), ("Language", "EN"));
+            var list = Send(new HttpRequestMessage(HttpMethod.Get, "api/ReturnOrder?app_key=" + appKey + "&page_index=1&typeid=1&date_from=&date_to=&uniqueid=" + uniqueId
+                + "&sign=" + sign + "&language=EN"), key);
+            Assert.Equal(1, (int)list["TotalCount"]);
+            Assert.Equal(new[] { no }, list["ReturnOrders"].Select(o => (string)o["ReturnOrderNo"]).ToArray());
+        }
+
+        [Fact]
+        public void A_customer_tags_an_order_and_its_items_with_notes_but_not_an_unknown_order()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var order = AddOrder(customer, 10, 1, 2, 1);
+            long itemId;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                itemId = db.CustomerOrderItems.Single(i => i.OrderId == order.OrderId).ItemId;
+            }
+            Func<long, JObject> tag = id => Post("api/CustomerTagging", key, new JObject { ["OrderID"] = id, ["OrderReamrk"] = "gift", ["Language"] = "EN",
+                ["UniqueId"] = Guid.Empty.ToString(), ["Items"] = new JArray { new JObject { ["ItemID"] = itemId, ["ItemRemark"] = "blue one" } } });
+
+            var tagged = tag(order.OrderId);
+            var unknown = tag(-1);
+
+            Assert.Equal(order.OrderNo, (string)tagged["CustomerOrder"]["OrderNo"]);
+            Assert.Equal("400.177.51", (string)unknown["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal("gift", db.CustomerOrders.Single(o => o.OrderId == order.OrderId).CustomerRemark);
+                Assert.Equal("blue one", db.CustomerOrderItems.Single(i => i.ItemId == itemId).CustomerMemo);
+            }
+        }
+
+        [Fact]
+        public void A_customer_waits_on_a_failed_item_for_its_goods_to_come_back_but_not_on_an_item_that_waits_for_nothing()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var order = AddOrder(customer, 10, 1, 2, 1, 1);
+            long failed, plain;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var items = db.CustomerOrderItems.Where(i => i.OrderId == order.OrderId).OrderBy(i => i.ItemId).ToList();
+                items[0].WaitingType = (byte)Mellatec.Api.Enums.OrderWaitingType.PurchaseFail;
+                db.SaveChanges();
+                failed = items[0].ItemId;
+                plain = items[1].ItemId;
+            }
+            Func<long, JObject> wait = id => Send(new HttpRequestMessage(HttpMethod.Post, "api/FailOrderWaiting")
+            {
+                Content = new StringContent(new JObject { ["ItemID"] = id, ["IsWaiting"] = true, ["Language"] = "EN" }.ToString(), Encoding.UTF8, "application/json")
+            }, key);
+
+            var waiting = wait(failed);
+            var refused = wait(plain);
+
+            Assert.Equal(order.OrderNo, (string)waiting["CustomerOrder"]["OrderNo"]);
+            Assert.Equal("400.177.54", (string)refused["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var item = db.CustomerOrderItems.Single(i => i.ItemId == failed);
+                Assert.Equal((byte)Mellatec.Api.Enums.OrderWaitingType.WaitingReturnGoods, item.WaitingType);
+                Assert.NotNull(item.WaitingOperatingTime);
+                Assert.Null(db.CustomerOrderItems.Single(i => i.ItemId == plain).WaitingType);
+            }
+        }
+
+        [Fact]
+        public void A_customer_holds_an_item_until_it_arrives_but_not_one_already_past_the_warehouse()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var order = AddOrder(customer, 10, 30, 2, 30, 150);
+            Mellatec.Data.SqlClient.CustomerOrderItem open, late;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var items = db.CustomerOrderItems.Where(i => i.OrderId == order.OrderId).ToList();
+                open = items.Single(i => i.Status == 30);
+                late = items.Single(i => i.Status == 150);
+            }
+            Func<long, JObject> hold = id => Post("api/SetItemArriveStockOut", key, new JObject { ["Language"] = "EN", ["UniqueId"] = Guid.Empty.ToString(),
+                ["ItemList"] = new JArray { new JObject { ["ItemId"] = id.ToString(), ["IsArriveStockOut"] = "1" } } });
+
+            var held = hold(open.ItemId);
+            var refused = hold(late.ItemId);
+
+            Assert.Equal(order.OrderNo, (string)held["CustomerOrder"]["OrderNo"]);
+            Assert.Equal("100.255.89", (string)refused["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.True(db.CustomerOrderItem2ArriveStockOut.Any(a => a.ItemUniqueId == open.UniqueId));
+                Assert.False(db.CustomerOrderItem2ArriveStockOut.Any(a => a.ItemUniqueId == late.UniqueId));
+            }
+        }
+
+        [Fact]
+        public void An_orders_priority_delivery_day_is_set_once()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var order = AddOrder(customer, 10, 1, 2, 1);
+            Func<int, JObject> day = d => Post("api/PriorityDelivering", key, new JObject { ["OrderID"] = order.OrderId, ["PriorityDeliveringDay"] = d, ["Language"] = "EN",
+                ["UniqueId"] = Guid.Empty.ToString() });
+
+            var set = day(3);
+            var again = day(5);
+
+            Assert.Equal(order.OrderNo, (string)set["CustomerOrder"]["OrderNo"]);
+            Assert.Equal("100.101.6", (string)again["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal(3, db.CustomerOrders.Single(o => o.OrderId == order.OrderId).PriorityDeliveringDay);
+            }
         }
     }
 }

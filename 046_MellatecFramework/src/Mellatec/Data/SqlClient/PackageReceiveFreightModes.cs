@@ -6,12 +6,16 @@ namespace Mellatec.Data.SqlClient
     /// charged), or us (the freight paid with the order). No code gives the ids of these names, so they
     /// are numbered here, in the order a row goes through them. ToPay (到付), the freight the warehouse
     /// pays the carrier on receipt, is the first (029's sign-in worker writes it with no freight charged).
+    /// The purchase callbacks name the seller's (the freight included in the price) FreightFeeIncluded and
+    /// ours (charged apart) FreightFeeNotIncluded.
     /// </summary>
     public enum PackageReceiveFreightModes : byte
     {
         仓库对收件人 = 1,
         ToPay = 1,
         ForeignFreightPaidByRemote = 2,
-        ForeignFreightPaidByYea = 3
+        ForeignFreightPaidByYea = 3,
+        FreightFeeIncluded = ForeignFreightPaidByRemote,
+        FreightFeeNotIncluded = ForeignFreightPaidByYea
     }
 }
