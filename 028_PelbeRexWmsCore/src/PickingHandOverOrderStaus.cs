@@ -1,0 +1,19 @@
+namespace PelbeRex.Wms.Core
+{
+    /// <summary>
+    /// 拣货单状态 (TransnationalOrder2PickingHandOvers.StatuId). A new sheet starts at 10, where its orders may still be
+    /// split out (027's PickingHandOverDetail); confirming the picking moves it to 15, where sheets may be merged
+    /// (PickingHandOversList) before packing.
+    /// </summary>
+    public enum PickingHandOverOrderStaus : byte
+    {
+        /// <summary>
+        /// 拣货待确认
+        /// </summary>
+        WaitingPicking = 10,
+        /// <summary>
+        /// 待打包
+        /// </summary>
+        WaitingPacking = 15
+    }
+}
