@@ -9,11 +9,7 @@ using Mellatec.Api;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
 using Mellatec.B2B.Orders.Contracts;
-using Mellatec.Basic.Inventory.Contracts;
-using Mellatec.Basic.Inventory.Contracts.View;
-using Mellatec.Coupons.Contracts;
 using Mellatec.Data.SqlClient;
-using Mellatec.Spring;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;
@@ -170,7 +166,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
                         Decimal freight = 0;
                      Mellatec.Data.SqlClient.CustomerOrder customerOrder = entities.CustomerOrders.Where(p => p.OrderNo == item.OrderNo
                     && p.DeletionStateCode == (int)DeletionStateCode.正常使用).FirstOrDefault();
-                    Freight freight1 = null;
+                    Mellatec.Api.Domain.Freight freight1 = null;
                         // Freight is recalculated only when the order is marked for delayed
                         // freight charging. Otherwise the request is saved without a freight
                         // amount.
@@ -195,7 +191,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
                                 }
                                 else
                                 {
-                                    Freight freight2 = null;
+                                    Mellatec.Api.Domain.Freight freight2 = null;
 
                                     if (customerOrder.Customer.CustomerRank.FreightSchemeId.HasValue)
                                     {
