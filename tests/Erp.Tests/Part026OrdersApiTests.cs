@@ -992,5 +992,139 @@ namespace Erp.Tests
                 Assert.Equal(3, db.CustomerOrders.Single(o => o.OrderId == order.OrderId).PriorityDeliveringDay);
             }
         }
+
+        /// <summary>An order of the customer, made @days_ago days ago, with one item of the goods named.</summary>
+        string AddOrder(long customer_id, int days_ago, string goods)
+        {
+            SqlServerFixture.Configure("PelbeRex_SaleServiceEntities", sql.Entity("PelbeRex_SaleServiceModel")); // the list reads the orders' after-sale orders
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                string no = "OL" + Guid.NewGuid().ToString("N").Substring(0, 12);
+                var o = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrder>(x => { x.OrderNo = no; x.CustomerId = customer_id; x.CustomerName = "tp"; x.CreatedOn = DateTime.Now.AddDays(-days_ago); x.Status = 3; x.CustomerCurrencyCode = "THB"; x.ExchangeRate = 5; });
+                o.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.Quantity = 2; i.Price = 4; i.Status = 3; i.GoodsName = goods; i.ChargedWeight = 0.5m; }));
+                db.CustomerOrders.AddObject(o);
+                db.SaveChanges();
+                return no;
+            }
+        }
+
+        [Fact]
+        public void The_order_list_holds_the_signed_in_customers_orders_newest_first_by_page()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key), someone = SignIn(Guid.NewGuid().ToString("N"));
+            RegisterOrderServices();
+            string oldest = AddOrder(customer, 3, "cup"), middle = AddOrder(customer, 2, "pan"), newest = AddOrder(customer, 1, "hat");
+            AddOrder(someone, 0, "pot");
+            Func<string, JObject> page = index =>
+            {
+                string uniqueId = Guid.NewGuid().ToString();
+                string sign = Sign(("App_Key", appKey), ("UniqueId", uniqueId), ("Language", "EN"), ("page_size", "2"), ("page_index", index), ("sort_order", "0"),
+                    ("order_by", ""), ("date_from", ""), ("date_to", ""), ("order_sources", ""), ("status_id", ""), ("order_no", ""), ("keys", ""), ("shopid", ""));
+                return Send(new HttpRequestMessage(HttpMethod.Get, "api/Orders?app_key=" + appKey + "&page_size=2&page_index=" + index + "&language=EN&sort_order=0&sign=" + sign
+                    + "&uniqueid=" + uniqueId), key);
+            };
+
+            var first = page("1");
+            Assert.Equal(3, (int)first["TotalRecordsCount"]);
+            Assert.Equal(new[] { newest + ":hat", middle + ":pan" }, first["Orders"].Select(o => (string)o["OrderNo"] + ":" + (string)o["ResponseList"].Single()["Product"]).ToArray());
+            Assert.Equal(new[] { oldest }, page("2")["Orders"].Select(o => (string)o["OrderNo"]).ToArray());
+        }
+
+        [Fact]
+        public void One_order_is_answered_with_its_items_to_its_customer_only()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key), someone = SignIn(Guid.NewGuid().ToString("N"));
+            RegisterOrderServices();
+            Mellatec.Basic.Services.Register.ServiceRegister.Do(); // the basic services, which the order reads its rate from
+            string mine = AddOrder(customer, 1, "cup"), theirs = AddOrder(someone, 1, "pot");
+            Func<string, JObject> get = no =>
+            {
+                string uniqueId = Guid.NewGuid().ToString();
+                string sign = Sign(("App_Key", appKey), ("UniqueId", uniqueId), ("Language", "EN"), ("order_no", no));
+                return Send(new HttpRequestMessage(HttpMethod.Get, "api/Orders?app_key=" + appKey + "&order_no=" + no + "&language=EN&sign=" + sign + "&uniqueid=" + uniqueId), key);
+            };
+
+            var order = get(mine)["CustomerOrder"];
+            Assert.Equal(mine, (string)order["OrderNo"]);
+            Assert.Equal(new[] { "cup:2" }, order["ResponseList"].Select(o => (string)o["Product"] + ":" + (int)o["Quantity"]).ToArray());
+            Assert.Equal(8m, (decimal)order["ItemsTotalAmount"]);
+            Assert.Equal("400.177.51", (string)get(theirs)["ErrCode"]); // the order does not exist for this customer
+        }
+
+        [Fact]
+        public void The_orders_that_can_be_returned_are_the_customers_delivered_ones_with_their_delivered_items()
+        {
+            RegisterOrderServices();
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key), someone = SignIn(Guid.NewGuid().ToString("N"));
+            var delivered = AddOrder(customer, 10, 180, 2, 180, 3);
+            AddOrder(customer, 10, 3, 2, 3);
+            AddOrder(someone, 10, 180, 2, 180);
+            long deliveredItem;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                deliveredItem = db.CustomerOrderItems.Single(i => i.OrderId == delivered.OrderId && i.Status == 180).ItemId;
+            }
+            string uniqueId = Guid.NewGuid().ToString();
+            string sign = Sign(("App_Key", appKey), ("ApiName", "api/CanReturnOrder/"), ("TypeID", "0"), ("page_index", "1"), ("keyword", ""),
+                ("UniqueId", uniqueId), ("Language", "EN"));
+
+            var list = Send(new HttpRequestMessage(HttpMethod.Get, "api/CanReturnOrder?app_key=" + appKey + "&page_index=1&date_from=&date_to=&uniqueid=" + uniqueId
+                + "&sign=" + sign + "&language=EN"), key);
+
+            Assert.Equal(1, (int)list["TotalRecordsCount"]);
+            var order = list["Orders"].Single();
+            Assert.Equal(delivered.OrderNo, (string)order["OrderNo"]);
+            Assert.Equal(new[] { deliveredItem }, order["ResponseList"].Select(o => (long)o["ItemId"]).ToArray());
+        }
+
+        [Fact]
+        public void The_supplementary_freight_view_of_an_order_holds_only_its_items_in_the_warehouse()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            RegisterOrderServices();
+            Mellatec.Basic.Services.Register.ServiceRegister.Do();
+            string no = AddOrder(customer, 1, "cup");
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var row = db.CustomerOrders.Single(o => o.OrderNo == no);
+                row.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.Quantity = 1; i.Price = 6; i.Status = 8; i.GoodsName = "lamp"; i.ChargedWeight = 1m; }));
+                db.SaveChanges();
+            }
+            string uniqueId = Guid.NewGuid().ToString();
+            string sign = Sign(("App_Key", appKey), ("UniqueId", uniqueId), ("Language", "EN"), ("OrderNo", no));
+
+            var order = Send(new HttpRequestMessage(HttpMethod.Get, "api/SupplyFeight?App_Key=" + appKey + "&OrderNo=" + no + "&Language=EN&Sign=" + sign + "&UniqueId=" + uniqueId), key)["CustomerOrder"];
+
+            Assert.Equal(new[] { "lamp" }, order["ResponseList"].Select(o => (string)o["Product"]).ToArray());
+        }
+
+        [Fact]
+        public void A_packages_traces_are_answered_newest_first_by_its_express_number()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            RegisterOrderServices();
+            string expressNo = "PT" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Guid package = AddPackage(customer, expressNo, 1);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                foreach (var trace in new[] { (Type: (byte)1, On: new DateTime(2026, 3, 1, 9, 30, 0)), (Type: (byte)2, On: new DateTime(2026, 3, 2, 17, 5, 0)) })
+                {
+                    db.TransportPackageTraces.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransportPackageTrace>(t => { t.ID = Guid.NewGuid(); t.PackageId = package; t.TypeId = trace.Type; t.OperationTime = trace.On; }));
+                }
+                db.SaveChanges();
+            }
+            string uniqueId = Guid.NewGuid().ToString();
+            string sign = Sign(("App_Key", appKey), ("ApiName", "api/PackageTraces/"), ("UniqueId", uniqueId), ("Language", "EN"), ("ExpressNo", expressNo));
+
+            var traces = Send(new HttpRequestMessage(HttpMethod.Get, "api/PackageTraces?app_key=" + appKey + "&expressNo=" + expressNo + "&language=EN&sign=" + sign + "&uniqueid=" + uniqueId), key)["Traces"];
+
+            Assert.Equal(new[] { "2026-03-02 17:05:00 2", "2026-03-01 09:30:00 1" },
+                traces.Select(t => (string)t["OperationDate"] + " " + (string)t["OperationTime"] + " " + (string)t["TraceMessage"]).ToArray());
+        }
     }
 }
