@@ -125,3 +125,21 @@ BEGIN
     ORDER BY i.CreatedOn DESC
 END
 GO
+
+-- CrmManager.GetCustomerDefaultWarehouse (013 GetCustomerDefaultWarehouseController): the customer's default pick-up
+-- warehouse, the one 027's UpdateCustomerDefaultWare sets (dbo.Customer2TransportWarehouses, its name from
+-- logistics.Warehouses). One row for a customer that exists; while none is set, DefaultWareId 0 and IsNeedSetting 1.
+-- No row for an unknown customer. @Language is taken; warehouse names are kept in one language.
+CREATE PROCEDURE [dbo].[GetCustomerDefaultWareInfo2023]
+    @CustomerId bigint,
+    @Language nvarchar(10)
+AS
+BEGIN
+    SELECT TOP 1 ISNULL(t.WarehouseId, 0) AS DefaultWareId, ISNULL(w.WareHouseName, N'') AS DefaultWareName,
+           CASE WHEN t.WarehouseId IS NULL THEN 1 ELSE 0 END AS IsNeedSetting
+    FROM CRM.Customers c
+    LEFT JOIN dbo.Customer2TransportWarehouses t ON t.CustomerId = c.CustomerId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = t.WarehouseId
+    WHERE c.CustomerId = @CustomerId
+END
+GO
