@@ -150,7 +150,7 @@ GO
 
 -- PublicMethod.9.GetCustomerReceiveAddress: the customer's default receiving address.
 CREATE PROCEDURE [dbo].[GetCustomerDefaultReceiveAddress]
-    @CountryCode nvarchar(10),
+    @CountryCode nvarchar(10) = NULL,
     @CustomerId bigint,
     @Language nvarchar(10)
 AS

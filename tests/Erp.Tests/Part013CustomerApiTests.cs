@@ -268,6 +268,34 @@ namespace Erp.Tests
             }
         }
 
+        [Fact]
+        public void The_default_address_is_the_customers_default_receiving_address()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key), addressId;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var region = SqlServerFixture.New<Mellatec.Data.SqlClient.Region>(o => o.RegionName = "Central");
+                var province = SqlServerFixture.New<Mellatec.Data.SqlClient.Province>(o => { o.Region = region; o.ProvinceName = "Phnom Penh"; });
+                var city = SqlServerFixture.New<Mellatec.Data.SqlClient.City>(o => { o.Province = province; o.CityName = "Phnom Penh"; });
+                var district = SqlServerFixture.New<Mellatec.Data.SqlClient.District>(o => { o.City = city; o.DistrictName = "Daun Penh"; });
+                db.CustomerReceiveAddresses.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerReceiveAddress>(o => { o.CustomerId = customer; o.District = district; o.ReceiverName = "other"; o.Address = "street 2"; }));
+                var address = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerReceiveAddress>(o => { o.CustomerId = customer; o.District = district; o.ReceiverName = "ca"; o.Address = "street 1"; o.Mobile = "012345678"; o.IsDefaultAddress = true; });
+                db.CustomerReceiveAddresses.AddObject(address);
+                db.SaveChanges();
+                addressId = address.AddressId;
+            }
+            string uniqueId = Guid.NewGuid().ToString();
+            string sign = Sign(("App_Key", appKey), ("UniqueId", uniqueId), ("Language", "EN"));
+
+            var answer = Send("api/GetCustomerDefaultAddress?App_Key=" + appKey + "&UniqueId=" + uniqueId + "&Language=EN&Sign=" + sign, key);
+
+            Assert.Equal(addressId, (long)answer["AddressId"]);
+            Assert.Equal("ca", (string)answer["ReceiverName"]);
+            Assert.Equal("street 1", (string)answer["Address"]);
+            Assert.Equal("012345678", (string)answer["Mobile"]);
+        }
+
         JObject DefaultWarehouse(string session_key)
         {
             string uniqueId = Guid.NewGuid().ToString();
