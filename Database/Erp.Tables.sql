@@ -3273,6 +3273,7 @@ CREATE TABLE [dbo].[CMS_Catalogues] (
 [CountryCode] nvarchar(max) NULL,
 [UniqueId] uniqueidentifier NOT NULL,
 [WebsiteUniqueId] uniqueidentifier NOT NULL,
+[WebsiteId] int NULL,
 [CoverImagePath] nvarchar(max) NULL,
 [ParentId] bigint NOT NULL,
 [Importance] int NOT NULL,
