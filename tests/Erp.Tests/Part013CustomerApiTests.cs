@@ -189,83 +189,11 @@ namespace Erp.Tests
     }
     /// <summary>The Customer API's routes that read the database, on the SQL Server stand-in, signed as a partner and signed in as a customer.</summary>
     [Collection("SqlServer")]
-    public class Part013CustomerApiDatabaseTests : IDisposable
+    public class Part013CustomerApiDatabaseTests : SignedApiTests
     {
-        readonly SqlServerFixture sql;
-        readonly HttpServer server;
-        readonly HttpClient client;
-        readonly string appKey = "customer-" + Guid.NewGuid().ToString("N");
-        const string AppSecret = "customer-secret";
-
         public Part013CustomerApiDatabaseTests(SqlServerFixture sql)
+            : base(sql, typeof(WebApiConfig).Assembly, WebApiConfig.Register, "customer", "customer-secret", "ca")
         {
-            this.sql = sql;
-            ExeConfiguration.Keep();
-            SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
-            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
-            using (var connection = sql.Open())
-            using (var command = new System.Data.SqlClient.SqlCommand("INSERT INTO [SSO].[FrontWebsites] (WebsiteName, HomePage, AppKey, AppSecret, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, "
-                + "CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) "
-                + "VALUES ('Shop', 'http://shop', @key, @secret, 'KH', 'USD', 1, GETDATE(), 'test', 1, GETDATE(), 'test', 0, NEWID(), 1)", connection))
-            {
-                command.Parameters.AddWithValue("@key", appKey);
-                command.Parameters.AddWithValue("@secret", AppSecret);
-                command.ExecuteNonQuery();
-            }
-            var config = new HttpConfiguration();
-            config.Services.Replace(typeof(System.Web.Http.Dispatcher.IAssembliesResolver), new ProgramAssemblies(typeof(WebApiConfig).Assembly));
-            StartUp.Initialize(config);
-            WebApiConfig.Register(config);
-            config.EnsureInitialized();
-            server = new HttpServer(config);
-            client = new HttpClient(server) { BaseAddress = new Uri("http://localhost/") };
-        }
-
-        public void Dispose()
-        {
-            client.Dispose();
-            server.Dispose();
-        }
-
-        /// <summary>The partner's sign: MD5 (upper-case hex) of the name=value pairs sorted by name, joined by '&amp;', then the secret.</summary>
-        static string Sign(params (string Name, string Value)[] values)
-        {
-            string text = string.Join("&", System.Linq.Enumerable.Select(System.Linq.Enumerable.OrderBy(values, o => o.Name, StringComparer.Ordinal), o => o.Name + "=" + o.Value)) + AppSecret;
-            using (var md5 = System.Security.Cryptography.MD5.Create())
-            {
-                return string.Concat(System.Linq.Enumerable.Select(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(text)), b => b.ToString("X2")));
-            }
-        }
-
-        /// <summary>A customer signed in with a session key (the login accounts' MobileSessionKey); its id.</summary>
-        long SignIn(string session_key)
-        {
-            Mellatec.Cache.Service.Register.ServiceRegister.Do();
-            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
-            {
-                var customer = SqlServerFixture.New<Mellatec.Data.SqlClient.Customer>(c => { c.CustomerCode = "CA" + session_key.Substring(0, 6); c.CustomerName = "ca"; });
-                db.Customers.AddObject(customer);
-                db.SaveChanges();
-                db.MemberLoginAccounts.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.MemberLoginAccount>(a => { a.CustomerId = customer.CustomerId; a.CustomerName = "ca"; a.MobileSessionKey = session_key; a.LastLogin = DateTime.Now; }));
-                db.SaveChanges();
-                return customer.CustomerId;
-            }
-        }
-
-        /// <summary>Sends the request with the session key inside a request context, as the controllers read the customer from HttpContext.</summary>
-        JObject Send(string path, string session_key)
-        {
-            var request = new HttpRequestMessage(HttpMethod.Get, path);
-            request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", session_key);
-            System.Web.HttpContext.Current = new System.Web.HttpContext(new System.Web.HttpRequest("", "http://localhost/" + path, ""), new System.Web.HttpResponse(System.IO.TextWriter.Null));
-            try
-            {
-                return JObject.Parse(client.SendAsync(request).Result.Content.ReadAsStringAsync().Result);
-            }
-            finally
-            {
-                System.Web.HttpContext.Current = null;
-            }
         }
 
         [Fact]
@@ -288,7 +216,7 @@ namespace Erp.Tests
             string uniqueId = Guid.NewGuid().ToString();
             string sign = Sign(("App_Key", appKey), ("UniqueId", uniqueId), ("Language", "EN"));
 
-            var answer = Send("api/GetCustomerDefaultAddress?App_Key=" + appKey + "&UniqueId=" + uniqueId + "&Language=EN&Sign=" + sign, key);
+            var answer = Send(new HttpRequestMessage(HttpMethod.Get, "api/GetCustomerDefaultAddress?App_Key=" + appKey + "&UniqueId=" + uniqueId + "&Language=EN&Sign=" + sign), key);
 
             Assert.Equal(addressId, (long)answer["AddressId"]);
             Assert.Equal("ca", (string)answer["ReceiverName"]);
@@ -300,7 +228,7 @@ namespace Erp.Tests
         {
             string uniqueId = Guid.NewGuid().ToString();
             string sign = Sign(("App_Key", appKey), ("UniqueId", uniqueId), ("Language", "EN"));
-            return Send("api/GetCustomerDefaultWarehouse?App_Key=" + appKey + "&UniqueId=" + uniqueId + "&Language=EN&Sign=" + sign, session_key);
+            return Send(new HttpRequestMessage(HttpMethod.Get, "api/GetCustomerDefaultWarehouse?App_Key=" + appKey + "&UniqueId=" + uniqueId + "&Language=EN&Sign=" + sign), session_key);
         }
 
         [Fact]

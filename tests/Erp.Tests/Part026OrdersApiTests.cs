@@ -3,13 +3,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Security.Cryptography;
 using System.Text;
-using System.IO;
-using System.Web;
-using System.Web.Http;
-using System.Web.Http.Dispatcher;
-using Mellatec.Web.Http;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -20,40 +14,12 @@ namespace Erp.Tests
     /// WebApiConfig.Register), its controllers calling 025's managers on the SQL Server stand-in.
     /// </summary>
     [Collection("SqlServer")]
-    public class Part026OrdersApiTests : IDisposable
+    public class Part026OrdersApiTests : SignedApiTests
     {
-        readonly SqlServerFixture sql;
-        readonly HttpServer server;
-        readonly HttpClient client;
-        readonly string appKey = "orders-" + Guid.NewGuid().ToString("N");
-        const string AppSecret = "orders-secret";
-
         public Part026OrdersApiTests(SqlServerFixture sql)
+            : base(sql, typeof(PelbeRex.OrdersApi.Server.WebApiConfig).Assembly, PelbeRex.OrdersApi.Server.WebApiConfig.Register, "orders", "orders-secret", "tp")
         {
-            this.sql = sql;
-            // The controllers run under System.Web, whose first use would switch the configuration away from App.config's.
-            ExeConfiguration.Keep();
-            SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
-            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
             SqlServerFixture.Configure("PelbeRex_SellersEntities", sql.Entity("PelbeRex_SellersModel"));
-            Execute("INSERT INTO [SSO].[FrontWebsites] (WebsiteName, HomePage, AppKey, AppSecret, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, "
-                + "CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) "
-                + "VALUES ('Shop', 'http://shop', @key, @secret, 'KH', 'USD', 1, GETDATE(), 'test', 1, GETDATE(), 'test', 0, NEWID(), 1)",
-                new SqlParameter("@key", appKey), new SqlParameter("@secret", AppSecret));
-
-            var config = new HttpConfiguration();
-            config.Services.Replace(typeof(IAssembliesResolver), new ProgramAssemblies(typeof(PelbeRex.OrdersApi.Server.WebApiConfig).Assembly));
-            StartUp.Initialize(config);
-            PelbeRex.OrdersApi.Server.WebApiConfig.Register(config);
-            config.EnsureInitialized();
-            server = new HttpServer(config);
-            client = new HttpClient(server) { BaseAddress = new Uri("http://localhost/") };
-        }
-
-        public void Dispose()
-        {
-            client.Dispose();
-            server.Dispose();
         }
 
         void Execute(string text, params SqlParameter[] parameters)
@@ -63,16 +29,6 @@ namespace Erp.Tests
             {
                 command.Parameters.AddRange(parameters);
                 command.ExecuteNonQuery();
-            }
-        }
-
-        /// <summary>The partner's sign: MD5 (upper-case hex) of the name=value pairs sorted by name, joined by '&amp;', then the secret.</summary>
-        static string Sign(params (string Name, string Value)[] values)
-        {
-            string text = string.Join("&", values.OrderBy(o => o.Name, StringComparer.Ordinal).Select(o => o.Name + "=" + o.Value)) + AppSecret;
-            using (var md5 = MD5.Create())
-            {
-                return string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(text)).Select(b => b.ToString("X2")));
             }
         }
 
@@ -148,22 +104,6 @@ namespace Erp.Tests
             }
         }
 
-        /// <summary>A customer signed in with a session key (the login accounts' MobileSessionKey); its id.</summary>
-        long SignIn(string session_key)
-        {
-            // The logins' cache, as the program's start registers it; without Redis users the keys are read from the login accounts.
-            Mellatec.Cache.Service.Register.ServiceRegister.Do();
-            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
-            {
-                var customer = SqlServerFixture.New<Mellatec.Data.SqlClient.Customer>(c => { c.CustomerCode = "TP" + session_key.Substring(0, 6); c.CustomerName = "tp"; });
-                db.Customers.AddObject(customer);
-                db.SaveChanges();
-                db.MemberLoginAccounts.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.MemberLoginAccount>(a => { a.CustomerId = customer.CustomerId; a.CustomerName = "tp"; a.MobileSessionKey = session_key; a.LastLogin = DateTime.Now; }));
-                db.SaveChanges();
-                return customer.CustomerId;
-            }
-        }
-
         Guid AddPackage(long customer_id, string express_no, byte statu_id)
         {
             using (var db = new Mellatec.Data.SqlClient.ErpEntities())
@@ -172,21 +112,6 @@ namespace Erp.Tests
                 db.TransportPackages.AddObject(package);
                 db.SaveChanges();
                 return package.UniqueId;
-            }
-        }
-
-        /// <summary>Sends the request with the session key inside a request context, as the controllers read the customer from HttpContext.</summary>
-        JObject Send(HttpRequestMessage request, string session_key)
-        {
-            request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", session_key);
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/" + request.RequestUri, ""), new HttpResponse(TextWriter.Null));
-            try
-            {
-                return JObject.Parse(client.SendAsync(request).Result.Content.ReadAsStringAsync().Result);
-            }
-            finally
-            {
-                HttpContext.Current = null;
             }
         }
 

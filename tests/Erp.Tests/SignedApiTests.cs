@@ -1,0 +1,106 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using System.Web;
+using System.Web.Http;
+using System.Web.Http.Dispatcher;
+using Mellatec.Web.Http;
+using Newtonsoft.Json.Linq;
+
+namespace Erp.Tests
+{
+    /// <summary>
+    /// A web program's Web API through its own in-memory server, configured as its start does (StartUp.Initialize, then its
+    /// WebApiConfig.Register), on the SQL Server stand-in, with a partner site (AppKey, AppSecret) to sign calls for and
+    /// customers signed in by session key.
+    /// </summary>
+    public abstract class SignedApiTests : IDisposable
+    {
+        protected readonly SqlServerFixture sql;
+        protected readonly HttpServer server;
+        protected readonly HttpClient client;
+        protected readonly string appKey;
+        readonly string appSecret, customerName;
+
+        /// <param name="customer_name">the name of the customers signed in; their codes are it in capitals and the session key's start</param>
+        protected SignedApiTests(SqlServerFixture sql, Assembly program, Action<HttpConfiguration> register, string site, string app_secret, string customer_name)
+        {
+            this.sql = sql;
+            appKey = site + "-" + Guid.NewGuid().ToString("N");
+            appSecret = app_secret;
+            customerName = customer_name;
+            // The controllers run under System.Web, whose first use would switch the configuration away from App.config's.
+            ExeConfiguration.Keep();
+            SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
+            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
+            using (var connection = sql.Open())
+            using (var command = new SqlCommand("INSERT INTO [SSO].[FrontWebsites] (WebsiteName, HomePage, AppKey, AppSecret, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, "
+                + "CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) "
+                + "VALUES ('Shop', 'http://shop', @key, @secret, 'KH', 'USD', 1, GETDATE(), 'test', 1, GETDATE(), 'test', 0, NEWID(), 1)", connection))
+            {
+                command.Parameters.AddWithValue("@key", appKey);
+                command.Parameters.AddWithValue("@secret", appSecret);
+                command.ExecuteNonQuery();
+            }
+            var config = new HttpConfiguration();
+            config.Services.Replace(typeof(IAssembliesResolver), new ProgramAssemblies(program));
+            StartUp.Initialize(config);
+            register(config);
+            config.EnsureInitialized();
+            server = new HttpServer(config);
+            client = new HttpClient(server) { BaseAddress = new Uri("http://localhost/") };
+        }
+
+        public void Dispose()
+        {
+            client.Dispose();
+            server.Dispose();
+        }
+
+        /// <summary>The partner's sign: MD5 (upper-case hex) of the name=value pairs sorted by name, joined by '&amp;', then the secret.</summary>
+        protected string Sign(params (string Name, string Value)[] values)
+        {
+            string text = string.Join("&", values.OrderBy(o => o.Name, StringComparer.Ordinal).Select(o => o.Name + "=" + o.Value)) + appSecret;
+            using (var md5 = MD5.Create())
+            {
+                return string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(text)).Select(b => b.ToString("X2")));
+            }
+        }
+
+        /// <summary>A customer signed in with a session key (the login accounts' MobileSessionKey); its id.</summary>
+        protected long SignIn(string session_key)
+        {
+            // The logins' cache, as the program's start registers it; without Redis users the keys are read from the login accounts.
+            Mellatec.Cache.Service.Register.ServiceRegister.Do();
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var customer = SqlServerFixture.New<Mellatec.Data.SqlClient.Customer>(c => { c.CustomerCode = customerName.ToUpperInvariant() + session_key.Substring(0, 6); c.CustomerName = customerName; });
+                db.Customers.AddObject(customer);
+                db.SaveChanges();
+                db.MemberLoginAccounts.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.MemberLoginAccount>(a => { a.CustomerId = customer.CustomerId; a.CustomerName = customerName; a.MobileSessionKey = session_key; a.LastLogin = DateTime.Now; }));
+                db.SaveChanges();
+                return customer.CustomerId;
+            }
+        }
+
+        /// <summary>Sends the request with the session key inside a request context, as the controllers read the customer from HttpContext.</summary>
+        protected JObject Send(HttpRequestMessage request, string session_key)
+        {
+            request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", session_key);
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/" + request.RequestUri, ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                return JObject.Parse(client.SendAsync(request).Result.Content.ReadAsStringAsync().Result);
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+    }
+}
