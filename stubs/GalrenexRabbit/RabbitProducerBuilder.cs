@@ -58,19 +58,32 @@ namespace Galrenex.Framework.Rabbit
 
             public void PublishMessage(string message)
             {
-                var factory = new ConnectionFactory
+                Publish(_exchange, _exchangeType, _durable, _routingKey, message, null);
+            }
+        }
+
+        /// <summary>
+        /// Publishes the message as UTF-8 text, with the priority if one is given, to the exchange (declared as given) on
+        /// the broker of the setting "RabbitMQ"; the Loda framework's stand-in publishes through it too.
+        /// </summary>
+        internal static void Publish(string exchange, string exchangeType, bool durable, string routingKey, string message, byte? priority)
+        {
+            var factory = new ConnectionFactory
+            {
+                Uri = new Uri(ConfigurationManager.AppSettings["RabbitMQ"] ?? "amqp://guest:guest@127.0.0.1:5672/")
+            };
+            using (IConnection connection = factory.CreateConnection())
+            using (IModel channel = connection.CreateModel())
+            {
+                channel.ExchangeDeclare(exchange, exchangeType, durable, false, null);
+                IBasicProperties properties = channel.CreateBasicProperties();
+                properties.ContentType = "application/json";
+                properties.Persistent = durable;
+                if (priority.HasValue)
                 {
-                    Uri = new Uri(ConfigurationManager.AppSettings["RabbitMQ"] ?? "amqp://guest:guest@127.0.0.1:5672/")
-                };
-                using (IConnection connection = factory.CreateConnection())
-                using (IModel channel = connection.CreateModel())
-                {
-                    channel.ExchangeDeclare(_exchange, _exchangeType, _durable, false, null);
-                    IBasicProperties properties = channel.CreateBasicProperties();
-                    properties.ContentType = "application/json";
-                    properties.Persistent = _durable;
-                    channel.BasicPublish(_exchange, _routingKey ?? string.Empty, properties, Encoding.UTF8.GetBytes(message));
+                    properties.Priority = priority.Value;
                 }
+                channel.BasicPublish(exchange, routingKey ?? string.Empty, properties, Encoding.UTF8.GetBytes(message));
             }
         }
     }

@@ -1,14 +1,9 @@
 // Stand-in for the RabbitMQ producer of the Loda framework (Loda.Framework.Rabbit), which can't be
 // had here; 025's ExpressManage announces flash-delivery orders through it. Written from its callers:
 // the builder takes the exchange (name, type, durable) and the routing key, and the producer publishes
-// each message as UTF-8 text, with its priority, through the RabbitMQ client (RabbitMQ.Client) to the
-// broker that the setting "RabbitMQ" names (an amqp:// address; this machine's default port when it is
-// missing), as stubs/GalrenexRabbit does. With no broker there, PublishMessage throws, as a failed
-// publish does.
+// each message as UTF-8 text, with its priority, through stubs/GalrenexRabbit's Publish (RabbitMQ.Client, to the
+// broker that the setting "RabbitMQ" names). With no broker there, PublishMessage throws, as a failed publish does.
 using System;
-using System.Configuration;
-using System.Text;
-using RabbitMQ.Client;
 
 namespace Loda.Framework.Rabbit
 {
@@ -59,20 +54,7 @@ namespace Loda.Framework.Rabbit
 
             public void PublishMessage(string message, int priority = 0)
             {
-                var factory = new ConnectionFactory
-                {
-                    Uri = new Uri(ConfigurationManager.AppSettings["RabbitMQ"] ?? "amqp://guest:guest@127.0.0.1:5672/")
-                };
-                using (IConnection connection = factory.CreateConnection())
-                using (IModel channel = connection.CreateModel())
-                {
-                    channel.ExchangeDeclare(_exchange, _exchangeType, _durable, false, null);
-                    IBasicProperties properties = channel.CreateBasicProperties();
-                    properties.ContentType = "application/json";
-                    properties.Persistent = _durable;
-                    properties.Priority = (byte)priority;
-                    channel.BasicPublish(_exchange, _routingKey ?? string.Empty, properties, Encoding.UTF8.GetBytes(message));
-                }
+                Galrenex.Framework.Rabbit.RabbitProducerBuilder.Publish(_exchange, _exchangeType, _durable, _routingKey, message, (byte)priority);
             }
         }
     }
