@@ -13,10 +13,6 @@ using Mellatec.Api.Response;
 using Mellatec.Data;
 using Mellatec.Data.SqlClient;
 using Mellatec.Portal.ApiClient;
-using Mellatec.Service.BLL;
-using Mellatec.Service.BLL.Messages;
-using Mellatec.Service.BLL.Serviceforapp;
-using Mellatec.Service.Action.Events.Config;
 
 namespace PelbeRex.OrdersApi.Core
 {

@@ -1,8 +1,5 @@
-using PelbeRex.OrdersApi.Core.Extension;
 using PelbeRex.Orders.Core;
 using PelbeRex.Wms.Services;
-using Loda.Extension.Sql;
-using Loda.NetOceanSDKLib.Service;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -18,31 +15,22 @@ using Mellatec;
 using Mellatec.Api;
 using Mellatec.Api.Response;
 using Mellatec.Api.Response.CRM;
-using Mellatec.Cloud.APIGateway.ClientSDK;
-using Mellatec.Connection;
-using Mellatec.Models.CRM;
-using CE.E_Commerce_System.CommonLib;
-using Loda.Extension;
 using Mellatec.Api.Response.Express;
-using PelbeRex.Wms.Core.Entity;
 using PelbeRex.Wms.Core;
 using Mellatec.Basic.Contracts;
 using Mellatec.Api.Domain.Express;
 using Mellatec.Api.Request.Package;
-using Mellatec.Api.Request.Pay;
-using Mellatec.Api.Response.InterManage;
 using Mellatec.Server.Services;
-using Mellatec.Server.Services.Services.Third.TcExpress;
 using Mellatec.Data.SqlClient;
-using Mellatec.Hubs.Core.Json;
 using Mellatec.Basic.Services;
 using Mellatec.Api.Domain;
-using Mellatec.Server.Services.DTO.Package;
 using static Mellatec.Data.SqlClient.DB;
 using Mellatec.Api.Request.Express;
-using Mellatec.Server.Services.DTO.Finance;
 using Mellatec.Api.Response.Orders;
 using Mellatec.Server.Services.Contracts;
+using Mellatec.Server.Services.DTO.Finance;
+using Mellatec.Api.Request.Pay;
+using CE.E_Commerce_System.CommonLib;
 
 namespace PelbeRex.OrdersApi.Core
 {

@@ -10,7 +10,6 @@ using Mellatec.Data.SqlClient;
 using System.Data;
 using System.Data.SqlClient;
 using System.Web;
-using Mellatec.BLL.Stock;
 using System.Transactions;
 using System.Data.Entity.SqlServer;
 using Mellatec.Api.Request;
@@ -20,8 +19,6 @@ using PelbeRex.Wms.Services;
 using PelbeRex.Wms.Core;
 using Newtonsoft.Json;
 using Mellatec.Data;
-using Mellatec.Api.Response.CloudPrinting;
-using Mellatec.Api.Response.Base;
 using PelbeRex.BasicApi.BLL;
 using Loda.Framework.Rabbit;
 

@@ -19,8 +19,6 @@ using Mellatec.Api.Enums;
 using Mellatec.Api;
 using Newtonsoft.Json;
 using Galrenex.Framework.Rabbit;
-using Mellatec.Api.Property;
-using Mellatec.Server.BLL.Fresh;
 using Mellatec.Utilities;
 using System.Threading;
 using Mellatec.Trace;

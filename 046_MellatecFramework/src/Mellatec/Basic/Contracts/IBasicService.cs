@@ -79,5 +79,15 @@ namespace Mellatec.Basic.Contracts
         /// The warehouses of the country (its code, e.g. "TH"), named in the language.
         /// </summary>
         List<Mellatec.Api.Domain.Warehouse> GetWarehouses(string country_code, string language);
+
+        /// <summary>
+        /// The system setting of the name (the program's appSettings), null when it is not set.
+        /// </summary>
+        string GetSysCfg(string name);
+
+        /// <summary>
+        /// The customers' personal data.
+        /// </summary>
+        IPersonaldataService GetIPersonaldataService();
     }
 }

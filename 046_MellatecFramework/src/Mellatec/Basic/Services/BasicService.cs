@@ -264,5 +264,15 @@ namespace Mellatec.Basic.Services
                 }).ToList();
             }
         }
+
+        public string GetSysCfg(string name)
+        {
+            return System.Configuration.ConfigurationManager.AppSettings[name];
+        }
+
+        public IPersonaldataService GetIPersonaldataService()
+        {
+            return new PersonaldataService();
+        }
     }
 }
