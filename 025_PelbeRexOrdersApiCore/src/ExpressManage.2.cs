@@ -14,6 +14,9 @@ using Mellatec;
 using System.Transactions;
 using System.Configuration;
 using PelbeRex.BasicApi.BLL;
+using Customer = Mellatec.Data.SqlClient.Customer;
+using FrontWebsite = Mellatec.Data.SqlClient.FrontWebsite;
+using Base_Dictionary = Mellatec.Data.SqlClient.Base_Dictionary;
 
 namespace PelbeRex.OrdersApi.Core
 {
@@ -199,7 +202,7 @@ namespace PelbeRex.OrdersApi.Core
                     bizExpress.CustomerName = custName;
                     bizExpress.ExpressNo = GetExpressPackageOrderNo(value.WarehouseId.Value, value.PackageSourceId, value.Language);
                     bizExpress.ExpressModeId = value.ExpressModeId;
-                    bizExpress.ExpressStatuId = (byte)ExpressStatuType.Created;
+                    bizExpress.ExpressStatuId = (byte)ExpressStatus.Created;
                     bizExpress.ExpressTranTypeId = value.FreightTypeId;
                     bizExpress.CreatedOn = DateTime.Now;
                     bizExpress.CreatedByName = custName;
@@ -235,7 +238,7 @@ namespace PelbeRex.OrdersApi.Core
                             image2.UniqueId = Guid.NewGuid();
                             image2.ExpressId = bizExpress.ExpressId;
                             image2.ImageUrl = ossUrl;
-                            image2.TypeId = (byte)ExpressImageType.SENDIMAGE;
+                            image2.TypeId = (byte)ImageType.SENDIMAGE;
                             dao.Express2ImageInfos.AddObject(image2);
                             if (string.IsNullOrEmpty(image))
                             {
@@ -297,9 +300,9 @@ namespace PelbeRex.OrdersApi.Core
                         }
                         bizExtend.CodAmount = value.CodAmount;
                         bizExtend.CodCurrencyCode = customer.DefaultCurrencyCode;
-                        CreatePackageItem2FinanceDetails(dao, bizExpress.ExpressId, bizExpress.ExpressNo, (byte)PackageFeeConfigTypeEnum.CodAmountConfig,value.GoodAmount, bizExtend.CodAmount.Value, customer.DefaultCurrencyCode);
+                        CreatePackageItem2FinanceDetails(dao, bizExpress.ExpressId, bizExpress.ExpressNo, (byte)FinancialCategory.CodAmountConfig,value.GoodAmount, bizExtend.CodAmount.Value, customer.DefaultCurrencyCode);
                         OrderFeeEto codFeeEto = new OrderFeeEto();
-                        codFeeEto.FeeTypeId = (byte)OrderFeeTypeEnum.CODFee;
+                        codFeeEto.FeeTypeId = (byte)ProductFeeType.CODFee;
                         codFeeEto.Amount = bizExtend.CodAmount.Value;
                         codFeeEto.PaymentPartyId = (byte)PaymentPartyEnum.GXCN;
                         orderFeeEtoList.Add(codFeeEto);
@@ -314,7 +317,7 @@ namespace PelbeRex.OrdersApi.Core
                     }
                     else
                     {
-                        bizExtend.PickupMethodId = (byte)PickupMethodEnum.CommonPickUp;
+                        bizExtend.PickupMethodId = (byte)PickupMode.CommonPickUp;
                     }
                     dao.BusinessExpressExtends.AddObject(bizExtend);
 
@@ -331,9 +334,9 @@ namespace PelbeRex.OrdersApi.Core
                         else if (value.SourceId == 3)
                             itemType = (byte)ReportPackageFeeTypeEnum.Transport;
                         decimal goodsFee = new TransportPackageManage().GetTransportPackageFeeAmount(dao, itemType, value.GoodAmount.Value, customer.DefaultCurrencyCode);
-                        CreatePackageItem2FinanceDetails(dao, bizExpress.ExpressId, bizExpress.ExpressNo, (byte)PackageFeeConfigTypeEnum.GoodAmountConfig, value.GoodAmount, goodsFee, customer.DefaultCurrencyCode);
+                        CreatePackageItem2FinanceDetails(dao, bizExpress.ExpressId, bizExpress.ExpressNo, (byte)FinancialCategory.GoodAmountConfig, value.GoodAmount, goodsFee, customer.DefaultCurrencyCode);
                         OrderFeeEto goodAmountFeeEto = new OrderFeeEto();
-                        goodAmountFeeEto.FeeTypeId = (byte)OrderFeeTypeEnum.CODCharge;
+                        goodAmountFeeEto.FeeTypeId = (byte)ProductFeeType.CODCharge;
                         goodAmountFeeEto.Amount = goodsFee;
                         goodAmountFeeEto.PaymentPartyId = (byte)PaymentPartyEnum.CLIENT;
                         //如果使用收件人代付，则支付方改为收件人
@@ -412,7 +415,7 @@ namespace PelbeRex.OrdersApi.Core
                     {
                         UniqueId = Guid.NewGuid(),
                         ExpressId = bizExpress.ExpressId,
-                        ExpressStatuId = (byte)ExpressStatuType.Created,
+                        ExpressStatuId = (byte)ExpressStatus.Created,
                         OperationName = custName,
                         OperationOn = DateTime.Now,
                         WarehouseId = null,

@@ -1,4 +1,5 @@
 using System;
+using Mellatec.Api.Enums;
 using System.Linq;
 using Mellatec;
 using Mellatec.Api.Domain;

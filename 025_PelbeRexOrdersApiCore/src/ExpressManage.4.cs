@@ -31,7 +31,7 @@ using PelbeRex.Wms.Services;
 using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
 using Mellatec.Messages;
-using Galrenex.Framework.Rabbit;
+using Loda.Framework.Rabbit;
 
 namespace PelbeRex.OrdersApi.Core
 {

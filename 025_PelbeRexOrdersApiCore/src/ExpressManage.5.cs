@@ -160,7 +160,7 @@ namespace PelbeRex.OrdersApi.Core
                     // before the order is saved, so a later failure leaves that number unused.
                     obj.ExpressNo = GetExpressPackageOrderNo(value.WarehouseId, (byte)1, value.Language);
                     obj.ExpressModeId = value.ExpressModeId;
-                    obj.ExpressStatuId = (byte)BusinessExpressStatus.WaitReceiveOrder;
+                    obj.ExpressStatuId = (byte)ExpressStatus.WaitReceiveOrder;
                     obj.ExpressTranTypeId = value.FreightTypeId;
                     obj.CreatedOn = DateTime.Now;
                     obj.CreatedByName = custName;
@@ -174,7 +174,7 @@ namespace PelbeRex.OrdersApi.Core
                     obj.TargetWarehouseId = value.TargetWarehouseId;//自提仓库
                     // SourceId is set to App2 whatever the request says. The request's own
                     // SourceId goes into ExpressSourceId below.
-                    obj.SourceId = (byte)ExpressSourceId.App2;
+                    obj.SourceId = (byte)ExpressSource.App2;
                     // Each image string is turned into an OSS URL and stored as an image row with
                     // TypeId 1. These rows join the same save as the order.
                     if (value.ImageList != null && value.ImageList.Count() > 0)
@@ -208,7 +208,7 @@ namespace PelbeRex.OrdersApi.Core
                         decimal goodAmountYuanFeeAmount = transportPackageManage.GetTransportPackageFeeAmount(erpdb, bus_id, value.GoodAmount.Value, customer_obj.DefaultCurrencyCode);
                         // This only queues the finance row in erpdb. It is written by the single
                         // SaveChanges below, together with the order, contacts, images and trace.
-                        CreatePackageItem2FinanceDetails(erpdb, obj.ExpressId, obj.ExpressNo, (byte)PackageFeeItems.PackageGoodsAmount, value.GoodAmount, goodAmountYuanFeeAmount, customer_obj.DefaultCurrencyCode);
+                        CreatePackageItem2FinanceDetails(erpdb, obj.ExpressId, obj.ExpressNo, (byte)FinancialCategory.PackageGoodsAmount, value.GoodAmount, goodAmountYuanFeeAmount, customer_obj.DefaultCurrencyCode);
                     }
                     obj.ExpressTypeId = value.ExpressTypeId;
                     obj.ExpressSourceId = (byte)value.SourceId;
@@ -221,7 +221,7 @@ namespace PelbeRex.OrdersApi.Core
                     erpdb.BusinessExpresses.AddObject(obj);
                     erpdb.Express2ContactInfoes.AddObject(ee);
                     //填充操作记录
-                    ExpressOperationTrace trace = new ExpressOperationTrace { UniqueId = Guid.NewGuid(), ExpressId = obj.ExpressId, ExpressStatuId = (byte)OrderNoStatus.Create, OperationName = custName, OperationOn = DateTime.Now, WarehouseId = null, TargetWarehouseId = null };
+                    ExpressOperationTrace trace = new ExpressOperationTrace { UniqueId = Guid.NewGuid(), ExpressId = obj.ExpressId, ExpressStatuId = (byte)ExpressStatus.Create, OperationName = custName, OperationOn = DateTime.Now, WarehouseId = null, TargetWarehouseId = null };
                     erpdb.ExpressOperationTraces.AddObject(trace);
                     // SaveChanges counts every added object, so any positive result is treated as
                     // success. Zero raises the save-failure error.

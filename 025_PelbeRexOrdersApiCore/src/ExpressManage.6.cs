@@ -1,6 +1,7 @@
 using Loda.Framework.Rabbit;
 using Newtonsoft.Json;
 using System;
+using Mellatec.Api.Enums;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
@@ -63,7 +64,7 @@ namespace PelbeRex.OrdersApi.Core
                     {
                         throw new MellatecException(300, 255, (int)MellatecSystemError.AlredyIsPaid, value.Language);
                     }
-                    else if (expressOrder.ExpressStatuId != (byte)ExpressStatusTag.WaitPay)
+                    else if (expressOrder.ExpressStatuId != (byte)ExpressStatus.WaitPay)
                     {
                         throw new MellatecException(300, 255, (int)MellatecSystemError.ExpressPackageNotAbnormal, value.Language);
                     }
@@ -172,11 +173,11 @@ namespace PelbeRex.OrdersApi.Core
                     //包裹 更改包裹对应的 包裹集运仓 状态
                     if (expressOrder.PayTypeId == 1)
                     {
-                        expressOrder.ExpressStatuId = (byte)ExpressStatusTag.WaitDispatch;
+                        expressOrder.ExpressStatuId = (byte)ExpressStatus.WaitDispatch;
                     }
-                    else if (db.ExpressOperationTraces.FirstOrDefault(p => p.ExpressId == expressOrder.ExpressId && p.ExpressStatuId == (byte)ExpressStatusTag.Abnormal) != null)
+                    else if (db.ExpressOperationTraces.FirstOrDefault(p => p.ExpressId == expressOrder.ExpressId && p.ExpressStatuId == (byte)ExpressStatus.Abnormal) != null)
                     {
-                        expressOrder.ExpressStatuId = (byte)ExpressStatusTag.Abnormal_WaitDispatch;
+                        expressOrder.ExpressStatuId = (byte)ExpressStatus.Abnormal_WaitDispatch;
                     }
 
                     ExpressPaymentRecord tempExpressPaymentRecord = new ExpressPaymentRecord();
@@ -213,7 +214,7 @@ namespace PelbeRex.OrdersApi.Core
                     tempExpressOperation.ExpressId = expressOrder.ExpressId;
                     // The trace always records WaitDispatch, whatever status the package was given
                     // above.
-                    tempExpressOperation.ExpressStatuId = (byte)ExpressStatusTag.WaitDispatch;
+                    tempExpressOperation.ExpressStatuId = (byte)ExpressStatus.WaitDispatch;
                     tempExpressOperation.OperationName = customerName;
                     tempExpressOperation.OperationOn = DateTime.Now;
                     db.ExpressOperationTraces.AddObject(tempExpressOperation);
@@ -231,7 +232,7 @@ namespace PelbeRex.OrdersApi.Core
                                 //闪送订单编号
                                 FlashDeliveryStatusNodeEto.FlashDeliveryNO = expressOrder.ExpressNo;
                                 //闪送节点类型
-                                FlashDeliveryStatusNodeEto.StatusNodeType = (byte)FlashDeliveryStatusNodeType.PaymentOrder_Time;
+                                FlashDeliveryStatusNodeEto.StatusNodeType = (byte)Mellatec.Server.Services.Common.Enums.OtherModel.FlashDeliverySatusNodeEnums.PaymentSuccess;
                                 //闪送节点值
                                 FlashDeliveryStatusNodeEto.StatusNodeValue = new FlashDeliveryStatusNodeValueObjectEto()
                                 {
@@ -413,7 +414,7 @@ namespace PelbeRex.OrdersApi.Core
                             // here. Deposit-paid items keep their status.
                             expressOrder.PayOn = tempDate;
                             expressOrder.PayByName = customerName;
-                            expressOrder.ExpressStatuId = (byte)ExpressStatusTag.WaitDispatch;
+                            expressOrder.ExpressStatuId = (byte)ExpressStatus.WaitDispatch;
 
                         }
 
@@ -524,7 +525,7 @@ namespace PelbeRex.OrdersApi.Core
                                             {
                                                 // Template payments have no balance charge, so their
                                                 // items are booked with an empty charge id.
-                                                financeAmountsServices.CreateBalanceItemDetail(db, useTemplate ? Guid.Empty : balanceDetail.ChargeId, item.Credit, null, item.FeeItem, item.CurrencyCode, item.ID, tempDate);
+                                                financeAmountsServices.CreateBalanceItemDetail(db, useTemplate ? 0 : balanceDetail.ChargeId, item.Credit, null, item.FeeItem, item.CurrencyCode, item.ID, tempDate);
                                             }
                                         }
                                     }
@@ -549,6 +550,25 @@ namespace PelbeRex.OrdersApi.Core
             }
 
             return response;
+        }
+
+        /// <summary>
+        /// Whether the express order can be paid in a batch, with the same checks as CutExpressPackageFreight: it
+        /// exists, is not paid, waits for payment and has its freight; else false with why.
+        /// </summary>
+        private static bool CutPostCodeitemStidie(BusinessExpress expressOrder, out OperationResult operationResult)
+        {
+            MellatecSystemError? error = expressOrder == null ? MellatecSystemError.MellatecApiExpressPackageDoesNotExist
+                : expressOrder.PayOn != null ? MellatecSystemError.AlredyIsPaid
+                : expressOrder.ExpressStatuId != (byte)ExpressStatus.WaitPay ? MellatecSystemError.ExpressPackageNotAbnormal
+                : expressOrder.FreightAmount == null ? MellatecSystemError.FreightAmountisNull
+                : (MellatecSystemError?)null;
+            operationResult = error == null ? null : new OperationResult
+            {
+                Code = "300.255." + (int)error.Value,
+                Message = error.Value + ": " + expressOrder?.ExpressNo
+            };
+            return error == null;
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using Mellatec.Api.Enums;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -33,6 +34,7 @@ using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using Pelberex.Shop.Data.SqlClient;
+using Customer = Mellatec.Data.SqlClient.Customer;
 
 namespace PelbeRex.OrdersApi.Core
 {
@@ -70,12 +72,12 @@ namespace PelbeRex.OrdersApi.Core
 
                 // Pay-on-arrival orders only move to Complete from the awaiting-collection status.
                 // Any other status is left as it is.
-                if (express.PayTypeId == (byte)ExpressPayTypeEnum.OnArrive)
+                if (express.PayTypeId == (byte)PayTypeEnum.OnArrive)
                 {
                     //如果状态是 待揽件，那修改状态为 已完成
-                    if (express.ExpressStatuId == (byte)ExpressStatuEnum.Collectioning)
+                    if (express.ExpressStatuId == (byte)ExpressStatus.Collectioning)
                     {
-                        express.ExpressStatuId = (byte)ExpressStatuEnum.Complete;
+                        express.ExpressStatuId = (byte)ExpressStatus.Complete;
                     }
                 }
                 else
@@ -83,10 +85,10 @@ namespace PelbeRex.OrdersApi.Core
                     // Other pay types become Complete only if a Signed trace was already recorded
                     // for this order. Otherwise the status stays unchanged.
                     var isCollected = db.ExpressOperationTraces.FirstOrDefault(p => p.ExpressId == express.ExpressId
-                       && p.ExpressStatuId == (byte)ExpressStatuEnum.Signed);
+                       && p.ExpressStatuId == (byte)ExpressStatus.Signed);
                     if (isCollected != null)
                     {
-                        express.ExpressStatuId = (byte)ExpressStatuEnum.Complete;
+                        express.ExpressStatuId = (byte)ExpressStatus.Complete;
                     }
                 }
 
@@ -114,7 +116,7 @@ namespace PelbeRex.OrdersApi.Core
                     PayById = customer.CustomerId,
                     PayByName = customer.CustomerName,
                     PayOn = dataTime,
-                    ChargeUniqueId = null
+                    ChargeUniqueId = Guid.Empty
                 };
 
                 //支付记录；
@@ -140,7 +142,7 @@ namespace PelbeRex.OrdersApi.Core
                 {
                     UniqueId = Guid.NewGuid(),
                     ExpressId = express.ExpressId,
-                    ExpressStatuId = (int)ExpressStatuEnum.Complete,
+                    ExpressStatuId = (int)ExpressStatus.Complete,
                     OperationName = customer.CustomerName,
                     OperationOn = dataTime
                 });
@@ -196,7 +198,7 @@ namespace PelbeRex.OrdersApi.Core
                 CustomerPackageTemplateService.RemoveTemplateBindingByExpress(db, customerId, expressId, customerName, now);
                 // The status goes back to awaiting collection and the freight is cleared, so the
                 // order must be priced again before it can be paid.
-                express.ExpressStatuId = (byte)ExpressStatuEnum.Collectioning;
+                express.ExpressStatuId = (byte)ExpressStatus.Collectioning;
                 express.FreightAmount = null;
                 express.ModifiedOn = now;
                 express.ModifiedById = customerId;
@@ -295,13 +297,13 @@ namespace PelbeRex.OrdersApi.Core
             {
                 end_date = null;
             }
-            byte sourceId = (byte)ExpressSourceEnum.Customer;
+            byte sourceId = (byte)ExpressSource.Customer;
 
             // Only the pickup-local order type switches the source to City. Every other type,
             // transport box included, queries with the Customer source.
             if (type_id == ((int)OrderTypeEnum.PickupLocalOrder).ToString())
             {
-                sourceId = (byte)ExpressSourceEnum.City;
+                sourceId = (byte)ExpressSource.City;
             }
 
             try
@@ -434,13 +436,13 @@ namespace PelbeRex.OrdersApi.Core
             {
                 end_date = null;
             }
-            byte sourceId = (byte)ExpressSourceEnum.Customer;
+            byte sourceId = (byte)ExpressSource.Customer;
 
             // Same source rule as the list method above: only pickup-local queries the City
             // source.
             if (type_id == ((int)OrderTypeEnum.PickupLocalOrder).ToString())
             {
-                sourceId = (byte)ExpressSourceEnum.City;
+                sourceId = (byte)ExpressSource.City;
             }
 
             try

@@ -1,4 +1,5 @@
 using System;
+using Mellatec.Api.Enums;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -55,9 +56,9 @@ namespace PelbeRex.OrdersApi.Core
                     {
                         bizExpress.GoodAmount = value.GoodAmount;
                         //附加费
-                        var Charge = (byte)(int)Charges.PackageValue;
+                        var Charge = (byte)(int)FinancialCategory.PackageValue;
                         var fee = new TransportPackageManage().GetTransportPackageFeeAmount(erp, Charge, value.GoodAmount.Value, customer.DefaultCurrencyCode);
-                        var dbfinanceFreight1 = erp.PackageItem2FinanceDetails.FirstOrDefault(p => p.FeeItem == (byte)FeesTypeEnum.Freight && p.PackageId == bizExpress.ExpressId);
+                        var dbfinanceFreight1 = erp.PackageItem2FinanceDetails.FirstOrDefault(p => p.FeeItem == (byte)FinancialCategory.Freight && p.PackageId == bizExpress.ExpressId);
                         if (dbfinanceFreight1 != null)
                         {
                             dbfinanceFreight1.GoodAmount = value.GoodAmount;
@@ -65,14 +66,14 @@ namespace PelbeRex.OrdersApi.Core
                         }
                         else
                         {
-                            CreatePackageItem2FinanceDetails(erp, bizExpress.ExpressId, bizExpress.ExpressNo, (int)FeesTypeEnum.Freight, value.GoodAmount, fee, customer.DefaultCurrencyCode);
+                            CreatePackageItem2FinanceDetails(erp, bizExpress.ExpressId, bizExpress.ExpressNo, (int)FinancialCategory.Freight, value.GoodAmount, fee, customer.DefaultCurrencyCode);
                         }
                         OrderFeeEtoList.Add(new OrderFeeEto() { FeeTypeId = (byte)ProductFeeType.PackageValue, Amount = fee, PaymentPartyId = value.PayTypeId == 5 ? (byte)PaymentParty.Receiver : (byte)PaymentParty.Sender });
                     }
                    else
                     {
                         bizExpress.GoodAmount = 0m;
-                        var dbfinanceFreight1 = erp.PackageItem2FinanceDetails.FirstOrDefault(p => p.FeeItem == (byte)FeesTypeEnum.Freight && p.PackageId == bizExpress.ExpressId);
+                        var dbfinanceFreight1 = erp.PackageItem2FinanceDetails.FirstOrDefault(p => p.FeeItem == (byte)FinancialCategory.Freight && p.PackageId == bizExpress.ExpressId);
                         if (dbfinanceFreight1 != null)
                         {
                             erp.PackageItem2FinanceDetails.DeleteObject(dbfinanceFreight1);
@@ -422,7 +423,7 @@ namespace PelbeRex.OrdersApi.Core
                             expressImageModel.UniqueId = System.Guid.NewGuid();
                             expressImageModel.ExpressId = bizExpress.ExpressId;
                             expressImageModel.ImageUrl = imgUrl;
-                            expressImageModel.TypeId = (byte)PelbeRex.Api.MellatecData.ImageType.ExpressImage;
+                            expressImageModel.TypeId = (byte)ImageType.ExpressImage;
                             erp.Express2ImageInfos.AddObject(expressImageModel);
                             if (string.IsNullOrEmpty(httpUrl))
                         {
@@ -485,7 +486,7 @@ namespace PelbeRex.OrdersApi.Core
                         packageModel.CustomerId = customer.CustomerId;
                         packageModel.OrderNo = bizExpress.ExpressNo;
                         packageModel.OrderTypeId = (byte)PackageType.Delivery;
-                        packageModel.PaymentTypeId = value.PayTypeId == (byte)Pay.寄付 ? (byte)PaymentType.OpenAccount : (byte)PaymentType.PayOnDelivery;
+                        packageModel.PaymentTypeId = value.PayTypeId == (byte)PayTypeEnum.寄付 ? (byte)DeliveryOrderPayTypeEnum.OpenAccount : (byte)DeliveryOrderPayTypeEnum.PayOnDelivery;
                         packageModel.SerialNo = bizExpress.VerificationCode;
                         packageModel.OrderTime = bizExpress.CreatedOn;
                         packageModel.USD2KHRRate = codModel.Rate;

@@ -4,14 +4,11 @@ using System.Web;
 using System.Web.Http;
 using Mellatec.Api.Request.Express;
 using Mellatec.Api.Response.Express;
-using Mellatec.Controller;
 using Mellatec.Entitys;
-using Mellatec.Entitys.Orders;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Security;
 using Mellatec.Web.Http;
 using Mellatec.Web.Http.Filters;
-using MellatecAPI;
 
 namespace PelbeRex.OrdersApi.Server.Controllers
 {

@@ -4,7 +4,6 @@ using System.Web.Http;
  
 using Mellatec.Api.Request.Express;
 using Mellatec.Api.Response.Express;
-using Mellatec.Controller;
 using Mellatec.Entitys;
  
 using Mellatec.Portal.ApiClient.Helpers;

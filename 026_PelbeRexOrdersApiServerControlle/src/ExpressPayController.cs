@@ -40,7 +40,7 @@ namespace PelbeRex.OrdersApi.Server.Controllers
             string customerName = customerIdentity.DisplayName;
             var crmService = Mellatec.Kernel.GetService<IPelbeRexCrmService>();
             //校验支付密码是否正确
-            crmService.CheckCustomerPwdIsRight(customerIdentity.CustomerId, (byte)Mellatec.Api.Domain.CustomerPayPwdType.CustomPayPwd, value.pwd, UserAgent, this.GetIPAddress, GetDevice, GetVersion, value.Language);
+            crmService.CheckCustomerPwdIsRight(customerIdentity.CustomerId, (byte)Mellatec.Enums.PelbeRex.ChangeTypes.Pay, value.pwd, UserAgent, this.GetIPAddress, GetDevice, GetVersion, value.Language);
             return ExpressManage.CutExpressPackageFreight(customerId, customerName, value);
         }
 

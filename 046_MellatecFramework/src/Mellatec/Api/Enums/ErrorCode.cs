@@ -3,7 +3,7 @@ namespace Mellatec.Api.Enums
     /// <summary>
     /// The customer accounts' errors, the last part of their codes (500.176.19: no such member);
     /// the coin order payment's errors (E_...) are its message groups, the middle part of its codes,
-    /// numbered here.
+    /// numbered here; Invalid and OrderStatusError are the first part of the express orders' codes (300, a business error).
     /// </summary>
     public enum ErrorCode : short
     {
@@ -12,6 +12,8 @@ namespace Mellatec.Api.Enums
         E_100_FORBID_USER = 21,
         E_300_ORDERNO_IS_ERROR = 22,
         E_300_Repeat_Pay = 23,
-        E_300_InsufficientBalance = 24
+        E_300_InsufficientBalance = 24,
+        Invalid = 300,
+        OrderStatusError = 300
     }
 }

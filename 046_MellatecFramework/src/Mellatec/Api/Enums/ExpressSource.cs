@@ -2,11 +2,16 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// Where a business express was made (BusinessExpress.SourceId): Internal, a domestic express made
-    /// inside the company's own system, the kind 027's transfer loading accepts by its number. No code
-    /// gives its id: 1 here.
+    /// inside the company's own system (by a customer: Customer), the kind 027's transfer loading accepts by its number;
+    /// 4 the flash delivery, as 029's ExpressService tests. The others' ids no code gives: plain chosen values.
     /// </summary>
     public enum ExpressSource : short
     {
-        Internal = 1
+        Internal = 1,
+        Customer = Internal,
+        City = 2,
+        App2 = 3,
+        快递闪送 = 4,
+        集运入库 = 5
     }
 }

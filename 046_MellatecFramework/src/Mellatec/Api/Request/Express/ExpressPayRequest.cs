@@ -17,5 +17,10 @@ namespace Mellatec.Api.Request.Express
         public string ExpressNo { get; set; }
 
         public string CouponNo { get; set; }
+
+        /// <summary>
+        /// The customer's pay password, checked before the payment.
+        /// </summary>
+        public string pwd { get; set; }
     }
 }

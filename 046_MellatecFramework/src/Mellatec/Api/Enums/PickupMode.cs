@@ -1,0 +1,14 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// How an express order's parcel goes to the company: picked up at the sender's door or brought to the
+    /// warehouse; and how it reaches the receiver (送货上门, delivered at the door). Plain chosen values:
+    /// nothing here tells them.
+    /// </summary>
+    public enum PickupMode : byte
+    {
+        上门寄件 = 1,
+        送货上门 = 2,
+        CommonPickUp = 3
+    }
+}
