@@ -64,9 +64,10 @@ END
 GO
 
 -- PublicMethod.9.GetExpressPackageOrderNo: hands out the next unused business express number of the warehouse.
--- Code 100 with ExpressNo; Code 0 when none is left.
+-- Code 100 with ExpressNo; Code 0 when none is left. 025's ExpressManage passes the order's package source too (unused).
 CREATE PROCEDURE [dbo].[GetBusinessExpressNoByWare]
     @WareId int,
+    @PackageSourceId tinyint = NULL,
     @Language nvarchar(10)
 AS
 BEGIN

@@ -161,3 +161,25 @@ CREATE TABLE [dbo].[UnPayOrderTemp] (
 CONSTRAINT [PK_UnPayOrderTemp] PRIMARY KEY ([UniqueId])
 )
 GO
+-- Temporary express orders kept by receiving address, with the packing fee and extra tax a package sent there pays
+-- and the template fee that pays it (025 PackageTempExpressOrderManage, for ExpressManage's batch payment).
+CREATE TABLE [dbo].[PackageTempExpressOrders] (
+[UniqueId] bigint NOT NULL,
+[CountryCode] nvarchar(10) NULL,
+[StateOrProvinceName] nvarchar(100) NULL,
+[CityName] nvarchar(100) NULL,
+[DistrictName] nvarchar(100) NULL,
+[Address] nvarchar(500) NULL,
+[Address2] nvarchar(500) NULL,
+[Address3] nvarchar(500) NULL,
+[PostCode] nvarchar(50) NULL,
+[FirstName] nvarchar(100) NULL,
+[LastName] nvarchar(100) NULL,
+[Address6] nvarchar(500) NULL,
+[CurrencyCode] nvarchar(10) NULL,
+[TemplateFeeId] int NOT NULL DEFAULT 0,
+[PackageBagTaxCost] decimal(18,2) NOT NULL DEFAULT 0,
+[PackageAmplifyTax] decimal(18,2) NOT NULL DEFAULT 0,
+CONSTRAINT [PK_PackageTempExpressOrders] PRIMARY KEY ([UniqueId])
+)
+GO

@@ -205,6 +205,7 @@ namespace PelbeRex.OrdersApi.Core
                     bizExpress.ExpressStatuId = (byte)ExpressStatus.Created;
                     bizExpress.ExpressTranTypeId = value.FreightTypeId;
                     bizExpress.CreatedOn = DateTime.Now;
+                    bizExpress.ModifiedOn = bizExpress.CreatedOn;
                     bizExpress.CreatedByName = custName;
                     bizExpress.CreatedById = custId;
                     bizExpress.Weight = value.Weight;
@@ -310,6 +311,7 @@ namespace PelbeRex.OrdersApi.Core
 
 
                     bizExtend.CreatedOn = DateTime.Now;
+                    bizExtend.ModifiedOn = bizExtend.CreatedOn;
                     bizExtend.CreatedByName = custName;
                     if (bizExpress.SourceId == 4 || bizExpress.SourceId == 5)
                     {

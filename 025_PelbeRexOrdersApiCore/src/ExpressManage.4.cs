@@ -232,6 +232,7 @@ namespace PelbeRex.OrdersApi.Core
                             ExpressStatuId = (byte)1,
                             ExpressTranTypeId = value.FreightTypeId,
                             CreatedOn = nowTime,
+                            ModifiedOn = nowTime,
                             CreatedByName = custName,
                             CreatedById = custId,
                             Weight = value.Weight,
@@ -289,6 +290,7 @@ namespace PelbeRex.OrdersApi.Core
                             TranToolId = value.TranToolId,
                             Rate = value.Rate,
                             CreatedOn = nowTime,
+                            ModifiedOn = nowTime,
                             CreatedByName = custName,
                             PickupMethodId = bizExpress.SourceId == 4 ? value.PickMethondId : (byte)1, //电子面单，则只有商家送，仓库送
                             FeeRate = feeRate

@@ -34,7 +34,7 @@ namespace PelbeRex.OrdersApi.Core
         public static string GetExpressPackageOrderNo(int ware_id, byte package_source_id, string language)
         {
             SqlParameter[] parm = new SqlParameter[] {
-                new SqlParameter("@WareId ", ware_id),
+                new SqlParameter("@WareId", ware_id),
                 new SqlParameter("@PackageSourceId", package_source_id), 
                 new SqlParameter("@Language", language)
             };
@@ -163,6 +163,7 @@ namespace PelbeRex.OrdersApi.Core
                     obj.ExpressStatuId = (byte)ExpressStatus.WaitReceiveOrder;
                     obj.ExpressTranTypeId = value.FreightTypeId;
                     obj.CreatedOn = DateTime.Now;
+                    obj.ModifiedOn = obj.CreatedOn;
                     obj.CreatedByName = custName;
                     obj.CreatedById = custId;
                     // customer_obj is null when no customer matches custId. The currency read here

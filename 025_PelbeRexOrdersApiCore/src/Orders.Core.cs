@@ -293,6 +293,7 @@ namespace PelbeRex.OrdersApi.Core
                             OrderFeeEtoList.Add(orderFeeEto);
                         }
                         codModel.CreatedOn = System.DateTime.Now;
+                        codModel.ModifiedOn = codModel.CreatedOn;
                         codModel.CreatedByName = custName;
                         codModel.PickupMethodId = value.PickMethondId;
                         erp.BusinessExpressExtends.AddObject(codModel);

@@ -1,0 +1,94 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Net.Http;
+using System.Text;
+using Mellatec.Api.Request.Express;
+using Mellatec.Portal.ApiClient.Helpers;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Erp.Tests
+{
+    /// <summary>
+    /// The Orders API's express orders (025's ExpressManage and ExpresseCodManage) through its in-memory server on the
+    /// SQL Server stand-in: a signed-in customer creates, pays, lists and views them.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class Part026ExpressOrdersTests : SignedApiTests
+    {
+        const string Secret = "express-secret";
+
+        public Part026ExpressOrdersTests(SqlServerFixture sql)
+            : base(sql, typeof(PelbeRex.OrdersApi.Server.WebApiConfig).Assembly, PelbeRex.OrdersApi.Server.WebApiConfig.Register, "express", Secret, "ex")
+        {
+            server.Configuration.IncludeErrorDetailPolicy = System.Web.Http.IncludeErrorDetailPolicy.Always; // DEBUG
+        }
+
+        object Scalar(string text, params SqlParameter[] parameters)
+        {
+            using (var connection = sql.Open())
+            using (var command = new SqlCommand(text, connection))
+            {
+                command.Parameters.AddRange(parameters);
+                return command.ExecuteScalar();
+            }
+        }
+
+        /// <summary>A customer of the test's site (its native warehouse 1) signed in, paying in USD with the pay password "pay-1"; its id.</summary>
+        long Customer(string session_key)
+        {
+            long id = SignIn(session_key);
+            Scalar("UPDATE CRM.Customers SET FrontWebsiteId = (SELECT WebsiteId FROM SSO.FrontWebsites WHERE AppKey = @key), DefaultCurrencyCode = 'USD' WHERE CustomerId = @id",
+                new SqlParameter("@key", appKey), new SqlParameter("@id", id));
+            Scalar("UPDATE [user].MemberLoginAccounts SET Password = 'pay-1' WHERE CustomerId = @id", new SqlParameter("@id", id));
+            return id;
+        }
+
+        T Signed<T>(T request)
+        {
+            typeof(T).GetProperty("App_Key").SetValue(request, appKey);
+            typeof(T).GetProperty("Sign")?.SetValue(request, SignUtils<T>.GetSign(request, Secret));
+            return request;
+        }
+
+        JObject Post<T>(string route, T request, string session_key)
+        {
+            return Send(new HttpRequestMessage(HttpMethod.Post, route) { Content = new StringContent(JsonConvert.SerializeObject(Signed(request)), Encoding.UTF8, "application/json") }, session_key);
+        }
+
+        JObject CreateTwoPackageOrder(string session_key)
+        {
+            // The site's native warehouse (1) hands out the order's number.
+            Scalar("INSERT INTO dbo.BusinessExpressNos (ExpressNo, WarehouseId, IsUsed) VALUES (@no, 1, 0)", new SqlParameter("@no", "E" + Guid.NewGuid().ToString("N").Substring(0, 12)));
+            return Post("api/CreateExpressOrder", new CreateExpressOrderRequest
+            {
+                Language = "EN", PackageSourceId = 1, SourceId = 2, ExpressModeId = 1, PayTypeId = 1, ExpressTypeId = 1, FreightTypeId = 1,
+                SendName = "Sender", SendMobile = "010000001", SendAddress = "Street 1", ReceiverName = "Receiver", ReceiverMobile = "010000002",
+                ReceiverAddress = "Street 2", Weight = 3.5m, PackageCount = 2, GoodsName = "Books"
+            }, session_key);
+        }
+
+        [Fact]
+        public void An_express_order_with_two_packages_gets_a_number_for_each_package()
+        {
+            string key = "excreate" + Guid.NewGuid().ToString("N");
+            long customerId = Customer(key);
+
+            var created = CreateTwoPackageOrder(key);
+
+            string expressNo = (string)created["ExpressNo"];
+            Assert.False(string.IsNullOrEmpty(expressNo), created.ToString());
+            var expressId = new Guid((string)created["ExpressId"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var express = db.BusinessExpresses.Single(e => e.ExpressId == expressId);
+                Assert.Equal(customerId, express.CustomerId);
+                Assert.Equal((byte)1, express.ExpressStatuId);
+                Assert.Equal(new[] { expressNo + "-1", expressNo + "-2" }, db.BusinessExpressSplitNoes.Where(s => s.ExpressId == expressId).OrderBy(s => s.Sort).Select(s => s.SplitNo).ToArray());
+                Assert.Equal("Receiver", db.Express2ContactInfoes.Single(c => c.ExpressId == expressId).ReceiverName);
+            }
+        }
+    }
+}
