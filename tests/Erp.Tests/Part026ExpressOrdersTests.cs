@@ -24,6 +24,13 @@ namespace Erp.Tests
             : base(sql, typeof(PelbeRex.OrdersApi.Server.WebApiConfig).Assembly, PelbeRex.OrdersApi.Server.WebApiConfig.Register, "express", Secret, "ex")
         {
             server.Configuration.IncludeErrorDetailPolicy = System.Web.Http.IncludeErrorDetailPolicy.Always; // DEBUG
+            // The services the payments reach, as the program's start registers them.
+            PelbeRex.Orders.Services.Register.ServiceRegister.Do();
+            PelbeRex.Wms.Services.Register.ServiceRegister.Do();
+            PelbeRex.Finance.Services.Register.ServiceRegister.Do();
+            Mellatec.Basic.Services.Register.ServiceRegister.Do();
+            PelbeRex.Crm.Services.Register.ServiceRegister.Do();
+            Mellatec.Coupons.Services.Register.ServiceRegister.Do();
         }
 
         object Scalar(string text, params SqlParameter[] parameters)
@@ -88,6 +95,44 @@ namespace Erp.Tests
                 Assert.Equal((byte)1, express.ExpressStatuId);
                 Assert.Equal(new[] { expressNo + "-1", expressNo + "-2" }, db.BusinessExpressSplitNoes.Where(s => s.ExpressId == expressId).OrderBy(s => s.Sort).Select(s => s.SplitNo).ToArray());
                 Assert.Equal("Receiver", db.Express2ContactInfoes.Single(c => c.ExpressId == expressId).ReceiverName);
+            }
+        }
+
+        /// <summary>The warehouse priced the order (its freight) and set it waiting for payment (3); the customer holds the balance in USD.</summary>
+        void Priced(Guid express_id, decimal freight, long customer_id, decimal balance)
+        {
+            Scalar("UPDATE dbo.BusinessExpresses SET ExpressStatuId = 3, FreightAmount = @freight WHERE ExpressId = @id", new SqlParameter("@freight", freight), new SqlParameter("@id", express_id));
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                db.BalanceDetails.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.BalanceDetail>(b => { b.CustomerId = customer_id; b.Income = balance; b.Pay = 0; b.CurrencyCode = "USD"; b.SerialNo = "T" + Guid.NewGuid().ToString("N").Substring(0, 12); }));
+                db.SaveChanges();
+            }
+        }
+
+        [Fact]
+        public void Paying_an_express_order_debits_a_balance_that_covers_it_and_refuses_one_that_does_not()
+        {
+            string rich = "expayok" + Guid.NewGuid().ToString("N"), poor = "expayno" + Guid.NewGuid().ToString("N");
+            long richId = Customer(rich), poorId = Customer(poor);
+            var paid = CreateTwoPackageOrder(rich);
+            var unpaid = CreateTwoPackageOrder(poor);
+            Priced(new Guid((string)paid["ExpressId"]), 7.5m, richId, 20m);
+            Priced(new Guid((string)unpaid["ExpressId"]), 7.5m, poorId, 5m);
+
+            var ok = Post("api/ExpressPay", new ExpressPayRequest { Language = "EN", ExpressNo = (string)paid["ExpressNo"], pwd = "pay-1" }, rich);
+            var refused = Post("api/ExpressPay", new ExpressPayRequest { Language = "EN", ExpressNo = (string)unpaid["ExpressNo"], pwd = "pay-1" }, poor);
+
+            Assert.True((string)paid["ExpressNo"] == (string)ok["ExpressNo"], ok.ToString());
+            Assert.Equal("300.26.3", (string)refused["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal(7.5m, db.BalanceDetails.Where(b => b.CustomerId == richId).Sum(b => b.Pay));
+                Assert.Equal(0m, db.BalanceDetails.Where(b => b.CustomerId == poorId).Sum(b => b.Pay));
+                var paidId = new Guid((string)paid["ExpressId"]);
+                Assert.NotNull(db.BusinessExpresses.Single(e => e.ExpressId == paidId).PayOn);
+                Assert.Equal(7.5m, db.ExpressPaymentRecords.Single(r => r.ExpressId == paidId).Amount);
+                var unpaidId = new Guid((string)unpaid["ExpressId"]);
+                Assert.Null(db.BusinessExpresses.Single(e => e.ExpressId == unpaidId).PayOn);
             }
         }
     }
