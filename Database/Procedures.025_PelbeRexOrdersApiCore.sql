@@ -723,3 +723,209 @@ BEGIN
     ORDER BY t.OperationTime DESC
 END
 GO
+
+-- ExpressManage.GetExpressPackageList and GetExpressPackageListByNew (ExpressPackageListController, ExpressPackageNewListController):
+-- a page of the customer's business expresses of the source (SourceId: 1 the customer's, 2 the city's), newest first, filtered
+-- by number, creation dates, status, type and COD (1: with a COD amount, 0: without), and their count. The names of modes,
+-- statuses, types and sources are kept nowhere here, so their ids; FeeAmount the fee items' credits, TotalAmount with the freight.
+-- The customer's list (the types but pickup-local and transport boxes).
+CREATE PROCEDURE [dbo].[GetExpressPackageListByCustomerMobile]
+    @PageSize int,
+    @PageIndex int,
+    @CustomerId bigint,
+    @SourceId tinyint,
+    @Language nvarchar(10) = NULL,
+    @ExpressNo nvarchar(100) = NULL,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @ExpressStatuId nvarchar(10) = NULL,
+    @PackageSourceId nvarchar(10) = NULL,
+    @ExpressTypeId nvarchar(10) = NULL,
+    @IsCod nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT CAST(e.ExpressModeId AS nvarchar(10)) AS ExpressMode, CAST(e.ExpressStatuId AS nvarchar(10)) AS ExpressStatu,
+           w.WareHouseName, tw.WareHouseName AS TarWareHouseName, CAST(e.ExpressTranTypeId AS nvarchar(10)) AS ExpressTranType,
+           e.FreightAmount, e.ExpressSourceId, e.ExpressStatuId, e.ExpressTranTypeId, e.PayTypeId, e.CurrencyCode,
+           CAST(e.PayTypeId AS nvarchar(10)) AS PayType, e.GoodAmount, f.FeeAmount, ISNULL(e.FreightAmount, 0) + ISNULL(f.FeeAmount, 0) AS TotalAmount,
+           e.CustomerRemark, e.WarehouseId, e.TargetWarehouseId, CAST(e.ExpressTypeId AS nvarchar(10)) AS ExpressType,
+           CAST(e.SourceId AS nvarchar(10)) AS ExpressSource, e.SourceId AS ExpressPackageSourceId, e.ExpressSourceId AS OrderSourceId,
+           e.ExpressNo, e.ExpressId, c.SendName AS Sender, c.SendMobile, c.SendAddress, c.SendLatSize, c.SendLngSize,
+           c.ReceiverName AS Receiver, c.ReceiverMobile AS ReceiveMobile, c.ReceiverAddress, c.ReceiverLatSize, c.ReceiverLngSize,
+           x.CodAmount, x.TranToolId, e.CreatedOn, e.Weight AS weight, CAST(NULL AS decimal(18,4)) AS volume
+    FROM dbo.BusinessExpresses e
+    LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
+    LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
+    LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    WHERE e.CustomerId = @CustomerId AND e.SourceId = @SourceId
+      AND (@ExpressNo IS NULL OR @ExpressNo = N'' OR e.ExpressNo = @ExpressNo)
+      AND (@StartDate IS NULL OR e.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR e.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@ExpressStatuId IS NULL OR @ExpressStatuId = N'' OR e.ExpressStatuId = @ExpressStatuId)
+      AND (@ExpressTypeId IS NULL OR @ExpressTypeId = N'' OR e.ExpressTypeId = @ExpressTypeId)
+      AND (@IsCod IS NULL OR @IsCod = N'' OR (@IsCod = N'1' AND x.CodAmount > 0) OR (@IsCod = N'0' AND ISNULL(x.CodAmount, 0) = 0))
+    ORDER BY e.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+
+    SELECT COUNT(*) AS Total
+    FROM dbo.BusinessExpresses e
+    LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
+    LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
+    LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    WHERE e.CustomerId = @CustomerId AND e.SourceId = @SourceId
+      AND (@ExpressNo IS NULL OR @ExpressNo = N'' OR e.ExpressNo = @ExpressNo)
+      AND (@StartDate IS NULL OR e.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR e.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@ExpressStatuId IS NULL OR @ExpressStatuId = N'' OR e.ExpressStatuId = @ExpressStatuId)
+      AND (@ExpressTypeId IS NULL OR @ExpressTypeId = N'' OR e.ExpressTypeId = @ExpressTypeId)
+      AND (@IsCod IS NULL OR @IsCod = N'' OR (@IsCod = N'1' AND x.CodAmount > 0) OR (@IsCod = N'0' AND ISNULL(x.CodAmount, 0) = 0))
+END
+GO
+
+-- The same list for the pickup-local and transport-box types.
+CREATE PROCEDURE [dbo].[GetExpressPackageListByCustomerByNew]
+    @PageSize int,
+    @PageIndex int,
+    @CustomerId bigint,
+    @SourceId tinyint,
+    @Language nvarchar(10) = NULL,
+    @ExpressNo nvarchar(100) = NULL,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @ExpressStatuId nvarchar(10) = NULL,
+    @PackageSourceId nvarchar(10) = NULL,
+    @ExpressTypeId nvarchar(10) = NULL,
+    @IsCod nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT CAST(e.ExpressModeId AS nvarchar(10)) AS ExpressMode, CAST(e.ExpressStatuId AS nvarchar(10)) AS ExpressStatu,
+           w.WareHouseName, tw.WareHouseName AS TarWareHouseName, CAST(e.ExpressTranTypeId AS nvarchar(10)) AS ExpressTranType,
+           e.FreightAmount, e.ExpressSourceId, e.ExpressStatuId, e.ExpressTranTypeId, e.PayTypeId, e.CurrencyCode,
+           CAST(e.PayTypeId AS nvarchar(10)) AS PayType, e.GoodAmount, f.FeeAmount, ISNULL(e.FreightAmount, 0) + ISNULL(f.FeeAmount, 0) AS TotalAmount,
+           e.CustomerRemark, e.WarehouseId, e.TargetWarehouseId, CAST(e.ExpressTypeId AS nvarchar(10)) AS ExpressType,
+           CAST(e.SourceId AS nvarchar(10)) AS ExpressSource, e.SourceId AS ExpressPackageSourceId, e.ExpressSourceId AS OrderSourceId,
+           e.ExpressNo, e.ExpressId, c.SendName AS Sender, c.SendMobile, c.SendAddress, c.SendLatSize, c.SendLngSize,
+           c.ReceiverName AS Receiver, c.ReceiverMobile AS ReceiveMobile, c.ReceiverAddress, c.ReceiverLatSize, c.ReceiverLngSize,
+           x.CodAmount, x.TranToolId, e.CreatedOn, e.Weight AS weight, CAST(NULL AS decimal(18,4)) AS volume
+    FROM dbo.BusinessExpresses e
+    LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
+    LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
+    LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    WHERE e.CustomerId = @CustomerId AND e.SourceId = @SourceId
+      AND (@ExpressNo IS NULL OR @ExpressNo = N'' OR e.ExpressNo = @ExpressNo)
+      AND (@StartDate IS NULL OR e.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR e.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@ExpressStatuId IS NULL OR @ExpressStatuId = N'' OR e.ExpressStatuId = @ExpressStatuId)
+      AND (@ExpressTypeId IS NULL OR @ExpressTypeId = N'' OR e.ExpressTypeId = @ExpressTypeId)
+      AND (@IsCod IS NULL OR @IsCod = N'' OR (@IsCod = N'1' AND x.CodAmount > 0) OR (@IsCod = N'0' AND ISNULL(x.CodAmount, 0) = 0))
+    ORDER BY e.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+
+    SELECT COUNT(*) AS Total
+    FROM dbo.BusinessExpresses e
+    LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
+    LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
+    LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    WHERE e.CustomerId = @CustomerId AND e.SourceId = @SourceId
+      AND (@ExpressNo IS NULL OR @ExpressNo = N'' OR e.ExpressNo = @ExpressNo)
+      AND (@StartDate IS NULL OR e.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR e.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@ExpressStatuId IS NULL OR @ExpressStatuId = N'' OR e.ExpressStatuId = @ExpressStatuId)
+      AND (@ExpressTypeId IS NULL OR @ExpressTypeId = N'' OR e.ExpressTypeId = @ExpressTypeId)
+      AND (@IsCod IS NULL OR @IsCod = N'' OR (@IsCod = N'1' AND x.CodAmount > 0) OR (@IsCod = N'0' AND ISNULL(x.CodAmount, 0) = 0))
+END
+GO
+
+-- The same list for the pickup-local and transport-box types, filtered by payment too (@PayStatus 1 paid, 2 unpaid, else all).
+CREATE PROCEDURE [dbo].[GetExpressPackageListByCustomer]
+    @PageSize int,
+    @PageIndex int,
+    @CustomerId bigint,
+    @SourceId tinyint,
+    @Language nvarchar(10) = NULL,
+    @ExpressNo nvarchar(100) = NULL,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @ExpressStatuId nvarchar(10) = NULL,
+    @PackageSourceId nvarchar(10) = NULL,
+    @ExpressTypeId nvarchar(10) = NULL,
+    @IsCod nvarchar(10) = NULL,
+    @PayStatus nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT CAST(e.ExpressModeId AS nvarchar(10)) AS ExpressMode, CAST(e.ExpressStatuId AS nvarchar(10)) AS ExpressStatu,
+           w.WareHouseName, tw.WareHouseName AS TarWareHouseName, CAST(e.ExpressTranTypeId AS nvarchar(10)) AS ExpressTranType,
+           e.FreightAmount, e.ExpressSourceId, e.ExpressStatuId, e.ExpressTranTypeId, e.PayTypeId, e.CurrencyCode,
+           CAST(e.PayTypeId AS nvarchar(10)) AS PayType, e.GoodAmount, f.FeeAmount, ISNULL(e.FreightAmount, 0) + ISNULL(f.FeeAmount, 0) AS TotalAmount,
+           e.CustomerRemark, e.WarehouseId, e.TargetWarehouseId, CAST(e.ExpressTypeId AS nvarchar(10)) AS ExpressType,
+           CAST(e.SourceId AS nvarchar(10)) AS ExpressSource, e.SourceId AS ExpressPackageSourceId, e.ExpressSourceId AS OrderSourceId,
+           e.ExpressNo, e.ExpressId, c.SendName AS Sender, c.SendMobile, c.SendAddress, c.SendLatSize, c.SendLngSize,
+           c.ReceiverName AS Receiver, c.ReceiverMobile AS ReceiveMobile, c.ReceiverAddress, c.ReceiverLatSize, c.ReceiverLngSize,
+           x.CodAmount, x.TranToolId, e.CreatedOn, e.Weight AS weight, CAST(NULL AS decimal(18,4)) AS volume
+    FROM dbo.BusinessExpresses e
+    LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
+    LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
+    LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    WHERE e.CustomerId = @CustomerId AND e.SourceId = @SourceId
+      AND (@ExpressNo IS NULL OR @ExpressNo = N'' OR e.ExpressNo = @ExpressNo)
+      AND (@StartDate IS NULL OR e.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR e.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@ExpressStatuId IS NULL OR @ExpressStatuId = N'' OR e.ExpressStatuId = @ExpressStatuId)
+      AND (@ExpressTypeId IS NULL OR @ExpressTypeId = N'' OR e.ExpressTypeId = @ExpressTypeId)
+      AND (@IsCod IS NULL OR @IsCod = N'' OR (@IsCod = N'1' AND x.CodAmount > 0) OR (@IsCod = N'0' AND ISNULL(x.CodAmount, 0) = 0))
+      AND (@PayStatus IS NULL OR @PayStatus = N'' OR @PayStatus = N'0' OR (@PayStatus = N'1' AND e.PayOn IS NOT NULL) OR (@PayStatus = N'2' AND e.PayOn IS NULL))
+    ORDER BY e.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+
+    SELECT COUNT(*) AS Total
+    FROM dbo.BusinessExpresses e
+    LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
+    LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
+    LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    WHERE e.CustomerId = @CustomerId AND e.SourceId = @SourceId
+      AND (@ExpressNo IS NULL OR @ExpressNo = N'' OR e.ExpressNo = @ExpressNo)
+      AND (@StartDate IS NULL OR e.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR e.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@ExpressStatuId IS NULL OR @ExpressStatuId = N'' OR e.ExpressStatuId = @ExpressStatuId)
+      AND (@ExpressTypeId IS NULL OR @ExpressTypeId = N'' OR e.ExpressTypeId = @ExpressTypeId)
+      AND (@IsCod IS NULL OR @IsCod = N'' OR (@IsCod = N'1' AND x.CodAmount > 0) OR (@IsCod = N'0' AND ISNULL(x.CodAmount, 0) = 0))
+      AND (@PayStatus IS NULL OR @PayStatus = N'' OR @PayStatus = N'0' OR (@PayStatus = N'1' AND e.PayOn IS NOT NULL) OR (@PayStatus = N'2' AND e.PayOn IS NULL))
+END
+GO
+
+-- ExpressManage.GetExpressPackageDetail (ExpressPackageDetailController): a business express by its id: its warehouses
+-- (their cities by name), amounts, sender and receiver, extend (COD, pickup, rate); its images; its package items.
+CREATE PROCEDURE [dbo].[GetExpressPackageDetail]
+    @Language nvarchar(10) = NULL,
+    @ExpressId uniqueidentifier
+AS
+BEGIN
+    SELECT e.WarehouseId, e.TargetWarehouseId, ISNULL(fc.CityId, 0) AS FromCityId, ISNULL(tc.CityId, 0) AS ToCityId,
+           w.WareHouseName, tw.WareHouseName AS TarWareHouseName, e.ExpressSourceId, e.ExpressTypeId, e.ExpressTranTypeId, e.PayTypeId,
+           e.ExpressModeId, e.CurrencyCode, e.GoodAmount, e.Weight, e.CustomerRemark, f.FeeAmount,
+           ISNULL(e.FreightAmount, 0) + ISNULL(f.FeeAmount, 0) AS TotalAmount, e.FreightAmount, x.CodAmount, e.ExpressId, e.ExpressNo,
+           c.SendName AS Sender, c.SendMobile, c.SendAddress, c.SendLatSize, c.SendLngSize, c.ReceiverName AS Receiver,
+           c.ReceiverMobile AS ReceiveMobile, c.ReceiverAddress, c.ReceiverLatSize, c.ReceiverLngSize, x.LicensePlate AS TranTool,
+           c.AddressLabel, x.TranToolId, x.ExpectPickUpTime, x.ExpectPickUpEndTime, x.Rate, e.SourceId AS ExpressPackageSourceId,
+           ISNULL(x.PickupMethodId, 1) AS PickMethondId, x.CodCurrencyCode
+    FROM dbo.BusinessExpresses e
+    LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
+    LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
+    LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
+    LEFT JOIN dbo.Cities fc ON fc.CityId = (SELECT MIN(CityId) FROM dbo.Cities WHERE CityName = w.CityName)
+    LEFT JOIN dbo.Cities tc ON tc.CityId = (SELECT MIN(CityId) FROM dbo.Cities WHERE CityName = tw.CityName)
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    WHERE e.ExpressId = @ExpressId
+
+    SELECT ImageUrl FROM dbo.Express2ImageInfos WHERE ExpressId = @ExpressId
+
+    SELECT PackageCount, ItemName AS PackageName FROM dbo.ExpressPackageItems WHERE ExpressId = @ExpressId
+END
+GO

@@ -135,5 +135,34 @@ namespace Erp.Tests
                 Assert.Null(db.BusinessExpresses.Single(e => e.ExpressId == unpaidId).PayOn);
             }
         }
+
+        JObject Get(string route, string session_key, params (string Name, string Value)[] values)
+        {
+            // Web API binds an empty value as null, which the sign leaves out.
+            var all = values.Where(v => v.Value != "").Concat(new[] { ("App_Key", appKey), ("Language", "EN"), ("UniqueId", Guid.Empty.ToString()) }).ToArray();
+            string query = string.Join("&", values.Select(v => v.Name + "=" + Uri.EscapeDataString(v.Value)));
+            return Send(new HttpRequestMessage(HttpMethod.Get, route + "?app_key=" + appKey + "&language=EN&uniqueid=" + Guid.Empty + "&" + query + "&sign=" + Sign(all)), session_key);
+        }
+
+        [Fact]
+        public void The_express_list_holds_the_customers_orders_and_the_detail_their_packages()
+        {
+            string key = "exlist" + Guid.NewGuid().ToString("N"), other = "exother" + Guid.NewGuid().ToString("N");
+            Customer(key);
+            Customer(other);
+            var mine = CreateTwoPackageOrder(key);
+            CreateTwoPackageOrder(other);
+
+            var list = Get("api/ExpressPackageList", key, ("page_size", "10"), ("page_index", "1"), ("type_id", "1"), ("express_no", ""), ("start_date", ""), ("end_date", ""));
+            var detail = Get("api/ExpressPackageDetail", key, ("ExpressId", (string)mine["ExpressId"]));
+
+            Assert.True((int?)list["TotalRecordsCount"] == 1, list.ToString());
+            var row = list["ExpressPackageList"].Single();
+            Assert.Equal((string)mine["ExpressNo"], (string)row["ExpressNo"]);
+            Assert.Equal("Receiver", (string)row["Receiver"]);
+            Assert.True((string)detail["ExpressNo"] == (string)mine["ExpressNo"], detail.ToString());
+            Assert.Equal(2, (int)detail["PackageCount"]);
+            Assert.Equal("Books", (string)detail["GoodsName"]);
+        }
     }
 }

@@ -5,7 +5,7 @@ namespace Mellatec.Api.Enums
     /// </summary>
     public enum OrderTypeEnum : int
     {
-        PickupLocalOrder = 1,
-        TransportBox = 2
+        PickupLocalOrder = 2,
+        TransportBox = 3
     }
 }
