@@ -27,6 +27,7 @@ using System.Reflection.Emit;
 using System.Dynamic;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
+using Mellatec.Server.BLL.Fresh;
 
 namespace PelbeRex.OrdersApi.Core.Expresse
 {
@@ -151,7 +152,7 @@ namespace PelbeRex.OrdersApi.Core.Expresse
                     ApplyOn = DateTime.Now,
                     GenerateOn = null,
                     FileUrl = null,
-                    IsDownload = null,
+                    IsDownload = false,
                     CreateOn = DateTime.Now,
                     CreatedByName = userName,
                     IsCod = isCod

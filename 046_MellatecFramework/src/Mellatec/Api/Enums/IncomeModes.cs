@@ -20,6 +20,11 @@ namespace Mellatec.Api.Enums
         TransportPackage = 11,
 
         /// <summary>
+        /// Another transaction's income (the COD amounts settled to a customer, 025's ExpresseCodManage): a plain chosen value
+        /// </summary>
+        OtherTransaction = 12,
+
+        /// <summary>
         /// 优惠券: a coupon's amount credited before it pays (027's freight charge pages), the income that 使用优惠券充值 names
         /// </summary>
         优惠券 = 使用优惠券充值,

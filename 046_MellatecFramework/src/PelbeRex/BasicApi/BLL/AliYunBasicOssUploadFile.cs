@@ -54,5 +54,19 @@ namespace PelbeRex.BasicApi.BLL
             }
             return OssConfig.GetOssUrl(key);
         }
+
+        /// <summary>
+        /// Keeps the bytes as the file of the name under the folder (path, ending in '/') and answers its address.
+        /// </summary>
+        public string PutObjectGetUrlByBytes(byte[] content, string fileName, string path)
+        {
+            string key = path + fileName;
+            var ossClient = new OssClient(OssConfig.Endpoint, OssConfig.AccessKeyId, OssConfig.AccessKeySecret, null);
+            using (var stream = new MemoryStream(content))
+            {
+                ossClient.PutObject(OssConfig.BucketName, key, stream);
+            }
+            return OssConfig.GetOssUrl(key);
+        }
     }
 }
