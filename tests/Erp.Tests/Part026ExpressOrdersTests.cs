@@ -164,5 +164,40 @@ namespace Erp.Tests
             Assert.Equal(2, (int)detail["PackageCount"]);
             Assert.Equal("Books", (string)detail["GoodsName"]);
         }
+
+        JObject DealExpressFee(JObject created, long customer_id, decimal amount)
+        {
+            return Post("api/DealPaymentExpressFee", new AutoPaymentExpressFeeRequest
+            {
+                Language = "EN", customer_id = customer_id, customer_name = "ex", uniqueid = new Guid((string)created["ExpressId"]), order_no = (string)created["ExpressNo"],
+                amount = amount, amounrmb = amount * 7, rate = 7, currency = "USD", web_site_id = 1
+            }, null);
+        }
+
+        [Fact]
+        public void The_automatic_express_payment_debits_the_balance_once_and_refuses_a_short_one()
+        {
+            string rich = "exautook" + Guid.NewGuid().ToString("N"), poor = "exautono" + Guid.NewGuid().ToString("N");
+            long richId = Customer(rich), poorId = Customer(poor);
+            var paid = CreateTwoPackageOrder(rich);
+            var unpaid = CreateTwoPackageOrder(poor);
+            Priced(new Guid((string)paid["ExpressId"]), 7.5m, richId, 20m);
+            Priced(new Guid((string)unpaid["ExpressId"]), 7.5m, poorId, 5m);
+
+            var ok = DealExpressFee(paid, richId, 7.5m);
+            var again = DealExpressFee(paid, richId, 7.5m);
+            var short_ = DealExpressFee(unpaid, poorId, 7.5m);
+
+            Assert.True((string)ok["ErrCode"] == "200", ok.ToString());
+            Assert.True(((string)again["ErrCode"]).StartsWith("100.214."), again.ToString());
+            Assert.StartsWith("100.214.", (string)short_["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal(7.5m, db.BalanceDetails.Where(b => b.CustomerId == richId).Sum(b => b.Pay));
+                Assert.Equal(0m, db.BalanceDetails.Where(b => b.CustomerId == poorId).Sum(b => b.Pay));
+                var paidId = new Guid((string)paid["ExpressId"]);
+                Assert.Single(db.ExpressPaymentRecords.Where(r => r.ExpressId == paidId));
+            }
+        }
     }
 }

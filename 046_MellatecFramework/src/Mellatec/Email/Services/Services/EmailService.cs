@@ -133,7 +133,7 @@ namespace Mellatec.Email.Services.Services
         /// section itself): a pickup directory, created when missing, or a server with its port,
         /// SSL and account.
         /// </summary>
-        private static System.Net.Mail.SmtpClient CreateClient()
+        internal static System.Net.Mail.SmtpClient CreateClient()
         {
             var smtp = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
             var client = new System.Net.Mail.SmtpClient();
