@@ -727,7 +727,8 @@ GO
 -- ExpressManage.GetExpressPackageList and GetExpressPackageListByNew (ExpressPackageListController, ExpressPackageNewListController):
 -- a page of the customer's business expresses of the source (SourceId: 1 the customer's, 2 the city's), newest first, filtered
 -- by number, creation dates, status, type and COD (1: with a COD amount, 0: without), and their count. The names of modes,
--- statuses, types and sources are kept nowhere here, so their ids; FeeAmount the fee items' credits, TotalAmount with the freight.
+-- statuses, types and sources are kept nowhere here, so their ids; FeeAmount the fee items' credits but the freight's (fee items 2
+-- and 3, FinancialCategory), TotalAmount with the freight.
 -- The customer's list (the types but pickup-local and transport boxes).
 CREATE PROCEDURE [dbo].[GetExpressPackageListByCustomerMobile]
     @PageSize int,
@@ -758,7 +759,7 @@ BEGIN
     LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
     LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
     LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
-    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails WHERE FeeItem NOT IN (2, 3) GROUP BY PackageId) f ON f.PackageId = e.ExpressId
     WHERE e.CustomerId = @CustomerId AND e.SourceId = @SourceId
       AND (@ExpressNo IS NULL OR @ExpressNo = N'' OR e.ExpressNo = @ExpressNo)
       AND (@StartDate IS NULL OR e.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR e.CreatedOn < DATEADD(day, 1, @EndDate))
@@ -774,7 +775,7 @@ BEGIN
     LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
     LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
     LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
-    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails WHERE FeeItem NOT IN (2, 3) GROUP BY PackageId) f ON f.PackageId = e.ExpressId
     WHERE e.CustomerId = @CustomerId AND e.SourceId = @SourceId
       AND (@ExpressNo IS NULL OR @ExpressNo = N'' OR e.ExpressNo = @ExpressNo)
       AND (@StartDate IS NULL OR e.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR e.CreatedOn < DATEADD(day, 1, @EndDate))
@@ -814,7 +815,7 @@ BEGIN
     LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
     LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
     LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
-    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails WHERE FeeItem NOT IN (2, 3) GROUP BY PackageId) f ON f.PackageId = e.ExpressId
     WHERE e.CustomerId = @CustomerId AND e.SourceId = @SourceId
       AND (@ExpressNo IS NULL OR @ExpressNo = N'' OR e.ExpressNo = @ExpressNo)
       AND (@StartDate IS NULL OR e.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR e.CreatedOn < DATEADD(day, 1, @EndDate))
@@ -830,7 +831,7 @@ BEGIN
     LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
     LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
     LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
-    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails WHERE FeeItem NOT IN (2, 3) GROUP BY PackageId) f ON f.PackageId = e.ExpressId
     WHERE e.CustomerId = @CustomerId AND e.SourceId = @SourceId
       AND (@ExpressNo IS NULL OR @ExpressNo = N'' OR e.ExpressNo = @ExpressNo)
       AND (@StartDate IS NULL OR e.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR e.CreatedOn < DATEADD(day, 1, @EndDate))
@@ -871,7 +872,7 @@ BEGIN
     LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
     LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
     LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
-    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails WHERE FeeItem NOT IN (2, 3) GROUP BY PackageId) f ON f.PackageId = e.ExpressId
     WHERE e.CustomerId = @CustomerId AND e.SourceId = @SourceId
       AND (@ExpressNo IS NULL OR @ExpressNo = N'' OR e.ExpressNo = @ExpressNo)
       AND (@StartDate IS NULL OR e.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR e.CreatedOn < DATEADD(day, 1, @EndDate))
@@ -888,7 +889,7 @@ BEGIN
     LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
     LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
     LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
-    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails WHERE FeeItem NOT IN (2, 3) GROUP BY PackageId) f ON f.PackageId = e.ExpressId
     WHERE e.CustomerId = @CustomerId AND e.SourceId = @SourceId
       AND (@ExpressNo IS NULL OR @ExpressNo = N'' OR e.ExpressNo = @ExpressNo)
       AND (@StartDate IS NULL OR e.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR e.CreatedOn < DATEADD(day, 1, @EndDate))
@@ -921,11 +922,32 @@ BEGIN
     LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
     LEFT JOIN dbo.Cities fc ON fc.CityId = (SELECT MIN(CityId) FROM dbo.Cities WHERE CityName = w.CityName)
     LEFT JOIN dbo.Cities tc ON tc.CityId = (SELECT MIN(CityId) FROM dbo.Cities WHERE CityName = tw.CityName)
-    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails WHERE FeeItem NOT IN (2, 3) GROUP BY PackageId) f ON f.PackageId = e.ExpressId
     WHERE e.ExpressId = @ExpressId
 
     SELECT ImageUrl FROM dbo.Express2ImageInfos WHERE ExpressId = @ExpressId
 
     SELECT PackageCount, ItemName AS PackageName FROM dbo.ExpressPackageItems WHERE ExpressId = @ExpressId
+END
+GO
+
+-- ExpressManage.GetDeliveryExpressFeeItemList and GetBatchExpresssFeeItemList (ExpressPayController's GET,
+-- BatchGetExpressPayFeeItemController): a business express's fee items (PackageItem2FinanceDetails' credits, named by their
+-- fee item's id: no names are kept here), with its freight (item 2) while no freight item is written yet (before payment).
+-- The amounts are in the express's currency already, so @Rate is not applied.
+CREATE PROCEDURE [dbo].[GetBussiessExpressFeeItemList]
+    @UniqueId uniqueidentifier,
+    @Rate decimal(18,6) = NULL,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT CAST(FeeItem AS nvarchar(10)) AS FeeItemName, CAST(Credit AS decimal(18,4)) AS Amount
+    FROM dbo.PackageItem2FinanceDetails
+    WHERE PackageId = @UniqueId AND Credit IS NOT NULL
+    UNION ALL
+    SELECT N'2' AS FeeItemName, CAST(FreightAmount AS decimal(18,4)) AS Amount
+    FROM dbo.BusinessExpresses
+    WHERE ExpressId = @UniqueId AND FreightAmount IS NOT NULL
+      AND NOT EXISTS (SELECT 1 FROM dbo.PackageItem2FinanceDetails WHERE PackageId = @UniqueId AND FeeItem IN (2, 3))
 END
 GO
