@@ -951,3 +951,52 @@ BEGIN
       AND NOT EXISTS (SELECT 1 FROM dbo.PackageItem2FinanceDetails WHERE PackageId = @UniqueId AND FeeItem IN (2, 3))
 END
 GO
+
+-- ExpressManage.GetExpressPackageTraceList (GetExpressPackageTraceController): the customer's business express by its number,
+-- with its warehouses (names, phones, the target's address and code), amounts and extend; its traces, oldest first (the status
+-- named by its id: no names are kept here); its images; its package items; its split numbers.
+CREATE PROCEDURE [dbo].[GetExpressPackageTraceList]
+    @CustomerId bigint,
+    @Language nvarchar(10) = NULL,
+    @ExpressNo nvarchar(100)
+AS
+BEGIN
+    DECLARE @ExpressId uniqueidentifier
+    SELECT @ExpressId = ExpressId FROM dbo.BusinessExpresses WHERE ExpressNo = @ExpressNo AND CustomerId = @CustomerId
+
+    SELECT e.ExpressId, e.ExpressNo, c.SendName AS Sender, c.SendMobile, c.SendAddress, c.ReceiverName AS Receiver,
+           c.ReceiverMobile AS ReceiveMobile, c.ReceiverAddress, w.WareHouseName, w.Tel AS WarehouseTel, tw.WareHouseName AS TarWareHouseName,
+           tw.Tel AS TarWarehouseTel, tw.Address AS TarWarehouseAddress, tw.WareHouseCode AS TarWareGroupCode, N'' AS PrintSource,
+           e.ExpressStatuId, e.ExpressModeId, CAST(ISNULL(x.PickupMethodId, 1) AS tinyint) AS PickMethondId,
+           CAST(e.ExpressStatuId AS nvarchar(10)) AS ExpressStatu, CAST(e.PayTypeId AS nvarchar(10)) AS PayType,
+           CAST(e.ExpressTypeId AS nvarchar(10)) AS ExpressType, CAST(e.ExpressModeId AS nvarchar(10)) AS ExpressModeName,
+           CAST(ISNULL(x.PickupMethodId, 1) AS nvarchar(10)) AS PickMethondName, e.VerificationCode, e.CustomerRemark,
+           CAST(NULL AS nvarchar(50)) AS ReleaseParcelCode, x.Destination, CAST(NULL AS uniqueidentifier) AS TemplateUniqueId,
+           ISNULL(e.FreightAmount, 0) + ISNULL(f.FeeAmount, 0) AS TotalAmount, e.GoodAmount, e.Weight, CAST(NULL AS decimal(18,4)) AS Volume,
+           f.FeeAmount, e.FreightAmount, CAST(NULL AS decimal(18,4)) AS PriWeight, x.CodAmount, CAST(NULL AS decimal(18,4)) AS LoadingFee,
+           CAST(NULL AS nvarchar(10)) AS IsRefuse, CAST(NULL AS nvarchar(200)) AS ReasonRemark, c.SendLatSize, c.SendLngSize,
+           c.ReceiverLatSize, c.ReceiverLngSize, x.LicensePlate AS TranTool, x.TranToolId, x.ExpectPickUpTime, x.ExpectPickUpEndTime, x.Rate,
+           e.SourceId AS ExpressPackageSourceId, x.CodCurrencyCode
+    FROM dbo.BusinessExpresses e
+    LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
+    LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
+    LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails WHERE FeeItem NOT IN (2, 3) GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    WHERE e.ExpressId = @ExpressId
+
+    SELECT t.ExpressStatuId, t.OperationOn, CAST(t.ExpressStatuId AS nvarchar(10)) AS ExpressStatu, t.OperationName,
+           w.WareHouseName AS FromWare, tw.WareHouseName AS ToWare
+    FROM dbo.ExpressOperationTraces t
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = t.WarehouseId
+    LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = t.TargetWarehouseId
+    WHERE t.ExpressId = @ExpressId
+    ORDER BY t.OperationOn
+
+    SELECT TypeId, ImageUrl FROM dbo.Express2ImageInfos WHERE ExpressId = @ExpressId
+
+    SELECT PackageCount, ItemName AS PackageName FROM dbo.ExpressPackageItems WHERE ExpressId = @ExpressId
+
+    SELECT Sort, SplitNo FROM dbo.BusinessExpressSplitNoes WHERE ExpressId = @ExpressId ORDER BY Sort
+END
+GO
