@@ -726,7 +726,8 @@ GO
 
 -- ExpressManage.GetExpressPackageList and GetExpressPackageListByNew (ExpressPackageListController, ExpressPackageNewListController):
 -- a page of the customer's business expresses of the source (SourceId: 1 the customer's, 2 the city's), newest first, filtered
--- by number, creation dates, status, type and COD (1: with a COD amount, 0: without), and their count. The names of modes,
+-- by number, creation dates, status, type and COD (1: with a COD amount, 0: without), their count, and their totals (packages,
+-- freight, COD, amount). The names of modes,
 -- statuses, types and sources are kept nowhere here, so their ids; FeeAmount the fee items' credits but the freight's (fee items 2
 -- and 3, FinancialCategory), TotalAmount with the freight.
 -- The customer's list (the types but pickup-local and transport boxes).
@@ -753,7 +754,9 @@ BEGIN
            CAST(e.SourceId AS nvarchar(10)) AS ExpressSource, e.SourceId AS ExpressPackageSourceId, e.ExpressSourceId AS OrderSourceId,
            e.ExpressNo, e.ExpressId, c.SendName AS Sender, c.SendMobile, c.SendAddress, c.SendLatSize, c.SendLngSize,
            c.ReceiverName AS Receiver, c.ReceiverMobile AS ReceiveMobile, c.ReceiverAddress, c.ReceiverLatSize, c.ReceiverLngSize,
-           x.CodAmount, x.TranToolId, e.CreatedOn, e.Weight AS weight, CAST(NULL AS decimal(18,4)) AS volume
+           x.CodAmount, x.TranToolId, x.LicensePlate AS TranTool, x.Rate, x.ExpectPickUpTime, x.ExpectPickUpEndTime,
+           CAST(e.SourceId AS nvarchar(10)) AS ExpressPackageSourceName, 0 AS IsComment, 0 AS IsNeedComment, CAST(NULL AS nvarchar(10)) AS IsRefuse,
+           CAST(NULL AS nvarchar(200)) AS ErrorRemark, e.CreatedOn, e.Weight AS weight, CAST(NULL AS decimal(18,4)) AS volume
     FROM dbo.BusinessExpresses e
     LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
     LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
@@ -771,6 +774,22 @@ BEGIN
 
     SELECT COUNT(*) AS Total
     FROM dbo.BusinessExpresses e
+    LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
+    LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
+    LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails WHERE FeeItem NOT IN (2, 3) GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    WHERE e.CustomerId = @CustomerId AND e.SourceId = @SourceId
+      AND (@ExpressNo IS NULL OR @ExpressNo = N'' OR e.ExpressNo = @ExpressNo)
+      AND (@StartDate IS NULL OR e.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR e.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@ExpressStatuId IS NULL OR @ExpressStatuId = N'' OR e.ExpressStatuId = @ExpressStatuId)
+      AND (@ExpressTypeId IS NULL OR @ExpressTypeId = N'' OR e.ExpressTypeId = @ExpressTypeId)
+      AND (@IsCod IS NULL OR @IsCod = N'' OR (@IsCod = N'1' AND x.CodAmount > 0) OR (@IsCod = N'0' AND ISNULL(x.CodAmount, 0) = 0))
+
+    SELECT SUM(ISNULL(pi.PackageCount, 1)) AS PackageCount, SUM(e.FreightAmount) AS TotalFreight, SUM(x.CodAmount) AS CodAmount,
+           SUM(ISNULL(e.FreightAmount, 0) + ISNULL(f.FeeAmount, 0)) AS TotalAmount
+    FROM dbo.BusinessExpresses e
+    LEFT JOIN (SELECT ExpressId, SUM(PackageCount) AS PackageCount FROM dbo.ExpressPackageItems GROUP BY ExpressId) pi ON pi.ExpressId = e.ExpressId
     LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
     LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
     LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
@@ -809,7 +828,9 @@ BEGIN
            CAST(e.SourceId AS nvarchar(10)) AS ExpressSource, e.SourceId AS ExpressPackageSourceId, e.ExpressSourceId AS OrderSourceId,
            e.ExpressNo, e.ExpressId, c.SendName AS Sender, c.SendMobile, c.SendAddress, c.SendLatSize, c.SendLngSize,
            c.ReceiverName AS Receiver, c.ReceiverMobile AS ReceiveMobile, c.ReceiverAddress, c.ReceiverLatSize, c.ReceiverLngSize,
-           x.CodAmount, x.TranToolId, e.CreatedOn, e.Weight AS weight, CAST(NULL AS decimal(18,4)) AS volume
+           x.CodAmount, x.TranToolId, x.LicensePlate AS TranTool, x.Rate, x.ExpectPickUpTime, x.ExpectPickUpEndTime,
+           CAST(e.SourceId AS nvarchar(10)) AS ExpressPackageSourceName, 0 AS IsComment, 0 AS IsNeedComment, CAST(NULL AS nvarchar(10)) AS IsRefuse,
+           CAST(NULL AS nvarchar(200)) AS ErrorRemark, e.CreatedOn, e.Weight AS weight, CAST(NULL AS decimal(18,4)) AS volume
     FROM dbo.BusinessExpresses e
     LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
     LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
@@ -827,6 +848,22 @@ BEGIN
 
     SELECT COUNT(*) AS Total
     FROM dbo.BusinessExpresses e
+    LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
+    LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
+    LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails WHERE FeeItem NOT IN (2, 3) GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    WHERE e.CustomerId = @CustomerId AND e.SourceId = @SourceId
+      AND (@ExpressNo IS NULL OR @ExpressNo = N'' OR e.ExpressNo = @ExpressNo)
+      AND (@StartDate IS NULL OR e.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR e.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@ExpressStatuId IS NULL OR @ExpressStatuId = N'' OR e.ExpressStatuId = @ExpressStatuId)
+      AND (@ExpressTypeId IS NULL OR @ExpressTypeId = N'' OR e.ExpressTypeId = @ExpressTypeId)
+      AND (@IsCod IS NULL OR @IsCod = N'' OR (@IsCod = N'1' AND x.CodAmount > 0) OR (@IsCod = N'0' AND ISNULL(x.CodAmount, 0) = 0))
+
+    SELECT SUM(ISNULL(pi.PackageCount, 1)) AS PackageCount, SUM(e.FreightAmount) AS TotalFreight, SUM(x.CodAmount) AS CodAmount,
+           SUM(ISNULL(e.FreightAmount, 0) + ISNULL(f.FeeAmount, 0)) AS TotalAmount
+    FROM dbo.BusinessExpresses e
+    LEFT JOIN (SELECT ExpressId, SUM(PackageCount) AS PackageCount FROM dbo.ExpressPackageItems GROUP BY ExpressId) pi ON pi.ExpressId = e.ExpressId
     LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
     LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
     LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
@@ -866,7 +903,9 @@ BEGIN
            CAST(e.SourceId AS nvarchar(10)) AS ExpressSource, e.SourceId AS ExpressPackageSourceId, e.ExpressSourceId AS OrderSourceId,
            e.ExpressNo, e.ExpressId, c.SendName AS Sender, c.SendMobile, c.SendAddress, c.SendLatSize, c.SendLngSize,
            c.ReceiverName AS Receiver, c.ReceiverMobile AS ReceiveMobile, c.ReceiverAddress, c.ReceiverLatSize, c.ReceiverLngSize,
-           x.CodAmount, x.TranToolId, e.CreatedOn, e.Weight AS weight, CAST(NULL AS decimal(18,4)) AS volume
+           x.CodAmount, x.TranToolId, x.LicensePlate AS TranTool, x.Rate, x.ExpectPickUpTime, x.ExpectPickUpEndTime,
+           CAST(e.SourceId AS nvarchar(10)) AS ExpressPackageSourceName, 0 AS IsComment, 0 AS IsNeedComment, CAST(NULL AS nvarchar(10)) AS IsRefuse,
+           CAST(NULL AS nvarchar(200)) AS ErrorRemark, e.CreatedOn, e.Weight AS weight, CAST(NULL AS decimal(18,4)) AS volume
     FROM dbo.BusinessExpresses e
     LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
     LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
@@ -885,6 +924,23 @@ BEGIN
 
     SELECT COUNT(*) AS Total
     FROM dbo.BusinessExpresses e
+    LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
+    LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
+    LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = e.TargetWarehouseId
+    LEFT JOIN (SELECT PackageId, SUM(Credit) AS FeeAmount FROM dbo.PackageItem2FinanceDetails WHERE FeeItem NOT IN (2, 3) GROUP BY PackageId) f ON f.PackageId = e.ExpressId
+    WHERE e.CustomerId = @CustomerId AND e.SourceId = @SourceId
+      AND (@ExpressNo IS NULL OR @ExpressNo = N'' OR e.ExpressNo = @ExpressNo)
+      AND (@StartDate IS NULL OR e.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR e.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@ExpressStatuId IS NULL OR @ExpressStatuId = N'' OR e.ExpressStatuId = @ExpressStatuId)
+      AND (@ExpressTypeId IS NULL OR @ExpressTypeId = N'' OR e.ExpressTypeId = @ExpressTypeId)
+      AND (@IsCod IS NULL OR @IsCod = N'' OR (@IsCod = N'1' AND x.CodAmount > 0) OR (@IsCod = N'0' AND ISNULL(x.CodAmount, 0) = 0))
+      AND (@PayStatus IS NULL OR @PayStatus = N'' OR @PayStatus = N'0' OR (@PayStatus = N'1' AND e.PayOn IS NOT NULL) OR (@PayStatus = N'2' AND e.PayOn IS NULL))
+
+    SELECT SUM(ISNULL(pi.PackageCount, 1)) AS PackageCount, SUM(e.FreightAmount) AS TotalFreight, SUM(x.CodAmount) AS CodAmount,
+           SUM(ISNULL(e.FreightAmount, 0) + ISNULL(f.FeeAmount, 0)) AS TotalAmount
+    FROM dbo.BusinessExpresses e
+    LEFT JOIN (SELECT ExpressId, SUM(PackageCount) AS PackageCount FROM dbo.ExpressPackageItems GROUP BY ExpressId) pi ON pi.ExpressId = e.ExpressId
     LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
     LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
     LEFT JOIN logistics.Warehouses w ON w.WarehouseId = e.WarehouseId
