@@ -1056,3 +1056,22 @@ BEGIN
     SELECT Sort, SplitNo FROM dbo.BusinessExpressSplitNoes WHERE ExpressId = @ExpressId ORDER BY Sort
 END
 GO
+
+-- ExpressManage.CheckExpressTransportLineIsExist (an express order between two chosen warehouses): ReturnCode 10 when a
+-- line runs from the one to the other (dbo.ExpressTransportLines); 0 when the start warehouse is unknown, 1 the target, 2 no line.
+CREATE PROCEDURE [dbo].[CheckExpressTransportLineIsExist]
+    @FromWareId int,
+    @ToWareId int,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM logistics.Warehouses WHERE WarehouseId = @FromWareId)
+        SELECT 0 AS ReturnCode
+    ELSE IF NOT EXISTS (SELECT 1 FROM logistics.Warehouses WHERE WarehouseId = @ToWareId)
+        SELECT 1 AS ReturnCode
+    ELSE IF NOT EXISTS (SELECT 1 FROM dbo.ExpressTransportLines WHERE FromWarehouseId = @FromWareId AND ToWarehouseId = @ToWareId AND DeletionStateCode = 0)
+        SELECT 2 AS ReturnCode
+    ELSE
+        SELECT 10 AS ReturnCode
+END
+GO

@@ -183,3 +183,11 @@ CREATE TABLE [dbo].[PackageTempExpressOrders] (
 CONSTRAINT [PK_PackageTempExpressOrders] PRIMARY KEY ([UniqueId])
 )
 GO
+-- The express transport lines between two warehouses (025 ExpressManage: dbo.CheckExpressTransportLineIsExist).
+CREATE TABLE [dbo].[ExpressTransportLines] (
+[FromWarehouseId] int NOT NULL,
+[ToWarehouseId] int NOT NULL,
+[DeletionStateCode] tinyint NOT NULL DEFAULT 0,
+CONSTRAINT [PK_ExpressTransportLines] PRIMARY KEY ([FromWarehouseId], [ToWarehouseId])
+)
+GO

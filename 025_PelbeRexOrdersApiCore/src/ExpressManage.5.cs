@@ -73,7 +73,7 @@ namespace PelbeRex.OrdersApi.Core
         public static bool CheckExpressTransportLineIsExist(int from_ware_id, int to_ware_id, string language)
         {
             SqlParameter[] parm = new SqlParameter[] {
-                new SqlParameter("@FromWareId ", from_ware_id),
+                new SqlParameter("@FromWareId", from_ware_id),
                 new SqlParameter("@ToWareId", to_ware_id), 
                 new SqlParameter("@Language", language)
             };
@@ -277,7 +277,7 @@ namespace PelbeRex.OrdersApi.Core
             try
             {
                 SqlParameter[] parm = new SqlParameter[] {
-                new SqlParameter("@FromAddressId ", FromAddressId),
+                new SqlParameter("@FromAddressId", FromAddressId),
                 new SqlParameter("@ToAddressId", ToAddressId), 
                 new SqlParameter("@Weight",weight),
                 new SqlParameter("@Volume",volume),
