@@ -5742,13 +5742,13 @@ CREATE TABLE [dbo].[Express2AgentSettlements] (
 [UniqueId] uniqueidentifier NOT NULL,
 [CreatedOn] datetime NOT NULL,
 [CurrencyCode] nvarchar(max) NULL,
-[CustomerId] bigint NOT NULL,
+[CustomerId] bigint NULL,
 [ExpressId] uniqueidentifier NOT NULL,
 [IsSett] bit NOT NULL,
 [SettAmount] decimal(18,4) NULL,
 [SettmentByName] nvarchar(max) NULL,
 [SettmentOn] datetime NULL,
-[WarehouseId] int NOT NULL,
+[WarehouseId] int NULL,
 CONSTRAINT [PK_Express2AgentSettlements] PRIMARY KEY ([UniqueId])
 )
 GO

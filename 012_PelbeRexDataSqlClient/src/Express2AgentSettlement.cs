@@ -119,9 +119,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Int64 CustomerId
+        public Nullable<global::System.Int64> CustomerId
         {
             get
             {
@@ -136,8 +136,8 @@ namespace Mellatec.Data.SqlClient
                 OnCustomerIdChanged();
             }
         }
-        private global::System.Int64 _CustomerId;
-        partial void OnCustomerIdChanging(global::System.Int64 value);
+        private Nullable<global::System.Int64> _CustomerId;
+        partial void OnCustomerIdChanging(Nullable<global::System.Int64> value);
         partial void OnCustomerIdChanged();
 
         /// <summary>
@@ -263,9 +263,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Int32 WarehouseId
+        public Nullable<global::System.Int32> WarehouseId
         {
             get
             {
@@ -280,8 +280,8 @@ namespace Mellatec.Data.SqlClient
                 OnWarehouseIdChanged();
             }
         }
-        private global::System.Int32 _WarehouseId;
-        partial void OnWarehouseIdChanging(global::System.Int32 value);
+        private Nullable<global::System.Int32> _WarehouseId;
+        partial void OnWarehouseIdChanging(Nullable<global::System.Int32> value);
         partial void OnWarehouseIdChanged();
 
         #endregion
