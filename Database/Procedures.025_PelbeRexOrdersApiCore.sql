@@ -1075,3 +1075,80 @@ BEGIN
         SELECT 10 AS ReturnCode
 END
 GO
+
+-- ExpresseCodManage.GetCodData (ExpresseCodController's GET) and GenerateCodDetail (the detail file, by @RecordId: the
+-- filters of the customer's request, dbo.ExpressCodDetailRecords): the customer's business expresses made in the period
+-- (the end day included), filtered by number or receiver's phone (@Filtering, a part of either), settlement (settled: its
+-- settlement row stamped) and COD (a COD amount); the totals first, then each order. The service fee is the COD amount at the
+-- order's fee rate in percent (BusinessExpressExtends.FeeRate, from CustomerCodServices: nothing tells its scale, percent chosen);
+-- CIF the goods' amount; CollectFee the service fees of the COD orders, AccountFee none.
+CREATE PROCEDURE [dbo].[GetExpresseCodData]
+    @CustomerId bigint = NULL,
+    @StartTime datetime = NULL,
+    @EndTime datetime = NULL,
+    @Filtering nvarchar(200) = NULL,
+    @IsSettlement bit = NULL,
+    @IsCod bit = NULL,
+    @RecordId uniqueidentifier = NULL
+AS
+BEGIN
+    IF @RecordId IS NOT NULL
+        SELECT @CustomerId = CustomerId, @StartTime = StartTime, @EndTime = EndTime, @Filtering = Filtering,
+               @IsSettlement = IsSettlement, @IsCod = IsCod
+        FROM dbo.ExpressCodDetailRecords WHERE UniqueId = @RecordId
+
+    SELECT e.CreatedOn AS ExpressOn, e.ExpressNo, c.ReceiverMobile, e.ExpressStatuId, ISNULL(e.FreightAmount, 0) AS FreightAmount,
+           ISNULL(x.CodAmount, 0) AS CodAmount, ISNULL(e.GoodAmount, 0) AS CifAmount,
+           ROUND(ISNULL(x.CodAmount, 0) * ISNULL(x.FeeRate, 0) / 100, 2) AS ServiceFee, ISNULL(s.SettAmount, 0) AS SettAmount,
+           s.SettmentOn, ISNULL(x.FeeRate, 0) AS FeeRate, x.IsCodFreightDeduction, CAST(NULL AS nvarchar(200)) AS ErrorRemark
+    INTO #Cod
+    FROM dbo.BusinessExpresses e
+    LEFT JOIN dbo.Express2ContactInfoes c ON c.ExpressId = e.ExpressId
+    LEFT JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
+    LEFT JOIN dbo.Express2AgentSettlements s ON s.ExpressId = e.ExpressId AND s.CustomerId = e.CustomerId
+    WHERE e.CustomerId = @CustomerId
+      AND (@StartTime IS NULL OR e.CreatedOn >= @StartTime) AND (@EndTime IS NULL OR e.CreatedOn < DATEADD(day, 1, @EndTime))
+      AND (@Filtering IS NULL OR @Filtering = N'' OR e.ExpressNo LIKE N'%' + @Filtering + N'%' OR c.ReceiverMobile LIKE N'%' + @Filtering + N'%')
+      AND (@IsSettlement IS NULL OR (@IsSettlement = 1 AND s.SettmentOn IS NOT NULL) OR (@IsSettlement = 0 AND s.SettmentOn IS NULL))
+      AND (@IsCod IS NULL OR (@IsCod = 1 AND ISNULL(x.CodAmount, 0) > 0) OR (@IsCod = 0 AND ISNULL(x.CodAmount, 0) = 0))
+
+    SELECT ISNULL(SUM(CASE WHEN CodAmount > 0 THEN ServiceFee ELSE 0 END), 0) AS CollectFee, CAST(NULL AS decimal(18,4)) AS AccountFee,
+           COUNT(*) AS TotalOrderCount, ISNULL(SUM(CodAmount), 0) AS TotalCodAmount, ISNULL(SUM(CifAmount), 0) AS TotalCifAmount,
+           ISNULL(SUM(ServiceFee), 0) AS TotalServiceFee,
+           SUM(CASE WHEN SettmentOn IS NULL THEN 1 ELSE 0 END) AS UnsettledOrderCount,
+           ISNULL(SUM(CASE WHEN SettmentOn IS NULL THEN CodAmount ELSE 0 END), 0) AS UnsettledCodAmount,
+           ISNULL(SUM(CASE WHEN SettmentOn IS NULL THEN CifAmount ELSE 0 END), 0) AS UnsettledCifAmount,
+           ISNULL(SUM(CASE WHEN SettmentOn IS NULL THEN ServiceFee ELSE 0 END), 0) AS UnsettledServiceFee,
+           SUM(CASE WHEN SettmentOn IS NULL THEN 0 ELSE 1 END) AS SettledOrderCount,
+           ISNULL(SUM(CASE WHEN SettmentOn IS NULL THEN 0 ELSE CodAmount END), 0) AS SettledCodAmount,
+           ISNULL(SUM(CASE WHEN SettmentOn IS NULL THEN 0 ELSE CifAmount END), 0) AS SettledCifAmount,
+           ISNULL(SUM(CASE WHEN SettmentOn IS NULL THEN 0 ELSE ServiceFee END), 0) AS SettledServiceFee,
+           SUM(CASE WHEN CodAmount > 0 THEN 1 ELSE 0 END) AS IsCodCount, SUM(CASE WHEN CodAmount > 0 THEN 0 ELSE 1 END) AS NoCodCount
+    FROM #Cod
+
+    SELECT ExpressOn, ExpressNo, ReceiverMobile, ExpressStatuId, FreightAmount, CodAmount, CifAmount, ServiceFee, SettAmount,
+           SettmentOn, FeeRate, IsCodFreightDeduction, ErrorRemark
+    FROM #Cod ORDER BY ExpressOn
+
+    DROP TABLE #Cod
+END
+GO
+
+-- ExpresseCodManage.GenerateAgentSettlements (ExpresseCodSettlementController's GET): a settlement row for each COD business
+-- express whose cash was collected (status 8 ReceivedCash, or 20 complete) and that has none yet: to its customer, in its COD
+-- currency, the COD amount less the service fee (at the fee rate in percent, as dbo.GetExpresseCodData takes it) and, when the
+-- freight is deducted from it, less the freight; not settled (AutoApplyCodSettlement pays them into the balance).
+CREATE PROCEDURE [dbo].[SystemCreateCodSettlementByBussinessExpress]
+AS
+BEGIN
+    INSERT INTO dbo.Express2AgentSettlements (UniqueId, CreatedOn, CurrencyCode, CustomerId, ExpressId, IsSett, SettAmount, WarehouseId)
+    SELECT NEWID(), GETDATE(), ISNULL(x.CodCurrencyCode, e.CurrencyCode), e.CustomerId, e.ExpressId, 0,
+           x.CodAmount - ROUND(x.CodAmount * ISNULL(x.FeeRate, 0) / 100, 2)
+               - CASE WHEN x.IsCodFreightDeduction = 1 THEN ISNULL(e.FreightAmount, 0) ELSE 0 END,
+           NULL
+    FROM dbo.BusinessExpresses e
+    JOIN dbo.BusinessExpressExtends x ON x.ExpressId = e.ExpressId
+    WHERE x.CodAmount > 0 AND e.ExpressStatuId IN (8, 20)
+      AND NOT EXISTS (SELECT 1 FROM dbo.Express2AgentSettlements s WHERE s.ExpressId = e.ExpressId)
+END
+GO

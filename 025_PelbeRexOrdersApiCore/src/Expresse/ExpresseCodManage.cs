@@ -18,7 +18,7 @@ using PelbeRex.OrdersApi.Core.Expresse.Dto;
 using Mellatec.Api.Enums;
 using Mellatec.Api;
 using Newtonsoft.Json;
-using Galrenex.Framework.Rabbit;
+using Loda.Framework.Rabbit;
 using Mellatec.Utilities;
 using System.Threading;
 using Mellatec.Trace;
