@@ -1,6 +1,5 @@
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Web.Http;
-using Mellatec.MellatecApi.Service;
 using Mellatec.Security;
 using Mellatec.Api.Response.Express;
 using PelbeRex.OrdersApi.Core.Expresse;

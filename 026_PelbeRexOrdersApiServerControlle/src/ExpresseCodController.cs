@@ -1,7 +1,6 @@
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Web.Http;
 using Mellatec.Api.Request;
-using Mellatec.MellatecApi.Service;
 using Mellatec.Security;
 using PelbeRex.OrdersApi.Core.Expresse;
 using Mellatec.Api.Request.Express;

@@ -136,12 +136,15 @@ namespace Erp.Tests
             }
         }
 
+        /// <summary>A signed GET; the express routes' requests carry a UniqueId too (empty here), the COD routes' none.</summary>
         JObject Get(string route, string session_key, params (string Name, string Value)[] values)
         {
+            bool unique = !route.Contains("Cod");
             // Web API binds an empty value as null, which the sign leaves out.
-            var all = values.Where(v => v.Value != "").Concat(new[] { ("App_Key", appKey), ("Language", "EN"), ("UniqueId", Guid.Empty.ToString()) }).ToArray();
+            var all = values.Where(v => v.Value != "").Concat(new[] { ("App_Key", appKey), ("Language", "EN") })
+                .Concat(unique ? new[] { ("UniqueId", Guid.Empty.ToString()) } : new (string, string)[0]).ToArray();
             string query = string.Join("&", values.Select(v => v.Name + "=" + Uri.EscapeDataString(v.Value)));
-            return Send(new HttpRequestMessage(HttpMethod.Get, route + "?app_key=" + appKey + "&language=EN&uniqueid=" + Guid.Empty + "&" + query + "&sign=" + Sign(all)), session_key);
+            return Send(new HttpRequestMessage(HttpMethod.Get, route + "?app_key=" + appKey + "&language=EN" + (unique ? "&uniqueid=" + Guid.Empty : "") + "&" + query + "&sign=" + Sign(all)), session_key);
         }
 
         [Fact]
