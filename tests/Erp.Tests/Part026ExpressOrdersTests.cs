@@ -23,7 +23,6 @@ namespace Erp.Tests
         public Part026ExpressOrdersTests(SqlServerFixture sql)
             : base(sql, typeof(PelbeRex.OrdersApi.Server.WebApiConfig).Assembly, PelbeRex.OrdersApi.Server.WebApiConfig.Register, "express", Secret, "ex")
         {
-            server.Configuration.IncludeErrorDetailPolicy = System.Web.Http.IncludeErrorDetailPolicy.Always; // DEBUG
             // The services the payments reach, as the program's start registers them.
             PelbeRex.Orders.Services.Register.ServiceRegister.Do();
             PelbeRex.Wms.Services.Register.ServiceRegister.Do();
