@@ -326,3 +326,53 @@ BEGIN
     ORDER BY t.CreatedOn, t.StockInOrderId
 END
 GO
+
+-- ExpressService.GetFreightAmount (025's express quotation): the freight of a parcel of the weight on the line between two
+-- warehouses for the freight type (dbo.ExpressFreightQuotes: the band MinWeight < weight <= MaxWeight). Code 1 when the start
+-- warehouse is unknown, 2 the end, 3 both in one city (the service takes no same-city parcels), 4 no quote on the line,
+-- 5 none or several for the weight; 100 with the Freight. The package's sides are not used.
+CREATE PROCEDURE [dbo].[GetExpressPackageEstimateFreightByNew]
+    @FromWareId bigint,
+    @ToWareId bigint,
+    @Weight decimal(18,4),
+    @PackageLength bigint = NULL,
+    @PackageWidth bigint = NULL,
+    @PackageHeight bigint = NULL,
+    @FreightTypeId tinyint,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    DECLARE @FromCity nvarchar(200), @ToCity nvarchar(200), @Count int
+    SELECT @FromCity = CityName FROM logistics.Warehouses WHERE WarehouseId = @FromWareId
+    SELECT @ToCity = CityName FROM logistics.Warehouses WHERE WarehouseId = @ToWareId
+    IF @FromCity IS NULL
+    BEGIN
+        SELECT 1 AS Code, CAST(0 AS decimal(18,4)) AS Freight
+        RETURN
+    END
+    IF @ToCity IS NULL
+    BEGIN
+        SELECT 2 AS Code, CAST(0 AS decimal(18,4)) AS Freight
+        RETURN
+    END
+    IF @FromCity = @ToCity AND @FromCity <> N''
+    BEGIN
+        SELECT 3 AS Code, CAST(0 AS decimal(18,4)) AS Freight
+        RETURN
+    END
+    IF NOT EXISTS (SELECT 1 FROM dbo.ExpressFreightQuotes WHERE FromWarehouseId = @FromWareId AND ToWarehouseId = @ToWareId AND FreightTypeId = @FreightTypeId)
+    BEGIN
+        SELECT 4 AS Code, CAST(0 AS decimal(18,4)) AS Freight
+        RETURN
+    END
+    SELECT @Count = COUNT(*) FROM dbo.ExpressFreightQuotes
+    WHERE FromWarehouseId = @FromWareId AND ToWarehouseId = @ToWareId AND FreightTypeId = @FreightTypeId AND MinWeight < @Weight AND @Weight <= MaxWeight
+    IF @Count <> 1
+    BEGIN
+        SELECT 5 AS Code, CAST(0 AS decimal(18,4)) AS Freight
+        RETURN
+    END
+    SELECT 100 AS Code, Freight FROM dbo.ExpressFreightQuotes
+    WHERE FromWarehouseId = @FromWareId AND ToWarehouseId = @ToWareId AND FreightTypeId = @FreightTypeId AND MinWeight < @Weight AND @Weight <= MaxWeight
+END
+GO

@@ -191,3 +191,15 @@ CREATE TABLE [dbo].[ExpressTransportLines] (
 CONSTRAINT [PK_ExpressTransportLines] PRIMARY KEY ([FromWarehouseId], [ToWarehouseId])
 )
 GO
+-- The express freight quotes of a line between two warehouses and a freight type, by weight band (029 ExpressService's
+-- freight: dbo.GetExpressPackageEstimateFreightByNew, for 025's quotation).
+CREATE TABLE [dbo].[ExpressFreightQuotes] (
+[FromWarehouseId] int NOT NULL,
+[ToWarehouseId] int NOT NULL,
+[FreightTypeId] tinyint NOT NULL,
+[MinWeight] decimal(18,4) NOT NULL,
+[MaxWeight] decimal(18,4) NOT NULL,
+[Freight] decimal(18,4) NOT NULL,
+CONSTRAINT [PK_ExpressFreightQuotes] PRIMARY KEY ([FromWarehouseId], [ToWarehouseId], [FreightTypeId], [MinWeight])
+)
+GO

@@ -165,5 +165,43 @@ namespace PelbeRex.OrdersApi.Core
             return response;
         }
 
+        /// <summary>
+        /// 快递报价: prices a reviewed express order by 029's freight calculation (its warehouses, weight and freight
+        /// type) and makes it wait for payment, with a trace. An unknown or paid order is refused (a MellatecException);
+        /// a freight the calculation can't give is answered as an error (403) with why.
+        /// </summary>
+        public MellatecResponse HandleExpressQuotations(Guid express_id)
+        {
+            using (ErpEntities erp = new ErpEntities())
+            {
+                BusinessExpress express = erp.BusinessExpresses.FirstOrDefault(p => p.ExpressId == express_id);
+                if (express == null)
+                    throw new MellatecException(300, 255, 83, "CN", new object[0]);
+                if (express.PayOn != null)
+                    throw new MellatecException(300, 255, 84, "CN", new object[0]);
+                decimal freight;
+                try
+                {
+                    freight = new PelbeRex.Wms.Services.ExpressService().GetFreightAmount(express.WarehouseId ?? 0, express.TargetWarehouseId ?? 0, express.Weight ?? 0, 0, express.ExpressTranTypeId, "CN");
+                }
+                catch (Exception ex)
+                {
+                    return new MellatecResponse { ErrCode = "403", ErrMsg = ex.Message };
+                }
+                express.FreightAmount = freight;
+                express.ExpressStatuId = (byte)Mellatec.Api.Enums.ExpressStatus.待支付;
+                express.ModifiedOn = DateTime.Now;
+                erp.ExpressOperationTraces.AddObject(new ExpressOperationTrace
+                {
+                    UniqueId = Guid.NewGuid(),
+                    ExpressId = express.ExpressId,
+                    ExpressStatuId = express.ExpressStatuId,
+                    OperationName = "报价",
+                    OperationOn = DateTime.Now
+                });
+                erp.SaveChanges();
+                return new MellatecResponse { ErrCode = "200", Message = "Success" };
+            }
+        }
     }
 }

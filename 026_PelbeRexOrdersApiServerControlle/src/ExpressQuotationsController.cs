@@ -7,7 +7,6 @@ using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Web.Http;
 using Mellatec;
 using Mellatec.Trace.ServerSide;
-using Mellatec.MellatecApi.Service;
 
 namespace PelbeRex.OrdersApi.Server.Controllers
 {

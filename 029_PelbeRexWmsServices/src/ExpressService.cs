@@ -165,7 +165,7 @@ namespace PelbeRex.Wms.Services
             try
             {
                 SqlParameter[] parms = new SqlParameter[]{
-                    new SqlParameter("@FromWareId ", from_ware_id),
+                    new SqlParameter("@FromWareId", from_ware_id),
                     new SqlParameter("@ToWareId", to_ware_id),
                     new SqlParameter("@Weight",weight),
                     new SqlParameter("@PackageLength", SqlDbType.BigInt),
@@ -228,7 +228,7 @@ namespace PelbeRex.Wms.Services
             try
             {
                 SqlParameter[] parms = new SqlParameter[]{
-                    new SqlParameter("@FromWareId ", from_ware_id),
+                    new SqlParameter("@FromWareId", from_ware_id),
                     new SqlParameter("@ToWareId", to_ware_id),
                     new SqlParameter("@Weight",weight),
                     new SqlParameter("@Volume", volume),
@@ -295,7 +295,7 @@ namespace PelbeRex.Wms.Services
             try
             {
                 SqlParameter[] parms = new SqlParameter[]{
-                    new SqlParameter("@FromWareId ", from_ware_id),
+                    new SqlParameter("@FromWareId", from_ware_id),
                     new SqlParameter("@ToWareId", to_ware_id),
                     new SqlParameter("@SourceId",source_id),
                     new SqlParameter("@udt_ExpressItemData",dt2)
@@ -363,7 +363,7 @@ namespace PelbeRex.Wms.Services
             {
                 SqlParameter[] parms = new SqlParameter[]{
                     new SqlParameter("@CustomerId ", customer_id),
-                    new SqlParameter("@FromWareId ", from_ware_id),
+                    new SqlParameter("@FromWareId", from_ware_id),
                     new SqlParameter("@ToWareId", to_ware_id),
                     new SqlParameter("@SourceId",source_id),
                     new SqlParameter("@udt_ExpressItemData",dt2)

@@ -54,7 +54,7 @@ namespace Erp.Tests
 
         T Signed<T>(T request)
         {
-            typeof(T).GetProperty("App_Key").SetValue(request, appKey);
+            typeof(T).GetProperty("App_Key")?.SetValue(request, appKey);
             typeof(T).GetProperty("Sign")?.SetValue(request, SignUtils<T>.GetSign(request, Secret));
             return request;
         }
@@ -199,6 +199,56 @@ namespace Erp.Tests
                 Assert.Equal(0m, db.BalanceDetails.Where(b => b.CustomerId == poorId).Sum(b => b.Pay));
                 var paidId = new Guid((string)paid["ExpressId"]);
                 Assert.Single(db.ExpressPaymentRecords.Where(r => r.ExpressId == paidId));
+            }
+        }
+
+        [Fact]
+        public void A_reviewed_order_between_two_warehouses_is_quoted_by_its_lines_freight_and_waits_for_payment()
+        {
+            string key = "exquote" + Guid.NewGuid().ToString("N");
+            Customer(key);
+            int from, to;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var a = SqlServerFixture.New<Mellatec.Data.SqlClient.Warehouse>(w => { w.WareHouseName = "A"; w.CityName = "Phnom Penh"; });
+                var b = SqlServerFixture.New<Mellatec.Data.SqlClient.Warehouse>(w => { w.WareHouseName = "B"; w.CityName = "Siem Reap"; });
+                db.Warehouses.AddObject(a);
+                db.Warehouses.AddObject(b);
+                db.SaveChanges();
+                from = a.WarehouseId;
+                to = b.WarehouseId;
+            }
+            Scalar("INSERT INTO dbo.ExpressTransportLines (FromWarehouseId, ToWarehouseId) VALUES (@from, @to)", new SqlParameter("@from", from), new SqlParameter("@to", to));
+            Scalar("INSERT INTO dbo.ExpressFreightQuotes (FromWarehouseId, ToWarehouseId, FreightTypeId, MinWeight, MaxWeight, Freight) VALUES (@from, @to, 1, 0, 5, 4), (@from, @to, 1, 5, 30, 9)",
+                new SqlParameter("@from", from), new SqlParameter("@to", to));
+            Scalar("INSERT INTO dbo.BusinessExpressNos (ExpressNo, WarehouseId, IsUsed) VALUES (@no1, @from, 0), (@no2, @from, 0)", new SqlParameter("@no1", "Q" + Guid.NewGuid().ToString("N").Substring(0, 12)),
+                new SqlParameter("@no2", "Q" + Guid.NewGuid().ToString("N").Substring(0, 12)), new SqlParameter("@from", from));
+            var orders = new[] { 3.5m, 50m }.Select(weight =>
+            {
+                var created = Post("api/CreateExpressOrderByNew", new CreateExpressOrderByNewRequest
+                {
+                    Language = "EN", SourceId = 1, ExpressModeId = 1, WarehouseId = from, TargetWarehouseId = to, SendName = "Sender", SendMobile = "010000001",
+                    ReceiverName = "Receiver", ReceiverMobile = "010000002", ReceiverAddress = "Street 2", FreightTypeId = 1, ExpressTypeId = 1, PayTypeId = 1
+                }, key);
+                Assert.True(created["ExpressId"] != null, created.ToString());
+                var id = new Guid((string)created["ExpressId"]);
+                // The warehouse weighed the parcel at its review.
+                Scalar("UPDATE dbo.BusinessExpresses SET Weight = @weight WHERE ExpressId = @id", new SqlParameter("@weight", weight), new SqlParameter("@id", id));
+                return id;
+            }).ToArray();
+
+            var quoted = Post("api/ExpressQuotations", new ExpressQuotationsRequest { ExpressIds = orders.ToList() }, null);
+
+            Assert.Equal("403", (string)quoted["ErrCode"]);
+            Assert.Contains(orders[1].ToString(), (string)quoted["ErrMsg"]);
+            Assert.DoesNotContain(orders[0].ToString(), (string)quoted["ErrMsg"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Guid pricedId = orders[0], unpricedId = orders[1];
+                var priced = db.BusinessExpresses.Single(e => e.ExpressId == pricedId);
+                Assert.Equal(4m, priced.FreightAmount);
+                Assert.Equal((byte)3, priced.ExpressStatuId);
+                Assert.Null(db.BusinessExpresses.Single(e => e.ExpressId == unpricedId).FreightAmount);
             }
         }
     }
