@@ -251,5 +251,122 @@ namespace Erp.Tests
                 Assert.Null(db.BusinessExpresses.Single(e => e.ExpressId == unpricedId).FreightAmount);
             }
         }
+
+        [Fact]
+        public void Updating_an_order_awaiting_pickup_changes_its_receiver_and_packages()
+        {
+            string key = "exupdate" + Guid.NewGuid().ToString("N");
+            Customer(key);
+            var created = CreateTwoPackageOrder(key);
+            var id = new Guid((string)created["ExpressId"]);
+
+            var updated = Post("api/UpdateExpressOrder", new UpdateExpressOrderRequest
+            {
+                Language = "EN", ExpressId = id.ToString(), ExpressModeId = 1, ExpressTypeId = 1, PayTypeId = 1, SendName = "Sender", SendMobile = "010000001",
+                ReceiverName = "Receiver B", ReceiverMobile = "010000003", ReceiverAddress = "Street 3", Weight = 4.5m, PackageCount = 3, GoodsName = "Books"
+            }, key);
+
+            Assert.True((string)updated["ExpressNo"] == (string)created["ExpressNo"], updated.ToString());
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal("Receiver B", db.Express2ContactInfoes.Single(c => c.ExpressId == id).ReceiverName);
+                Assert.Equal(3, db.BusinessExpressSplitNoes.Count(n => n.ExpressId == id));
+                Assert.Equal(4.5m, db.BusinessExpresses.Single(e => e.ExpressId == id).Weight);
+            }
+        }
+
+        [Fact]
+        public void A_batch_of_express_orders_makes_one_order_each()
+        {
+            string key = "exbatch" + Guid.NewGuid().ToString("N");
+            long customerId = Customer(key);
+            foreach (var no in new[] { "B1", "B2" })
+            {
+                Scalar("INSERT INTO dbo.BusinessExpressNos (ExpressNo, WarehouseId, IsUsed) VALUES (@no, 1, 0)", new SqlParameter("@no", no + Guid.NewGuid().ToString("N").Substring(0, 12)));
+            }
+            Func<string, CreateExpressOrderRequest> item = receiver => new CreateExpressOrderRequest
+            {
+                Language = "EN", PackageSourceId = 1, SourceId = 2, ExpressModeId = 1, PayTypeId = 1, ExpressTypeId = 1, FreightTypeId = 1,
+                SendName = "Sender", SendMobile = "010000001", ReceiverName = receiver, ReceiverMobile = "010000002", ReceiverAddress = "Street 2"
+            };
+
+            var batch = Post("api/BatchCreateExpressOrder", new BatchCreateExpressOrderRequest { Language = "EN", Items = new[] { item("R1"), item("R2") }.ToList() }, key);
+
+            Assert.True(batch["Items"] != null && batch["Items"].Count() == 2, batch.ToString());
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var ids = batch["Items"].Select(o => new Guid((string)o["ExpressId"])).ToList();
+                Assert.Equal(2, db.BusinessExpresses.Count(e => e.CustomerId == customerId && ids.Contains(e.ExpressId)));
+            }
+        }
+
+        [Fact]
+        public void The_traces_and_fee_items_of_an_order_show_its_creation_packages_and_freight()
+        {
+            string key = "extrace" + Guid.NewGuid().ToString("N");
+            long customerId = Customer(key);
+            var created = CreateTwoPackageOrder(key);
+            Priced(new Guid((string)created["ExpressId"]), 6m, customerId, 0m);
+            // The fee items are in the customer's currency at the site's rate from RMB.
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Func<string, Mellatec.Data.SqlClient.Currency> currency = code => db.Currencies.FirstOrDefault(c => c.Code == code) ?? SqlServerFixture.New<Mellatec.Data.SqlClient.Currency>(c => c.Code = code);
+                var rmb = currency("RMB");
+                var usd = currency("USD");
+                if (rmb.EntityState == System.Data.Entity.EntityState.Detached) db.Currencies.AddObject(rmb);
+                if (usd.EntityState == System.Data.Entity.EntityState.Detached) db.Currencies.AddObject(usd);
+                db.SaveChanges();
+                if (!db.ExchangeRateMasters.Any(m => m.ExchangeRateLevelId == 2 && m.ExchangeDirectonId == 1 && m.BaCurrencyId == rmb.CurrencyId && m.ToCurrencyId == usd.CurrencyId))
+                {
+                    var master = SqlServerFixture.New<Mellatec.Data.SqlClient.ExchangeRateMaster>(m => { m.ExchangeRateLevelId = 2; m.ExchangeDirectonId = 1; m.BaCurrencyId = rmb.CurrencyId; m.ToCurrencyId = usd.CurrencyId; });
+                    master.ExchangeRateDetails.Add(new Mellatec.Data.SqlClient.ExchangeRateDetail { ID = 26, Rate = 0.14m, CreatedOn = DateTime.Today });
+                    db.ExchangeRateMasters.AddObject(master);
+                    db.SaveChanges();
+                }
+            }
+
+            var trace = Get("api/GetExpressPackageTrace", key, ("ExpressNo", (string)created["ExpressNo"]));
+            var fees = Get("api/ExpressPay", key, ("ExpressNo", (string)created["ExpressNo"]));
+
+            Assert.True(trace["TraceList"] != null, trace.ToString());
+            Assert.Equal(new[] { 1 }, trace["TraceList"].Select(t => (int)t["ExpressStatuId"]).ToArray());
+            Assert.Equal(2, trace["ExpressSplits"].Count());
+            Assert.True(fees["BoxDetailList"] != null, fees.ToString());
+            Assert.Equal(6m, fees["BoxDetailList"].Sum(f => (decimal)f["Amount"]));
+        }
+
+        [Fact]
+        public void The_automatic_transfer_payment_debits_the_packages_owner_and_refuses_another_customer()
+        {
+            string owner = "extransfer" + Guid.NewGuid().ToString("N"), other = "extrother" + Guid.NewGuid().ToString("N");
+            long ownerId = Customer(owner), otherId = Customer(other);
+            Guid packageId;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                foreach (var id in new[] { ownerId, otherId })
+                {
+                    db.BalanceDetails.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.BalanceDetail>(b => { b.CustomerId = id; b.Income = 10; b.Pay = 0; b.CurrencyCode = "USD"; b.SerialNo = "T" + Guid.NewGuid().ToString("N").Substring(0, 12); }));
+                }
+                var package = SqlServerFixture.New<Mellatec.Data.SqlClient.TransportPackage>(p => { p.CustomerId = ownerId; p.ExpressNo = "TP" + Guid.NewGuid().ToString("N").Substring(0, 10); p.DeliveryTypeId = 1; p.TransportPackageTypeId = 1; p.SourceTypeId = 1; p.TransportPackageStatuId = 1; });
+                db.TransportPackages.AddObject(package);
+                db.SaveChanges();
+                packageId = package.UniqueId;
+            }
+            Func<long, JObject> pay = customer => Post("api/DealPaymentTransferFee", new Mellatec.Api.Request.Pay.AutoPaymentTransferFeeRequest
+            {
+                Language = "EN", customer_id = customer, package_id = packageId, amount = 2.5m, amounrmb = 17.5m, rate = 7, currency = "USD", web_site_id = 1
+            }, null);
+
+            var ok = pay(ownerId);
+            var refused = pay(otherId);
+
+            Assert.True((string)ok["ErrCode"] == "200", ok.ToString());
+            Assert.StartsWith("100.215.", (string)refused["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal(2.5m, db.BalanceDetails.Where(b => b.CustomerId == ownerId).Sum(b => b.Pay));
+                Assert.Equal(0m, db.BalanceDetails.Where(b => b.CustomerId == otherId).Sum(b => b.Pay));
+            }
+        }
     }
 }
