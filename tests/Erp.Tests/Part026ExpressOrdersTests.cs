@@ -23,6 +23,8 @@ namespace Erp.Tests
         public Part026ExpressOrdersTests(SqlServerFixture sql)
             : base(sql, typeof(PelbeRex.OrdersApi.Server.WebApiConfig).Assembly, PelbeRex.OrdersApi.Server.WebApiConfig.Register, "express", Secret, "ex")
         {
+            // The customer's address template names its warehouse from the passport model.
+            SqlServerFixture.Configure("PassportEntities", sql.Entity("PassportModel"));
             // The services the payments reach, as the program's start registers them.
             PelbeRex.Orders.Services.Register.ServiceRegister.Do();
             PelbeRex.Wms.Services.Register.ServiceRegister.Do();
@@ -135,10 +137,10 @@ namespace Erp.Tests
             }
         }
 
-        /// <summary>A signed GET; the express routes' requests carry a UniqueId too (empty here), the COD routes' none.</summary>
+        /// <summary>A signed GET; the express routes' requests carry a UniqueId too (empty here), the COD and template routes' none.</summary>
         JObject Get(string route, string session_key, params (string Name, string Value)[] values)
         {
-            bool unique = !route.Contains("Cod");
+            bool unique = !route.Contains("Cod") && !route.Contains("Template");
             // Web API binds an empty value as null, which the sign leaves out.
             var all = values.Where(v => v.Value != "").Concat(new[] { ("App_Key", appKey), ("Language", "EN") })
                 .Concat(unique ? new[] { ("UniqueId", Guid.Empty.ToString()) } : new (string, string)[0]).ToArray();
@@ -367,6 +369,33 @@ namespace Erp.Tests
                 Assert.Equal(2.5m, db.BalanceDetails.Where(b => b.CustomerId == ownerId).Sum(b => b.Pay));
                 Assert.Equal(0m, db.BalanceDetails.Where(b => b.CustomerId == otherId).Sum(b => b.Pay));
             }
+        }
+
+        [Fact]
+        public void A_vehicles_order_is_picked_up_at_the_door_and_its_sender_kept_as_the_customers_template()
+        {
+            string key = "exvehicle" + Guid.NewGuid().ToString("N");
+            Customer(key);
+            Scalar("INSERT INTO dbo.BusinessExpressNos (ExpressNo, WarehouseId, IsUsed) VALUES (@no, 1, 0)", new SqlParameter("@no", "V" + Guid.NewGuid().ToString("N").Substring(0, 12)));
+
+            var created = Post("api/CreateVehicleCarExpress", new CreateExpressOrderRequest
+            {
+                Language = "EN", SourceId = 2, ExpressModeId = 1, PayTypeId = 1, ExpressTypeId = 1, FreightTypeId = 1, SendName = "Mover", SendMobile = "010000001",
+                SendAddress = "Depot 1", ReceiverName = "Receiver", ReceiverMobile = "010000002", ReceiverAddress = "Street 2", VehicleModelName = "Truck", IsSettingDefaultTemplate = true
+            }, key);
+            var template = Get("api/GetCustomerAddressTemplate", key, ("SourceId", "5"));
+
+            Assert.True((int?)created["PickMethondId"] == 2, created.ToString());
+            Assert.Equal(5, (int)created["PackageSourceId"]);
+            var id = new Guid((string)created["ExpressId"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var extend = db.BusinessExpressExtends.Single(x => x.ExpressId == id);
+                Assert.Equal("Truck", extend.LicensePlate);
+                Assert.True(extend.IsDeliverGoods);
+            }
+            Assert.True((string)template["UserName"] == "Mover", template.ToString());
+            Assert.Equal("Depot 1", (string)template["Address"]);
         }
     }
 }
