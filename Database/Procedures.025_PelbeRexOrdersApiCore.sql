@@ -1152,3 +1152,26 @@ BEGIN
       AND NOT EXISTS (SELECT 1 FROM dbo.Express2AgentSettlements s WHERE s.ExpressId = e.ExpressId)
 END
 GO
+
+-- PopWarehouseInfo's WarehouseHelper.GetWarehouseByLatAndLng (025's seller express: its sending and target warehouses): the
+-- site's warehouses of the business type (the passport's Warehouses.WarehouseTypeId) with a position, nearest to the point first
+-- (by the squares of the coordinates' differences), the first @TopNum.
+CREATE PROCEDURE [dbo].[GetWarehouseByLatAndLngSizeByType]
+    @WebsiteId int,
+    @LatSize nvarchar(50),
+    @LngSize nvarchar(50),
+    @Language nvarchar(10) = NULL,
+    @TopNum int,
+    @WarehouseBusinessType int
+AS
+BEGIN
+    SELECT w.WarehouseId, w.WareHouseName AS WarehouseName, w.WarehouseEnName, w.WarehouseKhName, w.WareHouseCode AS WarehouseCode,
+           w.Address, w.Tel, w.Mobile, w.LatSize, w.LngSize, w.WebsiteId
+    FROM dbo.Warehouses w
+    WHERE w.WebsiteId = @WebsiteId AND w.WarehouseTypeId = @WarehouseBusinessType AND w.DeletionStateCode = 0
+      AND w.LatSize IS NOT NULL AND w.LatSize <> N'' AND w.LngSize IS NOT NULL AND w.LngSize <> N''
+    ORDER BY (CAST(w.LatSize AS float) - CAST(@LatSize AS float)) * (CAST(w.LatSize AS float) - CAST(@LatSize AS float))
+           + (CAST(w.LngSize AS float) - CAST(@LngSize AS float)) * (CAST(w.LngSize AS float) - CAST(@LngSize AS float))
+    OFFSET 0 ROWS FETCH NEXT @TopNum ROWS ONLY
+END
+GO

@@ -203,3 +203,26 @@ CREATE TABLE [dbo].[ExpressFreightQuotes] (
 CONSTRAINT [PK_ExpressFreightQuotes] PRIMARY KEY ([FromWarehouseId], [ToWarehouseId], [FreightTypeId], [MinWeight])
 )
 GO
+-- The electronic fences of a kind (a city, a shipping-address zone) in a region, each its points in Sort order
+-- (015 BusinessCitiesManager.IsLocationInFenc, for 025's seller express).
+CREATE TABLE [dbo].[LocationElectronicFences] (
+[FenceId] int NOT NULL,
+[LocationTypeId] tinyint NOT NULL,
+[RegionIsoCode] nvarchar(10) NOT NULL,
+[Sort] int NOT NULL,
+[LatSize] float NOT NULL,
+[LngSize] float NOT NULL,
+CONSTRAINT [PK_LocationElectronicFences] PRIMARY KEY ([FenceId], [Sort])
+)
+GO
+-- A warehouse's delivery fence in a region, its points in Sort order (015 BusinessCitiesManager.CheckLatAndLngInWarehouseElectronicFence,
+-- for 025's PopWarehouseInfo).
+CREATE TABLE [dbo].[WarehouseElectronicFences] (
+[WarehouseId] int NOT NULL,
+[RegionIsoCode] nvarchar(10) NOT NULL,
+[Sort] int NOT NULL,
+[LatSize] float NOT NULL,
+[LngSize] float NOT NULL,
+CONSTRAINT [PK_WarehouseElectronicFences] PRIMARY KEY ([WarehouseId], [Sort])
+)
+GO

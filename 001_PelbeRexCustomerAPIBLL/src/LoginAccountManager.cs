@@ -18,8 +18,9 @@ namespace PelbeRex.CustomerAPI.BLL
     public class LoginAccountManager
     {
         private const string AccountSql = @"SELECT M.AccountId, M.CustomerId, M.Username, M.Password, C.IsActive, M.LastLogin,
-    C.CustomerName, C.CustomerCode, C.UniqueId, C.Language, C.Country, C.DeletionStateCode
-FROM [user].[MemberLoginAccounts] M JOIN [CRM].[Customers] C ON C.CustomerId = M.CustomerId ";
+    C.CustomerName, C.CustomerCode, C.UniqueId, C.Language, C.Country, C.DeletionStateCode, C.FrontWebsiteId, W.DefaultCurrencyCode AS WebsiteCurrencyCode
+FROM [user].[MemberLoginAccounts] M JOIN [CRM].[Customers] C ON C.CustomerId = M.CustomerId
+LEFT JOIN [SSO].[FrontWebsites] W ON W.WebsiteId = C.FrontWebsiteId ";
 
         /// <summary>
         /// Checks a customer's login name (user name, email or mobile without leading zeros) and
@@ -118,7 +119,10 @@ FROM [user].[MemberLoginAccounts] M JOIN [CRM].[Customers] C ON C.CustomerId = M
                 {
                     CustomerId = customerId,
                     CustomerCode = customerCode,
-                    Name = customerName
+                    Name = customerName,
+                    // The customer's site, which the order and express managers read (its id and currency).
+                    FrontWebsiteId = Convert.ToInt32(row["FrontWebsiteId"]),
+                    Website = new Mellatec.Api.Domain.FrontWebsite { WebsiteId = Convert.ToInt32(row["FrontWebsiteId"]), DefaultCurrencyCode = row["WebsiteCurrencyCode"].ToString() }
                 }
             });
         }

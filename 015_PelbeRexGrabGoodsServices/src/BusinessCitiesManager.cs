@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using Mellatec;
 using Mellatec.Api.Domain;
@@ -161,6 +162,41 @@ namespace PelbeRex.GrabGoods.Services
             }
             return false;
         }
+        /// <summary>
+        /// Whether the point (latitude first, as text) lies inside one of the electronic fences of the kind in the region
+        /// (dbo.LocationElectronicFences, each fence its points in Sort order).
+        /// </summary>
+        public bool IsLocationInFenc(string latSize, string lngSize, byte locationType, string regionIsoCode)
+        {
+            var fences = DB.GetData("SELECT FenceId, Sort, LatSize, LngSize FROM dbo.LocationElectronicFences WHERE LocationTypeId = @LocationTypeId AND RegionIsoCode = @RegionIsoCode",
+                DB.DataBase.SELLERS, new SqlParameter("@LocationTypeId", locationType), new SqlParameter("@RegionIsoCode", regionIsoCode ?? string.Empty));
+            return InAnyFence(fences, "FenceId", latSize, lngSize);
+        }
+
+        /// <summary>
+        /// Whether the point (latitude first, as text) lies inside the warehouse's electronic fence
+        /// (dbo.WarehouseElectronicFences, its points in Sort order) in the region.
+        /// </summary>
+        public bool CheckLatAndLngInWarehouseElectronicFence(long warehouseId, string latSize, string lngSize, string regionIsoCode)
+        {
+            var fences = DB.GetData("SELECT WarehouseId, Sort, LatSize, LngSize FROM dbo.WarehouseElectronicFences WHERE WarehouseId = @WarehouseId AND RegionIsoCode = @RegionIsoCode",
+                DB.DataBase.SELLERS, new SqlParameter("@WarehouseId", warehouseId), new SqlParameter("@RegionIsoCode", regionIsoCode ?? string.Empty));
+            return InAnyFence(fences, "WarehouseId", latSize, lngSize);
+        }
+
+        private bool InAnyFence(DataTable points, string fenceColumn, string latSize, string lngSize)
+        {
+            double lat, lng;
+            if (!double.TryParse(latSize, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out lat)
+                || !double.TryParse(lngSize, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out lng))
+            {
+                return false;
+            }
+            return points.Rows.Cast<DataRow>().GroupBy(r => r[fenceColumn].ToString())
+                .Any(g => IsPtInPoly(lng, lat, g.OrderBy(r => Convert.ToInt32(r["Sort"]))
+                    .Select(r => new Point(Convert.ToDouble(r["LngSize"]), Convert.ToDouble(r["LatSize"]))).ToArray()));
+        }
+
         private class Point
         {
             private double lng;

@@ -7,6 +7,7 @@ using Mellatec.Api.Request.Express;
 using Mellatec.Api.Response.Express;
 using Mellatec.Basic.Services;
 using Mellatec.Messages;
+using PelbeRex.GrabGoods.Services;
 
 namespace PelbeRex.OrdersApi.Core
 {

@@ -8,6 +8,7 @@ using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Data.SqlClient;
 using System.Text.RegularExpressions;
 using Mellatec.Basic.Services;
+using PelbeRex.GrabGoods.Services;
 
 namespace PelbeRex.OrdersApi.Core
 {
@@ -204,7 +205,7 @@ namespace PelbeRex.OrdersApi.Core
         /// 获取距离指定坐标最近的营业网点信息
         /// </summary>
         /// <returns></returns>
-        public static List<Mellatec.Api.Domain.Warehouse> GetWarehouseByLatAndLng(string lat, string lng, string language, int topNum = 3, int websiteId = 9, byte businessType = 1)
+        public static List<Mellatec.Api.Domain.Warehouse> GetWarehouseByLatAndLng(string lat, string lng, string language, int topNum = 3, int websiteId = 9, int businessType = 1)
         {
             var parameter = new SqlParameter[]{
                         new SqlParameter("@WebsiteId", websiteId),

@@ -397,5 +397,42 @@ namespace Erp.Tests
             Assert.True((string)template["UserName"] == "Mover", template.ToString());
             Assert.Equal("Depot 1", (string)template["Address"]);
         }
+
+        [Fact]
+        public void A_sellers_express_to_a_receiver_inside_the_china_zone_is_a_taobao_order_and_elsewhere_an_e_commerce_one()
+        {
+            string key = "exseller" + Guid.NewGuid().ToString("N");
+            Customer(key);
+            int website = Convert.ToInt32(Scalar("SELECT WebsiteId FROM SSO.FrontWebsites WHERE AppKey = @key", new SqlParameter("@key", appKey)));
+            // The site's warehouses by position (a city's 1 and a shipping zone's 2), and a China zone fence around 11.56, 104.93.
+            using (var passport = new Mellatec.Data.Passport.SqlClient.PassportEntities())
+            {
+                int next = (passport.Warehouses.Max(w => (int?)w.WarehouseId) ?? 0) + 1;
+                foreach (var (type, lat, lng) in new[] { ((byte)1, "11.55", "104.92"), ((byte)2, "11.56", "104.93") })
+                {
+                    passport.Warehouses.AddObject(SqlServerFixture.New<Mellatec.Data.Passport.SqlClient.Warehouse>(w => { w.WarehouseId = next++; w.WebsiteId = website; w.WarehouseTypeId = type; w.LatSize = lat; w.LngSize = lng; }));
+                }
+                passport.SaveChanges();
+            }
+            int fence = new Random().Next(100000, 900000);
+            Scalar("INSERT INTO dbo.LocationElectronicFences (FenceId, LocationTypeId, RegionIsoCode, Sort, LatSize, LngSize) VALUES "
+                + "(@f, 2, 'CN', 1, 11.5, 104.9), (@f, 2, 'CN', 2, 11.5, 105.0), (@f, 2, 'CN', 3, 11.6, 105.0), (@f, 2, 'CN', 4, 11.6, 104.9)", new SqlParameter("@f", fence));
+            Func<string, JObject> create = receiver_lat =>
+            {
+                Scalar("INSERT INTO dbo.BusinessExpressNos (ExpressNo, WarehouseId, IsUsed) VALUES (@no, 1, 0)", new SqlParameter("@no", "S" + Guid.NewGuid().ToString("N").Substring(0, 12)));
+                return Post("api/CreateSellerExpress", new CreateExpressOrderRequest
+                {
+                    Language = "EN", SourceId = 2, ExpressModeId = 1, PayTypeId = 1, ExpressTypeId = 1, FreightTypeId = 1, SendName = "Seller", SendMobile = "010000001",
+                    SendLatSize = "11.551", SendLngSize = "104.921", ReceiverName = "Buyer", ReceiverMobile = "010000002", ReceiverAddress = "Street 2",
+                    ReceiverLatSize = receiver_lat, ReceiverLngSize = "104.95"
+                }, key);
+            };
+
+            var inside = create("11.56");
+            var outside = create("12.40");
+
+            Assert.True((int?)inside["PackageSourceId"] == 7, inside.ToString());
+            Assert.True((int?)outside["PackageSourceId"] == 6, outside.ToString());
+        }
     }
 }
