@@ -6,5 +6,11 @@
     <asp:RadioButtonList ID="rblConfirm" runat="server" OnSelectedIndexChanged="rblConfirm_SelectedIndexChanged" AutoPostBack="true"></asp:RadioButtonList>
     <asp:TextBox ID="txtCollectSerial" runat="server"></asp:TextBox>
     <asp:Button ID="btnToggle" runat="server" OnClick="btnToggle_Click"></asp:Button>
-    <asp:Repeater ID="rptList" runat="server" OnItemDataBound="rptList_ItemDataBound" OnItemCommand="rptList_ItemCommand"></asp:Repeater>
+    <asp:Repeater ID="rptList" runat="server" OnItemDataBound="rptList_ItemDataBound" OnItemCommand="rptList_ItemCommand">
+        <HeaderTemplate><table></HeaderTemplate>
+        <ItemTemplate>
+            <tr><td><asp:Literal ID="litNo" runat="server"></asp:Literal></td><td><%# Eval("BoxSerialNo") %></td><td><asp:Literal ID="litIsConfirm" runat="server" Text='<%# Eval("CheckedOn") %>'></asp:Literal></td><td><asp:LinkButton ID="lbnRemove" runat="server" CommandName="remove" CommandArgument='<%# Eval("BoxSerialNo") %>' Text="取消确认"></asp:LinkButton></td></tr>
+        </ItemTemplate>
+        <FooterTemplate></table></FooterTemplate>
+    </asp:Repeater>
 </asp:Content>

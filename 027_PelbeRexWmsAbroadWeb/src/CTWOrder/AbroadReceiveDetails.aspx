@@ -20,6 +20,12 @@
     <mellatec:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click"></mellatec:Button>
     <asp:RadioButtonList ID="rblIsCheck" runat="server"></asp:RadioButtonList>
     <asp:RadioButtonList ID="rblIsPay" runat="server"></asp:RadioButtonList>
-    <asp:Repeater ID="rptClaim" runat="server" OnItemDataBound="rptClaim_ItemDataBound" OnItemCommand="rptClaim_ItemCommand"></asp:Repeater>
+    <asp:Repeater ID="rptClaim" runat="server" OnItemDataBound="rptClaim_ItemDataBound" OnItemCommand="rptClaim_ItemCommand">
+        <HeaderTemplate><table></HeaderTemplate>
+        <ItemTemplate>
+            <tr><td><input type="checkbox" id="cbitem" runat="server" value='<%# Eval("UniqueId") %>' /></td><td><asp:HyperLink ID="hlOrderNo" runat="server"></asp:HyperLink></td><td><asp:HyperLink ID="hlSerialNo" runat="server"></asp:HyperLink></td><td><%# HttpUtility.HtmlEncode(string.Join(" | ", ((System.Data.DataRowView)Container.DataItem).Row.ItemArray)) %></td><td><asp:LinkButton ID="lbnRelease" runat="server" CommandName="release" CommandArgument='<%# Eval("UniqueId") %>' Text="释放"></asp:LinkButton><asp:LinkButton ID="lbnCollectDetail" runat="server" CommandName="collectDetail" CommandArgument='<%# Eval("CollectUniqueId") %>' Text="详情"></asp:LinkButton></td></tr>
+        </ItemTemplate>
+        <FooterTemplate></table></FooterTemplate>
+    </asp:Repeater>
     <mellatec:Pager ID="Pager1" runat="server" OnPageIndex_Changed="Pager1_PageIndex_Changed"></mellatec:Pager>
 </asp:Content>

@@ -12,6 +12,12 @@
     <mellatec:DatePicker ID="dpTo" runat="server"></mellatec:DatePicker>
     <asp:RadioButtonList ID="rblFreightType" runat="server"></asp:RadioButtonList>
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click"></asp:Button>
-    <asp:Repeater ID="rptList" runat="server" OnItemCommand="rptList_ItemCommand" OnItemDataBound="rptList_ItemDataBound"></asp:Repeater>
+    <asp:Repeater ID="rptList" runat="server" OnItemCommand="rptList_ItemCommand" OnItemDataBound="rptList_ItemDataBound">
+        <HeaderTemplate><table></HeaderTemplate>
+        <ItemTemplate>
+            <tr><td><%# Eval("OrderNo") %></td><td><%# Eval("CustomerCode") %></td><td><%# Eval("TotalQuantity") %></td><td><%# Eval("TotalWeight") %></td><td><%# Eval("TotalVoume") %></td><td><asp:Literal ID="litSignInOn" runat="server"></asp:Literal></td><td><asp:Literal ID="litCollectCount" runat="server"></asp:Literal></td><td><asp:LinkButton ID="lbnSet" runat="server" CommandName="set" CommandArgument='<%# Eval("UniqueId") %>' Text=""></asp:LinkButton><asp:LinkButton ID="lbnDetail" runat="server" CommandName="detail" CommandArgument='<%# Eval("UniqueId") %>' Text=""></asp:LinkButton></td></tr>
+        </ItemTemplate>
+        <FooterTemplate></table></FooterTemplate>
+    </asp:Repeater>
     <mellatec:Pager ID="Pager1" runat="server" OnPageIndex_Changed="Pager1_PageIndex_Changed"></mellatec:Pager>
 </asp:Content>

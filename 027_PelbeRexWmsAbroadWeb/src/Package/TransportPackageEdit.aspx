@@ -17,5 +17,11 @@
     <asp:TextBox ID="txtPostalCode" runat="server"></asp:TextBox>
     <asp:TextBox ID="txtRemark" runat="server"></asp:TextBox>
     <mellatec:PageTitle ID="PageTitle1" runat="server"></mellatec:PageTitle>
-    <asp:Repeater ID="rptMaster" runat="server"></asp:Repeater>
+    <asp:Repeater ID="rptMaster" runat="server">
+        <HeaderTemplate><table></HeaderTemplate>
+        <ItemTemplate>
+            <tr><td><%# HttpUtility.HtmlEncode(string.Join(" | ", ((System.Data.DataRowView)Container.DataItem).Row.ItemArray)) %></td></tr>
+        </ItemTemplate>
+        <FooterTemplate></table></FooterTemplate>
+    </asp:Repeater>
 </asp:Content>

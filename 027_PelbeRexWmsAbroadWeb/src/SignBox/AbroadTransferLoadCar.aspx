@@ -13,7 +13,13 @@
     <asp:FileUpload ID="fileName" runat="server"></asp:FileUpload>
     <mellatec:Button ID="btnEdit" runat="server" OnClick="btnEdit_Click"></mellatec:Button>
     <mellatec:Button ID="btnSure" runat="server" OnClick="btnSure_Click"></mellatec:Button>
-    <asp:Repeater ID="rptCollect" runat="server" OnItemDataBound="rptCollect_ItemDataBound" OnItemCommand="rptCollect_ItemCommand"></asp:Repeater>
+    <asp:Repeater ID="rptCollect" runat="server" OnItemDataBound="rptCollect_ItemDataBound" OnItemCommand="rptCollect_ItemCommand">
+        <HeaderTemplate><table></HeaderTemplate>
+        <ItemTemplate>
+            <tr><td><%# HttpUtility.HtmlEncode(string.Join(" | ", ((System.Data.DataRowView)Container.DataItem).Row.ItemArray)) %></td><td><asp:LinkButton ID="lbnRemove" runat="server" CommandName="remove" CommandArgument='<%# Eval("UniqueId") %>' Text="移除"></asp:LinkButton></td></tr>
+        </ItemTemplate>
+        <FooterTemplate></table></FooterTemplate>
+    </asp:Repeater>
     <asp:Repeater ID="rptLink" runat="server"></asp:Repeater>
     <asp:HiddenField ID="hfRecordId" runat="server"></asp:HiddenField>
     <asp:HiddenField ID="hfDate" runat="server"></asp:HiddenField>

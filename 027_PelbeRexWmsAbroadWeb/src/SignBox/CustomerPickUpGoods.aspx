@@ -7,7 +7,13 @@
     <asp:Label ID="lblCuTel" runat="server"></asp:Label>
     <asp:Label ID="lblstockout" runat="server"></asp:Label>
     <asp:Label ID="lblreceived" runat="server"></asp:Label>
-    <asp:Repeater ID="RepPickUp" runat="server"></asp:Repeater>
+    <asp:Repeater ID="RepPickUp" runat="server">
+        <HeaderTemplate><table></HeaderTemplate>
+        <ItemTemplate>
+            <tr><td><%# Eval("BoxSerialNo") %></td><td><asp:Literal ID="litAbroadBoxWeight" runat="server" Text='<%# Eval("AbroadBoxWeight") %>'></asp:Literal></td><td><asp:Literal ID="litAbroadBoxVolume" runat="server" Text='<%# Eval("AbroadBoxVolume") %>'></asp:Literal></td><td><asp:TextBox ID="txtyunjia" runat="server" AutoPostBack="true" OnTextChanged="text_TextChanged"></asp:TextBox></td><td><asp:Literal ID="litAmount" runat="server"></asp:Literal></td></tr>
+        </ItemTemplate>
+        <FooterTemplate></table></FooterTemplate>
+    </asp:Repeater>
     <asp:Label ID="lblCount" runat="server"></asp:Label>
     <asp:Label ID="lblWeightTotal" runat="server"></asp:Label>
     <asp:Label ID="lblVolumeTotal" runat="server"></asp:Label>

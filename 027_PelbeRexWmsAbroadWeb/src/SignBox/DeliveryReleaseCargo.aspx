@@ -5,6 +5,12 @@
     <mellatec:UserWarehousesDropDownList ID="UserWarehousesDropDownList" runat="server"></mellatec:UserWarehousesDropDownList>
     <asp:TextBox ID="txtSerialNo" runat="server"></asp:TextBox>
     <asp:Button ID="btnScan" runat="server" OnClick="btnScan_Click"></asp:Button>
-    <asp:Repeater ID="rptBoxList" runat="server" OnItemDataBound="rptBoxList_ItemDataBound"></asp:Repeater>
+    <asp:Repeater ID="rptBoxList" runat="server" OnItemDataBound="rptBoxList_ItemDataBound">
+        <HeaderTemplate><table></HeaderTemplate>
+        <ItemTemplate>
+            <tr><td><asp:Literal ID="litSort" runat="server"></asp:Literal><asp:HiddenField ID="hfBoxId" runat="server" Value='<%# Eval("BoxId") %>' /></td><td><%# Eval("BoxSerialNo") %></td><td><%# Eval("CustomerCode") %></td><td><%# Eval("AbroadBoxWeight") %></td><td><%# Eval("AbroadBoxVolume") %></td></tr>
+        </ItemTemplate>
+        <FooterTemplate></table></FooterTemplate>
+    </asp:Repeater>
     <mellatec:Button ID="btnRelease" runat="server" OnClick="btnRelease_Click"></mellatec:Button>
 </asp:Content>

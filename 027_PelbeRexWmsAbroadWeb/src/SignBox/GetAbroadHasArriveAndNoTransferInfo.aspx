@@ -2,7 +2,13 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <mellatec:PageTitle ID="ptTitle" runat="server"></mellatec:PageTitle>
     <mellatec:MessageBox ID="msg" runat="server"></mellatec:MessageBox>
-    <asp:Repeater ID="rptCollect" runat="server"></asp:Repeater>
+    <asp:Repeater ID="rptCollect" runat="server">
+        <HeaderTemplate><table></HeaderTemplate>
+        <ItemTemplate>
+            <tr><td><%# HttpUtility.HtmlEncode(string.Join(" | ", ((System.Data.DataRowView)Container.DataItem).Row.ItemArray)) %></td></tr>
+        </ItemTemplate>
+        <FooterTemplate></table></FooterTemplate>
+    </asp:Repeater>
     <mellatec:Pager ID="Pager1" runat="server" OnPageIndex_Changed="Pager1_PageIndex_Changed"></mellatec:Pager>
     <mellatec:UserFrontWebsitesDropDownList ID="ddlWebsiteId" runat="server"></mellatec:UserFrontWebsitesDropDownList>
     <asp:DropDownList ID="ddlWarehouse" runat="server"></asp:DropDownList>

@@ -9,7 +9,13 @@
     <mellatec:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click"></mellatec:Button>
     <mellatec:DatePicker ID="dpFrom" runat="server"></mellatec:DatePicker>
     <mellatec:DatePicker ID="dpTo" runat="server"></mellatec:DatePicker>
-    <asp:Repeater ID="InvoRpt" runat="server" OnItemDataBound="InvoRpt_ItemDataBound" OnItemCommand="InvoRpt_ItemCommand"></asp:Repeater>
+    <asp:Repeater ID="InvoRpt" runat="server" OnItemDataBound="InvoRpt_ItemDataBound" OnItemCommand="InvoRpt_ItemCommand">
+        <HeaderTemplate><table></HeaderTemplate>
+        <ItemTemplate>
+            <tr><td><%# HttpUtility.HtmlEncode(string.Join(" | ", ((System.Data.DataRowView)Container.DataItem).Row.ItemArray)) %></td><td><asp:LinkButton ID="lbtnPreview" runat="server" Text="预览"></asp:LinkButton><asp:LinkButton ID="lbtnprint" runat="server" Text="打印"></asp:LinkButton><asp:LinkButton ID="lbtnprintA" runat="server" Text="打印A"></asp:LinkButton><asp:LinkButton ID="lbnDetail" runat="server" CommandName="detail" CommandArgument='<%# Eval("InvoiceId") %>' Text="详情"></asp:LinkButton></td></tr>
+        </ItemTemplate>
+        <FooterTemplate></table></FooterTemplate>
+    </asp:Repeater>
     <asp:HiddenField ID="hfWebsite" runat="server"></asp:HiddenField>
     <mellatec:Pager ID="Pager1" runat="server" OnPageIndex_Changed="Pager1_PageIndex_Changed"></mellatec:Pager>
 </asp:Content>

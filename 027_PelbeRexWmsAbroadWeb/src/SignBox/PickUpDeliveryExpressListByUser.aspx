@@ -14,6 +14,12 @@
     <mellatec:DatePicker ID="dtFrom" runat="server"></mellatec:DatePicker>
     <mellatec:DatePicker ID="dtTo" runat="server"></mellatec:DatePicker>
     <asp:Button ID="btnBatchPickGoods" runat="server" OnClick="btnBatchPickGoods_Click"></asp:Button>
-    <asp:Repeater ID="rptList" runat="server" OnItemCommand="rptList_ItemCommand" OnItemDataBound="rptList_ItemDataBound"></asp:Repeater>
+    <asp:Repeater ID="rptList" runat="server" OnItemCommand="rptList_ItemCommand" OnItemDataBound="rptList_ItemDataBound">
+        <HeaderTemplate><table></HeaderTemplate>
+        <ItemTemplate>
+            <tr><td><input type="checkbox" id="cb" runat="server" value='<%# Eval("ID") %>' /></td><td><%# Eval("SerialNo") %></td><td><%# Eval("CustomerCode") %></td><td><asp:Literal ID="litCompanyName" runat="server" Text='<%# Eval("CompanyName") %>'></asp:Literal></td><td><%# Eval("ExpressNo") %></td><td><%# Eval("StatuName") %></td><td><asp:LinkButton ID="lbnPickUp" runat="server" CommandName="pickup" CommandArgument='<%# Eval("ID") %>' Text="拣货"></asp:LinkButton><asp:LinkButton ID="lbnDetail" runat="server" CommandName="detail" CommandArgument='<%# Eval("ID") %>' Text="详情"></asp:LinkButton></td></tr>
+        </ItemTemplate>
+        <FooterTemplate></table></FooterTemplate>
+    </asp:Repeater>
     <mellatec:Pager ID="Pager1" runat="server" OnPageIndex_Changed="Pager1_PageIndex_Changed"></mellatec:Pager>
 </asp:Content>

@@ -3,7 +3,7 @@
     <mellatec:PageTitle ID="ptTitle" runat="server"></mellatec:PageTitle>
     <mellatec:MessageBox ID="msg" runat="server"></mellatec:MessageBox>
     <asp:TextBox ID="txtOrderNo" runat="server"></asp:TextBox>
-    <mellatec:DictionaryRadioList ID="ddlReason" runat="server"></mellatec:DictionaryRadioList>
+    <mellatec:DictionaryRadioList ID="ddlReason" runat="server" TypeId="ProblemOrderReason"></mellatec:DictionaryRadioList>
     <asp:TextBox ID="txtRemark" runat="server"></asp:TextBox>
     <asp:Button ID="btnSave" runat="server" OnClick="btnSave_Click"></asp:Button>
 </asp:Content>

@@ -11,5 +11,11 @@
     <mellatec:DateTimePicker ID="dtStockOutOn" runat="server"></mellatec:DateTimePicker>
     <mellatec:Button ID="btnEdit" runat="server" OnClick="btnEdit_Click"></mellatec:Button>
     <mellatec:Button ID="btnSure" runat="server" OnClick="btnSure_Click"></mellatec:Button>
-    <asp:Repeater ID="rptCollect" runat="server" OnItemCommand="rptCollect_ItemCommand" OnItemDataBound="rptCollect_ItemDataBound"></asp:Repeater>
+    <asp:Repeater ID="rptCollect" runat="server" OnItemCommand="rptCollect_ItemCommand" OnItemDataBound="rptCollect_ItemDataBound">
+        <HeaderTemplate><table></HeaderTemplate>
+        <ItemTemplate>
+            <tr><td><asp:HyperLink ID="hlSerialNo" runat="server"></asp:HyperLink><asp:LinkButton ID="lbnShowDetail" runat="server" CommandName="ShowDetail" CommandArgument='<%# Eval("CollectSerialNo") %>' Text=""></asp:LinkButton></td><td><%# HttpUtility.HtmlEncode(string.Join(" | ", ((System.Data.DataRowView)Container.DataItem).Row.ItemArray)) %></td><td><asp:LinkButton ID="lbnRemove" runat="server" CommandName="remove" CommandArgument='<%# Eval("UniqueId") %>' Text="移除"></asp:LinkButton></td></tr>
+        </ItemTemplate>
+        <FooterTemplate></table></FooterTemplate>
+    </asp:Repeater>
 </asp:Content>

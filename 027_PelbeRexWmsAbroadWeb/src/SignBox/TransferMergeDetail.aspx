@@ -3,7 +3,13 @@
     <mellatec:PageTitle ID="ptTitle" runat="server"></mellatec:PageTitle>
     <a id="A1" runat="server"></a>
     <mellatec:MessageBox ID="msg" runat="server"></mellatec:MessageBox>
-    <asp:Repeater ID="rptCollect" runat="server"></asp:Repeater>
+    <asp:Repeater ID="rptCollect" runat="server">
+        <HeaderTemplate><table></HeaderTemplate>
+        <ItemTemplate>
+            <tr><td><%# HttpUtility.HtmlEncode(string.Join(" | ", ((System.Data.DataRowView)Container.DataItem).Row.ItemArray)) %></td></tr>
+        </ItemTemplate>
+        <FooterTemplate></table></FooterTemplate>
+    </asp:Repeater>
     <asp:Button ID="btnPrintMergeNO" runat="server" OnClick="btnPrintMergeNO_Click"></asp:Button>
     <asp:HiddenField ID="hfMergeNO" runat="server"></asp:HiddenField>
     <asp:HiddenField ID="hfWarehouseTel" runat="server"></asp:HiddenField>

@@ -25,7 +25,13 @@
     <asp:Literal ID="litCurrencyCode" runat="server"></asp:Literal>
     <asp:HiddenField ID="hfCouponNo" runat="server"></asp:HiddenField>
     <mellatec:PageTitle ID="pgTitleCoupon" runat="server"></mellatec:PageTitle>
-    <asp:Repeater ID="rptCounpe" runat="server"></asp:Repeater>
+    <asp:Repeater ID="rptCounpe" runat="server">
+        <HeaderTemplate><table></HeaderTemplate>
+        <ItemTemplate>
+            <tr><td><%# Eval("SerialNumber") %></td><td><%# Eval("DiscountAmount") %></td><td><%# Eval("DiscountCurrencyCode") %></td><td><%# Eval("ExpiredOn") %></td></tr>
+        </ItemTemplate>
+        <FooterTemplate></table></FooterTemplate>
+    </asp:Repeater>
     <mellatec:Pager ID="Pager1" runat="server" OnPageIndex_Changed="Pager1_PageIndex_Changed"></mellatec:Pager>
     <asp:Label ID="labBalance" runat="server"></asp:Label>
     <asp:Button ID="btnPay" runat="server" OnClick="btnPay_Click"></asp:Button>

@@ -4,5 +4,11 @@
     <mellatec:MessageBox ID="msg" runat="server"></mellatec:MessageBox>
     <mellatec:UserWarehousesDropDownList ID="ddlWarehouse" runat="server"></mellatec:UserWarehousesDropDownList>
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click"></asp:Button>
-    <asp:Repeater ID="rptList" runat="server"></asp:Repeater>
+    <asp:Repeater ID="rptList" runat="server">
+        <HeaderTemplate><table></HeaderTemplate>
+        <ItemTemplate>
+            <tr><td><%# HttpUtility.HtmlEncode(string.Join(" | ", ((System.Data.DataRowView)Container.DataItem).Row.ItemArray)) %></td></tr>
+        </ItemTemplate>
+        <FooterTemplate></table></FooterTemplate>
+    </asp:Repeater>
 </asp:Content>

@@ -7,7 +7,13 @@
     <mellatec:UserWarehousesDropDownList ID="ddlWarehouse" runat="server"></mellatec:UserWarehousesDropDownList>
     <asp:TextBox ID="txtPage" runat="server"></asp:TextBox>
     <mellatec:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click"></mellatec:Button>
-    <asp:Repeater ID="rptList" runat="server" OnItemDataBound="rptList_ItemDataBound"></asp:Repeater>
+    <asp:Repeater ID="rptList" runat="server" OnItemDataBound="rptList_ItemDataBound" OnItemCommand="rptList_ItemCommand">
+        <HeaderTemplate><table></HeaderTemplate>
+        <ItemTemplate>
+            <tr><td><asp:Literal ID="litSort" runat="server"></asp:Literal></td><td><%# Eval("BoxserialNo") %></td><td><%# Eval("CustomerCode") %></td><td><%# Eval("BoxWeight") %></td><td><%# Eval("BoxVolume") %></td><td><asp:Literal ID="litPay" runat="server"></asp:Literal></td><td><%# Eval("CheckedByName") %></td><td><%# Eval("CheckedOn") %></td><td><asp:LinkButton ID="lbnDelete" runat="server" CommandName="delete" CommandArgument='<%# Eval("UniqueId") %>' Text="删除"></asp:LinkButton></td></tr>
+        </ItemTemplate>
+        <FooterTemplate></table></FooterTemplate>
+    </asp:Repeater>
     <asp:TextBox ID="txtRemark" runat="server"></asp:TextBox>
     <asp:Button ID="btnPiSure" runat="server" OnClick="btnPiSure_Click"></asp:Button>
     <asp:Button ID="btnPiDelete" runat="server" OnClick="btnPiDelete_Click"></asp:Button>

@@ -118,6 +118,20 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
                 }
             }
         }
+        /// <summary>
+        /// The scan button: the scanned serial number is looked up as a box and as a notice.
+        /// </summary>
+        protected void btnCheck_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                BindTranBox(txtBoxSerialNo.Text.Trim());
+            }
+            catch (Exception ex)
+            {
+                msg.ShowException(ex);
+            }
+        }
         private string GetBuildStr(string _text, string _action)
         {
             string _aTarget = "<a href=\"{0}\"  target=\"_blank\">{1}</a>";

@@ -11,5 +11,11 @@
     <asp:Literal ID="litCn2Th" runat="server"></asp:Literal>
     <asp:Literal ID="litTh2Th" runat="server"></asp:Literal>
     <asp:Literal ID="litCurrencyCode" runat="server"></asp:Literal>
-    <asp:Repeater ID="rptList" runat="server" OnItemCommand="rptList_ItemCommand" OnItemDataBound="rptList_ItemDataBound"></asp:Repeater>
+    <asp:Repeater ID="rptList" runat="server" OnItemCommand="rptList_ItemCommand" OnItemDataBound="rptList_ItemDataBound">
+        <HeaderTemplate><table></HeaderTemplate>
+        <ItemTemplate>
+            <tr><td><asp:Image ID="img" runat="server" /></td><td><asp:Literal ID="litGoodName" runat="server"></asp:Literal></td><td><asp:Literal ID="litSku" runat="server"></asp:Literal></td><td><%# Eval("Quantity") %></td><td><%# Eval("SellingPrice") %></td></tr>
+        </ItemTemplate>
+        <FooterTemplate></table></FooterTemplate>
+    </asp:Repeater>
 </asp:Content>

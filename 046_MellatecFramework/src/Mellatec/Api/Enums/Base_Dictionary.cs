@@ -2,9 +2,14 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// The type of a database dictionary (the Type column of Base_Dictionary), set on the dictionary
-    /// lists in their markup; no member is named in code.
+    /// lists in their markup.
     /// </summary>
     public enum Base_Dictionary
     {
+        /// <summary>
+        /// The reasons a delivery order is scanned back as a problem order (ScanProblemOrder's
+        /// ReasonId). Its type number is chosen here: nothing in the code tells it.
+        /// </summary>
+        ProblemOrderReason = 210
     }
 }
