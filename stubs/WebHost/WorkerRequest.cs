@@ -69,7 +69,13 @@ namespace WebHost
         public override int ReadEntityBody(byte[] buffer, int size) { return 0; }
 
         public override void SendStatus(int statusCode, string statusDescription) { status = statusCode; }
-        public override void SendKnownResponseHeader(int index, string value) { responseHeaders.Add(new[] { GetKnownResponseHeaderName(index), value }); }
+        public override void SendKnownResponseHeader(int index, string value)
+        {
+            // ASP.NET on Mono names no charset on text content; as under IIS, it is the response's encoding (Web.config's globalization).
+            if (index == HeaderContentType && value.StartsWith("text/") && value.IndexOf("charset=", StringComparison.OrdinalIgnoreCase) < 0 && HttpContext.Current != null)
+                value += "; charset=" + HttpContext.Current.Response.ContentEncoding.WebName;
+            responseHeaders.Add(new[] { GetKnownResponseHeaderName(index), value });
+        }
         public override void SendUnknownResponseHeader(string name, string value) { responseHeaders.Add(new[] { name, value }); }
         public override void SendResponseFromMemory(byte[] data, int length) { responseBody.Write(data, 0, length); }
         public override void SendResponseFromFile(string filename, long offset, long length)
