@@ -342,6 +342,7 @@ namespace Erp.Tests
                 "__VIEWSTATE=" + Uri.EscapeDataString(Hidden(html, "__VIEWSTATE")) + "&__EVENTVALIDATION=" + Uri.EscapeDataString(Hidden(html, "__EVENTVALIDATION")) +
                 "&" + Uri.EscapeDataString(Field(html, "ddlFeeItem")) + "=12&" + Uri.EscapeDataString(Field(html, "txtAmount")) + "=50&" + Uri.EscapeDataString(Field(html, "btnSave")) + "=save"));
             Assert.Contains("添加费用成功", html);
+            Assert.Matches("<td>12</td><td>[^<]*</td><td><input type=\"text\" value=\"50[.0]*\" name=\"[^\"]*txtCredit", html);
             using (var c = sql.Open())
                 Assert.Equal(50m, Convert.ToDecimal(Scalar(c, "SELECT Credit FROM [dbo].[CarRecord2FinanceDetails] WHERE RecordId = @p0 AND FeeItem = 12", record)));
 
@@ -354,6 +355,103 @@ namespace Erp.Tests
             html = Read(answer);
             Assert.Contains("您没有此操作的权限 (80)", html);
             Assert.DoesNotContain(serial, html);
+        }
+
+        string PostBack(string path, CookieContainer cookies, string html, string fields, out HttpWebResponse answer)
+        {
+            answer = Send(path, cookies, "__VIEWSTATE=" + Uri.EscapeDataString(Hidden(html, "__VIEWSTATE")) + "&__EVENTVALIDATION=" + Uri.EscapeDataString(Hidden(html, "__EVENTVALIDATION")) + fields);
+            return answer.StatusCode == HttpStatusCode.OK ? Read(answer) : null;
+        }
+
+        [Fact]
+        public void A_list_shows_each_seeded_row_in_its_template_and_a_rows_link_opens_that_row_in_UTF_8()
+        {
+            int userId;
+            string name = NewStaff(out userId, 43); // 43: the stock inventory list's right
+            int ware = 27900 + (userId % 100) * 3;
+            Guid older = Guid.NewGuid(), newer = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                foreach (var row in new[] { new { Id = older, No = "INV-A" + ware, On = DateTime.Now.AddHours(-1), By = "盘点员甲" }, new { Id = newer, No = "INV-B" + ware, On = DateTime.Now, By = "盘点员乙" } })
+                    Execute(c, "INSERT INTO [dbo].[AbroadStockInventories] (ID, CreatedById, CreatedByName, CreatedOn, OperationTime, RecordId, Remark, SerialNo, WarehouseId) VALUES (@p0, 1, @p1, @p2, @p2, @p3, N'', @p4, @p5)",
+                        Next(c, "[dbo].[AbroadStockInventories]"), row.By, row.On, row.Id, row.No, ware);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            answer = Send("StockIn/InventoryRecordList.aspx", cookies);
+            Assert.Equal("text/html; charset=utf-8", answer.ContentType);
+            string html = Read(answer);
+            Assert.Matches("<tr><td>INV-B" + ware + "</td>.*<td>盘点员乙</td>.*lbnDetail.*</tr>\\s*<tr><td>INV-A" + ware + "</td>.*<td>盘点员甲</td>", html);
+
+            // The newer row's detail link posts its command with the row's record id.
+            string target = Regex.Match(html, "__doPostBack\\(&#39;([^&]*ctl01\\$lbnDetail)&#39;").Groups[1].Value;
+            PostBack("StockIn/InventoryRecordList.aspx", cookies, html, "&__EVENTTARGET=" + Uri.EscapeDataString(target), out answer);
+            Assert.Equal(HttpStatusCode.Found, answer.StatusCode);
+            Assert.Equal("/StockIn/InventoryDetails.aspx?uniqueid=" + newer, answer.Headers["Location"]);
+        }
+
+        [Fact]
+        public void ReleaseCargo_lists_the_box_its_scan_button_finds()
+        {
+            int userId;
+            string name = NewStaff(out userId, 2); // 2: IsFinanceShipping
+            string box = "RC" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, 28000 + (userId % 100) * 3, "Mine-" + name, userId);
+                Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, 1, 10, 'RC-CUST', @p1, 1, N'', @p1, 1, N'', 0, @p2, 1, 0, 1, 0, 0, 0)",
+                    box, DateTime.Now, Guid.NewGuid());
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string html = Read(Send("StockOut/ReleaseCargo.aspx", cookies));
+            Assert.DoesNotContain(box, html);
+            html = PostBack("StockOut/ReleaseCargo.aspx", cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtBoxSerialNo")) + "=" + box + "&" + Uri.EscapeDataString(Field(html, "btnCheck")) + "=scan", out answer);
+            Assert.Matches("<tr><td>" + box + "</td><td>RC-CUST</td><td><span id=\"[^\"]*labStorage", html);
+        }
+
+        [Fact]
+        public void TransportBoxRePrice_requotes_a_box_at_or_above_its_contracted_cost_and_refuses_a_lower_price()
+        {
+            string name = NewStaff(36); // 36: the requote page's right
+            string box = "RP" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            Guid boxId = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, ShouldIncomeCN2THFreightAmount) VALUES (@p0, 1, 10, 'RP-CUST', @p1, 1, N'', @p1, 1, N'', 0, @p2, 1, 0, 1, 0, 0, 0, 100)",
+                    box, DateTime.Now, boxId);
+                Execute(c, "INSERT INTO [dbo].[StockOutBoxes2Settlements] (UniqueId, BoxSerialNo, CreatedOn, CustomerCost, ProfitAmount, SettlementCost, Remark) VALUES (@p0, @p1, @p2, 100, 0, 80, N'')",
+                    Guid.NewGuid(), box, DateTime.Now);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string path = "TransportBoxRePrice.aspx?uniqueId=" + boxId;
+            string html = Read(Send(path, cookies));
+            Assert.Contains(box, html);
+            Func<string, string> requote = amount => PostBack(path, cookies, html, "&txtFreight=" + amount + "&btSave=save", out answer);
+
+            // Below the contracted cost (80): refused, the price stays.
+            Assert.Contains("重新报价的金额不能低于该箱子的运费签约成本", html = requote("70"));
+            using (var c = sql.Open())
+                Assert.Equal(100m, Convert.ToDecimal(Scalar(c, "SELECT ShouldIncomeCN2THFreightAmount FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", box)));
+
+            // At or above it: the box's price and the settlement's customer cost both take the new price.
+            Assert.Contains("重新报价成功", requote("90"));
+            using (var c = sql.Open())
+            {
+                Assert.Equal(90m, Convert.ToDecimal(Scalar(c, "SELECT ShouldIncomeCN2THFreightAmount FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", box)));
+                Assert.Equal(90m, Convert.ToDecimal(Scalar(c, "SELECT CustomerCost FROM [dbo].[StockOutBoxes2Settlements] WHERE BoxSerialNo = @p0", box)));
+            }
         }
     }
 }
