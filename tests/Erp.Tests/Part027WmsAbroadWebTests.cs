@@ -418,6 +418,41 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void DeliveryReleaseCargo_lists_a_self_pickup_orders_boxes_and_releases_each_listed_box()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 28100 + (userId % 100) * 3;
+            string order = "DO" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                foreach (string box in new[] { order + "-1", order + "-2" })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, OrderNo, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p1, @p2, 10, 'DO-CUST', @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 0, 0, 0)",
+                        box, order, ware, DateTime.Now, Guid.NewGuid());
+                // 5: a self pick-up delivery, the only kind the page releases.
+                Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, @p1, 'DO-CUST', 1, @p0, 1, N'', N'', @p2, 1, N'', @p2, 1, N'', 0, @p3, 0, N'', N'', 0, 0, 1, 5, 0, 10)",
+                    order, ware, DateTime.Now, Guid.NewGuid());
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string html = Read(Send("SignBox/DeliveryReleaseCargo.aspx", cookies));
+            string form = "&" + Uri.EscapeDataString(Field(html, "UserWarehousesDropDownList")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "txtSerialNo")) + "=" + order;
+            html = PostBack("SignBox/DeliveryReleaseCargo.aspx", cookies, html, form + "&" + Uri.EscapeDataString(Field(html, "btnScan")) + "=scan", out answer);
+            Assert.Matches("<tr><td>1<input [^>]*hfBoxId[^>]*/></td><td>" + order + "-1</td><td>DO-CUST</td>.*\\s*<tr><td>2<input [^>]*hfBoxId[^>]*/></td><td>" + order + "-2</td>", html);
+
+            // The release reads each listed row's box id back from its hidden field.
+            string boxIds = string.Concat(Regex.Matches(html, "name=\"([^\"]*hfBoxId)\" value=\"(\\d+)\"").Cast<Match>().Select(m => "&" + Uri.EscapeDataString(m.Groups[1].Value) + "=" + m.Groups[2].Value));
+            html = PostBack("SignBox/DeliveryReleaseCargo.aspx", cookies, html, form + boxIds + "&" + Uri.EscapeDataString(Field(html, "btnRelease")) + "=release", out answer);
+            Assert.Contains("放货成功", html);
+            using (var c = sql.Open())
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [logistics].[StockOutBoxes] WHERE OrderNo = @p0 AND StockOutOn IS NOT NULL AND StockOutByName = @p1", order, "Staff " + name)));
+        }
+
+        [Fact]
         public void TransportBoxRePrice_requotes_a_box_at_or_above_its_contracted_cost_and_refuses_a_lower_price()
         {
             string name = NewStaff(36); // 36: the requote page's right
