@@ -3830,6 +3830,7 @@ CREATE TABLE [DIC].[Base_Dictionary] (
 [THName] nvarchar(max) NULL,
 [Type] int NULL,
 [Value] int NOT NULL,
+[Remark] nvarchar(max) NULL,
 CONSTRAINT [PK_Base_Dictionary] PRIMARY KEY ([ID])
 )
 GO

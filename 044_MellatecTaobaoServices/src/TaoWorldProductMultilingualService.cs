@@ -20,6 +20,8 @@ namespace Mellatec.Taobao.Services
             tasks.Add(Task.Run(async () =>
             {
                 Dorbetix.Services.Model.TaobaoGetInfoRequest request = new Dorbetix.Services.Model.TaobaoGetInfoRequest();
+                if (long.TryParse(productId, out _)) request.ItemUrl = $"https://item.taobao.com/item.htm?id={productId}";
+                else request.MiId = productId;
                 request.Language = "en";
                 var info =  TaobaoOpenAccountUtils.GetAccountForScope(ScopeType.商品查询);
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
@@ -15,6 +16,7 @@ using Newtonsoft.Json.Linq;
 using PelbeRex.GrabGoods.Services;
 using PelbeRex.GrabGoods.Services.Cache;
 using PelbeRex.GrabGoods.Services.Security;
+using Mellatec.Taobao.Services;
 using Xunit;
 
 namespace Erp.Tests
@@ -204,6 +206,66 @@ namespace Erp.Tests
             Assert.StartsWith("手机号：PDD京东万象接口。程序出错:接口余额：5,", text);
             Assert.Equal(5, low.remain);
             Assert.Equal(5000, plenty.remain);
+        }
+    }
+
+    /// <summary>Part 015's jobs that read the database (the SQL Server stand-in) on a cache miss.</summary>
+    [Collection("SqlServer")]
+    public class Part015GrabGoodsDatabaseTests
+    {
+        private readonly SqlServerFixture _sql;
+        private readonly ICenterCacheService _cache;
+
+        public Part015GrabGoodsDatabaseTests(SqlServerFixture sql)
+        {
+            _sql = sql;
+            ExeConfiguration.Keep();
+            SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
+            Kernel.AddService<ICenterCacheService, CenterCacheService>();
+            _cache = Kernel.GetService<ICenterCacheService>();
+        }
+
+        private void Execute(string text)
+        {
+            using (var connection = _sql.Open())
+            using (var command = new SqlCommand(text, connection))
+            {
+                command.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void HotWordsOfAWebsiteAreReadFromTheDatabaseOnACacheMiss()
+        {
+            _cache.Remove("HotSearchKeys:1502");
+            Execute("INSERT INTO goods.SearchHotKeys (WebsiteId, SearchKey, EnKey, LocalKey, SpecifySearchValue, DeletionStateCode) VALUES "
+                + "(1502, N'连衣裙', 'dress', 'Rok', N'女装连衣裙', 0), (1502, N'旧词', 'old', NULL, NULL, 1), (1503, N'鞋', 'shoes', NULL, NULL, 0)");
+
+            var word = Assert.Single(HotKeyCacheManager.GetHotKeysForRedis(1502));
+
+            Assert.Equal(new[] { "连衣裙", "dress", "Rok", "女装连衣裙" }, new[] { word.CnKey, word.EnKey, word.LocalKey, word.SpecifySearchValue });
+            Assert.Equal("女装连衣裙", HotKeyCacheManager.CheckSpecifySearchValueForSearch(1502, "dre"));
+        }
+
+        [Fact]
+        public void SellerTagsTakeTheNameOfTheLanguageAndTheRemarkOfTheDictionary()
+        {
+            _cache.Remove("AllSellerTags");
+            Execute("DELETE FROM [DIC].[Base_Dictionary] WHERE ID IN (211, 212)");
+            Execute("INSERT INTO [DIC].[Base_Dictionary] (ID, CnName, EnName, KHName, DataIndex, DeletionStateCode, Type, Value, Remark) VALUES "
+                + "(211, N'包邮', 'Free shipping', 'KH1', 1, 0, 2, 151, N'满100'), (212, N'新店', 'New shop', 'KH2', 2, 0, 2, 152, NULL)");
+
+            var tags = new SellerTagsUtils("u").TagConvert(new List<SellerTag> { new SellerTag { Value = 152 }, new SellerTag { Value = 151, Parameters = "100" } }, "en");
+
+            Assert.Equal(new[] { "Free shipping:满100:100", "New shop::" }, tags.Select(t => t.LanguageName + ":" + t.Remark + ":" + t.Parameters));
+        }
+
+        [Fact]
+        public void TheTaobaoRegisterBindsTheDorbetixProductService()
+        {
+            Galrenex.Taobao.Services.Register.ServiceRegister.Do();
+
+            Assert.IsType<DORNEVELProductMultilingualService>(Kernel.GetService<ITaobaoProductMultilingualService>());
         }
     }
 }

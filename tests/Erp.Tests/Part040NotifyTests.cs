@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -97,6 +98,40 @@ namespace Erp.Tests
             unsigned.Sign = null;
             var fields = JsonConvert.DeserializeObject<Dictionary<object, object>>(JsonConvert.SerializeObject(unsigned));
             Assert.Equal(WebUtils.SignPostMdEncoding(fields, "secret1"), sign);
+        }
+    }
+
+    /// <summary>Part 040's records of sent short messages (dbo.ShortMessages on the SQL Server stand-in).</summary>
+    [Collection("SqlServer")]
+    public class Part040ShortMessageTests
+    {
+        private readonly SqlServerFixture _sql;
+
+        public Part040ShortMessageTests(SqlServerFixture sql)
+        {
+            _sql = sql;
+            ExeConfiguration.Keep();
+            SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
+        }
+
+        [Fact]
+        public void ACloopenSmsThatIsAcceptedIsRecordedWithItsTemplateAndValues()
+        {
+            Assert.True(Mellatec.Email.Core.Common.SendLcpSms("0812345040", "T40", new[] { "1234", "5" }));
+            Mellatec.Email.Core.Common.SaveShortMessage("shop", "0812345040", "it's", "code '9'");
+
+            var rows = new List<string>();
+            using (var connection = _sql.Open())
+            using (var command = new SqlCommand("SELECT SendFrom, Title, Message, CreatedByName, DeletionStateCode FROM dbo.ShortMessages WHERE SendTo = @to ORDER BY SendFrom", connection))
+            {
+                command.Parameters.AddWithValue("@to", "0812345040");
+                using (var reader = command.ExecuteReader())
+                {
+                    while (reader.Read()) rows.Add(string.Join("|", Enumerable.Range(0, 5).Select(i => reader[i].ToString())));
+                }
+            }
+            Assert.Contains(CCPRestSDK.CCPRestSDK.Sent, s => s.Key == "0812345040:T40");
+            Assert.Equal(new[] { "shop|it's|code '9'|邮件服务|0", "云通讯短信||该短信为云通讯短信,模板id是：T40;内容参数：1234,5|邮件服务|0" }, rows);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -176,6 +177,7 @@ namespace Erp.Tests
 
             GoodsSearchItem goods = service.GetProductDetials("601");
 
+            Assert.Equal("https://item.taobao.com/item.htm?id=601", _dorbetix.Take().First().Query["item_url"]);
             Assert.Equal("601", goods.OutID);
             Assert.Equal("Red;L", Assert.Single(goods.SkuMap).EnTitle);
             Assert.Null(service.GetProductDetials("601"));
@@ -339,6 +341,52 @@ namespace Erp.Tests
             Assert.Equal(new object[] { "A", "R", 3600L, "88", 7200L }, new object[] { token.AccessToken, token.RefreshToken, token.ExpiresIn, token.AccountId, token.RefreshExpiresIn });
             Assert.Equal("tw-token", FakePlatform.Parse(calls[1].Body)["access_token"]);
             Assert.Equal(new[] { "E7", "closed" }, new[] { cancelled.Code, cancelled.Message });
+        }
+    }
+
+    /// <summary>Part 044's open-platform accounts as dbo.GetAliAccounts reads them on the SQL Server stand-in.</summary>
+    [Collection("SqlServer")]
+    public class Part044TaobaoAccountTests : IDisposable
+    {
+        private readonly FakePlatform _dorbetix = new FakePlatform("http://127.0.0.1:18044/");
+        private readonly FakePlatform _taoWorld = new FakePlatform("http://127.0.0.1:18045/");
+
+        public Part044TaobaoAccountTests(SqlServerFixture sql)
+        {
+            ExeConfiguration.Keep();
+            SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
+            Kernel.AddService<ICenterCacheService, CenterCacheService>();
+            Kernel.GetService<ICenterCacheService>().Remove("TaoAccounts");
+            using (var connection = sql.Open())
+            using (var command = new SqlCommand("DELETE FROM dbo.AliAccounts WHERE AccountId IN (4401, 4402); "
+                + "INSERT INTO dbo.AliAccounts (AccountId, MallId, Open1688Id, AppKey, AppSecret, Token, AccountTypeId) VALUES "
+                + "(4401, 1, @id1, 'k1', 's1', 'dorbetix-token', 2), (4402, 1, @id2, 'k2', 's2', 'taoworld-token', 1)", connection))
+            {
+                command.Parameters.AddWithValue("@id1", Guid.NewGuid());
+                command.Parameters.AddWithValue("@id2", Guid.NewGuid());
+                command.ExecuteNonQuery();
+            }
+        }
+
+        public void Dispose()
+        {
+            Kernel.GetService<ICenterCacheService>().Remove("TaoAccounts");
+            _dorbetix.Dispose();
+            _taoWorld.Dispose();
+        }
+
+        [Fact]
+        public void AnAccountOfTypeTwoCancelsOnDorbetixAndAnotherOnTaoWorld()
+        {
+            _dorbetix.Answer("/taobao/purchase/order/asyn/cancel", @"{""code"":200,""message"":""ok"",""data"":{""success"":true}}");
+            _taoWorld.Answer("/purchase/order/cancel", @"{""code"":""0"",""message"":""ok""}");
+            var service = new TaobaoPurchaseService();
+
+            service.CancelOrder(4401, "11", "why");
+            service.CancelOrder(4402, "12", "why");
+
+            Assert.Equal("11", (string)JObject.Parse(_dorbetix.Take().Single().Body)["purchase_id"]);
+            Assert.Equal("taoworld-token", FakePlatform.Parse(_taoWorld.Take().Single().Body)["access_token"]);
         }
     }
 }

@@ -5,9 +5,9 @@ using Mellatec.Taobao.Services;
 namespace Galrenex.Taobao.Services.Register
 {
     /// <summary>
-    /// Registers the Taobao services of part 044: the authorization and the purchase service.
-    /// ITaobaoProductMultilingualService has two implementations there (DORNEVELProductMultilingualService,
-    /// TaoWorldProductMultilingualService) and no caller tells which one the programs use, so it stays unregistered.
+    /// Registers the Taobao services of part 044: the authorization, the purchase and the product service.
+    /// Of ITaobaoProductMultilingualService's two implementations there, DORNEVELProductMultilingualService is the
+    /// fuller (it also takes a Dorbetix product id and fills the supplier); TaoWorldProductMultilingualService stays.
     /// </summary>
     public class ServiceRegister
     {
@@ -15,6 +15,7 @@ namespace Galrenex.Taobao.Services.Register
         {
             Kernel.AddService<ITaobaoAuthService, TaobaoAuthService>();
             Kernel.AddService<ITaobaoPurchaseService, TaobaoPurchaseService>();
+            Kernel.AddService<ITaobaoProductMultilingualService, DORNEVELProductMultilingualService>();
         }
     }
 }
