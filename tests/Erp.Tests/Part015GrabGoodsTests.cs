@@ -72,6 +72,8 @@ namespace Erp.Tests
         [Fact]
         public void ApiCallsOverTheLimitBlacklistTheCustomerUntilMidnight()
         {
+            // The shared cache outlives the test run (Redis): counts and lists of an earlier run go first.
+            foreach (var key in new[] { "BlackList", "APISecurity:15001", "APISecurity:15002" }) _cache.Remove(key);
             _cache.SetObject("APISecurityConfig", new APISecurityConfig { MaxNum = 3, IntervalHours = 1 });
 
             var answers = Enumerable.Range(0, 4).Select(_ => ApiSecurityUtils.CheckAPIBlackList(15001)).ToList();
@@ -142,6 +144,8 @@ namespace Erp.Tests
         [Fact]
         public void CollectedPddGoodsAreCachedOnceAndMarkedWhenBlacklisted()
         {
+            _cache.Remove("GoodsInfoSearchQueue:Pdd");
+            _cache.Remove("Pdd:150");
             _cache.SetObject("ProductBlacklist:9", new[] { "刀" });
             _cache.LPush("GoodsInfoSearchQueue:Pdd", new UrlItem { OutId = "150", UrlType = UrlType.Pdd });
 

@@ -1,139 +1,122 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using Mellatec.Server.Services.Contracts;
+using Newtonsoft.Json;
+using StackExchange.Redis;
 
 namespace Mellatec.Cache.Service
 {
     /// <summary>
-    /// The shared cache, kept in this process (no Redis server runs here): objects, lists,
-    /// dictionaries and sorted sets under keys, each key dropped once its expiry has passed.
+    /// The cache that the programs share, on the Redis server at the setting "Redis" (a StackExchange.Redis
+    /// configuration string: 127.0.0.1:6379 here): objects as strings, lists, hashes for dictionaries and sorted
+    /// sets, under the caller's keys, each value as JSON; an expiry given is set on the key.
     /// </summary>
     public class CenterCacheService : ICenterCacheService
     {
-        private class Entry
+        private static readonly object Sync = new object();
+        private static ConnectionMultiplexer _connection;
+
+        private static IDatabase Database
         {
-            public object Value;
-            public DateTime? ExpiresOn;
+            get
+            {
+                lock (Sync)
+                {
+                    if (_connection == null)
+                    {
+                        string configuration = ConfigurationManager.AppSettings["Redis"];
+                        if (string.IsNullOrEmpty(configuration))
+                        {
+                            throw new ConfigurationErrorsException("The setting \"Redis\" (the shared cache's Redis server, host:port) is missing.");
+                        }
+                        _connection = ConnectionMultiplexer.Connect(configuration);
+                    }
+                    return _connection.GetDatabase();
+                }
+            }
         }
 
-        private readonly Dictionary<string, Entry> _entries = new Dictionary<string, Entry>();
-        private readonly object _sync = new object();
-
-        private Entry Find(string key)
+        private static RedisValue Write<T>(T value)
         {
-            Entry entry;
-            if (!_entries.TryGetValue(key, out entry))
-            {
-                return null;
-            }
-            if (entry.ExpiresOn.HasValue && entry.ExpiresOn.Value <= DateTime.Now)
-            {
-                _entries.Remove(key);
-                return null;
-            }
-            return entry;
+            return JsonConvert.SerializeObject(value);
         }
 
-        private TValue Get<TValue>(string key, DateTime? expiresOn) where TValue : class, new()
+        private static T Read<T>(RedisValue value)
         {
-            Entry entry = Find(key);
-            if (entry == null || !(entry.Value is TValue))
-            {
-                entry = new Entry { Value = new TValue() };
-                _entries[key] = entry;
-            }
-            if (expiresOn.HasValue)
-            {
-                entry.ExpiresOn = expiresOn;
-            }
-            return (TValue)entry.Value;
+            return value.IsNull ? default(T) : JsonConvert.DeserializeObject<T>(value);
+        }
+
+        private static void Expire(IDatabase database, string key, DateTime expiresOn)
+        {
+            database.KeyExpire(key, expiresOn - DateTime.Now);
         }
 
         public bool Contains(string key)
         {
-            lock (_sync) { return Find(key) != null; }
+            return Database.KeyExists(key);
         }
 
         public T GetObject<T>(string key)
         {
-            lock (_sync)
-            {
-                Entry entry = Find(key);
-                return entry != null && entry.Value is T ? (T)entry.Value : default(T);
-            }
+            return Read<T>(Database.StringGet(key));
         }
 
         public void SetObject<T>(string key, T value)
         {
-            lock (_sync) { _entries[key] = new Entry { Value = value }; }
+            Database.StringSet(key, Write(value));
         }
 
         public void SetObject<T>(string key, T value, DateTime expiresOn)
         {
-            lock (_sync) { _entries[key] = new Entry { Value = value, ExpiresOn = expiresOn }; }
+            TimeSpan expiry = expiresOn - DateTime.Now;
+            if (expiry > TimeSpan.Zero)
+            {
+                Database.StringSet(key, Write(value), expiry);
+            }
+            else
+            {
+                Database.KeyDelete(key);
+            }
         }
 
         public void Remove(string key)
         {
-            lock (_sync) { _entries.Remove(key); }
+            Database.KeyDelete(key);
         }
 
         public List<T> GetList<T>(string key)
         {
-            lock (_sync)
-            {
-                Entry entry = Find(key);
-                List<object> list = entry == null ? null : entry.Value as List<object>;
-                return list == null ? new List<T>() : list.OfType<T>().ToList();
-            }
+            return Database.ListRange(key).Select(Read<T>).ToList();
         }
 
         public void AddList<T>(string key, T item, DateTime expiresOn)
         {
-            lock (_sync) { Get<List<object>>(key, expiresOn).Add(item); }
+            IDatabase database = Database;
+            database.ListRightPush(key, Write(item));
+            Expire(database, key, expiresOn);
         }
 
         public void RemoveList<T>(string key, T items)
         {
-            lock (_sync)
+            IDatabase database = Database;
+            IEnumerable many = items as IEnumerable;
+            foreach (object item in many != null && !(items is string) ? many.Cast<object>().ToList() : new List<object> { items })
             {
-                List<object> list = Get<List<object>>(key, null);
-                IEnumerable many = items as IEnumerable;
-                if (many != null && !(items is string))
-                {
-                    foreach (object item in many.Cast<object>().ToList())
-                    {
-                        list.Remove(item);
-                    }
-                }
-                else
-                {
-                    list.Remove(items);
-                }
+                database.ListRemove(key, Write(item));
             }
         }
 
         public void LPush<T>(string key, T value)
         {
-            lock (_sync) { Get<List<object>>(key, null).Insert(0, value); }
+            Database.ListLeftPush(key, Write(value));
         }
 
         public T LPop<T>(string key)
         {
-            lock (_sync)
-            {
-                Entry entry = Find(key);
-                List<object> list = entry == null ? null : entry.Value as List<object>;
-                if (list == null || list.Count == 0)
-                {
-                    return default(T);
-                }
-                object value = list[0];
-                list.RemoveAt(0);
-                return value is T ? (T)value : default(T);
-            }
+            return Read<T>(Database.ListLeftPop(key));
         }
 
         public Dictionary<string, T> GetDictionary<T>(string key)
@@ -143,71 +126,40 @@ namespace Mellatec.Cache.Service
 
         public Dictionary<string, T> GetDictionary<T>(string key, string field)
         {
-            lock (_sync)
+            IDatabase database = Database;
+            if (string.IsNullOrEmpty(field))
             {
-                Entry entry = Find(key);
-                Dictionary<string, object> fields = entry == null ? null : entry.Value as Dictionary<string, object>;
-                if (fields == null)
-                {
-                    return new Dictionary<string, T>();
-                }
-                return fields.Where(o => (string.IsNullOrEmpty(field) || o.Key == field) && o.Value is T).ToDictionary(o => o.Key, o => (T)o.Value);
+                return database.HashGetAll(key).ToDictionary(o => (string)o.Name, o => Read<T>(o.Value));
             }
+            RedisValue value = database.HashGet(key, field);
+            return value.IsNull ? new Dictionary<string, T>() : new Dictionary<string, T> { { field, Read<T>(value) } };
         }
 
         public void AddDictionary<T>(string key, string field, T value, DateTime expiresOn)
         {
-            lock (_sync) { Get<Dictionary<string, object>>(key, expiresOn)[field] = value; }
+            IDatabase database = Database;
+            database.HashSet(key, field, Write(value));
+            Expire(database, key, expiresOn);
         }
 
         public void ZAdd<T>(string key, T member, double score)
         {
-            lock (_sync)
-            {
-                List<KeyValuePair<double, object>> set = Get<List<KeyValuePair<double, object>>>(key, null);
-                set.RemoveAll(o => Equals(o.Value, member));
-                set.Add(new KeyValuePair<double, object>(score, member));
-                set.Sort((a, b) => a.Key.CompareTo(b.Key));
-            }
+            Database.SortedSetAdd(key, Write(member), score);
         }
 
         public List<T> ZRange<T>(string key, long start, long stop)
         {
-            lock (_sync)
-            {
-                List<KeyValuePair<double, object>> set = Get<List<KeyValuePair<double, object>>>(key, null);
-                int first, last;
-                Ranks(set.Count, start, stop, out first, out last);
-                return set.Skip(first).Take(Math.Max(0, last - first + 1)).Select(o => o.Value).OfType<T>().ToList();
-            }
+            return Database.SortedSetRangeByRank(key, start, stop).Select(Read<T>).ToList();
         }
 
         public List<T> ZRangeByScore<T>(string key, double min)
         {
-            lock (_sync)
-            {
-                return Get<List<KeyValuePair<double, object>>>(key, null).Where(o => o.Key >= min).Select(o => o.Value).OfType<T>().ToList();
-            }
+            return Database.SortedSetRangeByScore(key, min).Select(Read<T>).ToList();
         }
 
         public void ZRemRangeByRank(string key, long start, long stop)
         {
-            lock (_sync)
-            {
-                List<KeyValuePair<double, object>> set = Get<List<KeyValuePair<double, object>>>(key, null);
-                int first, last;
-                Ranks(set.Count, start, stop, out first, out last);
-                if (last >= first)
-                {
-                    set.RemoveRange(first, last - first + 1);
-                }
-            }
-        }
-
-        private static void Ranks(int count, long start, long stop, out int first, out int last)
-        {
-            first = (int)Math.Max(0, start < 0 ? count + start : start);
-            last = (int)Math.Min(count - 1, stop < 0 ? count + stop : stop);
+            Database.SortedSetRemoveRangeByRank(key, start, stop);
         }
     }
 }
