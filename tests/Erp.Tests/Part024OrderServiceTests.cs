@@ -1,11 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Configuration;
 using System.Linq;
 using Mellatec;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
 using Mellatec.Data.SqlClient;
+using Mellatec.Cache.Service;
 using Mellatec.Server.Services;
+using Mellatec.Server.Services.Contracts;
+using StackExchange.Redis;
 using PelbeRex.Orders.Services;
 using Xunit;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
@@ -68,6 +73,36 @@ namespace Erp.Tests
                     db.SaveChanges();
                 }
             }
+        }
+
+        [Fact]
+        public void ASellersShippedPackageOnTheSharedQueueIsSeenOnRedisAndShipsItsItemsInTheWorker()
+        {
+            var order = Order(100, DateTime.Now.AddDays(-1), 100, 100, 100);
+            List<Guid> ids;
+            using (var db = new ErpEntities(erp))
+            {
+                ids = db.CustomerOrders.Include("CustomerOrderItems").Single(o => o.OrderNo == order.OrderNo).CustomerOrderItems.Select(i => i.UniqueId).ToList();
+            }
+            Kernel.AddService<ICenterCacheService, CenterCacheService>();
+            Kernel.GetService<ICenterCacheService>().Remove("SellerOrderDeliverQueue");
+
+            Kernel.GetService<ICenterCacheService>().LPush("SellerOrderDeliverQueue", new SellersWorkers.PackgeRedisDto { OrderNo = order.OrderNo, ItemIds = ids.Take(2).ToList() });
+            // Another program's connection finds the package on the Redis server, as JSON.
+            using (var other = ConnectionMultiplexer.Connect(ConfigurationManager.AppSettings["Redis"]))
+            {
+                Assert.Contains("\"OrderNo\":\"" + order.OrderNo + "\"", (string)other.GetDatabase().ListGetByIndex("SellerOrderDeliverQueue", 0));
+            }
+            new SellerOrderDeliverWorker().Run(new BackgroundWorker { WorkerReportsProgress = true });
+
+            using (var db = new ErpEntities(erp))
+            {
+                var saved = db.CustomerOrders.Include("CustomerOrderItems").Single(o => o.OrderNo == order.OrderNo);
+                Assert.Equal(new byte[] { 180, 180, 100 }, ids.Select(id => (byte)saved.CustomerOrderItems.Single(i => i.UniqueId == id).Status));
+                Assert.Equal(100, (int)saved.Status);
+                Assert.Equal("cs", saved.ModifiedByName);
+            }
+            Assert.False(Kernel.GetService<ICenterCacheService>().Contains("SellerOrderDeliverQueue"));
         }
 
         [Fact]
