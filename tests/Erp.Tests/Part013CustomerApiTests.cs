@@ -29,6 +29,8 @@ namespace Erp.Tests
 
         public Part013CustomerApiTests()
         {
+            // The shared cache finds its Redis server in App.config (setting "Redis").
+            ExeConfiguration.Keep();
             var config = new HttpConfiguration();
             config.Services.Replace(typeof(System.Web.Http.Dispatcher.IAssembliesResolver), new ProgramAssemblies(typeof(WebApiConfig).Assembly));
             StartUp.Initialize(config);

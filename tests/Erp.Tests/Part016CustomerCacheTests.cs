@@ -11,6 +11,8 @@ namespace Erp.Tests
         [Fact]
         public void ACachedProfileIsServedFromTheCacheUntilCleared()
         {
+            // The shared cache finds its Redis server in App.config (setting "Redis").
+            ExeConfiguration.Keep();
             Kernel.AddService<ICenterCacheService, CenterCacheService>();
             var cache = Kernel.GetService<ICenterCacheService>();
             var cached = new Mellatec.Api.Domain.Customer { CustomerId = 42, CustomerCode = "C42" };

@@ -80,6 +80,8 @@ namespace Erp.Tests
         [Fact]
         public void HSCodesAreServedFromTheSharedCacheWhenItHoldsAny()
         {
+            // The shared cache finds its Redis server in App.config (setting "Redis").
+            ExeConfiguration.Keep();
             Kernel.AddService<ICenterCacheService, CenterCacheService>();
             var cached = new List<HSCodeInfo> { new HSCodeInfo { Id = Guid.NewGuid(), HSName = "Cotton shirts", HSCode = "6205200099", IsLeaf = true } };
             Kernel.GetService<ICenterCacheService>().SetObject("HSCodeInfoList", cached);
@@ -92,6 +94,8 @@ namespace Erp.Tests
         [Fact]
         public void PaidOrdersOnTheQueueAreToldToTheSellerSystemOneByOne()
         {
+            // The shared cache finds its Redis server in App.config (setting "Redis").
+            ExeConfiguration.Keep();
             var free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
             int port = ((IPEndPoint)free.LocalEndpoint).Port;

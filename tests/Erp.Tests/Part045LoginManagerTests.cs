@@ -23,6 +23,8 @@ namespace Erp.Tests
 
         public Part045LoginManagerTests(SqlServerFixture sql)
         {
+            // The shared cache finds its Redis server in App.config (setting "Redis").
+            ExeConfiguration.Keep();
             passport = sql.Entity("PassportModel");
             // LoginManager opens PassportEntities by its name in the configuration, set once
             // Entity Framework has opened a context (which under Mono switches to System.Web's configuration).
