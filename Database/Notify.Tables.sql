@@ -58,23 +58,6 @@ CREATE TABLE [dbo].[EmailQueues] (
 CONSTRAINT [PK_EmailQueues] PRIMARY KEY ([EmailId])
 )
 GO
--- The short messages sent, in the column order of 040 Common.SaveShortMessage's positional insert.
-CREATE TABLE [dbo].[ShortMessages] (
-[UniqueId] uniqueidentifier NOT NULL,
-[SendFrom] nvarchar(max) NULL,
-[SendTo] nvarchar(max) NULL,
-[Title] nvarchar(max) NULL,
-[Message] nvarchar(max) NULL,
-[CreatedOn] datetime NOT NULL,
-[CreatedById] bigint NOT NULL,
-[CreatedByName] nvarchar(max) NOT NULL,
-[ModifiedOn] datetime NOT NULL,
-[ModifiedById] bigint NOT NULL,
-[ModifiedByName] nvarchar(max) NOT NULL,
-[DeletionStateCode] tinyint NOT NULL,
-CONSTRAINT [PK_ShortMessages] PRIMARY KEY ([UniqueId])
-)
-GO
 CREATE TABLE [dbo].[Emails] (
 [UniqueId] uniqueidentifier NOT NULL,
 [SendFrom] nvarchar(max) NULL,
@@ -89,6 +72,23 @@ CREATE TABLE [dbo].[Emails] (
 [ModifiedByName] nvarchar(max) NOT NULL,
 [DeletionStateCode] tinyint NOT NULL,
 CONSTRAINT [PK_Emails] PRIMARY KEY ([UniqueId])
+)
+GO
+-- The texts that 040's Common.SaveShortMessage records, in the column order of its positional insert (as dbo.Emails).
+CREATE TABLE [dbo].[ShortMessages] (
+[UniqueId] uniqueidentifier NOT NULL,
+[SendFrom] nvarchar(max) NULL,
+[SendTo] nvarchar(max) NULL,
+[Title] nvarchar(max) NULL,
+[Message] nvarchar(max) NULL,
+[CreatedOn] datetime NOT NULL,
+[CreatedById] bigint NOT NULL,
+[CreatedByName] nvarchar(max) NOT NULL,
+[ModifiedOn] datetime NOT NULL,
+[ModifiedById] bigint NOT NULL,
+[ModifiedByName] nvarchar(max) NOT NULL,
+[DeletionStateCode] tinyint NOT NULL,
+CONSTRAINT [PK_ShortMessages] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[EmailTemplateDetails] (
