@@ -19,6 +19,19 @@ CREATE TABLE [dbo].[VehicleCars] (
 CONSTRAINT [PK_VehicleCars] PRIMARY KEY ([Id])
 )
 GO
+-- A website's hot search words in its languages, and the words searched in their place when set (015
+-- HotKeyCacheManager.GetHotKeysForRedis's given SQL).
+CREATE TABLE [goods].[SearchHotKeys] (
+[Id] int IDENTITY(1,1) NOT NULL,
+[WebsiteId] int NOT NULL,
+[SearchKey] nvarchar(200) NOT NULL,
+[EnKey] nvarchar(200) NULL,
+[LocalKey] nvarchar(200) NULL,
+[SpecifySearchValue] nvarchar(200) NULL,
+[DeletionStateCode] tinyint NOT NULL DEFAULT 0,
+CONSTRAINT [PK_SearchHotKeys] PRIMARY KEY ([Id])
+)
+GO
 -- The fence points of a business city (015 BusinessCitiesManager: dbo.GetBusinessCities, its second result set).
 CREATE TABLE [dbo].[CityElectronicFences] (
 [Id] int IDENTITY(1,1) NOT NULL,
@@ -29,8 +42,8 @@ CREATE TABLE [dbo].[CityElectronicFences] (
 CONSTRAINT [PK_CityElectronicFences] PRIMARY KEY ([Id])
 )
 GO
--- Open-platform (Taobao/1688) accounts of a mall and the scopes each serves (044 TaobaoOpenAccountUtils: GetAliAccounts);
--- AccountTypeId 2 is a Dorbetix account, any other a TaoWorld one (044 TaobaoPurchaseService).
+-- Open-platform (Taobao/1688) accounts of a mall and the scopes each serves (044 TaobaoOpenAccountUtils: GetAliAccounts); an
+-- account of type 2 buys through Dorbetix, any other through TaoWorld (044 TaobaoPurchaseService).
 CREATE TABLE [dbo].[AliAccounts] (
 [AccountId] bigint NOT NULL,
 [MallId] int NOT NULL,
@@ -161,18 +174,5 @@ CREATE TABLE [dbo].[UnPayOrderTemp] (
 [OrderNo] nvarchar(50) NOT NULL,
 [PayOn] datetime NULL,
 CONSTRAINT [PK_UnPayOrderTemp] PRIMARY KEY ([UniqueId])
-)
-GO
--- A website's hot search words in its languages, and the words searched in their place when set (015
--- HotKeyCacheManager.GetHotKeysForRedis's given SQL).
-CREATE TABLE [goods].[SearchHotKeys] (
-[Id] int IDENTITY(1,1) NOT NULL,
-[WebsiteId] int NOT NULL,
-[SearchKey] nvarchar(200) NOT NULL,
-[EnKey] nvarchar(200) NULL,
-[LocalKey] nvarchar(200) NULL,
-[SpecifySearchValue] nvarchar(200) NULL,
-[DeletionStateCode] tinyint NOT NULL DEFAULT 0,
-CONSTRAINT [PK_SearchHotKeys] PRIMARY KEY ([Id])
 )
 GO
