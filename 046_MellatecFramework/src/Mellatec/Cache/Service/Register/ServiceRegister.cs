@@ -7,9 +7,9 @@ namespace Mellatec.Cache.Service.Register
 {
     /// <summary>
     /// Registers the cache services: the local cache of the web programs (CacheService) and the
-    /// shared cache (CenterCacheService, on Redis). A shared cache without them gets the basic settings
-    /// that it holds for the programs: whether the customers' logins are kept in the cache (appSetting
-    /// "BasicSettings:UserIsRedis", false by default).
+    /// shared cache, on the Redis server; unless it holds them already, it starts
+    /// with the basic settings that the shared (Redis) cache holds for the programs: whether the
+    /// customers' logins are kept in the cache (appSetting "BasicSettings:UserIsRedis", false by default).
     /// </summary>
     public class ServiceRegister
     {
