@@ -7,7 +7,7 @@ namespace Mellatec.Cache.Service.Register
 {
     /// <summary>
     /// Registers the cache services: the local cache of the web programs (CacheService) and the
-    /// shared cache. The shared cache is kept in this process here, so it starts
+    /// shared cache, on the Redis server; unless it holds them already, it starts
     /// with the basic settings that the shared (Redis) cache holds for the programs: whether the
     /// customers' logins are kept in the cache (appSetting "BasicSettings:UserIsRedis", false by default).
     /// </summary>
