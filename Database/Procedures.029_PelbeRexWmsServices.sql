@@ -3,12 +3,91 @@
 
 -- StorageService.10.GetTransportBoxFromCustomer: the customer's transport boxes received between @DateFrom and @DateTo
 -- (either may be NULL).
+-- 025's TransportBoxManage.GetCustomerTransportBoxList (the box list) calls it with a page: page @PageIndex (from 1) of
+-- @PageSize of the customer's boxes (not deleted), newest first (table 0), and how many match (table 1). Filters, each
+-- taking all when empty: @Status 1 the boxes out to the customer, 0 the others; @OrderNo part of the box's order number;
+-- @StartDate and @EndDate bound its creation; @PickTypeId its delivery service's type ('0' all); @GoodStatuId its stock
+-- state. @Rate turns the box cost (in the base currency) into the customer's currency, as the reader does. A box's
+-- amount is its freight (actual, else what is to be earned) with its other fees (insurance, box cost, forklift fees), less
+-- its discounts; a box that must pay its freight and has not can be ticked to pay (IsCheckPay). Nothing here keeps a
+-- box's company, receipt confirmation or delivery fee, nor the names of the states and types but the stock states' Chinese
+-- ones, so those are 0, empty or the id.
 CREATE PROCEDURE [dbo].[GetTransportBoxFromCustomer]
     @CustomerId bigint,
     @DateFrom datetime = NULL,
-    @DateTo datetime = NULL
+    @DateTo datetime = NULL,
+    @PageSize int = NULL,
+    @PageIndex int = NULL,
+    @Status bit = NULL,
+    @OrderNo nvarchar(100) = NULL,
+    @Language nvarchar(10) = NULL,
+    @Rate decimal(18,6) = NULL,
+    @StartDate nvarchar(30) = NULL,
+    @EndDate nvarchar(30) = NULL,
+    @PickTypeId nvarchar(10) = NULL,
+    @GoodStatuId tinyint = NULL
 AS
 BEGIN
+    IF @PageSize IS NOT NULL
+    BEGIN
+        IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+        IF @Rate IS NULL OR @Rate = 0 SET @Rate = 1
+        CREATE TABLE #Page (BoxId bigint, RowNo int)
+        INSERT INTO #Page (BoxId, RowNo)
+        SELECT b.BoxId, ROW_NUMBER() OVER (ORDER BY b.CreatedOn DESC, b.BoxId DESC)
+        FROM logistics.StockOutBoxes b
+        JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
+        WHERE c.CustomerId = @CustomerId AND b.DeletionStateCode = 0
+          AND (@Status IS NULL OR (@Status = 1 AND b.StockOutOn IS NOT NULL) OR (@Status = 0 AND b.StockOutOn IS NULL))
+          AND (@OrderNo IS NULL OR @OrderNo = '' OR b.OrderNo LIKE '%' + @OrderNo + '%')
+          AND (@StartDate IS NULL OR @StartDate = '' OR b.CreatedOn >= CAST(@StartDate AS datetime))
+          AND (@EndDate IS NULL OR @EndDate = '' OR b.CreatedOn < DATEADD(day, 1, CAST(@EndDate AS datetime)))
+          AND (@PickTypeId IS NULL OR @PickTypeId = '' OR @PickTypeId = '0' OR EXISTS (SELECT 1 FROM dbo.DistributionServiceBoxes d
+               WHERE d.BoxSerialNo = b.BoxSerialNo AND d.DeliveryServiceTypeId = CAST(@PickTypeId AS int)))
+          AND (@GoodStatuId IS NULL OR b.InStockStatusId = @GoodStatuId)
+
+        SELECT b.BoxId, b.BoxSerialNo, b.ReceivedOn, b.StockOutOn, ISNULL(s.CnName, CAST(b.InStockStatusId AS nvarchar(10))) AS StatuName,
+               b.CN2THFreightAmount, b.ShouldIncomeCN2THFreightAmount, b.TH2THFreightAmount, b.ShouldIncomeTH2THFreightAmount,
+               b.InsuranceAmount, b.BoxCost, b.PayFreightOn, b.BoxWeight AS Weight, b.BoxVolume AS Volume, b.AbroadBoxWeight,
+               CAST(ISNULL(b.BoxWeight, 0) AS decimal(18,4)) AS BoxWeight, b.AbroadBoxVolume, CAST(ISNULL(b.BoxVolume, 0) AS decimal(18,4)) AS BoxVolume,
+               b.InStockStatusId, CAST(0 AS bigint) AS comId,
+               CASE WHEN EXISTS (SELECT 1 FROM dbo.DistributionServiceBoxes d WHERE d.BoxSerialNo = b.BoxSerialNo) THEN 1 ELSE 0 END AS isDev,
+               CASE WHEN b.IsNeedPayFreight = 1 AND b.PayFreightOn IS NULL THEN 1 ELSE 0 END AS IsCheckPay,
+               CAST(ISNULL(b.CN2THFreightAmount, ISNULL(b.ShouldIncomeCN2THFreightAmount, 0)) + ISNULL(b.TH2THFreightAmount, ISNULL(b.ShouldIncomeTH2THFreightAmount, 0))
+                    + ISNULL(b.InsuranceAmount, 0) + ISNULL(b.BoxCost, 0) * 1.0 / @Rate + ISNULL(b.KHForkliftFee, 0) + ISNULL(b.CNForkliftFee, 0)
+                    - ISNULL((SELECT SUM(a.DiscountAmount) FROM dbo.StockOutBoxDiscountAmounts a WHERE a.BoxSerialNo = b.BoxSerialNo), 0) AS decimal(18,4)) AS TotalAmount,
+               c.DefaultCurrencyCode,
+               ISNULL((SELECT MAX(CAST(d.DeliveryServiceTypeId AS nvarchar(10))) FROM dbo.DistributionServiceBoxes d WHERE d.BoxSerialNo = b.BoxSerialNo), '') AS TypeName,
+               CASE @Language WHEN 'EN' THEN f.EnName WHEN 'TH' THEN f.ThName WHEN 'KH' THEN f.KHName WHEN 'ID' THEN f.IdName WHEN 'VN' THEN f.VNName ELSE f.CnName END AS FreightType,
+               b.OrderNo, b.StockOutOn AS AbroadStockOutOn,
+               CAST(ISNULL(b.InsuranceAmount, 0) + ISNULL(b.BoxCost, 0) * 1.0 / @Rate + ISNULL(b.KHForkliftFee, 0) + ISNULL(b.CNForkliftFee, 0) AS decimal(18,4)) AS OtherAmount,
+               CAST(b.CalculateFreightTypeId AS nvarchar(10)) AS CalTypeName, CAST(b.CalculateFreightTypeId AS tinyint) AS CalculateFreightTypeId,
+               CAST((SELECT COUNT(*) FROM dbo.TransportPackages t WHERE t.BoxId = b.BoxId AND t.DeletionStateCode = 0) AS int) AS PackageCount,
+               0 AS IsTimeOut, CAST(NULL AS datetime) AS EstimateTime, CAST(NULL AS datetime) AS ConfirmReceTime, N'' AS ConfirmReceCity,
+               w.WareHouseName AS WarehouseName, CAST(ISNULL(b.TargetWarehouseId, b.WarehouseId) AS int) AS WarehouseId, b.QuoteTypeId,
+               CAST(ISNULL(b.AbroadBoxVolume, ISNULL(b.BoxVolume, 0)) AS decimal(18,4)) AS WeightVolume,
+               CAST(ISNULL(b.AbroadBoxWeight, ISNULL(b.BoxWeight, 0)) AS decimal(18,4)) AS VolumeWeight,
+               CAST(ISNULL(b.BoxCost, 0) AS decimal(18,4)) AS UsdBoxCost, CAST(ISNULL(b.BoxFreight, 0) AS decimal(18,4)) AS UsdBoxFreight,
+               CAST(ISNULL(b.BoxGoodPayment, 0) AS decimal(18,4)) AS UsdBoxGoodPayment, CAST(ISNULL(b.KHForkliftFee, 0) AS decimal(18,4)) AS KHForkliftFee,
+               CAST(ISNULL(b.CNForkliftFee, 0) AS decimal(18,4)) AS CNForkliftFee, m.ShippingMark, CAST(0 AS decimal(18,4)) AS DeliveryFee,
+               CASE WHEN EXISTS (SELECT 1 FROM dbo.DistributionServiceBoxes d WHERE d.BoxSerialNo = b.BoxSerialNo) THEN 1 ELSE 0 END AS IsNeedCheckRange,
+               (SELECT SUM(a.DiscountAmount) FROM dbo.StockOutBoxDiscountAmounts a WHERE a.BoxSerialNo = b.BoxSerialNo) AS DiscountAmount,
+               0 AS IsFlashDelivery, N'' AS NotFlashDeliveryReason, o.CountryName AS FromCountry, N'' AS FromCountryCode
+        FROM #Page p
+        JOIN logistics.StockOutBoxes b ON b.BoxId = p.BoxId
+        JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
+        LEFT JOIN dbo.InStockStatus s ON s.ID = b.InStockStatusId
+        LEFT JOIN dic.TransnationalFreightTypes f ON f.ID = b.TranationalFreightTypeId
+        LEFT JOIN logistics.Warehouses w ON w.WarehouseId = ISNULL(b.TargetWarehouseId, b.WarehouseId)
+        LEFT JOIN logistics.Warehouses o ON o.WarehouseId = b.WarehouseId
+        LEFT JOIN dbo.ShippingMarks m ON m.WebsiteId = c.FrontWebsiteId AND m.FreightTypeId = b.TranationalFreightTypeId
+             AND m.WarehouseId = ISNULL(b.TargetWarehouseId, b.WarehouseId)
+        WHERE p.RowNo > (@PageIndex - 1) * @PageSize AND p.RowNo <= @PageIndex * @PageSize
+        ORDER BY p.RowNo
+        SELECT COUNT(*) AS Total FROM #Page
+        DROP TABLE #Page
+        RETURN
+    END
     SELECT b.OrderNo, b.CustomerCode, b.BoxSerialNo, b.ReceivedOn
     FROM logistics.StockOutBoxes b
     JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode

@@ -18,8 +18,10 @@ namespace PelbeRex.CustomerAPI.BLL
     public class LoginAccountManager
     {
         private const string AccountSql = @"SELECT M.AccountId, M.CustomerId, M.Username, M.Password, C.IsActive, M.LastLogin,
-    C.CustomerName, C.CustomerCode, C.UniqueId, C.Language, C.Country, C.DeletionStateCode
-FROM [user].[MemberLoginAccounts] M JOIN [CRM].[Customers] C ON C.CustomerId = M.CustomerId ";
+    C.CustomerName, C.CustomerCode, C.UniqueId, C.Language, C.Country, C.DeletionStateCode,
+    M.WebsiteId, W.WebsiteName, W.UniqueId AS WebsiteUniqueId, W.DefaultCurrencyCode, W.CountryCode AS WebsiteCountryCode
+FROM [user].[MemberLoginAccounts] M JOIN [CRM].[Customers] C ON C.CustomerId = M.CustomerId
+    LEFT JOIN [SSO].[FrontWebsites] W ON W.WebsiteId = M.WebsiteId ";
 
         /// <summary>
         /// Checks a customer's login name (user name, email or mobile without leading zeros) and
@@ -118,7 +120,15 @@ FROM [user].[MemberLoginAccounts] M JOIN [CRM].[Customers] C ON C.CustomerId = M
                 {
                     CustomerId = customerId,
                     CustomerCode = customerCode,
-                    Name = customerName
+                    Name = customerName,
+                    Website = new Mellatec.Api.Domain.FrontWebsite
+                    {
+                        WebsiteId = Convert.ToInt32(row["WebsiteId"]),
+                        WebsiteName = row["WebsiteName"] as string,
+                        UniqueId = row["WebsiteUniqueId"] as Guid? ?? Guid.Empty,
+                        DefaultCurrencyCode = row["DefaultCurrencyCode"] as string,
+                        Country = row["WebsiteCountryCode"] as string
+                    }
                 }
             });
         }
