@@ -8578,6 +8578,7 @@ CREATE TABLE [dbo].[E3Categories] (
 [E3CataCode] nvarchar(max) NULL,
 [E3CataEnName] nvarchar(max) NULL,
 [E3CataThName] nvarchar(max) NULL,
+[UniqueId] uniqueidentifier NOT NULL DEFAULT (NEWID()),
 CONSTRAINT [PK_E3Categories] PRIMARY KEY ([ID])
 )
 GO

@@ -723,3 +723,214 @@ BEGIN
     ORDER BY t.OperationTime DESC
 END
 GO
+
+-- OrdersManage.GetExpressTraces (ExpressTracesController): the traces of an express number, newest first: when
+-- (OperationTime), where (WarehouseName) and what happened (TraceMessage). @DocumentType tells what the number is: 0 EMS,
+-- an express whose carrier's tracking text is kept (dbo.ExpressNoTraces: the text, when it was signed in); 1 a domestic
+-- express, a local delivery (dbo.BusinessExpresses) with its operation traces; 2 an international express, a transport
+-- package with its traces; 3 international to domestic, both. No table names the delivery states or trace types, so the
+-- message is the state's or type's id.
+CREATE PROCEDURE [dbo].[SDP_GetTransportExpressTraces]
+    @ExpressNo nvarchar(100),
+    @DocumentType int,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT x.OperationTime, x.WarehouseName, x.TraceMessage
+    FROM (SELECT n.SignInOn AS OperationTime, w.WareHouseName AS WarehouseName, n.Traces AS TraceMessage
+          FROM dbo.ExpressNoTraces n
+          LEFT JOIN logistics.Warehouses w ON w.WarehouseId = n.WarehouseId
+          WHERE @DocumentType = 0 AND n.ExpressNo = @ExpressNo
+          UNION ALL
+          SELECT t.OperationOn, w.WareHouseName, CAST(t.ExpressStatuId AS nvarchar(10))
+          FROM dbo.ExpressOperationTraces t
+          JOIN dbo.BusinessExpresses e ON e.ExpressId = t.ExpressId
+          LEFT JOIN logistics.Warehouses w ON w.WarehouseId = t.WarehouseId
+          WHERE @DocumentType IN (1, 3) AND e.ExpressNo = @ExpressNo
+          UNION ALL
+          SELECT t.OperationTime, w.WareHouseName, CAST(t.TypeId AS nvarchar(10))
+          FROM dbo.TransportPackageTraces t
+          JOIN dbo.TransportPackages p ON p.UniqueId = t.PackageId
+          LEFT JOIN logistics.Warehouses w ON w.WarehouseId = p.WarehouseId
+          WHERE @DocumentType IN (2, 3) AND p.ExpressNo = @ExpressNo) x
+    ORDER BY x.OperationTime DESC
+END
+GO
+
+-- OrdersManage.SyncTbTrackNo (SyncTbTrackNoController, in the shop database): the packing details of the cabinet (car
+-- record) @id, one row a box that its collect boxes hold: the box, its customer, order, goods category, weight and volume.
+-- The caller runs it for the list it builds and reads none of it.
+CREATE PROCEDURE [dbo].[SDP_BuilderCabintPackingDetailsById2026]
+    @id uniqueidentifier
+AS
+BEGIN
+    SELECT r.RecordId, r.AbroadOrderNo, c.CollectSerialNo, b.BoxSerialNo, b.CustomerCode, b.OrderNo, b.E3SubCataName, b.BoxWeight, b.BoxVolume
+    FROM dbo.StockOutCarRecords r
+    JOIN dbo.StockOutCheck2CarRecords k ON k.CardRecordId = r.RecordId
+    JOIN dbo.StockOutCollectBoxes c ON c.CheckUniqueId = k.CheckUniqueId AND c.DeletionStateCode = 0
+    JOIN logistics.StockOutBoxes b ON b.CollectUniqueId = c.UniqueId AND b.DeletionStateCode = 0
+    WHERE r.RecordId = @id
+    ORDER BY c.CollectSerialNo, b.BoxSerialNo
+END
+GO
+
+-- CabintCarInvoiceManage.GenerateCabintCarInvoiceDetail (GenerateCabintCarInvoiceController): the declaration of the
+-- cabinet that the car record @uniqueIdPara took out, with its totals (amount, pieces, weight) and pick-up number, written
+-- once a car record (a second call takes the new totals); answers the declaration, and no row when no such car record is.
+CREATE PROCEDURE [dbo].[CreateDeclarationByCabinetNumber]
+    @uniqueIdPara uniqueidentifier,
+    @AllAmountPara decimal(18,4),
+    @NumberPara int,
+    @AllWeight decimal(18,4),
+    @PickNo nvarchar(100) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF EXISTS (SELECT 1 FROM dbo.StockOutCarRecords WHERE RecordId = @uniqueIdPara)
+    BEGIN
+        DELETE FROM dbo.CabinetDeclarations WHERE RecordId = @uniqueIdPara
+        INSERT INTO dbo.CabinetDeclarations (RecordId, CabinetNo, AllAmount, AllNumber, AllWeight, PickNo, CreatedOn)
+        SELECT r.RecordId, r.AbroadOrderNo, @AllAmountPara, @NumberPara, @AllWeight, @PickNo, GETDATE()
+        FROM dbo.StockOutCarRecords r WHERE r.RecordId = @uniqueIdPara
+    END
+    SELECT d.RecordId, d.CabinetNo, d.AllAmount, d.AllNumber, d.AllWeight, d.PickNo, d.CreatedOn
+    FROM dbo.CabinetDeclarations d WHERE d.RecordId = @uniqueIdPara
+END
+GO
+
+-- CabintCarInvoiceManage.SyncDeclarationTime (SyncDeclarationTimeController): the cabinet of car record @RecordId is
+-- declared now: its declaration takes the time, and each transport package in its boxes gets a declaration trace
+-- (TypeId 20, a chosen value: nothing here names the trace types) by the system, or has that trace's time moved to now.
+CREATE PROCEDURE [dbo].[UpdatePackageTraceDeclarationTime]
+    @RecordId uniqueidentifier
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE dbo.CabinetDeclarations SET DeclaredOn = GETDATE() WHERE RecordId = @RecordId
+    SELECT p.UniqueId, p.CustomerCode
+    INTO #Packages
+    FROM dbo.StockOutCheck2CarRecords k
+    JOIN dbo.StockOutCollectBoxes c ON c.CheckUniqueId = k.CheckUniqueId AND c.DeletionStateCode = 0
+    JOIN logistics.StockOutBoxes b ON b.CollectUniqueId = c.UniqueId AND b.DeletionStateCode = 0
+    JOIN dbo.TransportPackages p ON p.BoxId = b.BoxId AND p.DeletionStateCode = 0
+    WHERE k.CardRecordId = @RecordId
+    UPDATE dbo.TransportPackageTraces SET OperationTime = GETDATE()
+    WHERE TypeId = 20 AND PackageId IN (SELECT UniqueId FROM #Packages)
+    INSERT INTO dbo.TransportPackageTraces (ID, CustomerCode, OperationByName, OperationTime, PackageId, TypeId)
+    SELECT NEWID(), x.CustomerCode, 'system', GETDATE(), x.UniqueId, 20
+    FROM #Packages x
+    WHERE NOT EXISTS (SELECT 1 FROM dbo.TransportPackageTraces t WHERE t.PackageId = x.UniqueId AND t.TypeId = 20)
+    SELECT COUNT(*) FROM #Packages
+    DROP TABLE #Packages
+END
+GO
+
+-- TransportPackageManage.GetCustomerTransportPackageListByNew2022 (TransportPackageNewController): the customer's transport
+-- packages as GetTransportPackagesFromCustomer lists them, of every source.
+CREATE PROCEDURE [dbo].[GetTransportPackagesFromCustomer_NEW2022]
+    @PageSize int,
+    @PageIndex int,
+    @CustomerID bigint,
+    @StatuId nvarchar(10) = NULL,
+    @Language nvarchar(10) = NULL,
+    @FreightTypeId nvarchar(10) = NULL,
+    @CombineStatuId nvarchar(10) = NULL,
+    @StartDate nvarchar(30) = NULL,
+    @EndDate nvarchar(30) = NULL,
+    @ExpressNo nvarchar(100) = NULL
+AS
+BEGIN
+    EXEC dbo.GetTransportPackagesFromCustomer @PageSize = @PageSize, @PageIndex = @PageIndex, @CustomerID = @CustomerID, @StatuId = @StatuId,
+        @Language = @Language, @FreightTypeId = @FreightTypeId, @CombineStatuId = @CombineStatuId, @SourceTypeId = NULL,
+        @StartDate = @StartDate, @EndDate = @EndDate, @ExpressNo = @ExpressNo
+END
+GO
+
+-- TransportPackageManage.GetE3CategoriesList (GetE3CatagoriesController): the customs (E3) categories in use, each with its
+-- UniqueId, code and name (e3Cata) in @Language (TH Thai, EN English, else Chinese), in code order.
+CREATE PROCEDURE [dbo].[GetE3CatagoriesList]
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT e.UniqueId, e.E3CataCode,
+           ISNULL(CASE @Language WHEN 'EN' THEN e.E3CataEnName WHEN 'TH' THEN e.E3CataThName END, e.E3CataCnName) AS e3Cata
+    FROM dbo.E3Categories e
+    WHERE e.DeletionStateCode = 0
+    ORDER BY e.E3CataCode
+END
+GO
+
+-- TransportBoxManage.GetTransportBoxDetial (TransportBoxDetailController): the goods a transport box holds, one row a line
+-- of the stock-in orders packed in it (not deleted): the customer's order, the quantity, and the goods' name, price, page
+-- and picture as the customer's order item (through the purchase item) has them, else as the purchase has them.
+CREATE PROCEDURE [dbo].[GetTransportBoxDetailList]
+    @BoxSerialNo nvarchar(100),
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT s.CustomerOrderNo AS OrderNo, d.Quantity, ISNULL(i.Price, ISNULL(p.PurchasePrice, 0)) AS Price,
+           ISNULL(i.GoodsImgURL, p.GoodImgUrl) AS GoodsImgURL, ISNULL(i.GoodsURL, p.GoodUrl) AS GoodsURL, ISNULL(i.GoodsName, d.GoodName) AS GoodsName
+    FROM logistics.StockOutBoxes b
+    JOIN logistics.StockInOrders s ON s.BoxId = b.BoxId AND s.DeletionStateCode = 0
+    JOIN dbo.StockInOrderDetails d ON d.StockInOrderId = s.StockInOrderId AND d.DeletionStateCode = 0
+    LEFT JOIN trade.PurchaseItems p ON p.PurchaseItemId = d.PurchaseItemId
+    LEFT JOIN trade.CustomerOrderItems i ON i.ItemId = p.CustomerOrderItem_ItemId
+    WHERE b.BoxSerialNo = @BoxSerialNo AND b.DeletionStateCode = 0
+    ORDER BY s.CustomerOrderNo, d.OrderDetailsId
+END
+GO
+
+-- TransportBoxManage.GetTransportBoxFeeItemList (TransportBoxFeeItemController): the fees charged on the box @UniqueId, one
+-- row a fee item (its name in @Language: EN English, else Chinese) with what was charged less what was given back
+-- (BoxFreightItem2FinanceDetails' Debit less Credit), turned into the customer's currency by @Rate as the box list turns
+-- the box cost.
+CREATE PROCEDURE [dbo].[GetTransportBoxFeeItemList]
+    @UniqueId uniqueidentifier,
+    @Rate decimal(18,6),
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT ISNULL(CASE @Language WHEN 'EN' THEN f.FeeEnName END, ISNULL(f.FeeCnName, f.FeeItemName)) AS FeeItemName,
+           CAST(SUM(ISNULL(d.Debit, 0) - ISNULL(d.Credit, 0)) * 1.0 / @Rate AS decimal(18,4)) AS Amount
+    FROM logistics.StockOutBoxes b
+    JOIN dbo.BoxFreightItem2FinanceDetails d ON d.BoxSerialNo = b.BoxSerialNo
+    LEFT JOIN dbo.FeeItems f ON f.FeeItemId = d.FeeItem
+    WHERE b.UniqueId = @UniqueId
+    GROUP BY d.FeeItem, f.FeeEnName, f.FeeCnName, f.FeeItemName
+    ORDER BY d.FeeItem
+END
+GO
+
+-- TransportBoxManage.GetWaitDeliveryBoxList (WaitDeliveryBoxController): page @PageIndex (from 1) of @PageSize of the
+-- customer's boxes that wait for delivery: received abroad, not yet out to the customer, not deleted, oldest first
+-- (table 0), and how many there are (table 1). The box states keep their Chinese names only (dbo.InStockStatus); a box
+-- has a delivery service (dbo.DistributionServiceBoxes) to check its range; no delivery fee is kept for a box, so it is 0.
+CREATE PROCEDURE [dbo].[GetWaitDeliveryBoxListFromCustomer]
+    @PageSize int,
+    @PageIndex int,
+    @CustomerID bigint,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT t.BoxId, t.BoxSerialNo, t.ReceivedOn, t.StatuName, t.AbroadBoxWeight, t.BoxWeight, t.AbroadBoxVolume, t.BoxVolume,
+           t.InStockStatusId, t.DeliveryFee, t.DefaultCurrencyCode, t.IsNeedCheckRange, t.WarehouseId
+    FROM (SELECT b.BoxId, b.BoxSerialNo, b.ReceivedOn, ISNULL(s.CnName, CAST(b.InStockStatusId AS nvarchar(10))) AS StatuName,
+                 b.AbroadBoxWeight, ISNULL(b.BoxWeight, 0) AS BoxWeight, b.AbroadBoxVolume, ISNULL(b.BoxVolume, 0) AS BoxVolume,
+                 b.InStockStatusId, CAST(0 AS decimal(18,4)) AS DeliveryFee, c.DefaultCurrencyCode,
+                 CASE WHEN EXISTS (SELECT 1 FROM dbo.DistributionServiceBoxes d WHERE d.BoxSerialNo = b.BoxSerialNo) THEN 1 ELSE 0 END AS IsNeedCheckRange,
+                 ISNULL(b.TargetWarehouseId, b.WarehouseId) AS WarehouseId,
+                 ROW_NUMBER() OVER (ORDER BY b.ReceivedOn, b.BoxSerialNo) AS RowNo
+          FROM logistics.StockOutBoxes b
+          JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
+          LEFT JOIN dbo.InStockStatus s ON s.ID = b.InStockStatusId
+          WHERE c.CustomerId = @CustomerID AND b.DeletionStateCode = 0 AND b.ReceivedOn IS NOT NULL AND b.StockOutOn IS NULL) t
+    WHERE t.RowNo > (@PageIndex - 1) * @PageSize AND t.RowNo <= @PageIndex * @PageSize
+    ORDER BY t.RowNo
+    SELECT COUNT(*) AS Total
+    FROM logistics.StockOutBoxes b
+    JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
+    WHERE c.CustomerId = @CustomerID AND b.DeletionStateCode = 0 AND b.ReceivedOn IS NOT NULL AND b.StockOutOn IS NULL
+END
+GO

@@ -161,3 +161,17 @@ CREATE TABLE [dbo].[UnPayOrderTemp] (
 CONSTRAINT [PK_UnPayOrderTemp] PRIMARY KEY ([UniqueId])
 )
 GO
+-- The declaration of a cabinet (a car record's stock-out) with its totals (025 CabintCarInvoiceManage:
+-- dbo.CreateDeclarationByCabinetNumber writes it, dbo.UpdatePackageTraceDeclarationTime sets when it was declared).
+CREATE TABLE [dbo].[CabinetDeclarations] (
+[RecordId] uniqueidentifier NOT NULL,
+[CabinetNo] nvarchar(100) NULL,
+[AllAmount] decimal(18,4) NOT NULL,
+[AllNumber] int NOT NULL,
+[AllWeight] decimal(18,4) NOT NULL,
+[PickNo] nvarchar(100) NULL,
+[CreatedOn] datetime NOT NULL,
+[DeclaredOn] datetime NULL,
+CONSTRAINT [PK_CabinetDeclarations] PRIMARY KEY ([RecordId])
+)
+GO
