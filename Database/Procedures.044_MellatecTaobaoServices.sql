@@ -7,11 +7,11 @@ CREATE PROCEDURE [dbo].[GetAliAccounts]
     @MallId int
 AS
 BEGIN
-    SELECT a.AccountId, a.Open1688Id, a.AppKey, a.AppSecret, a.IsOverseasInterface, a.Token, a.RefreshToken, a.MasterAccountId
+    SELECT a.AccountId, a.Open1688Id, a.AppKey, a.AppSecret, a.IsOverseasInterface, a.Token, a.RefreshToken, a.MasterAccountId, a.AccountTypeId
     FROM dbo.AliAccounts a
     WHERE a.MallId = @MallId AND a.IsActive = 1
     ORDER BY a.AccountId
-    SELECT m.AccountId, m.Open1688Id, m.AppKey, m.AppSecret, m.IsOverseasInterface, m.Token, m.RefreshToken, m.MasterAccountId
+    SELECT m.AccountId, m.Open1688Id, m.AppKey, m.AppSecret, m.IsOverseasInterface, m.Token, m.RefreshToken, m.MasterAccountId, m.AccountTypeId
     FROM dbo.AliAccounts m
     WHERE m.AccountId IN (SELECT a.MasterAccountId FROM dbo.AliAccounts a WHERE a.MallId = @MallId AND a.IsActive = 1 AND a.MasterAccountId IS NOT NULL)
     SELECT s.AccountId, s.Scope

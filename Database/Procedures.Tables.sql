@@ -29,7 +29,8 @@ CREATE TABLE [dbo].[CityElectronicFences] (
 CONSTRAINT [PK_CityElectronicFences] PRIMARY KEY ([Id])
 )
 GO
--- Open-platform (Taobao/1688) accounts of a mall and the scopes each serves (044 TaobaoOpenAccountUtils: GetAliAccounts).
+-- Open-platform (Taobao/1688) accounts of a mall and the scopes each serves (044 TaobaoOpenAccountUtils: GetAliAccounts); an
+-- account of type 2 buys through Dorbetix, any other through TaoWorld (044 TaobaoPurchaseService).
 CREATE TABLE [dbo].[AliAccounts] (
 [AccountId] bigint NOT NULL,
 [MallId] int NOT NULL,
@@ -41,6 +42,7 @@ CREATE TABLE [dbo].[AliAccounts] (
 [RefreshToken] nvarchar(500) NULL,
 [MasterAccountId] bigint NULL,
 [IsActive] bit NOT NULL DEFAULT 1,
+[AccountTypeId] tinyint NOT NULL DEFAULT 0,
 CONSTRAINT [PK_AliAccounts] PRIMARY KEY ([AccountId])
 )
 GO
