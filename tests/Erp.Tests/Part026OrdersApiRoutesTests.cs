@@ -375,7 +375,11 @@ namespace Erp.Tests
             string order = Unique("CO");
             Insert("trade.CustomerOrders", ("OrderNo", order), ("CustomerId", customer), ("CustomerOrderSourceId", 5), ("Status", 190));
 
+            // The dimensions of a source are kept in the cache once read; the test reads its own and leaves none behind.
+            var cache = Mellatec.Kernel.GetService<Mellatec.Server.Services.Contracts.ICenterCacheService>();
+            cache.Remove("DimensionKey:5");
             var dims = Send(new HttpRequestMessage(HttpMethod.Post, "api/GetOrderDimensions") { Content = new StringContent(new JObject { ["Language"] = "EN", ["OrderNo"] = order }.ToString(), Encoding.UTF8, "application/json") }, key);
+            cache.Remove("DimensionKey:5");
 
             Assert.True(dims["Objects"] != null, dims.ToString());
             Assert.Contains("Punctuality", dims["Objects"].Single()["SourceDimensions"].Select(d => (string)d["DimensionName"]));
