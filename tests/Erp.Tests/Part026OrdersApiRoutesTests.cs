@@ -92,7 +92,8 @@ namespace Erp.Tests
             free.Start();
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
-            string dll = Path.Combine(Root, "stubs", "PurchasePlatform", "bin", "Debug", "net10.0", "PurchasePlatform.dll");
+            string dll = new[] { "Debug", "Release" }.Select(c => Path.Combine(Root, "stubs", "PurchasePlatform", "bin", c, "net10.0", "PurchasePlatform.dll"))
+                .Where(File.Exists).OrderByDescending(File.GetLastWriteTimeUtc).First();
             var process = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --port {port} --products \"{Products}\"") { UseShellExecute = false, RedirectStandardOutput = true });
             AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { process.Kill(); } catch (InvalidOperationException) { } };
             var ready = new ManualResetEventSlim();
