@@ -4934,7 +4934,7 @@ CREATE TABLE [dbo].[AbroadTransferLoadCarRecords] (
 [DeliveryByName] nvarchar(max) NULL,
 [DeliveryOn] datetime NULL,
 [ModifiedById] bigint NOT NULL,
-[ModifiedByName] nvarchar(max) NOT NULL,
+[ModifiedByName] nvarchar(max) NULL,
 [ModifiedOn] datetime NOT NULL,
 [PayFreightByName] nvarchar(max) NULL,
 [PayFreightOn] datetime NULL,
@@ -5728,7 +5728,7 @@ CREATE TABLE [dbo].[EndParcels] (
 [CreatedByName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,
 [ModifiedById] bigint NULL,
-[ModifiedByName] nvarchar(max) NOT NULL,
+[ModifiedByName] nvarchar(max) NULL,
 [ModifiedOn] datetime NULL,
 [ParcelQuantity] bigint NULL,
 [ParcelStatus] int NOT NULL,
@@ -6644,7 +6644,7 @@ CONSTRAINT [PK_StockOutCarRecords2Lock] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [dbo].[StockOutCarRecordsMapNodes] (
-[ID] tinyint NOT NULL,
+[ID] int IDENTITY(1,1) NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,
 [IsDelete] int NOT NULL,

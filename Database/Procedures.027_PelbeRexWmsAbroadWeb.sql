@@ -258,3 +258,775 @@ BEGIN
     ORDER BY b.BoxSerialNo
 END
 GO
+
+-- ==== issue 17: procedures that the site's pages call and Database/ lacked ====
+
+-- Ajax/GetDeliveryExpressDetail.ashx: the delivery (cross-border express) order @id (its TransnationalId) for printing, with
+-- its target warehouse's print names and telephone (first result set), and its boxes with their storage area code,
+-- weight and volume (second).
+CREATE PROCEDURE [dbo].[GetDeliverExpressPrintDetail]
+    @id bigint
+AS
+BEGIN
+    SELECT t.TransnationalId, t.OrderNo, t.CustomerCode, t.ReceiverName, t.Mobile, t.Address, t.QcAddress, t.ServiceTypeId, t.TargetWarehouseId,
+           w.WareHouseName AS PrintCnName, w.WarehouseEnName AS PrintEnName, w.WareGroupCode, w.WarehouseKhName, w.Tel AS WareTel
+    FROM logistics.TransnationalExpressOrders t
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = t.TargetWarehouseId
+    WHERE t.TransnationalId = @id
+    SELECT b.BoxSerialNo, s.StorageCode, ISNULL(b.AbroadBoxWeight, b.BoxWeight) AS Weight, ISNULL(b.AbroadBoxVolume, b.BoxVolume) AS Size
+    FROM logistics.TransnationalExpressOrderItems i
+    JOIN logistics.StockOutBoxes b ON b.BoxId = i.BoxId
+    LEFT JOIN logistics.Storages s ON s.StorageId = b.StorageId
+    WHERE i.TransnationalId = @id AND i.DeletionStateCode = 0
+    ORDER BY b.BoxSerialNo
+END
+GO
+
+-- SignBox/InvoicesList.aspx: page @PageIndex (0: the first) of @PageSize of the invoices (not deleted) of warehouse
+-- @WarehouseId made from @DateFrom to @DateTo (each NULL: open), whose number or customer code holds the text given
+-- ('' : any) and that bill box @BoxSerialNo ('': any). First result set: TotalCount; second: the rows, each with its
+-- number of boxes (BoxCount).
+CREATE PROCEDURE [dbo].[GetBoxInvoicesList]
+    @PageSize int,
+    @PageIndex int,
+    @WarehouseId int,
+    @DateFrom datetime = NULL,
+    @DateTo datetime = NULL,
+    @InvoiceNo nvarchar(50) = NULL,
+    @CustomerCode nvarchar(50) = NULL,
+    @BoxSerialNo nvarchar(50) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT COUNT(*) AS TotalCount FROM dbo.Invoices v
+    WHERE v.DeletionStateCode = 0 AND v.WarehouseId = @WarehouseId
+      AND (@DateFrom IS NULL OR v.CreatedOn >= @DateFrom) AND (@DateTo IS NULL OR v.CreatedOn < DATEADD(day, 1, @DateTo))
+      AND (@InvoiceNo IS NULL OR @InvoiceNo = '' OR v.InvoiceNo LIKE '%' + @InvoiceNo + '%')
+      AND (@CustomerCode IS NULL OR @CustomerCode = '' OR v.CustomerCode = @CustomerCode)
+      AND (@BoxSerialNo IS NULL OR @BoxSerialNo = '' OR EXISTS (SELECT 1 FROM dbo.Invoices2Boxes x JOIN logistics.StockOutBoxes b ON b.BoxId = x.BoxId
+                                                               WHERE x.InvoiceId = v.InvoiceId AND b.BoxSerialNo = @BoxSerialNo))
+    SELECT v.InvoiceId, v.InvoiceNo, v.CustomerCode, v.WarehouseId, v.TotalFreightAmount, v.CurrencyCode, v.Remark, v.CreatedByName, v.CreatedOn,
+           v.PrintedByName, v.PrintedOn, (SELECT COUNT(*) FROM dbo.Invoices2Boxes x WHERE x.InvoiceId = v.InvoiceId) AS BoxCount
+    FROM dbo.Invoices v
+    WHERE v.DeletionStateCode = 0 AND v.WarehouseId = @WarehouseId
+      AND (@DateFrom IS NULL OR v.CreatedOn >= @DateFrom) AND (@DateTo IS NULL OR v.CreatedOn < DATEADD(day, 1, @DateTo))
+      AND (@InvoiceNo IS NULL OR @InvoiceNo = '' OR v.InvoiceNo LIKE '%' + @InvoiceNo + '%')
+      AND (@CustomerCode IS NULL OR @CustomerCode = '' OR v.CustomerCode = @CustomerCode)
+      AND (@BoxSerialNo IS NULL OR @BoxSerialNo = '' OR EXISTS (SELECT 1 FROM dbo.Invoices2Boxes x JOIN logistics.StockOutBoxes b ON b.BoxId = x.BoxId
+                                                               WHERE x.InvoiceId = v.InvoiceId AND b.BoxSerialNo = @BoxSerialNo))
+    ORDER BY v.CreatedOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+END
+GO
+
+-- Express/ExpressOrderList.aspx: page @PageIndex (0: the first) of @PageSize of the cross-border express orders (not
+-- deleted) of warehouse @WarehouseId made from @FromDate up to @ToDate (exclusive; each NULL: open), of customer
+-- @CustomerCode and express number @ExpressNo ('': any). First result set: the rows, with the logistics company's name and
+-- the customer order number of the order's boxes (CustomerOrderNo); second: TotalCount.
+CREATE PROCEDURE [dbo].[GetAbroadExpressOrders]
+    @PageSize int,
+    @PageIndex int,
+    @WarehouseId int,
+    @FromDate datetime = NULL,
+    @ToDate datetime = NULL,
+    @CustomerCode nvarchar(50) = NULL,
+    @ExpressNo nvarchar(100) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT t.TransnationalId, t.CustomerCode, t.ExpressNo, t.UniqueId, t.CreatedOn, t.CompanyId, ISNULL(c.CompanyName, N'') AS CompanyName,
+           t.Address, t.ReceiverName, t.OrderNo, t.Tel, t.Mobile, ISNULL(t.DelegateFreightAmount, 0) AS DelegateFreightAmount, t.CreatedByName,
+           (SELECT MIN(b.OrderNo) FROM logistics.TransnationalExpressOrderItems i JOIN logistics.StockOutBoxes b ON b.BoxId = i.BoxId
+            WHERE i.TransnationalId = t.TransnationalId AND i.DeletionStateCode = 0) AS CustomerOrderNo
+    FROM logistics.TransnationalExpressOrders t
+    LEFT JOIN basic.Companies c ON c.CompanyId = t.CompanyId
+    WHERE t.DeletionStateCode = 0 AND t.WarehouseId = @WarehouseId
+      AND (@FromDate IS NULL OR t.CreatedOn >= @FromDate) AND (@ToDate IS NULL OR t.CreatedOn < @ToDate)
+      AND (@CustomerCode IS NULL OR @CustomerCode = '' OR t.CustomerCode = @CustomerCode)
+      AND (@ExpressNo IS NULL OR @ExpressNo = '' OR t.ExpressNo = @ExpressNo)
+    ORDER BY t.CreatedOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    SELECT COUNT(*) AS TotalCount
+    FROM logistics.TransnationalExpressOrders t
+    WHERE t.DeletionStateCode = 0 AND t.WarehouseId = @WarehouseId
+      AND (@FromDate IS NULL OR t.CreatedOn >= @FromDate) AND (@ToDate IS NULL OR t.CreatedOn < @ToDate)
+      AND (@CustomerCode IS NULL OR @CustomerCode = '' OR t.CustomerCode = @CustomerCode)
+      AND (@ExpressNo IS NULL OR @ExpressNo = '' OR t.ExpressNo = @ExpressNo)
+END
+GO
+
+-- Freight/NoPaymentTransportBoxList.aspx: the boxes (not deleted) of warehouse @WarehouseId whose freight is not paid
+-- (PayFreightOn NULL), audited (@IsAudit 1: AuditedOn set) or not (0), with the box, customer order, customer-order
+-- number, cabinet ('': any) and stock status (@InStockStatuId 0 or NULL: any) given; each with its stock status's name
+-- (CnName), its customer order's UniqueId, and the customer's rank name and e-mail.
+CREATE PROCEDURE [dbo].[GetNoPaymentTransportBoxList]
+    @WarehouseId int,
+    @BoxSerialNo nvarchar(50) = NULL,
+    @CustomerCode nvarchar(50) = NULL,
+    @OrderNo nvarchar(50) = NULL,
+    @IsAudit bit = 0,
+    @CabinetNo nvarchar(50) = NULL,
+    @InStockStatuId int = NULL
+AS
+BEGIN
+    SELECT b.UniqueId, b.BoxSerialNo, b.CustomerCode, b.OrderNo, b.CTWOrderNo, s.CnName, b.BoxWeight, b.BoxVolume, b.PayFreightOn,
+           b.AuditedById, b.AuditedByName, b.AuditedOn, b.th2thAuditedById, b.th2thAuditedByName, b.th2thAudietdOn,
+           b.ShouldIncomeCN2THFreightAmount, b.ShouldIncomeTH2THFreightAmount, b.CabinetNo, r.RankName AS CustomerRank, c.Email,
+           o.UniqueId AS CustomerOrderUniqueId, b.BoxLength, b.BoxWidth, b.BoxHeight
+    FROM logistics.StockOutBoxes b
+    JOIN trade.CustomerOrders o ON o.OrderNo = b.OrderNo
+    LEFT JOIN dbo.InStockStatus s ON s.ID = b.InStockStatusId
+    LEFT JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
+    LEFT JOIN CRM.CustomerRanks r ON r.RankId = c.RankId
+    WHERE b.DeletionStateCode = 0 AND b.WarehouseId = @WarehouseId AND b.PayFreightOn IS NULL
+      AND ((@IsAudit = 1 AND b.AuditedOn IS NOT NULL) OR (ISNULL(@IsAudit, 0) = 0 AND b.AuditedOn IS NULL))
+      AND (@BoxSerialNo IS NULL OR @BoxSerialNo = '' OR b.BoxSerialNo = @BoxSerialNo)
+      AND (@CustomerCode IS NULL OR @CustomerCode = '' OR b.CustomerCode = @CustomerCode)
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR b.OrderNo = @OrderNo)
+      AND (@CabinetNo IS NULL OR @CabinetNo = '' OR b.CabinetNo = @CabinetNo)
+      AND (@InStockStatuId IS NULL OR @InStockStatuId = 0 OR b.InStockStatusId = @InStockStatuId)
+    ORDER BY b.ReceivedOn DESC, b.BoxSerialNo
+END
+GO
+
+-- Package/InterceptPackageList.aspx: page @PageIndex (1: the first; 0 is taken as 1, as the page's first load passes it)
+-- of @PageSize of the intercepted packages made from @StartDate to @EndDate (each NULL: open), of express number
+-- @ExpressNo ('': any) and hold state @TypeId ('1': held, '0': released, '': any). First result set: the rows; second:
+-- the count in its first cell.
+CREATE PROCEDURE [dbo].[GetInterceptPackageRecordList]
+    @PageSize int,
+    @PageIndex int,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @ExpressNo nvarchar(100) = NULL,
+    @TypeId nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT r.UniqueId, r.ExpressNo, r.IsLock, r.Remark, r.CreatedByName, r.CreatedOn, r.ModifiedByName, r.ModifiedOn
+    FROM dbo.InterceptPackageRecords r
+    WHERE (@StartDate IS NULL OR r.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR r.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@ExpressNo IS NULL OR @ExpressNo = '' OR r.ExpressNo = @ExpressNo)
+      AND (@TypeId IS NULL OR @TypeId = '' OR r.IsLock = CAST(@TypeId AS int))
+    ORDER BY r.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.InterceptPackageRecords r
+    WHERE (@StartDate IS NULL OR r.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR r.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@ExpressNo IS NULL OR @ExpressNo = '' OR r.ExpressNo = @ExpressNo)
+      AND (@TypeId IS NULL OR @TypeId = '' OR r.IsLock = CAST(@TypeId AS int))
+END
+GO
+
+-- SignBox/GetAbroadStockOutCardRecordList.aspx: page @PageIndex (0: the first) of @PageSize of the abroad stock-out
+-- (transfer) card records of warehouse @WarehouseId made from @StartDate to @EndDate (each NULL: open), of status
+-- @Status and card type @CardType ('', '0' or NULL: any) and whose serial or card order number is @OrderNo ('': any),
+-- with the target warehouse's name. First result set: the rows; second: the count in its first cell.
+CREATE PROCEDURE [dbo].[GetAbroadStockOutCardRecordList_new]
+    @PageSize int,
+    @PageIndex int,
+    @WarehouseId int,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @Status nvarchar(10) = NULL,
+    @OrderNo nvarchar(50) = NULL,
+    @CardType nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT r.UniqueId, r.SerialNo, r.CardOrderNo, r.CardTypeId, r.StatuId, r.WarehouseId, r.TargetWarehouseId, w.WareHouseName AS TargetWarehouseName,
+           r.CarrierContact, r.CarrierMobile, r.ExpectSendTime, r.ExpectSendByName, r.StockOutOn, r.StockOutByName, r.PayFreightOn,
+           r.Remark, r.CreatedByName, r.CreatedOn
+    FROM dbo.AbroadStockOutCardRecords r
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = r.TargetWarehouseId
+    WHERE r.WarehouseId = @WarehouseId
+      AND (@StartDate IS NULL OR r.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR r.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@Status IS NULL OR @Status IN ('', '0') OR r.StatuId = CAST(@Status AS int))
+      AND (@CardType IS NULL OR @CardType IN ('', '0') OR r.CardTypeId = CAST(@CardType AS int))
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR r.SerialNo = @OrderNo OR r.CardOrderNo = @OrderNo)
+    ORDER BY r.CreatedOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.AbroadStockOutCardRecords r
+    WHERE r.WarehouseId = @WarehouseId
+      AND (@StartDate IS NULL OR r.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR r.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@Status IS NULL OR @Status IN ('', '0') OR r.StatuId = CAST(@Status AS int))
+      AND (@CardType IS NULL OR @CardType IN ('', '0') OR r.CardTypeId = CAST(@CardType AS int))
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR r.SerialNo = @OrderNo OR r.CardOrderNo = @OrderNo)
+END
+GO
+
+-- SignBox/OrderCommentList.aspx: page @PageIndex (0: the first) of @PageSize of the customers' comments on the delivery
+-- orders of warehouse @WarehouseId, storage area @StorageId ('0', '' or NULL: any) and pick-up type @PickUpTypeId ('',
+-- '0' or NULL: any), commented from @StartDate to @EndDate (each NULL: open), of order @OrderNo ('': any), whose rating
+-- (the average of the comment's ratings) rounds to @OrderRat and lies from @OrderStartPoint to @OrderEndPoint (each '':
+-- open). First result set: the count in its first cell; second: the rows. @Language and @UserId are taken.
+CREATE PROCEDURE [dbo].[GetTransnationalOrderCommentByWare]
+    @PageSize int,
+    @PageIndex int,
+    @WarehouseId nvarchar(20) = NULL,
+    @StorageId nvarchar(20) = NULL,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @OrderNo nvarchar(50) = NULL,
+    @PickUpTypeId nvarchar(10) = NULL,
+    @OrderRat nvarchar(10) = NULL,
+    @OrderStartPoint nvarchar(20) = NULL,
+    @OrderEndPoint nvarchar(20) = NULL,
+    @Language nvarchar(10) = NULL,
+    @UserId bigint = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    CREATE TABLE #Rated (Id uniqueidentifier, TransnationalId bigint, CommentId uniqueidentifier, CreatedOn datetime, Rating decimal(18,4), Comment nvarchar(max))
+    INSERT INTO #Rated (Id, TransnationalId, CommentId, CreatedOn, Rating, Comment)
+    SELECT x.Id, x.TransnationalId, x.CommentId, x.CreatedOn,
+           (SELECT AVG(r.CommentRating) FROM dbo.CommentDetails d JOIN dbo.CommentRatings r ON r.CommentDetailId = d.Id WHERE d.CommentId = x.CommentId AND d.IsDeleted = 0),
+           (SELECT MIN(d.Comment) FROM dbo.CommentDetails d WHERE d.CommentId = x.CommentId AND d.IsDeleted = 0 AND d.ReDetailId IS NULL)
+    FROM dbo.TransnationalOrder2Comments x
+    JOIN logistics.TransnationalExpressOrders t ON t.TransnationalId = x.TransnationalId
+    WHERE CAST(t.WarehouseId AS nvarchar(20)) = @WarehouseId
+      AND (@StorageId IS NULL OR @StorageId IN ('', '0') OR CAST(t.StorageId AS nvarchar(20)) = @StorageId)
+      AND (@PickUpTypeId IS NULL OR @PickUpTypeId IN ('', '0') OR CAST(t.PickUpTypeId AS nvarchar(10)) = @PickUpTypeId)
+      AND (@StartDate IS NULL OR x.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR x.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR t.OrderNo = @OrderNo)
+    DELETE FROM #Rated
+    WHERE (@OrderRat IS NOT NULL AND @OrderRat <> '' AND (Rating IS NULL OR ROUND(Rating, 0) <> CAST(@OrderRat AS decimal(18,4))))
+       OR (@OrderStartPoint IS NOT NULL AND @OrderStartPoint <> '' AND (Rating IS NULL OR Rating < CAST(@OrderStartPoint AS decimal(18,4))))
+       OR (@OrderEndPoint IS NOT NULL AND @OrderEndPoint <> '' AND (Rating IS NULL OR Rating > CAST(@OrderEndPoint AS decimal(18,4))))
+    SELECT COUNT(*) AS TotalCount FROM #Rated
+    SELECT x.Id, x.CommentId, x.TransnationalId, t.OrderNo, t.CustomerCode, t.ReceiverName, t.Mobile, t.PickUpTypeId, s.StorageCode,
+           t.StockOutOn, t.StockOutByName, x.Rating, x.Comment, x.CreatedOn
+    FROM #Rated x
+    JOIN logistics.TransnationalExpressOrders t ON t.TransnationalId = x.TransnationalId
+    LEFT JOIN logistics.Storages s ON s.StorageId = t.StorageId
+    ORDER BY x.CreatedOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    DROP TABLE #Rated
+END
+GO
+
+-- SignBox/PickUpDeliveryExpressListByUser.aspx: page @PageIndex (1: the first) of @PageSize of the delivery orders (not
+-- deleted) of warehouse @WarehouseId assigned to deliverer @PickUper, of order @OrderNo and customer @CustomerCode ('':
+-- any), status @StatuId and pick-up type @PickUpTypeId ('0', '' or NULL: any), printed or not (@IsPrint '1' / '0'; '':
+-- any), made from @StartDate to @EndDate (each NULL: open). Each row has its status's name (DIC.Base_Dictionary type 63, as
+-- the page's status list), its company's name, its picker (拣货员: who picked its boxes) and deliverer (派件员), its city
+-- (Provice). First result set: the rows; second: the count in its first cell. @IsOther is taken.
+CREATE PROCEDURE [dbo].[GetPickUpDeliveryExpressListBySelf]
+    @PageSize int,
+    @PageIndex int,
+    @WarehouseId int,
+    @OrderNo nvarchar(50) = NULL,
+    @StatuId nvarchar(10) = NULL,
+    @CustomerCode nvarchar(50) = NULL,
+    @PickUpTypeId nvarchar(10) = NULL,
+    @IsPrint nvarchar(10) = NULL,
+    @IsOther nvarchar(10) = NULL,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @PickUper bigint
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT t.TransnationalId, t.OrderNo AS SerialNo, t.ExpressNo, t.ReceiverName, t.Address, t.Mobile, t.CustomerCode, t.CreatedOn, t.StockOutOn,
+           t.StatuId, d.CnName AS StatuName, ISNULL(c.CompanyName, N'') AS CompanyName, t.ActualCustomerAbroadFreight, t.PickUpTypeId AS PickUpType,
+           CAST(CASE WHEN t.PrintedOn IS NULL THEN 0 ELSE 1 END AS bit) AS IsPrint,
+           (SELECT MIN(i.PickByName) FROM logistics.TransnationalExpressOrderItems i WHERE i.TransnationalId = t.TransnationalId AND i.DeletionStateCode = 0) AS [拣货员],
+           t.AssignedPickUpName AS [派件员], t.CityName AS Provice
+    FROM logistics.TransnationalExpressOrders t
+    LEFT JOIN DIC.Base_Dictionary d ON d.Type = 63 AND d.Value = t.StatuId
+    LEFT JOIN basic.Companies c ON c.CompanyId = t.CompanyId
+    WHERE t.DeletionStateCode = 0 AND t.WarehouseId = @WarehouseId AND t.AssignedPickUpId = @PickUper
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR t.OrderNo = @OrderNo)
+      AND (@CustomerCode IS NULL OR @CustomerCode = '' OR t.CustomerCode = @CustomerCode)
+      AND (@StatuId IS NULL OR @StatuId IN ('', '0') OR t.StatuId = CAST(@StatuId AS int))
+      AND (@PickUpTypeId IS NULL OR @PickUpTypeId IN ('', '0') OR t.PickUpTypeId = CAST(@PickUpTypeId AS int))
+      AND (@IsPrint IS NULL OR @IsPrint = '' OR (@IsPrint = '1' AND t.PrintedOn IS NOT NULL) OR (@IsPrint = '0' AND t.PrintedOn IS NULL))
+      AND (@StartDate IS NULL OR t.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR t.CreatedOn < DATEADD(day, 1, @EndDate))
+    ORDER BY t.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    SELECT COUNT(*) AS TotalCount
+    FROM logistics.TransnationalExpressOrders t
+    WHERE t.DeletionStateCode = 0 AND t.WarehouseId = @WarehouseId AND t.AssignedPickUpId = @PickUper
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR t.OrderNo = @OrderNo)
+      AND (@CustomerCode IS NULL OR @CustomerCode = '' OR t.CustomerCode = @CustomerCode)
+      AND (@StatuId IS NULL OR @StatuId IN ('', '0') OR t.StatuId = CAST(@StatuId AS int))
+      AND (@PickUpTypeId IS NULL OR @PickUpTypeId IN ('', '0') OR t.PickUpTypeId = CAST(@PickUpTypeId AS int))
+      AND (@IsPrint IS NULL OR @IsPrint = '' OR (@IsPrint = '1' AND t.PrintedOn IS NOT NULL) OR (@IsPrint = '0' AND t.PrintedOn IS NULL))
+      AND (@StartDate IS NULL OR t.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR t.CreatedOn < DATEADD(day, 1, @EndDate))
+END
+GO
+
+-- SignBox/PickingHandOversList.aspx: page @PageIndex (0: the first) of @PageSize of the picking hand-over sheets of
+-- warehouse @WarehouseId made from @StartDate to @EndDate (each NULL: open), of status @StatuId ('0', '' or NULL: any),
+-- whose serial number is @OrderNo or which hold a delivery order numbered @OrderNo ('': any) and one of customer
+-- @CustomerCode ('': any). The sheet's orders are its operation records of type 16 (AbroadOrderOperatRecordType
+-- SendToProvider); each row has their count (OrderCount) and the status's name (DIC.Base_Dictionary type 236, as the
+-- page's status list). First result set: the rows; second: the count in its first cell.
+CREATE PROCEDURE [dbo].[GetPickingHandOversList]
+    @PageSize int,
+    @PageIndex int,
+    @WarehouseId int,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @StatuId nvarchar(10) = NULL,
+    @OrderNo nvarchar(50) = NULL,
+    @CustomerCode nvarchar(50) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT h.UniqueId, h.SerialNo, h.StatuId, d.CnName AS StatuName, h.WarehouseId, h.Remark, h.CreatedByName, h.CreatedOn, h.PrintedByName, h.PrintedOn,
+           h.CheckedByName, h.CheckedOn,
+           (SELECT COUNT(*) FROM logistics.TransnationalOrderOperationRecords o WHERE o.BusinessId = h.UniqueId AND o.TypeId = 16) AS OrderCount
+    FROM dbo.TransnationalOrder2PickingHandOvers h
+    LEFT JOIN DIC.Base_Dictionary d ON d.Type = 236 AND d.Value = h.StatuId
+    WHERE h.WarehouseId = @WarehouseId
+      AND (@StartDate IS NULL OR h.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR h.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@StatuId IS NULL OR @StatuId IN ('', '0') OR h.StatuId = CAST(@StatuId AS int))
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR h.SerialNo = @OrderNo
+           OR EXISTS (SELECT 1 FROM logistics.TransnationalOrderOperationRecords o JOIN logistics.TransnationalExpressOrders t ON t.TransnationalId = o.TransnationalId
+                      WHERE o.BusinessId = h.UniqueId AND o.TypeId = 16 AND t.OrderNo = @OrderNo))
+      AND (@CustomerCode IS NULL OR @CustomerCode = ''
+           OR EXISTS (SELECT 1 FROM logistics.TransnationalOrderOperationRecords o JOIN logistics.TransnationalExpressOrders t ON t.TransnationalId = o.TransnationalId
+                      WHERE o.BusinessId = h.UniqueId AND o.TypeId = 16 AND t.CustomerCode = @CustomerCode))
+    ORDER BY h.CreatedOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.TransnationalOrder2PickingHandOvers h
+    WHERE h.WarehouseId = @WarehouseId
+      AND (@StartDate IS NULL OR h.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR h.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@StatuId IS NULL OR @StatuId IN ('', '0') OR h.StatuId = CAST(@StatuId AS int))
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR h.SerialNo = @OrderNo
+           OR EXISTS (SELECT 1 FROM logistics.TransnationalOrderOperationRecords o JOIN logistics.TransnationalExpressOrders t ON t.TransnationalId = o.TransnationalId
+                      WHERE o.BusinessId = h.UniqueId AND o.TypeId = 16 AND t.OrderNo = @OrderNo))
+      AND (@CustomerCode IS NULL OR @CustomerCode = ''
+           OR EXISTS (SELECT 1 FROM logistics.TransnationalOrderOperationRecords o JOIN logistics.TransnationalExpressOrders t ON t.TransnationalId = o.TransnationalId
+                      WHERE o.BusinessId = h.UniqueId AND o.TypeId = 16 AND t.CustomerCode = @CustomerCode))
+END
+GO
+
+-- SignBox/PickingHandOverDetail.aspx, ConfirmPickingHandOrder.aspx: the delivery orders of picking hand-over sheet
+-- @UniqueId (its operation records of type 16), in district @DistrictId (NULL or 0: all), numbered from 1 (number), each
+-- with its status's name (DIC.Base_Dictionary type 63) and when and by whom it was put on the sheet (first result set);
+-- their count (second); the districts of all the sheet's orders (third: DistrictId, DistrictName).
+CREATE PROCEDURE [dbo].[GetPickingHandOverDetail]
+    @UniqueId uniqueidentifier,
+    @DistrictId bigint = NULL
+AS
+BEGIN
+    SELECT ROW_NUMBER() OVER (ORDER BY o.OperationTime, t.OrderNo) AS number, o.UniqueId AS RecordId, t.TransnationalId, t.OrderNo, t.CustomerCode,
+           t.ReceiverName, t.Mobile, t.Address, t.DistrictId, t.DistrictName, t.StatuId, d.CnName AS StatuName, o.OperationTime, o.OperationByName
+    FROM logistics.TransnationalOrderOperationRecords o
+    JOIN logistics.TransnationalExpressOrders t ON t.TransnationalId = o.TransnationalId
+    LEFT JOIN DIC.Base_Dictionary d ON d.Type = 63 AND d.Value = t.StatuId
+    WHERE o.BusinessId = @UniqueId AND o.TypeId = 16 AND (@DistrictId IS NULL OR @DistrictId = 0 OR t.DistrictId = @DistrictId)
+    ORDER BY o.OperationTime, t.OrderNo
+    SELECT COUNT(*) AS TotalCount
+    FROM logistics.TransnationalOrderOperationRecords o
+    JOIN logistics.TransnationalExpressOrders t ON t.TransnationalId = o.TransnationalId
+    WHERE o.BusinessId = @UniqueId AND o.TypeId = 16 AND (@DistrictId IS NULL OR @DistrictId = 0 OR t.DistrictId = @DistrictId)
+    SELECT t.DistrictId, MIN(t.DistrictName) AS DistrictName
+    FROM logistics.TransnationalOrderOperationRecords o
+    JOIN logistics.TransnationalExpressOrders t ON t.TransnationalId = o.TransnationalId
+    WHERE o.BusinessId = @UniqueId AND o.TypeId = 16
+    GROUP BY t.DistrictId
+    ORDER BY t.DistrictId
+END
+GO
+
+-- SignBox/AbroadTransferLoadCar.aspx: the transfer load-car record @RecordId (first result set) and its transfer records
+-- loaded on it (AbroadTransferLoadCarDetails, not deleted), each with the transfer's serial number, status and target
+-- warehouse (second). @Language is taken (the warehouse names are the ones the details keep).
+CREATE PROCEDURE [dbo].[AbroadTransferLoadCar]
+    @RecordId uniqueidentifier,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT r.UniqueId, r.SerialNo, r.RouteId, r.CarUniqueId, r.CarNumber, r.CarTypeId, r.CarrierContact, r.CarrierMobile, r.StatuId,
+           r.DeliveryOn, r.DeliveryByName, r.WarehouseId, r.TargetWarehouseId, r.PayFreightOn, r.CreatedByName, r.CreatedOn
+    FROM dbo.AbroadTransferLoadCarRecords r
+    WHERE r.UniqueId = @RecordId
+    SELECT d.UniqueId, d.BusinessUniqueId, d.WarehouseName, d.TargetWarehouseName, d.CreatedByName, d.CreatedOn,
+           c.SerialNo, c.CardOrderNo, c.StatuId, c.TargetWarehouseId, c.PayFreightOn
+    FROM dbo.AbroadTransferLoadCarDetails d
+    LEFT JOIN dbo.AbroadStockOutCardRecords c ON c.UniqueId = d.BusinessUniqueId
+    WHERE d.RecordUniqueId = @RecordId AND d.DeletionStateCode = 0
+    ORDER BY d.CreatedOn
+END
+GO
+
+-- SignBox/TransferLoadCarAtWare.aspx, TransferLoadCar.aspx: the transfer (card) record @RecordId (first result set); the
+-- collect boxes and express orders loaded on it (StockOutCollect2AbroadCardRecords, not deleted), each with its collect's
+-- serial number (else the business number), customer, weight and volume (second); their count, weight and volume
+-- (third); the load-car records that carry it (fourth). @Language is taken.
+CREATE PROCEDURE [dbo].[GetAbroadTransferCarRecordDetails]
+    @RecordId uniqueidentifier,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT r.UniqueId, r.SerialNo, r.CardOrderNo, r.CardTypeId, r.StatuId, r.WarehouseId, r.StorageId, r.TargetWarehouseId, r.TargetStorageId,
+           w.WareHouseName AS TargetWarehouseName, r.RouteId, r.CarrierContact, r.CarrierMobile, r.ExpectSendTime, r.PayFreightOn, r.Remark,
+           r.CreatedByName, r.CreatedOn
+    FROM dbo.AbroadStockOutCardRecords r
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = r.TargetWarehouseId
+    WHERE r.UniqueId = @RecordId
+    SELECT x.UniqueId, x.CollectUniqueId, ISNULL(c.CollectSerialNo, x.BusinessNo) AS CollectSerialNo, x.BusinessNo, x.TypeId, x.MergeNO, x.ImgUrl,
+           c.CustomerCode, c.TotalWeight, c.TotalVolume, c.TargetWarehouseId, x.CreatedByName, x.CreatedOn
+    FROM dbo.StockOutCollect2AbroadCardRecords x
+    LEFT JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = x.CollectUniqueId
+    WHERE x.RecordId = @RecordId AND x.DeletionStateCode = 0
+    ORDER BY x.CreatedOn
+    SELECT COUNT(*) AS CollectCount, ISNULL(SUM(c.TotalWeight), 0) AS TotalWeight, ISNULL(SUM(c.TotalVolume), 0) AS TotalVolume
+    FROM dbo.StockOutCollect2AbroadCardRecords x
+    LEFT JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = x.CollectUniqueId
+    WHERE x.RecordId = @RecordId AND x.DeletionStateCode = 0
+    SELECT l.UniqueId, l.SerialNo, l.StatuId, l.CarNumber, l.DeliveryOn
+    FROM dbo.AbroadTransferLoadCarDetails d
+    JOIN dbo.AbroadTransferLoadCarRecords l ON l.UniqueId = d.RecordUniqueId
+    WHERE d.BusinessUniqueId = @RecordId AND d.DeletionStateCode = 0
+END
+GO
+
+-- Box/StockOutCollectDetailList.aspx: the boxes (not deleted) of collect box @CollectUniqueId, those checked into it
+-- (dbo.StockOutBox2CollectBoxes) when @IsConfirm is '1', the others when '0' ('' or NULL: all); IsConfirm holds who checked
+-- a box (NULL: not checked).
+CREATE PROCEDURE [dbo].[GetStockOutBoxByCollectId]
+    @CollectUniqueId uniqueidentifier,
+    @IsConfirm nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT b.BoxId, b.BoxSerialNo, b.CustomerCode, b.OrderNo, b.CTWOrderNo, b.BoxWeight, b.BoxVolume, b.BoxLength, b.BoxWidth, b.BoxHeight,
+           b.TargetWarehouseId, k.CheckedByName AS IsConfirm, k.CheckedOn
+    FROM logistics.StockOutBoxes b
+    LEFT JOIN dbo.StockOutBox2CollectBoxes k ON k.BoxSerialNo = b.BoxSerialNo AND k.CollectUniqueId = b.CollectUniqueId
+    WHERE b.CollectUniqueId = @CollectUniqueId AND b.DeletionStateCode = 0
+      AND (@IsConfirm IS NULL OR @IsConfirm = '' OR (@IsConfirm = '1' AND k.UniqueId IS NOT NULL) OR (@IsConfirm = '0' AND k.UniqueId IS NULL))
+    ORDER BY b.BoxSerialNo
+END
+GO
+
+-- CTWOrder/AbroadReceiveDetails.aspx: the collect boxes received by abroad receipt @RecordId (StockOutCollect2ReceiveRecords),
+-- of collect-box type @TypeId ('', '0' or NULL: any), signed in or not (@IsCheck '1' / '0'), paid or not (@IsPay '1' /
+-- '0'), whose customer-order number is @OrderNo (NULL: any): their count (first result set), page @PageIndex (1: the
+-- first) of @PageSize of them (second), the receipt's abroad order number (third) and the receipt (fourth).
+CREATE PROCEDURE [dbo].[GetAbroadReceiveByCollectListDetailNew]
+    @PageSize int,
+    @PageIndex int,
+    @RecordId uniqueidentifier,
+    @OrderNo nvarchar(50) = NULL,
+    @TypeId nvarchar(10) = NULL,
+    @IsCheck nvarchar(10) = NULL,
+    @IsPay nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.StockOutCollect2ReceiveRecords x
+    JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = x.CollectUniqueId
+    WHERE x.RecordId = @RecordId
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR c.CTWOrderNo = @OrderNo OR x.CTWOrderNo = @OrderNo)
+      AND (@TypeId IS NULL OR @TypeId IN ('', '0') OR c.CollectBoxTypeId = CAST(@TypeId AS int))
+      AND (@IsCheck IS NULL OR @IsCheck = '' OR (@IsCheck = '1' AND x.SignInOn IS NOT NULL) OR (@IsCheck = '0' AND x.SignInOn IS NULL))
+      AND (@IsPay IS NULL OR @IsPay = '' OR (@IsPay = '1' AND x.PayFreightOn IS NOT NULL) OR (@IsPay = '0' AND x.PayFreightOn IS NULL))
+    SELECT x.UniqueId, x.CollectUniqueId, c.CollectSerialNo, c.CheckUniqueId, ISNULL(x.CTWOrderNo, c.CTWOrderNo) AS CTWOrderNo, c.CustomerCode,
+           c.CollectBoxTypeId, c.TotalQuantity, c.TotalWeight, c.TotalVolume, x.SettlementWeight, x.Voulme, x.SettlementCost, x.TargetWarehouseId,
+           x.SignByName, x.SignInOn, x.PayFreightByName, x.PayFreightOn
+    FROM dbo.StockOutCollect2ReceiveRecords x
+    JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = x.CollectUniqueId
+    WHERE x.RecordId = @RecordId
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR c.CTWOrderNo = @OrderNo OR x.CTWOrderNo = @OrderNo)
+      AND (@TypeId IS NULL OR @TypeId IN ('', '0') OR c.CollectBoxTypeId = CAST(@TypeId AS int))
+      AND (@IsCheck IS NULL OR @IsCheck = '' OR (@IsCheck = '1' AND x.SignInOn IS NOT NULL) OR (@IsCheck = '0' AND x.SignInOn IS NULL))
+      AND (@IsPay IS NULL OR @IsPay = '' OR (@IsPay = '1' AND x.PayFreightOn IS NOT NULL) OR (@IsPay = '0' AND x.PayFreightOn IS NULL))
+    ORDER BY c.CollectSerialNo
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    SELECT r.AbroadOrderNo FROM dbo.AbroadReceiveRecords r WHERE r.RecordId = @RecordId
+    SELECT r.RecordId, r.AbroadOrderNo, r.ReceivedOn, r.TotalWeight, r.TotalVoume, r.AbroadCompanyId, r.WarehouseId, r.StorageId
+    FROM dbo.AbroadReceiveRecords r
+    WHERE r.RecordId = @RecordId
+END
+GO
+
+-- SignBox/AgentsCollectBoxDetails.aspx and AgentsCollectBoxesList.aspx (fees of an agent's collect box): the boxes of the
+-- collect box received under record @UniqueId (a StockOutCollect2ReceiveRecords UniqueId, or the collect box's own UniqueId
+-- as those pages pass it), with each box's fees (first result set); one row of the receipt's settlement cost and the fee
+-- totals of its boxes (second); their count (third).
+CREATE PROCEDURE [dbo].[GetStockOutCollectFreightDetailList]
+    @UniqueId uniqueidentifier
+AS
+BEGIN
+    DECLARE @CollectUniqueId uniqueidentifier, @SettlementCost decimal(18,4)
+    SELECT @CollectUniqueId = x.CollectUniqueId, @SettlementCost = x.SettlementCost FROM dbo.StockOutCollect2ReceiveRecords x WHERE x.UniqueId = @UniqueId
+    IF @CollectUniqueId IS NULL
+    BEGIN
+        SET @CollectUniqueId = @UniqueId
+        SELECT @SettlementCost = x.SettlementCost FROM dbo.StockOutCollect2ReceiveRecords x WHERE x.CollectUniqueId = @UniqueId
+    END
+    SELECT b.BoxSerialNo, b.CustomerCode, b.OrderNo, b.BoxWeight, b.BoxVolume, b.BoxLength, b.BoxWidth, b.BoxHeight,
+           ISNULL(b.BoxCost, 0) AS BoxCost, ISNULL(b.BoxFreight, 0) AS BoxFreight, ISNULL(b.BoxGoodPayment, 0) AS BoxGoodPayment,
+           ISNULL(b.CNForkliftFee, 0) AS CNForkliftFee, ISNULL(b.KHForkliftFee, 0) AS KHForkliftFee
+    FROM logistics.StockOutBoxes b
+    WHERE b.CollectUniqueId = @CollectUniqueId AND b.DeletionStateCode = 0
+    ORDER BY b.BoxSerialNo
+    SELECT ISNULL(@SettlementCost, 0) AS SettlementCost, ISNULL(SUM(b.BoxCost), 0) AS BoxCost, ISNULL(SUM(b.BoxFreight), 0) AS BoxFreight,
+           ISNULL(SUM(b.BoxGoodPayment), 0) AS BoxGoodPayment, ISNULL(SUM(b.CNForkliftFee), 0) AS CNForkliftFee, ISNULL(SUM(b.KHForkliftFee), 0) AS KHForkliftFee
+    FROM logistics.StockOutBoxes b
+    WHERE b.CollectUniqueId = @CollectUniqueId AND b.DeletionStateCode = 0
+    SELECT COUNT(*) AS BoxCount FROM logistics.StockOutBoxes b WHERE b.CollectUniqueId = @CollectUniqueId AND b.DeletionStateCode = 0
+END
+GO
+
+-- CTWOrder/OtherWare2CollectDetail.aspx, OtherWare2CollectBoxList.aspx and 029's CalculateCollectBoxFreightAsync: the same
+-- three result sets as dbo.GetStockOutCollectFreightDetailList.
+CREATE PROCEDURE [dbo].[GetStockOutCollectFreightDetailList_new]
+    @UniqueId uniqueidentifier
+AS
+BEGIN
+    EXEC dbo.GetStockOutCollectFreightDetailList @UniqueId = @UniqueId
+END
+GO
+
+-- CTWOrder/StockCheckInfoList.aspx: page @PageIndex (1: the first) of @PageSize of the stock-out checks (not deleted)
+-- bound for warehouse @WarehouseId (their target warehouse, else their own), weighing and measuring within the bounds given
+-- (each NULL: open), signed in abroad (CTWActualSignInOn, shown as ReceivedOn) from @ReceivedFrom to @ReceivedTo (each
+-- NULL: open), of order @CTWOrderNo ('': any) and freight type @FreightTypeId (0: any); each with the goods amount of its
+-- collect boxes' boxes (GoodAmount). First result set: the rows; second: the count in its first cell.
+CREATE PROCEDURE [dbo].[GetStockOutCheckInfoList_New]
+    @PageSize int,
+    @PageIndex int,
+    @WarehouseId int,
+    @WeightStart decimal(18,4) = NULL,
+    @WeightEnd decimal(18,4) = NULL,
+    @VolumeStart decimal(18,4) = NULL,
+    @VolumeEnd decimal(18,4) = NULL,
+    @ReceivedFrom datetime = NULL,
+    @ReceivedTo datetime = NULL,
+    @CTWOrderNo nvarchar(50) = NULL,
+    @FreightTypeId tinyint = 0
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT i.UniqueId, i.CreatedOn, i.WarehouseId, i.LocationPosition, i.LocationBlock, i.CustomerCode, i.OrderNo, ISNULL(i.TotalQuantity, 0) AS TotalQuantity,
+           ISNULL(i.TotalWeight, 0) AS TotalWeight, ISNULL(i.TotalVolume, 0) AS TotalVolume, i.ExpressNo, i.CurrencyCode, i.CTWActualFreightAmount,
+           i.ActualFreightByName, i.ActualFreightOn, i.CTWActualSignInOn AS ReceivedOn, i.CTWShouldFreightAmount AS ShouldIncomeCN2THFreightAmount,
+           i.FreightAmount AS CN2THFreightAmount,
+           (SELECT SUM(b.BoxGoodPayment) FROM dbo.StockOutCollectBoxes c JOIN logistics.StockOutBoxes b ON b.CollectUniqueId = c.UniqueId AND b.DeletionStateCode = 0
+            WHERE c.CheckUniqueId = i.UniqueId AND c.DeletionStateCode = 0) AS GoodAmount
+    FROM dbo.StockOutCheckInfoes i
+    WHERE i.DeletionStateCode = 0 AND ISNULL(i.TargetWarehouseId, i.WarehouseId) = @WarehouseId
+      AND (@WeightStart IS NULL OR i.TotalWeight >= @WeightStart) AND (@WeightEnd IS NULL OR i.TotalWeight <= @WeightEnd)
+      AND (@VolumeStart IS NULL OR i.TotalVolume >= @VolumeStart) AND (@VolumeEnd IS NULL OR i.TotalVolume <= @VolumeEnd)
+      AND (@ReceivedFrom IS NULL OR i.CTWActualSignInOn >= @ReceivedFrom) AND (@ReceivedTo IS NULL OR i.CTWActualSignInOn < DATEADD(day, 1, @ReceivedTo))
+      AND (@CTWOrderNo IS NULL OR @CTWOrderNo = '' OR i.OrderNo = @CTWOrderNo)
+      AND (@FreightTypeId IS NULL OR @FreightTypeId = 0 OR i.FreightTypeId = @FreightTypeId)
+    ORDER BY i.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.StockOutCheckInfoes i
+    WHERE i.DeletionStateCode = 0 AND ISNULL(i.TargetWarehouseId, i.WarehouseId) = @WarehouseId
+      AND (@WeightStart IS NULL OR i.TotalWeight >= @WeightStart) AND (@WeightEnd IS NULL OR i.TotalWeight <= @WeightEnd)
+      AND (@VolumeStart IS NULL OR i.TotalVolume >= @VolumeStart) AND (@VolumeEnd IS NULL OR i.TotalVolume <= @VolumeEnd)
+      AND (@ReceivedFrom IS NULL OR i.CTWActualSignInOn >= @ReceivedFrom) AND (@ReceivedTo IS NULL OR i.CTWActualSignInOn < DATEADD(day, 1, @ReceivedTo))
+      AND (@CTWOrderNo IS NULL OR @CTWOrderNo = '' OR i.OrderNo = @CTWOrderNo)
+      AND (@FreightTypeId IS NULL OR @FreightTypeId = 0 OR i.FreightTypeId = @FreightTypeId)
+END
+GO
+
+-- Package/TransportPackageEdit.aspx: the trace of transport package @PackageId, oldest first.
+CREATE PROCEDURE [dbo].[GetTransportPackageTraces]
+    @PackageId uniqueidentifier
+AS
+BEGIN
+    SELECT t.ID, t.PackageId, t.SerialNo, t.CustomerCode, t.TypeId, t.Remark, t.OperationByName, t.OperationTime
+    FROM dbo.TransportPackageTraces t
+    WHERE t.PackageId = @PackageId
+    ORDER BY t.OperationTime
+END
+GO
+
+-- SignBox/GetAbroadHasArriveAndNoTransferInfo.aspx: the collect boxes received abroad (their receipt's ReceivedOn from
+-- @DateFrom to @DateTo, each NULL: open) at a warehouse other than their target warehouse and on no transfer yet
+-- (StockOutCollect2AbroadCardRecords, not deleted), whose target warehouse is @WarehouseId, of website @WebsiteId and of
+-- warehouse type @WareTypeId (each '', '0' or NULL: any). First result set: the count in its first cell; second: page
+-- @PageIndex (1: the first; 0 is taken as 1, as the page's search passes it) of @PageSize of them.
+CREATE PROCEDURE [dbo].[GetAbroadHasArriveAndNoTransferInfo]
+    @PageSize int,
+    @PageIndex int,
+    @DateFrom datetime = NULL,
+    @DateTo datetime = NULL,
+    @WareTypeId nvarchar(10) = NULL,
+    @WebsiteId nvarchar(10) = NULL,
+    @WarehouseId nvarchar(20) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    CREATE TABLE #Arrived (CollectUniqueId uniqueidentifier, ReceivedOn datetime, ReceivedWarehouseId int, TargetWarehouseId int)
+    INSERT INTO #Arrived (CollectUniqueId, ReceivedOn, ReceivedWarehouseId, TargetWarehouseId)
+    SELECT x.CollectUniqueId, r.ReceivedOn, r.WarehouseId, x.TargetWarehouseId
+    FROM dbo.StockOutCollect2ReceiveRecords x
+    JOIN dbo.AbroadReceiveRecords r ON r.RecordId = x.RecordId AND r.DeletionStateCode = 0
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = x.TargetWarehouseId
+    WHERE x.TargetWarehouseId IS NOT NULL AND x.TargetWarehouseId <> r.WarehouseId
+      AND NOT EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords a WHERE a.CollectUniqueId = x.CollectUniqueId AND a.DeletionStateCode = 0)
+      AND (@DateFrom IS NULL OR r.ReceivedOn >= @DateFrom) AND (@DateTo IS NULL OR r.ReceivedOn < DATEADD(day, 1, @DateTo))
+      AND (@WarehouseId IS NULL OR @WarehouseId IN ('', '0') OR CAST(x.TargetWarehouseId AS nvarchar(20)) = @WarehouseId)
+      AND (@WebsiteId IS NULL OR @WebsiteId IN ('', '0') OR CAST(w.WebsiteId AS nvarchar(10)) = @WebsiteId)
+      AND (@WareTypeId IS NULL OR @WareTypeId IN ('', '0') OR CAST(w.WarehouseTypeId AS nvarchar(10)) = @WareTypeId)
+    SELECT COUNT(*) AS TotalCount FROM #Arrived
+    SELECT a.CollectUniqueId, c.CollectSerialNo, c.CustomerCode, c.CTWOrderNo, c.TotalQuantity, c.TotalWeight, c.TotalVolume, a.ReceivedOn,
+           a.ReceivedWarehouseId, f.WareHouseName AS ReceivedWarehouseName, a.TargetWarehouseId, t.WareHouseName AS TargetWarehouseName
+    FROM #Arrived a
+    JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = a.CollectUniqueId
+    LEFT JOIN dbo.Warehouses f ON f.WarehouseId = a.ReceivedWarehouseId
+    LEFT JOIN dbo.Warehouses t ON t.WarehouseId = a.TargetWarehouseId
+    ORDER BY a.ReceivedOn, c.CollectSerialNo
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    DROP TABLE #Arrived
+END
+GO
+
+-- SignBox/GetAbroadHasTransferAndNoSignInfo.aspx: the collect boxes put on a transfer (StockOutCollect2AbroadCardRecords,
+-- not deleted; the transfer made from @DateFrom to @DateTo, each NULL: open) and not yet signed in at their target
+-- warehouse (their receipt's SignInOn NULL), with the filters and result sets of dbo.GetAbroadHasArriveAndNoTransferInfo.
+CREATE PROCEDURE [dbo].[GetAbroadHasTransferAndNoSignInfo]
+    @PageSize int,
+    @PageIndex int,
+    @DateFrom datetime = NULL,
+    @DateTo datetime = NULL,
+    @WareTypeId nvarchar(10) = NULL,
+    @WebsiteId nvarchar(10) = NULL,
+    @WarehouseId nvarchar(20) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    CREATE TABLE #Transferred (CollectUniqueId uniqueidentifier, TransferSerialNo nvarchar(100), TransferredOn datetime, TargetWarehouseId int)
+    INSERT INTO #Transferred (CollectUniqueId, TransferSerialNo, TransferredOn, TargetWarehouseId)
+    SELECT a.CollectUniqueId, r.SerialNo, a.CreatedOn, x.TargetWarehouseId
+    FROM dbo.StockOutCollect2AbroadCardRecords a
+    JOIN dbo.AbroadStockOutCardRecords r ON r.UniqueId = a.RecordId
+    JOIN dbo.StockOutCollect2ReceiveRecords x ON x.CollectUniqueId = a.CollectUniqueId AND x.SignInOn IS NULL
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = x.TargetWarehouseId
+    WHERE a.DeletionStateCode = 0
+      AND (@DateFrom IS NULL OR a.CreatedOn >= @DateFrom) AND (@DateTo IS NULL OR a.CreatedOn < DATEADD(day, 1, @DateTo))
+      AND (@WarehouseId IS NULL OR @WarehouseId IN ('', '0') OR CAST(x.TargetWarehouseId AS nvarchar(20)) = @WarehouseId)
+      AND (@WebsiteId IS NULL OR @WebsiteId IN ('', '0') OR CAST(w.WebsiteId AS nvarchar(10)) = @WebsiteId)
+      AND (@WareTypeId IS NULL OR @WareTypeId IN ('', '0') OR CAST(w.WarehouseTypeId AS nvarchar(10)) = @WareTypeId)
+    SELECT COUNT(*) AS TotalCount FROM #Transferred
+    SELECT a.CollectUniqueId, c.CollectSerialNo, c.CustomerCode, c.CTWOrderNo, c.TotalQuantity, c.TotalWeight, c.TotalVolume, a.TransferSerialNo,
+           a.TransferredOn, a.TargetWarehouseId, t.WareHouseName AS TargetWarehouseName
+    FROM #Transferred a
+    JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = a.CollectUniqueId
+    LEFT JOIN dbo.Warehouses t ON t.WarehouseId = a.TargetWarehouseId
+    ORDER BY a.TransferredOn, c.CollectSerialNo
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    DROP TABLE #Transferred
+END
+GO
+
+-- SignBox/OperationRecordList.aspx: the logistics operation commands of warehouse @WarehouseId given from @DateFrom to
+-- @DateTo (each NULL: open), of type @TypeId (0: any) and box type @BoxTypeId ('', '0' or NULL: any), newest first, each
+-- with its type's name (typeName: DIC.Base_Dictionary type 55, as the page's type list) and storage area's code.
+CREATE PROCEDURE [dbo].[GetOperationRecordList_new]
+    @WarehouseId int,
+    @DateFrom datetime = NULL,
+    @DateTo datetime = NULL,
+    @TypeId tinyint = 0,
+    @BoxTypeId nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT o.ID, o.OperationOn, o.OperationByName, d.CnName AS typeName, o.OperationTypeId, o.BoxTypeId, o.ExecutedOn, o.Remark, s.StorageCode
+    FROM dbo.LogisticsOperationRecords o
+    LEFT JOIN DIC.Base_Dictionary d ON d.Type = 55 AND d.Value = o.OperationTypeId
+    LEFT JOIN logistics.Storages s ON s.StorageId = o.StorageId
+    WHERE o.WarehouseId = @WarehouseId
+      AND (@DateFrom IS NULL OR o.OperationOn >= @DateFrom) AND (@DateTo IS NULL OR o.OperationOn < DATEADD(day, 1, @DateTo))
+      AND (@TypeId IS NULL OR @TypeId = 0 OR o.OperationTypeId = @TypeId)
+      AND (@BoxTypeId IS NULL OR @BoxTypeId IN ('', '0') OR o.BoxTypeId = CAST(@BoxTypeId AS int))
+    ORDER BY o.OperationOn DESC
+END
+GO
+
+-- SignBox/TransferAbroadBoxDetails.aspx: the boxes of transfer @UniqueId (TransferBoxDetails), each with when and by whom it
+-- was checked on arrival (CheckedOn NULL: not yet).
+CREATE PROCEDURE [dbo].[GetTransferAbroadBoxDetail]
+    @UniqueId uniqueidentifier
+AS
+BEGIN
+    SELECT d.UniqueId, d.BoxId, b.BoxSerialNo, b.CustomerCode, b.OrderNo, b.BoxWeight, b.BoxVolume, b.TargetWarehouseId, d.StockOutOn,
+           d.CheckedByName, d.CheckedOn
+    FROM dbo.TransferBoxDetails d
+    JOIN logistics.StockOutBoxes b ON b.BoxId = d.BoxId
+    WHERE d.TransferId = @UniqueId
+    ORDER BY b.BoxSerialNo
+END
+GO
+
+-- SignBox/TransportBoxSettingList.aspx: page @PageIndex (1: the first) of @PageSize of the size and weight adjustment
+-- requests (SerialBasicInfoSettings, not deleted) filed at warehouse @WarehouseId from @DateFrom to @DateTo (each NULL:
+-- open), for box @SerialNo ('': any), of type @TypeId and audit status @StatuId (0: any), whose box is in warehouse
+-- @ChinaWarehouseId (0: any; its name is WarehouseName). AuditStatus is the audit status id. First result set:
+-- TotalCount; second: the rows.
+CREATE PROCEDURE [dbo].[GetTransportSettingList]
+    @PageSize int,
+    @PageIndex int,
+    @WarehouseId int,
+    @SerialNo nvarchar(50) = NULL,
+    @DateFrom datetime = NULL,
+    @DateTo datetime = NULL,
+    @TypeId tinyint = 0,
+    @StatuId tinyint = 0,
+    @ChinaWarehouseId int = 0
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    CREATE TABLE #Settings (UniqueId uniqueidentifier, BoxWarehouseId int)
+    INSERT INTO #Settings (UniqueId, BoxWarehouseId)
+    SELECT s.UniqueId, (SELECT MIN(b.WarehouseId) FROM logistics.StockOutBoxes b WHERE b.BoxSerialNo = s.SerialNo AND b.DeletionStateCode = 0)
+    FROM dbo.SerialBasicInfoSettings s
+    WHERE s.DeletionStateCode = 0 AND s.WarehouseId = @WarehouseId
+      AND (@SerialNo IS NULL OR @SerialNo = '' OR s.SerialNo = @SerialNo)
+      AND (@DateFrom IS NULL OR s.CreatedOn >= @DateFrom) AND (@DateTo IS NULL OR s.CreatedOn < DATEADD(day, 1, @DateTo))
+      AND (@TypeId IS NULL OR @TypeId = 0 OR s.TypeId = @TypeId)
+      AND (@StatuId IS NULL OR @StatuId = 0 OR s.AuditStatuId = @StatuId)
+    IF @ChinaWarehouseId IS NOT NULL AND @ChinaWarehouseId <> 0 DELETE FROM #Settings WHERE BoxWarehouseId IS NULL OR BoxWarehouseId <> @ChinaWarehouseId
+    SELECT COUNT(*) AS TotalCount FROM #Settings
+    SELECT s.UniqueId, s.SerialNo, s.TypeId, s.Weight, s.Volume, s.Length, s.Width, s.Height, s.LastWeight, s.LastVolume, s.LastLength, s.LastWidth,
+           s.LastHeight, s.CreatedOn, s.CreatedByName, s.CheckedOn, s.CheckedByName, s.AuditedByName, s.AuditedOn AS AuditOn,
+           s.AuditStatuId AS AuditStatus, w.WareHouseName AS WarehouseName
+    FROM #Settings x
+    JOIN dbo.SerialBasicInfoSettings s ON s.UniqueId = x.UniqueId
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = x.BoxWarehouseId
+    ORDER BY s.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    DROP TABLE #Settings
+END
+GO
+
+-- StockIn/GetNotCurrentWareHouseBoxsList.aspx: the boxes (not deleted, not stocked out) that stand in warehouse
+-- @WarehouseId and are bound for another warehouse, with that warehouse's name.
+CREATE PROCEDURE [dbo].[GetNotCurrentWareHouseBoxsList]
+    @WarehouseId int
+AS
+BEGIN
+    SELECT b.BoxId, b.BoxSerialNo, b.CustomerCode, b.OrderNo, b.BoxWeight, b.BoxVolume, b.ReceivedOn, b.ReceivedByName, b.TargetWarehouseId,
+           w.WareHouseName AS TargetWarehouseName, s.StorageCode
+    FROM logistics.StockOutBoxes b
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = b.TargetWarehouseId
+    LEFT JOIN logistics.Storages s ON s.StorageId = b.StorageId
+    WHERE b.DeletionStateCode = 0 AND b.WarehouseId = @WarehouseId AND b.StockOutOn IS NULL
+      AND b.TargetWarehouseId IS NOT NULL AND b.TargetWarehouseId <> @WarehouseId
+    ORDER BY b.ReceivedOn, b.BoxSerialNo
+END
+GO

@@ -48,7 +48,7 @@ BEGIN
 END
 GO
 
--- StorageBind.GetExpressAllTargetWare: the target warehouses (one warehouse when @WareId is given).
+-- StorageBind.GetExpressAllTargetWare: the target warehouses (one warehouse when @WareId is given; NULL or 0: all).
 CREATE PROCEDURE [dbo].[GetBusinessExpressWareList]
     @WareId int = NULL,
     @Language nvarchar(10)
@@ -58,7 +58,7 @@ BEGIN
            w.DistrictId, CAST(NULL AS bigint) AS CityId, CAST(w.SortOrder AS bigint) AS SortOrder,
            ISNULL(w.ProvinceName, N'') + ISNULL(w.CityName, N'') + ISNULL(w.DistrictName, N'') + ISNULL(w.WareHouseName, N'') AS WareHouseFullName
     FROM logistics.Warehouses w
-    WHERE w.DeletionStateCode = 0 AND (@WareId IS NULL OR w.WarehouseId = @WareId)
+    WHERE w.DeletionStateCode = 0 AND (@WareId IS NULL OR @WareId = 0 OR w.WarehouseId = @WareId)
     ORDER BY w.SortOrder
 END
 GO

@@ -337,7 +337,7 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -349,7 +349,7 @@ namespace Mellatec.Data.SqlClient
             {
                 OnModifiedByNameChanging(value);
                 ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = StructuralObject.SetValidValue(value, true, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
                 OnModifiedByNameChanged();
             }

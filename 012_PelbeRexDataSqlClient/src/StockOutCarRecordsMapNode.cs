@@ -26,7 +26,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="nodeEnumValue">Initial value of the NodeEnumValue property.</param>
         /// <param name="recordId">Initial value of the RecordId property.</param>
         /// <param name="uniqueID">Initial value of the UniqueID property.</param>
-        public static StockOutCarRecordsMapNode CreateStockOutCarRecordsMapNode(global::System.Byte id, global::System.String createdByName, global::System.DateTime createdOn, global::System.Int32 isDelete, global::System.Int32 nodeEnumValue, global::System.Guid recordId, global::System.Guid uniqueID)
+        public static StockOutCarRecordsMapNode CreateStockOutCarRecordsMapNode(global::System.Int32 id, global::System.String createdByName, global::System.DateTime createdOn, global::System.Int32 isDelete, global::System.Int32 nodeEnumValue, global::System.Guid recordId, global::System.Guid uniqueID)
         {
             StockOutCarRecordsMapNode stockOutCarRecordsMapNode = new StockOutCarRecordsMapNode();
             stockOutCarRecordsMapNode.ID = id;
@@ -48,7 +48,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Byte ID
+        public global::System.Int32 ID
         {
             get
             {
@@ -66,8 +66,8 @@ namespace Mellatec.Data.SqlClient
                 }
             }
         }
-        private global::System.Byte _ID;
-        partial void OnIDChanging(global::System.Byte value);
+        private global::System.Int32 _ID;
+        partial void OnIDChanging(global::System.Int32 value);
         partial void OnIDChanged();
 
         /// <summary>

@@ -21,9 +21,28 @@ namespace SqlServerStandIn.Sql
         public readonly ISet<string> BigIdentity = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public string Name = "Erp";
 
+        // The tables that each *.Tables.sql script creates (its name before ".Tables.sql": one database's tables, such as Passport).
+        readonly Dictionary<string, HashSet<string>> scriptTables = new Dictionary<string, HashSet<string>>(StringComparer.OrdinalIgnoreCase);
+
         public Database(string file)
         {
             connectionString = new SqliteConnectionStringBuilder { DataSource = file, Pooling = false }.ToString();
+            Parser.DatabaseTable = HeldTable;
+        }
+
+        /// <summary>Table schema.T of database db, given SQL's name of another database (PelbeRex_Passport.SSO.Users): when
+        /// db is named after a *.Tables.sql script (db itself, or ending in "_" and its name), the table of that script named
+        /// schema.T, else named T (its tables stand in dbo); null when no script is db's or it holds neither.</summary>
+        string HeldTable(string db, string schema, string table)
+        {
+            foreach (var script in scriptTables)
+            {
+                if (!db.Equals(script.Key, StringComparison.OrdinalIgnoreCase) && !db.EndsWith("_" + script.Key, StringComparison.OrdinalIgnoreCase)) continue;
+                string qualified = schema.Equals("dbo", StringComparison.OrdinalIgnoreCase) ? table : schema + "." + table;
+                if (script.Value.Contains(qualified)) return qualified;
+                if (script.Value.Contains(table)) return table;
+            }
+            return null;
         }
 
         public SqliteConnection Open()
@@ -53,6 +72,8 @@ namespace SqlServerStandIn.Sql
             using var engine = new Engine(this, 0);
             foreach (var file in Directory.GetFiles(folder, "*.sql", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal))
             {
+                string name = Path.GetFileName(file);
+                var tables = name.EndsWith(".Tables.sql", StringComparison.OrdinalIgnoreCase) ? new HashSet<string>(StringComparer.OrdinalIgnoreCase) : null;
                 foreach (var batch in Regex.Split(File.ReadAllText(file), @"^\s*GO\s*;?\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
                 {
                     if (string.IsNullOrWhiteSpace(batch)) continue;
@@ -61,6 +82,7 @@ namespace SqlServerStandIn.Sql
                         var block = Parser.ParseBatch(batch);
                         foreach (var s in block.Body)
                         {
+                            if (tables != null && s is SqlStmt c && c.Tokens.Count > 2 && c.Tokens[0].Is("CREATE") && c.Tokens[1].Is("TABLE")) tables.Add(c.Tokens[2].Text);
                             if (s is CreateProcStmt cp) Procedures[cp.Proc.Name] = cp.Proc;
                             else if (s is SqlStmt q && AddTableType(q.Tokens)) { }
                             else if (runScripts) engine.Run(s);
@@ -71,6 +93,7 @@ namespace SqlServerStandIn.Sql
                         Console.Error.WriteLine("{0}: {1}", Path.GetFileName(file), e.Message);
                     }
                 }
+                if (tables != null) scriptTables[name.Substring(0, name.Length - ".Tables.sql".Length)] = tables;
             }
             Console.WriteLine("Loaded {0} procedures from {1}", Procedures.Count, folder);
         }

@@ -45,8 +45,13 @@ namespace SqlServerStandIn.Sql
         static readonly HashSet<string> FromEnd = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
             { "WHERE", "GROUP", "ORDER", "HAVING", "UNION", "EXCEPT", "INTERSECT", "SELECT", "INSERT", "UPDATE", "DELETE", "SET", "ON", "OPTION", "FOR", "IF", "BEGIN", "END", "ELSE", "RETURN", "DECLARE", "EXEC", "EXECUTE", "VALUES", "OUTPUT" };
 
+        /// <summary>The name under which the stand-in holds table schema.T of database db (a name of another database,
+        /// as given SQL writes it), or null to keep schema.T; set by Database.Load.</summary>
+        public static Func<string, string, string, string> DatabaseTable;
+
         /// <summary>Drops table hints (WITH (NOLOCK), (NOLOCK)); turns a table or procedure name into one name:
-        /// db.dbo.T, db..T and dbo.T into T, and schema.T of another schema into "schema.T" (SQLite has no schemas).</summary>
+        /// db.dbo.T, db..T and dbo.T into T, and schema.T of another schema into "schema.T" (SQLite has no schemas);
+        /// db.schema.T into the table of database db that DatabaseTable names, if any.</summary>
         static List<Token> Clean(List<Token> src)
         {
             var r = new List<Token>(src.Count);
@@ -80,8 +85,9 @@ namespace SqlServerStandIn.Sql
                     }
                     if (tablePosition && parts.Count >= 2 && parts.Count <= 3)
                     {
+                        string held = parts.Count == 3 ? DatabaseTable?.Invoke(parts[0], parts[1], parts[2]) : null;
                         if (parts.Count == 3) parts.RemoveAt(0);
-                        r.Add(new Token(TokKind.Name, parts[0].Equals("dbo", StringComparison.OrdinalIgnoreCase) ? parts[1] : parts[0] + "." + parts[1]));
+                        r.Add(new Token(TokKind.Name, held ?? (parts[0].Equals("dbo", StringComparison.OrdinalIgnoreCase) ? parts[1] : parts[0] + "." + parts[1])));
                         i = j - 1;
                         continue;
                     }

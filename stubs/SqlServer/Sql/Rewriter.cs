@@ -51,6 +51,7 @@ namespace SqlServerStandIn.Sql
             var toks = Structural(src);
             if (tables != null) toks = ScopeJoins(toks, tables);
             toks = OuterAggregates(toks);
+            toks = CompoundOrder(toks);
             var columnType = ColumnTypes(toks, tables, columns);
             r.Columns = CollectHints(toks, r.Hints, columnType);
             foreach (var k in toks) if (k.IsIdent || k.Kind == TokKind.String) r.Names.Add(k.Text);
@@ -277,6 +278,45 @@ namespace SqlServerStandIn.Sql
         /// (where RankId = MAX(b.RankId)) as an aggregate of that outer query; SQLite calls it a misuse where the
         /// subquery allows none (its WHERE), and takes it as the outer query's in a select list without FROM:
         /// such an aggregate becomes (SELECT MAX(b.RankId)).</summary>
+        /// <summary>The ORDER BY of a UNION (EXCEPT, INTERSECT) that names a column of the first select by its name without an
+        /// alias (SELECT b.UserID ... UNION SELECT 0 ... ORDER BY UserId): SQLite takes only an alias or the same expression
+        /// there, so such a term becomes the column's position.</summary>
+        static List<Token> CompoundOrder(List<Token> t)
+        {
+            int depth = 0, select = -1, from = -1, order = -1;
+            bool compound = false;
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (t[i].IsOp("(")) depth++;
+                else if (t[i].IsOp(")")) depth--;
+                else if (depth == 0 && select < 0 && t[i].Is("SELECT")) select = i;
+                else if (depth == 0 && select >= 0 && from < 0 && t[i].Is("FROM")) from = i;
+                else if (depth == 0 && (t[i].Is("UNION") || t[i].Is("EXCEPT") || t[i].Is("INTERSECT"))) compound = true;
+                else if (depth == 0 && compound && t[i].Is("ORDER") && i + 1 < t.Count && t[i + 1].Is("BY")) order = i + 2;
+            }
+            if (order < 0 || select < 0 || from < 0) return t;
+            var names = new List<string>();
+            int start = select + 1;
+            depth = 0;
+            for (int i = start; i <= from; i++)
+            {
+                if (t[i].IsOp("(")) depth++;
+                else if (t[i].IsOp(")")) depth--;
+                if (i < from && !(depth == 0 && t[i].IsOp(","))) continue;
+                var item = t.GetRange(start, i - start);
+                names.Add(item.Count > 0 && item[^1].IsIdent ? item[^1].Text : null);
+                start = i + 1;
+            }
+            var r = new List<Token>(t);
+            for (int i = order; i < r.Count; i++)
+            {
+                bool term = r[i].IsIdent && (i == order || r[i - 1].IsOp(",")) && (i + 1 == r.Count || r[i + 1].IsOp(",") || r[i + 1].Is("ASC") || r[i + 1].Is("DESC"));
+                int n = term ? names.FindIndex(x => string.Equals(x, r[i].Text, StringComparison.OrdinalIgnoreCase)) : -1;
+                if (n >= 0) r[i] = new Token(TokKind.Number, (n + 1).ToString());
+            }
+            return r;
+        }
+
         static List<Token> OuterAggregates(List<Token> t)
         {
             List<(int From, int To)> wrap = null;
