@@ -337,7 +337,7 @@ BEGIN
     IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
     IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
     SELECT t.TransnationalId, t.CustomerCode, t.ExpressNo, t.UniqueId, t.CreatedOn, t.CompanyId, ISNULL(c.CompanyName, N'') AS CompanyName,
-           t.Address, t.ReceiverName, t.OrderNo, t.Tel, t.Mobile, ISNULL(t.DelegateFreightAmount, 0) AS DelegateFreightAmount, t.CreatedByName,
+           t.Address, t.ReceiverName, t.OrderNo, t.Tel, t.Mobile, CAST(ISNULL(t.DelegateFreightAmount, 0) AS decimal(18,4)) AS DelegateFreightAmount, t.CreatedByName,
            (SELECT MIN(b.OrderNo) FROM logistics.TransnationalExpressOrderItems i JOIN logistics.StockOutBoxes b ON b.BoxId = i.BoxId
             WHERE i.TransnationalId = t.TransnationalId AND i.DeletionStateCode = 0) AS CustomerOrderNo
     FROM logistics.TransnationalExpressOrders t

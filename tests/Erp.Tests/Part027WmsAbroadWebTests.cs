@@ -19,7 +19,7 @@ namespace Erp.Tests
     /// tables, and a staff page (a MemberPage under the site's master page) opened with the ticket it writes.
     /// </summary>
     [Collection("SqlServer")]
-    public class Part027WmsAbroadWebTests : IDisposable
+    public partial class Part027WmsAbroadWebTests : IDisposable
     {
         readonly SqlServerFixture sql;
         readonly string app;

@@ -86,6 +86,8 @@ namespace SqlServerStandIn.Sql
                             if (s is CreateProcStmt cp) Procedures[cp.Proc.Name] = cp.Proc;
                             else if (s is SqlStmt q && AddTableType(q.Tokens)) { }
                             else if (runScripts) engine.Run(s);
+                            // a database kept from before: its tables stand, their column types are still to be read
+                            else if (s is SqlStmt t && t.Tokens.Count > 2 && t.Tokens[0].Is("CREATE") && t.Tokens[1].Is("TABLE")) Schema.CreateTable(t.Tokens, BigIdentity, ColumnTypes, TableColumns);
                         }
                     }
                     catch (TsqlException e)

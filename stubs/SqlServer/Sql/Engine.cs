@@ -119,7 +119,8 @@ namespace SqlServerStandIn.Sql
                 for (int i = 0; i < args.Count; i++)
                 {
                     var a = args[i];
-                    var p = a.Name == null ? (i < proc.Params.Count ? proc.Params[i] : null) : proc.Params.FirstOrDefault(x => x.Name.Equals(a.Name, StringComparison.OrdinalIgnoreCase));
+                    // Names compare as SQL Server compares them, trailing spaces aside ("@UniqueId " names @UniqueId).
+                    var p = a.Name == null ? (i < proc.Params.Count ? proc.Params[i] : null) : proc.Params.FirstOrDefault(x => x.Name.Equals(a.Name.TrimEnd(), StringComparison.OrdinalIgnoreCase));
                     if (p == null)
                     {
                         if (a.Name == null) throw new TsqlException(8144, "Procedure or function " + proc.Name + " has too many arguments specified.");
