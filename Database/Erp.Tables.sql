@@ -4935,7 +4935,7 @@ CREATE TABLE [dbo].[AbroadTransferLoadCarRecords] (
 [DeliveryByName] nvarchar(max) NULL,
 [DeliveryOn] datetime NULL,
 [ModifiedById] bigint NOT NULL,
-[ModifiedByName] nvarchar(max) NOT NULL,
+[ModifiedByName] nvarchar(max) NULL,
 [ModifiedOn] datetime NOT NULL,
 [PayFreightByName] nvarchar(max) NULL,
 [PayFreightOn] datetime NULL,
@@ -5729,7 +5729,7 @@ CREATE TABLE [dbo].[EndParcels] (
 [CreatedByName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,
 [ModifiedById] bigint NULL,
-[ModifiedByName] nvarchar(max) NOT NULL,
+[ModifiedByName] nvarchar(max) NULL,
 [ModifiedOn] datetime NULL,
 [ParcelQuantity] bigint NULL,
 [ParcelStatus] int NOT NULL,
@@ -6645,7 +6645,7 @@ CONSTRAINT [PK_StockOutCarRecords2Lock] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [dbo].[StockOutCarRecordsMapNodes] (
-[ID] tinyint NOT NULL,
+[ID] int IDENTITY(1,1) NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,
 [IsDelete] int NOT NULL,
