@@ -74,6 +74,23 @@ CREATE TABLE [dbo].[Emails] (
 CONSTRAINT [PK_Emails] PRIMARY KEY ([UniqueId])
 )
 GO
+-- The texts that 040's Common.SaveShortMessage records, in the column order of its positional insert (as dbo.Emails).
+CREATE TABLE [dbo].[ShortMessages] (
+[UniqueId] uniqueidentifier NOT NULL,
+[SendFrom] nvarchar(max) NULL,
+[SendTo] nvarchar(max) NULL,
+[Title] nvarchar(max) NULL,
+[Message] nvarchar(max) NULL,
+[CreatedOn] datetime NOT NULL,
+[CreatedById] bigint NOT NULL,
+[CreatedByName] nvarchar(max) NOT NULL,
+[ModifiedOn] datetime NOT NULL,
+[ModifiedById] bigint NOT NULL,
+[ModifiedByName] nvarchar(max) NOT NULL,
+[DeletionStateCode] tinyint NOT NULL,
+CONSTRAINT [PK_ShortMessages] PRIMARY KEY ([UniqueId])
+)
+GO
 CREATE TABLE [dbo].[EmailTemplateDetails] (
 [ID] tinyint NOT NULL,
 [Body] nvarchar(max) NOT NULL,
