@@ -2997,7 +2997,7 @@ CREATE TABLE [dbo].[CustomerReceiveAddresses] (
 [Address] nvarchar(max) NOT NULL,
 [AddressLabel] nvarchar(max) NULL,
 [AddressTypeId] tinyint NOT NULL,
-[CityName] nvarchar(max) NOT NULL,
+[CityName] nvarchar(max) NULL,
 [CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,
@@ -3006,7 +3006,7 @@ CREATE TABLE [dbo].[CustomerReceiveAddresses] (
 [CustomerName] nvarchar(max) NOT NULL,
 [DeletionStateCode] tinyint NOT NULL,
 [DistrictId] bigint NOT NULL,
-[DistrictName] nvarchar(max) NOT NULL,
+[DistrictName] nvarchar(max) NULL,
 [FullAddress] nvarchar(max) NULL,
 [IsDefaultAddress] bit NULL,
 [IsVerify] bit NOT NULL,
@@ -3106,7 +3106,7 @@ CREATE TABLE [dbo].[JointLogins] (
 [ModifiedByName] nvarchar(max) NOT NULL,
 [DeletionStateCode] tinyint NOT NULL,
 [FrontWebsiteId] int NOT NULL,
-[UnionID] nvarchar(max) NOT NULL,
+[UnionID] nvarchar(max) NULL,
 CONSTRAINT [PK_JointLogins] PRIMARY KEY ([UniqueId])
 )
 GO
@@ -5250,15 +5250,15 @@ CONSTRAINT [PK_Customer2CS] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [dbo].[Customer2DistributionServices] (
-[ID] tinyint NOT NULL,
+[ID] tinyint IDENTITY(1,1) NOT NULL,
 [AddressId] bigint NULL,
 [CustomerId] bigint NOT NULL,
 [DeliveryServiceTypeId] tinyint NULL,
 [IsAutoDeduction] bit NULL,
 [IsAutoDelivery] bit NULL,
 [IsNormal] bit NOT NULL,
-[ModifiedByName] nvarchar(max) NOT NULL,
-[ModifiedOn] datetime NOT NULL,
+[ModifiedByName] nvarchar(max) NULL,
+[ModifiedOn] datetime NULL,
 [ReceiverAddress] nvarchar(max) NULL,
 [ReceiverCity] nvarchar(max) NULL,
 [ReceiverDistrict] nvarchar(max) NULL,
@@ -5475,7 +5475,7 @@ CONSTRAINT [PK_CustomerMemberDayOrders] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[CustomerMobileDevices] (
-[ID] tinyint NOT NULL,
+[ID] tinyint IDENTITY(1,1) NOT NULL,
 [AppId] nvarchar(max) NULL,
 [ChannelId] bigint NULL,
 [CustomerId] bigint NULL,

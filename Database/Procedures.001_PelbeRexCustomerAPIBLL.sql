@@ -143,3 +143,46 @@ BEGIN
     WHERE c.CustomerId = @CustomerId
 END
 GO
+
+-- CrmManager.CheckCustomerDistributionService (013 CustomerDistributionService GET, and before POST opens, changes or
+-- closes the service): what the delivery service needs of the customer, one row a check (TypeId, TypeName, TypeValue,
+-- IsVerify 1/0, VerifyMsg, BusinessId). The checks are chosen here: 1, a default receiving address (BusinessId its
+-- AddressId); 2, a verified mobile number (BusinessId the customer). @Language is taken; the texts are in English.
+CREATE PROCEDURE [dbo].[CheckCustomerDistributionServiceIsOk]
+    @CustomerId bigint,
+    @Language nvarchar(10)
+AS
+BEGIN
+    SELECT CAST(1 AS tinyint) AS TypeId, N'DefaultAddress' AS TypeName, ISNULL(a.Address, N'') AS TypeValue,
+           CASE WHEN a.AddressId IS NULL THEN 0 ELSE 1 END AS IsVerify,
+           CASE WHEN a.AddressId IS NULL THEN N'Please set a default receiving address' ELSE N'' END AS VerifyMsg,
+           ISNULL(CAST(a.AddressId AS nvarchar(20)), N'') AS BusinessId
+    FROM CRM.Customers c
+    LEFT JOIN dbo.CustomerReceiveAddresses a ON a.CustomerId = c.CustomerId AND a.IsDefaultAddress = 1 AND a.DeletionStateCode = 0
+    WHERE c.CustomerId = @CustomerId
+    UNION ALL
+    SELECT CAST(2 AS tinyint), N'Mobile', ISNULL(c.Mobile, N''),
+           CASE WHEN c.IsMobileVerified = 1 AND ISNULL(c.Mobile, N'') <> N'' THEN 1 ELSE 0 END,
+           CASE WHEN c.IsMobileVerified = 1 AND ISNULL(c.Mobile, N'') <> N'' THEN N'' ELSE N'Please verify a mobile number' END,
+           CAST(c.CustomerId AS nvarchar(20))
+    FROM CRM.Customers c
+    WHERE c.CustomerId = @CustomerId
+END
+GO
+
+-- CrmManager.CheckCustomerNeedService (013 CheckCustomerNeedService): the first service the customer still has to set,
+-- always one row (TypeId, Msg, IsConstraint 1/0). Chosen here: 1, no default warehouse (constraining: the packages have
+-- nowhere to go); 2, the delivery service not open (a suggestion); 0, nothing to set. @Language is taken; texts in English.
+CREATE PROCEDURE [dbo].[CheckCustomerServiceIsNeedSetting2025]
+    @CustomerId bigint,
+    @Language nvarchar(10)
+AS
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM dbo.Customer2TransportWarehouses WHERE CustomerId = @CustomerId)
+        SELECT CAST(1 AS tinyint) AS TypeId, N'Please set your default warehouse' AS Msg, 1 AS IsConstraint
+    ELSE IF NOT EXISTS (SELECT 1 FROM dbo.Customer2DistributionServices WHERE CustomerId = @CustomerId AND IsNormal = 1)
+        SELECT CAST(2 AS tinyint) AS TypeId, N'Open the delivery service to have your parcels brought to you' AS Msg, 0 AS IsConstraint
+    ELSE
+        SELECT CAST(0 AS tinyint) AS TypeId, N'' AS Msg, 0 AS IsConstraint
+END
+GO

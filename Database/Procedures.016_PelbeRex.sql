@@ -16,3 +16,25 @@ BEGIN
     SELECT j.LoginType, j.OpenId, j.Username FROM dbo.JointLogins j WHERE j.CustomerId = @CustomerId
 END
 GO
+
+-- CustomerRegisterManager.SetCouponsAsync and 001's CustomerRegisterRedisManager, after a customer with a verified mobile
+-- registers: gives the customer one coupon (dbo.CustomerCoupons, StatusId 1: unused; 021's PayService marks a used one 2)
+-- of each coupon template for new customers (DesignatedUser 1, a value chosen here) that is not withdrawn (Delor) and
+-- still handed out, once a template. The coupon runs UseCouponsDay days from now where the template sets them, else
+-- until the template's ExpiredOn.
+CREATE PROCEDURE [dbo].[SetNewCustomerCoupons]
+    @CustomerId bigint
+AS
+BEGIN
+    INSERT INTO dbo.CustomerCoupons (Id, TemplateId, OwnerCustomerId, ShopId, StatusId, DiscountType, SerialName, SerialNumber,
+           DiscountAmount, EffeectiveDate, ExpiredOn, Superimposed, OrderAmount, CreationTime)
+    SELECT NEWID(), t.Id, @CustomerId, t.ShopId, 1, t.DiscountType, t.CouponsName, ISNULL(t.CouponsCode, N''),
+           t.DiscountAmount, GETDATE(), CASE WHEN t.UseCouponsDay > 0 THEN DATEADD(day, t.UseCouponsDay, GETDATE()) ELSE t.ExpiredOn END,
+           t.Superimposed, t.MinOrderAmount, GETDATE()
+    FROM dbo.MarketingCouponTemplates t
+    WHERE t.DesignatedUser = 1 AND ISNULL(t.Delor, 0) = 0
+      AND (t.CollectionPeriodendTime IS NULL OR t.CollectionPeriodendTime >= GETDATE())
+      AND (t.UseCouponsDay > 0 OR t.ExpiredOn >= GETDATE())
+      AND NOT EXISTS (SELECT 1 FROM dbo.CustomerCoupons c WHERE c.OwnerCustomerId = @CustomerId AND c.TemplateId = t.Id)
+END
+GO

@@ -215,7 +215,7 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -227,7 +227,7 @@ namespace Mellatec.Data.SqlClient
             {
                 OnModifiedByNameChanging(value);
                 ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = StructuralObject.SetValidValue(value, true, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
                 OnModifiedByNameChanged();
             }
@@ -239,9 +239,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.DateTime ModifiedOn
+        public global::System.Nullable<global::System.DateTime> ModifiedOn
         {
             get
             {
@@ -256,8 +256,8 @@ namespace Mellatec.Data.SqlClient
                 OnModifiedOnChanged();
             }
         }
-        private global::System.DateTime _ModifiedOn;
-        partial void OnModifiedOnChanging(global::System.DateTime value);
+        private global::System.Nullable<global::System.DateTime> _ModifiedOn;
+        partial void OnModifiedOnChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnModifiedOnChanged();
 
         /// <summary>

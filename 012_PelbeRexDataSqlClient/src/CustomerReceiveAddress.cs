@@ -167,7 +167,7 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
         public global::System.String CityName
         {
@@ -179,7 +179,7 @@ namespace Mellatec.Data.SqlClient
             {
                 OnCityNameChanging(value);
                 ReportPropertyChanging("CityName");
-                _CityName = StructuralObject.SetValidValue(value, false, "CityName");
+                _CityName = StructuralObject.SetValidValue(value, true, "CityName");
                 ReportPropertyChanged("CityName");
                 OnCityNameChanged();
             }
@@ -383,7 +383,7 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
         public global::System.String DistrictName
         {
@@ -395,7 +395,7 @@ namespace Mellatec.Data.SqlClient
             {
                 OnDistrictNameChanging(value);
                 ReportPropertyChanging("DistrictName");
-                _DistrictName = StructuralObject.SetValidValue(value, false, "DistrictName");
+                _DistrictName = StructuralObject.SetValidValue(value, true, "DistrictName");
                 ReportPropertyChanged("DistrictName");
                 OnDistrictNameChanged();
             }

@@ -1137,7 +1137,7 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String UnionID
         {
@@ -1149,7 +1149,7 @@ namespace Mellatec.Data.SqlClient
             {
                 OnUnionIDChanging(value);
                 ReportPropertyChanging("UnionID");
-                _UnionID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "UnionID");
+                _UnionID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "UnionID");
                 ReportPropertyChanged("UnionID");
                 OnUnionIDChanged();
             }

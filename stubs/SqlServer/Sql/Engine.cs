@@ -532,6 +532,9 @@ namespace SqlServerStandIn.Sql
                     string decl = raw.sqlite3_column_decltype(stmt, i).utf8_to_string();
                     // an identity column is SQLite's INTEGER key: a bigint one (by its table) reads back as bigint
                     if (decl == "INTEGER" && db.BigIdentity.Contains(raw.sqlite3_column_table_name(stmt, i).utf8_to_string() + "." + raw.sqlite3_column_origin_name(stmt, i).utf8_to_string())) decl = "bigint";
+                    // a tinyint or smallint one reads back as its declared type
+                    else if (decl == "INTEGER" && db.TableColumns.TryGetValue(raw.sqlite3_column_table_name(stmt, i).utf8_to_string() ?? "", out var declared)
+                        && declared.TryGetValue(raw.sqlite3_column_origin_name(stmt, i).utf8_to_string() ?? "", out var type) && (type.Equals("tinyint", StringComparison.OrdinalIgnoreCase) || type.Equals("smallint", StringComparison.OrdinalIgnoreCase))) decl = type;
                     columns.Add((name, decl));
                 }
                 while ((rc = raw.sqlite3_step(stmt)) == raw.SQLITE_ROW)

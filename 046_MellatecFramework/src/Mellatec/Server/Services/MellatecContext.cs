@@ -7,7 +7,8 @@ namespace Mellatec.Server.Services
     /// <summary>
     /// The context of the work under way: the staff user (User) whose id and name are written as
     /// creator and modifier. A request keeps its own context; elsewhere (a worker's thread) the
-    /// context belongs to the thread, and the worker sets User before it runs.
+    /// context belongs to the thread, and the worker sets User before it runs. A request that no sign-in
+    /// has set works as an anonymous visitor (UserId 0, as SendVerificationCodeUtils writes its records).
     /// </summary>
     public class MellatecContext
     {
@@ -27,7 +28,7 @@ namespace Mellatec.Server.Services
                 {
                     var context = http.Items[ItemKey] as MellatecContext;
                     if (context == null)
-                        http.Items[ItemKey] = context = new MellatecContext();
+                        http.Items[ItemKey] = context = new MellatecContext { User = new BackgroundUser { UserId = 0, NativeName = "Anonymous" } };
                     return context;
                 }
                 return threadContext ?? (threadContext = new MellatecContext());

@@ -9,7 +9,9 @@ namespace Mellatec.Cache.Service.Register
     /// Registers the cache services: the local cache of the web programs (CacheService) and the
     /// shared cache. The shared cache is kept in this process here, so it starts
     /// with the basic settings that the shared (Redis) cache holds for the programs: whether the
-    /// customers' logins are kept in the cache (appSetting "BasicSettings:UserIsRedis", false by default).
+    /// customers' logins are kept in the cache (appSetting "BasicSettings:UserIsRedis", false by default),
+    /// and each site's app preferences, "AppPreferences:{websiteId}:{appType}", whose login-name rule is the
+    /// appSetting "AppPreferences:{websiteId}:{appType}:LoginNameRegex".
     /// </summary>
     public class ServiceRegister
     {
@@ -24,6 +26,15 @@ namespace Mellatec.Cache.Service.Register
                 {
                     UserIsRedis = ConfigurationManager.AppSettings["BasicSettings:UserIsRedis"] == "true"
                 });
+            }
+            const string loginNameRegex = ":LoginNameRegex";
+            foreach (string key in ConfigurationManager.AppSettings.AllKeys)
+            {
+                if (key.StartsWith("AppPreferences:") && key.EndsWith(loginNameRegex))
+                {
+                    cache.SetObject(key.Substring(0, key.Length - loginNameRegex.Length),
+                        new Mellatec.Api.Response.Basic.AppConfigResponse { LoginNameRegex = ConfigurationManager.AppSettings[key] });
+                }
             }
         }
     }
