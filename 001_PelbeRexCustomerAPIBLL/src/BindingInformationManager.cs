@@ -31,6 +31,7 @@ namespace PelbeRex.CustomerAPI.BLL
                 {
                     throw new MellatecException(500, 176, 19, language);
                 }
+                response.CustomerLoginAccount = new Mellatec.Api.Domain.CustomerLoginAccount();
                 response.CustomerLoginAccount.Email = customerLoginAccount.Email;
                 response.CustomerLoginAccount.EmailVerified = customerLoginAccount.EmailVerified;
                 response.CustomerLoginAccount.Mobile = customerLoginAccount.Mobile;

@@ -46,8 +46,7 @@ namespace PelbeRex.CustomerAPI.BLL
                 // signals the miss.
                 if (CountryInfo != null)
                 {
-                    // Assumes CountryResponse creates countryinfo itself, because it is never
-                    // assigned here.
+                    tmp.countryinfo = new Mellatec.Api.Domain.Country();
                     tmp.countryinfo.CountryId = CountryInfo.CountryId;
                     tmp.countryinfo.CountryName = CountryInfo.CountryName;
 

@@ -71,11 +71,39 @@ namespace Mellatec.Email.Services
             return string.Empty;
         }
 
+        /// <summary>
+        /// Marks the notice read.
+        /// </summary>
         public Mellatec.Api.Response.NotificationUpdateResponse Read(Guid notification_id, string language)
         {
-            
-
+            using (var db = new ErpEntities())
+            {
+                var notice = db.CustomerNotifications.FirstOrDefault(p => p.ID == notification_id && p.DeletionStateCode == 0);
+                if (notice != null)
+                {
+                    notice.IsRead = true;
+                    db.SaveChanges();
+                }
+            }
             return new NotificationUpdateResponse();
+        }
+
+        /// <summary>
+        /// A notice as the reader sees it: its text in the language asked (CN the Chinese message, EN the English one,
+        /// else the local one), each falling back to the Chinese message as the Create overloads fill them.
+        /// </summary>
+        private static Mellatec.Api.Domain.Notification ToNotification(CustomerNotification notice, string language)
+        {
+            string title = string.Equals(language, "CN", StringComparison.OrdinalIgnoreCase) ? notice.Message
+                : string.Equals(language, "EN", StringComparison.OrdinalIgnoreCase) ? notice.EnMessage : notice.LocalMessage;
+            return new Mellatec.Api.Domain.Notification
+            {
+                UniqueId = notice.ID,
+                Title = string.IsNullOrEmpty(title) ? notice.Message : title,
+                NoticeTypeId = notice.NoticeTypeId,
+                IsRead = notice.IsRead,
+                CreatedOn = notice.CreatedOn
+            };
         }
 
         
@@ -88,16 +116,41 @@ namespace Mellatec.Email.Services
             int page_index,
             string language)
         {
-            
-
-            return new Mellatec.Api.Response.NotificationsListGetResponse();
+            // The notices are a customer's (dbo.CustomerNotifications); a staff user has none there. page_index counts from 0.
+            using (var db = new ErpEntities())
+            {
+                var notices = db.CustomerNotifications.Where(p => customer_id.HasValue && p.CustomerId == customer_id.Value && p.DeletionStateCode == 0);
+                if (is_read.HasValue)
+                {
+                    notices = notices.Where(p => p.IsRead == is_read.Value);
+                }
+                return new Mellatec.Api.Response.NotificationsListGetResponse
+                {
+                    TotalRecordsCount = notices.Count(),
+                    Notifications = notices.OrderByDescending(p => p.CreatedOn).Skip(page_index * page_size).Take(page_size).ToList()
+                        .Select(p => ToNotification(p, language)).ToList()
+                };
+            }
         }
 
+        /// <summary>
+        /// The notice, and how many of its customer's notices are unread; an empty answer when there is no such notice.
+        /// </summary>
         public Mellatec.Api.Response.NotificationGetResponse GetNotification(Guid unique_id, string language)
         {
-            
-
-            return new NotificationGetResponse();
+            using (var db = new ErpEntities())
+            {
+                var notice = db.CustomerNotifications.FirstOrDefault(p => p.ID == unique_id && p.DeletionStateCode == 0);
+                if (notice == null)
+                {
+                    return new NotificationGetResponse();
+                }
+                return new NotificationGetResponse
+                {
+                    Notification = ToNotification(notice, language),
+                    TotalUnReadNotificationsCount = db.CustomerNotifications.Count(p => p.CustomerId == notice.CustomerId && !p.IsRead && p.DeletionStateCode == 0)
+                };
+            }
         }
 
         public string RootPath
@@ -108,10 +161,20 @@ namespace Mellatec.Email.Services
             }
         }
 
+        /// <summary>
+        /// Deletes the notice as the ERP deletes rows: its DeletionStateCode set to Deleted, so no list shows it again.
+        /// </summary>
         public Mellatec.Api.Response.NotificationUpdateResponse Delete(Guid notification_id, string language)
         {
-            
-
+            using (var db = new ErpEntities())
+            {
+                var notice = db.CustomerNotifications.FirstOrDefault(p => p.ID == notification_id && p.DeletionStateCode == 0);
+                if (notice != null)
+                {
+                    notice.DeletionStateCode = (byte)Mellatec.Api.Enums.DeletionState.Deleted;
+                    db.SaveChanges();
+                }
+            }
             return new NotificationUpdateResponse();
         }
 
