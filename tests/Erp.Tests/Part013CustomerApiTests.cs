@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Threading;
@@ -10,6 +11,10 @@ using Mellatec.Api.Request.CRM;
 using Mellatec.HealthCheck;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Web.Http;
+using Mellatec.Api.Enums;
+using Mellatec.Api.Request;
+using Mellatec.Portal.ApiClient.Helpers;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PelbeRex.CustomerAPI.BLL;
 using PelbeRex.CustomerAPI.Server;
@@ -257,6 +262,409 @@ namespace Erp.Tests
             Assert.False((bool)set["IsNeedSetting"]);
             Assert.Equal(0, (int)unset["DefaultWareId"]);
             Assert.True((bool)unset["IsNeedSetting"]);
+        }
+    }
+
+    /// <summary>
+    /// The Customer API's jobs that failed when run as a user would (issue 15), each through its route on the SQL Server
+    /// stand-in, signed as a partner site and, where the route asks, signed in as a customer.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class Part013CustomerApiJobsTests : SignedApiTests
+    {
+        const string Secret = "jobs-secret";
+        readonly int website;
+
+        public Part013CustomerApiJobsTests(SqlServerFixture sql)
+            : base(sql, typeof(WebApiConfig).Assembly, WebApiConfig.Register, "jobs", Secret, "cj")
+        {
+            SqlServerFixture.Configure("Mellatec_NotifyEntities", sql.Entity("PELVORA_DevelopeModel"));
+            SqlServerFixture.Configure("PassportEntities", sql.Entity("PassportModel"));
+            // the registers that the program's start runs for these jobs
+            Mellatec.Email.Services.Register.ServiceRegister.Do();
+            Mellatec.Translation.Services.Register.ServiceRegister.Do();
+            Mellatec.Cache.Service.Register.ServiceRegister.Do();
+            website = Convert.ToInt32(Scalar("SELECT WebsiteId FROM SSO.FrontWebsites WHERE AppKey = @p0", appKey));
+        }
+
+        object Scalar(string text, params object[] values)
+        {
+            using (var connection = sql.Open())
+            using (var command = new System.Data.SqlClient.SqlCommand(text, connection))
+            {
+                for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                return command.ExecuteScalar();
+            }
+        }
+
+        /// <summary>A text template of the site (EmailTemplateDetails), the kind of mail its id is.</summary>
+        void Template(long templateId, string body)
+        {
+            Scalar("INSERT INTO dbo.EmailTemplateDetails (ID, Body, DeletionStateCode, Language, TemplateId, Title, WebsiteId, CreatedById, CreatedOn, CreatedByName, "
+                + "ModifiedById, ModifiedOn, ModifiedByName, UniqueId, EmailAccountId) VALUES ((SELECT COUNT(*) + 1 FROM dbo.EmailTemplateDetails), @p0, 0, 'EN', @p1, 't', @p2, 0, GETDATE(), 't', 0, GETDATE(), 't', NEWID(), 0)",
+                body, templateId, website);
+        }
+
+        T Signed<T>(T request)
+        {
+            typeof(T).GetProperty("App_Key").SetValue(request, appKey);
+            typeof(T).GetProperty("Sign").SetValue(request, SignUtils<object>.GetSign(request, Secret));
+            return request;
+        }
+
+        JObject Post(string route, object request, string session_key = "none")
+        {
+            return Send(new HttpRequestMessage(HttpMethod.Post, route) { Content = new StringContent(JsonConvert.SerializeObject(request), System.Text.Encoding.UTF8, "application/json") }, session_key);
+        }
+
+        string Query(object request)
+        {
+            return string.Join("&", request.GetType().GetProperties().Select(p => new { p.Name, Value = p.GetValue(request) }).Where(o => o.Value != null)
+                .Select(o => o.Name + "=" + Uri.EscapeDataString(o.Value is bool ? ((bool)o.Value ? "true" : "false") : Convert.ToString(o.Value, System.Globalization.CultureInfo.InvariantCulture))));
+        }
+
+        JObject Get(string route, object request, string session_key = "none")
+        {
+            return Send(new HttpRequestMessage(HttpMethod.Get, route + "?" + Query(request)), session_key);
+        }
+
+        /// <summary>Asks for a code by SMS (GET sendmessage) and reads the one recorded for the number.</summary>
+        string SmsCode(string mobile)
+        {
+            Get("api/sendmessage", Signed(new SendMessageGetRequest { UniqueId = Guid.NewGuid(), Language = "EN", SendTo = mobile, SendChannel = 2 }));
+            return (string)Scalar("SELECT TOP 1 VerificationCode FROM CRM.MobileVerificationCodeRecords WHERE Mobile = @p0 ORDER BY CreatedOn DESC", mobile);
+        }
+
+        static string Mobile()
+        {
+            return "855" + (DateTime.Now.Ticks % 100000000).ToString("D8");
+        }
+
+        [Fact]
+        public void A_code_sent_by_sms_is_recorded_as_a_short_message()
+        {
+            string mobile = Mobile();
+
+            string code = SmsCode(mobile);
+
+            Assert.Matches("^[0-9]+$", code);
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM dbo.ShortMessages WHERE SendTo = @p0", mobile)));
+        }
+
+        [Fact]
+        public void A_code_sent_by_email_is_mailed_from_the_sites_template()
+        {
+            Template((long)MailClass.ValidateEMail, "Your code: {VerifivationCode}");
+            string email = "c" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
+
+            Get("api/sendmessage", Signed(new SendMessageGetRequest { UniqueId = Guid.NewGuid(), Language = "EN", SendTo = email, SendChannel = 2 }));
+
+            Assert.NotNull(Scalar("SELECT VerificationCode FROM CRM.MobileVerificationCodeRecords WHERE Mobile = @p0", email));
+            string pickup = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mail", "pickup");
+            Assert.Contains(System.IO.Directory.GetFiles(pickup, "*.eml"), f => System.IO.File.ReadAllText(f).Contains(email));
+        }
+
+        [Fact]
+        public void Posting_for_a_mobile_code_records_it_for_an_anonymous_visitor()
+        {
+            Template((long)MailClass.CustomerMobileCode, "Your code is {code}");
+            string mobile = Mobile();
+
+            var answer = Post("api/MobileVerificationCode", Signed(new MobileVerificationCodeGetRequest { telephone = mobile, Language = "EN" }));
+
+            Assert.Equal("success", (string)answer["Message"]);
+            Assert.Equal("Anonymous", (string)Scalar("SELECT CreatedByName FROM CRM.MobileVerificationCodeRecords WHERE RecordID = @p0", Guid.Parse((string)answer["RecordID"])));
+        }
+
+        /// <summary>Registers a login name with a code sent to a new mobile (POST CustomerRegister); the answer.</summary>
+        JObject Register(string loginName, string mobile)
+        {
+            Kernel.GetService<ICenterCacheService>().SetObject("AppPreferences:" + website + ":2", new Mellatec.Api.Response.Basic.AppConfigResponse { LoginNameRegex = "^[a-z][a-z0-9_]{3,}$" });
+            if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM CRM.CustomerRanks WHERE WebsiteId = @p0", website)) == 0)
+            {
+                Scalar("INSERT INTO CRM.CustomerRanks (RankName, WebsiteId, CurrencyCode, Amount, LeastConsume, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, "
+                    + "ModifiedByName, DeletionStateCode, UniqueId) VALUES ('New', @p0, 'USD', 0, 0, GETDATE(), 0, 't', GETDATE(), 0, 't', 0, NEWID())", website);
+                Template((long)MailClass.SendUserRegisterPassword, "Your password is {pwd}");
+            }
+            return Post("api/CustomerRegister", Signed(new CustomerRegisterRequest { UniqueId = Guid.NewGuid(), Language = "EN", LoginChannel = 1, LoginName = loginName,
+                Password = "secret", Phone = mobile, VerificationType = "phone", VerificationCode = SmsCode(mobile) }));
+        }
+
+        [Fact]
+        public void Registering_checks_the_login_name_against_the_sites_rule()
+        {
+            string name = "ca_" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string mobile = Mobile();
+
+            var refused = Register("9" + name, mobile);
+            var registered = Register(name, mobile);
+
+            Assert.Equal("100.38.11", (string)refused["ErrCode"]);
+            Assert.Null((string)registered["ErrCode"]);
+            Assert.Equal(mobile, (string)Scalar("SELECT Mobile FROM [user].MemberLoginAccounts WHERE Username = @p0", name));
+        }
+
+        [Fact]
+        public void A_new_customer_with_a_verified_mobile_gets_the_coupons_for_new_customers()
+        {
+            Scalar("INSERT INTO dbo.MarketingCouponTemplates (Id, ShopId, CouponsOwnerShip, CouponsTypeId, CouponsName, UseCouponsDay, RewardType, DiscountType, DiscountAmount, "
+                + "MinOrderAmount, CouponsNum, CouponsShowSet, Superimposed, DesignatedUser, CreationTime, MaxOrderNumber) VALUES (NEWID(), 0, 1, 1, 'Welcome', 30, 1, 1, 5, 20, 100, 1, 0, 1, GETDATE(), 1)");
+            string name = "cb_" + Guid.NewGuid().ToString("N").Substring(0, 6);
+
+            Register(name, Mobile());
+
+            long customer = Convert.ToInt64(Scalar("SELECT CustomerId FROM [user].MemberLoginAccounts WHERE Username = @p0", name));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM dbo.CustomerCoupons WHERE OwnerCustomerId = @p0 AND SerialName = 'Welcome' AND StatusId = 1", customer)));
+        }
+
+        [Fact]
+        public void A_login_just_registered_can_be_renamed_by_the_sites_rule()
+        {
+            Register("cc_" + Guid.NewGuid().ToString("N").Substring(0, 6), Mobile());
+            string mobile = Mobile(), name = "cd_" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var registered = Send(new HttpRequestMessage(HttpMethod.Post, "api/register?App_Key=" + appKey)
+            {
+                Content = new StringContent(JsonConvert.SerializeObject(new RegisterRequest { Language = "EN", Account = mobile, AccountType = 1, LoginChannel = 1, VerificationCode = SmsCode(mobile) }),
+                    System.Text.Encoding.UTF8, "application/json")
+            }, "none");
+            Assert.True(registered["UpdateVerifyId"] != null, registered.ToString());
+
+            SendText(new HttpRequestMessage(HttpMethod.Post, "api/RegisterUpdateInfo?App_Key=" + appKey)
+            {
+                Content = new StringContent(JsonConvert.SerializeObject(new RegisterUpdateInfoRequest { Language = "EN", LoginName = name, UpdateVerifyId = (string)registered["UpdateVerifyId"] }),
+                    System.Text.Encoding.UTF8, "application/json")
+            }, "none");
+
+            Assert.Equal(mobile, (string)Scalar("SELECT Mobile FROM [user].MemberLoginAccounts WHERE Username = @p0", name));
+        }
+
+        /// <summary>A signed-in customer with a verified mobile and, when asked, a default address; its id.</summary>
+        long Customer(string key, bool address)
+        {
+            long customer = SignIn(key);
+            Scalar("UPDATE CRM.Customers SET Mobile = '012345678', IsMobileVerified = 1 WHERE CustomerId = @p0", customer);
+            if (address)
+            {
+                Scalar("INSERT INTO dbo.CustomerReceiveAddresses (Address, AddressTypeId, CreatedById, CreatedByName, CreatedOn, CustomerId, CustomerName, DeletionStateCode, DistrictId, "
+                    + "IsDefaultAddress, IsVerify, ModifiedById, ModifiedByName, ModifiedOn, Sequence, ReceiverName, Mobile, LatSize, LngSize) "
+                    + "VALUES ('street 5', 1, 0, 't', GETDATE(), @p0, 'cj', 0, 1, 1, 0, 0, 't', GETDATE(), 0, 'cj', '012345678', '11.5', '104.9')", customer);
+            }
+            return customer;
+        }
+
+        [Fact]
+        public void The_delivery_service_checks_say_what_is_missing_and_once_none_is_it_opens()
+        {
+            string bare = Guid.NewGuid().ToString("N"), ready = Guid.NewGuid().ToString("N");
+            Customer(bare, false);
+            long customer = Customer(ready, true);
+
+            var missing = Get("api/CustomerDistributionService", Signed(new CheckCustomerDistributionServiceRequest { UniqueId = Guid.NewGuid(), Language = "EN" }), bare);
+            var opened = Post("api/CustomerDistributionService", Signed(new CustomerDistributionServiceRequest { Language = "EN", TypeId = 1, DeliveryServiceTypeId = 2 }), ready);
+
+            Assert.Equal(new[] { false, true }, missing["List"].Select(o => (bool)o["IsVerify"]));
+            Assert.Equal("DefaultAddress", (string)missing["List"][0]["TypeName"]);
+            Assert.Null((string)opened["ErrCode"]);
+            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT DeliveryServiceTypeId FROM dbo.Customer2DistributionServices WHERE CustomerId = @p0 AND IsNormal = 1", customer)));
+        }
+
+        [Fact]
+        public void The_service_to_set_first_is_the_default_warehouse_then_the_delivery_service()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = Customer(key, false);
+            var request = Signed(new CheckCustomerNeedServiceRequest { UniqueId = Guid.NewGuid(), Language = "EN" });
+
+            var first = Get("api/CheckCustomerNeedService", request, key);
+            Scalar("INSERT INTO dbo.Customer2TransportWarehouses (ID, CreatedByName, CreatedOn, CustomerId, TransportPackageTypeId, WarehouseId) VALUES (NEWID(), 't', GETDATE(), @p0, 1, 1)", customer);
+            var next = Get("api/CheckCustomerNeedService", request, key);
+
+            Assert.Equal(1, (int)first["TypeId"]);
+            Assert.True((bool)first["IsConstraint"]);
+            Assert.Equal(2, (int)next["TypeId"]);
+            Assert.False((bool)next["IsConstraint"]);
+        }
+
+        [Fact]
+        public void The_chat_context_holds_the_product_asked_about_and_the_shops_items_of_the_customers_orders()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key), shop = DateTime.Now.Ticks % 1000000;
+            long product = Convert.ToInt64(Scalar("INSERT INTO dbo.Products (CategoryId, ShopId, ProductName, SaleStatusId, HasSKU, Price, StockCountTypeId, CreationTime, IsNeedSolr, UniqueID) "
+                + "VALUES (1, @p0, 'Rice cooker', 1, 0, 25.5, 1, GETDATE(), 0, NEWID()); SELECT SCOPE_IDENTITY()", shop));
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var order = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrder>(o => { o.OrderNo = "IM" + shop; o.CustomerId = customer; o.CustomerName = "cj"; });
+                order.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.ShopId = shop; i.GoodsName = "Rice cooker"; i.Quantity = 2; i.Price = 25.5m; }));
+                order.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.ShopId = shop + 1; i.GoodsName = "Kettle"; i.Quantity = 1; }));
+                db.CustomerOrders.AddObject(order);
+                db.SaveChanges();
+            }
+
+            var context = Post("api/IMKey", Signed(new Mellatec.Api.Request.IM.IMContextGetReuqest { Language = "EN", ProductId = product.ToString(), ShopId = shop }), key)["Context"];
+
+            Assert.Equal("Rice cooker", (string)context["Consulting"]["ProductName"]);
+            Assert.Equal(product, (long)Assert.Single(context["Products"])["ProductId"]);
+            var item = Assert.Single(Assert.Single(context["Orders"])["Items"]);
+            Assert.Equal("Rice cooker", (string)item["ProductName"]);
+            Assert.Equal(2, (int)item["Quantity"]);
+        }
+
+        [Fact]
+        public void An_address_added_by_district_is_saved_without_city_and_district_names()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+
+            var answer = Post("api/ReceiveAddresses_New", Signed(new CustomterReceiveAddressesRequest { Language = "EN", Address = "street 9", AddressTypeId = 1, DistrictId = 1,
+                Mobile = "012345678", ReceiverName = "cj" }), key);
+
+            Assert.Equal("street 9", (string)Assert.Single(answer["ReceiveAddresses"])["Address"]);
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM dbo.CustomerReceiveAddresses WHERE CustomerId = @p0 AND CityName IS NULL AND IsDefaultAddress = 1", customer)));
+        }
+
+        [Fact]
+        public void Setting_up_the_delivery_service_the_first_time_saves_it_with_the_address_and_warehouse()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = Customer(key, true);
+            long address = Convert.ToInt64(Scalar("SELECT AddressId FROM dbo.CustomerReceiveAddresses WHERE CustomerId = @p0", customer));
+
+            Post("api/DeliveryService", Signed(new CustomerDeliveryServiceRequest { AddressId = address, DeliveryServiceTypeId = 1, SafetyMobile = "012345678", WarehouseId = 3 }), key);
+
+            Assert.Equal("street 5", (string)Scalar("SELECT ReceiverAddress FROM dbo.Customer2DistributionServices WHERE CustomerId = @p0 AND IsNormal = 1", customer));
+            Assert.Equal(3, Convert.ToInt32(Scalar("SELECT WarehouseId FROM dbo.Customer2TransportWarehouses WHERE CustomerId = @p0", customer)));
+        }
+
+        [Fact]
+        public void Each_customers_push_device_is_kept_under_a_key_of_its_own()
+        {
+            string first = Guid.NewGuid().ToString("N"), second = Guid.NewGuid().ToString("N");
+            long one = SignIn(first), two = SignIn(second);
+
+            Post("api/CustomerMobileDevice", Signed(new CustomerMobileDeviceRequest { Language = "EN", app_id = "app", channel_id = 1, device_token = "t1", mobile_device_type = 2, out_user_id = "u1" }), first);
+            Post("api/CustomerMobileDevice", Signed(new CustomerMobileDeviceRequest { Language = "EN", app_id = "app", channel_id = 2, device_token = "t2", mobile_device_type = 2, out_user_id = "u2" }), second);
+
+            Assert.Equal("t1", (string)Scalar("SELECT DeviceToken FROM dbo.CustomerMobileDevices WHERE CustomerId = @p0", one));
+            Assert.Equal("t2", (string)Scalar("SELECT DeviceToken FROM dbo.CustomerMobileDevices WHERE CustomerId = @p0", two));
+        }
+
+        [Fact]
+        public void A_public_account_openid_is_bound_to_the_login_whose_password_is_given()
+        {
+            string key = Guid.NewGuid().ToString("N"), openid = "o" + key, login = "wx" + key;
+            long customer = SignIn(key);
+            Scalar("UPDATE [user].MemberLoginAccounts SET Username = @p0 WHERE CustomerId = @p1", login, customer);
+
+            var bound = Post("api/WXPublickAccount", new WXPublicAccount { LecaopanAccount = login, Password = "", LoginTypeId = 3, OpenId = openid });
+
+            Assert.True((bool)bound["IsSuccess"], (string)bound["Msg"]);
+            Assert.Equal(customer.ToString(), JsonConvert.DeserializeObject<string>(SendText(new HttpRequestMessage(HttpMethod.Get, "api/WXPublickAccount?openid=" + openid + "&type=3"), "none")));
+        }
+
+        [Fact]
+        public void Country_info_is_the_country_asked_for()
+        {
+            long country = Convert.ToInt64(Scalar("INSERT INTO dbo.Countries (CnName, CountryCode, CountryName, CurrencyCode, DeletionStateCode, EnName, Language) "
+                + "VALUES (N'柬埔寨', 'KH', 'Cambodia', 'USD', 0, 'Cambodia', 'KH'); SELECT SCOPE_IDENTITY()"));
+
+            var answer = Post("api/Country", Signed(new CountryRequest { UniqueId = Guid.NewGuid(), countryId = country }));
+
+            Assert.Equal("Cambodia", (string)answer["countryinfo"]["CountryName"]);
+            Assert.Equal("USD", (string)answer["countryinfo"]["CurrencyCode"]);
+        }
+
+        [Fact]
+        public void Binding_information_is_the_logins_mobile_and_email()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            Scalar("UPDATE [user].MemberLoginAccounts SET Mobile = '099887766', IsMobileVerified = 1 WHERE CustomerId = @p0", customer);
+
+            var answer = Get("api/BindingInformation", Signed(new BindingInformationRequest { UniqueId = Guid.NewGuid(), Language = "EN" }), key);
+
+            Assert.Equal("099887766", (string)answer["CustomerLoginAccount"]["Mobile"]);
+            Assert.True((bool)answer["CustomerLoginAccount"]["MobileVerified"]);
+        }
+
+        [Fact]
+        public void Notifications_are_listed_newest_first_read_one_by_one_and_deleted()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            Guid older = Guid.NewGuid(), newer = Guid.NewGuid();
+            foreach (var notice in new[] { (older, "2026-01-01", "Parcel arrived"), (newer, "2026-01-02", "Order confirmed") })
+                Scalar("INSERT INTO dbo.CustomerNotifications (ID, CreateById, CreateByName, CreatedOn, CustomerId, DeletionStateCode, EnMessage, IsRead, LocalMessage, Message, NoticeTypeId) "
+                    + "VALUES (@p0, 0, 't', @p1, @p2, 0, @p3, 0, NULL, N'通知', 1)", notice.Item1, DateTime.Parse(notice.Item2), customer, notice.Item3);
+
+            var list = Send(new HttpRequestMessage(HttpMethod.Get, "api/Notify?page_size=10&page_index=0&language=EN"), key);
+            var read = Send(new HttpRequestMessage(HttpMethod.Get, "api/Notify?flag=x&language=EN"), key);
+            Send(new HttpRequestMessage(HttpMethod.Get, "api/Notify?unique_id=" + older + "&language=EN&is_read=false"), key);
+            var left = Send(new HttpRequestMessage(HttpMethod.Get, "api/Notify?page_size=10&page_index=0&language=KH"), key);
+
+            Assert.Equal(new[] { "Order confirmed", "Parcel arrived" }, list["Notifications"].Select(o => (string)o["Title"]));
+            Assert.Equal(newer, (Guid)read["Notification"]["UniqueId"]);
+            Assert.True((bool)read["Notification"]["IsRead"]);
+            Assert.Equal(1, (int)read["TotalUnReadNotificationsCount"]);
+            Assert.Equal("通知", (string)Assert.Single(left["Notifications"])["Title"]);
+        }
+
+        [Fact]
+        public void Favourites_come_back_with_their_products()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            SignIn(key);
+            Post("api/CustomerFavorites", new ProductFavoritesRequest { MallId = 1, OutProductId = 77, ProductName = "kettle", ProductUrl = "https://item/77" }, key);
+
+            var item = Assert.Single(Send(new HttpRequestMessage(HttpMethod.Get, "api/CustomerFavorites?Page=1&PageSize=10"), key)["FavirutesList"]);
+
+            Assert.Equal("kettle", (string)item["ProductName"]);
+            Assert.Equal(77, (int)item["OutProductId"]);
+        }
+
+        [Fact]
+        public void A_customer_is_bound_to_the_salesperson_asked_for()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            int employee = (int)(DateTime.Now.Ticks % 1000000);
+            Scalar("INSERT INTO dbo.Employees (SexTypeId, HealthStatusId, EmployeementModeId, Birthday, WorkingStatusId, EducationDegreeId, EntryDate, CreatedById, CreatedOn, UniqueId, "
+                + "ModifiedById, ModifiedOn, EmployeeId, CountryCode, DeletionStateCode, EmployeeNo, EmployeementStatusId, JobTitleId, OrganizationId, UserId) "
+                + "VALUES (1, 1, 1, GETDATE(), 1, 1, GETDATE(), 0, GETDATE(), NEWID(), 0, GETDATE(), @p0, 'KH', 0, 'S055', 1, 1, 1, 1)", employee);
+
+            var answer = Post("api/Customer2Sale", Signed(new Customer2SaleRequest { Language = "EN", SalesId = employee }), key);
+
+            Assert.Equal("S055", (string)answer["SalsesName"]);
+            Assert.Equal(employee, Convert.ToInt32(Scalar("SELECT SalesId FROM CRM.Customers WHERE CustomerId = @p0", customer)));
+        }
+
+        [Fact]
+        public void A_wechat_sign_in_code_joins_the_wechat_account_and_the_share_page_is_signed()
+        {
+            using (WeChatApi.WeChatApiStandIn.Start(System.Configuration.ConfigurationManager.AppSettings["WeChat:BaseUrl"]))
+            using (var web = new System.Net.WebClient())
+            {
+                string code = (string)JObject.Parse(web.DownloadString(System.Configuration.ConfigurationManager.AppSettings["WeChat:BaseUrl"] + "connect/oauth2/authorize?appid=wx-test&user=dara"))["code"];
+
+                var login = Post("api/NewJointLogin", Signed(new JointLoginRequest { Language = "EN", LoginChannel = 1, LoginTypeId = 3, WeChatCode = code }));
+                var share = Send(new HttpRequestMessage(HttpMethod.Get, "api/GetShareConfig?appid=wx-test&url=http%3A%2F%2Fshop%2Fpage"), "none");
+
+                Assert.Equal("dara", (string)Scalar("SELECT Username FROM dbo.JointLogins WHERE UniqueId = @p0", Guid.Parse((string)login["JointLoginId"])));
+                Assert.Matches("^[0-9a-f]{40}$", (string)share["Signature"]);
+            }
+        }
+
+        [Fact]
+        public void Chinese_is_translated_through_the_translator()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!System.IO.File.Exists(System.IO.Path.Combine(root, "Erp.slnx"))) root = System.IO.Path.GetDirectoryName(root.TrimEnd(System.IO.Path.DirectorySeparatorChar));
+            using (Translator.TranslatorStandIn.Start(System.Configuration.ConfigurationManager.AppSettings["Translation:BaseUrl"], System.IO.Path.Combine(root, "stubs", "Translator", "glossary.tsv")))
+            {
+                var answer = Send(new HttpRequestMessage(HttpMethod.Get, "api/Translate?key=YOUR_TRANSLATE_KEY&q=" + Uri.EscapeDataString("你好，我的包裹") + "&source=CN&target=EN"), "none");
+
+                Assert.Equal("hello， my parcel", (string)Assert.Single(answer["Translates"]));
+            }
         }
     }
 }

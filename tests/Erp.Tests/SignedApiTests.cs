@@ -91,11 +91,18 @@ namespace Erp.Tests
         /// <summary>Sends the request with the session key inside a request context, as the controllers read the customer from HttpContext.</summary>
         protected JObject Send(HttpRequestMessage request, string session_key)
         {
+            return JObject.Parse(SendText(request, session_key));
+        }
+
+        /// <summary>As Send, the answer's text.</summary>
+        protected string SendText(HttpRequestMessage request, string session_key)
+        {
             request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", session_key);
             HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/" + request.RequestUri, ""), new HttpResponse(TextWriter.Null));
             try
             {
-                return JObject.Parse(client.SendAsync(request).Result.Content.ReadAsStringAsync().Result);
+                var response = client.SendAsync(request).Result;
+                return response.Content == null ? "" : response.Content.ReadAsStringAsync().Result;
             }
             finally
             {
