@@ -5681,6 +5681,7 @@ CREATE TABLE [dbo].[EndParcelDetails] (
 [ModifiedOn] datetime NOT NULL,
 [ParcelId] int NULL,
 [ParentOrder] nvarchar(max) NULL,
+[ParcelType] tinyint NULL,
 [Price] decimal(18,4) NULL,
 [PriceCurrency] nvarchar(max) NULL,
 [PriceUnit] nvarchar(max) NULL,

@@ -385,6 +385,30 @@ namespace Mellatec.Data.SqlClient
         partial void OnParentOrderChanged();
 
         /// <summary>
+        /// The parcel's kind, as EndParcel.ParcelType holds it (029's PopParcelService writes 10 for a box).
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Byte> ParcelType
+        {
+            get
+            {
+                return _ParcelType;
+            }
+            set
+            {
+                OnParcelTypeChanging(value);
+                ReportPropertyChanging("ParcelType");
+                _ParcelType = StructuralObject.SetValidValue(value, "ParcelType");
+                ReportPropertyChanged("ParcelType");
+                OnParcelTypeChanged();
+            }
+        }
+        private Nullable<global::System.Byte> _ParcelType;
+        partial void OnParcelTypeChanging(Nullable<global::System.Byte> value);
+        partial void OnParcelTypeChanged();
+
+        /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]

@@ -1,10 +1,9 @@
 using PelbeRex.Orders.Core;
-using Mellatec.Api.Domain.ChinaPost;
 using Mellatec.Api.Exceptions;
 using Mellatec.Api.Request.ERPMessage;
 using Mellatec.Api.Response.ERPMessage;
 using Loda.Framework.Rabbit;
-using Loda.Framework.Rabbit.RabbitProducerBuilder;
+using static Loda.Framework.Rabbit.RabbitProducerBuilder;
 using Newtonsoft.Json;
 using System;
 using System.Configuration;
@@ -12,9 +11,6 @@ using PelbeRex.Wms.Services;
 using Mellatec.Data.SqlClient;
 using System.Data.SqlClient;
 using System.Transactions;
-using PelbeRex.Wms.Services.HuaweiExpress;
-using Mellatec.Server.Services.Model.Plugins.ExpressCompany.ChinaPost;
-using Mellatec.Server.Services.Model.Plugins.ExpressCompany.Huawei;
 using Mellatec.Server.Services;
 
 namespace PelbeRex.OrdersApi.Core

@@ -1,7 +1,6 @@
 using PelbeRex.Wms.Core;
 using PelbeRex.Wms.Core.Domain;
 using Loda.Framework.Rabbit;
-using Loda.NetOceanSDKLib;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -14,7 +13,6 @@ using Mellatec;
 using Mellatec.Api;
 using Mellatec.Api.Enums;
 using Mellatec.Api.Eto;
-using Mellatec.Api.Utilities;
 using Mellatec.Basic.Contracts;
 using Mellatec.Cache;
 using Mellatec.Cache.Service;
@@ -24,7 +22,6 @@ using Mellatec.Finance.Contracts;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace;
 using Mellatec.Utilities.Helpers;
-using Mellatec.Utilities.Web;
 
 namespace PelbeRex.Wms.Services
 {

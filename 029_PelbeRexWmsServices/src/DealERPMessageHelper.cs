@@ -19,13 +19,14 @@ using Mellatec.Api.Response;
 using Mellatec.Api.Response.ERPMessage;
 using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Data.SqlClient;
+using Customer = Mellatec.Data.SqlClient.Customer;
 using Mellatec.Messages;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Wms.Contracts;
 using static Mellatec.Api.Constants;
-using static Mellatec.Trace.ServerSide;
+using Mellatec.Trace.ServerSide;
 
 namespace PelbeRex.Wms.Services
 {

@@ -9,7 +9,7 @@ using Mellatec.Api.Enums;
 using Loda.Framework.Rabbit;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Api;
-using Mellatec.Api.RabbitMqExchangeAndKeyConst;
+using static Mellatec.Api.RabbitMqExchangeAndKeyConst;
 
 namespace PelbeRex.Wms.Services
 {

@@ -8,9 +8,7 @@ using Mellatec.Api;
 using Mellatec.Api.Domain;
 using Mellatec.Cache.Service;
 using Mellatec.Data.SqlClient;
-using Mellatec.Domain.Entities.Commands;
 using Mellatec.Server.Services;
-using Mellatec.Server.Services.Commands.Common;
 using Mellatec.Server.Services.Contracts;
 
 namespace PelbeRex.Wms.Services

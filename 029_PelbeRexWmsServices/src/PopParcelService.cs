@@ -10,11 +10,8 @@ using Mellatec.Api.Eto;
 using Mellatec.Data.SqlClient;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Data;
-using Mellatec.Api.Datas;
 using System.Security.Cryptography;
-using Mellatec.Framework.Extensions;
 using PelbeRex.Data.Finance.SqlClient;
-using Mellatec.Api.BillingApi;
 
 namespace PelbeRex.Wms.Services
 {

@@ -1,6 +1,7 @@
 // Stand-in for the RabbitMQ producer of the maker's framework (Galrenex.Framework.Rabbit), which can't be had
 // here; 029's ExpressService tells the flash-delivery service through it that a package was paid. Written from
-// its callers: the builder takes the exchange (name, type, durable) and the routing key, and the producer
+// its callers: the builder takes the exchange (name, type, durable), the queue that the message waits on (declared
+// and bound to the exchange with the routing key, when one is set) and the routing key, and the producer
 // publishes each message as UTF-8 text through the RabbitMQ client (RabbitMQ.Client) to the broker that the
 // setting "RabbitMQ" names (an amqp:// address; this machine's default port when it is missing). With no broker
 // there, PublishMessage throws, as a failed publish does.
@@ -17,12 +18,19 @@ namespace Galrenex.Framework.Rabbit
         private string _exchangeType;
         private bool _durable;
         private string _routingKey;
+        private string _queue;
 
         public RabbitProducerBuilder SetExchange(string exchange, string exchangeType, bool durable)
         {
             _exchange = exchange;
             _exchangeType = exchangeType;
             _durable = durable;
+            return this;
+        }
+
+        public RabbitProducerBuilder SetQueue(string queue)
+        {
+            _queue = queue;
             return this;
         }
 
@@ -38,7 +46,7 @@ namespace Galrenex.Framework.Rabbit
             {
                 throw new InvalidOperationException("no exchange set");
             }
-            return new RabbitProducer(_exchange, _exchangeType, _durable, _routingKey);
+            return new RabbitProducer(_exchange, _exchangeType, _durable, _routingKey, _queue);
         }
 
         public class RabbitProducer
@@ -47,9 +55,11 @@ namespace Galrenex.Framework.Rabbit
             private readonly string _exchangeType;
             private readonly bool _durable;
             private readonly string _routingKey;
+            private readonly string _queue;
 
-            internal RabbitProducer(string exchange, string exchangeType, bool durable, string routingKey)
+            internal RabbitProducer(string exchange, string exchangeType, bool durable, string routingKey, string queue)
             {
+                _queue = queue;
                 _exchange = exchange;
                 _exchangeType = exchangeType;
                 _durable = durable;
@@ -58,15 +68,16 @@ namespace Galrenex.Framework.Rabbit
 
             public void PublishMessage(string message)
             {
-                Publish(_exchange, _exchangeType, _durable, _routingKey, message, null);
+                Publish(_exchange, _exchangeType, _durable, _routingKey, _queue, message, null);
             }
         }
 
         /// <summary>
         /// Publishes the message as UTF-8 text, with the priority if one is given, to the exchange (declared as given) on
-        /// the broker of the setting "RabbitMQ"; the Loda framework's stand-in publishes through it too.
+        /// the broker of the setting "RabbitMQ", after declaring the queue, if one is given, and binding it to the exchange
+        /// with the routing key; the Loda framework's stand-in publishes through it too.
         /// </summary>
-        internal static void Publish(string exchange, string exchangeType, bool durable, string routingKey, string message, byte? priority)
+        internal static void Publish(string exchange, string exchangeType, bool durable, string routingKey, string queue, string message, byte? priority)
         {
             var factory = new ConnectionFactory
             {
@@ -76,6 +87,11 @@ namespace Galrenex.Framework.Rabbit
             using (IModel channel = connection.CreateModel())
             {
                 channel.ExchangeDeclare(exchange, exchangeType, durable, false, null);
+                if (!string.IsNullOrEmpty(queue))
+                {
+                    channel.QueueDeclare(queue, durable, false, false, null);
+                    channel.QueueBind(queue, exchange, routingKey ?? string.Empty, null);
+                }
                 IBasicProperties properties = channel.CreateBasicProperties();
                 properties.ContentType = "application/json";
                 properties.Persistent = durable;

@@ -1,6 +1,7 @@
 // Stand-in for the RabbitMQ producer of the Loda framework (Loda.Framework.Rabbit), which can't be
 // had here; 025's ExpressManage announces flash-delivery orders through it. Written from its callers:
-// the builder takes the exchange (name, type, durable) and the routing key, and the producer publishes
+// the builder takes the exchange (name, type, durable: false when not given), the queue that the message waits on
+// (declared and bound to the exchange with the routing key, when one is set) and the routing key, and the producer publishes
 // each message as UTF-8 text, with its priority, through stubs/GalrenexRabbit's Publish (RabbitMQ.Client, to the
 // broker that the setting "RabbitMQ" names). With no broker there, PublishMessage throws, as a failed publish does.
 using System;
@@ -13,12 +14,19 @@ namespace Loda.Framework.Rabbit
         private string _exchangeType;
         private bool _durable;
         private string _routingKey;
+        private string _queue;
 
-        public RabbitProducerBuilder SetExchange(string exchange, string exchangeType, bool durable)
+        public RabbitProducerBuilder SetExchange(string exchange, string exchangeType, bool durable = false)
         {
             _exchange = exchange;
             _exchangeType = exchangeType;
             _durable = durable;
+            return this;
+        }
+
+        public RabbitProducerBuilder SetQueue(string queue)
+        {
+            _queue = queue;
             return this;
         }
 
@@ -34,7 +42,7 @@ namespace Loda.Framework.Rabbit
             {
                 throw new InvalidOperationException("no exchange set");
             }
-            return new RabbitProducer(_exchange, _exchangeType, _durable, _routingKey);
+            return new RabbitProducer(_exchange, _exchangeType, _durable, _routingKey, _queue);
         }
 
         public class RabbitProducer : IRabbitProducer
@@ -43,9 +51,11 @@ namespace Loda.Framework.Rabbit
             private readonly string _exchangeType;
             private readonly bool _durable;
             private readonly string _routingKey;
+            private readonly string _queue;
 
-            internal RabbitProducer(string exchange, string exchangeType, bool durable, string routingKey)
+            internal RabbitProducer(string exchange, string exchangeType, bool durable, string routingKey, string queue)
             {
+                _queue = queue;
                 _exchange = exchange;
                 _exchangeType = exchangeType;
                 _durable = durable;
@@ -54,7 +64,7 @@ namespace Loda.Framework.Rabbit
 
             public void PublishMessage(string message, int priority = 0)
             {
-                Galrenex.Framework.Rabbit.RabbitProducerBuilder.Publish(_exchange, _exchangeType, _durable, _routingKey, message, (byte)priority);
+                Galrenex.Framework.Rabbit.RabbitProducerBuilder.Publish(_exchange, _exchangeType, _durable, _routingKey, _queue, message, (byte)priority);
             }
         }
     }
