@@ -5814,6 +5814,7 @@ CONSTRAINT [PK_ExpressNoTraces] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [dbo].[ExpressOperationTraces] (
+[MessageEtoJsonString] nvarchar(max) NULL,
 [UniqueId] uniqueidentifier NOT NULL,
 [ExpressId] uniqueidentifier NOT NULL,
 [ExpressStatuId] tinyint NOT NULL,
@@ -6213,6 +6214,8 @@ CONSTRAINT [PK_PSIMessageDetails] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[PSIMessageRecords] (
+[ModifiedOn] datetime NULL,
+[UnSuccessReason] nvarchar(max) NULL,
 [UniqueId] uniqueidentifier NOT NULL,
 [ConsumeStatus] int NOT NULL,
 [CreatedOn] datetime NOT NULL,
@@ -6797,6 +6800,11 @@ CONSTRAINT [PK_TemplatePushChannels] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [dbo].[TemuImportRecords] (
+[BoxWeight] decimal(18,4) NOT NULL,
+[ProductName] nvarchar(200) NULL,
+[BoxNum] int NOT NULL,
+[CollectionWeight] decimal(18,4) NOT NULL,
+[BoxSerialNo] nvarchar(100) NULL,
 [UniqueId] uniqueidentifier NOT NULL,
 [CollectionNo] nvarchar(max) NULL,
 [ConsumeStatus] bit NOT NULL,
@@ -6946,7 +6954,7 @@ CREATE TABLE [dbo].[TransportPackage2VVipSubUsers] (
 [DefalutOutDay] int NOT NULL,
 [ModifiedByName] nvarchar(max) NOT NULL,
 [ModifiedOn] datetime NULL,
-[PackageId] bigint NOT NULL,
+[PackageId] uniqueidentifier NOT NULL,
 [VVipCustomerId] bigint NOT NULL,
 [VVipUserId] int NOT NULL,
 CONSTRAINT [PK_TransportPackage2VVipSubUsers] PRIMARY KEY ([UniqueId])

@@ -208,6 +208,30 @@ namespace Mellatec.Data.SqlClient
         partial void OnWarehouseIdChanging(Nullable<global::System.Int32> value);
         partial void OnWarehouseIdChanged();
 
+        /// <summary>
+        /// The message (its JSON text) whose step the trace records (029's DealERPMessageHelper).
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String MessageEtoJsonString
+        {
+            get
+            {
+                return _MessageEtoJsonString;
+            }
+            set
+            {
+                OnMessageEtoJsonStringChanging(value);
+                ReportPropertyChanging("MessageEtoJsonString");
+                _MessageEtoJsonString = StructuralObject.SetValidValue(value, true, "MessageEtoJsonString");
+                ReportPropertyChanged("MessageEtoJsonString");
+                OnMessageEtoJsonStringChanged();
+            }
+        }
+        private global::System.String _MessageEtoJsonString;
+        partial void OnMessageEtoJsonStringChanging(global::System.String value);
+        partial void OnMessageEtoJsonStringChanged();
+
         #endregion
 
     }

@@ -312,6 +312,54 @@ namespace Mellatec.Data.SqlClient
         partial void OnTransportTypeChanging(global::System.Byte value);
         partial void OnTransportTypeChanged();
 
+        /// <summary>
+        /// Why the message's consumption last failed (029's DealPOSMessageHelper writes the error), empty once it succeeds.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String UnSuccessReason
+        {
+            get
+            {
+                return _UnSuccessReason;
+            }
+            set
+            {
+                OnUnSuccessReasonChanging(value);
+                ReportPropertyChanging("UnSuccessReason");
+                _UnSuccessReason = StructuralObject.SetValidValue(value, true, "UnSuccessReason");
+                ReportPropertyChanged("UnSuccessReason");
+                OnUnSuccessReasonChanged();
+            }
+        }
+        private global::System.String _UnSuccessReason;
+        partial void OnUnSuccessReasonChanging(global::System.String value);
+        partial void OnUnSuccessReasonChanged();
+
+        /// <summary>
+        /// When the record was last changed (029's DealPOSMessageHelper).
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> ModifiedOn
+        {
+            get
+            {
+                return _ModifiedOn;
+            }
+            set
+            {
+                OnModifiedOnChanging(value);
+                ReportPropertyChanging("ModifiedOn");
+                _ModifiedOn = StructuralObject.SetValidValue(value, "ModifiedOn");
+                ReportPropertyChanged("ModifiedOn");
+                OnModifiedOnChanged();
+            }
+        }
+        private Nullable<global::System.DateTime> _ModifiedOn;
+        partial void OnModifiedOnChanging(Nullable<global::System.DateTime> value);
+        partial void OnModifiedOnChanged();
+
         #endregion
 
     }

@@ -132,6 +132,126 @@ namespace Mellatec.Data.SqlClient
         partial void OnUnSuccessReasonChanging(global::System.String value);
         partial void OnUnSuccessReasonChanged();
 
+        /// <summary>
+        /// The box the imported Temu parcel is in (029's DealTemuMessageHelper makes an express order a box).
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String BoxSerialNo
+        {
+            get
+            {
+                return _BoxSerialNo;
+            }
+            set
+            {
+                OnBoxSerialNoChanging(value);
+                ReportPropertyChanging("BoxSerialNo");
+                _BoxSerialNo = StructuralObject.SetValidValue(value, true, "BoxSerialNo");
+                ReportPropertyChanged("BoxSerialNo");
+                OnBoxSerialNoChanged();
+            }
+        }
+        private global::System.String _BoxSerialNo;
+        partial void OnBoxSerialNoChanging(global::System.String value);
+        partial void OnBoxSerialNoChanged();
+
+        /// <summary>
+        /// The collection's weight in grams.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Decimal CollectionWeight
+        {
+            get
+            {
+                return _CollectionWeight;
+            }
+            set
+            {
+                OnCollectionWeightChanging(value);
+                ReportPropertyChanging("CollectionWeight");
+                _CollectionWeight = StructuralObject.SetValidValue(value, "CollectionWeight");
+                ReportPropertyChanged("CollectionWeight");
+                OnCollectionWeightChanged();
+            }
+        }
+        private global::System.Decimal _CollectionWeight;
+        partial void OnCollectionWeightChanging(global::System.Decimal value);
+        partial void OnCollectionWeightChanged();
+
+        /// <summary>
+        /// How many boxes the record counts.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Int32 BoxNum
+        {
+            get
+            {
+                return _BoxNum;
+            }
+            set
+            {
+                OnBoxNumChanging(value);
+                ReportPropertyChanging("BoxNum");
+                _BoxNum = StructuralObject.SetValidValue(value, "BoxNum");
+                ReportPropertyChanged("BoxNum");
+                OnBoxNumChanged();
+            }
+        }
+        private global::System.Int32 _BoxNum;
+        partial void OnBoxNumChanging(global::System.Int32 value);
+        partial void OnBoxNumChanged();
+
+        /// <summary>
+        /// The product of the imported Temu parcel.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String ProductName
+        {
+            get
+            {
+                return _ProductName;
+            }
+            set
+            {
+                OnProductNameChanging(value);
+                ReportPropertyChanging("ProductName");
+                _ProductName = StructuralObject.SetValidValue(value, true, "ProductName");
+                ReportPropertyChanged("ProductName");
+                OnProductNameChanged();
+            }
+        }
+        private global::System.String _ProductName;
+        partial void OnProductNameChanging(global::System.String value);
+        partial void OnProductNameChanged();
+
+        /// <summary>
+        /// The box's weight in grams.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Decimal BoxWeight
+        {
+            get
+            {
+                return _BoxWeight;
+            }
+            set
+            {
+                OnBoxWeightChanging(value);
+                ReportPropertyChanging("BoxWeight");
+                _BoxWeight = StructuralObject.SetValidValue(value, "BoxWeight");
+                ReportPropertyChanged("BoxWeight");
+                OnBoxWeightChanged();
+            }
+        }
+        private global::System.Decimal _BoxWeight;
+        partial void OnBoxWeightChanging(global::System.Decimal value);
+        partial void OnBoxWeightChanged();
+
         #endregion
 
     }

@@ -20,6 +20,12 @@ using Mellatec.Api.Response.ERPMessage;
 using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Data.SqlClient;
 using Customer = Mellatec.Data.SqlClient.Customer;
+using TransportPackageItem = Mellatec.Data.SqlClient.TransportPackageItem;
+using StockOutOrder = Mellatec.Data.SqlClient.StockOutOrder;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using StockOutMode = Mellatec.Api.Enums.StockOutMode;
+using StockOutOrderStatus = Mellatec.Api.Enums.InStockStatus;
+using StockInOrderTypes = Mellatec.Api.Enums.StockOutStatus;
 using Mellatec.Messages;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
@@ -300,11 +306,11 @@ namespace PelbeRex.Wms.Services
                         var freightAmount =
                                 tempChargeService.GetFlashDeliveryFreightAmount(tempCustomer.FrontWebsiteId,
                                     citycode, decimal.Parse(model.StatusNodeValue.ValueString),
-                                    shippingLat: model.StatusNodeValue.ShippingLat?.ToString(),
-                                    shippingLng: model.StatusNodeValue?.ShippingLng.ToString(),
-                                    receivingLat: model.StatusNodeValue.ReceivingLat?.ToString(),
-                                    receivingLng: model.StatusNodeValue.ReceivingLng?.ToString(),
-                                    language: tempCustomer.Language);
+                                    model.StatusNodeValue.ShippingLat?.ToString(),
+                                    model.StatusNodeValue?.ShippingLng.ToString(),
+                                    model.StatusNodeValue.ReceivingLat?.ToString(),
+                                    model.StatusNodeValue.ReceivingLng?.ToString(),
+                                    tempCustomer.Language);
 
                         //前N单减免订舱费
                         if (tempChargeService.CheckCustomerIsReduction(tempExpress.CustomerId, tempExpress.SourceId))
@@ -1022,6 +1028,33 @@ namespace PelbeRex.Wms.Services
         }
 
         /// <summary>
+        /// For a node that hands the goods to the customer (30 signed, 35 and 40 delivered), marks the delivery order of the
+        /// same number finished (status 20, the state in which 025's DeliveryExpressManage lets its boxes go into another
+        /// delivery order) and answers the purchase items in its boxes, for the order status sync; other nodes, or a number
+        /// that no delivery order holds, change nothing and answer none. Nothing is saved here.
+        /// </summary>
+        private static List<PurchaseItem> UpdateDeliveryExpressOrderStatus(ErpEntities db, byte statusNodeType, string orderNo, DateTime dataTime, string userName)
+        {
+            var purchaseItems = new List<PurchaseItem>();
+            if (statusNodeType != 30 && statusNodeType != 35 && statusNodeType != 40)
+            {
+                return purchaseItems;
+            }
+            var delivery = db.TransnationalExpressOrders.FirstOrDefault(p => p.OrderNo == orderNo && p.DeletionStateCode == 0);
+            if (delivery == null)
+            {
+                return purchaseItems;
+            }
+            delivery.StatuId = 20;
+            delivery.ModifiedOn = dataTime;
+            delivery.ModifiedByName = userName;
+            var boxIds = db.TransnationalExpressOrderItems.Where(p => p.TransnationalId == delivery.TransnationalId).Select(p => (long?)p.BoxId).ToList();
+            purchaseItems.AddRange(db.StockInOrderDetails.Where(p => boxIds.Contains(p.StockInOrder.BoxId) && p.PurchaseItem != null)
+                .Select(p => p.PurchaseItem).Distinct().ToList());
+            return purchaseItems;
+        }
+
+        /// <summary>
         /// Converts one recorded stock-in into a transport package, its items, and optionally
         /// stock-in/out orders and boxes, all in one SaveChanges. IsAsync blocks a second run.
         /// </summary>
@@ -1129,12 +1162,12 @@ namespace PelbeRex.Wms.Services
                     storageService.CreateExpressFreightRecord(db, expressOrder.ExpressCompanyId,
                         expressOrder.ExpressNo, expressOrder.ExpressOrderId, null, (byte)3
                         , null, tempAmount, wareId, decimal.Zero, decimal.Zero,
-                        ExpressFreightTypes.Settlement);
+                        ExpressFreightTypes.Settlement, null);
                     finService.CreateFreightItemDetail(db, expressOrder.ExpressNo,
                         expressOrder.Company.CompanyName,
                         (byte)ChargingDirections.Credit,
                         (byte)FreightItemDetailEumeration.FreightType.PreSignFeeFreight, tempAmount, null,
-                        "RMB", dt);
+                        "RMB", dt, null);
 
                 }
 
@@ -1151,7 +1184,7 @@ namespace PelbeRex.Wms.Services
                     string.Empty, freightType.Code, wareModel,
                     (byte)PackageTypes.MBNWelfareElectricity,
                     transportPackageStatusId, "员工录入", null, 1, addressId, freightType.ID,
-                    record.DeliveryTypeId.Value, false, record.PackageTypeId, record.CategoryId);
+                    (byte)record.DeliveryTypeId.Value, false, (byte)record.PackageTypeId, record.CategoryId);
 
                 foreach (var item in db.PackageStockInDetails.Where(p => p.PackageId == record.UniqueId).ToList())
                 {
@@ -1371,7 +1404,7 @@ namespace PelbeRex.Wms.Services
                 PublicMethod.AddExpressOrder2Catas(db, expressOrder.ExpressOrderId, expressOrder.ExpressNo, 
                     (int)record.StockInDataId,
                     record.CategoryId);
-                if (record.StorageInReason > 0)
+                if (int.TryParse(record.StorageInReason, out var storageInReason) && storageInReason > 0)
                 {
                     db.TransportPackageExtends.AddObject(new TransportPackageExtend()
                     {

@@ -10,6 +10,18 @@ using Loda.Framework.Rabbit;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Api;
 using static Mellatec.Api.RabbitMqExchangeAndKeyConst;
+using BasicEtoEnums = Mellatec.Api.Enums.BasicEtoEnums;
+using DeletionStateCodeEnum = Mellatec.Api.DeletionStateCode;
+using WarehouseTypeEnum = Mellatec.Api.Enums.WarehouseTypes;
+using PrintStatusEnum = Mellatec.Api.Enums.PrintStatus;
+using ExpressOrderStatuEnum = Mellatec.Api.Enums.ExpressOrderStatuses;
+using TransportPackageStatuEnum = Mellatec.Api.Enums.TransportPackageStatus;
+using InStockStatusEnum = Mellatec.Api.Enums.InStockStatus;
+using BoxUpStatusEnum = Mellatec.Api.Enums.BoxUpStatus;
+using StockOutModeEnum = Mellatec.Api.Enums.StockOutMode;
+using StockOutStatuEnum = Mellatec.Api.Enums.StockOutStatus;
+using TransportPackageTypeEnum = Mellatec.Api.Enums.TransportPackageType;
+using PackageReceiveFreightModeEnum = Mellatec.Data.SqlClient.PackageReceiveFreightModes;
 
 namespace PelbeRex.Wms.Services
 {
@@ -35,7 +47,7 @@ namespace PelbeRex.Wms.Services
             // The static constructor runs once per AppDomain, before the first member is used. It
             // registers the Redis cache service so that the helper calls further down can resolve
             // ICenterCacheService.
-            Mellatec.Kernel.AddService<ICenterCacheService, Mellatec.Cache.Service.RedisService>();
+            Mellatec.Kernel.AddService<ICenterCacheService, Mellatec.Cache.Service.CenterCacheService>();
         }
 
         ///<summary>
@@ -499,9 +511,9 @@ namespace PelbeRex.Wms.Services
                                 {
                                     stockOrder.Weight = item.TotalWeight;
                                     stockOrder.Volume = item.TotalVolume;
-                                    stockOrder.PackageLength = item.PackageLength;
-                                    stockOrder.PackageHeight = item.PackageHeight;
-                                    stockOrder.PackageWidth = item.PackageWidth;
+                                    stockOrder.PackageLength = item.PackageLength.GetValueOrDefault();
+                                    stockOrder.PackageHeight = item.PackageHeight.GetValueOrDefault();
+                                    stockOrder.PackageWidth = item.PackageWidth.GetValueOrDefault();
                                     stockOrder.BoxId = tempBox?.BoxId;
                                     db.StockInOrderPrintBoxDetails.AddObject(new StockInOrderPrintBoxDetail
                                     {

@@ -10,6 +10,30 @@ using Mellatec.Cache.Service;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
+using Customer = Mellatec.Data.SqlClient.Customer;
+using FrontWebsite = Mellatec.Data.SqlClient.FrontWebsite;
+using Warehouse = Mellatec.Api.Domain.Warehouse;
+using StockOutOrder = Mellatec.Data.SqlClient.StockOutOrder;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using TransportPackage = Mellatec.Data.SqlClient.TransportPackage;
+using TransportPackageItem = Mellatec.Data.SqlClient.TransportPackageItem;
+using TransportPackageStatu = Mellatec.Api.Enums.TransportPackageStatus;
+using CalculateFreightType = PelbeRex.Data.Common.Enums.CalculateFreightType;
+using ExpressOrderOwnerStatus = Mellatec.Api.Enums.ExpressOrderOwnerStatu;
+using ExpressReturnPackageStatus = Mellatec.Api.Enums.ReturnPackageStatus;
+using ExpressOrderStatus = Mellatec.Api.Enums.ExpressOrderStatuses;
+using ProductReceiveMode = Mellatec.Data.SqlClient.PackageReceiveFreightModes;
+using DeletedFlag = Mellatec.Api.DeletionStateCode;
+using ExpressOrderStockOutStatus = Mellatec.Api.Enums.StockOutStatus;
+using WarehouseStatus = Mellatec.Api.Enums.InStockStatus;
+using RepackageBoxUpStatus = Mellatec.Api.Enums.BoxUpStatus;
+using DeliveryType = Mellatec.Api.Enums.DeliveryType;
+using TransportpackageItemPackType = Mellatec.Api.Enums.PackageCatagoryTypeEnum;
+using StockInOrderStatus = Mellatec.Api.Enums.StockOutStatus;
+using CommonExceptionStatus = Mellatec.Api.Enums.CommonModeEnums;
+using CollectBoxType = Mellatec.Api.Enums.CollectBoxTypeEnum;
+using CollectionGoodType = Mellatec.Api.Enums.CollectGoodTypeEnum;
+using CreateMode = Mellatec.Api.Enums.TransportPackageType;
 
 namespace PelbeRex.Wms.Services
 {
@@ -27,7 +51,7 @@ namespace PelbeRex.Wms.Services
 
             // The registration is made in the static constructor, so it runs once per application
             // domain.
-            Kernel.AddService<ICenterCacheService, RedisService>();
+            Kernel.AddService<ICenterCacheService, CenterCacheService>();
 
             #endregion
         }
@@ -437,9 +461,9 @@ namespace PelbeRex.Wms.Services
                                     PackageCount = tempExpressEntity.Quantity ?? 0,
                                     Remark = Remark,
                                     Weight = tempTransportPackage.Quantity,
-                                    PackageHeight = decimal.One,
-                                    PackageWidth = decimal.One,
-                                    PackageLength = decimal.One,
+                                    PackageHeight = (int)decimal.One,
+                                    PackageWidth = (int)decimal.One,
+                                    PackageLength = (int)decimal.One,
                                     CreatedById = sysId,
                                     CreatedByName = sysName,
                                     CreatedOn = currentDateTime,

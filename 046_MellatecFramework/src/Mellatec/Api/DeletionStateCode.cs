@@ -13,6 +13,7 @@ namespace Mellatec.Api
         NomarlData = 0,
         NotDelete = 0,
         正常使用 = 0,
-        Invalid = 1
+        Invalid = 1,
+        UnDeleted = 0
     }
 }

@@ -6,12 +6,14 @@ namespace Mellatec.Api.Enums
     /// from a Taobao purchase is 1, as WarehousePackageStatus.Owner and the transport packages' parcels
     /// (OwnerStatuId 1) are; a temporary owner (Temp) and an owner confirmed from it (In) are numbered here,
     /// and so is Distribution (5), an ownerless parcel 029's sign-in worker binds to a shop's order.
+    /// None 0 (no owner yet, 029's DealTemuMessageHelper) is a plain chosen value.
     /// </summary>
     public enum ExpressOrderOwnerStatu : byte
     {
         AcquiredFromTaobao = 1,
         Temp = 3,
         In = 4,
-        Distribution = 5
+        Distribution = 5,
+        None = 0
     }
 }

@@ -20,6 +20,9 @@ namespace Mellatec.Api.Enums
         已出库 = 10,
         发往海外 = 11,
         ConfirmTransfer = 12,
-        已入仓 = 13
+        已入仓 = 13,
+        AvailableInStock = 已入仓,
+        InForWarehouse = 已入仓,
+        已完成 = FinishedInStock
     }
 }

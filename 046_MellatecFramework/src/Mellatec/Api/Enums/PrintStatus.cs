@@ -11,6 +11,7 @@ namespace Mellatec.Api.Enums
         NotPrint = 1,
         UnPrinted = 1,
         WaitPrint = 1,
-        未打印 = 1
+        未打印 = 1,
+        UnPrint = 1
     }
 }

@@ -6,6 +6,7 @@ namespace Mellatec.Api.Enums
     /// </summary>
     public enum ReturnPackageStatus : byte
     {
-        Normal = 1
+        Normal = 1,
+        No_Return = Normal
     }
 }

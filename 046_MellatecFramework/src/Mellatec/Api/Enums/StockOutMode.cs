@@ -2,10 +2,13 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// How a customer's goods leave the domestic warehouse (Customer.NativeStockOutModeId).
+    /// AlreadyStockut 3 and MutilSKU 4 (029's DealPOSMessageHelper and DealERPMessageHelper) are plain chosen values.
     /// </summary>
     public enum StockOutMode : byte
     {
         WaitingToSalesmanToUpdateTheReceivingAccount = 1,
-        Auto = 2
+        Auto = 2,
+        AlreadyStockut = 3,
+        MutilSKU = 4
     }
 }

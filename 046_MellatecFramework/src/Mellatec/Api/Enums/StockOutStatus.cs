@@ -25,6 +25,10 @@ namespace Mellatec.Api.Enums
         AllStockHasOut = 15,
         Delivered = 15,
         已出库 = 15,
-        出库 = 15
+        出库 = 15,
+        HasStockOuted = 15,
+        RePutOnShelf = WaitStockOut,
+        HasPutOnShelf = FinishedStockOut,
+        待核单出库 = WaitStockOut
     }
 }

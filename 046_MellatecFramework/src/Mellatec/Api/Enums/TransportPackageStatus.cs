@@ -32,6 +32,8 @@ namespace Mellatec.Api.Enums
         AbroadSignIn = 25,
         AbroadStockOut = 30,
         RecevieForLoda = 35,
-        已完成 = 40
+        已完成 = 40,
+        Unfilled = 1,
+        Sended = 15
     }
 }

@@ -24,6 +24,7 @@ namespace Mellatec.Api.Enums
         国外分仓 = 俄罗斯仓,
         全部 = 10,
         电商仓 = 11,
-        AND平台仓 = 12
+        AND平台仓 = 12,
+        InventoryWarehouse = 电商仓
     }
 }

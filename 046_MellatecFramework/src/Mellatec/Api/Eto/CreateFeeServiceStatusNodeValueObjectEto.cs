@@ -12,5 +12,9 @@ namespace Mellatec.Api.Eto
         public string ValueString { get; set; }
 
         public Guid PaymentUniqueId { get; set; }
+
+        public string CustomerCode { get; set; }
+
+        public int WarehouseId { get; set; }
     }
 }

@@ -9,5 +9,21 @@ namespace Mellatec.Api.Eto
     public class FlashDeliveryStatusNodeValueObjectEto
     {
         public string ValueString { get; set; }
+
+        public decimal? ShippingLat { get; set; }
+
+        public decimal? ShippingLng { get; set; }
+
+        public decimal? ReceivingLat { get; set; }
+
+        public decimal? ReceivingLng { get; set; }
+
+        public string PrintCode { get; set; }
+
+        public decimal? TotalWeight { get; set; }
+
+        public string PaymentUniqueId { get; set; }
+
+        public string DeliverName { get; set; }
     }
 }

@@ -8,6 +8,7 @@ namespace Mellatec.Data.SqlClient
     /// pays the carrier on receipt, is the first (029's sign-in worker writes it with no freight charged).
     /// The purchase callbacks name the seller's (the freight included in the price) FreightFeeIncluded and
     /// ours (charged apart) FreightFeeNotIncluded.
+    /// Collect 4 (029's DealPOSMessageHelper) and Not_Deal 5 (nothing to settle, 029's DealTemuMessageHelper) are plain chosen values.
     /// </summary>
     public enum PackageReceiveFreightModes : byte
     {
@@ -16,6 +17,8 @@ namespace Mellatec.Data.SqlClient
         ForeignFreightPaidByRemote = 2,
         ForeignFreightPaidByYea = 3,
         FreightFeeIncluded = ForeignFreightPaidByRemote,
-        FreightFeeNotIncluded = ForeignFreightPaidByYea
+        FreightFeeNotIncluded = ForeignFreightPaidByYea,
+        Collect = 4,
+        Not_Deal = 5
     }
 }

@@ -9,5 +9,10 @@ namespace Mellatec.Api.Response.Express
     public class BatchExpressPayResponse : MellatecResponse
     {
         public string ErrMsg { get; set; }
+
+        public bool IsError
+        {
+            get { return !string.IsNullOrEmpty(ErrCode); }
+        }
     }
 }

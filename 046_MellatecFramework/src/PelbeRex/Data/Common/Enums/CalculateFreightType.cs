@@ -5,6 +5,7 @@ namespace PelbeRex.Data.Common.Enums
     /// 1 is the standard freight, charged by the box's own weight and volume (025 compares 1 as 按体积计费); 2 a transfer
     /// box (027's SignForBox_del names 2 转运包裹); the abroad-to-abroad kinds, by the company's land mode and by box, are
     /// the 10, 20 and 30 that the parcel box price workers select beside 2.
+    /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) is a plain chosen value.
     /// </summary>
     public enum CalculateFreightType : byte
     {
@@ -12,6 +13,7 @@ namespace PelbeRex.Data.Common.Enums
         Transfer = 2,
         Abroad2ABroad = 10,
         Abroad2ABroadByCompanyLandMode = 20,
-        Abroad2ABroadByCompanyLandModeAndByBox = 30
+        Abroad2ABroadByCompanyLandModeAndByBox = 30,
+        Volume_Quantity = 40
     }
 }
