@@ -1051,5 +1051,69 @@ namespace Erp.Tests
             Assert.Equal(new[] { "2026-03-02 17:05:00 2", "2026-03-01 09:30:00 1" },
                 traces.Select(t => (string)t["OperationDate"] + " " + (string)t["OperationTime"] + " " + (string)t["TraceMessage"]).ToArray());
         }
+
+        [Fact]
+        public void A_PSI_stock_out_posted_to_DealPOSMessage_becomes_one_transport_package_whose_number_waits_on_the_PSI_queue()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customerId = SignIn(key);
+            string customerCode;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var customer = db.Customers.Single(c => c.CustomerId == customerId);
+                customer.FrontWebsiteId = db.FrontWebsites.Single(w => w.AppKey == appKey).WebsiteId;
+                customerCode = customer.CustomerCode;
+                var region = SqlServerFixture.New<Mellatec.Data.SqlClient.Region>(o => o.RegionName = "Central");
+                var province = SqlServerFixture.New<Mellatec.Data.SqlClient.Province>(o => { o.Region = region; o.ProvinceName = "Phnom Penh"; });
+                var city = SqlServerFixture.New<Mellatec.Data.SqlClient.City>(o => { o.Province = province; o.CityName = "Phnom Penh"; });
+                var district = SqlServerFixture.New<Mellatec.Data.SqlClient.District>(o => { o.City = city; o.DistrictName = "Daun Penh"; });
+                db.CustomerReceiveAddresses.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerReceiveAddress>(o => { o.CustomerId = customerId; o.District = district; o.ReceiverName = "tp"; o.Address = "street 1"; }));
+                if (!db.TransnationalFreightTypes.Any(o => o.ID == 1))
+                {
+                    db.TransnationalFreightTypes.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransnationalFreightType>(o => { o.ID = 1; o.Code = "LT"; o.CnName = "LT"; }));
+                }
+                db.SaveChanges();
+            }
+            // The PSI system's queue, bound to the ERP's exchange with the business key as its consumer binds it.
+            var factory = new RabbitMQ.Client.ConnectionFactory { Uri = new Uri(System.Configuration.ConfigurationManager.AppSettings["RabbitMQ"]) };
+            using (var connection = factory.CreateConnection())
+            using (var channel = connection.CreateModel())
+            {
+                string queue = channel.QueueDeclare("", false, true, true, null).QueueName;
+                channel.ExchangeDeclare(Mellatec.Api.RabbitMqExchangeAndKeyConst.ERPAndPSIMessageConstant.ERPAndPSIExchange, "direct", false, false, null);
+                channel.QueueBind(queue, Mellatec.Api.RabbitMqExchangeAndKeyConst.ERPAndPSIMessageConstant.ERPAndPSIExchange,
+                    Mellatec.Api.RabbitMqExchangeAndKeyConst.ERPAndPSIMessageConstant.PushBusinessKey, null);
+                var stockOut = Guid.NewGuid();
+                string model = new JObject { ["StockOutDetailUniqueId"] = stockOut, ["TransferNO"] = "TR-026", ["TransportType"] = 1, ["CreatedByName"] = "psi",
+                    ["ProductsInfo"] = new JArray(new JObject { ["ProductName"] = "lamp", ["ProductSKU"] = "L1", ["Quantity"] = 3, ["ProductUnit"] = "pc", ["Length"] = 50, ["Width"] = 40, ["Height"] = 30, ["Weight"] = 1500 },
+                        new JObject { ["ProductName"] = "cable", ["ProductSKU"] = "C1", ["Quantity"] = 2, ["ProductUnit"] = "pc", ["Length"] = 10, ["Width"] = 10, ["Height"] = 5, ["Weight"] = 200 }) }.ToString();
+                Func<JObject> post = () => JObject.Parse(client.PostAsync("api/DealPOSMessage", new StringContent(new JObject { ["App_Key"] = appKey, ["CustomerCode"] = customerCode, ["ModelString"] = model,
+                    ["Sign"] = Sign(("App_Key", appKey), ("CustomerCode", customerCode), ("ModelString", model)) }.ToString(), Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result);
+
+                var answer = post();
+                var again = post();
+
+                Assert.Equal(200, (int)answer["Status"]);
+                Assert.Equal("Success", (string)answer["Message"]);
+                Assert.NotEqual("Success", (string)again["Message"]);
+                string expressNo;
+                using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+                {
+                    var record = db.PSIMessageRecords.Single(r => r.StockOutDetailUniqueId == stockOut);
+                    Assert.Equal(1, record.ConsumeStatus);
+                    var package = db.TransportPackages.Single(p => p.UniqueId == record.TransportPackageUniqueId);
+                    Assert.Equal(customerId, package.CustomerId);
+                    Assert.Equal(5, package.Quantity);
+                    Assert.Equal(new[] { "cable", "lamp" }, db.TransportPackageItems.Where(i => i.PackageId == package.UniqueId).Select(i => i.GoodName).OrderBy(n => n).ToArray());
+                    expressNo = package.ExpressNo;
+                }
+                var message = channel.BasicGet(queue, true);
+                Assert.NotNull(message);
+                var eto = JObject.Parse(Encoding.UTF8.GetString(message.Body.ToArray()));
+                Assert.Equal(stockOut, (Guid)eto["StatusNodeValue"]["StockOutDetailUniqueId"]);
+                Assert.Equal(expressNo, (string)eto["StatusNodeValue"]["ValueString"]);
+                Assert.Null(channel.BasicGet(queue, true));
+            }
+        }
     }
 }
