@@ -347,7 +347,7 @@ namespace PelbeRex.Wms.Services
                                                             tranBox.BoxSerialNo, (byte)9,
                                                             tranBox.CN2THFreightAmount, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
-                                                            orderNo: tranBox.OrderNo);
+                                                            order_no: tranBox.OrderNo);
                                                 }
                                                 else
                                                 {
@@ -382,7 +382,7 @@ namespace PelbeRex.Wms.Services
                                                             tranBox.BoxSerialNo, (byte)12,
                                                             tranBox.TH2THFreightAmount, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
-                                                            orderNo: tranBox.OrderNo);
+                                                            order_no: tranBox.OrderNo);
                                                 }
                                                 else
                                                 {
@@ -412,7 +412,7 @@ namespace PelbeRex.Wms.Services
                                                         financeAmountsServices.CreateBoxFreightItemDetail(erp,
                                                             tranBox.BoxSerialNo, (byte)16, payGoodAmount, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
-                                                            orderNo: tranBox.OrderNo);
+                                                            order_no: tranBox.OrderNo);
                                                 }
                                                 else
                                                 {
@@ -442,7 +442,7 @@ namespace PelbeRex.Wms.Services
                                                         financeAmountsServices.CreateBoxFreightItemDetail(erp,
                                                             tranBox.BoxSerialNo, (byte)2, freight, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
-                                                            orderNo: tranBox.OrderNo);
+                                                            order_no: tranBox.OrderNo);
                                                 }
                                                 else
                                                 {
@@ -473,7 +473,7 @@ namespace PelbeRex.Wms.Services
                                                         financeAmountsServices.CreateBoxFreightItemDetail(erp,
                                                             tranBox.BoxSerialNo, (byte)1, paygoodMent, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
-                                                            orderNo: tranBox.OrderNo);
+                                                            order_no: tranBox.OrderNo);
                                                 }
                                                 else
                                                 {
@@ -503,7 +503,7 @@ namespace PelbeRex.Wms.Services
                                                         financeAmountsServices.CreateBoxFreightItemDetail(erp,
                                                             tranBox.BoxSerialNo, (byte)30, cnForklift, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
-                                                            orderNo: tranBox.OrderNo);
+                                                            order_no: tranBox.OrderNo);
                                                 }
                                                 else
                                                 {
@@ -533,7 +533,7 @@ namespace PelbeRex.Wms.Services
                                                         financeAmountsServices.CreateBoxFreightItemDetail(erp,
                                                             tranBox.BoxSerialNo, (byte)31, khForklift, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
-                                                            orderNo: tranBox.OrderNo);
+                                                            order_no: tranBox.OrderNo);
                                                 }
                                                 else
                                                 {

@@ -1029,8 +1029,7 @@ namespace PelbeRex.Wms.Services
 
         /// <summary>
         /// For a node that hands the goods to the customer (30 signed, 35 and 40 delivered), marks the delivery order of the
-        /// same number finished (status 20, the state in which 025's DeliveryExpressManage lets its boxes go into another
-        /// delivery order) and answers the purchase items in its boxes, for the order status sync; other nodes, or a number
+        /// same number delivered and answers the purchase items in its boxes, for the order status sync; other nodes, or a number
         /// that no delivery order holds, change nothing and answer none. Nothing is saved here.
         /// </summary>
         private static List<PurchaseItem> UpdateDeliveryExpressOrderStatus(ErpEntities db, byte statusNodeType, string orderNo, DateTime dataTime, string userName)
@@ -1045,7 +1044,7 @@ namespace PelbeRex.Wms.Services
             {
                 return purchaseItems;
             }
-            delivery.StatuId = 20;
+            delivery.StatuId = (byte)TransnationalExpressOrderStatu.已送达;
             delivery.ModifiedOn = dataTime;
             delivery.ModifiedByName = userName;
             var boxIds = db.TransnationalExpressOrderItems.Where(p => p.TransnationalId == delivery.TransnationalId).Select(p => (long?)p.BoxId).ToList();

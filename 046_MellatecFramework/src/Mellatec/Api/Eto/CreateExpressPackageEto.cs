@@ -36,5 +36,7 @@ namespace Mellatec.Api.Eto
         public List<OrderItemEto> OrderItems { get; set; }
 
         public List<OrderFeeEto> OrderFeeEtoList { get; set; }
+
+        public TransferEto TransferInput { get; set; }
     }
 }

@@ -1,0 +1,10 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// A customer address's type (CustomerReceiveAddress.AddressTypeId), the member 029's BoxDistributionManage looks up. No code tells the number: 仓库派件地址 (the warehouse's delivery address) 2 is a plain chosen value.
+    /// </summary>
+    public enum CusReceiveAddressType : short
+    {
+        仓库派件地址 = 2
+    }
+}

@@ -1,0 +1,10 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// An express transfer's finance status (TransferEto.FinanceStatusId), the member 029's BoxDistributionManage sets. No code tells the number: 用合并运费支付 (paid with the merged freight) 1 is a plain chosen value.
+    /// </summary>
+    public enum ExpFinanceStatus : byte
+    {
+        用合并运费支付 = 1
+    }
+}

@@ -1,0 +1,10 @@
+namespace Mellatec.Api.Enums
+{
+    /// <summary>
+    /// An express payment record's status (ExpressPaymentRecord.StatuId): 已支付 (paid) 1, as 029's DealERPMessageHelper writes a paid record's StatuId.
+    /// </summary>
+    public enum ExpressPaymentRecordStatu : byte
+    {
+        已支付 = 1
+    }
+}
