@@ -5677,7 +5677,7 @@ CREATE TABLE [dbo].[EndParcelDetails] (
 [LogisStatus] int NOT NULL,
 [LogisticsOrderCode] nvarchar(max) NULL,
 [ModifiedById] bigint NOT NULL,
-[ModifiedByName] nvarchar(max) NOT NULL,
+[ModifiedByName] nvarchar(max) NULL,
 [ModifiedOn] datetime NOT NULL,
 [ParcelId] int NULL,
 [ParentOrder] nvarchar(max) NULL,

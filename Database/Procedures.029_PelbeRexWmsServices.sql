@@ -326,3 +326,25 @@ BEGIN
     ORDER BY t.CreatedOn, t.StockInOrderId
 END
 GO
+
+-- PopParcelService.PddOutNotice: a stock-out order's boxes (table 0: one row a box, its number, weight and size, the size in
+-- whole centimetres as the notice parses it) and the parcels in them (table 1: the box and the parcel's express number), through
+-- the stock-in orders the order took.
+CREATE PROCEDURE [dbo].[GetStockOutOrderInfoData]
+    @UniqueId uniqueidentifier
+AS
+BEGIN
+    SELECT DISTINCT b.BoxId AS boxid, b.BoxSerialNo AS boxserialno, b.BoxWeight AS boxweight,
+        CAST(b.BoxLength AS int) AS boxlength, CAST(b.BoxWidth AS int) AS boxwidth, CAST(b.BoxHeight AS int) AS boxheight
+    FROM dbo.StockOutOrders o
+    JOIN logistics.StockInOrders i ON i.StockOutOrderId = o.StockOutOrderId
+    JOIN logistics.StockOutBoxes b ON b.BoxId = i.BoxId
+    WHERE o.UniqueId = @UniqueId;
+
+    SELECT i.BoxId AS boxid, e.ExpressNo AS expressno
+    FROM dbo.StockOutOrders o
+    JOIN logistics.StockInOrders i ON i.StockOutOrderId = o.StockOutOrderId AND i.BoxId IS NOT NULL
+    JOIN trade.ExpressOrders e ON e.ExpressOrderId = i.ExpressOrderId
+    WHERE o.UniqueId = @UniqueId;
+END
+GO
