@@ -2,13 +2,18 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// Where a business express was made (BusinessExpress.SourceId): Internal, a domestic express made
-    /// inside the company's own system, the kind 027's transfer loading accepts by its number. No code
-    /// gives its id: 1 here.
-    /// 小程序 2 (the mini program, 029's BoxDistributionManage) is a plain chosen value.
+    /// inside the company's own system (by a customer: Customer), the kind 027's transfer loading accepts by its number;
+    /// 4 the flash delivery, as 029's ExpressService tests. The others' ids no code gives: plain chosen values (小程序, the mini
+    /// program, 029's BoxDistributionManage).
     /// </summary>
     public enum ExpressSource : short
     {
         Internal = 1,
-        小程序 = 2
+        Customer = Internal,
+        City = 2,
+        App2 = 3,
+        快递闪送 = 4,
+        集运入库 = 5,
+        小程序 = 6
     }
 }

@@ -1,19 +1,50 @@
 namespace Mellatec.Api.Enums
 {
     /// <summary>
-    /// A business express's status (BusinessExpress.ExpressStatuId), the members its callers use. Canceled 0 and Pending 1
-    /// (made) are as 025's ExpressManage tests them; no code tells the others: plain chosen values, clear of the numbers
-    /// 029's ExpressService writes (3, 5, 15, 18, 20, 30).
+    /// A business express's status (BusinessExpress.ExpressStatuId, ExpressOperationTrace.ExpressStatuId), one scale under the
+    /// names its callers use. 0 cancelled and 1 made (awaiting pickup) as 025's ExpressManage tests them, 3 awaiting payment and
+    /// 5 received as 029's ExpressService writes them, 20 complete (ExpressManage's confirmation); the Chinese names are the ones
+    /// ExpresseCodManage's report translates. No code tells the others: plain chosen values (029's message members among them,
+    /// clear of the numbers ExpressService writes: 3, 5, 15, 18, 20, 30).
     /// </summary>
     public enum ExpressStatus : byte
     {
         Canceled = 0,
         Pending = 1,
         NotReceived = 2,
+        待支付 = 3,
+        待报价 = 4,
+        已收件 = 5,
         PackageDelivery = 6,
         ClientPayed = 7,
         ReceivedCash = 8,
         Delivered = 9,
-        HasSign = 11
+        转仓中 = 10,
+        HasSign = 11,
+        发往分拨点 = 12,
+        到达分拨点 = 13,
+        发往提货点 = 14,
+        到达提货点 = 16,
+        到达放货点 = 17,
+        客户已取货 = 19,
+        已完成 = 20,
+        客户拒收 = 21,
+        退回货物 = 22,
+        异常 = 23,
+        异常待派送 = 24,
+        待派送 = 25,
+        已取消 = Canceled,
+        待揽件 = Pending,
+        配送中 = PackageDelivery,
+        Created = Pending,
+        Create = Pending,
+        WaitReceiveOrder = Pending,
+        Collectioning = Pending,
+        WaitPay = 待支付,
+        Signed = 已收件,
+        WaitDispatch = 待派送,
+        Abnormal = 异常,
+        Abnormal_WaitDispatch = 异常待派送,
+        Complete = 已完成
     }
 }
