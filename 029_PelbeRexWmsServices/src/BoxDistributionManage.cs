@@ -1,7 +1,6 @@
 using PelbeRex.Wms.Core;
 using PelbeRex.Wms.Core.Domain;
 using Loda.Framework.Rabbit;
-using Loda.NetOceanSDKLib;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -14,7 +13,6 @@ using Mellatec;
 using Mellatec.Api;
 using Mellatec.Api.Enums;
 using Mellatec.Api.Eto;
-using Mellatec.Api.Utilities;
 using Mellatec.Basic.Contracts;
 using Mellatec.Cache;
 using Mellatec.Cache.Service;
@@ -24,7 +22,6 @@ using Mellatec.Finance.Contracts;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace;
 using Mellatec.Utilities.Helpers;
-using Mellatec.Utilities.Web;
 
 namespace PelbeRex.Wms.Services
 {
@@ -350,7 +347,7 @@ namespace PelbeRex.Wms.Services
                                                             tranBox.BoxSerialNo, (byte)9,
                                                             tranBox.CN2THFreightAmount, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
-                                                            orderNo: tranBox.OrderNo);
+                                                            order_no: tranBox.OrderNo);
                                                 }
                                                 else
                                                 {
@@ -385,7 +382,7 @@ namespace PelbeRex.Wms.Services
                                                             tranBox.BoxSerialNo, (byte)12,
                                                             tranBox.TH2THFreightAmount, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
-                                                            orderNo: tranBox.OrderNo);
+                                                            order_no: tranBox.OrderNo);
                                                 }
                                                 else
                                                 {
@@ -415,7 +412,7 @@ namespace PelbeRex.Wms.Services
                                                         financeAmountsServices.CreateBoxFreightItemDetail(erp,
                                                             tranBox.BoxSerialNo, (byte)16, payGoodAmount, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
-                                                            orderNo: tranBox.OrderNo);
+                                                            order_no: tranBox.OrderNo);
                                                 }
                                                 else
                                                 {
@@ -445,7 +442,7 @@ namespace PelbeRex.Wms.Services
                                                         financeAmountsServices.CreateBoxFreightItemDetail(erp,
                                                             tranBox.BoxSerialNo, (byte)2, freight, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
-                                                            orderNo: tranBox.OrderNo);
+                                                            order_no: tranBox.OrderNo);
                                                 }
                                                 else
                                                 {
@@ -476,7 +473,7 @@ namespace PelbeRex.Wms.Services
                                                         financeAmountsServices.CreateBoxFreightItemDetail(erp,
                                                             tranBox.BoxSerialNo, (byte)1, paygoodMent, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
-                                                            orderNo: tranBox.OrderNo);
+                                                            order_no: tranBox.OrderNo);
                                                 }
                                                 else
                                                 {
@@ -506,7 +503,7 @@ namespace PelbeRex.Wms.Services
                                                         financeAmountsServices.CreateBoxFreightItemDetail(erp,
                                                             tranBox.BoxSerialNo, (byte)30, cnForklift, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
-                                                            orderNo: tranBox.OrderNo);
+                                                            order_no: tranBox.OrderNo);
                                                 }
                                                 else
                                                 {
@@ -536,7 +533,7 @@ namespace PelbeRex.Wms.Services
                                                         financeAmountsServices.CreateBoxFreightItemDetail(erp,
                                                             tranBox.BoxSerialNo, (byte)31, khForklift, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
-                                                            orderNo: tranBox.OrderNo);
+                                                            order_no: tranBox.OrderNo);
                                                 }
                                                 else
                                                 {
