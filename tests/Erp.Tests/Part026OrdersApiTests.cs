@@ -1115,5 +1115,44 @@ namespace Erp.Tests
                 Assert.Null(channel.BasicGet(queue, true));
             }
         }
+
+        [Fact]
+        public void A_flash_delivery_sign_posted_to_DealFlashDeliveryMessage_signs_the_express_and_delivers_its_order_and_an_unknown_express_is_refused()
+        {
+            // The services the message helper resolves, as the program's start registers them.
+            PelbeRex.Wms.Services.Register.ServiceRegister.Do();
+            PelbeRex.Finance.Services.Register.ServiceRegister.Do();
+            RegisterOrderServices();
+            string expressNo = "FD" + Guid.NewGuid().ToString("N").Substring(0, 10), orderNo = "DO" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                // Source 4: the flash-delivery expresses the message helper looks up by number.
+                db.BusinessExpresses.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.BusinessExpress>(e => { e.ExpressNo = expressNo; e.SourceId = 4; e.OrderNo = orderNo; e.ExpressStatuId = (byte)Mellatec.Api.Enums.ExpressStatus.Pending; }));
+                db.TransnationalExpressOrders.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransnationalExpressOrder>(o => { o.OrderNo = orderNo; o.StatuId = (byte)Mellatec.Api.Enums.TransnationalExpressOrderStatu.待配送; }));
+                db.SaveChanges();
+            }
+            Func<string, JObject> post = number =>
+            {
+                string model = new JObject { ["FlashDeliveryNO"] = number, ["StatusNodeType"] = 30, ["StatusNodeValue"] = new JObject { ["DeliverName"] = "rider" }, ["CreatedOn"] = new DateTime(2026, 3, 4, 10, 0, 0) }.ToString();
+                return JObject.Parse(client.PostAsync("api/DealFlashDeliveryMessage", new StringContent(new JObject { ["App_Key"] = appKey, ["ModelString"] = model,
+                    ["Sign"] = Sign(("App_Key", appKey), ("ModelString", model)) }.ToString(), Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result);
+            };
+
+            var answer = post(expressNo);
+            var unknown = post("FD-NONE");
+
+            Assert.Equal("200 Success", (int)answer["Status"] + " " + (string)answer["Message"]);
+            Assert.Equal(403, (int)unknown["Status"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var express = db.BusinessExpresses.Single(e => e.ExpressNo == expressNo);
+                Assert.Equal((byte)Mellatec.Api.Enums.ExpressStatus.HasSign, express.ExpressStatuId);
+                var trace = db.ExpressOperationTraces.Single(t => t.ExpressId == express.ExpressId);
+                Assert.Equal("rider " + (byte)Mellatec.Api.Enums.ExpressOperationStatus.HasSign, trace.OperationName + " " + trace.ExpressStatuId);
+                Assert.Contains(expressNo, trace.MessageEtoJsonString);
+                var order = db.TransnationalExpressOrders.Single(o => o.OrderNo == orderNo);
+                Assert.Equal("rider " + (byte)Mellatec.Api.Enums.TransnationalExpressOrderStatu.已送达, order.ModifiedByName + " " + order.StatuId);
+            }
+        }
     }
 }
