@@ -2997,7 +2997,7 @@ CREATE TABLE [dbo].[CustomerReceiveAddresses] (
 [Address] nvarchar(max) NOT NULL,
 [AddressLabel] nvarchar(max) NULL,
 [AddressTypeId] tinyint NOT NULL,
-[CityName] nvarchar(max) NOT NULL,
+[CityName] nvarchar(max) NULL,
 [CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,
@@ -3006,7 +3006,7 @@ CREATE TABLE [dbo].[CustomerReceiveAddresses] (
 [CustomerName] nvarchar(max) NOT NULL,
 [DeletionStateCode] tinyint NOT NULL,
 [DistrictId] bigint NOT NULL,
-[DistrictName] nvarchar(max) NOT NULL,
+[DistrictName] nvarchar(max) NULL,
 [FullAddress] nvarchar(max) NULL,
 [IsDefaultAddress] bit NULL,
 [IsVerify] bit NOT NULL,
@@ -3106,7 +3106,7 @@ CREATE TABLE [dbo].[JointLogins] (
 [ModifiedByName] nvarchar(max) NOT NULL,
 [DeletionStateCode] tinyint NOT NULL,
 [FrontWebsiteId] int NOT NULL,
-[UnionID] nvarchar(max) NOT NULL,
+[UnionID] nvarchar(max) NULL,
 CONSTRAINT [PK_JointLogins] PRIMARY KEY ([UniqueId])
 )
 GO
@@ -3830,6 +3830,7 @@ CREATE TABLE [DIC].[Base_Dictionary] (
 [THName] nvarchar(max) NULL,
 [Type] int NULL,
 [Value] int NOT NULL,
+[Remark] nvarchar(max) NULL,
 CONSTRAINT [PK_Base_Dictionary] PRIMARY KEY ([ID])
 )
 GO
@@ -4934,7 +4935,7 @@ CREATE TABLE [dbo].[AbroadTransferLoadCarRecords] (
 [DeliveryByName] nvarchar(max) NULL,
 [DeliveryOn] datetime NULL,
 [ModifiedById] bigint NOT NULL,
-[ModifiedByName] nvarchar(max) NOT NULL,
+[ModifiedByName] nvarchar(max) NULL,
 [ModifiedOn] datetime NOT NULL,
 [PayFreightByName] nvarchar(max) NULL,
 [PayFreightOn] datetime NULL,
@@ -5250,15 +5251,15 @@ CONSTRAINT [PK_Customer2CS] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [dbo].[Customer2DistributionServices] (
-[ID] tinyint NOT NULL,
+[ID] tinyint IDENTITY(1,1) NOT NULL,
 [AddressId] bigint NULL,
 [CustomerId] bigint NOT NULL,
 [DeliveryServiceTypeId] tinyint NULL,
 [IsAutoDeduction] bit NULL,
 [IsAutoDelivery] bit NULL,
 [IsNormal] bit NOT NULL,
-[ModifiedByName] nvarchar(max) NOT NULL,
-[ModifiedOn] datetime NOT NULL,
+[ModifiedByName] nvarchar(max) NULL,
+[ModifiedOn] datetime NULL,
 [ReceiverAddress] nvarchar(max) NULL,
 [ReceiverCity] nvarchar(max) NULL,
 [ReceiverDistrict] nvarchar(max) NULL,
@@ -5475,7 +5476,7 @@ CONSTRAINT [PK_CustomerMemberDayOrders] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[CustomerMobileDevices] (
-[ID] tinyint NOT NULL,
+[ID] tinyint IDENTITY(1,1) NOT NULL,
 [AppId] nvarchar(max) NULL,
 [ChannelId] bigint NULL,
 [CustomerId] bigint NULL,
@@ -5677,10 +5678,11 @@ CREATE TABLE [dbo].[EndParcelDetails] (
 [LogisStatus] int NOT NULL,
 [LogisticsOrderCode] nvarchar(max) NULL,
 [ModifiedById] bigint NOT NULL,
-[ModifiedByName] nvarchar(max) NOT NULL,
+[ModifiedByName] nvarchar(max) NULL,
 [ModifiedOn] datetime NOT NULL,
 [ParcelId] int NULL,
 [ParentOrder] nvarchar(max) NULL,
+[ParcelType] tinyint NULL,
 [Price] decimal(18,4) NULL,
 [PriceCurrency] nvarchar(max) NULL,
 [PriceUnit] nvarchar(max) NULL,
@@ -5728,7 +5730,7 @@ CREATE TABLE [dbo].[EndParcels] (
 [CreatedByName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,
 [ModifiedById] bigint NULL,
-[ModifiedByName] nvarchar(max) NOT NULL,
+[ModifiedByName] nvarchar(max) NULL,
 [ModifiedOn] datetime NULL,
 [ParcelQuantity] bigint NULL,
 [ParcelStatus] int NOT NULL,
@@ -5813,6 +5815,7 @@ CONSTRAINT [PK_ExpressNoTraces] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [dbo].[ExpressOperationTraces] (
+[MessageEtoJsonString] nvarchar(max) NULL,
 [UniqueId] uniqueidentifier NOT NULL,
 [ExpressId] uniqueidentifier NOT NULL,
 [ExpressStatuId] tinyint NOT NULL,
@@ -6212,6 +6215,8 @@ CONSTRAINT [PK_PSIMessageDetails] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[PSIMessageRecords] (
+[ModifiedOn] datetime NULL,
+[UnSuccessReason] nvarchar(max) NULL,
 [UniqueId] uniqueidentifier NOT NULL,
 [ConsumeStatus] int NOT NULL,
 [CreatedOn] datetime NOT NULL,
@@ -6644,7 +6649,7 @@ CONSTRAINT [PK_StockOutCarRecords2Lock] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [dbo].[StockOutCarRecordsMapNodes] (
-[ID] tinyint NOT NULL,
+[ID] int IDENTITY(1,1) NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,
 [IsDelete] int NOT NULL,
@@ -6796,6 +6801,11 @@ CONSTRAINT [PK_TemplatePushChannels] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [dbo].[TemuImportRecords] (
+[BoxWeight] decimal(18,4) NOT NULL,
+[ProductName] nvarchar(200) NULL,
+[BoxNum] int NOT NULL,
+[CollectionWeight] decimal(18,4) NOT NULL,
+[BoxSerialNo] nvarchar(100) NULL,
 [UniqueId] uniqueidentifier NOT NULL,
 [CollectionNo] nvarchar(max) NULL,
 [ConsumeStatus] bit NOT NULL,
@@ -6945,7 +6955,7 @@ CREATE TABLE [dbo].[TransportPackage2VVipSubUsers] (
 [DefalutOutDay] int NOT NULL,
 [ModifiedByName] nvarchar(max) NOT NULL,
 [ModifiedOn] datetime NULL,
-[PackageId] bigint NOT NULL,
+[PackageId] uniqueidentifier NOT NULL,
 [VVipCustomerId] bigint NOT NULL,
 [VVipUserId] int NOT NULL,
 CONSTRAINT [PK_TransportPackage2VVipSubUsers] PRIMARY KEY ([UniqueId])
@@ -8578,6 +8588,7 @@ CREATE TABLE [dbo].[E3Categories] (
 [E3CataCode] nvarchar(max) NULL,
 [E3CataEnName] nvarchar(max) NULL,
 [E3CataThName] nvarchar(max) NULL,
+[UniqueId] uniqueidentifier NOT NULL DEFAULT (NEWID()),
 CONSTRAINT [PK_E3Categories] PRIMARY KEY ([ID])
 )
 GO

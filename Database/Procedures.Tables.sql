@@ -19,6 +19,19 @@ CREATE TABLE [dbo].[VehicleCars] (
 CONSTRAINT [PK_VehicleCars] PRIMARY KEY ([Id])
 )
 GO
+-- A website's hot search words in its languages, and the words searched in their place when set (015
+-- HotKeyCacheManager.GetHotKeysForRedis's given SQL).
+CREATE TABLE [goods].[SearchHotKeys] (
+[Id] int IDENTITY(1,1) NOT NULL,
+[WebsiteId] int NOT NULL,
+[SearchKey] nvarchar(200) NOT NULL,
+[EnKey] nvarchar(200) NULL,
+[LocalKey] nvarchar(200) NULL,
+[SpecifySearchValue] nvarchar(200) NULL,
+[DeletionStateCode] tinyint NOT NULL DEFAULT 0,
+CONSTRAINT [PK_SearchHotKeys] PRIMARY KEY ([Id])
+)
+GO
 -- The fence points of a business city (015 BusinessCitiesManager: dbo.GetBusinessCities, its second result set).
 CREATE TABLE [dbo].[CityElectronicFences] (
 [Id] int IDENTITY(1,1) NOT NULL,
@@ -29,7 +42,8 @@ CREATE TABLE [dbo].[CityElectronicFences] (
 CONSTRAINT [PK_CityElectronicFences] PRIMARY KEY ([Id])
 )
 GO
--- Open-platform (Taobao/1688) accounts of a mall and the scopes each serves (044 TaobaoOpenAccountUtils: GetAliAccounts).
+-- Open-platform (Taobao/1688) accounts of a mall and the scopes each serves (044 TaobaoOpenAccountUtils: GetAliAccounts); an
+-- account of type 2 buys through Dorbetix, any other through TaoWorld (044 TaobaoPurchaseService).
 CREATE TABLE [dbo].[AliAccounts] (
 [AccountId] bigint NOT NULL,
 [MallId] int NOT NULL,
@@ -41,6 +55,7 @@ CREATE TABLE [dbo].[AliAccounts] (
 [RefreshToken] nvarchar(500) NULL,
 [MasterAccountId] bigint NULL,
 [IsActive] bit NOT NULL DEFAULT 1,
+[AccountTypeId] tinyint NOT NULL DEFAULT 0,
 CONSTRAINT [PK_AliAccounts] PRIMARY KEY ([AccountId])
 )
 GO
@@ -224,5 +239,19 @@ CREATE TABLE [dbo].[WarehouseElectronicFences] (
 [LatSize] float NOT NULL,
 [LngSize] float NOT NULL,
 CONSTRAINT [PK_WarehouseElectronicFences] PRIMARY KEY ([WarehouseId], [Sort])
+)
+GO
+-- The declaration of a cabinet (a car record's stock-out) with its totals (025 CabintCarInvoiceManage:
+-- dbo.CreateDeclarationByCabinetNumber writes it, dbo.UpdatePackageTraceDeclarationTime sets when it was declared).
+CREATE TABLE [dbo].[CabinetDeclarations] (
+[RecordId] uniqueidentifier NOT NULL,
+[CabinetNo] nvarchar(100) NULL,
+[AllAmount] decimal(18,4) NOT NULL,
+[AllNumber] int NOT NULL,
+[AllWeight] decimal(18,4) NOT NULL,
+[PickNo] nvarchar(100) NULL,
+[CreatedOn] datetime NOT NULL,
+[DeclaredOn] datetime NULL,
+CONSTRAINT [PK_CabinetDeclarations] PRIMARY KEY ([RecordId])
 )
 GO

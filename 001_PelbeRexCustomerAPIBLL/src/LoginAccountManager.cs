@@ -18,9 +18,10 @@ namespace PelbeRex.CustomerAPI.BLL
     public class LoginAccountManager
     {
         private const string AccountSql = @"SELECT M.AccountId, M.CustomerId, M.Username, M.Password, C.IsActive, M.LastLogin,
-    C.CustomerName, C.CustomerCode, C.UniqueId, C.Language, C.Country, C.DeletionStateCode, C.FrontWebsiteId, W.DefaultCurrencyCode AS WebsiteCurrencyCode
+    C.CustomerName, C.CustomerCode, C.UniqueId, C.Language, C.Country, C.DeletionStateCode,
+    M.WebsiteId, W.WebsiteName, W.UniqueId AS WebsiteUniqueId, W.DefaultCurrencyCode, W.CountryCode AS WebsiteCountryCode
 FROM [user].[MemberLoginAccounts] M JOIN [CRM].[Customers] C ON C.CustomerId = M.CustomerId
-LEFT JOIN [SSO].[FrontWebsites] W ON W.WebsiteId = C.FrontWebsiteId ";
+    LEFT JOIN [SSO].[FrontWebsites] W ON W.WebsiteId = M.WebsiteId ";
 
         /// <summary>
         /// Checks a customer's login name (user name, email or mobile without leading zeros) and
@@ -120,9 +121,14 @@ LEFT JOIN [SSO].[FrontWebsites] W ON W.WebsiteId = C.FrontWebsiteId ";
                     CustomerId = customerId,
                     CustomerCode = customerCode,
                     Name = customerName,
-                    // The customer's site, which the order and express managers read (its id and currency).
-                    FrontWebsiteId = Convert.ToInt32(row["FrontWebsiteId"]),
-                    Website = new Mellatec.Api.Domain.FrontWebsite { WebsiteId = Convert.ToInt32(row["FrontWebsiteId"]), DefaultCurrencyCode = row["WebsiteCurrencyCode"].ToString() }
+                    Website = new Mellatec.Api.Domain.FrontWebsite
+                    {
+                        WebsiteId = Convert.ToInt32(row["WebsiteId"]),
+                        WebsiteName = row["WebsiteName"] as string,
+                        UniqueId = row["WebsiteUniqueId"] as Guid? ?? Guid.Empty,
+                        DefaultCurrencyCode = row["DefaultCurrencyCode"] as string,
+                        Country = row["WebsiteCountryCode"] as string
+                    }
                 }
             });
         }

@@ -44,13 +44,14 @@ namespace Erp.Tests
             }
         }
 
-        /// <summary>A customer of the test's site (its native warehouse 1) signed in, paying in USD with the pay password "pay-1"; its id.</summary>
+        /// <summary>A customer of the test's site (its native warehouse 1) signed in there, paying in USD with the pay password "pay-1"; its id.</summary>
         long Customer(string session_key)
         {
             long id = SignIn(session_key);
             Scalar("UPDATE CRM.Customers SET FrontWebsiteId = (SELECT WebsiteId FROM SSO.FrontWebsites WHERE AppKey = @key), DefaultCurrencyCode = 'USD' WHERE CustomerId = @id",
                 new SqlParameter("@key", appKey), new SqlParameter("@id", id));
-            Scalar("UPDATE [user].MemberLoginAccounts SET Password = 'pay-1' WHERE CustomerId = @id", new SqlParameter("@id", id));
+            Scalar("UPDATE [user].MemberLoginAccounts SET Password = 'pay-1', WebsiteId = (SELECT WebsiteId FROM SSO.FrontWebsites WHERE AppKey = @key) WHERE CustomerId = @id",
+                new SqlParameter("@key", appKey), new SqlParameter("@id", id));
             return id;
         }
 
@@ -243,7 +244,7 @@ namespace Erp.Tests
 
             Assert.Equal("403", (string)quoted["ErrCode"]);
             Assert.Contains(orders[1].ToString(), (string)quoted["ErrMsg"]);
-            Assert.DoesNotContain(orders[0].ToString(), (string)quoted["ErrMsg"]);
+            Assert.False(((string)quoted["ErrMsg"]).Contains(orders[0].ToString()), (string)quoted["ErrMsg"]);
             using (var db = new Mellatec.Data.SqlClient.ErpEntities())
             {
                 Guid pricedId = orders[0], unpricedId = orders[1];
@@ -431,8 +432,79 @@ namespace Erp.Tests
             var inside = create("11.56");
             var outside = create("12.40");
 
-            Assert.True((int?)inside["PackageSourceId"] == 7, inside.ToString());
-            Assert.True((int?)outside["PackageSourceId"] == 6, outside.ToString());
+            Assert.True((int?)inside["PackageSourceId"] == 8, inside.ToString());
+            Assert.True((int?)outside["PackageSourceId"] == 7, outside.ToString());
+        }
+
+        /// <summary>A COD order of the customer (COD service open at a 2% fee) whose cash was collected (status 8); its id.</summary>
+        Guid CollectedCodOrder(string session_key, long customer_id, decimal cod)
+        {
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                if (!db.CustomerCodServices.Any(c => c.CustomerId == customer_id))
+                {
+                    db.CustomerCodServices.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerCodService>(c => { c.CustomerId = customer_id; c.ApplyStatu = 2; c.IsNormal = true; c.MinCodAmount = 1; c.MaxCodAmount = 1000; c.FeeRate = 2; }));
+                    db.SaveChanges();
+                }
+            }
+            Scalar("INSERT INTO dbo.BusinessExpressNos (ExpressNo, WarehouseId, IsUsed) VALUES (@no, 1, 0)", new SqlParameter("@no", "C" + Guid.NewGuid().ToString("N").Substring(0, 12)));
+            var created = Post("api/CreateExpressOrder", new CreateExpressOrderRequest
+            {
+                Language = "EN", PackageSourceId = 1, SourceId = 2, ExpressModeId = 1, PayTypeId = 1, ExpressTypeId = 1, FreightTypeId = 1, SendName = "Sender",
+                SendMobile = "010000001", ReceiverName = "Receiver", ReceiverMobile = "010000009", ReceiverAddress = "Street 2", CodAmount = cod, PackageCount = 1
+            }, session_key);
+            Assert.True(created["ExpressId"] != null, created.ToString());
+            var id = new Guid((string)created["ExpressId"]);
+            Scalar("UPDATE dbo.BusinessExpresses SET ExpressStatuId = 8 WHERE ExpressId = @id", new SqlParameter("@id", id));
+            return id;
+        }
+
+        [Fact]
+        public void Collected_COD_is_settled_into_the_customers_balance_once_and_shows_in_the_COD_totals()
+        {
+            string key = "excod" + Guid.NewGuid().ToString("N");
+            long customerId = Customer(key);
+            var expressId = CollectedCodOrder(key, customerId, 50.0m); // 50.0: the JSON writes a whole decimal with ".0", which the sign then reads
+
+            var generated = JObject.Parse(client.GetAsync("api/ExpresseCodSettlement").Result.Content.ReadAsStringAsync().Result);
+            // The settlement writes its work's user as the balance items' creator, as a worker sets it (no customer signs in here).
+            Mellatec.Server.Services.MellatecContext.Current.User = new Mellatec.Api.Domain.BackgroundUser { UserId = 0, NativeName = "SYS" };
+            var applied = JObject.Parse(client.GetAsync("api/AutoApplyCodSettlement").Result.Content.ReadAsStringAsync().Result);
+            client.GetAsync("api/ExpresseCodSettlement").Wait();
+            var totals = Get("api/ExpresseCod", key, ("StartTime", DateTime.Today.ToString("yyyy-MM-dd")), ("EndTime", DateTime.Today.ToString("yyyy-MM-dd")));
+
+            Assert.True(generated["ErrCode"].Type == JTokenType.Null, generated.ToString());
+            Assert.True(applied["ErrCode"].Type == JTokenType.Null, "applied: " + applied);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var settlement = db.Express2AgentSettlements.Single(s => s.ExpressId == expressId);
+                Assert.Equal(49m, settlement.SettAmount);
+                Assert.NotNull(settlement.SettmentOn);
+                Assert.Equal(49m, db.BalanceDetails.Where(b => b.CustomerId == customerId).Sum(b => b.Income));
+            }
+            Assert.True((int?)totals["SettledOrderCount"] == 1, totals.ToString());
+            Assert.Equal(50m, (decimal)totals["SettledCodAmount"]);
+            Assert.Equal(1m, (decimal)totals["SettledServiceFee"]);
+        }
+
+        [Fact]
+        public void The_COD_detail_requests_list_the_customers_own_newest_first()
+        {
+            string key = "excodrec" + Guid.NewGuid().ToString("N"), other = "excodoth" + Guid.NewGuid().ToString("N");
+            long customerId = Customer(key), otherId = Customer(other);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                foreach (var (customer, day) in new[] { (customerId, 3), (customerId, 1), (otherId, 2) })
+                {
+                    db.ExpressCodDetailRecords.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.ExpressCodDetailRecord>(r => { r.CustomerId = customer; r.CreateOn = DateTime.Today.AddDays(-day); r.StartTime = DateTime.Today.AddDays(-day); r.Filtering = "d" + day; }));
+                }
+                db.SaveChanges();
+            }
+
+            var page = Get("api/ExpresseCodRecord", key, ("PageIndex", "1"), ("PageSize", "10"));
+
+            Assert.True((int?)page["Total"] == 2, page.ToString());
+            Assert.Equal(new[] { "d1", "d3" }, page["List"].Select(r => (string)r["Filtering"]).ToArray());
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Mellatec.Api.Enums
     /// </summary>
     public enum SellerOrdersSourceEnums : byte
     {
-        SPEC = 6,
-        TAOBAO = 7
+        SPEC = 7,
+        TAOBAO = 8
     }
 }
