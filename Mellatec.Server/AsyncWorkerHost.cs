@@ -1,6 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Threading;
+using Mellatec.Api;
+using Mellatec.Api.Domain;
+using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 
 namespace Mellatec.Server
@@ -8,8 +11,8 @@ namespace Mellatec.Server
     /// <summary>
     /// Runs one IAsyncWorker on its own schedule: a timer ticks every IntevalSecondes seconds, and a tick
     /// whose time of day lies between FromTime and EndTime (a window whose FromTime is later than its
-    /// EndTime runs over midnight) starts Run on this host's BackgroundWorker, unless the last run is still
-    /// busy. The worker's progress messages and a run's exception go to the server-side log; the next
+    /// EndTime runs over midnight) starts Run on this host's BackgroundWorker, as the system user (MellatecContext),
+    /// unless the last run is still busy. The worker's progress messages and a run's exception go to the server-side log; the next
     /// tick runs the worker again.
     /// </summary>
     public class AsyncWorkerHost : IDisposable
@@ -21,7 +24,12 @@ namespace Mellatec.Server
         public AsyncWorkerHost(IAsyncWorker worker)
         {
             _worker = worker;
-            _bw.DoWork += (s, e) => _worker.Run((BackgroundWorker)s);
+            _bw.DoWork += (s, e) =>
+            {
+                // A worker's thread has no signed-in user: the services write the system user as creator and modifier.
+                MellatecContext.Current.User = new BackgroundUser { UserId = Constants.SystemUserId, Username = Constants.SystemUsername, NativeName = Constants.SystemUsername };
+                _worker.Run((BackgroundWorker)s);
+            };
             _bw.ProgressChanged += (s, e) => ServerSide.Instance.Info(_worker.Name + ": " + e.UserState);
             _bw.RunWorkerCompleted += (s, e) =>
             {

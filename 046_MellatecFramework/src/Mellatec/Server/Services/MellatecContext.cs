@@ -7,7 +7,8 @@ namespace Mellatec.Server.Services
     /// <summary>
     /// The context of the work under way: the staff user (User) whose id and name are written as
     /// creator and modifier. A request keeps its own context; elsewhere (a worker's thread) the
-    /// context belongs to the thread, and the worker sets User before it runs.
+    /// context belongs to the thread, and the worker server sets User, the system user
+    /// (Constants.SystemUserId, SystemUsername), before each run.
     /// </summary>
     public class MellatecContext
     {
