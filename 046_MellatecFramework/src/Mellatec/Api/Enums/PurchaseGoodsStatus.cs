@@ -2,13 +2,14 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// Where a purchase order or item stands (PurchaseGoodsStatuId, PurchaseItemGoodsStatuId),
-    /// stored as a tinyint. Only the members the built code names are here; their numbers are
-    /// this code's own (Ordered, paid and to be ordered, is PurchaseGoodsStatu.WaitingOD; 已签收,
-    /// signed for at the warehouse, comes after it).
+    /// stored as a tinyint. Only the members the built code names are here. Review is 10, the status
+    /// 021's SystemLODAToneSettlementOrder selects by number before FinanceServices settles orders in
+    /// Review; the others' numbers are this code's own (Ordered, paid and to be ordered, is
+    /// PurchaseGoodsStatu.WaitingOD; 已签收, signed for at the warehouse, comes after it).
     /// </summary>
     public enum PurchaseGoodsStatus : byte
     {
-        Review = 1,
+        Review = 10,
         Ordered = 2,
         已签收 = 3
     }
