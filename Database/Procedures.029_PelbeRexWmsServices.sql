@@ -18,15 +18,26 @@ BEGIN
 END
 GO
 
--- AutoCalculateTransportBoxPrice2023 (@TypeId 2), AutoCalculateTransportPackageBoxPrice2018 (@TypeId 1): the China-side
--- transport boxes (no target warehouse) whose freight the system has not yet priced (not audited). @TypeId is taken.
+-- AutoCalculateTransportBoxPrice2023 (@TypeId 2, the online-shopping boxes: CalculateFreightTypeId 1, an order's box),
+-- AutoCalculateTransportPackageBoxPrice2018 (@TypeId 1, the transport-package boxes: any other CalculateFreightTypeId): the
+-- China-side boxes (no target warehouse) whose freight the system has not yet priced (not audited, no customer freight,
+-- not paid). TranationalFreightTypeId: the box's, else its international row's (same serial number, a target warehouse);
+-- agentId: the customer's settlement agent (crm.Agents2SettlementCustomer), NULL for the workers' master agent;
+-- IsCompany 0, sepcAgentId and SepcRule NULL: no column here marks a company customer or a special rule.
 CREATE PROCEDURE [dbo].[GetWaitCalculateTransportBoxes_New]
     @TypeId int
 AS
 BEGIN
-    SELECT b.BoxSerialNo, b.CustomerCode, b.WarehouseId
+    SELECT b.BoxSerialNo, b.CustomerCode, b.WarehouseId,
+           COALESCE(b.TranationalFreightTypeId, (SELECT TOP 1 i.TranationalFreightTypeId FROM logistics.StockOutBoxes i
+                                                 WHERE i.BoxSerialNo = b.BoxSerialNo AND i.TargetWarehouseId IS NOT NULL AND i.DeletionStateCode = 0)) AS TranationalFreightTypeId,
+           a.AgentId AS agentId, 0 AS IsCompany, NULL AS sepcAgentId, NULL AS SepcRule
     FROM logistics.StockOutBoxes b
+    LEFT JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
+    LEFT JOIN crm.Agents2SettlementCustomer a ON a.CustomerId = c.CustomerId
     WHERE b.TargetWarehouseId IS NULL AND b.AuditedOn IS NULL AND b.DeletionStateCode = 0
+      AND b.ShouldIncomeCN2THFreightAmount IS NULL AND b.PayFreightOn IS NULL
+      AND ((@TypeId = 2 AND b.CalculateFreightTypeId = 1) OR (@TypeId = 1 AND b.CalculateFreightTypeId <> 1))
     ORDER BY b.CreatedOn
 END
 GO
@@ -324,5 +335,60 @@ BEGIN
     JOIN dbo.TransportPackages p ON p.ExpressNo = e.ExpressNo AND p.DeletionStateCode = 0
     WHERE p.CombinedShippingIdentifier IS NULL AND (t.VipCode IS NULL OR t.VipCode = '')
     ORDER BY t.CreatedOn, t.StockInOrderId
+END
+GO
+
+-- AutoCalculateTransportBoxPrice2018's second pass: the collect boxes whose settlement for their target warehouse
+-- (StockOutCollect2ReceiveRecords) is not priced yet and not paid: UniqueId.
+CREATE PROCEDURE [dbo].[GetWaitCalculateAgentStockOutCollectBoxByLoda]
+AS
+BEGIN
+    SELECT c.UniqueId
+    FROM dbo.StockOutCollectBoxes c
+    WHERE c.DeletionStateCode = 0 AND c.TargetWarehouseId IS NOT NULL
+      AND NOT EXISTS (SELECT 1 FROM dbo.StockOutCollect2ReceiveRecords s
+                      WHERE s.CollectUniqueId = c.UniqueId AND s.TargetWarehouseId = c.TargetWarehouseId
+                        AND (s.SettlementCost IS NOT NULL OR s.PayFreightOn IS NOT NULL))
+    ORDER BY c.CreatedOn
+END
+GO
+
+-- AutoCalculateKongYunBoxPrice: the air-freight boxes (TranationalFreightTypeId 3, 4, 5, the types it prices) with a target
+-- warehouse whose freight is not priced and not paid: BoxSerialNo, TranationalFreightTypeId, the customer's settlement
+-- agent's contract rule (ComRuleId, Agent2FreightRules type 1) and default customer rule (cusRuleId, type 2), and IsCompany
+-- 0 (no column here marks a company customer).
+CREATE PROCEDURE [dbo].[GetWaitCalculateTransportBoxByKongYun]
+AS
+BEGIN
+    SELECT b.BoxSerialNo, b.TranationalFreightTypeId,
+           (SELECT TOP 1 r.UniqueId FROM dbo.Agent2FreightRules r WHERE r.AgentId = a.AgentId AND r.RuleTypeId = 1 AND r.DeletionStateCode = 0) AS ComRuleId,
+           (SELECT TOP 1 r.UniqueId FROM dbo.Agent2FreightRules r WHERE r.AgentId = a.AgentId AND r.RuleTypeId = 2 AND r.IsDefault = 1 AND r.DeletionStateCode = 0) AS cusRuleId,
+           0 AS IsCompany
+    FROM logistics.StockOutBoxes b
+    LEFT JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
+    LEFT JOIN crm.Agents2SettlementCustomer a ON a.CustomerId = c.CustomerId
+    WHERE b.TargetWarehouseId IS NOT NULL AND b.DeletionStateCode = 0 AND b.TranationalFreightTypeId IN (3, 4, 5)
+      AND b.ShouldIncomeCN2THFreightAmount IS NULL AND b.PayFreightOn IS NULL
+    ORDER BY b.CreatedOn
+END
+GO
+
+-- AutoCalculateTransportBoxByWebsite: the China-side boxes (no target warehouse) of the customers of site @WebsiteId
+-- (CRM.Customers.FrontWebsiteId) whose freight is not priced and not paid: BoxSerialNo, TranationalFreightTypeId (the box's,
+-- else its international row's), agentId (the customer's settlement agent) and IsCompany 0 (no column here marks one).
+CREATE PROCEDURE [dbo].[GetWaitCalculateTransportBoxesByWebsite]
+    @WebsiteId int
+AS
+BEGIN
+    SELECT b.BoxSerialNo,
+           COALESCE(b.TranationalFreightTypeId, (SELECT TOP 1 i.TranationalFreightTypeId FROM logistics.StockOutBoxes i
+                                                 WHERE i.BoxSerialNo = b.BoxSerialNo AND i.TargetWarehouseId IS NOT NULL AND i.DeletionStateCode = 0)) AS TranationalFreightTypeId,
+           a.AgentId AS agentId, 0 AS IsCompany
+    FROM logistics.StockOutBoxes b
+    JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
+    LEFT JOIN crm.Agents2SettlementCustomer a ON a.CustomerId = c.CustomerId
+    WHERE b.TargetWarehouseId IS NULL AND b.DeletionStateCode = 0 AND c.FrontWebsiteId = @WebsiteId
+      AND b.ShouldIncomeCN2THFreightAmount IS NULL AND b.PayFreightOn IS NULL
+    ORDER BY b.CreatedOn
 END
 GO
