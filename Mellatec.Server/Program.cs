@@ -17,17 +17,7 @@ namespace Mellatec.Server
     {
         public static void Main()
         {
-            Type[] types = typeof(IAsyncWorker).Assembly.GetTypes();
-
-            // 必须调用 ServiceRegister.Do 方法以注册各应用程序使用的服务。
-            foreach (Type register in types.Where(t => t.Name == "ServiceRegister"))
-            {
-                MethodInfo method = register.GetMethod("Do", BindingFlags.Public | BindingFlags.Static, null, Type.EmptyTypes, null);
-                if (method != null)
-                {
-                    method.Invoke(null, null);
-                }
-            }
+            Type[] types = Register();
 
             var hosts = new List<AsyncWorkerHost>();
             foreach (Type type in types.Where(t => typeof(IAsyncWorker).IsAssignableFrom(t) && t.IsClass && !t.IsAbstract))
@@ -71,6 +61,25 @@ namespace Mellatec.Server
                 Thread.Sleep(200);
             }
             ServerSide.Instance.Info("工作服务器已停止。");
+        }
+
+        /// <summary>
+        /// Calls every part's ServiceRegister.Do in the library; returns the library's types.
+        /// </summary>
+        public static Type[] Register()
+        {
+            Type[] types = typeof(IAsyncWorker).Assembly.GetTypes();
+
+            // 必须调用 ServiceRegister.Do 方法以注册各应用程序使用的服务。
+            foreach (Type register in types.Where(t => t.Name == "ServiceRegister"))
+            {
+                MethodInfo method = register.GetMethod("Do", BindingFlags.Public | BindingFlags.Static, null, Type.EmptyTypes, null);
+                if (method != null)
+                {
+                    method.Invoke(null, null);
+                }
+            }
+            return types;
         }
     }
 }
