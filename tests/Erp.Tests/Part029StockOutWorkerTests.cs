@@ -139,10 +139,12 @@ namespace Erp.Tests
                 db.SaveChanges();
             }
 
-            new AutoCreateStockOutOrderOfEnough48Hours().Run(Worker());
+            // As the worker server runs it: its system user makes the stock-outs.
+            WorkerServerRun.Run(sql, typeof(AutoCreateStockOutOrderOfEnough48Hours).FullName);
 
             var outs = StockOuts(first, second, elsewhere);
             Assert.Equal((byte)StockOutTypes.SetAsideTransport_stockOutOnWareHouse, outs[first].StockOutTypeId);
+            Assert.Equal("系统", outs[first].CreatedByName);
             Assert.Equal(outs[first].StockOutOrderId, outs[second].StockOutOrderId);
             Assert.Equal(3, outs[elsewhere].WarehouseId);
             Assert.NotEqual(outs[first].StockOutOrderId, outs[elsewhere].StockOutOrderId);

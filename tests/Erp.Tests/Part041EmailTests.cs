@@ -40,13 +40,14 @@ namespace Erp.Tests
             Assert.True(Kernel.GetService<IEmailSendService>().StoreMailToHardDisk(mail));
             Assert.NotEmpty(Directory.GetFiles(Folder("store"), "*.xml"));
 
-            new EmailSenderWorker().Run(new BackgroundWorker { WorkerReportsProgress = true });
+            // As the worker server runs it, with the program's App.config (its store and pickup folders).
+            WorkerServerRun.Run(null, typeof(EmailSenderWorker).FullName);
 
             Assert.Empty(Directory.GetFiles(Folder("store"), "*.xml"));
             var sent = Directory.GetFiles(Folder("pickup"), "*.eml").Select(File.ReadAllText).Where(t => t.Contains(subject)).ToList();
             Assert.Single(sent);
             Assert.Contains("buyer@erp.test", sent[0]);
-            Assert.Contains("service@erp.test", sent[0]);
+            Assert.Contains("service@erp.local", sent[0]);
         }
 
         [Fact]
