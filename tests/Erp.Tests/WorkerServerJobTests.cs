@@ -67,5 +67,47 @@ namespace Erp.Tests
             using (var db = new ErpEntities())
                 Assert.All(db.SmsLoggings.Where(s => s.Number == fresh || s.Number == expired).ToList(), s => Assert.NotNull(s.SendOn));
         }
+
+        [Fact]
+        public void LodaSettlementSettlesAShopCooperationOrderChangedBeforeTheSettlementDaysAndLeavesARecentOne()
+        {
+            string due = "POS" + Guid.NewGuid().ToString("N").Substring(0, 8), recent = "POS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var db = new ErpEntities())
+            {
+                var customer = SqlServerFixture.New<Customer>(c => { c.CustomerCode = "SHOP" + due; c.DefaultCurrencyCode = "THB"; });
+                db.Customers.AddObject(customer);
+                db.SaveChanges();
+                var shop = SqlServerFixture.New<Shop>(h => { h.ShopName = "Loda shop"; h.CustomerId = customer.CustomerId; h.ServiceCharge = 5; });
+                db.Shops.AddObject(shop);
+                var order = SqlServerFixture.New<CustomerOrder>(o => { o.OrderNo = "CO" + due; o.CustomerCode = customer.CustomerCode; o.WebsiteId = 1; });
+                db.CustomerOrders.AddObject(order);
+                db.SaveChanges();
+                foreach (var (no, days) in new[] { (due, 8), (recent, 2) })
+                {
+                    // Type 10 in status 10, as the worker selects them; one line of 3 x 20.00.
+                    var po = SqlServerFixture.New<PurchaseOrder>(p =>
+                    {
+                        p.PurchaseOrderNo = no; p.CustomerOrderNo = order.OrderNo; p.ShopId = shop.ShopId;
+                        p.PurchaseOrderTypeId = 10; p.PurchaseGoodsStatuId = 10; p.IsSettlement = false; p.ModifiedOn = DateTime.Now.AddDays(-days);
+                    });
+                    po.PurchaseItems.Add(SqlServerFixture.New<PurchaseItem>(i => { i.PurchaseItemGoodsStatuId = 10; i.PurchaseQuantity = 3; i.PurchasePrice = 20; }));
+                    db.PurchaseOrders.AddObject(po);
+                }
+                db.SaveChanges();
+            }
+
+            WorkerServerRun.Run(sql, typeof(PelbeRex.Finance.Services.SystemLODAToneSettlementOrder).FullName);
+
+            using (var db = new ErpEntities())
+            {
+                var settlement = db.PurchaseOrder2Settlements.Single(p => p.PurchaseOrderNo == due);
+                // 60.00 less the shop's 5% service charge (3.00), written by the system user.
+                Assert.Equal(57m, settlement.Amount);
+                Assert.Equal("系统", settlement.CreatedByName);
+                Assert.True(db.PurchaseOrders.Single(p => p.PurchaseOrderNo == due).IsSettlement);
+                Assert.False(db.PurchaseOrders.Single(p => p.PurchaseOrderNo == recent).IsSettlement);
+                Assert.Empty(db.PurchaseOrder2Settlements.Where(p => p.PurchaseOrderNo == recent));
+            }
+        }
     }
 }
