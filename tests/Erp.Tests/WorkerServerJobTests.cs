@@ -109,5 +109,55 @@ namespace Erp.Tests
                 Assert.Empty(db.PurchaseOrder2Settlements.Where(p => p.PurchaseOrderNo == recent));
             }
         }
+
+        [Fact]
+        public void UnpaidServiceFeeIsChargedOnceFromTheBalanceAndAPaidOneIsLeft()
+        {
+            string due = "CF" + Guid.NewGuid().ToString("N").Substring(0, 8), paid = "CF" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customerId, orderId;
+            using (var db = new ErpEntities())
+            {
+                var customer = SqlServerFixture.New<Customer>(c => { c.CustomerCode = "C" + due; c.DefaultCurrencyCode = "THB"; });
+                db.Customers.AddObject(customer);
+                var order = SqlServerFixture.New<CustomerOrder>(o => { o.OrderNo = due; o.CustomerCode = customer.CustomerCode; o.WebsiteId = 1; o.TotalAmountCurrencyCode = "THB"; });
+                db.CustomerOrders.AddObject(order);
+                db.SaveChanges();
+                customerId = customer.CustomerId;
+                orderId = order.OrderId;
+                order.CustomerId = customerId;
+                db.BalanceDetails.AddObject(SqlServerFixture.New<BalanceDetail>(b => { b.CustomerId = customerId; b.CurrencyCode = "THB"; b.Income = 100; b.SerialNo = "B" + due; }));
+                // Two service-fee lines of the order: the worker reads the second while the first is open.
+                foreach (var credit in new[] { 6m, 4m })
+                    db.OrderItem2FinanceDetails.AddObject(SqlServerFixture.New<OrderItem2FinanceDetails>(f => { f.ID = Guid.NewGuid(); f.OrderId = orderId; f.FeeItem = (byte)Mellatec.Api.Enums.FeeItems.ServiceFee; f.Credit = credit; f.CurrencyCode = "THB"; }));
+                db.SaveChanges();
+            }
+            using (var connection = sql.Open())
+            using (var command = new System.Data.SqlClient.SqlCommand("INSERT INTO dbo.UnPayOrderTemp (UniqueId, CustomerId, OrderNo, PayOn) VALUES (@a, @c, @due, NULL), (@b, @c, @paid, @on)", connection))
+            {
+                command.Parameters.AddWithValue("@a", Guid.NewGuid());
+                command.Parameters.AddWithValue("@b", Guid.NewGuid());
+                command.Parameters.AddWithValue("@c", customerId);
+                command.Parameters.AddWithValue("@due", due);
+                command.Parameters.AddWithValue("@paid", paid);
+                command.Parameters.AddWithValue("@on", DateTime.Now.AddDays(-1));
+                command.ExecuteNonQuery();
+            }
+
+            WorkerServerRun.Run(sql, typeof(PelbeRex.Finance.Services.SystemPayUnOrderWorker).FullName);
+
+            using (var db = new ErpEntities())
+            {
+                var charge = db.BalanceDetails.Single(b => b.CustomerId == customerId && b.OrderNo == due);
+                Assert.Equal(10m, charge.Pay);
+                Assert.Equal(2, db.BalanceItemDetails.Count(i => i.BalanceId == charge.ChargeId));
+            }
+            using (var connection = sql.Open())
+            using (var command = new System.Data.SqlClient.SqlCommand("SELECT COUNT(*) FROM dbo.UnPayOrderTemp WHERE CustomerId = @c AND PayOn IS NULL", connection))
+            {
+                command.Parameters.AddWithValue("@c", customerId);
+                // Marked paid: the next run charges it no more.
+                Assert.Equal(0, Convert.ToInt32(command.ExecuteScalar()));
+            }
+        }
     }
 }

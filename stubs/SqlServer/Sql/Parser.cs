@@ -46,7 +46,8 @@ namespace SqlServerStandIn.Sql
             { "WHERE", "GROUP", "ORDER", "HAVING", "UNION", "EXCEPT", "INTERSECT", "SELECT", "INSERT", "UPDATE", "DELETE", "SET", "ON", "OPTION", "FOR", "IF", "BEGIN", "END", "ELSE", "RETURN", "DECLARE", "EXEC", "EXECUTE", "VALUES", "OUTPUT" };
 
         /// <summary>Drops table hints (WITH (NOLOCK), (NOLOCK)); turns a table or procedure name into one name:
-        /// db.dbo.T, db..T and dbo.T into T, and schema.T of another schema into "schema.T" (SQLite has no schemas).</summary>
+        /// db.dbo.T, db..T and dbo.T into T, and schema.T of another schema into "schema.T" (SQLite has no schemas);
+        /// a column db.dbo.T.col into T.col.</summary>
         static List<Token> Clean(List<Token> src)
         {
             var r = new List<Token>(src.Count);
@@ -82,6 +83,15 @@ namespace SqlServerStandIn.Sql
                     {
                         if (parts.Count == 3) parts.RemoveAt(0);
                         r.Add(new Token(TokKind.Name, parts[0].Equals("dbo", StringComparison.OrdinalIgnoreCase) ? parts[1] : parts[0] + "." + parts[1]));
+                        i = j - 1;
+                        continue;
+                    }
+                    if (!tablePosition && parts.Count == 4)
+                    {
+                        // A column named with its database and schema (db.dbo.T.col): the table's one name and the column.
+                        r.Add(new Token(TokKind.Name, parts[1].Equals("dbo", StringComparison.OrdinalIgnoreCase) ? parts[2] : parts[1] + "." + parts[2]));
+                        r.Add(new Token(TokKind.Op, "."));
+                        r.Add(new Token(TokKind.Name, parts[3]));
                         i = j - 1;
                         continue;
                     }
