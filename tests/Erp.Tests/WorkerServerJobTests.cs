@@ -159,5 +159,79 @@ namespace Erp.Tests
                 Assert.Equal(0, Convert.ToInt32(command.ExecuteScalar()));
             }
         }
+
+        [Fact]
+        public void SellerOrderDeliverMarksTheQueuedItemsOfAnOrderDeliveredAndLeavesItsOtherItem()
+        {
+            string orderNo = "SD" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Guid queued, other;
+            using (var db = new ErpEntities())
+            {
+                var order = SqlServerFixture.New<CustomerOrder>(o => { o.OrderNo = orderNo; o.PurchasingSiteId = 1; o.Status = 5; });
+                var items = new[] { 5, 5 }.Select(status => SqlServerFixture.New<CustomerOrderItem>(i => { i.Status = (byte)status; i.Quantity = 1; })).ToList();
+                items.ForEach(order.CustomerOrderItems.Add);
+                db.CustomerOrders.AddObject(order);
+                db.SaveChanges();
+                queued = items[0].UniqueId;
+                other = items[1].UniqueId;
+            }
+
+            // The queue lives in the server's in-process cache: the item is queued there.
+            WorkerServerRun.Run(sql, typeof(PelbeRex.Orders.Services.SellerOrderDeliverWorker).FullName, prepare: QueueDelivery, data: new[] { orderNo, queued.ToString() });
+
+            using (var db = new ErpEntities())
+            {
+                var order = db.CustomerOrders.Include("CustomerOrderItems").Single(o => o.OrderNo == orderNo);
+                // A Thai-site purchase (PurchasingSiteId 1) goes to 9; the order's status is its items' least.
+                Assert.Equal(9, order.CustomerOrderItems.Single(i => i.UniqueId == queued).Status);
+                Assert.Equal(5, order.CustomerOrderItems.Single(i => i.UniqueId == other).Status);
+                Assert.Equal(5, order.Status);
+                Assert.Equal("系统", order.ModifiedByName);
+            }
+        }
+
+        static void QueueDelivery()
+        {
+            var data = (string[])AppDomain.CurrentDomain.GetData("data");
+            Mellatec.Kernel.GetService<Mellatec.Server.Services.Contracts.ICenterCacheService>().LPush("SellerOrderDeliverQueue",
+                new PelbeRex.Orders.Services.SellersWorkers.PackgeRedisDto { OrderNo = data[0], ItemIds = new System.Collections.Generic.List<Guid> { Guid.Parse(data[1]) } });
+        }
+
+        [Fact]
+        public void PurchaseCsAssignmentGivesAWaitingOrderTheCustomersPurchasingCsAndLeavesAnOrderWithAWaitingItem()
+        {
+            string code = "PC" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long assigned, waiting;
+            using (var db = new ErpEntities())
+            {
+                var customer = SqlServerFixture.New<Customer>(c => c.CustomerCode = code);
+                db.Customers.AddObject(customer);
+                db.SaveChanges();
+                db.Customer2CS.AddObject(SqlServerFixture.New<Customer2CS>(c => { c.CustomerId = customer.CustomerId; c.UserId = 4711; c.UserName = "buyer"; c.UserType = 2; }));
+                // Status 3 (待处理), as dbo.GetAutoAsignPurchasingOrders lists them; the second waits for an item.
+                var orders = new byte?[] { null, 1 }.Select(waitingType =>
+                {
+                    var order = SqlServerFixture.New<CustomerOrder>(o => { o.OrderNo = code + waitingType; o.CustomerCode = code; o.CustomerId = customer.CustomerId; o.Status = 3; o.WebsiteId = 1; });
+                    order.CustomerOrderItems.Add(SqlServerFixture.New<CustomerOrderItem>(i => { i.Status = 3; i.Quantity = 1; i.WaitingType = waitingType; }));
+                    db.CustomerOrders.AddObject(order);
+                    return order;
+                }).ToList();
+                db.SaveChanges();
+                assigned = orders[0].OrderId;
+                waiting = orders[1].OrderId;
+            }
+
+            WorkerServerRun.Run(sql, typeof(PelbeRex.Orders.Services.SystemAutoAsignPurchaseCSWorker).FullName);
+
+            using (var db = new ErpEntities())
+            {
+                var order = db.CustomerOrders.Include("CustomerOrderItems").Single(o => o.OrderId == assigned);
+                Assert.Equal(4711, order.AssignedPurchasingById);
+                Assert.Equal((byte)CustomerOrderStatus.采购员审核中, order.Status);
+                Assert.Equal((byte)CustomerOrderStatus.采购员审核中, order.CustomerOrderItems.Single().Status);
+                Assert.Equal("系统", order.ModifiedByName);
+                Assert.Null(db.CustomerOrders.Single(o => o.OrderId == waiting).AssignedPurchasingById);
+            }
+        }
     }
 }

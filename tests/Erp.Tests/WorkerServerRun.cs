@@ -13,11 +13,12 @@ namespace Erp.Tests
     /// Runs one worker as the worker server does: in an application domain of its own whose configuration is the
     /// program's App.config (Mellatec.Server.exe.config, built beside the tests; its connection strings pointed at the
     /// test's SQL Server stand-in instead of port 14330), after the program's registers (Program.Register), by one tick
-    /// of an AsyncWorkerHost inside the worker's window. Returns what the run wrote to the server-side log.
+    /// of an AsyncWorkerHost inside the worker's window. Returns what the run wrote to the server-side log. Prepare, if
+    /// given, runs in that domain before the tick (to fill the server's in-process cache), with data as the domain's "data".
     /// </summary>
     internal static class WorkerServerRun
     {
-        public static string Run(SqlServerFixture sql, string worker_type, int? index = null)
+        public static string Run(SqlServerFixture sql, string worker_type, int? index = null, CrossAppDomainDelegate prepare = null, object data = null)
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             var domain = AppDomain.CreateDomain("Mellatec.Server", null,
@@ -27,6 +28,8 @@ namespace Erp.Tests
                 domain.SetData("server", sql?.ConnectionString.Split(';')[0].Split('=')[1]);
                 domain.SetData("worker", worker_type);
                 domain.SetData("index", index);
+                domain.SetData("prepare", prepare);
+                domain.SetData("data", data);
                 // On a thread of its own, as the server's runs are: the thread's state stays with it.
                 Exception failure = null;
                 var thread = new Thread(() => { try { domain.DoCallBack(InServer); } catch (Exception ex) { failure = ex; } });
@@ -58,6 +61,7 @@ namespace Erp.Tests
             Type type = Program.Register().Single(t => t.FullName == (string)domain.GetData("worker"));
             var index = (int?)domain.GetData("index");
             var worker = (IAsyncWorker)(index == null ? Activator.CreateInstance(type) : Activator.CreateInstance(type, index.Value));
+            ((CrossAppDomainDelegate)domain.GetData("prepare"))?.Invoke();
             var host = new AsyncWorkerHost(worker);
             if (!host.Tick(worker.FromTime))
                 throw new InvalidOperationException(worker.Name + " did not start");
