@@ -233,5 +233,43 @@ namespace Erp.Tests
                 Assert.Null(db.CustomerOrders.Single(o => o.OrderId == waiting).AssignedPurchasingById);
             }
         }
+
+        [Fact]
+        public void BoxCodePushFillsAPickUpCodeTaskOnlyInTheInstanceWhoseTurnItIs()
+        {
+            string boxNo = "BX" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Guid boxTask, orderTask = Guid.NewGuid();
+            using (var db = new ErpEntities())
+            {
+                db.Customers.AddObject(SqlServerFixture.New<Customer>(c => { c.CustomerCode = "C" + boxNo; c.Language = "CN"; }));
+                var box = SqlServerFixture.New<StockOutBox>(b => { b.BoxSerialNo = boxNo; b.CustomerCode = "C" + boxNo; b.WarehouseId = 9; b.CalculateFreightTypeId = 1; b.OrderNo = "ON" + boxNo; b.VerificationCode = "8866"; });
+                db.StockOutBoxes.AddObject(box);
+                db.EmailTemplateDetails.AddObject(SqlServerFixture.New<EmailTemplateDetail>(t => { t.ID = 201; t.TemplateId = 1160048; t.WebsiteId = 1; t.Language = "CN"; t.Title = "Box {BoxSerialNo}"; t.Body = "{CustomerCode} {OrderNo} code {VerificationCode}"; }));
+                db.TemplatePushChannels.AddObject(SqlServerFixture.New<TemplatePushChannel>(c => { c.ID = 201; c.TemplateId = 1160048; c.PushType = "sms"; }));
+                // A pick-up code task (type 10) and an order audit task (TaskTypeEnum.订单审批), DeployDataWorker's.
+                var task = SqlServerFixture.New<MessagePushTask>(t => { t.TaskTypeId = 10; t.BussinessId = box.UniqueId; t.WebsiteId = 1; });
+                db.MessagePushTasks.AddObject(task);
+                db.MessagePushTasks.AddObject(SqlServerFixture.New<MessagePushTask>(t => { t.UniqueId = orderTask; t.TaskTypeId = (byte)TaskTypeEnum.订单审批; t.WebsiteId = 1; }));
+                db.SaveChanges();
+                boxTask = task.UniqueId;
+            }
+            string worker = typeof(Mellatec.Email.Services.BoxCodeDeployDataWorker).FullName;
+
+            // The second instance takes the second hundred of the tasks: none here.
+            WorkerServerRun.Run(sql, worker, index: 1);
+            using (var db = new ErpEntities())
+                Assert.False(db.MessagePushTasks.Single(t => t.UniqueId == boxTask).IsRun);
+
+            WorkerServerRun.Run(sql, worker, index: 0);
+            using (var db = new ErpEntities())
+            {
+                var task = db.MessagePushTasks.Single(t => t.UniqueId == boxTask);
+                Assert.True(task.IsRun);
+                Assert.Equal("Box " + boxNo, task.Title);
+                Assert.Equal("C" + boxNo + " ON" + boxNo + " code 8866", task.CnMessage);
+                Assert.Equal("sms", task.PushType);
+                Assert.False(db.MessagePushTasks.Single(t => t.UniqueId == orderTask).IsRun);
+            }
+        }
     }
 }
