@@ -271,5 +271,71 @@ namespace Erp.Tests
                 Assert.False(db.MessagePushTasks.Single(t => t.UniqueId == orderTask).IsRun);
             }
         }
+
+        void Exec(string text, params object[] values)
+        {
+            using (var connection = sql.Open())
+            using (var command = new System.Data.SqlClient.SqlCommand(text, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                command.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// A customer whose settlement agent has a contract rule (type 1) and a default customer rule (type 2), each with one
+        /// price of its own for freight type 1 by weight from 0 to 100, a weight template's row id id, the next id for the other.
+        /// </summary>
+        void AgentCustomer(string code, byte id, decimal customer_price, decimal contract_price)
+        {
+            Guid agent = Guid.NewGuid(), contract = Guid.NewGuid(), tariff = Guid.NewGuid(), template = Guid.NewGuid();
+            using (var db = new ErpEntities())
+            {
+                db.Customers.AddObject(SqlServerFixture.New<Customer>(c => { c.CustomerCode = code; c.DefaultCurrencyCode = "THB"; c.Language = "CN"; }));
+                db.SaveChanges();
+            }
+            Exec("INSERT INTO crm.Agents2SettlementCustomer (CustomerId, AgentId) SELECT CustomerId, @p0 FROM CRM.Customers WHERE CustomerCode = @p1", agent, code);
+            Exec("INSERT INTO dbo.Agent2FreightRules (UniqueId, AgentId, DeletionStateCode, IsDefault, RuleTypeId) VALUES (@p0, @p1, 0, 0, 1), (@p2, @p1, 0, 1, 2)", contract, agent, tariff);
+            Exec("INSERT INTO dbo.AgentFreightTemplates (UniqueId, FreightCalculateModeId, FreightTypeId) VALUES (@p0, 1, 1)", template);
+            Exec("INSERT INTO dbo.Agent2FreightTemplatePriceDetails (ID, DeletionStateCode, StartValue, EndValue, Price, RuleId, TemplateId) VALUES (@p0, 0, 0, 100, @p1, @p2, @p3), (@p4, 0, 0, 100, @p5, @p6, @p3)",
+                id, customer_price, tariff, template, (byte)(id + 1), contract_price, contract);
+        }
+
+        /// <summary>A box as two rows of one serial number: the China side (no target warehouse) and the international one.</summary>
+        static void Box(ErpEntities db, string serial, string code, int calculate_freight_type, decimal weight, decimal volume)
+        {
+            foreach (int? target in new int?[] { null, 9 })
+                db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(b =>
+                {
+                    b.BoxSerialNo = serial; b.CustomerCode = code; b.WarehouseId = 9; b.TargetWarehouseId = target; b.TranationalFreightTypeId = 1;
+                    b.CalculateFreightTypeId = calculate_freight_type; b.BoxWeight = weight; b.BoxVolume = volume; b.IsNeedPayFreight = true; b.CreatedOn = DateTime.Now;
+                }));
+        }
+
+        static StockOutBox ChinaSide(ErpEntities db, string serial) => db.StockOutBoxes.Single(b => b.BoxSerialNo == serial && b.TargetWarehouseId == null);
+
+        [Fact]
+        public void OnlineShoppingBoxPriceChargesTheCustomerTariffByWeightAndSettlesTheAgentsContractAndLeavesATransportBox()
+        {
+            string code = "BP" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            AgentCustomer(code, 11, 30, 20);
+            using (var db = new ErpEntities())
+            {
+                Box(db, code + "-1", code, 1, 2, 0.01m);
+                Box(db, code + "-2", code, 2, 2, 0.01m);
+                db.SaveChanges();
+            }
+
+            WorkerServerRun.Run(sql, typeof(PelbeRex.Wms.Services.AutoCalculateTransportBoxPrice2023).FullName);
+
+            using (var db = new ErpEntities())
+            {
+                // 2 kg (above its volume weight, 0.0103 m3 / 6000) at 30 to the customer, 20 to the agent.
+                Assert.Equal(60m, ChinaSide(db, code + "-1").ShouldIncomeCN2THFreightAmount);
+                Assert.Equal(40m, db.StockOutBoxes2Settlements.Single(s => s.BoxSerialNo == code + "-1").SettlementCost);
+                Assert.Null(ChinaSide(db, code + "-2").ShouldIncomeCN2THFreightAmount);
+            }
+        }
     }
 }
