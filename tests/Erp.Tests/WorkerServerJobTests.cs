@@ -337,5 +337,26 @@ namespace Erp.Tests
                 Assert.Null(ChinaSide(db, code + "-2").ShouldIncomeCN2THFreightAmount);
             }
         }
+
+        [Fact]
+        public void TransportBoxPriceChargesTheCustomerTariffByWeightAndLeavesAnOnlineShoppingBox()
+        {
+            string code = "TP" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            AgentCustomer(code, 13, 30, 20);
+            using (var db = new ErpEntities())
+            {
+                Box(db, code + "-1", code, 2, 2, 0.01m);
+                Box(db, code + "-2", code, 1, 2, 0.01m);
+                db.SaveChanges();
+            }
+
+            WorkerServerRun.Run(sql, typeof(PelbeRex.Wms.Services.AutoCalculateTransportPackageBoxPrice2018).FullName);
+
+            using (var db = new ErpEntities())
+            {
+                Assert.Equal(60m, ChinaSide(db, code + "-1").ShouldIncomeCN2THFreightAmount);
+                Assert.Null(ChinaSide(db, code + "-2").ShouldIncomeCN2THFreightAmount);
+            }
+        }
     }
 }
