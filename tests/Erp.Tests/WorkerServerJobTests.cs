@@ -303,12 +303,12 @@ namespace Erp.Tests
         }
 
         /// <summary>A box as two rows of one serial number: the China side (no target warehouse) and the international one.</summary>
-        static void Box(ErpEntities db, string serial, string code, int calculate_freight_type, decimal weight, decimal volume)
+        static void Box(ErpEntities db, string serial, string code, int calculate_freight_type, decimal weight, decimal volume, byte freight_type = 1)
         {
             foreach (int? target in new int?[] { null, 9 })
                 db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(b =>
                 {
-                    b.BoxSerialNo = serial; b.CustomerCode = code; b.WarehouseId = 9; b.TargetWarehouseId = target; b.TranationalFreightTypeId = 1;
+                    b.BoxSerialNo = serial; b.CustomerCode = code; b.WarehouseId = 9; b.TargetWarehouseId = target; b.TranationalFreightTypeId = freight_type;
                     b.CalculateFreightTypeId = calculate_freight_type; b.BoxWeight = weight; b.BoxVolume = volume; b.IsNeedPayFreight = true; b.CreatedOn = DateTime.Now;
                 }));
         }
@@ -355,6 +355,31 @@ namespace Erp.Tests
             using (var db = new ErpEntities())
             {
                 Assert.Equal(60m, ChinaSide(db, code + "-1").ShouldIncomeCN2THFreightAmount);
+                Assert.Null(ChinaSide(db, code + "-2").ShouldIncomeCN2THFreightAmount);
+            }
+        }
+
+        [Fact]
+        public void TransportParcelBoxPriceChargesASmallAirBoxItsFirstWeightAndLeavesAPaidOne()
+        {
+            string code = "AP" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var db = new ErpEntities())
+            {
+                db.Customers.AddObject(SqlServerFixture.New<Customer>(c => { c.CustomerCode = code; c.DefaultCurrencyCode = "THB"; }));
+                // Air direct (9) boxes under the smallest volume priced, 0.0058 m3; the second one's freight is paid.
+                Box(db, code + "-1", code, 2, 1, 0.005m, (byte)Mellatec.Api.Enums.TransnationalFreightTypeEnum.航空直发);
+                Box(db, code + "-2", code, 2, 1, 0.005m, (byte)Mellatec.Api.Enums.TransnationalFreightTypeEnum.航空直发);
+                db.SaveChanges();
+                ChinaSide(db, code + "-2").PayFreightOn = DateTime.Now;
+                db.SaveChanges();
+            }
+
+            // The run reads the default box size (NotBoxSerialNoDefault) of the program's App.config before any box.
+            WorkerServerRun.Run(sql, typeof(PelbeRex.Wms.Services.AutoCalculateTransportPackageBoxPrice).FullName);
+
+            using (var db = new ErpEntities())
+            {
+                Assert.Equal(1m, ChinaSide(db, code + "-1").ShouldIncomeCN2THFreightAmount);
                 Assert.Null(ChinaSide(db, code + "-2").ShouldIncomeCN2THFreightAmount);
             }
         }
