@@ -354,13 +354,13 @@ END
 GO
 
 -- AutoCalculateKongYunBoxPrice: the air-freight boxes (TranationalFreightTypeId 3, 4, 5, the types it prices) with a target
--- warehouse whose freight is not priced and not paid: BoxSerialNo, TranationalFreightTypeId, the customer's settlement
+-- warehouse (it prices one row of the serial number by the other, both with one) whose freight is not priced and not paid, once a serial number: BoxSerialNo, TranationalFreightTypeId, the customer's settlement
 -- agent's contract rule (ComRuleId, Agent2FreightRules type 1) and default customer rule (cusRuleId, type 2), and IsCompany
 -- 0 (no column here marks a company customer).
 CREATE PROCEDURE [dbo].[GetWaitCalculateTransportBoxByKongYun]
 AS
 BEGIN
-    SELECT b.BoxSerialNo, b.TranationalFreightTypeId,
+    SELECT DISTINCT b.BoxSerialNo, b.TranationalFreightTypeId,
            (SELECT TOP 1 r.UniqueId FROM dbo.Agent2FreightRules r WHERE r.AgentId = a.AgentId AND r.RuleTypeId = 1 AND r.DeletionStateCode = 0) AS ComRuleId,
            (SELECT TOP 1 r.UniqueId FROM dbo.Agent2FreightRules r WHERE r.AgentId = a.AgentId AND r.RuleTypeId = 2 AND r.IsDefault = 1 AND r.DeletionStateCode = 0) AS cusRuleId,
            0 AS IsCompany
@@ -369,7 +369,6 @@ BEGIN
     LEFT JOIN crm.Agents2SettlementCustomer a ON a.CustomerId = c.CustomerId
     WHERE b.TargetWarehouseId IS NOT NULL AND b.DeletionStateCode = 0 AND b.TranationalFreightTypeId IN (3, 4, 5)
       AND b.ShouldIncomeCN2THFreightAmount IS NULL AND b.PayFreightOn IS NULL
-    ORDER BY b.CreatedOn
 END
 GO
 

@@ -284,32 +284,34 @@ namespace Erp.Tests
         }
 
         /// <summary>
-        /// A customer whose settlement agent has a contract rule (type 1) and a default customer rule (type 2), each with one
-        /// price of its own for freight type 1 by weight from 0 to 100, a weight template's row id id, the next id for the other.
+        /// A customer whose settlement agent has a contract or cost rule (type 1, or contract_type) and a default customer rule
+        /// (type 2), each with one price of its own for a freight type (and box category) by weight from 0 to 100, its row ids
+        /// id and id + 1.
         /// </summary>
-        void AgentCustomer(string code, byte id, decimal customer_price, decimal contract_price)
+        void AgentCustomer(string code, byte id, decimal customer_price, decimal contract_price, byte freight_type = 1, byte? category = null, int contract_type = 1, Action<Customer> set = null)
         {
             Guid agent = Guid.NewGuid(), contract = Guid.NewGuid(), tariff = Guid.NewGuid(), template = Guid.NewGuid();
             using (var db = new ErpEntities())
             {
-                db.Customers.AddObject(SqlServerFixture.New<Customer>(c => { c.CustomerCode = code; c.DefaultCurrencyCode = "THB"; c.Language = "CN"; }));
+                db.Customers.AddObject(SqlServerFixture.New<Customer>(c => { c.CustomerCode = code; c.DefaultCurrencyCode = "THB"; c.Language = "CN"; set?.Invoke(c); }));
                 db.SaveChanges();
             }
             Exec("INSERT INTO crm.Agents2SettlementCustomer (CustomerId, AgentId) SELECT CustomerId, @p0 FROM CRM.Customers WHERE CustomerCode = @p1", agent, code);
-            Exec("INSERT INTO dbo.Agent2FreightRules (UniqueId, AgentId, DeletionStateCode, IsDefault, RuleTypeId) VALUES (@p0, @p1, 0, 0, 1), (@p2, @p1, 0, 1, 2)", contract, agent, tariff);
-            Exec("INSERT INTO dbo.AgentFreightTemplates (UniqueId, FreightCalculateModeId, FreightTypeId) VALUES (@p0, 1, 1)", template);
-            Exec("INSERT INTO dbo.Agent2FreightTemplatePriceDetails (ID, DeletionStateCode, StartValue, EndValue, Price, RuleId, TemplateId) VALUES (@p0, 0, 0, 100, @p1, @p2, @p3), (@p4, 0, 0, 100, @p5, @p6, @p3)",
-                id, customer_price, tariff, template, (byte)(id + 1), contract_price, contract);
+            Exec("INSERT INTO dbo.Agent2FreightRules (UniqueId, AgentId, DeletionStateCode, IsDefault, RuleTypeId) VALUES (@p0, @p1, 0, 0, @p3), (@p2, @p1, 0, 1, 2)", contract, agent, tariff, contract_type);
+            Exec("INSERT INTO dbo.AgentFreightTemplates (UniqueId, FreightCalculateModeId, FreightTypeId) VALUES (@p0, 1, @p1)", template, freight_type);
+            Exec("INSERT INTO dbo.Agent2FreightTemplatePriceDetails (ID, DeletionStateCode, StartValue, EndValue, Price, RuleId, TemplateId, CategoryId) VALUES (@p0, 0, 0, 100, @p1, @p2, @p3, @p7), (@p4, 0, 0, 100, @p5, @p6, @p3, @p7)",
+                id, customer_price, tariff, template, (byte)(id + 1), contract_price, contract, category);
         }
 
         /// <summary>A box as two rows of one serial number: the China side (no target warehouse) and the international one.</summary>
-        static void Box(ErpEntities db, string serial, string code, int calculate_freight_type, decimal weight, decimal volume, byte freight_type = 1)
+        static void Box(ErpEntities db, string serial, string code, int calculate_freight_type, decimal weight, decimal volume, byte freight_type = 1, int? china_target = null, Action<StockOutBox> set = null)
         {
-            foreach (int? target in new int?[] { null, 9 })
+            foreach (int? target in new int?[] { china_target, 9 })
                 db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(b =>
                 {
                     b.BoxSerialNo = serial; b.CustomerCode = code; b.WarehouseId = 9; b.TargetWarehouseId = target; b.TranationalFreightTypeId = freight_type;
                     b.CalculateFreightTypeId = calculate_freight_type; b.BoxWeight = weight; b.BoxVolume = volume; b.IsNeedPayFreight = true; b.CreatedOn = DateTime.Now;
+                    set?.Invoke(b);
                 }));
         }
 
@@ -381,6 +383,62 @@ namespace Erp.Tests
             {
                 Assert.Equal(1m, ChinaSide(db, code + "-1").ShouldIncomeCN2THFreightAmount);
                 Assert.Null(ChinaSide(db, code + "-2").ShouldIncomeCN2THFreightAmount);
+            }
+        }
+
+        [Fact]
+        public void AirBoxPriceChargesTheCustomerTariffByWeightAndSettlesTheAgentsContractAndLeavesASeaBox()
+        {
+            string code = "KY" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            AgentCustomer(code, 15, 30, 20, freight_type: 3, category: 1);
+            using (var db = new ErpEntities())
+            {
+                // The air worker prices a box's row with a target warehouse by its other row, both with one.
+                Box(db, code + "-1", code, 1, 2, 0.01m, 3, china_target: 6, set: b => b.CollectUniqueId = Guid.NewGuid());
+                Box(db, code + "-2", code, 1, 2, 0.01m, 1, china_target: 6);
+                db.SaveChanges();
+            }
+
+            WorkerServerRun.Run(sql, typeof(PelbeRex.Wms.Services.AutoCalculateKongYunBoxPrice).FullName);
+
+            using (var db = new ErpEntities())
+            {
+                // 2 kg at 30 to the customer (above the 0.3 kg first weight of type 3), 20 to the agent.
+                Assert.Equal(new decimal?[] { 60m }, db.StockOutBoxes.Where(b => b.BoxSerialNo == code + "-1" && b.ShouldIncomeCN2THFreightAmount != null).Select(b => b.ShouldIncomeCN2THFreightAmount).ToList());
+                Assert.Equal(40m, db.StockOutBoxes2Settlements.Single(s => s.BoxSerialNo == code + "-1").SettlementCost);
+                Assert.Empty(db.StockOutBoxes.Where(b => b.BoxSerialNo == code + "-2" && b.ShouldIncomeCN2THFreightAmount != null));
+            }
+        }
+
+        [Fact]
+        public void IndonesiaBoxPriceChargesTheSitesCustomersTariffAndSettlesTheCostAndLeavesAnotherSitesBox()
+        {
+            string code = "ID" + Guid.NewGuid().ToString("N").Substring(0, 8), other = "IE" + code.Substring(2);
+            int rank;
+            using (var db = new ErpEntities())
+            {
+                var customerRank = SqlServerFixture.New<CustomerRank>(r => { r.RankName = "Indonesia"; r.CurrencyCode = "THB"; });
+                db.CustomerRanks.AddObject(customerRank);
+                db.SaveChanges();
+                rank = customerRank.RankId;
+            }
+            // The site 1032 the worker prices (AutoCalculateTransportBoxByWebsite), its cost rule type 3.
+            AgentCustomer(code, 17, 30, 20, freight_type: 2, category: 1, contract_type: 3, set: c => { c.FrontWebsiteId = 1032; c.RankId = rank; });
+            AgentCustomer(other, 19, 30, 20, freight_type: 2, category: 1, contract_type: 3, set: c => { c.FrontWebsiteId = 1; c.RankId = rank; });
+            using (var db = new ErpEntities())
+            {
+                Box(db, code + "-1", code, 1, 2, 0.01m, 2, set: b => b.BoxCategoryId = 1);
+                Box(db, other + "-1", other, 1, 2, 0.01m, 2, set: b => b.BoxCategoryId = 1);
+                db.SaveChanges();
+            }
+
+            WorkerServerRun.Run(sql, typeof(PelbeRex.Wms.Services.AutoCalculateTransportBoxByWebsite).FullName);
+
+            using (var db = new ErpEntities())
+            {
+                Assert.Equal(60m, ChinaSide(db, code + "-1").ShouldIncomeCN2THFreightAmount);
+                Assert.Equal(40m, db.StockOutBoxes2Settlements.Single(s => s.BoxSerialNo == code + "-1").SettlementCost);
+                Assert.Null(ChinaSide(db, other + "-1").ShouldIncomeCN2THFreightAmount);
             }
         }
     }
