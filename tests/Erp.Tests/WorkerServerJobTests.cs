@@ -441,5 +441,32 @@ namespace Erp.Tests
                 Assert.Null(ChinaSide(db, other + "-1").ShouldIncomeCN2THFreightAmount);
             }
         }
+
+        [Fact]
+        public void CollectBoxSettlementTotalsItsBoxesSettledCostsForItsTargetWarehouseAndLeavesASettledCollectBox()
+        {
+            string serial = "CB" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Guid open = Guid.NewGuid(), settled = Guid.NewGuid();
+            using (var db = new ErpEntities())
+            {
+                foreach (var id in new[] { open, settled })
+                    db.StockOutCollectBoxes.AddObject(SqlServerFixture.New<StockOutCollectBox>(c => { c.UniqueId = id; c.CollectSerialNo = serial + id.ToString().Substring(0, 4); c.TargetWarehouseId = 21; c.TotalWeight = 5; c.TotalVolume = 0.1m; }));
+                // The open collect box's one box: its row bound for warehouse 21 and its row in warehouse 21, priced to the agent at 40.
+                Box(db, serial, "C" + serial, 1, 2, 0.01m, set: b => { b.CollectUniqueId = open; b.AbroadBoxWeight = 2; b.AbroadBoxVolume = 0.01m; if (b.TargetWarehouseId == null) b.WarehouseId = 21; else b.TargetWarehouseId = 21; });
+                db.StockOutBoxes2Settlements.AddObject(SqlServerFixture.New<StockOutBoxes2Settlements>(x => { x.UniqueId = Guid.NewGuid(); x.BoxSerialNo = serial; x.SettlementCost = 40; }));
+                db.StockOutCollect2ReceiveRecords.AddObject(SqlServerFixture.New<StockOutCollect2ReceiveRecords>(r => { r.UniqueId = Guid.NewGuid(); r.CollectUniqueId = settled; r.TargetWarehouseId = 21; r.SettlementCost = 10; }));
+                db.SaveChanges();
+            }
+
+            WorkerServerRun.Run(sql, typeof(PelbeRex.Wms.Services.AutoCalculateTransportBoxPrice2018).FullName);
+
+            using (var db = new ErpEntities())
+            {
+                var record = db.StockOutCollect2ReceiveRecords.Single(r => r.CollectUniqueId == open);
+                Assert.Equal(40m, record.SettlementCost);
+                Assert.Equal(2m, record.SettlementWeight);
+                Assert.Equal(new decimal?[] { 10m }, db.StockOutCollect2ReceiveRecords.Where(r => r.CollectUniqueId == settled).Select(r => r.SettlementCost).ToList());
+            }
+        }
     }
 }
