@@ -208,10 +208,11 @@ namespace Erp.Tests
                 db.Customers.AddObject(customer);
                 db.SaveChanges();
                 db.Customer2CS.AddObject(SqlServerFixture.New<Customer2CS>(c => { c.CustomerId = customer.CustomerId; c.UserId = 4711; c.UserName = "buyer"; c.UserType = 2; }));
-                // Status 3 (待处理), as dbo.GetAutoAsignPurchasingOrders lists them; the second waits for an item.
+                // Status 3 (待处理), as dbo.GetAutoAsignPurchasingOrders lists them, oldest first: these come before other
+                // tests' waiting orders. The second waits for an item.
                 var orders = new byte?[] { null, 1 }.Select(waitingType =>
                 {
-                    var order = SqlServerFixture.New<CustomerOrder>(o => { o.OrderNo = code + waitingType; o.CustomerCode = code; o.CustomerId = customer.CustomerId; o.Status = 3; o.WebsiteId = 1; });
+                    var order = SqlServerFixture.New<CustomerOrder>(o => { o.OrderNo = code + waitingType; o.CustomerCode = code; o.CustomerId = customer.CustomerId; o.Status = 3; o.WebsiteId = 1; o.CreatedOn = new DateTime(2001, 1, 1); });
                     order.CustomerOrderItems.Add(SqlServerFixture.New<CustomerOrderItem>(i => { i.Status = 3; i.Quantity = 1; i.WaitingType = waitingType; }));
                     db.CustomerOrders.AddObject(order);
                     return order;
