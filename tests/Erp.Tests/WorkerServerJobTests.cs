@@ -176,7 +176,7 @@ namespace Erp.Tests
                 other = items[1].UniqueId;
             }
 
-            // The queue lives in the server's in-process cache: the item is queued there.
+            // The queue is on the shared cache (Redis) at the program's setting: the item is pushed there as another program would.
             WorkerServerRun.Run(sql, typeof(PelbeRex.Orders.Services.SellerOrderDeliverWorker).FullName, prepare: QueueDelivery, data: new[] { orderNo, queued.ToString() });
 
             using (var db = new ErpEntities())

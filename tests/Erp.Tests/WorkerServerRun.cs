@@ -14,7 +14,7 @@ namespace Erp.Tests
     /// program's App.config (Mellatec.Server.exe.config, built beside the tests; its connection strings pointed at the
     /// test's SQL Server stand-in instead of port 14330), after the program's registers (Program.Register), by one tick
     /// of an AsyncWorkerHost inside the worker's window. Returns what the run wrote to the server-side log. Prepare, if
-    /// given, runs in that domain before the tick (to fill the server's in-process cache), with data as the domain's "data".
+    /// given, runs in that domain before the tick (to fill the shared cache at the program's setting), with data as the domain's "data".
     /// </summary>
     internal static class WorkerServerRun
     {

@@ -119,7 +119,8 @@ namespace SqlServerStandIn.Sql
                 for (int i = 0; i < args.Count; i++)
                 {
                     var a = args[i];
-                    var p = a.Name == null ? (i < proc.Params.Count ? proc.Params[i] : null) : proc.Params.FirstOrDefault(x => x.Name.Equals(a.Name, StringComparison.OrdinalIgnoreCase));
+                    // Names compare as SQL Server compares them, trailing spaces aside ("@UniqueId " names @UniqueId).
+                    var p = a.Name == null ? (i < proc.Params.Count ? proc.Params[i] : null) : proc.Params.FirstOrDefault(x => x.Name.Equals(a.Name.TrimEnd(), StringComparison.OrdinalIgnoreCase));
                     if (p == null)
                     {
                         if (a.Name == null) throw new TsqlException(8144, "Procedure or function " + proc.Name + " has too many arguments specified.");
@@ -532,6 +533,9 @@ namespace SqlServerStandIn.Sql
                     string decl = raw.sqlite3_column_decltype(stmt, i).utf8_to_string();
                     // an identity column is SQLite's INTEGER key: a bigint one (by its table) reads back as bigint
                     if (decl == "INTEGER" && db.BigIdentity.Contains(raw.sqlite3_column_table_name(stmt, i).utf8_to_string() + "." + raw.sqlite3_column_origin_name(stmt, i).utf8_to_string())) decl = "bigint";
+                    // a tinyint or smallint one reads back as its declared type
+                    else if (decl == "INTEGER" && db.TableColumns.TryGetValue(raw.sqlite3_column_table_name(stmt, i).utf8_to_string() ?? "", out var declared)
+                        && declared.TryGetValue(raw.sqlite3_column_origin_name(stmt, i).utf8_to_string() ?? "", out var type) && (type.Equals("tinyint", StringComparison.OrdinalIgnoreCase) || type.Equals("smallint", StringComparison.OrdinalIgnoreCase))) decl = type;
                     columns.Add((name, decl));
                 }
                 while ((rc = raw.sqlite3_step(stmt)) == raw.SQLITE_ROW)

@@ -45,9 +45,14 @@ namespace SqlServerStandIn.Sql
         static readonly HashSet<string> FromEnd = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
             { "WHERE", "GROUP", "ORDER", "HAVING", "UNION", "EXCEPT", "INTERSECT", "SELECT", "INSERT", "UPDATE", "DELETE", "SET", "ON", "OPTION", "FOR", "IF", "BEGIN", "END", "ELSE", "RETURN", "DECLARE", "EXEC", "EXECUTE", "VALUES", "OUTPUT" };
 
+        /// <summary>The name under which the stand-in holds table schema.T of database db (a name of another database,
+        /// as given SQL writes it), or null to keep schema.T; set by Database.Load.</summary>
+        public static Func<string, string, string, string> DatabaseTable;
+
         /// <summary>Drops table hints (WITH (NOLOCK), (NOLOCK)); turns a table or procedure name into one name:
         /// db.dbo.T, db..T and dbo.T into T, and schema.T of another schema into "schema.T" (SQLite has no schemas);
-        /// a column db.dbo.T.col into T.col.</summary>
+        /// db.schema.T into the table of database db that DatabaseTable names, if any; a column db.dbo.T.col into T.col
+        /// (or that table's).</summary>
         static List<Token> Clean(List<Token> src)
         {
             var r = new List<Token>(src.Count);
@@ -81,15 +86,17 @@ namespace SqlServerStandIn.Sql
                     }
                     if (tablePosition && parts.Count >= 2 && parts.Count <= 3)
                     {
+                        string held = parts.Count == 3 ? DatabaseTable?.Invoke(parts[0], parts[1], parts[2]) : null;
                         if (parts.Count == 3) parts.RemoveAt(0);
-                        r.Add(new Token(TokKind.Name, parts[0].Equals("dbo", StringComparison.OrdinalIgnoreCase) ? parts[1] : parts[0] + "." + parts[1]));
+                        r.Add(new Token(TokKind.Name, held ?? (parts[0].Equals("dbo", StringComparison.OrdinalIgnoreCase) ? parts[1] : parts[0] + "." + parts[1])));
                         i = j - 1;
                         continue;
                     }
                     if (!tablePosition && parts.Count == 4)
                     {
                         // A column named with its database and schema (db.dbo.T.col): the table's one name and the column.
-                        r.Add(new Token(TokKind.Name, parts[1].Equals("dbo", StringComparison.OrdinalIgnoreCase) ? parts[2] : parts[1] + "." + parts[2]));
+                        string held = DatabaseTable?.Invoke(parts[0], parts[1], parts[2]);
+                        r.Add(new Token(TokKind.Name, held ?? (parts[1].Equals("dbo", StringComparison.OrdinalIgnoreCase) ? parts[2] : parts[1] + "." + parts[2])));
                         r.Add(new Token(TokKind.Op, "."));
                         r.Add(new Token(TokKind.Name, parts[3]));
                         i = j - 1;

@@ -8,7 +8,8 @@ namespace Mellatec.Server.Services
     /// The context of the work under way: the staff user (User) whose id and name are written as
     /// creator and modifier. A request keeps its own context; elsewhere (a worker's thread) the
     /// context belongs to the thread, and the worker server sets User, the system user
-    /// (Constants.SystemUserId, SystemUsername), before each run.
+    /// (Constants.SystemUserId, SystemUsername), before each run. A request that no sign-in
+    /// has set works as an anonymous visitor (UserId 0, as SendVerificationCodeUtils writes its records).
     /// </summary>
     public class MellatecContext
     {
@@ -28,7 +29,7 @@ namespace Mellatec.Server.Services
                 {
                     var context = http.Items[ItemKey] as MellatecContext;
                     if (context == null)
-                        http.Items[ItemKey] = context = new MellatecContext();
+                        http.Items[ItemKey] = context = new MellatecContext { User = new BackgroundUser { UserId = 0, NativeName = "Anonymous" } };
                     return context;
                 }
                 return threadContext ?? (threadContext = new MellatecContext());
