@@ -115,7 +115,9 @@ namespace Mellatec.Web.UI.WebControls
                 DataValueField = "WarehouseId";
                 DataBind();
 
-                if (HttpContext.Current.Session["UserWarehouseId"] != null)
+                // On a postback the posted choice and the view state stand (Mono restores the items' selection from
+                // view state, so choosing the session's warehouse too would leave two items selected).
+                if (HttpContext.Current.Session["UserWarehouseId"] != null && !Page.IsPostBack)
                 {
                     int warehouseId = (int)HttpContext.Current.Session["UserWarehouseId"];
                     // The session id is applied only if it is present in the bound list, which

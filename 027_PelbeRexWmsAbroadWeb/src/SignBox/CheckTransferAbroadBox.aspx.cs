@@ -9,6 +9,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api.Domain;
+using InStockStatus = Mellatec.Api.Enums.InStockStatus;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {

@@ -82,6 +82,11 @@ namespace Mellatec.Api.Domain
         public string TargetWarehouseName { get; set; }
 
         /// <summary>
+        /// The warehouse the box is transferred to (StockOutBox.TransferWarehouseId).
+        /// </summary>
+        public int TransferWarehouseId { get; set; }
+
+        /// <summary>
         /// Weight and Size (volume) are 0 when the box was not measured.
         /// </summary>
         public decimal Weight { get; set; }
@@ -106,7 +111,7 @@ namespace Mellatec.Api.Domain
 
         public decimal? ShouldIncomeTH2THFreightAmount { get; set; }
 
-        public decimal BoxCost { get; set; }
+        public decimal? BoxCost { get; set; }
 
         public string BoxCostCurrencyCode { get; set; }
 
