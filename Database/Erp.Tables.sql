@@ -9571,6 +9571,15 @@ CREATE TABLE [dbo].[StockOutCollectBoxes] (
 [TypeId] tinyint NOT NULL,
 [VipCode] nvarchar(max) NULL,
 [WarehouseId] int NOT NULL,
+[E3SubName] nvarchar(max) NULL,
+[BoxCost] decimal(18,4) NULL,
+[CurrencyCode] nvarchar(max) NULL,
+[CollectBoxStatuId] tinyint NULL,
+[AbroadSignWeight] decimal(18,4) NULL,
+[AbroadSignVolume] decimal(18,4) NULL,
+[StockOutOn] datetime NULL,
+[AbroadSignInOn] datetime NULL,
+[AbroadSignInByName] nvarchar(max) NULL,
 CONSTRAINT [PK_StockOutCollectBoxes] PRIMARY KEY ([UniqueId])
 )
 GO

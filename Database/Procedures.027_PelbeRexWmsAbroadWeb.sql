@@ -258,3 +258,50 @@ BEGIN
     ORDER BY b.BoxSerialNo
 END
 GO
+
+-- Package/CollectBoxesList.aspx: the collect boxes (not deleted) created in [@CreatedOnFrom, @CreatedOnTo), weighing and
+-- measuring within the ranges given, of the CTW order, collect serial number and target warehouse given (an empty text or a
+-- null or 0 warehouse: any), holding the express order @ExpressNo (its stock-in order's box in the collect), of the collect
+-- status @CollectBoxStatuId (100, the page's 请选择: any; chosen) and of the freight type @FreightTypeId (0, 全部: any);
+-- newest first. The page pages the rows itself.
+CREATE PROCEDURE [dbo].[GetNativeCollectBoxes]
+    @CreatedOnFrom datetime = NULL,
+    @CreatedOnTo datetime = NULL,
+    @WeightStart decimal(18,4) = NULL,
+    @WeightEnd decimal(18,4) = NULL,
+    @VolumeStart decimal(18,4) = NULL,
+    @VolumeEnd decimal(18,4) = NULL,
+    @CTWOrderNo nvarchar(50) = NULL,
+    @ExpressNo nvarchar(50) = NULL,
+    @CollectSerialNo nvarchar(50) = NULL,
+    @CollectBoxStatuId tinyint = NULL,
+    @FreightTypeId tinyint = NULL,
+    @WarehouseId int = NULL,
+    @TargetWarehouseId int = NULL
+AS
+BEGIN
+    SELECT c.UniqueId, c.CreatedOn, c.CollectSerialNo, c.CTWOrderNo, c.E3SubName, CAST(ISNULL(c.BoxCost, 0) AS decimal(18,4)) AS BoxCost,
+           CAST(ISNULL(c.CollectBoxStatuId, 0) AS tinyint) AS CollectBoxStatuId, c.TotalWeight, c.TotalVolume, c.AbroadSignWeight, c.AbroadSignVolume,
+           c.TotalQuantity, ISNULL(c.TargetWarehouseId, 0) AS TargetWarehouseId, c.StockOutOn, c.AbroadSignInOn, c.AbroadSignInByName
+    FROM dbo.StockOutCollectBoxes c
+    WHERE c.DeletionStateCode = 0
+      AND (@CreatedOnFrom IS NULL OR c.CreatedOn >= @CreatedOnFrom)
+      AND (@CreatedOnTo IS NULL OR c.CreatedOn < @CreatedOnTo)
+      AND (@WeightStart IS NULL OR c.TotalWeight >= @WeightStart)
+      AND (@WeightEnd IS NULL OR c.TotalWeight <= @WeightEnd)
+      AND (@VolumeStart IS NULL OR c.TotalVolume >= @VolumeStart)
+      AND (@VolumeEnd IS NULL OR c.TotalVolume <= @VolumeEnd)
+      AND (ISNULL(@CTWOrderNo, '') = '' OR c.CTWOrderNo = @CTWOrderNo)
+      AND (ISNULL(@CollectSerialNo, '') = '' OR c.CollectSerialNo = @CollectSerialNo)
+      AND (@CollectBoxStatuId IS NULL OR @CollectBoxStatuId = 100 OR c.CollectBoxStatuId = @CollectBoxStatuId)
+      AND (ISNULL(@FreightTypeId, 0) = 0 OR c.TranationalFreightTypeId = @FreightTypeId)
+      AND (ISNULL(@WarehouseId, 0) = 0 OR c.WarehouseId = @WarehouseId)
+      AND (ISNULL(@TargetWarehouseId, 0) = 0 OR c.TargetWarehouseId = @TargetWarehouseId)
+      AND (ISNULL(@ExpressNo, '') = '' OR EXISTS (
+            SELECT 1 FROM logistics.StockOutBoxes b
+            JOIN logistics.StockInOrders s ON s.BoxId = b.BoxId
+            JOIN trade.ExpressOrders e ON e.ExpressOrderId = s.ExpressOrderId
+            WHERE b.CollectUniqueId = c.UniqueId AND e.ExpressNo = @ExpressNo))
+    ORDER BY c.CreatedOn DESC
+END
+GO

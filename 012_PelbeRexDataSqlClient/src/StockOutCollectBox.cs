@@ -930,6 +930,222 @@ namespace Mellatec.Data.SqlClient
         partial void OnWarehouseIdChanging(global::System.Int32 value);
         partial void OnWarehouseIdChanged();
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String E3SubName
+        {
+            get
+            {
+                return _E3SubName;
+            }
+            set
+            {
+                OnE3SubNameChanging(value);
+                ReportPropertyChanging("E3SubName");
+                _E3SubName = StructuralObject.SetValidValue(value, true, "E3SubName");
+                ReportPropertyChanged("E3SubName");
+                OnE3SubNameChanged();
+            }
+        }
+        private global::System.String _E3SubName;
+        partial void OnE3SubNameChanging(global::System.String value);
+        partial void OnE3SubNameChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Decimal> BoxCost
+        {
+            get
+            {
+                return _BoxCost;
+            }
+            set
+            {
+                OnBoxCostChanging(value);
+                ReportPropertyChanging("BoxCost");
+                _BoxCost = StructuralObject.SetValidValue(value, "BoxCost");
+                ReportPropertyChanged("BoxCost");
+                OnBoxCostChanged();
+            }
+        }
+        private Nullable<global::System.Decimal> _BoxCost;
+        partial void OnBoxCostChanging(Nullable<global::System.Decimal> value);
+        partial void OnBoxCostChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String CurrencyCode
+        {
+            get
+            {
+                return _CurrencyCode;
+            }
+            set
+            {
+                OnCurrencyCodeChanging(value);
+                ReportPropertyChanging("CurrencyCode");
+                _CurrencyCode = StructuralObject.SetValidValue(value, true, "CurrencyCode");
+                ReportPropertyChanged("CurrencyCode");
+                OnCurrencyCodeChanged();
+            }
+        }
+        private global::System.String _CurrencyCode;
+        partial void OnCurrencyCodeChanging(global::System.String value);
+        partial void OnCurrencyCodeChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Byte> CollectBoxStatuId
+        {
+            get
+            {
+                return _CollectBoxStatuId;
+            }
+            set
+            {
+                OnCollectBoxStatuIdChanging(value);
+                ReportPropertyChanging("CollectBoxStatuId");
+                _CollectBoxStatuId = StructuralObject.SetValidValue(value, "CollectBoxStatuId");
+                ReportPropertyChanged("CollectBoxStatuId");
+                OnCollectBoxStatuIdChanged();
+            }
+        }
+        private Nullable<global::System.Byte> _CollectBoxStatuId;
+        partial void OnCollectBoxStatuIdChanging(Nullable<global::System.Byte> value);
+        partial void OnCollectBoxStatuIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Decimal> AbroadSignWeight
+        {
+            get
+            {
+                return _AbroadSignWeight;
+            }
+            set
+            {
+                OnAbroadSignWeightChanging(value);
+                ReportPropertyChanging("AbroadSignWeight");
+                _AbroadSignWeight = StructuralObject.SetValidValue(value, "AbroadSignWeight");
+                ReportPropertyChanged("AbroadSignWeight");
+                OnAbroadSignWeightChanged();
+            }
+        }
+        private Nullable<global::System.Decimal> _AbroadSignWeight;
+        partial void OnAbroadSignWeightChanging(Nullable<global::System.Decimal> value);
+        partial void OnAbroadSignWeightChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Decimal> AbroadSignVolume
+        {
+            get
+            {
+                return _AbroadSignVolume;
+            }
+            set
+            {
+                OnAbroadSignVolumeChanging(value);
+                ReportPropertyChanging("AbroadSignVolume");
+                _AbroadSignVolume = StructuralObject.SetValidValue(value, "AbroadSignVolume");
+                ReportPropertyChanged("AbroadSignVolume");
+                OnAbroadSignVolumeChanged();
+            }
+        }
+        private Nullable<global::System.Decimal> _AbroadSignVolume;
+        partial void OnAbroadSignVolumeChanging(Nullable<global::System.Decimal> value);
+        partial void OnAbroadSignVolumeChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> StockOutOn
+        {
+            get
+            {
+                return _StockOutOn;
+            }
+            set
+            {
+                OnStockOutOnChanging(value);
+                ReportPropertyChanging("StockOutOn");
+                _StockOutOn = StructuralObject.SetValidValue(value, "StockOutOn");
+                ReportPropertyChanged("StockOutOn");
+                OnStockOutOnChanged();
+            }
+        }
+        private Nullable<global::System.DateTime> _StockOutOn;
+        partial void OnStockOutOnChanging(Nullable<global::System.DateTime> value);
+        partial void OnStockOutOnChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.DateTime> AbroadSignInOn
+        {
+            get
+            {
+                return _AbroadSignInOn;
+            }
+            set
+            {
+                OnAbroadSignInOnChanging(value);
+                ReportPropertyChanging("AbroadSignInOn");
+                _AbroadSignInOn = StructuralObject.SetValidValue(value, "AbroadSignInOn");
+                ReportPropertyChanged("AbroadSignInOn");
+                OnAbroadSignInOnChanged();
+            }
+        }
+        private Nullable<global::System.DateTime> _AbroadSignInOn;
+        partial void OnAbroadSignInOnChanging(Nullable<global::System.DateTime> value);
+        partial void OnAbroadSignInOnChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String AbroadSignInByName
+        {
+            get
+            {
+                return _AbroadSignInByName;
+            }
+            set
+            {
+                OnAbroadSignInByNameChanging(value);
+                ReportPropertyChanging("AbroadSignInByName");
+                _AbroadSignInByName = StructuralObject.SetValidValue(value, true, "AbroadSignInByName");
+                ReportPropertyChanged("AbroadSignInByName");
+                OnAbroadSignInByNameChanged();
+            }
+        }
+        private global::System.String _AbroadSignInByName;
+        partial void OnAbroadSignInByNameChanging(global::System.String value);
+        partial void OnAbroadSignInByNameChanged();
+
         #endregion
 
     }
