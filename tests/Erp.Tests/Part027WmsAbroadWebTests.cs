@@ -488,5 +488,84 @@ namespace Erp.Tests
                 Assert.Equal(90m, Convert.ToDecimal(Scalar(c, "SELECT CustomerCost FROM [dbo].[StockOutBoxes2Settlements] WHERE BoxSerialNo = @p0", box)));
             }
         }
+            // A row of a DIC-style dictionary table (ID, CnName, DataIndex, audit columns), once.
+        void NewDictionaryRow(SqlConnection c, string table, int id, string name)
+        {
+            if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM " + table + " WHERE ID = @p0", id)) == 0)
+                Execute(c, "INSERT INTO " + table + " (ID, CnName, DataIndex, DeletionStateCode, CreateBy, CreateOn, ModifiedBy, ModifiedOn, UniqueId) VALUES (@p0, @p1, @p0, 0, 1, @p2, 1, @p2, @p3)",
+                    id, name, DateTime.Now, Guid.NewGuid());
+        }
+
+        [Fact]
+        public void CollectBoxesList_lists_the_collect_boxes_of_the_chosen_status_and_filters_them_by_CTW_order()
+        {
+            string name = NewStaff();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewDictionaryRow(c, "[dbo].[CollectBoxStatus]", 10, "转单不成功");
+                NewDictionaryRow(c, "[dbo].[CollectBoxStatus]", 11, "已签收");
+                NewDictionaryRow(c, "[dic].[TransnationalFreightTypes]", 1, "陆运");
+                NewDictionaryRow(c, "[dic].[TransnationalFreightTypes]", 2, "海运");
+                // Two boxes of the page's default status (10) and freight type (1), one of another status.
+                foreach (var box in new[] { new { No = "CA" + tag, Status = 10 }, new { No = "CB" + tag, Status = 10 }, new { No = "CC" + tag, Status = 11 } })
+                    Execute(c, "INSERT INTO [dbo].[StockOutCollectBoxes] (UniqueId, CTWFreightAmount, CTWOrderNo, CollectBoxTypeId, CollectGoodTypeId, CollectSerialNo, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, InStockStatusId, ModifiedById, ModifiedByName, ModifiedOn, PackingBoxType, TotalQuantity, TotalVolume, TotalWeight, TranationalFreightTypeId, TypeId, WarehouseId, E3SubName, BoxCost, CollectBoxStatuId, AbroadSignWeight) VALUES (@p0, 0, @p1, 0, 0, @p2, 1, N'', @p3, 0, 0, 1, N'', @p3, 0, 3, 0.5, 20.25, 1, 0, 1, N'服装', 5, @p4, 19.5)",
+                        Guid.NewGuid(), "W" + box.No, box.No, DateTime.Now, box.Status);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string html = Read(Send("Package/CollectBoxesList.aspx", cookies));
+            Assert.Matches("<tr><td>CA" + tag + "</td><td>WCA" + tag + "</td><td>服装</td><td>3</td><td>20.2500</td><td>0.5000</td><td>19.5000</td>", html);
+            Assert.Contains("<tr><td>CB" + tag + "</td>", html);
+            Assert.DoesNotContain("CC" + tag, html);
+
+            html = PostBack("Package/CollectBoxesList.aspx", cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtCTWOrderNo")) + "=WCB" + tag +
+                "&" + Uri.EscapeDataString(Field(html, "ddlCollectStatu")) + "=10&" + Uri.EscapeDataString(Field(html, "rblFreightType")) + "=1&" + Uri.EscapeDataString(Field(html, "btnSearch")) + "=search", out answer);
+            Assert.Contains("<tr><td>CB" + tag + "</td>", html);
+            Assert.DoesNotContain("CA" + tag, html);
+        }
+            [Fact]
+        public void CheckTransferAbroadBox_confirms_a_received_box_to_its_transfer_warehouse_and_refuses_it_again()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 28200 + (userId % 100) * 3;
+            string box = "CT" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                NewWarehouse(c, ware + 1, "Next-" + name, userId);
+                // The box as this warehouse received it (to be transferred on), and as the head warehouse sent it here.
+                foreach (var row in new[] { new { Ware = ware, Target = (int?)null, Transfer = (int?)(ware + 1) }, new { Ware = 1, Target = (int?)ware, Transfer = (int?)null } })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, TargetWarehouseId, TransferWarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, ReceivedOn, BoxWeight, BoxVolume) VALUES (@p0, @p1, @p2, @p3, 11, 'CT-CUST', @p4, 1, N'', @p4, 1, N'', 0, @p5, 1, 0, 1, 0, 0, 0, @p4, 12.5, 0.3)",
+                        box, row.Ware, (object)row.Target ?? DBNull.Value, (object)row.Transfer ?? DBNull.Value, DateTime.Now, Guid.NewGuid());
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/CheckTransferAbroadBox.aspx";
+            Func<string, string, string> scan = (page, serial) => PostBack(path, cookies, page, "&" + Uri.EscapeDataString(Field(page, "ddlWarehouse")) + "=" + ware +
+                "&" + Uri.EscapeDataString(Field(page, "txtBoxSerialNo")) + "=" + serial + "&" + Uri.EscapeDataString(Field(page, "btnCheck")) + "=check", out answer);
+            string html = scan(Read(Send(path, cookies)), box);
+            Assert.Matches("<tr><td></td><td>" + box + "</td>.*<td>CT-CUST</td><td>12.5000</td>", html);
+            Assert.Contains("value=\"" + (ware + 1) + "\">Next-" + name, html);
+
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "ddlTargetWare")) + "=" + (ware + 1) +
+                "&" + Uri.EscapeDataString(Field(html, "btnSave")) + "=save", out answer);
+            Assert.Contains("确认成功！列表总共：1个箱子，当前确认的箱子1个", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(12, Convert.ToInt32(Scalar(c, "SELECT InStockStatusId FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0 AND WarehouseId = @p1", box, ware)));
+                Assert.Equal(ware + 1, Convert.ToInt32(Scalar(c, "SELECT f.TargetWarehouseId FROM [dbo].[TransferBoxConfirms] f JOIN [dbo].[TransferBoxDetails] d ON d.TransferId = f.UniqueId JOIN [logistics].[StockOutBoxes] b ON b.BoxId = d.BoxId WHERE b.BoxSerialNo = @p0", box)));
+            }
+
+            // Scanned again, the confirmed box is refused.
+            Assert.Contains("箱子已经确认，请勿重复确认", scan(html, box));
+        }
     }
 }
