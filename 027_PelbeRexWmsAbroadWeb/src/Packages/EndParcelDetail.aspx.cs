@@ -10,10 +10,8 @@ using System.Transactions;
 using System.Diagnostics;
 using Mellatec.Data;
 using Mellatec.Api.Enums;
-using Mellatec.Api.Apis;
+using Mellatec;
 using Mellatec.Api;
-using Mellatec.Api.DevApis.Labels;
-using Mellatec.Api.DevApis.Orders.LogisticsOrders;
 using Mellatec.Localization;
 using Mellatec.Data.SqlClient;
 
@@ -82,8 +80,8 @@ namespace PelbeRex.Wms.Abroad.Web.Packages
                 // These are inner joins, so a bag whose site or warehouse is deleted or missing
                 // comes back as null and is reported as not found.
                 var parcel = (from x in db.EndParcels.Where(x => x.Id == id)
-                              join m in db.FrontWebsites.Where(m => m.DeletionStateCode == DeletedState.Normal) on x.webSiteId equals m.WebsiteId
-                              join c in db.Warehouses.Where(m => m.DeletionStateCode == DeletedState.Normal) on x.WarehouseId equals c.WarehouseId
+                              join m in db.FrontWebsites.Where(m => m.DeletionStateCode == (byte)Mellatec.Api.DeletionStateCode.Normal) on x.webSiteId equals m.WebsiteId
+                              join c in db.Warehouses.Where(m => m.DeletionStateCode == (byte)Mellatec.Api.DeletionStateCode.Normal) on x.WarehouseId equals c.WarehouseId
                               select new EndParcelDto
                               {
                                   Id = x.Id,
