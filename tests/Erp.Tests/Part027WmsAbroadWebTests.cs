@@ -567,5 +567,48 @@ namespace Erp.Tests
             // Scanned again, the confirmed box is refused.
             Assert.Contains("箱子已经确认，请勿重复确认", scan(html, box));
         }
+            [Fact]
+        public void EndParcelDetail_shows_a_bags_parcels_saves_its_measures_and_refuses_an_empty_weight()
+        {
+            string name = NewStaff(120, 125); // 120: the bag detail page, 125: its save
+            string bag = "BAG" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            int id;
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                Execute(c, "INSERT INTO [SSO].[FrontWebsites] (WebsiteName, HomePage, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) VALUES (@p0, N'', 'KH', 'USD', 1, @p1, N'', 1, @p1, N'', 0, @p2, 0)",
+                    "Site-" + bag, now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [logistics].[Warehouses] (WareHouseName, WareHouseCode, SortOrder, Address, CountryName, RegionName, ProvinceName, CityName, DistrictName, DistrictId, Tel, Mobile, IsForTest, IsNative, IsAbroad, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, @p0, 1, N'', N'', N'', N'', N'', N'', 0, N'', N'', 0, 0, 1, @p1, 1, N'', @p1, 1, N'', 0, @p2)",
+                    "Ware-" + bag, now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [dbo].[EndParcels] (BigBagID, BigBagLength, BigBagWidth, BigBagHeight, BigBagWeight, BigBagDimensionUnit, BigBagWeightUnit, CreatedByName, CreatedOn, ModifiedByName, ParcelStatus, ParcelType, WarehouseId, webSiteId) VALUES (@p0, 10, 20, 30, 5, 'cm', 'kg', N'', @p1, N'', 80, 3, (SELECT MAX(WarehouseId) FROM [logistics].[Warehouses] WHERE WareHouseName = @p2), (SELECT MAX(WebsiteId) FROM [SSO].[FrontWebsites] WHERE WebsiteName = @p3))",
+                    bag, now, "Ware-" + bag, "Site-" + bag);
+                id = Convert.ToInt32(Scalar(c, "SELECT Id FROM [dbo].[EndParcels] WHERE BigBagID = @p0", bag));
+                foreach (string code in new[] { "LO1" + bag, "LO2" + bag })
+                    Execute(c, "INSERT INTO [dbo].[EndParcelDetails] (ParcelId, LogisticsOrderCode, TrackingNumber, Weight, CreatedById, CreatedByName, CreatedOn, LogisStatus, ModifiedById, ModifiedByName, ModifiedOn) VALUES (@p0, @p1, @p1, 1.5, 1, N'', @p2, 0, 1, N'', @p2)",
+                        id, code, now);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string path = "Packages/EndParcelDetail.aspx?id=" + id;
+            string html = Read(Send(path, cookies));
+            Assert.Contains("value=\"Site-" + bag + "\"", html);
+            Assert.Contains("value=\"Ware-" + bag + "\"", html);
+            Assert.Matches("<tr><td>LO1" + bag + "</td>.*\\s*<tr><td>LO2" + bag + "</td>", html);
+            Func<string, string> save = weight => PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtBigBagLength")) + "=11&" + Uri.EscapeDataString(Field(html, "txtBigBagWidth")) + "=21&" +
+                Uri.EscapeDataString(Field(html, "txtBigBagHeight")) + "=31&" + Uri.EscapeDataString(Field(html, "txtBigBagWeight")) + "=" + weight + "&" + Uri.EscapeDataString(Field(html, "btSubmit")) + "=save", out answer);
+
+            Assert.Contains("请输入 有效重量值", save(""));
+            using (var c = sql.Open())
+                Assert.Equal(10m, Convert.ToDecimal(Scalar(c, "SELECT BigBagLength FROM [dbo].[EndParcels] WHERE Id = @p0", id)));
+            Assert.Contains("操作成功", save("6.5"));
+            using (var c = sql.Open())
+            {
+                Assert.Equal(11m, Convert.ToDecimal(Scalar(c, "SELECT BigBagLength FROM [dbo].[EndParcels] WHERE Id = @p0", id)));
+                Assert.Equal(6.5m, Convert.ToDecimal(Scalar(c, "SELECT BigBagWeight FROM [dbo].[EndParcels] WHERE Id = @p0", id)));
+            }
+        }
     }
 }
