@@ -610,5 +610,23 @@ namespace Erp.Tests
                 Assert.Equal(6.5m, Convert.ToDecimal(Scalar(c, "SELECT BigBagWeight FROM [dbo].[EndParcels] WHERE Id = @p0", id)));
             }
         }
+            [Fact]
+        public void TransferDetailRemove_lists_the_removed_transfer_details_newest_first_by_their_kind()
+        {
+            string name = NewStaff();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+                foreach (var row in new[] { new { No = "R1" + tag, Type = 3, Deleted = 1, On = DateTime.Now.AddMinutes(-2) }, new { No = "R2" + tag, Type = 16, Deleted = 1, On = DateTime.Now.AddMinutes(-1) }, new { No = "K1" + tag, Type = 3, Deleted = 0, On = DateTime.Now } })
+                    Execute(c, "INSERT INTO [dbo].[StockOutCollect2AbroadCardRecords] (UniqueId, CollectUniqueId, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, ModifiedById, ModifiedByName, ModifiedOn, ParentId, RecordId, TransferSignUniqueId, TypeId, BusinessNo, RemoveReason) VALUES (@p0, @p0, 1, N'', @p1, @p2, 1, N'移除人', @p1, @p0, @p0, @p0, @p3, @p4, N'扫错')",
+                        Guid.NewGuid(), row.On, row.Deleted, row.Type, row.No);
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string html = Read(Send("SignBox/TransferDetailRemove.aspx", cookies));
+            Assert.Matches("<tr><td>R2" + tag + "</td><td>Merge</td><td>扫错</td><td>移除人</td>.*\\s*<tr><td>R1" + tag + "</td><td>StockOutBox</td>", html);
+            Assert.DoesNotContain("K1" + tag, html);
+        }
     }
 }
