@@ -5,23 +5,16 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Web.UI.WebControls;
 using Mellatec.Api.Domain;
-using Mellatec.Api.HttpProxyRequestResponse.CustomerReceiveAddress;
-using Mellatec.Data.HttpProxy.Erp;
 using Mellatec.Data.SqlClient;
 using Mellatec.Portal.Utils;
 using Mellatec.Utilities.Helpers;
 using System.Net.Http;
-using Mellatec.Api.Dto;
 using Mellatec.Api.Eto;
 using Mellatec.Api.Enums;
-using Mellatec.Api.HttpApiClient.CheckWarehouse;
-using Mellatec.Api.HttpProxyRequestResponse.StockOutBox;
 using Mellatec.Data.Items.SqlClient;
 using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Trace.ServerSide;
 using PelbeRex.Wms.Core;
-using PelbeRex.Wms.Data.Sqlite;
-using Mellatec.Api.Dto.ReportObject;
 using Loda.Framework.Rabbit;
 
 namespace PelbeRex.Wms.Abroad.Web.Package

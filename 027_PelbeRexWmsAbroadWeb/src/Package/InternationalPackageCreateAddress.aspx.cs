@@ -3,7 +3,6 @@ using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using Mellatec.Data.HttpProxy.Erp;
 using Mellatec.Data.SqlClient;
 using Mellatec.Utilities.Helpers;
 
