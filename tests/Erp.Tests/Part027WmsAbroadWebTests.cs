@@ -628,5 +628,34 @@ namespace Erp.Tests
             Assert.Matches("<tr><td>R2" + tag + "</td><td>Merge</td><td>扫错</td><td>移除人</td>.*\\s*<tr><td>R1" + tag + "</td><td>StockOutBox</td>", html);
             Assert.DoesNotContain("K1" + tag, html);
         }
+            [Fact]
+        public void InternationalPackageCreateAddress_adds_a_customers_address_that_the_choice_page_lists_and_refuses_an_unknown_customer()
+        {
+            string name = NewStaff();
+            string number = (Math.Abs(Guid.NewGuid().GetHashCode()) % 90000000 + 10000000).ToString();
+            using (var c = sql.Open())
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId) VALUES (@p0, @p1, 'KH', 1, 0, 0, 0, @p2, @p2, 1, N'', 1, 0, 0, 0, 'zh-CN', 0, @p3, 0, 0, 0, 0, 0, 0)",
+                    "KH" + number, "Customer " + number, DateTime.Now, Guid.NewGuid());
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string path = "Package/InternationalPackageCreateAddress.aspx";
+            string html = Read(Send(path, cookies));
+            Func<string, string> add = code => PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=" + code + "&" + Uri.EscapeDataString(Field(html, "txtContacts")) + "=Dara&" +
+                Uri.EscapeDataString(Field(html, "txtContactsMobile")) + "=0777&" + Uri.EscapeDataString(Field(html, "txtAddress")) + "=Phnom+Penh&" + Uri.EscapeDataString(Field(html, "txtAddressDetail")) + "=St+5&" +
+                Uri.EscapeDataString(Field(html, "hfCityName")) + "=" + Uri.EscapeDataString("金边市") + "&" + Uri.EscapeDataString(Field(html, "hfDistrictName")) + "=" + Uri.EscapeDataString("堆谷区") + "&" +
+                Uri.EscapeDataString(Field(html, "btSubmit")) + "=save", out answer);
+
+            // A customer code that names no customer: the page's coded refusal (the business errors' service 300, its group 2).
+            Assert.Contains("300.2.2", add("1" + number));
+            Assert.Contains("客户KH" + number + "新增地址成功", add(number));
+            using (var c = sql.Open())
+                Assert.Equal("金边市/堆谷区/Phnom Penh|St 5", Scalar(c, "SELECT FullAddress FROM [dbo].[CustomerReceiveAddresses] WHERE CustomerCode = @p0 AND AddressTypeId = 1 AND IsDefaultAddress = 1", "KH" + number));
+
+            html = Read(Send("Package/InternationalPackageChoiseAddress.aspx?CustomerCode=KH" + number, cookies));
+            Assert.Matches("<tr><td>\\d+</td><td>Dara</td><td>0777</td><td>Phnom Penh\\|St 5</td></tr>", html);
+        }
     }
 }
