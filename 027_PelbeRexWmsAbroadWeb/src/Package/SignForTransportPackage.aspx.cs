@@ -7,6 +7,9 @@ using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
 using PelbeRex.Wms.Core;
 using TransportPackage = Mellatec.Api.Domain.TransportPackage;
+using DeletionStateCode = Mellatec.Api.DeletionStateCode;
+using PackageStatu = Mellatec.Api.Enums.TransportPackageStatus;
+using PackageStatusType = Mellatec.Api.Enums.TransportPackageStatus;
 
 namespace PelbeRex.Wms.Abroad.Web.Package
 {

@@ -11,6 +11,7 @@ namespace Mellatec.Api
         Normal = 0,
         NormalData = 0,
         NomarlData = 0,
+        NormalCode = 0,
         NotDelete = 0,
         正常使用 = 0,
         Invalid = 1

@@ -17,6 +17,8 @@ namespace Mellatec.Api.Domain
 
         public string CustomerCode { get; set; }
 
+        public string CustomerName { get; set; }
+
         public string CustomerRemark { get; set; }
 
         public byte TransportPackageStatuId { get; set; }

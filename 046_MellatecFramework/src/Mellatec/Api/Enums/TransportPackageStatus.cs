@@ -6,8 +6,9 @@ namespace Mellatec.Api.Enums
     /// relies on: 1, the package as the customer entered it (a stock-out box refuses packages past it);
     /// 5, signed in at the Chinese warehouse (sign-in moves a package under 5 to 5; a customer may delete a
     /// package only below it); above 10, past stock in; 15, out of the Chinese warehouse (a customer may
-    /// change a package only below it); 20, an international package entered. Several names stand for one
-    /// state (the Chinese names of the warehouse pages beside the English ones).
+    /// change a package only below it); 20, an international package entered or sent abroad (the state 027's
+    /// SignForTransportPackage signs a package in from, to 25). Several names stand for one state (the Chinese
+    /// names of the warehouse pages beside the English ones).
     /// </summary>
     public enum TransportPackageStatus : byte
     {
@@ -29,7 +30,10 @@ namespace Mellatec.Api.Enums
         已出库 = 15,
         Delivered = 15,
         ChinaSendAbroad = 20,
+        OrderBeingDelivered = 20,
         AbroadSignIn = 25,
+        SignInForReceipt = 25,
+        ArrivalTargetWarehouse = 25,
         AbroadStockOut = 30,
         RecevieForLoda = 35,
         已完成 = 40
