@@ -657,5 +657,42 @@ namespace Erp.Tests
             html = Read(Send("Package/InternationalPackageChoiseAddress.aspx?CustomerCode=KH" + number, cookies));
             Assert.Matches("<tr><td>\\d+</td><td>Dara</td><td>0777</td><td>Phnom Penh\\|St 5</td></tr>", html);
         }
+            [Fact]
+        public void SignForTransportPackage_signs_in_a_package_sent_abroad_and_refuses_one_not_sent_yet()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 28300 + (userId % 100) * 3;
+            string sent = "TS" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper(), early = "TE" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                // 20: sent abroad (the state the page signs in from); 15: still out of the Chinese warehouse only.
+                foreach (var package in new[] { new { No = sent, Status = 20 }, new { No = early, Status = 15 } })
+                    Execute(c, "INSERT INTO [dbo].[TransportPackages] (UniqueId, Address, CityId, CityName, CreatedAt, CreatedById, CreatedByName, CreatedOn, CustomerId, CustomerCode, CustomerName, DeletionStateCode, DeliveryTypeId, DistrictId, DistrictName, ExpressNo, IsCreateBySelf, IsNeedBox, IsNeedQC, ModifiedAt, ModifiedById, ModifiedByName, ModifiedOn, NativeLogisticsCompanyId, ProvinceId, ProvinceName, ReceiverName, RegionId, RegionName, SourceTypeId, TargetWarehouseId, TransportPackageStatuId, TransportPackageTypeId, WarehouseId) VALUES (@p0, N'St 1', 0, N'金边', N'', 1, N'', @p1, 1, 'TS-CUST', N'Customer TS', 0, 0, 0, N'', @p2, 0, 0, 0, N'', 1, N'', @p1, 0, 0, N'', N'Sok', 0, N'', 0, @p3, @p4, 0, 1)",
+                        Guid.NewGuid(), DateTime.Now, package.No, ware, package.Status);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "Package/SignForTransportPackage.aspx";
+            Func<string, string, string> scan = (page, no) => PostBack(path, cookies, page, "&" + Uri.EscapeDataString(Field(page, "ddlWarehouse")) + "=" + ware +
+                "&" + Uri.EscapeDataString(Field(page, "txtExpressNo")) + "=" + no + "&" + Uri.EscapeDataString(Field(page, "btnCheck")) + "=check", out answer);
+            string html = scan(Read(Send(path, cookies)), early);
+            Assert.Contains("转运包裹" + early + " 必须先发往海外，才能海外签收", html);
+            html = scan(html, sent);
+            Assert.Matches("<tr><td>" + sent + "<input [^>]*hfTargetWarehouseId[^>]*value=\"" + ware + "\" /></td><td>TS-CUST</td><td>Customer TS</td>", html);
+
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "btnSave")) + "=save", out answer);
+            Assert.Contains("签收成功", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(25, Convert.ToInt32(Scalar(c, "SELECT TransportPackageStatuId FROM [dbo].[TransportPackages] WHERE ExpressNo = @p0", sent)));
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT AbroadSignInByName FROM [dbo].[TransportPackages] WHERE ExpressNo = @p0", sent));
+                Assert.Equal(15, Convert.ToInt32(Scalar(c, "SELECT TransportPackageStatuId FROM [dbo].[TransportPackages] WHERE ExpressNo = @p0", early)));
+            }
+        }
     }
 }
