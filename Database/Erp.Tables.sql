@@ -9138,6 +9138,9 @@ CREATE TABLE [dbo].[CollectBoxes] (
 [TargetWarehouseId] int NULL,
 [TotalVolume] decimal(18,4) NULL,
 [TotalWeight] decimal(18,4) NULL,
+[AbroadSignWeight] decimal(18,4) NULL,
+[AbroadSignVolume] decimal(18,4) NULL,
+[Remark] nvarchar(max) NULL,
 CONSTRAINT [PK_CollectBoxes] PRIMARY KEY ([UniqueId])
 )
 GO

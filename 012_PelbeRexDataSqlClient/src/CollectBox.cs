@@ -370,6 +370,78 @@ namespace Mellatec.Data.SqlClient
         partial void OnTotalWeightChanging(Nullable<global::System.Decimal> value);
         partial void OnTotalWeightChanged();
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Decimal> AbroadSignWeight
+        {
+            get
+            {
+                return _AbroadSignWeight;
+            }
+            set
+            {
+                OnAbroadSignWeightChanging(value);
+                ReportPropertyChanging("AbroadSignWeight");
+                _AbroadSignWeight = StructuralObject.SetValidValue(value, "AbroadSignWeight");
+                ReportPropertyChanged("AbroadSignWeight");
+                OnAbroadSignWeightChanged();
+            }
+        }
+        private Nullable<global::System.Decimal> _AbroadSignWeight;
+        partial void OnAbroadSignWeightChanging(Nullable<global::System.Decimal> value);
+        partial void OnAbroadSignWeightChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Decimal> AbroadSignVolume
+        {
+            get
+            {
+                return _AbroadSignVolume;
+            }
+            set
+            {
+                OnAbroadSignVolumeChanging(value);
+                ReportPropertyChanging("AbroadSignVolume");
+                _AbroadSignVolume = StructuralObject.SetValidValue(value, "AbroadSignVolume");
+                ReportPropertyChanged("AbroadSignVolume");
+                OnAbroadSignVolumeChanged();
+            }
+        }
+        private Nullable<global::System.Decimal> _AbroadSignVolume;
+        partial void OnAbroadSignVolumeChanging(Nullable<global::System.Decimal> value);
+        partial void OnAbroadSignVolumeChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String Remark
+        {
+            get
+            {
+                return _Remark;
+            }
+            set
+            {
+                OnRemarkChanging(value);
+                ReportPropertyChanging("Remark");
+                _Remark = StructuralObject.SetValidValue(value, true, "Remark");
+                ReportPropertyChanged("Remark");
+                OnRemarkChanged();
+            }
+        }
+        private global::System.String _Remark;
+        partial void OnRemarkChanging(global::System.String value);
+        partial void OnRemarkChanged();
+
         #endregion
 
     }

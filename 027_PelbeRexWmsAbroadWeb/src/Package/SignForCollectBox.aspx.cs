@@ -6,6 +6,7 @@ using System.Web.UI.WebControls;
 using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
 using PelbeRex.Wms.Core;
+using DeletionStateCode = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.Wms.Abroad.Web.Package
 {
@@ -192,6 +193,59 @@ namespace PelbeRex.Wms.Abroad.Web.Package
             catch ( Exception ex )
             {
                 msg.ShowException ( ex );
+            }
+        }
+
+        /// <summary>
+        /// Signs the listed collect boxes in at the selected warehouse (the save that 保存 runs): each row's box, sent to
+        /// that warehouse, is stamped as signed in abroad by the user, with the weight, volume and remark typed in its row.
+        /// A box missing or signed in already stops the batch before anything is saved, as the check refuses it.
+        /// </summary>
+        private void SavePackages()
+        {
+            AvoidRefresh();
+            int wareId = ddlWarehouse.SelectedWarehouseId;
+            using (ErpEntities context = new ErpEntities())
+            {
+                foreach (RepeaterItem item in rptList.Items)
+                {
+                    string boxNo = ((Literal)item.FindControl("litBoxSerialNo")).Text.Trim();
+                    TextBox txtWeight = (TextBox)item.FindControl("txtWeight");
+                    TextBox txtVolume = (TextBox)item.FindControl("txtVolume");
+                    TextBox txtInfo = (TextBox)item.FindControl("txtRemark");
+                    CollectBox box = context.CollectBoxes.FirstOrDefault(p => p.CollectSerialNo == boxNo && p.TargetWarehouseId == wareId
+                                                                && p.DeletionStateCode == (int)DeletionStateCode.NormalCode);
+                    if (box == null)
+                    {
+                        throw new Exception("此箱子流水号不存在，请检查数据正确性");
+                    }
+                    if (box.AbroadSignInById.HasValue || box.AbroadSignInOn.HasValue || !string.IsNullOrEmpty(box.AbroadSignInByName))
+                    {
+                        throw new Exception(string.Format("此箱子已在{0} 被{1}签收", box.AbroadSignInOn, box.AbroadSignInByName));
+                    }
+                    box.AbroadSignInOn = DateTime.Now;
+                    box.AbroadSignInById = User.UserId;
+                    box.AbroadSignInByName = User.NativeName;
+                    if (!string.IsNullOrEmpty(txtWeight.Text))
+                    {
+                        box.AbroadSignWeight = decimal.Parse(txtWeight.Text.Trim());
+                    }
+                    if (!string.IsNullOrEmpty(txtVolume.Text))
+                    {
+                        box.AbroadSignVolume = decimal.Parse(txtVolume.Text.Trim());
+                    }
+                    box.Remark = txtInfo.Text.Trim();
+                }
+                if (context.SaveChanges() > 0)
+                {
+                    StoreBoxes.Clear();
+                    express.Visible = false;
+                    msg.Show("签收成功！", Mellatec.Web.UI.WebControls.MessageBox.Style.Infomation);
+                }
+                else
+                {
+                    msg.Show("签收失败！", Mellatec.Web.UI.WebControls.MessageBox.Style.Error);
+                }
             }
         }
 
