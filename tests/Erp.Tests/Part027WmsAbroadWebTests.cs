@@ -694,5 +694,40 @@ namespace Erp.Tests
                 Assert.Equal(15, Convert.ToInt32(Scalar(c, "SELECT TransportPackageStatuId FROM [dbo].[TransportPackages] WHERE ExpressNo = @p0", early)));
             }
         }
+            [Fact]
+        public void SignForCollectBox_signs_a_collect_box_in_with_the_weight_typed_and_refuses_one_signed_already()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 28400 + (userId % 100) * 3;
+            string box = "SC" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper(), signed = "SD" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                Execute(c, "INSERT INTO [dbo].[CollectBoxes] (UniqueId, CollectSerialNo, CTWOrderNo, TargetWarehouseId, DeletionStateCode, TotalWeight, TotalVolume) VALUES (@p0, @p1, 'CTW-SC', @p2, 0, 20.5, 0.4)", Guid.NewGuid(), box, ware);
+                Execute(c, "INSERT INTO [dbo].[CollectBoxes] (UniqueId, CollectSerialNo, TargetWarehouseId, DeletionStateCode, AbroadSignInOn, AbroadSignInByName) VALUES (@p0, @p1, @p2, 0, @p3, N'Earlier')", Guid.NewGuid(), signed, ware, DateTime.Now);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "Package/SignForCollectBox.aspx";
+            Func<string, string, string> scan = (page, no) => PostBack(path, cookies, page, "&" + Uri.EscapeDataString(Field(page, "ddlWarehouse")) + "=" + ware +
+                "&" + Uri.EscapeDataString(Field(page, "txtBoxSerialNo")) + "=" + no + "&" + Uri.EscapeDataString(Field(page, "btnCheck")) + "=check", out answer);
+            string html = scan(Read(Send(path, cookies)), signed);
+            Assert.Contains("被Earlier签收", html);
+            html = scan(html, box);
+            Assert.Matches("<tr><td>" + box + "</td><td>CTW-SC</td><td>20.5000</td>", html);
+
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "txtWeight")) + "=19.75&" +
+                Uri.EscapeDataString(Field(html, "txtVolume")) + "=0.38&" + Uri.EscapeDataString(Field(html, "btSaveInfo_Click")) + "=save", out answer);
+            Assert.Contains("签收成功！", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT AbroadSignInByName FROM [dbo].[CollectBoxes] WHERE CollectSerialNo = @p0", box));
+                Assert.Equal(19.75m, Convert.ToDecimal(Scalar(c, "SELECT AbroadSignWeight FROM [dbo].[CollectBoxes] WHERE CollectSerialNo = @p0", box)));
+            }
+        }
     }
 }
