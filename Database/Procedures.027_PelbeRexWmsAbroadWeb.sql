@@ -11,7 +11,8 @@ END
 GO
 
 -- CollectBoxPrint: a collect box (table 0: CollectSerialNo and DevCount, the boxes in it), its delivery orders
--- (table 1: one per customer receiver of its boxes) and their boxes (table 2).
+-- (table 1: one per customer receiver of its boxes, with the QC address and how many of the collect's boxes it has) and
+-- their boxes (table 2, with their storage code and the weight and volume (Size) measured abroad, which the labels print).
 CREATE PROCEDURE [dbo].[GetPeiSongInfoByCollectNo]
     @CollectSerialNo nvarchar(50)
 AS
@@ -20,12 +21,15 @@ BEGIN
            (SELECT COUNT(*) FROM logistics.StockOutBoxes b WHERE b.CollectUniqueId = c.UniqueId AND b.DeletionStateCode = 0) AS DevCount
     FROM dbo.StockOutCollectBoxes c
     WHERE c.CollectSerialNo = @CollectSerialNo AND c.DeletionStateCode = 0
-    SELECT t.TransnationalId, t.OrderNo, t.CustomerCode, t.ReceiverName, t.Mobile, t.Address, t.CityName, t.DistrictName
+    SELECT t.TransnationalId, t.OrderNo, t.CustomerCode, t.ReceiverName, t.Mobile, t.Address, t.CityName, t.DistrictName, t.QcAddress,
+           (SELECT COUNT(*) FROM logistics.StockOutBoxes b JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = b.CollectUniqueId
+            WHERE c.CollectSerialNo = @CollectSerialNo AND b.OrderNo = t.OrderNo AND b.DeletionStateCode = 0) AS BoxCount
     FROM logistics.TransnationalExpressOrders t
     WHERE t.DeletionStateCode = 0 AND t.OrderNo IN (SELECT b.OrderNo FROM logistics.StockOutBoxes b JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = b.CollectUniqueId WHERE c.CollectSerialNo = @CollectSerialNo)
-    SELECT b.BoxSerialNo, b.OrderNo, b.CustomerCode, b.BoxWeight, b.BoxVolume
+    SELECT b.BoxSerialNo, b.OrderNo, b.CustomerCode, b.BoxWeight, b.BoxVolume, b.AbroadBoxWeight, b.AbroadBoxVolume AS Size, s.StorageCode
     FROM logistics.StockOutBoxes b
     JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = b.CollectUniqueId
+    LEFT JOIN logistics.Storages s ON s.StorageId = b.StorageId
     WHERE c.CollectSerialNo = @CollectSerialNo AND b.DeletionStateCode = 0
 END
 GO

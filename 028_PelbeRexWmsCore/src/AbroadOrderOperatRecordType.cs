@@ -2,13 +2,21 @@ namespace PelbeRex.Wms.Core
 {
     /// <summary>
     /// 海外订单操作记录类型 (TransnationalOrderOperationRecords.TypeId): 16 is the record that ties an order to a picking
-    /// sheet (its BusinessId), the type 027's PickingHandOversList moves over when sheets are merged.
+    /// sheet (its BusinessId), the type 027's PickingHandOversList moves over when sheets are merged. CollectBoxPrint, the
+    /// order's delivery label printed with its collect box (027's CollectBoxPrint, which names it
+    /// TransnationalExpressOrder.AbnormalKinds), is an id no code here shows: 40, chosen above the ids the code compares by
+    /// number.
     /// </summary>
     public enum AbroadOrderOperatRecordType : byte
     {
         /// <summary>
         /// 加入拣货单
         /// </summary>
-        SendToProvider = 16
+        SendToProvider = 16,
+
+        /// <summary>
+        /// 集包打印
+        /// </summary>
+        CollectBoxPrint = 40
     }
 }

@@ -142,18 +142,18 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         model.TransnationalId = order.TransnationalId;
                         // Writes an operation record each time the batch is printed, so printing
                         // again adds another record.
-                        model.TypeId = (byte)TransnationalExpressOrder.AbnormalKinds.CollectBoxPrint;
+                        model.TypeId = (byte)PelbeRex.Wms.Core.AbroadOrderOperatRecordType.CollectBoxPrint;
                         model.OperationTime = DateTime.Now;
                         model.OperationById = this.User.UserId;
                         model.OperationByName = this.User.NativeName;
 
                         ctx.TransnationalOrderOperationRecords.AddObject(model);
-                        List<BoxDetail> list1 = new List<BoxDetail>();
+                        List<PelbeRex.Wms.Core.Domain.BoxDetail> list1 = new List<PelbeRex.Wms.Core.Domain.BoxDetail>();
                         foreach (DataRow dr1 in collectDetailTable.Rows)
                         {
                             if (dr1["OrderNo"].ToString() == orderNo)
                             {
-                                BoxDetail r1 = new BoxDetail()
+                                PelbeRex.Wms.Core.Domain.BoxDetail r1 = new PelbeRex.Wms.Core.Domain.BoxDetail()
                                 {
                                     BoxSerialNo = dr1["BoxSerialNo"].ToString(),
                                     Code = dr1["StorageCode"].ToString(),
@@ -201,7 +201,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             {
                                 // This assumes a single-box order has at least one row in the box
                                 // table, because li is used without a null check.
-                                BoxDetail li = c.boxList.FirstOrDefault();
+                                PelbeRex.Wms.Core.Domain.BoxDetail li = c.boxList.FirstOrDefault();
                                 StringBuilder sb = new StringBuilder();
                                 sb.Append("<script type=\"text/javascript\" charset=\"UTF-8\" > ");
                                 // Selecting 1 picks the first pair of print functions and any
