@@ -729,5 +729,40 @@ namespace Erp.Tests
                 Assert.Equal(19.75m, Convert.ToDecimal(Scalar(c, "SELECT AbroadSignWeight FROM [dbo].[CollectBoxes] WHERE CollectSerialNo = @p0", box)));
             }
         }
+            [Fact]
+        public void CollectBoxPrint_shows_a_collects_box_count_and_prints_its_delivery_orders_label_with_their_boxes()
+        {
+            string name = NewStaff();
+            string collect = "JB" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper(), order = "PS" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            Guid collectId = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                Execute(c, "INSERT INTO [dbo].[StockOutCollectBoxes] (UniqueId, CTWFreightAmount, CollectBoxTypeId, CollectGoodTypeId, CollectSerialNo, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, InStockStatusId, ModifiedById, ModifiedByName, ModifiedOn, PackingBoxType, TranationalFreightTypeId, TypeId, WarehouseId) VALUES (@p0, 0, 0, 0, @p1, 1, N'', @p2, 0, 0, 1, N'', @p2, 0, 0, 0, 1)",
+                    collectId, collect, now);
+                Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, QcAddress, Mobile, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, 1, 'PS-CUST', 1, @p0, 1, N'St 1', N'QC-A', '012', N'Sok', @p1, 1, N'', @p1, 1, N'', 0, @p2, 0, N'', N'', 0, 0, 1, 1, 0, 10)",
+                    order, now, Guid.NewGuid());
+                foreach (string box in new[] { order + "-1", order + "-2" })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, OrderNo, CollectUniqueId, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, AbroadBoxWeight, AbroadBoxVolume) VALUES (@p0, @p1, @p2, 1, 11, 'PS-CUST', @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 0, 0, 0, 3.5, 0.1)",
+                        box, order, collectId, now, Guid.NewGuid());
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/CollectBoxPrint.aspx";
+            string html = PostBack(path, cookies, Read(Send(path, cookies)), "&" + Uri.EscapeDataString("ctl00$ContentPlaceHolder1$txtSerialNo") + "=" + collect + "&" + Uri.EscapeDataString("ctl00$ContentPlaceHolder1$btnQuery") + "=query", out answer);
+            Assert.Matches("labDevCount\">2</span>", html);
+
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "rblTypeId")) + "=1&" + Uri.EscapeDataString(Field(html, "btnPrint")) + "=print", out answer);
+            Assert.Contains("PrintPeiSong2021('" + order + "','Sok','012','St 1','QC-A','2','PS-CUST'", html);
+            Assert.Contains("\\\"BoxSerialNo\\\":\\\"" + order + "-2\\\",\\\"Code\\\":\\\"\\\",\\\"Weight\\\":\\\"3.5000\\\"", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT PrintedByName FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", order));
+                Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [logistics].[TransnationalOrderOperationRecords] r JOIN [logistics].[TransnationalExpressOrders] t ON t.TransnationalId = r.TransnationalId WHERE t.OrderNo = @p0 AND r.TypeId = 40", order)));
+            }
+        }
     }
 }
