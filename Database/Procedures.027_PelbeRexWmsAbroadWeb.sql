@@ -309,3 +309,31 @@ BEGIN
     ORDER BY c.CreatedOn DESC
 END
 GO
+
+-- StockOut/StockOutNoticeList.aspx: the stock-out notices (not deleted) of warehouse @WarehouseId created in [@DateFrom,
+-- @DateTo] (the end date's whole day), whose order and serial number are those given (empty: any), not shipped yet
+-- (@StockStatu 1), shipped (2) or either (0; the page's choices, chosen), with their order's customer code and delayed-freight
+-- flag; newest first. The page pages the rows itself.
+CREATE PROCEDURE [dbo].[GetStockOutNoticeList]
+    @WarehouseId int,
+    @OrderNo nvarchar(50) = NULL,
+    @SerialNo nvarchar(50) = NULL,
+    @DateFrom datetime = NULL,
+    @DateTo datetime = NULL,
+    @StockStatu tinyint = 0
+AS
+BEGIN
+    SELECT n.NoticeID, n.SerialNo, n.OrderNo, o.CustomerCode, n.CustomerName, n.Weight, n.Volume, n.CN2THFreightAmount, n.TH2THFreightAmount,
+           n.ShouldCN2THFreightAmount, n.ShouldTH2THFreightAmount, n.CurrencyCode, o.IsFreightDelayCharge, n.CreatedOn, n.PayFreightOn,
+           n.StockOutOn, n.StockOutByName
+    FROM dbo.StockOutNotices n
+    LEFT JOIN trade.CustomerOrders o ON o.OrderNo = n.OrderNo
+    WHERE n.DeletionStateCode = 0 AND n.WarehouseId = @WarehouseId
+      AND (ISNULL(@OrderNo, '') = '' OR n.OrderNo = @OrderNo)
+      AND (ISNULL(@SerialNo, '') = '' OR n.SerialNo = @SerialNo)
+      AND (@DateFrom IS NULL OR n.CreatedOn >= @DateFrom)
+      AND (@DateTo IS NULL OR n.CreatedOn < DATEADD(day, 1, @DateTo))
+      AND (ISNULL(@StockStatu, 0) = 0 OR (@StockStatu = 1 AND n.StockOutOn IS NULL) OR (@StockStatu = 2 AND n.StockOutOn IS NOT NULL))
+    ORDER BY n.CreatedOn DESC
+END
+GO

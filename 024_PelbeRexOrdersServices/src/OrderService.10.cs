@@ -11,6 +11,7 @@ using Mellatec.Api.Enums;
 using Mellatec.B2B.Orders.Contracts;
 using Mellatec.Basic.Contracts;
 using Mellatec.Data.SqlClient;
+using StockOutNotice = Mellatec.Data.SqlClient.StockOutNotice;
 using Mellatec.Server.Services;
 using Mellatec.Trace;
 using Mellatec.Utilities.Helpers;

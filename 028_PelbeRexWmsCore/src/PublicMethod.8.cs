@@ -8,6 +8,7 @@ using Mellatec.Api.Domain;
 using Mellatec.Api.Domain.Stock;
 using Mellatec.Data;
 using Mellatec.Data.SqlClient;
+using StockOutNotice = Mellatec.Data.SqlClient.StockOutNotice;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Web;
 

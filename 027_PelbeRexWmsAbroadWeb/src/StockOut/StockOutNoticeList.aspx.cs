@@ -9,11 +9,11 @@ using Mellatec;
 using Mellatec.Api;
 using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
-using Mellatec.Api.Enum;
 using LocalDB = Mellatec.Data.SqlClient.DB.DataBase;
 using StockOutNotice = Mellatec.Api.Domain.StockOutNotice;
 using CustomerOrderItem = Mellatec.Api.Domain.CustomerOrderItem;
 using OutOfStorageRecord = Mellatec.Data.SqlClient.OutOfStorageRecord;
+using OrderW = Mellatec.Api.Enums.CustomerOrderItemStatus;
 namespace PelbeRex.Wms.Abroad.Web.StockOut
 {
     /// <summary>

@@ -9,6 +9,8 @@ namespace Mellatec.Api.Enums
     /// Delivery uses the numbers of 024's OrderService.ConfirmReceipt: an item at or past POST (180)
     /// is delivered and its receipt can be confirmed, CUSTOMER_CONFIRM_RECEIPT is 200; an item refunded
     /// (ORIGINAL_REFUND_SUCCESS, 190, chosen between them) or past it no longer counts.
+    /// WaitDelevir, shipped by the overseas warehouse's stock-out notice and waiting for delivery (027's StockOutNoticeList),
+    /// lies between Putaway and POST: 50, chosen.
     /// </summary>
     public enum CustomerOrderItemStatus : byte
     {
@@ -20,6 +22,7 @@ namespace Mellatec.Api.Enums
         SignForExceed = 34,
         FinishSignFor = 36,
         Putaway = 40,
+        WaitDelevir = 50,
         POST = 180,
         ORIGINAL_REFUND_SUCCESS = 190,
         CUSTOMER_CONFIRM_RECEIPT = 200,
