@@ -764,5 +764,48 @@ namespace Erp.Tests
                 Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [logistics].[TransnationalOrderOperationRecords] r JOIN [logistics].[TransnationalExpressOrders] t ON t.TransnationalId = r.TransnationalId WHERE t.OrderNo = @p0 AND r.TypeId = 40", order)));
             }
         }
+            [Fact]
+        public void StockOutNoticeList_lists_the_warehouses_unshipped_notices_ships_the_checked_one_and_refuses_staff_without_its_right()
+        {
+            int userId;
+            string name = NewStaff(out userId, 11, 12); // 11: the notice list, 12: its search (13, the detail, every staff here holds)
+            int ware = 28500 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                foreach (var row in new[] { new { No = "N1" + tag, Shipped = false, Age = 2 }, new { No = "N2" + tag, Shipped = false, Age = 1 }, new { No = "N3" + tag, Shipped = true, Age = 0 } })
+                    Execute(c, "INSERT INTO [dbo].[StockOutNotices] (NoticeID, SerialNo, OrderNo, CustomerName, WarehouseId, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, ModifiedById, ModifiedByName, PrintStatusId, UniqueId, StockOutOn, Weight) VALUES (@p0, @p1, @p2, N'Customer', @p3, 1, N'', @p4, 0, 1, N'', 0, @p0, @p5, 2.5)",
+                        Guid.NewGuid(), row.No, "O" + row.No, ware, DateTime.Now.AddHours(-row.Age), row.Shipped ? (object)DateTime.Now : DBNull.Value);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "StockOut/StockOutNoticeList.aspx";
+            string html = Read(Send(path, cookies));
+            Assert.Matches("<td>N2" + tag + "</td><td>ON2" + tag + "</td>.*\\s*<tr>.*<td>N1" + tag + "</td>", html);
+            Assert.DoesNotContain("N3" + tag, html);
+
+            string filter = "&" + Uri.EscapeDataString(Field(html, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "rblStockOut")) + "=1&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=ON1" + tag;
+            html = PostBack(path, cookies, html, filter + "&" + Uri.EscapeDataString(Field(html, "btnQuery")) + "=query", out answer);
+            Assert.Contains("<td>N1" + tag + "</td>", html);
+            Assert.DoesNotContain("N2" + tag, html);
+            html = PostBack(path, cookies, html, filter + "&" + Uri.EscapeDataString(Field(html, "cbItem")) + "=on&" + Uri.EscapeDataString(Field(html, "btnStockOut")) + "=ship", out answer);
+            Assert.Contains("成功放货", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT StockOutByName FROM [dbo].[StockOutNotices] WHERE SerialNo = @p0", "N1" + tag));
+                Assert.Equal(DBNull.Value, Scalar(c, "SELECT StockOutOn FROM [dbo].[StockOutNotices] WHERE SerialNo = @p0", "N2" + tag));
+            }
+
+            var others = new CookieContainer();
+            SignIn(others, NewStaff(), "secret", out answer);
+            answer.Close();
+            html = Read(Send(path, others));
+            Assert.Contains("您没有此操作的权限 (11)", html);
+            Assert.DoesNotContain("N2" + tag, html);
+        }
     }
 }
