@@ -337,3 +337,60 @@ BEGIN
     ORDER BY n.CreatedOn DESC
 END
 GO
+
+-- SignBox/AgentsSettlementBoxList.aspx: the agents' boxes to settle (StockOutBoxes2Settlements, each with its box as it left
+-- its warehouse) of warehouse @WarehouseId (0 or NULL: any), created in [@StartDate, @EndDate] (the end date's whole day),
+-- of the CTW order @CtwOrderNo and the freight type @FreightType (empty: any), settled (@IsSett '1'), not yet ('0') or either
+-- (empty; the page's choices, chosen): table 0 their count (TotalCount), table 1 page @PageIndex (from 0) of @PageSize rows,
+-- newest first.
+CREATE PROCEDURE [dbo].[GetAgentsSettlementBoxList]
+    @PageSize int,
+    @PageIndex int,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @WarehouseId int = NULL,
+    @CtwOrderNo nvarchar(50) = NULL,
+    @FreightType nvarchar(10) = NULL,
+    @IsSett nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.StockOutBoxes2Settlements s
+    JOIN logistics.StockOutBoxes b ON b.BoxSerialNo = s.BoxSerialNo AND b.TargetWarehouseId IS NULL AND b.DeletionStateCode = 0
+    WHERE (ISNULL(@WarehouseId, 0) = 0 OR b.WarehouseId = @WarehouseId)
+      AND (@StartDate IS NULL OR s.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR s.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (ISNULL(@CtwOrderNo, '') = '' OR b.CTWOrderNo = @CtwOrderNo)
+      AND (ISNULL(@FreightType, '') = '' OR b.TranationalFreightTypeId = CAST(@FreightType AS tinyint))
+      AND (ISNULL(@IsSett, '') = '' OR (@IsSett = '1' AND s.SettlementOn IS NOT NULL) OR (@IsSett = '0' AND s.SettlementOn IS NULL))
+    SELECT t.UniqueId, t.BoxSerialNo, t.CTWOrderNo, t.CustomerCode, t.WarehouseId, t.CreatedOn, t.CustomerCost, t.SettlementCost, t.ProfitAmount,
+           t.SettlementOn, t.SettlementByName
+    FROM (SELECT s.UniqueId, s.BoxSerialNo, b.CTWOrderNo, b.CustomerCode, b.WarehouseId, s.CreatedOn, s.CustomerCost, s.SettlementCost, s.ProfitAmount,
+                 s.SettlementOn, s.SettlementByName, ROW_NUMBER() OVER (ORDER BY s.CreatedOn DESC, s.BoxSerialNo) AS RowNo
+          FROM dbo.StockOutBoxes2Settlements s
+          JOIN logistics.StockOutBoxes b ON b.BoxSerialNo = s.BoxSerialNo AND b.TargetWarehouseId IS NULL AND b.DeletionStateCode = 0
+          WHERE (ISNULL(@WarehouseId, 0) = 0 OR b.WarehouseId = @WarehouseId)
+            AND (@StartDate IS NULL OR s.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR s.CreatedOn < DATEADD(day, 1, @EndDate))
+            AND (ISNULL(@CtwOrderNo, '') = '' OR b.CTWOrderNo = @CtwOrderNo)
+            AND (ISNULL(@FreightType, '') = '' OR b.TranationalFreightTypeId = CAST(@FreightType AS tinyint))
+            AND (ISNULL(@IsSett, '') = '' OR (@IsSett = '1' AND s.SettlementOn IS NOT NULL) OR (@IsSett = '0' AND s.SettlementOn IS NULL))) t
+    WHERE t.RowNo > @PageIndex * @PageSize AND t.RowNo <= (@PageIndex + 1) * @PageSize
+    ORDER BY t.RowNo
+END
+GO
+
+-- SignBox/AgentsSettlementBoxList.aspx (settle): the fees of box @BoxId that its agent's settlement records (none missing:
+-- 0), and their sum (totalAmount), the amount charged to the agent's settlement customer.
+CREATE PROCEDURE [dbo].[GetStockOutBoxFreightDetailList]
+    @BoxId bigint
+AS
+BEGIN
+    SELECT b.BoxId, b.BoxSerialNo,
+           CAST(ISNULL(b.CN2THFreightAmount, 0) AS decimal(18,4)) AS CN2THFreightAmount, CAST(ISNULL(b.BoxCost, 0) AS decimal(18,4)) AS BoxCost,
+           CAST(ISNULL(b.BoxFreight, 0) AS decimal(18,4)) AS BoxFreight, CAST(ISNULL(b.BoxGoodPayment, 0) AS decimal(18,4)) AS BoxGoodPayment,
+           CAST(ISNULL(b.CNForkliftFee, 0) AS decimal(18,4)) AS CNForkliftFee, CAST(ISNULL(b.KHForkliftFee, 0) AS decimal(18,4)) AS KHForkliftFee,
+           CAST(ISNULL(b.CN2THFreightAmount, 0) + ISNULL(b.BoxCost, 0) + ISNULL(b.BoxFreight, 0) + ISNULL(b.BoxGoodPayment, 0)
+                + ISNULL(b.CNForkliftFee, 0) + ISNULL(b.KHForkliftFee, 0) AS decimal(18,4)) AS totalAmount
+    FROM logistics.StockOutBoxes b
+    WHERE b.BoxId = @BoxId
+END
+GO

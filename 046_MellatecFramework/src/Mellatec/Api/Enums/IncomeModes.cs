@@ -20,6 +20,11 @@ namespace Mellatec.Api.Enums
         TransportPackage = 11,
 
         /// <summary>
+        /// 中转运费: an agent's settled boxes' fees charged to its settlement customer (027's AgentsSettlementBoxList); 12, chosen
+        /// </summary>
+        TransferFee = 12,
+
+        /// <summary>
         /// 优惠券: a coupon's amount credited before it pays (027's freight charge pages), the income that 使用优惠券充值 names
         /// </summary>
         优惠券 = 使用优惠券充值,
