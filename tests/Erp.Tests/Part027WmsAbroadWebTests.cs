@@ -807,5 +807,54 @@ namespace Erp.Tests
             Assert.Contains("您没有此操作的权限 (11)", html);
             Assert.DoesNotContain("N2" + tag, html);
         }
+            [Fact]
+        public void AgentsSettlementBoxList_charges_a_checked_box_fees_to_the_agents_settlement_customer_and_refuses_an_empty_choice()
+        {
+            int userId;
+            string name = NewStaff(out userId, 39, 40); // 39: the agents' settlement list, 40: its settle button
+            int ware = 28600 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            long customerId;
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Agent-" + name, userId);
+                // The warehouse's agent (a passport organization) and the agent's settlement customer.
+                Guid agent = Guid.NewGuid();
+                int organization = Convert.ToInt32(Scalar(c, "SELECT ISNULL(MAX(OrganizationId), 0) + 1 FROM [dbo].[Organizations]"));
+                Execute(c, "INSERT INTO [dbo].[Organizations] (OrganizationId, CnName, DeletionStateCode, ParentId, UniqueId) VALUES (@p0, N'Agent', 0, 0, @p1)", organization, agent);
+                Execute(c, "INSERT INTO [dbo].[Organization2Warehouses] (ID, OrganizationId, WarehouseId) VALUES (@p0, @p1, @p2)", Next(c, "[dbo].[Organization2Warehouses]"), organization, ware);
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId, DefaultCurrencyCode, SettlementRate) VALUES (@p0, N'Agent settlement', 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', 1, 0, 0, 0, 'zh-CN', 0, @p2, 0, 0, 0, 0, 0, 0, 'USD', 1)",
+                    "AG" + tag, DateTime.Now, Guid.NewGuid());
+                customerId = Convert.ToInt64(Scalar(c, "SELECT CustomerId FROM [CRM].[Customers] WHERE CustomerCode = @p0", "AG" + tag));
+                Execute(c, "INSERT INTO [crm].[Agents2SettlementCustomer] (CustomerId, AgentId) VALUES (@p0, @p1)", customerId, agent);
+                foreach (var box in new[] { new { No = "A1" + tag, Freight = 10 }, new { No = "A2" + tag, Freight = 20 } })
+                {
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, CTWOrderNo, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, CN2THFreightAmount, BoxCost, KHForkliftFee) VALUES (@p0, @p1, @p2, 11, 'AG-CUST', @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 0, 0, 0, @p5, 2, 1)",
+                        box.No, "CTW" + tag, ware, DateTime.Now, Guid.NewGuid(), box.Freight);
+                    Execute(c, "INSERT INTO [dbo].[StockOutBoxes2Settlements] (UniqueId, BoxSerialNo, CreatedOn, CustomerCost, ProfitAmount, SettlementCost) VALUES (@p0, @p1, @p2, @p3, 0, @p3)", Guid.NewGuid(), box.No, DateTime.Now, box.Freight);
+                }
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/AgentsSettlementBoxList.aspx";
+            string html = Read(Send(path, cookies));
+            Assert.Matches("<td>A1" + tag + "</td><td>CTW" + tag + "</td>.*\\s*<tr>.*<td>A2" + tag + "</td>", html);
+            string ware1 = "&" + Uri.EscapeDataString(Field(html, "ddlWare")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "btnCutFreight")) + "=settle";
+            Assert.Contains("请勾选数据", PostBack(path, cookies, html, ware1, out answer));
+
+            // The first box's fees (freight 10, cost 2, Cambodian forklift 1) are charged in one income of 13, each fee a line of it.
+            html = PostBack(path, cookies, html, ware1 + "&" + Uri.EscapeDataString(Field(html, "cbitem")) + "=on", out answer);
+            Assert.Contains("结算成功", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT SettlementByName FROM [dbo].[StockOutBoxes2Settlements] WHERE BoxSerialNo = @p0", "A1" + tag));
+                Assert.Equal(DBNull.Value, Scalar(c, "SELECT SettlementOn FROM [dbo].[StockOutBoxes2Settlements] WHERE BoxSerialNo = @p0", "A2" + tag));
+                Assert.Equal(13m, Convert.ToDecimal(Scalar(c, "SELECT Income FROM [balance].[BalanceDetails] WHERE CustomerId = @p0 AND IncomeModeId = 12", customerId)));
+                Assert.Equal(3, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[BalanceItemDetails] i JOIN [balance].[BalanceDetails] d ON d.ChargeId = i.BalanceId WHERE d.CustomerId = @p0", customerId)));
+            }
+        }
     }
 }
