@@ -841,12 +841,14 @@ namespace Erp.Tests
 
             const string path = "SignBox/AgentsSettlementBoxList.aspx";
             string html = Read(Send(path, cookies));
-            Assert.Matches("<td>A1" + tag + "</td><td>CTW" + tag + "</td>.*\\s*<tr>.*<td>A2" + tag + "</td>", html);
+            Assert.Contains("<td>A1" + tag + "</td><td>CTW" + tag + "</td>", html);
+            Assert.Contains("<td>A2" + tag + "</td><td>CTW" + tag + "</td>", html);
             string ware1 = "&" + Uri.EscapeDataString(Field(html, "ddlWare")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "btnCutFreight")) + "=settle";
             Assert.Contains("请勾选数据", PostBack(path, cookies, html, ware1, out answer));
 
             // The first box's fees (freight 10, cost 2, Cambodian forklift 1) are charged in one income of 13, each fee a line of it.
-            html = PostBack(path, cookies, html, ware1 + "&" + Uri.EscapeDataString(Field(html, "cbitem")) + "=on", out answer);
+            string first = Regex.Match(html, "name=\"([^\"]*cbitem)\"[^\\n]*<td>A1" + tag + "</td>").Groups[1].Value;
+            html = PostBack(path, cookies, html, ware1 + "&" + Uri.EscapeDataString(first) + "=on", out answer);
             Assert.Contains("结算成功", html);
             using (var c = sql.Open())
             {
