@@ -9149,6 +9149,9 @@ CREATE TABLE [dbo].[CollectBoxes] (
 [TargetWarehouseId] int NULL,
 [TotalVolume] decimal(18,4) NULL,
 [TotalWeight] decimal(18,4) NULL,
+[AbroadSignWeight] decimal(18,4) NULL,
+[AbroadSignVolume] decimal(18,4) NULL,
+[Remark] nvarchar(max) NULL,
 CONSTRAINT [PK_CollectBoxes] PRIMARY KEY ([UniqueId])
 )
 GO
@@ -9582,6 +9585,15 @@ CREATE TABLE [dbo].[StockOutCollectBoxes] (
 [TypeId] tinyint NOT NULL,
 [VipCode] nvarchar(max) NULL,
 [WarehouseId] int NOT NULL,
+[E3SubName] nvarchar(max) NULL,
+[BoxCost] decimal(18,4) NULL,
+[CurrencyCode] nvarchar(max) NULL,
+[CollectBoxStatuId] tinyint NULL,
+[AbroadSignWeight] decimal(18,4) NULL,
+[AbroadSignVolume] decimal(18,4) NULL,
+[StockOutOn] datetime NULL,
+[AbroadSignInOn] datetime NULL,
+[AbroadSignInByName] nvarchar(max) NULL,
 CONSTRAINT [PK_StockOutCollectBoxes] PRIMARY KEY ([UniqueId])
 )
 GO

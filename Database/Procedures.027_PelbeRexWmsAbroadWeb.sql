@@ -11,7 +11,8 @@ END
 GO
 
 -- CollectBoxPrint: a collect box (table 0: CollectSerialNo and DevCount, the boxes in it), its delivery orders
--- (table 1: one per customer receiver of its boxes) and their boxes (table 2).
+-- (table 1: one per customer receiver of its boxes, with the QC address and how many of the collect's boxes it has) and
+-- their boxes (table 2, with their storage code and the weight and volume (Size) measured abroad, which the labels print).
 CREATE PROCEDURE [dbo].[GetPeiSongInfoByCollectNo]
     @CollectSerialNo nvarchar(50)
 AS
@@ -20,12 +21,15 @@ BEGIN
            (SELECT COUNT(*) FROM logistics.StockOutBoxes b WHERE b.CollectUniqueId = c.UniqueId AND b.DeletionStateCode = 0) AS DevCount
     FROM dbo.StockOutCollectBoxes c
     WHERE c.CollectSerialNo = @CollectSerialNo AND c.DeletionStateCode = 0
-    SELECT t.TransnationalId, t.OrderNo, t.CustomerCode, t.ReceiverName, t.Mobile, t.Address, t.CityName, t.DistrictName
+    SELECT t.TransnationalId, t.OrderNo, t.CustomerCode, t.ReceiverName, t.Mobile, t.Address, t.CityName, t.DistrictName, t.QcAddress,
+           (SELECT COUNT(*) FROM logistics.StockOutBoxes b JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = b.CollectUniqueId
+            WHERE c.CollectSerialNo = @CollectSerialNo AND b.OrderNo = t.OrderNo AND b.DeletionStateCode = 0) AS BoxCount
     FROM logistics.TransnationalExpressOrders t
     WHERE t.DeletionStateCode = 0 AND t.OrderNo IN (SELECT b.OrderNo FROM logistics.StockOutBoxes b JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = b.CollectUniqueId WHERE c.CollectSerialNo = @CollectSerialNo)
-    SELECT b.BoxSerialNo, b.OrderNo, b.CustomerCode, b.BoxWeight, b.BoxVolume
+    SELECT b.BoxSerialNo, b.OrderNo, b.CustomerCode, b.BoxWeight, b.BoxVolume, b.AbroadBoxWeight, b.AbroadBoxVolume AS Size, s.StorageCode
     FROM logistics.StockOutBoxes b
     JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = b.CollectUniqueId
+    LEFT JOIN logistics.Storages s ON s.StorageId = b.StorageId
     WHERE c.CollectSerialNo = @CollectSerialNo AND b.DeletionStateCode = 0
 END
 GO
@@ -803,6 +807,15 @@ CREATE PROCEDURE [dbo].[GetStockOutCheckInfoList_New]
     @PageSize int,
     @PageIndex int,
     @WarehouseId int,
+
+-- Package/CollectBoxesList.aspx: the collect boxes (not deleted) created in [@CreatedOnFrom, @CreatedOnTo), weighing and
+-- measuring within the ranges given, of the CTW order, collect serial number and target warehouse given (an empty text or a
+-- null or 0 warehouse: any), holding the express order @ExpressNo (its stock-in order's box in the collect), of the collect
+-- status @CollectBoxStatuId (100, the page's 请选择: any; chosen) and of the freight type @FreightTypeId (0, 全部: any);
+-- newest first. The page pages the rows itself.
+CREATE PROCEDURE [dbo].[GetNativeCollectBoxes]
+    @CreatedOnFrom datetime = NULL,
+    @CreatedOnTo datetime = NULL,
     @WeightStart decimal(18,4) = NULL,
     @WeightEnd decimal(18,4) = NULL,
     @VolumeStart decimal(18,4) = NULL,
@@ -1028,5 +1041,123 @@ BEGIN
     WHERE b.DeletionStateCode = 0 AND b.WarehouseId = @WarehouseId AND b.StockOutOn IS NULL
       AND b.TargetWarehouseId IS NOT NULL AND b.TargetWarehouseId <> @WarehouseId
     ORDER BY b.ReceivedOn, b.BoxSerialNo
+
+    @CTWOrderNo nvarchar(50) = NULL,
+    @ExpressNo nvarchar(50) = NULL,
+    @CollectSerialNo nvarchar(50) = NULL,
+    @CollectBoxStatuId tinyint = NULL,
+    @FreightTypeId tinyint = NULL,
+    @WarehouseId int = NULL,
+    @TargetWarehouseId int = NULL
+AS
+BEGIN
+    SELECT c.UniqueId, c.CreatedOn, c.CollectSerialNo, c.CTWOrderNo, c.E3SubName, CAST(ISNULL(c.BoxCost, 0) AS decimal(18,4)) AS BoxCost,
+           CAST(ISNULL(c.CollectBoxStatuId, 0) AS tinyint) AS CollectBoxStatuId, c.TotalWeight, c.TotalVolume, c.AbroadSignWeight, c.AbroadSignVolume,
+           c.TotalQuantity, ISNULL(c.TargetWarehouseId, 0) AS TargetWarehouseId, c.StockOutOn, c.AbroadSignInOn, c.AbroadSignInByName
+    FROM dbo.StockOutCollectBoxes c
+    WHERE c.DeletionStateCode = 0
+      AND (@CreatedOnFrom IS NULL OR c.CreatedOn >= @CreatedOnFrom)
+      AND (@CreatedOnTo IS NULL OR c.CreatedOn < @CreatedOnTo)
+      AND (@WeightStart IS NULL OR c.TotalWeight >= @WeightStart)
+      AND (@WeightEnd IS NULL OR c.TotalWeight <= @WeightEnd)
+      AND (@VolumeStart IS NULL OR c.TotalVolume >= @VolumeStart)
+      AND (@VolumeEnd IS NULL OR c.TotalVolume <= @VolumeEnd)
+      AND (ISNULL(@CTWOrderNo, '') = '' OR c.CTWOrderNo = @CTWOrderNo)
+      AND (ISNULL(@CollectSerialNo, '') = '' OR c.CollectSerialNo = @CollectSerialNo)
+      AND (@CollectBoxStatuId IS NULL OR @CollectBoxStatuId = 100 OR c.CollectBoxStatuId = @CollectBoxStatuId)
+      AND (ISNULL(@FreightTypeId, 0) = 0 OR c.TranationalFreightTypeId = @FreightTypeId)
+      AND (ISNULL(@WarehouseId, 0) = 0 OR c.WarehouseId = @WarehouseId)
+      AND (ISNULL(@TargetWarehouseId, 0) = 0 OR c.TargetWarehouseId = @TargetWarehouseId)
+      AND (ISNULL(@ExpressNo, '') = '' OR EXISTS (
+            SELECT 1 FROM logistics.StockOutBoxes b
+            JOIN logistics.StockInOrders s ON s.BoxId = b.BoxId
+            JOIN trade.ExpressOrders e ON e.ExpressOrderId = s.ExpressOrderId
+            WHERE b.CollectUniqueId = c.UniqueId AND e.ExpressNo = @ExpressNo))
+    ORDER BY c.CreatedOn DESC
+END
+GO
+
+-- StockOut/StockOutNoticeList.aspx: the stock-out notices (not deleted) of warehouse @WarehouseId created in [@DateFrom,
+-- @DateTo] (the end date's whole day), whose order and serial number are those given (empty: any), not shipped yet
+-- (@StockStatu 1), shipped (2) or either (0; the page's choices, chosen), with their order's customer code and delayed-freight
+-- flag; newest first. The page pages the rows itself.
+CREATE PROCEDURE [dbo].[GetStockOutNoticeList]
+    @WarehouseId int,
+    @OrderNo nvarchar(50) = NULL,
+    @SerialNo nvarchar(50) = NULL,
+    @DateFrom datetime = NULL,
+    @DateTo datetime = NULL,
+    @StockStatu tinyint = 0
+AS
+BEGIN
+    SELECT n.NoticeID, n.SerialNo, n.OrderNo, o.CustomerCode, n.CustomerName, n.Weight, n.Volume, n.CN2THFreightAmount, n.TH2THFreightAmount,
+           n.ShouldCN2THFreightAmount, n.ShouldTH2THFreightAmount, n.CurrencyCode, o.IsFreightDelayCharge, n.CreatedOn, n.PayFreightOn,
+           n.StockOutOn, n.StockOutByName
+    FROM dbo.StockOutNotices n
+    LEFT JOIN trade.CustomerOrders o ON o.OrderNo = n.OrderNo
+    WHERE n.DeletionStateCode = 0 AND n.WarehouseId = @WarehouseId
+      AND (ISNULL(@OrderNo, '') = '' OR n.OrderNo = @OrderNo)
+      AND (ISNULL(@SerialNo, '') = '' OR n.SerialNo = @SerialNo)
+      AND (@DateFrom IS NULL OR n.CreatedOn >= @DateFrom)
+      AND (@DateTo IS NULL OR n.CreatedOn < DATEADD(day, 1, @DateTo))
+      AND (ISNULL(@StockStatu, 0) = 0 OR (@StockStatu = 1 AND n.StockOutOn IS NULL) OR (@StockStatu = 2 AND n.StockOutOn IS NOT NULL))
+    ORDER BY n.CreatedOn DESC
+END
+GO
+
+-- SignBox/AgentsSettlementBoxList.aspx: the agents' boxes to settle (StockOutBoxes2Settlements, each with its box as it left
+-- its warehouse) of warehouse @WarehouseId (0 or NULL: any), created in [@StartDate, @EndDate] (the end date's whole day),
+-- of the CTW order @CtwOrderNo and the freight type @FreightType (empty: any), settled (@IsSett '1'), not yet ('0') or either
+-- (empty; the page's choices, chosen): table 0 their count (TotalCount), table 1 page @PageIndex (from 0) of @PageSize rows,
+-- newest first.
+CREATE PROCEDURE [dbo].[GetAgentsSettlementBoxList]
+    @PageSize int,
+    @PageIndex int,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @WarehouseId int = NULL,
+    @CtwOrderNo nvarchar(50) = NULL,
+    @FreightType nvarchar(10) = NULL,
+    @IsSett nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.StockOutBoxes2Settlements s
+    JOIN logistics.StockOutBoxes b ON b.BoxSerialNo = s.BoxSerialNo AND b.TargetWarehouseId IS NULL AND b.DeletionStateCode = 0
+    WHERE (ISNULL(@WarehouseId, 0) = 0 OR b.WarehouseId = @WarehouseId)
+      AND (@StartDate IS NULL OR s.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR s.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (ISNULL(@CtwOrderNo, '') = '' OR b.CTWOrderNo = @CtwOrderNo)
+      AND (ISNULL(@FreightType, '') = '' OR b.TranationalFreightTypeId = CAST(@FreightType AS tinyint))
+      AND (ISNULL(@IsSett, '') = '' OR (@IsSett = '1' AND s.SettlementOn IS NOT NULL) OR (@IsSett = '0' AND s.SettlementOn IS NULL))
+    SELECT t.UniqueId, t.BoxSerialNo, t.CTWOrderNo, t.CustomerCode, t.WarehouseId, t.CreatedOn, t.CustomerCost, t.SettlementCost, t.ProfitAmount,
+           t.SettlementOn, t.SettlementByName
+    FROM (SELECT s.UniqueId, s.BoxSerialNo, b.CTWOrderNo, b.CustomerCode, b.WarehouseId, s.CreatedOn, s.CustomerCost, s.SettlementCost, s.ProfitAmount,
+                 s.SettlementOn, s.SettlementByName, ROW_NUMBER() OVER (ORDER BY s.CreatedOn DESC, s.BoxSerialNo) AS RowNo
+          FROM dbo.StockOutBoxes2Settlements s
+          JOIN logistics.StockOutBoxes b ON b.BoxSerialNo = s.BoxSerialNo AND b.TargetWarehouseId IS NULL AND b.DeletionStateCode = 0
+          WHERE (ISNULL(@WarehouseId, 0) = 0 OR b.WarehouseId = @WarehouseId)
+            AND (@StartDate IS NULL OR s.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR s.CreatedOn < DATEADD(day, 1, @EndDate))
+            AND (ISNULL(@CtwOrderNo, '') = '' OR b.CTWOrderNo = @CtwOrderNo)
+            AND (ISNULL(@FreightType, '') = '' OR b.TranationalFreightTypeId = CAST(@FreightType AS tinyint))
+            AND (ISNULL(@IsSett, '') = '' OR (@IsSett = '1' AND s.SettlementOn IS NOT NULL) OR (@IsSett = '0' AND s.SettlementOn IS NULL))) t
+    WHERE t.RowNo > @PageIndex * @PageSize AND t.RowNo <= (@PageIndex + 1) * @PageSize
+    ORDER BY t.RowNo
+END
+GO
+
+-- SignBox/AgentsSettlementBoxList.aspx (settle): the fees of box @BoxId that its agent's settlement records (none missing:
+-- 0), and their sum (totalAmount), the amount charged to the agent's settlement customer.
+CREATE PROCEDURE [dbo].[GetStockOutBoxFreightDetailList]
+    @BoxId bigint
+AS
+BEGIN
+    SELECT b.BoxId, b.BoxSerialNo,
+           CAST(ISNULL(b.CN2THFreightAmount, 0) AS decimal(18,4)) AS CN2THFreightAmount, CAST(ISNULL(b.BoxCost, 0) AS decimal(18,4)) AS BoxCost,
+           CAST(ISNULL(b.BoxFreight, 0) AS decimal(18,4)) AS BoxFreight, CAST(ISNULL(b.BoxGoodPayment, 0) AS decimal(18,4)) AS BoxGoodPayment,
+           CAST(ISNULL(b.CNForkliftFee, 0) AS decimal(18,4)) AS CNForkliftFee, CAST(ISNULL(b.KHForkliftFee, 0) AS decimal(18,4)) AS KHForkliftFee,
+           CAST(ISNULL(b.CN2THFreightAmount, 0) + ISNULL(b.BoxCost, 0) + ISNULL(b.BoxFreight, 0) + ISNULL(b.BoxGoodPayment, 0)
+                + ISNULL(b.CNForkliftFee, 0) + ISNULL(b.KHForkliftFee, 0) AS decimal(18,4)) AS totalAmount
+    FROM logistics.StockOutBoxes b
+    WHERE b.BoxId = @BoxId
 END
 GO

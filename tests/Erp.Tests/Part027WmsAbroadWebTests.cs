@@ -488,5 +488,375 @@ namespace Erp.Tests
                 Assert.Equal(90m, Convert.ToDecimal(Scalar(c, "SELECT CustomerCost FROM [dbo].[StockOutBoxes2Settlements] WHERE BoxSerialNo = @p0", box)));
             }
         }
+            // A row of a DIC-style dictionary table (ID, CnName, DataIndex, audit columns), once.
+        void NewDictionaryRow(SqlConnection c, string table, int id, string name)
+        {
+            if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM " + table + " WHERE ID = @p0", id)) == 0)
+                Execute(c, "INSERT INTO " + table + " (ID, CnName, DataIndex, DeletionStateCode, CreateBy, CreateOn, ModifiedBy, ModifiedOn, UniqueId) VALUES (@p0, @p1, @p0, 0, 1, @p2, 1, @p2, @p3)",
+                    id, name, DateTime.Now, Guid.NewGuid());
+        }
+
+        [Fact]
+        public void CollectBoxesList_lists_the_collect_boxes_of_the_chosen_status_and_filters_them_by_CTW_order()
+        {
+            string name = NewStaff();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewDictionaryRow(c, "[dbo].[CollectBoxStatus]", 10, "转单不成功");
+                NewDictionaryRow(c, "[dbo].[CollectBoxStatus]", 11, "已签收");
+                NewDictionaryRow(c, "[dic].[TransnationalFreightTypes]", 1, "陆运");
+                NewDictionaryRow(c, "[dic].[TransnationalFreightTypes]", 2, "海运");
+                // Two boxes of the page's default status (10) and freight type (1), one of another status.
+                foreach (var box in new[] { new { No = "CA" + tag, Status = 10 }, new { No = "CB" + tag, Status = 10 }, new { No = "CC" + tag, Status = 11 } })
+                    Execute(c, "INSERT INTO [dbo].[StockOutCollectBoxes] (UniqueId, CTWFreightAmount, CTWOrderNo, CollectBoxTypeId, CollectGoodTypeId, CollectSerialNo, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, InStockStatusId, ModifiedById, ModifiedByName, ModifiedOn, PackingBoxType, TotalQuantity, TotalVolume, TotalWeight, TranationalFreightTypeId, TypeId, WarehouseId, E3SubName, BoxCost, CollectBoxStatuId, AbroadSignWeight) VALUES (@p0, 0, @p1, 0, 0, @p2, 1, N'', @p3, 0, 0, 1, N'', @p3, 0, 3, 0.5, 20.25, 1, 0, 1, N'服装', 5, @p4, 19.5)",
+                        Guid.NewGuid(), "W" + box.No, box.No, DateTime.Now, box.Status);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string html = Read(Send("Package/CollectBoxesList.aspx", cookies));
+            Assert.Matches("<tr><td>CA" + tag + "</td><td>WCA" + tag + "</td><td>服装</td><td>3</td><td>20.2500</td><td>0.5000</td><td>19.5000</td>", html);
+            Assert.Contains("<tr><td>CB" + tag + "</td>", html);
+            Assert.DoesNotContain("CC" + tag, html);
+
+            html = PostBack("Package/CollectBoxesList.aspx", cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtCTWOrderNo")) + "=WCB" + tag +
+                "&" + Uri.EscapeDataString(Field(html, "ddlCollectStatu")) + "=10&" + Uri.EscapeDataString(Field(html, "rblFreightType")) + "=1&" + Uri.EscapeDataString(Field(html, "btnSearch")) + "=search", out answer);
+            Assert.Contains("<tr><td>CB" + tag + "</td>", html);
+            Assert.DoesNotContain("CA" + tag, html);
+        }
+            [Fact]
+        public void CheckTransferAbroadBox_confirms_a_received_box_to_its_transfer_warehouse_and_refuses_it_again()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 28200 + (userId % 100) * 3;
+            string box = "CT" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                NewWarehouse(c, ware + 1, "Next-" + name, userId);
+                // The box as this warehouse received it (to be transferred on), and as the head warehouse sent it here.
+                foreach (var row in new[] { new { Ware = ware, Target = (int?)null, Transfer = (int?)(ware + 1) }, new { Ware = 1, Target = (int?)ware, Transfer = (int?)null } })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, TargetWarehouseId, TransferWarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, ReceivedOn, BoxWeight, BoxVolume) VALUES (@p0, @p1, @p2, @p3, 11, 'CT-CUST', @p4, 1, N'', @p4, 1, N'', 0, @p5, 1, 0, 1, 0, 0, 0, @p4, 12.5, 0.3)",
+                        box, row.Ware, (object)row.Target ?? DBNull.Value, (object)row.Transfer ?? DBNull.Value, DateTime.Now, Guid.NewGuid());
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/CheckTransferAbroadBox.aspx";
+            Func<string, string, string> scan = (page, serial) => PostBack(path, cookies, page, "&" + Uri.EscapeDataString(Field(page, "ddlWarehouse")) + "=" + ware +
+                "&" + Uri.EscapeDataString(Field(page, "txtBoxSerialNo")) + "=" + serial + "&" + Uri.EscapeDataString(Field(page, "btnCheck")) + "=check", out answer);
+            string html = scan(Read(Send(path, cookies)), box);
+            Assert.Matches("<tr><td></td><td>" + box + "</td>.*<td>CT-CUST</td><td>12.5000</td>", html);
+            Assert.Contains("value=\"" + (ware + 1) + "\">Next-" + name, html);
+
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "ddlTargetWare")) + "=" + (ware + 1) +
+                "&" + Uri.EscapeDataString(Field(html, "btnSave")) + "=save", out answer);
+            Assert.Contains("确认成功！列表总共：1个箱子，当前确认的箱子1个", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(12, Convert.ToInt32(Scalar(c, "SELECT InStockStatusId FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0 AND WarehouseId = @p1", box, ware)));
+                Assert.Equal(ware + 1, Convert.ToInt32(Scalar(c, "SELECT f.TargetWarehouseId FROM [dbo].[TransferBoxConfirms] f JOIN [dbo].[TransferBoxDetails] d ON d.TransferId = f.UniqueId JOIN [logistics].[StockOutBoxes] b ON b.BoxId = d.BoxId WHERE b.BoxSerialNo = @p0", box)));
+            }
+
+            // Scanned again, the confirmed box is refused.
+            Assert.Contains("箱子已经确认，请勿重复确认", scan(html, box));
+        }
+            [Fact]
+        public void EndParcelDetail_shows_a_bags_parcels_saves_its_measures_and_refuses_an_empty_weight()
+        {
+            string name = NewStaff(120, 125); // 120: the bag detail page, 125: its save
+            string bag = "BAG" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            int id;
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                Execute(c, "INSERT INTO [SSO].[FrontWebsites] (WebsiteName, HomePage, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) VALUES (@p0, N'', 'KH', 'USD', 1, @p1, N'', 1, @p1, N'', 0, @p2, 0)",
+                    "Site-" + bag, now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [logistics].[Warehouses] (WareHouseName, WareHouseCode, SortOrder, Address, CountryName, RegionName, ProvinceName, CityName, DistrictName, DistrictId, Tel, Mobile, IsForTest, IsNative, IsAbroad, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, @p0, 1, N'', N'', N'', N'', N'', N'', 0, N'', N'', 0, 0, 1, @p1, 1, N'', @p1, 1, N'', 0, @p2)",
+                    "Ware-" + bag, now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [dbo].[EndParcels] (BigBagID, BigBagLength, BigBagWidth, BigBagHeight, BigBagWeight, BigBagDimensionUnit, BigBagWeightUnit, CreatedByName, CreatedOn, ModifiedByName, ParcelStatus, ParcelType, WarehouseId, webSiteId) VALUES (@p0, 10, 20, 30, 5, 'cm', 'kg', N'', @p1, N'', 80, 3, (SELECT MAX(WarehouseId) FROM [logistics].[Warehouses] WHERE WareHouseName = @p2), (SELECT MAX(WebsiteId) FROM [SSO].[FrontWebsites] WHERE WebsiteName = @p3))",
+                    bag, now, "Ware-" + bag, "Site-" + bag);
+                id = Convert.ToInt32(Scalar(c, "SELECT Id FROM [dbo].[EndParcels] WHERE BigBagID = @p0", bag));
+                foreach (string code in new[] { "LO1" + bag, "LO2" + bag })
+                    Execute(c, "INSERT INTO [dbo].[EndParcelDetails] (ParcelId, LogisticsOrderCode, TrackingNumber, Weight, CreatedById, CreatedByName, CreatedOn, LogisStatus, ModifiedById, ModifiedByName, ModifiedOn) VALUES (@p0, @p1, @p1, 1.5, 1, N'', @p2, 0, 1, N'', @p2)",
+                        id, code, now);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string path = "Packages/EndParcelDetail.aspx?id=" + id;
+            string html = Read(Send(path, cookies));
+            Assert.Contains("value=\"Site-" + bag + "\"", html);
+            Assert.Contains("value=\"Ware-" + bag + "\"", html);
+            Assert.Matches("<tr><td>LO1" + bag + "</td>.*\\s*<tr><td>LO2" + bag + "</td>", html);
+            Func<string, string> save = weight => PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtBigBagLength")) + "=11&" + Uri.EscapeDataString(Field(html, "txtBigBagWidth")) + "=21&" +
+                Uri.EscapeDataString(Field(html, "txtBigBagHeight")) + "=31&" + Uri.EscapeDataString(Field(html, "txtBigBagWeight")) + "=" + weight + "&" + Uri.EscapeDataString(Field(html, "btSubmit")) + "=save", out answer);
+
+            Assert.Contains("请输入 有效重量值", save(""));
+            using (var c = sql.Open())
+                Assert.Equal(10m, Convert.ToDecimal(Scalar(c, "SELECT BigBagLength FROM [dbo].[EndParcels] WHERE Id = @p0", id)));
+            Assert.Contains("操作成功", save("6.5"));
+            using (var c = sql.Open())
+            {
+                Assert.Equal(11m, Convert.ToDecimal(Scalar(c, "SELECT BigBagLength FROM [dbo].[EndParcels] WHERE Id = @p0", id)));
+                Assert.Equal(6.5m, Convert.ToDecimal(Scalar(c, "SELECT BigBagWeight FROM [dbo].[EndParcels] WHERE Id = @p0", id)));
+            }
+        }
+            [Fact]
+        public void TransferDetailRemove_lists_the_removed_transfer_details_newest_first_by_their_kind()
+        {
+            string name = NewStaff();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+                foreach (var row in new[] { new { No = "R1" + tag, Type = 3, Deleted = 1, On = DateTime.Now.AddMinutes(-2) }, new { No = "R2" + tag, Type = 16, Deleted = 1, On = DateTime.Now.AddMinutes(-1) }, new { No = "K1" + tag, Type = 3, Deleted = 0, On = DateTime.Now } })
+                    Execute(c, "INSERT INTO [dbo].[StockOutCollect2AbroadCardRecords] (UniqueId, CollectUniqueId, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, ModifiedById, ModifiedByName, ModifiedOn, ParentId, RecordId, TransferSignUniqueId, TypeId, BusinessNo, RemoveReason) VALUES (@p0, @p0, 1, N'', @p1, @p2, 1, N'移除人', @p1, @p0, @p0, @p0, @p3, @p4, N'扫错')",
+                        Guid.NewGuid(), row.On, row.Deleted, row.Type, row.No);
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string html = Read(Send("SignBox/TransferDetailRemove.aspx", cookies));
+            Assert.Matches("<tr><td>R2" + tag + "</td><td>Merge</td><td>扫错</td><td>移除人</td>.*\\s*<tr><td>R1" + tag + "</td><td>StockOutBox</td>", html);
+            Assert.DoesNotContain("K1" + tag, html);
+        }
+            [Fact]
+        public void InternationalPackageCreateAddress_adds_a_customers_address_that_the_choice_page_lists_and_refuses_an_unknown_customer()
+        {
+            string name = NewStaff();
+            string number = (Math.Abs(Guid.NewGuid().GetHashCode()) % 90000000 + 10000000).ToString();
+            using (var c = sql.Open())
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId) VALUES (@p0, @p1, 'KH', 1, 0, 0, 0, @p2, @p2, 1, N'', 1, 0, 0, 0, 'zh-CN', 0, @p3, 0, 0, 0, 0, 0, 0)",
+                    "KH" + number, "Customer " + number, DateTime.Now, Guid.NewGuid());
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string path = "Package/InternationalPackageCreateAddress.aspx";
+            string html = Read(Send(path, cookies));
+            Func<string, string> add = code => PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=" + code + "&" + Uri.EscapeDataString(Field(html, "txtContacts")) + "=Dara&" +
+                Uri.EscapeDataString(Field(html, "txtContactsMobile")) + "=0777&" + Uri.EscapeDataString(Field(html, "txtAddress")) + "=Phnom+Penh&" + Uri.EscapeDataString(Field(html, "txtAddressDetail")) + "=St+5&" +
+                Uri.EscapeDataString(Field(html, "hfCityName")) + "=" + Uri.EscapeDataString("金边市") + "&" + Uri.EscapeDataString(Field(html, "hfDistrictName")) + "=" + Uri.EscapeDataString("堆谷区") + "&" +
+                Uri.EscapeDataString(Field(html, "btSubmit")) + "=save", out answer);
+
+            // A customer code that names no customer: the page's coded refusal (the business errors' service 300, its group 2).
+            Assert.Contains("300.2.2", add("1" + number));
+            Assert.Contains("客户KH" + number + "新增地址成功", add(number));
+            using (var c = sql.Open())
+                Assert.Equal("金边市/堆谷区/Phnom Penh|St 5", Scalar(c, "SELECT FullAddress FROM [dbo].[CustomerReceiveAddresses] WHERE CustomerCode = @p0 AND AddressTypeId = 1 AND IsDefaultAddress = 1", "KH" + number));
+
+            html = Read(Send("Package/InternationalPackageChoiseAddress.aspx?CustomerCode=KH" + number, cookies));
+            Assert.Matches("<tr><td>\\d+</td><td>Dara</td><td>0777</td><td>Phnom Penh\\|St 5</td></tr>", html);
+        }
+            [Fact]
+        public void SignForTransportPackage_signs_in_a_package_sent_abroad_and_refuses_one_not_sent_yet()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 28300 + (userId % 100) * 3;
+            string sent = "TS" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper(), early = "TE" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                // 20: sent abroad (the state the page signs in from); 15: still out of the Chinese warehouse only.
+                foreach (var package in new[] { new { No = sent, Status = 20 }, new { No = early, Status = 15 } })
+                    Execute(c, "INSERT INTO [dbo].[TransportPackages] (UniqueId, Address, CityId, CityName, CreatedAt, CreatedById, CreatedByName, CreatedOn, CustomerId, CustomerCode, CustomerName, DeletionStateCode, DeliveryTypeId, DistrictId, DistrictName, ExpressNo, IsCreateBySelf, IsNeedBox, IsNeedQC, ModifiedAt, ModifiedById, ModifiedByName, ModifiedOn, NativeLogisticsCompanyId, ProvinceId, ProvinceName, ReceiverName, RegionId, RegionName, SourceTypeId, TargetWarehouseId, TransportPackageStatuId, TransportPackageTypeId, WarehouseId) VALUES (@p0, N'St 1', 0, N'金边', N'', 1, N'', @p1, 1, 'TS-CUST', N'Customer TS', 0, 0, 0, N'', @p2, 0, 0, 0, N'', 1, N'', @p1, 0, 0, N'', N'Sok', 0, N'', 0, @p3, @p4, 0, 1)",
+                        Guid.NewGuid(), DateTime.Now, package.No, ware, package.Status);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "Package/SignForTransportPackage.aspx";
+            Func<string, string, string> scan = (page, no) => PostBack(path, cookies, page, "&" + Uri.EscapeDataString(Field(page, "ddlWarehouse")) + "=" + ware +
+                "&" + Uri.EscapeDataString(Field(page, "txtExpressNo")) + "=" + no + "&" + Uri.EscapeDataString(Field(page, "btnCheck")) + "=check", out answer);
+            string html = scan(Read(Send(path, cookies)), early);
+            Assert.Contains("转运包裹" + early + " 必须先发往海外，才能海外签收", html);
+            html = scan(html, sent);
+            Assert.Matches("<tr><td>" + sent + "<input [^>]*hfTargetWarehouseId[^>]*value=\"" + ware + "\" /></td><td>TS-CUST</td><td>Customer TS</td>", html);
+
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "btnSave")) + "=save", out answer);
+            Assert.Contains("签收成功", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(25, Convert.ToInt32(Scalar(c, "SELECT TransportPackageStatuId FROM [dbo].[TransportPackages] WHERE ExpressNo = @p0", sent)));
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT AbroadSignInByName FROM [dbo].[TransportPackages] WHERE ExpressNo = @p0", sent));
+                Assert.Equal(15, Convert.ToInt32(Scalar(c, "SELECT TransportPackageStatuId FROM [dbo].[TransportPackages] WHERE ExpressNo = @p0", early)));
+            }
+        }
+            [Fact]
+        public void SignForCollectBox_signs_a_collect_box_in_with_the_weight_typed_and_refuses_one_signed_already()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 28400 + (userId % 100) * 3;
+            string box = "SC" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper(), signed = "SD" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                Execute(c, "INSERT INTO [dbo].[CollectBoxes] (UniqueId, CollectSerialNo, CTWOrderNo, TargetWarehouseId, DeletionStateCode, TotalWeight, TotalVolume) VALUES (@p0, @p1, 'CTW-SC', @p2, 0, 20.5, 0.4)", Guid.NewGuid(), box, ware);
+                Execute(c, "INSERT INTO [dbo].[CollectBoxes] (UniqueId, CollectSerialNo, TargetWarehouseId, DeletionStateCode, AbroadSignInOn, AbroadSignInByName) VALUES (@p0, @p1, @p2, 0, @p3, N'Earlier')", Guid.NewGuid(), signed, ware, DateTime.Now);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "Package/SignForCollectBox.aspx";
+            Func<string, string, string> scan = (page, no) => PostBack(path, cookies, page, "&" + Uri.EscapeDataString(Field(page, "ddlWarehouse")) + "=" + ware +
+                "&" + Uri.EscapeDataString(Field(page, "txtBoxSerialNo")) + "=" + no + "&" + Uri.EscapeDataString(Field(page, "btnCheck")) + "=check", out answer);
+            string html = scan(Read(Send(path, cookies)), signed);
+            Assert.Contains("被Earlier签收", html);
+            html = scan(html, box);
+            Assert.Matches("<tr><td>" + box + "</td><td>CTW-SC</td><td>20.5000</td>", html);
+
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "txtWeight")) + "=19.75&" +
+                Uri.EscapeDataString(Field(html, "txtVolume")) + "=0.38&" + Uri.EscapeDataString(Field(html, "btSaveInfo_Click")) + "=save", out answer);
+            Assert.Contains("签收成功！", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT AbroadSignInByName FROM [dbo].[CollectBoxes] WHERE CollectSerialNo = @p0", box));
+                Assert.Equal(19.75m, Convert.ToDecimal(Scalar(c, "SELECT AbroadSignWeight FROM [dbo].[CollectBoxes] WHERE CollectSerialNo = @p0", box)));
+            }
+        }
+            [Fact]
+        public void CollectBoxPrint_shows_a_collects_box_count_and_prints_its_delivery_orders_label_with_their_boxes()
+        {
+            string name = NewStaff();
+            string collect = "JB" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper(), order = "PS" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            Guid collectId = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                Execute(c, "INSERT INTO [dbo].[StockOutCollectBoxes] (UniqueId, CTWFreightAmount, CollectBoxTypeId, CollectGoodTypeId, CollectSerialNo, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, InStockStatusId, ModifiedById, ModifiedByName, ModifiedOn, PackingBoxType, TranationalFreightTypeId, TypeId, WarehouseId) VALUES (@p0, 0, 0, 0, @p1, 1, N'', @p2, 0, 0, 1, N'', @p2, 0, 0, 0, 1)",
+                    collectId, collect, now);
+                Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, QcAddress, Mobile, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, 1, 'PS-CUST', 1, @p0, 1, N'St 1', N'QC-A', '012', N'Sok', @p1, 1, N'', @p1, 1, N'', 0, @p2, 0, N'', N'', 0, 0, 1, 1, 0, 10)",
+                    order, now, Guid.NewGuid());
+                foreach (string box in new[] { order + "-1", order + "-2" })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, OrderNo, CollectUniqueId, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, AbroadBoxWeight, AbroadBoxVolume) VALUES (@p0, @p1, @p2, 1, 11, 'PS-CUST', @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 0, 0, 0, 3.5, 0.1)",
+                        box, order, collectId, now, Guid.NewGuid());
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/CollectBoxPrint.aspx";
+            string html = PostBack(path, cookies, Read(Send(path, cookies)), "&" + Uri.EscapeDataString("ctl00$ContentPlaceHolder1$txtSerialNo") + "=" + collect + "&" + Uri.EscapeDataString("ctl00$ContentPlaceHolder1$btnQuery") + "=query", out answer);
+            Assert.Matches("labDevCount\">2</span>", html);
+
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "rblTypeId")) + "=1&" + Uri.EscapeDataString(Field(html, "btnPrint")) + "=print", out answer);
+            Assert.Contains("PrintPeiSong2021('" + order + "','Sok','012','St 1','QC-A','2','PS-CUST'", html);
+            Assert.Contains("\\\"BoxSerialNo\\\":\\\"" + order + "-2\\\",\\\"Code\\\":\\\"\\\",\\\"Weight\\\":\\\"3.5000\\\"", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT PrintedByName FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", order));
+                Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [logistics].[TransnationalOrderOperationRecords] r JOIN [logistics].[TransnationalExpressOrders] t ON t.TransnationalId = r.TransnationalId WHERE t.OrderNo = @p0 AND r.TypeId = 40", order)));
+            }
+        }
+            [Fact]
+        public void StockOutNoticeList_lists_the_warehouses_unshipped_notices_ships_the_checked_one_and_refuses_staff_without_its_right()
+        {
+            int userId;
+            string name = NewStaff(out userId, 11, 12); // 11: the notice list, 12: its search (13, the detail, every staff here holds)
+            int ware = 28500 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                foreach (var row in new[] { new { No = "N1" + tag, Shipped = false, Age = 2 }, new { No = "N2" + tag, Shipped = false, Age = 1 }, new { No = "N3" + tag, Shipped = true, Age = 0 } })
+                    Execute(c, "INSERT INTO [dbo].[StockOutNotices] (NoticeID, SerialNo, OrderNo, CustomerName, WarehouseId, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, ModifiedById, ModifiedByName, PrintStatusId, UniqueId, StockOutOn, Weight) VALUES (@p0, @p1, @p2, N'Customer', @p3, 1, N'', @p4, 0, 1, N'', 0, @p0, @p5, 2.5)",
+                        Guid.NewGuid(), row.No, "O" + row.No, ware, DateTime.Now.AddHours(-row.Age), row.Shipped ? (object)DateTime.Now : DBNull.Value);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "StockOut/StockOutNoticeList.aspx";
+            string html = Read(Send(path, cookies));
+            Assert.Matches("<td>N2" + tag + "</td><td>ON2" + tag + "</td>.*\\s*<tr>.*<td>N1" + tag + "</td>", html);
+            Assert.DoesNotContain("N3" + tag, html);
+
+            string filter = "&" + Uri.EscapeDataString(Field(html, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "rblStockOut")) + "=1&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=ON1" + tag;
+            html = PostBack(path, cookies, html, filter + "&" + Uri.EscapeDataString(Field(html, "btnQuery")) + "=query", out answer);
+            Assert.Contains("<td>N1" + tag + "</td>", html);
+            Assert.DoesNotContain("N2" + tag, html);
+            html = PostBack(path, cookies, html, filter + "&" + Uri.EscapeDataString(Field(html, "cbItem")) + "=on&" + Uri.EscapeDataString(Field(html, "btnStockOut")) + "=ship", out answer);
+            Assert.Contains("成功放货", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT StockOutByName FROM [dbo].[StockOutNotices] WHERE SerialNo = @p0", "N1" + tag));
+                Assert.Equal(DBNull.Value, Scalar(c, "SELECT StockOutOn FROM [dbo].[StockOutNotices] WHERE SerialNo = @p0", "N2" + tag));
+            }
+
+            var others = new CookieContainer();
+            SignIn(others, NewStaff(), "secret", out answer);
+            answer.Close();
+            html = Read(Send(path, others));
+            Assert.Contains("您没有此操作的权限 (11)", html);
+            Assert.DoesNotContain("N2" + tag, html);
+        }
+            [Fact]
+        public void AgentsSettlementBoxList_charges_a_checked_box_fees_to_the_agents_settlement_customer_and_refuses_an_empty_choice()
+        {
+            int userId;
+            string name = NewStaff(out userId, 39, 40); // 39: the agents' settlement list, 40: its settle button
+            int ware = 28600 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            long customerId;
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Agent-" + name, userId);
+                // The warehouse's agent (a passport organization) and the agent's settlement customer.
+                Guid agent = Guid.NewGuid();
+                int organization = Convert.ToInt32(Scalar(c, "SELECT ISNULL(MAX(OrganizationId), 0) + 1 FROM [dbo].[Organizations]"));
+                Execute(c, "INSERT INTO [dbo].[Organizations] (OrganizationId, CnName, DeletionStateCode, ParentId, UniqueId) VALUES (@p0, N'Agent', 0, 0, @p1)", organization, agent);
+                Execute(c, "INSERT INTO [dbo].[Organization2Warehouses] (ID, OrganizationId, WarehouseId) VALUES (@p0, @p1, @p2)", Next(c, "[dbo].[Organization2Warehouses]"), organization, ware);
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId, DefaultCurrencyCode, SettlementRate) VALUES (@p0, N'Agent settlement', 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', 1, 0, 0, 0, 'zh-CN', 0, @p2, 0, 0, 0, 0, 0, 0, 'USD', 1)",
+                    "AG" + tag, DateTime.Now, Guid.NewGuid());
+                customerId = Convert.ToInt64(Scalar(c, "SELECT CustomerId FROM [CRM].[Customers] WHERE CustomerCode = @p0", "AG" + tag));
+                Execute(c, "INSERT INTO [crm].[Agents2SettlementCustomer] (CustomerId, AgentId) VALUES (@p0, @p1)", customerId, agent);
+                foreach (var box in new[] { new { No = "A1" + tag, Freight = 10 }, new { No = "A2" + tag, Freight = 20 } })
+                {
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, CTWOrderNo, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, CN2THFreightAmount, BoxCost, KHForkliftFee) VALUES (@p0, @p1, @p2, 11, 'AG-CUST', @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 0, 0, 0, @p5, 2, 1)",
+                        box.No, "CTW" + tag, ware, DateTime.Now, Guid.NewGuid(), box.Freight);
+                    Execute(c, "INSERT INTO [dbo].[StockOutBoxes2Settlements] (UniqueId, BoxSerialNo, CreatedOn, CustomerCost, ProfitAmount, SettlementCost) VALUES (@p0, @p1, @p2, @p3, 0, @p3)", Guid.NewGuid(), box.No, DateTime.Now, box.Freight);
+                }
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/AgentsSettlementBoxList.aspx";
+            string html = Read(Send(path, cookies));
+            Assert.Contains("<td>A1" + tag + "</td><td>CTW" + tag + "</td>", html);
+            Assert.Contains("<td>A2" + tag + "</td><td>CTW" + tag + "</td>", html);
+            string ware1 = "&" + Uri.EscapeDataString(Field(html, "ddlWare")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "btnCutFreight")) + "=settle";
+            Assert.Contains("请勾选数据", PostBack(path, cookies, html, ware1, out answer));
+
+            // The first box's fees (freight 10, cost 2, Cambodian forklift 1) are charged in one income of 13, each fee a line of it.
+            string first = Regex.Match(html, "name=\"([^\"]*cbitem)\"[^\\n]*<td>A1" + tag + "</td>").Groups[1].Value;
+            html = PostBack(path, cookies, html, ware1 + "&" + Uri.EscapeDataString(first) + "=on", out answer);
+            Assert.Contains("结算成功", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT SettlementByName FROM [dbo].[StockOutBoxes2Settlements] WHERE BoxSerialNo = @p0", "A1" + tag));
+                Assert.Equal(DBNull.Value, Scalar(c, "SELECT SettlementOn FROM [dbo].[StockOutBoxes2Settlements] WHERE BoxSerialNo = @p0", "A2" + tag));
+                Assert.Equal(13m, Convert.ToDecimal(Scalar(c, "SELECT Income FROM [balance].[BalanceDetails] WHERE CustomerId = @p0 AND IncomeModeId = 12", customerId)));
+                Assert.Equal(3, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[BalanceItemDetails] i JOIN [balance].[BalanceDetails] d ON d.ChargeId = i.BalanceId WHERE d.CustomerId = @p0", customerId)));
+            }
+        }
     }
 }
