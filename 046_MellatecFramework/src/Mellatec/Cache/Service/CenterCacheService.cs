@@ -14,7 +14,7 @@ namespace Mellatec.Cache.Service
     /// configuration string: 127.0.0.1:6379 here): objects as strings, lists, hashes for dictionaries and sorted
     /// sets, under the caller's keys, each value as JSON; an expiry given is set on the key.
     /// </summary>
-    public class CenterCacheService : ICenterCacheService
+    public class CenterCacheService : ICenterCacheService, INosqlService
     {
         private static readonly object Sync = new object();
         private static ConnectionMultiplexer _connection;

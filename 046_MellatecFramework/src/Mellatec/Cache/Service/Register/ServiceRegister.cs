@@ -17,6 +17,7 @@ namespace Mellatec.Cache.Service.Register
         {
             Kernel.AddService<ICacheService, CacheService>();
             Kernel.AddService<ICenterCacheService, CenterCacheService>();
+            Kernel.AddService<INosqlService, CenterCacheService>();
             ICenterCacheService cache = Kernel.GetService<ICenterCacheService>();
             if (!cache.Contains("BasicSettings"))
             {
