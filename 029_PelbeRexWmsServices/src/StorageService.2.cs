@@ -7,6 +7,8 @@ using Mellatec.Wms.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services;
 using System.Data;
+using Mellatec.Exceptions;
+using SystemCode = Mellatec.ExceptionType;
 
 namespace PelbeRex.Wms.Services {
     /// <summary>

@@ -3,18 +3,16 @@ namespace PelbeRex.Wms.Services
     using System.Collections.Generic;
     using System.Data;
     using System.Linq;
-    using PelbeRex.Wms.Core.MellatecFrameworkGenerated;
     using Mellatec;
-    using Mellatec.Api.Extensions;
     using Mellatec.Server.Services;
     using Mellatec.Utilities;
     using Mellatec.Wms.Contracts;
-    using Mellatec.Internationalization;
-    using System.Linq.Dynamic2;
     using Mellatec.Data;
-    using Mellatec.Api.DTO;
     using Mellatec.Api.Domain;
     using Mellatec.Data.SqlClient;
+    using Mellatec.Exceptions;
+    using LocationType = PelbeRex.Wms.Enums.LocationType;
+    using StockOutStatu = Mellatec.Api.Enums.StockOutStatus;
 
     /// <summary>
     /// 仓储服务
@@ -131,7 +129,7 @@ namespace PelbeRex.Wms.Services
                 // Reached without a value only when the customer has no active orders, no unused
                 // location exists and no normal location holds active orders.
                 if (!locationId.HasValue) throw new MellatecException((int)AppId.wms, (int)Module.WmsStockIn, (int)OtherError.GetAvailableLocationFailed, MellatecContext.Current.User.Language);
-                Mellatec.Api.Domain.StorageLocation storageLocation = new Api.Domain.StorageLocation
+                Mellatec.Api.Domain.StorageLocation storageLocation = new Mellatec.Api.Domain.StorageLocation
                 {
                     LocationId = locationId.Value
                 };

@@ -13,6 +13,7 @@ namespace Mellatec
         SERVICE_COMMON = Customer,
         Forbidden = 403,
         NotFound = 404,
+        DataNotExisted = NotFound,
         Information = 400
     }
 }

@@ -12,6 +12,7 @@ namespace Mellatec.Api
         NormalData = 0,
         NomarlData = 0,
         NotDelete = 0,
+        NotDeleted = 0,
         正常使用 = 0,
         Invalid = 1
     }

@@ -25,6 +25,8 @@ namespace Mellatec.Api.Enums
         AllStockHasOut = 15,
         Delivered = 15,
         已出库 = 15,
-        出库 = 15
+        出库 = 15,
+        StockOuted = 15,
+        Has = 15
     }
 }

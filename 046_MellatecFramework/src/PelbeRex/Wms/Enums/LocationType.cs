@@ -8,6 +8,7 @@ namespace PelbeRex.Wms.Enums
     {
         Normal = 1,
         StorageLocation = 1,
-        Area = 1
+        Area = 1,
+        Storage = 1
     }
 }

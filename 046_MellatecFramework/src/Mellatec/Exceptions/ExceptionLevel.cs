@@ -1,0 +1,11 @@
+namespace Mellatec.Exceptions
+{
+    /// <summary>
+    /// The error of a coded MellatecException in StorageService.2's form (no ownerless location found);
+    /// the number is chosen, nothing here tells it.
+    /// </summary>
+    public enum ExceptionLevel
+    {
+        Error = 21
+    }
+}
