@@ -405,3 +405,17 @@ BEGIN
     ORDER BY t.CreatedOn, t.StockInOrderId
 END
 GO
+
+-- AutoWaitPayTransportBoxAtWare (国内在仓箱子扣费): the boxes still at their domestic warehouse (no target warehouse, not
+-- deleted) whose freight is paid before they go on (IsNeedPayFreight), priced (ShouldIncomeCN2THFreightAmount) and not paid
+-- yet (PayFreightOn), oldest first: BoxSerialNo and the warehouse they wait at (ChinaWareId). The worker checks them again.
+CREATE PROCEDURE [dbo].[GetWaitPayTransportBoxAtWare]
+AS
+BEGIN
+    SELECT b.BoxSerialNo, b.WarehouseId AS ChinaWareId
+    FROM logistics.StockOutBoxes b
+    WHERE b.TargetWarehouseId IS NULL AND b.DeletionStateCode = 0 AND b.IsNeedPayFreight = 1
+      AND b.ShouldIncomeCN2THFreightAmount IS NOT NULL AND b.PayFreightOn IS NULL
+    ORDER BY b.CreatedOn, b.BoxId
+END
+GO

@@ -1,7 +1,6 @@
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
-using PelbeRex.UI.Common;
 using PelbeRex.Wms.Core;
 using System;
 using System.Collections.Generic;
@@ -12,8 +11,6 @@ using System.Linq;
 using Mellatec;
 using Mellatec.Api;
 using Mellatec.Api.Domain;
-using Mellatec.Data.Objects;
-using static Mellatec.Api.Domain.WhiteGoodsItem;
 using System.Web.Configuration;
 using static Mellatec.Api.Domain.AsyncWorkerSetting;
 

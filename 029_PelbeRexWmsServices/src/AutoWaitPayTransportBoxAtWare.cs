@@ -14,7 +14,6 @@ using Mellatec.Cloud.QiyeWeChat;
 using Mellatec.Data.SqlClient;
 using Mellatec.Finance.Contracts;
 using Mellatec.Server.Services.Contracts;
-using Mellatec.Tools;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Wms.Contracts;
 
