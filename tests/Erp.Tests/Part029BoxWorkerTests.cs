@@ -1,0 +1,83 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using Mellatec;
+using Mellatec.Api.Domain;
+using Mellatec.Data.SqlClient;
+using Mellatec.Server.Services;
+using PelbeRex.Wms.Services;
+using Xunit;
+using Customer = Mellatec.Data.SqlClient.Customer;
+using FrontWebsite = Mellatec.Data.SqlClient.FrontWebsite;
+
+namespace Erp.Tests
+{
+    /// <summary>
+    /// 029's box workers, each through its own Run as the worker server calls it, on the SQL Server stand-in.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class Part029BoxWorkerTests
+    {
+        public Part029BoxWorkerTests(SqlServerFixture sql)
+        {
+            ExeConfiguration.Keep();
+            MellatecContext.Current.User = new BackgroundUser { UserId = 7, NativeName = "clerk" };
+            SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
+            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
+            Mellatec.Cache.Service.Register.ServiceRegister.Do();
+            Mellatec.Basic.Services.Register.ServiceRegister.Do();
+            PelbeRex.Finance.Services.Register.ServiceRegister.Do();
+            PelbeRex.Wms.Services.Register.ServiceRegister.Do();
+            Mellatec.Email.Services.Register.ServiceRegister.Do();
+        }
+
+        static BackgroundWorker Worker() => new BackgroundWorker { WorkerReportsProgress = true };
+
+        static string Number(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
+
+        [Fact]
+        public void WaitPayChargesAPricedBoxAtItsDomesticWarehouseToTheBalanceAndLeavesAPaidOne()
+        {
+            string due = Number("BX"), paid = Number("BX"), code = Number("C");
+            long customerId;
+            using (var db = new ErpEntities())
+            {
+                // The web site's currency is the customer's: the exchange rate is 1.
+                var website = SqlServerFixture.New<FrontWebsite>(w => w.DefaultCurrencyCode = "RMB");
+                db.FrontWebsites.AddObject(website);
+                db.SaveChanges();
+                var customer = SqlServerFixture.New<Customer>(c => { c.CustomerCode = code; c.CustomerName = "Anan"; c.DefaultCurrencyCode = "RMB"; c.FrontWebsiteId = website.WebsiteId; });
+                db.Customers.AddObject(customer);
+                db.SaveChanges();
+                customerId = customer.CustomerId;
+                db.BalanceDetails.AddObject(SqlServerFixture.New<BalanceDetail>(d =>
+                {
+                    d.CustomerId = customerId; d.SerialNo = due + "-R"; d.Income = 100m; d.CurrencyCode = "RMB"; d.CreatedByName = "cashier";
+                }));
+                foreach (var no in new[] { due, paid })
+                {
+                    db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(b =>
+                    {
+                        b.BoxSerialNo = no; b.CustomerCode = code; b.WarehouseId = 2; b.IsNeedPayFreight = true;
+                        b.ShouldIncomeCN2THFreightAmount = 40m; b.ShouldIncomeTH2THFreightAmount = 10m;
+                        if (no == paid) b.PayFreightOn = DateTime.Now.AddDays(-1);
+                    }));
+                }
+                db.SaveChanges();
+            }
+
+            new AutoWaitPayTransportBoxAtWare().Run(Worker());
+
+            using (var db = new ErpEntities())
+            {
+                var box = db.StockOutBoxes.Single(b => b.BoxSerialNo == due);
+                Assert.NotNull(box.PayFreightOn);
+                Assert.Equal(40m, box.CN2THFreightAmount);
+                Assert.True(db.Invoices2Boxes.Any(i => i.BoxId == box.BoxId));
+                Assert.Equal(50m, db.BalanceDetails.Where(b => b.CustomerId == customerId).Sum(b => b.Income - b.Pay));
+                var other = db.StockOutBoxes.Single(b => b.BoxSerialNo == paid);
+                Assert.False(db.Invoices2Boxes.Any(i => i.BoxId == other.BoxId));
+            }
+        }
+    }
+}
