@@ -1,6 +1,7 @@
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
+using PelbeRex.UI.Common;
 using PelbeRex.Wms.Core;
 using System;
 using System.Collections.Generic;
@@ -13,6 +14,7 @@ using Mellatec.Api;
 using Mellatec.Api.Domain;
 using System.Web.Configuration;
 using static Mellatec.Api.Domain.AsyncWorkerSetting;
+using AsyncWorkerType = Mellatec.Api.Enums.AsyncWorkerType;
 
 namespace PelbeRex.Wms.Services
 {

@@ -79,5 +79,33 @@ namespace Erp.Tests
                 Assert.False(db.Invoices2Boxes.Any(i => i.BoxId == other.BoxId));
             }
         }
+
+        [Fact]
+        public void JalriviaPriceGivesADirectBoxWithoutAnInternationalPartNoFreightAndLeavesAStandardBox()
+        {
+            string direct = Number("BJ"), standard = Number("BJ");
+            using (var db = new ErpEntities())
+            {
+                foreach (var no in new[] { direct, standard })
+                {
+                    db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(b =>
+                    {
+                        b.BoxSerialNo = no; b.CustomerCode = "C029J"; b.WarehouseId = 2; b.BoxWeight = 12m; b.BoxVolume = 0.5m;
+                        b.CalculateFreightTypeId = no == direct ? (byte)PelbeRex.UI.Common.ShipModeType.AIR : (byte)1;
+                    }));
+                }
+                db.SaveChanges();
+            }
+
+            new AutoCalculateJALRIVIATransportBoxPrice().Run(Worker());
+
+            using (var db = new ErpEntities())
+            {
+                var box = db.StockOutBoxes.Single(b => b.BoxSerialNo == direct);
+                Assert.Equal(0m, box.ShouldIncomeCN2THFreightAmount);
+                Assert.Equal(12m, box.AbroadBoxWeight);
+                Assert.Null(db.StockOutBoxes.Single(b => b.BoxSerialNo == standard).ShouldIncomeCN2THFreightAmount);
+            }
+        }
     }
 }
