@@ -419,3 +419,33 @@ BEGIN
     ORDER BY b.CreatedOn, b.BoxId
 END
 GO
+
+-- AutoSyncOpenPlatformByOrder (同步开放平台订单): the open platform's orders not entered yet (no package row), oldest first,
+-- then the goods of those orders.
+CREATE PROCEDURE [dbo].[GetSyncWaitOrderList]
+AS
+BEGIN
+    SELECT o.Id, o.TradeOrderId, o.CustomerId, o.WebsiteId, o.warehouseCode, o.billCode, o.shipType, o.BuyerName, o.BuyerMobile,
+           o.BuyerCountryCode, o.BuyerProvince, o.BuyerCity, o.BuyerDistrict, o.BuyerStreetaddress
+    FROM dbo.OpenPlatformOrders o
+    WHERE NOT EXISTS (SELECT 1 FROM dbo.OpenPlatformOrder2Packages p WHERE p.OrderId = o.Id)
+    ORDER BY o.CreatedOn
+    SELECT i.OrderId, i.ItemName, i.ItemQuantity, i.Length, i.width, i.High, i.ItemWeight
+    FROM dbo.OpenPlatformOrderItems i
+    WHERE NOT EXISTS (SELECT 1 FROM dbo.OpenPlatformOrder2Packages p WHERE p.OrderId = i.OrderId)
+END
+GO
+
+-- AutoSyncOpenPlatformByOrder: the package an open platform's order was entered as (or, for an express number already
+-- entered, the order's trade id and the reason), which takes the order off the waiting list.
+CREATE PROCEDURE [dbo].[InsertOrder2Package]
+    @OrderId uniqueidentifier,
+    @PackageId uniqueidentifier,
+    @ExpressNo nvarchar(100),
+    @Remark nvarchar(500)
+AS
+BEGIN
+    INSERT INTO dbo.OpenPlatformOrder2Packages (OrderId, PackageId, ExpressNo, Remark, CreatedOn)
+    VALUES (@OrderId, @PackageId, @ExpressNo, @Remark, GETDATE())
+END
+GO

@@ -190,3 +190,47 @@ CREATE TABLE [dbo].[CabinetDeclarations] (
 CONSTRAINT [PK_CabinetDeclarations] PRIMARY KEY ([RecordId])
 )
 GO
+-- The open platform's orders (the order center, DB.DataBase.OrderCenter) that 029's AutoSyncOpenPlatformByOrder enters as
+-- transport packages: the buyer's address by English names, the warehouse that receives the parcel (its code), the
+-- express number (billCode) and the freight type (shipType, a TransnationalFreightTypes ID); their goods, whose sizes and
+-- weight the worker reads as bytes; and the package each order was entered as, or the reason it was not.
+CREATE TABLE [dbo].[OpenPlatformOrders] (
+[Id] uniqueidentifier NOT NULL,
+[TradeOrderId] nvarchar(100) NOT NULL,
+[CustomerId] bigint NOT NULL,
+[WebsiteId] int NOT NULL,
+[warehouseCode] nvarchar(50) NOT NULL,
+[billCode] nvarchar(100) NOT NULL,
+[shipType] tinyint NOT NULL,
+[BuyerName] nvarchar(100) NULL,
+[BuyerMobile] nvarchar(50) NULL,
+[BuyerCountryCode] nvarchar(10) NOT NULL,
+[BuyerProvince] nvarchar(100) NULL,
+[BuyerCity] nvarchar(100) NULL,
+[BuyerDistrict] nvarchar(100) NULL,
+[BuyerStreetaddress] nvarchar(500) NULL,
+[CreatedOn] datetime NOT NULL,
+CONSTRAINT [PK_OpenPlatformOrders] PRIMARY KEY ([Id])
+)
+GO
+CREATE TABLE [dbo].[OpenPlatformOrderItems] (
+[ItemId] uniqueidentifier NOT NULL,
+[OrderId] uniqueidentifier NOT NULL,
+[ItemName] nvarchar(500) NOT NULL,
+[ItemQuantity] int NOT NULL,
+[Length] tinyint NULL,
+[width] tinyint NULL,
+[High] tinyint NULL,
+[ItemWeight] tinyint NULL,
+CONSTRAINT [PK_OpenPlatformOrderItems] PRIMARY KEY ([ItemId])
+)
+GO
+CREATE TABLE [dbo].[OpenPlatformOrder2Packages] (
+[OrderId] uniqueidentifier NOT NULL,
+[PackageId] uniqueidentifier NOT NULL,
+[ExpressNo] nvarchar(100) NULL,
+[Remark] nvarchar(500) NULL,
+[CreatedOn] datetime NOT NULL,
+CONSTRAINT [PK_OpenPlatformOrder2Packages] PRIMARY KEY ([OrderId], [PackageId])
+)
+GO

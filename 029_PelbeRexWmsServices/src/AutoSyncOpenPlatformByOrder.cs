@@ -1,9 +1,7 @@
 using PelbeRex.Wms.Core;
 using Mellatec;
-using Mellatec.Api.Contracts;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
-using Mellatec.Api.Service;
 using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services;
@@ -15,6 +13,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using CustomerReceiveAddress = Mellatec.Data.SqlClient.CustomerReceiveAddress;
+using TransportPackageItem = Mellatec.Data.SqlClient.TransportPackageItem;
+using PackageOwnerTypes = Mellatec.Api.Enums.ExpressOrderOwnerStatu;
+using SysMethodType = Mellatec.Api.Enums.AsyncWorkerType;
 
 namespace PelbeRex.Wms.Services
 {
@@ -32,7 +34,7 @@ namespace PelbeRex.Wms.Services
             int fromHour = 23, fromMinute = 59, fromSecond = 59, endHour = 0, endMinute = 0, endSecond = 0, interval = 5 * 60;
             // When a stored setting is found, all seven values are taken from it, so a partial
             // setting cannot mix with the defaults.
-            var syncSetting = PublicMethod.GetAsyncWorker(SysMethodType.同步开放平台订单);
+            var syncSetting = PublicMethod.GetAsyncWorker((byte)SysMethodType.同步开放平台订单);
             if (syncSetting != null)
             {
                 fromHour = syncSetting.FromHour;

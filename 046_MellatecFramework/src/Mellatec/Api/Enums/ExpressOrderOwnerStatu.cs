@@ -5,11 +5,15 @@ namespace Mellatec.Api.Enums
     /// dbo.OwnerStatus), as the purchase and transport-package code names it: an owned parcel taken
     /// from a Taobao purchase is 1, as WarehousePackageStatus.Owner and the transport packages' parcels
     /// (OwnerStatuId 1) are; a temporary owner (Temp) and an owner confirmed from it (In) are numbered here,
-    /// and so is Distribution (5), an ownerless parcel 029's sign-in worker binds to a shop's order.
+    /// and so is Distribution (5), an ownerless parcel 029's sign-in worker binds to a shop's order. As 029's
+    /// AutoSyncOpenPlatformByOrder names them (PackageOwnerTypes), a member's parcel announced and not yet received
+    /// (会员未收货, 2, chosen) becomes a member's parcel in the warehouse not yet sent on (会员未发货, the owned 1).
     /// </summary>
     public enum ExpressOrderOwnerStatu : byte
     {
         AcquiredFromTaobao = 1,
+        会员未发货 = 1,
+        会员未收货 = 2,
         Temp = 3,
         In = 4,
         Distribution = 5
