@@ -187,6 +187,8 @@ namespace PelbeRex.Wms.Services
                                     CreatedByName = "sys",
                                     DeletionStateCode = 0,
                                     DistrictId = district.DistrictId,
+                                    CityName = cityName,
+                                    DistrictName = districtName,
                                     Mobile = mobile,
                                     Tel = mobile,
                                     ModifiedById = 0,

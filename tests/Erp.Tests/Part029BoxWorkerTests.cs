@@ -2,13 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using Mellatec;
-using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services;
 using PelbeRex.Wms.Services;
 using Xunit;
-using Customer = Mellatec.Data.SqlClient.Customer;
-using FrontWebsite = Mellatec.Data.SqlClient.FrontWebsite;
 
 namespace Erp.Tests
 {
@@ -21,9 +18,10 @@ namespace Erp.Tests
         public Part029BoxWorkerTests(SqlServerFixture sql)
         {
             ExeConfiguration.Keep();
-            MellatecContext.Current.User = new BackgroundUser { UserId = 7, NativeName = "clerk" };
+            MellatecContext.Current.User = new Mellatec.Api.Domain.BackgroundUser { UserId = 7, NativeName = "clerk" };
             SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
             SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
+            SqlServerFixture.Configure("PassportEntities", sql.Entity("PassportModel"));
             Mellatec.Cache.Service.Register.ServiceRegister.Do();
             Mellatec.Basic.Services.Register.ServiceRegister.Do();
             PelbeRex.Finance.Services.Register.ServiceRegister.Do();
@@ -105,6 +103,59 @@ namespace Erp.Tests
                 Assert.Equal(0m, box.ShouldIncomeCN2THFreightAmount);
                 Assert.Equal(12m, box.AbroadBoxWeight);
                 Assert.Null(db.StockOutBoxes.Single(b => b.BoxSerialNo == standard).ShouldIncomeCN2THFreightAmount);
+            }
+        }
+
+        [Fact]
+        public void OpenPlatformOrderBecomesATransportPackageWithItsGoodsAndAnOrderOfAnUnknownCountryWaits()
+        {
+            string entered = Number("OP"), unknown = Number("OP"), code = Number("W");
+            Guid enteredId = Guid.NewGuid(), unknownId = Guid.NewGuid();
+            using (var db = new ErpEntities())
+            {
+                var country = SqlServerFixture.New<Country>(c => c.CountryCode = code);
+                db.Countries.AddObject(country);
+                db.SaveChanges();
+                var region = SqlServerFixture.New<Region>(r => r.CountryId = country.CountryId);
+                db.Regions.AddObject(region);
+                db.SaveChanges();
+                var province = SqlServerFixture.New<Province>(r => { r.RegionId = region.RegionId; r.EnName = "Bangkok"; });
+                db.Provinces.AddObject(province);
+                db.SaveChanges();
+                var city = SqlServerFixture.New<City>(r => { r.ProvinceId = province.ProvinceId; r.EnName = "Pathum Wan"; });
+                db.Cities.AddObject(city);
+                db.SaveChanges();
+                var district = SqlServerFixture.New<District>(r => { r.CityId = city.CityId; r.EnName = "Lumphini"; });
+                db.Districts.AddObject(district);
+                var website = SqlServerFixture.New<FrontWebsite>(w => w.DefaultCurrencyCode = "THB");
+                db.FrontWebsites.AddObject(website);
+                var customer = SqlServerFixture.New<Customer>(c => { c.CustomerCode = code; c.CustomerName = "Anan"; });
+                db.Customers.AddObject(customer);
+                db.SaveChanges();
+                db.Warehouses.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.Warehouse>(w => { w.WareHouseCode = code; w.WareHouseName = "Guangzhou"; w.DistrictId = district.DistrictId; }));
+                if (!db.TransnationalFreightTypes.Any(t => t.ID == 1))
+                    db.TransnationalFreightTypes.AddObject(SqlServerFixture.New<TransnationalFreightType>(o => { o.ID = 1; o.Code = "LT"; o.CnName = "LT"; }));
+                db.SaveChanges();
+                foreach (var order in new[] { Tuple.Create(enteredId, entered, code), Tuple.Create(unknownId, unknown, "ZZ") })
+                {
+                    db.ExecuteStoreCommand("INSERT INTO dbo.OpenPlatformOrders (Id, TradeOrderId, CustomerId, WebsiteId, warehouseCode, billCode, shipType, BuyerName, BuyerMobile, BuyerCountryCode, BuyerProvince, BuyerCity, BuyerDistrict, BuyerStreetaddress, CreatedOn) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, 1, 'Somchai', '0812345678', {6}, 'Bangkok', 'Pathum Wan', 'Lumphini', '1 Witthayu Rd', {7})",
+                        order.Item1, "T" + order.Item2, customer.CustomerId, website.WebsiteId, code, order.Item2, order.Item3, DateTime.Now);
+                    db.ExecuteStoreCommand("INSERT INTO dbo.OpenPlatformOrderItems (ItemId, OrderId, ItemName, ItemQuantity, Length, ItemWeight) VALUES ({0}, {1}, 'lamp', 2, 30, 3)", Guid.NewGuid(), order.Item1);
+                }
+            }
+
+            new AutoSyncOpenPlatformByOrder().Run(Worker());
+
+            using (var db = new ErpEntities())
+            {
+                var package = db.TransportPackages.Single(p => p.ExpressNo == entered);
+                Assert.Equal(code, package.CustomerCode);
+                var item = db.TransportPackageItems.Single(i => i.PackageId == package.UniqueId);
+                Assert.Equal(2, item.Quantity);
+                Assert.Equal(30m, item.PackageLength);
+                Assert.Equal(1, db.ExecuteStoreQuery<int>("SELECT COUNT(*) FROM dbo.OpenPlatformOrder2Packages WHERE OrderId = {0}", enteredId).Single());
+                Assert.False(db.TransportPackages.Any(p => p.ExpressNo == unknown));
+                Assert.Equal(0, db.ExecuteStoreQuery<int>("SELECT COUNT(*) FROM dbo.OpenPlatformOrder2Packages WHERE OrderId = {0}", unknownId).Single());
             }
         }
     }
