@@ -6946,7 +6946,7 @@ CREATE TABLE [dbo].[TransportPackage2VVipSubUsers] (
 [DefalutOutDay] int NOT NULL,
 [ModifiedByName] nvarchar(max) NOT NULL,
 [ModifiedOn] datetime NULL,
-[PackageId] bigint NOT NULL,
+[PackageId] uniqueidentifier NOT NULL,
 [VVipCustomerId] bigint NOT NULL,
 [VVipUserId] int NOT NULL,
 CONSTRAINT [PK_TransportPackage2VVipSubUsers] PRIMARY KEY ([UniqueId])

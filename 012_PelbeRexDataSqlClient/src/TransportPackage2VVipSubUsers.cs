@@ -26,7 +26,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="packageId">Initial value of the PackageId property.</param>
         /// <param name="vVipCustomerId">Initial value of the VVipCustomerId property.</param>
         /// <param name="vVipUserId">Initial value of the VVipUserId property.</param>
-        public static TransportPackage2VVipSubUsers CreateTransportPackage2VVipSubUsers(global::System.Guid uniqueId, global::System.String createdByName, global::System.Int32 defalutOutDay, global::System.String modifiedByName, global::System.Int64 packageId, global::System.Int64 vVipCustomerId, global::System.Int32 vVipUserId)
+        public static TransportPackage2VVipSubUsers CreateTransportPackage2VVipSubUsers(global::System.Guid uniqueId, global::System.String createdByName, global::System.Int32 defalutOutDay, global::System.String modifiedByName, global::System.Guid packageId, global::System.Int64 vVipCustomerId, global::System.Int32 vVipUserId)
         {
             TransportPackage2VVipSubUsers transportPackage2VVipSubUsers = new TransportPackage2VVipSubUsers();
             transportPackage2VVipSubUsers.UniqueId = uniqueId;
@@ -195,7 +195,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int64 PackageId
+        public global::System.Guid PackageId
         {
             get
             {
@@ -210,8 +210,8 @@ namespace Mellatec.Data.SqlClient
                 OnPackageIdChanged();
             }
         }
-        private global::System.Int64 _PackageId;
-        partial void OnPackageIdChanging(global::System.Int64 value);
+        private global::System.Guid _PackageId;
+        partial void OnPackageIdChanging(global::System.Guid value);
         partial void OnPackageIdChanged();
 
         /// <summary>

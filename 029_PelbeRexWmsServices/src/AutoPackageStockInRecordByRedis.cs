@@ -15,6 +15,11 @@ using Mellatec.Cloud;
 using Mellatec.Api.Enums;
 using PelbeRex.Wms.Core;
 using Mellatec.Api.Domain;
+using ExpressFreightType = Mellatec.Api.Enums.ExpressFreightTypes;
+using FinanceFeeType = Mellatec.Api.Enums.FinanceFeeTypes;
+using TransportPackageItem = Mellatec.Data.SqlClient.TransportPackageItem;
+using StockOutOrder = Mellatec.Data.SqlClient.StockOutOrder;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
 namespace PelbeRex.Wms.Services
 {
     /// <summary>
@@ -158,7 +163,7 @@ namespace PelbeRex.Wms.Services
                                 var tarWare = passport.Warehouses.FirstOrDefault(p => p.WarehouseId == targetWareId);
                                 if (tarWare != null)
                                 {
-                                    int wareType = tarWare.WarehouseTypeId;
+                                    int wareType = tarWare.WarehouseTypeId ?? 0;
                                     // The district is looked up from the target warehouse's
                                     // DistrictId; only the ids come from it, while the names come
                                     // from the warehouse row itself.
@@ -204,7 +209,7 @@ namespace PelbeRex.Wms.Services
                         #endregion
 
                         TransportPackageStatus packageStatus = TransportPackageStatus.InStocked;
-                        var tranPackage = iThirdStorageService.CreateTransportPackage(erp, wareId, targetWareId, expressOrder.ExpressCompanyId, expressOrder.ExpressNo, customer.CustomerId, customer.CustomerName, customer.CustomerCode, expressOrder.SignInOn, DateTime.UtcNow.AddHours(8), null, null, null, null, false, "08", "", freightType.Code, deliveryAddress, 10, packageStatus, "员工录入", null, 1, addressId, freightType.ID, (byte)record.DeliveryTypeId, false, record.PackageTypeId, record.CategoryId);
+                        var tranPackage = iThirdStorageService.CreateTransportPackage(erp, wareId, targetWareId, expressOrder.ExpressCompanyId, expressOrder.ExpressNo, customer.CustomerId, customer.CustomerName, customer.CustomerCode, expressOrder.SignInOn, DateTime.UtcNow.AddHours(8), null, null, null, null, false, "08", "", freightType.Code, deliveryAddress, 10, packageStatus, "员工录入", null, 1, addressId, freightType.ID, (byte)record.DeliveryTypeId, false, (byte)record.PackageTypeId, record.CategoryId);
                         var details = erp.PackageStockInDetails.Where(p => p.PackageId == record.UniqueId).ToList();
                         // One shipment item is created per stock-in detail; signed quantity starts
                         // equal to the entered quantity.
@@ -427,7 +432,7 @@ namespace PelbeRex.Wms.Services
                         record.ModifiedOn = DateTime.UtcNow.AddHours(8);
                         publicMethod.CreateExpressOrder2Distinct(erp, expressOrder.ExpressOrderId, record.StockInByName);
                         PublicMethod.AddExpressOrder2Catas(erp, expressOrder.ExpressOrderId, expressOrder.ExpressNo, (int)record.StockInDataId, record.CategoryId);
-                        if ((record.StorageInReason ?? 0) > 0)
+                        if (!string.IsNullOrEmpty(record.StorageInReason))
                         {
                             // The creator is taken from the current user context, not from the
                             // record's stock-in operator.
