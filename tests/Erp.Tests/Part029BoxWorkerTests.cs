@@ -31,6 +31,27 @@ namespace Erp.Tests
 
         static BackgroundWorker Worker() => new BackgroundWorker { WorkerReportsProgress = true };
 
+        /// <summary>A district (Lumphini, Pathum Wan, Bangkok) of a new country, saved.</summary>
+        static District Place(ErpEntities db, string country_code)
+        {
+            var country = SqlServerFixture.New<Country>(c => c.CountryCode = country_code);
+            db.Countries.AddObject(country);
+            db.SaveChanges();
+            var region = SqlServerFixture.New<Region>(r => r.CountryId = country.CountryId);
+            db.Regions.AddObject(region);
+            db.SaveChanges();
+            var province = SqlServerFixture.New<Province>(r => { r.RegionId = region.RegionId; r.EnName = "Bangkok"; });
+            db.Provinces.AddObject(province);
+            db.SaveChanges();
+            var city = SqlServerFixture.New<City>(r => { r.ProvinceId = province.ProvinceId; r.EnName = "Pathum Wan"; });
+            db.Cities.AddObject(city);
+            db.SaveChanges();
+            var district = SqlServerFixture.New<District>(r => { r.CityId = city.CityId; r.EnName = "Lumphini"; });
+            db.Districts.AddObject(district);
+            db.SaveChanges();
+            return district;
+        }
+
         static string Number(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
 
         [Fact]
@@ -113,20 +134,7 @@ namespace Erp.Tests
             Guid enteredId = Guid.NewGuid(), unknownId = Guid.NewGuid();
             using (var db = new ErpEntities())
             {
-                var country = SqlServerFixture.New<Country>(c => c.CountryCode = code);
-                db.Countries.AddObject(country);
-                db.SaveChanges();
-                var region = SqlServerFixture.New<Region>(r => r.CountryId = country.CountryId);
-                db.Regions.AddObject(region);
-                db.SaveChanges();
-                var province = SqlServerFixture.New<Province>(r => { r.RegionId = region.RegionId; r.EnName = "Bangkok"; });
-                db.Provinces.AddObject(province);
-                db.SaveChanges();
-                var city = SqlServerFixture.New<City>(r => { r.ProvinceId = province.ProvinceId; r.EnName = "Pathum Wan"; });
-                db.Cities.AddObject(city);
-                db.SaveChanges();
-                var district = SqlServerFixture.New<District>(r => { r.CityId = city.CityId; r.EnName = "Lumphini"; });
-                db.Districts.AddObject(district);
+                var district = Place(db, code);
                 var website = SqlServerFixture.New<FrontWebsite>(w => w.DefaultCurrencyCode = "THB");
                 db.FrontWebsites.AddObject(website);
                 var customer = SqlServerFixture.New<Customer>(c => { c.CustomerCode = code; c.CustomerName = "Anan"; });
@@ -156,6 +164,58 @@ namespace Erp.Tests
                 Assert.Equal(1, db.ExecuteStoreQuery<int>("SELECT COUNT(*) FROM dbo.OpenPlatformOrder2Packages WHERE OrderId = {0}", enteredId).Single());
                 Assert.False(db.TransportPackages.Any(p => p.ExpressNo == unknown));
                 Assert.Equal(0, db.ExecuteStoreQuery<int>("SELECT COUNT(*) FROM dbo.OpenPlatformOrder2Packages WHERE OrderId = {0}", unknownId).Single());
+            }
+        }
+
+        [Fact]
+        public void StockInRecordFromTheQueueBecomesATransportPackageWithItsGoodsAndASyncedRecordIsLeft()
+        {
+            string expressNo = Number("SR"), code = Number("C");
+            var fresh = Guid.NewGuid();
+            var synced = Guid.NewGuid();
+            using (var db = new ErpEntities())
+            {
+                var website = SqlServerFixture.New<FrontWebsite>(w => w.DefaultCurrencyCode = "THB");
+                db.FrontWebsites.AddObject(website);
+                db.SaveChanges();
+                var customer = SqlServerFixture.New<Customer>(c => { c.CustomerCode = code; c.CustomerName = "Anan"; c.FrontWebsiteId = website.WebsiteId; c.Country = "TH"; });
+                db.Customers.AddObject(customer);
+                var district = Place(db, code);
+                db.CustomerReceiveAddresses.AddObject(SqlServerFixture.New<CustomerReceiveAddress>(a =>
+                {
+                    a.CustomerId = customer.CustomerId; a.CustomerCode = code; a.Address = "1 Witthayu Rd"; a.DistrictId = district.DistrictId; a.District = district; a.IsDefaultAddress = true;
+                }));
+                var express = SqlServerFixture.New<ExpressOrder>(e => { e.ExpressCompanyId = 31; e.ExpressNo = expressNo; e.CreatedByName = "clerk"; });
+                db.ExpressOrders.AddObject(express);
+                if (!db.TransnationalFreightTypes.Any(t => t.ID == 1))
+                    db.TransnationalFreightTypes.AddObject(SqlServerFixture.New<TransnationalFreightType>(o => { o.ID = 1; o.Code = "LT"; o.CnName = "LT"; }));
+                db.SaveChanges();
+                foreach (var id in new[] { fresh, synced })
+                {
+                    db.PackageStockInRecords.AddObject(SqlServerFixture.New<PackageStockInRecord>(r =>
+                    {
+                        r.UniqueId = id; r.ExpressNo = expressNo; r.ExpressOrderId = express.ExpressOrderId; r.CustomerCode = code; r.WarehouseId = 2;
+                        r.TargetWarehouseId = 6; r.FreightTypeId = 1; r.DeliveryTypeId = 1; r.PackageTypeId = 1; r.CalculateFreightTypeId = 20;
+                        r.StockInByName = "clerk"; r.IsAsync = id == synced;
+                    }));
+                }
+                db.PackageStockInDetails.AddObject(SqlServerFixture.New<PackageStockInDetail>(d => { d.PackageId = fresh; d.GoodName = "lamp"; d.Quantity = 2; d.PackageCount = 1; }));
+                db.SaveChanges();
+            }
+            var queue = Kernel.GetService<Mellatec.Server.Services.Contracts.ICenterCacheService>();
+            queue.Remove("UpdatePackageStockInRecord");
+            queue.LPush("UpdatePackageStockInRecord", synced);
+            queue.LPush("UpdatePackageStockInRecord", fresh);
+
+            new AutoPackageStockInRecordByRedis().Run(Worker());
+            new AutoPackageStockInRecordByRedis().Run(Worker());
+
+            using (var db = new ErpEntities())
+            {
+                var package = db.TransportPackages.Single(p => p.ExpressNo == expressNo);
+                Assert.Equal(code, package.CustomerCode);
+                Assert.Equal(2, db.TransportPackageItems.Single(i => i.PackageId == package.UniqueId).Quantity);
+                Assert.True(db.PackageStockInRecords.Single(r => r.UniqueId == fresh).IsAsync);
             }
         }
     }
