@@ -6445,13 +6445,13 @@ CREATE TABLE [dbo].[RepurchaseOrderItems] (
 [ID] uniqueidentifier NOT NULL,
 [OldShopId] bigint NULL,
 [OrderItemId] bigint NOT NULL,
-[RepurchaseId] tinyint NOT NULL,
+[RepurchaseId] uniqueidentifier NOT NULL,
 [Url] nvarchar(max) NULL,
 CONSTRAINT [PK_RepurchaseOrderItems] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [dbo].[RepurchaseOrders] (
-[ID] tinyint NOT NULL,
+[ID] uniqueidentifier NOT NULL,
 [InitiatorById] bigint NOT NULL,
 [InitiatorByName] nvarchar(max) NULL,
 [InitiatorOn] datetime NULL,
@@ -10292,6 +10292,11 @@ CREATE TABLE [trade].[CustomerOrderItems] (
 [PurchaseExtraGoodsStatu_ID] tinyint NULL,
 [Category_CategoryId] bigint NULL,
 [MemberOrdersStatu_ID] tinyint NULL,
+[CanceledReasonId] int NULL,
+[CanceledReasonField] nvarchar(max) NULL,
+[CanceledOn] datetime NULL,
+[CanceledById] bigint NULL,
+[CanceledByName] nvarchar(max) NULL,
 CONSTRAINT [PK_CustomerOrderItems] PRIMARY KEY ([ItemId])
 )
 GO

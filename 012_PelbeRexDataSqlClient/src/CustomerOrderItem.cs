@@ -1315,6 +1315,91 @@ namespace Mellatec.Data.SqlClient
         
         [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
+        public global::System.Nullable<global::System.Int32> CanceledReasonId
+        {
+            get
+            {
+                return _CanceledReasonId;
+            }
+            set
+            {
+                this.ReportPropertyChanging("CanceledReasonId");
+                _CanceledReasonId = StructuralObject.SetValidValue(value, "CanceledReasonId");
+                this.ReportPropertyChanged("CanceledReasonId");
+            }
+        }
+        private global::System.Nullable<global::System.Int32> _CanceledReasonId;
+        
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMember()]
+        public global::System.String CanceledReasonField
+        {
+            get
+            {
+                return _CanceledReasonField;
+            }
+            set
+            {
+                this.ReportPropertyChanging("CanceledReasonField");
+                _CanceledReasonField = StructuralObject.SetValidValue(value, true, "CanceledReasonField");
+                this.ReportPropertyChanged("CanceledReasonField");
+            }
+        }
+        private global::System.String _CanceledReasonField;
+        
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMember()]
+        public global::System.Nullable<global::System.DateTime> CanceledOn
+        {
+            get
+            {
+                return _CanceledOn;
+            }
+            set
+            {
+                this.ReportPropertyChanging("CanceledOn");
+                _CanceledOn = StructuralObject.SetValidValue(value, "CanceledOn");
+                this.ReportPropertyChanged("CanceledOn");
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _CanceledOn;
+        
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMember()]
+        public global::System.Nullable<global::System.Int64> CanceledById
+        {
+            get
+            {
+                return _CanceledById;
+            }
+            set
+            {
+                this.ReportPropertyChanging("CanceledById");
+                _CanceledById = StructuralObject.SetValidValue(value, "CanceledById");
+                this.ReportPropertyChanged("CanceledById");
+            }
+        }
+        private global::System.Nullable<global::System.Int64> _CanceledById;
+        
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMember()]
+        public global::System.String CanceledByName
+        {
+            get
+            {
+                return _CanceledByName;
+            }
+            set
+            {
+                this.ReportPropertyChanging("CanceledByName");
+                _CanceledByName = StructuralObject.SetValidValue(value, true, "CanceledByName");
+                this.ReportPropertyChanged("CanceledByName");
+            }
+        }
+        private global::System.String _CanceledByName;
+        
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMember()]
         public global::System.Nullable<global::System.Decimal> LocalActualAmount
         {
             get

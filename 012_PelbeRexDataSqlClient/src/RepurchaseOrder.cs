@@ -24,7 +24,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="orderId">Initial value of the OrderId property.</param>
         /// <param name="reasonTypeID">Initial value of the ReasonTypeID property.</param>
         /// <param name="repurchasedById">Initial value of the RepurchasedById property.</param>
-        public static RepurchaseOrder CreateRepurchaseOrder(global::System.Byte id, global::System.Int64 initiatorById, global::System.Int64 orderId, global::System.Byte reasonTypeID, global::System.Int64 repurchasedById)
+        public static RepurchaseOrder CreateRepurchaseOrder(global::System.Guid id, global::System.Int64 initiatorById, global::System.Int64 orderId, global::System.Byte reasonTypeID, global::System.Int64 repurchasedById)
         {
             RepurchaseOrder repurchaseOrder = new RepurchaseOrder();
             repurchaseOrder.ID = id;
@@ -44,7 +44,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Byte ID
+        public global::System.Guid ID
         {
             get
             {
@@ -62,8 +62,8 @@ namespace Mellatec.Data.SqlClient
                 }
             }
         }
-        private global::System.Byte _ID;
-        partial void OnIDChanging(global::System.Byte value);
+        private global::System.Guid _ID;
+        partial void OnIDChanging(global::System.Guid value);
         partial void OnIDChanged();
 
         /// <summary>

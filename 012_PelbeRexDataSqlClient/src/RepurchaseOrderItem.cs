@@ -22,7 +22,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="id">Initial value of the ID property.</param>
         /// <param name="orderItemId">Initial value of the OrderItemId property.</param>
         /// <param name="repurchaseId">Initial value of the RepurchaseId property.</param>
-        public static RepurchaseOrderItem CreateRepurchaseOrderItem(global::System.Guid id, global::System.Int64 orderItemId, global::System.Byte repurchaseId)
+        public static RepurchaseOrderItem CreateRepurchaseOrderItem(global::System.Guid id, global::System.Int64 orderItemId, global::System.Guid repurchaseId)
         {
             RepurchaseOrderItem repurchaseOrderItem = new RepurchaseOrderItem();
             repurchaseOrderItem.ID = id;
@@ -115,7 +115,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Byte RepurchaseId
+        public global::System.Guid RepurchaseId
         {
             get
             {
@@ -130,8 +130,8 @@ namespace Mellatec.Data.SqlClient
                 OnRepurchaseIdChanged();
             }
         }
-        private global::System.Byte _RepurchaseId;
-        partial void OnRepurchaseIdChanging(global::System.Byte value);
+        private global::System.Guid _RepurchaseId;
+        partial void OnRepurchaseIdChanging(global::System.Guid value);
         partial void OnRepurchaseIdChanged();
 
         /// <summary>

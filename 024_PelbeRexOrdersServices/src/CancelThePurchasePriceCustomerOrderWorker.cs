@@ -9,6 +9,12 @@ using Mellatec.Server.Services;
 using Mellatec.Api.Domain;
 using PelbeRex.Orders.Core;
 using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using OrderStatus = Mellatec.Api.Enums.CustomerOrderItemStatus;
+using MakePaymentOrderStatus = Mellatec.Api.Enums.MakePaymentStatu;
+using MakePaymentType = Mellatec.Api.Enums.MakePaymentTypes;
+using CancelReason = Mellatec.Api.Enums.CancelReason;
+using RefundOrderReasonType = Mellatec.Api.Enums.RefundOrderReasonType;
 
 namespace PelbeRex.Orders.Services
 {

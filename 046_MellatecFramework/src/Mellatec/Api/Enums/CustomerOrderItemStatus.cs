@@ -8,12 +8,18 @@ namespace Mellatec.Api.Enums
     /// The warehouse's sign-for states (short, over, finished) lie between WaitingSent and Putaway.
     /// Delivery uses the numbers of 024's OrderService.ConfirmReceipt: an item at or past POST (180)
     /// is delivered and its receipt can be confirmed, CUSTOMER_CONFIRM_RECEIPT is 200; an item refunded
-    /// (ORIGINAL_REFUND_SUCCESS, 190, chosen between them) or past it no longer counts.
+    /// (ORIGINAL_REFUND_SUCCESS, 190, chosen between them) or past it no longer counts. 024's
+    /// CancelThePurchasePriceCustomerOrderWorker names an item waiting for its make-up payment Pending (the out-of-stock
+    /// 15), an item blocked for a repurchase Blocking (17, chosen) and takes a chosen status above Cancel (5, chosen,
+    /// below every state an item moves to) as the item's new status.
     /// </summary>
     public enum CustomerOrderItemStatus : byte
     {
         Payment = 10,
+        Cancel = 5,
         OutOfStock = 15,
+        Pending = 15,
+        Blocking = 17,
         WaitingAudited = 20,
         WaitingSent = 30,
         SignForShortage = 32,
