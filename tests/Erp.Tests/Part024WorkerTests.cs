@@ -1,4 +1,8 @@
+using System;
 using System.ComponentModel;
+using System.Linq;
+using Mellatec.Data.SqlClient;
+using Mellatec.Server.Services;
 using PelbeRex.Orders.Services;
 using Xunit;
 
@@ -7,20 +11,71 @@ namespace Erp.Tests
     /// <summary>
     /// 024's workers through their own Run, as the worker server calls it after the registers.
     /// </summary>
+    [Collection("SqlServer")]
     public class Part024WorkerTests
     {
+        public Part024WorkerTests(SqlServerFixture sql)
+        {
+            ExeConfiguration.Keep();
+            MellatecContext.Current.User = new Mellatec.Api.Domain.BackgroundUser { UserId = 7, NativeName = "clerk" };
+            SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
+            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
+            Mellatec.Cache.Service.Register.ServiceRegister.Do();
+            PelbeRex.Orders.Services.Register.ServiceRegister.Do();
+        }
+
         [Fact]
         public void CustomerOrdersWorkerFindsTheServicesThatTheRegistersBind()
         {
-            ExeConfiguration.Keep();
-            Mellatec.Cache.Service.Register.ServiceRegister.Do();
-            PelbeRex.Orders.Services.Register.ServiceRegister.Do();
             var bw = new BackgroundWorker { WorkerReportsProgress = true };
             var worker = new SystemAutoCustomerOrdersWorker();
 
             worker.Run(bw);
 
             Assert.Same(bw, worker.BackgroundWorker);
+        }
+
+        [Fact]
+        public void AShopsMakeUpPaymentLeftUnpaidThreeDaysIsRefusedAndItsItemsTakeTheChosenStatusAndANewOneWaits()
+        {
+            long orderId, expiredItem, waitingItem;
+            Guid expired = Guid.NewGuid(), waiting = Guid.NewGuid();
+            using (var db = new ErpEntities())
+            {
+                var customer = SqlServerFixture.New<Customer>(c => { c.CustomerCode = "C" + Guid.NewGuid().ToString("N").Substring(0, 8); c.CustomerName = "Anan"; });
+                db.Customers.AddObject(customer);
+                db.SaveChanges();
+                var order = SqlServerFixture.New<CustomerOrder>(o =>
+                {
+                    o.OrderNo = "O" + Guid.NewGuid().ToString("N").Substring(0, 10); o.CustomerId = customer.CustomerId; o.Status = 4; o.PaidAmount = 0m;
+                });
+                foreach (var shop in new long[] { 81, 82 })
+                    order.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.Quantity = 1; i.Status = 15; i.ShopId = shop; i.GoodsName = "Shirt"; }));
+                db.CustomerOrders.AddObject(order);
+                db.SaveChanges();
+                orderId = order.OrderId;
+                expiredItem = order.CustomerOrderItems.Single(i => i.ShopId == 81).ItemId;
+                waitingItem = order.CustomerOrderItems.Single(i => i.ShopId == 82).ItemId;
+                foreach (var request in new[] { Tuple.Create(expired, 81L, -4), Tuple.Create(waiting, 82L, 0) })
+                {
+                    db.MakePayment2Order.AddObject(SqlServerFixture.New<MakePayment2Order>(m =>
+                    {
+                        m.ID = request.Item1; m.OrderID = orderId; m.ShopID = request.Item2; m.MakePaymentTypeId = 1; m.MakePaymentStatuId = 1;
+                        m.OperationStatus = 40; m.CreatedOn = DateTime.Now.AddDays(request.Item3);
+                    }));
+                }
+                db.SaveChanges();
+            }
+
+            new CancelThePurchasePriceCustomerOrderWorker().Run(new BackgroundWorker { WorkerReportsProgress = true });
+
+            using (var db = new ErpEntities())
+            {
+                Assert.Equal((byte)3, db.MakePayment2Order.Single(m => m.ID == expired).MakePaymentStatuId);
+                Assert.Equal((byte)40, db.CustomerOrderItems.Single(i => i.ItemId == expiredItem).Status);
+                Assert.Equal((byte)1, db.MakePayment2Order.Single(m => m.ID == waiting).MakePaymentStatuId);
+                Assert.Equal((byte)15, db.CustomerOrderItems.Single(i => i.ItemId == waitingItem).Status);
+            }
         }
     }
 }
