@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Data.Entity.Core.Objects.DataClasses;
 using System.Linq;
 using Mellatec.Server.Services;
-using Loda.NetOceanSDKLib.metaData;
 using System.Data;
 using System.Data.Entity.SqlServer;
 using System.Linq.Expressions;
@@ -14,20 +13,16 @@ using Mellatec.Passport.Client;
 using Mellatec.Passport.Domain;
 using Mellatec.Api.Rights;
 using Mellatec.Passport.Contracts;
-using Mellatec.Utilities.Helpers.Excel;
 using System.Data.SqlClient;
 using Mellatec.Api.Domain;
 using Mellatec.Data;
-using Mellatec.WebCrawler.Service.Contracts;
-using Mellatec.WebCrawler.Service.Model.Framework;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Trace.ServerSide;
-using PelbeRex.Orders.Core.ErpCore;
-using Mellatec.Data.SqlClient.Enums;
-using Mellatec.Utilities.Helpers.Email;
 using Mellatec;
 using Mellatec.Utilities;
 using System.Configuration;
+using CustomerOrder2Status = Mellatec.Data.SqlClient.CustomerOrderStatus;
+using CustomerOrderItemStatus = Mellatec.Data.SqlClient.CustomerOrderStatus;
 
 namespace PelbeRex.Orders.Services
 {

@@ -20,8 +20,10 @@ namespace Erp.Tests
             MellatecContext.Current.User = new Mellatec.Api.Domain.BackgroundUser { UserId = 7, NativeName = "clerk" };
             SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
             SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
+            SqlServerFixture.Configure("PassportEntities", sql.Entity("PassportModel"));
             Mellatec.Cache.Service.Register.ServiceRegister.Do();
             PelbeRex.Orders.Services.Register.ServiceRegister.Do();
+            Mellatec.Passport.Services.Register.ServiceRegister.Do();
         }
 
         [Fact]
@@ -75,6 +77,51 @@ namespace Erp.Tests
                 Assert.Equal((byte)40, db.CustomerOrderItems.Single(i => i.ItemId == expiredItem).Status);
                 Assert.Equal((byte)1, db.MakePayment2Order.Single(m => m.ID == waiting).MakePaymentStatuId);
                 Assert.Equal((byte)15, db.CustomerOrderItems.Single(i => i.ItemId == waitingItem).Status);
+            }
+        }
+
+        [Fact]
+        public void APurchaserOnLineIsHandedThePaidOrdersOfHisWebsiteAndNotThoseOfAnother()
+        {
+            int website = (Guid.NewGuid().GetHashCode() & 0x3fff) + 50000;
+            long userId = (Guid.NewGuid().GetHashCode() & 0x3fffffff) + 1;
+            using (var db = new Mellatec.Data.Passport.SqlClient.PassportEntities())
+            {
+                db.Users.AddObject(new Mellatec.Data.Passport.SqlClient.User
+                {
+                    UserID = (int)userId, LoginName = "p" + userId, NativeName = "Pim", PasswordSalt = "", Password = "", UniqueId = Guid.NewGuid(),
+                    UserStatusId = (int)Mellatec.Data.Passport.SqlClient.UserStatus.PASS_EXAMINE
+                });
+                db.User2Websites.AddObject(SqlServerFixture.New<Mellatec.Data.Passport.SqlClient.User2Websites>(w => { w.UserId = userId; w.WebsiteId = website; w.IsPurchase = true; }));
+                db.UserSessions.AddObject(SqlServerFixture.New<Mellatec.Data.Passport.SqlClient.UserSession>(u => { u.UserId = userId; u.ModifiedOn = DateTime.Now; }));
+                db.SaveChanges();
+            }
+            long mine, other;
+            using (var db = new ErpEntities())
+            {
+                var orders = new[] { website, website + 1 }.Select(w => SqlServerFixture.New<CustomerOrder>(o =>
+                {
+                    o.OrderNo = "O" + Guid.NewGuid().ToString("N").Substring(0, 10); o.WebsiteId = w; o.Status = 5; o.PaidAmount = 0m; o.PayAuditOn = DateTime.Now;
+                    o.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.Quantity = 1; i.Status = 3; i.GoodsName = "Shirt"; }));
+                })).ToList();
+                orders.ForEach(db.CustomerOrders.AddObject);
+                db.SaveChanges();
+                mine = orders[0].OrderId;
+                other = orders[1].OrderId;
+            }
+
+            new SystemAutoAssignCSWorker().Run(new BackgroundWorker { WorkerReportsProgress = true });
+
+            using (var db = new ErpEntities())
+            {
+                var assigned = db.CustomerOrders.Single(o => o.OrderId == mine);
+                Assert.Equal((byte)11, assigned.Status);
+                Assert.Equal(userId, assigned.AssignedPurchasingById);
+                Assert.Equal((byte)11, db.CustomerOrderItems.Single(i => i.OrderId == mine).Status);
+                Assert.True(db.CustomerOrderTraces.Any(t => t.OrderId == mine));
+                var left = db.CustomerOrders.Single(o => o.OrderId == other);
+                Assert.Equal((byte)5, left.Status);
+                Assert.Null(left.AssignedPurchasingById);
             }
         }
     }

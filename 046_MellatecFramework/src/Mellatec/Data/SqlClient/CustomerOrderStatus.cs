@@ -14,13 +14,18 @@ namespace Mellatec.Data.SqlClient
     /// still to be paid) lie between Payment and Finish; a cancelled order is 99, as the items'
     /// Closed. PATMENTS_SUCCESSED (paid, from where a seller-side order can no longer be cancelled) is
     /// the first step after Payment, 11; CUSTOMER_CONFIRM_RECEIPT, the customer confirmed receipt, is 200,
-    /// the status 024's OrderService.ConfirmReceipt sets.
+    /// the status 024's OrderService.ConfirmReceipt sets. 024's SystemAutoAssignCSWorker names an order under a CS's
+    /// review 客服审核 (the CS assignment, 2), one that a CS gone off line hands back to the buyer's payment 等待买家支付
+    /// (4, chosen) and one waiting for a purchaser 采购员审核 (5, the paid orders it hands to purchasers).
     /// </summary>
     public enum CustomerOrderStatus : byte
     {
         需分拣审核 = 1,
         客服分配订单 = 2,
         Assigned = 2,
+        客服审核 = 2,
+        等待买家支付 = 4,
+        采购员审核 = 5,
         等待客服分配订单 = 3,
         待处理 = 3,
         Payment = 10,
