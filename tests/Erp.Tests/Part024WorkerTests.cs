@@ -24,6 +24,7 @@ namespace Erp.Tests
             Mellatec.Cache.Service.Register.ServiceRegister.Do();
             PelbeRex.Orders.Services.Register.ServiceRegister.Do();
             Mellatec.Passport.Services.Register.ServiceRegister.Do();
+            Mellatec.Basic.Services.Register.ServiceRegister.Do();
         }
 
         [Fact]
@@ -122,6 +123,47 @@ namespace Erp.Tests
                 var left = db.CustomerOrders.Single(o => o.OrderId == other);
                 Assert.Equal((byte)5, left.Status);
                 Assert.Null(left.AssignedPurchasingById);
+            }
+        }
+
+        [Fact]
+        public void AuditOfAPayLaterCustomersOrderOnWebsite1PricesItAndCountsItsShopAndLeavesAnotherWebsitesOrder()
+        {
+            long audited, other;
+            using (var db = new ErpEntities())
+            {
+                var customer = SqlServerFixture.New<Customer>(c => { c.CustomerCode = "C" + Guid.NewGuid().ToString("N").Substring(0, 8); c.CustomerName = "Anan"; c.IsPayFreightLater = true; });
+                db.Customers.AddObject(customer);
+                db.SaveChanges();
+                var orders = new[] { 1, 2 }.Select(w => SqlServerFixture.New<CustomerOrder>(o =>
+                {
+                    o.OrderNo = "O" + Guid.NewGuid().ToString("N").Substring(0, 10); o.CustomerId = customer.CustomerId; o.WebsiteId = w; o.Status = 0;
+                    o.PaidAmount = 0m; o.CustomerCurrencyCode = "RMB"; o.CreatedOn = DateTime.Now.AddYears(1);
+                    o.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i =>
+                    {
+                        i.Quantity = 2; i.Price = 10m; i.MallId = 1; i.ShopId = 5; i.GoodsName = "Shirt"; i.SystemAuditOn = DateTime.Now;
+                    }));
+                })).ToList();
+                orders.ForEach(db.CustomerOrders.AddObject);
+                db.SaveChanges();
+                foreach (var order in orders)
+                    db.CustomerOrderItem2OrderItemsAuditTypes.AddObject(new CustomerOrderItem2OrderItemsAuditTypes { ID = Guid.NewGuid(), OrderGoodId = order.CustomerOrderItems.Single().ItemId, OrderItemsAuditTypeId = 1 });
+                db.SaveChanges();
+                audited = orders[0].OrderId;
+                other = orders[1].OrderId;
+            }
+
+            new SystemAutoAuditCustomerOrderWorker().Run(new BackgroundWorker { WorkerReportsProgress = true });
+
+            using (var db = new ErpEntities())
+            {
+                var order = db.CustomerOrders.Single(o => o.OrderId == audited);
+                Assert.Equal((byte)3, order.Status);
+                Assert.Equal(20m, order.TotalPayment);
+                Assert.Equal(4, order.WarehouseId);
+                Assert.Equal((byte)1, db.CustomerOrderItems.Single(i => i.OrderId == audited).Status);
+                Assert.Equal(20m, db.CustomerOrder2Shops.Single(s => s.OrderId == audited && s.ShopId == 5).Cn2CnFreight);
+                Assert.Equal((byte)0, db.CustomerOrders.Single(o => o.OrderId == other).Status);
             }
         }
     }
