@@ -12,10 +12,9 @@ using System.Linq;
 using Mellatec;
 using Mellatec.Api;
 using Mellatec.Api.Domain;
-using Mellatec.Data.Objects;
-using static Mellatec.Api.Domain.WhiteGoodsItem;
 using System.Web.Configuration;
 using static Mellatec.Api.Domain.AsyncWorkerSetting;
+using AsyncWorkerType = Mellatec.Api.Enums.AsyncWorkerType;
 
 namespace PelbeRex.Wms.Services
 {

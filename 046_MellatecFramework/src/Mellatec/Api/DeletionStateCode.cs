@@ -13,6 +13,7 @@ namespace Mellatec.Api
         NomarlData = 0,
         NormalCode = 0,
         NotDelete = 0,
+        NotDeleted = 0,
         正常使用 = 0,
         Invalid = 1,
         UnDeleted = 0

@@ -29,6 +29,8 @@ namespace Mellatec.Api.Enums
         HasStockOuted = 15,
         RePutOnShelf = WaitStockOut,
         HasPutOnShelf = FinishedStockOut,
-        待核单出库 = WaitStockOut
+        待核单出库 = WaitStockOut,
+        StockOuted = 15,
+        Has = 15
     }
 }

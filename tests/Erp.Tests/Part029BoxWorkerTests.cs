@@ -1,0 +1,222 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using Mellatec;
+using Mellatec.Data.SqlClient;
+using Mellatec.Server.Services;
+using PelbeRex.Wms.Services;
+using Xunit;
+
+namespace Erp.Tests
+{
+    /// <summary>
+    /// 029's box workers, each through its own Run as the worker server calls it, on the SQL Server stand-in.
+    /// </summary>
+    [Collection("SqlServer")]
+    public class Part029BoxWorkerTests
+    {
+        public Part029BoxWorkerTests(SqlServerFixture sql)
+        {
+            ExeConfiguration.Keep();
+            MellatecContext.Current.User = new Mellatec.Api.Domain.BackgroundUser { UserId = 7, NativeName = "clerk" };
+            SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
+            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
+            SqlServerFixture.Configure("PassportEntities", sql.Entity("PassportModel"));
+            Mellatec.Cache.Service.Register.ServiceRegister.Do();
+            Mellatec.Basic.Services.Register.ServiceRegister.Do();
+            PelbeRex.Finance.Services.Register.ServiceRegister.Do();
+            PelbeRex.Wms.Services.Register.ServiceRegister.Do();
+            Mellatec.Email.Services.Register.ServiceRegister.Do();
+        }
+
+        static BackgroundWorker Worker() => new BackgroundWorker { WorkerReportsProgress = true };
+
+        /// <summary>A district (Lumphini, Pathum Wan, Bangkok) of a new country, saved.</summary>
+        static District Place(ErpEntities db, string country_code)
+        {
+            var country = SqlServerFixture.New<Country>(c => c.CountryCode = country_code);
+            db.Countries.AddObject(country);
+            db.SaveChanges();
+            var region = SqlServerFixture.New<Region>(r => r.CountryId = country.CountryId);
+            db.Regions.AddObject(region);
+            db.SaveChanges();
+            var province = SqlServerFixture.New<Province>(r => { r.RegionId = region.RegionId; r.EnName = "Bangkok"; });
+            db.Provinces.AddObject(province);
+            db.SaveChanges();
+            var city = SqlServerFixture.New<City>(r => { r.ProvinceId = province.ProvinceId; r.EnName = "Pathum Wan"; });
+            db.Cities.AddObject(city);
+            db.SaveChanges();
+            var district = SqlServerFixture.New<District>(r => { r.CityId = city.CityId; r.EnName = "Lumphini"; });
+            db.Districts.AddObject(district);
+            db.SaveChanges();
+            return district;
+        }
+
+        static string Number(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 10);
+
+        [Fact]
+        public void WaitPayChargesAPricedBoxAtItsDomesticWarehouseToTheBalanceAndLeavesAPaidOne()
+        {
+            string due = Number("BX"), paid = Number("BX"), code = Number("C");
+            long customerId;
+            using (var db = new ErpEntities())
+            {
+                // The web site's currency is the customer's: the exchange rate is 1.
+                var website = SqlServerFixture.New<FrontWebsite>(w => w.DefaultCurrencyCode = "RMB");
+                db.FrontWebsites.AddObject(website);
+                db.SaveChanges();
+                var customer = SqlServerFixture.New<Customer>(c => { c.CustomerCode = code; c.CustomerName = "Anan"; c.DefaultCurrencyCode = "RMB"; c.FrontWebsiteId = website.WebsiteId; });
+                db.Customers.AddObject(customer);
+                db.SaveChanges();
+                customerId = customer.CustomerId;
+                db.BalanceDetails.AddObject(SqlServerFixture.New<BalanceDetail>(d =>
+                {
+                    d.CustomerId = customerId; d.SerialNo = due + "-R"; d.Income = 100m; d.CurrencyCode = "RMB"; d.CreatedByName = "cashier";
+                }));
+                foreach (var no in new[] { due, paid })
+                {
+                    db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(b =>
+                    {
+                        b.BoxSerialNo = no; b.CustomerCode = code; b.WarehouseId = 2; b.IsNeedPayFreight = true;
+                        b.ShouldIncomeCN2THFreightAmount = 40m; b.ShouldIncomeTH2THFreightAmount = 10m;
+                        if (no == paid) b.PayFreightOn = DateTime.Now.AddDays(-1);
+                    }));
+                }
+                db.SaveChanges();
+            }
+
+            new AutoWaitPayTransportBoxAtWare().Run(Worker());
+
+            using (var db = new ErpEntities())
+            {
+                var box = db.StockOutBoxes.Single(b => b.BoxSerialNo == due);
+                Assert.NotNull(box.PayFreightOn);
+                Assert.Equal(40m, box.CN2THFreightAmount);
+                Assert.True(db.Invoices2Boxes.Any(i => i.BoxId == box.BoxId));
+                Assert.Equal(50m, db.BalanceDetails.Where(b => b.CustomerId == customerId).Sum(b => b.Income - b.Pay));
+                var other = db.StockOutBoxes.Single(b => b.BoxSerialNo == paid);
+                Assert.False(db.Invoices2Boxes.Any(i => i.BoxId == other.BoxId));
+            }
+        }
+
+        [Fact]
+        public void JalriviaPriceGivesADirectBoxWithoutAnInternationalPartNoFreightAndLeavesAStandardBox()
+        {
+            string direct = Number("BJ"), standard = Number("BJ");
+            using (var db = new ErpEntities())
+            {
+                foreach (var no in new[] { direct, standard })
+                {
+                    db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(b =>
+                    {
+                        b.BoxSerialNo = no; b.CustomerCode = "C029J"; b.WarehouseId = 2; b.BoxWeight = 12m; b.BoxVolume = 0.5m;
+                        b.CalculateFreightTypeId = no == direct ? (byte)PelbeRex.UI.Common.ShipModeType.AIR : (byte)1;
+                    }));
+                }
+                db.SaveChanges();
+            }
+
+            new AutoCalculateJALRIVIATransportBoxPrice().Run(Worker());
+
+            using (var db = new ErpEntities())
+            {
+                var box = db.StockOutBoxes.Single(b => b.BoxSerialNo == direct);
+                Assert.Equal(0m, box.ShouldIncomeCN2THFreightAmount);
+                Assert.Equal(12m, box.AbroadBoxWeight);
+                Assert.Null(db.StockOutBoxes.Single(b => b.BoxSerialNo == standard).ShouldIncomeCN2THFreightAmount);
+            }
+        }
+
+        [Fact]
+        public void OpenPlatformOrderBecomesATransportPackageWithItsGoodsAndAnOrderOfAnUnknownCountryWaits()
+        {
+            string entered = Number("OP"), unknown = Number("OP"), code = Number("W");
+            Guid enteredId = Guid.NewGuid(), unknownId = Guid.NewGuid();
+            using (var db = new ErpEntities())
+            {
+                var district = Place(db, code);
+                var website = SqlServerFixture.New<FrontWebsite>(w => w.DefaultCurrencyCode = "THB");
+                db.FrontWebsites.AddObject(website);
+                var customer = SqlServerFixture.New<Customer>(c => { c.CustomerCode = code; c.CustomerName = "Anan"; });
+                db.Customers.AddObject(customer);
+                db.SaveChanges();
+                db.Warehouses.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.Warehouse>(w => { w.WareHouseCode = code; w.WareHouseName = "Guangzhou"; w.DistrictId = district.DistrictId; }));
+                if (!db.TransnationalFreightTypes.Any(t => t.ID == 1))
+                    db.TransnationalFreightTypes.AddObject(SqlServerFixture.New<TransnationalFreightType>(o => { o.ID = 1; o.Code = "LT"; o.CnName = "LT"; }));
+                db.SaveChanges();
+                foreach (var order in new[] { Tuple.Create(enteredId, entered, code), Tuple.Create(unknownId, unknown, "ZZ") })
+                {
+                    db.ExecuteStoreCommand("INSERT INTO dbo.OpenPlatformOrders (Id, TradeOrderId, CustomerId, WebsiteId, warehouseCode, billCode, shipType, BuyerName, BuyerMobile, BuyerCountryCode, BuyerProvince, BuyerCity, BuyerDistrict, BuyerStreetaddress, CreatedOn) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, 1, 'Somchai', '0812345678', {6}, 'Bangkok', 'Pathum Wan', 'Lumphini', '1 Witthayu Rd', {7})",
+                        order.Item1, "T" + order.Item2, customer.CustomerId, website.WebsiteId, code, order.Item2, order.Item3, DateTime.Now);
+                    db.ExecuteStoreCommand("INSERT INTO dbo.OpenPlatformOrderItems (ItemId, OrderId, ItemName, ItemQuantity, Length, ItemWeight) VALUES ({0}, {1}, 'lamp', 2, 30, 3)", Guid.NewGuid(), order.Item1);
+                }
+            }
+
+            new AutoSyncOpenPlatformByOrder().Run(Worker());
+
+            using (var db = new ErpEntities())
+            {
+                var package = db.TransportPackages.Single(p => p.ExpressNo == entered);
+                Assert.Equal(code, package.CustomerCode);
+                var item = db.TransportPackageItems.Single(i => i.PackageId == package.UniqueId);
+                Assert.Equal(2, item.Quantity);
+                Assert.Equal(30m, item.PackageLength);
+                Assert.Equal(1, db.ExecuteStoreQuery<int>("SELECT COUNT(*) FROM dbo.OpenPlatformOrder2Packages WHERE OrderId = {0}", enteredId).Single());
+                Assert.False(db.TransportPackages.Any(p => p.ExpressNo == unknown));
+                Assert.Equal(0, db.ExecuteStoreQuery<int>("SELECT COUNT(*) FROM dbo.OpenPlatformOrder2Packages WHERE OrderId = {0}", unknownId).Single());
+            }
+        }
+
+        [Fact]
+        public void StockInRecordFromTheQueueBecomesATransportPackageWithItsGoodsAndASyncedRecordIsLeft()
+        {
+            string expressNo = Number("SR"), code = Number("C");
+            var fresh = Guid.NewGuid();
+            var synced = Guid.NewGuid();
+            using (var db = new ErpEntities())
+            {
+                var website = SqlServerFixture.New<FrontWebsite>(w => w.DefaultCurrencyCode = "THB");
+                db.FrontWebsites.AddObject(website);
+                db.SaveChanges();
+                var customer = SqlServerFixture.New<Customer>(c => { c.CustomerCode = code; c.CustomerName = "Anan"; c.FrontWebsiteId = website.WebsiteId; c.Country = "TH"; });
+                db.Customers.AddObject(customer);
+                var district = Place(db, code);
+                db.CustomerReceiveAddresses.AddObject(SqlServerFixture.New<CustomerReceiveAddress>(a =>
+                {
+                    a.CustomerId = customer.CustomerId; a.CustomerCode = code; a.Address = "1 Witthayu Rd"; a.DistrictId = district.DistrictId; a.District = district; a.IsDefaultAddress = true;
+                }));
+                var express = SqlServerFixture.New<ExpressOrder>(e => { e.ExpressCompanyId = 31; e.ExpressNo = expressNo; e.CreatedByName = "clerk"; });
+                db.ExpressOrders.AddObject(express);
+                if (!db.TransnationalFreightTypes.Any(t => t.ID == 1))
+                    db.TransnationalFreightTypes.AddObject(SqlServerFixture.New<TransnationalFreightType>(o => { o.ID = 1; o.Code = "LT"; o.CnName = "LT"; }));
+                db.SaveChanges();
+                foreach (var id in new[] { fresh, synced })
+                {
+                    db.PackageStockInRecords.AddObject(SqlServerFixture.New<PackageStockInRecord>(r =>
+                    {
+                        r.UniqueId = id; r.ExpressNo = expressNo; r.ExpressOrderId = express.ExpressOrderId; r.CustomerCode = code; r.WarehouseId = 2;
+                        r.TargetWarehouseId = 6; r.FreightTypeId = 1; r.DeliveryTypeId = 1; r.PackageTypeId = 1; r.CalculateFreightTypeId = 20;
+                        r.StockInByName = "clerk"; r.IsAsync = id == synced;
+                    }));
+                }
+                db.PackageStockInDetails.AddObject(SqlServerFixture.New<PackageStockInDetail>(d => { d.PackageId = fresh; d.GoodName = "lamp"; d.Quantity = 2; d.PackageCount = 1; }));
+                db.SaveChanges();
+            }
+            var queue = Kernel.GetService<Mellatec.Server.Services.Contracts.ICenterCacheService>();
+            queue.Remove("UpdatePackageStockInRecord");
+            queue.LPush("UpdatePackageStockInRecord", synced);
+            queue.LPush("UpdatePackageStockInRecord", fresh);
+
+            new AutoPackageStockInRecordByRedis().Run(Worker());
+            new AutoPackageStockInRecordByRedis().Run(Worker());
+
+            using (var db = new ErpEntities())
+            {
+                var package = db.TransportPackages.Single(p => p.ExpressNo == expressNo);
+                Assert.Equal(code, package.CustomerCode);
+                Assert.Equal(2, db.TransportPackageItems.Single(i => i.PackageId == package.UniqueId).Quantity);
+                Assert.True(db.PackageStockInRecords.Single(r => r.UniqueId == fresh).IsAsync);
+            }
+        }
+    }
+}
