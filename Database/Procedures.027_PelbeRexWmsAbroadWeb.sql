@@ -807,15 +807,6 @@ CREATE PROCEDURE [dbo].[GetStockOutCheckInfoList_New]
     @PageSize int,
     @PageIndex int,
     @WarehouseId int,
-
--- Package/CollectBoxesList.aspx: the collect boxes (not deleted) created in [@CreatedOnFrom, @CreatedOnTo), weighing and
--- measuring within the ranges given, of the CTW order, collect serial number and target warehouse given (an empty text or a
--- null or 0 warehouse: any), holding the express order @ExpressNo (its stock-in order's box in the collect), of the collect
--- status @CollectBoxStatuId (100, the page's 请选择: any; chosen) and of the freight type @FreightTypeId (0, 全部: any);
--- newest first. The page pages the rows itself.
-CREATE PROCEDURE [dbo].[GetNativeCollectBoxes]
-    @CreatedOnFrom datetime = NULL,
-    @CreatedOnTo datetime = NULL,
     @WeightStart decimal(18,4) = NULL,
     @WeightEnd decimal(18,4) = NULL,
     @VolumeStart decimal(18,4) = NULL,
@@ -1041,7 +1032,21 @@ BEGIN
     WHERE b.DeletionStateCode = 0 AND b.WarehouseId = @WarehouseId AND b.StockOutOn IS NULL
       AND b.TargetWarehouseId IS NOT NULL AND b.TargetWarehouseId <> @WarehouseId
     ORDER BY b.ReceivedOn, b.BoxSerialNo
+END
+GO
 
+-- Package/CollectBoxesList.aspx: the collect boxes (not deleted) created in [@CreatedOnFrom, @CreatedOnTo), weighing and
+-- measuring within the ranges given, of the CTW order, collect serial number and target warehouse given (an empty text or a
+-- null or 0 warehouse: any), holding the express order @ExpressNo (its stock-in order's box in the collect), of the collect
+-- status @CollectBoxStatuId (100, the page's 请选择: any; chosen) and of the freight type @FreightTypeId (0, 全部: any);
+-- newest first. The page pages the rows itself.
+CREATE PROCEDURE [dbo].[GetNativeCollectBoxes]
+    @CreatedOnFrom datetime = NULL,
+    @CreatedOnTo datetime = NULL,
+    @WeightStart decimal(18,4) = NULL,
+    @WeightEnd decimal(18,4) = NULL,
+    @VolumeStart decimal(18,4) = NULL,
+    @VolumeEnd decimal(18,4) = NULL,
     @CTWOrderNo nvarchar(50) = NULL,
     @ExpressNo nvarchar(50) = NULL,
     @CollectSerialNo nvarchar(50) = NULL,

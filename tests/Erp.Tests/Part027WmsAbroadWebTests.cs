@@ -854,7 +854,7 @@ namespace Erp.Tests
             {
                 Assert.Equal("Staff " + name, Scalar(c, "SELECT SettlementByName FROM [dbo].[StockOutBoxes2Settlements] WHERE BoxSerialNo = @p0", "A1" + tag));
                 Assert.Equal(DBNull.Value, Scalar(c, "SELECT SettlementOn FROM [dbo].[StockOutBoxes2Settlements] WHERE BoxSerialNo = @p0", "A2" + tag));
-                Assert.Equal(13m, Convert.ToDecimal(Scalar(c, "SELECT Income FROM [balance].[BalanceDetails] WHERE CustomerId = @p0 AND IncomeModeId = 12", customerId)));
+                Assert.Equal(13m, Convert.ToDecimal(Scalar(c, "SELECT Income FROM [balance].[BalanceDetails] WHERE CustomerId = @p0 AND IncomeModeId = 13", customerId)));
                 Assert.Equal(3, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[BalanceItemDetails] i JOIN [balance].[BalanceDetails] d ON d.ChargeId = i.BalanceId WHERE d.CustomerId = @p0", customerId)));
             }
         }
