@@ -45,3 +45,12 @@ BEGIN
     SELECT COUNT(*) AS OrdersNum FROM trade.CustomerOrders WHERE CustomerId = @CustomerId AND DeletionStateCode = 0
 END
 GO
+
+-- BusinessCitiesManager.CheckLatAndLngInWarehouseElectronicFence (025's WarehouseHelper): a warehouse's delivery fence points.
+CREATE PROCEDURE [dbo].[GetWarehouseElectronicFences]
+    @WarehouseId bigint
+AS
+BEGIN
+    SELECT f.Sort, f.LatSize, f.LngSize FROM dbo.WarehouseElectronicFences f WHERE f.WarehouseId = @WarehouseId ORDER BY f.Sort
+END
+GO

@@ -42,6 +42,16 @@ CREATE TABLE [dbo].[CityElectronicFences] (
 CONSTRAINT [PK_CityElectronicFences] PRIMARY KEY ([Id])
 )
 GO
+-- The delivery fence points of a warehouse (015 BusinessCitiesManager.CheckLatAndLngInWarehouseElectronicFence).
+CREATE TABLE [dbo].[WarehouseElectronicFences] (
+[Id] int IDENTITY(1,1) NOT NULL,
+[WarehouseId] bigint NOT NULL,
+[Sort] int NOT NULL,
+[LatSize] float NOT NULL,
+[LngSize] float NOT NULL,
+CONSTRAINT [PK_WarehouseElectronicFences] PRIMARY KEY ([Id])
+)
+GO
 -- Open-platform (Taobao/1688) accounts of a mall and the scopes each serves (044 TaobaoOpenAccountUtils: GetAliAccounts); an
 -- account of type 2 buys through Dorbetix, any other through TaoWorld (044 TaobaoPurchaseService).
 CREATE TABLE [dbo].[AliAccounts] (

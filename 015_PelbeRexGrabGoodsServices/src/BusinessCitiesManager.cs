@@ -93,6 +93,17 @@ namespace PelbeRex.GrabGoods.Services
             return response;
         }
         /// <summary>
+        /// Whether a point (latitude and longitude as text) lies inside the delivery fence of a warehouse
+        /// (dbo.GetWarehouseElectronicFences: its points in Sort order); a warehouse without a fence holds no point.
+        /// </summary>
+        public bool CheckLatAndLngInWarehouseElectronicFence(long warehouseId, string lat, string lng, string language)
+        {
+            var fence = DB.GetData(DB.DataBase.Wms_NewPelberexCN, "dbo.GetWarehouseElectronicFences",
+                new System.Data.SqlClient.SqlParameter("@WarehouseId", warehouseId)).ToList<CityElectronicFence>();
+            var plist = fence.OrderBy(a => a.Sort).Select(a => new Point(a.LngSize, a.LatSize)).ToArray();
+            return IsPtInPoly(double.Parse(lng), double.Parse(lat), plist);
+        }
+        /// <summary>
         /// Ray casting: counts polygon edges crossed by a ray going from the point toward smaller
         /// longitude; an odd count means inside.
         /// </summary>

@@ -8,6 +8,7 @@ using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Data.SqlClient;
 using System.Text.RegularExpressions;
 using Mellatec.Basic.Services;
+using PelbeRex.GrabGoods.Services;
 
 namespace PelbeRex.OrdersApi.Core
 {
