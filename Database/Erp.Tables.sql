@@ -5668,6 +5668,7 @@ CONSTRAINT [PK_EndParcelDetailProducts] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [dbo].[EndParcelDetails] (
+[OrderNo] nvarchar(max) NULL,
 [Id] int IDENTITY(1,1) NOT NULL,
 [CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
@@ -6348,6 +6349,9 @@ CONSTRAINT [PK_PlatformSignFailedReasons] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [dbo].[PlatformUpdateTagetWarehouses] (
+[CreatedByName] nvarchar(max) NULL,
+[CreatedById] bigint NULL,
+[CreatedOn] datetime NULL,
 [UniqueId] uniqueidentifier NOT NULL,
 [CityName] nvarchar(max) NOT NULL,
 [CustomerCode] nvarchar(max) NULL,

@@ -1152,6 +1152,30 @@ namespace Mellatec.Data.SqlClient
         partial void OnWidthChanging(Nullable<global::System.Decimal> value);
         partial void OnWidthChanged();
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String OrderNo
+        {
+            get
+            {
+                return _OrderNo;
+            }
+            set
+            {
+                OnOrderNoChanging(value);
+                ReportPropertyChanging("OrderNo");
+                _OrderNo = StructuralObject.SetValidValue(value, true, "OrderNo");
+                ReportPropertyChanged("OrderNo");
+                OnOrderNoChanged();
+            }
+        }
+        private global::System.String _OrderNo;
+        partial void OnOrderNoChanging(global::System.String value);
+        partial void OnOrderNoChanged();
+
         #endregion
 
     }

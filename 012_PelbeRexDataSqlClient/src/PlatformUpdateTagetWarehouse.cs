@@ -438,6 +438,78 @@ namespace Mellatec.Data.SqlClient
         partial void OnReceiverPhoneChanging(global::System.String value);
         partial void OnReceiverPhoneChanged();
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.Nullable<global::System.DateTime> CreatedOn
+        {
+            get
+            {
+                return _CreatedOn;
+            }
+            set
+            {
+                OnCreatedOnChanging(value);
+                ReportPropertyChanging("CreatedOn");
+                _CreatedOn = StructuralObject.SetValidValue(value, "CreatedOn");
+                ReportPropertyChanged("CreatedOn");
+                OnCreatedOnChanged();
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _CreatedOn;
+        partial void OnCreatedOnChanging(global::System.Nullable<global::System.DateTime> value);
+        partial void OnCreatedOnChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.Nullable<global::System.Int64> CreatedById
+        {
+            get
+            {
+                return _CreatedById;
+            }
+            set
+            {
+                OnCreatedByIdChanging(value);
+                ReportPropertyChanging("CreatedById");
+                _CreatedById = StructuralObject.SetValidValue(value, "CreatedById");
+                ReportPropertyChanged("CreatedById");
+                OnCreatedByIdChanged();
+            }
+        }
+        private global::System.Nullable<global::System.Int64> _CreatedById;
+        partial void OnCreatedByIdChanging(global::System.Nullable<global::System.Int64> value);
+        partial void OnCreatedByIdChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String CreatedByName
+        {
+            get
+            {
+                return _CreatedByName;
+            }
+            set
+            {
+                OnCreatedByNameChanging(value);
+                ReportPropertyChanging("CreatedByName");
+                _CreatedByName = StructuralObject.SetValidValue(value, true, "CreatedByName");
+                ReportPropertyChanged("CreatedByName");
+                OnCreatedByNameChanged();
+            }
+        }
+        private global::System.String _CreatedByName;
+        partial void OnCreatedByNameChanging(global::System.String value);
+        partial void OnCreatedByNameChanged();
+
         #endregion
 
     }

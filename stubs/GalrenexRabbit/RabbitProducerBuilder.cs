@@ -20,7 +20,8 @@ namespace Galrenex.Framework.Rabbit
         private string _routingKey;
         private string _queue;
 
-        public RabbitProducerBuilder SetExchange(string exchange, string exchangeType, bool durable)
+        /// <summary>The exchange; a direct one, not durable, unless a type is given (025's TemuParcelManage names only the exchange).</summary>
+        public RabbitProducerBuilder SetExchange(string exchange, string exchangeType = ExchangeType.Direct, bool durable = false)
         {
             _exchange = exchange;
             _exchangeType = exchangeType;

@@ -11,16 +11,18 @@ using Mellatec.Api;
 using System.Net.Http.Headers;
 using System.Net.Http;
 
-using PelbeRex.OrdersApi.Entities.OutEntity.EndParcelRequest;
 using System.Xml.Serialization;
 using System.Security.Authentication;
 using System.Security.Cryptography.X509Certificates;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Eto;
 using System.Web;
-using Loda.NetOceanSDKLib.Utils;
 using Newtonsoft.Json.Linq;
 using static Mellatec.Api.Enums.CommonEnum;
+using LocationType = Mellatec.Api.Enums.EndParcel.LocationType;
+using TransportPackage = Mellatec.Data.SqlClient.TransportPackage;
+using TransportPackageItem = Mellatec.Data.SqlClient.TransportPackageItem;
+using TransportType = Mellatec.Api.Enums.EndParcel.TransportType;
 
 namespace PelbeRex.OrdersApi.Core.EndParcel
 {
@@ -153,7 +155,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                             {
                                 dataBigBag = new Mellatec.Data.SqlClient.EndParcel
                                 {
-                                    ParcelType = (int)input.ParcelType,
+                                    ParcelType = (byte)input.ParcelType,
                                     ParcelStatus = (int)ParcelStatus.PendingPickup,
                                     BigBagID = input.Parcel.BigBagID ?? string.Empty,
                                     BigBagWeight = input.Parcel.BigBagWeight,
@@ -199,7 +201,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                             {
                                 ParcelId = bigId,
                                 LogisStatus = (int)LogisStatus.PendingPickup,
-                                ParcelType = (int)input.ParcelType,
+                                ParcelType = (byte)input.ParcelType,
                                 LogisticsOrderCode = input.LogisticsOrderCode ?? string.Empty,
                                 TrackingNumber = input.TrackingNumber,
                                 Remark = input.Remark,
@@ -653,7 +655,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                         {
                             jyd_order.CustomerCode = customer.CustomerCode;
                             jyd_order.CustomerName = customer.CustomerName;
-                            jyd_order.OwnerStatuId = (int)OrderSourceEnum.CustomerBelonging;
+                            jyd_order.OwnerStatuId = (int)Mellatec.Api.Enums.ExpressOrderOwnerStatu.CustomerBelonging;
                             jyd_order.PackageSourceId = (int)Mellatec.Api.Enums.PackageSourceEnum.EndMile;
                         }
 
@@ -925,7 +927,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                                 a => a.Id,
                                 b => b.BillOfLadingId,
                                 (a, b) => new { a, b })
-                                .Where(ab => ab.b.BigBagID == item.BigBagId)
+                                .Where(ab => pgWrite.EndParcels.Any(p => p.Id == ab.b.BigBagID && p.BigBagID == item.BigBagId))
                                 .Select(ab => ab.a)
                                 .FirstOrDefault();
                         if (bill != null)
@@ -1061,6 +1063,168 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                 logContext = logContext + "\n完成时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             }
         }
+
+        #region 尾端推送任务
+
+        /// <summary>
+        /// 揽收推送: the big bags received at the origin warehouse, reported on the linehaul queue until the platform's status
+        /// callback moves them on.
+        /// </summary>
+        public void ReceivedLinehaul() => PushLinehaul(ParcelStatus.Received);
+
+        /// <summary>预报推送: the big bags whose pre-advice is submitted.</summary>
+        public void PreadviceLinehaul() => PushLinehaul(ParcelStatus.Preadvice);
+
+        /// <summary>交航推送: the big bags handed to the airline on their bill of lading.</summary>
+        public void MaubhoairLinehaul() => PushLinehaul(ParcelStatus.Maubhoair);
+
+        /// <summary>起飞推送: the big bags whose flight has left.</summary>
+        public void UpliftedLinehaul() => PushLinehaul(ParcelStatus.Uplifted);
+
+        /// <summary>到件推送: the parcels arrived at the hub, reported on the last-mile queue until the platform's callback moves them on.</summary>
+        public void PacketArrivedCallback() => PushLastmile(LogisStatus.ArriveHub);
+
+        /// <summary>派送推送: the parcels out for delivery.</summary>
+        public void PacketLastmileCallback() => PushLastmile(LogisStatus.GoOutForDelivery);
+
+        /// <summary>出仓推送: the parcels handed out of the hub.</summary>
+        public void PacketHooutCallback() => PushLastmile(LogisStatus.HoOut);
+
+        /// <summary>签收推送: the signed parcels.</summary>
+        public void PacketSignCallback() => PushLastmile(LogisStatus.Signed);
+
+        /// <summary>
+        /// Publishes each big bag in the status, one message a bag, with its bill of lading's flight when it has one.
+        /// </summary>
+        private void PushLinehaul(ParcelStatus status)
+        {
+            using (ErpEntities pgWrite = new ErpEntities())
+            {
+                var producer = new Loda.Framework.Rabbit.RabbitProducerBuilder()
+                    .SetExchange(Mellatec.Api.RabbitMqExchangeAndKeyConst.EndParcelLinehaulStatusCallback.Exchange, RabbitMQ.Client.ExchangeType.Direct, false)
+                    .SetQueue(Mellatec.Api.RabbitMqExchangeAndKeyConst.EndParcelLinehaulStatusCallback.Queue)
+                    .SetRoutingKey(Mellatec.Api.RabbitMqExchangeAndKeyConst.EndParcelLinehaulStatusCallback.RoutingKey)
+                    .Build();
+                foreach (var bigBag in pgWrite.EndParcels.Where(x => x.ParcelStatus == (int)status).ToList())
+                {
+                    var bill = pgWrite.EndParcelBillOfLadings
+                        .Join(pgWrite.EndParcelBillOfLadingDetails, a => a.Id, b => b.BillOfLadingId, (a, b) => new { a, b })
+                        .Where(ab => ab.b.BigBagID == bigBag.Id)
+                        .Select(ab => ab.a)
+                        .FirstOrDefault() ?? new EndParcelBillOfLading();
+                    var notify = new LinehaulBigbagStatusCallBackEto()
+                    {
+                        BigBagIds = new List<BigBagIdEto>() { new BigBagIdEto { BigBagId = bigBag.BigBagID, OpTime = bigBag.ModifiedOn ?? bigBag.CreatedOn } },
+                        Status = new List<ParcelStatus> { status },
+                        EventLocationCode = bill.OriginCountryCode,
+                        EventLocationName = bill.OriginCountryName,
+                        AirlineCode = bill.AirlineCode,
+                        MawbNumber = bill.MawbNumber,
+                        AirlineName = bill.AirlineName,
+                        FlightNumber = bill.FlightNumber,
+                        FlightEtd = bill.FlightEtd,
+                        FlightEta = bill.FlightEta,
+                        OriginCountryCode = bill.OriginCountryCode,
+                        OriginCountryName = bill.OriginCountryName,
+                        OriginAirportCode = bill.OriginAirportCode,
+                        DestinationCountryCode = bill.DestinationCountryCode,
+                        DestinationCountryName = bill.DestinationCountryName,
+                        DestinationAirportCode = bill.DestinationAirportCode,
+                        BookingType = bill.BookingType,
+                        TransportType = bill.TransportType
+                    };
+                    producer.PublishMessage(Newtonsoft.Json.JsonConvert.SerializeObject(notify));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Publishes the parcels in the status in messages of at most 50, each parcel with the time it last changed.
+        /// </summary>
+        private void PushLastmile(LogisStatus status)
+        {
+            using (ErpEntities pgWrite = new ErpEntities())
+            {
+                var producer = new Loda.Framework.Rabbit.RabbitProducerBuilder()
+                    .SetExchange(Mellatec.Api.RabbitMqExchangeAndKeyConst.EndParcelLastmileStatusCallback.Exchange, RabbitMQ.Client.ExchangeType.Direct, false)
+                    .SetQueue(Mellatec.Api.RabbitMqExchangeAndKeyConst.EndParcelLastmileStatusCallback.Queue)
+                    .SetRoutingKey(Mellatec.Api.RabbitMqExchangeAndKeyConst.EndParcelLastmileStatusCallback.RoutingKey)
+                    .Build();
+                var batches = pgWrite.EndParcelDetails.Where(x => x.LogisStatus == (int)status).ToList()
+                    .Select((code, index) => new { code, index }).GroupBy(x => x.index / 50)
+                    .Select(g => g.Select(x => new LogisticsOrderCodeEto { LogisticsOrderCode = x.code.LogisticsOrderCode, OpTime = x.code.ModifiedOn, DeliveriedTimes = 1 }).ToList());
+                foreach (var item in batches)
+                {
+                    var notify = new LastmileParcelStatusCallbackEto()
+                    {
+                        LogisticsOrderCodes = item,
+                        Status = new List<LogisStatus> { status },
+                        TransportType = TransportType.SEA,
+                        Operator = "China",
+                        OperatorContact = "Hub Admin",
+                        OpLocation = new OpAddress() { Country = "", Province = "", City = "", ZipCode = "" },
+                        OpCode = "0",
+                        LocationType = LocationType.HB,
+                        SignatureWay = status == LogisStatus.Signed ? "By_Customer" : "By_Courier",
+                        SignatureWayCode = status == LogisStatus.Signed ? SignatureWay.By_Customer : SignatureWay.By_Courier,
+                        PickupTypeCode = PickupType.Ready_Deliver_To_Destination_Hub
+                    };
+                    producer.PublishMessage(Newtonsoft.Json.JsonConvert.SerializeObject(notify));
+                }
+            }
+        }
+
+        /// <summary>
+        /// 同步尾端经纬度: the transport packages that the end-parcel sync entered without the receiver's coordinates get them
+        /// from the platform (the setting "EndParcelPlatform:BaseUrl", its latandlng query by tracking numbers), kept as the
+        /// package's extension (TransportPackageExtend) as SynchronizeEndParcels keeps pushed ones.
+        /// </summary>
+        public void SyncEndParcelLatAndLngTask()
+        {
+            using (ErpEntities pgWrite = new ErpEntities())
+            {
+                var packages = pgWrite.TransportPackages
+                    .Where(p => p.DeletionStateCode == 0 && pgWrite.EndParcelDetails.Any(d => d.TrackingNumber == p.ExpressNo)
+                        && !pgWrite.TransportPackageExtends.Any(e => e.PackageId == p.UniqueId))
+                    .ToList();
+                if (packages.Count == 0)
+                {
+                    return;
+                }
+                string url = System.Configuration.ConfigurationManager.AppSettings["EndParcelPlatform:BaseUrl"] + "latandlng?trackingNumbers="
+                    + HttpUtility.UrlEncode(string.Join(",", packages.Select(p => p.ExpressNo)));
+                using (var client = new HttpClient())
+                {
+                    var response = Newtonsoft.Json.JsonConvert.DeserializeObject<CaiNiaoResponse<List<LatAndLng>>>(client.GetStringAsync(url).Result);
+                    if (!response.Success)
+                    {
+                        throw new Mellatec.MellatecException("获取尾端经纬度失败：" + response.ErrorCode + " " + response.ErrorMsg);
+                    }
+                    foreach (var item in response.Data ?? new List<LatAndLng>())
+                    {
+                        var package = packages.FirstOrDefault(p => p.ExpressNo == item.TrackingNumber);
+                        if (package == null)
+                        {
+                            continue;
+                        }
+                        pgWrite.TransportPackageExtends.AddObject(new TransportPackageExtend()
+                        {
+                            UniqueId = Guid.NewGuid(),
+                            PackageId = package.UniqueId,
+                            LatSize = item.Latitude.ToString(System.Globalization.CultureInfo.InvariantCulture),
+                            LngSize = item.Longitude.ToString(System.Globalization.CultureInfo.InvariantCulture),
+                            CreatedOn = DateTime.Now,
+                            CreatedById = 0,
+                            CreatedByName = "sys",
+                            Remark = ""
+                        });
+                    }
+                }
+                pgWrite.SaveChanges();
+            }
+        }
+
+        #endregion
 
         #region 公共
 
