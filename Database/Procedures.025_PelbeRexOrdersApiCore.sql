@@ -934,3 +934,32 @@ BEGIN
     WHERE c.CustomerId = @CustomerID AND b.DeletionStateCode = 0 AND b.ReceivedOn IS NOT NULL AND b.StockOutOn IS NULL
 END
 GO
+
+-- DeliveryExpressManage.GetGetDeliveryOrderExpectFreightByBoxIds (DeliveryOrderExpectFreightController): the expected freight of
+-- delivering the customer's boxes @BoxIds (ids, each followed by a comma), from the warehouse @WarehouseId when one is given
+-- (a box's target warehouse, else its own): the boxes' local delivery freight (TH2THFreightAmount) in all (table 0, Amount)
+-- and box by box (table 1, the box's number as FeeItemName, and its Amount). @IsThirdParty (a third party's transport) and
+-- @Language select nothing here.
+CREATE PROCEDURE [dbo].[GetDeliveryOrderExpectFreight]
+    @CustomerId bigint,
+    @WarehouseId int = NULL,
+    @IsThirdParty bit = NULL,
+    @BoxIds nvarchar(max),
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT CAST(ISNULL(SUM(ISNULL(b.TH2THFreightAmount, 0)), 0) AS decimal(18,4)) AS Amount
+    FROM logistics.StockOutBoxes b
+    JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
+    WHERE c.CustomerId = @CustomerId AND b.DeletionStateCode = 0
+      AND CHARINDEX(',' + CAST(b.BoxId AS nvarchar(20)) + ',', ',' + ISNULL(@BoxIds, '')) > 0
+      AND (@WarehouseId IS NULL OR ISNULL(b.TargetWarehouseId, b.WarehouseId) = @WarehouseId)
+    SELECT b.BoxSerialNo AS FeeItemName, CAST(ISNULL(b.TH2THFreightAmount, 0) AS decimal(18,4)) AS Amount
+    FROM logistics.StockOutBoxes b
+    JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
+    WHERE c.CustomerId = @CustomerId AND b.DeletionStateCode = 0
+      AND CHARINDEX(',' + CAST(b.BoxId AS nvarchar(20)) + ',', ',' + ISNULL(@BoxIds, '')) > 0
+      AND (@WarehouseId IS NULL OR ISNULL(b.TargetWarehouseId, b.WarehouseId) = @WarehouseId)
+    ORDER BY b.BoxId
+END
+GO

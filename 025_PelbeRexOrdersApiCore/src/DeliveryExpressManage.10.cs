@@ -18,6 +18,7 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec.Api.Response.Orders;
 using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Basic.Contracts;
+using PelbeRex.Wms.Core;
 
 namespace PelbeRex.OrdersApi.Core
 {
@@ -25,7 +26,7 @@ namespace PelbeRex.OrdersApi.Core
     /// Charges delivery fees for a batch of express orders and builds the matching invoice, link
     /// rows and finance detail rows on the caller's context.
     /// </summary>
-    public class DeliveryExpressManage
+    public partial class DeliveryExpressManage
     {
         private IBasicService basicService = Kernel.GetService<IBasicService>();
 

@@ -50,6 +50,14 @@ namespace Mellatec
         }
 
         /// <summary>
+        /// A coded error of a service with no context: the message number (025's ApiErrorMessage) in the caller's culture.
+        /// </summary>
+        public MellatecException(int service_id, long opCode, string culture = null)
+            : this(service_id, 0, opCode, culture)
+        {
+        }
+
+        /// <summary>
         /// A coded error named by enums: the kind of error, the module and the module's error.
         /// </summary>
         public MellatecException(ExceptionType type, Enum module, Enum error, string culture = null, params object[] args)
