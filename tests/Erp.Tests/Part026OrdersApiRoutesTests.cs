@@ -24,7 +24,7 @@ namespace Erp.Tests
     /// stand-in and at stubs/PurchasePlatform started on a free port).
     /// </summary>
     [Collection("SqlServer")]
-    public class Part026OrdersApiRoutesTests : SignedApiTests, IDisposable
+    public partial class Part026OrdersApiRoutesTests : SignedApiTests, IDisposable
     {
         static readonly string Root = FindRoot();
         static readonly Lazy<string> Platform = new Lazy<string>(StartPlatform);
