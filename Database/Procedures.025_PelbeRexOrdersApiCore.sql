@@ -963,3 +963,100 @@ BEGIN
     ORDER BY b.BoxId
 END
 GO
+
+-- WarehouseHelper.GetPopWarehouseByDistrictAdnStreet (EndParcelManage.SynchronizeEndParcels): the site's service outlets in
+-- the receiver's district (@StreetId narrows nothing: no outlet names a street), each with its region, province, city and
+-- district, its distance from the receiver (Size, the square of the degrees between them, which orders them as the distance does) and IsNotSure 0, nearest first.
+CREATE PROCEDURE [dbo].[GetPopWarehouseByDistrictAndStreet]
+    @DistrictId bigint = NULL,
+    @StreetId bigint = NULL,
+    @LatSize nvarchar(50),
+    @LngSize nvarchar(50),
+    @WebsiteId int
+AS
+BEGIN
+    SELECT ISNULL(p.RegionId, 0) AS RegionId, ISNULL(c.ProvinceId, 0) AS ProvinceId, ISNULL(d.CityId, 0) AS CityId, w.DistrictId, w.WarehouseId,
+           CAST((CAST(w.LatSize AS float) - CAST(@LatSize AS float)) * (CAST(w.LatSize AS float) - CAST(@LatSize AS float))
+             + (CAST(w.LngSize AS float) - CAST(@LngSize AS float)) * (CAST(w.LngSize AS float) - CAST(@LngSize AS float)) AS decimal(18,8)) AS Size,
+           CAST(0 AS bit) AS IsNotSure
+    FROM dbo.Warehouses w
+    LEFT JOIN dbo.Districts d ON d.DistrictId = w.DistrictId
+    LEFT JOIN dbo.Cities c ON c.CityId = d.CityId
+    LEFT JOIN dbo.Provinces p ON p.ProvinceId = c.ProvinceId
+    WHERE w.WebsiteId = @WebsiteId AND w.DeletionStateCode = 0 AND w.DistrictId = @DistrictId AND w.LatSize IS NOT NULL AND w.LngSize IS NOT NULL
+    ORDER BY Size
+END
+GO
+
+-- WarehouseHelper.GetPopWarehouseByDistrictAdnStreet, when the district holds no outlet: the site's @TopNum outlets nearest to
+-- the point, with the columns above; the nearest is not known to serve the point (IsNotSure 1).
+CREATE PROCEDURE [dbo].[GetPopWarehouseByLatAndLngSize]
+    @LatSize nvarchar(50),
+    @LngSize nvarchar(50),
+    @WebsiteId int,
+    @TopNum int,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT TOP (@TopNum) ISNULL(p.RegionId, 0) AS RegionId, ISNULL(c.ProvinceId, 0) AS ProvinceId, ISNULL(d.CityId, 0) AS CityId, w.DistrictId, w.WarehouseId,
+           CAST((CAST(w.LatSize AS float) - CAST(@LatSize AS float)) * (CAST(w.LatSize AS float) - CAST(@LatSize AS float))
+             + (CAST(w.LngSize AS float) - CAST(@LngSize AS float)) * (CAST(w.LngSize AS float) - CAST(@LngSize AS float)) AS decimal(18,8)) AS Size,
+           CAST(1 AS bit) AS IsNotSure
+    FROM dbo.Warehouses w
+    LEFT JOIN dbo.Districts d ON d.DistrictId = w.DistrictId
+    LEFT JOIN dbo.Cities c ON c.CityId = d.CityId
+    LEFT JOIN dbo.Provinces p ON p.ProvinceId = c.ProvinceId
+    WHERE w.WebsiteId = @WebsiteId AND w.DeletionStateCode = 0 AND w.LatSize IS NOT NULL AND w.LngSize IS NOT NULL
+    ORDER BY Size
+END
+GO
+
+-- WarehouseHelper.GetWarehouseByLatAndLng (EndParcelManage's FBA pickup warehouse): the site's @TopNum warehouses nearest to the
+-- point (Mellatec.Api.Domain.Warehouse's columns), the name in @Language; @WarehouseBusinessType selects nothing here.
+CREATE PROCEDURE [dbo].[GetWarehouseByLatAndLngSizeByType]
+    @WebsiteId int,
+    @LatSize nvarchar(50),
+    @LngSize nvarchar(50),
+    @Language nvarchar(10) = NULL,
+    @TopNum int,
+    @WarehouseBusinessType tinyint = NULL
+AS
+BEGIN
+    SELECT TOP (@TopNum) w.WarehouseId,
+           CASE UPPER(ISNULL(@Language, '')) WHEN 'EN' THEN ISNULL(w.WarehouseEnName, w.WareHouseName) ELSE w.WareHouseName END AS WarehouseName,
+           w.WarehouseEnName, w.WarehouseKhName, w.WareHouseCode AS WarehouseCode, w.WebsiteId, w.UniqueId
+    FROM dbo.Warehouses w
+    WHERE w.WebsiteId = @WebsiteId AND w.DeletionStateCode = 0 AND w.LatSize IS NOT NULL AND w.LngSize IS NOT NULL
+    ORDER BY (CAST(w.LatSize AS float) - CAST(@LatSize AS float)) * (CAST(w.LatSize AS float) - CAST(@LatSize AS float))
+             + (CAST(w.LngSize AS float) - CAST(@LngSize AS float)) * (CAST(w.LngSize AS float) - CAST(@LngSize AS float))
+END
+GO
+
+-- TemuParcelManage.TemuStockOutTraces (TemuParcelStatusAsyncController): the stock-out traces of the Temu collections' boxes
+-- (dbo.TemuImportRecords consumed into boxes, the boxes stocked out): the collection as OrderNo, when and by whom, the step in
+-- Chinese and English (no Khmer text is kept), the warehouse, the box as remark, and Status 30 (stocked out; a plain chosen value).
+CREATE PROCEDURE [dbo].[GetTemuTraces]
+AS
+BEGIN
+    SELECT t.CollectionNo AS OrderNo, b.StockOutOn AS OpTime, ISNULL(b.StockOutByName, N'') AS OpUserName, N'已出库' AS Operate,
+           N'Out of warehouse' AS EnOperate, N'' AS KhOperate, ISNULL(w.WareHouseName, N'') AS OpLocation, b.BoxSerialNo AS Remark, 30 AS Status
+    FROM dbo.TemuImportRecords t
+    JOIN logistics.StockOutBoxes b ON b.BoxSerialNo = t.BoxSerialNo
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = b.WarehouseId
+    WHERE t.ConsumeStatus = 1 AND b.StockOutOn IS NOT NULL AND b.DeletionStateCode = 0
+    ORDER BY b.StockOutOn
+END
+GO
+
+-- TemuParcelManage.TemuSyncAllWarehouse (TemuSyncWarehouseController): every site (warehouse not deleted), with its station
+-- (group) code, names, address and coordinates (Mellatec.Api.Eto.SyncAllWarehousEto).
+CREATE PROCEDURE [dbo].[GetAllWarehousesByPop]
+AS
+BEGIN
+    SELECT w.WarehouseId, w.WareGroupCode, w.WareHouseCode, w.WareHouseName, w.WarehouseEnName, w.CountryCode, w.ProvinceName,
+           w.CityName, w.DistrictName, w.Address, w.LatSize, w.LngSize
+    FROM dbo.Warehouses w
+    WHERE w.DeletionStateCode = 0
+    ORDER BY w.WarehouseId
+END
+GO

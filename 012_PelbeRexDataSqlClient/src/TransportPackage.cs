@@ -939,7 +939,7 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
         public global::System.String ModifiedAt
         {
@@ -951,7 +951,7 @@ namespace Mellatec.Data.SqlClient
             {
                 OnModifiedAtChanging(value);
                 ReportPropertyChanging("ModifiedAt");
-                _ModifiedAt = StructuralObject.SetValidValue(value, false, "ModifiedAt");
+                _ModifiedAt = StructuralObject.SetValidValue(value, true, "ModifiedAt");
                 ReportPropertyChanged("ModifiedAt");
                 OnModifiedAtChanged();
             }

@@ -1152,7 +1152,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                     .Build();
                 var batches = pgWrite.EndParcelDetails.Where(x => x.LogisStatus == (int)status).ToList()
                     .Select((code, index) => new { code, index }).GroupBy(x => x.index / 50)
-                    .Select(g => g.Select(x => new LogisticsOrderCodeEto { LogisticsOrderCode = x.code.LogisticsOrderCode, OpTime = x.code.ModifiedOn, DeliveriedTimes = 1 }).ToList());
+                    .Select(g => g.Select(x => new LogisticsOrderCodeEto { LogisticsOrderCode = x.code.LogisticsOrderCode, OpTime = x.code.ModifiedOn ?? x.code.CreatedOn, DeliveriedTimes = 1 }).ToList());
                 foreach (var item in batches)
                 {
                     var notify = new LastmileParcelStatusCallbackEto()
