@@ -52,6 +52,28 @@ CREATE TABLE [dbo].[WarehouseElectronicFences] (
 CONSTRAINT [PK_WarehouseElectronicFences] PRIMARY KEY ([Id])
 )
 GO
+-- The GPS track points of a transfer load car record's car (025 LoadCarManager.AsyncCarTravelingTrack), each with its distance
+-- in metres from the point before it.
+CREATE TABLE [dbo].[LoadCarTrackHistories] (
+[UniqueId] uniqueidentifier NOT NULL,
+[RecordId] uniqueidentifier NOT NULL,
+[OccurrenceOn] datetime NOT NULL,
+[Longitude] decimal(18,8) NOT NULL,
+[Latitude] decimal(18,8) NOT NULL,
+[BLongitude] decimal(18,8) NOT NULL,
+[BLatitude] decimal(18,8) NOT NULL,
+[GLongitude] decimal(18,8) NOT NULL,
+[GLatitude] decimal(18,8) NOT NULL,
+[Altitude] int NOT NULL,
+[Speed] int NOT NULL,
+[Drct] int NOT NULL,
+[DrctCn] nvarchar(50) NULL,
+[SrvTime] datetime NOT NULL,
+[CreateOn] datetime NOT NULL,
+[Distance] decimal(18,4) NOT NULL,
+CONSTRAINT [PK_LoadCarTrackHistories] PRIMARY KEY ([UniqueId])
+)
+GO
 -- Open-platform (Taobao/1688) accounts of a mall and the scopes each serves (044 TaobaoOpenAccountUtils: GetAliAccounts); an
 -- account of type 2 buys through Dorbetix, any other through TaoWorld (044 TaobaoPurchaseService).
 CREATE TABLE [dbo].[AliAccounts] (

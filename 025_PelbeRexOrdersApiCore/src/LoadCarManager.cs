@@ -16,6 +16,42 @@ namespace PelbeRex.OrdersApi.Core
     public class LoadCarManager
     {
         /// <summary>
+        /// 同步车辆行驶轨迹: the GPS track of a transfer load car record's car (its CarUniqueId on the distribution service) from
+        /// its delivery (DeliveryOn, else when the record was made) until now, each point with its distance in metres from the
+        /// point before it, kept in dbo.LoadCarTrackHistories in place of the record's earlier points.
+        /// </summary>
+        public void AsyncCarTravelingTrack(Guid id)
+        {
+            using (ErpEntities db = new ErpEntities())
+            {
+                var record = db.AbroadTransferLoadCarRecords.FirstOrDefault(x => x.UniqueId == id);
+                if (record == null)
+                {
+                    throw new MellatecException("未找到装车记录：" + id);
+                }
+                var track = GetGpsTrack(record.CarUniqueId.ToString(), record.DeliveryOn ?? record.CreatedOn, DateTime.Now);
+                for (int i = 1; i < track.Count; i++)
+                {
+                    track[i].Distance = (decimal)CalculateDistance((double)track[i - 1].Latitude, (double)track[i - 1].Longitude, (double)track[i].Latitude, (double)track[i].Longitude);
+                }
+                DB.ExecuteNonQuery("DELETE FROM dbo.LoadCarTrackHistories WHERE RecordId = @RecordId", DB.DataBase.Erp, new System.Data.SqlClient.SqlParameter("@RecordId", id));
+                foreach (var point in track)
+                {
+                    DB.ExecuteNonQuery("INSERT INTO dbo.LoadCarTrackHistories (UniqueId, RecordId, OccurrenceOn, Longitude, Latitude, BLongitude, BLatitude, GLongitude, GLatitude, Altitude, Speed, Drct, DrctCn, SrvTime, CreateOn, Distance) "
+                        + "VALUES (@UniqueId, @RecordId, @OccurrenceOn, @Longitude, @Latitude, @BLongitude, @BLatitude, @GLongitude, @GLatitude, @Altitude, @Speed, @Drct, @DrctCn, @SrvTime, @CreateOn, @Distance)", DB.DataBase.Erp,
+                        new System.Data.SqlClient.SqlParameter("@UniqueId", point.UniqueId), new System.Data.SqlClient.SqlParameter("@RecordId", id),
+                        new System.Data.SqlClient.SqlParameter("@OccurrenceOn", point.OccurrenceOn), new System.Data.SqlClient.SqlParameter("@Longitude", point.Longitude),
+                        new System.Data.SqlClient.SqlParameter("@Latitude", point.Latitude), new System.Data.SqlClient.SqlParameter("@BLongitude", point.BLongitude),
+                        new System.Data.SqlClient.SqlParameter("@BLatitude", point.BLatitude), new System.Data.SqlClient.SqlParameter("@GLongitude", point.GLongitude),
+                        new System.Data.SqlClient.SqlParameter("@GLatitude", point.GLatitude), new System.Data.SqlClient.SqlParameter("@Altitude", point.Altitude),
+                        new System.Data.SqlClient.SqlParameter("@Speed", point.Speed), new System.Data.SqlClient.SqlParameter("@Drct", point.Drct),
+                        new System.Data.SqlClient.SqlParameter("@DrctCn", (object)point.DrctCn ?? DBNull.Value), new System.Data.SqlClient.SqlParameter("@SrvTime", point.SrvTime),
+                        new System.Data.SqlClient.SqlParameter("@CreateOn", point.CreateOn), new System.Data.SqlClient.SqlParameter("@Distance", point.Distance));
+                }
+            }
+        }
+
+        /// <summary>
         /// 获取GPS轨迹管理
         /// </summary>
         private static List<LoadCarTrackHistory> GetGpsTrack(string carExternalId, DateTime startTime, DateTime endTime)
