@@ -1060,3 +1060,22 @@ BEGIN
     ORDER BY w.WarehouseId
 END
 GO
+
+-- DeliveryExpressManage.GetPickUpExpectTimeList (GetPickUpExpectTimeController): the days a customer may pick up on, today and
+-- the two days after it (table 0, ChoseDate as yyyy-mm-dd; three days is a plain chosen span), and each day's slots of
+-- dbo.PickUpExpectTimes (table 1: ChoseDate, StartTime, EndTime, HourTag), today's only those that start later than now.
+CREATE PROCEDURE [dbo].[GetPickUpAvailableExpectTime]
+AS
+BEGIN
+    SELECT CONVERT(nvarchar(10), GETDATE(), 23) AS ChoseDate
+    UNION ALL SELECT CONVERT(nvarchar(10), DATEADD(day, 1, GETDATE()), 23)
+    UNION ALL SELECT CONVERT(nvarchar(10), DATEADD(day, 2, GETDATE()), 23)
+    SELECT d.ChoseDate, t.StartTime, t.EndTime, t.HourTag
+    FROM (SELECT CONVERT(nvarchar(10), GETDATE(), 23) AS ChoseDate, 0 AS DayNo
+          UNION ALL SELECT CONVERT(nvarchar(10), DATEADD(day, 1, GETDATE()), 23), 1
+          UNION ALL SELECT CONVERT(nvarchar(10), DATEADD(day, 2, GETDATE()), 23), 2) d
+    CROSS JOIN dbo.PickUpExpectTimes t
+    WHERE d.DayNo > 0 OR t.StartTime > CONVERT(nvarchar(5), GETDATE(), 108)
+    ORDER BY d.DayNo, t.Sort, t.StartTime
+END
+GO

@@ -74,6 +74,17 @@ CREATE TABLE [dbo].[LoadCarTrackHistories] (
 CONSTRAINT [PK_LoadCarTrackHistories] PRIMARY KEY ([UniqueId])
 )
 GO
+-- The daily pick-up time slots customers may choose (025 DeliveryExpressManage.GetPickUpExpectTimeList through
+-- dbo.GetPickUpAvailableExpectTime): start and end as HH:mm, a tag, their order.
+CREATE TABLE [dbo].[PickUpExpectTimes] (
+[Id] int IDENTITY(1,1) NOT NULL,
+[StartTime] nvarchar(5) NOT NULL,
+[EndTime] nvarchar(5) NOT NULL,
+[HourTag] nvarchar(50) NULL,
+[Sort] int NOT NULL DEFAULT 0,
+CONSTRAINT [PK_PickUpExpectTimes] PRIMARY KEY ([Id])
+)
+GO
 -- Open-platform (Taobao/1688) accounts of a mall and the scopes each serves (044 TaobaoOpenAccountUtils: GetAliAccounts); an
 -- account of type 2 buys through Dorbetix, any other through TaoWorld (044 TaobaoPurchaseService).
 CREATE TABLE [dbo].[AliAccounts] (

@@ -20,5 +20,12 @@ namespace Mellatec.Api
         public const int RETURN_ORDER = Wms;
 
         public const int PURCHASE = Wms;
+
+        /// <summary>
+        /// The common messages and the hub's outbound (delivery) messages of 025's DeliveryExpressManage (plain chosen values).
+        /// </summary>
+        public const int Common = 1;
+
+        public const int HubbingOutBound = 82;
     }
 }
