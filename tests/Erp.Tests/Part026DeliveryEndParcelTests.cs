@@ -115,19 +115,43 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void A_point_is_in_a_warehouses_delivery_fence_only_inside_its_polygon()
+        public void A_pushed_parcel_goes_to_the_district_outlet_whose_fence_holds_its_receiver_else_to_the_nearest_as_uncertain()
         {
-            long warehouse = 900000 + new Random().Next(99999);
-            var square = new[] { (11.50, 104.80), (11.50, 104.95), (11.65, 104.95), (11.65, 104.80) };
+            int platform = new Random().Next(100, 250), district = 900000 + platform;
+            string customer = Unique("EP");
+            Insert("CRM.Customers", ("CustomerCode", customer), ("CustomerName", "platform"), ("FrontWebsiteId", 1));
+            Insert("dbo.ExpressPlatforms", ("ID", (byte)platform), ("CustomerCode", customer), ("PlatformType", platform));
+            Insert("dbo.Warehouses", ("WarehouseId", district), ("DistrictId", district), ("WebsiteId", 1), ("LatSize", "11.60"), ("LngSize", "104.90"));
+            Insert("dbo.Warehouses", ("WarehouseId", district + 1), ("DistrictId", district), ("WebsiteId", 1), ("LatSize", "11.561"), ("LngSize", "104.911"));
+            var square = new[] { (11.55, 104.90), (11.55, 104.92), (11.57, 104.92), (11.57, 104.90) };
             for (int i = 0; i < square.Length; i++)
             {
-                Insert("dbo.WarehouseElectronicFences", ("WarehouseId", warehouse), ("Sort", i), ("LatSize", square[i].Item1), ("LngSize", square[i].Item2));
+                Insert("dbo.WarehouseElectronicFences", ("WarehouseId", district), ("Sort", i), ("LatSize", square[i].Item1), ("LngSize", square[i].Item2));
             }
-            var fences = new PelbeRex.GrabGoods.Services.BusinessCitiesManager();
+            string inside = Unique("TI"), outside = Unique("TO");
+            foreach (var (tracking, lat) in new[] { (inside, "11.56"), (outside, "11.58") })
+            {
+                Post("api/EndParcels", new { PlatformType = platform, ParcelType = 3, TrackingNumber = tracking, LogisticsOrderCode = "L" + tracking, ReceiverName = "Sok",
+                    ReceiverProvince = "Phnom Penh", ReceiverCity = "Phnom Penh", ReceiverDistrict = "Daun Penh", ReceiverDistrictId = district, ReceiverLat = lat, ReceiverLng = "104.91", Parcel = new { ParcelQuantity = 1 } });
+            }
 
-            Assert.True(fences.CheckLatAndLngInWarehouseElectronicFence(warehouse, "11.56", "104.91", "CN"));
-            Assert.False(fences.CheckLatAndLngInWarehouseElectronicFence(warehouse, "11.70", "104.91", "CN"));
-            Assert.False(fences.CheckLatAndLngInWarehouseElectronicFence(warehouse + 1, "11.56", "104.91", "CN"));
+            Assert.Equal(district, Convert.ToInt32(Execute("SELECT TargetWarehouseId FROM dbo.TransportPackages WHERE ExpressNo = @no", new SqlParameter("@no", inside))));
+            Assert.Equal(district + 1, Convert.ToInt32(Execute("SELECT TargetWarehouseId FROM dbo.TransportPackages WHERE ExpressNo = @no", new SqlParameter("@no", outside))));
+            Assert.Equal("0 1", Execute("SELECT COUNT(*) FROM dbo.PlatformUpdateTagetWarehouses WHERE OrderNo = @no", new SqlParameter("@no", inside)) + " "
+                + Execute("SELECT COUNT(*) FROM dbo.PlatformUpdateTagetWarehouses WHERE OrderNo = @no", new SqlParameter("@no", outside)));
+        }
+
+        [Fact]
+        public void The_pick_up_times_are_three_days_of_the_slots_with_todays_past_slots_left_out()
+        {
+            Execute("DELETE FROM dbo.PickUpExpectTimes");
+            Insert("dbo.PickUpExpectTimes", ("StartTime", "00:00"), ("EndTime", "00:00"), ("HourTag", "gone"), ("Sort", 1));
+            Insert("dbo.PickUpExpectTimes", ("StartTime", "23:59"), ("EndTime", "23:59"), ("HourTag", "late"), ("Sort", 2));
+
+            var times = JObject.Parse(client.GetAsync("api/GetPickUpExpectTime?language=EN").Result.Content.ReadAsStringAsync().Result);
+
+            Assert.Equal(new[] { "late", "gone late", "gone late" }, times["DateList"].Select(d => string.Join(" ", d["Timelist"].Select(t => (string)t["HoutTag"]))));
+            Assert.Equal(DateTime.Today.AddDays(2).ToString("yyyy-MM-dd"), (string)times["DateList"][2]["Date"]);
         }
     }
 }
