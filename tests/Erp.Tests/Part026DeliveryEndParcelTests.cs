@@ -1,5 +1,9 @@
 using System;
 using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
@@ -152,6 +156,125 @@ namespace Erp.Tests
 
             Assert.Equal(new[] { "late", "gone late", "gone late" }, times["DateList"].Select(d => string.Join(" ", d["Timelist"].Select(t => (string)t["HoutTag"]))));
             Assert.Equal(DateTime.Today.AddDays(2).ToString("yyyy-MM-dd"), (string)times["DateList"][2]["Date"]);
+        }
+
+        /// <summary>The messages waiting on the queue, read off it.</summary>
+        static System.Collections.Generic.List<JToken> Drain(string queue)
+        {
+            var factory = new RabbitMQ.Client.ConnectionFactory { Uri = new Uri(System.Configuration.ConfigurationManager.AppSettings["RabbitMQ"]) };
+            var messages = new System.Collections.Generic.List<JToken>();
+            using (var connection = factory.CreateConnection())
+            using (var channel = connection.CreateModel())
+            {
+                channel.QueueDeclare(queue, false, false, false, null);
+                for (var message = channel.BasicGet(queue, true); message != null; message = channel.BasicGet(queue, true))
+                    messages.Add(JToken.Parse(Encoding.UTF8.GetString(message.Body.ToArray())));
+            }
+            return messages;
+        }
+
+        [Fact]
+        public void The_received_push_reports_each_received_bag_with_its_bill_of_ladings_flight()
+        {
+            string bag = Unique("BR");
+            int bagId = AddBagAndParcel(bag, (int)Mellatec.Api.Enums.EndParcel.ParcelStatus.Received, Unique("TR"), 0);
+            Insert("dbo.EndParcelBillOfLadings", ("MawbNumber", "784-1234"), ("FlightNumber", "CZ3055"));
+            Insert("dbo.EndParcelBillOfLadingDetails", ("ID", (byte)new Random().Next(1, 255)), ("BigBagID", bagId), ("BillOfLadingId", Convert.ToInt32(Execute("SELECT MAX(Id) FROM dbo.EndParcelBillOfLadings"))));
+            Drain(Mellatec.Api.RabbitMqExchangeAndKeyConst.EndParcelLinehaulStatusCallback.Queue);
+
+            var answer = Post("api/EndParcelStatusAsync", new { PushType = 1 });
+
+            Assert.Equal("200", (string)answer["ErrCode"]);
+            var notice = Drain(Mellatec.Api.RabbitMqExchangeAndKeyConst.EndParcelLinehaulStatusCallback.Queue).Single(m => (string)m["BigBagIds"][0]["BigBagId"] == bag);
+            Assert.Equal("784-1234 CZ3055 10", notice["MawbNumber"] + " " + notice["FlightNumber"] + " " + notice["Status"].Single());
+        }
+
+        [Fact]
+        public void The_temu_pushes_publish_the_collections_stocked_out_boxes_and_the_sites()
+        {
+            string box = Unique("TB"), collection = Unique("TC");
+            Insert("logistics.StockOutBoxes", ("BoxSerialNo", box), ("WarehouseId", 1), ("InStockStatusId", 3), ("StockOutOn", DateTime.Now), ("StockOutByName", "clerk"));
+            Insert("dbo.TemuImportRecords", ("BoxSerialNo", box), ("CollectionNo", collection), ("ConsumeStatus", true));
+            Insert("dbo.Warehouses", ("WarehouseId", 800000 + new Random().Next(99999)), ("WareGroupCode", collection), ("WebsiteId", 1));
+            Drain(Mellatec.Api.RabbitMqExchangeAndKeyConst.TemuParcelStatusCallBack.Queue);
+            Drain(Mellatec.Api.RabbitMqExchangeAndKeyConst.SyncWarehouseToThirdParty.Queue);
+
+            client.GetAsync("api/TemuParcelStatusAsync").Result.EnsureSuccessStatusCode();
+            client.GetAsync("api/TemuSyncWarehouse").Result.EnsureSuccessStatusCode();
+
+            var trace = Drain(Mellatec.Api.RabbitMqExchangeAndKeyConst.TemuParcelStatusCallBack.Queue).SelectMany(m => m).Single(t => (string)t["OrderNo"] == collection);
+            Assert.Equal(box + " clerk", trace["Remark"] + " " + trace["OpUserName"]);
+            Assert.Contains(collection, Drain(Mellatec.Api.RabbitMqExchangeAndKeyConst.SyncWarehouseToThirdParty.Queue).Single().Select(w => (string)w["WareGroupCode"]));
+        }
+
+        [Fact]
+        public void Packing_parcels_in_a_bag_links_them_and_an_unknown_parcel_links_none()
+        {
+            string bag = Unique("BP"), first = Unique("TP"), unknown = Unique("TU");
+            int bagId = AddBagAndParcel(bag, 0, first, 0);
+            Execute("UPDATE dbo.EndParcelDetails SET ParcelId = 0 WHERE TrackingNumber = @no", new SqlParameter("@no", first));
+            var parcels = new[] { new { LogisticsOrderCode = "L" + first, TrackingNumber = first }, new { LogisticsOrderCode = "L" + unknown, TrackingNumber = unknown } };
+
+            var refused = Post("api/EndParcelRelationship", new { BigBagID = bag, NetWeight = 4.5m, ParcelQty = 2, ParcelList = parcels });
+            Assert.Equal(0, Convert.ToInt32(Execute("SELECT ParcelId FROM dbo.EndParcelDetails WHERE TrackingNumber = @no", new SqlParameter("@no", first))));
+            Post("api/EndParcelRelationship", new { BigBagID = bag, NetWeight = 4.5m, ParcelQty = 1, ParcelList = parcels.Take(1) });
+
+            Assert.Contains(unknown, (string)refused["Message"]);
+            Assert.Equal(bagId, Convert.ToInt32(Execute("SELECT ParcelId FROM dbo.EndParcelDetails WHERE TrackingNumber = @no", new SqlParameter("@no", first))));
+            Assert.Equal(4.5m, Convert.ToDecimal(Execute("SELECT BigBagWeight FROM dbo.EndParcels WHERE BigBagID = @bag", new SqlParameter("@bag", bag))));
+        }
+
+        /// <summary>Starts a stand-in of stubs/ (a net48 program) on a free port with its data file; its address.</summary>
+        static string StartStandIn(string name, string data)
+        {
+            string file = Path.Combine(Path.GetTempPath(), name + Guid.NewGuid().ToString("N") + ".tsv");
+            File.WriteAllText(file, data);
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            string exe = Path.Combine(Root, "stubs", name, "bin", "Debug", "net48", name + ".exe");
+            var process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" http://127.0.0.1:{port}/ \"{file}\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { process.Kill(); } catch (InvalidOperationException) { } };
+            Assert.Contains("listening", process.StandardOutput.ReadLine());
+            return $"http://127.0.0.1:{port}/";
+        }
+
+        /// <summary>One setting written as Settings writes them, the connection strings configured so far kept.</summary>
+        void Setting(string key, string value)
+        {
+            var strings = System.Configuration.ConfigurationManager.ConnectionStrings.Cast<System.Configuration.ConnectionStringSettings>().ToList();
+            Settings(new System.Collections.Generic.Dictionary<string, string> { [key] = value });
+            strings.ForEach(c => SqlServerFixture.Configure(c.Name, c.ConnectionString, c.ProviderName));
+        }
+
+        [Fact]
+        public void The_coordinates_sync_gives_packages_entered_without_them_the_platforms_coordinates()
+        {
+            string tracking = Unique("TL");
+            Setting("EndParcelPlatform:BaseUrl", StartStandIn("EndParcelPlatform", tracking + "\t11.5621\t104.916\n"));
+            AddBagAndParcel(Unique("BL"), 0, tracking, 0);
+            Insert("dbo.TransportPackages", ("ExpressNo", tracking), ("DeletionStateCode", 0));
+
+            client.GetAsync("api/EndParcelLatAndLng").Result.EnsureSuccessStatusCode();
+
+            Assert.Equal("11.5621 104.916", Execute("SELECT e.LatSize + ' ' + e.LngSize FROM dbo.TransportPackageExtends e JOIN dbo.TransportPackages p ON p.UniqueId = e.PackageId WHERE p.ExpressNo = @no", new SqlParameter("@no", tracking)));
+        }
+
+        [Fact]
+        public void A_load_cars_track_is_kept_point_by_point_with_the_distance_from_the_point_before()
+        {
+            Guid car = Guid.NewGuid(), record = Guid.NewGuid();
+            string day = DateTime.Now.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss"), later = DateTime.Now.AddMinutes(-50).ToString("yyyy-MM-dd HH:mm:ss");
+            Setting("DistributionBaseUrl", StartStandIn("VehicleTrack",
+                $"{car}\t{day}\t11.5500\t104.9000\t10\t0\t90\n{car}\t{later}\t11.5600\t104.9000\t10\t40\t0\n{Guid.NewGuid()}\t{later}\t1\t1\t1\t1\t1\n"));
+            Insert("dbo.AbroadTransferLoadCarRecords", ("UniqueId", record), ("CarUniqueId", car), ("DeliveryOn", DateTime.Now.AddHours(-2)));
+
+            Post("api/CarTravelingTrack", new { Ids = new[] { record } });
+            Post("api/CarTravelingTrack", new { Ids = new[] { record } });
+
+            Assert.Equal("2 1112", Execute("SELECT COUNT(*) FROM dbo.LoadCarTrackHistories WHERE RecordId = @id", new SqlParameter("@id", record)) + " "
+                + Math.Round(Convert.ToDecimal(Execute("SELECT MAX(Distance) FROM dbo.LoadCarTrackHistories WHERE RecordId = @id", new SqlParameter("@id", record)))));
         }
     }
 }
