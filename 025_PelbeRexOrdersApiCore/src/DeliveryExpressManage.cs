@@ -7,13 +7,15 @@ using Mellatec.Api;
 using Mellatec.Api.Request;
 using Mellatec.Api.Response;
 using Mellatec.Api.Domain;
-using Mellatec.Utilities.Web;
 using Mellatec.Utilities;
 using Mellatec.Data;
 using Mellatec.Data.SqlClient;
 using Mellatec.Trace;
-using Mellatec.Cloud.Service;
-using Mellatec.Basic.Service;
+using Customer = Mellatec.Data.SqlClient.Customer;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using CustomerReceiveAddress = Mellatec.Data.SqlClient.CustomerReceiveAddress;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using TransportPackage = Mellatec.Data.SqlClient.TransportPackage;
 
 namespace PelbeRex.OrdersApi.Core
 {

@@ -276,5 +276,23 @@ namespace Erp.Tests
             Assert.Equal("2 1112", Execute("SELECT COUNT(*) FROM dbo.LoadCarTrackHistories WHERE RecordId = @id", new SqlParameter("@id", record)) + " "
                 + Math.Round(Convert.ToDecimal(Execute("SELECT MAX(Distance) FROM dbo.LoadCarTrackHistories WHERE RecordId = @id", new SqlParameter("@id", record)))));
         }
+
+        [Fact]
+        public void A_delivery_reminder_is_recorded_once_in_ten_minutes()
+        {
+            string key = Guid.NewGuid().ToString("N"), order = Unique("DO");
+            long customer = SignIn(key);
+            Insert("logistics.TransnationalExpressOrders", ("OrderNo", order), ("CustomerCode", CustomerCode(customer)), ("StatuId", 10), ("WarehouseId", 1));
+            string uniqueId = Guid.NewGuid().ToString();
+            Func<JObject> remind = () => Send(new HttpRequestMessage(HttpMethod.Post, "api/DeliveryOrderRemind") { Content = new StringContent(new JObject
+            {
+                ["App_Key"] = appKey, ["Language"] = "EN", ["UniqueId"] = uniqueId, ["OrderNo"] = order,
+                ["Sign"] = Sign(("App_Key", appKey), ("Language", "EN"), ("UniqueId", uniqueId), ("OrderNo", order))
+            }.ToString(), Encoding.UTF8, "application/json") }, key);
+
+            Assert.Null((string)remind()["ErrCode"]);
+            Assert.Equal("100.255.185", (string)remind()["ErrCode"]);
+            Assert.Equal(1, Convert.ToInt32(Execute("SELECT COUNT(*) FROM logistics.TransnationalOrderOperationRecords r JOIN logistics.TransnationalExpressOrders o ON o.TransnationalId = r.TransnationalId WHERE o.OrderNo = @no AND r.TypeId = 28", new SqlParameter("@no", order))));
+        }
     }
 }
