@@ -5668,6 +5668,7 @@ CONSTRAINT [PK_EndParcelDetailProducts] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [dbo].[EndParcelDetails] (
+[OrderNo] nvarchar(max) NULL,
 [Id] int IDENTITY(1,1) NOT NULL,
 [CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
@@ -5679,7 +5680,7 @@ CREATE TABLE [dbo].[EndParcelDetails] (
 [LogisticsOrderCode] nvarchar(max) NULL,
 [ModifiedById] bigint NOT NULL,
 [ModifiedByName] nvarchar(max) NULL,
-[ModifiedOn] datetime NOT NULL,
+[ModifiedOn] datetime NULL,
 [ParcelId] int NULL,
 [ParentOrder] nvarchar(max) NULL,
 [ParcelType] tinyint NULL,
@@ -6348,14 +6349,17 @@ CONSTRAINT [PK_PlatformSignFailedReasons] PRIMARY KEY ([ID])
 )
 GO
 CREATE TABLE [dbo].[PlatformUpdateTagetWarehouses] (
+[CreatedByName] nvarchar(max) NULL,
+[CreatedById] bigint NULL,
+[CreatedOn] datetime NULL,
 [UniqueId] uniqueidentifier NOT NULL,
 [CityName] nvarchar(max) NOT NULL,
 [CustomerCode] nvarchar(max) NULL,
 [DetailAddress] nvarchar(max) NULL,
 [DistrictName] nvarchar(max) NOT NULL,
 [ModifiedById] bigint NOT NULL,
-[ModifiedByName] nvarchar(max) NOT NULL,
-[ModifiedOn] datetime NOT NULL,
+[ModifiedByName] nvarchar(max) NULL,
+[ModifiedOn] datetime NULL,
 [NewWarehouseId] int NOT NULL,
 [OldWarehouseId] bigint NOT NULL,
 [OrderNo] nvarchar(max) NULL,
@@ -9891,7 +9895,7 @@ CREATE TABLE [dbo].[TransportPackages] (
 [IsNeedBox] bit NOT NULL,
 [IsNeedQC] bit NOT NULL,
 [Mobile] nvarchar(max) NULL,
-[ModifiedAt] nvarchar(max) NOT NULL,
+[ModifiedAt] nvarchar(max) NULL,
 [ModifiedById] bigint NOT NULL,
 [ModifiedByName] nvarchar(max) NOT NULL,
 [ModifiedOn] datetime NOT NULL,

@@ -1386,3 +1386,148 @@ BEGIN
     WHERE c.CustomerId = @CustomerID AND b.DeletionStateCode = 0 AND b.ReceivedOn IS NOT NULL AND b.StockOutOn IS NULL
 END
 GO
+
+-- DeliveryExpressManage.GetGetDeliveryOrderExpectFreightByBoxIds (DeliveryOrderExpectFreightController): the expected freight of
+-- delivering the customer's boxes @BoxIds (ids, each followed by a comma), from the warehouse @WarehouseId when one is given
+-- (a box's target warehouse, else its own): the boxes' local delivery freight (TH2THFreightAmount) in all (table 0, Amount)
+-- and box by box (table 1, the box's number as FeeItemName, and its Amount). @IsThirdParty (a third party's transport) and
+-- @Language select nothing here.
+CREATE PROCEDURE [dbo].[GetDeliveryOrderExpectFreight]
+    @CustomerId bigint,
+    @WarehouseId int = NULL,
+    @IsThirdParty bit = NULL,
+    @BoxIds nvarchar(max),
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT CAST(ISNULL(SUM(ISNULL(b.TH2THFreightAmount, 0)), 0) AS decimal(18,4)) AS Amount
+    FROM logistics.StockOutBoxes b
+    JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
+    WHERE c.CustomerId = @CustomerId AND b.DeletionStateCode = 0
+      AND CHARINDEX(',' + CAST(b.BoxId AS nvarchar(20)) + ',', ',' + ISNULL(@BoxIds, '')) > 0
+      AND (@WarehouseId IS NULL OR ISNULL(b.TargetWarehouseId, b.WarehouseId) = @WarehouseId)
+    SELECT b.BoxSerialNo AS FeeItemName, CAST(ISNULL(b.TH2THFreightAmount, 0) AS decimal(18,4)) AS Amount
+    FROM logistics.StockOutBoxes b
+    JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
+    WHERE c.CustomerId = @CustomerId AND b.DeletionStateCode = 0
+      AND CHARINDEX(',' + CAST(b.BoxId AS nvarchar(20)) + ',', ',' + ISNULL(@BoxIds, '')) > 0
+      AND (@WarehouseId IS NULL OR ISNULL(b.TargetWarehouseId, b.WarehouseId) = @WarehouseId)
+    ORDER BY b.BoxId
+END
+GO
+
+-- WarehouseHelper.GetPopWarehouseByDistrictAdnStreet (EndParcelManage.SynchronizeEndParcels): the site's service outlets in
+-- the receiver's district (@StreetId narrows nothing: no outlet names a street), each with its region, province, city and
+-- district, its distance from the receiver (Size, the square of the degrees between them, which orders them as the distance does) and IsNotSure 0, nearest first.
+CREATE PROCEDURE [dbo].[GetPopWarehouseByDistrictAndStreet]
+    @DistrictId bigint = NULL,
+    @StreetId bigint = NULL,
+    @LatSize nvarchar(50),
+    @LngSize nvarchar(50),
+    @WebsiteId int
+AS
+BEGIN
+    SELECT ISNULL(p.RegionId, 0) AS RegionId, ISNULL(c.ProvinceId, 0) AS ProvinceId, ISNULL(d.CityId, 0) AS CityId, w.DistrictId, w.WarehouseId,
+           CAST((CAST(w.LatSize AS float) - CAST(@LatSize AS float)) * (CAST(w.LatSize AS float) - CAST(@LatSize AS float))
+             + (CAST(w.LngSize AS float) - CAST(@LngSize AS float)) * (CAST(w.LngSize AS float) - CAST(@LngSize AS float)) AS decimal(18,8)) AS Size,
+           CAST(0 AS bit) AS IsNotSure
+    FROM dbo.Warehouses w
+    LEFT JOIN dbo.Districts d ON d.DistrictId = w.DistrictId
+    LEFT JOIN dbo.Cities c ON c.CityId = d.CityId
+    LEFT JOIN dbo.Provinces p ON p.ProvinceId = c.ProvinceId
+    WHERE w.WebsiteId = @WebsiteId AND w.DeletionStateCode = 0 AND w.DistrictId = @DistrictId AND w.LatSize IS NOT NULL AND w.LngSize IS NOT NULL
+    ORDER BY Size
+END
+GO
+
+-- WarehouseHelper.GetPopWarehouseByDistrictAdnStreet, when the district holds no outlet: the site's @TopNum outlets nearest to
+-- the point, with the columns above; the nearest is not known to serve the point (IsNotSure 1).
+CREATE PROCEDURE [dbo].[GetPopWarehouseByLatAndLngSize]
+    @LatSize nvarchar(50),
+    @LngSize nvarchar(50),
+    @WebsiteId int,
+    @TopNum int,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT TOP (@TopNum) ISNULL(p.RegionId, 0) AS RegionId, ISNULL(c.ProvinceId, 0) AS ProvinceId, ISNULL(d.CityId, 0) AS CityId, w.DistrictId, w.WarehouseId,
+           CAST((CAST(w.LatSize AS float) - CAST(@LatSize AS float)) * (CAST(w.LatSize AS float) - CAST(@LatSize AS float))
+             + (CAST(w.LngSize AS float) - CAST(@LngSize AS float)) * (CAST(w.LngSize AS float) - CAST(@LngSize AS float)) AS decimal(18,8)) AS Size,
+           CAST(1 AS bit) AS IsNotSure
+    FROM dbo.Warehouses w
+    LEFT JOIN dbo.Districts d ON d.DistrictId = w.DistrictId
+    LEFT JOIN dbo.Cities c ON c.CityId = d.CityId
+    LEFT JOIN dbo.Provinces p ON p.ProvinceId = c.ProvinceId
+    WHERE w.WebsiteId = @WebsiteId AND w.DeletionStateCode = 0 AND w.LatSize IS NOT NULL AND w.LngSize IS NOT NULL
+    ORDER BY Size
+END
+GO
+
+-- WarehouseHelper.GetWarehouseByLatAndLng (EndParcelManage's FBA pickup warehouse): the site's @TopNum warehouses nearest to the
+-- point (Mellatec.Api.Domain.Warehouse's columns), the name in @Language; @WarehouseBusinessType selects nothing here.
+CREATE PROCEDURE [dbo].[GetWarehouseByLatAndLngSizeByType]
+    @WebsiteId int,
+    @LatSize nvarchar(50),
+    @LngSize nvarchar(50),
+    @Language nvarchar(10) = NULL,
+    @TopNum int,
+    @WarehouseBusinessType tinyint = NULL
+AS
+BEGIN
+    SELECT TOP (@TopNum) w.WarehouseId,
+           CASE UPPER(ISNULL(@Language, '')) WHEN 'EN' THEN ISNULL(w.WarehouseEnName, w.WareHouseName) ELSE w.WareHouseName END AS WarehouseName,
+           w.WarehouseEnName, w.WarehouseKhName, w.WareHouseCode AS WarehouseCode, w.WebsiteId, w.UniqueId
+    FROM dbo.Warehouses w
+    WHERE w.WebsiteId = @WebsiteId AND w.DeletionStateCode = 0 AND w.LatSize IS NOT NULL AND w.LngSize IS NOT NULL
+    ORDER BY (CAST(w.LatSize AS float) - CAST(@LatSize AS float)) * (CAST(w.LatSize AS float) - CAST(@LatSize AS float))
+             + (CAST(w.LngSize AS float) - CAST(@LngSize AS float)) * (CAST(w.LngSize AS float) - CAST(@LngSize AS float))
+END
+GO
+
+-- TemuParcelManage.TemuStockOutTraces (TemuParcelStatusAsyncController): the stock-out traces of the Temu collections' boxes
+-- (dbo.TemuImportRecords consumed into boxes, the boxes stocked out): the collection as OrderNo, when and by whom, the step in
+-- Chinese and English (no Khmer text is kept), the warehouse, the box as remark, and Status 30 (stocked out; a plain chosen value).
+CREATE PROCEDURE [dbo].[GetTemuTraces]
+AS
+BEGIN
+    SELECT t.CollectionNo AS OrderNo, b.StockOutOn AS OpTime, ISNULL(b.StockOutByName, N'') AS OpUserName, N'已出库' AS Operate,
+           N'Out of warehouse' AS EnOperate, N'' AS KhOperate, ISNULL(w.WareHouseName, N'') AS OpLocation, b.BoxSerialNo AS Remark, 30 AS Status
+    FROM dbo.TemuImportRecords t
+    JOIN logistics.StockOutBoxes b ON b.BoxSerialNo = t.BoxSerialNo
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = b.WarehouseId
+    WHERE t.ConsumeStatus = 1 AND b.StockOutOn IS NOT NULL AND b.DeletionStateCode = 0
+    ORDER BY b.StockOutOn
+END
+GO
+
+-- TemuParcelManage.TemuSyncAllWarehouse (TemuSyncWarehouseController): every site (warehouse not deleted), with its station
+-- (group) code, names, address and coordinates (Mellatec.Api.Eto.SyncAllWarehousEto).
+CREATE PROCEDURE [dbo].[GetAllWarehousesByPop]
+AS
+BEGIN
+    SELECT w.WarehouseId, w.WareGroupCode, w.WareHouseCode, w.WareHouseName, w.WarehouseEnName, w.CountryCode, w.ProvinceName,
+           w.CityName, w.DistrictName, w.Address, w.LatSize, w.LngSize
+    FROM dbo.Warehouses w
+    WHERE w.DeletionStateCode = 0
+    ORDER BY w.WarehouseId
+END
+GO
+
+-- DeliveryExpressManage.GetPickUpExpectTimeList (GetPickUpExpectTimeController): the days a customer may pick up on, today and
+-- the two days after it (table 0, ChoseDate as yyyy-mm-dd; three days is a plain chosen span), and each day's slots of
+-- dbo.PickUpExpectTimes (table 1: ChoseDate, StartTime, EndTime, HourTag), today's only those that start later than now.
+CREATE PROCEDURE [dbo].[GetPickUpAvailableExpectTime]
+AS
+BEGIN
+    SELECT CONVERT(nvarchar(10), GETDATE(), 23) AS ChoseDate
+    UNION ALL SELECT CONVERT(nvarchar(10), DATEADD(day, 1, GETDATE()), 23)
+    UNION ALL SELECT CONVERT(nvarchar(10), DATEADD(day, 2, GETDATE()), 23)
+    SELECT d.ChoseDate, t.StartTime, t.EndTime, t.HourTag
+    FROM (SELECT CONVERT(nvarchar(10), GETDATE(), 23) AS ChoseDate, 0 AS DayNo
+          UNION ALL SELECT CONVERT(nvarchar(10), DATEADD(day, 1, GETDATE()), 23), 1
+          UNION ALL SELECT CONVERT(nvarchar(10), DATEADD(day, 2, GETDATE()), 23), 2) d
+    CROSS JOIN dbo.PickUpExpectTimes t
+    WHERE d.DayNo > 0 OR t.StartTime > CONVERT(nvarchar(5), GETDATE(), 108)
+    ORDER BY d.DayNo, t.Sort, t.StartTime
+END
+GO

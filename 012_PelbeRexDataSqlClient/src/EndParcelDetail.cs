@@ -291,7 +291,7 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
         public global::System.String ModifiedByName
         {
@@ -303,7 +303,7 @@ namespace Mellatec.Data.SqlClient
             {
                 OnModifiedByNameChanging(value);
                 ReportPropertyChanging("ModifiedByName");
-                _ModifiedByName = StructuralObject.SetValidValue(value, false, "ModifiedByName");
+                _ModifiedByName = StructuralObject.SetValidValue(value, true, "ModifiedByName");
                 ReportPropertyChanged("ModifiedByName");
                 OnModifiedByNameChanged();
             }
@@ -315,9 +315,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.DateTime ModifiedOn
+        public Nullable<global::System.DateTime> ModifiedOn
         {
             get
             {
@@ -332,8 +332,8 @@ namespace Mellatec.Data.SqlClient
                 OnModifiedOnChanged();
             }
         }
-        private global::System.DateTime _ModifiedOn;
-        partial void OnModifiedOnChanging(global::System.DateTime value);
+        private Nullable<global::System.DateTime> _ModifiedOn;
+        partial void OnModifiedOnChanging(Nullable<global::System.DateTime> value);
         partial void OnModifiedOnChanged();
 
         /// <summary>
@@ -1151,6 +1151,30 @@ namespace Mellatec.Data.SqlClient
         private Nullable<global::System.Decimal> _Width;
         partial void OnWidthChanging(Nullable<global::System.Decimal> value);
         partial void OnWidthChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String OrderNo
+        {
+            get
+            {
+                return _OrderNo;
+            }
+            set
+            {
+                OnOrderNoChanging(value);
+                ReportPropertyChanging("OrderNo");
+                _OrderNo = StructuralObject.SetValidValue(value, true, "OrderNo");
+                ReportPropertyChanged("OrderNo");
+                OnOrderNoChanged();
+            }
+        }
+        private global::System.String _OrderNo;
+        partial void OnOrderNoChanging(global::System.String value);
+        partial void OnOrderNoChanged();
 
         #endregion
 

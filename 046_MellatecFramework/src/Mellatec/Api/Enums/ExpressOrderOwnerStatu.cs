@@ -9,6 +9,8 @@ namespace Mellatec.Api.Enums
     /// None 0 (no owner yet, 029's DealTemuMessageHelper) is a plain chosen value. As 029's
     /// AutoSyncOpenPlatformByOrder names them (PackageOwnerTypes), a member's parcel announced and not yet received
     /// (会员未收货, 2, chosen) becomes a member's parcel in the warehouse not yet sent on (会员未发货, the owned 1).
+    /// CustomerBelonging: a parcel that 025's
+    /// EndParcelManage gives to the pushing platform's customer, owned as the Taobao parcels are (1).
     /// </summary>
     public enum ExpressOrderOwnerStatu : byte
     {
@@ -18,6 +20,7 @@ namespace Mellatec.Api.Enums
         Temp = 3,
         In = 4,
         Distribution = 5,
-        None = 0
+        None = 0,
+        CustomerBelonging = AcquiredFromTaobao
     }
 }

@@ -1,11 +1,13 @@
 namespace Mellatec.Api.Enums
 {
     /// <summary>
-    /// A direct-delivery bag's source (EndParcels.ParcelType, the values of Base_Dictionary type 204 that
-    /// TransportPackageConfigurations.SourceTypeId names). 027's EndParcelDetail shows a source by its name here; no
-    /// compiled code names one of its ids, so it holds no member and a source shows as its number.
+    /// Where an end parcel comes from (EndParcel.ParcelType, EndParcelDetail.ParcelType, TransportPackage.SourceTypeId): the
+    /// overseas warehouse's big-bag page offers 1, 3, 5, 7 and 9, and 029's PDD notice records a box as 10. No code ties the
+    /// names below to those numbers: plain chosen values.
     /// </summary>
-    public enum InterPackageSourceType
+    public enum InterPackageSourceType : byte
     {
+        China1688 = 1,
+        FbaLast = 2
     }
 }

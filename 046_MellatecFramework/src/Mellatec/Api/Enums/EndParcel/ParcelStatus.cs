@@ -1,11 +1,18 @@
 namespace Mellatec.Api.Enums.EndParcel
 {
     /// <summary>
-    /// A direct-delivery bag's status (EndParcels.ParcelStatus). 027's EndParcelDetail shows a status by its name here;
-    /// no code here names one of its ids (the bag entry writes 80 as a number), so it holds no member and a status
-    /// shows as its number.
+    /// A big bag's linehaul status (EndParcel.ParcelStatus), in the order 025's EndParcelManage moves a bag on: pending pickup when
+    /// the platform pushes it, received, pre-advised, handed to the airline (Maubhoair), uplifted, in at the overseas hub, waiting
+    /// for pickup. No code tells the numbers: plain chosen values, rising with the steps.
     /// </summary>
     public enum ParcelStatus
     {
+        PendingPickup = 0,
+        Received = 10,
+        Preadvice = 20,
+        Maubhoair = 30,
+        Uplifted = 40,
+        InboundOverseasHub = 50,
+        WaitingForPickUp = 60
     }
 }
