@@ -807,6 +807,43 @@ CREATE PROCEDURE [dbo].[GetStockOutCheckInfoList_New]
     @PageSize int,
     @PageIndex int,
     @WarehouseId int,
+    @WeightStart decimal(18,4) = NULL,
+    @WeightEnd decimal(18,4) = NULL,
+    @VolumeStart decimal(18,4) = NULL,
+    @VolumeEnd decimal(18,4) = NULL,
+    @ReceivedFrom datetime = NULL,
+    @ReceivedTo datetime = NULL,
+    @CTWOrderNo nvarchar(50) = NULL,
+    @FreightTypeId tinyint = 0
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT i.UniqueId, i.CreatedOn, i.WarehouseId, i.LocationPosition, i.LocationBlock, i.CustomerCode, i.OrderNo, ISNULL(i.TotalQuantity, 0) AS TotalQuantity,
+           ISNULL(i.TotalWeight, 0) AS TotalWeight, ISNULL(i.TotalVolume, 0) AS TotalVolume, i.ExpressNo, i.CurrencyCode, i.CTWActualFreightAmount,
+           i.ActualFreightByName, i.ActualFreightOn, i.CTWActualSignInOn AS ReceivedOn, i.CTWShouldFreightAmount AS ShouldIncomeCN2THFreightAmount,
+           i.FreightAmount AS CN2THFreightAmount,
+           (SELECT SUM(b.BoxGoodPayment) FROM dbo.StockOutCollectBoxes c JOIN logistics.StockOutBoxes b ON b.CollectUniqueId = c.UniqueId AND b.DeletionStateCode = 0
+            WHERE c.CheckUniqueId = i.UniqueId AND c.DeletionStateCode = 0) AS GoodAmount
+    FROM dbo.StockOutCheckInfoes i
+    WHERE i.DeletionStateCode = 0 AND ISNULL(i.TargetWarehouseId, i.WarehouseId) = @WarehouseId
+      AND (@WeightStart IS NULL OR i.TotalWeight >= @WeightStart) AND (@WeightEnd IS NULL OR i.TotalWeight <= @WeightEnd)
+      AND (@VolumeStart IS NULL OR i.TotalVolume >= @VolumeStart) AND (@VolumeEnd IS NULL OR i.TotalVolume <= @VolumeEnd)
+      AND (@ReceivedFrom IS NULL OR i.CTWActualSignInOn >= @ReceivedFrom) AND (@ReceivedTo IS NULL OR i.CTWActualSignInOn < DATEADD(day, 1, @ReceivedTo))
+      AND (@CTWOrderNo IS NULL OR @CTWOrderNo = '' OR i.OrderNo = @CTWOrderNo)
+      AND (@FreightTypeId IS NULL OR @FreightTypeId = 0 OR i.FreightTypeId = @FreightTypeId)
+    ORDER BY i.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.StockOutCheckInfoes i
+    WHERE i.DeletionStateCode = 0 AND ISNULL(i.TargetWarehouseId, i.WarehouseId) = @WarehouseId
+      AND (@WeightStart IS NULL OR i.TotalWeight >= @WeightStart) AND (@WeightEnd IS NULL OR i.TotalWeight <= @WeightEnd)
+      AND (@VolumeStart IS NULL OR i.TotalVolume >= @VolumeStart) AND (@VolumeEnd IS NULL OR i.TotalVolume <= @VolumeEnd)
+      AND (@ReceivedFrom IS NULL OR i.CTWActualSignInOn >= @ReceivedFrom) AND (@ReceivedTo IS NULL OR i.CTWActualSignInOn < DATEADD(day, 1, @ReceivedTo))
+      AND (@CTWOrderNo IS NULL OR @CTWOrderNo = '' OR i.OrderNo = @CTWOrderNo)
+      AND (@FreightTypeId IS NULL OR @FreightTypeId = 0 OR i.FreightTypeId = @FreightTypeId)
+END
+GO
 
 -- Package/CollectBoxesList.aspx: the collect boxes (not deleted) created in [@CreatedOnFrom, @CreatedOnTo), weighing and
 -- measuring within the ranges given, of the CTW order, collect serial number and target warehouse given (an empty text or a

@@ -540,6 +540,8 @@ BEGIN
     WHERE b.TargetWarehouseId IS NULL AND b.DeletionStateCode = 0 AND c.FrontWebsiteId = @WebsiteId
       AND b.ShouldIncomeCN2THFreightAmount IS NULL AND b.PayFreightOn IS NULL
     ORDER BY b.CreatedOn
+END
+GO
 
 -- AutoWaitPayTransportBoxAtWare (国内在仓箱子扣费): the boxes still at their domestic warehouse (no target warehouse, not
 -- deleted) whose freight is paid before they go on (IsNeedPayFreight), priced (ShouldIncomeCN2THFreightAmount) and not paid
