@@ -845,52 +845,6 @@ BEGIN
 END
 GO
 
--- Package/CollectBoxesList.aspx: the collect boxes (not deleted) created in [@CreatedOnFrom, @CreatedOnTo), weighing and
--- measuring within the ranges given, of the CTW order, collect serial number and target warehouse given (an empty text or a
--- null or 0 warehouse: any), holding the express order @ExpressNo (its stock-in order's box in the collect), of the collect
--- status @CollectBoxStatuId (100, the page's 请选择: any; chosen) and of the freight type @FreightTypeId (0, 全部: any);
--- newest first. The page pages the rows itself.
-CREATE PROCEDURE [dbo].[GetNativeCollectBoxes]
-    @CreatedOnFrom datetime = NULL,
-    @CreatedOnTo datetime = NULL,
-    @WeightStart decimal(18,4) = NULL,
-    @WeightEnd decimal(18,4) = NULL,
-    @VolumeStart decimal(18,4) = NULL,
-    @VolumeEnd decimal(18,4) = NULL,
-    @ReceivedFrom datetime = NULL,
-    @ReceivedTo datetime = NULL,
-    @CTWOrderNo nvarchar(50) = NULL,
-    @FreightTypeId tinyint = 0
-AS
-BEGIN
-    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
-    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
-    SELECT i.UniqueId, i.CreatedOn, i.WarehouseId, i.LocationPosition, i.LocationBlock, i.CustomerCode, i.OrderNo, ISNULL(i.TotalQuantity, 0) AS TotalQuantity,
-           ISNULL(i.TotalWeight, 0) AS TotalWeight, ISNULL(i.TotalVolume, 0) AS TotalVolume, i.ExpressNo, i.CurrencyCode, i.CTWActualFreightAmount,
-           i.ActualFreightByName, i.ActualFreightOn, i.CTWActualSignInOn AS ReceivedOn, i.CTWShouldFreightAmount AS ShouldIncomeCN2THFreightAmount,
-           i.FreightAmount AS CN2THFreightAmount,
-           (SELECT SUM(b.BoxGoodPayment) FROM dbo.StockOutCollectBoxes c JOIN logistics.StockOutBoxes b ON b.CollectUniqueId = c.UniqueId AND b.DeletionStateCode = 0
-            WHERE c.CheckUniqueId = i.UniqueId AND c.DeletionStateCode = 0) AS GoodAmount
-    FROM dbo.StockOutCheckInfoes i
-    WHERE i.DeletionStateCode = 0 AND ISNULL(i.TargetWarehouseId, i.WarehouseId) = @WarehouseId
-      AND (@WeightStart IS NULL OR i.TotalWeight >= @WeightStart) AND (@WeightEnd IS NULL OR i.TotalWeight <= @WeightEnd)
-      AND (@VolumeStart IS NULL OR i.TotalVolume >= @VolumeStart) AND (@VolumeEnd IS NULL OR i.TotalVolume <= @VolumeEnd)
-      AND (@ReceivedFrom IS NULL OR i.CTWActualSignInOn >= @ReceivedFrom) AND (@ReceivedTo IS NULL OR i.CTWActualSignInOn < DATEADD(day, 1, @ReceivedTo))
-      AND (@CTWOrderNo IS NULL OR @CTWOrderNo = '' OR i.OrderNo = @CTWOrderNo)
-      AND (@FreightTypeId IS NULL OR @FreightTypeId = 0 OR i.FreightTypeId = @FreightTypeId)
-    ORDER BY i.CreatedOn DESC
-    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
-    SELECT COUNT(*) AS TotalCount
-    FROM dbo.StockOutCheckInfoes i
-    WHERE i.DeletionStateCode = 0 AND ISNULL(i.TargetWarehouseId, i.WarehouseId) = @WarehouseId
-      AND (@WeightStart IS NULL OR i.TotalWeight >= @WeightStart) AND (@WeightEnd IS NULL OR i.TotalWeight <= @WeightEnd)
-      AND (@VolumeStart IS NULL OR i.TotalVolume >= @VolumeStart) AND (@VolumeEnd IS NULL OR i.TotalVolume <= @VolumeEnd)
-      AND (@ReceivedFrom IS NULL OR i.CTWActualSignInOn >= @ReceivedFrom) AND (@ReceivedTo IS NULL OR i.CTWActualSignInOn < DATEADD(day, 1, @ReceivedTo))
-      AND (@CTWOrderNo IS NULL OR @CTWOrderNo = '' OR i.OrderNo = @CTWOrderNo)
-      AND (@FreightTypeId IS NULL OR @FreightTypeId = 0 OR i.FreightTypeId = @FreightTypeId)
-END
-GO
-
 -- Package/TransportPackageEdit.aspx: the trace of transport package @PackageId, oldest first.
 CREATE PROCEDURE [dbo].[GetTransportPackageTraces]
     @PackageId uniqueidentifier
@@ -1078,7 +1032,20 @@ BEGIN
     WHERE b.DeletionStateCode = 0 AND b.WarehouseId = @WarehouseId AND b.StockOutOn IS NULL
       AND b.TargetWarehouseId IS NOT NULL AND b.TargetWarehouseId <> @WarehouseId
     ORDER BY b.ReceivedOn, b.BoxSerialNo
-
+END
+GO
+-- Package/CollectBoxesList.aspx: the collect boxes (not deleted) created in [@CreatedOnFrom, @CreatedOnTo), weighing and
+-- measuring within the ranges given, of the CTW order, collect serial number and target warehouse given (an empty text or a
+-- null or 0 warehouse: any), holding the express order @ExpressNo (its stock-in order's box in the collect), of the collect
+-- status @CollectBoxStatuId (100, the page's 请选择: any; chosen) and of the freight type @FreightTypeId (0, 全部: any);
+-- newest first. The page pages the rows itself.
+CREATE PROCEDURE [dbo].[GetNativeCollectBoxes]
+    @CreatedOnFrom datetime = NULL,
+    @CreatedOnTo datetime = NULL,
+    @WeightStart decimal(18,4) = NULL,
+    @WeightEnd decimal(18,4) = NULL,
+    @VolumeStart decimal(18,4) = NULL,
+    @VolumeEnd decimal(18,4) = NULL,
     @CTWOrderNo nvarchar(50) = NULL,
     @ExpressNo nvarchar(50) = NULL,
     @CollectSerialNo nvarchar(50) = NULL,
@@ -1113,7 +1080,6 @@ BEGIN
     ORDER BY c.CreatedOn DESC
 END
 GO
-
 -- StockOut/StockOutNoticeList.aspx: the stock-out notices (not deleted) of warehouse @WarehouseId created in [@DateFrom,
 -- @DateTo] (the end date's whole day), whose order and serial number are those given (empty: any), not shipped yet
 -- (@StockStatu 1), shipped (2) or either (0; the page's choices, chosen), with their order's customer code and delayed-freight
@@ -1141,7 +1107,6 @@ BEGIN
     ORDER BY n.CreatedOn DESC
 END
 GO
-
 -- SignBox/AgentsSettlementBoxList.aspx: the agents' boxes to settle (StockOutBoxes2Settlements, each with its box as it left
 -- its warehouse) of warehouse @WarehouseId (0 or NULL: any), created in [@StartDate, @EndDate] (the end date's whole day),
 -- of the CTW order @CtwOrderNo and the freight type @FreightType (empty: any), settled (@IsSett '1'), not yet ('0') or either
@@ -1181,7 +1146,6 @@ BEGIN
     ORDER BY t.RowNo
 END
 GO
-
 -- SignBox/AgentsSettlementBoxList.aspx (settle): the fees of box @BoxId that its agent's settlement records (none missing:
 -- 0), and their sum (totalAmount), the amount charged to the agent's settlement customer.
 CREATE PROCEDURE [dbo].[GetStockOutBoxFreightDetailList]
