@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="GetBank.ashx.cs" Class="PelbeRex.Wms.Abroad.Web.Ajax.GetBank" %>
