@@ -1030,3 +1030,50 @@ BEGIN
     ORDER BY b.ReceivedOn, b.BoxSerialNo
 END
 GO
+
+-- SignBox/AbroadTransferLoadCarList.aspx: the count (first result set) and page @PageIndex (1: the first; less is the
+-- first) of @PageSize (second) of the transfer load-car records made from @StartDate to @EndDate (each NULL: open), whose
+-- serial number is @OrderNo ('': any), carrying a transfer record that holds collect box @CollectOrderNo ('': any), on
+-- route @RouteId (the empty Guid: any), newest first, each with its route's and warehouses' names. @Language is taken.
+CREATE PROCEDURE [dbo].[GetAbroadTransferLoadCarRecord]
+    @PageSize int,
+    @PageIndex int,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @OrderNo nvarchar(50) = NULL,
+    @CollectOrderNo nvarchar(50) = NULL,
+    @RouteId uniqueidentifier = NULL,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.AbroadTransferLoadCarRecords r
+    WHERE (@StartDate IS NULL OR r.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR r.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR r.SerialNo = @OrderNo)
+      AND (@RouteId IS NULL OR @RouteId = '00000000-0000-0000-0000-000000000000' OR r.RouteId = @RouteId)
+      AND (@CollectOrderNo IS NULL OR @CollectOrderNo = ''
+           OR EXISTS (SELECT 1 FROM dbo.AbroadTransferLoadCarDetails d
+                      JOIN dbo.StockOutCollect2AbroadCardRecords x ON x.RecordId = d.BusinessUniqueId AND x.DeletionStateCode = 0
+                      JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = x.CollectUniqueId
+                      WHERE d.RecordUniqueId = r.UniqueId AND d.DeletionStateCode = 0 AND c.CollectSerialNo = @CollectOrderNo))
+    SELECT r.UniqueId, r.SerialNo, r.RouteId, t.RouteName, r.CarNumber, r.CarrierContact, r.CarrierMobile, r.StatuId, r.WarehouseId,
+           w.WareHouseName AS WarehouseName, r.TargetWarehouseId, tw.WareHouseName AS TargetWarehouseName, r.DeliveryOn, r.DeliveryByName,
+           r.PayFreightOn, r.CreatedByName, r.CreatedOn
+    FROM dbo.AbroadTransferLoadCarRecords r
+    LEFT JOIN dbo.AbroadTransportationRoutes t ON t.UniqueId = r.RouteId
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = r.WarehouseId
+    LEFT JOIN dbo.Warehouses tw ON tw.WarehouseId = r.TargetWarehouseId
+    WHERE (@StartDate IS NULL OR r.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR r.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR r.SerialNo = @OrderNo)
+      AND (@RouteId IS NULL OR @RouteId = '00000000-0000-0000-0000-000000000000' OR r.RouteId = @RouteId)
+      AND (@CollectOrderNo IS NULL OR @CollectOrderNo = ''
+           OR EXISTS (SELECT 1 FROM dbo.AbroadTransferLoadCarDetails d
+                      JOIN dbo.StockOutCollect2AbroadCardRecords x ON x.RecordId = d.BusinessUniqueId AND x.DeletionStateCode = 0
+                      JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = x.CollectUniqueId
+                      WHERE d.RecordUniqueId = r.UniqueId AND d.DeletionStateCode = 0 AND c.CollectSerialNo = @CollectOrderNo))
+    ORDER BY r.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+END
+GO
