@@ -1077,3 +1077,48 @@ BEGIN
     OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
 END
 GO
+
+-- Box/OnlineBoxConfirmFee.aspx: page @currentIndex (0: the first) of @pageSize of the e-commerce (PSI) boxes made from
+-- @fromDate to before @toDate: the stock-out boxes (not deleted) whose stock-in order's express order has a transport
+-- package of source 1 (by express number) with a PSI message consumed (ConsumeStatus 1), as CustomerInvoiceBuckleUp finds
+-- that message. A box is '已确认' once it holds a box operation record of type 1 (what the page's confirm writes), else
+-- '待确认'; @selectedStatus is that text. @boxNoFilter and @transferNoFilter (NULL: any) match the box's serial number
+-- and the message's transfer number. @total: the count of all matching boxes.
+CREATE PROCEDURE [dbo].[OnlineBoxConfirmFee_GetList]
+    @currentIndex int,
+    @pageSize int,
+    @fromDate datetime,
+    @toDate datetime,
+    @selectedStatus nvarchar(10),
+    @boxNoFilter nvarchar(100) = NULL,
+    @transferNoFilter nvarchar(100) = NULL,
+    @total int OUTPUT
+AS
+BEGIN
+    IF @currentIndex IS NULL OR @currentIndex < 0 SET @currentIndex = 0
+    IF @pageSize IS NULL OR @pageSize < 1 SET @pageSize = 10
+    SELECT @total = COUNT(*)
+    FROM logistics.StockOutBoxes b
+    JOIN logistics.StockInOrders i ON i.BoxId = b.BoxId
+    JOIN trade.ExpressOrders e ON e.ExpressOrderId = i.ExpressOrderId AND e.DeletionStateCode = 0
+    JOIN dbo.TransportPackages p ON p.ExpressNo = e.ExpressNo AND p.SourceTypeId = 1 AND p.DeletionStateCode = 0
+    JOIN dbo.PSIMessageRecords m ON m.TransportPackageUniqueId = p.UniqueId AND m.ConsumeStatus = 1
+    WHERE b.DeletionStateCode = 0 AND b.CreatedOn >= @fromDate AND b.CreatedOn < @toDate
+      AND (@boxNoFilter IS NULL OR b.BoxSerialNo = @boxNoFilter) AND (@transferNoFilter IS NULL OR m.TransferNO = @transferNoFilter)
+      AND (CASE WHEN EXISTS (SELECT 1 FROM dbo.StockOutBoxesOperationRecords o WHERE o.BoxSerialNo = b.BoxSerialNo AND o.OperationType = 1) THEN N'已确认' ELSE N'待确认' END) = @selectedStatus
+    SELECT b.BoxId, b.BoxSerialNo, m.TransferNO AS TransferNo, m.StockOutDetailUniqueId,
+           CASE WHEN EXISTS (SELECT 1 FROM dbo.StockOutBoxesOperationRecords o WHERE o.BoxSerialNo = b.BoxSerialNo AND o.OperationType = 1) THEN N'已确认' ELSE N'待确认' END AS Status,
+           b.CreatedOn AS CreateOn, b.CustomerCode, b.BoxCost, b.BoxFreight, b.BoxGoodPayment, b.CNForkliftFee, b.KHForkliftFee,
+           b.ShouldIncomeCN2THFreightAmount, b.ShouldIncomeTH2THFreightAmount
+    FROM logistics.StockOutBoxes b
+    JOIN logistics.StockInOrders i ON i.BoxId = b.BoxId
+    JOIN trade.ExpressOrders e ON e.ExpressOrderId = i.ExpressOrderId AND e.DeletionStateCode = 0
+    JOIN dbo.TransportPackages p ON p.ExpressNo = e.ExpressNo AND p.SourceTypeId = 1 AND p.DeletionStateCode = 0
+    JOIN dbo.PSIMessageRecords m ON m.TransportPackageUniqueId = p.UniqueId AND m.ConsumeStatus = 1
+    WHERE b.DeletionStateCode = 0 AND b.CreatedOn >= @fromDate AND b.CreatedOn < @toDate
+      AND (@boxNoFilter IS NULL OR b.BoxSerialNo = @boxNoFilter) AND (@transferNoFilter IS NULL OR m.TransferNO = @transferNoFilter)
+      AND (CASE WHEN EXISTS (SELECT 1 FROM dbo.StockOutBoxesOperationRecords o WHERE o.BoxSerialNo = b.BoxSerialNo AND o.OperationType = 1) THEN N'已确认' ELSE N'待确认' END) = @selectedStatus
+    ORDER BY b.CreatedOn DESC
+    OFFSET @currentIndex * @pageSize ROWS FETCH NEXT @pageSize ROWS ONLY
+END
+GO

@@ -1,6 +1,6 @@
 // Stand-in for the RabbitMQ producer of the Loda framework (Loda.Framework.Rabbit), which can't be
 // had here; 025's ExpressManage announces flash-delivery orders through it. Written from its callers:
-// the builder takes the exchange (name, type, durable: false when not given), the queue that the message waits on
+// the builder takes the exchange (name, type: direct when not given, as every caller that names one names it; durable: false when not given), the queue that the message waits on
 // (declared and bound to the exchange with the routing key, when one is set) and the routing key, and the producer publishes
 // each message as UTF-8 text, with its priority, through stubs/GalrenexRabbit's Publish (RabbitMQ.Client, to the
 // broker that the setting "RabbitMQ" names). With no broker there, PublishMessage throws, as a failed publish does.
@@ -16,7 +16,7 @@ namespace Loda.Framework.Rabbit
         private string _routingKey;
         private string _queue;
 
-        public RabbitProducerBuilder SetExchange(string exchange, string exchangeType, bool durable = false)
+        public RabbitProducerBuilder SetExchange(string exchange, string exchangeType = "direct", bool durable = false)
         {
             _exchange = exchange;
             _exchangeType = exchangeType;
