@@ -1122,3 +1122,55 @@ BEGIN
     OFFSET @currentIndex * @pageSize ROWS FETCH NEXT @pageSize ROWS ONLY
 END
 GO
+
+-- Package/InternationalPackageBoxList.aspx: the count (first result set) and page @PageIndex (1: the first; less is the
+-- first) of @PageSize (second) of the direct packages' boxes: the stock-out boxes (not deleted) with no target warehouse
+-- of their own, made from @StartDate to @EndDate (each NULL: open), from warehouse @WarehouseId ('0': any), whose collect
+-- goes to @TargetWarehouseId ('', '0' or NULL: any), in stock status @InStockStatuId ('100': any), numbered @BoxSerialNo,
+-- of order @OrderNo (CTWOrderNo) and express number @ExpressNo (the box's OrderNo) ('': any), newest first, each with its
+-- collect's serial number, warehouse's and status's names.
+CREATE PROCEDURE [dbo].[GetInternationalPackageBoxList]
+    @PageSize int,
+    @PageIndex int,
+    @WarehouseId nvarchar(20) = NULL,
+    @TargetWarehouseId nvarchar(20) = NULL,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @OrderNo nvarchar(100) = NULL,
+    @ExpressNo nvarchar(100) = NULL,
+    @InStockStatuId nvarchar(20) = NULL,
+    @BoxSerialNo nvarchar(100) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT COUNT(*) AS TotalCount
+    FROM logistics.StockOutBoxes b
+    LEFT JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = b.CollectUniqueId
+    WHERE b.DeletionStateCode = 0 AND b.TargetWarehouseId IS NULL
+      AND (@StartDate IS NULL OR b.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR b.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@WarehouseId IS NULL OR @WarehouseId IN ('', '0') OR b.WarehouseId = CAST(@WarehouseId AS int))
+      AND (@TargetWarehouseId IS NULL OR @TargetWarehouseId IN ('', '0') OR c.TargetWarehouseId = CAST(@TargetWarehouseId AS int))
+      AND (@InStockStatuId IS NULL OR @InStockStatuId IN ('', '100') OR b.InStockStatusId = CAST(@InStockStatuId AS int))
+      AND (@BoxSerialNo IS NULL OR @BoxSerialNo = '' OR b.BoxSerialNo = @BoxSerialNo)
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR b.CTWOrderNo = @OrderNo)
+      AND (@ExpressNo IS NULL OR @ExpressNo = '' OR b.OrderNo = @ExpressNo)
+    SELECT b.BoxId, b.UniqueId, b.BoxSerialNo, b.CTWOrderNo, b.OrderNo, b.CustomerCode, b.BoxWeight, b.BoxVolume, b.InStockStatusId,
+           s.CnName AS InStockStatusName, b.WarehouseId, w.WareHouseName AS WarehouseName, c.CollectSerialNo, c.TargetWarehouseId,
+           b.ShouldIncomeCN2THFreightAmount, b.ShouldIncomeTH2THFreightAmount, b.CreatedByName, b.CreatedOn
+    FROM logistics.StockOutBoxes b
+    LEFT JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = b.CollectUniqueId
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = b.WarehouseId
+    LEFT JOIN dbo.InStockStatus s ON s.ID = b.InStockStatusId
+    WHERE b.DeletionStateCode = 0 AND b.TargetWarehouseId IS NULL
+      AND (@StartDate IS NULL OR b.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR b.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@WarehouseId IS NULL OR @WarehouseId IN ('', '0') OR b.WarehouseId = CAST(@WarehouseId AS int))
+      AND (@TargetWarehouseId IS NULL OR @TargetWarehouseId IN ('', '0') OR c.TargetWarehouseId = CAST(@TargetWarehouseId AS int))
+      AND (@InStockStatuId IS NULL OR @InStockStatuId IN ('', '100') OR b.InStockStatusId = CAST(@InStockStatuId AS int))
+      AND (@BoxSerialNo IS NULL OR @BoxSerialNo = '' OR b.BoxSerialNo = @BoxSerialNo)
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR b.CTWOrderNo = @OrderNo)
+      AND (@ExpressNo IS NULL OR @ExpressNo = '' OR b.OrderNo = @ExpressNo)
+    ORDER BY b.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+END
+GO
