@@ -1,4 +1,3 @@
-using PelbeRex.Wms.Client.Model;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -7,10 +6,8 @@ using System.Linq;
 using System.Text;
 using System.Web.UI.WebControls;
 using Mellatec.Api.Domain;
-using Mellatec.Api.Dto;
 using Mellatec.Api.Eto;
 using Mellatec.Api.Enums;
-using Mellatec.Data.HttpProxy.Erp;
 using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Data.SqlClient;
 using Mellatec.Portal.Utils;
