@@ -6344,6 +6344,10 @@ GO
 CREATE TABLE [dbo].[PlatformSignFailedReasons] (
 [ID] tinyint NOT NULL,
 [PlatformType] int NOT NULL,
+[FailedStatus] nvarchar(max) NULL,
+[FailedReasons] nvarchar(max) NULL,
+[FailedKhReasons] nvarchar(max) NULL,
+[FailedEnReasons] nvarchar(max) NULL,
 CONSTRAINT [PK_PlatformSignFailedReasons] PRIMARY KEY ([ID])
 )
 GO

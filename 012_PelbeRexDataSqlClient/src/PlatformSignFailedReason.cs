@@ -84,6 +84,102 @@ namespace Mellatec.Data.SqlClient
         partial void OnPlatformTypeChanging(global::System.Int32 value);
         partial void OnPlatformTypeChanged();
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String FailedStatus
+        {
+            get
+            {
+                return _FailedStatus;
+            }
+            set
+            {
+                OnFailedStatusChanging(value);
+                ReportPropertyChanging("FailedStatus");
+                _FailedStatus = StructuralObject.SetValidValue(value, true, "FailedStatus");
+                ReportPropertyChanged("FailedStatus");
+                OnFailedStatusChanged();
+            }
+        }
+        private global::System.String _FailedStatus;
+        partial void OnFailedStatusChanging(global::System.String value);
+        partial void OnFailedStatusChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String FailedReasons
+        {
+            get
+            {
+                return _FailedReasons;
+            }
+            set
+            {
+                OnFailedReasonsChanging(value);
+                ReportPropertyChanging("FailedReasons");
+                _FailedReasons = StructuralObject.SetValidValue(value, true, "FailedReasons");
+                ReportPropertyChanged("FailedReasons");
+                OnFailedReasonsChanged();
+            }
+        }
+        private global::System.String _FailedReasons;
+        partial void OnFailedReasonsChanging(global::System.String value);
+        partial void OnFailedReasonsChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String FailedKhReasons
+        {
+            get
+            {
+                return _FailedKhReasons;
+            }
+            set
+            {
+                OnFailedKhReasonsChanging(value);
+                ReportPropertyChanging("FailedKhReasons");
+                _FailedKhReasons = StructuralObject.SetValidValue(value, true, "FailedKhReasons");
+                ReportPropertyChanged("FailedKhReasons");
+                OnFailedKhReasonsChanged();
+            }
+        }
+        private global::System.String _FailedKhReasons;
+        partial void OnFailedKhReasonsChanging(global::System.String value);
+        partial void OnFailedKhReasonsChanged();
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String FailedEnReasons
+        {
+            get
+            {
+                return _FailedEnReasons;
+            }
+            set
+            {
+                OnFailedEnReasonsChanging(value);
+                ReportPropertyChanging("FailedEnReasons");
+                _FailedEnReasons = StructuralObject.SetValidValue(value, true, "FailedEnReasons");
+                ReportPropertyChanged("FailedEnReasons");
+                OnFailedEnReasonsChanged();
+            }
+        }
+        private global::System.String _FailedEnReasons;
+        partial void OnFailedEnReasonsChanging(global::System.String value);
+        partial void OnFailedEnReasonsChanged();
+
         #endregion
 
     }

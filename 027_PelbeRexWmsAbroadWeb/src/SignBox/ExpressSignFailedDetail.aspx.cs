@@ -5,11 +5,9 @@ using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Transactions;
-using Loda.Framework.Rabbit.DotNet4.Extensions;
 using Newtonsoft.Json;
 using Mellatec;
 using Mellatec.Web.UI.WebControls;
-using PelbeRex.Wms.Abroad.Web.Common.Dto;
 using PelbeRex.Wms.Abroad.Web.SignBox.Dto;
 using System.Data;
 
