@@ -1174,3 +1174,50 @@ BEGIN
     OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
 END
 GO
+
+-- CTWOrder/AbroadConfirmReceived.aspx: the count (first result set) and page @PageIndex (1: the first) of @PageSize
+-- (second) of the main collect boxes (not deleted, no parent) with a box of their own (no target warehouse) in warehouse
+-- @WarehouseId, made from @SignInFrom to @SignInTo (each NULL: open), of order @CtwOrderNo ('': any) and freight type
+-- @FreightType (0: any); @IsSure '1' those whose receipt there is confirmed (a StockOutCollect2ReceiveRecords row with its
+-- record, UniqueId), '0' the others ('' or NULL: all; the page's choice values are plain chosen ones), newest first, each
+-- with its freight type's name (DIC.Base_Dictionary type 24).
+CREATE PROCEDURE [dbo].[GetAboradReceiveCollectList]
+    @PageSize int,
+    @PageIndex int,
+    @WarehouseId int,
+    @CtwOrderNo nvarchar(100) = NULL,
+    @SignInFrom datetime = NULL,
+    @SignInTo datetime = NULL,
+    @FreightType int = NULL,
+    @IsSure nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.StockOutCollectBoxes c
+    WHERE c.DeletionStateCode = 0 AND c.ParentId IS NULL
+      AND EXISTS (SELECT 1 FROM logistics.StockOutBoxes b WHERE b.CollectUniqueId = c.UniqueId AND b.TargetWarehouseId IS NULL AND b.WarehouseId = @WarehouseId)
+      AND (@SignInFrom IS NULL OR c.CreatedOn >= @SignInFrom) AND (@SignInTo IS NULL OR c.CreatedOn < DATEADD(day, 1, @SignInTo))
+      AND (@CtwOrderNo IS NULL OR @CtwOrderNo = '' OR c.CTWOrderNo = @CtwOrderNo)
+      AND (@FreightType IS NULL OR @FreightType = 0 OR c.TranationalFreightTypeId = @FreightType)
+      AND (@IsSure IS NULL OR @IsSure = ''
+           OR (@IsSure = '1' AND EXISTS (SELECT 1 FROM dbo.StockOutCollect2ReceiveRecords r WHERE r.CollectUniqueId = c.UniqueId AND r.TargetWarehouseId = @WarehouseId AND r.RecordId IS NOT NULL))
+           OR (@IsSure = '0' AND NOT EXISTS (SELECT 1 FROM dbo.StockOutCollect2ReceiveRecords r WHERE r.CollectUniqueId = c.UniqueId AND r.TargetWarehouseId = @WarehouseId AND r.RecordId IS NOT NULL)))
+    SELECT c.UniqueId AS CollectId, c.TranationalFreightTypeId, c.CTWOrderNo AS orderno, c.TotalWeight, c.TotalVolume, d.CnName AS cnname,
+           c.CollectSerialNo AS serialno, c.CreatedOn,
+           (SELECT TOP 1 r.RecordId FROM dbo.StockOutCollect2ReceiveRecords r WHERE r.CollectUniqueId = c.UniqueId AND r.TargetWarehouseId = @WarehouseId AND r.RecordId IS NOT NULL) AS UniqueId
+    FROM dbo.StockOutCollectBoxes c
+    LEFT JOIN DIC.Base_Dictionary d ON d.Type = 24 AND d.DeletionStateCode = 0 AND d.Value = c.TranationalFreightTypeId
+    WHERE c.DeletionStateCode = 0 AND c.ParentId IS NULL
+      AND EXISTS (SELECT 1 FROM logistics.StockOutBoxes b WHERE b.CollectUniqueId = c.UniqueId AND b.TargetWarehouseId IS NULL AND b.WarehouseId = @WarehouseId)
+      AND (@SignInFrom IS NULL OR c.CreatedOn >= @SignInFrom) AND (@SignInTo IS NULL OR c.CreatedOn < DATEADD(day, 1, @SignInTo))
+      AND (@CtwOrderNo IS NULL OR @CtwOrderNo = '' OR c.CTWOrderNo = @CtwOrderNo)
+      AND (@FreightType IS NULL OR @FreightType = 0 OR c.TranationalFreightTypeId = @FreightType)
+      AND (@IsSure IS NULL OR @IsSure = ''
+           OR (@IsSure = '1' AND EXISTS (SELECT 1 FROM dbo.StockOutCollect2ReceiveRecords r WHERE r.CollectUniqueId = c.UniqueId AND r.TargetWarehouseId = @WarehouseId AND r.RecordId IS NOT NULL))
+           OR (@IsSure = '0' AND NOT EXISTS (SELECT 1 FROM dbo.StockOutCollect2ReceiveRecords r WHERE r.CollectUniqueId = c.UniqueId AND r.TargetWarehouseId = @WarehouseId AND r.RecordId IS NOT NULL)))
+    ORDER BY c.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+END
+GO

@@ -630,11 +630,11 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                         CtwOrderNo = collect.CTWOrderNo,
                         SerialNo = collect.CollectSerialNo,
                         CollectUniqueId = collect.UniqueId,
-                        Weight = collect.TotalWeight,
-                        Volume = collect.TotalVolume,
-                        FreightTypeId = collect.TranationalFreightTypeId.Value,
+                        Weight = collect.TotalWeight ?? 0,
+                        Volume = collect.TotalVolume ?? 0,
+                        FreightTypeId = collect.TranationalFreightTypeId,
                         FreightType = erp.Base_Dictionary
-                            .FirstOrDefault(p => p.Type == 24 && p.DeletionStateCode == 0 && p.Value == collect.TranationalFreightTypeId.ToString()).CnName,
+                            .FirstOrDefault(p => p.Type == 24 && p.DeletionStateCode == 0 && p.Value == collect.TranationalFreightTypeId).CnName,
                         RecordId = null,
 
                     };

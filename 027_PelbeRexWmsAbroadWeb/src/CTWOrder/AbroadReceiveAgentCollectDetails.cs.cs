@@ -58,6 +58,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
         /// 运输类型
         /// </summary>
         public string FreightType { get; set; }
+        public int RowIndex { get; set; }
         /// <summary>
         /// 装箱仓库名
         /// </summary>
