@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Mellatec;
 using Mellatec.Data.SqlClient;
-using Mellatec.Framework.DataAccess;
 using Mellatec.Web.UI;
 using Mellatec.Web.UI.Pages;
 using PelbeRex.Wms.Core;
@@ -134,10 +133,10 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                     //绑定基本信息
                     //运输方式，必须为同一运输方式
                     int? wareId = collect.TargetWarehouseId;
-                    sbyte? freightTypeId = collect.FreightTypeId;
-                    // Convert.ToByte throws OverflowException for a negative sbyte, which rejects
-                    // the scan.
+                    byte? freightTypeId = collect.FreightTypeId;
                     BindBasicInfo(freightTypeId != null ? (byte?)Convert.ToByte(freightTypeId) : null, wareId);
+                    StockCollectBoxList.Add(new StockCollectBox { CollectUniqueId = collect.UniqueId, SerialNo = collect.CollectSerialNo, CtwOrderNo = collect.CTWOrderNo, Weight = collect.TotalWeight ?? 0, Volume = collect.TotalVolume ?? 0, FreightTypeId = freightTypeId ?? 0, WarehouseId = wareId ?? 0, CreatedOn = DateTime.Now });
+                    BindRptList();
 
                     // This flag is saved immediately when the box is scanned, independently of the
                     // later confirmation, so a scan that is never confirmed still leaves it set.

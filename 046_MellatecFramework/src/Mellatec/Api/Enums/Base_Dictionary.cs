@@ -10,6 +10,11 @@ namespace Mellatec.Api.Enums
         /// The reasons a delivery order is scanned back as a problem order (ScanProblemOrder's
         /// ReasonId). Its type number is chosen here: nothing in the code tells it.
         /// </summary>
-        ProblemOrderReason = 210
+        ProblemOrderReason = 210,
+
+        /// <summary>
+        /// The overseas receiving companies (AbroadReceiveRecord.AbroadCompanyId), type 61 as AbroadConfirmReceived lists them.
+        /// </summary>
+        AbroadCompany = 61
     }
 }
