@@ -2,13 +2,19 @@ namespace PelbeRex.Wms.Core
 {
     /// <summary>
     /// 出库箱子操作记录类型 (StockOutBoxesOperationRecords.OperationType). 收货验货456 is the overseas receipt check of a
-    /// box (027's SignForBox); its value 456 is the one its name carries.
+    /// box (027's SignForBox); its value 456 is the one its name carries. ActualCharge, the actual charge that 027's
+    /// CustomerInvoiceBuckleUp records, is 2, a plain chosen value: nothing here tells it (OnlineBoxConfirmFee writes 1).
     /// </summary>
     public enum StockOutBoxOperationRecordType : short
     {
         /// <summary>
         /// 收货验货
         /// </summary>
-        收货验货456 = 456
+        收货验货456 = 456,
+
+        /// <summary>
+        /// 实际计费
+        /// </summary>
+        ActualCharge = 2
     }
 }

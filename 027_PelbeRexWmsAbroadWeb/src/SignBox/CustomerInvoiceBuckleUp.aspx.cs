@@ -17,6 +17,12 @@ using Mellatec.Web.UI.Pages;
 using PelbeRex.Wms.Core.Domain;
 using Mellatec.Finance.Contracts;
 using ErpEntities = Mellatec.Data.SqlClient.ErpEntities;
+using Customer = Mellatec.Data.SqlClient.Customer;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using DataDeletionState = Mellatec.Api.Enums.DeletionStates;
+using ConsumeStatus = Mellatec.Api.Enums.PSIMessageRecordConsumeStatus;
+using FeeType = Mellatec.Api.Enums.PSIFeeType;
+using OperationType = PelbeRex.Wms.Core.StockOutBoxOperationRecordType;
 
 using Loda.Framework.Rabbit;
 using Newtonsoft.Json;
