@@ -78,5 +78,72 @@ namespace Erp.Tests
                 Assert.DoesNotContain(boxNo, html);
             }
         }
+
+        [Fact]
+        public void AbroadBatchConfirmReceive_confirms_the_scanned_collects_receipt_with_its_fee_node_message_and_refuses_an_unknown_collect()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 27300 + (userId % 100) * 3;
+            string collectNo = "JB" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            Guid collect = Guid.NewGuid();
+            long storageId;
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                DateTime now = DateTime.Now;
+                Execute(c, "INSERT INTO [logistics].[Storages] (WarehouseId, StorageName, StorageCode, SortOrder, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, N'A', @p1, 1, @p2, 1, N'', @p2, 1, N'', 0, @p3)",
+                    ware, "A-" + ware, now, Guid.NewGuid());
+                storageId = Convert.ToInt64(Scalar(c, "SELECT MAX(StorageId) FROM [logistics].[Storages] WHERE WarehouseId = @p0", ware));
+                Execute(c, "UPDATE [dbo].[User2Warehouses] SET IsWorkingWare = 1 WHERE UserId = @p0", userId);
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [DIC].[Base_Dictionary] WHERE Type = 61 AND Value = 15")) == 0)
+                    Execute(c, "INSERT INTO [DIC].[Base_Dictionary] (ID, Type, Value, CnName, DeletionStateCode) VALUES (@p0, 61, 15, N'自营', 0)", Next(c, "[DIC].[Base_Dictionary]"));
+            }
+            using (var db = new ErpEntities(sql.Entity("PelbeRex_DevelopeModel")))
+            {
+                db.StockOutCollectBoxes.AddObject(SqlServerFixture.New<StockOutCollectBox>(o => { o.UniqueId = collect; o.CollectSerialNo = collectNo; o.CTWOrderNo = "CTW-" + collectNo; o.TargetWarehouseId = ware; o.FreightTypeId = 1; o.TotalWeight = 12.5m; o.TotalVolume = 0.3m; o.ParentId = null; }));
+                db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(o => { o.BoxSerialNo = "B-" + collectNo; o.WarehouseId = ware; o.TargetWarehouseId = null; o.CollectUniqueId = collect; o.AbroadBoxWeight = 12.5m; o.AbroadBoxVolume = 0.3m; }));
+                db.SaveChanges();
+            }
+            var factory = new RabbitMQ.Client.ConnectionFactory { Uri = new Uri(System.Configuration.ConfigurationManager.AppSettings["RabbitMQ"] ?? "amqp://guest:guest@127.0.0.1:5672/") };
+            using (var connection = factory.CreateConnection())
+            using (var channel = connection.CreateModel())
+            {
+                // The fee service's queue, bound to its exchange with the key the producers route by.
+                string queue = channel.QueueDeclare("", false, true, true, null).QueueName;
+                channel.ExchangeDeclare(Mellatec.Api.RabbitMqExchangeAndKeyConst.CreateFeeService.Exchange, "direct", false, false, null);
+                channel.QueueBind(queue, Mellatec.Api.RabbitMqExchangeAndKeyConst.CreateFeeService.Exchange, Mellatec.Api.RabbitMqExchangeAndKeyConst.CreateFeeService.Queue, null);
+                var cookies = new CookieContainer();
+                HttpWebResponse answer;
+                SignIn(cookies, name, "secret", out answer);
+                answer.Close();
+                const string page = "CTWOrder/AbroadBatchConfirmReceive.aspx";
+                string html = Read(Send(page, cookies));
+                Func<string, string> form = h => "&" + Uri.EscapeDataString(Field(h, "ddlStorageId")) + "=" + storageId + "&" + Uri.EscapeDataString(Field(h, "rblCompany")) + "=15&" +
+                    Uri.EscapeDataString(Field(h, "dpReceiveOn")) + "=" + DateTime.Today.ToString("yyyy-MM-dd");
+
+                // An unknown collect number is refused and lists nothing.
+                html = PostBack(page, cookies, html, form(html) + "&" + Uri.EscapeDataString(Field(html, "txtCollectSerialNo")) + "=NOPE" + collectNo + "&" + Uri.EscapeDataString(Field(html, "btnSerach")) + "=scan", out answer);
+                Assert.Contains("集包号【NOPE" + collectNo + "】无效", html);
+                Assert.DoesNotContain("hfId", html);
+
+                // The scanned collect is listed; saving confirms its receipt in the chosen storage and tells the fee service.
+                html = PostBack(page, cookies, html, form(html) + "&" + Uri.EscapeDataString(Field(html, "txtCollectSerialNo")) + "=" + collectNo + "&" + Uri.EscapeDataString(Field(html, "btnSerach")) + "=scan", out answer);
+                Assert.Contains("value=\"" + collect + "\" />" + collectNo, html);
+                html = PostBack(page, cookies, html, form(html) + "&" + Uri.EscapeDataString(Field(html, "hfId")) + "=" + collect + "&" + Uri.EscapeDataString(Field(html, "hfFreightType")) + "=1&" +
+                    Uri.EscapeDataString(Field(html, "hfWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "btSave")) + "=save", out answer);
+                Assert.Contains("确认收货成功", html);
+                using (var c = sql.Open())
+                {
+                    object record = Scalar(c, "SELECT RecordId FROM [dbo].[StockOutCollect2ReceiveRecords] WHERE CollectUniqueId = @p0 AND TargetWarehouseId = @p1", collect, ware);
+                    Assert.Equal(storageId, Convert.ToInt64(Scalar(c, "SELECT StorageId FROM [dbo].[AbroadReceiveRecords] WHERE RecordId = @p0", record)));
+                }
+                var message = channel.BasicGet(queue, true);
+                Assert.NotNull(message);
+                var eto = JObject.Parse(Encoding.UTF8.GetString(message.Body.ToArray()));
+                Assert.Equal((int)Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.确认到货, (int)eto["StatusNodeType"]);
+                Assert.Equal(collect.ToString(), (string)eto["StatusNodeValue"]["ValueString"]);
+            }
+        }
     }
 }
