@@ -1153,9 +1153,10 @@ BEGIN
 END
 GO
 
--- PopWarehouseInfo's WarehouseHelper.GetWarehouseByLatAndLng (025's seller express: its sending and target warehouses): the
--- site's warehouses of the business type (the passport's Warehouses.WarehouseTypeId) with a position, nearest to the point first
--- (by the squares of the coordinates' differences), the first @TopNum.
+-- PopWarehouseInfo's WarehouseHelper.GetWarehouseByLatAndLng (025's seller express: its sending and target warehouses;
+-- EndParcelManage's FBA pickup warehouse): the site's warehouses of the business type (the passport's Warehouses.WarehouseTypeId)
+-- with a position, nearest to the point first (by the squares of the coordinates' differences), the first @TopNum; the name in
+-- @Language.
 CREATE PROCEDURE [dbo].[GetWarehouseByLatAndLngSizeByType]
     @WebsiteId int,
     @LatSize nvarchar(50),
@@ -1165,10 +1166,12 @@ CREATE PROCEDURE [dbo].[GetWarehouseByLatAndLngSizeByType]
     @WarehouseBusinessType int
 AS
 BEGIN
-    SELECT w.WarehouseId, w.WareHouseName AS WarehouseName, w.WarehouseEnName, w.WarehouseKhName, w.WareHouseCode AS WarehouseCode,
-           w.Address, w.Tel, w.Mobile, w.LatSize, w.LngSize, w.WebsiteId
+    SELECT w.WarehouseId,
+           CASE UPPER(ISNULL(@Language, '')) WHEN 'EN' THEN ISNULL(w.WarehouseEnName, w.WareHouseName) ELSE w.WareHouseName END AS WarehouseName,
+           w.WarehouseEnName, w.WarehouseKhName, w.WareHouseCode AS WarehouseCode,
+           w.Address, w.Tel, w.Mobile, w.LatSize, w.LngSize, w.WebsiteId, w.UniqueId
     FROM dbo.Warehouses w
-    WHERE w.WebsiteId = @WebsiteId AND w.WarehouseTypeId = @WarehouseBusinessType AND w.DeletionStateCode = 0
+    WHERE w.WebsiteId = @WebsiteId AND (@WarehouseBusinessType IS NULL OR w.WarehouseTypeId = @WarehouseBusinessType) AND w.DeletionStateCode = 0
       AND w.LatSize IS NOT NULL AND w.LatSize <> N'' AND w.LngSize IS NOT NULL AND w.LngSize <> N''
     ORDER BY (CAST(w.LatSize AS float) - CAST(@LatSize AS float)) * (CAST(w.LatSize AS float) - CAST(@LatSize AS float))
            + (CAST(w.LngSize AS float) - CAST(@LngSize AS float)) * (CAST(w.LngSize AS float) - CAST(@LngSize AS float))
@@ -1460,27 +1463,6 @@ BEGIN
     LEFT JOIN dbo.Provinces p ON p.ProvinceId = c.ProvinceId
     WHERE w.WebsiteId = @WebsiteId AND w.DeletionStateCode = 0 AND w.LatSize IS NOT NULL AND w.LngSize IS NOT NULL
     ORDER BY Size
-END
-GO
-
--- WarehouseHelper.GetWarehouseByLatAndLng (EndParcelManage's FBA pickup warehouse): the site's @TopNum warehouses nearest to the
--- point (Mellatec.Api.Domain.Warehouse's columns), the name in @Language; @WarehouseBusinessType selects nothing here.
-CREATE PROCEDURE [dbo].[GetWarehouseByLatAndLngSizeByType]
-    @WebsiteId int,
-    @LatSize nvarchar(50),
-    @LngSize nvarchar(50),
-    @Language nvarchar(10) = NULL,
-    @TopNum int,
-    @WarehouseBusinessType tinyint = NULL
-AS
-BEGIN
-    SELECT TOP (@TopNum) w.WarehouseId,
-           CASE UPPER(ISNULL(@Language, '')) WHEN 'EN' THEN ISNULL(w.WarehouseEnName, w.WareHouseName) ELSE w.WareHouseName END AS WarehouseName,
-           w.WarehouseEnName, w.WarehouseKhName, w.WareHouseCode AS WarehouseCode, w.WebsiteId, w.UniqueId
-    FROM dbo.Warehouses w
-    WHERE w.WebsiteId = @WebsiteId AND w.DeletionStateCode = 0 AND w.LatSize IS NOT NULL AND w.LngSize IS NOT NULL
-    ORDER BY (CAST(w.LatSize AS float) - CAST(@LatSize AS float)) * (CAST(w.LatSize AS float) - CAST(@LatSize AS float))
-             + (CAST(w.LngSize AS float) - CAST(@LngSize AS float)) * (CAST(w.LngSize AS float) - CAST(@LngSize AS float))
 END
 GO
 

@@ -1166,3 +1166,194 @@ BEGIN
     WHERE b.BoxId = @BoxId
 END
 GO
+
+-- SignBox/AbroadTransferLoadCarList.aspx: the count (first result set) and page @PageIndex (1: the first; less is the
+-- first) of @PageSize (second) of the transfer load-car records made from @StartDate to @EndDate (each NULL: open), whose
+-- serial number is @OrderNo ('': any), carrying a transfer record that holds collect box @CollectOrderNo ('': any), on
+-- route @RouteId (the empty Guid: any), newest first, each with its route's and warehouses' names. @Language is taken.
+CREATE PROCEDURE [dbo].[GetAbroadTransferLoadCarRecord]
+    @PageSize int,
+    @PageIndex int,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @OrderNo nvarchar(50) = NULL,
+    @CollectOrderNo nvarchar(50) = NULL,
+    @RouteId uniqueidentifier = NULL,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.AbroadTransferLoadCarRecords r
+    WHERE (@StartDate IS NULL OR r.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR r.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR r.SerialNo = @OrderNo)
+      AND (@RouteId IS NULL OR @RouteId = '00000000-0000-0000-0000-000000000000' OR r.RouteId = @RouteId)
+      AND (@CollectOrderNo IS NULL OR @CollectOrderNo = ''
+           OR EXISTS (SELECT 1 FROM dbo.AbroadTransferLoadCarDetails d
+                      JOIN dbo.StockOutCollect2AbroadCardRecords x ON x.RecordId = d.BusinessUniqueId AND x.DeletionStateCode = 0
+                      JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = x.CollectUniqueId
+                      WHERE d.RecordUniqueId = r.UniqueId AND d.DeletionStateCode = 0 AND c.CollectSerialNo = @CollectOrderNo))
+    SELECT r.UniqueId, r.SerialNo, r.RouteId, t.RouteName, r.CarNumber, r.CarrierContact, r.CarrierMobile, r.StatuId, r.WarehouseId,
+           w.WareHouseName AS WarehouseName, r.TargetWarehouseId, tw.WareHouseName AS TargetWarehouseName, r.DeliveryOn, r.DeliveryByName,
+           r.PayFreightOn, r.CreatedByName, r.CreatedOn
+    FROM dbo.AbroadTransferLoadCarRecords r
+    LEFT JOIN dbo.AbroadTransportationRoutes t ON t.UniqueId = r.RouteId
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = r.WarehouseId
+    LEFT JOIN dbo.Warehouses tw ON tw.WarehouseId = r.TargetWarehouseId
+    WHERE (@StartDate IS NULL OR r.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR r.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR r.SerialNo = @OrderNo)
+      AND (@RouteId IS NULL OR @RouteId = '00000000-0000-0000-0000-000000000000' OR r.RouteId = @RouteId)
+      AND (@CollectOrderNo IS NULL OR @CollectOrderNo = ''
+           OR EXISTS (SELECT 1 FROM dbo.AbroadTransferLoadCarDetails d
+                      JOIN dbo.StockOutCollect2AbroadCardRecords x ON x.RecordId = d.BusinessUniqueId AND x.DeletionStateCode = 0
+                      JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = x.CollectUniqueId
+                      WHERE d.RecordUniqueId = r.UniqueId AND d.DeletionStateCode = 0 AND c.CollectSerialNo = @CollectOrderNo))
+    ORDER BY r.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+END
+GO
+
+-- Box/OnlineBoxConfirmFee.aspx: page @currentIndex (0: the first) of @pageSize of the e-commerce (PSI) boxes made from
+-- @fromDate to before @toDate: the stock-out boxes (not deleted) whose stock-in order's express order has a transport
+-- package of source 1 (by express number) with a PSI message consumed (ConsumeStatus 1), as CustomerInvoiceBuckleUp finds
+-- that message. A box is '已确认' once it holds a box operation record of type 1 (what the page's confirm writes), else
+-- '待确认'; @selectedStatus is that text. @boxNoFilter and @transferNoFilter (NULL: any) match the box's serial number
+-- and the message's transfer number. @total: the count of all matching boxes.
+CREATE PROCEDURE [dbo].[OnlineBoxConfirmFee_GetList]
+    @currentIndex int,
+    @pageSize int,
+    @fromDate datetime,
+    @toDate datetime,
+    @selectedStatus nvarchar(10),
+    @boxNoFilter nvarchar(100) = NULL,
+    @transferNoFilter nvarchar(100) = NULL,
+    @total int OUTPUT
+AS
+BEGIN
+    IF @currentIndex IS NULL OR @currentIndex < 0 SET @currentIndex = 0
+    IF @pageSize IS NULL OR @pageSize < 1 SET @pageSize = 10
+    SELECT @total = COUNT(*)
+    FROM logistics.StockOutBoxes b
+    JOIN logistics.StockInOrders i ON i.BoxId = b.BoxId
+    JOIN trade.ExpressOrders e ON e.ExpressOrderId = i.ExpressOrderId AND e.DeletionStateCode = 0
+    JOIN dbo.TransportPackages p ON p.ExpressNo = e.ExpressNo AND p.SourceTypeId = 1 AND p.DeletionStateCode = 0
+    JOIN dbo.PSIMessageRecords m ON m.TransportPackageUniqueId = p.UniqueId AND m.ConsumeStatus = 1
+    WHERE b.DeletionStateCode = 0 AND b.CreatedOn >= @fromDate AND b.CreatedOn < @toDate
+      AND (@boxNoFilter IS NULL OR b.BoxSerialNo = @boxNoFilter) AND (@transferNoFilter IS NULL OR m.TransferNO = @transferNoFilter)
+      AND (CASE WHEN EXISTS (SELECT 1 FROM dbo.StockOutBoxesOperationRecords o WHERE o.BoxSerialNo = b.BoxSerialNo AND o.OperationType = 1) THEN N'已确认' ELSE N'待确认' END) = @selectedStatus
+    SELECT b.BoxId, b.BoxSerialNo, m.TransferNO AS TransferNo, m.StockOutDetailUniqueId,
+           CASE WHEN EXISTS (SELECT 1 FROM dbo.StockOutBoxesOperationRecords o WHERE o.BoxSerialNo = b.BoxSerialNo AND o.OperationType = 1) THEN N'已确认' ELSE N'待确认' END AS Status,
+           b.CreatedOn AS CreateOn, b.CustomerCode, b.BoxCost, b.BoxFreight, b.BoxGoodPayment, b.CNForkliftFee, b.KHForkliftFee,
+           b.ShouldIncomeCN2THFreightAmount, b.ShouldIncomeTH2THFreightAmount
+    FROM logistics.StockOutBoxes b
+    JOIN logistics.StockInOrders i ON i.BoxId = b.BoxId
+    JOIN trade.ExpressOrders e ON e.ExpressOrderId = i.ExpressOrderId AND e.DeletionStateCode = 0
+    JOIN dbo.TransportPackages p ON p.ExpressNo = e.ExpressNo AND p.SourceTypeId = 1 AND p.DeletionStateCode = 0
+    JOIN dbo.PSIMessageRecords m ON m.TransportPackageUniqueId = p.UniqueId AND m.ConsumeStatus = 1
+    WHERE b.DeletionStateCode = 0 AND b.CreatedOn >= @fromDate AND b.CreatedOn < @toDate
+      AND (@boxNoFilter IS NULL OR b.BoxSerialNo = @boxNoFilter) AND (@transferNoFilter IS NULL OR m.TransferNO = @transferNoFilter)
+      AND (CASE WHEN EXISTS (SELECT 1 FROM dbo.StockOutBoxesOperationRecords o WHERE o.BoxSerialNo = b.BoxSerialNo AND o.OperationType = 1) THEN N'已确认' ELSE N'待确认' END) = @selectedStatus
+    ORDER BY b.CreatedOn DESC
+    OFFSET @currentIndex * @pageSize ROWS FETCH NEXT @pageSize ROWS ONLY
+END
+GO
+
+-- Package/InternationalPackageBoxList.aspx: the count (first result set) and page @PageIndex (1: the first; less is the
+-- first) of @PageSize (second) of the direct packages' boxes: the stock-out boxes (not deleted) with no target warehouse
+-- of their own, made from @StartDate to @EndDate (each NULL: open), from warehouse @WarehouseId ('0': any), whose collect
+-- goes to @TargetWarehouseId ('', '0' or NULL: any), in stock status @InStockStatuId ('100': any), numbered @BoxSerialNo,
+-- of order @OrderNo (CTWOrderNo) and express number @ExpressNo (the box's OrderNo) ('': any), newest first, each with its
+-- collect's serial number, warehouse's and status's names.
+CREATE PROCEDURE [dbo].[GetInternationalPackageBoxList]
+    @PageSize int,
+    @PageIndex int,
+    @WarehouseId nvarchar(20) = NULL,
+    @TargetWarehouseId nvarchar(20) = NULL,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @OrderNo nvarchar(100) = NULL,
+    @ExpressNo nvarchar(100) = NULL,
+    @InStockStatuId nvarchar(20) = NULL,
+    @BoxSerialNo nvarchar(100) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT COUNT(*) AS TotalCount
+    FROM logistics.StockOutBoxes b
+    LEFT JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = b.CollectUniqueId
+    WHERE b.DeletionStateCode = 0 AND b.TargetWarehouseId IS NULL
+      AND (@StartDate IS NULL OR b.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR b.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@WarehouseId IS NULL OR @WarehouseId IN ('', '0') OR b.WarehouseId = CAST(@WarehouseId AS int))
+      AND (@TargetWarehouseId IS NULL OR @TargetWarehouseId IN ('', '0') OR c.TargetWarehouseId = CAST(@TargetWarehouseId AS int))
+      AND (@InStockStatuId IS NULL OR @InStockStatuId IN ('', '100') OR b.InStockStatusId = CAST(@InStockStatuId AS int))
+      AND (@BoxSerialNo IS NULL OR @BoxSerialNo = '' OR b.BoxSerialNo = @BoxSerialNo)
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR b.CTWOrderNo = @OrderNo)
+      AND (@ExpressNo IS NULL OR @ExpressNo = '' OR b.OrderNo = @ExpressNo)
+    SELECT b.BoxId, b.UniqueId, b.BoxSerialNo, b.CTWOrderNo, b.OrderNo, b.CustomerCode, b.BoxWeight, b.BoxVolume, b.InStockStatusId,
+           s.CnName AS InStockStatusName, b.WarehouseId, w.WareHouseName AS WarehouseName, c.CollectSerialNo, c.TargetWarehouseId,
+           b.ShouldIncomeCN2THFreightAmount, b.ShouldIncomeTH2THFreightAmount, b.CreatedByName, b.CreatedOn
+    FROM logistics.StockOutBoxes b
+    LEFT JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = b.CollectUniqueId
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = b.WarehouseId
+    LEFT JOIN dbo.InStockStatus s ON s.ID = b.InStockStatusId
+    WHERE b.DeletionStateCode = 0 AND b.TargetWarehouseId IS NULL
+      AND (@StartDate IS NULL OR b.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR b.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@WarehouseId IS NULL OR @WarehouseId IN ('', '0') OR b.WarehouseId = CAST(@WarehouseId AS int))
+      AND (@TargetWarehouseId IS NULL OR @TargetWarehouseId IN ('', '0') OR c.TargetWarehouseId = CAST(@TargetWarehouseId AS int))
+      AND (@InStockStatuId IS NULL OR @InStockStatuId IN ('', '100') OR b.InStockStatusId = CAST(@InStockStatuId AS int))
+      AND (@BoxSerialNo IS NULL OR @BoxSerialNo = '' OR b.BoxSerialNo = @BoxSerialNo)
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR b.CTWOrderNo = @OrderNo)
+      AND (@ExpressNo IS NULL OR @ExpressNo = '' OR b.OrderNo = @ExpressNo)
+    ORDER BY b.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+END
+GO
+
+-- CTWOrder/AbroadConfirmReceived.aspx: the count (first result set) and page @PageIndex (1: the first) of @PageSize
+-- (second) of the main collect boxes (not deleted, no parent) with a box of their own (no target warehouse) in warehouse
+-- @WarehouseId, made from @SignInFrom to @SignInTo (each NULL: open), of order @CtwOrderNo ('': any) and freight type
+-- @FreightType (0: any); @IsSure '1' those whose receipt there is confirmed (a StockOutCollect2ReceiveRecords row with its
+-- record, UniqueId), '0' the others ('' or NULL: all; the page's choice values are plain chosen ones), newest first, each
+-- with its freight type's name (DIC.Base_Dictionary type 24).
+CREATE PROCEDURE [dbo].[GetAboradReceiveCollectList]
+    @PageSize int,
+    @PageIndex int,
+    @WarehouseId int,
+    @CtwOrderNo nvarchar(100) = NULL,
+    @SignInFrom datetime = NULL,
+    @SignInTo datetime = NULL,
+    @FreightType int = NULL,
+    @IsSure nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.StockOutCollectBoxes c
+    WHERE c.DeletionStateCode = 0 AND c.ParentId IS NULL
+      AND EXISTS (SELECT 1 FROM logistics.StockOutBoxes b WHERE b.CollectUniqueId = c.UniqueId AND b.TargetWarehouseId IS NULL AND b.WarehouseId = @WarehouseId)
+      AND (@SignInFrom IS NULL OR c.CreatedOn >= @SignInFrom) AND (@SignInTo IS NULL OR c.CreatedOn < DATEADD(day, 1, @SignInTo))
+      AND (@CtwOrderNo IS NULL OR @CtwOrderNo = '' OR c.CTWOrderNo = @CtwOrderNo)
+      AND (@FreightType IS NULL OR @FreightType = 0 OR c.TranationalFreightTypeId = @FreightType)
+      AND (@IsSure IS NULL OR @IsSure = ''
+           OR (@IsSure = '1' AND EXISTS (SELECT 1 FROM dbo.StockOutCollect2ReceiveRecords r WHERE r.CollectUniqueId = c.UniqueId AND r.TargetWarehouseId = @WarehouseId AND r.RecordId IS NOT NULL))
+           OR (@IsSure = '0' AND NOT EXISTS (SELECT 1 FROM dbo.StockOutCollect2ReceiveRecords r WHERE r.CollectUniqueId = c.UniqueId AND r.TargetWarehouseId = @WarehouseId AND r.RecordId IS NOT NULL)))
+    SELECT c.UniqueId AS CollectId, c.TranationalFreightTypeId, c.CTWOrderNo AS orderno, c.TotalWeight, c.TotalVolume, d.CnName AS cnname,
+           c.CollectSerialNo AS serialno, c.CreatedOn,
+           (SELECT TOP 1 r.RecordId FROM dbo.StockOutCollect2ReceiveRecords r WHERE r.CollectUniqueId = c.UniqueId AND r.TargetWarehouseId = @WarehouseId AND r.RecordId IS NOT NULL) AS UniqueId
+    FROM dbo.StockOutCollectBoxes c
+    LEFT JOIN DIC.Base_Dictionary d ON d.Type = 24 AND d.DeletionStateCode = 0 AND d.Value = c.TranationalFreightTypeId
+    WHERE c.DeletionStateCode = 0 AND c.ParentId IS NULL
+      AND EXISTS (SELECT 1 FROM logistics.StockOutBoxes b WHERE b.CollectUniqueId = c.UniqueId AND b.TargetWarehouseId IS NULL AND b.WarehouseId = @WarehouseId)
+      AND (@SignInFrom IS NULL OR c.CreatedOn >= @SignInFrom) AND (@SignInTo IS NULL OR c.CreatedOn < DATEADD(day, 1, @SignInTo))
+      AND (@CtwOrderNo IS NULL OR @CtwOrderNo = '' OR c.CTWOrderNo = @CtwOrderNo)
+      AND (@FreightType IS NULL OR @FreightType = 0 OR c.TranationalFreightTypeId = @FreightType)
+      AND (@IsSure IS NULL OR @IsSure = ''
+           OR (@IsSure = '1' AND EXISTS (SELECT 1 FROM dbo.StockOutCollect2ReceiveRecords r WHERE r.CollectUniqueId = c.UniqueId AND r.TargetWarehouseId = @WarehouseId AND r.RecordId IS NOT NULL))
+           OR (@IsSure = '0' AND NOT EXISTS (SELECT 1 FROM dbo.StockOutCollect2ReceiveRecords r WHERE r.CollectUniqueId = c.UniqueId AND r.TargetWarehouseId = @WarehouseId AND r.RecordId IS NOT NULL)))
+    ORDER BY c.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+END
+GO
