@@ -506,5 +506,26 @@ namespace Erp.Tests
             Assert.True((int?)page["Total"] == 2, page.ToString());
             Assert.Equal(new[] { "d1", "d3" }, page["List"].Select(r => (string)r["Filtering"]).ToArray());
         }
+
+        [Fact]
+        public void The_print_data_holds_each_orders_number_sender_receiver_packages_and_COD()
+        {
+            string key = "exprint" + Guid.NewGuid().ToString("N");
+            long customerId = Customer(key);
+            var twoPackages = new Guid((string)CreateTwoPackageOrder(key)["ExpressId"]);
+            var cod = CollectedCodOrder(key, customerId, 50.0m);
+
+            var print = Post("api/ExpressePrint", new GuIdsRequest { Ids = new System.Collections.Generic.List<Guid> { twoPackages, cod } }, key);
+
+            Assert.True((int?)print["Total"] == 2, print.ToString());
+            var first = print["List"][0];
+            string expressNo = (string)first["ExpressNo"];
+            Assert.Equal(new[] { expressNo + "-1", expressNo + "-2" }, first["PackageNos"].Select(n => (string)n).ToArray());
+            Assert.Equal("Sender", (string)first["Sender"]);
+            Assert.Equal("Receiver", (string)first["Receiver"]);
+            Assert.Equal("Street 2", (string)first["ReceiverAddress"]);
+            Assert.Equal("Books", (string)first["GoodsName"]);
+            Assert.Equal(50m, (decimal)print["List"][1]["CodAmount"]);
+        }
     }
 }

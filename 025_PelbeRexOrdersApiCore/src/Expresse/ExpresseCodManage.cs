@@ -1049,5 +1049,47 @@ namespace PelbeRex.OrdersApi.Core.Expresse
                 }
             }
         }
+
+        /// <summary>
+        /// 获取本土快递打印信息：每个快递单的面单数据（单号、寄件人、收件人、包裹号、物品、重量、代收COD）
+        /// </summary>
+        /// <param name="ids">快递单Id</param>
+        /// <returns></returns>
+        public List<ExpressPrintDto> GetPrintData(List<Guid> ids)
+        {
+            var list = new List<ExpressPrintDto>();
+            using (ErpEntities db = new ErpEntities())
+            {
+                foreach (var id in ids ?? new List<Guid>())
+                {
+                    var express = db.BusinessExpresses.FirstOrDefault(x => x.ExpressId == id);
+                    if (express == null)
+                    {
+                        throw new MellatecException("未找到相应的快递单！");
+                    }
+                    var contact = db.Express2ContactInfoes.FirstOrDefault(x => x.ExpressId == id);
+                    var extend = db.BusinessExpressExtends.FirstOrDefault(x => x.ExpressId == id);
+                    list.Add(new ExpressPrintDto
+                    {
+                        ExpressId = express.ExpressId,
+                        ExpressNo = express.ExpressNo,
+                        CreatedOn = express.CreatedOn,
+                        Sender = contact?.SendName,
+                        SendMobile = contact?.SendMobile,
+                        SendAddress = contact?.SendAddress,
+                        Receiver = contact?.ReceiverName,
+                        ReceiverMobile = contact?.ReceiverMobile,
+                        ReceiverAddress = contact?.ReceiverAddress,
+                        PackageNos = db.BusinessExpressSplitNoes.Where(x => x.ExpressId == id).OrderBy(x => x.Sort).Select(x => x.SplitNo).ToList(),
+                        GoodsName = string.Join(",", db.ExpressPackageItems.Where(x => x.ExpressId == id).Select(x => x.ItemName).ToList()),
+                        Weight = express.Weight,
+                        CodAmount = extend?.CodAmount,
+                        CodCurrencyCode = extend?.CodCurrencyCode,
+                        Remark = express.CustomerRemark,
+                    });
+                }
+            }
+            return list;
+        }
     }
 }

@@ -9,6 +9,10 @@ namespace Mellatec.Api.Request.Express
     [Serializable]
     public class GuIdsRequest
     {
+        public string App_Key { get; set; }
+
         public List<Guid> Ids { get; set; }
+
+        public string Sign { get; set; }
     }
 }
