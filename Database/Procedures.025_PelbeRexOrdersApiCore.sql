@@ -1386,3 +1386,37 @@ BEGIN
     WHERE c.CustomerId = @CustomerID AND b.DeletionStateCode = 0 AND b.ReceivedOn IS NOT NULL AND b.StockOutOn IS NULL
 END
 GO
+
+-- ExpressManage.CheckFlashDeliveryPackageIsNormal (a flash express, package source 4: CreateExpressOrder, UpdateExpressOrder,
+-- the batch, DeliveryExpressManage): whether the flash delivery takes the package, and its pickup station (WareId). Code 3
+-- (100.255.214) when neither a pickup warehouse nor the sender's position is given; else 100 with the warehouse given, or
+-- the site's warehouse nearest to the sender (NULL when the site has none with a position: the caller takes its default).
+-- No weight or area limits are kept here, so codes 1 and 2 (100.255.216 and .217) are not answered.
+CREATE PROCEDURE [dbo].[CheckFlashDeliveryPackageIsNormal]
+    @WebsiteId int,
+    @Weight decimal(18,4),
+    @FromWareId int = NULL,
+    @TargetWareId int = NULL,
+    @SendLatSize nvarchar(50) = NULL,
+    @SendLngSize nvarchar(50) = NULL,
+    @ReceiveLatSize nvarchar(50) = NULL,
+    @ReceiveLngSize nvarchar(50) = NULL,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    DECLARE @WareId int = @FromWareId
+    IF @WareId IS NULL AND (@SendLatSize IS NULL OR @SendLatSize = N'' OR @SendLngSize IS NULL OR @SendLngSize = N'')
+    BEGIN
+        SELECT 3 AS Code, @WareId AS WareId
+        RETURN
+    END
+    IF @WareId IS NULL
+        SELECT TOP 1 @WareId = w.WarehouseId
+        FROM dbo.Warehouses w
+        WHERE w.WebsiteId = @WebsiteId AND w.DeletionStateCode = 0
+          AND w.LatSize IS NOT NULL AND w.LatSize <> N'' AND w.LngSize IS NOT NULL AND w.LngSize <> N''
+        ORDER BY (CAST(w.LatSize AS float) - CAST(@SendLatSize AS float)) * (CAST(w.LatSize AS float) - CAST(@SendLatSize AS float))
+               + (CAST(w.LngSize AS float) - CAST(@SendLngSize AS float)) * (CAST(w.LngSize AS float) - CAST(@SendLngSize AS float))
+    SELECT 100 AS Code, @WareId AS WareId
+END
+GO

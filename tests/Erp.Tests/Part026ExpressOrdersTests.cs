@@ -527,5 +527,43 @@ namespace Erp.Tests
             Assert.Equal("Books", (string)first["GoodsName"]);
             Assert.Equal(50m, (decimal)print["List"][1]["CodAmount"]);
         }
+
+        [Fact]
+        public void A_flash_express_is_picked_up_at_the_sites_warehouse_nearest_to_the_sender()
+        {
+            string key = "exflash" + Guid.NewGuid().ToString("N");
+            Customer(key);
+            int website = Convert.ToInt32(Scalar("SELECT WebsiteId FROM SSO.FrontWebsites WHERE AppKey = @key", new SqlParameter("@key", appKey)));
+            int near;
+            using (var passport = new Mellatec.Data.Passport.SqlClient.PassportEntities())
+            {
+                near = (passport.Warehouses.Max(w => (int?)w.WarehouseId) ?? 0) + 1;
+                int next = near;
+                foreach (var (lat, lng) in new[] { ("11.55", "104.92"), ("12.50", "105.90") })
+                {
+                    passport.Warehouses.AddObject(SqlServerFixture.New<Mellatec.Data.Passport.SqlClient.Warehouse>(w => { w.WarehouseId = next++; w.WebsiteId = website; w.WarehouseTypeId = 1; w.LatSize = lat; w.LngSize = lng; }));
+                }
+                passport.SaveChanges();
+            }
+            Scalar("INSERT INTO dbo.BusinessExpressNos (ExpressNo, WarehouseId, IsUsed) VALUES (@no, @ware, 0)", new SqlParameter("@no", "F" + Guid.NewGuid().ToString("N").Substring(0, 12)), new SqlParameter("@ware", near));
+
+            var created = Post("api/CreateExpressOrder", new CreateExpressOrderRequest
+            {
+                Language = "EN", PackageSourceId = 4, SourceId = 2, ExpressModeId = 1, PickMethondId = 2, PayTypeId = 1, ExpressTypeId = 1, FreightTypeId = 1,
+                SendName = "Sender", SendMobile = "010000001", SendAddress = "Street 1", SendLatSize = "11.551", SendLngSize = "104.921",
+                ReceiverName = "Receiver", ReceiverMobile = "010000002", ReceiverAddress = "Street 2", ReceiverLatSize = "11.56", ReceiverLngSize = "104.95",
+                Weight = 1.5m, PackageCount = 1, GoodsName = "Shoes"
+            }, key);
+
+            Assert.True(created["ExpressId"] != null && created["ExpressId"].Type != JTokenType.Null, created.ToString());
+            var expressId = new Guid((string)created["ExpressId"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var express = db.BusinessExpresses.Single(e => e.ExpressId == expressId);
+                Assert.Equal((byte)4, express.SourceId);
+                Assert.Equal(near, express.WarehouseId);
+                Assert.Equal(near, express.TargetWarehouseId);
+            }
+        }
     }
 }
