@@ -4,6 +4,7 @@ using System.Web.Http;
 using WebActivatorEx;
 using PelbeRex.OrdersApi.Server;
 using Swashbuckle.Application;
+using Mellatec.Api;
 using System.Reflection;
 
 [assembly: PreApplicationStartMethod(typeof(SwaggerConfig), "Register")]
