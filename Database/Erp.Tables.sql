@@ -5512,16 +5512,16 @@ CREATE TABLE [dbo].[CustomerOrderItem2ArriveStockOut] (
 CONSTRAINT [PK_CustomerOrderItem2ArriveStockOut] PRIMARY KEY ([UniqueId])
 )
 GO
-CREATE TABLE [dbo].[CustomerOrderItem2Notes] (
-[Id] bigint IDENTITY(1,1) NOT NULL,
+CREATE TABLE [trade].[CustomerOrderItem2Notes] (
+[Id] uniqueidentifier NOT NULL,
 [CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,
-[NoteId] int NOT NULL,
+[NoteId] uniqueidentifier NOT NULL,
 [NoteItemId] uniqueidentifier NOT NULL,
 [NoteItemName] nvarchar(max) NULL,
-[Price] decimal(18,4) NULL,
-[CustomerOrderItem_ItemId] bigint NULL,
+[Price] decimal(18,4) NOT NULL,
+[OrderItemId] bigint NULL,
 CONSTRAINT [PK_CustomerOrderItem2Notes] PRIMARY KEY ([Id])
 )
 GO
@@ -6129,15 +6129,17 @@ CREATE TABLE [dbo].[MessagePushTasks] (
 CONSTRAINT [PK_MessagePushTasks] PRIMARY KEY ([UniqueId])
 )
 GO
-CREATE TABLE [dbo].[Order2Discounts] (
-[Id] bigint IDENTITY(1,1) NOT NULL,
+CREATE TABLE [trade].[Order2Discounts] (
+[Id] uniqueidentifier NOT NULL,
 [CreateById] bigint NOT NULL,
-[CreateByName] nvarchar(max) NOT NULL,
+[CreateByName] nvarchar(max) NULL,
 [CreatedOn] datetime NOT NULL,
 [DiscountAmount] decimal(18,4) NULL,
-[DiscountId] int NOT NULL,
+[DiscountId] nvarchar(max) NOT NULL,
 [DiscountTypeId] int NOT NULL,
-[CustomerOrder_OrderId] bigint NULL,
+[OrderId] bigint NULL,
+[Remark] nvarchar(max) NULL,
+[IsDeleted] bit NOT NULL DEFAULT 0,
 CONSTRAINT [PK_Order2Discounts] PRIMARY KEY ([Id])
 )
 GO
@@ -6159,15 +6161,15 @@ CREATE TABLE [dbo].[Order2IP] (
 CONSTRAINT [PK_Order2IP] PRIMARY KEY ([ID])
 )
 GO
-CREATE TABLE [dbo].[OrderItem2Discounts] (
+CREATE TABLE [trade].[OrderItem2Discounts] (
 [Id] uniqueidentifier NOT NULL,
 [CreateById] bigint NOT NULL,
-[CreateByName] nvarchar(max) NOT NULL,
+[CreateByName] nvarchar(max) NULL,
 [CreatedOn] datetime NOT NULL,
 [DiscountPrice] decimal(18,4) NOT NULL,
 [OriginalPrice] decimal(18,4) NOT NULL,
-[ParentId] bigint NOT NULL,
-[CustomerOrderItem_ItemId] bigint NULL,
+[ParentId] uniqueidentifier NOT NULL,
+[ItemId] bigint NULL,
 CONSTRAINT [PK_OrderItem2Discounts] PRIMARY KEY ([Id])
 )
 GO
@@ -8462,7 +8464,7 @@ CREATE TABLE [dbo].[OrderItem2FinanceDetails] (
 [Debit] decimal(18,4) NULL,
 [FeeItem] tinyint NULL,
 [ItemId] bigint NULL,
-[NoteId] int NOT NULL,
+[NoteId] uniqueidentifier NULL,
 [OperationTime] datetime NULL,
 [OrderId] bigint NOT NULL,
 [Price] decimal(18,4) NULL,

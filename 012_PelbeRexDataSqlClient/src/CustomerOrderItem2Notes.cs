@@ -25,7 +25,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="createdOn">Initial value of the CreatedOn property.</param>
         /// <param name="noteId">Initial value of the NoteId property.</param>
         /// <param name="noteItemId">Initial value of the NoteItemId property.</param>
-        public static CustomerOrderItem2Notes CreateCustomerOrderItem2Notes(global::System.Int64 id, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Int32 noteId, global::System.Guid noteItemId)
+        public static CustomerOrderItem2Notes CreateCustomerOrderItem2Notes(global::System.Guid id, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Guid noteId, global::System.Guid noteItemId)
         {
             CustomerOrderItem2Notes customerOrderItem2Notes = new CustomerOrderItem2Notes();
             customerOrderItem2Notes.Id = id;
@@ -46,7 +46,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int64 Id
+        public global::System.Guid Id
         {
             get
             {
@@ -64,8 +64,8 @@ namespace Mellatec.Data.SqlClient
                 }
             }
         }
-        private global::System.Int64 _Id;
-        partial void OnIdChanging(global::System.Int64 value);
+        private global::System.Guid _Id;
+        partial void OnIdChanging(global::System.Guid value);
         partial void OnIdChanged();
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int32 NoteId
+        public global::System.Guid NoteId
         {
             get
             {
@@ -160,8 +160,8 @@ namespace Mellatec.Data.SqlClient
                 OnNoteIdChanged();
             }
         }
-        private global::System.Int32 _NoteId;
-        partial void OnNoteIdChanging(global::System.Int32 value);
+        private global::System.Guid _NoteId;
+        partial void OnNoteIdChanging(global::System.Guid value);
         partial void OnNoteIdChanged();
 
         /// <summary>
@@ -215,9 +215,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public Nullable<global::System.Decimal> Price
+        public global::System.Decimal Price
         {
             get
             {
@@ -232,8 +232,8 @@ namespace Mellatec.Data.SqlClient
                 OnPriceChanged();
             }
         }
-        private Nullable<global::System.Decimal> _Price;
-        partial void OnPriceChanging(Nullable<global::System.Decimal> value);
+        private global::System.Decimal _Price;
+        partial void OnPriceChanging(global::System.Decimal value);
         partial void OnPriceChanged();
 
         #endregion

@@ -25,7 +25,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="createdOn">Initial value of the CreatedOn property.</param>
         /// <param name="discountId">Initial value of the DiscountId property.</param>
         /// <param name="discountTypeId">Initial value of the DiscountTypeId property.</param>
-        public static Order2Discounts CreateOrder2Discounts(global::System.Int64 id, global::System.Int64 createById, global::System.String createByName, global::System.DateTime createdOn, global::System.Int32 discountId, global::System.Int32 discountTypeId)
+        public static Order2Discounts CreateOrder2Discounts(global::System.Guid id, global::System.Int64 createById, global::System.String createByName, global::System.DateTime createdOn, global::System.String discountId, global::System.Int32 discountTypeId)
         {
             Order2Discounts order2Discounts = new Order2Discounts();
             order2Discounts.Id = id;
@@ -46,7 +46,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int64 Id
+        public global::System.Guid Id
         {
             get
             {
@@ -64,8 +64,8 @@ namespace Mellatec.Data.SqlClient
                 }
             }
         }
-        private global::System.Int64 _Id;
-        partial void OnIdChanging(global::System.Int64 value);
+        private global::System.Guid _Id;
+        partial void OnIdChanging(global::System.Guid value);
         partial void OnIdChanged();
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int32 DiscountId
+        public global::System.String DiscountId
         {
             get
             {
@@ -179,13 +179,13 @@ namespace Mellatec.Data.SqlClient
             {
                 OnDiscountIdChanging(value);
                 ReportPropertyChanging("DiscountId");
-                _DiscountId = StructuralObject.SetValidValue(value, "DiscountId");
+                _DiscountId = StructuralObject.SetValidValue(value, false, "DiscountId");
                 ReportPropertyChanged("DiscountId");
                 OnDiscountIdChanged();
             }
         }
-        private global::System.Int32 _DiscountId;
-        partial void OnDiscountIdChanging(global::System.Int32 value);
+        private global::System.String _DiscountId;
+        partial void OnDiscountIdChanging(global::System.String value);
         partial void OnDiscountIdChanged();
 
         /// <summary>

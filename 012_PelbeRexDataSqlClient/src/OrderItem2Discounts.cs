@@ -26,7 +26,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="discountPrice">Initial value of the DiscountPrice property.</param>
         /// <param name="originalPrice">Initial value of the OriginalPrice property.</param>
         /// <param name="parentId">Initial value of the ParentId property.</param>
-        public static OrderItem2Discounts CreateOrderItem2Discounts(global::System.Guid id, global::System.Int64 createById, global::System.String createByName, global::System.DateTime createdOn, global::System.Decimal discountPrice, global::System.Decimal originalPrice, global::System.Int64 parentId)
+        public static OrderItem2Discounts CreateOrderItem2Discounts(global::System.Guid id, global::System.Int64 createById, global::System.String createByName, global::System.DateTime createdOn, global::System.Decimal discountPrice, global::System.Decimal originalPrice, global::System.Guid parentId)
         {
             OrderItem2Discounts orderItem2Discounts = new OrderItem2Discounts();
             orderItem2Discounts.Id = id;
@@ -195,7 +195,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int64 ParentId
+        public global::System.Guid ParentId
         {
             get
             {
@@ -210,8 +210,8 @@ namespace Mellatec.Data.SqlClient
                 OnParentIdChanged();
             }
         }
-        private global::System.Int64 _ParentId;
-        partial void OnParentIdChanging(global::System.Int64 value);
+        private global::System.Guid _ParentId;
+        partial void OnParentIdChanging(global::System.Guid value);
         partial void OnParentIdChanged();
 
         #endregion

@@ -22,7 +22,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="id">Initial value of the ID property.</param>
         /// <param name="noteId">Initial value of the NoteId property.</param>
         /// <param name="orderId">Initial value of the OrderId property.</param>
-        public static OrderItem2FinanceDetails CreateOrderItem2FinanceDetails(global::System.Guid id, global::System.Int32 noteId, global::System.Int64 orderId)
+        public static OrderItem2FinanceDetails CreateOrderItem2FinanceDetails(global::System.Guid id, Nullable<global::System.Guid> noteId, global::System.Int64 orderId)
         {
             OrderItem2FinanceDetails orderItem2FinanceDetails = new OrderItem2FinanceDetails();
             orderItem2FinanceDetails.ID = id;
@@ -209,9 +209,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Int32 NoteId
+        public Nullable<global::System.Guid> NoteId
         {
             get
             {
@@ -226,8 +226,8 @@ namespace Mellatec.Data.SqlClient
                 OnNoteIdChanged();
             }
         }
-        private global::System.Int32 _NoteId;
-        partial void OnNoteIdChanging(global::System.Int32 value);
+        private Nullable<global::System.Guid> _NoteId;
+        partial void OnNoteIdChanging(Nullable<global::System.Guid> value);
         partial void OnNoteIdChanged();
 
         /// <summary>

@@ -208,7 +208,7 @@ namespace PelbeRex.Orders.Core
                         of.OrderId = item.OrderId;
                         of.ItemId = item.ItemId;
                         of.ShopId = item.ShopId;
-                        of.NoteId = (int)s.Id;
+                        of.NoteId = s.Id;
                         // Note charges share the goods fee type, so they add to the goods total
                         // but are told apart by NoteId.
                         of.FeeItem = (byte)(FeeItems.Goods);

@@ -5,8 +5,6 @@ using System.Web.Http;
 using Mellatec.Api.Request;
 using Mellatec.Api.Request.Orders;
 using Mellatec.Api.Response;
-using Mellatec.Api.Response.Errors;
-using Mellatec.Logger;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Security;
 using Mellatec.Utilities.Helpers;

@@ -8,7 +8,7 @@ namespace Mellatec.Api.Domain
     [Serializable]
     public class TakeawayOrderNoteItem
     {
-        public int NoteId { get; set; }
+        public Guid NoteId { get; set; }
 
         public Guid ItemId { get; set; }
     }

@@ -63,5 +63,8 @@ namespace Mellatec.Api.Domain.Items
         public List<GoodsSkuItem> Skus { get; set; }
 
         public bool IsBlacklist { get; set; }
+
+        /// <summary>The notes a buyer picks an option of (a takeaway dish's extras ...), each option priced.</summary>
+        public List<ProductlibraryNotes> ProductlibraryNotes { get; set; }
     }
 }
