@@ -5500,9 +5500,9 @@ CREATE TABLE [dbo].[CustomerOrderCarRentalDetails] (
 [GoodsTotalWeight] decimal(18,4) NOT NULL,
 [IsIncludeFuel] bit NOT NULL,
 [OrderId] bigint NOT NULL,
-[RentalAreaType] nvarchar(max) NULL,
-[RentalType] nvarchar(max) NULL,
-[VehicleModelId] int NOT NULL,
+[RentalAreaType] tinyint NOT NULL,
+[RentalType] tinyint NOT NULL,
+[VehicleModelId] uniqueidentifier NOT NULL,
 CONSTRAINT [PK_CustomerOrderCarRentalDetails] PRIMARY KEY ([UniqueId])
 )
 GO
@@ -5530,7 +5530,7 @@ CREATE TABLE [dbo].[CustomerOrderViaPoints] (
 [Address] nvarchar(max) NOT NULL,
 [ContactName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,
-[DistrictId] bigint NOT NULL,
+[DistrictId] bigint NULL,
 [Latitude] nvarchar(max) NULL,
 [Longitude] nvarchar(max) NULL,
 [Mobile] nvarchar(max) NULL,

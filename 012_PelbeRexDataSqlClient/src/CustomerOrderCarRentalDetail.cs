@@ -26,7 +26,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="isIncludeFuel">Initial value of the IsIncludeFuel property.</param>
         /// <param name="orderId">Initial value of the OrderId property.</param>
         /// <param name="vehicleModelId">Initial value of the VehicleModelId property.</param>
-        public static CustomerOrderCarRentalDetail CreateCustomerOrderCarRentalDetail(global::System.Guid uniqueId, global::System.DateTime createdOn, global::System.Int32 goodsCount, global::System.Decimal goodsTotalWeight, global::System.Boolean isIncludeFuel, global::System.Int64 orderId, global::System.Int32 vehicleModelId)
+        public static CustomerOrderCarRentalDetail CreateCustomerOrderCarRentalDetail(global::System.Guid uniqueId, global::System.DateTime createdOn, global::System.Int32 goodsCount, global::System.Decimal goodsTotalWeight, global::System.Boolean isIncludeFuel, global::System.Int64 orderId, global::System.Guid vehicleModelId)
         {
             CustomerOrderCarRentalDetail customerOrderCarRentalDetail = new CustomerOrderCarRentalDetail();
             customerOrderCarRentalDetail.UniqueId = uniqueId;
@@ -193,9 +193,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.String RentalAreaType
+        public global::System.Byte RentalAreaType
         {
             get
             {
@@ -205,21 +205,21 @@ namespace Mellatec.Data.SqlClient
             {
                 OnRentalAreaTypeChanging(value);
                 ReportPropertyChanging("RentalAreaType");
-                _RentalAreaType = StructuralObject.SetValidValue(value, true, "RentalAreaType");
+                _RentalAreaType = StructuralObject.SetValidValue(value, "RentalAreaType");
                 ReportPropertyChanged("RentalAreaType");
                 OnRentalAreaTypeChanged();
             }
         }
-        private global::System.String _RentalAreaType;
-        partial void OnRentalAreaTypeChanging(global::System.String value);
+        private global::System.Byte _RentalAreaType;
+        partial void OnRentalAreaTypeChanging(global::System.Byte value);
         partial void OnRentalAreaTypeChanged();
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.String RentalType
+        public global::System.Byte RentalType
         {
             get
             {
@@ -229,13 +229,13 @@ namespace Mellatec.Data.SqlClient
             {
                 OnRentalTypeChanging(value);
                 ReportPropertyChanging("RentalType");
-                _RentalType = StructuralObject.SetValidValue(value, true, "RentalType");
+                _RentalType = StructuralObject.SetValidValue(value, "RentalType");
                 ReportPropertyChanged("RentalType");
                 OnRentalTypeChanged();
             }
         }
-        private global::System.String _RentalType;
-        partial void OnRentalTypeChanging(global::System.String value);
+        private global::System.Byte _RentalType;
+        partial void OnRentalTypeChanging(global::System.Byte value);
         partial void OnRentalTypeChanged();
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int32 VehicleModelId
+        public global::System.Guid VehicleModelId
         {
             get
             {
@@ -258,8 +258,8 @@ namespace Mellatec.Data.SqlClient
                 OnVehicleModelIdChanged();
             }
         }
-        private global::System.Int32 _VehicleModelId;
-        partial void OnVehicleModelIdChanging(global::System.Int32 value);
+        private global::System.Guid _VehicleModelId;
+        partial void OnVehicleModelIdChanging(global::System.Guid value);
         partial void OnVehicleModelIdChanged();
 
         #endregion

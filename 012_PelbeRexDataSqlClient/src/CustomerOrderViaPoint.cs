@@ -26,7 +26,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="districtId">Initial value of the DistrictId property.</param>
         /// <param name="orderId">Initial value of the OrderId property.</param>
         /// <param name="sortOrder">Initial value of the SortOrder property.</param>
-        public static CustomerOrderViaPoint CreateCustomerOrderViaPoint(global::System.Guid uniqueId, global::System.String address, global::System.String contactName, global::System.DateTime createdOn, global::System.Int64 districtId, global::System.Int64 orderId, global::System.Int64 sortOrder)
+        public static CustomerOrderViaPoint CreateCustomerOrderViaPoint(global::System.Guid uniqueId, global::System.String address, global::System.String contactName, global::System.DateTime createdOn, Nullable<global::System.Int64> districtId, global::System.Int64 orderId, global::System.Int64 sortOrder)
         {
             CustomerOrderViaPoint customerOrderViaPoint = new CustomerOrderViaPoint();
             customerOrderViaPoint.UniqueId = uniqueId;
@@ -145,9 +145,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Int64 DistrictId
+        public Nullable<global::System.Int64> DistrictId
         {
             get
             {
@@ -162,8 +162,8 @@ namespace Mellatec.Data.SqlClient
                 OnDistrictIdChanged();
             }
         }
-        private global::System.Int64 _DistrictId;
-        partial void OnDistrictIdChanging(global::System.Int64 value);
+        private Nullable<global::System.Int64> _DistrictId;
+        partial void OnDistrictIdChanging(Nullable<global::System.Int64> value);
         partial void OnDistrictIdChanged();
 
         /// <summary>

@@ -22,21 +22,22 @@ using Mellatec.Api.Response.Finance;
 
 using Mellatec.Api.Domain;
 using Mellatec.Api.Domain.Items;
+using Mellatec.Api.Domain.Alibaba;
 using Mellatec.Api.Eto;
-using Mellatec.Api.Extensions;
-using Mellatec.Api.Helpers;
 using Mellatec.Api.Response.Items;
 using Mellatec.Api.Response.Orders;
 using System.Net.Http;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
-using Mellatec.Api.Domain.Alibaba;
 using Mellatec.Data.SaleService.SqlClient;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities.Helpers;
 using SqlClientDB = Mellatec.Data.SqlClient.DB;
+using CustomerOrderItem = Mellatec.Api.Request.CustomerOrderItem;
+using BaseRate = Mellatec.Data.SqlClient.BaseRate;
+using Mall = Mellatec.Data.SqlClient.Mall;
 
 namespace PelbeRex.OrdersApi.Core
 {

@@ -4,7 +4,7 @@ namespace PelbeRex.OrdersApi.Core
 {
     /// <summary>
     /// A line of the customer's shopping cart (kept in Redis) that an order is made from: the goods
-    /// (name, page, image, sku), its shop and mall, quantity and prices (Price in the customer's
+    /// (name, page, image, sku; names also in Chinese and English; the id as the mall's page shows it, EncryptionOutID), its shop and mall, quantity and prices (Price in the customer's
     /// currency, RmbPrice in yuan), the customer's notes, and the purchasing site it is bought on.
     /// </summary>
     [Serializable]
@@ -19,6 +19,18 @@ namespace PelbeRex.OrdersApi.Core
         public string MallId { get; set; }
 
         public string ProductName { get; set; }
+
+        public string ProductCnName { get; set; }
+
+        public string ProductEnName { get; set; }
+
+        public string EncryptionOutID { get; set; }
+
+        public string SkuCnName { get; set; }
+
+        public string SkuEnName { get; set; }
+
+        public string GoodsSource { get; set; }
 
         public string ProductUrl { get; set; }
 

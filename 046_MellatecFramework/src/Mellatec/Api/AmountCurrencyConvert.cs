@@ -25,6 +25,16 @@ namespace Mellatec.Api
             return Math.Round(amount, 2, MidpointRounding.AwayFromZero);
         }
 
+        /// <summary>
+        /// An amount as the web site shows it: rounded as UnitPrice does in the site's default currency.
+        /// </summary>
+        public static decimal UnitFrontPrice(decimal amount, int website_id)
+        {
+            var currency = Mellatec.Data.SqlClient.DB.GetData("SELECT DefaultCurrencyCode FROM [SSO].[FrontWebsites] WHERE WebsiteId = @WebsiteId",
+                Mellatec.Data.SqlClient.DB.DataBase.Erp, new System.Data.SqlClient.SqlParameter("@WebsiteId", website_id));
+            return UnitPrice(amount, currency.Rows.Count == 0 ? null : currency.Rows[0][0] as string);
+        }
+
         private static int Decimals(string currency_code)
         {
             switch ((currency_code ?? string.Empty).Trim().ToUpperInvariant())

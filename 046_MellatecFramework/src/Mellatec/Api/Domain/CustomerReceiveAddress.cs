@@ -14,17 +14,17 @@ namespace Mellatec.Api.Domain
 
         public string City { get; set; }
 
-        public int CityId { get; set; }
+        public int? CityId { get; set; }
 
         public string Province { get; set; }
 
-        public int ProvinceId { get; set; }
+        public int? ProvinceId { get; set; }
 
         public string Region { get; set; }
 
         public int RegionId { get; set; }
 
-        public long DistrictId { get; set; }
+        public long? DistrictId { get; set; }
 
         public string DistrictName { get; set; }
 

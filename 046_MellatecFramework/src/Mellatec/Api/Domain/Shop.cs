@@ -3,7 +3,7 @@ using System;
 namespace Mellatec.Api.Domain
 {
     /// <summary>
-    /// A mall's shop: its id and name.
+    /// A mall's shop: its id, name and mall.
     /// </summary>
     [Serializable]
     public class Shop
@@ -11,5 +11,7 @@ namespace Mellatec.Api.Domain
         public long ShopId { get; set; }
 
         public string ShopName { get; set; }
+
+        public Mellatec.Data.SqlClient.Mall Mall { get; set; }
     }
 }

@@ -13,6 +13,8 @@ namespace Mellatec.Api.Domain
 
         public string SkuId { get; set; }
 
+        public string SkuTitle { get; set; }
+
         public string Qty { get; set; }
 
         public string ImgUrl { get; set; }

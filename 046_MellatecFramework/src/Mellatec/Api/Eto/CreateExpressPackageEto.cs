@@ -36,5 +36,24 @@ namespace Mellatec.Api.Eto
         public List<OrderItemEto> OrderItems { get; set; }
 
         public List<OrderFeeEto> OrderFeeEtoList { get; set; }
+
+        /// <summary>A rented vehicle's order: the transfer it is charged as, the rental's terms and the route's stops.</summary>
+        public TransferEto TransferInput { get; set; }
+
+        public byte RentalAreaType { get; set; }
+
+        public byte RentalType { get; set; }
+
+        public Guid VehicleModelId { get; set; }
+
+        public bool IsIncludeFuel { get; set; }
+
+        public bool IsInsurance { get; set; }
+
+        public int GoodsCount { get; set; }
+
+        public decimal GoodsTotalWeight { get; set; }
+
+        public List<OrderViaPointEto> ViaPoints { get; set; }
     }
 }

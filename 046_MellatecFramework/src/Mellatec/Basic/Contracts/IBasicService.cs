@@ -68,6 +68,9 @@ namespace Mellatec.Basic.Contracts
         /// </summary>
         Mellatec.Api.Domain.ExchangeRate GetExchangeRate(long? customerId, int website_id);
 
+        /// <summary>The purchase service rates of the customer's rank (0 where the rank sets none).</summary>
+        Mellatec.Api.Domain.CustomerRankFee GetCustomerRankFee(long customerId);
+
         /// <summary>
         /// The logistics company that a synchronised system (e.g. "同步淘宝订单", the Taobao sync)
         /// names by the name it shows: its name, Chinese or English name, abbreviation or one of its

@@ -97,6 +97,22 @@ namespace Mellatec.Basic.Services
         /// currency (FrontWebsites.DefaultCurrencyCode); an unknown web site throws. The customer
         /// does not change the rate.
         /// </summary>
+        public Mellatec.Api.Domain.CustomerRankFee GetCustomerRankFee(long customerId)
+        {
+            using (ErpEntities db = new ErpEntities())
+            {
+                var rank = (from c in db.Customers
+                            join r in db.CustomerRanks on c.RankId equals r.RankId
+                            where c.CustomerId == customerId
+                            select r).FirstOrDefault();
+                if (rank == null)
+                {
+                    throw new MellatecException("No rank for customer " + customerId + ".");
+                }
+                return new Mellatec.Api.Domain.CustomerRankFee { ShopRate = rank.ShopRate ?? 0, OutShopRate = rank.OutShopRate ?? 0 };
+            }
+        }
+
         public Mellatec.Api.Domain.ExchangeRate GetExchangeRate(long? customerId, int website_id)
         {
             string currency;

@@ -92,6 +92,19 @@ namespace Mellatec.Web.Http
             get { return Header("Version"); }
         }
 
+        /// <summary>
+        /// The activity (UTM) link the client came by, sent in the UtmType and UtmValue headers (names chosen: nothing here
+        /// tells them); null without a type.
+        /// </summary>
+        public Mellatec.Api.Domain.UtmOutput Utm
+        {
+            get
+            {
+                byte type;
+                return byte.TryParse(Header("UtmType"), out type) ? new Mellatec.Api.Domain.UtmOutput { UtmType = type, UtmValue = Header("UtmValue") } : null;
+            }
+        }
+
         private MellatecIdentity CurrentIdentity()
         {
             if (HttpContext.Current != null && HttpContext.Current.User != null && HttpContext.Current.User.Identity is MellatecIdentity)

@@ -66,5 +66,8 @@ namespace Mellatec.Api.Domain.Items
 
         /// <summary>The notes a buyer picks an option of (a takeaway dish's extras ...), each option priced.</summary>
         public List<ProductlibraryNotes> ProductlibraryNotes { get; set; }
+
+        /// <summary>The coupon templates that discount its skus.</summary>
+        public List<MarketingCouponTemplatesProducts> ListMarketingCouponTemplatesProducts { get; set; }
     }
 }

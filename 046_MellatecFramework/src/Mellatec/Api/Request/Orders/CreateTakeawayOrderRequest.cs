@@ -10,6 +10,12 @@ namespace Mellatec.Api.Request.Orders
     [Serializable]
     public class CreateTakeawayOrderRequest
     {
+        public string App_Key { get; set; }
+
+        public string Sign { get; set; }
+
+        public Guid UniqueId { get; set; }
+
         public string Language { get; set; }
 
         public long ShopId { get; set; }

@@ -13,7 +13,7 @@ namespace Mellatec.Api.Response.Finance
 
         public long ShopId { get; set; }
 
-        public int CouponTypeId { get; set; }
+        public byte CouponTypeId { get; set; }
 
         public decimal FavPrice { get; set; }
 

@@ -13,7 +13,7 @@ namespace Mellatec.Api.Response.Finance
 
         public long ShopId { get; set; }
 
-        public int CouponsTypeId { get; set; }
+        public byte CouponsTypeId { get; set; }
 
         public decimal DiscountAmount { get; set; }
 

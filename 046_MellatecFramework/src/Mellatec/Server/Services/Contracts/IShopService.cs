@@ -14,6 +14,9 @@ namespace Mellatec.Server.Services.Contracts
         /// The goods of the shop with the name, made (with the category, price, page, image and
         /// marketplace id given) when the shop has none of that name yet.
         /// </summary>
+        /// <summary>The shops given (by mall and name), each found or made as GetShop does, in the order given.</summary>
+        System.Collections.Generic.List<Mellatec.Api.Domain.Shop> BulkGetShops(System.Collections.Generic.List<Mellatec.Api.Domain.Shop> shops);
+
         Mellatec.Api.Domain.Goods GetGoods(long shop_id, string goods_name, long category_id, decimal price, string detail_url, string default_image_url, string out_id);
     }
 }

@@ -37,6 +37,11 @@ namespace Mellatec.Server.Services.Services
             }
         }
 
+        public System.Collections.Generic.List<Mellatec.Api.Domain.Shop> BulkGetShops(System.Collections.Generic.List<Mellatec.Api.Domain.Shop> shops)
+        {
+            return shops.Select(s => GetShop(s.Mall.MallId, string.Empty, s.ShopName, string.Empty)).ToList();
+        }
+
         public Mellatec.Api.Domain.Goods GetGoods(long shop_id, string goods_name, long category_id, decimal price, string detail_url, string default_image_url, string out_id)
         {
             using (var db = new ErpEntities())

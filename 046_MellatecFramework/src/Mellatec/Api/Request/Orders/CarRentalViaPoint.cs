@@ -1,0 +1,23 @@
+using System;
+
+namespace Mellatec.Api.Request.Orders
+{
+    /// <summary>A stop of a rented vehicle's route, in the order of SortOrder: its place, coordinates and contact.</summary>
+    [Serializable]
+    public class CarRentalViaPoint
+    {
+        public int SortOrder { get; set; }
+
+        public long? DistrictId { get; set; }
+
+        public string Address { get; set; }
+
+        public string Latitude { get; set; }
+
+        public string Longitude { get; set; }
+
+        public string ContactName { get; set; }
+
+        public string Mobile { get; set; }
+    }
+}
