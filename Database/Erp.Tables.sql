@@ -126,7 +126,7 @@ CREATE TABLE [trade].[CustomerOrders] (
 CONSTRAINT [PK_CustomerOrders] PRIMARY KEY ([OrderId])
 )
 GO
-CREATE TABLE [dbo].[CustomerOrderTraces] (
+CREATE TABLE [trade].[CustomerOrderTraces] (
 [TraceId] bigint IDENTITY(1,1) NOT NULL,
 [OrderId] bigint NOT NULL,
 [OrderTraceMessageFormatId] bigint NOT NULL,
@@ -5506,7 +5506,30 @@ CREATE TABLE [dbo].[CustomerOrderCarRentalDetails] (
 CONSTRAINT [PK_CustomerOrderCarRentalDetails] PRIMARY KEY ([UniqueId])
 )
 GO
-CREATE TABLE [dbo].[CustomerOrderItem2ArriveStockOut] (
+CREATE TABLE [trade].[CustomerOrderItemGoodsExtends] (
+[Id] uniqueidentifier NOT NULL,
+[OrderItemId] bigint NOT NULL,
+[GoodsImgUrl] nvarchar(max) NULL,
+[GoodsUrl] nvarchar(max) NULL,
+[GoodsName] nvarchar(max) NULL,
+[GoodsCnName] nvarchar(max) NULL,
+[GoodsEnName] nvarchar(max) NULL,
+[OutId] nvarchar(max) NULL,
+[OutSkuId] nvarchar(max) NULL,
+[SkuTitle] nvarchar(max) NULL,
+[SkuEnTitle] nvarchar(max) NULL,
+[SkuCnTitle] nvarchar(max) NULL,
+[MallId] int NOT NULL,
+[ShopId] bigint NOT NULL,
+[ShopName] nvarchar(max) NULL,
+[CreatedOn] datetime NOT NULL,
+[CreatedByName] nvarchar(max) NULL,
+[EncryptionOutID] nvarchar(max) NULL,
+[GoodsSource] nvarchar(max) NULL,
+CONSTRAINT [PK_CustomerOrderItemGoodsExtends] PRIMARY KEY ([Id])
+)
+GO
+CREATE TABLE [trade].[CustomerOrderItem2ArriveStockOut] (
 [UniqueId] uniqueidentifier NOT NULL,
 [ItemUniqueId] uniqueidentifier NOT NULL,
 CONSTRAINT [PK_CustomerOrderItem2ArriveStockOut] PRIMARY KEY ([UniqueId])
@@ -5810,7 +5833,12 @@ CREATE TABLE [dbo].[ExpressNoTraces] (
 [SignInOn] datetime NULL,
 [Traces] nvarchar(max) NULL,
 [WarehouseId] int NOT NULL,
-CONSTRAINT [PK_ExpressNoTraces] PRIMARY KEY ([ID])
+[UniqueId] uniqueidentifier NOT NULL,
+[CompanyId] bigint NULL,
+[SendAddress] nvarchar(max) NULL,
+[Province] nvarchar(max) NULL,
+[City] nvarchar(max) NULL,
+CONSTRAINT [PK_ExpressNoTraces] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[ExpressOperationTraces] (
@@ -8456,7 +8484,7 @@ CREATE TABLE [dbo].[OrderDetail2Refund] (
 CONSTRAINT [PK_OrderDetail2Refund] PRIMARY KEY ([ID])
 )
 GO
-CREATE TABLE [dbo].[OrderItem2FinanceDetails] (
+CREATE TABLE [finance].[OrderItem2FinanceDetails] (
 [ID] uniqueidentifier NOT NULL,
 [CnPrice] decimal(18,4) NULL,
 [Credit] decimal(18,4) NULL,
@@ -10240,7 +10268,7 @@ CREATE TABLE [trade].[CustomerOrderItems] (
 [ExtraGoodsStatuId] tinyint NULL,
 [CN2THFreight] decimal(18,4) NOT NULL,
 [CN2THFreightCurrency] nvarchar(max) NULL,
-[DeletionStateCode] tinyint NOT NULL,
+[DeletionStateCode] tinyint NOT NULL DEFAULT 0,
 [ChargedWeight] decimal(18,4) NULL,
 [ChargedVolume] decimal(18,4) NULL,
 [WeightUnit] int NULL,
@@ -10294,6 +10322,7 @@ CREATE TABLE [trade].[CustomerOrderItems] (
 [PurchaseExtraGoodsStatu_ID] tinyint NULL,
 [Category_CategoryId] bigint NULL,
 [MemberOrdersStatu_ID] tinyint NULL,
+[EncryptionOutID] nvarchar(max) NULL,
 CONSTRAINT [PK_CustomerOrderItems] PRIMARY KEY ([ItemId])
 )
 GO

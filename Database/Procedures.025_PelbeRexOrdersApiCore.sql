@@ -934,3 +934,54 @@ BEGIN
     WHERE c.CustomerId = @CustomerID AND b.DeletionStateCode = 0 AND b.ReceivedOn IS NOT NULL AND b.StockOutOn IS NULL
 END
 GO
+
+-- CreatedOrderManage.CreateShoppingOrder: what a new order of the customer needs. First the customer (lock and mobile check,
+-- site, sales, currency), the receive address (its district's city, province and region), the site's country, and the
+-- transport type asked (dic.TransnationalFreightTypes: TypeId and FreightType, its code, which starts the order number)
+-- and the warehouse's type; then the warehouse the order is audited at (the passport's warehouse row).
+CREATE PROCEDURE [dbo].[GetCreateOrderMustInfo]
+    @CustomerId bigint,
+    @AddressId bigint,
+    @WarehouseId int,
+    @TransportationType int
+AS
+BEGIN
+    SELECT c.CustomerId, c.CustomerCode, c.CustomerName, c.FrontWebsiteId, c.IsLock, c.IsMobileVerified, c.SalesId, c.SalesName,
+           c.DefaultCurrencyCode, w.CountryCode, a.AddressId, a.Address, a.Mobile, a.Tel, a.Postalcode, a.ReceiverName, a.LatSize, a.LngSize,
+           ISNULL(r.RegionName, '') AS RegionName, CAST(ISNULL(p.RegionId, 0) AS bigint) AS RegionId,
+           ISNULL(p.ProvinceName, '') AS ProvinceName, CAST(ISNULL(ci.ProvinceId, 0) AS bigint) AS ProvinceId,
+           a.CityName, CAST(ISNULL(d.CityId, 0) AS bigint) AS CityId, a.DistrictName, a.DistrictId,
+           f.ID AS TypeId, f.Code AS FreightType, wh.WarehouseTypeId
+    FROM CRM.Customers c
+    JOIN dbo.CustomerReceiveAddresses a ON a.CustomerId = c.CustomerId AND a.AddressId = @AddressId AND a.DeletionStateCode = 0
+    LEFT JOIN SSO.FrontWebsites w ON w.WebsiteId = c.FrontWebsiteId
+    LEFT JOIN dbo.Districts d ON d.DistrictId = a.DistrictId
+    LEFT JOIN dbo.Cities ci ON ci.CityId = d.CityId
+    LEFT JOIN dbo.Provinces p ON p.ProvinceId = ci.ProvinceId
+    LEFT JOIN dbo.Regions r ON r.RegionId = p.RegionId
+    LEFT JOIN dic.TransnationalFreightTypes f ON f.ID = @TransportationType AND f.DeletionStateCode = 0
+    LEFT JOIN PelbeRex_Passport.dbo.Warehouses wh ON wh.WarehouseId = @WarehouseId AND wh.DeletionStateCode = 0
+    WHERE c.CustomerId = @CustomerId
+    SELECT wh.WarehouseId, wh.WareHouseName AS WarehouseName, wh.WareHouseCode AS WarehouseCode, wh.WarehouseTypeId, wh.WebsiteId,
+           wh.Address, wh.Postalcode, wh.Mobile, wh.ProvinceName, wh.CityName, wh.DistrictName
+    FROM PelbeRex_Passport.dbo.Warehouses wh
+    WHERE wh.WarehouseId = @WarehouseId AND wh.DeletionStateCode = 0
+END
+GO
+
+-- CreatedOrderManage.AgentOrderHandle: the customer's site's rates (BaseRates: type 4 no purchase fee above MinimumCharge,
+-- 5 an exchange rate above it, the others a packing fee rate), then the ladder of exchange rates as JSON and the coin freight,
+-- which no table here keeps (no rows).
+CREATE PROCEDURE [dbo].[GetFreeBuyInfo]
+    @CustomerId bigint
+AS
+BEGIN
+    SELECT b.TypeId, b.MinimumCharge, b.Rate
+    FROM dbo.BaseRates b
+    JOIN CRM.Customers c ON c.FrontWebsiteId = b.WebsiteId
+    WHERE c.CustomerId = @CustomerId AND b.DeletionStateCode = 0
+    ORDER BY b.MinimumCharge
+    SELECT CAST(NULL AS nvarchar(max)) AS Ladder WHERE 1 = 0
+    SELECT CAST(NULL AS decimal(18,4)) AS CoinFreight WHERE 1 = 0
+END
+GO

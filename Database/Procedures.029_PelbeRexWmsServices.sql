@@ -234,7 +234,7 @@ BEGIN
     WHERE t.TargetWarehouseId IS NOT NULL AND t.CustomerOrderNo IS NOT NULL
       AND EXISTS (SELECT 1 FROM trade.CustomerOrders o
                   JOIN trade.CustomerOrderItems i ON i.OrderId = o.OrderId
-                  JOIN dbo.CustomerOrderItem2ArriveStockOut a ON a.ItemUniqueId = i.UniqueId
+                  JOIN trade.CustomerOrderItem2ArriveStockOut a ON a.ItemUniqueId = i.UniqueId
                   WHERE o.OrderNo = t.CustomerOrderNo)
     GROUP BY t.CustomerOrderNo, t.TargetWarehouseId
     ORDER BY MIN(t.CreatedOn)

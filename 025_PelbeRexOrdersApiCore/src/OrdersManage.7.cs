@@ -1,92 +1,31 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Pelberex.Basic.Data.Contracts;
-using Pelberex.Basic.Services;
-using Pelberex.User.Data.Contracts;
-using Pelberex.User.Services;
 using PelbeRex.OrdersApi.Core;
 using PelbeRex.Orders.Core;
 using PelbeRex.Wms.Core;
-using PelbeRex.Wms.Data.Contracts;
 using PelbeRex.Wms.Services;
-using Galrenex.AlibabaCategory.Schema.Webservice;
-using Galrenex.Distribution.Core;
-using Galrenex.Distribution.Data.Contracts;
-using Galrenex.Distribution.Services;
-using Galrenex.Framework.Auction;
-using Galrenex.Framework.Auction.Data.Contracts;
 using Galrenex.Framework.Rabbit;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using NPOI.SS.Formula.Functions;
-using OrderWthAppetService;
-using Quartz;
-using RestSharp;
 using Mellatec.Api;
-using Mellatec.Api.B2B.Orders;
-using Mellatec.Api.Basic;
-using Mellatec.Api.Cloud.Data.Entity;
-using Mellatec.Api.Cloud.Logistics;
-using Mellatec.Api.Cloud.Logistics.Model;
-using Mellatec.Api.Data.Entity;
 using Mellatec.Api.Domain;
-using Mellatec.Api.Domain.NoDataBase;
 using Mellatec.Api.Enums;
-using Mellatec.Api.Enums.B2B;
-using Mellatec.Api.Passport;
-using Mellatec.Api.Products;
-using Mellatec.Api.Request.Commissions;
-using Mellatec.Api.Request.ExpressOrders;
-using Mellatec.Api.Request.Marketing;
 using Mellatec.Api.Request.Orders;
-using Mellatec.Api.Request.Seller;
-using Mellatec.Api.Request.Users;
-using Mellatec.Api.Sales;
-using Mellatec.Api.SaleService;
-using Mellatec.Api.Taobao;
-using Mellatec.Api.Wms;
 using Mellatec.B2B.Orders.Contracts;
-using Mellatec.B2B.Passport;
-using Mellatec.B2B.Passport.Contracts;
 using Mellatec.Basic.Contracts;
-using Mellatec.Cloud.Contracts;
-using Mellatec.Cloud.Logistics.Contracts;
-using Mellatec.Data.SaleService.Data.Contracts;
 using Mellatec.Data.SqlClient;
-using Mellatec.Distribution.Contracts;
-using Mellatec.Order;
-using Mellatec.Order.Contracts;
-using Mellatec.Products.Contracts;
-using Mellatec.Products.Services;
-using Mellatec.Sales;
-using Mellatec.Sales.Baiying.Contracts;
-using Mellatec.Sales.Contract;
-using Mellatec.Sales.Contracts;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace;
-using Mellatec.Users;
 using Mellatec.Utilities;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Wms.Contracts;
-using Mellatec.WMSCloud.Contract;
-using Mellatec.WMSCloud.Services;
-using Mellatec.LOGCloud.Contract;
-using Mellatec.ExpressService;
+using Mellatec.Wms.Enums;
 using NPOI.XSSF.Streaming.Values;
-using PelbeRex.Wms.Data.Contracts.AmsSuiXinBei;
-using PelbeRex.Basic.Data;
-using SaleService;
-using Mellatec.Purchase.Contracts.Biz;
-using PelbeRex.Orders.Data.Contracts;
-using Mellatec.Api.Domain.Order;
-using com.alibaba.api.domain;
-using Mellatec.Api.Domain.NoDataBase;
 using Newtonsoft.Json.Linq;
-using Alibaba.Deduct;
 using PelbeRex.Orders.Core;
-using Mellatec.Api.Utilities;
 using Mellatec.Api.Request;
 using System.Diagnostics;
 
@@ -329,7 +268,7 @@ public partial class OrdersManage
                                             }
                                             // Only items already in the HasEntered state are
                                             // considered for linking to the shipment.
-                                            var purchaseorder = purchaseOrder.PurchaseItems.Where(o => o.PurchaseItemGoodsStatuId == (byte)PurchaseItemGoodsStatu.HasEntered).ToList();
+                                            var purchaseorder = purchaseOrder.PurchaseItems.Where(o => o.PurchaseItemGoodsStatuId == (byte)PurchaseItemGoodsStatuEnum.HasEntered).ToList();
                                             var expressOrders2PurchaseItemList = new List<ExpressOrders2PurchaseItems>();
                                             //添加物流配送
                                             purchaseorder.ForEach(purchaseOrderItem =>
@@ -347,8 +286,8 @@ public partial class OrdersManage
                                                     {
                                                         PurchaseItemId = purchaseOrderItem.PurchaseItemId,
                                                         Quantity = surplus,
-                                                        ExpressOrderItemStatuId = (byte)ExpressOrderItemStatu.Received,
-                                                        ExpressOrderItemStockStatuId = (byte)ExpressOrderItemStockStatu.Signed,
+                                                        ExpressOrderItemStatuId = (byte)ExpressOrderItemStatus.Received,
+                                                        ExpressOrderItemStockStatuId = (byte)ExpressOrderItemStockStatus.Signed,
                                                         Remark = "阿里消息回调自动创建",
                                                         UniqueId = Guid.NewGuid()
                                                     };

@@ -48,6 +48,7 @@ namespace Erp.Tests
             PelbeRex.Finance.Services.Register.ServiceRegister.Do();
             Mellatec.Basic.Services.Register.ServiceRegister.Do();
             Mellatec.Mall.Service.Register.ServiceRegister.Do();
+            Mellatec.Alibaba.Proxy.Services.Register.ServiceRegister.Do();
             Galrenex.Taobao.Services.Register.ServiceRegister.Do();
             PelbeRex.Crm.Services.Register.ServiceRegister.Do();
             Mellatec.Cache.Service.Register.ServiceRegister.Do();
@@ -173,6 +174,61 @@ namespace Erp.Tests
         {
             Insert("logistics.StockOutBoxes", new[] { ("BoxSerialNo", (object)serial), ("CustomerCode", CustomerCode(customer)), ("WarehouseId", 1), ("InStockStatusId", 3) }.Concat(values).ToArray());
             return Convert.ToInt64(Execute("SELECT BoxId FROM logistics.StockOutBoxes WHERE BoxSerialNo = @serial", new SqlParameter("@serial", serial)));
+        }
+
+        /// <summary>A signed POST of the request (signed as SignUtils checks it) by the signed-in customer.</summary>
+        JObject Post<T>(string path, string session_key, T request, Action<T, string> sign)
+        {
+            sign(request, Mellatec.Portal.ApiClient.Helpers.SignUtils<T>.GetSign(request, "routes-secret"));
+            return Send(new HttpRequestMessage(HttpMethod.Post, path) { Content = new StringContent(JObject.FromObject(request).ToString(), Encoding.UTF8, "application/json") }, session_key);
+        }
+
+        [Fact]
+        public void An_order_of_two_cart_lines_is_made_payable_after_the_purchase_preview_and_an_empty_one_is_refused()
+        {
+            string key = Unique("ord");
+            long customer = SignInOnSite(key);
+            int site = Convert.ToInt32(Execute("SELECT WebsiteId FROM [SSO].[FrontWebsites] WHERE AppKey = @key", new SqlParameter("@key", appKey)));
+            Insert("CRM.CustomerRanks", ("RankName", "r"), ("OutShopRate", 0.1m));
+            Execute("UPDATE CRM.Customers SET IsMobileVerified = 1, IsLock = 0, DefaultCurrencyCode = 'K16', RankId = (SELECT MAX(RankId) FROM CRM.CustomerRanks) WHERE CustomerId = @id", new SqlParameter("@id", customer));
+            Insert("dbo.Regions", ("RegionName", "Central"), ("EnName", "Central"), ("CnName", "中部"));
+            Insert("dbo.Provinces", ("RegionId", Execute("SELECT MAX(RegionId) FROM dbo.Regions")), ("ProvinceName", "Phnom Penh"), ("EnName", "Phnom Penh"), ("CnName", "金边"));
+            Insert("dbo.Cities", ("ProvinceId", Execute("SELECT MAX(ProvinceId) FROM dbo.Provinces")), ("CityName", "Phnom Penh"), ("EnName", "Phnom Penh"), ("CnName", "金边"));
+            Insert("dbo.Districts", ("CityId", Execute("SELECT MAX(CityId) FROM dbo.Cities")), ("DistrictName", "Daun Penh"), ("EnName", "Daun Penh"), ("CnName", "隆边"));
+            Insert("dbo.CustomerReceiveAddresses", ("CustomerId", customer), ("CustomerName", "rt"), ("Address", "Street 1"), ("CityName", "Phnom Penh"), ("DistrictName", "Daun Penh"),
+                ("DistrictId", Execute("SELECT MAX(DistrictId) FROM dbo.Districts")),
+                ("LatSize", "11.56"), ("LngSize", "104.92"), ("ReceiverName", "Dara"), ("Mobile", "012345678"));
+            long address = Convert.ToInt64(Execute("SELECT MAX(AddressId) FROM dbo.CustomerReceiveAddresses WHERE CustomerId = @id", new SqlParameter("@id", customer)));
+            if (Execute("SELECT COUNT(*) FROM dic.TransnationalFreightTypes WHERE ID = 1").ToString() == "0")
+                Insert("dic.TransnationalFreightTypes", ("ID", (byte)1), ("Code", "A"), ("EnName", "Air"), ("CnName", "空运"));
+            int warehouse = 700 + new Random().Next(200);
+            Execute("DELETE FROM dbo.Warehouses WHERE WarehouseId = @id", new SqlParameter("@id", warehouse));
+            Insert("dbo.Warehouses", ("WarehouseId", warehouse), ("WareHouseName", "Guangzhou"), ("WarehouseTypeId", (byte)1), ("Address", "Baiyun 8"), ("ProvinceName", "广东"), ("CityName", "广州"), ("DistrictName", "白云"), ("Mobile", "13800000000"));
+            // The purchase preview's open-platform account (Dorbetix, scope 2: preview orders).
+            long previewAccount = 9000 + new Random().Next(900);
+            Execute("DELETE FROM dbo.AliAccountScopes WHERE Scope = 2");
+            Insert("dbo.AliAccounts", ("AccountId", previewAccount), ("MallId", 1), ("AppKey", "preview"), ("AppSecret", "s"), ("Token", "t"), ("AccountTypeId", (byte)2), ("IsActive", true));
+            Insert("dbo.AliAccountScopes", ("AccountId", previewAccount), ("Scope", 2));
+            Mellatec.Kernel.GetService<Mellatec.Server.Services.Contracts.ICenterCacheService>().Remove("TaoAccounts");
+            var carts = new[] { Guid.NewGuid(), Guid.NewGuid() };
+            Mellatec.Kernel.GetService<Mellatec.Server.Services.Contracts.ICenterCacheService>().SetObject($"Website:{site}:ShoppingCart:{customer}", new PelbeRex.OrdersApi.Core.ShoppingCartList
+            {
+                Items = carts.Select((id, i) => new PelbeRex.OrdersApi.Core.RedisShoppingCart { Id = id, ShopName = "Dress shop", MallId = "1", ProductName = "Dress", ProductCnName = "连衣裙", ProductEnName = "Dress", ProductImgUrl = "https://img.example/601.jpg", OutId = "601", EncryptionOutID = "601", SkuId = "1", SkuName = "red", SkuCnName = "红", SkuEnName = "red",
+                    Quantity = i + 1, RmbPrice = 15m, Price = 30m, ProductUrl = "https://item.taobao.com/item.htm?id=601" }).ToList()
+            });
+            var request = new Mellatec.Api.Request.CreateOrderRequest { App_Key = appKey, UniqueId = Guid.NewGuid(), Language = "EN", AddressId = address.ToString(), WarehouseId = warehouse.ToString(),
+                TransportationType = 1, OrderItems = new List<Mellatec.Api.Request.CustomerOrderItem>() };
+
+            var empty = Post("api/CreateOrder", key, request, (r, s) => r.Sign = s);
+            Assert.Equal("300.77.20", (string)empty["ErrCode"]);
+
+            request.OrderItems = carts.Select(id => new Mellatec.Api.Request.CustomerOrderItem { CartId = id, MallId = "1", IsArriveStockOut = "0" }).ToList();
+            var made = Post("api/CreateOrder", key, request, (r, s) => r.Sign = s);
+
+            Assert.True(made["CanPayOrderNos"] is JArray, made.ToString());
+            string orderNo = (string)made["CanPayOrderNos"].Single();
+            Assert.Equal(90m, (decimal)made["CanPayTotalAmount"]["GoodsAmount"]);
+            Assert.Equal(2, Convert.ToInt32(Execute("SELECT COUNT(*) FROM trade.CustomerOrderItems i JOIN trade.CustomerOrders o ON o.OrderId = i.OrderId WHERE o.OrderNo = @no", new SqlParameter("@no", orderNo))));
         }
 
         [Fact]

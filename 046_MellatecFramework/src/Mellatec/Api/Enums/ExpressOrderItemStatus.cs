@@ -7,6 +7,8 @@ namespace Mellatec.Api.Enums
     /// </summary>
     public enum ExpressOrderItemStatus : byte
     {
-        NoArrived = 1
+        NoArrived = 1,
+        /// <summary>Received at the warehouse with its parcel (3, chosen: after ExpressOrderItemStatuses' 2).</summary>
+        Received = 3
     }
 }

@@ -9,6 +9,8 @@ namespace Mellatec.Api.Enums
     public enum ExpressOrderItemStockStatus : byte
     {
         NoArrivedWarehouse = 1,
-        UnChecked = 2
+        UnChecked = 2,
+        /// <summary>Signed for at the warehouse (3, chosen).</summary>
+        Signed = 3
     }
 }

@@ -10,6 +10,8 @@ namespace Mellatec.Api.Enums
     {
         Review = 1,
         Ordered = 2,
-        已签收 = 3
+        已签收 = 3,
+        /// <summary>Sent by the seller (3, chosen: the 1688 logistics message records a shipment only below it).</summary>
+        StockedOut = 3
     }
 }

@@ -8,6 +8,8 @@ namespace Mellatec.Api.Enums
     /// </summary>
     public enum PurchaseItemGoodsStatuEnum : byte
     {
+        /// <summary>Its purchase entered with the seller, the goods not yet sent (2, chosen: Ordered on the same scale).</summary>
+        HasEntered = 2,
         Receiving = 3,
         RequestReturned = 4,
         Received = 5

@@ -6,15 +6,15 @@ namespace Mellatec.Server.Services
 {
     /// <summary>
     /// The context of the work under way: the staff user (User) whose id and name are written as
-    /// creator and modifier. A request keeps its own context; elsewhere (a worker's thread) the
-    /// context belongs to the thread, and the worker sets User before it runs.
+    /// creator and modifier. A request keeps its own context, which the tasks it starts see too; elsewhere
+    /// (a worker's thread) the context belongs to the thread and what it starts, and the worker sets User
+    /// before it runs.
     /// </summary>
     public class MellatecContext
     {
         private const string ItemKey = "Mellatec.Server.Services.MellatecContext";
 
-        [ThreadStatic]
-        private static MellatecContext threadContext;
+        private static readonly System.Threading.AsyncLocal<MellatecContext> flowingContext = new System.Threading.AsyncLocal<MellatecContext>();
 
         public BackgroundUser User { get; set; }
 
@@ -28,9 +28,9 @@ namespace Mellatec.Server.Services
                     var context = http.Items[ItemKey] as MellatecContext;
                     if (context == null)
                         http.Items[ItemKey] = context = new MellatecContext();
-                    return context;
+                    return flowingContext.Value = context;
                 }
-                return threadContext ?? (threadContext = new MellatecContext());
+                return flowingContext.Value ?? (flowingContext.Value = new MellatecContext());
             }
         }
     }

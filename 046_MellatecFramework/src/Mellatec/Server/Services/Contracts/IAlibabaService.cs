@@ -1,8 +1,8 @@
 namespace Mellatec.Server.Services.Contracts
 {
     /// <summary>
-    /// The 1688 (Alibaba) purchase account service, an outside service nothing here implements; of it
-    /// this holds what the built code calls.
+    /// The 1688 (Alibaba) purchase account service over the 1688 open platform's trade calls (046's
+    /// Mellatec.Alibaba.Proxy.Services.AlibabaService); of it this holds what the built code calls.
     /// </summary>
     public interface IAlibabaService
     {
@@ -15,5 +15,15 @@ namespace Mellatec.Server.Services.Contracts
         /// Previews a 1688 order with the site's buying account, for auditing a customer's order: its goods and freight.
         /// </summary>
         Mellatec.Api.Domain.Alibaba.PreviewOrCreateOrderResult PreviewOrderForAudit(Mellatec.Api.Domain.Alibaba.PreviewOrCreateOrderParam param);
+
+        /// <summary>
+        /// The 1688 order's detail (base info, business info, logistics) as the buying account sees it.
+        /// </summary>
+        com.alibaba.trade.param.TradeInfo GetAliOrder(long mall_agent_account_id, long order_id);
+
+        /// <summary>
+        /// The 1688 order's logistics as the buying account sees it.
+        /// </summary>
+        com.alibaba.trade.param.TradeNativeLogistics GetLogisticsInfo(long mall_agent_account_id, long order_id);
     }
 }

@@ -1,15 +1,15 @@
 namespace Mellatec.Alibaba.Proxy.Services.Register
 {
     /// <summary>
-    /// Registers the Alibaba (1688) proxy services. The Orders API calls it at its start; the 1688
-    /// contracts that code resolves (IAlibabaService, IAlibabaDistributionService,
-    /// IAlibabaMultilingualService, IAlibabaSyncLogisticsService) stand on the 1688 SDK, which is
-    /// not served here, and no part implements them, so there is nothing to add.
+    /// Registers the Alibaba (1688) proxy services: IAlibabaService over the 1688 open platform's trade calls. The Orders API
+    /// calls it at its start. IAlibabaDistributionService and IAlibabaSyncLogisticsService, which code resolves too, are not
+    /// implemented here.
     /// </summary>
     public class ServiceRegister
     {
         public static void Do()
         {
+            Kernel.AddService<Mellatec.Server.Services.Contracts.IAlibabaService, AlibabaService>();
         }
     }
 }

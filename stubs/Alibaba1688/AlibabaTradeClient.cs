@@ -1,0 +1,83 @@
+// Stand-in for the 1688 open platform SDK (not served by NuGet here): the trade calls that the project's 1688 service makes,
+// posted as JSON with the buying account's access token to a listener on this machine, the setting Alibaba:BaseUrl
+// (stubs/PurchasePlatform answers them under /1688/); amounts in yuan as text.
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Net;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace com.alibaba.trade.param
+{
+    public class AlibabaTradeClient
+    {
+        readonly string baseUrl;
+        readonly string accessToken;
+
+        public AlibabaTradeClient(string accessToken)
+        {
+            baseUrl = (ConfigurationManager.AppSettings["Alibaba:BaseUrl"] ?? "http://127.0.0.1:18095/").TrimEnd('/') + "/1688/";
+            this.accessToken = accessToken;
+        }
+
+        /// <summary>What the cargos would cost (goods and freight) and each one's price.</summary>
+        public TradePreviewResult Preview(List<TradeCargo> cargos)
+        {
+            return Call("order/preview", new JObject { ["cargos"] = JArray.FromObject(cargos) }).ToObject<TradePreviewResult>();
+        }
+
+        /// <summary>Places the order of the cargos (it waits for the buyer's payment); its id.</summary>
+        public long CreateOrder(List<TradeCargo> cargos, string outerId, string message)
+        {
+            return (long)Call("order/create", new JObject { ["cargos"] = JArray.FromObject(cargos), ["outerId"] = outerId, ["message"] = message })["orderId"];
+        }
+
+        public void CancelOrder(long orderId)
+        {
+            Call("order/cancel", new JObject { ["orderId"] = orderId });
+        }
+
+        /// <summary>The order's detail: its base info, business info and logistics.</summary>
+        public TradeInfo GetOrder(long orderId)
+        {
+            return Call("order/get", new JObject { ["orderId"] = orderId })["result"].ToObject<TradeInfo>();
+        }
+
+        JObject Call(string api, JObject body)
+        {
+            body["access_token"] = accessToken;
+            using (var client = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                client.Headers[HttpRequestHeader.ContentType] = "application/json";
+                var answer = JObject.Parse(client.UploadString(baseUrl + api, body.ToString(Formatting.None)));
+                if (!(bool)answer["success"])
+                {
+                    throw new InvalidOperationException("1688 " + api + ": " + (string)answer["errorMessage"]);
+                }
+                return answer;
+            }
+        }
+    }
+
+    public class TradeCargo
+    {
+        public long offerId { get; set; }
+
+        public string specId { get; set; }
+
+        public long quantity { get; set; }
+
+        public string price { get; set; }
+    }
+
+    public class TradePreviewResult
+    {
+        public string needPayAmount { get; set; }
+
+        public string freight { get; set; }
+
+        public List<TradeCargo> cargos { get; set; }
+    }
+}
