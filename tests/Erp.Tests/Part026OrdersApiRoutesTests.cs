@@ -232,6 +232,29 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void A_1688_message_of_a_paid_order_takes_its_pay_number_total_and_freight_onto_the_purchase_order()
+        {
+            string purchase = Unique("AL"), token = Unique("tok");
+            Insert("trade.MallPayAccounts", ("MallPayAccountName", purchase));
+            object payAccount = Execute("SELECT MAX(MallPayAccountId) FROM trade.MallPayAccounts");
+            Insert("trade.MallAgentAccounts", ("AccountName", purchase), ("MallId", 15), ("SessionKey", token), ("DefaultPayAccountId", payAccount));
+            object account = Execute("SELECT AccountId FROM trade.MallAgentAccounts WHERE AccountName = @no", new SqlParameter("@no", purchase));
+            // The order on 1688 (two of item 601 at 15 yuan, 8 yuan freight), paid by the buyer.
+            var client = new com.alibaba.trade.param.AlibabaTradeClient(token);
+            long order = client.CreateOrder(new List<com.alibaba.trade.param.TradeCargo> { new com.alibaba.trade.param.TradeCargo { offerId = 601, specId = "1", quantity = 2 } }, purchase, null);
+            using (var http = new HttpClient())
+                http.PostAsync(Platform.Value + "1688/order/pay", new StringContent(new JObject { ["orderId"] = order }.ToString(), Encoding.UTF8, "application/json")).Result.EnsureSuccessStatusCode();
+            Insert("trade.PurchaseOrders", ("PurchaseOrderNo", purchase), ("OutTradeSN", order.ToString()), ("MallAgentAccountsId", account), ("IsTaobaoSendingInfoSynched", false));
+            string message = new JObject { ["type"] = "trade_info_change", ["data"] = new JObject { ["orderId"] = order, ["currentStatus"] = "waitsellersend" } }.ToString();
+
+            var response = this.client.PostAsync("api/AliMsgCallback", new StringContent(new JObject { ["Message"] = message }.ToString(), Encoding.UTF8, "application/json")).Result;
+
+            Assert.Equal(HttpStatusCode.NoContent, response.StatusCode);
+            Assert.Equal("AP" + order + ":38:8:" + payAccount, (string)Execute("SELECT OutPaySN + ':' + CAST(CAST(OutTotalFee AS float) AS nvarchar(20)) + ':' + CAST(CAST(Cn2CnFreightAmount AS float) AS nvarchar(20)) + ':' + CAST(PayAccountId AS nvarchar(20)) FROM trade.PurchaseOrders WHERE PurchaseOrderNo = @no",
+                new SqlParameter("@no", purchase)));
+        }
+
+        [Fact]
         public void The_box_list_of_a_customer_on_a_site_pages_the_boxes_with_their_amounts_in_the_sites_currency()
         {
             string key = Guid.NewGuid().ToString("N");
