@@ -6773,7 +6773,7 @@ CREATE TABLE [dbo].[SyncAliOrderRecords] (
 [Amount] decimal(18,4) NOT NULL,
 [ExpressCompany] nvarchar(max) NULL,
 [ExpressMsg] nvarchar(max) NULL,
-[ExpressNo] nvarchar(max) NOT NULL,
+[ExpressNo] nvarchar(max) NULL,
 [Freight] decimal(18,4) NOT NULL,
 [LastSyncOn] datetime NULL,
 [OutTradeSN] nvarchar(max) NOT NULL,

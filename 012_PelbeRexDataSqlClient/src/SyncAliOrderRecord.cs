@@ -167,7 +167,7 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
         public global::System.String ExpressNo
         {
@@ -179,7 +179,7 @@ namespace Mellatec.Data.SqlClient
             {
                 OnExpressNoChanging(value);
                 ReportPropertyChanging("ExpressNo");
-                _ExpressNo = StructuralObject.SetValidValue(value, false, "ExpressNo");
+                _ExpressNo = StructuralObject.SetValidValue(value, true, "ExpressNo");
                 ReportPropertyChanged("ExpressNo");
                 OnExpressNoChanged();
             }

@@ -2,8 +2,6 @@ using PelbeRex.OrdersApi.Core;
 using System.Net.Http;
 using System.Web.Http;
 using Mellatec.Api.Response.Express;
-using Mellatec.Controller;
-using Mellatec.Entitys.SEO;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Web.Http; 
 

@@ -2,9 +2,6 @@ using PelbeRex.OrdersApi.Core;
 using System.Data.SqlClient;
 using Mellatec.Api.Response;
 
-using Mellatec.Logger;
-using Mellatec.Orders.Dao;
-using YOC = Mellatec.Orders.Dao;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Web.Http;

@@ -45,6 +45,18 @@ namespace com.alibaba.trade.param
             return Call("order/get", new JObject { ["orderId"] = orderId })["result"].ToObject<TradeInfo>();
         }
 
+        /// <summary>The offer's promotion (distribution) link.</summary>
+        public string GetPromotionUrl(long offerId)
+        {
+            return (string)Call("distribution/url", new JObject { ["offerId"] = offerId })["url"];
+        }
+
+        /// <summary>A new access token for the refresh token.</summary>
+        public static string RefreshToken(string refreshToken)
+        {
+            return (string)new AlibabaTradeClient(null).Call("token/refresh", new JObject { ["refresh_token"] = refreshToken })["access_token"];
+        }
+
         JObject Call(string api, JObject body)
         {
             body["access_token"] = accessToken;

@@ -255,6 +255,21 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void A_batch_sync_saves_what_was_read_of_each_taobao_order()
+        {
+            string first = Unique("TB"), second = Unique("TB");
+            var orders = new JArray(new JObject { ["OrderNo"] = first, ["OrderState"] = "WAIT_SELLER_SEND", ["SumPrice"] = "38.00", ["Freight"] = "8.00", ["ZFBTranNo"] = "AP1" },
+                new JObject { ["OrderNo"] = second, ["OrderState"] = "WAIT_BUYER_CONFIRM", ["SumPrice"] = "12.50", ["Freight"] = "0", ["ZFBTranNo"] = "AP2" });
+
+            var response = client.PostAsync("api/BatchSyncOrders", new StringContent(new JObject { ["Orders"] = orders }.ToString(), Encoding.UTF8, "application/json")).Result;
+
+            Assert.Equal(HttpStatusCode.NoContent, response.StatusCode);
+            foreach (var (no, saved) in new[] { (first, "WAIT_SELLER_SEND:38:8:AP1"), (second, "WAIT_BUYER_CONFIRM:12.5:0:AP2") })
+                Assert.Equal(saved, (string)Execute("SELECT Status + ':' + CAST(CAST(Amount AS float) AS nvarchar(20)) + ':' + CAST(CAST(Freight AS float) AS nvarchar(20)) + ':' + AlipayNo FROM dbo.SyncAliOrderRecords WHERE OutTradeSN = @no",
+                    new SqlParameter("@no", no)));
+        }
+
+        [Fact]
         public void The_box_list_of_a_customer_on_a_site_pages_the_boxes_with_their_amounts_in_the_sites_currency()
         {
             string key = Guid.NewGuid().ToString("N");

@@ -52,6 +52,15 @@ namespace Mellatec.Alibaba.Proxy.Services
             return Client(mall_agent_account_id).GetOrder(order_id).getNativeLogistics();
         }
 
+        public string RefreshToken(long mall_agent_account_id)
+        {
+            using (var db = new ErpEntities())
+            {
+                var account = db.MallAgentAccounts.First(a => a.AccountId == mall_agent_account_id);
+                return AlibabaTradeClient.RefreshToken(account.RefreshToken);
+            }
+        }
+
         static AlibabaTradeClient Client(long mall_agent_account_id)
         {
             using (var db = new ErpEntities())

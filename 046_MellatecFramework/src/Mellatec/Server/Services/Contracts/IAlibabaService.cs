@@ -25,5 +25,10 @@ namespace Mellatec.Server.Services.Contracts
         /// The 1688 order's logistics as the buying account sees it.
         /// </summary>
         com.alibaba.trade.param.TradeNativeLogistics GetLogisticsInfo(long mall_agent_account_id, long order_id);
+
+        /// <summary>
+        /// A new access token of the buying account, for its refresh token; the caller keeps it.
+        /// </summary>
+        string RefreshToken(long mall_agent_account_id);
     }
 }

@@ -1,15 +1,16 @@
 namespace Mellatec.Alibaba.Proxy.Services.Register
 {
     /// <summary>
-    /// Registers the Alibaba (1688) proxy services: IAlibabaService over the 1688 open platform's trade calls. The Orders API
-    /// calls it at its start. IAlibabaDistributionService and IAlibabaSyncLogisticsService, which code resolves too, are not
-    /// implemented here.
+    /// Registers the Alibaba (1688) proxy services over the 1688 open platform's calls: IAlibabaService (trade) and
+    /// IAlibabaDistributionService (promotion links). The Orders API calls it at its start. IAlibabaMultilingualService and
+    /// IAlibabaSyncLogisticsService, which code resolves too, are not implemented here.
     /// </summary>
     public class ServiceRegister
     {
         public static void Do()
         {
             Kernel.AddService<Mellatec.Server.Services.Contracts.IAlibabaService, AlibabaService>();
+            Kernel.AddService<Mellatec.Server.Services.Contracts.IAlibabaDistributionService, AlibabaDistributionService>();
         }
     }
 }
