@@ -13,7 +13,6 @@ using Mellatec.Api.Domain;
 using PelbeRex.Wms.Services;
 using Mellatec.Api.Request.Orders;
 using System.Text.RegularExpressions;
-using Mellatec.Cloud.Utilities;
 using Mellatec.Data.Comment.SqlClient;
 using PelbeRex.Wms.Core;
 
