@@ -1,33 +1,22 @@
-using PelbeRex.OrdersApi.Core.Address;
 using PelbeRex.OrdersApi.Server.Comm;
 using PelbeRex.OrdersApi.Core;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Web.Http; 
 using Mellatec.Api;
-using Mellatec.Api.Model;
 using Mellatec.Api.Request.CRM;
 using Mellatec.Api.Request.Express;
 using Mellatec.Api.Request.Orders;
 using Mellatec.Api.Request.Package;
 using Mellatec.Api.Response;
 using Mellatec.Api.Response.Admin;
-using Mellatec.Api.Response.Customer;
 using Mellatec.Api.Response.Express;
-using Mellatec.Api.Response.Order;
 using Mellatec.Api.Response.Orders;
-using Mellatec.Api.Response.Page;
 using Mellatec.Api.Response.Packages;
-using Mellatec.Controller;
-using Mellatec.Domain;
 using Mellatec.Entitys;
-using Mellatec.Entitys.CRM;
-using Mellatec.Entitys.Orders;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Security;
-using Mellatec.ServerSide.Public.Out.Redis;
 using Mellatec.Web.Http;
-using MellatecAPI;
 
 namespace PelbeRex.OrdersApi.Server.Controllers
 {

@@ -2,17 +2,9 @@ using System;
 
 namespace Mellatec.Api.Response.Orders
 {
-    /// <summary>
-    /// A customer's cash-on-delivery sums over a period: all, settled and not yet settled
-    /// (the three result sets of dbo.GetCustomerCodSummaryRecord).
-    /// </summary>
+    /// <summary>The answer of the retired COD summary route (CustomerCodSummaryController, which only throws): no fields.</summary>
     [Serializable]
-    public class GetCustomerCodSummaryResponse
+    public class GetCustomerCodSummaryResponse : MellatecResponse
     {
-        public CustomerCodSummary TotalCodSummary { get; set; }
-
-        public CustomerCodSummary HasSettCodSummary { get; set; }
-
-        public CustomerCodSummary UnSettCodSummary { get; set; }
     }
 }
