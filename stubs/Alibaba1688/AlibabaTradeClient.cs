@@ -51,6 +51,24 @@ namespace com.alibaba.trade.param
             return (string)Call("distribution/url", new JObject { ["offerId"] = offerId })["url"];
         }
 
+        /// <summary>The offers the call answers (product/search, product/recommend, image/search) with its parameters.</summary>
+        public List<ProductOffer> GetOffers(string api, JObject parameters)
+        {
+            return Call(api, parameters)["offers"].ToObject<List<ProductOffer>>();
+        }
+
+        /// <summary>An offer's detail in the language.</summary>
+        public ProductOffer GetOffer(long offerId, string language)
+        {
+            return Call("product/detail", new JObject { ["offerId"] = offerId, ["language"] = language })["offer"].ToObject<ProductOffer>();
+        }
+
+        /// <summary>Uploads an image (base64) to search by; its id.</summary>
+        public string UploadImage(string base64)
+        {
+            return (string)Call("image/upload", new JObject { ["imageBase64"] = base64 })["imageId"];
+        }
+
         /// <summary>A new access token for the refresh token.</summary>
         public static string RefreshToken(string refreshToken)
         {
@@ -82,6 +100,22 @@ namespace com.alibaba.trade.param
         public long quantity { get; set; }
 
         public string price { get; set; }
+    }
+
+    /// <summary>A 1688 offer as the product calls answer it: id, title in the language asked, price in yuan, image, sales, category.</summary>
+    public class ProductOffer
+    {
+        public long offerId { get; set; }
+
+        public string title { get; set; }
+
+        public string price { get; set; }
+
+        public string imageUrl { get; set; }
+
+        public int soldOut { get; set; }
+
+        public long categoryId { get; set; }
     }
 
     public class TradePreviewResult

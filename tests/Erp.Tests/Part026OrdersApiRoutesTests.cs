@@ -270,6 +270,17 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void The_hot_search_of_1688_goods_asks_the_1688_multilingual_service_for_the_keywords_offers()
+        {
+            Insert("trade.MallAgentAccounts", ("AccountName", Unique("ali")), ("MallId", 15), ("SessionKey", Unique("tok")));
+            var manager = new PelbeRex.GrabGoods.Services.Cache.HotSearchCacheManager();
+
+            var goods = manager.GetProductsFromCache(1, "dress", 1, Mellatec.Api.Enums.GoodsSearchType.Alibaba, "en");
+
+            Assert.Equal("601:15:Dress:15.00", string.Join(",", goods.Select(g => g.OutId + ":" + g.MallId + ":" + g.GoodsName + ":" + g.RMBPrice)));
+        }
+
+        [Fact]
         public void The_box_list_of_a_customer_on_a_site_pages_the_boxes_with_their_amounts_in_the_sites_currency()
         {
             string key = Guid.NewGuid().ToString("N");

@@ -1,9 +1,9 @@
 namespace Mellatec.Alibaba.Proxy.Services.Register
 {
     /// <summary>
-    /// Registers the Alibaba (1688) proxy services over the 1688 open platform's calls: IAlibabaService (trade) and
-    /// IAlibabaDistributionService (promotion links). The Orders API calls it at its start. IAlibabaMultilingualService and
-    /// IAlibabaSyncLogisticsService, which code resolves too, are not implemented here.
+    /// Registers the Alibaba (1688) proxy services over the 1688 open platform's calls: IAlibabaService (trade),
+    /// IAlibabaDistributionService (promotion links) and IAlibabaMultilingualService (offers in a language). The Orders API calls
+    /// it at its start. IAlibabaSyncLogisticsService, which code resolves too, is not implemented here.
     /// </summary>
     public class ServiceRegister
     {
@@ -11,6 +11,7 @@ namespace Mellatec.Alibaba.Proxy.Services.Register
         {
             Kernel.AddService<Mellatec.Server.Services.Contracts.IAlibabaService, AlibabaService>();
             Kernel.AddService<Mellatec.Server.Services.Contracts.IAlibabaDistributionService, AlibabaDistributionService>();
+            Kernel.AddService<Mellatec.Server.Services.Contracts.IAlibabaMultilingualService, AlibabaMultilingualService>();
         }
     }
 }
