@@ -5593,7 +5593,11 @@ CREATE TABLE [dbo].[EStationLightStrips] (
 [TagId] nvarchar(max) NULL,
 [TagStatus] int NOT NULL,
 [WarehouseId] int NOT NULL,
-CONSTRAINT [PK_EStationLightStrips] PRIMARY KEY ([ID])
+[UniqueId] uniqueidentifier NOT NULL,
+[ApId] nvarchar(max) NULL,
+[CreatedOn] datetime NOT NULL,
+[ModifiedOn] datetime NOT NULL,
+CONSTRAINT [PK_EStationLightStrips] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[EStations] (
@@ -5616,7 +5620,9 @@ CREATE TABLE [dbo].[EStations] (
 [SubnetMask] nvarchar(max) NULL,
 [TotalCount] int NOT NULL,
 [WarehouseId] int NOT NULL,
-CONSTRAINT [PK_EStations] PRIMARY KEY ([ID])
+[UniqueId] uniqueidentifier NOT NULL,
+[CreatedOn] datetime NOT NULL,
+CONSTRAINT [PK_EStations] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[EndBillOfLadingDetails] (
