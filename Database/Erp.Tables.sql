@@ -126,7 +126,7 @@ CREATE TABLE [trade].[CustomerOrders] (
 CONSTRAINT [PK_CustomerOrders] PRIMARY KEY ([OrderId])
 )
 GO
-CREATE TABLE [dbo].[CustomerOrderTraces] (
+CREATE TABLE [trade].[CustomerOrderTraces] (
 [TraceId] bigint IDENTITY(1,1) NOT NULL,
 [OrderId] bigint NOT NULL,
 [OrderTraceMessageFormatId] bigint NOT NULL,
@@ -5500,28 +5500,51 @@ CREATE TABLE [dbo].[CustomerOrderCarRentalDetails] (
 [GoodsTotalWeight] decimal(18,4) NOT NULL,
 [IsIncludeFuel] bit NOT NULL,
 [OrderId] bigint NOT NULL,
-[RentalAreaType] nvarchar(max) NULL,
-[RentalType] nvarchar(max) NULL,
-[VehicleModelId] int NOT NULL,
+[RentalAreaType] tinyint NOT NULL,
+[RentalType] tinyint NOT NULL,
+[VehicleModelId] uniqueidentifier NOT NULL,
 CONSTRAINT [PK_CustomerOrderCarRentalDetails] PRIMARY KEY ([UniqueId])
 )
 GO
-CREATE TABLE [dbo].[CustomerOrderItem2ArriveStockOut] (
+CREATE TABLE [trade].[CustomerOrderItemGoodsExtends] (
+[Id] uniqueidentifier NOT NULL,
+[OrderItemId] bigint NOT NULL,
+[GoodsImgUrl] nvarchar(max) NULL,
+[GoodsUrl] nvarchar(max) NULL,
+[GoodsName] nvarchar(max) NULL,
+[GoodsCnName] nvarchar(max) NULL,
+[GoodsEnName] nvarchar(max) NULL,
+[OutId] nvarchar(max) NULL,
+[OutSkuId] nvarchar(max) NULL,
+[SkuTitle] nvarchar(max) NULL,
+[SkuEnTitle] nvarchar(max) NULL,
+[SkuCnTitle] nvarchar(max) NULL,
+[MallId] int NOT NULL,
+[ShopId] bigint NOT NULL,
+[ShopName] nvarchar(max) NULL,
+[CreatedOn] datetime NOT NULL,
+[CreatedByName] nvarchar(max) NULL,
+[EncryptionOutID] nvarchar(max) NULL,
+[GoodsSource] nvarchar(max) NULL,
+CONSTRAINT [PK_CustomerOrderItemGoodsExtends] PRIMARY KEY ([Id])
+)
+GO
+CREATE TABLE [trade].[CustomerOrderItem2ArriveStockOut] (
 [UniqueId] uniqueidentifier NOT NULL,
 [ItemUniqueId] uniqueidentifier NOT NULL,
 CONSTRAINT [PK_CustomerOrderItem2ArriveStockOut] PRIMARY KEY ([UniqueId])
 )
 GO
-CREATE TABLE [dbo].[CustomerOrderItem2Notes] (
-[Id] bigint IDENTITY(1,1) NOT NULL,
+CREATE TABLE [trade].[CustomerOrderItem2Notes] (
+[Id] uniqueidentifier NOT NULL,
 [CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,
-[NoteId] int NOT NULL,
+[NoteId] uniqueidentifier NOT NULL,
 [NoteItemId] uniqueidentifier NOT NULL,
 [NoteItemName] nvarchar(max) NULL,
-[Price] decimal(18,4) NULL,
-[CustomerOrderItem_ItemId] bigint NULL,
+[Price] decimal(18,4) NOT NULL,
+[OrderItemId] bigint NULL,
 CONSTRAINT [PK_CustomerOrderItem2Notes] PRIMARY KEY ([Id])
 )
 GO
@@ -5530,7 +5553,7 @@ CREATE TABLE [dbo].[CustomerOrderViaPoints] (
 [Address] nvarchar(max) NOT NULL,
 [ContactName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,
-[DistrictId] bigint NOT NULL,
+[DistrictId] bigint NULL,
 [Latitude] nvarchar(max) NULL,
 [Longitude] nvarchar(max) NULL,
 [Mobile] nvarchar(max) NULL,
@@ -5570,7 +5593,11 @@ CREATE TABLE [dbo].[EStationLightStrips] (
 [TagId] nvarchar(max) NULL,
 [TagStatus] int NOT NULL,
 [WarehouseId] int NOT NULL,
-CONSTRAINT [PK_EStationLightStrips] PRIMARY KEY ([ID])
+[UniqueId] uniqueidentifier NOT NULL,
+[ApId] nvarchar(max) NULL,
+[CreatedOn] datetime NOT NULL,
+[ModifiedOn] datetime NOT NULL,
+CONSTRAINT [PK_EStationLightStrips] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[EStations] (
@@ -5593,7 +5620,9 @@ CREATE TABLE [dbo].[EStations] (
 [SubnetMask] nvarchar(max) NULL,
 [TotalCount] int NOT NULL,
 [WarehouseId] int NOT NULL,
-CONSTRAINT [PK_EStations] PRIMARY KEY ([ID])
+[UniqueId] uniqueidentifier NOT NULL,
+[CreatedOn] datetime NOT NULL,
+CONSTRAINT [PK_EStations] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[EndBillOfLadingDetails] (
@@ -5812,7 +5841,12 @@ CREATE TABLE [dbo].[ExpressNoTraces] (
 [SignInOn] datetime NULL,
 [Traces] nvarchar(max) NULL,
 [WarehouseId] int NOT NULL,
-CONSTRAINT [PK_ExpressNoTraces] PRIMARY KEY ([ID])
+[UniqueId] uniqueidentifier NOT NULL,
+[CompanyId] bigint NULL,
+[SendAddress] nvarchar(max) NULL,
+[Province] nvarchar(max) NULL,
+[City] nvarchar(max) NULL,
+CONSTRAINT [PK_ExpressNoTraces] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[ExpressOperationTraces] (
@@ -6132,15 +6166,17 @@ CREATE TABLE [dbo].[MessagePushTasks] (
 CONSTRAINT [PK_MessagePushTasks] PRIMARY KEY ([UniqueId])
 )
 GO
-CREATE TABLE [dbo].[Order2Discounts] (
-[Id] bigint IDENTITY(1,1) NOT NULL,
+CREATE TABLE [trade].[Order2Discounts] (
+[Id] uniqueidentifier NOT NULL,
 [CreateById] bigint NOT NULL,
-[CreateByName] nvarchar(max) NOT NULL,
+[CreateByName] nvarchar(max) NULL,
 [CreatedOn] datetime NOT NULL,
 [DiscountAmount] decimal(18,4) NULL,
-[DiscountId] int NOT NULL,
+[DiscountId] nvarchar(max) NOT NULL,
 [DiscountTypeId] int NOT NULL,
-[CustomerOrder_OrderId] bigint NULL,
+[OrderId] bigint NULL,
+[Remark] nvarchar(max) NULL,
+[IsDeleted] bit NOT NULL DEFAULT 0,
 CONSTRAINT [PK_Order2Discounts] PRIMARY KEY ([Id])
 )
 GO
@@ -6162,15 +6198,15 @@ CREATE TABLE [dbo].[Order2IP] (
 CONSTRAINT [PK_Order2IP] PRIMARY KEY ([ID])
 )
 GO
-CREATE TABLE [dbo].[OrderItem2Discounts] (
+CREATE TABLE [trade].[OrderItem2Discounts] (
 [Id] uniqueidentifier NOT NULL,
 [CreateById] bigint NOT NULL,
-[CreateByName] nvarchar(max) NOT NULL,
+[CreateByName] nvarchar(max) NULL,
 [CreatedOn] datetime NOT NULL,
 [DiscountPrice] decimal(18,4) NOT NULL,
 [OriginalPrice] decimal(18,4) NOT NULL,
-[ParentId] bigint NOT NULL,
-[CustomerOrderItem_ItemId] bigint NULL,
+[ParentId] uniqueidentifier NOT NULL,
+[ItemId] bigint NULL,
 CONSTRAINT [PK_OrderItem2Discounts] PRIMARY KEY ([Id])
 )
 GO
@@ -6755,7 +6791,7 @@ CREATE TABLE [dbo].[SyncAliOrderRecords] (
 [Amount] decimal(18,4) NOT NULL,
 [ExpressCompany] nvarchar(max) NULL,
 [ExpressMsg] nvarchar(max) NULL,
-[ExpressNo] nvarchar(max) NOT NULL,
+[ExpressNo] nvarchar(max) NULL,
 [Freight] decimal(18,4) NOT NULL,
 [LastSyncOn] datetime NULL,
 [OutTradeSN] nvarchar(max) NOT NULL,
@@ -8471,7 +8507,7 @@ CREATE TABLE [dbo].[OrderDetail2Refund] (
 CONSTRAINT [PK_OrderDetail2Refund] PRIMARY KEY ([ID])
 )
 GO
-CREATE TABLE [dbo].[OrderItem2FinanceDetails] (
+CREATE TABLE [finance].[OrderItem2FinanceDetails] (
 [ID] uniqueidentifier NOT NULL,
 [CnPrice] decimal(18,4) NULL,
 [Credit] decimal(18,4) NULL,
@@ -8479,7 +8515,7 @@ CREATE TABLE [dbo].[OrderItem2FinanceDetails] (
 [Debit] decimal(18,4) NULL,
 [FeeItem] tinyint NULL,
 [ItemId] bigint NULL,
-[NoteId] int NOT NULL,
+[NoteId] uniqueidentifier NULL,
 [OperationTime] datetime NULL,
 [OrderId] bigint NOT NULL,
 [Price] decimal(18,4) NULL,
@@ -10267,7 +10303,7 @@ CREATE TABLE [trade].[CustomerOrderItems] (
 [ExtraGoodsStatuId] tinyint NULL,
 [CN2THFreight] decimal(18,4) NOT NULL,
 [CN2THFreightCurrency] nvarchar(max) NULL,
-[DeletionStateCode] tinyint NOT NULL,
+[DeletionStateCode] tinyint NOT NULL DEFAULT 0,
 [ChargedWeight] decimal(18,4) NULL,
 [ChargedVolume] decimal(18,4) NULL,
 [WeightUnit] int NULL,
@@ -10326,6 +10362,7 @@ CREATE TABLE [trade].[CustomerOrderItems] (
 [CanceledOn] datetime NULL,
 [CanceledById] bigint NULL,
 [CanceledByName] nvarchar(max) NULL,
+[EncryptionOutID] nvarchar(max) NULL,
 CONSTRAINT [PK_CustomerOrderItems] PRIMARY KEY ([ItemId])
 )
 GO

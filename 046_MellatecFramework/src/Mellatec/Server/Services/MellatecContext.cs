@@ -6,8 +6,8 @@ namespace Mellatec.Server.Services
 {
     /// <summary>
     /// The context of the work under way: the staff user (User) whose id and name are written as
-    /// creator and modifier. A request keeps its own context; elsewhere (a worker's thread) the
-    /// context belongs to the thread, and the worker server sets User, the system user
+    /// creator and modifier. A request keeps its own context, which the tasks it starts see too; elsewhere
+    /// (a worker's thread) the context belongs to the thread and what it starts, and the worker server sets User, the system user
     /// (Constants.SystemUserId, SystemUsername), before each run. A request that no sign-in
     /// has set works as an anonymous visitor (UserId 0, as SendVerificationCodeUtils writes its records).
     /// </summary>
@@ -15,8 +15,7 @@ namespace Mellatec.Server.Services
     {
         private const string ItemKey = "Mellatec.Server.Services.MellatecContext";
 
-        [ThreadStatic]
-        private static MellatecContext threadContext;
+        private static readonly System.Threading.AsyncLocal<MellatecContext> flowingContext = new System.Threading.AsyncLocal<MellatecContext>();
 
         public BackgroundUser User { get; set; }
 
@@ -30,9 +29,9 @@ namespace Mellatec.Server.Services
                     var context = http.Items[ItemKey] as MellatecContext;
                     if (context == null)
                         http.Items[ItemKey] = context = new MellatecContext { User = new BackgroundUser { UserId = 0, NativeName = "Anonymous" } };
-                    return context;
+                    return flowingContext.Value = context;
                 }
-                return threadContext ?? (threadContext = new MellatecContext());
+                return flowingContext.Value ?? (flowingContext.Value = new MellatecContext());
             }
         }
     }
