@@ -1030,3 +1030,40 @@ BEGIN
     ORDER BY b.ReceivedOn, b.BoxSerialNo
 END
 GO
+
+-- SignBox/TransferAbroadBoxList.aspx: page @PageIndex (0: the first) of @PageSize of the box transfers (TransferBoxConfirms,
+-- not deleted) from warehouse @WarehouseId to @TargetWarehouseId (0: any) made from @StartDate to @EndDate (each NULL: open),
+-- of status @StatuId (DIC.Base_Dictionary type 73; 0: any), newest first, each with its warehouses' names, its status's name
+-- and its boxes' count (TransferBoxDetails). First result set: TotalCount; second: the rows.
+CREATE PROCEDURE [dbo].[GetTransferBoxConfirmList]
+    @PageSize int,
+    @PageIndex int,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @StatuId nvarchar(10) = NULL,
+    @WarehouseId int,
+    @TargetWarehouseId int = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.TransferBoxConfirms c
+    WHERE c.DeletionStateCode = 0 AND c.WarehouseId = @WarehouseId
+      AND (@TargetWarehouseId IS NULL OR @TargetWarehouseId = 0 OR c.TargetWarehouseId = @TargetWarehouseId)
+      AND (@StartDate IS NULL OR c.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR c.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@StatuId IS NULL OR @StatuId IN ('', '0') OR c.StatuId = CAST(@StatuId AS int))
+    SELECT c.UniqueId, c.SerialNo, w.WareHouseName AS WarehouseName, t.WareHouseName AS TargetWarehouseName, d.CnName AS StatuName,
+           (SELECT COUNT(*) FROM dbo.TransferBoxDetails x WHERE x.TransferId = c.UniqueId) AS BoxCount, c.CreatedByName, c.CreatedOn, c.Remark
+    FROM dbo.TransferBoxConfirms c
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = c.WarehouseId
+    LEFT JOIN dbo.Warehouses t ON t.WarehouseId = c.TargetWarehouseId
+    LEFT JOIN DIC.Base_Dictionary d ON d.Type = 73 AND d.Value = c.StatuId
+    WHERE c.DeletionStateCode = 0 AND c.WarehouseId = @WarehouseId
+      AND (@TargetWarehouseId IS NULL OR @TargetWarehouseId = 0 OR c.TargetWarehouseId = @TargetWarehouseId)
+      AND (@StartDate IS NULL OR c.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR c.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@StatuId IS NULL OR @StatuId IN ('', '0') OR c.StatuId = CAST(@StatuId AS int))
+    ORDER BY c.CreatedOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+END
+GO

@@ -10,21 +10,17 @@ using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
 using Mellatec.Basic.Contracts;
 using Mellatec.Basic.Services;
-using Mellatec.Data.SqlClient.Extensions;
-using Mellatec.Server.Utilities;
 using Mellatec.Trace;
 using Mellatec.Web.UI.WebControls;
 using Mellatec.Finance.Contracts;
 using Mellatec.Data.SqlClient;
+// The agent's settlement customer is read from the ERP model (db.Customers).
+using Customer = Mellatec.Data.SqlClient.Customer;
 using System.Data.SqlClient;
-using Mellatec.Finance.Utilities;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Web.UI;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Server.Services.Contracts;
-using Mellatec.Server.Utilities.Extensions;
-using Mellatec.Admin.Utilities.Extensions;
-using PelbeRex.Statistics.Contracts;
 
 namespace PelbeRex.Wms.Abroad.Web.CTWOrder
 {

@@ -8,9 +8,9 @@ using Mellatec.Api.Response.Admin;
 using Mellatec.Data;
 using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Data.SqlClient;
-using Mellatec.Trace.ServerSide.Public.Enums;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Web.UI.WebControls;
+using Button = Mellatec.Web.UI.WebControls.Button;
 using Mellatec.Api;
 using Loda.Framework.Rabbit;
 

@@ -10,5 +10,10 @@ namespace PelbeRex.Wms.Abroad.Web.Privileges
         /// 海外签收: check (sign in) a box at an overseas warehouse (SignBox/SignForBox)
         /// </summary>
         public const int CheckSign = 1;
+
+        /// <summary>
+        /// Undo the receipt of collected packages (SignBox/ConfirmCollectBox)
+        /// </summary>
+        public const int ConfirmCollectBox = 2;
     }
 }

@@ -14,6 +14,8 @@ using Mellatec.Api.Domain;
 using Mellatec.Messages;
 using Mellatec.Data.SqlClient;
 using Newtonsoft.Json;
+// The page's menu right is one of the site's right codes.
+using MenuItem = PelbeRex.Wms.Abroad.Web.Privileges.Right;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {

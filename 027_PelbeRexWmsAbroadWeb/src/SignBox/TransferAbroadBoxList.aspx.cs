@@ -17,10 +17,14 @@ using Mellatec.Basic.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Email.Services;
 using Mellatec.Portal.Utils;
-using Mellatec.Portal.Utils.Bussiness;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Web.UI.WebControls;
+// The warehouses and the status dictionary are read from the ERP model (db.Warehouses, db.Base_Dictionary); IBasicService hands the countries as the ERP model's, the currencies as Api.Domain's.
+using Warehouse = Mellatec.Data.SqlClient.Warehouse;
+using Base_Dictionary = Mellatec.Data.SqlClient.Base_Dictionary;
+using Country = Mellatec.Data.SqlClient.Country;
+using Currency = Mellatec.Api.Domain.Currency;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
@@ -322,7 +326,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             // Set before SaveChanges, so the link relies on Entity Framework
                             // fixing up the new key on save.
                             orderitem.TransnationalId = order.TransnationalId;
-                            orderitem.BoxId = null;
+                            orderitem.BoxId = 0;
                             orderitem.DeletionStateCode = 0;
                             orderitem.TransferId = confirm.UniqueId;
                             orderitem.UniqueId = Guid.NewGuid();
