@@ -1067,3 +1067,56 @@ BEGIN
     OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
 END
 GO
+
+-- CTWOrder/MergePay_mellatec.aspx: the overseas receive records whose ids the comma-separated @Ids names, each with its
+-- freights (none: 0) and the currency they are kept in (DefaultCurrencyCode: the record's), for one payment of them.
+CREATE PROCEDURE [dbo].[GetWaitPayReceiveRecordList]
+    @Ids nvarchar(max) = NULL
+AS
+BEGIN
+    SELECT r.RecordId, r.AbroadOrderNo, r.WarehouseId, w.WareHouseName AS WarehouseName, r.ReceivedOn, r.TotalWeight, r.TotalVoume,
+           ISNULL(r.CN2THFreightAmount, 0) AS CN2THFreightAmount, ISNULL(r.FreightAmount, 0) AS FreightAmount, r.CurrencyCode AS DefaultCurrencyCode
+    FROM dbo.AbroadReceiveRecords r
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = r.WarehouseId
+    WHERE r.DeletionStateCode = 0 AND CHARINDEX(',' + UPPER(CAST(r.RecordId AS nvarchar(36))) + ',', ',' + UPPER(REPLACE(ISNULL(@Ids, ''), ' ', '')) + ',') > 0
+    ORDER BY r.ReceivedOn
+END
+GO
+
+-- SignBox/AbroadTransferCarFeePay.aspx: page @PageIndex (1: the first) of @PageSize of the transfer loading fees
+-- (CarRecord2FinanceDetails with an amount) not paid yet (their load record has no PayFreightOn and no payment detail names
+-- the fee), of load records numbered @OrderNO ('': any), made from @DateFrom to @DateTo (each NULL: open), on route @RouteId
+-- (the empty id: any), newest first. First result set: the count; second: the fees (FeeID) with their load record (RecordId,
+-- SerialNo, LoadOn, RouteName).
+CREATE PROCEDURE [dbo].[GetAbroadTransferCarFeePay]
+    @PageSize int,
+    @PageIndex int,
+    @OrderNO nvarchar(100) = NULL,
+    @DateFrom datetime = NULL,
+    @DateTo datetime = NULL,
+    @RouteId nvarchar(36) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 10
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.CarRecord2FinanceDetails d
+    JOIN dbo.AbroadTransferLoadCarRecords c ON c.UniqueId = d.RecordId
+    WHERE d.Credit IS NOT NULL AND c.PayFreightOn IS NULL
+      AND NOT EXISTS (SELECT 1 FROM dbo.FinanceAmountDetails f WHERE f.FeeId = d.ID)
+      AND (@OrderNO IS NULL OR @OrderNO = '' OR c.SerialNo = @OrderNO)
+      AND (@DateFrom IS NULL OR c.CreatedOn >= @DateFrom) AND (@DateTo IS NULL OR c.CreatedOn < DATEADD(day, 1, @DateTo))
+      AND (@RouteId IS NULL OR @RouteId = '' OR @RouteId = '00000000-0000-0000-0000-000000000000' OR c.RouteId = CAST(@RouteId AS uniqueidentifier))
+    SELECT c.UniqueId AS RecordId, d.ID AS FeeID, c.SerialNo, c.CreatedOn AS LoadOn, r.RouteName, d.Credit, d.CurrencyCode
+    FROM dbo.CarRecord2FinanceDetails d
+    JOIN dbo.AbroadTransferLoadCarRecords c ON c.UniqueId = d.RecordId
+    LEFT JOIN dbo.AbroadTransportationRoutes r ON r.UniqueId = c.RouteId
+    WHERE d.Credit IS NOT NULL AND c.PayFreightOn IS NULL
+      AND NOT EXISTS (SELECT 1 FROM dbo.FinanceAmountDetails f WHERE f.FeeId = d.ID)
+      AND (@OrderNO IS NULL OR @OrderNO = '' OR c.SerialNo = @OrderNO)
+      AND (@DateFrom IS NULL OR c.CreatedOn >= @DateFrom) AND (@DateTo IS NULL OR c.CreatedOn < DATEADD(day, 1, @DateTo))
+      AND (@RouteId IS NULL OR @RouteId = '' OR @RouteId = '00000000-0000-0000-0000-000000000000' OR c.RouteId = CAST(@RouteId AS uniqueidentifier))
+    ORDER BY c.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+END
+GO

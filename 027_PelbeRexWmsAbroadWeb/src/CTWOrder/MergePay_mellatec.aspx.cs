@@ -114,7 +114,9 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                     }
                     decimal totalAmount = decimal.Parse(hfTotalAmount.Value);
                     FinanceAmountsServices fanacs = new FinanceAmountsServices();
-                    FinanceAmount financeAmount = fanacs.CreateFinaceAmount(db, FinanceAccountId, null, totalAmount, null, financeAccount.CurrencyCode, null, null, dtPayOn.Date);
+                    FinanceAmount financeAmount = fanacs.CreateFinaceAmount(db, FinanceAccountId, null, totalAmount, null, financeAccount.CurrencyCode, null, null, dtPayOn.Date,
+                        // The site's website: the signed-in user's working warehouse's.
+                        Mellatec.Kernel.GetService<Mellatec.Cache.Contracts.ICacheService>().GetUserWarehouses().Where(w => w.WarehouseId == User.WorkingWarehouseId).Select(w => w.WebsiteId).FirstOrDefault());
                     financeAmount.TypeId = 3;
                     decimal realTotalAmount = 0;
                     foreach (RepeaterItem item in rptList.Items)

@@ -9,7 +9,6 @@ using System.Web.UI.HtmlControls;
 using System.Xml.Linq;
 using System.Data;
 using NPOI.SS.UserModel;
-using Mellatec.Utilities.Export;
 using System.Web;
 using Mellatec.Web.UI.Pages;
 using PelbeRex.Wms.Services;
@@ -351,7 +350,9 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         // × 500 = 170.
                         decimal toatlAmount = usdAmount + rate * rmbAmount;
                         FinanceAmountsServices financeAmountsServices = new FinanceAmountsServices();
-                        FinanceAmount CreateFinaceAmounts = financeAmountsServices.CreateFinaceAmount(context, FinanceAccountId, rate, toatlAmount, null, financeAccount.CurrencyCode, null, null, dtPayOn.DateTime);
+                        FinanceAmount CreateFinaceAmounts = financeAmountsServices.CreateFinaceAmount(context, FinanceAccountId, rate, toatlAmount, null, financeAccount.CurrencyCode, null, null, dtPayOn.DateTime,
+                            // The site's website: the signed-in user's working warehouse's.
+                            Mellatec.Kernel.GetService<Mellatec.Cache.Contracts.ICacheService>().GetUserWarehouses().Where(w => w.WarehouseId == User.WorkingWarehouseId).Select(w => w.WebsiteId).FirstOrDefault());
                         // The type is set after the payment is created; it still goes in with the
                         // same SaveChanges as everything else.
                         CreateFinaceAmounts.TypeId = 3;

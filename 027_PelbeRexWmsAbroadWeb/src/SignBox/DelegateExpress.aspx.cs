@@ -1,4 +1,3 @@
-using PelbeRex.Wms.Abroad.Web.UserControls;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,11 +6,9 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Mellatec;
 using Mellatec.Basic.Contracts;
-using Mellatec.B2B.Identity.Contracts;
 using Mellatec.B2B.Orders.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Wms.Contracts;
-using Mellatec.Orders.Contracts;
 using Mellatec.Utilities;
 using Mellatec.Web.UI.WebControls;
 

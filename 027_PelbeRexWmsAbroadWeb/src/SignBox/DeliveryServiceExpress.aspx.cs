@@ -6,7 +6,6 @@ using Mellatec.Basic.Contracts;
 
 using Mellatec.Api.Domain;
 using PelbeRex.Wms.Core.Domain;
-using PelbeRex.Wms.Services.Contracts;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
