@@ -1120,3 +1120,45 @@ BEGIN
     OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
 END
 GO
+
+-- SignBox/AgentsCollectBoxesList.aspx: page @PageIndex (0: the first) of @PageSize of the collects received for an agent's
+-- warehouse @WarehouseId (StockOutCollect2ReceiveRecords.TargetWarehouseId), signed in from @SignInFrom to @SignInTo (each
+-- NULL: open), of CTW order @CtwOrderNo, collect @ColSerial, holding box @BoxNo (each '': any), of freight type @FreightType
+-- ('' or 0: any) and paid (@IsPay 1), unpaid (0) or either (''), newest sign-in first, each with its collect's numbers and
+-- its settlement. First result set: TotalCount; second: the rows (UniqueId: the receive record's).
+CREATE PROCEDURE [dbo].[GetAgentsStockOutCollectList]
+    @PageSize int,
+    @PageIndex int,
+    @SignInFrom datetime = NULL,
+    @SignInTo datetime = NULL,
+    @WarehouseId int,
+    @CtwOrderNo nvarchar(100) = NULL,
+    @ColSerial nvarchar(100) = NULL,
+    @BoxNo nvarchar(100) = NULL,
+    @FreightType nvarchar(10) = NULL,
+    @IsPay nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT r.UniqueId INTO #Collects
+    FROM dbo.StockOutCollect2ReceiveRecords r
+    JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = r.CollectUniqueId
+    WHERE r.TargetWarehouseId = @WarehouseId AND c.DeletionStateCode = 0
+      AND (@SignInFrom IS NULL OR r.SignInOn >= @SignInFrom) AND (@SignInTo IS NULL OR r.SignInOn < DATEADD(day, 1, @SignInTo))
+      AND (@CtwOrderNo IS NULL OR @CtwOrderNo = '' OR r.CTWOrderNo = @CtwOrderNo OR c.CTWOrderNo = @CtwOrderNo)
+      AND (@ColSerial IS NULL OR @ColSerial = '' OR c.CollectSerialNo = @ColSerial)
+      AND (@BoxNo IS NULL OR @BoxNo = '' OR EXISTS (SELECT 1 FROM logistics.StockOutBoxes b WHERE b.CollectUniqueId = c.UniqueId AND b.BoxSerialNo = @BoxNo))
+      AND (@FreightType IS NULL OR @FreightType IN ('', '0') OR c.FreightTypeId = CAST(@FreightType AS int))
+      AND (@IsPay IS NULL OR @IsPay = '' OR (@IsPay = '1' AND r.PayFreightOn IS NOT NULL) OR (@IsPay = '0' AND r.PayFreightOn IS NULL))
+    SELECT COUNT(*) AS TotalCount FROM #Collects
+    SELECT r.UniqueId, c.CollectSerialNo, r.CTWOrderNo, c.CustomerCode, c.FreightTypeId, r.Weight, r.Voulme, r.SettlementWeight, r.SettlementCost,
+           r.SignInOn, r.SignByName, r.PayFreightOn, r.PayFreightByName
+    FROM #Collects x
+    JOIN dbo.StockOutCollect2ReceiveRecords r ON r.UniqueId = x.UniqueId
+    JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = r.CollectUniqueId
+    ORDER BY r.SignInOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    DROP TABLE #Collects
+END
+GO

@@ -13,6 +13,9 @@ using Mellatec.Finance.Contracts;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Web.UI.Pages;
+// The trace the other pages write as ServerSide.Instance, and the payment modes of a balance payment.
+using TraceHelper = Mellatec.Trace.ServerSide;
+using PaymentModeCodes = Mellatec.Api.Enums.PaymentModes;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {

@@ -32,6 +32,11 @@ namespace Mellatec.Api.Enums
         /// <summary>
         /// Freight: a box's freight paid from the customer's balance (027's FreightDelayChargeEdit), the payment TransportFreight names
         /// </summary>
-        Freight = TransportFreight
+        Freight = TransportFreight,
+
+        /// <summary>
+        /// An agent's collected boxes' freight charged to its settlement customer (027's AgentsCollectBoxesList): a plain chosen value
+        /// </summary>
+        IntercityFreight = 17
     }
 }
