@@ -4,7 +4,6 @@ using System.Linq;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;
 using Mellatec.Data.SqlClient;
-using ChnCharInfo;
 using Mellatec.Api.Domain;
 using Mellatec.Basic.Contracts;
 using Mellatec.Api;
