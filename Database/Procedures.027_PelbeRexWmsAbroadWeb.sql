@@ -1162,3 +1162,45 @@ BEGIN
     DROP TABLE #Collects
 END
 GO
+
+-- SignBox/AbnormalOperationRecordList.aspx: page @PageIndex (0: the first) of @PageSize of the abnormal operations recorded
+-- at warehouse @WarehouseId (0: any) from @StartDate to before @EndDate, at storage @StorageId (0: any), on document @OrderNo,
+-- of the box customer @CustomerCode (each '': any), whose document belongs to warehouse @OrderWareId (ActualWarehouseId;
+-- 0: any), newest first, each with its warehouses' names, its storage's code and the box's customer. First result set:
+-- TotalCount; second: the rows.
+CREATE PROCEDURE [dbo].[GetAbnormalOperationRecordList]
+    @PageSize int,
+    @PageIndex int,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @WarehouseId nvarchar(10) = NULL,
+    @StorageId nvarchar(20) = NULL,
+    @OrderNo nvarchar(100) = NULL,
+    @CustomerCode nvarchar(100) = NULL,
+    @OrderWareId nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT r.UniqueId INTO #Records
+    FROM dbo.AbnormalOperationRecords r
+    WHERE (@StartDate IS NULL OR r.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR r.CreatedOn < @EndDate)
+      AND (@WarehouseId IS NULL OR @WarehouseId IN ('', '0') OR r.WarehouseId = CAST(@WarehouseId AS bigint))
+      AND (@StorageId IS NULL OR @StorageId IN ('', '0') OR r.StorageId = CAST(@StorageId AS bigint))
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR r.DocumentNo = @OrderNo)
+      AND (@OrderWareId IS NULL OR @OrderWareId IN ('', '0') OR r.ActualWarehouseId = CAST(@OrderWareId AS bigint))
+      AND (@CustomerCode IS NULL OR @CustomerCode = ''
+           OR EXISTS (SELECT 1 FROM logistics.StockOutBoxes b WHERE b.BoxSerialNo = r.DocumentNo AND b.CustomerCode = @CustomerCode))
+    SELECT COUNT(*) AS TotalCount FROM #Records
+    SELECT r.DocumentNo, r.DocumentType, r.OperationType, w.WareHouseName AS WarehouseName, a.WareHouseName AS ActualWarehouseName, s.StorageCode,
+           (SELECT MAX(b.CustomerCode) FROM logistics.StockOutBoxes b WHERE b.BoxSerialNo = r.DocumentNo) AS CustomerCode, r.Remark, r.CreatedByName, r.CreatedOn
+    FROM #Records x
+    JOIN dbo.AbnormalOperationRecords r ON r.UniqueId = x.UniqueId
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = r.WarehouseId
+    LEFT JOIN dbo.Warehouses a ON a.WarehouseId = r.ActualWarehouseId
+    LEFT JOIN logistics.Storages s ON s.StorageId = r.StorageId
+    ORDER BY r.CreatedOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    DROP TABLE #Records
+END
+GO

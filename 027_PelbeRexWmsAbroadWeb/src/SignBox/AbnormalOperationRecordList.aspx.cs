@@ -5,6 +5,8 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Web;
 using Mellatec.Data.SqlClient;
+// The deletion state the storages are filtered by (NoDeleted).
+using DeletionStateCode = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {

@@ -8,6 +8,8 @@ using PelbeRex.Wms.Services;
 using Mellatec.Data.SqlClient;
 using Mellatec.Web.UI.WebControls;
 using System.Text;
+// The deletion state the box types are filtered by (NoDeleted).
+using DeletionStateCode = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
