@@ -14,6 +14,8 @@ using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Api.Domain;
 using Mellatec.Server.Services;
+// IBasicService hands the currencies as Api.Domain's.
+using Currency = Mellatec.Api.Domain.Currency;
 
 namespace PelbeRex.Wms.Abroad.Web.CTWOrder
 {
