@@ -157,5 +157,30 @@ namespace Erp.Tests
                 Assert.Equal(70m, Convert.ToDecimal(Scalar(c, "SELECT Credit FROM [dbo].[FinanceAmountDetails] WHERE FeeId = @p0", rmb)));
             }
         }
+        [Fact]
+        public void StockCheckInfoFreight_saves_a_checks_actual_freight_and_refuses_an_empty_amount()
+        {
+            string name = NewStaff(5); // 5: OperationPermissions.海外仓费用录入保存
+            Guid check = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                Execute(c, "INSERT INTO [dbo].[StockOutCheckInfoes] (UniqueId, OrderNo, WarehouseId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode) VALUES (@p0, @p1, 1, @p2, 1, N'', @p2, 1, N'', 0)",
+                    check, "CTW-" + name, now);
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[Currencies] WHERE Code = 'USD'")) == 0)
+                    Execute(c, "INSERT INTO [dbo].[Currencies] (CountryCode, CnName, Code, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES ('US', N'美元', 'USD', @p0, 1, N'', @p0, 1, N'', 0, @p1)", now, Guid.NewGuid());
+            }
+            var cookies = SignedIn(name);
+
+            string path = "CTWOrder/StockCheckInfoFreight.aspx?UniqueId=" + check;
+            string html = Read(Send(path, cookies));
+            Assert.Contains("CTW-" + name, html);
+            string refused = PostForm(path, cookies, html, "txtFreightAmount", "", "ddlCurrency", "USD", "dtfromDate", "2026-12-14", "btSave", "save");
+            Assert.Contains("国际物流费用金额不能为空", refused);
+            html = PostForm(path, cookies, html, "txtFreightAmount", "88.5", "ddlCurrency", "USD", "dtfromDate", "2026-12-14", "btSave", "save");
+            Assert.Contains("保存成功", html);
+            using (var c = sql.Open())
+                Assert.Equal(88.5m, Convert.ToDecimal(Scalar(c, "SELECT CTWActualFreightAmount FROM [dbo].[StockOutCheckInfoes] WHERE UniqueId = @p0 AND ActualFreightByName = @p1", check, "Staff " + name)));
+        }
     }
 }
