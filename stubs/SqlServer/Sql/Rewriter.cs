@@ -278,21 +278,20 @@ namespace SqlServerStandIn.Sql
         /// (where RankId = MAX(b.RankId)) as an aggregate of that outer query; SQLite calls it a misuse where the
         /// subquery allows none (its WHERE), and takes it as the outer query's in a select list without FROM:
         /// such an aggregate becomes (SELECT MAX(b.RankId)).</summary>
-        /// <summary>The ORDER BY of a UNION (EXCEPT, INTERSECT) that names a column of the first select by its name without an
-        /// alias (SELECT b.UserID ... UNION SELECT 0 ... ORDER BY UserId): SQLite takes only an alias or the same expression
-        /// there, so such a term becomes the column's position.</summary>
+        /// <summary>The ORDER BY of a select (or of a UNION, EXCEPT, INTERSECT: its first select) that names a column of the
+        /// select list by its name without an alias (SELECT b.UserID ... ORDER BY UserId): SQL Server takes the select list's
+        /// column, SQLite only an alias there (an unqualified name that two joined tables hold is ambiguous to it), so such
+        /// a term becomes the column's position.</summary>
         static List<Token> CompoundOrder(List<Token> t)
         {
             int depth = 0, select = -1, from = -1, order = -1;
-            bool compound = false;
             for (int i = 0; i < t.Count; i++)
             {
                 if (t[i].IsOp("(")) depth++;
                 else if (t[i].IsOp(")")) depth--;
                 else if (depth == 0 && select < 0 && t[i].Is("SELECT")) select = i;
                 else if (depth == 0 && select >= 0 && from < 0 && t[i].Is("FROM")) from = i;
-                else if (depth == 0 && (t[i].Is("UNION") || t[i].Is("EXCEPT") || t[i].Is("INTERSECT"))) compound = true;
-                else if (depth == 0 && compound && t[i].Is("ORDER") && i + 1 < t.Count && t[i + 1].Is("BY")) order = i + 2;
+                else if (depth == 0 && t[i].Is("ORDER") && i + 1 < t.Count && t[i + 1].Is("BY")) order = i + 2;
             }
             if (order < 0 || select < 0 || from < 0) return t;
             var names = new List<string>();
