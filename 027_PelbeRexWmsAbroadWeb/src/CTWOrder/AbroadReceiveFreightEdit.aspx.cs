@@ -6,14 +6,14 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Mellatec;
 using Mellatec.Data.SqlClient;
-using Mellatec.Api.Service;
 using Mellatec.Api.Domain;
 using Mellatec.Basic.Contracts;
-using Mellatec.Util;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Utilities.Helpers;
-using PelbeRex.Wms.Services.Contracts;
 using DbContext = Mellatec.Data.SqlClient.DB;
+// IBasicService hands the currencies as Api.Domain's; the page's right is one of the site's right codes.
+using Currency = Mellatec.Api.Domain.Currency;
+using TransnationalRights = PelbeRex.Wms.Abroad.Web.Privileges.Right;
 
 namespace PelbeRex.Wms.Abroad.Web.CTWOrder
 {
@@ -90,7 +90,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                         {
                             btSave.Visible = false;
                         }
-                        this.litSignInOn.Text = record.ReceivedOn.ToShortDateString();
+                        this.litSignInOn.Text = record.ReceivedOn?.ToShortDateString();
                         // Missing amounts are shown as "0" rather than blank, so the form always
                         // posts back a value that Decimal.Parse can read.
                         this.txtFreightAmount.Text = record.CN2THFreightAmount.HasValue? record.CN2THFreightAmount.Value.ToString():"0";

@@ -15,5 +15,10 @@ namespace PelbeRex.Wms.Abroad.Web.Privileges
         /// Undo the receipt of collected packages (SignBox/ConfirmCollectBox)
         /// </summary>
         public const int ConfirmCollectBox = 2;
+
+        /// <summary>
+        /// Edit an overseas receive record's freight (CTWOrder/AbroadReceiveFreightEdit)
+        /// </summary>
+        public const int ModifyVoyageRecord = 3;
     }
 }
