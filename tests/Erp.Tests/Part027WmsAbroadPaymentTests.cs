@@ -182,5 +182,36 @@ namespace Erp.Tests
             using (var c = sql.Open())
                 Assert.Equal(88.5m, Convert.ToDecimal(Scalar(c, "SELECT CTWActualFreightAmount FROM [dbo].[StockOutCheckInfoes] WHERE UniqueId = @p0 AND ActualFreightByName = @p1", check, "Staff " + name)));
         }
+        [Fact]
+        public void AbroadReceiveFreightEdit_saves_a_receive_records_freight_and_refuses_a_zero_freight()
+        {
+            string name = NewStaff(3); // 3: the site's right ModifyVoyageRecord
+            Guid record = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                Execute(c, "INSERT INTO [dbo].[AbroadReceiveRecords] (RecordId, AbroadOrderNo, AbroadCompanyId, CN2THFreightAmount, FreightAmount, CurrencyCode, CarRecordId, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, ModifiedById, ModifiedByName, ModifiedOn, StorageId, WarehouseId) VALUES (@p0, @p1, 61, 10, 1, 'USD', @p2, 1, N'', @p3, 0, 1, N'', @p3, 0, 1)",
+                    record, "AR-" + name, Guid.NewGuid(), DateTime.Now);
+                // The sea carriers (dictionary type 61) the record names.
+                foreach (var carrier in new[] { 61, 62 })
+                    if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [DIC].[Base_Dictionary] WHERE Type = 61 AND Value = @p0", carrier)) == 0)
+                        Execute(c, "INSERT INTO [DIC].[Base_Dictionary] (ID, Type, Value, CnName, DeletionStateCode) VALUES (@p0, 61, @p1, @p2, 0)", Next(c, "[DIC].[Base_Dictionary]"), carrier, "C" + carrier);
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[Currencies] WHERE Code = 'USD'")) == 0)
+                    Execute(c, "INSERT INTO [dbo].[Currencies] (CountryCode, CnName, Code, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES ('US', N'美元', 'USD', @p0, 1, N'', @p0, 1, N'', 0, @p1)", DateTime.Now, Guid.NewGuid());
+            }
+            var cookies = SignedIn(name);
+
+            string path = "CTWOrder/AbroadReceiveFreightEdit.aspx?UniqueId=" + record;
+            string html = Read(Send(path, cookies));
+            string[] form = { "txtFreight", "2", "ddlCurrency", "USD", "rblCompany", "62", "txtWeight", "6", "txtVolume", "1.5", "btSave", "save" };
+            string refused = PostForm(path, cookies, html, form.Concat(new[] { "txtFreightAmount", "0" }).ToArray());
+            Assert.Contains("国际运费金额不能等于0", refused);
+            html = PostForm(path, cookies, html, form.Concat(new[] { "txtFreightAmount", "40" }).ToArray());
+            Assert.Contains("保存成功", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(42m, Convert.ToDecimal(Scalar(c, "SELECT TotalAmount FROM [dbo].[AbroadReceiveRecords] WHERE RecordId = @p0", record)));
+                Assert.Equal(62, Convert.ToInt32(Scalar(c, "SELECT AbroadCompanyId FROM [dbo].[AbroadReceiveRecords] WHERE RecordId = @p0", record)));
+            }
+        }
     }
 }
