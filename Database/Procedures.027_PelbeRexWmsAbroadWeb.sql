@@ -1357,3 +1357,177 @@ BEGIN
     OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
 END
 GO
+
+-- SignBox/TransferAbroadBoxList.aspx: page @PageIndex (0: the first) of @PageSize of the box transfers (TransferBoxConfirms,
+-- not deleted) from warehouse @WarehouseId to @TargetWarehouseId (0: any) made from @StartDate to @EndDate (each NULL: open),
+-- of status @StatuId (DIC.Base_Dictionary type 73; 0: any), newest first, each with its warehouses' names, its status's name
+-- and its boxes' count (TransferBoxDetails). First result set: TotalCount; second: the rows.
+CREATE PROCEDURE [dbo].[GetTransferBoxConfirmList]
+    @PageSize int,
+    @PageIndex int,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @StatuId nvarchar(10) = NULL,
+    @WarehouseId int,
+    @TargetWarehouseId int = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.TransferBoxConfirms c
+    WHERE c.DeletionStateCode = 0 AND c.WarehouseId = @WarehouseId
+      AND (@TargetWarehouseId IS NULL OR @TargetWarehouseId = 0 OR c.TargetWarehouseId = @TargetWarehouseId)
+      AND (@StartDate IS NULL OR c.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR c.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@StatuId IS NULL OR @StatuId IN ('', '0') OR c.StatuId = CAST(@StatuId AS int))
+    SELECT c.UniqueId, c.SerialNo, w.WareHouseName AS WarehouseName, t.WareHouseName AS TargetWarehouseName, d.CnName AS StatuName,
+           (SELECT COUNT(*) FROM dbo.TransferBoxDetails x WHERE x.TransferId = c.UniqueId) AS BoxCount, c.CreatedByName, c.CreatedOn, c.Remark
+    FROM dbo.TransferBoxConfirms c
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = c.WarehouseId
+    LEFT JOIN dbo.Warehouses t ON t.WarehouseId = c.TargetWarehouseId
+    LEFT JOIN DIC.Base_Dictionary d ON d.Type = 73 AND d.Value = c.StatuId
+    WHERE c.DeletionStateCode = 0 AND c.WarehouseId = @WarehouseId
+      AND (@TargetWarehouseId IS NULL OR @TargetWarehouseId = 0 OR c.TargetWarehouseId = @TargetWarehouseId)
+      AND (@StartDate IS NULL OR c.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR c.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (@StatuId IS NULL OR @StatuId IN ('', '0') OR c.StatuId = CAST(@StatuId AS int))
+    ORDER BY c.CreatedOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+END
+GO
+
+-- CTWOrder/MergePay_mellatec.aspx: the overseas receive records whose ids the comma-separated @Ids names, each with its
+-- freights (none: 0) and the currency they are kept in (DefaultCurrencyCode: the record's), for one payment of them.
+CREATE PROCEDURE [dbo].[GetWaitPayReceiveRecordList]
+    @Ids nvarchar(max) = NULL
+AS
+BEGIN
+    SELECT r.RecordId, r.AbroadOrderNo, r.WarehouseId, w.WareHouseName AS WarehouseName, r.ReceivedOn, r.TotalWeight, r.TotalVoume,
+           ISNULL(r.CN2THFreightAmount, 0) AS CN2THFreightAmount, ISNULL(r.FreightAmount, 0) AS FreightAmount, r.CurrencyCode AS DefaultCurrencyCode
+    FROM dbo.AbroadReceiveRecords r
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = r.WarehouseId
+    WHERE r.DeletionStateCode = 0 AND CHARINDEX(',' + UPPER(CAST(r.RecordId AS nvarchar(36))) + ',', ',' + UPPER(REPLACE(ISNULL(@Ids, ''), ' ', '')) + ',') > 0
+    ORDER BY r.ReceivedOn
+END
+GO
+
+-- SignBox/AbroadTransferCarFeePay.aspx: page @PageIndex (1: the first) of @PageSize of the transfer loading fees
+-- (CarRecord2FinanceDetails with an amount) not paid yet (their load record has no PayFreightOn and no payment detail names
+-- the fee), of load records numbered @OrderNO ('': any), made from @DateFrom to @DateTo (each NULL: open), on route @RouteId
+-- (the empty id: any), newest first. First result set: the count; second: the fees (FeeID) with their load record (RecordId,
+-- SerialNo, LoadOn, RouteName).
+CREATE PROCEDURE [dbo].[GetAbroadTransferCarFeePay]
+    @PageSize int,
+    @PageIndex int,
+    @OrderNO nvarchar(100) = NULL,
+    @DateFrom datetime = NULL,
+    @DateTo datetime = NULL,
+    @RouteId nvarchar(36) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 10
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.CarRecord2FinanceDetails d
+    JOIN dbo.AbroadTransferLoadCarRecords c ON c.UniqueId = d.RecordId
+    WHERE d.Credit IS NOT NULL AND c.PayFreightOn IS NULL
+      AND NOT EXISTS (SELECT 1 FROM dbo.FinanceAmountDetails f WHERE f.FeeId = d.ID)
+      AND (@OrderNO IS NULL OR @OrderNO = '' OR c.SerialNo = @OrderNO)
+      AND (@DateFrom IS NULL OR c.CreatedOn >= @DateFrom) AND (@DateTo IS NULL OR c.CreatedOn < DATEADD(day, 1, @DateTo))
+      AND (@RouteId IS NULL OR @RouteId = '' OR @RouteId = '00000000-0000-0000-0000-000000000000' OR c.RouteId = CAST(@RouteId AS uniqueidentifier))
+    SELECT c.UniqueId AS RecordId, d.ID AS FeeID, c.SerialNo, c.CreatedOn AS LoadOn, r.RouteName, d.Credit, d.CurrencyCode
+    FROM dbo.CarRecord2FinanceDetails d
+    JOIN dbo.AbroadTransferLoadCarRecords c ON c.UniqueId = d.RecordId
+    LEFT JOIN dbo.AbroadTransportationRoutes r ON r.UniqueId = c.RouteId
+    WHERE d.Credit IS NOT NULL AND c.PayFreightOn IS NULL
+      AND NOT EXISTS (SELECT 1 FROM dbo.FinanceAmountDetails f WHERE f.FeeId = d.ID)
+      AND (@OrderNO IS NULL OR @OrderNO = '' OR c.SerialNo = @OrderNO)
+      AND (@DateFrom IS NULL OR c.CreatedOn >= @DateFrom) AND (@DateTo IS NULL OR c.CreatedOn < DATEADD(day, 1, @DateTo))
+      AND (@RouteId IS NULL OR @RouteId = '' OR @RouteId = '00000000-0000-0000-0000-000000000000' OR c.RouteId = CAST(@RouteId AS uniqueidentifier))
+    ORDER BY c.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+END
+GO
+
+-- SignBox/AgentsCollectBoxesList.aspx: page @PageIndex (0: the first) of @PageSize of the collects received for an agent's
+-- warehouse @WarehouseId (StockOutCollect2ReceiveRecords.TargetWarehouseId), signed in from @SignInFrom to @SignInTo (each
+-- NULL: open), of CTW order @CtwOrderNo, collect @ColSerial, holding box @BoxNo (each '': any), of freight type @FreightType
+-- ('' or 0: any) and paid (@IsPay 1), unpaid (0) or either (''), newest sign-in first, each with its collect's numbers and
+-- its settlement. First result set: TotalCount; second: the rows (UniqueId: the receive record's).
+CREATE PROCEDURE [dbo].[GetAgentsStockOutCollectList]
+    @PageSize int,
+    @PageIndex int,
+    @SignInFrom datetime = NULL,
+    @SignInTo datetime = NULL,
+    @WarehouseId int,
+    @CtwOrderNo nvarchar(100) = NULL,
+    @ColSerial nvarchar(100) = NULL,
+    @BoxNo nvarchar(100) = NULL,
+    @FreightType nvarchar(10) = NULL,
+    @IsPay nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT r.UniqueId INTO #Collects
+    FROM dbo.StockOutCollect2ReceiveRecords r
+    JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = r.CollectUniqueId
+    WHERE r.TargetWarehouseId = @WarehouseId AND c.DeletionStateCode = 0
+      AND (@SignInFrom IS NULL OR r.SignInOn >= @SignInFrom) AND (@SignInTo IS NULL OR r.SignInOn < DATEADD(day, 1, @SignInTo))
+      AND (@CtwOrderNo IS NULL OR @CtwOrderNo = '' OR r.CTWOrderNo = @CtwOrderNo OR c.CTWOrderNo = @CtwOrderNo)
+      AND (@ColSerial IS NULL OR @ColSerial = '' OR c.CollectSerialNo = @ColSerial)
+      AND (@BoxNo IS NULL OR @BoxNo = '' OR EXISTS (SELECT 1 FROM logistics.StockOutBoxes b WHERE b.CollectUniqueId = c.UniqueId AND b.BoxSerialNo = @BoxNo))
+      AND (@FreightType IS NULL OR @FreightType IN ('', '0') OR c.FreightTypeId = CAST(@FreightType AS int))
+      AND (@IsPay IS NULL OR @IsPay = '' OR (@IsPay = '1' AND r.PayFreightOn IS NOT NULL) OR (@IsPay = '0' AND r.PayFreightOn IS NULL))
+    SELECT COUNT(*) AS TotalCount FROM #Collects
+    SELECT r.UniqueId, c.CollectSerialNo, r.CTWOrderNo, c.CustomerCode, c.FreightTypeId, r.Weight, r.Voulme, r.SettlementWeight, r.SettlementCost,
+           r.SignInOn, r.SignByName, r.PayFreightOn, r.PayFreightByName
+    FROM #Collects x
+    JOIN dbo.StockOutCollect2ReceiveRecords r ON r.UniqueId = x.UniqueId
+    JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = r.CollectUniqueId
+    ORDER BY r.SignInOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    DROP TABLE #Collects
+END
+GO
+
+-- SignBox/AbnormalOperationRecordList.aspx: page @PageIndex (0: the first) of @PageSize of the abnormal operations recorded
+-- at warehouse @WarehouseId (0: any) from @StartDate to before @EndDate, at storage @StorageId (0: any), on document @OrderNo,
+-- of the box customer @CustomerCode (each '': any), whose document belongs to warehouse @OrderWareId (ActualWarehouseId;
+-- 0: any), newest first, each with its warehouses' names, its storage's code and the box's customer. First result set:
+-- TotalCount; second: the rows.
+CREATE PROCEDURE [dbo].[GetAbnormalOperationRecordList]
+    @PageSize int,
+    @PageIndex int,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @WarehouseId nvarchar(10) = NULL,
+    @StorageId nvarchar(20) = NULL,
+    @OrderNo nvarchar(100) = NULL,
+    @CustomerCode nvarchar(100) = NULL,
+    @OrderWareId nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT r.UniqueId INTO #Records
+    FROM dbo.AbnormalOperationRecords r
+    WHERE (@StartDate IS NULL OR r.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR r.CreatedOn < @EndDate)
+      AND (@WarehouseId IS NULL OR @WarehouseId IN ('', '0') OR r.WarehouseId = CAST(@WarehouseId AS bigint))
+      AND (@StorageId IS NULL OR @StorageId IN ('', '0') OR r.StorageId = CAST(@StorageId AS bigint))
+      AND (@OrderNo IS NULL OR @OrderNo = '' OR r.DocumentNo = @OrderNo)
+      AND (@OrderWareId IS NULL OR @OrderWareId IN ('', '0') OR r.ActualWarehouseId = CAST(@OrderWareId AS bigint))
+      AND (@CustomerCode IS NULL OR @CustomerCode = ''
+           OR EXISTS (SELECT 1 FROM logistics.StockOutBoxes b WHERE b.BoxSerialNo = r.DocumentNo AND b.CustomerCode = @CustomerCode))
+    SELECT COUNT(*) AS TotalCount FROM #Records
+    SELECT r.DocumentNo, r.DocumentType, r.OperationType, w.WareHouseName AS WarehouseName, a.WareHouseName AS ActualWarehouseName, s.StorageCode,
+           (SELECT MAX(b.CustomerCode) FROM logistics.StockOutBoxes b WHERE b.BoxSerialNo = r.DocumentNo) AS CustomerCode, r.Remark, r.CreatedByName, r.CreatedOn
+    FROM #Records x
+    JOIN dbo.AbnormalOperationRecords r ON r.UniqueId = x.UniqueId
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = r.WarehouseId
+    LEFT JOIN dbo.Warehouses a ON a.WarehouseId = r.ActualWarehouseId
+    LEFT JOIN logistics.Storages s ON s.StorageId = r.StorageId
+    ORDER BY r.CreatedOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    DROP TABLE #Records
+END
+GO

@@ -6,18 +6,16 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Mellatec;
 using Mellatec.Basic.Contracts;
-using Mellatec.Entity;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Web.Security;
 using Mellatec.Web.UI.Pages;
-using Mellatec.Web.UI.Utils;
 using Mellatec.Data.SqlClient;
 using Mellatec.Data.Passport.SqlClient;
-using Mellatec.Api.Services.Contracts;
-using Mellatec.Data.SqlClient.DataAccess;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Api.Domain;
 using Mellatec.Server.Services;
+// IBasicService hands the currencies as Api.Domain's.
+using Currency = Mellatec.Api.Domain.Currency;
 
 namespace PelbeRex.Wms.Abroad.Web.CTWOrder
 {

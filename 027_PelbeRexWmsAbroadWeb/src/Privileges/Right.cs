@@ -10,5 +10,15 @@ namespace PelbeRex.Wms.Abroad.Web.Privileges
         /// 海外签收: check (sign in) a box at an overseas warehouse (SignBox/SignForBox)
         /// </summary>
         public const int CheckSign = 1;
+
+        /// <summary>
+        /// Undo the receipt of collected packages (SignBox/ConfirmCollectBox)
+        /// </summary>
+        public const int ConfirmCollectBox = 2;
+
+        /// <summary>
+        /// Edit an overseas receive record's freight (CTWOrder/AbroadReceiveFreightEdit)
+        /// </summary>
+        public const int ModifyVoyageRecord = 3;
     }
 }

@@ -4,13 +4,13 @@ using System.Linq;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;
 using Mellatec.Data.SqlClient;
-using ChnCharInfo;
 using Mellatec.Api.Domain;
 using Mellatec.Basic.Contracts;
 using Mellatec.Api;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Finance.Contracts;
 using PelbeRex.Wms.Core.Domain;
+using StockOutNotice = Mellatec.Data.SqlClient.StockOutNotice;
 
 namespace PelbeRex.Wms.Abroad.Web.StockOut
 {
