@@ -477,7 +477,7 @@ namespace PelbeRex.Wms.Core
             var po = db.PurchaseOrders.FirstOrDefault(p => p.PurchaseOrderNo == purchase_order_no);
             if (po != null)
             {
-                if (po.PurchaseOrderSourceId != (int)PurchaseOrderSourceEnum.NET)
+                if (po.PurchaseOrderSourceId != (int)PurchaseOrderSources.NET)
                 {
                     var customer_order = db.CustomerOrders.FirstOrDefault(p => p.OrderNo == po.CustomerOrderNo);
                     if (customer_order != null)

@@ -55,7 +55,7 @@ namespace PelbeRex.Wms.Services
             // Stocking orders have no customer order, so the website and order number come from
             // the apply-for-stocking order, and the customer code is a fixed label instead of a
             // real customer.
-            if (orderSource != (byte)E.PurchaseOrderSourceEnum.NET)
+            if (orderSource != (byte)E.PurchaseOrderSources.NET)
             {
                 var customerOrder = db.CustomerOrders.FirstOrDefault(p => p.OrderNo == purchase_order.CustomerOrderNo);
                 websiteId = customerOrder.WebsiteId;
@@ -121,7 +121,7 @@ namespace PelbeRex.Wms.Services
 
 
             orderSource = purchase_order.PurchaseOrderSourceId;
-            if (orderSource != (byte)E.PurchaseOrderSourceEnum.NET)
+            if (orderSource != (byte)E.PurchaseOrderSources.NET)
             {
                 var customer_order = db.CustomerOrders.FirstOrDefault(p => p.OrderNo == purchase_order.CustomerOrderNo);
 
@@ -264,7 +264,7 @@ namespace PelbeRex.Wms.Services
                 string customerOrderNo = string.Empty, customerCode = string.Empty;
                 string customer_order_currency_code = null;
                 int? orderSource = purchase_order.PurchaseOrderSourceId;
-                if (orderSource != (byte)E.PurchaseOrderSourceEnum.NET)
+                if (orderSource != (byte)E.PurchaseOrderSources.NET)
                 {
                     var customerOrder = db.CustomerOrders.FirstOrDefault(p => p.OrderNo == purchase_order.CustomerOrderNo);
                     websiteId = customerOrder.WebsiteId;
@@ -351,7 +351,7 @@ namespace PelbeRex.Wms.Services
 
 
                 orderSource = purchase_order.PurchaseOrderSourceId;
-                if (orderSource != (byte)E.PurchaseOrderSourceEnum.NET)
+                if (orderSource != (byte)E.PurchaseOrderSources.NET)
                 {
                     var customer_order = db.CustomerOrders.FirstOrDefault(p => p.OrderNo == purchase_order.CustomerOrderNo);
                     if (customer_order.ExchangeRate == null)

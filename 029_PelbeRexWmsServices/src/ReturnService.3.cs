@@ -17,7 +17,7 @@ using ReturnAudit = Mellatec.Api.Enums.ReturnOrderAuditStatus;
 using ReturnType = Mellatec.Api.Enums.ReturnOrderTypes;
 using FeeItemType = Mellatec.Api.Enums.FeeItems;
 using WebSite = Mellatec.Api.Enums.Websites;
-using PurchaseOrderSource = Mellatec.Api.Enums.PurchaseOrderSourceEnum;
+using PurchaseOrderSource = Mellatec.Api.Enums.PurchaseOrderSources;
 using ReturnFreightPayMode = Mellatec.Api.Enums.ReturnFreightPayModes;
 
 namespace PelbeRex.Wms.Services

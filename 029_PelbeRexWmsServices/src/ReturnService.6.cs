@@ -16,7 +16,6 @@ using FeeItem = PelbeRex.Wms.Core.FeeItem;
 using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
 using ErrorGroups = Mellatec.ExceptionType;
 using PurchaseEnum = Mellatec.Api.Enums.PurchaseFinancial;
-using PurchaseOrderSources = Mellatec.Api.Enums.PurchaseOrderSourceEnum;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Wms.Services

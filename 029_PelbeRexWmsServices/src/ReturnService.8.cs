@@ -221,7 +221,7 @@ namespace PelbeRex.Wms.Services
                 FeeItem thaiFeeitem = null;
                 // Ocean orders add no item refund and no fee line, so their amount is built from
                 // freight alone.
-                if (purchase_order.PurchaseOrderSourceId != (int?)Mellatec.Api.Enums.PurchaseOrderSourceEnum.OceanOrder)
+                if (purchase_order.PurchaseOrderSourceId != (int?)Mellatec.Api.Enums.PurchaseOrderSources.OceanOrder)
                 {
                     // Throws a NullReferenceException if the purchase item is not found, since no
                     // null check is made.

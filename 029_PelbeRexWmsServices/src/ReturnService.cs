@@ -17,7 +17,6 @@ using FeeItem = PelbeRex.Wms.Core.FeeItem;
 using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
 using Mellatec;
 using DeletionState = Mellatec.Api.Enums.DeletionStates;
-using PurchaseOrderSources = Mellatec.Api.Enums.PurchaseOrderSourceEnum;
 using FeeItemIdEnums = Mellatec.Api.Enums.FeeItems;
 
 namespace PelbeRex.Wms.Services

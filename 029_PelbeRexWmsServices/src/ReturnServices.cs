@@ -19,7 +19,7 @@ using ReturnOrderAudit = Mellatec.Api.Enums.ReturnOrderAuditStatus;
 using FeeItemType = Mellatec.Api.Enums.FeeItems;
 using WebSite = Mellatec.Api.Enums.Websites;
 using DeleteFlag = Mellatec.Api.Enums.DeletionStates;
-using PurchaseOrderSource = Mellatec.Api.Enums.PurchaseOrderSourceEnum;
+using PurchaseOrderSource = Mellatec.Api.Enums.PurchaseOrderSources;
 
 namespace PelbeRex.Wms.Services
 {
