@@ -3,7 +3,9 @@ namespace Mellatec.Api.Enums
     /// <summary>
     /// Where a stock-out order or box stands on its way out (StockOutOrder/StockOutBox.InStockStatusId,
     /// the ids of dbo.InStockStatus). No code gives the ids of these names, so they are numbered here
-    /// in the order of the way: forecast, packing, collecting, sealed, out, abroad.
+    /// in the order of the way: forecast, packing, collecting, sealed, out, abroad. 028's PublicMethod
+    /// names a box's states Off (the not-yet-received copy at the target warehouse), On (in stock) and
+    /// TransportDeliveryOut (sent abroad).
     /// </summary>
     public enum InStockStatus : byte
     {
@@ -23,6 +25,9 @@ namespace Mellatec.Api.Enums
         已入仓 = 13,
         AvailableInStock = 已入仓,
         InForWarehouse = 已入仓,
-        已完成 = FinishedInStock
+        已完成 = FinishedInStock,
+        Off = NotYet,
+        On = FinishedInStock,
+        TransportDeliveryOut = 发往海外
     }
 }
