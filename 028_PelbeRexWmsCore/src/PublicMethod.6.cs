@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using Mellatec.Api.Enums;
 using BoxInstockStatus = Mellatec.Api.Enums.InStockStatus;
+using StockOutInStockStatus = Mellatec.Api.Enums.InStockStatus;
 using Mellatec.Data.SqlClient;
 using Mellatec.Messages;
 using Mellatec.Passport.Client;

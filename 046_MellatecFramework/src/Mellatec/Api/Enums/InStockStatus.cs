@@ -5,7 +5,8 @@ namespace Mellatec.Api.Enums
     /// the ids of dbo.InStockStatus). No code gives the ids of these names, so they are numbered here
     /// in the order of the way: forecast, packing, collecting, sealed, out, abroad. 028's PublicMethod
     /// names a box's states Off (the not-yet-received copy at the target warehouse), On (in stock) and
-    /// TransportDeliveryOut (sent abroad).
+    /// TransportDeliveryOut (sent abroad), and a stock-out order's copy made at the target warehouse
+    /// of an order sent abroad OnTheWay.
     /// </summary>
     public enum InStockStatus : byte
     {
@@ -28,6 +29,7 @@ namespace Mellatec.Api.Enums
         已完成 = FinishedInStock,
         Off = NotYet,
         On = FinishedInStock,
-        TransportDeliveryOut = 发往海外
+        TransportDeliveryOut = 发往海外,
+        OnTheWay = 发往海外
     }
 }
