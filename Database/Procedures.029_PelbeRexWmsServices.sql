@@ -427,3 +427,26 @@ BEGIN
     WHERE o.UniqueId = @UniqueId;
 END
 GO
+
+-- BoxDistributionManage.GetInWarehouseBoxDistributionServiceToMq (GET api/InWareBoxDistribution): the customers whose
+-- in-warehouse distribution service is on (dbo.Customer2DistributionServices.IsNormal, as 028's PublicMethod reads it) and
+-- that have boxes to hand over (table 0: CustomerCode), and those boxes (table 1: CustomerCode, BoxSerialNo): at their
+-- warehouse (no TargetWarehouseId), signed in there (not in status 5 or 15, which HandleInWarehouseBoxDistributionService
+-- refuses), not deleted and not yet out.
+CREATE PROCEDURE [dbo].[GetDistributionServiceBoxAtWare]
+AS
+BEGIN
+    SELECT DISTINCT c.CustomerCode
+    FROM CRM.Customers c
+    JOIN dbo.Customer2DistributionServices s ON s.CustomerId = c.CustomerId AND s.IsNormal = 1
+    JOIN logistics.StockOutBoxes b ON b.CustomerCode = c.CustomerCode
+    WHERE b.TargetWarehouseId IS NULL AND b.InStockStatusId NOT IN (5, 15) AND b.DeletionStateCode = 0 AND b.StockOutOn IS NULL;
+
+    SELECT c.CustomerCode, b.BoxSerialNo
+    FROM CRM.Customers c
+    JOIN dbo.Customer2DistributionServices s ON s.CustomerId = c.CustomerId AND s.IsNormal = 1
+    JOIN logistics.StockOutBoxes b ON b.CustomerCode = c.CustomerCode
+    WHERE b.TargetWarehouseId IS NULL AND b.InStockStatusId NOT IN (5, 15) AND b.DeletionStateCode = 0 AND b.StockOutOn IS NULL
+    ORDER BY c.CustomerCode, b.BoxId;
+END
+GO

@@ -48,6 +48,7 @@ namespace Erp.Tests
             PelbeRex.Finance.Services.Register.ServiceRegister.Do();
             Mellatec.Basic.Services.Register.ServiceRegister.Do();
             Mellatec.Mall.Service.Register.ServiceRegister.Do();
+            Mellatec.Email.Services.Register.ServiceRegister.Do();
             Galrenex.Taobao.Services.Register.ServiceRegister.Do();
             PelbeRex.Crm.Services.Register.ServiceRegister.Do();
             Mellatec.Cache.Service.Register.ServiceRegister.Do();
@@ -274,6 +275,27 @@ namespace Erp.Tests
 
             Assert.Equal(new[] { express }, list["TransportPackageList"].Select(p => (string)p["ExpressNo"]));
             Assert.Equal(2, (int)all["TotalRecordsCount"]);
+        }
+
+        [Fact]
+        public void The_in_warehouse_distribution_run_hands_over_the_boxes_at_the_warehouse_of_customers_with_the_service_on()
+        {
+            long served = SignInOnSite(Guid.NewGuid().ToString("N")), other = SignInOnSite(Guid.NewGuid().ToString("N"));
+            Insert("dbo.Customer2DistributionServices", ("CustomerId", served), ("IsNormal", true), ("DeliveryServiceTypeId", 2));
+            Insert("dbo.Customer2DistributionServices", ("CustomerId", other), ("IsNormal", false), ("DeliveryServiceTypeId", 2));
+            var boxes = new[] { (served, Unique("DS")), (served, Unique("DT")), (other, Unique("DO")) }
+                .Select((b, i) => AddBox(b.Item1, b.Item2, ("TargetWarehouseId", i == 1 ? (object)2 : null))).ToList();
+            Insert("logistics.Warehouses", ("WareHouseName", "Phnom Penh"), ("Address", "Street 1"), ("IsAbroad", true));
+            Execute("UPDATE logistics.StockOutBoxes SET WarehouseId = (SELECT MAX(WarehouseId) FROM logistics.Warehouses) WHERE BoxId IN (@a, @b, @c)",
+                new SqlParameter("@a", boxes[0]), new SqlParameter("@b", boxes[1]), new SqlParameter("@c", boxes[2]));
+            foreach (var b in new[] { (served, boxes[0]), (served, boxes[1]), (other, boxes[2]) })
+                Insert("dbo.DistributionServiceBoxes", ("CustomerCode", CustomerCode(b.Item1)), ("DeliveryServiceTypeId", 2),
+                    ("BoxSerialNo", Execute("SELECT BoxSerialNo FROM logistics.StockOutBoxes WHERE BoxId = @id", new SqlParameter("@id", b.Item2))));
+
+            var answer = client.GetAsync("api/InWareBoxDistribution").Result;
+
+            Assert.Equal(HttpStatusCode.OK, answer.StatusCode);
+            Assert.Equal(new[] { 1, 0, 0 }, boxes.Select(b => Convert.ToInt32(Execute("SELECT COUNT(*) FROM logistics.TransnationalExpressOrderItems WHERE BoxId = @id", new SqlParameter("@id", b)))));
         }
 
         [Fact]
