@@ -22,6 +22,7 @@ using Mellatec.Finance.Contracts;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace;
 using Mellatec.Utilities.Helpers;
+using TransnationalDeliveryService = Mellatec.Api.Enums.DistributionServiceType;
 
 namespace PelbeRex.Wms.Services
 {
