@@ -23,6 +23,7 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace;
 using Mellatec.Utilities.Helpers;
 using TransnationalDeliveryService = Mellatec.Api.Enums.DistributionServiceType;
+using BusinessExpressSource = Mellatec.Api.Enums.ExpressSource;
 
 namespace PelbeRex.Wms.Services
 {
