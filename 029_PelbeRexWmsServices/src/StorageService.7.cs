@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Mellatec.Wms.Enums;
 using DeletionStateCode = Mellatec.Api.DeletionStateCode;
+using ExpressOrderPrintStatus = Mellatec.Api.Enums.PrintStatus;
 
 namespace PelbeRex.Wms.Services
 {
