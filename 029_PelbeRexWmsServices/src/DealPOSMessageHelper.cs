@@ -22,6 +22,7 @@ using StockOutModeEnum = Mellatec.Api.Enums.StockOutMode;
 using StockOutStatuEnum = Mellatec.Api.Enums.StockOutStatus;
 using TransportPackageTypeEnum = Mellatec.Api.Enums.TransportPackageType;
 using PackageReceiveFreightModeEnum = Mellatec.Data.SqlClient.PackageReceiveFreightModes;
+using OwnerEnum = Mellatec.Api.Enums.ExpressOrderOwnerStatu;
 
 namespace PelbeRex.Wms.Services
 {

@@ -6,7 +6,8 @@ namespace Mellatec.Api.Enums
     /// from a Taobao purchase is 1, as WarehousePackageStatus.Owner and the transport packages' parcels
     /// (OwnerStatuId 1) are; a temporary owner (Temp) and an owner confirmed from it (In) are numbered here,
     /// and so is Distribution (5), an ownerless parcel 029's sign-in worker binds to a shop's order.
-    /// None 0 (no owner yet, 029's DealTemuMessageHelper) is a plain chosen value.
+    /// None 0 (no owner yet, 029's DealTemuMessageHelper) is a plain chosen value; HasOwner, the owned parcel 029's
+    /// DealPOSMessageHelper makes, is 1.
     /// </summary>
     public enum ExpressOrderOwnerStatu : byte
     {
@@ -14,6 +15,7 @@ namespace Mellatec.Api.Enums
         Temp = 3,
         In = 4,
         Distribution = 5,
-        None = 0
+        None = 0,
+        HasOwner = 1
     }
 }
