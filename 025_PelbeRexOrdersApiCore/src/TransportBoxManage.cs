@@ -17,6 +17,7 @@ using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace;
 using Mellatec.Server.Services;
+using PaymentModelEnums = Mellatec.Api.Enums.PaymentModes;
 
 namespace PelbeRex.OrdersApi.Core
 {

@@ -17,6 +17,10 @@ namespace Mellatec.Api.Enums
         StoreValue = 8,
         UsedBalance = 9,
         优惠券抵扣 = 11,
+        /// <summary>
+        /// Coupon: a coupon, as 025's TransportBoxManage names 优惠券抵扣
+        /// </summary>
+        Coupon = 优惠券抵扣,
         客户账 = 12,
         订单支出 = 13,
         TransportFreight = 14,
