@@ -23,6 +23,7 @@ using StockOutMode = PelbeRex.Wms.Enums.StockOutMode;
 using StockInMode = PelbeRex.Wms.Enums.StockInMode;
 using FrontWebsite = Mellatec.Api.Domain.FrontWebsite;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using WarehousePackageStatus = Mellatec.Api.Enums.ExpressOrderOwnerStatu;
 
 namespace PelbeRex.Wms.Services
 {

@@ -7,7 +7,8 @@ namespace Mellatec.Api.Enums
     /// (OwnerStatuId 1) are; a temporary owner (Temp) and an owner confirmed from it (In) are numbered here,
     /// and so is Distribution (5), an ownerless parcel 029's sign-in worker binds to a shop's order.
     /// None 0 (no owner yet, 029's DealTemuMessageHelper) is a plain chosen value; HasOwner, the owned parcel 029's
-    /// DealPOSMessageHelper makes, is 1.
+    /// DealPOSMessageHelper makes, is 1, and so is Owner (029's StorageService.10); Ownerless, a parcel whose owner the
+    /// warehouse does not know, is 2, chosen here.
     /// </summary>
     public enum ExpressOrderOwnerStatu : byte
     {
@@ -16,6 +17,8 @@ namespace Mellatec.Api.Enums
         In = 4,
         Distribution = 5,
         None = 0,
-        HasOwner = 1
+        HasOwner = 1,
+        Owner = 1,
+        Ownerless = 2
     }
 }
