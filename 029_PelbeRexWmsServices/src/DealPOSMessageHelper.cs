@@ -23,6 +23,7 @@ using StockOutStatuEnum = Mellatec.Api.Enums.StockOutStatus;
 using TransportPackageTypeEnum = Mellatec.Api.Enums.TransportPackageType;
 using PackageReceiveFreightModeEnum = Mellatec.Data.SqlClient.PackageReceiveFreightModes;
 using OwnerEnum = Mellatec.Api.Enums.ExpressOrderOwnerStatu;
+using ReturnPackageStatuEnum = Mellatec.Api.Enums.ReturnPackageStatus;
 
 namespace PelbeRex.Wms.Services
 {

@@ -6,6 +6,7 @@ using System.Linq;
 using Mellatec.Wms.Enums;
 using DeletionStateCode = Mellatec.Api.DeletionStateCode;
 using ExpressOrderPrintStatus = Mellatec.Api.Enums.PrintStatus;
+using ReturnPackageStatuEnum = Mellatec.Api.Enums.ReturnPackageStatus;
 
 namespace PelbeRex.Wms.Services
 {
