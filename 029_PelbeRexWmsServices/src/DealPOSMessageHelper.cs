@@ -24,6 +24,7 @@ using TransportPackageTypeEnum = Mellatec.Api.Enums.TransportPackageType;
 using PackageReceiveFreightModeEnum = Mellatec.Data.SqlClient.PackageReceiveFreightModes;
 using OwnerEnum = Mellatec.Api.Enums.ExpressOrderOwnerStatu;
 using ReturnPackageStatuEnum = Mellatec.Api.Enums.ReturnPackageStatus;
+using StockUpModeEnum = PelbeRex.Wms.Enums.StockInMode;
 
 namespace PelbeRex.Wms.Services
 {
