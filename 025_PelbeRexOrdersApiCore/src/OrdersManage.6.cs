@@ -27,6 +27,7 @@ using Mellatec.Utilities.Extensions;
 using Mellatec.Utilities.Helpers;
 using CustomerOrder = Mellatec.Api.Domain.CustomerOrder;
 using CustomerOrderItem = Mellatec.Api.Domain.CustomerOrderItem;
+using MakePaymentTypeId = Mellatec.Api.Enums.MakePaymentTypes;
 
 namespace PelbeRex.OrdersApi.Core
 {
