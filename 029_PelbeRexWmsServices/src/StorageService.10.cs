@@ -24,6 +24,7 @@ using StockInMode = PelbeRex.Wms.Enums.StockInMode;
 using FrontWebsite = Mellatec.Api.Domain.FrontWebsite;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 using WarehousePackageStatus = Mellatec.Api.Enums.ExpressOrderOwnerStatu;
+using StorageLocationType = PelbeRex.Wms.Enums.LocationType;
 
 namespace PelbeRex.Wms.Services
 {
