@@ -18,6 +18,7 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec.Web.Http;
 
 using Mellatec.Web.Http.Filters;
+using WebsitesType = Mellatec.Api.Enums.Websites;
 namespace PelbeRex.OrdersApi.Server.Controllers
 {
     [WebApiAuthFilter]
