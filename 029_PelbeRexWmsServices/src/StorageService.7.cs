@@ -7,6 +7,7 @@ using Mellatec.Wms.Enums;
 using DeletionStateCode = Mellatec.Api.DeletionStateCode;
 using ExpressOrderPrintStatus = Mellatec.Api.Enums.PrintStatus;
 using ReturnPackageStatuEnum = Mellatec.Api.Enums.ReturnPackageStatus;
+using ApplyStockingOrderItemStatus = Mellatec.Api.Enums.OrderApplyForStockingStatus;
 
 namespace PelbeRex.Wms.Services
 {
