@@ -17,6 +17,7 @@ using Mellatec.Api.Domain;
 using Mellatec.Utilities.Helpers;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 using OrderStatus = Mellatec.Data.SqlClient.CustomerOrderStatus;
+using OrderTraceMessageFormatEnum = Mellatec.Api.MessageFormats;
 namespace PelbeRex.Orders.Services
 {
     /// <summary>
