@@ -19,6 +19,7 @@ using MakePaymentStatu = Mellatec.Api.Enums.MakePaymentStatu;
 using PurchaseGoodsStatu = Mellatec.Api.Enums.PurchaseGoodsStatu;
 using PurchaseOrderType = Mellatec.Api.Enums.PurchaseOrderType;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using CustomerOrderTraceMessageFormat = Mellatec.Api.MessageFormats;
 namespace PelbeRex.Finance.Services
 {
     public partial class PayService : IPayService
