@@ -340,7 +340,7 @@ namespace PelbeRex.Finance.Services
                     OperatorName = audited_by_name,
                     CreateOn = DateTime.Now,
                     UniqueId = Guid.NewGuid(),
-                    OrderTraceMessageFormatId = (long)Telraren.Enums.OrderTraceMessageFormats.CustomerOrderPaid,
+                    OrderTraceMessageFormatId = (long)Mellatec.Api.MessageFormats.CustomerOrderPaid,
                     Param1 = audited_by_name
                 };
 
