@@ -18,6 +18,7 @@ using Mellatec.Trace;
 using Mellatec.Utilities;
 using Mellatec.Utilities.Helpers;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using CustomerOrderTraceMessageFormats = Mellatec.Api.MessageFormats;
 
 namespace PelbeRex.Finance.Services
 {

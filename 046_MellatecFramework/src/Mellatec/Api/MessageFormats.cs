@@ -14,6 +14,7 @@ namespace Mellatec.Api
         CustomerOrderCancelled = 2,
         自动分配审核 = 3,
         CustomerOrderPaid = 12,
-        CustomerOrderFillUpStatus = 13
+        CustomerOrderFillUpStatus = 13,
+        客户多张订单合并付款 = 14
     }
 }
