@@ -8,6 +8,7 @@ using DeletionStateCode = Mellatec.Api.DeletionStateCode;
 using ExpressOrderPrintStatus = Mellatec.Api.Enums.PrintStatus;
 using ReturnPackageStatuEnum = Mellatec.Api.Enums.ReturnPackageStatus;
 using ApplyStockingOrderItemStatus = Mellatec.Api.Enums.OrderApplyForStockingStatus;
+using PurchaseOrderGoodsStatuEnum = Mellatec.Api.Enums.PurchaseOrderGoodsStatuses;
 
 namespace PelbeRex.Wms.Services
 {

@@ -3,12 +3,15 @@ namespace Mellatec.Api.Enums
     /// <summary>
     /// A purchase order's and its items' goods state (PurchaseGoodsStatuId, PurchaseItemGoodsStatuId) as the
     /// purchase callbacks set it: NotArrive (paid, not yet sent) 2 and Sent 4, as PurchaseOrderGoodsStatus's NotSend
-    /// and Shipped; Clearanceed, cleared (closed), 6 (chosen).
+    /// and Shipped; Clearanceed, cleared (closed), 6 (chosen). 029's StorageService.7 moves an order to Sending (3, some
+    /// items still on the way) or Send (5, all sent).
     /// </summary>
     public enum PurchaseOrderGoodsStatuses : byte
     {
         NotArrive = 2,
         Sent = 4,
-        Clearanceed = 6
+        Clearanceed = 6,
+        Sending = 3,
+        Send = 5
     }
 }
