@@ -77,7 +77,7 @@ namespace PelbeRex.Orders.Services
                                 var existis = db.Mails2SyncOrders.FirstOrDefault(p => p.OutID == mail.OutID);
                                 if (existis != null)
                                 {
-                                    if (po.PurchaseGoodsStatuId > Mellatec.Api.Enums.PurchaseOrderGoodsStatus.NotSend.AsByte() && !existis.IsSync)
+                                    if (po.PurchaseGoodsStatuId > Mellatec.Api.Enums.PurchaseOrderGoodsStatuses.NotSend.AsByte() && !existis.IsSync)
                                     {
                                         existis.IsSync = true;
                                     }

@@ -16,6 +16,7 @@ using Mellatec.Trace;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Wms.Contracts;
 using Newtonsoft.Json;
+using PurchaseOrderGoodsStatus = Mellatec.Api.Enums.PurchaseOrderGoodsStatuses;
 
 namespace PelbeRex.Orders.Services
 {
