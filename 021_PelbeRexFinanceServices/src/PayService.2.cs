@@ -17,7 +17,7 @@ using Customer = Mellatec.Data.SqlClient.Customer;
 using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
 using MakePaymentStatu = Mellatec.Api.Enums.MakePaymentStatu;
 using PurchaseGoodsStatu = Mellatec.Api.Enums.PurchaseGoodsStatus;
-using PurchaseOrderType = Mellatec.Api.Enums.PurchaseOrderType;
+using PurchaseOrderType = Mellatec.Api.Enums.PurchaseOrderTypes;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 using CustomerOrderTraceMessageFormat = Mellatec.Api.MessageFormats;
 namespace PelbeRex.Finance.Services
