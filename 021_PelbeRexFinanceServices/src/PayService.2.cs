@@ -15,7 +15,7 @@ using Mellatec.Server.Services.Contracts;
 using Coupon = Mellatec.Data.SqlClient.Coupon;
 using Customer = Mellatec.Data.SqlClient.Customer;
 using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
-using MakePaymentStatu = Mellatec.Api.Enums.MakePaymentStatu;
+using MakePaymentStatu = Mellatec.Api.Enums.MakePaymentStatuId;
 using PurchaseGoodsStatu = Mellatec.Api.Enums.PurchaseGoodsStatus;
 using PurchaseOrderType = Mellatec.Api.Enums.PurchaseOrderTypes;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
