@@ -16,6 +16,7 @@ using Mellatec.Finance.Contracts;
 using Mellatec.Data.Marketing.SqlClient;
 using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using MakePaymentStatuEnums = Mellatec.Api.Enums.MakePaymentStatuId;
 
 namespace PelbeRex.Finance.Services
 {

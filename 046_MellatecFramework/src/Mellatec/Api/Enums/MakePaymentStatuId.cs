@@ -2,15 +2,17 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// Where a make-up payment stands (MakePayment2Order.MakePaymentStatuId), by the order manager's names:
-    /// NotPayment 1 and PaySuccess 2, the numbers PayService and MakePaymentStatuEnums use; SellerInvalid, voided on
+    /// NotPayment 1 and PaySuccess 2, the numbers PayService uses; SellerInvalid, voided on
     /// the seller's side, 3 (chosen).
     /// 021's PayService.2 names PaySuccess Complete.
+    /// PayService.4 names NotPayment Progressing.
     /// </summary>
     public enum MakePaymentStatuId : byte
     {
         NotPayment = 1,
         PaySuccess = 2,
         SellerInvalid = 3,
-        Complete = PaySuccess
+        Complete = PaySuccess,
+        Progressing = NotPayment
     }
 }
