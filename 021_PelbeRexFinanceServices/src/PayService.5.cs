@@ -14,6 +14,7 @@ using Mellatec.Api.Response;
 using Mellatec.Api.Redis;
 using Mellatec.Api.Domain.Finance;
 using BalanceDetails = PelbeRex.Finance.Core.BalanceDetails;
+using MakePaymentStatus = Mellatec.Api.Enums.MakePaymentStatuId;
 
 namespace PelbeRex.Finance.Services
 {

@@ -6,6 +6,7 @@ namespace Mellatec.Api.Enums
     /// the seller's side, 3 (chosen).
     /// 021's PayService.2 names PaySuccess Complete.
     /// PayService.4 names NotPayment Progressing.
+    /// PayService.5 names PaySuccess COMPLATE,
     /// </summary>
     public enum MakePaymentStatuId : byte
     {
@@ -13,6 +14,7 @@ namespace Mellatec.Api.Enums
         PaySuccess = 2,
         SellerInvalid = 3,
         Complete = PaySuccess,
-        Progressing = NotPayment
+        Progressing = NotPayment,
+        COMPLATE = PaySuccess
     }
 }
