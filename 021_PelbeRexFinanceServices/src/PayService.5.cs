@@ -15,6 +15,7 @@ using Mellatec.Api.Redis;
 using Mellatec.Api.Domain.Finance;
 using BalanceDetails = PelbeRex.Finance.Core.BalanceDetails;
 using MakePaymentStatus = Mellatec.Api.Enums.MakePaymentStatuId;
+using MakePaymentsAmountOperators = Mellatec.Api.Enums.MakePaymentStatuId;
 
 namespace PelbeRex.Finance.Services
 {

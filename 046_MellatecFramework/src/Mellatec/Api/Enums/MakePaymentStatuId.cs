@@ -7,6 +7,7 @@ namespace Mellatec.Api.Enums
     /// 021's PayService.2 names PaySuccess Complete.
     /// PayService.4 names NotPayment Progressing.
     /// PayService.5 names PaySuccess COMPLATE,
+    /// and NotPayment, audited and waiting for the customer's payment, AUDIT.
     /// </summary>
     public enum MakePaymentStatuId : byte
     {
@@ -15,6 +16,7 @@ namespace Mellatec.Api.Enums
         SellerInvalid = 3,
         Complete = PaySuccess,
         Progressing = NotPayment,
-        COMPLATE = PaySuccess
+        COMPLATE = PaySuccess,
+        AUDIT = NotPayment
     }
 }
