@@ -17,6 +17,7 @@ using Mellatec.Data.Marketing.SqlClient;
 using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 using MakePaymentStatuEnums = Mellatec.Api.Enums.MakePaymentStatuId;
+using OrderFromWebsite = Mellatec.Api.Enums.CustomerOrderSources;
 
 namespace PelbeRex.Finance.Services
 {

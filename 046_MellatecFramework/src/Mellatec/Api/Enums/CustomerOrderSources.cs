@@ -10,6 +10,7 @@ namespace Mellatec.Api.Enums
     /// buy, 秒杀 flash sale, 快抢 rush buy, 买一送一) take the other seller ids 50, 55, 65 and 75 (chosen);
     /// MallEnCharge (绩优充值, a top-up) is 40, the source whose paid orders CancelCustomerOrder keeps;
     /// JingPinTuanGou (精品团购), Ancientone and Yecao (the collected-cart sources) are 45, 80 and 85 (chosen).
+    /// 021's PayService.4 names the sites the orders come from (PayForCustomerOrderByNew): MFL 10, Jetmall 50, QuavaTor 65.
     /// </summary>
     public enum CustomerOrderSources : byte
     {
@@ -24,6 +25,9 @@ namespace Mellatec.Api.Enums
         KuaiQiang = 65,
         BuyOneFree = 75,
         Ancientone = 80,
-        Yecao = 85
+        Yecao = 85,
+        MFL = 商铺,
+        Jetmall = TuanGou,
+        QuavaTor = KuaiQiang
     }
 }
