@@ -16,6 +16,7 @@ using Mellatec.Api.Domain.Finance;
 using BalanceDetails = PelbeRex.Finance.Core.BalanceDetails;
 using MakePaymentStatus = Mellatec.Api.Enums.MakePaymentStatuId;
 using MakePaymentsAmountOperators = Mellatec.Api.Enums.MakePaymentStatuId;
+using PLATFORM_SOURCE = Mellatec.Api.Enums.CustomerOrderSources;
 
 namespace PelbeRex.Finance.Services
 {

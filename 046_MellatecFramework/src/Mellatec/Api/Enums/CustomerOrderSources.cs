@@ -11,6 +11,7 @@ namespace Mellatec.Api.Enums
     /// MallEnCharge (绩优充值, a top-up) is 40, the source whose paid orders CancelCustomerOrder keeps;
     /// JingPinTuanGou (精品团购), Ancientone and Yecao (the collected-cart sources) are 45, 80 and 85 (chosen).
     /// 021's PayService.4 names the sites the orders come from (PayForCustomerOrderByNew): MFL 10, Jetmall 50, QuavaTor 65.
+    /// PayService.5 names the sources whose payments go to the seller system ONLINE_SOURCE (10) and API_SOURCE (50).
     /// </summary>
     public enum CustomerOrderSources : byte
     {
@@ -28,6 +29,8 @@ namespace Mellatec.Api.Enums
         Yecao = 85,
         MFL = 商铺,
         Jetmall = TuanGou,
-        QuavaTor = KuaiQiang
+        QuavaTor = KuaiQiang,
+        ONLINE_SOURCE = 商铺,
+        API_SOURCE = TuanGou
     }
 }
