@@ -21,6 +21,7 @@ using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Utilities.Helpers;
+using RechargeTypes = Mellatec.Api.Enums.IncomeTypes;
 namespace PelbeRex.Finance.Services
 {
     /// <summary>
