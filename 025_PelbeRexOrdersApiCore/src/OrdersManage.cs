@@ -26,6 +26,7 @@ using Mellatec.Utilities.Helpers;
 using static PelbeRex.OrdersApi.Core.SellerOrderDto.SellerHttpUtils;
 using CustomerOrder = Mellatec.Api.Domain.CustomerOrder;
 using CustomerOrderItem = Mellatec.Api.Request.CustomerOrderItem;
+using ReturnOrderAuditTypes = Mellatec.Api.Enums.ReturnOrderAuditStatus;
 
 namespace PelbeRex.OrdersApi.Core
 {

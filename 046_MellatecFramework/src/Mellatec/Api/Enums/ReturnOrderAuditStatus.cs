@@ -3,6 +3,7 @@ namespace Mellatec.Api.Enums
     /// <summary>
     /// A return order's audit state (ReturnOrder.ReturnOrderAuditId): the ids of table
     /// dbo.ReturnOrderAuditStatus, which no code shows; the members the services use, numbered in order.
+    /// Uncommitted, a return not yet handed in, is 100, the value 024's OrderService compares with.
     /// </summary>
     public enum ReturnOrderAuditStatus : byte
     {
@@ -14,6 +15,7 @@ namespace Mellatec.Api.Enums
         UNAVAILABLE = 6,
         销售退采购 = 7,
         ReviewPass = Pass,
-        WaitingAudit = Pending
+        WaitingAudit = Pending,
+        Uncommitted = 100
     }
 }
