@@ -10,6 +10,7 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Messages;
 using Mellatec.Passport.Client;
 using Mellatec.Utilities.Helpers;
+using AuditStatuEnum = Mellatec.Api.Enums.ApplyOrderStatus;
 
 namespace PelbeRex.Wms.Core
 {
