@@ -5,10 +5,13 @@ namespace Mellatec.Api.Enums
     /// statuses). 1 loading, 2 dispatched and 3 arrived are the numbers 027's transfer pages compare;
     /// a transfer signed for at its target (SignReceived, arrived) becomes Completed once its freight
     /// is paid, an id no code gives: 4 here.
+    /// 027's in-warehouse transfer loading names 2 HaveOut (dispatched) and 3 HaveCheck (arrival checked).
     /// </summary>
     public enum AbroadLoadCarStatus : byte
     {
         SignReceived = 3,
-        Completed = 4
+        Completed = 4,
+        HaveOut = 2,
+        HaveCheck = SignReceived
     }
 }
