@@ -10,6 +10,7 @@ using Mellatec.Basic.Contracts;
 using Mellatec.Api.Enums;
 using Mellatec.Utilities;
 using PelbeRex.Orders.Core;
+using GoodsStatus = Mellatec.Api.Enums.MemberOrdersStatus;
 
 namespace PelbeRex.Orders.Services
 {

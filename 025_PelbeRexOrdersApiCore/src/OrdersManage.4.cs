@@ -25,6 +25,7 @@ using Customer = Mellatec.Api.Domain.Customer;
 using AccessorialService = Mellatec.Api.Domain.AccessorialService;
 using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
 using ExceptionType = Mellatec.ExceptionType;
+using GoodsStatus = Mellatec.Api.Enums.MemberOrdersStatus;
 
 
 namespace PelbeRex.OrdersApi.Core
