@@ -9,6 +9,7 @@ using ExpressOrderPrintStatus = Mellatec.Api.Enums.PrintStatus;
 using ReturnPackageStatuEnum = Mellatec.Api.Enums.ReturnPackageStatus;
 using ApplyStockingOrderItemStatus = Mellatec.Api.Enums.OrderApplyForStockingStatus;
 using PurchaseOrderGoodsStatuEnum = Mellatec.Api.Enums.PurchaseOrderGoodsStatuses;
+using PurchaseItemGoodsStatuEnum = Mellatec.Api.Enums.PurchasesItemSignForStatus;
 
 namespace PelbeRex.Wms.Services
 {
