@@ -20,6 +20,7 @@ using PurchaseGoodsStatu = Mellatec.Api.Enums.PurchaseGoodsStatus;
 using PurchaseOrderType = Mellatec.Api.Enums.PurchaseOrderTypes;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 using CustomerOrderTraceMessageFormat = Mellatec.Api.MessageFormats;
+using PurchaseFinancial = Mellatec.Api.Enums.PurchaseFinancialStatus;
 namespace PelbeRex.Finance.Services
 {
     public partial class PayService : IPayService

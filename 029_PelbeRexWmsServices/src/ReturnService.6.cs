@@ -15,7 +15,7 @@ using CustomerOrderItem = Mellatec.Api.Domain.CustomerOrderItem;
 using FeeItem = PelbeRex.Wms.Core.FeeItem;
 using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
 using ErrorGroups = Mellatec.ExceptionType;
-using PurchaseEnum = Mellatec.Api.Enums.PurchaseFinancial;
+using PurchaseEnum = Mellatec.Api.Enums.PurchaseFinancialStatus;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Wms.Services

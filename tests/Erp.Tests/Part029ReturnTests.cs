@@ -114,8 +114,8 @@ namespace Erp.Tests
             using (var db = new ErpEntities())
             {
                 var status = db.PurchaseItems.Where(p => ids.Contains(p.PurchaseItemId)).ToDictionary(p => p.PurchaseItemId, p => p.PurchaseItemFinancialStatuId);
-                Assert.Equal((byte)PurchaseFinancial.WaitForPurchaserRetire, status[ids[0]]);
-                Assert.Equal((byte)PurchaseFinancial.PurchaserFinancialAudit, status[ids[1]]);
+                Assert.Equal((byte)PurchaseFinancialStatus.WaitForPurchaserRetire, status[ids[0]]);
+                Assert.Equal((byte)PurchaseFinancialStatus.PurchaserFinancialAudit, status[ids[1]]);
             }
             Assert.Throws<Exception>(() => service.UpDateOrderItemsFinanialStatus(new ErpEntities(), new List<PurchaseOrderItem>(), true));
         }
