@@ -17,6 +17,7 @@ using Mellatec.Api;
 using Newtonsoft.Json;
 using Loda.Framework.Rabbit;
 using System.Web.Configuration;
+using DeletionState = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.OrdersApi.Core
 {

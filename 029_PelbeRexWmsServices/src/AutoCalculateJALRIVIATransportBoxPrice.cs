@@ -15,6 +15,7 @@ using Mellatec.Api.Domain;
 using Mellatec.Data.Objects;
 using static Mellatec.Api.Domain.WhiteGoodsItem;
 using System.Web.Configuration;
+using DeletionState = Mellatec.Api.DeletionStateCode;
 using static Mellatec.Api.Domain.AsyncWorkerSetting;
 
 namespace PelbeRex.Wms.Services

@@ -16,6 +16,7 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec.Api.Request;
 using Mellatec.Api.Request.CRM;
 using Mellatec.Api.Response.CRM;
+using DeletionState = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.CustomerAPI.BLL
 {

@@ -171,7 +171,7 @@ namespace Mellatec.Email.Services
                 var notice = db.CustomerNotifications.FirstOrDefault(p => p.ID == notification_id && p.DeletionStateCode == 0);
                 if (notice != null)
                 {
-                    notice.DeletionStateCode = (byte)Mellatec.Api.Enums.DeletionState.Deleted;
+                    notice.DeletionStateCode = (byte)Mellatec.Api.DeletionStateCode.Deleted;
                     db.SaveChanges();
                 }
             }
