@@ -22,6 +22,7 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Utilities.Helpers;
 using RechargeTypes = Mellatec.Api.Enums.IncomeTypes;
+using DeletionStates = Mellatec.Api.DeletionStateCode;
 namespace PelbeRex.Finance.Services
 {
     /// <summary>
@@ -594,7 +595,7 @@ namespace PelbeRex.Finance.Services
                                     }
 
                                     string waybillNo = string.Empty;//运单号
-                                    var chinaBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == box.BoxSerialNo && p.TargetWarehouseId != null && p.DeletionStateCode == (byte)Mellatec.Api.Enums.DeletionStates.Original);
+                                    var chinaBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == box.BoxSerialNo && p.TargetWarehouseId != null && p.DeletionStateCode == (byte)Mellatec.Api.DeletionStateCode.Original);
                                     if (chinaBox != null)
                                     {
                                         var stockInTh = db.StockInOrders.FirstOrDefault(p => p.BoxId == chinaBox.BoxId && p.CustomerOrderNo != null && p.CustomerOrderNo != "");

@@ -17,6 +17,7 @@ using Mellatec.Utilities.Helpers;
 using Mellatec.Wms.Contracts;
 using Newtonsoft.Json;
 using PurchaseOrderGoodsStatus = Mellatec.Api.Enums.PurchaseOrderGoodsStatuses;
+using DeletionStates = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.Orders.Services
 {

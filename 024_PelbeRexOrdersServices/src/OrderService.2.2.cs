@@ -23,7 +23,7 @@ using FeeStatus = Mellatec.Api.Enums.FinanceFeeStatuss;
 using FeeCreateType = Mellatec.Api.Enums.FinanceCreateTypes;
 using FreightCaculateModes = Mellatec.Api.Enums.FreightCalculateModes;
 using PurchaseGoodsStatus = Mellatec.Api.Enums.PurchaseGoodsStatus;
-using DeletionStates = Mellatec.Api.Enums.DeletionStates;
+using DeletionStates = Mellatec.Api.DeletionStateCode;
 using PurchaseFinancialStatus = Mellatec.Api.Enums.PurchaseFinancialStatus;
 using Shop = Mellatec.Data.SqlClient.Shop;
 

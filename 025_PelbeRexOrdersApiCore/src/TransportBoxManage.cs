@@ -18,6 +18,7 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace;
 using Mellatec.Server.Services;
 using PaymentModelEnums = Mellatec.Api.Enums.PaymentModes;
+using DeletionStates = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.OrdersApi.Core
 {

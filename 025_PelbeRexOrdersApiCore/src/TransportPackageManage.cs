@@ -21,6 +21,7 @@ using Mellatec.Wms.Enums;
 using TransportPackageItem = Mellatec.Data.SqlClient.TransportPackageItem;
 using Warehouse = Mellatec.Api.Domain.Warehouse;
 using PackageSource = Mellatec.Api.Enums.PackageSources;
+using DeletionStates = Mellatec.Api.DeletionStateCode;
 namespace PelbeRex.OrdersApi.Core
 {
     public class TransportPackageManage

@@ -10,7 +10,7 @@ using System.Data;
 using Pelberex.Shop.Data.SqlClient;
 using PelbeRex.Wms.Core;
 using Mellatec.Data.SqlClient;
-using DeletionStates = Mellatec.Api.Enums.DeletionStates;
+using DeletionStates = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.Wms.Services
 {

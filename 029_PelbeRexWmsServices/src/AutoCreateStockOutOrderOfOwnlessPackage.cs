@@ -12,6 +12,7 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities.Helpers;
 using OrderPrintStatus = Mellatec.Api.Enums.PrintStatus;
 using StockOutMode = PelbeRex.Wms.Enums.StockOutMode;
+using DeletionStates = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.Wms.Services
 {

@@ -13,7 +13,7 @@ using E = Mellatec.Api.Enums;
 using DateTime = System.DateTime;
 using PurchaseOrderItem = Mellatec.Api.Domain.PurchaseOrderItem;
 using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
-using DeletionState = Mellatec.Api.Enums.DeletionStates;
+using DeletionState = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.Wms.Services
 {

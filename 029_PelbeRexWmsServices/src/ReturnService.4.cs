@@ -14,7 +14,7 @@ using FeeItems = Mellatec.Api.Enums.FeeItems;
 using CodePrefix = Mellatec.ExceptionType;
 using ModuleFlag = Mellatec.Api.MessageModule;
 using EntityConnections = Mellatec.Data.SqlClient.DB.DataBase;
-using DeletionState = Mellatec.Api.Enums.DeletionStates;
+using DeletionState = Mellatec.Api.DeletionStateCode;
 using OrderSources = Mellatec.Api.Enums.CustomerOrderSources;
 
 namespace PelbeRex.Wms.Services

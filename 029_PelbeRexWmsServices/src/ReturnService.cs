@@ -16,7 +16,7 @@ using PelbeRex.Wms.Core;
 using FeeItem = PelbeRex.Wms.Core.FeeItem;
 using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
 using Mellatec;
-using DeletionState = Mellatec.Api.Enums.DeletionStates;
+using DeletionState = Mellatec.Api.DeletionStateCode;
 using FeeItemIdEnums = Mellatec.Api.Enums.FeeItems;
 
 namespace PelbeRex.Wms.Services

@@ -18,7 +18,7 @@ using ErpServicesStatus = Mellatec.Api.MessageModule;
 using ReturnOrderAudit = Mellatec.Api.Enums.ReturnOrderAuditStatus;
 using FeeItemType = Mellatec.Api.Enums.FeeItems;
 using WebSite = Mellatec.Api.Enums.Websites;
-using DeleteFlag = Mellatec.Api.Enums.DeletionStates;
+using DeleteFlag = Mellatec.Api.DeletionStateCode;
 using PurchaseOrderSource = Mellatec.Api.Enums.PurchaseOrderSources;
 
 namespace PelbeRex.Wms.Services

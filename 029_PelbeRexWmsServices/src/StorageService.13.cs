@@ -287,7 +287,7 @@ namespace PelbeRex.Wms.Services
                 ModifiedOn = DateTime.UtcNow.AddHours(8),
                 ModifiedById = MellatecContext.Current.User.UserId,
                 ModifiedByName = MellatecContext.Current.User.NativeName,
-                DeletionStateCode = (byte)Mellatec.Api.Enums.DeletionStates.Undeleted,
+                DeletionStateCode = (byte)Mellatec.Api.DeletionStateCode.Undeleted,
                 UniqueId = Guid.NewGuid(),
                 TransnationalFreightTypes = freight_type
             };

@@ -32,6 +32,7 @@ using Mellatec.Trace.ServerSide;
 using Mellatec.Utilities.Helpers;
 using Mellatec.WebCrawler.Service;
 using Mellatec.WebCrawler.Service.ProductWebCrawler;
+using DeletionStates = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.Orders.Core.淘宝订单同步
 {

@@ -29,6 +29,7 @@ using Mellatec.Portal.Utils;
 using Mellatec.Utilities;
 using Mellatec.Utilities.Helpers;
 using PelbeRex.Wms.Core;
+using DeletionStates = Mellatec.Api.DeletionStateCode;
 namespace PelbeRex.Wms.Abroad.Web.Package
 {
     public class CollectTransportBox : MemberPage

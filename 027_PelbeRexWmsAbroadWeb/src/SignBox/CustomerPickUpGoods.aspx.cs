@@ -13,6 +13,7 @@ using Mellatec.Utilities;
 using Mellatec.Web.UI.WebControls;
 using Mellatec.Utilities.Extensions;
 using Mellatec.Api.Enums;
+using DeletionStates = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {

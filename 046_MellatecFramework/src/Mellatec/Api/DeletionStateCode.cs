@@ -5,6 +5,8 @@ namespace Mellatec.Api
     /// (Valid, and NoDeleted and Normal as the warehouse services name it).
     /// NotDeleted is 0 too, as 016's customer registration names it; Deleted is 2, a deleted row, as the
     /// customer login refuses it and 041's NotifyService writes it for a deleted notice.
+    /// The other callers' names for 0 follow (Undeleted, 未删除, Original, Default, NORMAL, Ok), and UserDelete,
+    /// a row the user deleted, is 1 as Invalid.
     /// </summary>
     public enum DeletionStateCode
     {
@@ -18,6 +20,13 @@ namespace Mellatec.Api
         Invalid = 1,
         UnDeleted = 0,
         NotDeleted = 0,
-        Deleted = 2
+        Deleted = 2,
+        Undeleted = 0,
+        未删除 = 0,
+        Original = 0,
+        Default = 0,
+        NORMAL = 0,
+        Ok = 0,
+        UserDelete = 1
     }
 }
