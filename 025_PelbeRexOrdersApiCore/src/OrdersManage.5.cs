@@ -19,6 +19,7 @@ using CustomerOrder = Mellatec.Api.Domain.CustomerOrder;
 using CustomerOrderItem = Mellatec.Api.Domain.CustomerOrderItem;
 using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
 using ReturnOrderItem = Mellatec.Data.SqlClient.ReturnOrderItem;
+using DeleteionState = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.OrdersApi.Core
 {
