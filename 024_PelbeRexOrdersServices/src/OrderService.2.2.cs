@@ -26,6 +26,7 @@ using PurchaseGoodsStatus = Mellatec.Api.Enums.PurchaseGoodsStatus;
 using DeletionStates = Mellatec.Api.DeletionStateCode;
 using PurchaseFinancialStatus = Mellatec.Api.Enums.PurchaseFinancialStatus;
 using Shop = Mellatec.Data.SqlClient.Shop;
+using PurchaseSources = Mellatec.Api.Enums.PurchaseOrderSources;
 
 
 namespace PelbeRex.Orders.Services

@@ -7,8 +7,8 @@ namespace Mellatec.Api.Enums
     /// source 25 as the stocking purchase, 024's OrderService.PayForPurchaseOrder names it 采购备货 (its
     /// website is its stocking order's), 028's PublicMethod and 029's return pieces name it NET, 备货单,
     /// ApplyForStockingOrder, WarehouChoose and IgnoreReturn (ReturnService reads the stocking order of
-    /// that source). 023 and 024 write 5, 20 and 25, ThirdStorageService 50; OceanOrder, which no code
-    /// gives, is numbered here apart from those.
+    /// that source). 023 and 024 write 5, 20 and 25, ThirdStorageService 50; 网站 (a customer order of the
+    /// web site, 024's OrderService) and OceanOrder, which no code gives, are numbered here apart from those.
     /// </summary>
     public enum PurchaseOrderSources : byte
     {
@@ -19,6 +19,7 @@ namespace Mellatec.Api.Enums
         ApplyForStockingOrder = 25,
         WarehouChoose = 25,
         IgnoreReturn = 25,
-        OceanOrder = 30
+        OceanOrder = 30,
+        网站 = 1
     }
 }
