@@ -15,10 +15,12 @@ using Mellatec.Server.Services.Contracts;
 using Coupon = Mellatec.Data.SqlClient.Coupon;
 using Customer = Mellatec.Data.SqlClient.Customer;
 using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
-using MakePaymentStatu = Mellatec.Api.Enums.MakePaymentStatu;
-using PurchaseGoodsStatu = Mellatec.Api.Enums.PurchaseGoodsStatu;
-using PurchaseOrderType = Mellatec.Api.Enums.PurchaseOrderType;
+using MakePaymentStatu = Mellatec.Api.Enums.MakePaymentStatuId;
+using PurchaseGoodsStatu = Mellatec.Api.Enums.PurchaseGoodsStatus;
+using PurchaseOrderType = Mellatec.Api.Enums.PurchaseOrderTypes;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using CustomerOrderTraceMessageFormat = Mellatec.Api.MessageFormats;
+using PurchaseFinancial = Mellatec.Api.Enums.PurchaseFinancialStatus;
 namespace PelbeRex.Finance.Services
 {
     public partial class PayService : IPayService

@@ -14,6 +14,9 @@ using Mellatec.Api.Response;
 using Mellatec.Api.Redis;
 using Mellatec.Api.Domain.Finance;
 using BalanceDetails = PelbeRex.Finance.Core.BalanceDetails;
+using MakePaymentStatus = Mellatec.Api.Enums.MakePaymentStatuId;
+using MakePaymentsAmountOperators = Mellatec.Api.Enums.MakePaymentStatuId;
+using PLATFORM_SOURCE = Mellatec.Api.Enums.CustomerOrderSources;
 
 namespace PelbeRex.Finance.Services
 {

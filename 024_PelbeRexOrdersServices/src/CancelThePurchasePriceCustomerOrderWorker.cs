@@ -11,7 +11,7 @@ using PelbeRex.Orders.Core;
 using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 using OrderStatus = Mellatec.Api.Enums.CustomerOrderItemStatus;
-using MakePaymentOrderStatus = Mellatec.Api.Enums.MakePaymentStatu;
+using MakePaymentOrderStatus = Mellatec.Api.Enums.MakePaymentStatuId;
 using MakePaymentType = Mellatec.Api.Enums.MakePaymentTypes;
 using CancelReason = Mellatec.Api.Enums.CancelReason;
 using RefundOrderReasonType = Mellatec.Api.Enums.RefundOrderReasonType;

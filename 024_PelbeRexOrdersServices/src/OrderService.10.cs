@@ -17,6 +17,8 @@ using Mellatec.Trace;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Wms.Contracts;
 using Newtonsoft.Json;
+using PurchaseOrderGoodsStatus = Mellatec.Api.Enums.PurchaseOrderGoodsStatuses;
+using DeletionStates = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.Orders.Services
 {

@@ -268,7 +268,7 @@ public partial class OrdersManage
                                             }
                                             // Only items already in the HasEntered state are
                                             // considered for linking to the shipment.
-                                            var purchaseorder = purchaseOrder.PurchaseItems.Where(o => o.PurchaseItemGoodsStatuId == (byte)PurchaseItemGoodsStatuEnum.HasEntered).ToList();
+                                            var purchaseorder = purchaseOrder.PurchaseItems.Where(o => o.PurchaseItemGoodsStatuId == (byte)PurchasesItemSignForStatus.HasEntered).ToList();
                                             var expressOrders2PurchaseItemList = new List<ExpressOrders2PurchaseItems>();
                                             //添加物流配送
                                             purchaseorder.ForEach(purchaseOrderItem =>

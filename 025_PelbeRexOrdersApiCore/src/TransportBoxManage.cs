@@ -17,6 +17,8 @@ using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace;
 using Mellatec.Server.Services;
+using PaymentModelEnums = Mellatec.Api.Enums.PaymentModes;
+using DeletionStates = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.OrdersApi.Core
 {

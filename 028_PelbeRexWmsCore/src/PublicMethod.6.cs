@@ -4,10 +4,13 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using Mellatec.Api.Enums;
+using BoxInstockStatus = Mellatec.Api.Enums.InStockStatus;
+using StockOutInStockStatus = Mellatec.Api.Enums.InStockStatus;
 using Mellatec.Data.SqlClient;
 using Mellatec.Messages;
 using Mellatec.Passport.Client;
 using Mellatec.Utilities.Helpers;
+using AuditStatuEnum = Mellatec.Api.Enums.ApplyOrderStatus;
 
 namespace PelbeRex.Wms.Core
 {
@@ -477,7 +480,7 @@ namespace PelbeRex.Wms.Core
             var po = db.PurchaseOrders.FirstOrDefault(p => p.PurchaseOrderNo == purchase_order_no);
             if (po != null)
             {
-                if (po.PurchaseOrderSourceId != (int)PurchaseOrderSourceEnum.NET)
+                if (po.PurchaseOrderSourceId != (int)PurchaseOrderSources.NET)
                 {
                     var customer_order = db.CustomerOrders.FirstOrDefault(p => p.OrderNo == po.CustomerOrderNo);
                     if (customer_order != null)

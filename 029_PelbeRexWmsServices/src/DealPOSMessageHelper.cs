@@ -22,6 +22,9 @@ using StockOutModeEnum = Mellatec.Api.Enums.StockOutMode;
 using StockOutStatuEnum = Mellatec.Api.Enums.StockOutStatus;
 using TransportPackageTypeEnum = Mellatec.Api.Enums.TransportPackageType;
 using PackageReceiveFreightModeEnum = Mellatec.Data.SqlClient.PackageReceiveFreightModes;
+using OwnerEnum = Mellatec.Api.Enums.ExpressOrderOwnerStatu;
+using ReturnPackageStatuEnum = Mellatec.Api.Enums.ReturnPackageStatus;
+using StockUpModeEnum = PelbeRex.Wms.Enums.StockInMode;
 
 namespace PelbeRex.Wms.Services
 {

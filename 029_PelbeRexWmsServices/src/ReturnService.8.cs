@@ -64,7 +64,7 @@ namespace PelbeRex.Wms.Services
                 ReturnOrderAuditId = (byte)Mellatec.Api.Enums.ReturnOrderAuditStatus.Pending,
                 ReturnOrderTypeId = (byte)return_order_type,
                 ExpressOrderId = null,
-                DeletionStateCode = (byte)Mellatec.Api.Enums.DeletionStates.Normal,
+                DeletionStateCode = (byte)Mellatec.Api.DeletionStateCode.Normal,
                 WarehouseId = purchase_order.WarehouseId,
                 WebsiteId = customer_order.WebsiteId,
                 CustomerCode = customer_order.CustomerCode,
@@ -200,7 +200,7 @@ namespace PelbeRex.Wms.Services
                 ReturnOrderAuditId = (byte)Mellatec.Api.Enums.ReturnOrderAuditStatus.Pending,
                 ReturnOrderTypeId = (byte)return_order_type,
                 ExpressOrderId = null,
-                DeletionStateCode = (byte)Mellatec.Api.Enums.DeletionStates.Normal,
+                DeletionStateCode = (byte)Mellatec.Api.DeletionStateCode.Normal,
                 WarehouseId = purchase_order.WarehouseId,
                 WebsiteId = customer_order.WebsiteId,
                 CustomerCode = customer_order.CustomerCode,
@@ -221,7 +221,7 @@ namespace PelbeRex.Wms.Services
                 FeeItem thaiFeeitem = null;
                 // Ocean orders add no item refund and no fee line, so their amount is built from
                 // freight alone.
-                if (purchase_order.PurchaseOrderSourceId != (int?)Mellatec.Api.Enums.PurchaseOrderSourceEnum.OceanOrder)
+                if (purchase_order.PurchaseOrderSourceId != (int?)Mellatec.Api.Enums.PurchaseOrderSources.OceanOrder)
                 {
                     // Throws a NullReferenceException if the purchase item is not found, since no
                     // null check is made.

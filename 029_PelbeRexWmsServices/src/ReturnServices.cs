@@ -18,8 +18,8 @@ using ErpServicesStatus = Mellatec.Api.MessageModule;
 using ReturnOrderAudit = Mellatec.Api.Enums.ReturnOrderAuditStatus;
 using FeeItemType = Mellatec.Api.Enums.FeeItems;
 using WebSite = Mellatec.Api.Enums.Websites;
-using DeleteFlag = Mellatec.Api.Enums.DeletionStates;
-using PurchaseOrderSource = Mellatec.Api.Enums.PurchaseOrderSourceEnum;
+using DeleteFlag = Mellatec.Api.DeletionStateCode;
+using PurchaseOrderSource = Mellatec.Api.Enums.PurchaseOrderSources;
 
 namespace PelbeRex.Wms.Services
 {

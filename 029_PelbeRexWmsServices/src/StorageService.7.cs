@@ -5,6 +5,11 @@ using System.Collections.Generic;
 using System.Linq;
 using Mellatec.Wms.Enums;
 using DeletionStateCode = Mellatec.Api.DeletionStateCode;
+using ExpressOrderPrintStatus = Mellatec.Api.Enums.PrintStatus;
+using ReturnPackageStatuEnum = Mellatec.Api.Enums.ReturnPackageStatus;
+using ApplyStockingOrderItemStatus = Mellatec.Api.Enums.OrderApplyForStockingStatus;
+using PurchaseOrderGoodsStatuEnum = Mellatec.Api.Enums.PurchaseOrderGoodsStatuses;
+using PurchaseItemGoodsStatuEnum = Mellatec.Api.Enums.PurchasesItemSignForStatus;
 
 namespace PelbeRex.Wms.Services
 {

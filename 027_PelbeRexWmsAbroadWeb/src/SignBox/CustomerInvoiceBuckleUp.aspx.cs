@@ -19,7 +19,7 @@ using Mellatec.Finance.Contracts;
 using ErpEntities = Mellatec.Data.SqlClient.ErpEntities;
 using Customer = Mellatec.Data.SqlClient.Customer;
 using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
-using DataDeletionState = Mellatec.Api.Enums.DeletionStates;
+using DataDeletionState = Mellatec.Api.DeletionStateCode;
 using ConsumeStatus = Mellatec.Api.Enums.PSIMessageRecordConsumeStatus;
 using FeeType = Mellatec.Api.Enums.PSIFeeType;
 using OperationType = PelbeRex.Wms.Core.StockOutBoxOperationRecordType;

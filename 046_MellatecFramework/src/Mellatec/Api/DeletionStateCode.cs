@@ -3,6 +3,10 @@ namespace Mellatec.Api
     /// <summary>
     /// A row's deletion state: 0 is a row in use, as the queries that write the number compare
     /// (Valid, and NoDeleted and Normal as the warehouse services name it).
+    /// NotDeleted is 0 too, as 016's customer registration names it; Deleted is 2, a deleted row, as the
+    /// customer login refuses it and 041's NotifyService writes it for a deleted notice.
+    /// The other callers' names for 0 follow (Undeleted, 未删除, Original, Default, NORMAL, Ok), and UserDelete,
+    /// a row the user deleted, is 1 as Invalid.
     /// </summary>
     public enum DeletionStateCode
     {
@@ -16,6 +20,14 @@ namespace Mellatec.Api
         NotDeleted = 0,
         正常使用 = 0,
         Invalid = 1,
-        UnDeleted = 0
+        UnDeleted = 0,
+        Deleted = 2,
+        Undeleted = 0,
+        未删除 = 0,
+        Original = 0,
+        Default = 0,
+        NORMAL = 0,
+        Ok = 0,
+        UserDelete = 1
     }
 }

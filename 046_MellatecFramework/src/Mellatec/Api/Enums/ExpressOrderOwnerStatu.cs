@@ -11,6 +11,9 @@ namespace Mellatec.Api.Enums
     /// (会员未收货, 2, chosen) becomes a member's parcel in the warehouse not yet sent on (会员未发货, the owned 1).
     /// CustomerBelonging: a parcel that 025's
     /// EndParcelManage gives to the pushing platform's customer, owned as the Taobao parcels are (1).
+    /// HasOwner, the owned parcel 029's
+    /// DealPOSMessageHelper makes, is 1, and so is Owner (029's StorageService.10); Ownerless, a parcel whose owner the
+    /// warehouse does not know, is 2, chosen here.
     /// </summary>
     public enum ExpressOrderOwnerStatu : byte
     {
@@ -21,6 +24,9 @@ namespace Mellatec.Api.Enums
         In = 4,
         Distribution = 5,
         None = 0,
-        CustomerBelonging = AcquiredFromTaobao
+        CustomerBelonging = AcquiredFromTaobao,
+        HasOwner = 1,
+        Owner = 1,
+        Ownerless = 2
     }
 }

@@ -13,6 +13,7 @@ namespace Mellatec.Api.Enums
         Ordered = 2,
         已签收 = 3,
         /// <summary>Sent by the seller (3, chosen: the 1688 logistics message records a shipment only below it).</summary>
-        StockedOut = 3
+        StockedOut = 3,
+        WaitingOD = Ordered
     }
 }

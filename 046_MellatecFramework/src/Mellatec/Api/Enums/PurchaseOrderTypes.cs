@@ -9,6 +9,7 @@ namespace Mellatec.Api.Enums
     public enum PurchaseOrderTypes : byte
     {
         ShopCooperation = 10,
-        SellBack = 2
+        SellBack = 2,
+        NoSourceGoods = SellBack
     }
 }
