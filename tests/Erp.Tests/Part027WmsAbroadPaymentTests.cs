@@ -27,7 +27,7 @@ namespace Erp.Tests
         {
             int userId;
             string name = NewStaff(out userId);
-            int ware = 28100 + (userId % 100) * 3;
+            int ware = 41000 + (userId % 100) * 3;
             Guid transfer = Guid.NewGuid();
             string expressNo = "EX" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             long company;

@@ -84,7 +84,7 @@ namespace Erp.Tests
         {
             int userId;
             string name = NewStaff(out userId);
-            int ware = 27300 + (userId % 100) * 3;
+            int ware = 42000 + (userId % 100) * 3;
             string collectNo = "JB" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             Guid collect = Guid.NewGuid();
             long storageId;

@@ -198,7 +198,7 @@ namespace Erp.Tests
         {
             int userId;
             string name = NewStaff(out userId, 98);
-            int first = 27000 + (userId % 100) * 3;
+            int first = 43000 + (userId % 100) * 3;
             using (var c = sql.Open())
             {
                 NewWarehouse(c, first, "Mine-" + name, userId);
@@ -269,7 +269,7 @@ namespace Erp.Tests
         {
             int userId;
             string name = NewStaff(out userId, 1); // 1: the site's right CheckSign
-            int ware = 27600 + (userId % 100) * 3;
+            int ware = 44000 + (userId % 100) * 3;
             string mine = "SB" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             string other = "SB" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             long storageId;
@@ -368,7 +368,7 @@ namespace Erp.Tests
         {
             int userId;
             string name = NewStaff(out userId, 43); // 43: the stock inventory list's right
-            int ware = 27900 + (userId % 100) * 3;
+            int ware = 45000 + (userId % 100) * 3;
             Guid older = Guid.NewGuid(), newer = Guid.NewGuid();
             using (var c = sql.Open())
             {
@@ -402,7 +402,7 @@ namespace Erp.Tests
             string box = "RC" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             using (var c = sql.Open())
             {
-                NewWarehouse(c, 28000 + (userId % 100) * 3, "Mine-" + name, userId);
+                NewWarehouse(c, 46000 + (userId % 100) * 3, "Mine-" + name, userId);
                 Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, 1, 10, 'RC-CUST', @p1, 1, N'', @p1, 1, N'', 0, @p2, 1, 0, 1, 0, 0, 0)",
                     box, DateTime.Now, Guid.NewGuid());
             }
@@ -422,7 +422,7 @@ namespace Erp.Tests
         {
             int userId;
             string name = NewStaff(out userId);
-            int ware = 28100 + (userId % 100) * 3;
+            int ware = 47000 + (userId % 100) * 3;
             string order = "DO" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             using (var c = sql.Open())
             {
@@ -532,7 +532,7 @@ namespace Erp.Tests
         {
             int userId;
             string name = NewStaff(out userId);
-            int ware = 28200 + (userId % 100) * 3;
+            int ware = 48000 + (userId % 100) * 3;
             string box = "CT" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             using (var c = sql.Open())
             {
@@ -662,7 +662,7 @@ namespace Erp.Tests
         {
             int userId;
             string name = NewStaff(out userId);
-            int ware = 28300 + (userId % 100) * 3;
+            int ware = 49000 + (userId % 100) * 3;
             string sent = "TS" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper(), early = "TE" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             using (var c = sql.Open())
             {
@@ -699,7 +699,7 @@ namespace Erp.Tests
         {
             int userId;
             string name = NewStaff(out userId);
-            int ware = 28400 + (userId % 100) * 3;
+            int ware = 50000 + (userId % 100) * 3;
             string box = "SC" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper(), signed = "SD" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             using (var c = sql.Open())
             {
@@ -769,7 +769,7 @@ namespace Erp.Tests
         {
             int userId;
             string name = NewStaff(out userId, 11, 12); // 11: the notice list, 12: its search (13, the detail, every staff here holds)
-            int ware = 28500 + (userId % 100) * 3;
+            int ware = 51000 + (userId % 100) * 3;
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             using (var c = sql.Open())
             {
@@ -812,7 +812,7 @@ namespace Erp.Tests
         {
             int userId;
             string name = NewStaff(out userId, 39, 40); // 39: the agents' settlement list, 40: its settle button
-            int ware = 28600 + (userId % 100) * 3;
+            int ware = 52000 + (userId % 100) * 3;
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             long customerId;
             using (var c = sql.Open())
