@@ -227,12 +227,12 @@ namespace Erp.Tests
             Mellatec.Data.SqlClient.Warehouse target;
             using (var db = new ErpEntities())
             {
-                // The worker sends to warehouse 6, whose address the order takes.
-                while (!db.Warehouses.Any(w => w.WarehouseId == 6))
-                {
-                    db.Warehouses.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.Warehouse>(w => { w.WareHouseName = "Bangkok"; w.Address = "9 Rama IV"; w.DistrictId = 77; }));
-                    db.SaveChanges();
-                }
+                // The worker sends to warehouse 6, whose address the order takes (its id given: other tests' warehouses may
+                // already hold higher ids).
+                if (!db.Warehouses.Any(w => w.WarehouseId == 6))
+                    using (var c = sql.Open())
+                        new SqlCommand("INSERT INTO logistics.Warehouses (WarehouseId, WareHouseName, WareHouseCode, SortOrder, Address, CountryName, RegionName, ProvinceName, CityName, DistrictName, DistrictId, Tel, Mobile, IsForTest, IsNative, IsAbroad, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) " +
+                            "VALUES (6, N'Bangkok', N'', 0, N'9 Rama IV', N'', N'', N'', N'', N'', 77, N'', N'', 0, 0, 0, GETDATE(), 0, N'', GETDATE(), 0, N'', 0, NEWID())", c).ExecuteNonQuery();
                 target = db.Warehouses.Single(w => w.WarehouseId == 6);
                 var shelf = Shelf(db);
                 var stocking = Order(db, "TH备货单");
