@@ -24,6 +24,7 @@ using Mellatec.Trace;
 using Mellatec.Utilities.Helpers;
 using TransnationalDeliveryService = Mellatec.Api.Enums.DistributionServiceType;
 using BusinessExpressSource = Mellatec.Api.Enums.ExpressSource;
+using ExpressStatu = Mellatec.Api.Enums.ExpressStatus;
 
 namespace PelbeRex.Wms.Services
 {

@@ -373,7 +373,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                                     CustomerName = customer.CustomerName,
                                     ExpressNo = input.TrackingNumber,
                                     ExpressModeId = (byte)(input.ServiceType == 1 ? (byte)1 : 5), //默认1 465需求，默认123，否则45，后期需配置
-                                    ExpressStatuId = (byte)Mellatec.Api.Enums.ExpressStatuEnum.Stocked,
+                                    ExpressStatuId = (byte)Mellatec.Api.Enums.ExpressStatus.Stocked,
                                     ExpressTranTypeId = (byte)Mellatec.Api.Enums.ExpressTransportTypeEnum.Air_Transport,
                                     ExpressSourceId = (byte)Mellatec.Api.Enums.ExpressSourceEnum.API,
                                     CurrencyCode = customer.DefaultCurrencyCode,
@@ -493,7 +493,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                                 {
                                     UniqueId = Guid.NewGuid(),
                                     ExpressId = dataExpress.ExpressId,
-                                    ExpressStatuId = (byte)Mellatec.Api.Enums.ExpressStatuEnum.Stocked,
+                                    ExpressStatuId = (byte)Mellatec.Api.Enums.ExpressStatus.Stocked,
                                     OperationName = input.SenderName,
                                     OperationOn = DateTime.Now,
                                     WarehouseId = null,

@@ -5,7 +5,8 @@ namespace Mellatec.Api.Enums
     /// names its callers use. 0 cancelled and 1 made (awaiting pickup) as 025's ExpressManage tests them, 3 awaiting payment and
     /// 5 received as 029's ExpressService writes them, 20 complete (ExpressManage's confirmation); the Chinese names are the ones
     /// ExpresseCodManage's report translates. No code tells the others: plain chosen values (029's message members among them,
-    /// clear of the numbers ExpressService writes: 3, 5, 15, 18, 20, 30).
+    /// clear of the numbers ExpressService writes: 3, 5, 15, 18, 20, 30). 029's BoxDistributionManage names 1 待收寄 (waiting to be
+    /// collected) and 2 已下单 (ordered); 025's EndParcelManage names 5 Stocked for a pushed FBA order.
     /// </summary>
     public enum ExpressStatus : byte
     {
@@ -45,6 +46,9 @@ namespace Mellatec.Api.Enums
         WaitDispatch = 待派送,
         Abnormal = 异常,
         Abnormal_WaitDispatch = 异常待派送,
-        Complete = 已完成
+        Complete = 已完成,
+        待收寄 = Pending,
+        已下单 = NotReceived,
+        Stocked = 已收件
     }
 }
