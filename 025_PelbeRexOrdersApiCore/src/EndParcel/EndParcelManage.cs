@@ -375,7 +375,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                                     ExpressModeId = (byte)(input.ServiceType == 1 ? (byte)1 : 5), //默认1 465需求，默认123，否则45，后期需配置
                                     ExpressStatuId = (byte)Mellatec.Api.Enums.ExpressStatus.Stocked,
                                     ExpressTranTypeId = (byte)Mellatec.Api.Enums.ExpressTransportTypeEnum.Air_Transport,
-                                    ExpressSourceId = (byte)Mellatec.Api.Enums.ExpressSourceEnum.API,
+                                    ExpressSourceId = (byte)Mellatec.Api.Enums.ExpressSource.API,
                                     CurrencyCode = customer.DefaultCurrencyCode,
                                     PayTypeId = (byte)Mellatec.Api.Enums.PayTypeEmun.Arrears,
                                     CustomerRemark = input.Remark,
