@@ -12,6 +12,7 @@ using PackageSource = Mellatec.Api.Enums.PackageSources;
 using TransportPackageStatu = Mellatec.Api.Enums.TransportPackageStatus;
 using StockInStatuTypes = Mellatec.Api.Enums.StockOutStatus;
 using WorkerTypeEnum = Mellatec.Api.Enums.AsyncWorkerType;
+using DeliveryType = Mellatec.Api.Enums.DeliveryTypeEnum;
 
 namespace PelbeRex.Wms.Services
 {

@@ -369,7 +369,7 @@ namespace Erp.Tests
                 db.ExpressOrders.AddObject(express);
                 db.TransportPackages.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransportPackage>(p =>
                 {
-                    p.ExpressNo = expressNo; p.CustomerCode = "CTPA"; p.DeliveryTypeId = (byte)DeliveryType.Express; p.TargetWarehouseId = 9;
+                    p.ExpressNo = expressNo; p.CustomerCode = "CTPA"; p.DeliveryTypeId = (byte)DeliveryTypeEnum.Express; p.TargetWarehouseId = 9;
                     p.DistrictId = 4; p.Address = "1 Sukhumvit"; p.ReceiverName = "Somchai";
                 }));
                 db.SaveChanges();
@@ -425,7 +425,7 @@ namespace Erp.Tests
                     db.ExpressOrders.AddObject(express);
                     db.TransportPackages.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransportPackage>(p =>
                     {
-                        p.ExpressNo = expressNo; p.CustomerCode = code; p.DeliveryTypeId = (byte)DeliveryType.ToWarehouse; p.WarehouseId = 2; p.TargetWarehouseId = 9;
+                        p.ExpressNo = expressNo; p.CustomerCode = code; p.DeliveryTypeId = (byte)DeliveryTypeEnum.ToWarehouse; p.WarehouseId = 2; p.TargetWarehouseId = 9;
                         p.ReceiverName = "Somchai";
                     }));
                     db.SaveChanges();
