@@ -20,6 +20,7 @@ using FinanceFeeType = Mellatec.Api.Enums.FinanceFeeTypes;
 using TransportPackageItem = Mellatec.Data.SqlClient.TransportPackageItem;
 using StockOutOrder = Mellatec.Data.SqlClient.StockOutOrder;
 using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using CommonModeEnum = Mellatec.Api.Enums.CommonModeEnums;
 namespace PelbeRex.Wms.Services
 {
     /// <summary>
