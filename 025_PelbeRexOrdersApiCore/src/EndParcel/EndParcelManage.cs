@@ -656,7 +656,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                             jyd_order.CustomerCode = customer.CustomerCode;
                             jyd_order.CustomerName = customer.CustomerName;
                             jyd_order.OwnerStatuId = (int)Mellatec.Api.Enums.ExpressOrderOwnerStatu.CustomerBelonging;
-                            jyd_order.PackageSourceId = (int)Mellatec.Api.Enums.PackageSourceEnum.EndMile;
+                            jyd_order.PackageSourceId = (int)Mellatec.Api.Enums.PackageSources.EndMile;
                         }
 
                         //删除拒收信息

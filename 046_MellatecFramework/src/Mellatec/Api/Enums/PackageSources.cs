@@ -5,7 +5,7 @@ namespace Mellatec.Api.Enums
     /// dbo.PackageSources): the system, the API, the Taobao sync and its tool, a stocking order's
     /// shipment, a parcel entered by hand, unknown (an ownerless parcel), or a member's transport package
     /// (025's TransportPackageManage names it PackageSource.Member). No code gives the ids of
-    /// these names, so they are numbered here.
+    /// these names, so they are numbered here; the end mile (025's EndParcelManage) takes 9 after them.
     /// </summary>
     public enum PackageSources : byte
     {
@@ -18,6 +18,7 @@ namespace Mellatec.Api.Enums
         Unknown = 7,
         转运包裹 = 8,
         ChinaTransport = 8,
-        Member = 8
+        Member = 8,
+        EndMile = 9
     }
 }
