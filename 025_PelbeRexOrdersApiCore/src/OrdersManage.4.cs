@@ -26,6 +26,7 @@ using AccessorialService = Mellatec.Api.Domain.AccessorialService;
 using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
 using ExceptionType = Mellatec.ExceptionType;
 using GoodsStatus = Mellatec.Api.Enums.MemberOrdersStatus;
+using WarehouseEnum = Mellatec.Api.Enums.Warehouses;
 
 
 namespace PelbeRex.OrdersApi.Core
