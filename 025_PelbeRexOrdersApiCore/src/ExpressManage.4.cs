@@ -32,6 +32,7 @@ using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
 using Mellatec.Messages;
 using Loda.Framework.Rabbit;
+using ErrorCodes = Mellatec.Api.Enums.ErrorCode;
 
 namespace PelbeRex.OrdersApi.Core
 {

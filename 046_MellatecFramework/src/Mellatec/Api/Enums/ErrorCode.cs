@@ -3,7 +3,8 @@ namespace Mellatec.Api.Enums
     /// <summary>
     /// The customer accounts' errors, the last part of their codes (500.176.19: no such member);
     /// the coin order payment's errors (E_...) are its message groups, the middle part of its codes,
-    /// numbered here; Invalid and OrderStatusError are the first part of the express orders' codes (300, a business error).
+    /// numbered here; Invalid and OrderStatusError are the first part of the express orders' codes (300, a business error),
+    /// as are InternalError (100, an internal error) and ArgsRequired (300), the kinds 025's ExpressManage.4 throws.
     /// </summary>
     public enum ErrorCode : short
     {
@@ -14,6 +15,8 @@ namespace Mellatec.Api.Enums
         E_300_Repeat_Pay = 23,
         E_300_InsufficientBalance = 24,
         Invalid = 300,
-        OrderStatusError = 300
+        OrderStatusError = 300,
+        InternalError = 100,
+        ArgsRequired = 300
     }
 }
