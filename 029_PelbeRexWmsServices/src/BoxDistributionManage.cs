@@ -1050,9 +1050,9 @@ namespace PelbeRex.Wms.Services
                     passports.Warehouses.FirstOrDefault(p => p.WarehouseId == send_ware_id);
                 // Throws NullReferenceException if the warehouse is missing from the passport
                 // database; only direct and partner-branch warehouses can send flash orders.
-                if (Convert.ToInt32(send_ware_model.WarehouseTypeId) == (int)Mellatec.Data.Passport.SqlClient.WarehouseType.直营仓库 ||
+                if (Convert.ToInt32(send_ware_model.WarehouseTypeId) == (int)Mellatec.Api.Enums.WarehouseType.直营仓库 ||
                     Convert.ToInt32(send_ware_model.WarehouseTypeId) ==
-                    (int)Mellatec.Data.Passport.SqlClient.WarehouseType.合作分店仓库)
+                    (int)Mellatec.Api.Enums.WarehouseType.合作分店仓库)
                 {
                     //证明发货仓库有经纬度信息，否则带出
                     send_latsize = send_ware_model.LatSize;

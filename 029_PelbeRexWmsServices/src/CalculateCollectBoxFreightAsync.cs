@@ -16,7 +16,7 @@ using BasicEtoEnums = Mellatec.Api.Enums.BasicEtoEnums;
 using Mellatec.Api.Enums;
 using PelbeRex.Wms.Core;
 using Trace = Mellatec.Trace;
-using WarehouseTypeEnums = Mellatec.Services.Enums.BaseInfo.WarehouseType;
+using WarehouseTypeEnums = Mellatec.Api.Enums.WarehouseType;
 using AbroadStockOutCarStatusEnums = Mellatec.Api.Enums.AbroadLoadCarStatus;
 using BalanceItemTypeEnums = Mellatec.Api.Enums.BalanceItemTypes;
 using WarehouseEnums = Mellatec.Api.Enums.Warehouses;

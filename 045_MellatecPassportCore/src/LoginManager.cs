@@ -32,7 +32,7 @@ using User = Mellatec.Data.Passport.SqlClient.User;
 using Employee = Mellatec.Data.Passport.SqlClient.Employee;
 using Application = Mellatec.Data.Passport.SqlClient.Application;
 using OrganizationType = Mellatec.Services.Enums.BaseInfo.OrganizationType;
-using WarehouseType = Mellatec.Services.Enums.BaseInfo.WarehouseType;
+using WarehouseType = Mellatec.Api.Enums.WarehouseType;
 using Warehouse = Mellatec.Data.Passport.SqlClient.Warehouse;
 
 namespace Mellatec.Passport.Core
