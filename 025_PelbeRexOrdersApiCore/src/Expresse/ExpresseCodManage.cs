@@ -448,7 +448,7 @@ namespace PelbeRex.OrdersApi.Core.Expresse
                         IsCod = x.CodAmount > 0 ? "是" : "否",
                         ExpressNo = x.ExpressNo,
                         ReceiverMobile = x.ReceiverMobile,
-                        ExpressStatu = GetText(((Mellatec.Api.Enums.ExpressStatus)x.ExpressStatuId).ToString(), record.Language),
+                        ExpressStatu = GetText(GetStatusName(x.ExpressStatuId), record.Language),
                         SettlementStatus = GetText(x.SettmentOn == null ? "未结算" : "已结算", record.Language),
                         FreightAmount = x.FreightAmount,
                         CodAmount = x.CodAmount,
@@ -900,6 +900,17 @@ namespace PelbeRex.OrdersApi.Core.Expresse
 
 
         // 获取文本的方法
+        /// <summary>
+        /// An express status's name in the report: the Chinese one that its translations are keyed by. ExpressStatus gives a
+        /// value English names beside it, and its ToString picks any one of a value's names.
+        /// </summary>
+        private static string GetStatusName(byte statusId)
+        {
+            var names = Enum.GetNames(typeof(Mellatec.Api.Enums.ExpressStatus))
+                .Where(n => n[0] > 0x7F && (byte)(Mellatec.Api.Enums.ExpressStatus)Enum.Parse(typeof(Mellatec.Api.Enums.ExpressStatus), n) == statusId).ToList();
+            return names.FirstOrDefault(_khLanguage.ContainsKey) ?? names.FirstOrDefault() ?? ((Mellatec.Api.Enums.ExpressStatus)statusId).ToString();
+        }
+
         private static string GetText(string str, string language)
         {
             // Only KH and EN are translated, ignoring case. Any other language, or a key missing
