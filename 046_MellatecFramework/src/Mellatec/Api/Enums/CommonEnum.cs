@@ -18,12 +18,12 @@ namespace Mellatec.Api.Enums
             Business = 4
         }
 
-        /// <summary>The linehaul mode as TransportPackage.TransnationalFreightTypeId (the codes LT, AT and ST it writes beside it; plain chosen values).</summary>
+        /// <summary>The linehaul mode as TransportPackage.TransnationalFreightTypeId (the codes LT, AT and ST it writes beside it): their ids in TransnationalFreightTypeEnum.</summary>
         public enum LineHaulModeEnum : byte
         {
-            LT = 1,
-            AT = 2,
-            ST = 3
+            LT = TransnationalFreightTypeEnum.LT,
+            AT = TransnationalFreightTypeEnum.AT,
+            ST = TransnationalFreightTypeEnum.ST
         }
     }
 }
