@@ -12,10 +12,10 @@ namespace Mellatec.Api.Enums
             Stored = TransportPackageStatus.InStocked
         }
 
-        /// <summary>A transport package's type: a platform's business parcel (a plain chosen value, after TransportPackageTypeId's 1 to 3).</summary>
+        /// <summary>A transport package's type: a platform's business parcel (TransportPackageTypeId.Business).</summary>
         public enum PackageType : byte
         {
-            Business = 4
+            Business = TransportPackageTypeId.Business
         }
 
         /// <summary>The linehaul mode as TransportPackage.TransnationalFreightTypeId (the codes LT, AT and ST it writes beside it): their ids in TransnationalFreightTypeEnum.</summary>

@@ -4,12 +4,14 @@ namespace Mellatec.Api.Enums
     /// The kind of a transport package (TransportPackage.TransportPackageTypeId, the ids of
     /// dbo.TransportPackageTypes, which no code lists): an ordinary package (1, the id the warehouse's
     /// CreateTransportPackage gives by default), a customs package (the freight types 3 and 4 make a
-    /// package one) and a member's package (shipped with personal delivery).
+    /// package one), a member's package (shipped with personal delivery) and a platform's business parcel (025's
+    /// EndParcelManage, 4, chosen after them).
     /// </summary>
     public enum TransportPackageTypeId : byte
     {
         Normal = 1,
         Custom = 2,
-        MemberPackage = 3
+        MemberPackage = 3,
+        Business = 4
     }
 }
