@@ -17,6 +17,7 @@ using PelbeRex.BasicApi.BLL;
 using Customer = Mellatec.Data.SqlClient.Customer;
 using FrontWebsite = Mellatec.Data.SqlClient.FrontWebsite;
 using Base_Dictionary = Mellatec.Data.SqlClient.Base_Dictionary;
+using PaymentPartyEnum = Mellatec.Api.Enums.PaymentParty;
 
 namespace PelbeRex.OrdersApi.Core
 {

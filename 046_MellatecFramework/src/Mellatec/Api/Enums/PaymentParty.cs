@@ -1,11 +1,14 @@
 namespace Mellatec.Api.Enums
 {
     /// <summary>
-    /// Who pays an express order's fee (sender or receiver). Plain chosen values: nothing here tells them.
+    /// Who pays an express order's fee (OrderFeeEto.PaymentPartyId): the sender, the client (CLIENT), or the receiver (GXCN,
+    /// the payer 025's ExpressManage.2 gives a fee the receiver pays). Plain chosen values: nothing here tells them.
     /// </summary>
     public enum PaymentParty : byte
     {
         Sender = 1,
-        Receiver = 2
+        Receiver = 2,
+        CLIENT = Sender,
+        GXCN = Receiver
     }
 }
