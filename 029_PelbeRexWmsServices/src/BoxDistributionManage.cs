@@ -1304,7 +1304,7 @@ namespace PelbeRex.Wms.Services
             OrderFeeEto freight_item = new OrderFeeEto();
             freight_item.FeeTypeId = 4;
             freight_item.Amount = expressAmount;
-            freight_item.PaymentPartyId = (byte)Mellatec.Api.Enums.OrderFeePayer.客户支付;
+            freight_item.PaymentPartyId = (byte)Mellatec.Api.Enums.PaymentParty.客户支付;
             orderFeeList.Add(freight_item);
             NewEto.OrderFeeEtoList = orderFeeList;
             TransferEto NewTransfer = new TransferEto();
