@@ -377,7 +377,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                                     ExpressTranTypeId = (byte)Mellatec.Api.Enums.ExpressTransportTypeEnum.Air_Transport,
                                     ExpressSourceId = (byte)Mellatec.Api.Enums.ExpressSource.API,
                                     CurrencyCode = customer.DefaultCurrencyCode,
-                                    PayTypeId = (byte)Mellatec.Api.Enums.PayTypeEmun.Arrears,
+                                    PayTypeId = (byte)Mellatec.Api.Enums.PayTypeEnum.Arrears,
                                     CustomerRemark = input.Remark,
                                     WarehouseId = receiveWarehouseId,
                                     TargetWarehouseId = (int)popWarehouseInfo.WarehouseId,

@@ -2,13 +2,15 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// How an express order's freight is paid (BusinessExpress.PayTypeId): 1 by the sender, whose paid order waits
-    /// for dispatch (ExpressManage.6); 2 by the receiver on arrival, a plain chosen value.
+    /// for dispatch (ExpressManage.6); 2 by the receiver on arrival, a plain chosen value; Arrears, on account (9, chosen: 025's
+    /// EndParcelManage gives it a pushed FBA order).
     /// </summary>
     public enum PayTypeEnum : byte
     {
         SenderPay = 1,
         ReceiverPay = 2,
         寄付 = SenderPay,
-        OnArrive = ReceiverPay
+        OnArrive = ReceiverPay,
+        Arrears = 9
     }
 }
