@@ -25,6 +25,7 @@ using Mellatec.Utilities.Helpers;
 using TransnationalDeliveryService = Mellatec.Api.Enums.DistributionServiceType;
 using BusinessExpressSource = Mellatec.Api.Enums.ExpressSource;
 using ExpressStatu = Mellatec.Api.Enums.ExpressStatus;
+using ExpressTranType = Mellatec.Api.Enums.ExpressTransportTypeEnum;
 
 namespace PelbeRex.Wms.Services
 {
