@@ -15,6 +15,7 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Wms.Contracts;
 using Company = Mellatec.Api.Domain.Company;
+using ExpressOrderItemStockStatuses = Mellatec.Api.Enums.ExpressOrderItemStockStatus;
 
 namespace PelbeRex.OrdersApi.Core
 {

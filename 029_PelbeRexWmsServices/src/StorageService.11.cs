@@ -20,6 +20,7 @@ using StockOutMode = PelbeRex.Wms.Enums.StockOutMode;
 using Company = Mellatec.Data.SqlClient.Company;
 using WarehouseEx = Mellatec.Data.SqlClient.Warehouse;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using ExpressOrderItemInStockStatus = Mellatec.Api.Enums.ExpressOrderItemStockStatus;
 
 namespace PelbeRex.Wms.Services
 {
