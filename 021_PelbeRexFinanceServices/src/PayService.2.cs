@@ -21,6 +21,7 @@ using PurchaseOrderType = Mellatec.Api.Enums.PurchaseOrderTypes;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 using CustomerOrderTraceMessageFormat = Mellatec.Api.MessageFormats;
 using PurchaseFinancial = Mellatec.Api.Enums.PurchaseFinancialStatus;
+using CouponRange = Mellatec.Api.Enums.CouponConsumeRanges;
 namespace PelbeRex.Finance.Services
 {
     public partial class PayService : IPayService
