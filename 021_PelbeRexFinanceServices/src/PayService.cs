@@ -18,6 +18,7 @@ using Mellatec.Basic.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
 using Coupon = Mellatec.Data.SqlClient.Coupon;
+using CouponUnbindedRange = Mellatec.Api.Enums.CouponConsumeRanges;
 
 
 namespace PelbeRex.Finance.Services

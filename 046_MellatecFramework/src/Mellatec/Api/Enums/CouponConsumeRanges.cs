@@ -6,7 +6,8 @@ namespace Mellatec.Api.Enums
     /// order's coupon range: 1 the goods (TotalProduct, Work), 2 the shop-to-shop freight (CN2THFreight, Amount), 3 the
     /// purchase service fees (Purchase, Service), 9 the brand freight (CN2CNFreight, WholesaleAmount), 12 the domestic freight
     /// (Logistics, Freight). Product (032's VoteService) is taken as the goods; the site-only, free-shipping and door-to-door
-    /// coupons' ids no code gives (4 to 6, chosen).
+    /// coupons' ids no code gives (4 to 6, chosen). 021's PayService names the ranges of an unbound coupon paying an order
+    /// alone OrderPayment, CN2CN, PurchaseFee, CN2C and CNInner.
     /// </summary>
     public enum CouponConsumeRanges
     {
@@ -25,6 +26,11 @@ namespace Mellatec.Api.Enums
         Amount = CN2THFreight,
         Service = Purchase,
         WholesaleAmount = CN2CNFreight,
-        Freight = Logistics
+        Freight = Logistics,
+        OrderPayment = TotalProduct,
+        CN2CN = CN2THFreight,
+        PurchaseFee = Purchase,
+        CN2C = CN2CNFreight,
+        CNInner = Logistics
     }
 }
