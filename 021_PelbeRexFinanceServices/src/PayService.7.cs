@@ -13,6 +13,7 @@ namespace PelbeRex.Finance.Services
     using Mellatec.Server.Services.Contracts;
     using Mellatec.Utilities.Helpers;
     using Company = Mellatec.Api.Domain.Company;
+    using Statu = Mellatec.Api.Enums.BalanceAudit2StatusId;
 
     /// <summary>
     /// 支付类接口实现
