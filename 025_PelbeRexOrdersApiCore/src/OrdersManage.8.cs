@@ -16,6 +16,7 @@ using Mellatec.Utilities.Helpers;
 using Mellatec.Wms.Contracts;
 using Company = Mellatec.Api.Domain.Company;
 using ExpressOrderItemStockStatuses = Mellatec.Api.Enums.ExpressOrderItemStockStatus;
+using ExpressOrderItemStatuses = Mellatec.Api.Enums.ExpressOrderItemStatus;
 
 namespace PelbeRex.OrdersApi.Core
 {

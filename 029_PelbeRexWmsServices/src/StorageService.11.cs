@@ -21,6 +21,7 @@ using Company = Mellatec.Data.SqlClient.Company;
 using WarehouseEx = Mellatec.Data.SqlClient.Warehouse;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 using ExpressOrderItemInStockStatus = Mellatec.Api.Enums.ExpressOrderItemStockStatus;
+using ExpressOrder2PurchaseListStatus = Mellatec.Api.Enums.ExpressOrderItemStatus;
 
 namespace PelbeRex.Wms.Services
 {
