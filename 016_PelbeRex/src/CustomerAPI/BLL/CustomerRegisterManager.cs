@@ -17,6 +17,7 @@ using Mellatec.Api.Request;
 using Mellatec.Api.Request.CRM;
 using Mellatec.Api.Response.CRM;
 using DeletionState = Mellatec.Api.DeletionStateCode;
+using NativeStockOutModeType = Mellatec.Api.Enums.StockOutMode;
 
 namespace PelbeRex.CustomerAPI.BLL
 {
