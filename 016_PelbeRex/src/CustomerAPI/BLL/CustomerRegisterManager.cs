@@ -18,6 +18,7 @@ using Mellatec.Api.Request.CRM;
 using Mellatec.Api.Response.CRM;
 using DeletionState = Mellatec.Api.DeletionStateCode;
 using NativeStockOutModeType = Mellatec.Api.Enums.StockOutMode;
+using CustomerLoginAccountStatusType = Mellatec.Api.Enums.CustomerLoginAccountStatus;
 
 namespace PelbeRex.CustomerAPI.BLL
 {
