@@ -126,7 +126,7 @@ namespace PelbeRex.Orders.Services
                                             }
                                             var email_c_id = new Guid("{D075CB20-4705-4F2D-939C-76883A6F994A}");
 
-                                            List<Mellatec.Data.SqlClient.PurchaseItem> _list_item = po.PurchaseItems.Where(o => o.PurchaseItemGoodsStatuId == (byte)(Mellatec.Api.Enums.PurchaseItemGoodsStatus.HaveSend)).ToList();
+                                            List<Mellatec.Data.SqlClient.PurchaseItem> _list_item = po.PurchaseItems.Where(o => o.PurchaseItemGoodsStatuId == (byte)(Mellatec.Api.Enums.PurchasesItemSignForStatus.HaveSend)).ToList();
                                             var plist = new List<ExpressOrders2PurchaseItems>();
                                             // Link rows are built only for sent items that have no
                                             // express order link yet, each one for the full

@@ -19,6 +19,7 @@ using Mellatec.Wms.Contracts;
 using Newtonsoft.Json;
 using PurchaseOrderGoodsStatus = Mellatec.Api.Enums.PurchaseOrderGoodsStatuses;
 using DeletionStates = Mellatec.Api.DeletionStateCode;
+using PurchaseOrderItemGoodsStatus = Mellatec.Api.Enums.PurchasesItemSignForStatus;
 
 namespace PelbeRex.Orders.Services
 {

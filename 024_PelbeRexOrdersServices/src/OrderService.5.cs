@@ -11,6 +11,7 @@ using Mellatec.Api.Enums;
 using Mellatec.Utilities;
 using PelbeRex.Orders.Core;
 using GoodsStatus = Mellatec.Api.Enums.MemberOrdersStatus;
+using PurchaseItemGoodsStatuRules = Mellatec.Api.Enums.PurchasesItemSignForStatus;
 
 namespace PelbeRex.Orders.Services
 {
