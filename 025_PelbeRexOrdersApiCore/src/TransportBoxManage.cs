@@ -19,6 +19,7 @@ using Mellatec.Trace;
 using Mellatec.Server.Services;
 using PaymentModelEnums = Mellatec.Api.Enums.PaymentModes;
 using DeletionStates = Mellatec.Api.DeletionStateCode;
+using FreightCalculateTypeEnums = PelbeRex.Data.Common.Enums.CalculateFreightType;
 
 namespace PelbeRex.OrdersApi.Core
 {

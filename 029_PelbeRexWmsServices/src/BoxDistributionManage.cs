@@ -26,6 +26,7 @@ using TransnationalDeliveryService = Mellatec.Api.Enums.DistributionServiceType;
 using BusinessExpressSource = Mellatec.Api.Enums.ExpressSource;
 using ExpressStatu = Mellatec.Api.Enums.ExpressStatus;
 using ExpressTranType = Mellatec.Api.Enums.ExpressTransportTypeEnum;
+using PackageFreight = PelbeRex.Data.Common.Enums.CalculateFreightType;
 
 namespace PelbeRex.Wms.Services
 {

@@ -5,11 +5,16 @@ namespace PelbeRex.Data.Common.Enums
     /// 1 is the standard freight, charged by the box's own weight and volume (025 compares 1 as 按体积计费); 2 a transfer
     /// box (027's SignForBox_del names 2 转运包裹); the abroad-to-abroad kinds, by the company's land mode and by box, are
     /// the 10, 20 and 30 that the parcel box price workers select beside 2.
-    /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) is a plain chosen value.
+    /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) is a plain chosen value. By weight (称重计费 as 029's
+    /// BoxDistributionManage names it, WeightFreightType as 025's TransportBoxManage does) is the standard 1, as FreightCalculateModes.Weight;
+    /// 计体积计费, by volume, which BoxDistributionManage prints in cubic metres, is 2, a plain chosen value that it shares with Transfer.
     /// </summary>
     public enum CalculateFreightType : byte
     {
         StandardFreight = 1,
+        称重计费 = StandardFreight,
+        WeightFreightType = StandardFreight,
+        计体积计费 = 2,
         Transfer = 2,
         Abroad2ABroad = 10,
         Abroad2ABroadByCompanyLandMode = 20,
