@@ -8,6 +8,7 @@ using Mellatec.Api.Response.Express;
 using Mellatec.Basic.Services;
 using Mellatec.Messages;
 using PelbeRex.GrabGoods.Services;
+using SellerOrdersSourceEnums = Mellatec.Api.Enums.ExpressSource;
 
 namespace PelbeRex.OrdersApi.Core
 {

@@ -5,7 +5,8 @@ namespace Mellatec.Api.Enums
     /// inside the company's own system (by a customer: Customer), the kind 027's transfer loading accepts by its number;
     /// 4 the flash delivery, as 029's ExpressService tests (寄件订单, a sent parcel, as 029's BoxDistributionManage makes
     /// such expresses). The others' ids no code gives: plain chosen values (小程序, the mini
-    /// program, 029's BoxDistributionManage; API, through the API, 025's EndParcelManage).
+    /// program, 029's BoxDistributionManage; a seller's order, 025's ExpressManage.3: SPEC, the e-commerce mode, and TAOBAO,
+    /// a Taobao order sent in China; API, through the API, 025's EndParcelManage).
     /// </summary>
     public enum ExpressSource : short
     {
@@ -17,6 +18,8 @@ namespace Mellatec.Api.Enums
         寄件订单 = 快递闪送,
         集运入库 = 5,
         小程序 = 6,
-        API = 7
+        SPEC = 7,
+        TAOBAO = 8,
+        API = 9
     }
 }
