@@ -381,7 +381,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                                     CustomerRemark = input.Remark,
                                     WarehouseId = receiveWarehouseId,
                                     TargetWarehouseId = (int)popWarehouseInfo.WarehouseId,
-                                    SourceId = (byte)Mellatec.Api.Enums.SourceEnum.ERP_System,
+                                    SourceId = (byte)Mellatec.Api.Enums.ExpressSource.ERP_System,
                                     CreatedOn = DateTime.Now,
                                     CreatedById = 0,
                                     CreatedByName = "sys"

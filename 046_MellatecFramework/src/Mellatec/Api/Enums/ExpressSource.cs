@@ -2,7 +2,7 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// Where a business express was made (BusinessExpress.SourceId): Internal, a domestic express made
-    /// inside the company's own system (by a customer: Customer), the kind 027's transfer loading accepts by its number;
+    /// inside the company's own system (by a customer: Customer; ERP_System as 025's EndParcelManage names it), the kind 027's transfer loading accepts by its number;
     /// 4 the flash delivery, as 029's ExpressService tests (寄件订单, a sent parcel, as 029's BoxDistributionManage makes
     /// such expresses). The others' ids no code gives: plain chosen values (小程序, the mini
     /// program, 029's BoxDistributionManage; a seller's order, 025's ExpressManage.3: SPEC, the e-commerce mode, and TAOBAO,
@@ -12,6 +12,7 @@ namespace Mellatec.Api.Enums
     {
         Internal = 1,
         Customer = Internal,
+        ERP_System = Internal,
         City = 2,
         App2 = 3,
         快递闪送 = 4,
