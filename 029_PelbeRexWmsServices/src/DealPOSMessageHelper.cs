@@ -25,6 +25,7 @@ using PackageReceiveFreightModeEnum = Mellatec.Data.SqlClient.PackageReceiveFrei
 using OwnerEnum = Mellatec.Api.Enums.ExpressOrderOwnerStatu;
 using ReturnPackageStatuEnum = Mellatec.Api.Enums.ReturnPackageStatus;
 using StockUpModeEnum = PelbeRex.Wms.Enums.StockInMode;
+using PackageReceiveTypeEnum = Mellatec.Api.Enums.InterPackageSourceType;
 
 namespace PelbeRex.Wms.Services
 {

@@ -8,6 +8,7 @@ namespace Mellatec.Api.Enums
     public enum InterPackageSourceType : byte
     {
         China1688 = 1,
-        FbaLast = 2
+        FbaLast = 2,
+        Erp = 11
     }
 }
