@@ -27,6 +27,7 @@ using BusinessExpressSource = Mellatec.Api.Enums.ExpressSource;
 using ExpressStatu = Mellatec.Api.Enums.ExpressStatus;
 using ExpressTranType = Mellatec.Api.Enums.ExpressTransportTypeEnum;
 using PackageFreight = PelbeRex.Data.Common.Enums.CalculateFreightType;
+using ExpressPaymentRecordPaymentType = Mellatec.Api.Enums.PaymentMethod;
 
 namespace PelbeRex.Wms.Services
 {

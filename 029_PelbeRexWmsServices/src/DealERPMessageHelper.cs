@@ -843,7 +843,7 @@ namespace PelbeRex.Wms.Services
                     Amount = amount,
                     CurrencyCode = customer.DefaultCurrencyCode,
                     PayCustomerId = customer.CustomerId,
-                    PaymentTypeId = (byte)Mellatec.Api.Enums.FinanceEumeration.PayType.ThirdPartyAccount, //先强制写死为第三方的模式
+                    PaymentTypeId = (byte)Mellatec.Api.Enums.PaymentMethod.ThirdPartyAccount, //先强制写死为第三方的模式
                     IsAgent = false,
                     CreatedOn = dataTime,
                     CreatedByName = tempSystemName,
