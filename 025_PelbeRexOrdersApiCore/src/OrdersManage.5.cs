@@ -20,6 +20,7 @@ using CustomerOrderItem = Mellatec.Api.Domain.CustomerOrderItem;
 using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
 using ReturnOrderItem = Mellatec.Data.SqlClient.ReturnOrderItem;
 using DeleteionState = Mellatec.Api.DeletionStateCode;
+using AfterSaleOrderState = Mellatec.Api.Enums.ShopSaleStatu;
 
 namespace PelbeRex.OrdersApi.Core
 {
