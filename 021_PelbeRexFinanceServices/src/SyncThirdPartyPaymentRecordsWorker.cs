@@ -23,6 +23,7 @@ using Mellatec.Trace.ServerSide;
 using Mellatec.Utilities.Helpers;
 using RechargeTypes = Mellatec.Api.Enums.IncomeTypes;
 using DeletionStates = Mellatec.Api.DeletionStateCode;
+using FinanceAmountsItemFlowTypes = PelbeRex.Finance.Services.FinanceAmountType;
 namespace PelbeRex.Finance.Services
 {
     /// <summary>

@@ -16,6 +16,7 @@ using Mellatec.Data.SqlClient;
 using PelbeRex.Finance.Services;
 using System.Data.SqlClient;
 using Mellatec.Web.UI.WebControls;
+using FinanceAmountDetailCategory = PelbeRex.Finance.Services.FinanceAmountType;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
