@@ -34,6 +34,7 @@ using CommonExceptionStatus = Mellatec.Api.Enums.CommonModeEnums;
 using CollectBoxType = Mellatec.Api.Enums.CollectBoxTypeEnum;
 using CollectionGoodType = Mellatec.Api.Enums.CollectGoodTypeEnum;
 using CreateMode = Mellatec.Api.Enums.TransportPackageType;
+using CommonStatus = Mellatec.Api.Enums.PrintStatus;
 
 namespace PelbeRex.Wms.Services
 {

@@ -5,6 +5,7 @@ namespace Mellatec.Api.Enums
     /// dbo.PrintStatus). Printing sets 3 (StorageService's print methods); the names for a new,
     /// not yet printed order (待打印, as the ownerless stock-out notes) are 1, chosen here; a new parcel's
     /// label (ExpressOrder.PrintStatusId, Normal as 029's StorageService.7 writes it) is not printed either.
+    /// 029's DealTemuMessageHelper names a new Temu parcel's and stock-out order's disable (not printed).
     /// </summary>
     public enum PrintStatus : byte
     {
@@ -14,6 +15,7 @@ namespace Mellatec.Api.Enums
         WaitPrint = 1,
         未打印 = 1,
         UnPrint = 1,
-        Normal = 1
+        Normal = 1,
+        disable = 1
     }
 }
