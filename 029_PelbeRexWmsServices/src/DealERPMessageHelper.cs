@@ -33,6 +33,7 @@ using Mellatec.Utilities.Helpers;
 using Mellatec.Wms.Contracts;
 using static Mellatec.Api.Constants;
 using Mellatec.Trace.ServerSide;
+using FlashDeliveryStatusNodeEnums = Mellatec.Server.Services.Common.Enums.OtherModel.FlashDeliverySatusNodeEnums;
 
 namespace PelbeRex.Wms.Services
 {
