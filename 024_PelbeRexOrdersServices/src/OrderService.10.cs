@@ -20,6 +20,7 @@ using Newtonsoft.Json;
 using PurchaseOrderGoodsStatus = Mellatec.Api.Enums.PurchaseOrderGoodsStatuses;
 using DeletionStates = Mellatec.Api.DeletionStateCode;
 using PurchaseOrderItemGoodsStatus = Mellatec.Api.Enums.PurchasesItemSignForStatus;
+using OrderItemStatus = Mellatec.Data.SqlClient.CustomerOrderStatus;
 
 namespace PelbeRex.Orders.Services
 {

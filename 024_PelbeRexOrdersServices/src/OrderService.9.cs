@@ -109,7 +109,7 @@ namespace PelbeRex.Orders.Services
             order.WarehouseId = DataTypeHelper.GetIntNull(abroad_warehouse_id).Value; //取值
             order.TransnationalFreightDiscount = 0.90M;//运费默认折扣
             order.IsPickUpByCustomer = false;
-            order.Status = (byte)Mellatec.Api.Enums.MallOrderStatus.InTransit;//状态
+            order.Status = (byte)Mellatec.Data.SqlClient.CustomerOrderStatus.InTransit;//状态
             order.CreatedOn = DateTime.Now;
             order.CreateById = user.UserId;
             order.CreateByName = user.Username;

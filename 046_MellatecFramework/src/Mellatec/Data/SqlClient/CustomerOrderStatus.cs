@@ -17,6 +17,8 @@ namespace Mellatec.Data.SqlClient
     /// the status 024's OrderService.ConfirmReceipt sets. 024's SystemAutoAssignCSWorker names an order under a CS's
     /// review 客服审核 (the CS assignment, 2), one that a CS gone off line hands back to the buyer's payment 等待买家支付
     /// (4, chosen) and one waiting for a purchaser 采购员审核 (5, the paid orders it hands to purchasers).
+    /// 024's OrderService names 待仓库发货 WaitingStockOut and 已出库 OutOfStorage for a stock sale's items, and 已出库 InTransit
+    /// for an order made from a transport package.
     /// </summary>
     public enum CustomerOrderStatus : byte
     {
@@ -33,6 +35,9 @@ namespace Mellatec.Data.SqlClient
         采购员审核中 = 11,
         待仓库发货 = 12,
         已出库 = 13,
+        WaitingStockOut = 待仓库发货,
+        OutOfStorage = 已出库,
+        InTransit = 已出库,
         Finish = 20,
         已取消 = 99,
         PATMENTS_SUCCESSED = 11,
