@@ -23,7 +23,7 @@ using Customer = Mellatec.Data.SqlClient.Customer;
 using TransportPackageItem = Mellatec.Data.SqlClient.TransportPackageItem;
 using StockOutOrder = Mellatec.Data.SqlClient.StockOutOrder;
 using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
-using StockOutMode = Mellatec.Api.Enums.StockOutMode;
+using StockOutMode = PelbeRex.Wms.Enums.StockOutMode;
 using StockOutOrderStatus = Mellatec.Api.Enums.InStockStatus;
 using StockInOrderTypes = Mellatec.Api.Enums.StockOutStatus;
 using Mellatec.Messages;

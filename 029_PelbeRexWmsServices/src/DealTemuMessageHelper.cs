@@ -35,6 +35,7 @@ using CollectBoxType = Mellatec.Api.Enums.CollectBoxTypeEnum;
 using CollectionGoodType = Mellatec.Api.Enums.CollectGoodTypeEnum;
 using CreateMode = Mellatec.Api.Enums.TransportPackageType;
 using CommonStatus = Mellatec.Api.Enums.PrintStatus;
+using StockOutMode = PelbeRex.Wms.Enums.StockOutMode;
 
 namespace PelbeRex.Wms.Services
 {

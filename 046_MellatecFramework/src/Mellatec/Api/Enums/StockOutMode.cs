@@ -2,15 +2,12 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// How a customer's goods leave the domestic warehouse (Customer.NativeStockOutModeId).
-    /// AlreadyStockut 3 and MutilSKU 4 (029's DealPOSMessageHelper and DealERPMessageHelper) are plain chosen values.
     /// A new customer's (016's CustomerRegisterManager) is OutOfStockUnAllowed, waiting as 1 does: not sent on by itself.
     /// </summary>
     public enum StockOutMode : byte
     {
         WaitingToSalesmanToUpdateTheReceivingAccount = 1,
         OutOfStockUnAllowed = WaitingToSalesmanToUpdateTheReceivingAccount,
-        Auto = 2,
-        AlreadyStockut = 3,
-        MutilSKU = 4
+        Auto = 2
     }
 }

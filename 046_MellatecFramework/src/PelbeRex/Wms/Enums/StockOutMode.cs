@@ -5,7 +5,8 @@ namespace PelbeRex.Wms.Enums
     /// Mellatec.Api.Enums.StockOutMode is the customer's native stock-out mode, another table).
     /// 1 is the normal mode, as StorageService's print checks compare; the other ids are chosen here
     /// (Package, the ownerless parcels moved to another warehouse in one order, 4; Sort, a stocking
-    /// order's goods sorted out together, 5).
+    /// order's goods sorted out together, 5; AlreadyStockut, a POS order already shipped, 029's DealPOSMessageHelper, 6; MutilSKU,
+    /// an ERP order of several SKUs, 029's DealERPMessageHelper, 7). 029's DealTemuMessageHelper names the normal mode Normal.
     /// </summary>
     public enum StockOutMode : byte
     {
@@ -14,6 +15,9 @@ namespace PelbeRex.Wms.Enums
         Split = 2,
         SignThenOut = 3,
         Package = 4,
-        Sort = 5
+        Sort = 5,
+        Normal = NormalStockOut,
+        AlreadyStockut = 6,
+        MutilSKU = 7
     }
 }
