@@ -19,6 +19,7 @@ using Mellatec.Utilities;
 using Mellatec.Utilities.Helpers;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 using CustomerOrderTraceMessageFormats = Mellatec.Api.MessageFormats;
+using CustomerOrderStatuses = Mellatec.Data.SqlClient.CustomerOrderStatus;
 
 namespace PelbeRex.Finance.Services
 {

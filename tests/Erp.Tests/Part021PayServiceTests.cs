@@ -80,9 +80,9 @@ namespace Erp.Tests
             using (var db = new ErpEntities(erp))
             {
                 var orders = db.CustomerOrders.Include("CustomerOrderItems").Where(o => o.CustomerId == customerId).ToList();
-                Assert.All(orders, o => Assert.Equal((byte)CustomerOrderStatuses.已挂账, o.Status));
+                Assert.All(orders, o => Assert.Equal((byte)Mellatec.Data.SqlClient.CustomerOrderStatus.已挂账, o.Status));
                 Assert.All(orders, o => Assert.Equal(o.TotalAmount, o.PaidAmount));
-                Assert.All(orders.SelectMany(o => o.CustomerOrderItems), i => Assert.Equal((byte)CustomerOrderStatuses.已挂账, i.Status));
+                Assert.All(orders.SelectMany(o => o.CustomerOrderItems), i => Assert.Equal((byte)Mellatec.Data.SqlClient.CustomerOrderStatus.已挂账, i.Status));
                 var ids = orders.Select(o => o.OrderId).ToList();
                 Assert.Equal(2, db.CustomerOrderTraces.Count(t => ids.Contains(t.OrderId)));
             }

@@ -3,7 +3,7 @@ namespace Telraren.Enums
     /// <summary>
     /// Where a customer order stands (CustomerOrders.Status) when it is paid with a coupon alone:
     /// after WaitingPay it can be paid, and Paid is set once it is. The numbers are those of
-    /// Mellatec.Api.Enums.CustomerOrderStatuses (10 audited, 20 paid).
+    /// Mellatec.Data.SqlClient.CustomerOrderStatus (10 audited, 20 paid).
     /// </summary>
     public enum CustomerOrderStatus : byte
     {

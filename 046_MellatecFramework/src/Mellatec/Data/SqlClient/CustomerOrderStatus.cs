@@ -19,6 +19,7 @@ namespace Mellatec.Data.SqlClient
     /// (4, chosen) and one waiting for a purchaser 采购员审核 (5, the paid orders it hands to purchasers).
     /// 024's OrderService names 待仓库发货 WaitingStockOut and 已出库 OutOfStorage for a stock sale's items, and 已出库 InTransit
     /// for an order made from a transport package.
+    /// 021's PayService.6 pays several orders at once between 企业审核通过 (audited, Payment) and 已挂账 (paid on account, Finish).
     /// </summary>
     public enum CustomerOrderStatus : byte
     {
@@ -31,6 +32,7 @@ namespace Mellatec.Data.SqlClient
         等待客服分配订单 = 3,
         待处理 = 3,
         Payment = 10,
+        企业审核通过 = Payment,
         等待采购提交订单 = 11,
         采购员审核中 = 11,
         待仓库发货 = 12,
@@ -39,6 +41,7 @@ namespace Mellatec.Data.SqlClient
         OutOfStorage = 已出库,
         InTransit = 已出库,
         Finish = 20,
+        已挂账 = Finish,
         已取消 = 99,
         PATMENTS_SUCCESSED = 11,
         CUSTOMER_CONFIRM_RECEIPT = 200
