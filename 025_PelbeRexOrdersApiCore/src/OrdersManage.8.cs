@@ -17,6 +17,7 @@ using Mellatec.Wms.Contracts;
 using Company = Mellatec.Api.Domain.Company;
 using ExpressOrderItemStockStatuses = Mellatec.Api.Enums.ExpressOrderItemStockStatus;
 using ExpressOrderItemStatuses = Mellatec.Api.Enums.ExpressOrderItemStatus;
+using ExpressOrderStatuses = Mellatec.Wms.Enums.ExpressOrderStatus;
 
 namespace PelbeRex.OrdersApi.Core
 {
