@@ -18,6 +18,7 @@ using Company = Mellatec.Api.Domain.Company;
 using ExpressOrderItemStockStatuses = Mellatec.Api.Enums.ExpressOrderItemStockStatus;
 using ExpressOrderItemStatuses = Mellatec.Api.Enums.ExpressOrderItemStatus;
 using ExpressOrderStatuses = Mellatec.Wms.Enums.ExpressOrderStatus;
+using CustomerOrderItemStatuses = Mellatec.Api.Enums.CustomerOrderItemStatus;
 
 namespace PelbeRex.OrdersApi.Core
 {

@@ -14,6 +14,8 @@ namespace Mellatec.Api.Enums
     /// CancelThePurchasePriceCustomerOrderWorker names an item waiting for its make-up payment Pending (the out-of-stock
     /// 15), an item blocked for a repurchase Blocking (17, chosen) and takes a chosen status above Cancel (5, chosen,
     /// below every state an item moves to) as the item's new status.
+    /// 025's purchase callbacks (OrdersManage.8) set PurchaseOrderCreated, its purchase order placed and paid: 120, chosen, below
+    /// the warehouse's 140, the order's freight type change limit 160 and delivery's 180.
     /// </summary>
     public enum CustomerOrderItemStatus : byte
     {
@@ -32,6 +34,7 @@ namespace Mellatec.Api.Enums
         POST = 180,
         ORIGINAL_REFUND_SUCCESS = 190,
         CUSTOMER_CONFIRM_RECEIPT = 200,
-        Closed = 99
+        Closed = 99,
+        PurchaseOrderCreated = 120
     }
 }
