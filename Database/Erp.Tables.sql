@@ -2321,6 +2321,7 @@ CREATE TABLE [dbo].[BaseRates] (
 [Rate] decimal(18,4) NOT NULL,
 [TypeId] tinyint NOT NULL,
 [WebsiteId] int NOT NULL,
+[ExtensionsJson] nvarchar(max) NULL,
 CONSTRAINT [PK_BaseRates] PRIMARY KEY ([ID])
 )
 GO
@@ -10362,6 +10363,7 @@ CREATE TABLE [trade].[CustomerOrderItems] (
 [CanceledOn] datetime NULL,
 [CanceledById] bigint NULL,
 [CanceledByName] nvarchar(max) NULL,
+[WaitingApplicationTime] datetime NULL,
 [EncryptionOutID] nvarchar(max) NULL,
 CONSTRAINT [PK_CustomerOrderItems] PRIMARY KEY ([ItemId])
 )

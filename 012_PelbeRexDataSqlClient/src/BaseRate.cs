@@ -188,6 +188,26 @@ namespace Mellatec.Data.SqlClient
         partial void OnWebsiteIdChanging(global::System.Int32 value);
         partial void OnWebsiteIdChanged();
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public global::System.String ExtensionsJson
+        {
+            get
+            {
+                return _ExtensionsJson;
+            }
+            set
+            {
+                ReportPropertyChanging("ExtensionsJson");
+                _ExtensionsJson = StructuralObject.SetValidValue(value, true, "ExtensionsJson");
+                ReportPropertyChanged("ExtensionsJson");
+            }
+        }
+        private global::System.String _ExtensionsJson;
+
         #endregion
 
     }

@@ -1400,6 +1400,23 @@ namespace Mellatec.Data.SqlClient
         
         [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
+        public global::System.Nullable<global::System.DateTime> WaitingApplicationTime
+        {
+            get
+            {
+                return _WaitingApplicationTime;
+            }
+            set
+            {
+                this.ReportPropertyChanging("WaitingApplicationTime");
+                _WaitingApplicationTime = StructuralObject.SetValidValue(value, "WaitingApplicationTime");
+                this.ReportPropertyChanged("WaitingApplicationTime");
+            }
+        }
+        private global::System.Nullable<global::System.DateTime> _WaitingApplicationTime;
+        
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
+        [DataMember()]
         public global::System.Nullable<global::System.Decimal> LocalActualAmount
         {
             get

@@ -19,6 +19,13 @@ using Mellatec.Utilities.Helpers;
 using Mellatec.Wms.Contracts;
 using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
 using Warehouse = Mellatec.Data.SqlClient.Warehouse;
+using Shop = Mellatec.Data.SqlClient.Shop;
+using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
+using ReturnOrderItem = Mellatec.Data.SqlClient.ReturnOrderItem;
+using Company = Mellatec.Api.Domain.Company;
+using PurchaseOrderType = Mellatec.Api.Enums.PurchaseOrderTypes;
+using AlibabaOpenplatformTradeModelTradeInfo = com.alibaba.trade.param.TradeInfo;
+using AlibabaOpenplatformTradeModelNativeLogisticsItemsInfo = com.alibaba.trade.param.TradeLogisticsItem;
 
 namespace PelbeRex.Orders.Core;
 
@@ -338,7 +345,7 @@ public class PurchaseUtility
 			PurchaseOrderTrace purchaseOrderTrace = new PurchaseOrderTrace();
 			purchaseOrderTrace.OrderId = purchaseOrder.PurchaseOrderId;
 			purchaseOrderTrace.OrderTraceMessageFormatId = 6L;
-			purchaseOrderTrace.OperatorId = MellatecContext.Current.User.UserId;
+			purchaseOrderTrace.OperatorId = (int)MellatecContext.Current.User.UserId;
 			purchaseOrderTrace.OperatorName = MellatecContext.Current.User.NativeName;
 			purchaseOrderTrace.Param1 = MellatecContext.Current.User.NativeName;
 			purchaseOrderTrace.Param2 = text3;
@@ -663,7 +670,7 @@ public class PurchaseUtility
 			createPurchaseOrderInput.Token = sessionKey;
 			createPurchaseOrderInput.PlannedAmount = createPurchaseOrderInput.Lines.Sum((OrderLineInput p) => (double)p.Qty * p.Price) + (double)num7;
 			ITaobaoPurchaseService service2 = Kernel.GetService<ITaobaoPurchaseService>();
-			PreviewPurchaseOrderDto previewPurchaseOrderDto = service2.PreviewPurchaseOrder(createPurchaseOrderInput);
+			PreviewPurchaseOrderDto previewPurchaseOrderDto = service2.PreviewPurchaseOrder(mallAgentAccount.AccountId, createPurchaseOrderInput);
 			if (!string.IsNullOrEmpty(previewPurchaseOrderDto.Message))
 			{
 				throw new Exception(previewPurchaseOrderDto.Message);
@@ -731,7 +738,7 @@ public class PurchaseUtility
 				PurchaseOrderTrace purchaseOrderTrace = new PurchaseOrderTrace();
 				purchaseOrderTrace.OrderId = purchaseOrder.PurchaseOrderId;
 				purchaseOrderTrace.OrderTraceMessageFormatId = 6L;
-				purchaseOrderTrace.OperatorId = MellatecContext.Current.User.UserId;
+				purchaseOrderTrace.OperatorId = (int)MellatecContext.Current.User.UserId;
 				purchaseOrderTrace.OperatorName = MellatecContext.Current.User.NativeName;
 				purchaseOrderTrace.Param1 = MellatecContext.Current.User.NativeName;
 				purchaseOrderTrace.Param2 = "系统购买";
@@ -1026,7 +1033,7 @@ public class PurchaseUtility
 				ExpressOrder expressOrder = erpEntities.ExpressOrders.FirstOrDefault((ExpressOrder o) => o.ExpressNo == expressno && o.DeletionStateCode == 0);
 				if (expressOrder == null)
 				{
-					service.SaveExpressOrder(erpEntities, purchaseOrder, purchaseOrderItems, orderItems, 1, logisticCompanyBySynSystem.CompanyId, expressno, DataTypeHelper.GetDateTime(alibabaOpenplatformTradeModelNativeLogisticsItemsInfo.getDeliveredTime()), Constants.SystemUserId, "手动同步", page_unique_id);
+					service.SaveExpressOrder(erpEntities, purchaseOrder, purchaseOrderItems, orderItems, 1, logisticCompanyBySynSystem.CompanyId, expressno, DataTypeHelper.GetDateTime(alibabaOpenplatformTradeModelNativeLogisticsItemsInfo.getDeliveredTime()), Constants.SystemUserId, "手动同步", page_unique_id, PackageSources.Api);
 				}
 				else
 				{

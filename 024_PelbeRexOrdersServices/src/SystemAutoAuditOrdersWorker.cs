@@ -1,47 +1,26 @@
 using Mellatec.Server.Services.Contracts;
 using System.Data.Entity;
-using Mellatec.Logistics.Domain;
 using System;
-using PelbeRex.Payment.Balance.Contracts;
 using Mellatec.Utilities.Helpers;
-using PelbeRex.DataTransfer;
-using Mellatec.Trace.Public;
-using PelbeRex.MallApi.Contracts;
 using Mellatec.Basic.Contracts;
 using Mellatec.Api.Enums;
+using Mellatec.Api;
 
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using Mellatec.Member.Contracts;
 using Mellatec.Server.Services;
-using PelbeRex.Member.Contracts;
-using PelbeRex.B2B.Member.DataTransferObject;
 using Mellatec.Passport.Client;
 using Mellatec.Data.SqlClient;
 using System.Data.SqlClient;
 using Mellatec.Trace.ServerSide;
-using Mellatec.Sales.Contracts.SplittingOrders;
 using Mellatec.Api.Domain;
-using Mellatec.Sales.Contracts;
-using PelbeRex.Orders.Contracts;
 using PelbeRex.Orders.Core;
 using Mellatec.Api.Domain.Alibaba;
-using PelbeRex.Orders.DataAccess;
-using Mellatec.Trace.Domain;
-using Mellatec.Email;
-using com.alibaba.trade.order.param;
 using System.Data.Entity.Core.Objects;
-using Mellatec.B2B.Orders.Contracts.Payment;
-using Mellatec.Basic.DataTransferObject;
-using Mellatec.Payment.Balance.Contracts;
-using PelbeRex.NationalArea.Contracts;
-using SqlService;
-using Mellatec.Logistics.Contracts;
-using PelbeRex.B2B.Identity.DataTransferObject;
-using PelbeRex.Manager.Contracts;
 using Mellatec.B2B.Orders.Contracts;
 using Mellatec.WebCrawler.Service;
+using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
 
 namespace PelbeRex.Orders.Services
 {
@@ -451,11 +430,11 @@ namespace PelbeRex.Orders.Services
                             // 4.
                             var serviceCost = AmountCurrencyConvert.UnitPrice(totalPayment * firstthreeoverper.Value, order.CustomerCurrencyCode);
 
-                            OrderItemsFeesDAL.AddOrderInsuranceFreight(db: db,
-                                orderId: order.OrderId,
-                                amount: serviceCost,
-                                currencyCode: order.CustomerCurrencyCode,
-                                modifyOn: DateTime.Now
+                            OrderItemsFeesDAL.AddOrderInsuranceFreight(db,
+                                order.OrderId,
+                                serviceCost,
+                                order.CustomerCurrencyCode,
+                                DateTime.Now
                               );
                             totalAmount += serviceCost;
                         }

@@ -7,6 +7,7 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
 using System.Data;
 using Mellatec.Utilities.Helpers;
+using OrderSources = PelbeRex.OrdersApi.Core.OrderSourceEnum;
 
 namespace PelbeRex.Orders.Services
 {

@@ -1,7 +1,11 @@
 namespace PelbeRex.OrdersApi.Core
 {
     /// <summary>
-    /// 订单来源
+    /// 订单来源 (CustomerOrders.CustomerOrderSourceId). 024's SystemAutoOrderItemsInfoWorker names the sources it syncs
+    /// OrderSources: Taobao, the direct purchase of marketplace goods (传统代购, 5, the source 024's SystemAutoAuditOrdersWorker
+    /// prices by the FreeBuy rates), Personal, the orders bought from the sellers of a business account (商家合作, 10, chosen),
+    /// and FenXiao, the distribution orders (分销采购, 30); 023's SyncOrderItemInfo charges the purchase service fee on the
+    /// source it names AdministratorAssignToCustomer, the purchase made for the customer (传统代购, 5, chosen).
     /// </summary>
     public enum OrderSourceEnum
     {
@@ -59,6 +63,10 @@ namespace PelbeRex.OrdersApi.Core
         /// 本土件闪送单
         /// </summary>
         本土件闪送单 = 65,
+        Taobao = 传统代购,
+        Personal = 商家合作,
+        FenXiao = 分销采购,
+        AdministratorAssignToCustomer = 传统代购,
     }
 
 }

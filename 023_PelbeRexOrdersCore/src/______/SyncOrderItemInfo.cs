@@ -1,6 +1,5 @@
 using PelbeRex.Orders.Core;
 using PelbeRex.Orders.Core.FreightCalculate;
-using LumiSoft.Net.Mime.vCard;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -24,7 +23,6 @@ using Mellatec.Api.Rights;
 using Mellatec.Basic.Contracts;
 using Mellatec.Data.Items.SqlClient;
 using Mellatec.Data.SqlClient;
-using Mellatec.Ddjb.Services.Contracts;
 using Mellatec.Passport.Contracts;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
@@ -33,6 +31,14 @@ using Mellatec.Utilities.Helpers;
 using Mellatec.WebCrawler.Service;
 using Mellatec.WebCrawler.Service.ProductWebCrawler;
 using DeletionStates = Mellatec.Api.DeletionStateCode;
+using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
+using OrderStatuses = Mellatec.Data.SqlClient.CustomerOrderStatus;
+using BaseRateTypeEnum = Mellatec.Api.Enums.RateType;
+using ProductInfoSource = Mellatec.Api.Enums.OrderItemsAuditTypes;
+using ItemFreightType = Mellatec.Api.Enums.ItemFreightTypes;
+using FrontWebsite = Mellatec.Api.Domain.FrontWebsite;
+using Shop = Mellatec.Api.Domain.Shop;
+using OrderSource = PelbeRex.OrdersApi.Core.OrderSourceEnum;
 
 namespace PelbeRex.Orders.Core.淘宝订单同步
 {

@@ -31,5 +31,7 @@ namespace Mellatec.Api.Domain
         public byte WarehouseTypeId { get; set; }
 
         public string Password { get; set; }
+
+        public string Email { get; set; }
     }
 }

@@ -71,6 +71,9 @@ namespace Mellatec.Basic.Contracts
         /// <summary>The purchase service rates of the customer's rank (0 where the rank sets none).</summary>
         Mellatec.Api.Domain.CustomerRankFee GetCustomerRankFee(long customerId);
 
+        /// <summary>The web site's rate of the type (BaseRates by TypeId, not deleted); null when it has none.</summary>
+        BaseRate GetBaseRate(int typeId, int websiteId);
+
         /// <summary>
         /// The logistics company that a synchronised system (e.g. "同步淘宝订单", the Taobao sync)
         /// names by the name it shows: its name, Chinese or English name, abbreviation or one of its

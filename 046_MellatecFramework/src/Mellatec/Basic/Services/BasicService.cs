@@ -97,6 +97,14 @@ namespace Mellatec.Basic.Services
         /// currency (FrontWebsites.DefaultCurrencyCode); an unknown web site throws. The customer
         /// does not change the rate.
         /// </summary>
+        public BaseRate GetBaseRate(int typeId, int websiteId)
+        {
+            using (ErpEntities db = new ErpEntities())
+            {
+                return db.BaseRates.FirstOrDefault(r => r.TypeId == typeId && r.WebsiteId == websiteId && r.DeletionStateCode == 0);
+            }
+        }
+
         public Mellatec.Api.Domain.CustomerRankFee GetCustomerRankFee(long customerId)
         {
             using (ErpEntities db = new ErpEntities())

@@ -17,10 +17,14 @@ namespace Mellatec.Data.SqlClient
     /// the status 024's OrderService.ConfirmReceipt sets. 024's SystemAutoAssignCSWorker names an order under a CS's
     /// review 客服审核 (the CS assignment, 2), one that a CS gone off line hands back to the buyer's payment 等待买家支付
     /// (4, chosen) and one waiting for a purchaser 采购员审核 (5, the paid orders it hands to purchasers).
+    /// 023's SyncOrderItemInfo and 024's audit workers name an order or item waiting for its audit Processing (1) and an audited one
+    /// Audited (3), the numbers SystemAutoAuditOrdersWorker writes.
     /// </summary>
     public enum CustomerOrderStatus : byte
     {
         需分拣审核 = 1,
+        Processing = 1,
+        Audited = 3,
         客服分配订单 = 2,
         Assigned = 2,
         客服审核 = 2,

@@ -9,6 +9,7 @@ namespace Mellatec.Data.SqlClient
     /// The purchase callbacks name the seller's (the freight included in the price) FreightFeeIncluded and
     /// ours (charged apart) FreightFeeNotIncluded.
     /// Collect 4 (029's DealPOSMessageHelper) and Not_Deal 5 (nothing to settle, 029's DealTemuMessageHelper) are plain chosen values.
+    /// 023's SyncOrderItemInfo names the seller's FreeShipping and ours HasShipping.
     /// </summary>
     public enum PackageReceiveFreightModes : byte
     {
@@ -18,6 +19,8 @@ namespace Mellatec.Data.SqlClient
         ForeignFreightPaidByYea = 3,
         FreightFeeIncluded = ForeignFreightPaidByRemote,
         FreightFeeNotIncluded = ForeignFreightPaidByYea,
+        FreeShipping = FreightFeeIncluded,
+        HasShipping = FreightFeeNotIncluded,
         Collect = 4,
         Not_Deal = 5
     }

@@ -33,12 +33,35 @@ namespace Mellatec.Alibaba.Proxy.Services
             {
                 throw new MellatecException("No 1688 buying account for web site " + param.WebsiteId + ".");
             }
-            var preview = new AlibabaTradeClient(token).Preview(param.Cargos.Select(c => new TradeCargo { offerId = c.OfferId, specId = c.SpecId, quantity = c.Quantity }).ToList());
+            return Preview(new AlibabaTradeClient(token), param);
+        }
+
+        public PreviewOrCreateOrderResult PreviewOrder(long mall_agent_account_id, PreviewOrCreateOrderParam param)
+        {
+            return Preview(Client(mall_agent_account_id), param);
+        }
+
+        public PreviewOrCreateOrderResult CreateAliOrder(long mall_agent_account_id, PreviewOrCreateOrderParam param)
+        {
+            var client = Client(mall_agent_account_id);
+            var result = Preview(client, param);
+            result.OrderId = client.CreateOrder(Cargos(param), param.Remark, param.CustomerId).ToString();
+            return result;
+        }
+
+        static System.Collections.Generic.List<TradeCargo> Cargos(PreviewOrCreateOrderParam param)
+        {
+            return param.Cargos.Select(c => new TradeCargo { offerId = c.OfferId, specId = c.SpecId, quantity = c.Quantity }).ToList();
+        }
+
+        static PreviewOrCreateOrderResult Preview(AlibabaTradeClient client, PreviewOrCreateOrderParam param)
+        {
+            var preview = client.Preview(Cargos(param));
             return new PreviewOrCreateOrderResult
             {
                 NeedPayAmount = decimal.Parse(preview.needPayAmount, System.Globalization.CultureInfo.InvariantCulture),
                 Freight = decimal.Parse(preview.freight, System.Globalization.CultureInfo.InvariantCulture),
-                Cargos = preview.cargos.Select(c => new PreviewOrderParamCargo { OfferId = c.offerId, SpecId = c.specId, Quantity = (int)c.quantity, Price = c.price }).ToList()
+                Cargos = preview.cargos.Select(c => new PreviewOrderParamCargo { OfferId = c.offerId, SpecId = c.specId, Quantity = (int)c.quantity, Price = c.price == null ? (decimal?)null : decimal.Parse(c.price, System.Globalization.CultureInfo.InvariantCulture) }).ToList()
             };
         }
 

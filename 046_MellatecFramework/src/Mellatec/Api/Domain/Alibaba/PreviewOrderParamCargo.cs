@@ -1,6 +1,6 @@
 namespace Mellatec.Api.Domain.Alibaba
 {
-    /// <summary>A line of a 1688 order: the offer, its spec (empty for an offer without specs) and the quantity; Price as the preview answers it, in yuan.</summary>
+    /// <summary>A line of a 1688 order: the offer, its spec (empty for an offer without specs) and the quantity; Price as the preview answers it, in yuan (none when it tells none).</summary>
     public class PreviewOrderParamCargo
     {
         public long OfferId { get; set; }
@@ -9,6 +9,6 @@ namespace Mellatec.Api.Domain.Alibaba
 
         public int Quantity { get; set; }
 
-        public string Price { get; set; }
+        public decimal? Price { get; set; }
     }
 }

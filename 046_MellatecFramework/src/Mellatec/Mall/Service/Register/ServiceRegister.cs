@@ -10,6 +10,7 @@ namespace Mellatec.Mall.Service.Register
         public static void Do()
         {
             Kernel.AddService<Mellatec.Server.Services.Contracts.IShopService, Mellatec.Server.Services.Services.ShopService>();
+            Kernel.AddService<Mellatec.Server.Services.Contracts.IItemService, Mellatec.Server.Services.Services.ItemService>();
             Kernel.AddService<Mellatec.Server.Services.Contracts.IMallService, Mellatec.Server.Services.Services.MallService>();
         }
     }

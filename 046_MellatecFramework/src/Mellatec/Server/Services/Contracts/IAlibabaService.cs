@@ -17,6 +17,16 @@ namespace Mellatec.Server.Services.Contracts
         Mellatec.Api.Domain.Alibaba.PreviewOrCreateOrderResult PreviewOrderForAudit(Mellatec.Api.Domain.Alibaba.PreviewOrCreateOrderParam param);
 
         /// <summary>
+        /// Previews a 1688 order with the buying account: its goods and freight.
+        /// </summary>
+        Mellatec.Api.Domain.Alibaba.PreviewOrCreateOrderResult PreviewOrder(long mall_agent_account_id, Mellatec.Api.Domain.Alibaba.PreviewOrCreateOrderParam param);
+
+        /// <summary>
+        /// Places the 1688 order with the buying account (its Remark the outer id, its CustomerId the message): its goods, freight and order id.
+        /// </summary>
+        Mellatec.Api.Domain.Alibaba.PreviewOrCreateOrderResult CreateAliOrder(long mall_agent_account_id, Mellatec.Api.Domain.Alibaba.PreviewOrCreateOrderParam param);
+
+        /// <summary>
         /// The 1688 order's detail (base info, business info, logistics) as the buying account sees it.
         /// </summary>
         com.alibaba.trade.param.TradeInfo GetAliOrder(long mall_agent_account_id, long order_id);
