@@ -197,3 +197,17 @@ BEGIN
     DROP TABLE #OutItems
 END
 GO
+
+-- SystemAutoOrderItemsInfoWorker (订单处理, 尾号 @Index): the orders waiting for the system's sync of their items (status 1,
+-- Processing, not audited yet, not deleted) whose id ends in the instance's digit, oldest first: the id, number and source
+-- the worker reads (it syncs the Taobao, Personal and FenXiao sources and passes the others over).
+CREATE PROCEDURE [dbo].[GetSyncOrders]
+    @Index int
+AS
+BEGIN
+    SELECT o.OrderId, o.OrderNo, o.CustomerOrderSourceId
+    FROM trade.CustomerOrders o
+    WHERE o.Status = 1 AND o.OrderAuditOn IS NULL AND o.DeletionStateCode = 0 AND o.OrderId % 10 = @Index
+    ORDER BY o.CreatedOn, o.OrderId
+END
+GO
