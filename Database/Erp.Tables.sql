@@ -6149,7 +6149,7 @@ GO
 CREATE TABLE [dbo].[MessagePushTasks] (
 [UniqueId] uniqueidentifier NOT NULL,
 [BussinessId] uniqueidentifier NULL,
-[CnMessage] nvarchar(max) NOT NULL,
+[CnMessage] nvarchar(max) NULL,
 [CreateTimestamp] nvarchar(max) NULL,
 [CreatedBy] bigint NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
@@ -6157,12 +6157,12 @@ CREATE TABLE [dbo].[MessagePushTasks] (
 [EnMessage] nvarchar(max) NULL,
 [IsDesCustomer] bit NOT NULL,
 [IsRun] bit NOT NULL,
-[Message] nvarchar(max) NOT NULL,
+[Message] nvarchar(max) NULL,
 [NoticeTypeId] tinyint NOT NULL,
 [PushType] nvarchar(max) NULL,
 [TaskFinishOn] datetime NULL,
 [TaskTypeId] tinyint NOT NULL,
-[Title] nvarchar(max) NOT NULL,
+[Title] nvarchar(max) NULL,
 [WebsiteId] int NOT NULL,
 CONSTRAINT [PK_MessagePushTasks] PRIMARY KEY ([UniqueId])
 )
@@ -10232,7 +10232,6 @@ CREATE TABLE [trade].[CustomerOrder2Shops] (
 [ModifiedOn] datetime NOT NULL,
 [OrderId] bigint NOT NULL,
 [ShopId] bigint NULL,
-[CustomerOrder_OrderId] bigint NULL,
 CONSTRAINT [PK_CustomerOrder2Shops] PRIMARY KEY ([UniqueId])
 )
 GO

@@ -4,7 +4,7 @@ using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-[assembly: EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_CustomerOrder2Shops_CustomerOrders", "CustomerOrder", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(Mellatec.Data.SqlClient.CustomerOrder), "CustomerOrder2Shops", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.SqlClient.CustomerOrder2Shops))]
+[assembly: EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_CustomerOrder2Shops_CustomerOrders", "CustomerOrder", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(Mellatec.Data.SqlClient.CustomerOrder), "CustomerOrder2Shops", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.SqlClient.CustomerOrder2Shops))]
 
 namespace Mellatec.Data.SqlClient
 {

@@ -38,9 +38,12 @@ namespace Erp.Tests
             {
                 long shop = 9100 + i;
                 order.CustomerOrderItems.Add(SqlServerFixture.New<CustomerOrderItem>(c => { c.GoodsName = goods[i]; c.MallId = mallId; c.ShopId = shop; c.Quantity = 2; c.Price = 10m; c.Status = 1; }));
-                db.CustomerOrder2Shops.AddObject(SqlServerFixture.New<CustomerOrder2Shops>(s => { s.ShopId = shop; s.Cn2CnActualFreight = 1m; s.CustomerOrder = order; }));
             }
             db.CustomerOrders.AddObject(order);
+            db.SaveChanges();
+            // The shops' freights by the order's id, as the order's program writes them.
+            foreach (var item in order.CustomerOrderItems)
+                db.CustomerOrder2Shops.AddObject(SqlServerFixture.New<CustomerOrder2Shops>(s => { s.ShopId = item.ShopId.Value; s.Cn2CnActualFreight = 1m; s.OrderId = order.OrderId; }));
             db.SaveChanges();
             return order;
         }
@@ -67,6 +70,8 @@ namespace Erp.Tests
                 Assert.Equal(20m, order.TotalPayment);
                 Assert.Equal(21m, order.TotalAmount);
                 Assert.Equal("系统", order.OrderAuditByName);
+                // The customer's mail notice waits as a push task of the order.
+                Assert.True(db.MessagePushTasks.Any(t => t.BussinessId == order.UniqueId));
             }
         }
 
