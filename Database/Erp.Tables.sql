@@ -5031,6 +5031,7 @@ CREATE TABLE [dbo].[AlibabaPurchaseTradeSyncTraces] (
 [StatuId] bit NOT NULL,
 [SyncTime] datetime NULL,
 [TypeId] tinyint NOT NULL,
+[PurchaseOrderId] bigint NULL,
 CONSTRAINT [PK_AlibabaPurchaseTradeSyncTraces] PRIMARY KEY ([ID])
 )
 GO

@@ -609,3 +609,34 @@ BEGIN
     ORDER BY c.CustomerCode, b.BoxId;
 END
 GO
+
+-- AutoAlibabaPurchaseTradeSyncTrace: what a 1688 purchase trace reports, by its id: the trace's purchase order
+-- (PurchaseOrderId) with its 1688 order number (OutTradeSN) and its customer order's customer (CustomerId, the buyer
+-- reported), and its parcel (the purchase order's ExpressOrderId): signed in at the China warehouse (SignInOn,
+-- WareHouseName, CompanyName, ExpressNo: type 1), checked (StockInOn, the QC's end: type 5), entered (CreatedOn,
+-- StockInOrderId the parcel's id, LPName its carrier: types 10 and 15), sent on (StockOutOn, warehousename: types 20, 30, 35)
+-- and received abroad (ReceivedOn, the purchase order's AbroadReceiveFinishedOn: type 25). No row tells a problem's kind
+-- or time, so typeId and CreateOn (type 0) are empty. The second table: the 1688 offers (OutId) of the purchase's goods.
+CREATE PROCEDURE [dbo].[GetAlibabaPurchaseTradeTraceByType]
+    @ID int
+AS
+BEGIN
+    SELECT po.OutTradeSN, co.CustomerId, CAST(NULL AS tinyint) AS typeId, CAST(NULL AS datetime) AS CreateOn,
+           eo.SignInOn, w.WareHouseName, c.CompanyName, eo.ExpressNo, eo.QCCheckInEndOn AS StockInOn,
+           eo.CreatedOn, eo.ExpressOrderId AS StockInOrderId, c.CompanyName AS LPName,
+           eo.StockOutOn, w.WareHouseName AS warehousename, po.AbroadReceiveFinishedOn AS ReceivedOn
+    FROM dbo.AlibabaPurchaseTradeSyncTraces t
+    JOIN trade.PurchaseOrders po ON po.PurchaseOrderId = t.PurchaseOrderId
+    LEFT JOIN trade.CustomerOrders co ON co.OrderNo = po.CustomerOrderNo
+    LEFT JOIN trade.ExpressOrders eo ON eo.ExpressOrderId = po.ExpressOrderId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = eo.WarehouseId
+    LEFT JOIN basic.Companies c ON c.CompanyId = eo.ExpressCompanyId
+    WHERE t.ID = @ID
+
+    SELECT CAST(ci.OutId AS bigint) AS OutId
+    FROM dbo.AlibabaPurchaseTradeSyncTraces t
+    JOIN trade.PurchaseItems p ON p.PurchaseOrderId = t.PurchaseOrderId
+    JOIN trade.CustomerOrderItems ci ON ci.ItemId = p.OrderGoodId
+    WHERE t.ID = @ID
+END
+GO

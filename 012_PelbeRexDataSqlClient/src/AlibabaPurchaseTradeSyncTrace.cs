@@ -182,6 +182,26 @@ namespace Mellatec.Data.SqlClient
         partial void OnTypeIdChanging(global::System.Byte value);
         partial void OnTypeIdChanged();
 
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Int64> PurchaseOrderId
+        {
+            get
+            {
+                return _PurchaseOrderId;
+            }
+            set
+            {
+                ReportPropertyChanging("PurchaseOrderId");
+                _PurchaseOrderId = StructuralObject.SetValidValue(value, "PurchaseOrderId");
+                ReportPropertyChanged("PurchaseOrderId");
+            }
+        }
+        private Nullable<global::System.Int64> _PurchaseOrderId;
+
         #endregion
 
     }

@@ -9,8 +9,6 @@ using System.Web;
 
 using Mellatec;
 using Mellatec.Data.SqlClient;
-using Mellatec.Framework;
-using Mellatec.Utilities;
 
 using Mellatec.Server.Services.Contracts;
 using PelbeRex.Wms.Core;

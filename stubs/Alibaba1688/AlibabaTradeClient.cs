@@ -69,6 +69,13 @@ namespace com.alibaba.trade.param
             return (string)Call("image/upload", new JObject { ["imageBase64"] = base64 })["imageId"];
         }
 
+        /// <summary>Reports a warehouse (WMS) event of the order (problem, accept, qc, facility, warehouse, fcship, sign) with its fields; whether 1688 took it.</summary>
+        public bool SyncWms(string kind, long orderId, JObject fields)
+        {
+            fields["orderId"] = orderId;
+            return (bool)Call("wms/" + kind, fields)["success"];
+        }
+
         /// <summary>A new access token for the refresh token.</summary>
         public static string RefreshToken(string refreshToken)
         {
