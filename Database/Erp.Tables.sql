@@ -2321,6 +2321,7 @@ CREATE TABLE [dbo].[BaseRates] (
 [Rate] decimal(18,4) NOT NULL,
 [TypeId] tinyint NOT NULL,
 [WebsiteId] int NOT NULL,
+[ExtensionsJson] nvarchar(max) NULL,
 CONSTRAINT [PK_BaseRates] PRIMARY KEY ([ID])
 )
 GO
@@ -5030,6 +5031,7 @@ CREATE TABLE [dbo].[AlibabaPurchaseTradeSyncTraces] (
 [StatuId] bit NOT NULL,
 [SyncTime] datetime NULL,
 [TypeId] tinyint NOT NULL,
+[PurchaseOrderId] bigint NULL,
 CONSTRAINT [PK_AlibabaPurchaseTradeSyncTraces] PRIMARY KEY ([ID])
 )
 GO
@@ -6148,7 +6150,7 @@ GO
 CREATE TABLE [dbo].[MessagePushTasks] (
 [UniqueId] uniqueidentifier NOT NULL,
 [BussinessId] uniqueidentifier NULL,
-[CnMessage] nvarchar(max) NOT NULL,
+[CnMessage] nvarchar(max) NULL,
 [CreateTimestamp] nvarchar(max) NULL,
 [CreatedBy] bigint NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
@@ -6156,12 +6158,12 @@ CREATE TABLE [dbo].[MessagePushTasks] (
 [EnMessage] nvarchar(max) NULL,
 [IsDesCustomer] bit NOT NULL,
 [IsRun] bit NOT NULL,
-[Message] nvarchar(max) NOT NULL,
+[Message] nvarchar(max) NULL,
 [NoticeTypeId] tinyint NOT NULL,
 [PushType] nvarchar(max) NULL,
 [TaskFinishOn] datetime NULL,
 [TaskTypeId] tinyint NOT NULL,
-[Title] nvarchar(max) NOT NULL,
+[Title] nvarchar(max) NULL,
 [WebsiteId] int NOT NULL,
 CONSTRAINT [PK_MessagePushTasks] PRIMARY KEY ([UniqueId])
 )
@@ -10231,7 +10233,6 @@ CREATE TABLE [trade].[CustomerOrder2Shops] (
 [ModifiedOn] datetime NOT NULL,
 [OrderId] bigint NOT NULL,
 [ShopId] bigint NULL,
-[CustomerOrder_OrderId] bigint NULL,
 CONSTRAINT [PK_CustomerOrder2Shops] PRIMARY KEY ([UniqueId])
 )
 GO
@@ -10362,6 +10363,7 @@ CREATE TABLE [trade].[CustomerOrderItems] (
 [CanceledOn] datetime NULL,
 [CanceledById] bigint NULL,
 [CanceledByName] nvarchar(max) NULL,
+[WaitingApplicationTime] datetime NULL,
 [EncryptionOutID] nvarchar(max) NULL,
 CONSTRAINT [PK_CustomerOrderItems] PRIMARY KEY ([ItemId])
 )
