@@ -1598,3 +1598,82 @@ BEGIN
     SELECT CAST(NULL AS decimal(18,4)) AS CoinFreight WHERE 1 = 0
 END
 GO
+
+-- The lines of a takeaway order (CreatedOrderManage.CreateTakeawayOrder's GetDataTableForSql): product, sku (0 without one), quantity.
+CREATE TYPE [dbo].[udt_TakeawayOrderItemInfo] AS TABLE (
+    [ProductId] bigint NULL,
+    [ProductSkuId] bigint NULL,
+    [PurchasNum] int NULL
+)
+GO
+
+-- CreatedOrderManage.CreateTakeawayOrder: what a takeaway order at the shop needs. 1: a status (0 well; 3 a delivery asked of a
+-- shop that delivers nowhere, its DistributionScope 0; 2 a receive address beyond the shop's DistributionScope, in km) with the
+-- customer; 2: the shop's business status (ShopTakeawayDetails.BusinessStatusId, 2 closed) with the order's address: the
+-- customer's receive address, or for a self pickup the shop's contact address (no receiver nor mobile: the request's are taken);
+-- none when the shop has no takeaway details; 3: the distance in km from the shop to the address (0 for a self pickup);
+-- 4: the customer's site, which the order is given as its warehouse; 5: the order number's prefix (FIN, the takeaway goods
+-- orders, as the route says) and the shop's delivery type; 6: the lines the shop can't sell (not its product, a sku gone
+-- from it, or less stock than asked).
+CREATE PROCEDURE [dbo].[GetCreateTakeawayOrderMustInfo]
+    @CustomerId bigint,
+    @AddressId nvarchar(50) = NULL,
+    @ShopId bigint,
+    @IsSelf bit,
+    @PaymentType tinyint = NULL,
+    @udt_TakeawayOrderItemInfo [dbo].[udt_TakeawayOrderItemInfo] READONLY
+AS
+BEGIN
+    DECLARE @ShopLat float, @ShopLng float, @Lat float, @Lng float, @Scope int, @Distance decimal(18,4) = 0, @Status int = 0
+    SELECT TOP 1 @ShopLat = CAST(s.LatSize AS float), @ShopLng = CAST(s.LngSize AS float), @Scope = t.DistributionScope
+    FROM dbo.ShopTakeawayDetails t
+    LEFT JOIN dbo.ShopContactAddresses s ON s.ShopId = t.ShopId
+    WHERE t.ShopId = @ShopId
+    IF @IsSelf = 0
+    BEGIN
+        SELECT @Lat = CAST(a.LatSize AS float), @Lng = CAST(a.LngSize AS float)
+        FROM dbo.CustomerReceiveAddresses a
+        WHERE a.CustomerId = @CustomerId AND CAST(a.AddressId AS nvarchar(50)) = @AddressId AND a.DeletionStateCode = 0
+        SET @Distance = ROUND(111.32 * POWER(POWER(@Lat - @ShopLat, 2) + POWER((@Lng - @ShopLng) * COS(RADIANS(@ShopLat)), 2), 0.5), 2)
+        IF ISNULL(@Scope, 0) = 0 SET @Status = 3
+        ELSE IF @Distance > @Scope SET @Status = 2
+    END
+    SELECT @Status AS Status, N'' AS Message, c.CustomerId, c.CustomerCode, c.CustomerName, c.FrontWebsiteId, c.IsLock, c.SalesId, c.SalesName,
+           c.DefaultCurrencyCode, c.Country
+    FROM CRM.Customers c
+    WHERE c.CustomerId = @CustomerId
+    IF @IsSelf = 1
+        SELECT t.BusinessStatusId, ISNULL(r.RegionName, '') AS Region, CAST(ISNULL(p.RegionId, 0) AS int) AS RegionId, ISNULL(p.ProvinceName, '') AS Province,
+               CAST(ISNULL(ci.ProvinceId, 0) AS int) AS ProvinceId, ISNULL(ci.CityName, '') AS City, CAST(ISNULL(d.CityId, 0) AS int) AS CityId,
+               ISNULL(d.DistrictName, '') AS DistrictName, s.DistrictId, s.Address, CAST(0 AS bigint) AS AddressId, CAST(NULL AS nvarchar(50)) AS Mobile,
+               d.Postalcode, CAST(NULL AS nvarchar(50)) AS ReceiverName, s.LatSize, s.LngSize
+        FROM dbo.ShopTakeawayDetails t
+        JOIN dbo.ShopContactAddresses s ON s.ShopId = t.ShopId
+        LEFT JOIN dbo.Districts d ON d.DistrictId = s.DistrictId
+        LEFT JOIN dbo.Cities ci ON ci.CityId = d.CityId
+        LEFT JOIN dbo.Provinces p ON p.ProvinceId = ci.ProvinceId
+        LEFT JOIN dbo.Regions r ON r.RegionId = p.RegionId
+        WHERE t.ShopId = @ShopId
+    ELSE
+        SELECT t.BusinessStatusId, ISNULL(r.RegionName, '') AS Region, CAST(ISNULL(p.RegionId, 0) AS int) AS RegionId, ISNULL(p.ProvinceName, '') AS Province,
+               CAST(ISNULL(ci.ProvinceId, 0) AS int) AS ProvinceId, ISNULL(ci.CityName, a.CityName) AS City, CAST(ISNULL(d.CityId, 0) AS int) AS CityId,
+               a.DistrictName, a.DistrictId, a.Address, a.AddressId, a.Mobile, a.Postalcode, a.ReceiverName, a.LatSize, a.LngSize
+        FROM dbo.ShopTakeawayDetails t
+        JOIN dbo.CustomerReceiveAddresses a ON a.CustomerId = @CustomerId AND CAST(a.AddressId AS nvarchar(50)) = @AddressId AND a.DeletionStateCode = 0
+        LEFT JOIN dbo.Districts d ON d.DistrictId = a.DistrictId
+        LEFT JOIN dbo.Cities ci ON ci.CityId = d.CityId
+        LEFT JOIN dbo.Provinces p ON p.ProvinceId = ci.ProvinceId
+        LEFT JOIN dbo.Regions r ON r.RegionId = p.RegionId
+        WHERE t.ShopId = @ShopId
+    SELECT ISNULL(@Distance, 0) AS Distance
+    SELECT c.FrontWebsiteId AS WebsiteId FROM CRM.Customers c WHERE c.CustomerId = @CustomerId
+    SELECT N'FIN' AS OrderPrefix, t.DeliveryType FROM dbo.ShopTakeawayDetails t WHERE t.ShopId = @ShopId
+    SELECT i.ProductId, i.ProductSkuId
+    FROM @udt_TakeawayOrderItemInfo i
+    LEFT JOIN dbo.Products pr ON pr.Id = i.ProductId AND pr.ShopId = @ShopId
+    LEFT JOIN dbo.ProductSkus k ON k.Id = i.ProductSkuId AND k.ProductId = i.ProductId AND k.IsDeleted = 0
+    WHERE pr.Id IS NULL
+       OR (ISNULL(i.ProductSkuId, 0) <> 0 AND (k.Id IS NULL OR k.StockQty < i.PurchasNum))
+       OR (ISNULL(i.ProductSkuId, 0) = 0 AND pr.StockQty < i.PurchasNum)
+END
+GO

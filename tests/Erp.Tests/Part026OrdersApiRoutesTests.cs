@@ -184,6 +184,19 @@ namespace Erp.Tests
             return Send(new HttpRequestMessage(HttpMethod.Post, path) { Content = new StringContent(JObject.FromObject(request).ToString(), Encoding.UTF8, "application/json") }, session_key);
         }
 
+        /// <summary>A receive address of the customer at 11.56, 104.92 in a new district of Phnom Penh; its id.</summary>
+        long AddAddress(long customer)
+        {
+            Insert("dbo.Regions", ("RegionName", "Central"), ("EnName", "Central"), ("CnName", "中部"));
+            Insert("dbo.Provinces", ("RegionId", Execute("SELECT MAX(RegionId) FROM dbo.Regions")), ("ProvinceName", "Phnom Penh"), ("EnName", "Phnom Penh"), ("CnName", "金边"));
+            Insert("dbo.Cities", ("ProvinceId", Execute("SELECT MAX(ProvinceId) FROM dbo.Provinces")), ("CityName", "Phnom Penh"), ("EnName", "Phnom Penh"), ("CnName", "金边"));
+            Insert("dbo.Districts", ("CityId", Execute("SELECT MAX(CityId) FROM dbo.Cities")), ("DistrictName", "Daun Penh"), ("EnName", "Daun Penh"), ("CnName", "隆边"));
+            Insert("dbo.CustomerReceiveAddresses", ("CustomerId", customer), ("CustomerName", "rt"), ("Address", "Street 1"), ("CityName", "Phnom Penh"), ("DistrictName", "Daun Penh"),
+                ("DistrictId", Execute("SELECT MAX(DistrictId) FROM dbo.Districts")),
+                ("LatSize", "11.56"), ("LngSize", "104.92"), ("ReceiverName", "Dara"), ("Mobile", "012345678"));
+            return Convert.ToInt64(Execute("SELECT MAX(AddressId) FROM dbo.CustomerReceiveAddresses WHERE CustomerId = @id", new SqlParameter("@id", customer)));
+        }
+
         [Fact]
         public void An_order_of_two_cart_lines_is_made_payable_after_the_purchase_preview_and_an_empty_one_is_refused()
         {
@@ -192,14 +205,7 @@ namespace Erp.Tests
             int site = Convert.ToInt32(Execute("SELECT WebsiteId FROM [SSO].[FrontWebsites] WHERE AppKey = @key", new SqlParameter("@key", appKey)));
             Insert("CRM.CustomerRanks", ("RankName", "r"), ("OutShopRate", 0.1m));
             Execute("UPDATE CRM.Customers SET IsMobileVerified = 1, IsLock = 0, DefaultCurrencyCode = 'K16', RankId = (SELECT MAX(RankId) FROM CRM.CustomerRanks) WHERE CustomerId = @id", new SqlParameter("@id", customer));
-            Insert("dbo.Regions", ("RegionName", "Central"), ("EnName", "Central"), ("CnName", "中部"));
-            Insert("dbo.Provinces", ("RegionId", Execute("SELECT MAX(RegionId) FROM dbo.Regions")), ("ProvinceName", "Phnom Penh"), ("EnName", "Phnom Penh"), ("CnName", "金边"));
-            Insert("dbo.Cities", ("ProvinceId", Execute("SELECT MAX(ProvinceId) FROM dbo.Provinces")), ("CityName", "Phnom Penh"), ("EnName", "Phnom Penh"), ("CnName", "金边"));
-            Insert("dbo.Districts", ("CityId", Execute("SELECT MAX(CityId) FROM dbo.Cities")), ("DistrictName", "Daun Penh"), ("EnName", "Daun Penh"), ("CnName", "隆边"));
-            Insert("dbo.CustomerReceiveAddresses", ("CustomerId", customer), ("CustomerName", "rt"), ("Address", "Street 1"), ("CityName", "Phnom Penh"), ("DistrictName", "Daun Penh"),
-                ("DistrictId", Execute("SELECT MAX(DistrictId) FROM dbo.Districts")),
-                ("LatSize", "11.56"), ("LngSize", "104.92"), ("ReceiverName", "Dara"), ("Mobile", "012345678"));
-            long address = Convert.ToInt64(Execute("SELECT MAX(AddressId) FROM dbo.CustomerReceiveAddresses WHERE CustomerId = @id", new SqlParameter("@id", customer)));
+            long address = AddAddress(customer);
             if (Execute("SELECT COUNT(*) FROM dic.TransnationalFreightTypes WHERE ID = 1").ToString() == "0")
                 Insert("dic.TransnationalFreightTypes", ("ID", (byte)1), ("Code", "A"), ("EnName", "Air"), ("CnName", "空运"));
             int warehouse = 700 + new Random().Next(200);
@@ -230,6 +236,35 @@ namespace Erp.Tests
             string orderNo = (string)made["CanPayOrderNos"].Single();
             Assert.Equal(90m, (decimal)made["CanPayTotalAmount"]["GoodsAmount"]);
             Assert.Equal(2, Convert.ToInt32(Execute("SELECT COUNT(*) FROM trade.CustomerOrderItems i JOIN trade.CustomerOrders o ON o.OrderId = i.OrderId WHERE o.OrderNo = @no", new SqlParameter("@no", orderNo))));
+        }
+
+        [Fact]
+        public void A_takeaway_order_is_priced_by_the_shop_with_its_notes_freight_and_meal_boxes_and_one_the_shop_cannot_deliver_is_refused()
+        {
+            string key = Unique("tk");
+            long customer = SignInOnSite(key), shop = 5000 + new Random().Next(4000), product = shop * 10;
+            Execute("UPDATE CRM.Customers SET IsLock = 0, Country = 'KH', DefaultCurrencyCode = 'K16' WHERE CustomerId = @id", new SqlParameter("@id", customer));
+            long address = AddAddress(customer);
+            Insert("dbo.ShopTakeawayDetails", ("Id", Guid.NewGuid()), ("ShopId", shop), ("BusinessStatusId", (byte)1), ("DeliveryType", (byte)2), ("DistributionScope", 5));
+            Insert("dbo.ShopContactAddresses", ("Id", Guid.NewGuid()), ("ShopId", shop), ("LatSize", "11.57"), ("LngSize", "104.92"));
+            Insert("dbo.Products", ("Id", product), ("ShopId", shop), ("StockQty", 9));
+            Insert("dbo.ProductSkus", ("Id", product + 1), ("ProductId", product), ("StockQty", 9), ("IsDeleted", false));
+            Guid note = Guid.NewGuid(), option = Guid.NewGuid();
+            Mellatec.Kernel.GetService<Mellatec.Server.Services.Contracts.ICenterCacheService>().SetObject($"ProductsDetail:{product}", JObject.Parse($@"{{""OutID"":""{product}"",""MallId"":""1"",""GoodsName"":""Noodles"",""Url"":""noodles.html"",""Price"":""4"",
+                ""SkuMap"":[{{""OutSkuId"":""{product + 1}"",""Price"":""4"",""Title"":""big""}}],""ProductlibraryNotes"":[{{""Id"":""{note}"",""ProductlibraryNotesItems"":[{{""Id"":""{option}"",""OptionName"":""egg"",""Price"":1}}]}}]}}")
+                .ToObject<Mellatec.Api.Domain.Items.GoodsSearchItem>());
+            Setting("SellersApi", StartStandIn("SellersApi", $"{shop}\t2\t1.5\t0.5\n").TrimEnd('/'));
+            var request = new Mellatec.Api.Request.Orders.CreateTakeawayOrderRequest { App_Key = appKey, UniqueId = Guid.NewGuid(), Language = "EN", ShopId = shop, AddressId = address.ToString(), PaymentType = 1,
+                OrderItems = new List<Mellatec.Api.Domain.TakeawayOrderItem> { new Mellatec.Api.Domain.TakeawayOrderItem { ProductId = product.ToString(), SkuId = (product + 1).ToString(), Qty = "2", ShopName = "Noodle bar", ImgUrl = "noodles.jpg",
+                    NotesItems = new List<Mellatec.Api.Domain.TakeawayOrderNoteItem> { new Mellatec.Api.Domain.TakeawayOrderNoteItem { NoteId = note, ItemId = option } } } } };
+
+            var made = Post("api/CreateTakeawayOrder", key, request, (r, s) => r.Sign = s);
+
+            Assert.True(made["CanPayOrderNos"] is JArray, made.ToString());
+            Assert.StartsWith("FIN", (string)made["CustomerOrder"]["OrderNo"]);
+            Assert.Equal(12.5m, (decimal)made["CustomerOrder"]["TotalAmount"]);
+            Execute("UPDATE dbo.ShopTakeawayDetails SET DistributionScope = 1 WHERE ShopId = @id", new SqlParameter("@id", shop));
+            Assert.Equal("100.101.27", (string)Post("api/CreateTakeawayOrder", key, request, (r, s) => r.Sign = s)["ErrCode"]);
         }
 
         [Fact]
