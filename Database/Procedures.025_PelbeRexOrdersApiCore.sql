@@ -1677,3 +1677,38 @@ BEGIN
        OR (ISNULL(i.ProductSkuId, 0) = 0 AND pr.StockQty < i.PurchasNum)
 END
 GO
+
+-- CreatedOrderManage.CreatePhoneRechargeOrder: the check of a phone recharge. 1: a status (0 well; chosen, as no caller tells the
+-- others: 1 with its order number when a recharge of this number (order source 40) is still as made and unpaid, 5 when the customer
+-- has no receive address to write the order with); 2: the customer; 3: the customer's receive address (the default first) with its
+-- district's city, province and region, and the warehouse of the customer's site (FrontWebsites.NativeWarehouseId).
+CREATE PROCEDURE [dbo].[CheckPhoneRecharge]
+    @Mobile nvarchar(50),
+    @CustomerId bigint,
+    @Amount decimal(18,4)
+AS
+BEGIN
+    DECLARE @OrderNo nvarchar(50) = NULL, @Status int = 0
+    SELECT TOP 1 @OrderNo = o.OrderNo FROM trade.CustomerOrders o
+    WHERE o.CustomerId = @CustomerId AND o.Mobile = @Mobile AND o.CustomerOrderSourceId = 40 AND o.Status = 3 AND ISNULL(o.PaidAmount, 0) = 0
+    IF @OrderNo IS NOT NULL SET @Status = 1
+    ELSE IF NOT EXISTS (SELECT 1 FROM dbo.CustomerReceiveAddresses a WHERE a.CustomerId = @CustomerId AND a.DeletionStateCode = 0) SET @Status = 5
+    SELECT @Status AS Status, @OrderNo AS Message
+    SELECT c.CustomerId, c.CustomerCode, c.CustomerName, c.FrontWebsiteId, c.IsLock, c.SalesId, c.SalesName, c.DefaultCurrencyCode, c.Country
+    FROM CRM.Customers c WHERE c.CustomerId = @CustomerId
+    SELECT TOP 1 ISNULL(r.RegionName, '') AS RegionName, CAST(ISNULL(p.RegionId, 0) AS bigint) AS RegionId, ISNULL(p.ProvinceName, '') AS ProvinceName,
+           CAST(ISNULL(ci.ProvinceId, 0) AS bigint) AS ProvinceId, ISNULL(ci.CityName, a.CityName) AS CityName, CAST(ISNULL(d.CityId, 0) AS bigint) AS CityId,
+           a.DistrictName, CAST(a.DistrictId AS bigint) AS DistrictId, a.Address, a.Mobile, a.Postalcode, ISNULL(w.WareHouseName, '') AS WareHouseName,
+           CAST(ISNULL(w.WarehouseId, 0) AS int) AS WarehouseId
+    FROM dbo.CustomerReceiveAddresses a
+    JOIN CRM.Customers c ON c.CustomerId = a.CustomerId
+    LEFT JOIN SSO.FrontWebsites f ON f.WebsiteId = c.FrontWebsiteId
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = f.NativeWarehouseId
+    LEFT JOIN dbo.Districts d ON d.DistrictId = a.DistrictId
+    LEFT JOIN dbo.Cities ci ON ci.CityId = d.CityId
+    LEFT JOIN dbo.Provinces p ON p.ProvinceId = ci.ProvinceId
+    LEFT JOIN dbo.Regions r ON r.RegionId = p.RegionId
+    WHERE a.CustomerId = @CustomerId AND a.DeletionStateCode = 0
+    ORDER BY ISNULL(a.IsDefaultAddress, 0) DESC, a.AddressId
+END
+GO

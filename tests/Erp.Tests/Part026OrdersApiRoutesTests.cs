@@ -268,6 +268,21 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void A_phone_recharge_is_an_order_of_its_amount_and_a_second_one_waits_for_the_first_to_be_paid()
+        {
+            string key = Unique("pr");
+            long customer = SignInOnSite(key);
+            Execute("UPDATE CRM.Customers SET IsLock = 0, Country = 'KH', DefaultCurrencyCode = 'K16' WHERE CustomerId = @id", new SqlParameter("@id", customer));
+            AddAddress(customer);
+            var request = new Mellatec.Api.Request.Orders.PhoneRechargeRequest { App_Key = appKey, UniqueId = Guid.NewGuid(), Language = "EN", Phone = "012345678", Amount = 5 };
+
+            string order = (string)Post("api/PhoneRecharge", key, request, (r, s) => r.Sign = s)["CanPayOrderNos"].Single();
+
+            Assert.Equal(5m, Convert.ToDecimal(Execute("SELECT SUM(i.Price * i.Quantity) FROM trade.CustomerOrderItems i JOIN trade.CustomerOrders o ON o.OrderId = i.OrderId WHERE o.OrderNo = @no", new SqlParameter("@no", order))));
+            Assert.Equal("300.101.15", (string)Post("api/PhoneRecharge", key, request, (r, s) => r.Sign = s)["ErrCode"]);
+        }
+
+        [Fact]
         public void A_1688_message_of_a_paid_order_takes_its_pay_number_total_and_freight_onto_the_purchase_order()
         {
             string purchase = Unique("AL"), token = Unique("tok");
