@@ -1712,3 +1712,116 @@ BEGIN
     ORDER BY ISNULL(a.IsDefaultAddress, 0) DESC, a.AddressId
 END
 GO
+
+-- SyncOrdersManage.GetSyncOrders: the purchase orders of the agent account (trade.MallAgentAccounts.AccountName) that are paid
+-- (an Alipay number, OutPaySN) and whose Taobao sending information is not synched yet, the oldest first.
+CREATE PROCEDURE [dbo].[GetSynPurchaseOrders]
+    @AccountName nvarchar(100)
+AS
+BEGIN
+    SELECT p.PurchaseOrderNo AS PURCHASEORDERNO, p.OutTradeSN, p.OutPaySN, p.MallId AS mallid
+    FROM trade.PurchaseOrders p
+    JOIN trade.MallAgentAccounts a ON a.AccountId = p.MallAgentAccountsId
+    WHERE a.AccountName = @AccountName AND ISNULL(p.OutPaySN, '') <> '' AND ISNULL(p.IsTaobaoSendingInfoSynched, 0) = 0
+    ORDER BY p.PurchaseOrderId
+END
+GO
+
+-- SyncOrdersManage.GetTaobaoRebateList: the goods to ask a rebate link for, @pagesize of them, the newest first: the items of paid
+-- customer orders bought on Taobao (mall 1) or 1688 (mall 15, whose link the route's GetAliUrl asks).
+CREATE PROCEDURE [dbo].[GetTaoRebate]
+    @pagesize int
+AS
+BEGIN
+    SELECT TOP (@pagesize) i.ItemId, i.OutId AS OUTID, i.MallId AS mallid
+    FROM trade.CustomerOrderItems i
+    JOIN trade.CustomerOrders o ON o.OrderId = i.OrderId
+    WHERE i.MallId IN (1, 15) AND ISNULL(i.OutId, '') <> '' AND ISNULL(o.PaidAmount, 0) > 0 AND o.DeletionStateCode = 0 AND i.DeletionStateCode = 0
+    ORDER BY i.ItemId DESC
+END
+GO
+
+-- SyncOrdersManage.GetTaobaoRebateListByNew: the same goods by page, @OrderIndex the page (from 1) of @pagesize.
+CREATE PROCEDURE [dbo].[GetTaoRebateByNew]
+    @pagesize int,
+    @OrderIndex int
+AS
+BEGIN
+    SELECT i.ItemId, i.OutId AS OUTID, i.MallId AS mallid
+    FROM trade.CustomerOrderItems i
+    JOIN trade.CustomerOrders o ON o.OrderId = i.OrderId
+    WHERE i.MallId IN (1, 15) AND ISNULL(i.OutId, '') <> '' AND ISNULL(o.PaidAmount, 0) > 0 AND o.DeletionStateCode = 0 AND i.DeletionStateCode = 0
+    ORDER BY i.ItemId DESC
+    OFFSET (@OrderIndex - 1) * @pagesize ROWS FETCH NEXT @pagesize ROWS ONLY
+END
+GO
+
+-- SyncOrdersManage.GetEncryptionIds: the items of trade.EncryptionTaskQueue, which wait for their encrypted goods id, with their goods id.
+CREATE PROCEDURE [dbo].[GetTaoEncryptionIdInfo]
+AS
+BEGIN
+    SELECT q.ItemId, i.OutId
+    FROM trade.EncryptionTaskQueue q
+    JOIN trade.CustomerOrderItems i ON i.ItemId = q.ItemId
+    ORDER BY q.ItemId
+END
+GO
+
+-- TakeawayOrdersManage.GetTakeawayOrders: the customer's takeaway orders (CreateTakeawayOrder's sources 50, 55 and 65; @OrderSource
+-- one of them, 0 all) in the status tab @Status (1, the default tab, all: a chosen value) by page, the newest first, each with the
+-- shop's phone (goods.Shops.Tel) and keyed by its UniqueId; 2: their items; 3: their count; 4: the tabs, each status with its orders.
+CREATE PROCEDURE [dbo].[GetTakeawayOrders_New]
+    @PageSize int,
+    @PageIndex int,
+    @CustomerId bigint,
+    @Status tinyint,
+    @Language nvarchar(10) = NULL,
+    @OrderSource tinyint = 0
+AS
+BEGIN
+    SELECT o.UniqueId AS OrderId, o.OrderNo, o.Status AS StatusId, o.TotalAmount, o.TotalAmountCurrencyCode, o.CreatedOn,
+           (SELECT TOP 1 s.Tel FROM trade.CustomerOrder2Shops os JOIN goods.Shops s ON s.ShopId = os.ShopId WHERE os.OrderId = o.OrderId) AS ShopMobile
+    INTO #orders
+    FROM trade.CustomerOrders o
+    WHERE o.CustomerId = @CustomerId AND o.DeletionStateCode = 0 AND o.CustomerOrderSourceId IN (50, 55, 65)
+      AND (ISNULL(@OrderSource, 0) = 0 OR o.CustomerOrderSourceId = @OrderSource)
+    SELECT * FROM #orders WHERE @Status = 1 OR StatusId = @Status
+    ORDER BY CreatedOn DESC, OrderNo
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    SELECT o.UniqueId AS OrderId, i.OutId AS ProductId, i.OutSkuId AS SkuId, i.OutSkuTitle AS SkuTitle, CAST(i.Quantity AS nvarchar(20)) AS Qty,
+           i.GoodsImgURL AS ImgUrl, i.ShopName
+    FROM trade.CustomerOrderItems i
+    JOIN trade.CustomerOrders o ON o.OrderId = i.OrderId
+    WHERE o.UniqueId IN (SELECT OrderId FROM #orders WHERE @Status = 1 OR StatusId = @Status)
+    SELECT COUNT(*) FROM #orders WHERE @Status = 1 OR StatusId = @Status
+    SELECT CAST(StatusId AS bigint) AS StatuId, CAST(StatusId AS nvarchar(10)) AS StatusName, COUNT(*) AS OrderCount
+    FROM #orders GROUP BY StatusId ORDER BY StatusId
+    DROP TABLE #orders
+END
+GO
+
+-- TakeawayOrdersManage.GetTakeawayOrderDetail: the customer's takeaway order of that number as the list has it; 2: its items;
+-- 3: its traces (trade.CustomerOrderTraces, OperationTime the trace's time); 4: its delivery's tracking (none is kept here);
+-- 5: its discounts (trade.Order2Discounts); 6: its express (none is kept for a takeaway).
+CREATE PROCEDURE [dbo].[GetTakeawayOrderDetail]
+    @CustomerId bigint,
+    @Language nvarchar(10) = NULL,
+    @CustomerOrderNo nvarchar(50)
+AS
+BEGIN
+    DECLARE @OrderId bigint
+    SELECT @OrderId = o.OrderId FROM trade.CustomerOrders o
+    WHERE o.CustomerId = @CustomerId AND o.OrderNo = @CustomerOrderNo AND o.DeletionStateCode = 0 AND o.CustomerOrderSourceId IN (50, 55, 65)
+    SELECT o.UniqueId AS OrderId, o.OrderNo, o.Status AS StatusId, o.TotalAmount, o.TotalAmountCurrencyCode, o.CreatedOn,
+           (SELECT TOP 1 s.Tel FROM trade.CustomerOrder2Shops os JOIN goods.Shops s ON s.ShopId = os.ShopId WHERE os.OrderId = o.OrderId) AS ShopMobile
+    FROM trade.CustomerOrders o WHERE o.OrderId = @OrderId
+    SELECT o.UniqueId AS OrderId, i.OutId AS ProductId, i.OutSkuId AS SkuId, i.OutSkuTitle AS SkuTitle, CAST(i.Quantity AS nvarchar(20)) AS Qty,
+           i.GoodsImgURL AS ImgUrl, i.ShopName
+    FROM trade.CustomerOrderItems i JOIN trade.CustomerOrders o ON o.OrderId = i.OrderId
+    WHERE i.OrderId = @OrderId
+    SELECT t.CreateOn AS OperationTime, t.OperatorName, t.Remark FROM trade.CustomerOrderTraces t WHERE t.OrderId = @OrderId
+    SELECT CAST(NULL AS tinyint) AS DeliveryType WHERE 1 = 0
+    SELECT d.* FROM trade.Order2Discounts d WHERE d.OrderId = @OrderId
+    SELECT CAST(NULL AS nvarchar(50)) AS ExpressNo WHERE 1 = 0
+END
+GO

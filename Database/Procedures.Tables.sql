@@ -332,3 +332,12 @@ CREATE TABLE [dbo].[OpenPlatformOrder2Packages] (
 CONSTRAINT [PK_OpenPlatformOrder2Packages] PRIMARY KEY ([OrderId], [PackageId])
 )
 GO
+
+-- The order items waiting for their encrypted goods id (025 SyncOrdersManage: dbo.GetTaoEncryptionIdInfo lists them,
+-- UpdateEncryptionId takes an item off once its id is written).
+CREATE TABLE [trade].[EncryptionTaskQueue] (
+[ItemId] bigint NOT NULL,
+[CreatedOn] datetime NULL,
+CONSTRAINT [PK_EncryptionTaskQueue] PRIMARY KEY ([ItemId])
+)
+GO

@@ -263,6 +263,10 @@ namespace Erp.Tests
             Assert.True(made["CanPayOrderNos"] is JArray, made.ToString());
             Assert.StartsWith("FIN", (string)made["CustomerOrder"]["OrderNo"]);
             Assert.Equal(12.5m, (decimal)made["CustomerOrder"]["TotalAmount"]);
+            var list = new Mellatec.Api.Request.Orders.TakeawayOrderListGetRequest { App_Key = appKey, date_from = "", date_to = "", Key = "", page_size = "10", page_index = "1", UniqueId = Guid.NewGuid(), Language = "EN", Status = 1 };
+            var orders = Send(new HttpRequestMessage(HttpMethod.Get, $"api/TakeawayOrders?app_key={appKey}&page_size=10&page_index=1&language=EN&uniqueid={list.UniqueId}&order_type=0&status=1&sign="
+                + Mellatec.Portal.ApiClient.Helpers.SignUtils<Mellatec.Api.Request.Orders.TakeawayOrderListGetRequest>.GetSign(list, "routes-secret")), key);
+            Assert.Equal("2", (string)orders["Orders"].Single(o => (string)o["OrderNo"] == (string)made["CustomerOrder"]["OrderNo"])["Items"].Single()["Qty"]);
             Execute("UPDATE dbo.ShopTakeawayDetails SET DistributionScope = 1 WHERE ShopId = @id", new SqlParameter("@id", shop));
             Assert.Equal("100.101.27", (string)Post("api/CreateTakeawayOrder", key, request, (r, s) => r.Sign = s)["ErrCode"]);
         }
@@ -280,6 +284,25 @@ namespace Erp.Tests
 
             Assert.Equal(5m, Convert.ToDecimal(Execute("SELECT SUM(i.Price * i.Quantity) FROM trade.CustomerOrderItems i JOIN trade.CustomerOrders o ON o.OrderId = i.OrderId WHERE o.OrderNo = @no", new SqlParameter("@no", order))));
             Assert.Equal("300.101.15", (string)Post("api/PhoneRecharge", key, request, (r, s) => r.Sign = s)["ErrCode"]);
+        }
+
+        [Fact]
+        public void The_sync_assistant_reads_the_accounts_paid_orders_not_yet_synched_and_the_queued_items_encrypted_ids_wait_for()
+        {
+            string buyer = Unique("buy");
+            Insert("trade.MallAgentAccounts", ("AccountName", buyer), ("MallId", 1));
+            object account = Execute("SELECT AccountId FROM trade.MallAgentAccounts WHERE AccountName = @a", new SqlParameter("@a", buyer));
+            foreach (var (no, paid, synched) in new[] { ("PO1", "AP1", false), ("PO2", "AP2", true), ("PO3", "", false) })
+                Insert("trade.PurchaseOrders", ("PurchaseOrderNo", buyer + no), ("OutTradeSN", no), ("OutPaySN", paid), ("MallAgentAccountsId", account), ("MallId", 1), ("IsTaobaoSendingInfoSynched", synched));
+            Insert("trade.CustomerOrderItems", ("OrderId", 1), ("OutId", buyer), ("GoodsImgURL", "a.jpg"), ("ShopName", "s"));
+            object item = Execute("SELECT ItemId FROM trade.CustomerOrderItems WHERE OutId = @a", new SqlParameter("@a", buyer));
+            Insert("trade.EncryptionTaskQueue", ("ItemId", item));
+
+            var orders = JObject.Parse(client.GetStringAsync("api/SyncOrders?account_Name=" + buyer).Result);
+            var queued = JObject.Parse(client.GetStringAsync("api/TaobaoRebateEncryption").Result);
+
+            Assert.Equal(buyer + "PO1", (string)orders["List"].Single()["PurchaseOrderNo"]);
+            Assert.Contains(queued["Items"], i => (string)i["OutId"] == buyer);
         }
 
         [Fact]

@@ -11,6 +11,16 @@ namespace Mellatec.Api.Domain
     {
         public Guid OrderId { get; set; }
 
+        public string OrderNo { get; set; }
+
+        public byte StatusId { get; set; }
+
+        public decimal? TotalAmount { get; set; }
+
+        public string TotalAmountCurrencyCode { get; set; }
+
+        public DateTime CreatedOn { get; set; }
+
         public string ShopMobile { get; set; }
 
         public List<string> ShopMobiles { get; set; }
