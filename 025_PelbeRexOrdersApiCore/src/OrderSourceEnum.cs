@@ -2,6 +2,7 @@ namespace PelbeRex.OrdersApi.Core
 {
     /// <summary>
     /// 订单来源
+    /// CompanyMember and PersonalMember, OrdersManage.3's orders of an enterprise shop and of any other: 商家合作 and 传统代购, chosen.
     /// </summary>
     public enum OrderSourceEnum
     {
@@ -9,11 +10,13 @@ namespace PelbeRex.OrdersApi.Core
         /// 传统代购模式
         /// </summary>
         传统代购 = 5,
+        PersonalMember = 传统代购,
 
         /// <summary>
         /// 商家合作模式
         /// </summary>
         商家合作 = 10,
+        CompanyMember = 商家合作,
 
         /// <summary>
         /// 线上下单线下交易模式

@@ -2,53 +2,43 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using PelbeRex.Cart.Core;
+using Mellatec;
 using Mellatec.Api;
+using Mellatec.Api.Enums;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Response;
 using Mellatec.Basic.Contracts;
 using System.Data.SqlClient;
 using Mellatec.Data.SqlClient;
-using Mellatec.Home.Contracts;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
-using Mellatec.Trace.ServerSide.Public;
 using Mellatec.Utilities.Helpers;
-using PelbeRex.Log;
-using PelbeRex.Services;
 using Mellatec.Api.Request;
 using Newtonsoft.Json;
-using Mellatec.Api.Domain.JdModel;
-using Mellatec.Messages.Contracts;
-using Mellatec.Orders.Messages;
 using PelbeRex.Wms.Services;
-using Mellatec.Api.Messages.Response;
-using Galrenex.NetOceanSDKLib;
-using ErpService.Api.Request.OrderManage;
-using ErpService.Api.Messages.Response;
 using System.Data;
 using PelbeRex.Wms.Core;
 using Mellatec.Data.Comment.SqlClient;
 using Mellatec.Data;
 using Mellatec.Data.Passport.SqlClient;
-using ErpService.Api.Domain;
 using Mellatec.Data.SaleService.SqlClient;
-using Mellatec.Cloud;
-using ErpService.Api.Messages;
 using Pelberex.Shop.Data.SqlClient;
 using PelbeRex.Orders.Core;
 using Galrenex.Framework.Rabbit;
-using PelbeRex.Wms.Mj.Core;
+
+using Customer = Mellatec.Data.SqlClient.Customer;
+using Warehouse = Mellatec.Api.Domain.Warehouse;
+using CustomerOrderSource = PelbeRex.OrdersApi.Core.OrderSourceEnum;
+using PackageReceiveFreightMode = Mellatec.Data.SqlClient.PackageReceiveFreightModes;
+using TransnationalFreightType = Mellatec.Api.Enums.TransnationalFreightTypes;
+using ShopSalesType = Mellatec.Api.Enums.ShopSalesTypes;
 
 namespace PelbeRex.OrdersApi.Core
 {
-    public class OrdersManage
+    public partial class OrdersManage
     {
         #region 订单类
-        private List<RedisShoppingCart> carts; // 获取一批购物车的实体列表
-        private List<RedisShoppingCart> removes = new List<RedisShoppingCart>();
-        private IShopService _shopService;
 
         #region 根据分单规则创建订单（CreateCustomerOrderBySplitOrder）
         /// <summary>
@@ -449,7 +439,7 @@ namespace PelbeRex.OrdersApi.Core
 
                 CustomerLog log = new CustomerLog();
                 log.ID = Guid.NewGuid();
-                log.CustomerID = value.CustomerId;
+                log.CustomerID = user.Customer.CustomerId;
                 log.LogTypeID = (byte)CustomerLogType.CreateOrder;
                 log.CreatedOn = DateTime.Now;
                 log.CreatedById = MellatecContext.Current.User.UserId;

@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using Mellatec;
 using Mellatec.Data.SqlClient;
+using Newtonsoft.Json.Linq;
+using PelbeRex.Wms.Services.Request;
 
 namespace PelbeRex.Wms.Services
 {
@@ -34,6 +38,29 @@ namespace PelbeRex.Wms.Services
                     .OrderByDescending(p => p.CreatedOn).FirstOrDefault();
                 return express == null ? 0 : express.TargetWarehouseId.Value;
             }
+        }
+
+        /// <summary>
+        /// 获取本土单快递面单数据: the waybill print data of the business express of that id, else of that number, as 025's
+        /// ExpresseCodManage gives it for the express print route.
+        /// </summary>
+        public ExpressPrintDataRequest GetLocalExpressPrintData(Guid? express_id, string express_no)
+        {
+            Guid id;
+            using (var db = new ErpEntities())
+            {
+                var express = express_id.HasValue
+                    ? db.BusinessExpresses.FirstOrDefault(x => x.ExpressId == express_id.Value)
+                    : db.BusinessExpresses.FirstOrDefault(x => x.ExpressNo == express_no);
+                if (express == null)
+                {
+                    throw new MellatecException("未找到相应的快递单！");
+                }
+                id = express.ExpressId;
+            }
+            var data = JObject.FromObject(new PelbeRex.OrdersApi.Core.Expresse.ExpresseCodManage().GetPrintData(new List<Guid> { id }).Single()).ToObject<ExpressPrintDataRequest>();
+            data.IsSuccess = true;
+            return data;
         }
     }
 }

@@ -508,6 +508,20 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void A_local_expresss_print_data_is_found_by_its_number_and_an_unknown_number_is_refused()
+        {
+            string key = "exlocal" + Guid.NewGuid().ToString("N");
+            Customer(key);
+            var created = CreateTwoPackageOrder(key);
+
+            var data = JObject.Parse(client.GetStringAsync("api/ExpressPrintData?ExpressNo=" + (string)created["ExpressNo"]).Result);
+
+            Assert.Equal((string)created["ExpressId"], (string)data["ExpressId"]);
+            Assert.Equal(2, data["PackageNos"].Count());
+            Assert.False((bool)JObject.Parse(client.GetStringAsync("api/ExpressPrintData?ExpressNo=none").Result)["IsSuccess"]);
+        }
+
+        [Fact]
         public void The_print_data_holds_each_orders_number_sender_receiver_packages_and_COD()
         {
             string key = "exprint" + Guid.NewGuid().ToString("N");

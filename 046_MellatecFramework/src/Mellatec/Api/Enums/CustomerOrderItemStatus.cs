@@ -13,11 +13,13 @@ namespace Mellatec.Api.Enums
     /// lies between Putaway and POST: 50, chosen. 024's
     /// CancelThePurchasePriceCustomerOrderWorker names an item waiting for its make-up payment Pending (the out-of-stock
     /// 15), an item blocked for a repurchase Blocking (17, chosen) and takes a chosen status above Cancel (5, chosen,
-    /// below every state an item moves to) as the item's new status.
+    /// below every state an item moves to) as the item's new status. Normal (OrdersManage.3: a new item) is 3, the status
+    /// CreatedOrderManage gives a new item paid online.
     /// </summary>
     public enum CustomerOrderItemStatus : byte
     {
         Payment = 10,
+        Normal = 3,
         Cancel = 5,
         OutOfStock = 15,
         Pending = 15,

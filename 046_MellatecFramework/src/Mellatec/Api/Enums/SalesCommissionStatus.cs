@@ -3,10 +3,11 @@ namespace Mellatec.Api.Enums
     /// <summary>
     /// Whether the sales commission of a customer order was paid out
     /// (CustomerOrder.SalesCommissionStatusId): NotIssued, not yet. No code gives the ids of these
-    /// names, so they are numbered here, in the order a row goes through them.
+    /// names, so they are numbered here, in the order a row goes through them; UnAudited (OrdersManage.3: a new order's) is NotIssued.
     /// </summary>
     public enum SalesCommissionStatus : byte
     {
-        NotIssued = 1
+        NotIssued = 1,
+        UnAudited = NotIssued
     }
 }

@@ -16,7 +16,8 @@ namespace Mellatec.Data.SqlClient
     /// the first step after Payment, 11; CUSTOMER_CONFIRM_RECEIPT, the customer confirmed receipt, is 200,
     /// the status 024's OrderService.ConfirmReceipt sets. 024's SystemAutoAssignCSWorker names an order under a CS's
     /// review 客服审核 (the CS assignment, 2), one that a CS gone off line hands back to the buyer's payment 等待买家支付
-    /// (4, chosen) and one waiting for a purchaser 采购员审核 (5, the paid orders it hands to purchasers).
+    /// (4, chosen) and one waiting for a purchaser 采购员审核 (5, the paid orders it hands to purchasers). OrdersManage.3 makes
+    /// an order Auditing, under a CS's review: 客服审核.
     /// </summary>
     public enum CustomerOrderStatus : byte
     {
@@ -24,6 +25,7 @@ namespace Mellatec.Data.SqlClient
         客服分配订单 = 2,
         Assigned = 2,
         客服审核 = 2,
+        Auditing = 客服审核,
         等待买家支付 = 4,
         采购员审核 = 5,
         等待客服分配订单 = 3,

@@ -4,10 +4,11 @@ namespace Mellatec.Data.SqlClient
     /// How a box or parcel is charged for and carried (CalculateFreightTypeId, the ids of the
     /// freight calculation types). 025 compares the ids 1, 20 and 40 (by volume, by waybill ...)
     /// under other names; the carriers that 028's PublicMethod.GetPrintSize labels by weight have
-    /// no id in any code, so they take 2, 3 and 4 here.
+    /// no id in any code, so they take 2, 3 and 4 here; Other, an order item carried by none of them (OrdersManage.3), 0: chosen.
     /// </summary>
     public enum FreightType : byte
     {
+        Other = 0,
         JdExpress = 2,
         ZhongWaiYun = 3,
         YouShuContinentalFreight = 4

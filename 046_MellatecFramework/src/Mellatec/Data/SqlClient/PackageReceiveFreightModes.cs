@@ -18,6 +18,8 @@ namespace Mellatec.Data.SqlClient
         ForeignFreightPaidByYea = 3,
         FreightFeeIncluded = ForeignFreightPaidByRemote,
         FreightFeeNotIncluded = ForeignFreightPaidByYea,
+        All = FreightFeeIncluded,
+        Half = FreightFeeNotIncluded,
         Collect = 4,
         Not_Deal = 5
     }
