@@ -1,13 +1,20 @@
 -- Tables that the stored procedures (Database/Procedures.*.sql) read and that no EF model maps.
 -- Each holds only the columns its procedures take or return.
 
--- Vehicle models and the cars of each model (028 VehicleCarsManage: dbo.GetVehicleModels, dbo.GetVehicleCars).
+-- Vehicle models and the cars of each model (028 VehicleCarsManage: dbo.GetVehicleModels, dbo.GetVehicleCars); a model's rental
+-- prices (025 CreatedOrderManage.CreateCarRentalOrder: start, per km, a day, with fuel and its litres per 100 km).
 CREATE TABLE [dbo].[VehicleModels] (
 [Id] uniqueidentifier NOT NULL,
 [ModelName] nvarchar(100) NOT NULL,
 [ModelEnName] nvarchar(100) NULL,
 [ModelKhName] nvarchar(100) NULL,
 [DeletionStateCode] tinyint NOT NULL DEFAULT 0,
+[IsSupportCrossProvince] bit NULL,
+[StartingPrice] decimal(18,4) NULL,
+[PerKilometerPrice] decimal(18,4) NULL,
+[DailyRentPrice] decimal(18,4) NULL,
+[IsIncludeFuel] bit NULL,
+[FuelConsumption] decimal(18,4) NULL,
 CONSTRAINT [PK_VehicleModels] PRIMARY KEY ([Id])
 )
 GO

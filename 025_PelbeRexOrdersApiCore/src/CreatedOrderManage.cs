@@ -2443,7 +2443,7 @@ namespace PelbeRex.OrdersApi.Core
             string url = $"/maps/api/directions/json" +
                          $"?origin={origin}&destination={destination}&waypoints={waypoints}&key={key}&units=metric";
 
-            var httpClient = new HttpClient() { BaseAddress = new Uri("https://maps.googleapis.com") };
+            var httpClient = new HttpClient() { BaseAddress = new Uri(System.Configuration.ConfigurationManager.AppSettings["GoogleMaps:BaseUrl"] ?? "https://maps.googleapis.com") };
             httpClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
             var message = httpClient.GetAsync(url).Result;
             var jObj = message.Content.ReadAsAsync<JObject>().Result;

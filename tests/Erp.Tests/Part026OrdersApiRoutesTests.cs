@@ -192,7 +192,7 @@ namespace Erp.Tests
             Insert("dbo.Cities", ("ProvinceId", Execute("SELECT MAX(ProvinceId) FROM dbo.Provinces")), ("CityName", "Phnom Penh"), ("EnName", "Phnom Penh"), ("CnName", "金边"));
             Insert("dbo.Districts", ("CityId", Execute("SELECT MAX(CityId) FROM dbo.Cities")), ("DistrictName", "Daun Penh"), ("EnName", "Daun Penh"), ("CnName", "隆边"));
             Insert("dbo.CustomerReceiveAddresses", ("CustomerId", customer), ("CustomerName", "rt"), ("Address", "Street 1"), ("CityName", "Phnom Penh"), ("DistrictName", "Daun Penh"),
-                ("DistrictId", Execute("SELECT MAX(DistrictId) FROM dbo.Districts")),
+                ("DistrictId", Execute("SELECT MAX(DistrictId) FROM dbo.Districts")), ("District_DistrictId", Execute("SELECT MAX(DistrictId) FROM dbo.Districts")),
                 ("LatSize", "11.56"), ("LngSize", "104.92"), ("ReceiverName", "Dara"), ("Mobile", "012345678"));
             return Convert.ToInt64(Execute("SELECT MAX(AddressId) FROM dbo.CustomerReceiveAddresses WHERE CustomerId = @id", new SqlParameter("@id", customer)));
         }
@@ -303,6 +303,26 @@ namespace Erp.Tests
 
             Assert.Equal(buyer + "PO1", (string)orders["List"].Single()["PurchaseOrderNo"]);
             Assert.Contains(queued["Items"], i => (string)i["OutId"] == buyer);
+        }
+
+        [Fact]
+        public void A_car_rental_is_priced_from_the_start_price_and_the_route_distance_between_the_two_addresses()
+        {
+            string key = Unique("car");
+            long customer = SignInOnSite(key);
+            Execute("UPDATE CRM.Customers SET IsLock = 0, Country = 'KH', DefaultCurrencyCode = 'K16' WHERE CustomerId = @id", new SqlParameter("@id", customer));
+            long from = AddAddress(customer), to = AddAddress(customer);
+            Execute("UPDATE dbo.CustomerReceiveAddresses SET LatSize = '11.57' WHERE AddressId = @id", new SqlParameter("@id", to));
+            Guid model = Guid.NewGuid();
+            Insert("dbo.VehicleModels", ("Id", model), ("ModelName", "Van"), ("StartingPrice", 5m), ("PerKilometerPrice", 2m), ("IsIncludeFuel", false));
+            Setting("GoogleMaps:BaseUrl", StartStandIn("GoogleDirections", "").TrimEnd('/'));
+            var request = new Mellatec.Api.Request.Orders.CreateCarRentalOrderRequest { App_Key = appKey, UniqueId = Guid.NewGuid(), Language = "EN", CustomerId = customer, ShippingAddressId = from,
+                ReceivingAddressId = to, VehicleModelId = model, CarRentalAreaType = 1, RentalType = 1, GoodsCount = 1, GoodsTotalWeight = 20.5m, PaymentTypeId = 1 };
+
+            var made = Post("api/CreateCarRentalOrder", key, request, (r, s) => r.Sign = s);
+
+            Assert.StartsWith("CAR", (string)made["CustomerOrder"]["OrderNo"], StringComparison.Ordinal);
+            Assert.Equal(5m + 2m * 1.112m, (decimal)made["CustomerOrder"]["TotalAmount"]);
         }
 
         [Fact]
