@@ -6,6 +6,8 @@ namespace PelbeRex.OrdersApi.Core
     /// prices by the FreeBuy rates), Personal, the orders bought from the sellers of a business account (商家合作, 10, chosen),
     /// and FenXiao, the distribution orders (分销采购, 30); 023's SyncOrderItemInfo charges the purchase service fee on the
     /// source it names AdministratorAssignToCustomer, the purchase made for the customer (传统代购, 5, chosen).
+    /// 订单来源
+    /// CompanyMember and PersonalMember, OrdersManage.3's orders of an enterprise shop and of any other: 商家合作 and 传统代购, chosen.
     /// </summary>
     public enum OrderSourceEnum
     {
@@ -13,11 +15,13 @@ namespace PelbeRex.OrdersApi.Core
         /// 传统代购模式
         /// </summary>
         传统代购 = 5,
+        PersonalMember = 传统代购,
 
         /// <summary>
         /// 商家合作模式
         /// </summary>
         商家合作 = 10,
+        CompanyMember = 商家合作,
 
         /// <summary>
         /// 线上下单线下交易模式

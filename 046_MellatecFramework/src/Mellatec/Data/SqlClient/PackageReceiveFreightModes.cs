@@ -21,6 +21,8 @@ namespace Mellatec.Data.SqlClient
         FreightFeeNotIncluded = ForeignFreightPaidByYea,
         FreeShipping = FreightFeeIncluded,
         HasShipping = FreightFeeNotIncluded,
+        All = FreightFeeIncluded,
+        Half = FreightFeeNotIncluded,
         Collect = 4,
         Not_Deal = 5
     }
