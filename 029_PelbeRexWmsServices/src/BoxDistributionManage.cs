@@ -24,6 +24,9 @@ using Mellatec.Trace;
 using Mellatec.Utilities.Helpers;
 using TransnationalDeliveryService = Mellatec.Api.Enums.DistributionServiceType;
 using BusinessExpressSource = Mellatec.Api.Enums.ExpressSource;
+using ExpressStatu = Mellatec.Api.Enums.ExpressStatus;
+using ExpressTranType = Mellatec.Api.Enums.ExpressTransportTypeEnum;
+using PackageFreight = PelbeRex.Data.Common.Enums.CalculateFreightType;
 
 namespace PelbeRex.Wms.Services
 {
@@ -1049,9 +1052,9 @@ namespace PelbeRex.Wms.Services
                     passports.Warehouses.FirstOrDefault(p => p.WarehouseId == send_ware_id);
                 // Throws NullReferenceException if the warehouse is missing from the passport
                 // database; only direct and partner-branch warehouses can send flash orders.
-                if (Convert.ToInt32(send_ware_model.WarehouseTypeId) == (int)Mellatec.Data.Passport.SqlClient.WarehouseType.直营仓库 ||
+                if (Convert.ToInt32(send_ware_model.WarehouseTypeId) == (int)Mellatec.Api.Enums.WarehouseType.直营仓库 ||
                     Convert.ToInt32(send_ware_model.WarehouseTypeId) ==
-                    (int)Mellatec.Data.Passport.SqlClient.WarehouseType.合作分店仓库)
+                    (int)Mellatec.Api.Enums.WarehouseType.合作分店仓库)
                 {
                     //证明发货仓库有经纬度信息，否则带出
                     send_latsize = send_ware_model.LatSize;
@@ -1303,7 +1306,7 @@ namespace PelbeRex.Wms.Services
             OrderFeeEto freight_item = new OrderFeeEto();
             freight_item.FeeTypeId = 4;
             freight_item.Amount = expressAmount;
-            freight_item.PaymentPartyId = (byte)Mellatec.Api.Enums.OrderFeePayer.客户支付;
+            freight_item.PaymentPartyId = (byte)Mellatec.Api.Enums.PaymentParty.客户支付;
             orderFeeList.Add(freight_item);
             NewEto.OrderFeeEtoList = orderFeeList;
             TransferEto NewTransfer = new TransferEto();

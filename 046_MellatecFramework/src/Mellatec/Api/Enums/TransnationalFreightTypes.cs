@@ -3,13 +3,15 @@ namespace Mellatec.Api.Enums
     /// <summary>
     /// Cross-border freight types by name (TransportPackage.TransnationalFreightTypeId, the ids of
     /// dic.TransnationalFreightTypes): the two whose packages carry a package category, 4 (which the
-    /// transport-package code requires a category for) and 3, as TransportPackageManage tests them by number; OutOfSourceYBuy, the
-    /// orders bought off the purchasing site (site 2) that OrdersManage.3 numbers with LT, LT's id 1.
+    /// transport-package code requires a category for) and 3, as TransportPackageManage tests them by number,
+    /// on TransnationalFreightTypeEnum's scale (AT and CE). They stay apart from it: its callers store a value's
+    /// name (ToString()), which a second name for the same value would make either one. OutOfSourceYBuy, the
+    /// orders bought off the purchasing site (site 2) that OrdersManage.3 numbers with LT, is LT's id.
     /// </summary>
     public enum TransnationalFreightTypes : byte
     {
-        OutOfSourceYBuy = 1,
-        全球吖件 = 3,
-        包裹件 = 4
+        OutOfSourceYBuy = TransnationalFreightTypeEnum.LT,
+        全球吖件 = TransnationalFreightTypeEnum.AT,
+        包裹件 = TransnationalFreightTypeEnum.CE
     }
 }
