@@ -3,6 +3,7 @@ using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
+using OrderStatus = PelbeRex.Wms.Core.TransnationalExpressStatu;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {

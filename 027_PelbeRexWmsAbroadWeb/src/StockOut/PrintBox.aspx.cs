@@ -3,6 +3,8 @@ using Mellatec.Web.UI.Pages;
 using Mellatec.Data.SqlClient;
 using System.Linq;
 using System.Text;
+using QuoteTypeEnum = PelbeRex.Data.Common.Enums.CalculateFreightType;
+using CalculateFreightTypeEnum = PelbeRex.Data.Common.Enums.CalculateFreightType;
 
 namespace PelbeRex.Wms.Abroad.Web.StockOut
 {

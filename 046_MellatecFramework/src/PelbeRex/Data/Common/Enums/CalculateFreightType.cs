@@ -5,7 +5,8 @@ namespace PelbeRex.Data.Common.Enums
     /// 1 is the standard freight, charged by the box's own weight and volume (025 compares 1 as 按体积计费); 2 a transfer
     /// box (027's SignForBox_del names 2 转运包裹); the abroad-to-abroad kinds, by the company's land mode and by box, are
     /// the 10, 20 and 30 that the parcel box price workers select beside 2.
-    /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) is a plain chosen value.
+    /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) is a plain chosen value, and so are the delivery kinds
+    /// 50 to 56 whose boxes 027's PrintBox prints (it names them QuoteTypeEnum and CalculateFreightTypeEnum).
     /// </summary>
     public enum CalculateFreightType : byte
     {
@@ -14,6 +15,13 @@ namespace PelbeRex.Data.Common.Enums
         Abroad2ABroad = 10,
         Abroad2ABroadByCompanyLandMode = 20,
         Abroad2ABroadByCompanyLandModeAndByBox = 30,
-        Volume_Quantity = 40
+        Volume_Quantity = 40,
+        TrunkDeliver = 50,
+        LocalDeliver = 51,
+        TransferVIPDeliver = 52,
+        TransferKADeliver = 53,
+        NotFront = 54,
+        NotQPOI = 55,
+        TransferLocalDelivery = 56
     }
 }

@@ -1,0 +1,77 @@
+using System;
+using System.Net;
+using Xunit;
+
+namespace Erp.Tests
+{
+    /// <summary>
+    /// The site's pages that were shipped without their designer files, posted through the hosted site on seeded rows.
+    /// </summary>
+    public partial class Part027WmsAbroadWebTests
+    {
+        [Fact]
+        public void PrintBox_prints_a_delivery_boxs_label_with_its_transfer_mark_and_refuses_a_box_of_another_warehouse()
+        {
+            int ware;
+            string name = NewStaffAt(out ware);
+            string box = "PB" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+                // A trunk-delivery box (freight type 50) of customer AB7788 at the user's warehouse, and one at another warehouse.
+                foreach (var at in new[] { ware, ware + 1 })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p1, 10, 'AB7788', @p2, 1, N'', @p2, 1, N'', 0, @p3, 1, 0, 50, 0, 0, 0)",
+                        at == ware ? box : box + "X", at, DateTime.Now, Guid.NewGuid());
+            var cookies = SignedIn(name);
+
+            Func<string, string> print = serial =>
+            {
+                string page = Read(Send("StockOut/PrintBox.aspx", cookies));
+                return Post("StockOut/PrintBox.aspx", cookies, page, Uri.EscapeDataString(Field(page, "ddlWarehouse")) + "=" + ware
+                    + "&" + Uri.EscapeDataString(Field(page, "txtBoxSerialNo")) + "=" + serial + "&" + Uri.EscapeDataString(Field(page, "btnPrint")) + "=print");
+            };
+            Assert.Contains("prn1_print('7788','" + box + "(转)');", print(box));
+            string refused = print(box + "X");
+            Assert.Contains("找不到该箱子", refused);
+            Assert.DoesNotContain("prn1_print('", refused);
+        }
+
+        [Fact]
+        public void AbroadChoseQc_assigns_a_picker_to_an_order_being_picked_and_refuses_one_picked_already()
+        {
+            int ware;
+            string name = NewStaffAt(out ware);
+            int picker = (Guid.NewGuid().GetHashCode() & 0x3fffffff) + 1;
+            string picking = "QC" + Guid.NewGuid().ToString("N").Substring(0, 10), picked = picking + "X";
+            long pickingId, pickedId;
+            using (var c = sql.Open())
+            {
+                // A picker: an active user (status 3) of the pickers' template (1160002130) at the warehouse.
+                Execute(c, "INSERT INTO [dbo].[Users] (UserID, LoginName, NativeName, DeletionStateCode, IsLockMac, MultiLoginType, Password, SpecifyDisabling, UniqueId, UserStatusId) VALUES (@p0, @p1, @p2, 0, 0, 0, N'', 0, @p3, 3)",
+                    picker, "pk" + picker, "Picker " + name, Guid.NewGuid());
+                Execute(c, "INSERT INTO [dbo].[User2Templates] (ID, TemplateId, UserId) VALUES (@p0, 1160002130, @p1)", Next(c, "[dbo].[User2Templates]"), picker);
+                Execute(c, "INSERT INTO [dbo].[User2Warehouses] (ID, UserId, WarehouseId, IsWorkingWare) VALUES (@p0, @p1, @p2, 1)", Next(c, "[dbo].[User2Warehouses]"), picker, ware);
+                // One order being picked (11), one waiting to be picked (10).
+                foreach (var order in new[] { new { No = picking, Statu = 11 }, new { No = picked, Statu = 10 } })
+                    Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, AssignedPickUpName, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, @p1, 'C1', 0, 'E1', 0, N'', N'Ann', @p2, 1, N'', @p2, 1, N'', 0, @p3, 0, N'Old', N'', N'', 0, 0, 0, 1, 0, @p4)",
+                        order.No, ware, DateTime.Now, Guid.NewGuid(), order.Statu);
+                pickingId = Convert.ToInt64(Scalar(c, "SELECT TransnationalId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", picking));
+                pickedId = Convert.ToInt64(Scalar(c, "SELECT TransnationalId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", picked));
+            }
+            var cookies = SignedIn(name);
+
+            Func<long, string> assign = id =>
+            {
+                string path = "SignBox/AbroadChoseQc.aspx?wareId=" + ware + "&id=" + id;
+                string page = Read(Send(path, cookies));
+                Assert.Contains(">Picker " + name + "<", page);
+                return Post(path, cookies, page, Uri.EscapeDataString(Field(page, "rblStorage")) + "=" + picker + "&" + Uri.EscapeDataString(Field(page, "button")) + "=save");
+            };
+            Assert.Contains("分配拣货员成功", assign(pickingId));
+            Assert.Contains("该单已经拣货", assign(pickedId));
+            using (var c = sql.Open())
+            {
+                Assert.Equal("Picker " + name, Scalar(c, "SELECT AssignedPickUpName FROM [logistics].[TransnationalExpressOrders] WHERE TransnationalId = @p0", pickingId));
+                Assert.Equal("Old", Scalar(c, "SELECT AssignedPickUpName FROM [logistics].[TransnationalExpressOrders] WHERE TransnationalId = @p0", pickedId));
+            }
+        }
+    }
+}
