@@ -1531,3 +1531,47 @@ BEGIN
     DROP TABLE #Records
 END
 GO
+
+-- ClaimUnownedPackagesDal.OperActionClaimUnownedPackagesVerify (Package/ClaimUnownedPackagesDetail's approve and reject):
+-- sets claim @PackageId to the status its @query_value asks ("1||AuditStatusId||S|;|OperUserID||U|;|OperUserName||N|;|Remark||R||":
+-- 2 approved, 3 rejected, 1 back to pending) with who changed it and the remark. One row (OperResultValueResponse): OkStaus 1
+-- when no such claim exists, else 0, and its Message.
+CREATE PROCEDURE [dbo].[OperActionClaimUnownedPackagesVerify]
+    @PackageId nvarchar(50),
+    @query_value nvarchar(max)
+AS
+BEGIN
+    DECLARE @rest nvarchar(max), @pair nvarchar(max), @e int, @n nvarchar(100), @v nvarchar(max)
+    DECLARE @StatuId nvarchar(10), @UserId nvarchar(20), @UserName nvarchar(100), @Remark nvarchar(max)
+    IF NOT EXISTS (SELECT 1 FROM dbo.ClaimUnownedPackages WHERE Id = CAST(@PackageId AS uniqueidentifier))
+    BEGIN
+        SELECT 1 AS OkStaus, '' AS StatusErrorcode, N'未找到该申领' AS Message
+        RETURN
+    END
+    SET @rest = ISNULL(@query_value, '') + '|;|'
+    IF LEFT(@rest, 3) = '1||' SET @rest = SUBSTRING(@rest, 4, LEN(@rest))
+    SET @e = CHARINDEX('|;|', @rest)
+    WHILE @e > 0
+    BEGIN
+        SET @pair = SUBSTRING(@rest, 1, @e - 1)
+        SET @rest = SUBSTRING(@rest, @e + 3, LEN(@rest))
+        SET @e = CHARINDEX('||', @pair)
+        IF @e > 0
+        BEGIN
+            SET @n = SUBSTRING(@pair, 1, @e - 1)
+            SET @v = SUBSTRING(@pair, @e + 2, LEN(@pair))
+            IF RIGHT(@v, 2) = '||' SET @v = LEFT(@v, LEN(@v) - 2)
+            IF @n = 'AuditStatusId' SET @StatuId = @v
+            IF @n = 'OperUserID' SET @UserId = @v
+            IF @n = 'OperUserName' SET @UserName = @v
+            IF @n = 'Remark' SET @Remark = @v
+        END
+        SET @e = CHARINDEX('|;|', @rest)
+    END
+    UPDATE dbo.ClaimUnownedPackages
+    SET StatuId = ISNULL(CAST(@StatuId AS int), StatuId), ModifiedById = ISNULL(CAST(@UserId AS bigint), ModifiedById),
+        ModifiedByName = ISNULL(@UserName, ModifiedByName), ModifiedOn = GETDATE(), Remark = @Remark
+    WHERE Id = CAST(@PackageId AS uniqueidentifier)
+    SELECT 0 AS OkStaus, '' AS StatusErrorcode, N'操作成功' AS Message
+END
+GO

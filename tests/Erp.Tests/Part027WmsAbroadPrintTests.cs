@@ -73,5 +73,38 @@ namespace Erp.Tests
                 Assert.Equal("Old", Scalar(c, "SELECT AssignedPickUpName FROM [logistics].[TransnationalExpressOrders] WHERE TransnationalId = @p0", pickedId));
             }
         }
+    
+        [Fact]
+        public void ClaimUnownedPackages_list_a_pending_claim_whose_detail_approves_it_and_the_detail_is_refused_without_its_right()
+        {
+            string name = NewStaff(171, 172, 173); // the claim pages' rights: list, detail, approve
+            Guid claim = Guid.NewGuid();
+            string express = "CU" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                // The claim statuses (dictionary type 88): 1 waiting for approval, which the list shows first.
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [DIC].[Base_Dictionary] WHERE ID = 188")) == 0)
+                    Execute(c, "INSERT INTO [DIC].[Base_Dictionary] (ID, CnName, DataIndex, DeletionStateCode, Type, Value) VALUES (188, N'待审核', 1, 0, 88, 1)");
+                Execute(c, "INSERT INTO [dbo].[ClaimUnownedPackages] (Id, CustomerId, ExpressNo, ModifiedById, ModifiedByName, ModifiedOn, PrintedById, StatuId) VALUES (@p0, 0, @p1, 1, N'Customer', @p2, 0, 1)",
+                    claim, express, DateTime.Now);
+            }
+            var cookies = SignedIn(name);
+
+            Assert.Contains(express, Read(Send("Package/ClaimUnownedPackagesList.aspx", cookies)));
+            string path = "Package/ClaimUnownedPackagesDetail.aspx?Id=" + claim;
+            string page = Read(Send(path, cookies));
+            Assert.Contains(express, page);
+            page = Post(path, cookies, page, Uri.EscapeDataString(Field(page, "txtRemark")) + "=ok&" + Uri.EscapeDataString(Field(page, "btnApproved")) + "=approve");
+            Assert.Contains("操作成功", page);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [dbo].[ClaimUnownedPackages] WHERE Id = @p0", claim)));
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT ModifiedByName FROM [dbo].[ClaimUnownedPackages] WHERE Id = @p0", claim));
+            }
+
+            var answer = Send(path, SignedIn(NewStaff(171)));
+            Assert.NotEqual(HttpStatusCode.OK, answer.StatusCode);
+            Assert.Contains("(172)", Read(answer));
+        }
     }
 }

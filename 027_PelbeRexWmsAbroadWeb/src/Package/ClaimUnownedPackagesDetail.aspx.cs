@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using PelbeRex.Wms.Abroad.Web.Comm;
 using PelbeRex.Wms.Abroad.Web.Comm.Dto;
 using PelbeRex.Wms.Abroad.Web.ModelData;
-using PelbeRex.Wms.Abroad.Web.ModelData.Customs;
 using Newtonsoft.Json;
 using Mellatec.Data.SqlClient;
 using Mellatec.Web.UI.Pages;

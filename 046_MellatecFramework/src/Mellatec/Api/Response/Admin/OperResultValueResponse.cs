@@ -14,5 +14,10 @@ namespace Mellatec.Api.Response.Admin
         public string StatusErrorcode { get; set; }
 
         public string Message { get; set; }
+
+        /// <summary>
+        /// Message, as 027's ClaimUnownedPackagesDetail reads it.
+        /// </summary>
+        public string Msg { get { return Message; } }
     }
 }
