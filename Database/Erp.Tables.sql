@@ -5626,8 +5626,8 @@ CONSTRAINT [PK_EStations] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[EndBillOfLadingDetails] (
-[ID] tinyint NOT NULL,
-[BigBagID] int NOT NULL,
+[ID] bigint IDENTITY(1,1) NOT NULL,
+[BigBagID] nvarchar(max) NOT NULL,
 [BillId] bigint NOT NULL,
 [CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,

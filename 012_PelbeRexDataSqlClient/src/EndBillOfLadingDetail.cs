@@ -29,7 +29,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="modifiedByName">Initial value of the ModifiedByName property.</param>
         /// <param name="modifiedOn">Initial value of the ModifiedOn property.</param>
         /// <param name="parcelId">Initial value of the ParcelId property.</param>
-        public static EndBillOfLadingDetail CreateEndBillOfLadingDetail(global::System.Byte id, global::System.Int32 bigBagID, global::System.Int64 billId, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Int64 parcelId)
+        public static EndBillOfLadingDetail CreateEndBillOfLadingDetail(global::System.Int64 id, global::System.String bigBagID, global::System.Int64 billId, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Int64 modifiedById, global::System.String modifiedByName, global::System.DateTime modifiedOn, global::System.Int64 parcelId)
         {
             EndBillOfLadingDetail endBillOfLadingDetail = new EndBillOfLadingDetail();
             endBillOfLadingDetail.ID = id;
@@ -54,7 +54,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Byte ID
+        public global::System.Int64 ID
         {
             get
             {
@@ -72,8 +72,8 @@ namespace Mellatec.Data.SqlClient
                 }
             }
         }
-        private global::System.Byte _ID;
-        partial void OnIDChanging(global::System.Byte value);
+        private global::System.Int64 _ID;
+        partial void OnIDChanging(global::System.Int64 value);
         partial void OnIDChanged();
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int32 BigBagID
+        public global::System.String BigBagID
         {
             get
             {
@@ -91,13 +91,13 @@ namespace Mellatec.Data.SqlClient
             {
                 OnBigBagIDChanging(value);
                 ReportPropertyChanging("BigBagID");
-                _BigBagID = StructuralObject.SetValidValue(value, "BigBagID");
+                _BigBagID = StructuralObject.SetValidValue(value, false, "BigBagID");
                 ReportPropertyChanged("BigBagID");
                 OnBigBagIDChanged();
             }
         }
-        private global::System.Int32 _BigBagID;
-        partial void OnBigBagIDChanging(global::System.Int32 value);
+        private global::System.String _BigBagID;
+        partial void OnBigBagIDChanging(global::System.String value);
         partial void OnBigBagIDChanged();
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Erp.Tests
@@ -105,6 +106,52 @@ namespace Erp.Tests
             var answer = Send(path, SignedIn(NewStaff(171)));
             Assert.NotEqual(HttpStatusCode.OK, answer.StatusCode);
             Assert.Contains("(172)", Read(answer));
+        }
+    
+        [Fact]
+        public void EndParcelList_moves_a_received_bag_on_and_makes_its_pickup_list_and_refuses_an_empty_choice()
+        {
+            int userId;
+            string name = NewStaff(out userId, 118); // 118: the direct bags' list
+            string bag = "EPL" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                // A passport website of the user's, whose kinds of bags the list offers.
+                int site = Convert.ToInt32(Scalar(c, "SELECT ISNULL(MAX(WebsiteId), 0) + 1 FROM [dbo].[FrontWebsites]"));
+                Execute(c, "INSERT INTO [dbo].[FrontWebsites] (WebsiteId, CountryCode, UniqueId, WebsiteName) VALUES (@p0, 'KH', @p1, @p2)", site, Guid.NewGuid(), "Site-" + bag);
+                Execute(c, "INSERT INTO [dbo].[User2Websites] (ID, UserId, WebsiteId, IsPurchase) VALUES (@p0, @p1, @p2, 0)", Next(c, "[dbo].[User2Websites]"), userId, site);
+                // The bags' kinds (dictionary type 204): 3, the direct bags.
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [DIC].[Base_Dictionary] WHERE ID = 189")) == 0)
+                    Execute(c, "INSERT INTO [DIC].[Base_Dictionary] (ID, CnName, EnName, KHName, DataIndex, DeletionStateCode, Type, Value) VALUES (189, N'直发', 'Direct', 'Direct', 1, 0, 204, 3)");
+                // A direct bag whose package was received (10).
+                Execute(c, "INSERT INTO [dbo].[EndParcels] (BigBagID, CreatedByName, CreatedOn, ModifiedByName, ParcelStatus, ParcelType, webSiteId) VALUES (@p0, N'', @p1, N'', 10, 3, @p2)",
+                    bag, now, site);
+            }
+            var cookies = SignedIn(name);
+            Func<string> status = () =>
+            {
+                using (var c = sql.Open())
+                    return Convert.ToString(Scalar(c, "SELECT ParcelStatus FROM [dbo].[EndParcels] WHERE BigBagID = @p0", bag));
+            };
+
+            string html = Read(Send("Packages/EndParcelList.aspx?b=" + bag, cookies));
+            string received = Regex.Match(html, "<td>" + bag + "</td>.*?__doPostBack\\(&#39;([^&]*lbnReceived)&#39;").Groups[1].Value;
+            Assert.NotEqual("", received);
+            html = Post("Packages/EndParcelList.aspx", cookies, html, "__EVENTTARGET=" + Uri.EscapeDataString(received));
+            Assert.Equal("12", status()); // booking space
+
+            // The pickup list: nothing chosen is refused; the bag chosen gets a bill of lading with it.
+            Assert.Contains("请至少选择一个包裹", Post("Packages/EndParcelList.aspx", cookies, html, "__EVENTTARGET=btnGeneratePickupList"));
+            HttpWebResponse answer = Send("Packages/EndParcelList.aspx", cookies, "__VIEWSTATE=" + Uri.EscapeDataString(Hidden(html, "__VIEWSTATE")) + "&__EVENTVALIDATION=" + Uri.EscapeDataString(Hidden(html, "__EVENTVALIDATION"))
+                + "&__EVENTTARGET=btnGeneratePickupList&" + Uri.EscapeDataString(Field(html, "hfSelectedIds")) + "=" + bag);
+            Assert.Equal(HttpStatusCode.Found, answer.StatusCode);
+            using (var c = sql.Open())
+            {
+                object bill = Scalar(c, "SELECT BillId FROM [dbo].[EndBillOfLadingDetails] WHERE BigBagID = @p0", bag);
+                Assert.Equal("/Packages/EndBillOfLadingsDetail.aspx?id=" + bill + "&type=1", answer.Headers["Location"]);
+                Assert.StartsWith("BL", Convert.ToString(Scalar(c, "SELECT BillNo FROM [dbo].[EndBillOfLadings] WHERE Id = @p0", bill)));
+            }
         }
     }
 }

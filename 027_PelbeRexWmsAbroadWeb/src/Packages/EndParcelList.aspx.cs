@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Data.Entity.Core.Objects;
 using System.Transactions;
 using System.Web.UI.WebControls;
-using PelbeRex.Wms.Core.Impl.Storage;
-using PelbeRex.Wms.Core.Impl.TransportPackage.EndParcel;
 using Mellatec;
 using Mellatec.Api.Enums.EndParcel;
 using Mellatec.Data.SqlClient;
@@ -13,9 +11,8 @@ using Mellatec.Framework.Entities;
 using Mellatec.Web.UI.WebControls;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Web.UI.Pages;
-using Mellatec.Wms.Core.TransportPackage.EndParcel.Impl.Test.Response;
-using Mellatec.Wms.Core.TransportPackage.EndParcel.Requests;
-using Mellatec.Wms.Entities.TransportPackage.EndParcel;
+using ParcelType = Mellatec.Api.Enums.InterPackageSourceType;
+using ParcelState = Mellatec.Api.Enums.EndParcel.ParcelStatus;
 
 namespace PelbeRex.Wms.Abroad.Web.Packages
 {
@@ -151,7 +148,7 @@ namespace PelbeRex.Wms.Abroad.Web.Packages
             {
                 var query = from a in db.EndParcels
                             join b in db.Base_Dictionary
-                            on new { Value = (byte)a.ParcelType, Type = (byte)204 } equals new { Value = b.Value, Type = b.Type }
+                            on new { Value = (int)a.ParcelType, Type = (int?)204 } equals new { Value = b.Value, Type = b.Type }
                             select new EndParcelDto
                             {
                                 Id = a.Id,
@@ -437,10 +434,10 @@ namespace PelbeRex.Wms.Abroad.Web.Packages
                     Name = User.Language.ToUpper() == "CN" ? a.b.CnName : User.Language.ToUpper() == "EN" ? a.b.EnName : a.b.KHName,
                     Id = a.b.Value
                 }).ToList();
-                result.Insert(0, new { Name = GetText("全部"), Id = (byte)0 });
+                result.Insert(0, new { Name = GetText("全部"), Id = 0 });
                 if (User.HasRight(119))
                 {
-                    result.Add(new { Name = GetText("中国包裹"), Id = (byte)1 });
+                    result.Add(new { Name = GetText("中国包裹"), Id = 1 });
                 }
 
                 ddlParcelType.DataSource = result.OrderBy(m => m.Id);

@@ -3,7 +3,10 @@ namespace Mellatec.Api.Enums.EndParcel
     /// <summary>
     /// A big bag's linehaul status (EndParcel.ParcelStatus), in the order 025's EndParcelManage moves a bag on: pending pickup when
     /// the platform pushes it, received, pre-advised, handed to the airline (Maubhoair), uplifted, in at the overseas hub, waiting
-    /// for pickup. No code tells the numbers: plain chosen values, rising with the steps.
+    /// for pickup. No code tells the numbers: plain chosen values, rising with the steps. 027's EndParcelList names the steps it
+    /// moves a direct bag through ParcelState: received, booking space, submitting and submitted pre-advice, uplift, export
+    /// customs clearance started and done, arrived, import customs clearance started and done, complete, handed over; those
+    /// that stand above keep their numbers, the others are chosen between them.
     /// </summary>
     public enum ParcelStatus
     {
@@ -13,6 +16,18 @@ namespace Mellatec.Api.Enums.EndParcel
         Maubhoair = 30,
         Uplifted = 40,
         InboundOverseasHub = 50,
-        WaitingForPickUp = 60
+        WaitingForPickUp = 60,
+        PackageReceived = Received,
+        BookingSpace = 12,
+        SubmitPreadvice = 14,
+        PreadviceSubmitted = Preadvice,
+        UpliftCargo = Maubhoair,
+        ExportCustomsClearanceStart = 32,
+        ExportCustomsClearanceSuccess = 34,
+        Arrived = InboundOverseasHub,
+        ImportCustomsClearanceStart = 52,
+        ImportCustomsClearanceSuccess = 54,
+        Complete = 56,
+        Handovered = 70
     }
 }
