@@ -153,5 +153,29 @@ namespace Erp.Tests
                 Assert.StartsWith("BL", Convert.ToString(Scalar(c, "SELECT BillNo FROM [dbo].[EndBillOfLadings] WHERE Id = @p0", bill)));
             }
         }
+    
+        [Fact]
+        public void ModifyThirdPartTransnation_lists_a_looked_up_delivery_order_and_refuses_one_stocked_out()
+        {
+            int ware;
+            string name = NewStaffAt(out ware, 34); // 34: the third-party delivery page's right
+            string open = "MT" + Guid.NewGuid().ToString("N").Substring(0, 10), shipped = open + "S";
+            using (var c = sql.Open())
+                foreach (var order in new[] { new { No = open, Out = (object)DBNull.Value }, new { No = shipped, Out = (object)DateTime.Now } })
+                    Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, Mobile, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId, ServiceTypeId, StockOutOn) VALUES (@p0, @p1, 'MT-CUST', 0, 'E1', 0, N'Street 9', N'Dara', '0123', @p2, 1, N'', @p2, 1, N'', 0, @p3, 0, N'', N'', 0, 0, 0, 1, 0, 10, 2, @p4)",
+                        order.No, ware, DateTime.Now, Guid.NewGuid(), order.Out);
+            var cookies = SignedIn(name);
+
+            Func<string, string> lookUp = no =>
+            {
+                string page = Read(Send("SignBox/ModifyThirdPartTransnation.aspx", cookies));
+                return Post("SignBox/ModifyThirdPartTransnation.aspx", cookies, page, Uri.EscapeDataString(Field(page, "txtOrderNo")) + "=" + no + "&"
+                    + Uri.EscapeDataString(Field(page, "rblType")) + "=1&" + Uri.EscapeDataString(Field(page, "btnClick")) + "=find");
+            };
+            Assert.Matches("<tr><td>" + open + "</td><td>MT-CUST</td><td>Dara</td><td>0123</td><td>Street 9</td>", lookUp(open));
+            string refused = lookUp(shipped);
+            Assert.Contains("该单已出库", refused);
+            Assert.DoesNotContain("<td>" + shipped + "</td>", refused);
+        }
     }
 }

@@ -14,6 +14,9 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Web.UI.WebControls;
+using Warehouse = Mellatec.Api.Domain.Warehouse;
+using MellatecException = Mellatec.MellatecException;
+using ObjectDeletionStates = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {

@@ -40,6 +40,14 @@ namespace Mellatec
         }
 
         /// <summary>
+        /// An error by its code, in a culture, with its text (027's ModifyThirdPartTransnation: 100 and a coded text).
+        /// </summary>
+        public MellatecException(int errorCode, string culture, string errorMsg)
+            : this(errorCode.ToString(), errorMsg)
+        {
+        }
+
+        /// <summary>
         /// A coded error: service (100, 300, 500 ...), context (the module's message group) and
         /// opCode (the message number in it), in the caller's culture, with the values the message
         /// names.

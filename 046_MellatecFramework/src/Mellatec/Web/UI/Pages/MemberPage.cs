@@ -121,6 +121,23 @@ namespace Mellatec.Web.UI.Pages
         }
 
         /// <summary>
+        /// The signed-in staff user, as older pages name it (User).
+        /// </summary>
+        public User Session_User
+        {
+            get { return User; }
+        }
+
+        /// <summary>
+        /// A screen text by its number. No text tables ship with the code (see Translator.Engine), so the text is its
+        /// number, e.g. "#339".
+        /// </summary>
+        public string GetTextValue(int number)
+        {
+            return "#" + number;
+        }
+
+        /// <summary>
         /// Refuses the page (HTTP 403) to a user whose roles do not hold the right.
         /// </summary>
         public void CheckRight(int rightCode)
