@@ -177,5 +177,40 @@ namespace Erp.Tests
             Assert.Contains("该单已出库", refused);
             Assert.DoesNotContain("<td>" + shipped + "</td>", refused);
         }
+    
+        [Fact]
+        public void CheckInternationalBoxSize_saves_a_direct_parcel_boxs_size_on_both_its_rows_and_refuses_a_charged_box()
+        {
+            string name = NewStaff(67); // 67: the box size page's right
+            string box = "CS" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper(), charged = box + "P";
+            Guid overseas = Guid.NewGuid(), paid = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId) VALUES (@p0, N'Box owner', 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', 1, 0, 0, 0, 'zh-CN', 0, @p2, 0, 0, 0, 0, 0, 0)",
+                    "KH" + box, now, Guid.NewGuid());
+                // Each direct parcel's box (freight type 60) stands twice: overseas, and on the mainland with its target warehouse.
+                foreach (var row in new[] { new { No = box, Id = overseas, Target = (object)DBNull.Value, Paid = (object)DBNull.Value }, new { No = box, Id = Guid.NewGuid(), Target = (object)1, Paid = (object)DBNull.Value },
+                                            new { No = charged, Id = paid, Target = (object)DBNull.Value, Paid = (object)now }, new { No = charged, Id = Guid.NewGuid(), Target = (object)1, Paid = (object)DBNull.Value } })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, TargetWarehouseId, PayFreightOn, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, ShouldIncomeCN2THFreightAmount) VALUES (@p0, 1, @p1, @p2, 10, @p3, @p4, 1, N'', @p4, 1, N'', 0, @p5, 1, 0, 60, 1, 0, 0, 9)",
+                        row.No, row.Target, row.Paid, "KH" + box, now, row.Id);
+            }
+            var cookies = SignedIn(name);
+
+            string path = "Package/CheckInternationalBoxSize.aspx?uniqueId=" + overseas;
+            string page = Read(Send(path, cookies));
+            Assert.Contains(box, page);
+            Assert.Contains("更改尺寸成功", Post(path, cookies, page, Uri.EscapeDataString(Field(page, "txtWeight")) + "=2.5&" + Uri.EscapeDataString(Field(page, "txtBoxLength")) + "=50&"
+                + Uri.EscapeDataString(Field(page, "txtBoxWidth")) + "=40&" + Uri.EscapeDataString(Field(page, "txtBoxHeight")) + "=30&" + Uri.EscapeDataString(Field(page, "btSave")) + "=save"));
+            using (var c = sql.Open())
+            {
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0 AND BoxWeight = 2.5 AND BoxVolume = 0.06 AND BoxLength = 50", box)));
+                Assert.Equal(DBNull.Value, Scalar(c, "SELECT ShouldIncomeCN2THFreightAmount FROM [logistics].[StockOutBoxes] WHERE UniqueId = @p0", overseas));
+            }
+
+            page = Read(Send("Package/CheckInternationalBoxSize.aspx?uniqueId=" + paid, cookies));
+            Assert.Contains("改箱子已经扣费", page);
+            Assert.Equal("", Field(page, "btSave")); // no save button
+        }
     }
 }

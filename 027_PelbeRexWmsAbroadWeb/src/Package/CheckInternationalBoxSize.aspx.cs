@@ -13,6 +13,11 @@ using Mellatec.Web.UI.WebControls;
 using Button = Mellatec.Web.UI.WebControls.Button;
 using Mellatec.Api;
 using Loda.Framework.Rabbit;
+using BasicEtoEnums = Mellatec.Api.Enums.BasicEtoEnums;
+using Warehouse = Mellatec.Data.Passport.SqlClient.Warehouse;
+using PassportEnums = Mellatec.Data.Passport.SqlClient;
+using CustomerPackageCalculateFreightType = PelbeRex.Data.Common.Enums.CalculateFreightType;
+using TransportPackageTraceEnums = Mellatec.Api.Enums.TrackTypes;
 
 namespace PelbeRex.Wms.Abroad.Web.Package
 {

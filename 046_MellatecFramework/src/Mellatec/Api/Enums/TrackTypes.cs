@@ -8,6 +8,7 @@ namespace Mellatec.Api.Enums
     public enum TrackTypes : byte
     {
         ModifyFreightWay = 1,
-        改包裹客户代码 = 2
+        改包裹客户代码 = 2,
+        客户代码修改 = 改包裹客户代码
     }
 }

@@ -6,7 +6,8 @@ namespace PelbeRex.Data.Common.Enums
     /// box (027's SignForBox_del names 2 转运包裹); the abroad-to-abroad kinds, by the company's land mode and by box, are
     /// the 10, 20 and 30 that the parcel box price workers select beside 2.
     /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) is a plain chosen value, and so are the delivery kinds
-    /// 50 to 56 whose boxes 027's PrintBox prints (it names them QuoteTypeEnum and CalculateFreightTypeEnum).
+    /// 50 to 56 whose boxes 027's PrintBox prints (it names them QuoteTypeEnum and CalculateFreightTypeEnum), and the direct
+    /// parcel's box 60 (直发包裹, whose size 027's CheckInternationalBoxSize edits; it names them CustomerPackageCalculateFreightType).
     /// </summary>
     public enum CalculateFreightType : byte
     {
@@ -22,6 +23,7 @@ namespace PelbeRex.Data.Common.Enums
         TransferKADeliver = 53,
         NotFront = 54,
         NotQPOI = 55,
-        TransferLocalDelivery = 56
+        TransferLocalDelivery = 56,
+        直发包裹 = 60
     }
 }
