@@ -5,6 +5,7 @@ namespace Mellatec.Api.Enums
     /// They are the agents' warehouses, the two kinds 028's PublicMethod.IsOtherAgentWarehouse tests (a shipping agent's office, 直营仓库
     /// as BoxDistributionManage also names 10, and a drop-shipping agent's warehouse, whose collect boxes 029's CalculateCollectBoxFreightAsync
     /// charges to the agent); a staff user without a working warehouse counts as working in a normal one (045's LoginManager, 1).
+    /// 境外仓库, an overseas warehouse (027's CheckInternationalBoxSize), has an id nothing here shows: 20, chosen.
     /// </summary>
     public enum WarehouseType : short
     {
@@ -13,6 +14,7 @@ namespace Mellatec.Api.Enums
         直营仓库 = 分店仓库,
         NormalWarehouse = 1,
         ShippingAgentOffice = 分店仓库,
-        VDAgentWarehouse = 合作分店仓库
+        VDAgentWarehouse = 合作分店仓库,
+        境外仓库 = 20
     }
 }

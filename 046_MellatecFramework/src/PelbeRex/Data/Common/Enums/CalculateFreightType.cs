@@ -8,6 +8,9 @@ namespace PelbeRex.Data.Common.Enums
     /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) is a plain chosen value. By weight (称重计费 as 029's
     /// BoxDistributionManage names it, WeightFreightType as 025's TransportBoxManage does) is the standard 1, as FreightCalculateModes.Weight;
     /// 计体积计费, by volume, which BoxDistributionManage prints in cubic metres, is 2, a plain chosen value that it shares with Transfer.
+    /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) is a plain chosen value, and so are the delivery kinds
+    /// 50 to 56 whose boxes 027's PrintBox prints (it names them QuoteTypeEnum and CalculateFreightTypeEnum), and the direct
+    /// parcel's box 60 (直发包裹, whose size 027's CheckInternationalBoxSize edits; it names them CustomerPackageCalculateFreightType).
     /// </summary>
     public enum CalculateFreightType : byte
     {
@@ -19,6 +22,14 @@ namespace PelbeRex.Data.Common.Enums
         Abroad2ABroad = 10,
         Abroad2ABroadByCompanyLandMode = 20,
         Abroad2ABroadByCompanyLandModeAndByBox = 30,
-        Volume_Quantity = 40
+        Volume_Quantity = 40,
+        TrunkDeliver = 50,
+        LocalDeliver = 51,
+        TransferVIPDeliver = 52,
+        TransferKADeliver = 53,
+        NotFront = 54,
+        NotQPOI = 55,
+        TransferLocalDelivery = 56,
+        直发包裹 = 60
     }
 }
