@@ -858,5 +858,44 @@ namespace Erp.Tests
                 Assert.Equal(3, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[BalanceItemDetails] i JOIN [balance].[BalanceDetails] d ON d.ChargeId = i.BalanceId WHERE d.CustomerId = @p0", customerId)));
             }
         }
+
+        [Fact]
+        public void ExpressSignFailedDetail_records_a_self_pickup_orders_failed_delivery_in_its_transaction_scope()
+        {
+            string name = NewStaff();
+            string code = "SF" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            long transnationalId;
+            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
+            using (var c = sql.Open())
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                db.Customers.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.Customer>(p => p.CustomerCode = code));
+                db.ExpressPlatforms.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.ExpressPlatform>(p => { p.ID = (byte)Next(c, "[dbo].[ExpressPlatforms]"); p.CustomerCode = code; p.PlatformType = 2; }));
+                db.PlatformSignFailedReasons.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.PlatformSignFailedReason>(r => { r.ID = (byte)Next(c, "[dbo].[PlatformSignFailedReasons]"); r.PlatformType = 2; r.FailedStatus = "NOBODY"; r.FailedReasons = "nobody at home"; }));
+                var order = SqlServerFixture.New<Mellatec.Data.SqlClient.TransnationalExpressOrder>(o => { o.CustomerCode = code; o.OrderNo = code; o.PickUpTypeId = 5; });
+                var box = SqlServerFixture.New<Mellatec.Data.SqlClient.StockOutBox>(b => b.BoxSerialNo = "SN" + code);
+                db.TransnationalExpressOrders.AddObject(order);
+                db.StockOutBoxes.AddObject(box);
+                db.SaveChanges();
+                db.TransnationalExpressOrderItems.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransnationalExpressOrderItem>(i => { i.TransnationalId = order.TransnationalId; i.BoxId = box.BoxId; }));
+                db.SaveChanges();
+                transnationalId = order.TransnationalId;
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string path = "SignBox/ExpressSignFailedDetail.aspx?TransnationalId=" + transnationalId;
+            string html = Read(Send(path, cookies));
+            Assert.Contains("value=\"SN" + code + "\"", html);
+            Assert.Contains("操作成功", PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlFailedStatus")) + "=NOBODY&" + Uri.EscapeDataString(Field(html, "txtRemark")) + "=closed&" +
+                Uri.EscapeDataString(Field(html, "btnSave")) + "=save", out answer));
+            using (var c = sql.Open())
+            {
+                Assert.Equal("SN" + code, Scalar(c, "SELECT ExpressNo FROM [dbo].[TransnationalExpressSignFaileds] WHERE TransnationalId = @p0 AND FailedNumber = 1 AND FailedStatus = 'NOBODY'", transnationalId));
+                Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [logistics].[TransnationalOrderOperationRecords] WHERE TransnationalId = @p0 AND TypeId = 40", transnationalId)));
+            }
+        }
     }
 }
