@@ -11,7 +11,7 @@ namespace Mellatec.Server
     /// <summary>
     /// Runs one IAsyncWorker on its own schedule: a timer ticks every IntevalSecondes seconds, and a tick
     /// whose time of day lies between FromTime and EndTime (a window whose FromTime is later than its
-    /// EndTime runs over midnight) starts Run on this host's BackgroundWorker, as the system user (MellatecContext),
+    /// EndTime runs over midnight) starts Run on a thread of its own (with this host's BackgroundWorker for its progress), as the system user (MellatecContext),
     /// unless the last run is still busy. The worker's progress messages and a run's exception go to the server-side log; the next
     /// tick runs the worker again.
     /// </summary>
@@ -20,29 +20,38 @@ namespace Mellatec.Server
         private readonly IAsyncWorker _worker;
         private readonly BackgroundWorker _bw = new BackgroundWorker { WorkerReportsProgress = true };
         private Timer _timer;
+        private volatile bool _busy;
 
         public AsyncWorkerHost(IAsyncWorker worker)
         {
             _worker = worker;
-            _bw.DoWork += (s, e) =>
-            {
-                // A worker's thread has no signed-in user: the services write the system user as creator and modifier.
-                MellatecContext.Current.User = new BackgroundUser { UserId = Constants.SystemUserId, Username = Constants.SystemUsername, NativeName = Constants.SystemUsername };
-                _worker.Run((BackgroundWorker)s);
-            };
             _bw.ProgressChanged += (s, e) => ServerSide.Instance.Info(_worker.Name + ": " + e.UserState);
-            _bw.RunWorkerCompleted += (s, e) =>
-            {
-                if (e.Error != null)
-                {
-                    ServerSide.Instance.Error(_worker.Name + " 运行失败", e.Error);
-                }
-            };
         }
 
         public bool IsBusy
         {
-            get { return _bw.IsBusy; }
+            get { return _busy; }
+        }
+
+        // A run has a thread of its own, not a pool thread: on Mono the shared cache's client (StackExchange.Redis) completes its
+        // socket reads and writes on pool threads, and the runs that all start at once, each waiting on such a call, would hold
+        // every pool thread and time their calls out (a popped queue entry was lost so).
+        private void Run()
+        {
+            try
+            {
+                // A worker's thread has no signed-in user: the services write the system user as creator and modifier.
+                MellatecContext.Current.User = new BackgroundUser { UserId = Constants.SystemUserId, Username = Constants.SystemUsername, NativeName = Constants.SystemUsername };
+                _worker.Run(_bw);
+            }
+            catch (Exception ex)
+            {
+                ServerSide.Instance.Error(_worker.Name + " 运行失败", ex);
+            }
+            finally
+            {
+                _busy = false;
+            }
         }
 
         public void Start()
@@ -60,12 +69,13 @@ namespace Mellatec.Server
                 : now >= _worker.FromTime || now <= _worker.EndTime;
             lock (_bw)
             {
-                if (!inWindow || _bw.IsBusy)
+                if (!inWindow || _busy)
                 {
                     return false;
                 }
                 ServerSide.Instance.Debug(_worker.Name + " 开始运行");
-                _bw.RunWorkerAsync();
+                _busy = true;
+                new Thread(Run) { IsBackground = true }.Start();
                 return true;
             }
         }

@@ -51,11 +51,6 @@ namespace Mellatec.Server
             new Thread(() => { while (Console.In.ReadLine() != null) { } stop.Set(); }) { IsBackground = true }.Start();
 
             ServerSide.Instance.Info("工作服务器启动，" + hosts.Count + " 个任务。");
-            // Every worker runs on a pool thread, and the shared cache's client completes its calls on pool threads too:
-            // the pool starts with enough threads for all the workers at once, so the first runs' Redis calls do not time out.
-            int workerThreads, ioThreads;
-            ThreadPool.GetMinThreads(out workerThreads, out ioThreads);
-            ThreadPool.SetMinThreads(Math.Max(workerThreads, hosts.Count * 2), ioThreads);
             hosts.ForEach(h => h.Start());
             stop.WaitOne();
 

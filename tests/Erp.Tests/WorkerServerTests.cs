@@ -59,6 +59,53 @@ namespace Erp.Tests
             }
         }
 
+        [Fact]
+        public void RunsThatAllStartAtOnceAndWaitLeaveTheSharedCachesCallsTheirThreads()
+        {
+            ExeConfiguration.Keep();
+            Mellatec.Cache.Service.Register.ServiceRegister.Do();
+            var cache = Kernel.GetService<ICenterCacheService>();
+            string queue = "AudtiOrdersQueue:" + Guid.NewGuid().ToString("N");
+            using (var release = new ManualResetEvent(false))
+            {
+                // As at the server's start: a hundred runs at once, each waiting (for its database, a service, the cache).
+                var hosts = new List<AsyncWorkerHost>();
+                for (int i = 0; i < 100; i++)
+                {
+                    hosts.Add(new AsyncWorkerHost(new WaitingWorker(release)));
+                    Assert.True(hosts[i].Tick(new TimeSpan(12, 0, 0)));
+                }
+                try
+                {
+                    // On Mono the cache's client completes its socket calls on pool threads, which the runs must leave free.
+                    cache.LPush(queue, "CO20261214002");
+                    Assert.Equal("CO20261214002", cache.LPop<string>(queue));
+                }
+                finally
+                {
+                    release.Set();
+                }
+                Assert.True(SpinWait.SpinUntil(() => hosts.TrueForAll(h => !h.IsBusy), TimeSpan.FromSeconds(30)));
+            }
+        }
+
+        private class WaitingWorker : IAsyncWorker
+        {
+            private readonly WaitHandle _release;
+
+            public WaitingWorker(WaitHandle release)
+            {
+                _release = release;
+            }
+
+            public string Name => "waiting";
+            public TimeSpan FromTime => TimeSpan.Zero;
+            public TimeSpan EndTime => new TimeSpan(23, 59, 59);
+            public int IntevalSecondes => 1;
+            public System.ComponentModel.BackgroundWorker BackgroundWorker => null;
+            public void Run(System.ComponentModel.BackgroundWorker bw) => _release.WaitOne();
+        }
+
         private static bool Logged(TextWriter writer, StringWriter log, string text)
         {
             lock (writer)
