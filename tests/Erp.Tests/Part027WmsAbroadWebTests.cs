@@ -858,5 +858,47 @@ namespace Erp.Tests
                 Assert.Equal(3, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[BalanceItemDetails] i JOIN [balance].[BalanceDetails] d ON d.ChargeId = i.BalanceId WHERE d.CustomerId = @p0", customerId)));
             }
         }
+        [Fact]
+        public void TransferScanReturn_takes_a_loaded_transfer_off_its_load_and_refuses_a_missing_reason()
+        {
+            string name = NewStaff(61); // 61: the transfer return scan's right
+            string serial = "ZZ" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            Guid transfer = Guid.NewGuid(), load = Guid.NewGuid(), detail = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                // A transfer (card type 5) loaded and dispatched (status 2), the only live detail of its transfer load.
+                Execute(c, "INSERT INTO [dbo].[AbroadStockOutCardRecords] (UniqueId, SerialNo, CardTypeId, CreatedById, CreatedByName, CreatedOn, ExpectSendById, ModifiedById, ModifiedByName, ModifiedOn, PrintById, StatuId, StorageId, WarehouseId, StockOutOn, StockOutByName) VALUES (@p0, @p1, 5, 1, N'', @p2, 0, 1, N'', @p2, 0, 2, 0, 1, @p2, N'Loader')",
+                    transfer, serial, now);
+                Execute(c, "INSERT INTO [dbo].[AbroadTransferLoadCarRecords] (UniqueId, SerialNo, CarTypeId, CarUniqueId, CreatedById, CreatedByName, CreatedOn, DeliveryById, ModifiedById, ModifiedByName, ModifiedOn, RouteId, StatuId, WarehouseId) VALUES (@p0, @p1, 5, @p2, 1, N'', @p3, 1, 1, N'', @p3, @p4, 1, 1)",
+                    load, "L" + serial, Guid.NewGuid(), now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [dbo].[AbroadTransferLoadCarDetails] (UniqueId, BusinessUniqueId, CreatedById, CreatedByName, CreatedOn, DeletionById, DeletionStateCode, RecordUniqueId) VALUES (@p0, @p1, 1, N'', @p2, 0, 0, @p3)",
+                    detail, transfer, now, load);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/TransferScanReturn.aspx";
+            string html = Read(Send(path, cookies));
+            Assert.Contains("<option value=\"0\">请选择</option>", html);
+            string scan = "&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=" + serial + "&" + Uri.EscapeDataString(Field(html, "btnScan")) + "=scan&" + Uri.EscapeDataString(Field(html, "ddlRemoveReason")) + "=";
+            html = PostBack(path, cookies, html, scan + "0", out answer);
+            Assert.Contains("返仓原因不能为空", html);
+            html = PostBack(path, cookies, html, scan + "1", out answer);
+            Assert.Contains("操作成功;当前是最后一条明细，对应装车单已删除", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [dbo].[AbroadStockOutCardRecords] WHERE UniqueId = @p0", transfer)));
+                Assert.Equal(DBNull.Value, Scalar(c, "SELECT StockOutOn FROM [dbo].[AbroadStockOutCardRecords] WHERE UniqueId = @p0", transfer));
+                Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT DeletionStateCode FROM [dbo].[AbroadTransferLoadCarDetails] WHERE UniqueId = @p0", detail)));
+                Assert.Equal(0, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[AbroadTransferLoadCarRecords] WHERE UniqueId = @p0", load)));
+                Assert.Equal("装错车", Scalar(c, "SELECT Remark FROM [dbo].[TransferOperationLogs] WHERE BusinessUniqueId = @p0 AND OperationType = 1", transfer));
+            }
+            // Returned once, the transfer is no longer loaded: a second scan is refused.
+            html = PostBack(path, cookies, html, scan + "1", out answer);
+            Assert.Contains("无法操作", html);
+        }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 
 using System.Linq;
+using CardTypeId = Mellatec.Api.Enums.CardType;
+using LoadCarStatu = Mellatec.Api.Enums.AbroadLoadCarStatus;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
@@ -62,13 +64,13 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                 using (var context = new Mellatec.Data.SqlClient.ErpEntities())
                 {
-                    var transferMain = context.AbroadStockOutCardRecords.FirstOrDefault(x => x.SerialNo == orderNo && x.CardTypeId == (byte)Mellatec.Api.Enums.CardTypeId.PendingCardTransfer) ?? throw new Mellatec.MellatecException("系统无法找到中转单【" + orderNo + "】");
+                    var transferMain = context.AbroadStockOutCardRecords.FirstOrDefault(x => x.SerialNo == orderNo && x.CardTypeId == (byte)CardTypeId.PendingCardTransfer) ?? throw new Mellatec.MellatecException("系统无法找到中转单【" + orderNo + "】");
                     // The stored byte is cast to a nullable enum, so the comparison below also
                     // rejects an order whose status is not LoadCarAlready.
-                    var transferMainStatu = (Mellatec.Api.Enums.LoadCarStatu?)transferMain.StatuId;
-                    if (transferMainStatu != Mellatec.Api.Enums.LoadCarStatu.LoadCarAlready)
+                    var transferMainStatu = (LoadCarStatu?)transferMain.StatuId;
+                    if (transferMainStatu != LoadCarStatu.LoadCarAlready)
                     {
-                        throw new Mellatec.MellatecException("单据状态非【" + Mellatec.Api.Enums.LoadCarStatu.LoadCarAlready.ToString() + "】，无法操作");
+                        throw new Mellatec.MellatecException("单据状态非【" + LoadCarStatu.LoadCarAlready.ToString() + "】，无法操作");
                     }
                     // Only a detail that is not soft-deleted counts; an order whose detail was
                     // already returned is treated as never loaded.
@@ -77,7 +79,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                     // The load record must be of the same pending transfer type as the order;
                     // other load types are refused.
-                    if (loadCarMain.CarTypeId != (byte)Mellatec.Api.Enums.CardTypeId.PendingCardTransfer)
+                    if (loadCarMain.CarTypeId != (byte)CardTypeId.PendingCardTransfer)
                     {
                         throw new Mellatec.MellatecException("单据不是中转装车，无法操作");
                     }
@@ -102,7 +104,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     loadCarDetail.DeletionByName = User.NativeName;
                     loadCarDetail.DeletionById = User.UserId;
                     //中转单变未装车
-                    transferMain.StatuId = (byte)Mellatec.Api.Enums.LoadCarStatu.LoadCarNot;
+                    transferMain.StatuId = (byte)LoadCarStatu.LoadCarNot;
                     // Clears the loading data with the status, so a reloaded order starts empty.
                     transferMain.StockOutOn = null;
                     transferMain.StockOutByName = null;
