@@ -6682,7 +6682,7 @@ CREATE TABLE [dbo].[StockOutCollect2AbroadCardRecords] (
 [ModifiedById] bigint NOT NULL,
 [ModifiedByName] nvarchar(max) NOT NULL,
 [ModifiedOn] datetime NULL,
-[ParentId] uniqueidentifier NOT NULL,
+[ParentId] uniqueidentifier NULL,
 [RecordId] uniqueidentifier NOT NULL,
 [RemoveReason] nvarchar(max) NULL,
 [TransferSignUniqueId] uniqueidentifier NOT NULL,

@@ -371,9 +371,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Guid ParentId
+        public Nullable<global::System.Guid> ParentId
         {
             get
             {
@@ -388,8 +388,8 @@ namespace Mellatec.Data.SqlClient
                 OnParentIdChanged();
             }
         }
-        private global::System.Guid _ParentId;
-        partial void OnParentIdChanging(global::System.Guid value);
+        private Nullable<global::System.Guid> _ParentId;
+        partial void OnParentIdChanging(Nullable<global::System.Guid> value);
         partial void OnParentIdChanged();
 
         /// <summary>

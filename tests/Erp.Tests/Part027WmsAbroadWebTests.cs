@@ -900,5 +900,42 @@ namespace Erp.Tests
             html = PostBack(path, cookies, html, scan + "1", out answer);
             Assert.Contains("无法操作", html);
         }
+        [Fact]
+        public void TransferLoadCarRemove_removes_a_detail_from_its_transfer_and_refuses_a_dispatched_one_without_its_right()
+        {
+            string merge = "MG" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            Guid transfer = Guid.NewGuid(), detail = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                // A dispatched transfer (status 2) whose only live detail is a merged package (type 16) without a parent.
+                Execute(c, "INSERT INTO [dbo].[AbroadStockOutCardRecords] (UniqueId, SerialNo, CardTypeId, CreatedById, CreatedByName, CreatedOn, ExpectSendById, ModifiedById, ModifiedByName, ModifiedOn, PrintById, StatuId, StorageId, WarehouseId) VALUES (@p0, @p1, 5, 1, N'', @p2, 0, 1, N'', @p2, 0, 2, 0, 1)",
+                    transfer, "Z" + merge, now);
+                Execute(c, "INSERT INTO [dbo].[StockOutCollect2AbroadCardRecords] (UniqueId, BusinessNo, CollectUniqueId, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, ModifiedById, ModifiedByName, ModifiedOn, RecordId, TransferSignUniqueId, TypeId) VALUES (@p0, @p1, @p2, 1, N'', @p3, 0, 1, N'', @p3, @p4, @p5, 16)",
+                    detail, merge, Guid.NewGuid(), now, transfer, Guid.NewGuid());
+            }
+            const string path = "SignBox/TransferLoadCarRemove.aspx";
+            Func<string, string, string> remove = (user, number) =>
+            {
+                var cookies = new CookieContainer();
+                HttpWebResponse answer;
+                SignIn(cookies, user, "secret", out answer);
+                answer.Close();
+                string html = Read(Send(path, cookies));
+                return PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=" + number + "&" + Uri.EscapeDataString(Field(html, "txtRemoveReason")) + "=wrong%20car&" + Uri.EscapeDataString(Field(html, "btnLoadCar")) + "=remove", out answer);
+            };
+            Assert.Contains("错误 1.245", remove(NewStaff(), ""));
+            Assert.Contains("所在中转单已发货且无特殊删除权限", remove(NewStaff(), merge));
+            using (var c = sql.Open())
+                Assert.Equal(0, Convert.ToInt32(Scalar(c, "SELECT DeletionStateCode FROM [dbo].[StockOutCollect2AbroadCardRecords] WHERE UniqueId = @p0", detail)));
+
+            Assert.Contains("【" + merge + "】移除操作成功;当前是最后一条明细，对应中转单已删除", remove(NewStaff(62), merge)); // 62: removing from a dispatched transfer
+            using (var c = sql.Open())
+            {
+                Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT DeletionStateCode FROM [dbo].[StockOutCollect2AbroadCardRecords] WHERE UniqueId = @p0", detail)));
+                Assert.Equal("wrong car", Scalar(c, "SELECT RemoveReason FROM [dbo].[StockOutCollect2AbroadCardRecords] WHERE UniqueId = @p0", detail));
+                Assert.Equal(0, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[AbroadStockOutCardRecords] WHERE UniqueId = @p0", transfer)));
+            }
+        }
     }
 }

@@ -6,14 +6,12 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Mellatec;
 using Mellatec.Data.SqlClient;
-using Mellatec.Services.ObjectModel;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Utilities;
-using Mellatec.Network;
 using Mellatec.Web;
-using PelbeRex.Wms.Services.Shipment;
 using System.Data.Entity.SqlServer;
 using System.Data.Entity.Core.Objects;
+using ObjectDeletionStateCode = Mellatec.Api.DeletionStateCode;
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
     public partial class TransferLoadCarRemove : MemberPage

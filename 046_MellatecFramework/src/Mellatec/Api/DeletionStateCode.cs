@@ -2,7 +2,8 @@ namespace Mellatec.Api
 {
     /// <summary>
     /// A row's deletion state: 0 is a row in use, as the queries that write the number compare
-    /// (Valid, and NoDeleted and Normal as the warehouse services name it).
+    /// (Valid, and NoDeleted and Normal as the warehouse services name it); 1 a removed row (Invalid, and Deleted as
+    /// TransferLoadCarRemove marks the transfer details that TransferDetailRemove lists as removed).
     /// </summary>
     public enum DeletionStateCode
     {
@@ -16,6 +17,7 @@ namespace Mellatec.Api
         NotDeleted = 0,
         正常使用 = 0,
         Invalid = 1,
+        Deleted = 1,
         UnDeleted = 0
     }
 }

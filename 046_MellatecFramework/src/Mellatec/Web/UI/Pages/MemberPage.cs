@@ -121,6 +121,15 @@ namespace Mellatec.Web.UI.Pages
         }
 
         /// <summary>
+        /// A coded screen text: its message group, its number in the group and its kind. No text tables ship with the
+        /// code (see Translator.Engine), so the text is its kind and code, e.g. "错误 1.245".
+        /// </summary>
+        public string GetText(int group, int number, TextType type)
+        {
+            return GetText(type.ToString()) + " " + group + "." + number;
+        }
+
+        /// <summary>
         /// Refuses the page (HTTP 403) to a user whose roles do not hold the right.
         /// </summary>
         public void CheckRight(int rightCode)
