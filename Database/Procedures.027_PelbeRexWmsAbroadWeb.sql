@@ -1166,3 +1166,77 @@ BEGIN
     WHERE b.BoxId = @BoxId
 END
 GO
+
+-- SignBox/TransferLoadCarList.aspx: page @PageIndex (0: the first) of @PageSize of the transfers (AbroadStockOutCardRecords)
+-- of warehouse @WarehouseId created between @StartDate and @EndDate (the end date's whole day), newest first. Each filter left
+-- empty or 0 takes any: the target warehouse, route, storage, card type and status, the transfer's serial number (@OrderNo),
+-- a merge number (@MergeNo: a detail's MergeNO) and the other numbers the page takes (a detail's BusinessNo). @TypeId,
+-- @DataType and @Language, which nothing here tells the meaning of, select nothing. First result set: the rows (with the
+-- warehouses' names and the status's name in AbroadLoadCarStatus); second: TotalCount.
+CREATE PROCEDURE [dbo].[GetAbroadTransferLoadCarList]
+    @PageSize int,
+    @PageIndex int,
+    @WarehouseId int = NULL,
+    @TargetWarehouseId int = NULL,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @OrderNo nvarchar(50) = NULL,
+    @ExOrderNo nvarchar(50) = NULL,
+    @CollectOrderNo nvarchar(50) = NULL,
+    @BoxSerialNo nvarchar(50) = NULL,
+    @CollBoxNo nvarchar(50) = NULL,
+    @CheckOrderNo nvarchar(50) = NULL,
+    @MergeNo nvarchar(50) = NULL,
+    @TypeId nvarchar(10) = NULL,
+    @RouteId nvarchar(50) = NULL,
+    @StorageId bigint = NULL,
+    @CarTypeId tinyint = NULL,
+    @StatuId tinyint = NULL,
+    @DataType nvarchar(10) = NULL,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT r.UniqueId, r.SerialNo, r.CardTypeId, r.StatuId,
+           CASE r.StatuId WHEN 1 THEN N'LoadCarNot' WHEN 2 THEN N'LoadCarAlready' WHEN 3 THEN N'SignReceived' WHEN 4 THEN N'Completed' ELSE N'' END AS StatuName,
+           w.WareHouseName AS WarehouseName, t.WareHouseName AS TargetWarehouseName, r.CreatedOn, r.CreatedByName, r.StockOutOn, r.Remark
+    FROM dbo.AbroadStockOutCardRecords r
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = r.WarehouseId
+    LEFT JOIN logistics.Warehouses t ON t.WarehouseId = r.TargetWarehouseId
+    WHERE (ISNULL(@WarehouseId, 0) = 0 OR r.WarehouseId = @WarehouseId)
+      AND (ISNULL(@TargetWarehouseId, 0) = 0 OR r.TargetWarehouseId = @TargetWarehouseId)
+      AND (@StartDate IS NULL OR r.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR r.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (ISNULL(@OrderNo, '') = '' OR r.SerialNo = @OrderNo)
+      AND (ISNULL(@RouteId, '') IN ('', '00000000-0000-0000-0000-000000000000') OR CAST(r.RouteId AS nvarchar(50)) = @RouteId)
+      AND (ISNULL(@StorageId, 0) = 0 OR r.StorageId = @StorageId)
+      AND (ISNULL(@CarTypeId, 0) = 0 OR r.CardTypeId = @CarTypeId)
+      AND (ISNULL(@StatuId, 0) = 0 OR r.StatuId = @StatuId)
+      AND (ISNULL(@MergeNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.MergeNO = @MergeNo))
+      AND (ISNULL(@ExOrderNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @ExOrderNo))
+      AND (ISNULL(@CollectOrderNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @CollectOrderNo))
+      AND (ISNULL(@BoxSerialNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @BoxSerialNo))
+      AND (ISNULL(@CollBoxNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @CollBoxNo))
+      AND (ISNULL(@CheckOrderNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @CheckOrderNo))
+    ORDER BY r.CreatedOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.AbroadStockOutCardRecords r
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = r.WarehouseId
+    LEFT JOIN logistics.Warehouses t ON t.WarehouseId = r.TargetWarehouseId
+    WHERE (ISNULL(@WarehouseId, 0) = 0 OR r.WarehouseId = @WarehouseId)
+      AND (ISNULL(@TargetWarehouseId, 0) = 0 OR r.TargetWarehouseId = @TargetWarehouseId)
+      AND (@StartDate IS NULL OR r.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR r.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (ISNULL(@OrderNo, '') = '' OR r.SerialNo = @OrderNo)
+      AND (ISNULL(@RouteId, '') IN ('', '00000000-0000-0000-0000-000000000000') OR CAST(r.RouteId AS nvarchar(50)) = @RouteId)
+      AND (ISNULL(@StorageId, 0) = 0 OR r.StorageId = @StorageId)
+      AND (ISNULL(@CarTypeId, 0) = 0 OR r.CardTypeId = @CarTypeId)
+      AND (ISNULL(@StatuId, 0) = 0 OR r.StatuId = @StatuId)
+      AND (ISNULL(@MergeNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.MergeNO = @MergeNo))
+      AND (ISNULL(@ExOrderNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @ExOrderNo))
+      AND (ISNULL(@CollectOrderNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @CollectOrderNo))
+      AND (ISNULL(@BoxSerialNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @BoxSerialNo))
+      AND (ISNULL(@CollBoxNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @CollBoxNo))
+      AND (ISNULL(@CheckOrderNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @CheckOrderNo))
+END
+GO

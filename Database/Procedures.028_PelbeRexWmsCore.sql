@@ -98,17 +98,22 @@ BEGIN
 END
 GO
 
--- PublicMethod.9.GetAbroadWarehouseByType: the abroad warehouses (@TypeId 10, as StorageBind reads it) or the native ones.
+-- PublicMethod.9.GetAbroadWarehouseByType: the abroad warehouses (@TypeId 10, as StorageBind reads it) or the native ones;
+-- with @IsFirst, led by 全部 (warehouse 0, which the lists filtering by it take as any).
 CREATE PROCEDURE [dbo].[GetAbraodWarehouseByType]
     @Language nvarchar(10),
     @TypeId tinyint,
     @IsFirst bit
 AS
 BEGIN
-    SELECT w.WarehouseId, w.WareHouseName, w.WareHouseCode, w.CountryName, w.CityName, w.SortOrder
-    FROM logistics.Warehouses w
-    WHERE w.DeletionStateCode = 0 AND ((@TypeId = 10 AND w.IsAbroad = 1) OR (@TypeId <> 10 AND w.IsAbroad = 0))
-    ORDER BY w.SortOrder
+    SELECT WarehouseId, WareHouseName, WareHouseCode, CountryName, CityName, SortOrder FROM (
+        SELECT 0 AS WarehouseId, N'全部' AS WareHouseName, N'' AS WareHouseCode, N'' AS CountryName, N'' AS CityName, -1 AS SortOrder
+        WHERE @IsFirst = 1
+        UNION ALL
+        SELECT w.WarehouseId, w.WareHouseName, w.WareHouseCode, w.CountryName, w.CityName, w.SortOrder
+        FROM logistics.Warehouses w
+        WHERE w.DeletionStateCode = 0 AND ((@TypeId = 10 AND w.IsAbroad = 1) OR (@TypeId <> 10 AND w.IsAbroad = 0))) t
+    ORDER BY SortOrder
 END
 GO
 

@@ -861,7 +861,7 @@ namespace Erp.Tests
         [Fact]
         public void TransferScanReturn_takes_a_loaded_transfer_off_its_load_and_refuses_a_missing_reason()
         {
-            string name = NewStaff(61); // 61: the transfer return scan's right
+            string name = NewStaff(151); // 151: the transfer return scan's right
             string serial = "ZZ" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             Guid transfer = Guid.NewGuid(), load = Guid.NewGuid(), detail = Guid.NewGuid();
             using (var c = sql.Open())
@@ -929,13 +929,51 @@ namespace Erp.Tests
             using (var c = sql.Open())
                 Assert.Equal(0, Convert.ToInt32(Scalar(c, "SELECT DeletionStateCode FROM [dbo].[StockOutCollect2AbroadCardRecords] WHERE UniqueId = @p0", detail)));
 
-            Assert.Contains("【" + merge + "】移除操作成功;当前是最后一条明细，对应中转单已删除", remove(NewStaff(62), merge)); // 62: removing from a dispatched transfer
+            Assert.Contains("【" + merge + "】移除操作成功;当前是最后一条明细，对应中转单已删除", remove(NewStaff(152), merge)); // 152: removing from a dispatched transfer
             using (var c = sql.Open())
             {
                 Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT DeletionStateCode FROM [dbo].[StockOutCollect2AbroadCardRecords] WHERE UniqueId = @p0", detail)));
                 Assert.Equal("wrong car", Scalar(c, "SELECT RemoveReason FROM [dbo].[StockOutCollect2AbroadCardRecords] WHERE UniqueId = @p0", detail));
                 Assert.Equal(0, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[AbroadStockOutCardRecords] WHERE UniqueId = @p0", transfer)));
             }
+        }
+        [Fact]
+        public void TransferLoadCarList_lists_the_warehouses_transfers_filtered_by_serial_number_and_refuses_staff_without_its_right()
+        {
+            int userId;
+            string name = NewStaff(out userId, 59); // 59: the transfer list
+            int ware = 28700 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Guid loaded = Guid.NewGuid(), moved = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                NewWarehouse(c, ware + 1, "Other-" + name, null);
+                // A transfer loaded out (card type 5), a newer local move (6), and a transfer of another warehouse.
+                foreach (var row in new[] { new { Id = loaded, No = "T1" + tag, Type = 5, Ware = ware, Age = 2 }, new { Id = moved, No = "T2" + tag, Type = 6, Ware = ware, Age = 1 }, new { Id = Guid.NewGuid(), No = "T3" + tag, Type = 5, Ware = ware + 1, Age = 0 } })
+                    Execute(c, "INSERT INTO [dbo].[AbroadStockOutCardRecords] (UniqueId, SerialNo, CardTypeId, CreatedById, CreatedByName, CreatedOn, ExpectSendById, ModifiedById, ModifiedByName, ModifiedOn, PrintById, StatuId, StorageId, WarehouseId) VALUES (@p0, @p1, @p2, 1, N'', @p3, 0, 1, N'', @p3, 0, 1, 0, @p4)",
+                        row.Id, row.No, row.Type, DateTime.Now.AddHours(-row.Age), row.Ware);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/TransferLoadCarList.aspx";
+            string html = Read(Send(path, cookies));
+            Assert.Matches("TransferLoadCarAtWare.aspx\\?id=" + moved + "\">T2" + tag + "</a></td><td>[^<]*</td><td>[^<]*</td><td>LoadCarNot</td>[\\s\\S]*?TransferLoadCar.aspx\\?id=" + loaded + "\">T1" + tag, html);
+            Assert.DoesNotContain("T3" + tag, html);
+
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=T1" + tag + "&" + Uri.EscapeDataString(Field(html, "btnSearch")) + "=search", out answer);
+            Assert.Contains("T1" + tag, html);
+            Assert.DoesNotContain("T2" + tag, html);
+
+            var others = new CookieContainer();
+            SignIn(others, NewStaff(), "secret", out answer);
+            answer.Close();
+            html = Read(Send(path, others));
+            Assert.Contains("您没有此操作的权限 (59)", html);
+            Assert.DoesNotContain("T1" + tag, html);
         }
     }
 }

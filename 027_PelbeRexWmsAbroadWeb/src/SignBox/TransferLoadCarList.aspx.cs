@@ -7,11 +7,14 @@ using PelbeRex.Wms.Core;
 using Mellatec.Api.Enums;
 using Mellatec.Data.SqlClient;
 using Mellatec.Web.UI.WebControls;
-using Mellatec.Web.UI.Controls;
 using System.Data;
 using System.Data.SqlClient;
 using System.Web.Services;
 using Mellatec.Data.SqlClient;
+using LoadCarStatu = Mellatec.Api.Enums.AbroadLoadCarStatus;
+using LoadCarType = Mellatec.Api.Enums.CardType;
+using WarehouseType = Mellatec.Api.Enums.WarehouseType;
+using WebSiteType = Mellatec.Api.Enums.Websites;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {

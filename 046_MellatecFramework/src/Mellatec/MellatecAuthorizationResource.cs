@@ -2,10 +2,10 @@ namespace Mellatec
 {
     /// <summary>
     /// Right codes (the passport's Rights.RightCode) that pages check by name with User.HasRight: PoundDelete, removing a
-    /// detail from a transfer already dispatched (SignBox/TransferLoadCarRemove). An id nothing here shows: 62, chosen.
+    /// detail from a transfer already dispatched (SignBox/TransferLoadCarRemove). An id nothing here shows: 152, chosen (TransferLoadCar checks 62).
     /// </summary>
     public static class MellatecAuthorizationResource
     {
-        public const int PoundDelete = 62;
+        public const int PoundDelete = 152;
     }
 }

@@ -6,13 +6,15 @@ namespace Mellatec.Api.Enums
     /// (中转), the number 027's transfer pages write and 029 selects; a sign record for an onward transfer
     /// (Abroad_Transfer) is of that kind. A local move to the hub (Abroad_LocalTransfer, 移库, which
     /// TransferSign sends to warehouse 6) has an id no code gives: 6 here. TransferScanReturn names a transfer
-    /// PendingCardTransfer (its CardTypeId).
+    /// PendingCardTransfer (its CardTypeId), TransferLoadCarList 出库 (its LoadCarType: a transfer loaded out, which
+    /// TransferLoadCar opens).
     /// </summary>
     public enum CardType : byte
     {
         Transfer = 5,
         Abroad_Transfer = 5,
         PendingCardTransfer = 5,
+        出库 = 5,
         Abroad_LocalTransfer = 6
     }
 }
