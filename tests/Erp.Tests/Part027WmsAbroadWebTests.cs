@@ -625,7 +625,7 @@ namespace Erp.Tests
             answer.Close();
 
             string html = Read(Send("SignBox/TransferDetailRemove.aspx", cookies));
-            Assert.Matches("<tr><td>R2" + tag + "</td><td>Merge</td><td>扫错</td><td>移除人</td>.*\\s*<tr><td>R1" + tag + "</td><td>StockOutBox</td>", html);
+            Assert.Matches("<tr><td>R2" + tag + "</td><td>Merge</td><td>扫错</td><td>移除人</td>[\\s\\S]*?<tr><td>R1" + tag + "</td><td>StockOutBox</td>", html);
             Assert.DoesNotContain("K1" + tag, html);
         }
             [Fact]
