@@ -1605,3 +1605,35 @@ BEGIN
       AND (ISNULL(@CheckOrderNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @CheckOrderNo))
 END
 GO
+
+-- Package/TransportPackageList.aspx: the transport packages (not deleted) of warehouse @WarehouseId in status
+-- @PackageStatuId (0: any), of express number and customer code @ExpressNo and @CustomerCode ('': any), made from
+-- @DateFrom to before @DateTo (each NULL: open), newest first; each with its status (CnName: its id, as
+-- dbo.TransportPackageStatus holds no names), its customs category's name (a package holds no subcategory: ''),
+-- its native logistics company's name and its customer's rank.
+CREATE PROCEDURE [dbo].[GetAbroadTransportPackagesList]
+    @ExpressNo nvarchar(100) = NULL,
+    @WarehouseId int,
+    @PackageStatuId tinyint = NULL,
+    @CustomerCode nvarchar(50) = NULL,
+    @DateFrom datetime = NULL,
+    @DateTo datetime = NULL
+AS
+BEGIN
+    SELECT p.UniqueId, p.CustomerName, p.CustomerCode, p.ExpressNo, e.E3CataCnName, N'' AS E3SubCataCnName,
+           CAST(p.TransportPackageStatuId AS nvarchar(10)) AS CnName, p.TransportPackageStatuId, p.CreatedOn,
+           ISNULL(p.TransnationalFreightTypes, N'') AS TransnationalFreightTypes, p.Address, p.ReceiverName, c.CompanyName,
+           p.BoxId, p.BoxSerialNo, r.RankName
+    FROM dbo.TransportPackages p
+    LEFT JOIN dbo.E3Categories e ON e.E3CataCode = p.E3CataCode
+    LEFT JOIN basic.Companies c ON c.CompanyId = p.NativeLogisticsCompanyId
+    LEFT JOIN CRM.Customers u ON u.CustomerId = p.CustomerId
+    LEFT JOIN CRM.CustomerRanks r ON r.RankId = u.RankId
+    WHERE p.DeletionStateCode = 0 AND p.WarehouseId = @WarehouseId
+      AND (ISNULL(@PackageStatuId, 0) = 0 OR p.TransportPackageStatuId = @PackageStatuId)
+      AND (ISNULL(@ExpressNo, '') = '' OR p.ExpressNo = @ExpressNo)
+      AND (ISNULL(@CustomerCode, '') = '' OR p.CustomerCode = @CustomerCode)
+      AND (@DateFrom IS NULL OR p.CreatedOn >= @DateFrom) AND (@DateTo IS NULL OR p.CreatedOn < @DateTo)
+    ORDER BY p.CreatedOn DESC
+END
+GO

@@ -9,13 +9,10 @@ using System.Web.UI.WebControls;
 using System.Data.SqlClient;
 using System.Data;
 using Mellatec.Data.SqlClient;
-using Mellatec.Api.Service;
 using Mellatec.Api.Domain;
 using Mellatec.Basic.Contracts;
-using Mellatec.Util;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Utilities.Helpers;
-using PelbeRex.Wms.Services.Contracts;
 using DbContext = Mellatec.Data.SqlClient.DB;
 using AbroadReceiveRecord = Mellatec.Api.Domain.AbroadReceiveRecord;
 

@@ -12,7 +12,6 @@ using System.Data.SqlClient;
 using System.Data;
 using PelbeRex.Wms.Services;
 using System.Web;
-using Mellatec.Web.Globalization;
 
 namespace PelbeRex.Wms.Abroad.Web.CTWOrder
 {

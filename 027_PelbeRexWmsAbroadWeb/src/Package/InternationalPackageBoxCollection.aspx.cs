@@ -9,14 +9,12 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Data.Passport.SqlClient;
 using System.Web.UI.WebControls;
 using Mellatec.Api.Domain;
-using Mellatec.Api.Models;
 using Mellatec.Api.Enums;
 using PelbeRex.Wms.Core;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Api.Eto;
 using Mellatec.Api;
 using Loda.Framework.Rabbit;
-using Mellatec.Api.Dtos;
 
 namespace PelbeRex.Wms.Abroad.Web.Package
 {

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
-using Mellatec.Framework.Configs.DataConfig;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;
@@ -15,6 +14,8 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using DB = Mellatec.Data.SqlClient.DB;
+using TransportPackage = Mellatec.Api.Domain.TransportPackage;
+using PackageStatus = Mellatec.Api.Enums.TransportPackageStatus;
 
 namespace PelbeRex.Wms.Abroad.Web.Package
 {
@@ -36,7 +37,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                 {
                     // On first load the list opens filtered to packages still waiting for
                     // warehouse confirmation.
-                    this.ddlPackageStatu.SelectedValue = ((byte)PelbeRex.Wms.Domain.PackageStatus.WaitForConfirmedPackages).ToString();
+                    this.ddlPackageStatu.SelectedValue = ((byte)PackageStatus.WaitForConfirmedPackages).ToString();
                     this.CheckWare();
                     this.BindData(0);
                 }
@@ -99,7 +100,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
 
                 // The collect button only shows while the filter is on packages waiting for
                 // confirmation.
-                if (packageStatuId == (byte)PelbeRex.Wms.Domain.PackageStatus.WaitForConfirmedPackages)
+                if (packageStatuId == (byte)PackageStatus.WaitForConfirmedPackages)
                 {
                     btnCollect.Visible = true;
                 }
@@ -214,7 +215,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                     var litAddress = (Literal)e.Item.FindControl("litAddress");
 
                     //仓库未认领前可选
-                    if (model.TransportPackageStatuId == (byte)PelbeRex.Wms.Domain.PackageStatus.WaitForConfirmedPackages)
+                    if (model.TransportPackageStatuId == (byte)PackageStatus.WaitForConfirmedPackages)
                     {
                         checkbox.Visible = true;
 

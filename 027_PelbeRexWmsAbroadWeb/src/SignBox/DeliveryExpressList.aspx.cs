@@ -1,8 +1,7 @@
 using Loda.Framework.Rabbit;
 using Mellatec.Api;
 using Mellatec.Data.SqlClient;
-using Mellatec.Kernel.Context;
-using Mellatec.PortalUtils;
+
 using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;
 using System;

@@ -1,4 +1,3 @@
-using Loda.Framework.Json;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -13,7 +12,6 @@ using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;
 using Mellatec.Data;
 using Mellatec.Data.SqlClient;
-using Mellatec.Data.Utilities;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {

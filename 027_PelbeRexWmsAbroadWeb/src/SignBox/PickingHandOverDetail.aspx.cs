@@ -15,10 +15,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
     using System.Web.UI.HtmlControls;
     using NPOI.SS.UserModel;
     using NPOI.HSSF.UserModel;
-    using Mellatec.Encrypt;
-    using Mellatec.Domain;
     using Mellatec.Web.UI.WebControls;
-    using Mellatec.Services.Notifications;
 
     public class PickingHandOverDetail : MemberPage
     {

@@ -5,16 +5,11 @@ using System.Data;
 using System.Linq;
 using Mellatec.Data.SqlClient;
 using System.Data.SqlClient;
-using PelbeRex.Finance.Services.Services;
 using Mellatec;
 using Mellatec.Framework;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;
-using Mellatec.Cloud.Server.Tools.FinanceHelper;
 using Mellatec.Messages;
-using PelbeRex.Orders.Services.Services;
-using PelbeRex.Wms.Services.Services;
-using PelbeRex.Wms.Core.Interface;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 

@@ -4,7 +4,8 @@ using System.Collections.Generic;
 namespace Mellatec.Api.Domain
 {
     /// <summary>
-    /// A customer's transport package as the Orders API lists and shows it: its express number, status, freight and delivery type, warehouses, its customs (E3) category and subcategory with their names, whether it needs a quality check, the dates it passed each stage, and its goods lines.
+    /// A customer's transport package as the Orders API lists and shows it: its express number, status, freight and delivery type, warehouses, its customs (E3) category and subcategory with their names, whether it needs a quality check, the dates it passed each stage, its goods lines, and
+    /// the box it is packed in and its customer's rank (027's TransportPackageList).
     /// </summary>
     [Serializable]
     public class TransportPackage
@@ -114,5 +115,11 @@ namespace Mellatec.Api.Domain
         public DateTime? AbroadStockOutOn { get; set; }
 
         public List<TransportPackageItem> TransportPackageItems { get; set; }
+
+        public long? BoxId { get; set; }
+
+        public string BoxSerialNo { get; set; }
+
+        public string RankName { get; set; }
     }
 }

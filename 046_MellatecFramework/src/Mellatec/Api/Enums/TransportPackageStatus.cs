@@ -7,7 +7,8 @@ namespace Mellatec.Api.Enums
     /// 5, signed in at the Chinese warehouse (sign-in moves a package under 5 to 5; a customer may delete a
     /// package only below it); above 10, past stock in; 15, out of the Chinese warehouse (a customer may
     /// change a package only below it); 20, an international package entered or sent abroad (the state 027's
-    /// SignForTransportPackage signs a package in from, to 25). Several names stand for one state (the Chinese
+    /// SignForTransportPackage signs a package in from, to 25). WaitForConfirmedPackages is 1 too: the packages entered and not yet
+    /// claimed by a warehouse, which 027's TransportPackageList opens on and lets collect. Several names stand for one state (the Chinese
     /// names of the warehouse pages beside the English ones).
     /// </summary>
     public enum TransportPackageStatus : byte
@@ -38,6 +39,7 @@ namespace Mellatec.Api.Enums
         RecevieForLoda = 35,
         已完成 = 40,
         Unfilled = 1,
-        Sended = 15
+        Sended = 15,
+        WaitForConfirmedPackages = 1
     }
 }
