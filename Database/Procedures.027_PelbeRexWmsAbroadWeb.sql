@@ -1637,3 +1637,22 @@ BEGIN
     ORDER BY p.CreatedOn DESC
 END
 GO
+
+-- SignBox/PickGoodByBoxSerial.aspx: delivery order @OrderNo of warehouse @WarehouseId (first result set: the order) and
+-- its boxes (second: each box of its items with its customer, weight, volume and who picked it, when).
+CREATE PROCEDURE [dbo].[GetTransnationalOrderDetail]
+    @WarehouseId int,
+    @OrderNo nvarchar(100)
+AS
+BEGIN
+    SELECT o.TransnationalId, o.OrderNo, o.CustomerCode, o.ReceiverName, o.Mobile, o.Address, o.StatuId, o.PickUpTypeId
+    FROM logistics.TransnationalExpressOrders o
+    WHERE o.WarehouseId = @WarehouseId AND o.OrderNo = @OrderNo
+    SELECT b.BoxSerialNo, b.CustomerCode, b.BoxWeight, b.BoxVolume, ISNULL(i.PickByName, N'') AS PickByName, i.PickOn
+    FROM logistics.TransnationalExpressOrders o
+    JOIN logistics.TransnationalExpressOrderItems i ON i.TransnationalId = o.TransnationalId
+    JOIN logistics.StockOutBoxes b ON b.BoxId = i.BoxId
+    WHERE o.WarehouseId = @WarehouseId AND o.OrderNo = @OrderNo
+    ORDER BY b.BoxSerialNo
+END
+GO

@@ -40,5 +40,48 @@ namespace Erp.Tests
             Assert.Contains("<td>PB" + tag + "</td>", html);
             Assert.DoesNotContain("PA" + tag, html);
         }
+        [Fact]
+        public void PickGoodByBoxSerial_picks_a_delivery_orders_boxes_until_the_order_is_picked_and_refuses_a_box_of_another_order()
+        {
+            int userId;
+            string name = NewStaff(out userId, 161); // 161: picking a delivery order's boxes
+            int ware = 62000 + (userId % 100) * 3;
+            string order = "PG" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            long id;
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, @p1, 'PG-CUST', 1, @p0, 1, N'', N'Sok', @p2, 1, N'', @p2, 1, N'', 0, @p3, 0, N'', N'', 0, 0, 1, 1, 0, 11)",
+                    order, ware, DateTime.Now, Guid.NewGuid());
+                id = Convert.ToInt64(Scalar(c, "SELECT TransnationalId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", order));
+                foreach (string box in new[] { order + "-1", order + "-2", order + "-X" })
+                {
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, OrderNo, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p1, @p2, 13, 'PG-CUST', @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 0, 0, 0)",
+                        box, order, ware, DateTime.Now, Guid.NewGuid());
+                    if (!box.EndsWith("X"))
+                        Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrderItems] (TransnationalId, BoxId, DeletionStateCode, UniqueId, NoticeId, PickById) SELECT @p0, BoxId, 0, @p1, 0, 0 FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p2",
+                            id, Guid.NewGuid(), box);
+                }
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string path = "SignBox/PickGoodByBoxSerial.aspx?id=" + id;
+            string html = Read(Send(path, cookies));
+            Assert.Contains("<tr><td>" + order + "-1</td><td>PG-CUST</td>", html);
+            Func<string, string> pick = box => html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtBoxSerial")) + "=" + box + "&" + Uri.EscapeDataString(Field(html, "btnPickGood")) + "=pick", out answer);
+            Assert.Contains("在当前的配送单中未找到该箱子号：" + order + "-X", pick(order + "-X"));
+            Assert.Contains("拣货成功", pick(order + "-1"));
+            using (var c = sql.Open())
+                Assert.Equal(11, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE TransnationalId = @p0", id)));
+            Assert.Contains("拣货成功", pick(order + "-2"));
+            using (var c = sql.Open())
+            {
+                Assert.Equal(14, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE TransnationalId = @p0", id))); // 14: picked
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT PickByName FROM [logistics].[TransnationalExpressOrderItems] i JOIN [logistics].[StockOutBoxes] b ON b.BoxId = i.BoxId WHERE b.BoxSerialNo = @p0", order + "-2"));
+            }
+        }
     }
 }

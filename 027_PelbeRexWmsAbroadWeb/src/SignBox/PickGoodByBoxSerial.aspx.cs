@@ -7,6 +7,10 @@ using Mellatec.Web.UI.Pages;
 using Mellatec.Data.SqlClient;
 using System.Data;
 using System.Data.SqlClient;
+using Rights = Mellatec.Api.Enums.Rights;
+using OrderStatus = PelbeRex.Wms.Core.TransnationalExpressStatu;
+using PickUpType = Mellatec.Api.Enums.TransnationalPickUpType;
+using InStockStatusEnum = Mellatec.Api.Enums.InStockStatus;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {

@@ -1,11 +1,16 @@
 namespace Mellatec.Api.Enums
 {
     /// <summary>
-    /// Right codes (the passport's Rights.RightCode) that the overseas site's pages name by this enum:
-    /// TransferScanReturn opens the transfer return scan (SignBox/TransferScanReturn). An id nothing here shows: 151, chosen (TransferLoadCar checks 61 and 62).
+    /// Right codes (the passport's Rights.RightCode) that the overseas site's pages name by this class (RightsAbroad is
+    /// the same codes, as LoadCar names them), as ints, which CheckRight and User.HasRight take: TransferScanReturn opens
+    /// the transfer return scan (SignBox/TransferScanReturn); 签出出入库 picks a delivery order's boxes and
+    /// 出库期间移除配送清单 removes an unpicked box from it (SignBox/PickGoodByBoxSerial). Ids nothing here shows, chosen:
+    /// 151, then 161 and 162 (TransferLoadCar checks 61 and 62).
     /// </summary>
-    public enum Rights
+    public static class Rights
     {
-        TransferScanReturn = 151
+        public const int TransferScanReturn = 151;
+        public const int 签出出入库 = 161;
+        public const int 出库期间移除配送清单 = 162;
     }
 }
