@@ -2032,6 +2032,7 @@ CREATE TABLE [balance].[BalanceDetails] (
 [LockAmount] decimal(18,4) NULL,
 [CashBackAmount] decimal(18,4) NULL,
 [BalanceDetailType_ID] tinyint NULL,
+[ParentId] bigint NULL,
 CONSTRAINT [PK_BalanceDetails] PRIMARY KEY ([ChargeId])
 )
 GO

@@ -1656,3 +1656,19 @@ BEGIN
     ORDER BY b.BoxSerialNo
 END
 GO
+
+-- Freight/TransferAccount.aspx: the customers (not deleted) of customer code @CustomerCode and of telephone or mobile
+-- @Tel (each '': any), for the transfer's receiver to be chosen.
+CREATE PROCEDURE [dbo].[GetCustomerInfoByWare]
+    @CustomerCode nvarchar(50) = NULL,
+    @Tel nvarchar(50) = NULL
+AS
+BEGIN
+    SELECT c.CustomerId, c.CustomerCode, c.CustomerName, c.Tel, c.Mobile, c.DefaultCurrencyCode
+    FROM CRM.Customers c
+    WHERE c.DeletionStateCode = 0
+      AND (ISNULL(@CustomerCode, '') = '' OR c.CustomerCode = @CustomerCode)
+      AND (ISNULL(@Tel, '') = '' OR c.Tel = @Tel OR c.Mobile = @Tel)
+    ORDER BY c.CustomerCode
+END
+GO

@@ -758,6 +758,30 @@ namespace Mellatec.Data.SqlClient
         private Nullable<global::System.Decimal> _CashBackAmount;
         partial void OnCashBackAmountChanging(Nullable<global::System.Decimal> value);
         partial void OnCashBackAmountChanged();
+    
+        /// <summary>
+        /// The balance entry this one answers (a transfer's income names the payment it came from: 027's TransferAccount).
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Int64> ParentId
+        {
+            get
+            {
+                return _ParentId;
+            }
+            set
+            {
+                OnParentIdChanging(value);
+                ReportPropertyChanging("ParentId");
+                _ParentId = StructuralObject.SetValidValue(value, "ParentId");
+                ReportPropertyChanged("ParentId");
+                OnParentIdChanged();
+            }
+        }
+        private Nullable<global::System.Int64> _ParentId;
+        partial void OnParentIdChanging(Nullable<global::System.Int64> value);
+        partial void OnParentIdChanged();
 
         #endregion
 

@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Erp.Tests
@@ -81,6 +82,46 @@ namespace Erp.Tests
             {
                 Assert.Equal(14, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE TransnationalId = @p0", id))); // 14: picked
                 Assert.Equal("Staff " + name, Scalar(c, "SELECT PickByName FROM [logistics].[TransnationalExpressOrderItems] i JOIN [logistics].[StockOutBoxes] b ON b.BoxId = i.BoxId WHERE b.BoxSerialNo = @p0", order + "-2"));
+            }
+        }
+        [Fact]
+        public void TransferAccount_moves_money_from_the_users_settlement_customer_to_the_chosen_customer_and_refuses_more_than_its_balance()
+        {
+            int userId;
+            string name = NewStaff(out userId, 163); // 163: the transfer's operate right
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            long agent, customer;
+            using (var c = sql.Open())
+            {
+                foreach (string code in new[] { "TA" + tag, "TB" + tag })
+                    Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId, DefaultCurrencyCode, SettlementRate) VALUES (@p0, @p0, 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', 1, 0, 0, 0, 'zh-CN', 0, @p2, 0, 0, 0, 0, 0, 0, 'USD', 1)",
+                        code, DateTime.Now, Guid.NewGuid());
+                agent = Convert.ToInt64(Scalar(c, "SELECT CustomerId FROM [CRM].[Customers] WHERE CustomerCode = @p0", "TA" + tag));
+                customer = Convert.ToInt64(Scalar(c, "SELECT CustomerId FROM [CRM].[Customers] WHERE CustomerCode = @p0", "TB" + tag));
+                // The user's settlement customer, holding 50.
+                Execute(c, "INSERT INTO [dbo].[OwnerCustomer2NetworkWarehouse] (OwnerCustomerId, UserId) VALUES (@p0, @p1)", agent, userId);
+                Execute(c, "INSERT INTO [balance].[BalanceDetails] (WebsiteId, CustomerId, CustomerName, BalanceDetailTypes, Income, Pay, Balance, CurrencyCode, CreatedOn, CreatedById, CreatedByName, UniqueId) VALUES (1, @p0, N'', 1, 50, 0, 50, 'USD', @p1, 1, N'', @p2)",
+                    agent, DateTime.Now, Guid.NewGuid());
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "Freight/TransferAccount.aspx";
+            string html = Read(Send(path, cookies));
+            Assert.Contains("TA" + tag + "(TA" + tag + ")", html);
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtCode")) + "=TB" + tag + "&" + Uri.EscapeDataString(Field(html, "btnSearch")) + "=search", out answer);
+            string choose = Regex.Match(html, "__doPostBack\\(&#39;([^&]*lbnAdd)&#39;").Groups[1].Value;
+            html = PostBack(path, cookies, html, "&__EVENTTARGET=" + Uri.EscapeDataString(choose), out answer);
+            Func<string, string> transfer = amount => html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "hfCustomerId")) + "=" + customer + "&" + Uri.EscapeDataString(Field(html, "txtAmount")) + "=" + amount + "&" + Uri.EscapeDataString(Field(html, "lbnTransfer")) + "=transfer", out answer);
+            Assert.Contains("转账金额必须小于结算账号余额", transfer("60"));
+            Assert.Contains("转账成功", transfer("20"));
+            using (var c = sql.Open())
+            {
+                Assert.Equal(20m, Convert.ToDecimal(Scalar(c, "SELECT Pay FROM [balance].[BalanceDetails] WHERE CustomerId = @p0 AND PaymentModeId = 21", agent)));
+                Assert.Equal(Convert.ToInt64(Scalar(c, "SELECT ChargeId FROM [balance].[BalanceDetails] WHERE CustomerId = @p0 AND PaymentModeId = 21", agent)),
+                    Convert.ToInt64(Scalar(c, "SELECT ParentId FROM [balance].[BalanceDetails] WHERE CustomerId = @p0 AND IncomeModeId = 21 AND Income = 20", customer)));
             }
         }
     }

@@ -13,6 +13,7 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Web.UI.Pages;
 using ydb = Mellatec.Data.SqlClient.DB;
+using Customer = Mellatec.Data.SqlClient.Customer;
 
 namespace PelbeRex.Wms.Abroad.Web.Freight
 {

@@ -33,6 +33,10 @@ namespace Mellatec.Api.Enums
         /// 优惠券: a coupon's amount credited before it pays (027's freight charge pages), the income that 使用优惠券充值 names
         /// </summary>
         优惠券 = 使用优惠券充值,
-        CouPonIncomeMoneys = 使用优惠券充值
+        CouPonIncomeMoneys = 使用优惠券充值,
+        /// <summary>
+        /// 转账转入: money transferred in from a warehouse's settlement customer (027's TransferAccount): a plain chosen value
+        /// </summary>
+        ModifyWallet = 21
     }
 }

@@ -41,6 +41,10 @@ namespace Mellatec.Api.Enums
         /// <summary>
         /// An agent's collected boxes' freight charged to its settlement customer (027's AgentsCollectBoxesList): a plain chosen value
         /// </summary>
-        IntercityFreight = 17
+        IntercityFreight = 17,
+        /// <summary>
+        /// 转账转出: money a warehouse's settlement customer transfers out to another customer (027's TransferAccount): a plain chosen value
+        /// </summary>
+        WithdrawCash = 21
     }
 }

@@ -51,6 +51,12 @@ namespace Mellatec.Web.UI.Pages
         public int IssueId { get; set; }
 
         /// <summary>
+        /// The right code of a page's operation (027's Freight/TransferAccount checks it for its transfer): an id nothing
+        /// here shows, 163, chosen.
+        /// </summary>
+        public const int RightIndex_Operate = 163;
+
+        /// <summary>
         /// The user named by the request's forms ticket, or null.
         /// </summary>
         public static User GetSignedInUser(HttpContext context)
