@@ -124,5 +124,39 @@ namespace Erp.Tests
                     Convert.ToInt64(Scalar(c, "SELECT ParentId FROM [balance].[BalanceDetails] WHERE CustomerId = @p0 AND IncomeModeId = 21 AND Income = 20", customer)));
             }
         }
+        [Fact]
+        public void PlatformSummaryList_lists_the_warehouses_target_updates_by_customer_code_and_confirms_one()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 63000 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Guid first = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Old-" + name, userId);
+                NewWarehouse(c, ware + 1, "New-" + name, null);
+                foreach (var row in new[] { new { Id = first, No = "U1" + tag, Customer = "PA" + tag, Ware = ware }, new { Id = Guid.NewGuid(), No = "U2" + tag, Customer = "PB" + tag, Ware = ware }, new { Id = Guid.NewGuid(), No = "U3" + tag, Customer = "PA" + tag, Ware = ware + 1 } })
+                    Execute(c, "INSERT INTO [dbo].[PlatformUpdateTagetWarehouses] (UniqueId, CityName, CustomerCode, DistrictName, ModifiedById, NewWarehouseId, OldWarehouseId, OrderNo, OrderType, ProcessStatus, ProvinceName, ReceiverPhone, CreatedOn) VALUES (@p0, N'', @p1, N'', 0, @p2, @p3, @p4, 1, 1, N'', '0977', @p5)",
+                        row.Id, row.Customer, ware + 1, row.Ware, row.No, DateTime.Now);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/PlatformSummaryList.aspx";
+            string html = Read(Send(path, cookies));
+            Assert.Matches("<td>U1" + tag + "</td><td>PA" + tag + "</td><td>平台件</td><td>[^<]*</td><td>[^<]*</td><td>待处理</td>", html);
+            Assert.Contains("<td>U2" + tag + "</td>", html);
+            Assert.DoesNotContain("U3" + tag, html);
+
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=PA" + tag + "&" + Uri.EscapeDataString(Field(html, "btnSearch")) + "=search", out answer);
+            Assert.DoesNotContain("U2" + tag, html);
+            string sure = Regex.Match(html, "__doPostBack\\(&#39;([^&]*lbnSure)&#39;").Groups[1].Value;
+            Assert.Contains("操作成功", PostBack(path, cookies, html, "&__EVENTTARGET=" + Uri.EscapeDataString(sure), out answer));
+            using (var c = sql.Open())
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT ProcessStatus FROM [dbo].[PlatformUpdateTagetWarehouses] WHERE UniqueId = @p0", first)));
+        }
     }
 }
