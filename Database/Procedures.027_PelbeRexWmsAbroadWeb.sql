@@ -1672,3 +1672,23 @@ BEGIN
     ORDER BY c.CustomerCode
 END
 GO
+
+-- SignBox/LoadCar.aspx: the delivery orders loaded on load record @RecordId (first result set, numbered in their order
+-- numbers' order, each with its district's names and its release time, the order's StockOutOn) and the load record
+-- itself (second).
+CREATE PROCEDURE [dbo].[GetAbroadStockOutCardDetails]
+    @RecordId uniqueidentifier
+AS
+BEGIN
+    SELECT ROW_NUMBER() OVER (ORDER BY o.OrderNo) AS number, o.TransnationalId, o.OrderNo, o.CustomerCode, o.ReceiverName, o.Mobile,
+           o.Address, ISNULL(d.DistrictName, o.DistrictName) AS DistrictName, d.CnName AS DistritCnName, o.StatuId,
+           o.StockOutOn AS ReleaseTime
+    FROM logistics.TransnationalExpressOrders o
+    LEFT JOIN dbo.Districts d ON d.DistrictId = o.DistrictId
+    WHERE o.RecordId = @RecordId
+    ORDER BY o.OrderNo
+    SELECT r.UniqueId, r.SerialNo, r.WarehouseId, r.StatuId, r.CardTypeId, r.CreatedOn, r.CreatedByName
+    FROM dbo.AbroadStockOutCardRecords r
+    WHERE r.UniqueId = @RecordId
+END
+GO

@@ -5,7 +5,8 @@ namespace PelbeRex.Wms.Core
     /// sheet (its BusinessId), the type 027's PickingHandOversList moves over when sheets are merged. CollectBoxPrint, the
     /// order's delivery label printed with its collect box (027's CollectBoxPrint, which names it
     /// TransnationalExpressOrder.AbnormalKinds), is an id no code here shows: 40, chosen above the ids the code compares by
-    /// number.
+    /// number. 已确认 (12) is the record of an order loaded on a delivery load, which 027's LoadCar writes and deletes by 12
+    /// when the order comes off the load.
     /// </summary>
     public enum AbroadOrderOperatRecordType : byte
     {
@@ -17,6 +18,10 @@ namespace PelbeRex.Wms.Core
         /// <summary>
         /// 集包打印
         /// </summary>
-        CollectBoxPrint = 40
+        CollectBoxPrint = 40,
+        /// <summary>
+        /// 已确认: loaded (027's LoadCar)
+        /// </summary>
+        已确认 = 12
     }
 }

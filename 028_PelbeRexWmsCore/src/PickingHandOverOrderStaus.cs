@@ -3,7 +3,7 @@ namespace PelbeRex.Wms.Core
     /// <summary>
     /// 拣货单状态 (TransnationalOrder2PickingHandOvers.StatuId). A new sheet starts at 10, where its orders may still be
     /// split out (027's PickingHandOverDetail); confirming the picking moves it to 15, where sheets may be merged
-    /// (PickingHandOversList) before packing.
+    /// (PickingHandOversList) before packing. 027's LoadCar names 10 待处理 (a sheet still to be confirmed).
     /// </summary>
     public enum PickingHandOverOrderStaus : byte
     {
@@ -14,6 +14,7 @@ namespace PelbeRex.Wms.Core
         /// <summary>
         /// 待打包
         /// </summary>
-        WaitingPacking = 15
+        WaitingPacking = 15,
+        待处理 = WaitingPicking
     }
 }

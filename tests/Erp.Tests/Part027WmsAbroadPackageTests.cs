@@ -158,5 +158,39 @@ namespace Erp.Tests
             using (var c = sql.Open())
                 Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT ProcessStatus FROM [dbo].[PlatformUpdateTagetWarehouses] WHERE UniqueId = @p0", first)));
         }
+        [Fact]
+        public void LoadCar_loads_a_picked_delivery_order_on_a_new_load_and_refuses_an_order_not_picked()
+        {
+            int userId;
+            string name = NewStaff(out userId, 164); // 164: loading delivery orders
+            int ware = 64000 + (userId % 100) * 3;
+            string order = "LC" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                // 14: picked, the state the page loads; 11: still being picked.
+                foreach (var row in new[] { new { No = order + "A", Status = 14 }, new { No = order + "B", Status = 11 } })
+                    Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, @p1, 'LC-CUST', 1, @p0, 0, N'St 3', N'Sok', @p2, 1, N'', @p2, 1, N'', 0, @p3, 0, N'', N'', 0, 0, 1, 1, 0, @p4)",
+                        row.No, ware, DateTime.Now, Guid.NewGuid(), row.Status);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string html = Read(Send("SignBox/LoadCar.aspx", cookies));
+            Func<string, string> scan = no => PostBack("SignBox/LoadCar.aspx", cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlWare")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=" + no + "&" + Uri.EscapeDataString(Field(html, "btnLoadCar")) + "=load", out answer);
+            Assert.Contains("只有待装车的配送单才能操作", scan(order + "B"));
+            scan(order + "A");
+            Assert.Equal(HttpStatusCode.Found, answer.StatusCode);
+            string load = answer.Headers["Location"];
+            answer.Close();
+            Assert.Contains("<td>1</td><td>" + order + "A</td><td>LC-CUST</td><td>Sok</td>", Read(Send("SignBox/" + load.Substring(load.LastIndexOf('/') + 1), cookies)));
+            using (var c = sql.Open())
+            {
+                Assert.Equal(21, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", order + "A"))); // 21: loaded, waiting to go
+                Assert.Equal(7, Convert.ToInt32(Scalar(c, "SELECT r.CardTypeId FROM [dbo].[AbroadStockOutCardRecords] r JOIN [logistics].[TransnationalExpressOrders] o ON o.RecordId = r.UniqueId WHERE o.OrderNo = @p0", order + "A")));
+            }
+        }
     }
 }

@@ -12,6 +12,12 @@ using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;
 using Mellatec.Data;
 using Mellatec.Data.SqlClient;
+using RightsAbroad = Mellatec.Api.Enums.Rights;
+using TransnationalStatusEnum = PelbeRex.Wms.Core.TransnationalExpressStatu;
+using AbroadStockOutCardRecordStatuEnum = Mellatec.Api.Enums.AbroadLoadCarStatus;
+using AbroadStockOutCardTypeEnum = Mellatec.Api.Enums.CardType;
+using OrderStatus = PelbeRex.Wms.Core.PickingHandOverOrderStaus;
+using OrderOperationRecordEnum = PelbeRex.Wms.Core.AbroadOrderOperatRecordType;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
@@ -192,7 +198,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     List<long?> boxIds = new List<long?>();
                     if (transnationId.HasValue)
                     {
-                        boxIds = db.TransnationalExpressOrderItems.Where(p => p.TransnationalId == transnationId && p.BoxId != null).Select(p=>p.BoxId).ToList();
+                        boxIds = db.TransnationalExpressOrderItems.Where(p => p.TransnationalId == transnationId && p.BoxId != null).Select(p=>(long?)p.BoxId).ToList();
                         if(boxIds.Count>0)
                         {
                             var noFreight = db.StockOutBoxes.FirstOrDefault(p => boxIds.Contains(p.BoxId) && p.ShouldIncomeCN2THFreightAmount > 0 && p.PayFreightOn == null);

@@ -6,7 +6,8 @@ namespace Mellatec.Api.Enums
     /// a transfer signed for at its target (SignReceived, arrived) becomes Completed once its freight
     /// is paid, an id no code gives: 4 here. LoadCarNot (1, not yet loaded) and LoadCarAlready (2, loaded and
     /// dispatched) are the names TransferScanReturn and TransferLoadCarList give it (their LoadCarStatu).
-    /// 027's in-warehouse transfer loading names 2 HaveOut (dispatched) and 3 HaveCheck (arrival checked).
+    /// 027's in-warehouse transfer loading names 2 HaveOut (dispatched) and 3 HaveCheck (arrival checked), LoadCar's delivery
+    /// loading 1 装车 (loading).
     /// </summary>
     public enum AbroadLoadCarStatus : byte
     {
@@ -15,6 +16,7 @@ namespace Mellatec.Api.Enums
         SignReceived = 3,
         Completed = 4,
         HaveOut = 2,
-        HaveCheck = SignReceived
+        HaveCheck = SignReceived,
+        装车 = LoadCarNot
     }
 }

@@ -7,7 +7,7 @@ namespace Mellatec.Api.Enums
     /// (Abroad_Transfer) is of that kind. A local move to the hub (Abroad_LocalTransfer, 移库, which
     /// TransferSign sends to warehouse 6) has an id no code gives: 6 here. TransferScanReturn names a transfer
     /// PendingCardTransfer (its CardTypeId), TransferLoadCarList 出库 (its LoadCarType: a transfer loaded out, which
-    /// TransferLoadCar opens).
+    /// TransferLoadCar opens). 配送装车, the delivery orders LoadCar loads, is an id no code gives: 7, chosen.
     /// </summary>
     public enum CardType : byte
     {
@@ -15,6 +15,7 @@ namespace Mellatec.Api.Enums
         Abroad_Transfer = 5,
         PendingCardTransfer = 5,
         出库 = 5,
-        Abroad_LocalTransfer = 6
+        Abroad_LocalTransfer = 6,
+        配送装车 = 7
     }
 }

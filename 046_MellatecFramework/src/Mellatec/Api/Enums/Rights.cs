@@ -5,12 +5,16 @@ namespace Mellatec.Api.Enums
     /// the same codes, as LoadCar names them), as ints, which CheckRight and User.HasRight take: TransferScanReturn opens
     /// the transfer return scan (SignBox/TransferScanReturn); 签出出入库 picks a delivery order's boxes and
     /// 出库期间移除配送清单 removes an unpicked box from it (SignBox/PickGoodByBoxSerial). Ids nothing here shows, chosen:
-    /// 151, then 161 and 162 (TransferLoadCar checks 61 and 62).
+    /// 151, then 161 and 162 (TransferLoadCar checks 61 and 62). LoadCar checks 装车 (loading delivery orders, 164),
+    /// 装车导出列表 (its export, 165) and 移除 (taking an order off the load, 166), chosen.
     /// </summary>
     public static class Rights
     {
         public const int TransferScanReturn = 151;
         public const int 签出出入库 = 161;
         public const int 出库期间移除配送清单 = 162;
+        public const int 装车 = 164;
+        public const int 装车导出列表 = 165;
+        public const int 移除 = 166;
     }
 }
