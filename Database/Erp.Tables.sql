@@ -6055,8 +6055,8 @@ CREATE TABLE [dbo].[InterceptPackageRecords] (
 [ExpressNo] nvarchar(max) NOT NULL,
 [IsLock] bit NOT NULL,
 [ModifiedById] bigint NOT NULL,
-[ModifiedByName] nvarchar(max) NOT NULL,
-[ModifiedOn] datetime NOT NULL,
+[ModifiedByName] nvarchar(max) NULL,
+[ModifiedOn] datetime NULL,
 [Remark] nvarchar(max) NULL,
 CONSTRAINT [PK_InterceptPackageRecords] PRIMARY KEY ([UniqueId])
 )

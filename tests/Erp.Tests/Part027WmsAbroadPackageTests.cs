@@ -192,5 +192,38 @@ namespace Erp.Tests
                 Assert.Equal(7, Convert.ToInt32(Scalar(c, "SELECT r.CardTypeId FROM [dbo].[AbroadStockOutCardRecords] r JOIN [logistics].[TransnationalExpressOrders] o ON o.RecordId = r.UniqueId WHERE o.OrderNo = @p0", order + "A")));
             }
         }
+        [Fact]
+        public void InterceptPackageEdit_holds_a_packages_box_sent_abroad_raises_its_freight_and_refuses_a_second_hold()
+        {
+            string name = NewStaff();
+            string express = "IP" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                // A package in a box sent abroad, quoted by the common quote (1) at 1 for freight type 1 (land):
+                // 10 kg in 50 × 40 × 30 cm (0.06 m³) is 200 × 0.06 = 12 by the transport-package price.
+                Execute(c, "INSERT INTO [trade].[ExpressOrders] (WarehouseId, ExpressCompanyId, ExpressNo, SentOn, OwnerStatuId, ReturnPackageStatuId, PrintStatusId, StockInModeId, PackageReceiveFreightModeId, FreightAmount, FreightCurrency, IsMultiCustomers, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNeedQc, IsNormalStockOut, IsOwnerless, IsOnLocation, StockInById) VALUES (1, 0, @p0, @p1, 0, 0, 0, 0, 0, 0, 'USD', 0, @p1, 1, N'', @p1, 1, N'', 0, @p2, 0, 1, 0, 0, 0)",
+                    express, DateTime.Now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, InStockStatusId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, ShouldIncomeCN2THFreightAmount, AbroadBoxWeight, BoxLength, BoxWidth, BoxHeight, TranationalFreightTypeId) VALUES (@p0, 1, 11, @p1, 1, N'', @p1, 1, N'', 0, @p2, 1, 0, 1, 0, 0, 1, 1, 10, 50, 40, 30, 1)",
+                    "B" + express, DateTime.Now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [logistics].[StockInOrders] (StockInSerialNo, WarehouseId, LocationId, ExpressOrderId, StockOutStatuId, PrintStatusId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalOrder, IsNormalStockOut, BoxId, CarRecordId, PackageHeight, PackageLength, PackageWidth) SELECT @p0, 1, 0, e.ExpressOrderId, 0, 0, @p1, 1, N'', @p1, 1, N'', 0, @p2, 1, 1, b.BoxId, @p2, 0, 0, 0 FROM [trade].[ExpressOrders] e, [logistics].[StockOutBoxes] b WHERE e.ExpressNo = @p3 AND b.BoxSerialNo = @p4",
+                    "S" + express, DateTime.Now, Guid.NewGuid(), express, "B" + express);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "Package/InterceptPackageEdit.aspx";
+            string html = Read(Send(path, cookies));
+            Func<string> hold = () => html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtExpressNo")) + "=" + express + "&" + Uri.EscapeDataString(Field(html, "txtRemark")) + "=hold&" + Uri.EscapeDataString(Field(html, "btnSave")) + "=save", out answer);
+            Assert.Contains("添加成功", hold());
+            using (var c = sql.Open())
+            {
+                Assert.Equal(3, Convert.ToInt32(Scalar(c, "SELECT DeletionStateCode FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", "B" + express))); // 3: held
+                Assert.Equal(12m, Convert.ToDecimal(Scalar(c, "SELECT ShouldIncomeCN2THFreightAmount FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", "B" + express)));
+                Assert.Equal(true, Scalar(c, "SELECT IsLock FROM [dbo].[InterceptPackageRecords] WHERE ExpressNo = @p0", express));
+            }
+            Assert.Contains("单号已经发起拦截，请勿重复发起", hold());
+        }
     }
 }

@@ -6,6 +6,7 @@ using System.Web.UI.WebControls;
 using Mellatec.Data.SqlClient;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;
+using DeletionStateCode = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.Wms.Abroad.Web.Package
 {
@@ -76,7 +77,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                     // Only boxes still normal and without a target warehouse count as shipped
                     // abroad; boxes already flagged are skipped.
                     var exitBoxs = from p in db.StockOutBoxes
-                                   where boxNos.Contains(p.BoxSerialNo) && (p.DeletionStateCode == DeletionStateCode.Normal && p.TargetWarehouseId==null)
+                                   where boxNos.Contains(p.BoxSerialNo) && (p.DeletionStateCode == (byte)DeletionStateCode.Normal && p.TargetWarehouseId==null)
                                    select p;
                     if (exitBoxs.Count() == 0)
                     {
@@ -92,7 +93,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                             throw new Exception("该包裹已经扣费");
                         }
                         // Test marks the box as held; releasing sets it back to Normal.
-                        item.DeletionStateCode = DeletionStateCode.Test;
+                        item.DeletionStateCode = (byte)DeletionStateCode.Test;
                         item.Remark = this.User.NativeName+"操作拦截";
                         item.ModifiedById = this.User.UserId;
                         item.ModifiedByName = this.User.NativeName;

@@ -6,7 +6,8 @@ namespace Mellatec.Api
     /// NotDeleted is 0 too, as 016's customer registration names it; Deleted is 2, a deleted row, as the
     /// customer login refuses it and 041's NotifyService writes it for a deleted notice.
     /// The other callers' names for 0 follow (Undeleted, 未删除, Original, Default, NORMAL, Ok), and UserDelete,
-    /// a row the user deleted, is 1 as Invalid.
+    /// a row the user deleted, is 1 as Invalid. Test is a box held by 027's InterceptPackageEdit (InterceptPackageList's release
+    /// sets it back to Normal): an id nothing here shows, 3, chosen.
     /// </summary>
     public enum DeletionStateCode
     {
@@ -28,6 +29,7 @@ namespace Mellatec.Api
         Default = 0,
         NORMAL = 0,
         Ok = 0,
-        UserDelete = 1
+        UserDelete = 1,
+        Test = 3
     }
 }
