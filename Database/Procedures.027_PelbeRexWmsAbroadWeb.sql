@@ -1692,3 +1692,33 @@ BEGIN
     WHERE r.UniqueId = @RecordId
 END
 GO
+
+-- SignBox/PickingHandOverDetail.aspx: the delivery orders of picking sheet @UniqueId (those whose record of type 16, the
+-- sheet's, names it as its BusinessId), of district @DistrictId (NULL or 0: any), numbered in their order numbers' order,
+-- each with its status (StatuName: its id) and who put it on the sheet, when (first result set); their count (second); the
+-- districts of the sheet's orders, led by 全部 (0) (third).
+CREATE PROCEDURE [dbo].[GetPickingHandOverDetail]
+    @UniqueId uniqueidentifier,
+    @DistrictId bigint = NULL
+AS
+BEGIN
+    SELECT ROW_NUMBER() OVER (ORDER BY o.OrderNo) AS number, o.TransnationalId, o.OrderNo, o.CustomerCode, o.ReceiverName, o.Mobile,
+           o.Address, o.DistrictName, o.StatuId, CAST(o.StatuId AS nvarchar(10)) AS StatuName, r.OperationTime, r.OperationByName
+    FROM logistics.TransnationalOrderOperationRecords r
+    JOIN logistics.TransnationalExpressOrders o ON o.TransnationalId = r.TransnationalId
+    WHERE r.BusinessId = @UniqueId AND r.TypeId = 16 AND (ISNULL(@DistrictId, 0) = 0 OR o.DistrictId = @DistrictId)
+    ORDER BY o.OrderNo
+    SELECT COUNT(*) AS TotalCount
+    FROM logistics.TransnationalOrderOperationRecords r
+    JOIN logistics.TransnationalExpressOrders o ON o.TransnationalId = r.TransnationalId
+    WHERE r.BusinessId = @UniqueId AND r.TypeId = 16 AND (ISNULL(@DistrictId, 0) = 0 OR o.DistrictId = @DistrictId)
+    SELECT DistrictId, DistrictName FROM (
+        SELECT CAST(0 AS bigint) AS DistrictId, N'全部' AS DistrictName, 0 AS SortOrder
+        UNION
+        SELECT DISTINCT o.DistrictId, o.DistrictName, 1 AS SortOrder
+        FROM logistics.TransnationalOrderOperationRecords r
+        JOIN logistics.TransnationalExpressOrders o ON o.TransnationalId = r.TransnationalId
+        WHERE r.BusinessId = @UniqueId AND r.TypeId = 16) d
+    ORDER BY SortOrder, DistrictName
+END
+GO

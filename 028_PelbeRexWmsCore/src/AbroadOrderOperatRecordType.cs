@@ -6,7 +6,10 @@ namespace PelbeRex.Wms.Core
     /// order's delivery label printed with its collect box (027's CollectBoxPrint, which names it
     /// TransnationalExpressOrder.AbnormalKinds), is an id no code here shows: 40, chosen above the ids the code compares by
     /// number. 已确认 (12) is the record of an order loaded on a delivery load, which 027's LoadCar writes and deletes by 12
-    /// when the order comes off the load.
+    /// when the order comes off the load. 027's PickingHandOverDetail names 16 PickingHandOver; when its sheet is handed over it
+    /// records each order's new status as the record's type (WaitDelivery 14, picked; WaitOnlineDelivery 17, waiting for its
+    /// forwarder; WaitTracking 18 and WaitTiming 19, the picked states by service, as TransnationalExpressStatu holds them), and
+    /// Printe, the sheet's orders printed, is an id no code shows: 41, chosen.
     /// </summary>
     public enum AbroadOrderOperatRecordType : byte
     {
@@ -22,6 +25,12 @@ namespace PelbeRex.Wms.Core
         /// <summary>
         /// 已确认: loaded (027's LoadCar)
         /// </summary>
-        已确认 = 12
+        已确认 = 12,
+        PickingHandOver = SendToProvider,
+        WaitDelivery = 14,
+        WaitOnlineDelivery = 17,
+        WaitTracking = 18,
+        WaitTiming = 19,
+        Printe = 41
     }
 }

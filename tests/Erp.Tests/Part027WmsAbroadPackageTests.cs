@@ -225,5 +225,46 @@ namespace Erp.Tests
             }
             Assert.Contains("单号已经发起拦截，请勿重复发起", hold());
         }
+        [Fact]
+        public void PickingHandOverDetail_puts_a_picking_order_on_a_new_sheet_hands_it_over_and_refuses_an_order_not_being_picked()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 65000 + (userId % 100) * 3;
+            string order = "PH" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                Execute(c, "INSERT INTO [dbo].[Districts] (CityId, DistrictName, EnName, CnName, CreatedById, CreatedOn, CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, UniqueId) VALUES (0, @p0, @p0, @p0, 1, @p1, N'', 1, @p1, N'', @p2)",
+                    "D" + order, DateTime.Now, Guid.NewGuid());
+                // 11: being picked, the state a sheet takes an order from; 10: waiting to be picked.
+                foreach (var row in new[] { new { No = order + "A", Status = 11 }, new { No = order + "B", Status = 10 } })
+                    Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) SELECT @p0, @p1, 'PH-CUST', 1, @p0, DistrictId, N'', N'Sok', @p2, 1, N'', @p2, 1, N'', 0, @p3, 0, N'', DistrictName, 0, 0, 1, 1, 0, @p4 FROM [dbo].[Districts] WHERE DistrictName = @p5",
+                        row.No, ware, DateTime.Now, Guid.NewGuid(), row.Status, "D" + order);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string path = "SignBox/PickingHandOverDetail.aspx";
+            string html = Read(Send(path, cookies));
+            Func<string, string> scan = no => PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlWare")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=" + no + "&" + Uri.EscapeDataString(Field(html, "btnPickingHand")) + "=hand", out answer);
+            Assert.Contains("只有待装车的配送单才能操作", scan(order + "B"));
+            scan(order + "A");
+            Assert.Equal(HttpStatusCode.Found, answer.StatusCode);
+            string sheet = answer.Headers["Location"];
+            answer.Close();
+            path = "SignBox/" + sheet.Substring(sheet.LastIndexOf('/') + 1);
+            html = Read(Send(path, cookies));
+            Assert.Contains("<td>1</td><td>" + order + "A</td><td>11</td><td>PH-CUST</td><td>Sok</td><td>D" + order + "</td>", html);
+            PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "btnSure")) + "=sure", out answer);
+            answer.Close();
+            using (var c = sql.Open())
+            {
+                Assert.Equal(14, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", order + "A"))); // 14: picked
+                Assert.Equal(20, Convert.ToInt32(Scalar(c, "SELECT h.StatuId FROM [dbo].[TransnationalOrder2PickingHandOvers] h JOIN [logistics].[TransnationalOrderOperationRecords] r ON r.BusinessId = h.UniqueId JOIN [logistics].[TransnationalExpressOrders] o ON o.TransnationalId = r.TransnationalId WHERE o.OrderNo = @p0", order + "A"))); // 20: handed over
+            }
+        }
     }
 }

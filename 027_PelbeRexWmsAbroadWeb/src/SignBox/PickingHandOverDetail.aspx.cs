@@ -16,6 +16,9 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
     using NPOI.SS.UserModel;
     using NPOI.HSSF.UserModel;
     using Mellatec.Web.UI.WebControls;
+    using TransnationalOrderOperationRecordTypeEnum = PelbeRex.Wms.Core.AbroadOrderOperatRecordType;
+    using OrderStatusEnum = PelbeRex.Wms.Core.PickingHandOverOrderStaus;
+    using PickUpTypeEnum = Mellatec.Api.Enums.TransnationalPickUpType;
 
     public class PickingHandOverDetail : MemberPage
     {
