@@ -18,6 +18,7 @@ using Loda.Framework.Rabbit;
 
 namespace PelbeRex.Wms.Abroad.Web.Package
 {
+    using Box = Mellatec.Api.Domain.Box;
     /// <summary>
     /// 直发包裹集包
     /// </summary>
