@@ -4807,7 +4807,8 @@ CREATE TABLE [dbo].[AbroadReceiveFees] (
 [FeeId] uniqueidentifier NOT NULL,
 [OutStatus] int NOT NULL,
 [PaidAmount] decimal(18,4) NULL,
-[RecordId] bigint NOT NULL,
+[RecordId] uniqueidentifier NOT NULL,
+[FeeType] int NOT NULL,
 CONSTRAINT [PK_AbroadReceiveFees] PRIMARY KEY ([FeeId])
 )
 GO
@@ -4837,6 +4838,9 @@ CREATE TABLE [dbo].[AbroadReceiveRecords] (
 [TotalVoume] decimal(18,4) NULL,
 [TotalWeight] decimal(18,4) NULL,
 [WarehouseId] int NOT NULL,
+[IsWriteOff] bit NOT NULL DEFAULT (0),
+[ArchiveStatus] int NULL,
+[AbroadRecordId] uniqueidentifier NULL,
 CONSTRAINT [PK_AbroadReceiveRecords] PRIMARY KEY ([RecordId])
 )
 GO

@@ -1722,3 +1722,42 @@ BEGIN
     ORDER BY SortOrder, DistrictName
 END
 GO
+
+-- CTWOrder/ReceiveRecordPay.aspx: the international freight fees (FeeType 5) of the overseas receive records whose freight
+-- is not paid (PayFreightOn NULL; not deleted, not written off), of abroad order @OrderNO ('': any), received from @DateFrom
+-- to @DateTo (each NULL: open; the end date's whole day), of carrier @TransportType (the record's AbroadCompanyId, the
+-- dictionary type 61's value; '' or '0': any). First result set: their count; second: page @PageIndex (1: the first) of
+-- @PageSize, newest receipt first, each with its record (RecordId and AbroadRecordId), its amount (Credit: the fee's
+-- PaidAmount), currency, carrier's and freight type's names and a tax rate of 0.
+CREATE PROCEDURE [dbo].[GetUnpaidFreightFeeList]
+    @PageSize int,
+    @PageIndex int,
+    @OrderNO nvarchar(100) = NULL,
+    @DateFrom datetime = NULL,
+    @DateTo datetime = NULL,
+    @TransportType nvarchar(20) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 10
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.AbroadReceiveFees f
+    JOIN dbo.AbroadReceiveRecords r ON r.RecordId = f.RecordId
+    WHERE f.FeeType = 5 AND r.PayFreightOn IS NULL AND r.DeletionStateCode = 0 AND r.IsWriteOff = 0
+      AND (ISNULL(@OrderNO, '') = '' OR r.AbroadOrderNo = @OrderNO)
+      AND (@DateFrom IS NULL OR r.ReceivedOn >= @DateFrom) AND (@DateTo IS NULL OR r.ReceivedOn < DATEADD(day, 1, @DateTo))
+      AND (ISNULL(@TransportType, '') IN ('', '0') OR r.AbroadCompanyId = CAST(@TransportType AS int))
+    SELECT r.RecordId, f.FeeId AS FeeID, r.RecordId AS AbroadRecordId, f.PaidAmount AS Credit, r.CurrencyCode, r.ReceivedOn, r.AbroadOrderNo,
+           c.CnName AS TransportCompanyName, t.CnName AS TransportTypeName, CAST(0 AS decimal(18,4)) AS TaxRate
+    FROM dbo.AbroadReceiveFees f
+    JOIN dbo.AbroadReceiveRecords r ON r.RecordId = f.RecordId
+    LEFT JOIN DIC.Base_Dictionary c ON c.Type = 61 AND c.DeletionStateCode = 0 AND c.Value = r.AbroadCompanyId
+    LEFT JOIN dic.TransnationalFreightTypes t ON t.ID = r.FreightTypeId
+    WHERE f.FeeType = 5 AND r.PayFreightOn IS NULL AND r.DeletionStateCode = 0 AND r.IsWriteOff = 0
+      AND (ISNULL(@OrderNO, '') = '' OR r.AbroadOrderNo = @OrderNO)
+      AND (@DateFrom IS NULL OR r.ReceivedOn >= @DateFrom) AND (@DateTo IS NULL OR r.ReceivedOn < DATEADD(day, 1, @DateTo))
+      AND (ISNULL(@TransportType, '') IN ('', '0') OR r.AbroadCompanyId = CAST(@TransportType AS int))
+    ORDER BY r.ReceivedOn DESC, f.FeeId
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+END
+GO

@@ -22,7 +22,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="feeId">Initial value of the FeeId property.</param>
         /// <param name="outStatus">Initial value of the OutStatus property.</param>
         /// <param name="recordId">Initial value of the RecordId property.</param>
-        public static AbroadReceiveFee CreateAbroadReceiveFee(global::System.Guid feeId, global::System.Int32 outStatus, global::System.Int64 recordId)
+        public static AbroadReceiveFee CreateAbroadReceiveFee(global::System.Guid feeId, global::System.Int32 outStatus, global::System.Guid recordId)
         {
             AbroadReceiveFee abroadReceiveFee = new AbroadReceiveFee();
             abroadReceiveFee.FeeId = feeId;
@@ -115,7 +115,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Int64 RecordId
+        public global::System.Guid RecordId
         {
             get
             {
@@ -130,10 +130,34 @@ namespace Mellatec.Data.SqlClient
                 OnRecordIdChanged();
             }
         }
-        private global::System.Int64 _RecordId;
-        partial void OnRecordIdChanging(global::System.Int64 value);
+        private global::System.Guid _RecordId;
+        partial void OnRecordIdChanging(global::System.Guid value);
         partial void OnRecordIdChanged();
 
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Int32 FeeType
+        {
+            get
+            {
+                return _FeeType;
+            }
+            set
+            {
+                OnFeeTypeChanging(value);
+                ReportPropertyChanging("FeeType");
+                _FeeType = StructuralObject.SetValidValue(value, "FeeType");
+                ReportPropertyChanged("FeeType");
+                OnFeeTypeChanged();
+            }
+        }
+        private global::System.Int32 _FeeType;
+        partial void OnFeeTypeChanging(global::System.Int32 value);
+        partial void OnFeeTypeChanged();
         #endregion
 
     }

@@ -654,6 +654,78 @@ namespace Mellatec.Data.SqlClient
         partial void OnWarehouseIdChanging(global::System.Int32 value);
         partial void OnWarehouseIdChanged();
 
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Boolean IsWriteOff
+        {
+            get
+            {
+                return _IsWriteOff;
+            }
+            set
+            {
+                OnIsWriteOffChanging(value);
+                ReportPropertyChanging("IsWriteOff");
+                _IsWriteOff = StructuralObject.SetValidValue(value, "IsWriteOff");
+                ReportPropertyChanged("IsWriteOff");
+                OnIsWriteOffChanged();
+            }
+        }
+        private global::System.Boolean _IsWriteOff;
+        partial void OnIsWriteOffChanging(global::System.Boolean value);
+        partial void OnIsWriteOffChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Int32> ArchiveStatus
+        {
+            get
+            {
+                return _ArchiveStatus;
+            }
+            set
+            {
+                OnArchiveStatusChanging(value);
+                ReportPropertyChanging("ArchiveStatus");
+                _ArchiveStatus = StructuralObject.SetValidValue(value, "ArchiveStatus");
+                ReportPropertyChanged("ArchiveStatus");
+                OnArchiveStatusChanged();
+            }
+        }
+        private Nullable<global::System.Int32> _ArchiveStatus;
+        partial void OnArchiveStatusChanging(Nullable<global::System.Int32> value);
+        partial void OnArchiveStatusChanged();
+    
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<global::System.Guid> AbroadRecordId
+        {
+            get
+            {
+                return _AbroadRecordId;
+            }
+            set
+            {
+                OnAbroadRecordIdChanging(value);
+                ReportPropertyChanging("AbroadRecordId");
+                _AbroadRecordId = StructuralObject.SetValidValue(value, "AbroadRecordId");
+                ReportPropertyChanged("AbroadRecordId");
+                OnAbroadRecordIdChanged();
+            }
+        }
+        private Nullable<global::System.Guid> _AbroadRecordId;
+        partial void OnAbroadRecordIdChanging(Nullable<global::System.Guid> value);
+        partial void OnAbroadRecordIdChanged();
         #endregion
 
     }

@@ -10,5 +10,14 @@ namespace Mellatec.Data.SqlClient
         {
             get { return DB.DataBase.Erp; }
         }
+
+        /// <summary>
+        /// EF's Database of this context (its transactions: 027's ReceiveRecordPay saves in one), over the context's own
+        /// connection.
+        /// </summary>
+        public System.Data.Entity.Database Database
+        {
+            get { return new System.Data.Entity.DbContext(this, false).Database; }
+        }
     }
 }

@@ -266,5 +266,37 @@ namespace Erp.Tests
                 Assert.Equal(20, Convert.ToInt32(Scalar(c, "SELECT h.StatuId FROM [dbo].[TransnationalOrder2PickingHandOvers] h JOIN [logistics].[TransnationalOrderOperationRecords] r ON r.BusinessId = h.UniqueId JOIN [logistics].[TransnationalExpressOrders] o ON o.TransnationalId = r.TransnationalId WHERE o.OrderNo = @p0", order + "A"))); // 20: handed over
             }
         }
+        [Fact]
+        public void ReceiveRecordPay_lists_a_receipts_unpaid_freight_fee_and_marks_the_receipt_paid_once_its_paid_fee_is_saved()
+        {
+            string name = NewStaff();
+            string order = "AO" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            Guid record = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                // A carrier (dictionary type 61, value 201), a pay account and a receipt of its with one paid freight fee (type 5).
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [DIC].[Base_Dictionary] WHERE Type = 61 AND Value = 201")) == 0)
+                    Execute(c, "INSERT INTO [DIC].[Base_Dictionary] (ID, CnName, EnName, DeletionStateCode, Type, Value) VALUES (9061, N'Carrier K', N'Carrier K', 0, 61, 201)");
+                Execute(c, "INSERT INTO [finance].[FinanceAccounts] (FinanceAccountId, BankId, IsActive, AccountNo, CurrencyCode, GroupId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, IsDisplay, IsTest, SignCode) VALUES (@p0, 1, 1, 'ACC', 'USD', @p0, @p1, 1, N'', @p1, 1, N'', 0, 1, 0, 'ABA')",
+                    Guid.NewGuid(), DateTime.Now);
+                Execute(c, "INSERT INTO [dbo].[AbroadReceiveRecords] (RecordId, AbroadCompanyId, AbroadOrderNo, CarRecordId, CreatedById, CreatedByName, CreatedOn, CurrencyCode, DeletionStateCode, ModifiedById, ModifiedByName, ModifiedOn, ReceivedOn, StorageId, WarehouseId) VALUES (@p0, 201, @p1, @p0, 1, N'', @p2, 'USD', 0, 1, N'', @p2, @p2, 0, 1)",
+                    record, order, DateTime.Now);
+                Execute(c, "INSERT INTO [dbo].[AbroadReceiveFees] (FeeId, OutStatus, PaidAmount, RecordId, FeeType) VALUES (@p0, 1, 30, @p1, 5)", Guid.NewGuid(), record);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "CTWOrder/ReceiveRecordPay.aspx";
+            string html = Read(Send(path, cookies));
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtOrderNO")) + "=" + order + "&" + Uri.EscapeDataString(Field(html, "ddlCompanyId")) + "=201&" + Uri.EscapeDataString(Field(html, "btnQuery")) + "=query", out answer);
+            Assert.Contains("<td>" + order + "</td><td>Carrier K</td><td></td><td>30.0000</td><td>USD</td>", html);
+            string check = Regex.Match(html, "name=\"([^\"]*cbItem)\"").Groups[1].Value;
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(check) + "=on&" + Uri.EscapeDataString(Field(html, "btnPiAdd")) + "=add", out answer);
+            Assert.Contains("保存成功", PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "btSave")) + "=save", out answer));
+            using (var c = sql.Open())
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT PayFreightByName FROM [dbo].[AbroadReceiveRecords] WHERE RecordId = @p0", record));
+        }
     }
 }

@@ -340,6 +340,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                         
                         // Changes made to tracked entities are not saved by SaveChanges before
                         // this commit.
+                        db.SaveChanges();
                         td.Commit();
                         
                     }
