@@ -1761,3 +1761,70 @@ BEGIN
     OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
 END
 GO
+
+-- SignBox/DeliveryExpressList.aspx: page @PageIndex (1: the first) of @PageSize of the delivery orders (not deleted) of
+-- warehouse @WarehouseId ('0': any) made (@DateTypeId '2': stocked out) from @StartDate to @EndDate, of status @StatuId
+-- ('100': any), order number, customer code and mobile ('': any), pick-up type, service type, printed ('1') or not ('0'),
+-- advanced ('1') or not ('0') (each '' or '0' for the types: any), storage @StorageId and picker @PickUper (0: any).
+-- @PaiSonger, @FreightType and @ReturnNum, whose columns nothing here tells, select nothing. First result set: the rows,
+-- newest first, each with its status's name (the dictionary type 211's), its pick-up type, box count, picker and the
+-- names of its company, province and target warehouse; second: their count.
+CREATE PROCEDURE [dbo].[GetDeliveryExpressList_New]
+    @PageSize int,
+    @PageIndex int,
+    @WarehouseId nvarchar(20) = NULL,
+    @OrderNo nvarchar(100) = NULL,
+    @StatuId nvarchar(10) = NULL,
+    @CustomerCode nvarchar(50) = NULL,
+    @PickUpTypeId nvarchar(10) = NULL,
+    @IsPrint nvarchar(10) = NULL,
+    @ServiceTypeId nvarchar(10) = NULL,
+    @Mobile nvarchar(50) = NULL,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @PickUper nvarchar(20) = NULL,
+    @PaiSonger nvarchar(20) = NULL,
+    @DateTypeId nvarchar(10) = NULL,
+    @IsAdvance nvarchar(10) = NULL,
+    @StorageId nvarchar(20) = NULL,
+    @FreightType int = NULL,
+    @ReturnNum nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT o.TransnationalId INTO #Orders
+    FROM logistics.TransnationalExpressOrders o
+    WHERE o.DeletionStateCode = 0
+      AND (ISNULL(@WarehouseId, '') IN ('', '0') OR o.WarehouseId = CAST(@WarehouseId AS int))
+      AND (ISNULL(@StatuId, '') IN ('', '100') OR o.StatuId = CAST(@StatuId AS int))
+      AND (ISNULL(@OrderNo, '') = '' OR o.OrderNo = @OrderNo)
+      AND (ISNULL(@CustomerCode, '') = '' OR o.CustomerCode = @CustomerCode)
+      AND (ISNULL(@Mobile, '') = '' OR o.Mobile = @Mobile)
+      AND (ISNULL(@PickUpTypeId, '') IN ('', '0') OR o.PickUpTypeId = CAST(@PickUpTypeId AS int))
+      AND (ISNULL(@ServiceTypeId, '') IN ('', '0') OR o.ServiceTypeId = CAST(@ServiceTypeId AS int))
+      AND (ISNULL(@IsPrint, '') = '' OR (@IsPrint = '1' AND o.PrintedOn IS NOT NULL) OR (@IsPrint = '0' AND o.PrintedOn IS NULL))
+      AND (ISNULL(@IsAdvance, '') = '' OR o.IsAdvance = CAST(@IsAdvance AS int))
+      AND (ISNULL(@StorageId, '') IN ('', '0') OR o.StorageId = CAST(@StorageId AS bigint))
+      AND (ISNULL(@PickUper, '') IN ('', '0') OR o.AssignedPickUpId = CAST(@PickUper AS bigint))
+      AND (@StartDate IS NULL OR (CASE WHEN @DateTypeId = '2' THEN o.StockOutOn ELSE o.CreatedOn END) >= @StartDate)
+      AND (@EndDate IS NULL OR (CASE WHEN @DateTypeId = '2' THEN o.StockOutOn ELSE o.CreatedOn END) <= @EndDate)
+    SELECT o.TransnationalId, o.OrderNo AS SerialNo, o.ExpressNo, o.ReceiverName, o.Address, o.Mobile, o.CustomerCode, o.CreatedOn, o.PrintedOn,
+           o.StockOutOn, o.StatuId, o.PickUpTypeId, ISNULL(d.CnName, CAST(o.StatuId AS nvarchar(10))) AS StatuName, o.ActualCustomerAbroadFreight,
+           CAST(o.PickUpTypeId AS nvarchar(10)) AS PickUpType, CASE WHEN o.PrintedOn IS NULL THEN N'' ELSE N'√' END AS IsPrint,
+           CASE WHEN o.IsAdvance = 1 THEN N'√' ELSE N'' END AS IsAdvance,
+           (SELECT COUNT(*) FROM logistics.TransnationalExpressOrderItems i WHERE i.TransnationalId = o.TransnationalId) AS BoxQcs,
+           ISNULL(o.AssignedPickUpName, N'') AS [拣货员], N'' AS [派件员], ISNULL(o.CityName, N'') AS Provice, 0 AS RemindCount,
+           CAST(NULL AS datetime) AS LastRemindTime, CAST(o.PackageTypeId AS nvarchar(10)) AS PackageType, c.CompanyName,
+           t.WareHouseName AS TargetWarehouseName
+    FROM #Orders x
+    JOIN logistics.TransnationalExpressOrders o ON o.TransnationalId = x.TransnationalId
+    LEFT JOIN DIC.Base_Dictionary d ON d.Type = 211 AND d.DeletionStateCode = 0 AND d.Value = o.StatuId
+    LEFT JOIN basic.Companies c ON c.CompanyId = o.CompanyId
+    LEFT JOIN logistics.Warehouses t ON t.WarehouseId = o.TargetWarehouseId
+    ORDER BY o.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    SELECT COUNT(*) AS TotalCount FROM #Orders
+    DROP TABLE #Orders
+END
+GO

@@ -6,7 +6,7 @@ namespace PelbeRex.Wms.Core
     /// (PickingHandOversList) before packing. 027's LoadCar names 10 待处理 (a sheet still to be confirmed).
     /// PickingHandOverDetail names a sheet it starts from a scanned order Putaway, which its second confirm takes as it takes 15
     /// ("15 and 1"): 1; a handed-over sheet WaitDelivery and one handed over by the second confirm WaitDelivery_NO: ids no
-    /// code shows, 20 and 25, chosen.
+    /// code shows, 20 and 25, chosen. DeliveryExpressList's new sheet is Ready (10).
     /// </summary>
     public enum PickingHandOverOrderStaus : byte
     {
@@ -21,6 +21,7 @@ namespace PelbeRex.Wms.Core
         待处理 = WaitingPicking,
         Putaway = 1,
         WaitDelivery = 20,
-        WaitDelivery_NO = 25
+        WaitDelivery_NO = 25,
+        Ready = WaitingPicking
     }
 }

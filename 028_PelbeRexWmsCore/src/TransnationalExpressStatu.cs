@@ -7,7 +7,7 @@ namespace PelbeRex.Wms.Core
     /// Mellatec.Api.Enums.TransnationalExpressOrderStatu's 待付款配送), to HaveSent, waiting to be picked (10).
     /// 14 picked, as 027's DeliveryExpressDetails compares it; 027's PickGoodByBoxSerial (its OrderStatus) moves an order whose
     /// boxes are all picked to 已拣货, to 待提货 (waiting for its forwarder to fetch it), 转运中 (sent on by a transfer, service 1)
-    /// or 最后一公里派送中 (out for last-mile delivery, another service): ids nothing here shows, 17, 18 and 19 chosen (16 is
+    /// or 最后一公里派送中 (out for last-mile delivery, another service): ids nothing here shows, 17, 18 and 22 chosen (16 is
     /// AbroadOrderOperatRecordType's, as an order's records take its status for their type). 027's LoadCar (its
     /// TransnationalStatusEnum) loads a picked order (理赔货驿站已出库, 已拣货) to 待发货 (21, chosen) and gives a removed one back
     /// the picked state of its service (服务部理赔中 as 转运中, 售后理赔中 as 最后一公里派送中); its 预约揽件 (a booked collection,
@@ -35,7 +35,7 @@ namespace PelbeRex.Wms.Core
 
         转运中 = 18,
 
-        最后一公里派送中 = 19,
+        最后一公里派送中 = 22,
 
         理赔货驿站已出库 = 已拣货,
 

@@ -298,5 +298,44 @@ namespace Erp.Tests
             using (var c = sql.Open())
                 Assert.Equal("Staff " + name, Scalar(c, "SELECT PayFreightByName FROM [dbo].[AbroadReceiveRecords] WHERE RecordId = @p0", record));
         }
+        [Fact]
+        public void DeliveryExpressList_lists_the_warehouses_orders_waiting_to_be_picked_by_customer_code_and_starts_picking_the_checked_one()
+        {
+            int userId;
+            string name = NewStaff(out userId, 45); // 45: the delivery list
+            int ware = 66000 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                // The delivery statuses' dictionary (type 211) names 10, waiting to be picked, the list's first filter.
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [DIC].[Base_Dictionary] WHERE Type = 211 AND Value = 10")) == 0)
+                    Execute(c, "INSERT INTO [DIC].[Base_Dictionary] (ID, CnName, EnName, DeletionStateCode, Type, Value) VALUES (9211, N'待拣货', N'Ready', 0, 211, 10)");
+                foreach (string customer in new[] { "DA" + tag, "DB" + tag })
+                    Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, @p1, @p2, 1, @p0, 0, N'', N'Sok', @p3, 1, N'', @p3, 1, N'', 0, @p4, 0, N'', N'', 0, 0, 1, 1, 0, 10)",
+                        "O" + customer, ware, customer, DateTime.Now, Guid.NewGuid());
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/DeliveryExpressList.aspx";
+            string html = Read(Send(path, cookies));
+            string search = "&" + Uri.EscapeDataString(Field(html, "btnSearch")) + "=search";
+            html = PostBack(path, cookies, html, search, out answer);
+            Assert.Contains("<td>ODA" + tag + "</td><td>ODA" + tag + "</td><td>DA" + tag + "</td><td>Sok</td>", html);
+            Assert.Contains("<td>ODB" + tag + "</td>", html);
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=DB" + tag + search, out answer);
+            Assert.DoesNotContain("ODA" + tag, html);
+
+            string check = Regex.Match(html, "name=\"([^\"]*\\$cb)\"").Groups[1].Value;
+            PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=DB" + tag + "&" + Uri.EscapeDataString(check) + "=on&" + Uri.EscapeDataString(Field(html, "btnBatchPickGoods")) + "=pick", out answer);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(11, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", "ODB" + tag))); // 11: being picked
+                Assert.Equal(10, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", "ODA" + tag)));
+            }
+        }
     }
 }

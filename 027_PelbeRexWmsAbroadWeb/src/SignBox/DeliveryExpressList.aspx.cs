@@ -1,7 +1,6 @@
 using Loda.Framework.Rabbit;
 using Mellatec.Api;
 using Mellatec.Data.SqlClient;
-
 using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;
 using System;
@@ -12,6 +11,11 @@ using System.Linq;
 using System.Text;
 using System.Web.UI.WebControls;
 using Mellatec.Cache.Contracts;
+using DictionaryType = Mellatec.Api.Enums.Base_Dictionary;
+using TransnationalOrderOperationTypes = PelbeRex.Wms.Core.AbroadOrderOperatRecordType;
+using TransnationalExpressOrderStatu = Mellatec.Api.Enums.TransnationalExpressOrderStatu;
+using TransnationalExpressOrderPickUpType = Mellatec.Api.Enums.TransnationalPickUpType;
+using TransnationalExpressOrderPickupingOrderStatu = PelbeRex.Wms.Core.PickingHandOverOrderStaus;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {

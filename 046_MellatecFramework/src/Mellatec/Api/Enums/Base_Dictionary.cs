@@ -15,6 +15,12 @@ namespace Mellatec.Api.Enums
         /// <summary>
         /// The overseas receiving companies (AbroadReceiveRecord.AbroadCompanyId), type 61 as AbroadConfirmReceived lists them.
         /// </summary>
-        AbroadCompany = 61
+        AbroadCompany = 61,
+
+        /// <summary>
+        /// The delivery orders' statuses (TransnationalExpressOrder.StatuId) by name, which 027's DeliveryExpressList offers as
+        /// its status filter (its DictionaryType). Its type number is chosen here: nothing in the code tells it.
+        /// </summary>
+        TransnationalOrderStatu = 211
     }
 }

@@ -3,13 +3,15 @@ namespace Mellatec.Api.Enums
     /// <summary>
     /// How a delivery order reaches the customer (TransnationalExpressOrder.PickUpTypeId), the members 029's BoxDistributionManage sets. No code tells the numbers: plain chosen values. 货代自取 (3), fetched by the
     /// customer's forwarder, is the way 027's PickGoodByBoxSerial leaves a picked order waiting to be fetched
-    /// (PickingHandOverDetail's Go).
+    /// (PickingHandOverDetail's Go). Outlets (4, chosen), an order handed to an outlet, which 027's DeliveryExpressList
+    /// picks straight to picked.
     /// </summary>
     public enum TransnationalPickUpType : byte
     {
         配送 = 1,
         送仓库自提 = 2,
         货代自取 = 3,
-        Go = 货代自取
+        Go = 货代自取,
+        Outlets = 4
     }
 }
