@@ -24,6 +24,7 @@ using Warehouse = Mellatec.Data.Passport.SqlClient.Warehouse;
 
 namespace PelbeRex.Wms.Abroad.Web.Package
 {
+    using ExpressPackageItems = PelbeRex.Wms.Abroad.Web.SignBox.ExpressPackageItems;
     /// <summary>
     /// Staff page that books one tracking number into a consolidated bag. Each submit writes an
     /// inbound and an outbound box record, creates or updates the transport order, and for bag type

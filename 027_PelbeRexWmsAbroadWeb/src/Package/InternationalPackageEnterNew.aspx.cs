@@ -24,6 +24,7 @@ using PelbeRex.Wms.Core.Domain;
 
 namespace PelbeRex.Wms.Abroad.Web.Package
 {
+    using ExpressPackageItems = PelbeRex.Wms.Abroad.Web.SignBox.ExpressPackageItems;
     public partial class InternationalPackageEnterNew : MemberPage
     {
         /// <summary>
