@@ -2032,6 +2032,7 @@ CREATE TABLE [balance].[BalanceDetails] (
 [LockAmount] decimal(18,4) NULL,
 [CashBackAmount] decimal(18,4) NULL,
 [BalanceDetailType_ID] tinyint NULL,
+[ParentId] bigint NULL,
 CONSTRAINT [PK_BalanceDetails] PRIMARY KEY ([ChargeId])
 )
 GO
@@ -4807,7 +4808,8 @@ CREATE TABLE [dbo].[AbroadReceiveFees] (
 [FeeId] uniqueidentifier NOT NULL,
 [OutStatus] int NOT NULL,
 [PaidAmount] decimal(18,4) NULL,
-[RecordId] bigint NOT NULL,
+[RecordId] uniqueidentifier NOT NULL,
+[FeeType] int NOT NULL,
 CONSTRAINT [PK_AbroadReceiveFees] PRIMARY KEY ([FeeId])
 )
 GO
@@ -4837,6 +4839,9 @@ CREATE TABLE [dbo].[AbroadReceiveRecords] (
 [TotalVoume] decimal(18,4) NULL,
 [TotalWeight] decimal(18,4) NULL,
 [WarehouseId] int NOT NULL,
+[IsWriteOff] bit NOT NULL DEFAULT (0),
+[ArchiveStatus] int NULL,
+[AbroadRecordId] uniqueidentifier NULL,
 CONSTRAINT [PK_AbroadReceiveRecords] PRIMARY KEY ([RecordId])
 )
 GO
@@ -6056,8 +6061,8 @@ CREATE TABLE [dbo].[InterceptPackageRecords] (
 [ExpressNo] nvarchar(max) NOT NULL,
 [IsLock] bit NOT NULL,
 [ModifiedById] bigint NOT NULL,
-[ModifiedByName] nvarchar(max) NOT NULL,
-[ModifiedOn] datetime NOT NULL,
+[ModifiedByName] nvarchar(max) NULL,
+[ModifiedOn] datetime NULL,
 [Remark] nvarchar(max) NULL,
 CONSTRAINT [PK_InterceptPackageRecords] PRIMARY KEY ([UniqueId])
 )
@@ -6728,7 +6733,7 @@ CREATE TABLE [dbo].[StockOutCollect2AbroadCardRecords] (
 [ModifiedById] bigint NOT NULL,
 [ModifiedByName] nvarchar(max) NOT NULL,
 [ModifiedOn] datetime NULL,
-[ParentId] uniqueidentifier NOT NULL,
+[ParentId] uniqueidentifier NULL,
 [RecordId] uniqueidentifier NOT NULL,
 [RemoveReason] nvarchar(max) NULL,
 [TransferSignUniqueId] uniqueidentifier NOT NULL,

@@ -12,7 +12,6 @@ using System.Data.SqlClient;
 using System.Data;
 using PelbeRex.Wms.Services;
 using System.Web;
-using Mellatec.Web.Globalization;
 
 namespace PelbeRex.Wms.Abroad.Web.CTWOrder
 {
@@ -341,6 +340,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                         
                         // Changes made to tracked entities are not saved by SaveChanges before
                         // this commit.
+                        db.SaveChanges();
                         td.Commit();
                         
                     }

@@ -6,17 +6,14 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Web.UI.WebControls;
 using Mellatec;
-using Mellatec.Api.Contracts;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
 using Mellatec.Basic.Contracts;
-using Mellatec.CodeBlock;
-using Mellatec.Contracts;
 using Mellatec.Data.SqlClient;
-using Mellatec.Domain;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Web.UI.Pages;
 using ydb = Mellatec.Data.SqlClient.DB;
+using Customer = Mellatec.Data.SqlClient.Customer;
 
 namespace PelbeRex.Wms.Abroad.Web.Freight
 {

@@ -15,10 +15,10 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
     using System.Web.UI.HtmlControls;
     using NPOI.SS.UserModel;
     using NPOI.HSSF.UserModel;
-    using Mellatec.Encrypt;
-    using Mellatec.Domain;
     using Mellatec.Web.UI.WebControls;
-    using Mellatec.Services.Notifications;
+    using TransnationalOrderOperationRecordTypeEnum = PelbeRex.Wms.Core.AbroadOrderOperatRecordType;
+    using OrderStatusEnum = PelbeRex.Wms.Core.PickingHandOverOrderStaus;
+    using PickUpTypeEnum = Mellatec.Api.Enums.TransnationalPickUpType;
 
     public class PickingHandOverDetail : MemberPage
     {

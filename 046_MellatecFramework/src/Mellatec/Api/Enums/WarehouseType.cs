@@ -5,7 +5,8 @@ namespace Mellatec.Api.Enums
     /// They are the agents' warehouses, the two kinds 028's PublicMethod.IsOtherAgentWarehouse tests (a shipping agent's office, 直营仓库
     /// as BoxDistributionManage also names 10, and a drop-shipping agent's warehouse, whose collect boxes 029's CalculateCollectBoxFreightAsync
     /// charges to the agent); a staff user without a working warehouse counts as working in a normal one (045's LoginManager, 1).
-    /// 境外仓库, an overseas warehouse (027's CheckInternationalBoxSize), has an id nothing here shows: 20, chosen.
+    /// 中转, the transfer warehouses whose list TransferLoadCarList asks PublicMethod.GetAbroadWarehouseByType for, and 境外仓库, an
+    /// overseas warehouse (027's CheckInternationalBoxSize), have ids nothing here shows: 20 and 30, chosen.
     /// </summary>
     public enum WarehouseType : short
     {
@@ -15,6 +16,7 @@ namespace Mellatec.Api.Enums
         NormalWarehouse = 1,
         ShippingAgentOffice = 分店仓库,
         VDAgentWarehouse = 合作分店仓库,
-        境外仓库 = 20
+        中转 = 20,
+        境外仓库 = 30
     }
 }

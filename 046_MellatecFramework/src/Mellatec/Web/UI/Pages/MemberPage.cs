@@ -51,6 +51,12 @@ namespace Mellatec.Web.UI.Pages
         public int IssueId { get; set; }
 
         /// <summary>
+        /// The right code of a page's operation (027's Freight/TransferAccount checks it for its transfer): an id nothing
+        /// here shows, 163, chosen.
+        /// </summary>
+        public const int RightIndex_Operate = 163;
+
+        /// <summary>
         /// The user named by the request's forms ticket, or null.
         /// </summary>
         public static User GetSignedInUser(HttpContext context)
@@ -135,6 +141,15 @@ namespace Mellatec.Web.UI.Pages
         public string GetTextValue(int number)
         {
             return "#" + number;
+        }
+
+        /// <summary>
+        /// A coded screen text: its message group, its number in the group and its kind. No text tables ship with the
+        /// code (see Translator.Engine), so the text is its kind and code, e.g. "错误 1.245".
+        /// </summary>
+        public string GetText(int group, int number, TextType type)
+        {
+            return GetText(type.ToString()) + " " + group + "." + number;
         }
 
         /// <summary>
