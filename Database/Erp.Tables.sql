@@ -2032,6 +2032,7 @@ CREATE TABLE [balance].[BalanceDetails] (
 [LockAmount] decimal(18,4) NULL,
 [CashBackAmount] decimal(18,4) NULL,
 [BalanceDetailType_ID] tinyint NULL,
+[ParentId] bigint NULL,
 CONSTRAINT [PK_BalanceDetails] PRIMARY KEY ([ChargeId])
 )
 GO
@@ -2321,6 +2322,7 @@ CREATE TABLE [dbo].[BaseRates] (
 [Rate] decimal(18,4) NOT NULL,
 [TypeId] tinyint NOT NULL,
 [WebsiteId] int NOT NULL,
+[ExtensionsJson] nvarchar(max) NULL,
 CONSTRAINT [PK_BaseRates] PRIMARY KEY ([ID])
 )
 GO
@@ -4806,7 +4808,8 @@ CREATE TABLE [dbo].[AbroadReceiveFees] (
 [FeeId] uniqueidentifier NOT NULL,
 [OutStatus] int NOT NULL,
 [PaidAmount] decimal(18,4) NULL,
-[RecordId] bigint NOT NULL,
+[RecordId] uniqueidentifier NOT NULL,
+[FeeType] int NOT NULL,
 CONSTRAINT [PK_AbroadReceiveFees] PRIMARY KEY ([FeeId])
 )
 GO
@@ -4836,6 +4839,9 @@ CREATE TABLE [dbo].[AbroadReceiveRecords] (
 [TotalVoume] decimal(18,4) NULL,
 [TotalWeight] decimal(18,4) NULL,
 [WarehouseId] int NOT NULL,
+[IsWriteOff] bit NOT NULL DEFAULT (0),
+[ArchiveStatus] int NULL,
+[AbroadRecordId] uniqueidentifier NULL,
 CONSTRAINT [PK_AbroadReceiveRecords] PRIMARY KEY ([RecordId])
 )
 GO
@@ -5030,6 +5036,7 @@ CREATE TABLE [dbo].[AlibabaPurchaseTradeSyncTraces] (
 [StatuId] bit NOT NULL,
 [SyncTime] datetime NULL,
 [TypeId] tinyint NOT NULL,
+[PurchaseOrderId] bigint NULL,
 CONSTRAINT [PK_AlibabaPurchaseTradeSyncTraces] PRIMARY KEY ([ID])
 )
 GO
@@ -5626,8 +5633,8 @@ CONSTRAINT [PK_EStations] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[EndBillOfLadingDetails] (
-[ID] tinyint NOT NULL,
-[BigBagID] int NOT NULL,
+[ID] bigint IDENTITY(1,1) NOT NULL,
+[BigBagID] nvarchar(max) NOT NULL,
 [BillId] bigint NOT NULL,
 [CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
@@ -6054,8 +6061,8 @@ CREATE TABLE [dbo].[InterceptPackageRecords] (
 [ExpressNo] nvarchar(max) NOT NULL,
 [IsLock] bit NOT NULL,
 [ModifiedById] bigint NOT NULL,
-[ModifiedByName] nvarchar(max) NOT NULL,
-[ModifiedOn] datetime NOT NULL,
+[ModifiedByName] nvarchar(max) NULL,
+[ModifiedOn] datetime NULL,
 [Remark] nvarchar(max) NULL,
 CONSTRAINT [PK_InterceptPackageRecords] PRIMARY KEY ([UniqueId])
 )
@@ -6148,7 +6155,7 @@ GO
 CREATE TABLE [dbo].[MessagePushTasks] (
 [UniqueId] uniqueidentifier NOT NULL,
 [BussinessId] uniqueidentifier NULL,
-[CnMessage] nvarchar(max) NOT NULL,
+[CnMessage] nvarchar(max) NULL,
 [CreateTimestamp] nvarchar(max) NULL,
 [CreatedBy] bigint NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
@@ -6156,12 +6163,12 @@ CREATE TABLE [dbo].[MessagePushTasks] (
 [EnMessage] nvarchar(max) NULL,
 [IsDesCustomer] bit NOT NULL,
 [IsRun] bit NOT NULL,
-[Message] nvarchar(max) NOT NULL,
+[Message] nvarchar(max) NULL,
 [NoticeTypeId] tinyint NOT NULL,
 [PushType] nvarchar(max) NULL,
 [TaskFinishOn] datetime NULL,
 [TaskTypeId] tinyint NOT NULL,
-[Title] nvarchar(max) NOT NULL,
+[Title] nvarchar(max) NULL,
 [WebsiteId] int NOT NULL,
 CONSTRAINT [PK_MessagePushTasks] PRIMARY KEY ([UniqueId])
 )
@@ -6726,7 +6733,7 @@ CREATE TABLE [dbo].[StockOutCollect2AbroadCardRecords] (
 [ModifiedById] bigint NOT NULL,
 [ModifiedByName] nvarchar(max) NOT NULL,
 [ModifiedOn] datetime NULL,
-[ParentId] uniqueidentifier NOT NULL,
+[ParentId] uniqueidentifier NULL,
 [RecordId] uniqueidentifier NOT NULL,
 [RemoveReason] nvarchar(max) NULL,
 [TransferSignUniqueId] uniqueidentifier NOT NULL,
@@ -10231,7 +10238,6 @@ CREATE TABLE [trade].[CustomerOrder2Shops] (
 [ModifiedOn] datetime NOT NULL,
 [OrderId] bigint NOT NULL,
 [ShopId] bigint NULL,
-[CustomerOrder_OrderId] bigint NULL,
 CONSTRAINT [PK_CustomerOrder2Shops] PRIMARY KEY ([UniqueId])
 )
 GO
@@ -10362,6 +10368,7 @@ CREATE TABLE [trade].[CustomerOrderItems] (
 [CanceledOn] datetime NULL,
 [CanceledById] bigint NULL,
 [CanceledByName] nvarchar(max) NULL,
+[WaitingApplicationTime] datetime NULL,
 [EncryptionOutID] nvarchar(max) NULL,
 CONSTRAINT [PK_CustomerOrderItems] PRIMARY KEY ([ItemId])
 )

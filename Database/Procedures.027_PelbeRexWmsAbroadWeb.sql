@@ -616,32 +616,33 @@ BEGIN
 END
 GO
 
--- SignBox/PickingHandOverDetail.aspx, ConfirmPickingHandOrder.aspx: the delivery orders of picking hand-over sheet
--- @UniqueId (its operation records of type 16), in district @DistrictId (NULL or 0: all), numbered from 1 (number), each
--- with its status's name (DIC.Base_Dictionary type 63) and when and by whom it was put on the sheet (first result set);
--- their count (second); the districts of all the sheet's orders (third: DistrictId, DistrictName).
+-- SignBox/PickingHandOverDetail.aspx: the delivery orders of picking sheet @UniqueId (those whose record of type 16, the
+-- sheet's, names it as its BusinessId), of district @DistrictId (NULL or 0: any), numbered in their order numbers' order,
+-- each with its status (StatuName: its id) and who put it on the sheet, when (first result set); their count (second); the
+-- districts of the sheet's orders, led by 全部 (0) (third).
 CREATE PROCEDURE [dbo].[GetPickingHandOverDetail]
     @UniqueId uniqueidentifier,
     @DistrictId bigint = NULL
 AS
 BEGIN
-    SELECT ROW_NUMBER() OVER (ORDER BY o.OperationTime, t.OrderNo) AS number, o.UniqueId AS RecordId, t.TransnationalId, t.OrderNo, t.CustomerCode,
-           t.ReceiverName, t.Mobile, t.Address, t.DistrictId, t.DistrictName, t.StatuId, d.CnName AS StatuName, o.OperationTime, o.OperationByName
-    FROM logistics.TransnationalOrderOperationRecords o
-    JOIN logistics.TransnationalExpressOrders t ON t.TransnationalId = o.TransnationalId
-    LEFT JOIN DIC.Base_Dictionary d ON d.Type = 63 AND d.Value = t.StatuId
-    WHERE o.BusinessId = @UniqueId AND o.TypeId = 16 AND (@DistrictId IS NULL OR @DistrictId = 0 OR t.DistrictId = @DistrictId)
-    ORDER BY o.OperationTime, t.OrderNo
+    SELECT ROW_NUMBER() OVER (ORDER BY o.OrderNo) AS number, o.TransnationalId, o.OrderNo, o.CustomerCode, o.ReceiverName, o.Mobile,
+           o.Address, o.DistrictName, o.StatuId, CAST(o.StatuId AS nvarchar(10)) AS StatuName, r.OperationTime, r.OperationByName
+    FROM logistics.TransnationalOrderOperationRecords r
+    JOIN logistics.TransnationalExpressOrders o ON o.TransnationalId = r.TransnationalId
+    WHERE r.BusinessId = @UniqueId AND r.TypeId = 16 AND (ISNULL(@DistrictId, 0) = 0 OR o.DistrictId = @DistrictId)
+    ORDER BY o.OrderNo
     SELECT COUNT(*) AS TotalCount
-    FROM logistics.TransnationalOrderOperationRecords o
-    JOIN logistics.TransnationalExpressOrders t ON t.TransnationalId = o.TransnationalId
-    WHERE o.BusinessId = @UniqueId AND o.TypeId = 16 AND (@DistrictId IS NULL OR @DistrictId = 0 OR t.DistrictId = @DistrictId)
-    SELECT t.DistrictId, MIN(t.DistrictName) AS DistrictName
-    FROM logistics.TransnationalOrderOperationRecords o
-    JOIN logistics.TransnationalExpressOrders t ON t.TransnationalId = o.TransnationalId
-    WHERE o.BusinessId = @UniqueId AND o.TypeId = 16
-    GROUP BY t.DistrictId
-    ORDER BY t.DistrictId
+    FROM logistics.TransnationalOrderOperationRecords r
+    JOIN logistics.TransnationalExpressOrders o ON o.TransnationalId = r.TransnationalId
+    WHERE r.BusinessId = @UniqueId AND r.TypeId = 16 AND (ISNULL(@DistrictId, 0) = 0 OR o.DistrictId = @DistrictId)
+    SELECT DistrictId, DistrictName FROM (
+        SELECT CAST(0 AS bigint) AS DistrictId, N'全部' AS DistrictName, 0 AS SortOrder
+        UNION
+        SELECT DISTINCT o.DistrictId, o.DistrictName, 1 AS SortOrder
+        FROM logistics.TransnationalOrderOperationRecords r
+        JOIN logistics.TransnationalExpressOrders o ON o.TransnationalId = r.TransnationalId
+        WHERE r.BusinessId = @UniqueId AND r.TypeId = 16) d
+    ORDER BY SortOrder, DistrictName
 END
 GO
 
@@ -1529,5 +1530,316 @@ BEGIN
     ORDER BY r.CreatedOn DESC
     OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
     DROP TABLE #Records
+END
+GO
+
+-- ClaimUnownedPackagesDal.OperActionClaimUnownedPackagesVerify (Package/ClaimUnownedPackagesDetail's approve and reject):
+-- sets claim @PackageId to the status its @query_value asks ("1||AuditStatusId||S|;|OperUserID||U|;|OperUserName||N|;|Remark||R||":
+-- 2 approved, 3 rejected, 1 back to pending) with who changed it and the remark. One row (OperResultValueResponse): OkStaus 1
+-- when no such claim exists, else 0, and its Message.
+CREATE PROCEDURE [dbo].[OperActionClaimUnownedPackagesVerify]
+    @PackageId nvarchar(50),
+    @query_value nvarchar(max)
+AS
+BEGIN
+    DECLARE @rest nvarchar(max), @pair nvarchar(max), @e int, @n nvarchar(100), @v nvarchar(max)
+    DECLARE @StatuId nvarchar(10), @UserId nvarchar(20), @UserName nvarchar(100), @Remark nvarchar(max)
+    IF NOT EXISTS (SELECT 1 FROM dbo.ClaimUnownedPackages WHERE Id = CAST(@PackageId AS uniqueidentifier))
+    BEGIN
+        SELECT 1 AS OkStaus, '' AS StatusErrorcode, N'未找到该申领' AS Message
+        RETURN
+    END
+    SET @rest = ISNULL(@query_value, '') + '|;|'
+    IF LEFT(@rest, 3) = '1||' SET @rest = SUBSTRING(@rest, 4, LEN(@rest))
+    SET @e = CHARINDEX('|;|', @rest)
+    WHILE @e > 0
+    BEGIN
+        SET @pair = SUBSTRING(@rest, 1, @e - 1)
+        SET @rest = SUBSTRING(@rest, @e + 3, LEN(@rest))
+        SET @e = CHARINDEX('||', @pair)
+        IF @e > 0
+        BEGIN
+            SET @n = SUBSTRING(@pair, 1, @e - 1)
+            SET @v = SUBSTRING(@pair, @e + 2, LEN(@pair))
+            IF RIGHT(@v, 2) = '||' SET @v = LEFT(@v, LEN(@v) - 2)
+            IF @n = 'AuditStatusId' SET @StatuId = @v
+            IF @n = 'OperUserID' SET @UserId = @v
+            IF @n = 'OperUserName' SET @UserName = @v
+            IF @n = 'Remark' SET @Remark = @v
+        END
+        SET @e = CHARINDEX('|;|', @rest)
+    END
+    UPDATE dbo.ClaimUnownedPackages
+    SET StatuId = ISNULL(CAST(@StatuId AS int), StatuId), ModifiedById = ISNULL(CAST(@UserId AS bigint), ModifiedById),
+        ModifiedByName = ISNULL(@UserName, ModifiedByName), ModifiedOn = GETDATE(), Remark = @Remark
+    WHERE Id = CAST(@PackageId AS uniqueidentifier)
+    SELECT 0 AS OkStaus, '' AS StatusErrorcode, N'操作成功' AS Message
+END
+GO
+
+-- SignBox/TransferLoadCarList.aspx: page @PageIndex (0: the first) of @PageSize of the transfers (AbroadStockOutCardRecords)
+-- of warehouse @WarehouseId created between @StartDate and @EndDate (the end date's whole day), newest first. Each filter left
+-- empty or 0 takes any: the target warehouse, route, storage, card type and status, the transfer's serial number (@OrderNo),
+-- a merge number (@MergeNo: a detail's MergeNO) and the other numbers the page takes (a detail's BusinessNo). @TypeId,
+-- @DataType and @Language, which nothing here tells the meaning of, select nothing. First result set: the rows (with the
+-- warehouses' names and the status's name in AbroadLoadCarStatus); second: TotalCount.
+CREATE PROCEDURE [dbo].[GetAbroadTransferLoadCarList]
+    @PageSize int,
+    @PageIndex int,
+    @WarehouseId int = NULL,
+    @TargetWarehouseId int = NULL,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @OrderNo nvarchar(50) = NULL,
+    @ExOrderNo nvarchar(50) = NULL,
+    @CollectOrderNo nvarchar(50) = NULL,
+    @BoxSerialNo nvarchar(50) = NULL,
+    @CollBoxNo nvarchar(50) = NULL,
+    @CheckOrderNo nvarchar(50) = NULL,
+    @MergeNo nvarchar(50) = NULL,
+    @TypeId nvarchar(10) = NULL,
+    @RouteId nvarchar(50) = NULL,
+    @StorageId bigint = NULL,
+    @CarTypeId tinyint = NULL,
+    @StatuId tinyint = NULL,
+    @DataType nvarchar(10) = NULL,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT r.UniqueId, r.SerialNo, r.CardTypeId, r.StatuId,
+           CASE r.StatuId WHEN 1 THEN N'LoadCarNot' WHEN 2 THEN N'LoadCarAlready' WHEN 3 THEN N'SignReceived' WHEN 4 THEN N'Completed' ELSE N'' END AS StatuName,
+           w.WareHouseName AS WarehouseName, t.WareHouseName AS TargetWarehouseName, r.CreatedOn, r.CreatedByName, r.StockOutOn, r.Remark
+    FROM dbo.AbroadStockOutCardRecords r
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = r.WarehouseId
+    LEFT JOIN logistics.Warehouses t ON t.WarehouseId = r.TargetWarehouseId
+    WHERE (ISNULL(@WarehouseId, 0) = 0 OR r.WarehouseId = @WarehouseId)
+      AND (ISNULL(@TargetWarehouseId, 0) = 0 OR r.TargetWarehouseId = @TargetWarehouseId)
+      AND (@StartDate IS NULL OR r.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR r.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (ISNULL(@OrderNo, '') = '' OR r.SerialNo = @OrderNo)
+      AND (ISNULL(@RouteId, '') IN ('', '00000000-0000-0000-0000-000000000000') OR CAST(r.RouteId AS nvarchar(50)) = @RouteId)
+      AND (ISNULL(@StorageId, 0) = 0 OR r.StorageId = @StorageId)
+      AND (ISNULL(@CarTypeId, 0) = 0 OR r.CardTypeId = @CarTypeId)
+      AND (ISNULL(@StatuId, 0) = 0 OR r.StatuId = @StatuId)
+      AND (ISNULL(@MergeNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.MergeNO = @MergeNo))
+      AND (ISNULL(@ExOrderNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @ExOrderNo))
+      AND (ISNULL(@CollectOrderNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @CollectOrderNo))
+      AND (ISNULL(@BoxSerialNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @BoxSerialNo))
+      AND (ISNULL(@CollBoxNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @CollBoxNo))
+      AND (ISNULL(@CheckOrderNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @CheckOrderNo))
+    ORDER BY r.CreatedOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.AbroadStockOutCardRecords r
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = r.WarehouseId
+    LEFT JOIN logistics.Warehouses t ON t.WarehouseId = r.TargetWarehouseId
+    WHERE (ISNULL(@WarehouseId, 0) = 0 OR r.WarehouseId = @WarehouseId)
+      AND (ISNULL(@TargetWarehouseId, 0) = 0 OR r.TargetWarehouseId = @TargetWarehouseId)
+      AND (@StartDate IS NULL OR r.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR r.CreatedOn < DATEADD(day, 1, @EndDate))
+      AND (ISNULL(@OrderNo, '') = '' OR r.SerialNo = @OrderNo)
+      AND (ISNULL(@RouteId, '') IN ('', '00000000-0000-0000-0000-000000000000') OR CAST(r.RouteId AS nvarchar(50)) = @RouteId)
+      AND (ISNULL(@StorageId, 0) = 0 OR r.StorageId = @StorageId)
+      AND (ISNULL(@CarTypeId, 0) = 0 OR r.CardTypeId = @CarTypeId)
+      AND (ISNULL(@StatuId, 0) = 0 OR r.StatuId = @StatuId)
+      AND (ISNULL(@MergeNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.MergeNO = @MergeNo))
+      AND (ISNULL(@ExOrderNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @ExOrderNo))
+      AND (ISNULL(@CollectOrderNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @CollectOrderNo))
+      AND (ISNULL(@BoxSerialNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @BoxSerialNo))
+      AND (ISNULL(@CollBoxNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @CollBoxNo))
+      AND (ISNULL(@CheckOrderNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2AbroadCardRecords d WHERE d.RecordId = r.UniqueId AND d.BusinessNo = @CheckOrderNo))
+END
+GO
+
+-- Package/TransportPackageList.aspx: the transport packages (not deleted) of warehouse @WarehouseId in status
+-- @PackageStatuId (0: any), of express number and customer code @ExpressNo and @CustomerCode ('': any), made from
+-- @DateFrom to before @DateTo (each NULL: open), newest first; each with its status (CnName: its id, as
+-- dbo.TransportPackageStatus holds no names), its customs category's name (a package holds no subcategory: ''),
+-- its native logistics company's name and its customer's rank.
+CREATE PROCEDURE [dbo].[GetAbroadTransportPackagesList]
+    @ExpressNo nvarchar(100) = NULL,
+    @WarehouseId int,
+    @PackageStatuId tinyint = NULL,
+    @CustomerCode nvarchar(50) = NULL,
+    @DateFrom datetime = NULL,
+    @DateTo datetime = NULL
+AS
+BEGIN
+    SELECT p.UniqueId, p.CustomerName, p.CustomerCode, p.ExpressNo, e.E3CataCnName, N'' AS E3SubCataCnName,
+           CAST(p.TransportPackageStatuId AS nvarchar(10)) AS CnName, p.TransportPackageStatuId, p.CreatedOn,
+           ISNULL(p.TransnationalFreightTypes, N'') AS TransnationalFreightTypes, p.Address, p.ReceiverName, c.CompanyName,
+           p.BoxId, p.BoxSerialNo, r.RankName
+    FROM dbo.TransportPackages p
+    LEFT JOIN dbo.E3Categories e ON e.E3CataCode = p.E3CataCode
+    LEFT JOIN basic.Companies c ON c.CompanyId = p.NativeLogisticsCompanyId
+    LEFT JOIN CRM.Customers u ON u.CustomerId = p.CustomerId
+    LEFT JOIN CRM.CustomerRanks r ON r.RankId = u.RankId
+    WHERE p.DeletionStateCode = 0 AND p.WarehouseId = @WarehouseId
+      AND (ISNULL(@PackageStatuId, 0) = 0 OR p.TransportPackageStatuId = @PackageStatuId)
+      AND (ISNULL(@ExpressNo, '') = '' OR p.ExpressNo = @ExpressNo)
+      AND (ISNULL(@CustomerCode, '') = '' OR p.CustomerCode = @CustomerCode)
+      AND (@DateFrom IS NULL OR p.CreatedOn >= @DateFrom) AND (@DateTo IS NULL OR p.CreatedOn < @DateTo)
+    ORDER BY p.CreatedOn DESC
+END
+GO
+
+-- SignBox/PickGoodByBoxSerial.aspx: delivery order @OrderNo of warehouse @WarehouseId (first result set: the order) and
+-- its boxes (second: each box of its items with its customer, weight, volume and who picked it, when).
+CREATE PROCEDURE [dbo].[GetTransnationalOrderDetail]
+    @WarehouseId int,
+    @OrderNo nvarchar(100)
+AS
+BEGIN
+    SELECT o.TransnationalId, o.OrderNo, o.CustomerCode, o.ReceiverName, o.Mobile, o.Address, o.StatuId, o.PickUpTypeId
+    FROM logistics.TransnationalExpressOrders o
+    WHERE o.WarehouseId = @WarehouseId AND o.OrderNo = @OrderNo
+    SELECT b.BoxSerialNo, b.CustomerCode, b.BoxWeight, b.BoxVolume, ISNULL(i.PickByName, N'') AS PickByName, i.PickOn
+    FROM logistics.TransnationalExpressOrders o
+    JOIN logistics.TransnationalExpressOrderItems i ON i.TransnationalId = o.TransnationalId
+    JOIN logistics.StockOutBoxes b ON b.BoxId = i.BoxId
+    WHERE o.WarehouseId = @WarehouseId AND o.OrderNo = @OrderNo
+    ORDER BY b.BoxSerialNo
+END
+GO
+
+-- Freight/TransferAccount.aspx: the customers (not deleted) of customer code @CustomerCode and of telephone or mobile
+-- @Tel (each '': any), for the transfer's receiver to be chosen.
+CREATE PROCEDURE [dbo].[GetCustomerInfoByWare]
+    @CustomerCode nvarchar(50) = NULL,
+    @Tel nvarchar(50) = NULL
+AS
+BEGIN
+    SELECT c.CustomerId, c.CustomerCode, c.CustomerName, c.Tel, c.Mobile, c.DefaultCurrencyCode
+    FROM CRM.Customers c
+    WHERE c.DeletionStateCode = 0
+      AND (ISNULL(@CustomerCode, '') = '' OR c.CustomerCode = @CustomerCode)
+      AND (ISNULL(@Tel, '') = '' OR c.Tel = @Tel OR c.Mobile = @Tel)
+    ORDER BY c.CustomerCode
+END
+GO
+
+-- SignBox/LoadCar.aspx: the delivery orders loaded on load record @RecordId (first result set, numbered in their order
+-- numbers' order, each with its district's names and its release time, the order's StockOutOn) and the load record
+-- itself (second).
+CREATE PROCEDURE [dbo].[GetAbroadStockOutCardDetails]
+    @RecordId uniqueidentifier
+AS
+BEGIN
+    SELECT ROW_NUMBER() OVER (ORDER BY o.OrderNo) AS number, o.TransnationalId, o.OrderNo, o.CustomerCode, o.ReceiverName, o.Mobile,
+           o.Address, ISNULL(d.DistrictName, o.DistrictName) AS DistrictName, d.CnName AS DistritCnName, o.StatuId,
+           o.StockOutOn AS ReleaseTime
+    FROM logistics.TransnationalExpressOrders o
+    LEFT JOIN dbo.Districts d ON d.DistrictId = o.DistrictId
+    WHERE o.RecordId = @RecordId
+    ORDER BY o.OrderNo
+    SELECT r.UniqueId, r.SerialNo, r.WarehouseId, r.StatuId, r.CardTypeId, r.CreatedOn, r.CreatedByName
+    FROM dbo.AbroadStockOutCardRecords r
+    WHERE r.UniqueId = @RecordId
+END
+GO
+
+-- CTWOrder/ReceiveRecordPay.aspx: the international freight fees (FeeType 5) of the overseas receive records whose freight
+-- is not paid (PayFreightOn NULL; not deleted, not written off), of abroad order @OrderNO ('': any), received from @DateFrom
+-- to @DateTo (each NULL: open; the end date's whole day), of carrier @TransportType (the record's AbroadCompanyId, the
+-- dictionary type 61's value; '' or '0': any). First result set: their count; second: page @PageIndex (1: the first) of
+-- @PageSize, newest receipt first, each with its record (RecordId and AbroadRecordId), its amount (Credit: the fee's
+-- PaidAmount), currency, carrier's and freight type's names and a tax rate of 0.
+CREATE PROCEDURE [dbo].[GetUnpaidFreightFeeList]
+    @PageSize int,
+    @PageIndex int,
+    @OrderNO nvarchar(100) = NULL,
+    @DateFrom datetime = NULL,
+    @DateTo datetime = NULL,
+    @TransportType nvarchar(20) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 10
+    SELECT COUNT(*) AS TotalCount
+    FROM dbo.AbroadReceiveFees f
+    JOIN dbo.AbroadReceiveRecords r ON r.RecordId = f.RecordId
+    WHERE f.FeeType = 5 AND r.PayFreightOn IS NULL AND r.DeletionStateCode = 0 AND r.IsWriteOff = 0
+      AND (ISNULL(@OrderNO, '') = '' OR r.AbroadOrderNo = @OrderNO)
+      AND (@DateFrom IS NULL OR r.ReceivedOn >= @DateFrom) AND (@DateTo IS NULL OR r.ReceivedOn < DATEADD(day, 1, @DateTo))
+      AND (ISNULL(@TransportType, '') IN ('', '0') OR r.AbroadCompanyId = CAST(@TransportType AS int))
+    SELECT r.RecordId, f.FeeId AS FeeID, r.RecordId AS AbroadRecordId, f.PaidAmount AS Credit, r.CurrencyCode, r.ReceivedOn, r.AbroadOrderNo,
+           c.CnName AS TransportCompanyName, t.CnName AS TransportTypeName, CAST(0 AS decimal(18,4)) AS TaxRate
+    FROM dbo.AbroadReceiveFees f
+    JOIN dbo.AbroadReceiveRecords r ON r.RecordId = f.RecordId
+    LEFT JOIN DIC.Base_Dictionary c ON c.Type = 61 AND c.DeletionStateCode = 0 AND c.Value = r.AbroadCompanyId
+    LEFT JOIN dic.TransnationalFreightTypes t ON t.ID = r.FreightTypeId
+    WHERE f.FeeType = 5 AND r.PayFreightOn IS NULL AND r.DeletionStateCode = 0 AND r.IsWriteOff = 0
+      AND (ISNULL(@OrderNO, '') = '' OR r.AbroadOrderNo = @OrderNO)
+      AND (@DateFrom IS NULL OR r.ReceivedOn >= @DateFrom) AND (@DateTo IS NULL OR r.ReceivedOn < DATEADD(day, 1, @DateTo))
+      AND (ISNULL(@TransportType, '') IN ('', '0') OR r.AbroadCompanyId = CAST(@TransportType AS int))
+    ORDER BY r.ReceivedOn DESC, f.FeeId
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+END
+GO
+
+-- SignBox/DeliveryExpressList.aspx: page @PageIndex (1: the first) of @PageSize of the delivery orders (not deleted) of
+-- warehouse @WarehouseId ('0': any) made (@DateTypeId '2': stocked out) from @StartDate to @EndDate, of status @StatuId
+-- ('100': any), order number, customer code and mobile ('': any), pick-up type, service type, printed ('1') or not ('0'),
+-- advanced ('1') or not ('0') (each '' or '0' for the types: any), storage @StorageId and picker @PickUper (0: any).
+-- @PaiSonger, @FreightType and @ReturnNum, whose columns nothing here tells, select nothing. First result set: the rows,
+-- newest first, each with its status's name (the dictionary type 211's), its pick-up type, box count, picker and the
+-- names of its company, province and target warehouse; second: their count.
+CREATE PROCEDURE [dbo].[GetDeliveryExpressList_New]
+    @PageSize int,
+    @PageIndex int,
+    @WarehouseId nvarchar(20) = NULL,
+    @OrderNo nvarchar(100) = NULL,
+    @StatuId nvarchar(10) = NULL,
+    @CustomerCode nvarchar(50) = NULL,
+    @PickUpTypeId nvarchar(10) = NULL,
+    @IsPrint nvarchar(10) = NULL,
+    @ServiceTypeId nvarchar(10) = NULL,
+    @Mobile nvarchar(50) = NULL,
+    @StartDate datetime = NULL,
+    @EndDate datetime = NULL,
+    @PickUper nvarchar(20) = NULL,
+    @PaiSonger nvarchar(20) = NULL,
+    @DateTypeId nvarchar(10) = NULL,
+    @IsAdvance nvarchar(10) = NULL,
+    @StorageId nvarchar(20) = NULL,
+    @FreightType int = NULL,
+    @ReturnNum nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT o.TransnationalId INTO #Orders
+    FROM logistics.TransnationalExpressOrders o
+    WHERE o.DeletionStateCode = 0
+      AND (ISNULL(@WarehouseId, '') IN ('', '0') OR o.WarehouseId = CAST(@WarehouseId AS int))
+      AND (ISNULL(@StatuId, '') IN ('', '100') OR o.StatuId = CAST(@StatuId AS int))
+      AND (ISNULL(@OrderNo, '') = '' OR o.OrderNo = @OrderNo)
+      AND (ISNULL(@CustomerCode, '') = '' OR o.CustomerCode = @CustomerCode)
+      AND (ISNULL(@Mobile, '') = '' OR o.Mobile = @Mobile)
+      AND (ISNULL(@PickUpTypeId, '') IN ('', '0') OR o.PickUpTypeId = CAST(@PickUpTypeId AS int))
+      AND (ISNULL(@ServiceTypeId, '') IN ('', '0') OR o.ServiceTypeId = CAST(@ServiceTypeId AS int))
+      AND (ISNULL(@IsPrint, '') = '' OR (@IsPrint = '1' AND o.PrintedOn IS NOT NULL) OR (@IsPrint = '0' AND o.PrintedOn IS NULL))
+      AND (ISNULL(@IsAdvance, '') = '' OR o.IsAdvance = CAST(@IsAdvance AS int))
+      AND (ISNULL(@StorageId, '') IN ('', '0') OR o.StorageId = CAST(@StorageId AS bigint))
+      AND (ISNULL(@PickUper, '') IN ('', '0') OR o.AssignedPickUpId = CAST(@PickUper AS bigint))
+      AND (@StartDate IS NULL OR (CASE WHEN @DateTypeId = '2' THEN o.StockOutOn ELSE o.CreatedOn END) >= @StartDate)
+      AND (@EndDate IS NULL OR (CASE WHEN @DateTypeId = '2' THEN o.StockOutOn ELSE o.CreatedOn END) <= @EndDate)
+    SELECT o.TransnationalId, o.OrderNo AS SerialNo, o.ExpressNo, o.ReceiverName, o.Address, o.Mobile, o.CustomerCode, o.CreatedOn, o.PrintedOn,
+           o.StockOutOn, o.StatuId, o.PickUpTypeId, ISNULL(d.CnName, CAST(o.StatuId AS nvarchar(10))) AS StatuName, o.ActualCustomerAbroadFreight,
+           CAST(o.PickUpTypeId AS nvarchar(10)) AS PickUpType, CASE WHEN o.PrintedOn IS NULL THEN N'' ELSE N'√' END AS IsPrint,
+           CASE WHEN o.IsAdvance = 1 THEN N'√' ELSE N'' END AS IsAdvance,
+           (SELECT COUNT(*) FROM logistics.TransnationalExpressOrderItems i WHERE i.TransnationalId = o.TransnationalId) AS BoxQcs,
+           ISNULL(o.AssignedPickUpName, N'') AS [拣货员], N'' AS [派件员], ISNULL(o.CityName, N'') AS Provice, 0 AS RemindCount,
+           CAST(NULL AS datetime) AS LastRemindTime, CAST(o.PackageTypeId AS nvarchar(10)) AS PackageType, c.CompanyName,
+           t.WareHouseName AS TargetWarehouseName
+    FROM #Orders x
+    JOIN logistics.TransnationalExpressOrders o ON o.TransnationalId = x.TransnationalId
+    LEFT JOIN DIC.Base_Dictionary d ON d.Type = 211 AND d.DeletionStateCode = 0 AND d.Value = o.StatuId
+    LEFT JOIN basic.Companies c ON c.CompanyId = o.CompanyId
+    LEFT JOIN logistics.Warehouses t ON t.WarehouseId = o.TargetWarehouseId
+    ORDER BY o.CreatedOn DESC
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    SELECT COUNT(*) AS TotalCount FROM #Orders
+    DROP TABLE #Orders
 END
 GO

@@ -625,7 +625,7 @@ namespace Erp.Tests
             answer.Close();
 
             string html = Read(Send("SignBox/TransferDetailRemove.aspx", cookies));
-            Assert.Matches("<tr><td>R2" + tag + "</td><td>Merge</td><td>扫错</td><td>移除人</td>.*\\s*<tr><td>R1" + tag + "</td><td>StockOutBox</td>", html);
+            Assert.Matches("<tr><td>R2" + tag + "</td><td>Merge</td><td>扫错</td><td>移除人</td>[\\s\\S]*?<tr><td>R1" + tag + "</td><td>StockOutBox</td>", html);
             Assert.DoesNotContain("K1" + tag, html);
         }
             [Fact]
@@ -856,6 +856,162 @@ namespace Erp.Tests
                 Assert.Equal(DBNull.Value, Scalar(c, "SELECT SettlementOn FROM [dbo].[StockOutBoxes2Settlements] WHERE BoxSerialNo = @p0", "A2" + tag));
                 Assert.Equal(13m, Convert.ToDecimal(Scalar(c, "SELECT Income FROM [balance].[BalanceDetails] WHERE CustomerId = @p0 AND IncomeModeId = 13", customerId)));
                 Assert.Equal(3, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[BalanceItemDetails] i JOIN [balance].[BalanceDetails] d ON d.ChargeId = i.BalanceId WHERE d.CustomerId = @p0", customerId)));
+            }
+        }
+        [Fact]
+        public void TransferScanReturn_takes_a_loaded_transfer_off_its_load_and_refuses_a_missing_reason()
+        {
+            string name = NewStaff(151); // 151: the transfer return scan's right
+            string serial = "ZZ" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            Guid transfer = Guid.NewGuid(), load = Guid.NewGuid(), detail = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                // A transfer (card type 5) loaded and dispatched (status 2), the only live detail of its transfer load.
+                Execute(c, "INSERT INTO [dbo].[AbroadStockOutCardRecords] (UniqueId, SerialNo, CardTypeId, CreatedById, CreatedByName, CreatedOn, ExpectSendById, ModifiedById, ModifiedByName, ModifiedOn, PrintById, StatuId, StorageId, WarehouseId, StockOutOn, StockOutByName) VALUES (@p0, @p1, 5, 1, N'', @p2, 0, 1, N'', @p2, 0, 2, 0, 1, @p2, N'Loader')",
+                    transfer, serial, now);
+                Execute(c, "INSERT INTO [dbo].[AbroadTransferLoadCarRecords] (UniqueId, SerialNo, CarTypeId, CarUniqueId, CreatedById, CreatedByName, CreatedOn, DeliveryById, ModifiedById, ModifiedByName, ModifiedOn, RouteId, StatuId, WarehouseId) VALUES (@p0, @p1, 5, @p2, 1, N'', @p3, 1, 1, N'', @p3, @p4, 1, 1)",
+                    load, "L" + serial, Guid.NewGuid(), now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [dbo].[AbroadTransferLoadCarDetails] (UniqueId, BusinessUniqueId, CreatedById, CreatedByName, CreatedOn, DeletionById, DeletionStateCode, RecordUniqueId) VALUES (@p0, @p1, 1, N'', @p2, 0, 0, @p3)",
+                    detail, transfer, now, load);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/TransferScanReturn.aspx";
+            string html = Read(Send(path, cookies));
+            Assert.Contains("<option value=\"0\">请选择</option>", html);
+            string scan = "&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=" + serial + "&" + Uri.EscapeDataString(Field(html, "btnScan")) + "=scan&" + Uri.EscapeDataString(Field(html, "ddlRemoveReason")) + "=";
+            html = PostBack(path, cookies, html, scan + "0", out answer);
+            Assert.Contains("返仓原因不能为空", html);
+            html = PostBack(path, cookies, html, scan + "1", out answer);
+            Assert.Contains("操作成功;当前是最后一条明细，对应装车单已删除", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [dbo].[AbroadStockOutCardRecords] WHERE UniqueId = @p0", transfer)));
+                Assert.Equal(DBNull.Value, Scalar(c, "SELECT StockOutOn FROM [dbo].[AbroadStockOutCardRecords] WHERE UniqueId = @p0", transfer));
+                Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT DeletionStateCode FROM [dbo].[AbroadTransferLoadCarDetails] WHERE UniqueId = @p0", detail)));
+                Assert.Equal(0, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[AbroadTransferLoadCarRecords] WHERE UniqueId = @p0", load)));
+                Assert.Equal("装错车", Scalar(c, "SELECT Remark FROM [dbo].[TransferOperationLogs] WHERE BusinessUniqueId = @p0 AND OperationType = 1", transfer));
+            }
+            // Returned once, the transfer is no longer loaded: a second scan is refused.
+            html = PostBack(path, cookies, html, scan + "1", out answer);
+            Assert.Contains("无法操作", html);
+        }
+        [Fact]
+        public void TransferLoadCarRemove_removes_a_detail_from_its_transfer_and_refuses_a_dispatched_one_without_its_right()
+        {
+            string merge = "MG" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            Guid transfer = Guid.NewGuid(), detail = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                // A dispatched transfer (status 2) whose only live detail is a merged package (type 16) without a parent.
+                Execute(c, "INSERT INTO [dbo].[AbroadStockOutCardRecords] (UniqueId, SerialNo, CardTypeId, CreatedById, CreatedByName, CreatedOn, ExpectSendById, ModifiedById, ModifiedByName, ModifiedOn, PrintById, StatuId, StorageId, WarehouseId) VALUES (@p0, @p1, 5, 1, N'', @p2, 0, 1, N'', @p2, 0, 2, 0, 1)",
+                    transfer, "Z" + merge, now);
+                Execute(c, "INSERT INTO [dbo].[StockOutCollect2AbroadCardRecords] (UniqueId, BusinessNo, CollectUniqueId, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, ModifiedById, ModifiedByName, ModifiedOn, RecordId, TransferSignUniqueId, TypeId) VALUES (@p0, @p1, @p2, 1, N'', @p3, 0, 1, N'', @p3, @p4, @p5, 16)",
+                    detail, merge, Guid.NewGuid(), now, transfer, Guid.NewGuid());
+            }
+            const string path = "SignBox/TransferLoadCarRemove.aspx";
+            Func<string, string, string> remove = (user, number) =>
+            {
+                var cookies = new CookieContainer();
+                HttpWebResponse answer;
+                SignIn(cookies, user, "secret", out answer);
+                answer.Close();
+                string html = Read(Send(path, cookies));
+                return PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=" + number + "&" + Uri.EscapeDataString(Field(html, "txtRemoveReason")) + "=wrong%20car&" + Uri.EscapeDataString(Field(html, "btnLoadCar")) + "=remove", out answer);
+            };
+            Assert.Contains("错误 1.245", remove(NewStaff(), ""));
+            Assert.Contains("所在中转单已发货且无特殊删除权限", remove(NewStaff(), merge));
+            using (var c = sql.Open())
+                Assert.Equal(0, Convert.ToInt32(Scalar(c, "SELECT DeletionStateCode FROM [dbo].[StockOutCollect2AbroadCardRecords] WHERE UniqueId = @p0", detail)));
+
+            Assert.Contains("【" + merge + "】移除操作成功;当前是最后一条明细，对应中转单已删除", remove(NewStaff(152), merge)); // 152: removing from a dispatched transfer
+            using (var c = sql.Open())
+            {
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT DeletionStateCode FROM [dbo].[StockOutCollect2AbroadCardRecords] WHERE UniqueId = @p0", detail)));
+                Assert.Equal("wrong car", Scalar(c, "SELECT RemoveReason FROM [dbo].[StockOutCollect2AbroadCardRecords] WHERE UniqueId = @p0", detail));
+                Assert.Equal(0, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[AbroadStockOutCardRecords] WHERE UniqueId = @p0", transfer)));
+            }
+        }
+        [Fact]
+        public void TransferLoadCarList_lists_the_warehouses_transfers_filtered_by_serial_number_and_refuses_staff_without_its_right()
+        {
+            int userId;
+            string name = NewStaff(out userId, 59); // 59: the transfer list
+            int ware = 28700 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Guid loaded = Guid.NewGuid(), moved = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                NewWarehouse(c, ware + 1, "Other-" + name, null);
+                // A transfer loaded out (card type 5), a newer local move (6), and a transfer of another warehouse.
+                foreach (var row in new[] { new { Id = loaded, No = "T1" + tag, Type = 5, Ware = ware, Age = 2 }, new { Id = moved, No = "T2" + tag, Type = 6, Ware = ware, Age = 1 }, new { Id = Guid.NewGuid(), No = "T3" + tag, Type = 5, Ware = ware + 1, Age = 0 } })
+                    Execute(c, "INSERT INTO [dbo].[AbroadStockOutCardRecords] (UniqueId, SerialNo, CardTypeId, CreatedById, CreatedByName, CreatedOn, ExpectSendById, ModifiedById, ModifiedByName, ModifiedOn, PrintById, StatuId, StorageId, WarehouseId) VALUES (@p0, @p1, @p2, 1, N'', @p3, 0, 1, N'', @p3, 0, 1, 0, @p4)",
+                        row.Id, row.No, row.Type, DateTime.Now.AddHours(-row.Age), row.Ware);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/TransferLoadCarList.aspx";
+            string html = Read(Send(path, cookies));
+            Assert.Matches("TransferLoadCarAtWare.aspx\\?id=" + moved + "\">T2" + tag + "</a></td><td>[^<]*</td><td>[^<]*</td><td>LoadCarNot</td>[\\s\\S]*?TransferLoadCar.aspx\\?id=" + loaded + "\">T1" + tag, html);
+            Assert.DoesNotContain("T3" + tag, html);
+
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=T1" + tag + "&" + Uri.EscapeDataString(Field(html, "btnSearch")) + "=search", out answer);
+            Assert.Contains("T1" + tag, html);
+            Assert.DoesNotContain("T2" + tag, html);
+
+            var others = new CookieContainer();
+            SignIn(others, NewStaff(), "secret", out answer);
+            answer.Close();
+            html = Read(Send(path, others));
+            Assert.Contains("您没有此操作的权限 (59)", html);
+            Assert.DoesNotContain("T1" + tag, html);
+        }
+
+        [Fact]
+        public void ExpressSignFailedDetail_records_a_self_pickup_orders_failed_delivery_in_its_transaction_scope()
+        {
+            string name = NewStaff();
+            string code = "SF" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            long transnationalId;
+            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
+            using (var c = sql.Open())
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                db.Customers.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.Customer>(p => p.CustomerCode = code));
+                db.ExpressPlatforms.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.ExpressPlatform>(p => { p.ID = (byte)Next(c, "[dbo].[ExpressPlatforms]"); p.CustomerCode = code; p.PlatformType = 2; }));
+                db.PlatformSignFailedReasons.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.PlatformSignFailedReason>(r => { r.ID = (byte)Next(c, "[dbo].[PlatformSignFailedReasons]"); r.PlatformType = 2; r.FailedStatus = "NOBODY"; r.FailedReasons = "nobody at home"; }));
+                var order = SqlServerFixture.New<Mellatec.Data.SqlClient.TransnationalExpressOrder>(o => { o.CustomerCode = code; o.OrderNo = code; o.PickUpTypeId = 5; });
+                var box = SqlServerFixture.New<Mellatec.Data.SqlClient.StockOutBox>(b => b.BoxSerialNo = "SN" + code);
+                db.TransnationalExpressOrders.AddObject(order);
+                db.StockOutBoxes.AddObject(box);
+                db.SaveChanges();
+                db.TransnationalExpressOrderItems.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransnationalExpressOrderItem>(i => { i.TransnationalId = order.TransnationalId; i.BoxId = box.BoxId; }));
+                db.SaveChanges();
+                transnationalId = order.TransnationalId;
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string path = "SignBox/ExpressSignFailedDetail.aspx?TransnationalId=" + transnationalId;
+            string html = Read(Send(path, cookies));
+            Assert.Contains("value=\"SN" + code + "\"", html);
+            Assert.Contains("操作成功", PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlFailedStatus")) + "=NOBODY&" + Uri.EscapeDataString(Field(html, "txtRemark")) + "=closed&" +
+                Uri.EscapeDataString(Field(html, "btnSave")) + "=save", out answer));
+            using (var c = sql.Open())
+            {
+                Assert.Equal("SN" + code, Scalar(c, "SELECT ExpressNo FROM [dbo].[TransnationalExpressSignFaileds] WHERE TransnationalId = @p0 AND FailedNumber = 1 AND FailedStatus = 'NOBODY'", transnationalId));
+                Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [logistics].[TransnationalOrderOperationRecords] WHERE TransnationalId = @p0 AND TypeId = 40", transnationalId)));
             }
         }
     }

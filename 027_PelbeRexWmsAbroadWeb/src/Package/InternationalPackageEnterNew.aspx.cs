@@ -4,20 +4,15 @@ using System.Data;
 using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using PelbeRex.Wms.Core.Entities;
 using PelbeRex.Wms.Abroad.Web.SignBox;
 using Mellatec;
 using Mellatec.Api;
-using Mellatec.Api.Entities;
 using Mellatec.Data.SqlClient;
-using Mellatec.Utilities.Logging;
 using Mellatec.Data;
 using Mellatec.Web.UI.WebControls;
 using Mellatec.Web.UI;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Data.Passport.SqlClient;
-using Mellatec.Utilities.Experimental;
-using PelbeRex.Wms.Core.Entities.Passports;
 using Loda.Framework.Rabbit;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Api.Eto;
@@ -29,6 +24,7 @@ using PelbeRex.Wms.Core.Domain;
 
 namespace PelbeRex.Wms.Abroad.Web.Package
 {
+    using ExpressPackageItems = PelbeRex.Wms.Abroad.Web.SignBox.ExpressPackageItems;
     public partial class InternationalPackageEnterNew : MemberPage
     {
         /// <summary>

@@ -14,6 +14,9 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Web.UI.WebControls;
+using Warehouse = Mellatec.Api.Domain.Warehouse;
+using MellatecException = Mellatec.MellatecException;
+using ObjectDeletionStates = Mellatec.Api.DeletionStateCode;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
@@ -634,55 +637,6 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         public string Address { get; set; }
 
         public long ID { get; set; }
-
-    }
-
-    /// <summary>
-    /// 转单箱子明细
-    /// </summary>
-    [Serializable]
-    class ExpressPackageItems : MellatecObject
-    {
-
-        /// <summary>
-        /// 包裹ID
-        /// </summary>
-        public Guid PackageId { get; set; }
-
-        /// <summary>
-        /// 商品名称
-        /// </summary>
-        public string ItemName { get; set; }
-
-        /// <summary>
-        /// 包裹个数
-        /// </summary>
-        public int PackageCount { get; set; }
-
-        /// <summary>
-        /// 长度
-        /// </summary>
-        public decimal? PackageLength { get; set; }
-
-        /// <summary>
-        /// 宽度
-        /// </summary>
-        public decimal? PackageWidth { get; set; }
-
-        /// <summary>
-        /// 高度
-        /// </summary>
-        public decimal? PackageHeight { get; set; }
-
-        /// <summary>
-        /// 总重量
-        /// </summary>
-        public decimal? TotalWeight { get; set; }
-
-        /// <summary>
-        /// 体积重
-        /// </summary>
-        public decimal? TotalVolume { get; set; }
 
     }
 }

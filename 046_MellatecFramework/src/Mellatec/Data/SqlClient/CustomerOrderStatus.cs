@@ -17,6 +17,9 @@ namespace Mellatec.Data.SqlClient
     /// the status 024's OrderService.ConfirmReceipt sets. 024's SystemAutoAssignCSWorker names an order under a CS's
     /// review 客服审核 (the CS assignment, 2), one that a CS gone off line hands back to the buyer's payment 等待买家支付
     /// (4, chosen) and one waiting for a purchaser 采购员审核 (5, the paid orders it hands to purchasers).
+    /// 023's SyncOrderItemInfo and 024's audit workers name an order or item waiting for its audit Processing (1) and an audited one
+    /// Audited (3), the numbers SystemAutoAuditOrdersWorker writes.
+    /// OrdersManage.3 makes an order Auditing, under a CS's review: 客服审核.
     /// 024's OrderService names 待仓库发货 WaitingStockOut and 已出库 OutOfStorage for a stock sale's items, and 已出库 InTransit
     /// for an order made from a transport package.
     /// 021's PayService.6 pays several orders at once between 企业审核通过 (audited, Payment) and 已挂账 (paid on account, Finish).
@@ -24,9 +27,12 @@ namespace Mellatec.Data.SqlClient
     public enum CustomerOrderStatus : byte
     {
         需分拣审核 = 1,
+        Processing = 1,
+        Audited = 3,
         客服分配订单 = 2,
         Assigned = 2,
         客服审核 = 2,
+        Auditing = 客服审核,
         等待买家支付 = 4,
         采购员审核 = 5,
         等待客服分配订单 = 3,

@@ -51,6 +51,12 @@ namespace Mellatec.Web.UI.Pages
         public int IssueId { get; set; }
 
         /// <summary>
+        /// The right code of a page's operation (027's Freight/TransferAccount checks it for its transfer): an id nothing
+        /// here shows, 163, chosen.
+        /// </summary>
+        public const int RightIndex_Operate = 163;
+
+        /// <summary>
         /// The user named by the request's forms ticket, or null.
         /// </summary>
         public static User GetSignedInUser(HttpContext context)
@@ -118,6 +124,32 @@ namespace Mellatec.Web.UI.Pages
         public string GetText(string text)
         {
             return Mellatec.Translator.Engine.GetText(text, User == null ? null : User.Culture);
+        }
+
+        /// <summary>
+        /// The signed-in staff user, as older pages name it (User).
+        /// </summary>
+        public User Session_User
+        {
+            get { return User; }
+        }
+
+        /// <summary>
+        /// A screen text by its number. No text tables ship with the code (see Translator.Engine), so the text is its
+        /// number, e.g. "#339".
+        /// </summary>
+        public string GetTextValue(int number)
+        {
+            return "#" + number;
+        }
+
+        /// <summary>
+        /// A coded screen text: its message group, its number in the group and its kind. No text tables ship with the
+        /// code (see Translator.Engine), so the text is its kind and code, e.g. "错误 1.245".
+        /// </summary>
+        public string GetText(int group, int number, TextType type)
+        {
+            return GetText(type.ToString()) + " " + group + "." + number;
         }
 
         /// <summary>

@@ -1,0 +1,341 @@
+using System;
+using System.Net;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Erp.Tests
+{
+    /// <summary>
+    /// 027's pages that came in with the framework types, enums and model members they waited for (issue 26), run through
+    /// the hosted site as Part027WmsAbroadWebTests starts it.
+    /// </summary>
+    public partial class Part027WmsAbroadWebTests
+    {
+        [Fact]
+        public void TransportPackageList_lists_the_warehouses_packages_and_filters_them_by_customer_code()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 61000 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                NewWarehouse(c, ware + 1, "Other-" + name, null);
+                foreach (var package in new[] { new { No = "PA" + tag, Customer = "CA" + tag, Ware = ware }, new { No = "PB" + tag, Customer = "CB" + tag, Ware = ware }, new { No = "PC" + tag, Customer = "CA" + tag, Ware = ware + 1 } })
+                    Execute(c, "INSERT INTO [dbo].[TransportPackages] (UniqueId, Address, CityId, CityName, CreatedAt, CreatedById, CreatedByName, CreatedOn, CustomerId, CustomerCode, CustomerName, DeletionStateCode, DeliveryTypeId, DistrictId, DistrictName, ExpressNo, IsCreateBySelf, IsNeedBox, IsNeedQC, ModifiedAt, ModifiedById, ModifiedByName, ModifiedOn, NativeLogisticsCompanyId, ProvinceId, ProvinceName, ReceiverName, RegionId, RegionName, SourceTypeId, TargetWarehouseId, TransnationalFreightTypes, TransportPackageStatuId, TransportPackageTypeId, WarehouseId) VALUES (@p0, N'St 1', 0, N'', N'', 1, N'', @p1, 1, @p2, N'Customer', 0, 0, 0, N'', @p3, 0, 0, 0, N'', 1, N'', @p1, 0, 0, N'', N'Sok', 0, N'', 0, 0, 'AT', 1, 0, @p4)",
+                        Guid.NewGuid(), DateTime.Now, package.Customer, package.No, package.Ware);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "Package/TransportPackageList.aspx";
+            string html = Read(Send(path, cookies));
+            Assert.Matches("<td>PA" + tag + "</td><td>CA" + tag + "</td>[\\s\\S]*<td>空运</td>", html);
+            Assert.Contains("<td>PB" + tag + "</td>", html);
+            Assert.DoesNotContain("PC" + tag, html);
+
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=CB" + tag + "&" + Uri.EscapeDataString(Field(html, "btnQuery")) + "=query", out answer);
+            Assert.Contains("<td>PB" + tag + "</td>", html);
+            Assert.DoesNotContain("PA" + tag, html);
+        }
+        [Fact]
+        public void PickGoodByBoxSerial_picks_a_delivery_orders_boxes_until_the_order_is_picked_and_refuses_a_box_of_another_order()
+        {
+            int userId;
+            string name = NewStaff(out userId, 161); // 161: picking a delivery order's boxes
+            int ware = 62000 + (userId % 100) * 3;
+            string order = "PG" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            long id;
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, @p1, 'PG-CUST', 1, @p0, 1, N'', N'Sok', @p2, 1, N'', @p2, 1, N'', 0, @p3, 0, N'', N'', 0, 0, 1, 1, 0, 11)",
+                    order, ware, DateTime.Now, Guid.NewGuid());
+                id = Convert.ToInt64(Scalar(c, "SELECT TransnationalId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", order));
+                foreach (string box in new[] { order + "-1", order + "-2", order + "-X" })
+                {
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, OrderNo, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p1, @p2, 13, 'PG-CUST', @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 0, 0, 0)",
+                        box, order, ware, DateTime.Now, Guid.NewGuid());
+                    if (!box.EndsWith("X"))
+                        Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrderItems] (TransnationalId, BoxId, DeletionStateCode, UniqueId, NoticeId, PickById) SELECT @p0, BoxId, 0, @p1, 0, 0 FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p2",
+                            id, Guid.NewGuid(), box);
+                }
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string path = "SignBox/PickGoodByBoxSerial.aspx?id=" + id;
+            string html = Read(Send(path, cookies));
+            Assert.Contains("<tr><td>" + order + "-1</td><td>PG-CUST</td>", html);
+            Func<string, string> pick = box => html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtBoxSerial")) + "=" + box + "&" + Uri.EscapeDataString(Field(html, "btnPickGood")) + "=pick", out answer);
+            Assert.Contains("在当前的配送单中未找到该箱子号：" + order + "-X", pick(order + "-X"));
+            Assert.Contains("拣货成功", pick(order + "-1"));
+            using (var c = sql.Open())
+                Assert.Equal(11, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE TransnationalId = @p0", id)));
+            Assert.Contains("拣货成功", pick(order + "-2"));
+            using (var c = sql.Open())
+            {
+                Assert.Equal(14, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE TransnationalId = @p0", id))); // 14: picked
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT PickByName FROM [logistics].[TransnationalExpressOrderItems] i JOIN [logistics].[StockOutBoxes] b ON b.BoxId = i.BoxId WHERE b.BoxSerialNo = @p0", order + "-2"));
+            }
+        }
+        [Fact]
+        public void TransferAccount_moves_money_from_the_users_settlement_customer_to_the_chosen_customer_and_refuses_more_than_its_balance()
+        {
+            int userId;
+            string name = NewStaff(out userId, 163); // 163: the transfer's operate right
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            long agent, customer;
+            using (var c = sql.Open())
+            {
+                foreach (string code in new[] { "TA" + tag, "TB" + tag })
+                    Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId, DefaultCurrencyCode, SettlementRate) VALUES (@p0, @p0, 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', 1, 0, 0, 0, 'zh-CN', 0, @p2, 0, 0, 0, 0, 0, 0, 'USD', 1)",
+                        code, DateTime.Now, Guid.NewGuid());
+                agent = Convert.ToInt64(Scalar(c, "SELECT CustomerId FROM [CRM].[Customers] WHERE CustomerCode = @p0", "TA" + tag));
+                customer = Convert.ToInt64(Scalar(c, "SELECT CustomerId FROM [CRM].[Customers] WHERE CustomerCode = @p0", "TB" + tag));
+                // The user's settlement customer, holding 50.
+                Execute(c, "INSERT INTO [dbo].[OwnerCustomer2NetworkWarehouse] (OwnerCustomerId, UserId) VALUES (@p0, @p1)", agent, userId);
+                Execute(c, "INSERT INTO [balance].[BalanceDetails] (WebsiteId, CustomerId, CustomerName, BalanceDetailTypes, Income, Pay, Balance, CurrencyCode, CreatedOn, CreatedById, CreatedByName, UniqueId) VALUES (1, @p0, N'', 1, 50, 0, 50, 'USD', @p1, 1, N'', @p2)",
+                    agent, DateTime.Now, Guid.NewGuid());
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "Freight/TransferAccount.aspx";
+            string html = Read(Send(path, cookies));
+            Assert.Contains("TA" + tag + "(TA" + tag + ")", html);
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtCode")) + "=TB" + tag + "&" + Uri.EscapeDataString(Field(html, "btnSearch")) + "=search", out answer);
+            string choose = Regex.Match(html, "__doPostBack\\(&#39;([^&]*lbnAdd)&#39;").Groups[1].Value;
+            html = PostBack(path, cookies, html, "&__EVENTTARGET=" + Uri.EscapeDataString(choose), out answer);
+            Func<string, string> transfer = amount => html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "hfCustomerId")) + "=" + customer + "&" + Uri.EscapeDataString(Field(html, "txtAmount")) + "=" + amount + "&" + Uri.EscapeDataString(Field(html, "lbnTransfer")) + "=transfer", out answer);
+            Assert.Contains("转账金额必须小于结算账号余额", transfer("60"));
+            Assert.Contains("转账成功", transfer("20"));
+            using (var c = sql.Open())
+            {
+                Assert.Equal(20m, Convert.ToDecimal(Scalar(c, "SELECT Pay FROM [balance].[BalanceDetails] WHERE CustomerId = @p0 AND PaymentModeId = 21", agent)));
+                Assert.Equal(Convert.ToInt64(Scalar(c, "SELECT ChargeId FROM [balance].[BalanceDetails] WHERE CustomerId = @p0 AND PaymentModeId = 21", agent)),
+                    Convert.ToInt64(Scalar(c, "SELECT ParentId FROM [balance].[BalanceDetails] WHERE CustomerId = @p0 AND IncomeModeId = 21 AND Income = 20", customer)));
+            }
+        }
+        [Fact]
+        public void PlatformSummaryList_lists_the_warehouses_target_updates_by_customer_code_and_confirms_one()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 63000 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Guid first = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Old-" + name, userId);
+                NewWarehouse(c, ware + 1, "New-" + name, null);
+                foreach (var row in new[] { new { Id = first, No = "U1" + tag, Customer = "PA" + tag, Ware = ware }, new { Id = Guid.NewGuid(), No = "U2" + tag, Customer = "PB" + tag, Ware = ware }, new { Id = Guid.NewGuid(), No = "U3" + tag, Customer = "PA" + tag, Ware = ware + 1 } })
+                    Execute(c, "INSERT INTO [dbo].[PlatformUpdateTagetWarehouses] (UniqueId, CityName, CustomerCode, DistrictName, ModifiedById, NewWarehouseId, OldWarehouseId, OrderNo, OrderType, ProcessStatus, ProvinceName, ReceiverPhone, CreatedOn) VALUES (@p0, N'', @p1, N'', 0, @p2, @p3, @p4, 1, 1, N'', '0977', @p5)",
+                        row.Id, row.Customer, ware + 1, row.Ware, row.No, DateTime.Now);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/PlatformSummaryList.aspx";
+            string html = Read(Send(path, cookies));
+            Assert.Matches("<td>U1" + tag + "</td><td>PA" + tag + "</td><td>平台件</td><td>[^<]*</td><td>[^<]*</td><td>待处理</td>", html);
+            Assert.Contains("<td>U2" + tag + "</td>", html);
+            Assert.DoesNotContain("U3" + tag, html);
+
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=PA" + tag + "&" + Uri.EscapeDataString(Field(html, "btnSearch")) + "=search", out answer);
+            Assert.DoesNotContain("U2" + tag, html);
+            string sure = Regex.Match(html, "__doPostBack\\(&#39;([^&]*lbnSure)&#39;").Groups[1].Value;
+            Assert.Contains("操作成功", PostBack(path, cookies, html, "&__EVENTTARGET=" + Uri.EscapeDataString(sure), out answer));
+            using (var c = sql.Open())
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT ProcessStatus FROM [dbo].[PlatformUpdateTagetWarehouses] WHERE UniqueId = @p0", first)));
+        }
+        [Fact]
+        public void LoadCar_loads_a_picked_delivery_order_on_a_new_load_and_refuses_an_order_not_picked()
+        {
+            int userId;
+            string name = NewStaff(out userId, 164); // 164: loading delivery orders
+            int ware = 64000 + (userId % 100) * 3;
+            string order = "LC" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                // 14: picked, the state the page loads; 11: still being picked.
+                foreach (var row in new[] { new { No = order + "A", Status = 14 }, new { No = order + "B", Status = 11 } })
+                    Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, @p1, 'LC-CUST', 1, @p0, 0, N'St 3', N'Sok', @p2, 1, N'', @p2, 1, N'', 0, @p3, 0, N'', N'', 0, 0, 1, 1, 0, @p4)",
+                        row.No, ware, DateTime.Now, Guid.NewGuid(), row.Status);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string html = Read(Send("SignBox/LoadCar.aspx", cookies));
+            Func<string, string> scan = no => PostBack("SignBox/LoadCar.aspx", cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlWare")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=" + no + "&" + Uri.EscapeDataString(Field(html, "btnLoadCar")) + "=load", out answer);
+            Assert.Contains("只有待装车的配送单才能操作", scan(order + "B"));
+            scan(order + "A");
+            Assert.Equal(HttpStatusCode.Found, answer.StatusCode);
+            string load = answer.Headers["Location"];
+            answer.Close();
+            Assert.Contains("<td>1</td><td>" + order + "A</td><td>LC-CUST</td><td>Sok</td>", Read(Send("SignBox/" + load.Substring(load.LastIndexOf('/') + 1), cookies)));
+            using (var c = sql.Open())
+            {
+                Assert.Equal(21, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", order + "A"))); // 21: loaded, waiting to go
+                Assert.Equal(7, Convert.ToInt32(Scalar(c, "SELECT r.CardTypeId FROM [dbo].[AbroadStockOutCardRecords] r JOIN [logistics].[TransnationalExpressOrders] o ON o.RecordId = r.UniqueId WHERE o.OrderNo = @p0", order + "A")));
+            }
+        }
+        [Fact]
+        public void InterceptPackageEdit_holds_a_packages_box_sent_abroad_raises_its_freight_and_refuses_a_second_hold()
+        {
+            string name = NewStaff();
+            string express = "IP" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                // A package in a box sent abroad, quoted by the common quote (1) at 1 for freight type 1 (land):
+                // 10 kg in 50 × 40 × 30 cm (0.06 m³) is 200 × 0.06 = 12 by the transport-package price.
+                Execute(c, "INSERT INTO [trade].[ExpressOrders] (WarehouseId, ExpressCompanyId, ExpressNo, SentOn, OwnerStatuId, ReturnPackageStatuId, PrintStatusId, StockInModeId, PackageReceiveFreightModeId, FreightAmount, FreightCurrency, IsMultiCustomers, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNeedQc, IsNormalStockOut, IsOwnerless, IsOnLocation, StockInById) VALUES (1, 0, @p0, @p1, 0, 0, 0, 0, 0, 0, 'USD', 0, @p1, 1, N'', @p1, 1, N'', 0, @p2, 0, 1, 0, 0, 0)",
+                    express, DateTime.Now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, InStockStatusId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, ShouldIncomeCN2THFreightAmount, AbroadBoxWeight, BoxLength, BoxWidth, BoxHeight, TranationalFreightTypeId) VALUES (@p0, 1, 11, @p1, 1, N'', @p1, 1, N'', 0, @p2, 1, 0, 1, 0, 0, 1, 1, 10, 50, 40, 30, 1)",
+                    "B" + express, DateTime.Now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [logistics].[StockInOrders] (StockInSerialNo, WarehouseId, LocationId, ExpressOrderId, StockOutStatuId, PrintStatusId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalOrder, IsNormalStockOut, BoxId, CarRecordId, PackageHeight, PackageLength, PackageWidth) SELECT @p0, 1, 0, e.ExpressOrderId, 0, 0, @p1, 1, N'', @p1, 1, N'', 0, @p2, 1, 1, b.BoxId, @p2, 0, 0, 0 FROM [trade].[ExpressOrders] e, [logistics].[StockOutBoxes] b WHERE e.ExpressNo = @p3 AND b.BoxSerialNo = @p4",
+                    "S" + express, DateTime.Now, Guid.NewGuid(), express, "B" + express);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "Package/InterceptPackageEdit.aspx";
+            string html = Read(Send(path, cookies));
+            Func<string> hold = () => html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtExpressNo")) + "=" + express + "&" + Uri.EscapeDataString(Field(html, "txtRemark")) + "=hold&" + Uri.EscapeDataString(Field(html, "btnSave")) + "=save", out answer);
+            Assert.Contains("添加成功", hold());
+            using (var c = sql.Open())
+            {
+                Assert.Equal(3, Convert.ToInt32(Scalar(c, "SELECT DeletionStateCode FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", "B" + express))); // 3: held
+                Assert.Equal(12m, Convert.ToDecimal(Scalar(c, "SELECT ShouldIncomeCN2THFreightAmount FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", "B" + express)));
+                Assert.Equal(true, Scalar(c, "SELECT IsLock FROM [dbo].[InterceptPackageRecords] WHERE ExpressNo = @p0", express));
+            }
+            Assert.Contains("单号已经发起拦截，请勿重复发起", hold());
+        }
+        [Fact]
+        public void PickingHandOverDetail_puts_a_picking_order_on_a_new_sheet_hands_it_over_and_refuses_an_order_not_being_picked()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 65000 + (userId % 100) * 3;
+            string order = "PH" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                Execute(c, "INSERT INTO [dbo].[Districts] (CityId, DistrictName, EnName, CnName, CreatedById, CreatedOn, CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, UniqueId) VALUES (0, @p0, @p0, @p0, 1, @p1, N'', 1, @p1, N'', @p2)",
+                    "D" + order, DateTime.Now, Guid.NewGuid());
+                // 11: being picked, the state a sheet takes an order from; 10: waiting to be picked.
+                foreach (var row in new[] { new { No = order + "A", Status = 11 }, new { No = order + "B", Status = 10 } })
+                    Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) SELECT @p0, @p1, 'PH-CUST', 1, @p0, DistrictId, N'', N'Sok', @p2, 1, N'', @p2, 1, N'', 0, @p3, 0, N'', DistrictName, 0, 0, 1, 1, 0, @p4 FROM [dbo].[Districts] WHERE DistrictName = @p5",
+                        row.No, ware, DateTime.Now, Guid.NewGuid(), row.Status, "D" + order);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string path = "SignBox/PickingHandOverDetail.aspx";
+            string html = Read(Send(path, cookies));
+            Func<string, string> scan = no => PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlWare")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=" + no + "&" + Uri.EscapeDataString(Field(html, "btnPickingHand")) + "=hand", out answer);
+            Assert.Contains("只有待装车的配送单才能操作", scan(order + "B"));
+            scan(order + "A");
+            Assert.Equal(HttpStatusCode.Found, answer.StatusCode);
+            string sheet = answer.Headers["Location"];
+            answer.Close();
+            path = "SignBox/" + sheet.Substring(sheet.LastIndexOf('/') + 1);
+            html = Read(Send(path, cookies));
+            Assert.Contains("<td>1</td><td>" + order + "A</td><td>11</td><td>PH-CUST</td><td>Sok</td><td>D" + order + "</td>", html);
+            PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "btnSure")) + "=sure", out answer);
+            answer.Close();
+            using (var c = sql.Open())
+            {
+                Assert.Equal(14, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", order + "A"))); // 14: picked
+                Assert.Equal(20, Convert.ToInt32(Scalar(c, "SELECT h.StatuId FROM [dbo].[TransnationalOrder2PickingHandOvers] h JOIN [logistics].[TransnationalOrderOperationRecords] r ON r.BusinessId = h.UniqueId JOIN [logistics].[TransnationalExpressOrders] o ON o.TransnationalId = r.TransnationalId WHERE o.OrderNo = @p0", order + "A"))); // 20: handed over
+            }
+        }
+        [Fact]
+        public void ReceiveRecordPay_lists_a_receipts_unpaid_freight_fee_and_marks_the_receipt_paid_once_its_paid_fee_is_saved()
+        {
+            string name = NewStaff();
+            string order = "AO" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            Guid record = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                // A carrier (dictionary type 61, value 201), a pay account and a receipt of its with one paid freight fee (type 5).
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [DIC].[Base_Dictionary] WHERE Type = 61 AND Value = 201")) == 0)
+                    Execute(c, "INSERT INTO [DIC].[Base_Dictionary] (ID, CnName, EnName, DeletionStateCode, Type, Value) VALUES (9061, N'Carrier K', N'Carrier K', 0, 61, 201)");
+                Execute(c, "INSERT INTO [finance].[FinanceAccounts] (FinanceAccountId, BankId, IsActive, AccountNo, CurrencyCode, GroupId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, IsDisplay, IsTest, SignCode) VALUES (@p0, 1, 1, 'ACC', 'USD', @p0, @p1, 1, N'', @p1, 1, N'', 0, 1, 0, 'ABA')",
+                    Guid.NewGuid(), DateTime.Now);
+                Execute(c, "INSERT INTO [dbo].[AbroadReceiveRecords] (RecordId, AbroadCompanyId, AbroadOrderNo, CarRecordId, CreatedById, CreatedByName, CreatedOn, CurrencyCode, DeletionStateCode, ModifiedById, ModifiedByName, ModifiedOn, ReceivedOn, StorageId, WarehouseId) VALUES (@p0, 201, @p1, @p0, 1, N'', @p2, 'USD', 0, 1, N'', @p2, @p2, 0, 1)",
+                    record, order, DateTime.Now);
+                Execute(c, "INSERT INTO [dbo].[AbroadReceiveFees] (FeeId, OutStatus, PaidAmount, RecordId, FeeType) VALUES (@p0, 1, 30, @p1, 5)", Guid.NewGuid(), record);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "CTWOrder/ReceiveRecordPay.aspx";
+            string html = Read(Send(path, cookies));
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtOrderNO")) + "=" + order + "&" + Uri.EscapeDataString(Field(html, "ddlCompanyId")) + "=201&" + Uri.EscapeDataString(Field(html, "btnQuery")) + "=query", out answer);
+            Assert.Contains("<td>" + order + "</td><td>Carrier K</td><td></td><td>30.0000</td><td>USD</td>", html);
+            string check = Regex.Match(html, "name=\"([^\"]*cbItem)\"").Groups[1].Value;
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(check) + "=on&" + Uri.EscapeDataString(Field(html, "btnPiAdd")) + "=add", out answer);
+            Assert.Contains("保存成功", PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "btSave")) + "=save", out answer));
+            using (var c = sql.Open())
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT PayFreightByName FROM [dbo].[AbroadReceiveRecords] WHERE RecordId = @p0", record));
+        }
+        [Fact]
+        public void DeliveryExpressList_lists_the_warehouses_orders_waiting_to_be_picked_by_customer_code_and_starts_picking_the_checked_one()
+        {
+            int userId;
+            string name = NewStaff(out userId, 45); // 45: the delivery list
+            int ware = 66000 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                // The delivery statuses' dictionary (type 211) names 10, waiting to be picked, the list's first filter.
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [DIC].[Base_Dictionary] WHERE Type = 211 AND Value = 10")) == 0)
+                    Execute(c, "INSERT INTO [DIC].[Base_Dictionary] (ID, CnName, EnName, DeletionStateCode, Type, Value) VALUES (9211, N'待拣货', N'Ready', 0, 211, 10)");
+                foreach (string customer in new[] { "DA" + tag, "DB" + tag })
+                    Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, @p1, @p2, 1, @p0, 0, N'', N'Sok', @p3, 1, N'', @p3, 1, N'', 0, @p4, 0, N'', N'', 0, 0, 1, 1, 0, 10)",
+                        "O" + customer, ware, customer, DateTime.Now, Guid.NewGuid());
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/DeliveryExpressList.aspx";
+            string html = Read(Send(path, cookies));
+            string search = "&" + Uri.EscapeDataString(Field(html, "btnSearch")) + "=search";
+            html = PostBack(path, cookies, html, search, out answer);
+            Assert.Contains("<td>ODA" + tag + "</td><td>ODA" + tag + "</td><td>DA" + tag + "</td><td>Sok</td>", html);
+            Assert.Contains("<td>ODB" + tag + "</td>", html);
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=DB" + tag + search, out answer);
+            Assert.DoesNotContain("ODA" + tag, html);
+
+            string check = Regex.Match(html, "name=\"([^\"]*\\$cb)\"").Groups[1].Value;
+            PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=DB" + tag + "&" + Uri.EscapeDataString(check) + "=on&" + Uri.EscapeDataString(Field(html, "btnBatchPickGoods")) + "=pick", out answer);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(11, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", "ODB" + tag))); // 11: being picked
+                Assert.Equal(10, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", "ODA" + tag)));
+            }
+        }
+    }
+}
