@@ -1693,36 +1693,6 @@ BEGIN
 END
 GO
 
--- SignBox/PickingHandOverDetail.aspx: the delivery orders of picking sheet @UniqueId (those whose record of type 16, the
--- sheet's, names it as its BusinessId), of district @DistrictId (NULL or 0: any), numbered in their order numbers' order,
--- each with its status (StatuName: its id) and who put it on the sheet, when (first result set); their count (second); the
--- districts of the sheet's orders, led by 全部 (0) (third).
-CREATE PROCEDURE [dbo].[GetPickingHandOverDetail]
-    @UniqueId uniqueidentifier,
-    @DistrictId bigint = NULL
-AS
-BEGIN
-    SELECT ROW_NUMBER() OVER (ORDER BY o.OrderNo) AS number, o.TransnationalId, o.OrderNo, o.CustomerCode, o.ReceiverName, o.Mobile,
-           o.Address, o.DistrictName, o.StatuId, CAST(o.StatuId AS nvarchar(10)) AS StatuName, r.OperationTime, r.OperationByName
-    FROM logistics.TransnationalOrderOperationRecords r
-    JOIN logistics.TransnationalExpressOrders o ON o.TransnationalId = r.TransnationalId
-    WHERE r.BusinessId = @UniqueId AND r.TypeId = 16 AND (ISNULL(@DistrictId, 0) = 0 OR o.DistrictId = @DistrictId)
-    ORDER BY o.OrderNo
-    SELECT COUNT(*) AS TotalCount
-    FROM logistics.TransnationalOrderOperationRecords r
-    JOIN logistics.TransnationalExpressOrders o ON o.TransnationalId = r.TransnationalId
-    WHERE r.BusinessId = @UniqueId AND r.TypeId = 16 AND (ISNULL(@DistrictId, 0) = 0 OR o.DistrictId = @DistrictId)
-    SELECT DistrictId, DistrictName FROM (
-        SELECT CAST(0 AS bigint) AS DistrictId, N'全部' AS DistrictName, 0 AS SortOrder
-        UNION
-        SELECT DISTINCT o.DistrictId, o.DistrictName, 1 AS SortOrder
-        FROM logistics.TransnationalOrderOperationRecords r
-        JOIN logistics.TransnationalExpressOrders o ON o.TransnationalId = r.TransnationalId
-        WHERE r.BusinessId = @UniqueId AND r.TypeId = 16) d
-    ORDER BY SortOrder, DistrictName
-END
-GO
-
 -- CTWOrder/ReceiveRecordPay.aspx: the international freight fees (FeeType 5) of the overseas receive records whose freight
 -- is not paid (PayFreightOn NULL; not deleted, not written off), of abroad order @OrderNO ('': any), received from @DateFrom
 -- to @DateTo (each NULL: open; the end date's whole day), of carrier @TransportType (the record's AbroadCompanyId, the
@@ -1767,7 +1737,7 @@ GO
 -- ('100': any), order number, customer code and mobile ('': any), pick-up type, service type, printed ('1') or not ('0'),
 -- advanced ('1') or not ('0') (each '' or '0' for the types: any), storage @StorageId and picker @PickUper (0: any).
 -- @PaiSonger, @FreightType and @ReturnNum, whose columns nothing here tells, select nothing. First result set: the rows,
--- newest first, each with its status's name (the dictionary type 211's), its pick-up type, box count, picker and the
+-- newest first, each with its status's name (the dictionary type 63's, as dbo.GetPickingHandOverDetail names it), its pick-up type, box count, picker and the
 -- names of its company, province and target warehouse; second: their count.
 CREATE PROCEDURE [dbo].[GetDeliveryExpressList_New]
     @PageSize int,
@@ -1819,7 +1789,7 @@ BEGIN
            t.WareHouseName AS TargetWarehouseName
     FROM #Orders x
     JOIN logistics.TransnationalExpressOrders o ON o.TransnationalId = x.TransnationalId
-    LEFT JOIN DIC.Base_Dictionary d ON d.Type = 211 AND d.DeletionStateCode = 0 AND d.Value = o.StatuId
+    LEFT JOIN DIC.Base_Dictionary d ON d.Type = 63 AND d.DeletionStateCode = 0 AND d.Value = o.StatuId
     LEFT JOIN basic.Companies c ON c.CompanyId = o.CompanyId
     LEFT JOIN logistics.Warehouses t ON t.WarehouseId = o.TargetWarehouseId
     ORDER BY o.CreatedOn DESC

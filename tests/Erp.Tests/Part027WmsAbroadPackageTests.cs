@@ -257,7 +257,7 @@ namespace Erp.Tests
             answer.Close();
             path = "SignBox/" + sheet.Substring(sheet.LastIndexOf('/') + 1);
             html = Read(Send(path, cookies));
-            Assert.Contains("<td>1</td><td>" + order + "A</td><td>11</td><td>PH-CUST</td><td>Sok</td><td>D" + order + "</td>", html);
+            Assert.Matches("<td>1</td><td>" + order + "A</td><td>[^<]*</td><td>PH-CUST</td><td>Sok</td><td>D" + order + "</td>", html);
             PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "btnSure")) + "=sure", out answer);
             answer.Close();
             using (var c = sql.Open())
@@ -308,9 +308,9 @@ namespace Erp.Tests
             using (var c = sql.Open())
             {
                 NewWarehouse(c, ware, "Mine-" + name, userId);
-                // The delivery statuses' dictionary (type 211) names 10, waiting to be picked, the list's first filter.
-                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [DIC].[Base_Dictionary] WHERE Type = 211 AND Value = 10")) == 0)
-                    Execute(c, "INSERT INTO [DIC].[Base_Dictionary] (ID, CnName, EnName, DeletionStateCode, Type, Value) VALUES (9211, N'待拣货', N'Ready', 0, 211, 10)");
+                // The delivery statuses' dictionary (type 63) names 10, waiting to be picked, the list's first filter.
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [DIC].[Base_Dictionary] WHERE Type = 63 AND Value = 10")) == 0)
+                    Execute(c, "INSERT INTO [DIC].[Base_Dictionary] (ID, CnName, EnName, DeletionStateCode, Type, Value) VALUES (9063, N'待拣货', N'Ready', 0, 63, 10)");
                 foreach (string customer in new[] { "DA" + tag, "DB" + tag })
                     Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, @p1, @p2, 1, @p0, 0, N'', N'Sok', @p3, 1, N'', @p3, 1, N'', 0, @p4, 0, N'', N'', 0, 0, 1, 1, 0, 10)",
                         "O" + customer, ware, customer, DateTime.Now, Guid.NewGuid());

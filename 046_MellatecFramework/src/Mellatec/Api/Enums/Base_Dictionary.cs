@@ -19,8 +19,8 @@ namespace Mellatec.Api.Enums
 
         /// <summary>
         /// The delivery orders' statuses (TransnationalExpressOrder.StatuId) by name, which 027's DeliveryExpressList offers as
-        /// its status filter (its DictionaryType). Its type number is chosen here: nothing in the code tells it.
+        /// its status filter (its DictionaryType): type 63, as dbo.GetPickingHandOverDetail names them.
         /// </summary>
-        TransnationalOrderStatu = 211
+        TransnationalOrderStatu = 63
     }
 }
