@@ -2322,6 +2322,7 @@ CREATE TABLE [dbo].[BaseRates] (
 [Rate] decimal(18,4) NOT NULL,
 [TypeId] tinyint NOT NULL,
 [WebsiteId] int NOT NULL,
+[ExtensionsJson] nvarchar(max) NULL,
 CONSTRAINT [PK_BaseRates] PRIMARY KEY ([ID])
 )
 GO
@@ -5035,6 +5036,7 @@ CREATE TABLE [dbo].[AlibabaPurchaseTradeSyncTraces] (
 [StatuId] bit NOT NULL,
 [SyncTime] datetime NULL,
 [TypeId] tinyint NOT NULL,
+[PurchaseOrderId] bigint NULL,
 CONSTRAINT [PK_AlibabaPurchaseTradeSyncTraces] PRIMARY KEY ([ID])
 )
 GO
@@ -5631,8 +5633,8 @@ CONSTRAINT [PK_EStations] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[EndBillOfLadingDetails] (
-[ID] tinyint NOT NULL,
-[BigBagID] int NOT NULL,
+[ID] bigint IDENTITY(1,1) NOT NULL,
+[BigBagID] nvarchar(max) NOT NULL,
 [BillId] bigint NOT NULL,
 [CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
@@ -6153,7 +6155,7 @@ GO
 CREATE TABLE [dbo].[MessagePushTasks] (
 [UniqueId] uniqueidentifier NOT NULL,
 [BussinessId] uniqueidentifier NULL,
-[CnMessage] nvarchar(max) NOT NULL,
+[CnMessage] nvarchar(max) NULL,
 [CreateTimestamp] nvarchar(max) NULL,
 [CreatedBy] bigint NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
@@ -6161,12 +6163,12 @@ CREATE TABLE [dbo].[MessagePushTasks] (
 [EnMessage] nvarchar(max) NULL,
 [IsDesCustomer] bit NOT NULL,
 [IsRun] bit NOT NULL,
-[Message] nvarchar(max) NOT NULL,
+[Message] nvarchar(max) NULL,
 [NoticeTypeId] tinyint NOT NULL,
 [PushType] nvarchar(max) NULL,
 [TaskFinishOn] datetime NULL,
 [TaskTypeId] tinyint NOT NULL,
-[Title] nvarchar(max) NOT NULL,
+[Title] nvarchar(max) NULL,
 [WebsiteId] int NOT NULL,
 CONSTRAINT [PK_MessagePushTasks] PRIMARY KEY ([UniqueId])
 )
@@ -10236,7 +10238,6 @@ CREATE TABLE [trade].[CustomerOrder2Shops] (
 [ModifiedOn] datetime NOT NULL,
 [OrderId] bigint NOT NULL,
 [ShopId] bigint NULL,
-[CustomerOrder_OrderId] bigint NULL,
 CONSTRAINT [PK_CustomerOrder2Shops] PRIMARY KEY ([UniqueId])
 )
 GO
@@ -10367,6 +10368,7 @@ CREATE TABLE [trade].[CustomerOrderItems] (
 [CanceledOn] datetime NULL,
 [CanceledById] bigint NULL,
 [CanceledByName] nvarchar(max) NULL,
+[WaitingApplicationTime] datetime NULL,
 [EncryptionOutID] nvarchar(max) NULL,
 CONSTRAINT [PK_CustomerOrderItems] PRIMARY KEY ([ItemId])
 )

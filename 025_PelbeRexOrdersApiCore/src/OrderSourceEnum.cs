@@ -1,7 +1,13 @@
 namespace PelbeRex.OrdersApi.Core
 {
     /// <summary>
+    /// 订单来源 (CustomerOrders.CustomerOrderSourceId). 024's SystemAutoOrderItemsInfoWorker names the sources it syncs
+    /// OrderSources: Taobao, the direct purchase of marketplace goods (传统代购, 5, the source 024's SystemAutoAuditOrdersWorker
+    /// prices by the FreeBuy rates), Personal, the orders bought from the sellers of a business account (商家合作, 10, chosen),
+    /// and FenXiao, the distribution orders (分销采购, 30); 023's SyncOrderItemInfo charges the purchase service fee on the
+    /// source it names AdministratorAssignToCustomer, the purchase made for the customer (传统代购, 5, chosen).
     /// 订单来源
+    /// CompanyMember and PersonalMember, OrdersManage.3's orders of an enterprise shop and of any other: 商家合作 and 传统代购, chosen.
     /// </summary>
     public enum OrderSourceEnum
     {
@@ -9,11 +15,13 @@ namespace PelbeRex.OrdersApi.Core
         /// 传统代购模式
         /// </summary>
         传统代购 = 5,
+        PersonalMember = 传统代购,
 
         /// <summary>
         /// 商家合作模式
         /// </summary>
         商家合作 = 10,
+        CompanyMember = 商家合作,
 
         /// <summary>
         /// 线上下单线下交易模式
@@ -59,6 +67,10 @@ namespace PelbeRex.OrdersApi.Core
         /// 本土件闪送单
         /// </summary>
         本土件闪送单 = 65,
+        Taobao = 传统代购,
+        Personal = 商家合作,
+        FenXiao = 分销采购,
+        AdministratorAssignToCustomer = 传统代购,
     }
 
 }

@@ -11,7 +11,7 @@ namespace PelbeRex.Wms.Core
     /// AbroadOrderOperatRecordType's, as an order's records take its status for their type). 027's LoadCar (its
     /// TransnationalStatusEnum) loads a picked order (理赔货驿站已出库, 已拣货) to 待发货 (21, chosen) and gives a removed one back
     /// the picked state of its service (服务部理赔中 as 转运中, 售后理赔中 as 最后一公里派送中); its 预约揽件 (a booked collection,
-    /// never loaded) is 2, chosen.
+    /// never loaded) is 2, chosen. 027's AbroadChoseQc names picking Picking.
     /// </summary>
     public enum TransnationalExpressStatu : byte
     {
@@ -45,6 +45,8 @@ namespace PelbeRex.Wms.Core
 
         售后理赔中 = 最后一公里派送中,
 
-        预约揽件 = 2
+        预约揽件 = 2,
+
+        Picking = 拣货中
     }
 }

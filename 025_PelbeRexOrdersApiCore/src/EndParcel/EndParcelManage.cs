@@ -373,11 +373,11 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                                     CustomerName = customer.CustomerName,
                                     ExpressNo = input.TrackingNumber,
                                     ExpressModeId = (byte)(input.ServiceType == 1 ? (byte)1 : 5), //默认1 465需求，默认123，否则45，后期需配置
-                                    ExpressStatuId = (byte)Mellatec.Api.Enums.ExpressStatuEnum.Stocked,
+                                    ExpressStatuId = (byte)Mellatec.Api.Enums.ExpressStatus.Stocked,
                                     ExpressTranTypeId = (byte)Mellatec.Api.Enums.ExpressTransportTypeEnum.Air_Transport,
-                                    ExpressSourceId = (byte)Mellatec.Api.Enums.ExpressSourceEnum.API,
+                                    ExpressSourceId = (byte)Mellatec.Api.Enums.ExpressSource.API,
                                     CurrencyCode = customer.DefaultCurrencyCode,
-                                    PayTypeId = (byte)Mellatec.Api.Enums.PayTypeEmun.Arrears,
+                                    PayTypeId = (byte)Mellatec.Api.Enums.PayTypeEnum.Arrears,
                                     CustomerRemark = input.Remark,
                                     WarehouseId = receiveWarehouseId,
                                     TargetWarehouseId = (int)popWarehouseInfo.WarehouseId,
@@ -493,7 +493,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                                 {
                                     UniqueId = Guid.NewGuid(),
                                     ExpressId = dataExpress.ExpressId,
-                                    ExpressStatuId = (byte)Mellatec.Api.Enums.ExpressStatuEnum.Stocked,
+                                    ExpressStatuId = (byte)Mellatec.Api.Enums.ExpressStatus.Stocked,
                                     OperationName = input.SenderName,
                                     OperationOn = DateTime.Now,
                                     WarehouseId = null,
@@ -656,7 +656,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                             jyd_order.CustomerCode = customer.CustomerCode;
                             jyd_order.CustomerName = customer.CustomerName;
                             jyd_order.OwnerStatuId = (int)Mellatec.Api.Enums.ExpressOrderOwnerStatu.CustomerBelonging;
-                            jyd_order.PackageSourceId = (int)Mellatec.Api.Enums.PackageSourceEnum.EndMile;
+                            jyd_order.PackageSourceId = (int)Mellatec.Api.Enums.PackageSources.EndMile;
                         }
 
                         //删除拒收信息

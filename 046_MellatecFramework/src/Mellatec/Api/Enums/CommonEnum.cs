@@ -12,18 +12,18 @@ namespace Mellatec.Api.Enums
             Stored = TransportPackageStatus.InStocked
         }
 
-        /// <summary>A transport package's type: a platform's business parcel (a plain chosen value, after TransportPackageTypeId's 1 to 3).</summary>
+        /// <summary>A transport package's type: a platform's business parcel (TransportPackageTypeId.Business).</summary>
         public enum PackageType : byte
         {
-            Business = 4
+            Business = TransportPackageTypeId.Business
         }
 
-        /// <summary>The linehaul mode as TransportPackage.TransnationalFreightTypeId (the codes LT, AT and ST it writes beside it; plain chosen values).</summary>
+        /// <summary>The linehaul mode as TransportPackage.TransnationalFreightTypeId (the codes LT, AT and ST it writes beside it): their ids in TransnationalFreightTypeEnum.</summary>
         public enum LineHaulModeEnum : byte
         {
-            LT = 1,
-            AT = 2,
-            ST = 3
+            LT = TransnationalFreightTypeEnum.LT,
+            AT = TransnationalFreightTypeEnum.AT,
+            ST = TransnationalFreightTypeEnum.ST
         }
     }
 }

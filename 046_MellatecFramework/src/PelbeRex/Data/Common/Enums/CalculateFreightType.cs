@@ -5,15 +5,31 @@ namespace PelbeRex.Data.Common.Enums
     /// 1 is the standard freight, charged by the box's own weight and volume (025 compares 1 as 按体积计费); 2 a transfer
     /// box (027's SignForBox_del names 2 转运包裹); the abroad-to-abroad kinds, by the company's land mode and by box, are
     /// the 10, 20 and 30 that the parcel box price workers select beside 2.
-    /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) is a plain chosen value.
+    /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) is a plain chosen value. By weight (称重计费 as 029's
+    /// BoxDistributionManage names it, WeightFreightType as 025's TransportBoxManage does) is the standard 1, as FreightCalculateModes.Weight;
+    /// 计体积计费, by volume, which BoxDistributionManage prints in cubic metres, is 2, a plain chosen value that it shares with Transfer.
+    /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) is a plain chosen value, and so are the delivery kinds
+    /// 50 to 56 whose boxes 027's PrintBox prints (it names them QuoteTypeEnum and CalculateFreightTypeEnum), and the direct
+    /// parcel's box 60 (直发包裹, whose size 027's CheckInternationalBoxSize edits; it names them CustomerPackageCalculateFreightType).
     /// </summary>
     public enum CalculateFreightType : byte
     {
         StandardFreight = 1,
+        称重计费 = StandardFreight,
+        WeightFreightType = StandardFreight,
+        计体积计费 = 2,
         Transfer = 2,
         Abroad2ABroad = 10,
         Abroad2ABroadByCompanyLandMode = 20,
         Abroad2ABroadByCompanyLandModeAndByBox = 30,
-        Volume_Quantity = 40
+        Volume_Quantity = 40,
+        TrunkDeliver = 50,
+        LocalDeliver = 51,
+        TransferVIPDeliver = 52,
+        TransferKADeliver = 53,
+        NotFront = 54,
+        NotQPOI = 55,
+        TransferLocalDelivery = 56,
+        直发包裹 = 60
     }
 }
