@@ -616,33 +616,32 @@ BEGIN
 END
 GO
 
--- SignBox/PickingHandOverDetail.aspx: the delivery orders of picking sheet @UniqueId (those whose record of type 16, the
--- sheet's, names it as its BusinessId), of district @DistrictId (NULL or 0: any), numbered in their order numbers' order,
--- each with its status (StatuName: its id) and who put it on the sheet, when (first result set); their count (second); the
--- districts of the sheet's orders, led by 全部 (0) (third).
+-- SignBox/PickingHandOverDetail.aspx, ConfirmPickingHandOrder.aspx: the delivery orders of picking hand-over sheet
+-- @UniqueId (its operation records of type 16), in district @DistrictId (NULL or 0: all), numbered from 1 (number), each
+-- with its status's name (DIC.Base_Dictionary type 63) and when and by whom it was put on the sheet (first result set);
+-- their count (second); the districts of all the sheet's orders (third: DistrictId, DistrictName).
 CREATE PROCEDURE [dbo].[GetPickingHandOverDetail]
     @UniqueId uniqueidentifier,
     @DistrictId bigint = NULL
 AS
 BEGIN
-    SELECT ROW_NUMBER() OVER (ORDER BY o.OrderNo) AS number, o.TransnationalId, o.OrderNo, o.CustomerCode, o.ReceiverName, o.Mobile,
-           o.Address, o.DistrictName, o.StatuId, CAST(o.StatuId AS nvarchar(10)) AS StatuName, r.OperationTime, r.OperationByName
-    FROM logistics.TransnationalOrderOperationRecords r
-    JOIN logistics.TransnationalExpressOrders o ON o.TransnationalId = r.TransnationalId
-    WHERE r.BusinessId = @UniqueId AND r.TypeId = 16 AND (ISNULL(@DistrictId, 0) = 0 OR o.DistrictId = @DistrictId)
-    ORDER BY o.OrderNo
+    SELECT ROW_NUMBER() OVER (ORDER BY o.OperationTime, t.OrderNo) AS number, o.UniqueId AS RecordId, t.TransnationalId, t.OrderNo, t.CustomerCode,
+           t.ReceiverName, t.Mobile, t.Address, t.DistrictId, t.DistrictName, t.StatuId, d.CnName AS StatuName, o.OperationTime, o.OperationByName
+    FROM logistics.TransnationalOrderOperationRecords o
+    JOIN logistics.TransnationalExpressOrders t ON t.TransnationalId = o.TransnationalId
+    LEFT JOIN DIC.Base_Dictionary d ON d.Type = 63 AND d.Value = t.StatuId
+    WHERE o.BusinessId = @UniqueId AND o.TypeId = 16 AND (@DistrictId IS NULL OR @DistrictId = 0 OR t.DistrictId = @DistrictId)
+    ORDER BY o.OperationTime, t.OrderNo
     SELECT COUNT(*) AS TotalCount
-    FROM logistics.TransnationalOrderOperationRecords r
-    JOIN logistics.TransnationalExpressOrders o ON o.TransnationalId = r.TransnationalId
-    WHERE r.BusinessId = @UniqueId AND r.TypeId = 16 AND (ISNULL(@DistrictId, 0) = 0 OR o.DistrictId = @DistrictId)
-    SELECT DistrictId, DistrictName FROM (
-        SELECT CAST(0 AS bigint) AS DistrictId, N'全部' AS DistrictName, 0 AS SortOrder
-        UNION
-        SELECT DISTINCT o.DistrictId, o.DistrictName, 1 AS SortOrder
-        FROM logistics.TransnationalOrderOperationRecords r
-        JOIN logistics.TransnationalExpressOrders o ON o.TransnationalId = r.TransnationalId
-        WHERE r.BusinessId = @UniqueId AND r.TypeId = 16) d
-    ORDER BY SortOrder, DistrictName
+    FROM logistics.TransnationalOrderOperationRecords o
+    JOIN logistics.TransnationalExpressOrders t ON t.TransnationalId = o.TransnationalId
+    WHERE o.BusinessId = @UniqueId AND o.TypeId = 16 AND (@DistrictId IS NULL OR @DistrictId = 0 OR t.DistrictId = @DistrictId)
+    SELECT t.DistrictId, MIN(t.DistrictName) AS DistrictName
+    FROM logistics.TransnationalOrderOperationRecords o
+    JOIN logistics.TransnationalExpressOrders t ON t.TransnationalId = o.TransnationalId
+    WHERE o.BusinessId = @UniqueId AND o.TypeId = 16
+    GROUP BY t.DistrictId
+    ORDER BY t.DistrictId
 END
 GO
 
@@ -1533,50 +1532,6 @@ BEGIN
 END
 GO
 
--- ClaimUnownedPackagesDal.OperActionClaimUnownedPackagesVerify (Package/ClaimUnownedPackagesDetail's approve and reject):
--- sets claim @PackageId to the status its @query_value asks ("1||AuditStatusId||S|;|OperUserID||U|;|OperUserName||N|;|Remark||R||":
--- 2 approved, 3 rejected, 1 back to pending) with who changed it and the remark. One row (OperResultValueResponse): OkStaus 1
--- when no such claim exists, else 0, and its Message.
-CREATE PROCEDURE [dbo].[OperActionClaimUnownedPackagesVerify]
-    @PackageId nvarchar(50),
-    @query_value nvarchar(max)
-AS
-BEGIN
-    DECLARE @rest nvarchar(max), @pair nvarchar(max), @e int, @n nvarchar(100), @v nvarchar(max)
-    DECLARE @StatuId nvarchar(10), @UserId nvarchar(20), @UserName nvarchar(100), @Remark nvarchar(max)
-    IF NOT EXISTS (SELECT 1 FROM dbo.ClaimUnownedPackages WHERE Id = CAST(@PackageId AS uniqueidentifier))
-    BEGIN
-        SELECT 1 AS OkStaus, '' AS StatusErrorcode, N'未找到该申领' AS Message
-        RETURN
-    END
-    SET @rest = ISNULL(@query_value, '') + '|;|'
-    IF LEFT(@rest, 3) = '1||' SET @rest = SUBSTRING(@rest, 4, LEN(@rest))
-    SET @e = CHARINDEX('|;|', @rest)
-    WHILE @e > 0
-    BEGIN
-        SET @pair = SUBSTRING(@rest, 1, @e - 1)
-        SET @rest = SUBSTRING(@rest, @e + 3, LEN(@rest))
-        SET @e = CHARINDEX('||', @pair)
-        IF @e > 0
-        BEGIN
-            SET @n = SUBSTRING(@pair, 1, @e - 1)
-            SET @v = SUBSTRING(@pair, @e + 2, LEN(@pair))
-            IF RIGHT(@v, 2) = '||' SET @v = LEFT(@v, LEN(@v) - 2)
-            IF @n = 'AuditStatusId' SET @StatuId = @v
-            IF @n = 'OperUserID' SET @UserId = @v
-            IF @n = 'OperUserName' SET @UserName = @v
-            IF @n = 'Remark' SET @Remark = @v
-        END
-        SET @e = CHARINDEX('|;|', @rest)
-    END
-    UPDATE dbo.ClaimUnownedPackages
-    SET StatuId = ISNULL(CAST(@StatuId AS int), StatuId), ModifiedById = ISNULL(CAST(@UserId AS bigint), ModifiedById),
-        ModifiedByName = ISNULL(@UserName, ModifiedByName), ModifiedOn = GETDATE(), Remark = @Remark
-    WHERE Id = CAST(@PackageId AS uniqueidentifier)
-    SELECT 0 AS OkStaus, '' AS StatusErrorcode, N'操作成功' AS Message
-END
-GO
-
 -- SignBox/TransferLoadCarList.aspx: page @PageIndex (0: the first) of @PageSize of the transfers (AbroadStockOutCardRecords)
 -- of warehouse @WarehouseId created between @StartDate and @EndDate (the end date's whole day), newest first. Each filter left
 -- empty or 0 takes any: the target warehouse, route, storage, card type and status, the transfer's serial number (@OrderNo),
@@ -1782,7 +1737,7 @@ GO
 -- ('100': any), order number, customer code and mobile ('': any), pick-up type, service type, printed ('1') or not ('0'),
 -- advanced ('1') or not ('0') (each '' or '0' for the types: any), storage @StorageId and picker @PickUper (0: any).
 -- @PaiSonger, @FreightType and @ReturnNum, whose columns nothing here tells, select nothing. First result set: the rows,
--- newest first, each with its status's name (the dictionary type 211's), its pick-up type, box count, picker and the
+-- newest first, each with its status's name (the dictionary type 63's, as dbo.GetPickingHandOverDetail names it), its pick-up type, box count, picker and the
 -- names of its company, province and target warehouse; second: their count.
 CREATE PROCEDURE [dbo].[GetDeliveryExpressList_New]
     @PageSize int,
@@ -1834,12 +1789,56 @@ BEGIN
            t.WareHouseName AS TargetWarehouseName
     FROM #Orders x
     JOIN logistics.TransnationalExpressOrders o ON o.TransnationalId = x.TransnationalId
-    LEFT JOIN DIC.Base_Dictionary d ON d.Type = 211 AND d.DeletionStateCode = 0 AND d.Value = o.StatuId
+    LEFT JOIN DIC.Base_Dictionary d ON d.Type = 63 AND d.DeletionStateCode = 0 AND d.Value = o.StatuId
     LEFT JOIN basic.Companies c ON c.CompanyId = o.CompanyId
     LEFT JOIN logistics.Warehouses t ON t.WarehouseId = o.TargetWarehouseId
     ORDER BY o.CreatedOn DESC
     OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
     SELECT COUNT(*) AS TotalCount FROM #Orders
     DROP TABLE #Orders
+END
+GO
+
+-- ClaimUnownedPackagesDal.OperActionClaimUnownedPackagesVerify (Package/ClaimUnownedPackagesDetail's approve and reject):
+-- sets claim @PackageId to the status its @query_value asks ("1||AuditStatusId||S|;|OperUserID||U|;|OperUserName||N|;|Remark||R||":
+-- 2 approved, 3 rejected, 1 back to pending) with who changed it and the remark. One row (OperResultValueResponse): OkStaus 1
+-- when no such claim exists, else 0, and its Message.
+CREATE PROCEDURE [dbo].[OperActionClaimUnownedPackagesVerify]
+    @PackageId nvarchar(50),
+    @query_value nvarchar(max)
+AS
+BEGIN
+    DECLARE @rest nvarchar(max), @pair nvarchar(max), @e int, @n nvarchar(100), @v nvarchar(max)
+    DECLARE @StatuId nvarchar(10), @UserId nvarchar(20), @UserName nvarchar(100), @Remark nvarchar(max)
+    IF NOT EXISTS (SELECT 1 FROM dbo.ClaimUnownedPackages WHERE Id = CAST(@PackageId AS uniqueidentifier))
+    BEGIN
+        SELECT 1 AS OkStaus, '' AS StatusErrorcode, N'未找到该申领' AS Message
+        RETURN
+    END
+    SET @rest = ISNULL(@query_value, '') + '|;|'
+    IF LEFT(@rest, 3) = '1||' SET @rest = SUBSTRING(@rest, 4, LEN(@rest))
+    SET @e = CHARINDEX('|;|', @rest)
+    WHILE @e > 0
+    BEGIN
+        SET @pair = SUBSTRING(@rest, 1, @e - 1)
+        SET @rest = SUBSTRING(@rest, @e + 3, LEN(@rest))
+        SET @e = CHARINDEX('||', @pair)
+        IF @e > 0
+        BEGIN
+            SET @n = SUBSTRING(@pair, 1, @e - 1)
+            SET @v = SUBSTRING(@pair, @e + 2, LEN(@pair))
+            IF RIGHT(@v, 2) = '||' SET @v = LEFT(@v, LEN(@v) - 2)
+            IF @n = 'AuditStatusId' SET @StatuId = @v
+            IF @n = 'OperUserID' SET @UserId = @v
+            IF @n = 'OperUserName' SET @UserName = @v
+            IF @n = 'Remark' SET @Remark = @v
+        END
+        SET @e = CHARINDEX('|;|', @rest)
+    END
+    UPDATE dbo.ClaimUnownedPackages
+    SET StatuId = ISNULL(CAST(@StatuId AS int), StatuId), ModifiedById = ISNULL(CAST(@UserId AS bigint), ModifiedById),
+        ModifiedByName = ISNULL(@UserName, ModifiedByName), ModifiedOn = GETDATE(), Remark = @Remark
+    WHERE Id = CAST(@PackageId AS uniqueidentifier)
+    SELECT 0 AS OkStaus, '' AS StatusErrorcode, N'操作成功' AS Message
 END
 GO

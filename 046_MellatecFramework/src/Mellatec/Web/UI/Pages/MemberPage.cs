@@ -127,6 +127,15 @@ namespace Mellatec.Web.UI.Pages
         }
 
         /// <summary>
+        /// A coded screen text: its message group, its number in the group and its kind. No text tables ship with the
+        /// code (see Translator.Engine), so the text is its kind and code, e.g. "错误 1.245".
+        /// </summary>
+        public string GetText(int group, int number, TextType type)
+        {
+            return GetText(type.ToString()) + " " + group + "." + number;
+        }
+
+        /// <summary>
         /// The signed-in staff user, as older pages name it (User).
         /// </summary>
         public User Session_User
@@ -141,15 +150,6 @@ namespace Mellatec.Web.UI.Pages
         public string GetTextValue(int number)
         {
             return "#" + number;
-        }
-
-        /// <summary>
-        /// A coded screen text: its message group, its number in the group and its kind. No text tables ship with the
-        /// code (see Translator.Engine), so the text is its kind and code, e.g. "错误 1.245".
-        /// </summary>
-        public string GetText(int group, int number, TextType type)
-        {
-            return GetText(type.ToString()) + " " + group + "." + number;
         }
 
         /// <summary>
