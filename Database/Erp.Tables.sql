@@ -3847,6 +3847,8 @@ GO
 CREATE TABLE [dbo].[BoxUpStatus] (
 [ID] tinyint NOT NULL,
 [CnName] nvarchar(max) NULL,
+[DataIndex] int NULL,
+[DeletionStateCode] tinyint NULL,
 CONSTRAINT [PK_BoxUpStatus] PRIMARY KEY ([ID])
 )
 GO

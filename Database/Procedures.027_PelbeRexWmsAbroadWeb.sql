@@ -1531,3 +1531,55 @@ BEGIN
     DROP TABLE #Records
 END
 GO
+
+-- StockOut/AbroadStockOutOrderList.aspx: page @PageIndex (0: the first) of @PageSize of warehouse @WarehouseId's stock-out
+-- orders of customer @CustomerCode, serial number @StockOutNo (each '': any), box-up status @BoxUpStatuId, print status
+-- @PrintStatuId and type @StockOutTypeId (each 0: any), created from @FromDate to before @ToDate, ordered by
+-- @OrderfldName (CustomerCode, StockOutSerialNo, else CreatedOn), descending when @OrderType is 1; each with the names of
+-- its mode, type, box-up and in-stock statuses and its customer's name and VIP mark. First result set: TotalCount;
+-- second: the rows.
+CREATE PROCEDURE [dbo].[GetAbroadStockOutOrderList]
+    @OrderfldName nvarchar(50) = NULL,
+    @PageSize int,
+    @PageIndex int,
+    @OrderType bit = 0,
+    @CustomerCode nvarchar(100) = NULL,
+    @StockOutNo nvarchar(100) = NULL,
+    @BoxUpStatuId tinyint = NULL,
+    @PrintStatuId tinyint = NULL,
+    @WarehouseId int,
+    @FromDate datetime = NULL,
+    @ToDate datetime = NULL,
+    @StockOutTypeId tinyint = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 0 SET @PageIndex = 0
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 20
+    SELECT o.StockOutOrderId INTO #Orders
+    FROM dbo.StockOutOrders o
+    WHERE o.WarehouseId = @WarehouseId AND o.DeletionStateCode = 0
+      AND (@CustomerCode IS NULL OR @CustomerCode = '' OR o.CustomerCode = @CustomerCode)
+      AND (@StockOutNo IS NULL OR @StockOutNo = '' OR o.StockOutSerialNo = @StockOutNo)
+      AND (ISNULL(@BoxUpStatuId, 0) = 0 OR o.BoxUpStatuId = @BoxUpStatuId)
+      AND (ISNULL(@PrintStatuId, 0) = 0 OR o.PrintStatusId = @PrintStatuId)
+      AND (ISNULL(@StockOutTypeId, 0) = 0 OR o.StockOutTypeId = @StockOutTypeId)
+      AND (@FromDate IS NULL OR o.CreatedOn >= @FromDate) AND (@ToDate IS NULL OR o.CreatedOn < @ToDate)
+    SELECT COUNT(*) AS TotalCount FROM #Orders
+    SELECT o.StockOutOrderId, o.StockOutModeId, m.CnName AS StockOutModes, o.StockOutSerialNo, o.CheckedOn, o.CreatedOn, o.CreatedByName,
+           o.UniqueId, o.BoxUpStatuId, b.CnName AS BoxUpStatus, t.CnName AS StockOutTypes, o.InStockStatusId, i.CnName AS InStockStatus,
+           o.CustomerCode, c.CustomerName, c.IsVIP
+    FROM #Orders x
+    JOIN dbo.StockOutOrders o ON o.StockOutOrderId = x.StockOutOrderId
+    LEFT JOIN dbo.StockOutModes m ON m.ID = o.StockOutModeId
+    LEFT JOIN dbo.BoxUpStatus b ON b.ID = o.BoxUpStatuId
+    LEFT JOIN dbo.StockOutTypes t ON t.ID = o.StockOutTypeId
+    LEFT JOIN dbo.InStockStatus i ON i.ID = o.InStockStatusId
+    LEFT JOIN CRM.Customers c ON c.CustomerCode = o.CustomerCode
+    ORDER BY CASE WHEN @OrderType = 0 THEN CASE @OrderfldName WHEN 'CustomerCode' THEN o.CustomerCode WHEN 'StockOutSerialNo' THEN o.StockOutSerialNo END END,
+             CASE WHEN @OrderType = 1 THEN CASE @OrderfldName WHEN 'CustomerCode' THEN o.CustomerCode WHEN 'StockOutSerialNo' THEN o.StockOutSerialNo END END DESC,
+             CASE WHEN @OrderType = 0 THEN o.CreatedOn END,
+             CASE WHEN @OrderType = 1 THEN o.CreatedOn END DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    DROP TABLE #Orders
+END
+GO

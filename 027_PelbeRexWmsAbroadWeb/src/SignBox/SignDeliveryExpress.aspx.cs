@@ -8,7 +8,6 @@ using PelbeRex.Wms.Services.Register;
 using Mellatec.Api.Domain;
 using Mellatec.Localization.Services.Register;
 using Mellatec.Api;
-using Mellatec.Api.Persistence;
 using Mellatec.Data.SqlClient;
 using Mellatec.Utilities;
 using Mellatec.Web.UI.Pages;

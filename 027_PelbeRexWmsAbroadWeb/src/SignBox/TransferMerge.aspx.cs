@@ -4,7 +4,6 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Web.UI.WebControls;
 using Mellatec.Web.UI.WebControls;
-using ChnCharInfo;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api;
 using Mellatec.Api.Enums;

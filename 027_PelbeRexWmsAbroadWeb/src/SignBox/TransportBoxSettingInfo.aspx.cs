@@ -5,15 +5,12 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Mellatec.Data.SqlClient;
-using Mellatec.Data.Pipelines.SqlClient;
 using Mellatec.Utilities.Helpers;
-using Mellatec.Api.Common;
 using Mellatec.Api.Domain;
 using Mellatec.Api;
 using Mellatec.Api.Enums;
 using Mellatec.Data.Passport.SqlClient;
 using PelbeRex.Finance.Services;
-using Galrenex.Framework.Rabbit.PubEvent;
 using Mellatec.Portal.Utils;
 using PelbeRex.Wms.Core;
 

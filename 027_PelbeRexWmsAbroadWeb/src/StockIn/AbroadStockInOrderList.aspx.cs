@@ -1,7 +1,5 @@
 using PelbeRex.Wms.Core;
-using PelbeRex.Wms.Services.Output;
 using Mellatec.Api.Enums;
-using Mellatec.Routing.Utilities;
 using Mellatec.Web.UI.WebControls;
 using Mellatec.Utilities;
 using System;
@@ -10,9 +8,6 @@ using System.Data.Entity;
 using System.Linq;
 using Mellatec.Data.SqlClient;
 using System.Data.SqlClient;
-using Mellatec.Api.Entities;
-using Mellatec.Api.Core.V1303;
-using Mellatec.Services.V1303;
 
 namespace PelbeRex.Wms.Abroad.Web.StockIn
 {

@@ -10,8 +10,6 @@ using System.Transactions;
 using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
 using System.Data;
-using Mellatec.Orb;
-using Mellatec.Utils;
 using System.Text;
 using System.Web.UI.HtmlControls;
 using Mellatec.Web.UI.Pages;

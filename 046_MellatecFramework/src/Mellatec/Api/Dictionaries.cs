@@ -1,10 +1,12 @@
 namespace Mellatec.Api
 {
     /// <summary>
-    /// The dictionaries that the cache service hands out by name.
+    /// The dictionaries that the cache service hands out by name (dbo.Dictionaries.Code): BoxUpStatus is a stock-out
+    /// order's box-up statuses (dbo.BoxUpStatus), which 027's AbroadStockOutOrderList filters by.
     /// </summary>
     public enum Dictionaries
     {
-        MemberOrderStatus
+        MemberOrderStatus,
+        BoxUpStatus
     }
 }

@@ -71,5 +71,25 @@ namespace Mellatec.Api.Domain
         public string ModifiedByName { get; set; }
 
         public List<StockOutOrderItem> StockOutOrderItems { get; set; }
+
+        /// <summary>
+        /// The row of dbo.GetAbroadStockOutOrderList that 027's AbroadStockOutOrderList lists: the order's id, serial
+        /// number, the names of its mode, type and in-stock status, and its customer's name and VIP mark.
+        /// </summary>
+        public long StockOutOrderId { get; set; }
+
+        public string StockOutSerialNo { get; set; }
+
+        public string StockOutModes { get; set; }
+
+        public string StockOutTypes { get; set; }
+
+        public byte InStockStatuId { get; set; }
+
+        public string InStockStatus { get; set; }
+
+        public string CustomerName { get; set; }
+
+        public bool IsVIP { get; set; }
     }
 }
