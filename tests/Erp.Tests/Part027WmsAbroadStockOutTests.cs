@@ -44,5 +44,43 @@ namespace Erp.Tests
             Assert.Contains(">SA" + tag + "</span>", html);
             Assert.DoesNotContain("SB" + tag, html);
         }
+            [Fact]
+        public void AbroadPickUpBySelf_hands_a_self_pickup_order_and_its_box_to_the_customer_and_refuses_it_again()
+        {
+            int userId;
+            string name = NewStaff(out userId, 58); // 58: the self-pickup release
+            int ware = 72000 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId) VALUES (@p0, N'Self pickup', 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', 1, 0, 0, 0, 'zh-CN', 0, @p2, 0, 0, 0, 0, 0, 0)",
+                    "KH" + tag, DateTime.Now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, OrderNo, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p0, @p1, 10, @p2, @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 0, 0, 0)",
+                    "PB" + tag, ware, "KH" + tag, DateTime.Now, Guid.NewGuid());
+                // 5: a self pickup; 15: out of stock, waiting for its customer.
+                Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, @p1, @p2, 1, @p0, 1, N'', N'', @p3, 1, N'', @p3, 1, N'', 0, @p4, 0, N'', N'', 0, 0, 1, 5, 0, 15)",
+                    "PO" + tag, ware, "KH" + tag, DateTime.Now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrderItems] (TransnationalId, BoxId, DeletionStateCode, UniqueId, NoticeId, PickById) SELECT o.TransnationalId, b.BoxId, 0, @p2, 0, 0 FROM [logistics].[TransnationalExpressOrders] o, [logistics].[StockOutBoxes] b WHERE o.OrderNo = @p0 AND b.BoxSerialNo = @p1",
+                    "PO" + tag, "PB" + tag, Guid.NewGuid());
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "StockOut/AbroadPickUpBySelf.aspx";
+            string html = Read(Send(path, cookies));
+            string form = "&" + Uri.EscapeDataString(Field(html, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=PO" + tag + "&" + Uri.EscapeDataString(Field(html, "txtCode")) + "=" + tag;
+            html = PostBack(path, cookies, html, form + "&" + Uri.EscapeDataString(Field(html, "btnQuery")) + "=query", out answer);
+            Assert.Contains("打印发货信息成功", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(25, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", "PO" + tag)));
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT StockOutByName FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", "PB" + tag));
+            }
+            html = PostBack(path, cookies, html, form + "&" + Uri.EscapeDataString(Field(html, "btnQuery")) + "=query", out answer);
+            Assert.Contains("该拣货单已经处理", html);
+        }
     }
 }

@@ -13,6 +13,9 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
     using System.Text;
     using System.Web.UI;
     using System.Web.UI.WebControls;
+    using TransnationalOrderOperationRecordType = Mellatec.Api.Domain.TransnationalExecuteType;
+    using TransnationalStatus = Mellatec.Api.Enums.TransnationalExpressOrderStatu;
+    using Warehouse = Mellatec.Data.Passport.SqlClient.Warehouse;
 
     #endregion
     
@@ -274,6 +277,25 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
 
 
 
+
+        /// <summary>
+        /// 箱子放货: the released order's boxes (StockOutBoxes) take the release time and the user, as DeliveryReleaseCargo
+        /// releases a self-pickup order's boxes.
+        /// </summary>
+        private void UpdateOrderStatu(ErpEntities db, List<TransnationalExpressOrderItem> items, DateTime now)
+        {
+            foreach (var item in items)
+            {
+                var box = db.StockOutBoxes.FirstOrDefault(p => p.BoxId == item.BoxId);
+                if (box != null)
+                {
+                    box.StockOutOn = now;
+                    box.StockOutById = User.UserId;
+                    box.StockOutByName = User.NativeName;
+                }
+            }
+            db.SaveChanges();
+        }
 
         protected void ddlWarehouse_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -2,12 +2,17 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// A delivery order's status (TransnationalExpressOrder.StatuId): 待付款配送 5 and 待配送 10 as 025's DeliveryExpressManage.6 moves an order waiting for delivery (10) to waiting for its freight (5), 订单取消 20 as DeliveryExpressManage.9 leaves a cancelled order's boxes free (its Statu_20); 已送达 30 (delivered, 029's DealERPMessageHelper) is a plain chosen value.
+    /// A self-pickup order's states at 027's AbroadPickUpBySelf, chosen (025's DeliveryExpressManage refuses 13, 15 and 25 together):
+    /// 废弃自提件 13 (a scrapped self-pickup order), 已出库 15 (out of stock, waiting for its customer), 已放货 25 (handed to the customer).
     /// </summary>
     public enum TransnationalExpressOrderStatu : byte
     {
         待付款配送 = 5,
         待配送 = 10,
         订单取消 = 20,
-        已送达 = 30
+        已送达 = 30,
+        废弃自提件 = 13,
+        已出库 = 15,
+        已放货 = 25
     }
 }
