@@ -82,5 +82,23 @@ namespace Erp.Tests
             html = PostBack(path, cookies, html, form + "&" + Uri.EscapeDataString(Field(html, "btnQuery")) + "=query", out answer);
             Assert.Contains("该拣货单已经处理", html);
         }
+            [Fact]
+        public void AbroadCollectBoxesList_offers_the_live_in_stock_statuses_with_10_chosen_first()
+        {
+            string name = NewStaff();
+            using (var c = sql.Open())
+                foreach (var status in new[] { new { Id = 10, Deleted = 0 }, new { Id = 97, Deleted = 1 } })
+                    if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[InStockStatus] WHERE ID = @p0", status.Id)) == 0)
+                        Execute(c, "INSERT INTO [dbo].[InStockStatus] (ID, CnName, DeletionStateCode) VALUES (@p0, N'状态', @p1)", status.Id, status.Deleted);
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string html = Read(Send("StockOut/AbroadCollectBoxesList.aspx", cookies));
+            Assert.Contains("<option value=\"100\">请选择</option>", html);
+            Assert.Contains("<option selected=\"selected\" value=\"10\">", html);
+            Assert.DoesNotContain("value=\"97\"", html);
+        }
     }
 }

@@ -13,6 +13,9 @@ using ListItemType = System.Web.UI.WebControls.ListItemType;
 
 namespace PelbeRex.Wms.Abroad.Web.StockOut
 {
+    using Box = Mellatec.Api.Domain.Box;
+    using BoxStockStatu = Mellatec.Api.Enums.InStockStatus;
+
     public partial class AbroadCollectBox : MellatecUserControl
     {
         protected void Page_Load(object sender, EventArgs e)

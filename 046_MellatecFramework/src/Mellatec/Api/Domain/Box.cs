@@ -35,5 +35,16 @@ namespace Mellatec.Api.Domain
         public DateTime? StockOutOn { get; set; }
 
         public string Remark { get; set; }
+
+        public long BoxId { get; set; }
+
+        public Guid UniqueId { get; set; }
+
+        /// <summary>
+        /// The collect box the box is gathered into (StockOutBox.CollectUniqueId); null while it is not collected.
+        /// </summary>
+        public Guid? CollectUniqueId { get; set; }
+
+        public byte InStockStatuId { get; set; }
     }
 }

@@ -6,7 +6,8 @@ namespace Mellatec.Api.Enums
     /// in the order of the way: forecast, packing, collecting, sealed, out, abroad. 028's PublicMethod
     /// names a box's states Off (the not-yet-received copy at the target warehouse), On (in stock) and
     /// TransportDeliveryOut (sent abroad), and a stock-out order's copy made at the target warehouse
-    /// of an order sent abroad OnTheWay.
+    /// of an order sent abroad OnTheWay. 027's AbroadCollectBox names a box received at the overseas warehouse Received
+    /// (已入仓).
     /// </summary>
     public enum InStockStatus : byte
     {
@@ -30,6 +31,7 @@ namespace Mellatec.Api.Enums
         Off = NotYet,
         On = FinishedInStock,
         TransportDeliveryOut = 发往海外,
-        OnTheWay = 发往海外
+        OnTheWay = 发往海外,
+        Received = 已入仓
     }
 }
