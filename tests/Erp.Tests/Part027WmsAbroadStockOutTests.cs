@@ -100,5 +100,49 @@ namespace Erp.Tests
             Assert.Contains("<option selected=\"selected\" value=\"10\">", html);
             Assert.DoesNotContain("value=\"97\"", html);
         }
+            [Fact]
+        public void TransportBoxSettingAudit_approves_a_size_request_confirmed_at_home_onto_its_box_and_refuses_staff_without_its_right()
+        {
+            int userId;
+            string name = NewStaff(out userId, 181, 183); // 181: the audit page, 183: the overseas approval
+            int ware = 73000 + (userId % 100) * 3;
+            string box = "TB" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Guid request = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Home-" + name, userId);
+                foreach (var w in new[] { new { Id = ware, Name = "Home-" + name }, new { Id = ware + 1, Name = "Abroad-" + name } })
+                    Execute(c, "INSERT INTO [logistics].[Warehouses] (WarehouseId, WareHouseName, WareHouseCode, SortOrder, Address, CountryName, RegionName, ProvinceName, CityName, DistrictName, DistrictId, Tel, Mobile, IsForTest, IsNative, IsAbroad, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, @p1, 'W', 1, N'', N'', N'', N'', N'', N'', 0, '', '', 0, 0, 1, @p2, 1, N'', @p2, 1, N'', 0, @p3)",
+                        w.Id, w.Name, DateTime.Now, Guid.NewGuid());
+                // The box leaving home (its target the overseas warehouse) and its copy there, which the approval measures again.
+                foreach (object target in new object[] { ware + 1, DBNull.Value })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, OrderNo, WarehouseId, TargetWarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p0, @p1, @p2, 10, 'C1', @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 2, 0, 0, 0)",
+                        box, ware, target, DateTime.Now, Guid.NewGuid());
+                // 5: confirmed at home, waiting for the overseas approval.
+                Execute(c, "INSERT INTO [dbo].[SerialBasicInfoSettings] (UniqueId, SerialNo, TypeId, AuditStatuId, WarehouseId, Weight, Volume, Length, Width, Height, InterFreightAmount, LastInterFreightAmount, ImageUrl, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, ModifiedById, ModifiedByName, ModifiedOn) VALUES (@p0, @p1, 1, 5, @p2, 12.5, 0.3, 60, 50, 100, 88, 70, N'', 1, N'', @p3, 0, 1, N'', @p3)",
+                    request, box, ware, DateTime.Now);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string path = "SignBox/TransportBoxSettingAudit.aspx?uniqueId=" + request;
+            string html = Read(Send(path, cookies));
+            Assert.Contains("国内仓：Home-" + name + "；海外仓：Abroad-" + name + "；类型：转运件", html);
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtRemark")) + "=ok&" + Uri.EscapeDataString(Field(html, "btnPass")) + "=pass", out answer);
+            Assert.Contains("操作成功，审核通过", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(10, Convert.ToInt32(Scalar(c, "SELECT AuditStatuId FROM [dbo].[SerialBasicInfoSettings] WHERE UniqueId = @p0", request)));
+                Assert.Equal(12.5m, Convert.ToDecimal(Scalar(c, "SELECT AbroadBoxWeight FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0 AND TargetWarehouseId IS NULL", box)));
+                Assert.Equal(88m, Convert.ToDecimal(Scalar(c, "SELECT ShouldIncomeCN2THFreightAmount FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0 AND TargetWarehouseId IS NULL", box)));
+            }
+
+            var others = new CookieContainer();
+            SignIn(others, NewStaff(), "secret", out answer);
+            answer.Close();
+            Assert.Contains("您没有此操作的权限 (181)", Read(Send(path, others)));
+        }
     }
 }

@@ -5,6 +5,8 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;
+using SysRightEnum = Mellatec.Api.Enums.Rights;
+using TransportBoxAuditStatusEnum = Mellatec.Api.Enums.ApplyOrderStatus;
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
     public class TransportBoxSettingAudit :MemberPage
@@ -39,9 +41,9 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 pgTitle.Title = GetText("审核");
                 btnPass.Text = GetText("审核通过");
                 btnPassNot.Text = GetText("审核驳回");
-                CheckRight((int) Mellatec.Enum.SysRightEnum.海外换单装箱审核);
-                btnCheck.Visible = User.HasRight((int)Mellatec.Enum.SysRightEnum.国内装箱尺寸确认);
-                btnPass.Visible = User.HasRight((int)Mellatec.Enum.SysRightEnum.海外装箱尺寸确认);
+                CheckRight((int) SysRightEnum.海外换单装箱审核);
+                btnCheck.Visible = User.HasRight((int)SysRightEnum.国内装箱尺寸确认);
+                btnPass.Visible = User.HasRight((int)SysRightEnum.海外装箱尺寸确认);
                 if (!IsPostBack && Request.QueryString["uniqueId"] != null)
                 {
                     GetData();   
@@ -115,14 +117,14 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 // Status drives the workflow: an overseas change request can be confirmed
                 // domestically or rejected; a domestically confirmed one can be approved overseas
                 // or rejected. Reject stays visible in both states regardless of rights.
-                if (entity.AuditStatuId == (byte)Mellatec.Enum.TransportBoxAuditStatusEnum.海外修改申请中)
+                if (entity.AuditStatuId == (byte)TransportBoxAuditStatusEnum.海外修改申请中)
                 {
-                    this.btnCheck.Visible = User.HasRight((int)Mellatec.Enum.SysRightEnum.国内装箱尺寸确认);
+                    this.btnCheck.Visible = User.HasRight((int)SysRightEnum.国内装箱尺寸确认);
                     this.btnPassNot.Visible = true;
                 }
-                else if (entity.AuditStatuId == (byte)Mellatec.Enum.TransportBoxAuditStatusEnum.国内已确认)
+                else if (entity.AuditStatuId == (byte)TransportBoxAuditStatusEnum.国内已确认)
                 {
-                    this.btnPass.Visible = User.HasRight((int)Mellatec.Enum.SysRightEnum.海外装箱尺寸确认);
+                    this.btnPass.Visible = User.HasRight((int)SysRightEnum.海外装箱尺寸确认);
                     this.btnPassNot.Visible = true;
                 }
 
@@ -160,7 +162,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 this.AvoidRefresh();
                 // Rights are checked again on the server because hidden buttons alone do not stop
                 // a crafted postback.
-                if (!User.HasRight((int)Mellatec.Enum.SysRightEnum.海外装箱尺寸确认))
+                if (!User.HasRight((int)SysRightEnum.海外装箱尺寸确认))
                 {
                     throw new Exception("没有操作权限");
                 }
@@ -193,13 +195,13 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     // Overseas approval is only allowed after domestic confirmation; this check
                     // comes after the value checks, so a request with missing values reports those
                     // first.
-                    if (entity.AuditStatuId != (byte)Mellatec.Enum.TransportBoxAuditStatusEnum.国内已确认)
+                    if (entity.AuditStatuId != (byte)TransportBoxAuditStatusEnum.国内已确认)
                     {
                         throw new Exception("海外审核需要国内仓库确认");
                     }
 
                     entity.Remark = this.txtRemark.Text.Trim();
-                    entity.AuditStatuId = (byte)Mellatec.Enum.TransportBoxAuditStatusEnum.海外已确认;
+                    entity.AuditStatuId = (byte)TransportBoxAuditStatusEnum.海外已确认;
                     entity.AuditedOn = DateTime.Now;
                     entity.AuditedById = User.UserId;
                     entity.AuditedByName = User.NativeName;
@@ -294,7 +296,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         throw new Exception("操作失败,数据有误");
                     }
                     entity.Remark = this.txtRemark.Text.Trim();
-                    entity.AuditStatuId = (byte)Mellatec.Enum.TransportBoxAuditStatusEnum.海外未确认通过;
+                    entity.AuditStatuId = (byte)TransportBoxAuditStatusEnum.海外未确认通过;
                     entity.AuditedOn = DateTime.Now;
                     entity.AuditedById = User.UserId;
                     entity.AuditedByName = User.NativeName;
@@ -365,7 +367,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             try
             {
                 this.AvoidRefresh();
-                if (!User.HasRight((int)Mellatec.Enum.SysRightEnum.国内装箱尺寸确认))
+                if (!User.HasRight((int)SysRightEnum.国内装箱尺寸确认))
                 {
                     throw new Exception("没有操作权限");
                 }
@@ -399,13 +401,13 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     // Only a pending overseas change request can be confirmed; confirmation
                     // changes status and audit fields only and leaves the box and notice charges
                     // untouched.
-                    if (entity.AuditStatuId != (byte)Mellatec.Enum.TransportBoxAuditStatusEnum.海外修改申请中)
+                    if (entity.AuditStatuId != (byte)TransportBoxAuditStatusEnum.海外修改申请中)
                     {
                         throw new Exception("该尺寸申请需要国内确认");
                     }
 
                     entity.Remark = this.txtRemark.Text.Trim();
-                    entity.AuditStatuId = (byte)Mellatec.Enum.TransportBoxAuditStatusEnum.国内已确认;
+                    entity.AuditStatuId = (byte)TransportBoxAuditStatusEnum.国内已确认;
                     entity.CheckedOn = DateTime.Now;
                     entity.CheckedById = User.UserId;
                     entity.CheckedByName = User.NativeName;
