@@ -1,6 +1,8 @@
 using System;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Net;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Erp.Tests
@@ -143,6 +145,44 @@ namespace Erp.Tests
             SignIn(others, NewStaff(), "secret", out answer);
             answer.Close();
             Assert.Contains("您没有此操作的权限 (181)", Read(Send(path, others)));
+        }
+            [Fact]
+        public void SignDeliveryExpress_signs_a_transferred_order_in_at_its_target_warehouse_and_refuses_one_at_its_own()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 74000 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                // DA: sent from another warehouse to this one, waiting to be fetched (16), picked up by the customer's own service (6);
+                // DB: one of this warehouse.
+                foreach (var order in new[] { new { No = "DA" + tag, From = ware + 1, To = (object)ware }, new { No = "DB" + tag, From = ware, To = (object)(ware + 1) } })
+                    Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, TargetWarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, @p1, @p2, 'SD-CUST', 1, @p0, 1, N'', N'', @p3, 1, N'', @p3, 1, N'', 0, @p4, 0, N'', N'', 0, 0, 1, 6, 0, 16)",
+                        order.No, order.From, order.To, DateTime.Now, Guid.NewGuid());
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/SignDeliveryExpress.aspx";
+            string html = Read(Send(path, cookies));
+            string warehouse = "&" + Uri.EscapeDataString(Field(html, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=";
+            string scan = "&" + Uri.EscapeDataString(Field(html, "btnScan")) + "=scan";
+            html = PostBack(path, cookies, html, warehouse + "DB" + tag + scan, out answer);
+            Assert.Contains("请勿原仓操作转仓件签收", html);
+            html = PostBack(path, cookies, html, warehouse + "DA" + tag + scan, out answer);
+            Assert.Matches("<td>DA" + tag + "</td><td>SD-CUST</td>.*<td>转仓件签收</td>", html);
+            string ids = string.Concat(Regex.Matches(html, "name=\"([^\"]*hfId)\" [^>]*value=\"(\\d+)\"").Cast<Match>().Select(m => "&" + Uri.EscapeDataString(m.Groups[1].Value) + "=" + m.Groups[2].Value));
+            html = PostBack(path, cookies, html, warehouse + "DA" + tag + ids + "&" + Uri.EscapeDataString(Field(html, "btSaveInfo_Click")) + "=save", out answer);
+            Assert.Contains("签收成功", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(14, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", "DA" + tag)));
+                Assert.Equal("转仓件签收签收仓：Mine-" + name, Scalar(c, "SELECT r.Remark FROM [logistics].[TransnationalOrderOperationRecords] r JOIN [logistics].[TransnationalExpressOrders] o ON o.TransnationalId = r.TransnationalId WHERE o.OrderNo = @p0 AND r.TypeId = 3", "DA" + tag));
+            }
         }
     }
 }

@@ -12,6 +12,9 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Utilities;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Data;
+using DeliveryOrder = Mellatec.Data.SqlClient.TransnationalExpressOrder;
+using PackageMsgRecordType = Mellatec.Api.Domain.TransnationalExecuteType;
+using TransnationOrderStatus = Mellatec.Api.Enums.TransnationalExpressOrderStatu;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {

@@ -4,6 +4,9 @@ namespace Mellatec.Api.Enums
     /// A delivery order's status (TransnationalExpressOrder.StatuId): 待付款配送 5 and 待配送 10 as 025's DeliveryExpressManage.6 moves an order waiting for delivery (10) to waiting for its freight (5), 订单取消 20 as DeliveryExpressManage.9 leaves a cancelled order's boxes free (its Statu_20); 已送达 30 (delivered, 029's DealERPMessageHelper) is a plain chosen value.
     /// A self-pickup order's states at 027's AbroadPickUpBySelf, chosen (025's DeliveryExpressManage refuses 13, 15 and 25 together):
     /// 废弃自提件 13 (a scrapped self-pickup order), 已出库 15 (out of stock, waiting for its customer), 已放货 25 (handed to the customer).
+    /// 027's SignDeliveryExpress signs in a transferred order still 未揽件 (not collected, 10, as 待配送), 揽件中 (being collected,
+    /// 11, as 028's TransnationalExpressStatu.拣货中) or 待取件 (waiting to be fetched, 16, as its 待提货), and moves it to 已拣货 (14,
+    /// as there) or 已拣货待出库 (picked, waiting to leave for a partner, 19, chosen).
     /// </summary>
     public enum TransnationalExpressOrderStatu : byte
     {
@@ -13,6 +16,11 @@ namespace Mellatec.Api.Enums
         已送达 = 30,
         废弃自提件 = 13,
         已出库 = 15,
-        已放货 = 25
+        已放货 = 25,
+        未揽件 = 待配送,
+        揽件中 = 11,
+        已拣货 = 14,
+        待取件 = 16,
+        已拣货待出库 = 19
     }
 }
