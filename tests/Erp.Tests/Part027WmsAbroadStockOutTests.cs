@@ -184,5 +184,48 @@ namespace Erp.Tests
                 Assert.Equal("转仓件签收签收仓：Mine-" + name, Scalar(c, "SELECT r.Remark FROM [logistics].[TransnationalOrderOperationRecords] r JOIN [logistics].[TransnationalExpressOrders] o ON o.TransnationalId = r.TransnationalId WHERE o.OrderNo = @p0 AND r.TypeId = 3", "DA" + tag));
             }
         }
+            [Fact]
+        public void BatchSureBoxList_opens_a_self_pickup_order_for_the_customers_boxes_whose_codes_match_and_refuses_a_wrong_code()
+        {
+            int userId;
+            string name = NewStaff(out userId, 184); // 184: the batch pickup
+            int ware = 75000 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                Execute(c, "INSERT INTO [logistics].[Warehouses] (WarehouseId, WareHouseName, WareHouseCode, SortOrder, Address, CountryName, RegionName, ProvinceName, CityName, DistrictName, DistrictId, Tel, Mobile, IsForTest, IsNative, IsAbroad, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, N'Mine', 'W', 1, N'No.1 Road', N'', N'', N'', N'', N'', 7, '023', '', 0, 0, 1, @p1, 1, N'', @p1, 1, N'', 0, @p2)",
+                    ware, DateTime.Now, Guid.NewGuid());
+                // Two boxes of the customer in stock here (13), each with its pickup code.
+                foreach (string box in new[] { "BA" + tag, "BB" + tag })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, OrderNo, WarehouseId, InStockStatusId, CustomerCode, VerificationCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p0, @p1, 13, @p2, @p3, @p4, 1, N'', @p4, 1, N'', 0, @p5, 1, 0, 2, 0, 0, 0)",
+                        box, ware, "BC" + tag, "V" + box, DateTime.Now, Guid.NewGuid());
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "StockOut/BatchSureBoxList.aspx";
+            string html = Read(Send(path, cookies));
+            string form = "&" + Uri.EscapeDataString(Field(html, "UserWarehousesDropDownList")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "txtCode")) + "=BC" + tag;
+            html = PostBack(path, cookies, html, form + "&" + Uri.EscapeDataString(Field(html, "btnQuery")) + "=query", out answer);
+            var codes = Regex.Matches(html, "name=\"([^\"]*txtVerificationCode)\"").Cast<Match>().Select(m => "&" + Uri.EscapeDataString(m.Groups[1].Value) + "=V").ToList();
+            Assert.Equal(2, codes.Count);
+            Assert.Matches(">BA" + tag + "</span>.*\\s*.*>BB" + tag + "</span>", html);
+            string check = "&" + Uri.EscapeDataString(Field(html, "btnCheck")) + "=check";
+            string wrong = PostBack(path, cookies, html, form + codes[0] + "BA" + tag + codes[1] + "XX" + check, out answer);
+            Assert.Contains("箱子号:BB" + tag + " ；提货码错误", wrong);
+
+            answer = Send(path, cookies, "__VIEWSTATE=" + Uri.EscapeDataString(Hidden(html, "__VIEWSTATE")) + "&__EVENTVALIDATION=" + Uri.EscapeDataString(Hidden(html, "__EVENTVALIDATION")) + form + codes[0] + "BA" + tag + codes[1] + "BB" + tag + check);
+            Assert.Equal(HttpStatusCode.Found, answer.StatusCode);
+            Assert.Contains("DeliveryExpressDetails.aspx?id=", answer.Headers["Location"]);
+            answer.Close();
+            using (var c = sql.Open())
+            {
+                Assert.Equal(5, Convert.ToInt32(Scalar(c, "SELECT PickUpTypeId FROM [logistics].[TransnationalExpressOrders] WHERE CustomerCode = @p0", "BC" + tag)));
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [logistics].[TransnationalExpressOrderItems] i JOIN [logistics].[TransnationalExpressOrders] o ON o.TransnationalId = i.TransnationalId WHERE o.CustomerCode = @p0", "BC" + tag)));
+            }
+        }
     }
 }

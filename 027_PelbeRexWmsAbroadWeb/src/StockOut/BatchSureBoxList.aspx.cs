@@ -13,6 +13,14 @@ using System.Data;
 using System.Text;
 using System.Web.UI.HtmlControls;
 using Mellatec.Web.UI.Pages;
+using BoxStatus = Mellatec.Api.Enums.InStockStatus;
+using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
+using DeletionStateCode = Mellatec.Api.DeletionStateCode;
+using DeliveryOrder = Mellatec.Data.SqlClient.TransnationalExpressOrder;
+using ErpRights = Mellatec.Api.Enums.Rights;
+using OrderStatu = Mellatec.Api.Enums.TransnationalExpressOrderStatu;
+using PickUpType = Mellatec.Api.Enums.TransnationalPickUpType;
+using Warehouse = Mellatec.Data.SqlClient.Warehouse;
 
 namespace PelbeRex.Wms.Abroad.Web.StockOut
 {

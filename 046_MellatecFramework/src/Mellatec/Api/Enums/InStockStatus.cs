@@ -7,7 +7,7 @@ namespace Mellatec.Api.Enums
     /// names a box's states Off (the not-yet-received copy at the target warehouse), On (in stock) and
     /// TransportDeliveryOut (sent abroad), and a stock-out order's copy made at the target warehouse
     /// of an order sent abroad OnTheWay. 027's AbroadCollectBox names a box received at the overseas warehouse Received
-    /// (已入仓).
+    /// (已入仓), BatchSureBoxList (BoxStatus there) one in stock there 在库中.
     /// </summary>
     public enum InStockStatus : byte
     {
@@ -32,6 +32,7 @@ namespace Mellatec.Api.Enums
         On = FinishedInStock,
         TransportDeliveryOut = 发往海外,
         OnTheWay = 发往海外,
-        Received = 已入仓
+        Received = 已入仓,
+        在库中 = 已入仓
     }
 }

@@ -7,7 +7,7 @@ namespace Mellatec.Api.Enums
     /// 出库期间移除配送清单 removes an unpicked box from it (SignBox/PickGoodByBoxSerial). Ids nothing here shows, chosen:
     /// 151, then 161 and 162 (TransferLoadCar checks 61 and 62). TransportBoxSettingAudit (SysRightEnum there) opens a box's
     /// size change request with 海外换单装箱审核, confirms it at home with 国内装箱尺寸确认 and approves it abroad with
-    /// 海外装箱尺寸确认: 181, 182 and 183, chosen.
+    /// 海外装箱尺寸确认: 181, 182 and 183, chosen. BatchSureBoxList (ErpRights there) opens the batch pickup of boxes: 184, chosen.
     /// </summary>
     public static class Rights
     {
@@ -17,5 +17,6 @@ namespace Mellatec.Api.Enums
         public const int 海外换单装箱审核 = 181;
         public const int 国内装箱尺寸确认 = 182;
         public const int 海外装箱尺寸确认 = 183;
+        public const int BatchSureBoxList = 184;
     }
 }

@@ -6,7 +6,8 @@ namespace Mellatec.Api.Enums
     /// 废弃自提件 13 (a scrapped self-pickup order), 已出库 15 (out of stock, waiting for its customer), 已放货 25 (handed to the customer).
     /// 027's SignDeliveryExpress signs in a transferred order still 未揽件 (not collected, 10, as 待配送), 揽件中 (being collected,
     /// 11, as 028's TransnationalExpressStatu.拣货中) or 待取件 (waiting to be fetched, 16, as its 待提货), and moves it to 已拣货 (14,
-    /// as there) or 已拣货待出库 (picked, waiting to leave for a partner, 19, chosen).
+    /// as there) or 已拣货待出库 (picked, waiting to leave for a partner, 19, chosen). 027's BatchSureBoxList (OrderStatu there)
+    /// opens a self-pickup order as 新单 (a new order, 待配送) and lets a box's order stand in the way unless 配送已送达 (已送达).
     /// </summary>
     public enum TransnationalExpressOrderStatu : byte
     {
@@ -21,6 +22,8 @@ namespace Mellatec.Api.Enums
         揽件中 = 11,
         已拣货 = 14,
         待取件 = 16,
-        已拣货待出库 = 19
+        已拣货待出库 = 19,
+        新单 = 待配送,
+        配送已送达 = 已送达
     }
 }

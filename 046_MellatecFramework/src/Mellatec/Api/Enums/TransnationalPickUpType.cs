@@ -2,10 +2,13 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// How a delivery order reaches the customer (TransnationalExpressOrder.PickUpTypeId), the members 029's BoxDistributionManage sets. No code tells the numbers: plain chosen values.
+    /// 客户用客户自己的代号自提 (picked up by the customer under their own code, which 027's BatchSureBoxList opens) is 5, the
+    /// self-pickup that 027's AbroadPickUpBySelf and DeliveryReleaseCargo compare.
     /// </summary>
     public enum TransnationalPickUpType : byte
     {
         配送 = 1,
-        送仓库自提 = 2
+        送仓库自提 = 2,
+        客户用客户自己的代号自提 = 5
     }
 }
