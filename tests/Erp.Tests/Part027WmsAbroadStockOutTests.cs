@@ -227,5 +227,48 @@ namespace Erp.Tests
                 Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [logistics].[TransnationalExpressOrderItems] i JOIN [logistics].[TransnationalExpressOrders] o ON o.TransnationalId = i.TransnationalId WHERE o.CustomerCode = @p0", "BC" + tag)));
             }
         }
+            [Fact]
+        public void SignForBox_del_lists_a_scanned_box_with_its_kind_and_signs_the_list_in_at_its_storage()
+        {
+            int userId;
+            string name = NewStaff(out userId, 0, 1); // 1: the check, 0: the save
+            int ware = 76000 + (userId % 100) * 3;
+            string box = "SD" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            long storageId;
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                Execute(c, "INSERT INTO [logistics].[Storages] (WarehouseId, StorageName, StorageCode, SortOrder, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, N'A', @p1, 1, @p2, 1, N'', @p2, 1, N'', 0, @p3)",
+                    ware, "A-" + ware, DateTime.Now, Guid.NewGuid());
+                storageId = Convert.ToInt64(Scalar(c, "SELECT MAX(StorageId) FROM [logistics].[Storages] WHERE WarehouseId = @p0", ware));
+                Guid collect = Guid.NewGuid();
+                // A transport box (2) of a collect the head warehouse confirmed as received here.
+                Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, InStockStatusId, CustomerCode, BoxWeight, BoxVolume, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, CollectUniqueId) VALUES (@p0, @p1, 11, 'KH77', 8, 0.5, @p2, 1, N'', @p2, 1, N'', 0, @p3, 1, 0, 2, 0, 0, 0, @p4)",
+                    box, ware, DateTime.Now, Guid.NewGuid(), collect);
+                Execute(c, "INSERT INTO [dbo].[StockOutCollect2ReceiveRecords] (UniqueId, CollectUniqueId, RecordId, SettlementWeight, TargetWarehouseId, Voulme) VALUES (@p0, @p1, @p2, 0, @p3, 0)",
+                    Guid.NewGuid(), collect, Guid.NewGuid(), ware);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/SignForBox_del.aspx";
+            string html = Read(Send(path, cookies));
+            string form = "&" + Uri.EscapeDataString(Field(html, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "rblStorage")) + "=" + storageId + "&" + Uri.EscapeDataString(Field(html, "txtBoxSerialNo")) + "=";
+            string check = "&" + Uri.EscapeDataString(Field(html, "btnCheck")) + "=check";
+            html = PostBack(path, cookies, html, form + "NO" + box + check, out answer);
+            Assert.Contains("此箱子流水号不存在", html);
+            html = PostBack(path, cookies, html, form + box + check, out answer);
+            // Its abroad volume is its volume grown by NotNormalFreightPercent (0.2).
+            Assert.Contains("<tr><td>" + box + "</td><td></td><td>KH77</td><td>转运包裹</td><td>A-" + ware + "</td><td>8.0000</td><td>8.0000</td><td>0.60000</td>", html);
+            html = PostBack(path, cookies, html, form + "&" + Uri.EscapeDataString(Field(html, "btSaveInfo_Click")) + "=save", out answer);
+            Assert.Contains("签收成功", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT ReceivedByName FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", box));
+                Assert.Equal(storageId, Convert.ToInt64(Scalar(c, "SELECT StorageId FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", box)));
+            }
+        }
     }
 }

@@ -10,6 +10,8 @@ using PelbeRex.Wms.Core;
 using Mellatec.Api.Domain;
 using Mellatec.Data.SqlClient;
 using Mellatec.Utilities;
+using Mellatec.Utilities.Helpers;
+using StockOutNotice = Mellatec.Data.SqlClient.StockOutNotice;
 using Mellatec.Web.UI.Pages;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
@@ -350,6 +352,44 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 // the stock booking did not happen.
                 Mellatec.Trace.ServerSide.Instance.Info("更新库存明细失败,失败原因：{0}".FormatWith(ee.Message));
             }
+        }
+
+        /// <summary>
+        /// 保存签收: signs each listed box in at its warehouse (the time, the user and the storage it was listed with, as
+        /// SignForBox signs one in), books the stock of the goods in them (UpdateApplyOrderStockByNew) and empties the list.
+        /// </summary>
+        private void SavePackages()
+        {
+            this.AvoidRefresh();
+            if (StoreBoxes == null || StoreBoxes.Count == 0)
+            {
+                throw new Exception("请先扫描箱子");
+            }
+            int wareId = ddlWarehouse.SelectedWarehouseId;
+            using (var db = new ErpEntities())
+            {
+                var ids = new List<long>();
+                foreach (var item in StoreBoxes)
+                {
+                    var box = db.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == item.Serail && p.DeletionStateCode == 0 && p.WarehouseId == item.WarehouseId);
+                    if (box == null)
+                    {
+                        throw new Exception("此箱子流水号不存在，请检查数据正确性");
+                    }
+                    box.ReceivedOn = DateTime.Now;
+                    box.ReceivedById = User.UserId;
+                    box.ReceivedByName = User.NativeName;
+                    box.StorageId = item.StorageId;
+                    ids.Add(box.BoxId);
+                }
+                db.SaveChanges();
+                UpdateApplyOrderStockByNew(db, ids, wareId);
+            }
+            StoreBoxes = new List<TransportBox>();
+            rptList.DataSource = StoreBoxes;
+            rptList.DataBind();
+            express.Visible = false;
+            msg.Show("签收成功");
         }
 
         #region 箱子检查

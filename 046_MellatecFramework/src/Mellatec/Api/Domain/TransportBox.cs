@@ -179,6 +179,11 @@ namespace Mellatec.Api.Domain
 
         public string CalculateBoxType { get; set; }
 
+        /// <summary>
+        /// The storage the box is signed into (027's SignForBox_del lists it with the box).
+        /// </summary>
+        public long? StorageId { get; set; }
+
         public int PackageCount { get; set; }
 
         public bool IsReceTimeOut { get; set; }
