@@ -10,6 +10,13 @@ namespace Erp.Tests
     // The site's stock-out pages that issue 26 brought in, on the same hosted site as the other Part027 web tests.
     public partial class Part027WmsAbroadWebTests
     {
+        // The ERP model's copy of a warehouse (logistics.Warehouses), which the pages' ErpEntities read.
+        void NewErpWarehouse(SqlConnection c, int warehouseId, string name)
+        {
+            Execute(c, "INSERT INTO [logistics].[Warehouses] (WarehouseId, WareHouseName, WareHouseCode, SortOrder, Address, CountryName, RegionName, ProvinceName, CityName, DistrictName, DistrictId, Tel, Mobile, IsForTest, IsNative, IsAbroad, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, @p1, 'W', 1, N'No.1 Road', N'', N'', N'', N'', N'', 7, '023', '', 0, 0, 1, @p2, 1, N'', @p2, 1, N'', 0, @p3)",
+                warehouseId, name, DateTime.Now, Guid.NewGuid());
+        }
+
         [Fact]
         public void AbroadStockOutOrderList_lists_the_warehouses_unboxed_orders_and_filters_them_by_customer()
         {
@@ -113,9 +120,8 @@ namespace Erp.Tests
             using (var c = sql.Open())
             {
                 NewWarehouse(c, ware, "Home-" + name, userId);
-                foreach (var w in new[] { new { Id = ware, Name = "Home-" + name }, new { Id = ware + 1, Name = "Abroad-" + name } })
-                    Execute(c, "INSERT INTO [logistics].[Warehouses] (WarehouseId, WareHouseName, WareHouseCode, SortOrder, Address, CountryName, RegionName, ProvinceName, CityName, DistrictName, DistrictId, Tel, Mobile, IsForTest, IsNative, IsAbroad, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, @p1, 'W', 1, N'', N'', N'', N'', N'', N'', 0, '', '', 0, 0, 1, @p2, 1, N'', @p2, 1, N'', 0, @p3)",
-                        w.Id, w.Name, DateTime.Now, Guid.NewGuid());
+                NewErpWarehouse(c, ware, "Home-" + name);
+                NewErpWarehouse(c, ware + 1, "Abroad-" + name);
                 // The box leaving home (its target the overseas warehouse) and its copy there, which the approval measures again.
                 foreach (object target in new object[] { ware + 1, DBNull.Value })
                     Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, OrderNo, WarehouseId, TargetWarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p0, @p1, @p2, 10, 'C1', @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 2, 0, 0, 0)",
@@ -194,8 +200,7 @@ namespace Erp.Tests
             using (var c = sql.Open())
             {
                 NewWarehouse(c, ware, "Mine-" + name, userId);
-                Execute(c, "INSERT INTO [logistics].[Warehouses] (WarehouseId, WareHouseName, WareHouseCode, SortOrder, Address, CountryName, RegionName, ProvinceName, CityName, DistrictName, DistrictId, Tel, Mobile, IsForTest, IsNative, IsAbroad, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, N'Mine', 'W', 1, N'No.1 Road', N'', N'', N'', N'', N'', 7, '023', '', 0, 0, 1, @p1, 1, N'', @p1, 1, N'', 0, @p2)",
-                    ware, DateTime.Now, Guid.NewGuid());
+                NewErpWarehouse(c, ware, "Mine");
                 // Two boxes of the customer in stock here (13), each with its pickup code.
                 foreach (string box in new[] { "BA" + tag, "BB" + tag })
                     Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, OrderNo, WarehouseId, InStockStatusId, CustomerCode, VerificationCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p0, @p1, 13, @p2, @p3, @p4, 1, N'', @p4, 1, N'', 0, @p5, 1, 0, 2, 0, 0, 0)",
@@ -268,6 +273,45 @@ namespace Erp.Tests
             {
                 Assert.Equal("Staff " + name, Scalar(c, "SELECT ReceivedByName FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", box));
                 Assert.Equal(storageId, Convert.ToInt64(Scalar(c, "SELECT StorageId FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", box)));
+            }
+        }
+            [Fact]
+        public void TransferMerge_merges_the_scanned_transfer_sign_records_and_refuses_one_already_on_a_transfer()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 77000 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                NewErpWarehouse(c, ware, "Mine-" + name);
+                // Two boxes (3) signed for a transfer load (5) to the same warehouse; TC already on a transfer (1).
+                foreach (var record in new[] { new { No = "TA" + tag, Status = 0 }, new { No = "TB" + tag, Status = 0 }, new { No = "TC" + tag, Status = 1 } })
+                    Execute(c, "INSERT INTO [dbo].[TransferSignRecords] (UniqueId, BusinessEnumValue, BusinessOrderNo, BusinessUniqueId, CarTypeEnumValue, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, IsAloneCreated, IsShare, LastModifiedById, SignStorageId, SignWarehouseId, StatusEnumValue, TargetWarehouseId) VALUES (@p0, 3, @p1, @p2, 5, @p3, N'', @p4, 0, 0, 0, 0, 9, @p5, @p6, @p7)",
+                        Guid.NewGuid(), record.No, Guid.NewGuid(), userId, DateTime.Now, ware, record.Status, ware + 1);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/TransferMerge.aspx";
+            string html = Read(Send(path, cookies));
+            Func<string, string> scan = no => PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=" + no + "&" + Uri.EscapeDataString(Field(html, "btnSign")) + "=sign", out answer);
+            html = scan("TC" + tag);
+            Assert.Contains("【TC" + tag + "】当前业务单号已生成中转单", html);
+            html = scan("TA" + tag);
+            html = scan("TB" + tag);
+            Assert.Contains("<tr><td>TA" + tag + "</td><td>StockOutBox</td><td>Mine-" + name + "</td>", html);
+            Assert.Contains("<tr><td>TB" + tag + "</td>", html);
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "AutoCreate")) + "=merge", out answer);
+            Assert.Contains("操作成功", html);
+            using (var c = sql.Open())
+            {
+                object parent = Scalar(c, "SELECT MergeParentUniqueId FROM [dbo].[TransferSignRecords] WHERE BusinessOrderNo = @p0", "TA" + tag);
+                Assert.Equal(parent, Scalar(c, "SELECT MergeParentUniqueId FROM [dbo].[TransferSignRecords] WHERE BusinessOrderNo = @p0", "TB" + tag));
+                Assert.Equal(16, Convert.ToInt32(Scalar(c, "SELECT BusinessEnumValue FROM [dbo].[TransferSignRecords] WHERE BusinessUniqueId = @p0", parent)));
             }
         }
     }

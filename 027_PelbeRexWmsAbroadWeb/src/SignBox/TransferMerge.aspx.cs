@@ -7,6 +7,7 @@ using Mellatec.Web.UI.WebControls;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api;
 using Mellatec.Api.Enums;
+using TransferSignStatus = Mellatec.Api.Enums.TransferSignRecordStatus;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {

@@ -3,11 +3,13 @@ namespace Mellatec.Api.Enums
     /// <summary>
     /// Where a transfer sign record stands (TransferSignRecords.StatusEnumValue): None, nothing done
     /// with it yet (0, as 027's TransferLoadCarRemove writes when it takes a record off a transfer), and
-    /// Waiting, loaded on a transfer that waits to leave (1, chosen here).
+    /// Waiting, loaded on a transfer that waits to leave (1, chosen here), which 027's TransferMerge (its
+    /// TransferSignStatus) calls Created: a transfer made for it.
     /// </summary>
     public enum TransferSignRecordStatus : byte
     {
         None = 0,
-        Waiting = 1
+        Waiting = 1,
+        Created = Waiting
     }
 }
