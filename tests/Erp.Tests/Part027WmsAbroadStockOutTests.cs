@@ -314,5 +314,38 @@ namespace Erp.Tests
                 Assert.Equal(16, Convert.ToInt32(Scalar(c, "SELECT BusinessEnumValue FROM [dbo].[TransferSignRecords] WHERE BusinessUniqueId = @p0", parent)));
             }
         }
+            [Fact]
+        public void AbroadStockInOrderList_lists_a_customers_stock_in_orders_at_the_warehouse_newest_first()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 78000 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[LocationTypes] WHERE ID = 10")) == 0)
+                    Execute(c, "INSERT INTO [dbo].[LocationTypes] (ID, DeletionStateCode) VALUES (10, 0)");
+                Execute(c, "INSERT INTO [logistics].[StorageLocations] (LocationName, LocationCode, LocationTypeId, Capacity, SortOrder, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (N'L', @p0, 10, 1, 1, @p1, 1, N'', @p1, 1, N'', 0, @p2)", "L" + tag, DateTime.Now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [trade].[ExpressOrders] (WarehouseId, ExpressCompanyId, ExpressNo, SentOn, OwnerStatuId, ReturnPackageStatuId, PrintStatusId, StockInModeId, PackageReceiveFreightModeId, FreightAmount, FreightCurrency, IsMultiCustomers, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNeedQc, IsNormalStockOut, IsOwnerless, IsOnLocation, StockInById) VALUES (1, 1, @p0, @p1, 0, 0, 0, 0, 0, 0, 'USD', 0, @p1, 1, N'', @p1, 1, N'', 0, @p2, 0, 0, 0, 0, 1)", "E" + tag, DateTime.Now, Guid.NewGuid());
+                // Two stock-ins of customer A bound for this warehouse, one of customer B.
+                foreach (var order in new[] { new { No = "IA" + tag, Customer = "A" + tag, Age = 2 }, new { No = "IB" + tag, Customer = "A" + tag, Age = 1 }, new { No = "IC" + tag, Customer = "B" + tag, Age = 0 } })
+                    Execute(c, "INSERT INTO [logistics].[StockInOrders] (StockInSerialNo, WarehouseId, LocationId, ExpressOrderId, CustomerCode, StockOutStatuId, PrintStatusId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalOrder, IsNormalStockOut, TargetWarehouseId, CarRecordId, PackageHeight, PackageLength, PackageWidth, TotalQuantity) SELECT @p0, 1, l.LocationId, e.ExpressOrderId, @p1, 0, 0, @p2, 1, N'', @p2, 1, N'', 0, @p3, 1, 1, @p4, 0, 0, 0, 0, 2 FROM [logistics].[StorageLocations] l, [trade].[ExpressOrders] e WHERE l.LocationCode = @p5 AND e.ExpressNo = @p6",
+                        order.No, order.Customer, DateTime.Now.AddHours(-order.Age), Guid.NewGuid(), ware, "L" + tag, "E" + tag);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "StockIn/AbroadStockInOrderList.aspx";
+            string html = Read(Send(path, cookies));
+            // The customers' stock-ins (cbLimit) of customer A.
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "cbLimit")) + "=on&" +
+                Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=A" + tag + "&" + Uri.EscapeDataString(Field(html, "btnSearch")) + "=search", out answer);
+            Assert.Matches(">IB" + tag + "</a>.*\\s*.*>IA" + tag + "</a>", html);
+            Assert.Contains(">A" + tag + "(2)</a>", html);
+            Assert.DoesNotContain("IC" + tag, html);
+        }
     }
 }

@@ -102,6 +102,11 @@ namespace Mellatec.Wms.Contracts
         Mellatec.Data.SqlClient.StockOutOrder CreateStockOutOrder(ErpEntities db, string customer_code, int warehouse_id, int target_warehouse_id, long district_id, string address, string postalCode, string receiver_name, string mobile, string phone, StockOutTypes stock_out_type);
 
         /// <summary>
+        /// Makes and saves a stock-out order of ownerless stock-in orders, from one warehouse to another.
+        /// </summary>
+        bool CreateStockOutOrderByOwnerless(ErpEntities db, List<Guid> stock_in_unique_ids, int warehouse_id, int target_warehouse_id, StockOutTypes stock_out_type);
+
+        /// <summary>
         /// Records (unsaved) the freight of a parcel of an express company.
         /// </summary>
         bool CreateExpressFreightRecord(ErpEntities db, long company_id, string express_no, long express_order_id, long? return_order_id, byte? receiver_freight_mode_id, byte? return_freight_mode_id, decimal amount, int warehouse_id, decimal extra_amount, decimal payment_amount, ExpressFreightTypes express_freight_type, bool? is_payment_vcb);
