@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Net;
+using System.Text;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -346,6 +347,61 @@ namespace Erp.Tests
             Assert.Matches(">IB" + tag + "</a>.*\\s*.*>IA" + tag + "</a>", html);
             Assert.Contains(">A" + tag + "(2)</a>", html);
             Assert.DoesNotContain("IC" + tag, html);
+        }
+            [Fact]
+        public void TransportBoxSettingInfo_files_a_size_change_request_quoted_at_the_new_size_and_refuses_a_second_one()
+        {
+            int userId;
+            string name = NewStaff(out userId, 4); // 4: the box size request
+            int ware = 79000 + (userId % 100) * 3;
+            string box = "TS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Guid abroad = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Abroad-" + name, userId);
+                NewWarehouse(c, ware + 1, "Home-" + name, null);
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId, DefaultCurrencyCode) VALUES (@p0, N'Box owner', 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', 1, 0, 0, 0, 'zh-CN', 0, @p2, 0, 0, 0, 0, 0, 0, 'USD')",
+                    "C" + box, DateTime.Now, Guid.NewGuid());
+                // The box abroad (no target) and its copy leaving home; sent by sea (2), priced by volume.
+                foreach (var copy in new[] { new { Id = abroad, Ware = ware, Target = (object)DBNull.Value }, new { Id = Guid.NewGuid(), Ware = ware + 1, Target = (object)ware } })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, OrderNo, WarehouseId, TargetWarehouseId, InStockStatusId, CustomerCode, BoxWeight, BoxVolume, ShouldIncomeCN2THFreightAmount, TranationalFreightTypeId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p0, @p1, @p2, 13, @p3, 10, 0.1, 16, 2, @p4, 1, N'', @p4, 1, N'', 0, @p5, 1, 0, 2, 0, 0, 0)",
+                        box, copy.Ware, copy.Target, "C" + box, DateTime.Now, copy.Id);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string path = "SignBox/TransportBoxSettingInfo.aspx?uniqueId=" + abroad;
+            string html = Read(Send(path, cookies));
+            Assert.Contains(box, html);
+            // The request goes with its photo, posted as a browser sends a file.
+            Func<string, string> request = page =>
+            {
+                string boundary = "----s26b" + Guid.NewGuid().ToString("N");
+                var body = new StringBuilder();
+                Action<string, string> field = (key, value) => body.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + key + "\"\r\n\r\n" + value + "\r\n");
+                field("__VIEWSTATE", Hidden(page, "__VIEWSTATE"));
+                field("__EVENTVALIDATION", Hidden(page, "__EVENTVALIDATION"));
+                foreach (var size in new[] { new[] { "txtWeight", "12" }, new[] { "txtBoxLength", "50" }, new[] { "txtBoxWidth", "50" }, new[] { "txtBoxHeight", "50" }, new[] { "btSave", "save" } })
+                    field(Field(page, size[0]), size[1]);
+                body.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + Field(page, "file") + "\"; filename=\"box.jpg\"\r\nContent-Type: image/jpeg\r\n\r\nJPEG\r\n--" + boundary + "--\r\n");
+                var post = (HttpWebRequest)WebRequest.Create(site + path);
+                post.Method = "POST";
+                post.CookieContainer = cookies;
+                post.ContentType = "multipart/form-data; boundary=" + boundary;
+                byte[] bytes = Encoding.UTF8.GetBytes(body.ToString());
+                using (var stream = post.GetRequestStream()) stream.Write(bytes, 0, bytes.Length);
+                return Read((HttpWebResponse)post.GetResponse());
+            };
+            Assert.Contains("申请更改尺寸成功", request(html));
+            using (var c = sql.Open())
+            {
+                // 0.125 m³ by sea at 160 a m³.
+                Assert.Equal(20m, Convert.ToDecimal(Scalar(c, "SELECT InterFreightAmount FROM [dbo].[SerialBasicInfoSettings] WHERE SerialNo = @p0", box)));
+                Assert.Equal(DBNull.Value, Scalar(c, "SELECT ShouldIncomeCN2THFreightAmount FROM [logistics].[StockOutBoxes] WHERE UniqueId = @p0", abroad));
+            }
+            Assert.Contains("当前箱子还有未处理的申请单", request(html));
         }
     }
 }

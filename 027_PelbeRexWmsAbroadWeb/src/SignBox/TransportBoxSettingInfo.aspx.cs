@@ -13,6 +13,8 @@ using Mellatec.Data.Passport.SqlClient;
 using PelbeRex.Finance.Services;
 using Mellatec.Portal.Utils;
 using PelbeRex.Wms.Core;
+using EnumWarehouseId = Mellatec.Api.Enums.Warehouses;
+using QiYeChatService = Mellatec.Cloud.QiyeWeChat.TextMessageUtils;
 
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox

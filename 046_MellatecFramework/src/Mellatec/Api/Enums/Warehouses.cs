@@ -6,7 +6,8 @@ namespace Mellatec.Api.Enums
     /// chosen here (1 the Beijing warehouse, the domestic one that transport
     /// packages leave from). KoHub1Office is the overseas hub, warehouse 6, where 027's transfer
     /// pages send a local move (移库) and where 029 books a container's overseas receipt when the
-    /// container names no target warehouse.
+    /// container names no target warehouse. D1分销仓, the domestic distribution warehouse whose box size requests 027's
+    /// TransportBoxSettingInfo reports to another staff group, is 7, chosen.
     /// </summary>
     public enum Warehouses
     {
@@ -14,6 +15,7 @@ namespace Mellatec.Api.Enums
         CA美东仓 = 2,
         CA美西仓 = 3,
         BangKok = 4,
-        KoHub1Office = 6
+        KoHub1Office = 6,
+        D1分销仓 = 7
     }
 }
