@@ -48,5 +48,16 @@ namespace PelbeRex.Wms.Core
                 };
             }
         }
+
+        /// <summary>
+        /// The same quote, marked a company's (BoxCaluAmount.IsCompany) as is_company says (027's TransportBoxSettingInfo
+        /// asks with false).
+        /// </summary>
+        public static BoxCaluAmount GetTranspackageBoxInterFreight(decimal weight, decimal? volume, decimal? length, decimal? width, decimal? height, string box_serial_no, bool is_company)
+        {
+            var amount = GetTranspackageBoxInterFreight(weight, volume, length, width, height, box_serial_no);
+            amount.IsCompany = is_company;
+            return amount;
+        }
     }
 }

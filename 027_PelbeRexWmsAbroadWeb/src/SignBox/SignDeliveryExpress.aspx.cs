@@ -8,11 +8,13 @@ using PelbeRex.Wms.Services.Register;
 using Mellatec.Api.Domain;
 using Mellatec.Localization.Services.Register;
 using Mellatec.Api;
-using Mellatec.Api.Persistence;
 using Mellatec.Data.SqlClient;
 using Mellatec.Utilities;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Data;
+using DeliveryOrder = Mellatec.Data.SqlClient.TransnationalExpressOrder;
+using PackageMsgRecordType = Mellatec.Api.Domain.TransnationalExecuteType;
+using TransnationOrderStatus = Mellatec.Api.Enums.TransnationalExpressOrderStatu;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {

@@ -4,10 +4,10 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Web.UI.WebControls;
 using Mellatec.Web.UI.WebControls;
-using ChnCharInfo;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api;
 using Mellatec.Api.Enums;
+using TransferSignStatus = Mellatec.Api.Enums.TransferSignRecordStatus;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {

@@ -5,11 +5,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using Mellatec.Entitys.Admin;
-using Mellatec.Orders.ORM;
-using Mellatec.Orders.ORM.Finance;
-using Mellatec.Orders.Repertory;
-using Mellatec.Repertory;
 using Mellatec.Services;
 using Mellatec.Web;
 using Mellatec.Web.UI;
@@ -18,6 +13,9 @@ using ListItemType = System.Web.UI.WebControls.ListItemType;
 
 namespace PelbeRex.Wms.Abroad.Web.StockOut
 {
+    using Box = Mellatec.Api.Domain.Box;
+    using BoxStockStatu = Mellatec.Api.Enums.InStockStatus;
+
     public partial class AbroadCollectBox : MellatecUserControl
     {
         protected void Page_Load(object sender, EventArgs e)

@@ -14,6 +14,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
+    using StockOutMode = PelbeRex.Wms.Enums.StockOutMode;
 
     #endregion
     /// <summary>

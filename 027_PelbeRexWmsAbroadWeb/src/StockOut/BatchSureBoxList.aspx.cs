@@ -10,11 +10,17 @@ using System.Transactions;
 using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
 using System.Data;
-using Mellatec.Orb;
-using Mellatec.Utils;
 using System.Text;
 using System.Web.UI.HtmlControls;
 using Mellatec.Web.UI.Pages;
+using BoxStatus = Mellatec.Api.Enums.InStockStatus;
+using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
+using DeletionStateCode = Mellatec.Api.DeletionStateCode;
+using DeliveryOrder = Mellatec.Data.SqlClient.TransnationalExpressOrder;
+using ErpRights = Mellatec.Api.Enums.Rights;
+using OrderStatu = Mellatec.Api.Enums.TransnationalExpressOrderStatu;
+using PickUpType = Mellatec.Api.Enums.TransnationalPickUpType;
+using Warehouse = Mellatec.Data.SqlClient.Warehouse;
 
 namespace PelbeRex.Wms.Abroad.Web.StockOut
 {

@@ -3,6 +3,12 @@ namespace Mellatec.Api.Enums
     /// <summary>
     /// A delivery order's status (TransnationalExpressOrder.StatuId): 待付款配送 5 and 待配送 10 as 025's DeliveryExpressManage.6 moves an order waiting for delivery (10) to waiting for its freight (5), 订单取消 20 as DeliveryExpressManage.9 leaves a cancelled order's boxes free (its Statu_20); 已送达 30 (delivered, 029's DealERPMessageHelper) is a plain chosen value. Ready
     /// is 10 too: the orders waiting to be picked, which 027's DeliveryExpressList picks (to 11, picking).
+    /// A self-pickup order's states at 027's AbroadPickUpBySelf, chosen (025's DeliveryExpressManage refuses 13, 15 and 25 together):
+    /// 废弃自提件 13 (a scrapped self-pickup order), 已出库 15 (out of stock, waiting for its customer), 已放货 25 (handed to the customer).
+    /// 027's SignDeliveryExpress signs in a transferred order still 未揽件 (not collected, 10, as 待配送), 揽件中 (being collected,
+    /// 11, as 028's TransnationalExpressStatu.拣货中) or 待取件 (waiting to be fetched, 17, as its 待提货), and moves it to 已拣货 (14,
+    /// as there) or 已拣货待出库 (picked, waiting to leave for a partner, 19, chosen). 027's BatchSureBoxList (OrderStatu there)
+    /// opens a self-pickup order as 新单 (a new order, 待配送) and lets a box's order stand in the way unless 配送已送达 (已送达).
     /// </summary>
     public enum TransnationalExpressOrderStatu : byte
     {
@@ -10,6 +16,16 @@ namespace Mellatec.Api.Enums
         待配送 = 10,
         订单取消 = 20,
         已送达 = 30,
-        Ready = 待配送
+        Ready = 待配送,
+        废弃自提件 = 13,
+        已出库 = 15,
+        已放货 = 25,
+        未揽件 = 待配送,
+        揽件中 = 11,
+        已拣货 = 14,
+        待取件 = 17,
+        已拣货待出库 = 19,
+        新单 = 待配送,
+        配送已送达 = 已送达
     }
 }

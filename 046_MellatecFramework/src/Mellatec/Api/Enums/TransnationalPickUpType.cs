@@ -5,6 +5,8 @@ namespace Mellatec.Api.Enums
     /// customer's forwarder, is the way 027's PickGoodByBoxSerial leaves a picked order waiting to be fetched
     /// (PickingHandOverDetail's Go). Outlets (4, chosen), an order handed to an outlet, which 027's DeliveryExpressList
     /// picks straight to picked.
+    /// 客户用客户自己的代号自提 (picked up by the customer under their own code, which 027's BatchSureBoxList opens) is 5, the
+    /// self-pickup that 027's AbroadPickUpBySelf and DeliveryReleaseCargo compare.
     /// </summary>
     public enum TransnationalPickUpType : byte
     {
@@ -12,6 +14,7 @@ namespace Mellatec.Api.Enums
         送仓库自提 = 2,
         货代自取 = 3,
         Go = 货代自取,
-        Outlets = 4
+        Outlets = 4,
+        客户用客户自己的代号自提 = 5
     }
 }

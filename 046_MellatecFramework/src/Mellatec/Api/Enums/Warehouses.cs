@@ -7,7 +7,8 @@ namespace Mellatec.Api.Enums
     /// packages leave from). KoHub1Office is the overseas hub, warehouse 6, where 027's transfer
     /// pages send a local move (移库) and where 029 books a container's overseas receipt when the
     /// container names no target warehouse. XJBKK is the Bangkok warehouse by the name 025's OrdersManage gives it (the
-    /// boxes whose weight and volume an order counts).
+    /// boxes whose weight and volume an order counts). D1分销仓, the domestic distribution warehouse whose box size requests 027's
+    /// TransportBoxSettingInfo reports to another staff group, is 7, chosen.
     /// </summary>
     public enum Warehouses
     {
@@ -16,6 +17,7 @@ namespace Mellatec.Api.Enums
         CA美西仓 = 3,
         BangKok = 4,
         XJBKK = BangKok,
-        KoHub1Office = 6
+        KoHub1Office = 6,
+        D1分销仓 = 7
     }
 }

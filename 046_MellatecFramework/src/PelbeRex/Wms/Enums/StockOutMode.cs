@@ -6,7 +6,8 @@ namespace PelbeRex.Wms.Enums
     /// 1 is the normal mode, as StorageService's print checks compare; the other ids are chosen here
     /// (Package, the ownerless parcels moved to another warehouse in one order, 4; Sort, a stocking
     /// order's goods sorted out together, 5; AlreadyStockut, a POS order already shipped, 029's DealPOSMessageHelper, 6; MutilSKU,
-    /// an ERP order of several SKUs, 029's DealERPMessageHelper, 7). 029's DealTemuMessageHelper names the normal mode Normal.
+    /// an ERP order of several SKUs, 029's DealERPMessageHelper, 7; 商家单据, a merchant's own documents, which 027's
+    /// AbroadStockOutOrder keeps out of boxing, 8). 029's DealTemuMessageHelper names the normal mode Normal.
     /// </summary>
     public enum StockOutMode : byte
     {
@@ -18,6 +19,7 @@ namespace PelbeRex.Wms.Enums
         Sort = 5,
         Normal = NormalStockOut,
         AlreadyStockut = 6,
-        MutilSKU = 7
+        MutilSKU = 7,
+        商家单据 = 8
     }
 }
