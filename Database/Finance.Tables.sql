@@ -1303,6 +1303,7 @@ CREATE TABLE [dbo].[PopFinancialBillItems] (
 [ModifiedById] bigint NULL,
 [ModifiedByName] nvarchar(max) NULL,
 [DeletionStateCode] tinyint NULL,
+[WarehouseId] int NULL,
 CONSTRAINT [PK_PopFinancialBillItems] PRIMARY KEY ([UniqueId])
 )
 GO

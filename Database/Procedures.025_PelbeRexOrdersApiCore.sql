@@ -1598,3 +1598,31 @@ BEGIN
     SELECT CAST(NULL AS decimal(18,4)) AS CoinFreight WHERE 1 = 0
 END
 GO
+
+-- PopParcelManage.PopAutoMakeUpTask: the stock-out orders holding a platform parcel (an end parcel by its express number)
+-- that no box holds yet, whose outbound notice goes again.
+CREATE PROCEDURE [dbo].[GetPopMakeUpStockOutOrders]
+AS
+BEGIN
+    SELECT DISTINCT o.StockOutSerialNo, o.UniqueId, o.WarehouseId, o.TargetWarehouseId
+    FROM dbo.StockOutOrders o
+    JOIN logistics.StockInOrders i ON i.StockOutOrderId = o.StockOutOrderId AND i.BoxId IS NOT NULL
+    JOIN trade.ExpressOrders e ON e.ExpressOrderId = i.ExpressOrderId
+    JOIN dbo.EndParcelDetails d ON d.LogisticsOrderCode = e.ExpressNo
+    WHERE o.DeletionStateCode = 0 AND (d.ParentOrder IS NULL OR d.ParentOrder = '')
+END
+GO
+
+-- PopParcelManage.SyncFinanceStockOutOrderInfo: the Pinduoduo bill items whose bundle is a stocked-out box take the box's
+-- warehouse and stock-out time.
+CREATE PROCEDURE [dbo].[SyncPopFinanceStockOut]
+AS
+BEGIN
+    UPDATE dbo.PopFinancialBillItems
+    SET WarehouseId = (SELECT TOP 1 b.WarehouseId FROM logistics.StockOutBoxes b WHERE b.BoxSerialNo = BundleNumber AND b.StockOutOn IS NOT NULL),
+        ShipOutTime = (SELECT TOP 1 b.StockOutOn FROM logistics.StockOutBoxes b WHERE b.BoxSerialNo = BundleNumber AND b.StockOutOn IS NOT NULL),
+        ModifiedOn = GETDATE(), ModifiedByName = 'sys'
+    WHERE WarehouseId IS NULL
+      AND EXISTS (SELECT 1 FROM logistics.StockOutBoxes b WHERE b.BoxSerialNo = BundleNumber AND b.StockOutOn IS NOT NULL)
+END
+GO

@@ -106,5 +106,25 @@ namespace Mellatec.Api
             public const string Queue = "Mellatec.AsyncTransferLoadGpsTrack.Queue";
             public const string RoutingKey = "Mellatec.AsyncTransferLoadGpsTrack.RoutingKey";
         }
+
+        /// <summary>
+        /// The Pinduoduo boxes' tracks (PopParcelTrackEto).
+        /// </summary>
+        public static class SendPopTrack
+        {
+            public const string Exchange = "Mellatec.SendPopTrack.Exchange";
+            public const string Queue = "Mellatec.SendPopTrack.Queue";
+            public const string RoutingKey = "Mellatec.SendPopTrack.RoutingKey";
+        }
+
+        /// <summary>
+        /// A Taobao order's new waybill number and express company (TaoBaoLogisticsUpdateRequest).
+        /// </summary>
+        public static class TaoBaoLogisticsUpdate
+        {
+            public const string Exchange = "Mellatec.TaoBaoLogisticsUpdate.Exchange";
+            public const string Queue = "Mellatec.TaoBaoLogisticsUpdate.Queue";
+            public const string RoutingKey = "Mellatec.TaoBaoLogisticsUpdate.RoutingKey";
+        }
     }
 }
