@@ -9838,6 +9838,14 @@ CREATE TABLE [logistics].[TransnationalExpressOrderItems] (
 CONSTRAINT [PK_TransnationalExpressOrderItems] PRIMARY KEY ([ItemId])
 )
 GO
+CREATE TABLE [dbo].[TransnationalOrder2BoxFreights] (
+[Id] bigint IDENTITY(1,1) NOT NULL,
+[BoxSerialNo] nvarchar(max) NOT NULL,
+[Amount] decimal(18,4) NOT NULL,
+[PayFreightOn] datetime NULL,
+CONSTRAINT [PK_TransnationalOrder2BoxFreights] PRIMARY KEY ([Id])
+)
+GO
 CREATE TABLE [logistics].[TransnationalExpressOrders] (
 [TransnationalId] bigint IDENTITY(1,1) NOT NULL,
 [OrderNo] nvarchar(max) NOT NULL,

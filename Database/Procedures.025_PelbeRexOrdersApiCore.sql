@@ -1626,3 +1626,76 @@ BEGIN
       AND EXISTS (SELECT 1 FROM logistics.StockOutBoxes b WHERE b.BoxSerialNo = BundleNumber AND b.StockOutOn IS NOT NULL)
 END
 GO
+
+-- DeliveryExpressManage.GetCustomerDeliveryExpressList (026's DeliveryServerController): a page of the customer's delivery
+-- orders, newest first, all of them (@Status NULL), the stocked-out ones (1) or the others (0); table 1 their count, table 2
+-- their photos (none are kept here). A reminder (operation record 28) marks IsRemind; a pick-up window past with the order
+-- not stocked out marks IsTimeOut.
+CREATE PROCEDURE [dbo].[GetDeliveryExpressListFromCustomer]
+    @PageSize int, @PageIndex int, @CustomerID nvarchar(50), @Status bit = NULL, @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT t.* FROM (
+        SELECT o.TransnationalId, o.ReceiverName, o.ExpressNo, o.OrderNo, o.Address, o.Mobile, o.Tel, o.ShouldCustomerAbroadFreight,
+               o.ActualCustomerAbroadFreight, o.StockOutOn, o.StockOutByName, o.WarehouseId, o.StatuId,
+               CAST(o.StatuId AS nvarchar(10)) AS StatuName, CASE o.PickUpTypeId WHEN 5 THEN N'自提' ELSE N'配送' END AS TypeName,
+               ISNULL(o.PickUpTypeId, 1) AS PickUpTypeId, w.WareHouseName AS WarehouseName, o.RandomCode,
+               CASE WHEN EXISTS (SELECT 1 FROM logistics.TransnationalOrderOperationRecords r WHERE r.TransnationalId = o.TransnationalId AND r.TypeId = 28) THEN 1 ELSE 0 END AS IsRemind,
+               CASE WHEN o.StockOutOn IS NULL AND o.ExpectPickUpEndTime < GETDATE() THEN 1 ELSE 0 END AS IsTimeOut,
+               o.CreatedOn, o.ExpectPickUpTime, o.ExpectPickUpEndTime, 0 AS IsFlashDelivery, 0 AS IsNeedCheckRange, o.CustomerCode,
+               0 AS IsComment, 0 AS IsNeedComment, 0 AS OrderSourceId,
+               ROW_NUMBER() OVER (ORDER BY o.CreatedOn DESC, o.TransnationalId DESC) AS RowNo
+        FROM logistics.TransnationalExpressOrders o
+        JOIN CRM.Customers c ON c.CustomerCode = o.CustomerCode
+        LEFT JOIN logistics.Warehouses w ON w.WarehouseId = o.WarehouseId
+        WHERE CAST(c.CustomerId AS nvarchar(50)) = @CustomerID AND o.DeletionStateCode = 0
+          AND (@Status IS NULL OR (@Status = 1 AND o.StockOutOn IS NOT NULL) OR (@Status = 0 AND o.StockOutOn IS NULL))) t
+    WHERE t.RowNo > (@PageIndex - 1) * @PageSize AND t.RowNo <= @PageIndex * @PageSize
+    ORDER BY t.RowNo
+
+    SELECT COUNT(*) FROM logistics.TransnationalExpressOrders o JOIN CRM.Customers c ON c.CustomerCode = o.CustomerCode
+    WHERE CAST(c.CustomerId AS nvarchar(50)) = @CustomerID AND o.DeletionStateCode = 0
+      AND (@Status IS NULL OR (@Status = 1 AND o.StockOutOn IS NOT NULL) OR (@Status = 0 AND o.StockOutOn IS NULL))
+
+    SELECT CAST(NULL AS bigint) AS TransnationalId, CAST(NULL AS nvarchar(max)) AS ImageUrl WHERE 1 = 0
+END
+GO
+
+-- DeliveryExpressManage.GetCustomerDeliveryExpressListByNew: the same list by status (@StatuId '0' or empty all, '1' delivered
+-- (status 30), '2' stocked out and on its way, '3' not stocked out) and creation dates (YYYY-MM-DD, the end day included).
+CREATE PROCEDURE [dbo].[GetDeliveryExpressListFromCustomer2022]
+    @PageSize int, @PageIndex int, @CustomerID nvarchar(50), @StatuId nvarchar(10) = NULL, @StartDate nvarchar(20) = NULL,
+    @EndDate nvarchar(20) = NULL, @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT t.* FROM (
+        SELECT o.TransnationalId, o.ReceiverName, o.ExpressNo, o.OrderNo, o.Address, o.Mobile, o.Tel, o.ShouldCustomerAbroadFreight,
+               o.ActualCustomerAbroadFreight, o.StockOutOn, o.StockOutByName, o.WarehouseId, o.StatuId,
+               CAST(o.StatuId AS nvarchar(10)) AS StatuName, CASE o.PickUpTypeId WHEN 5 THEN N'自提' ELSE N'配送' END AS TypeName,
+               ISNULL(o.PickUpTypeId, 1) AS PickUpTypeId, w.WareHouseName AS WarehouseName, o.RandomCode,
+               CASE WHEN EXISTS (SELECT 1 FROM logistics.TransnationalOrderOperationRecords r WHERE r.TransnationalId = o.TransnationalId AND r.TypeId = 28) THEN 1 ELSE 0 END AS IsRemind,
+               CASE WHEN o.StockOutOn IS NULL AND o.ExpectPickUpEndTime < GETDATE() THEN 1 ELSE 0 END AS IsTimeOut,
+               o.CreatedOn, o.ExpectPickUpTime, o.ExpectPickUpEndTime, 0 AS IsFlashDelivery, 0 AS IsNeedCheckRange, o.CustomerCode,
+               0 AS IsComment, 0 AS IsNeedComment, 0 AS OrderSourceId,
+               ROW_NUMBER() OVER (ORDER BY o.CreatedOn DESC, o.TransnationalId DESC) AS RowNo
+        FROM logistics.TransnationalExpressOrders o
+        JOIN CRM.Customers c ON c.CustomerCode = o.CustomerCode
+        LEFT JOIN logistics.Warehouses w ON w.WarehouseId = o.WarehouseId
+        WHERE CAST(c.CustomerId AS nvarchar(50)) = @CustomerID AND o.DeletionStateCode = 0
+          AND (@StatuId IS NULL OR @StatuId IN ('', '0') OR (@StatuId = '1' AND o.StatuId = 30)
+               OR (@StatuId = '2' AND o.StockOutOn IS NOT NULL AND o.StatuId <> 30) OR (@StatuId = '3' AND o.StockOutOn IS NULL))
+          AND (@StartDate IS NULL OR @StartDate = '' OR o.CreatedOn >= CAST(@StartDate AS datetime))
+          AND (@EndDate IS NULL OR @EndDate = '' OR o.CreatedOn < DATEADD(day, 1, CAST(@EndDate AS datetime)))) t
+    WHERE t.RowNo > (@PageIndex - 1) * @PageSize AND t.RowNo <= @PageIndex * @PageSize
+    ORDER BY t.RowNo
+
+    SELECT COUNT(*) FROM logistics.TransnationalExpressOrders o JOIN CRM.Customers c ON c.CustomerCode = o.CustomerCode
+    WHERE CAST(c.CustomerId AS nvarchar(50)) = @CustomerID AND o.DeletionStateCode = 0
+      AND (@StatuId IS NULL OR @StatuId IN ('', '0') OR (@StatuId = '1' AND o.StatuId = 30)
+           OR (@StatuId = '2' AND o.StockOutOn IS NOT NULL AND o.StatuId <> 30) OR (@StatuId = '3' AND o.StockOutOn IS NULL))
+      AND (@StartDate IS NULL OR @StartDate = '' OR o.CreatedOn >= CAST(@StartDate AS datetime))
+      AND (@EndDate IS NULL OR @EndDate = '' OR o.CreatedOn < DATEADD(day, 1, CAST(@EndDate AS datetime)))
+
+    SELECT CAST(NULL AS bigint) AS TransnationalId, CAST(NULL AS nvarchar(max)) AS ImageUrl WHERE 1 = 0
+END
+GO

@@ -2918,6 +2918,12 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        public global::System.Data.Entity.Core.Objects.ObjectSet<TransnationalOrder2BoxFreight> TransnationalOrder2BoxFreights
+        {
+            get { return _TransnationalOrder2BoxFreights ?? (_TransnationalOrder2BoxFreights = base.CreateObjectSet<TransnationalOrder2BoxFreight>("TransnationalOrder2BoxFreights")); }
+        }
+        private global::System.Data.Entity.Core.Objects.ObjectSet<TransnationalOrder2BoxFreight> _TransnationalOrder2BoxFreights;
+
         public global::System.Data.Entity.Core.Objects.ObjectSet<EndParcelBillOfLadingDetail> EndParcelBillOfLadingDetails
         {
             get

@@ -11,15 +11,8 @@ using Mellatec.Api;
 using Loda.Framework.Rabbit;
 using System.Net.Mail;
 using System.Net.Mime;
-using PelbeRex.Orders.Storge;
 using Mellatec.Messages;
 using Mellatec.Api.Domain;
-using Mellatec.Api.Vipshop.Domain;
-using PelbeRex.Shop.Manage;
-using PelbeRex.Shop.Core;
-using PelbeRex.Orders.Logistics;
-using PelbeRex.Shop.Data.SqlClient;
-using PelbeRex.Orders.Shop.Manage;
 namespace PelbeRex.OrdersApi.Core
 {
     /// <summary>

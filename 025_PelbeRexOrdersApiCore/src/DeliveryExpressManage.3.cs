@@ -10,8 +10,6 @@ using Mellatec.Api.Response;
 using Mellatec.Data.SqlClient;
 using Mellatec.Utilities;
 using Mellatec.Utilities.Helpers;
-using PelbeRex.Wms.Core.Common;
-using Mellatec.Cloud.Logistics.Lodas.NotifyResultVerify;
 using Newtonsoft.Json;
 using Mellatec.Data.Passport.SqlClient;
 

@@ -9,19 +9,17 @@ using Mellatec.Api.Response;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Trace;
 using Mellatec.Data;
-using Loda.NetOceanSDKLib.HttpUtil;
-using Loda.NetOceanSDKLib.Request;
-using Loda.NetOceanSDKLib.Request.Led;
-using Loda.NetOceanSDKLib.Response;
 using Mellatec.Api;
 using Newtonsoft.Json;
 using Loda.Framework.Rabbit;
 using System.Web.Configuration;
 using DeletionState = Mellatec.Api.DeletionStateCode;
+using CalculateFreightType = PelbeRex.Data.Common.Enums.CalculateFreightType;
+using TransportExpressStatu = Mellatec.Api.Enums.TransnationalExpressOrderStatu;
 
 namespace PelbeRex.OrdersApi.Core
 {
-    public class DeliveryExpressManage
+    public partial class DeliveryExpressManage
     {
         /// <summary>
         /// 生成配送单
@@ -256,7 +254,7 @@ namespace PelbeRex.OrdersApi.Core
                                     var customerMessage = new Customer2PushMessage();
                                     customerMessage.UniqueId = Guid.NewGuid();
                                     customerMessage.TaskId = sendMessage.UniqueId;
-                                    customerMessage.CustomerId = CustomerWare.OwnerCustomerId;
+                                    customerMessage.CustomerId = CustomerWare.OwnerCustomerId.GetValueOrDefault();
 
                                     data.Customer2PushMessage.AddObject(customerMessage);
                                 }

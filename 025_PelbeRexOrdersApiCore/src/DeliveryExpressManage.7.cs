@@ -9,27 +9,19 @@ using Mellatec.Api.Request;
 using Mellatec.Api.Response;
 using Mellatec.Data.SqlClient;
 using Mellatec.Messages;
-using Mellatec.Models;
 using Mellatec.Services;
 using Mellatec.Trace;
 using Mellatec.Utilities;
-using Mellatec.Utilities.Security;
 using Mellatec.Data;
 using System.Data.SqlClient;
-using Mellatec.Api.Json;
-using Mellatec.Framework.Extensions;
-using Mellatec.Api.Messages.CustomerServiceEvent;
-using Mellatec.Common.Proxies;
-using Pelberex.Wms.Message;
-using Galrenex.NetOceanSDKLib;
 using Mellatec.Data.Passport;
 using Mellatec.Data.Passport.SqlClient;
 using Newtonsoft.Json;
-using Mellatec.Api.Messages.SaleServiceEvent;
 using Pelberex.Shop.Data;
 using Newtonsoft.Json.Linq;
-using Mellatec.PortalClient.Api;
-using PelbeRex.WmsApi;
+using Mellatec.Exceptions;
+using Module = Mellatec.Exceptions.Module;
+using DeliveryStatus = Mellatec.Api.Enums.TransnationalExpressOrderStatu;
 
 namespace PelbeRex.OrdersApi.Core
 {

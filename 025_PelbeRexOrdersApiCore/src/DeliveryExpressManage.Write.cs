@@ -13,32 +13,20 @@ using Mellatec.Basic.Services;
 using Mellatec.Cloud;
 using Mellatec.Data;
 using Mellatec.Data.SqlClient;
-using Mellatec.Data.Utilities;
 using Mellatec.Finance.Contracts;
-using Mellatec.Framework.QueryObject;
-using Mellatec.Framework.QueryObject.Enums;
-using Mellatec.Message.Contracts;
-using Mellatec.Message.Services;
 using Mellatec.Messages;
-using Mellatec.Net;
-using Mellatec.Payment.Contracts;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace;
 using Mellatec.Utilities;
-using Mellatec.Warehouse.Contracts;
 using Mellatec.Web;
 using Mellatec.Data.SaleService.SqlClient;
-using Mellatec.Servers;
-using PelbeRex.OrdersApi.Models;
-using Mellatec.DataSource.SqlClient;
 using Mellatec.Data.Passport.SqlClient;
-using PelbeRex.Orders.Core.ExportTemplateModel;
-using PelbeRex.Orders.Contracts;
 using Mellatec.Services;
 using Mellatec.Portal.Utils;
 using Mellatec.Data.Comment.SqlClient;
-using Mellatec.Data.RequestretunLog.SqlClient;
+using Customer = Mellatec.Data.SqlClient.Customer;
+using TransNationalOrderState = Mellatec.Api.Enums.TransnationalExpressOrderStatu;
 
 namespace PelbeRex.OrdersApi.Core
 {
@@ -66,7 +54,7 @@ namespace PelbeRex.OrdersApi.Core
                             AbroadWeight = s.b.AbroadBoxWeight.HasValue ? s.b.AbroadBoxWeight.Value : 0,
                             AbroadVolume = s.b.AbroadBoxVolume.HasValue ? s.b.AbroadBoxVolume.Value : 0,
                             OrderNo = s.b.OrderNo,
-                            CalculateTypeId = s.b.CalculateFreightTypeId
+                            CalculateTypeId = (byte?)s.b.CalculateFreightTypeId
                         }).ToList();
                         result.BoxList = list;
                         result.ReturnCode = ReturnStatus.SuccessCode;

@@ -5,6 +5,7 @@ using PelbeRex.OrdersApi.Core;
 using Mellatec;
 using Mellatec.Api.Request;
 using Mellatec.Api.Response;
+using Mellatec.Enums;
 using Mellatec.Enums.PelbeRex;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Security;

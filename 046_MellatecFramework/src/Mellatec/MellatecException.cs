@@ -66,6 +66,14 @@ namespace Mellatec
         }
 
         /// <summary>
+        /// A coded error named by a kind and a message (025's DeliveryExpressManage), in the caller's culture.
+        /// </summary>
+        public MellatecException(ExceptionCode code, LanguageMessageType message, string culture = null, params object[] args)
+            : this((int)code, 0, (long)message, culture, args)
+        {
+        }
+
+        /// <summary>
         /// A coded error named by numbers: the kind of error, the module's error and the module.
         /// </summary>
         public MellatecException(ExceptionType type, int error, int module, string culture = null, params object[] args)

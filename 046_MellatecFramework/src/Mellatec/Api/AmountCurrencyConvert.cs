@@ -12,7 +12,7 @@ namespace Mellatec.Api
         /// <summary>
         /// A fee or freight amount rounded (half away from zero) to the currency's decimals.
         /// </summary>
-        public static decimal UnitPrice(decimal amount, string currency_code)
+        public static decimal UnitPrice(this decimal amount, string currency_code)
         {
             return Math.Round(amount, Decimals(currency_code), MidpointRounding.AwayFromZero);
         }

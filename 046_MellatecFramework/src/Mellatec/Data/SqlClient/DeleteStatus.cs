@@ -6,6 +6,7 @@ namespace Mellatec.Data.SqlClient
     /// </summary>
     public enum DeleteStatus : byte
     {
-        default_ = 0
+        default_ = 0,
+        NotDeleted = default_
     }
 }

@@ -5,7 +5,9 @@ namespace PelbeRex.Data.Common.Enums
     /// 1 is the standard freight, charged by the box's own weight and volume (025 compares 1 as 按体积计费); 2 a transfer
     /// box (027's SignForBox_del names 2 转运包裹); the abroad-to-abroad kinds, by the company's land mode and by box, are
     /// the 10, 20 and 30 that the parcel box price workers select beside 2.
-    /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) is a plain chosen value.
+    /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) is a plain chosen value. The Billing names are
+    /// 025's DeliveryExpressManage.4's: Billing 1 and BillingBySea 40 as .2 gives their boxes package types 1 and 10, BillingByChina 2,
+    /// BillingByAbroad 10, BillingByAbroadTransshipment 20, BillingByAbroadStore 30; BillingByShip 50 is a plain chosen value.
     /// </summary>
     public enum CalculateFreightType : byte
     {
@@ -14,6 +16,13 @@ namespace PelbeRex.Data.Common.Enums
         Abroad2ABroad = 10,
         Abroad2ABroadByCompanyLandMode = 20,
         Abroad2ABroadByCompanyLandModeAndByBox = 30,
-        Volume_Quantity = 40
+        Volume_Quantity = 40,
+        Billing = StandardFreight,
+        BillingBySea = Volume_Quantity,
+        BillingByChina = Transfer,
+        BillingByAbroad = Abroad2ABroad,
+        BillingByAbroadTransshipment = Abroad2ABroadByCompanyLandMode,
+        BillingByAbroadStore = Abroad2ABroadByCompanyLandModeAndByBox,
+        BillingByShip = 50
     }
 }

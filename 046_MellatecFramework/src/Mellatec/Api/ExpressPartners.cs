@@ -1,0 +1,11 @@
+namespace Mellatec.Api
+{
+    /// <summary>
+    /// The express company that carries a delivery order (025's DeliveryExpressManage hands its id to the order); the value
+    /// is chosen here: the warehouse's own vehicles, 1.
+    /// </summary>
+    public enum ExpressPartners : long
+    {
+        WmsVendor = 1
+    }
+}

@@ -1,0 +1,12 @@
+namespace Mellatec.Api
+{
+    /// <summary>
+    /// A delivery order's package type (TransnationalExpressOrder.PackageTypeId) as DeliveryExpressManage.2 gives it from the box's freight type: 1 for a box of freight type 1, 10 for one of type 40, 5 for the others.
+    /// </summary>
+    public enum PelbeRexPackageTypeList : byte
+    {
+        perpignanpackag = 1,
+        common = 5,
+        netherland = 10
+    }
+}

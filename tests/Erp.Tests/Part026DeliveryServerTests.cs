@@ -1,0 +1,105 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Net.Http;
+using System.Text;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Erp.Tests
+{
+    /// <summary>
+    /// The Orders API's delivery orders of a customer's boxes (025's DeliveryExpressManage .2, .3, .4, .7, .Write) through the
+    /// in-memory server on the SQL Server stand-in: the lists, a delivery order's boxes, a pick-up order made and its freight paid.
+    /// </summary>
+    public partial class Part026OrdersApiRoutesTests
+    {
+        /// <summary>A delivery order of the customer at warehouse 1; its id.</summary>
+        long AddDeliveryOrder(long customer, string order, params (string Column, object Value)[] values)
+        {
+            var defaults = new[] { ("OrderNo", (object)order), ("CustomerCode", CustomerCode(customer)), ("StatuId", 10), ("WarehouseId", 1), ("CreatedOn", DateTime.Now) };
+            Insert("logistics.TransnationalExpressOrders", defaults.Where(d => !values.Any(v => v.Column == d.Item1)).Concat(values).ToArray());
+            return Convert.ToInt64(Execute("SELECT TransnationalId FROM logistics.TransnationalExpressOrders WHERE OrderNo = @no", new SqlParameter("@no", order)));
+        }
+
+        JObject SignedPost(string route, string key, JObject body, params string[] signed)
+        {
+            body["App_Key"] = appKey; body["Language"] = "EN"; body["UniqueId"] = Guid.NewGuid().ToString();
+            body["Sign"] = Sign(signed.Concat(new[] { "App_Key", "Language", "UniqueId" }).Select(n => (n, (string)body[n])).ToArray());
+            return Send(new HttpRequestMessage(HttpMethod.Post, route) { Content = new StringContent(body.ToString(), Encoding.UTF8, "application/json") }, key);
+        }
+
+        [Fact]
+        public void The_delivery_lists_give_the_stocked_out_orders_or_by_status_the_ones_not_stocked_out()
+        {
+            string key = Guid.NewGuid().ToString("N"), gone = Unique("DL"), waiting = Unique("DL"), id = Guid.NewGuid().ToString();
+            long customer = SignIn(key);
+            AddDeliveryOrder(customer, gone, ("StockOutOn", DateTime.Now));
+            AddDeliveryOrder(customer, waiting);
+            var query = new[] { ("app_key", appKey), ("page_size", "10"), ("page_index", "1"), ("language", "EN"), ("uniqueid", id) };
+            var signed = new[] { ("App_Key", appKey), ("page_size", "10"), ("page_index", "1"), ("Language", "EN"), ("UniqueId", id) };
+
+            var stockedOut = Get("api/DeliveryServer", key, signed.Concat(new[] { ("status_id", "true") }).ToArray(), query.Concat(new[] { ("status_id", "true") }).ToArray());
+            var notOut = Get("api/DeliveryServer", key, signed.Concat(new[] { ("statu_id", "3") }).ToArray(), query.Concat(new[] { ("start_date", ""), ("end_date", ""), ("statu_id", "3") }).ToArray());
+
+            Assert.Equal(new[] { gone }, stockedOut["DeliverExpresses"].Select(d => (string)d["SerialNo"]));
+            Assert.Equal(new[] { waiting }, notOut["DeliverExpresses"].Select(d => (string)d["SerialNo"]));
+        }
+
+        [Fact]
+        public void A_delivery_orders_detail_lists_its_boxes()
+        {
+            string key = Guid.NewGuid().ToString("N"), order = Unique("DD"), serial = Unique("BX"), id = Guid.NewGuid().ToString();
+            long customer = SignIn(key);
+            long box = AddBox(customer, serial, ("AbroadBoxWeight", 2.5m));
+            Insert("logistics.TransnationalExpressOrderItems", ("TransnationalId", AddDeliveryOrder(customer, order)), ("BoxId", box));
+
+            var detail = Get("api/DeliveryServer", key, new[] { ("App_Key", appKey), ("UniqueId", id), ("Language", "EN"), ("SerialNo", order) },
+                ("SerialNo", order), ("app_key", appKey), ("language", "EN"), ("uniqueid", id));
+
+            Assert.Equal(serial + " 2.5", (string)detail["BoxList"].Single()["Serail"] + " " + (decimal)detail["BoxList"].Single()["AbroadWeight"]);
+        }
+
+        [Fact]
+        public void A_pick_up_order_takes_the_received_boxes_and_refuses_a_box_on_another_order()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            Execute("UPDATE logistics.Warehouses SET DistrictId = 5, Address = 'dock 1' WHERE WarehouseId = 1");
+            if (Convert.ToInt32(Execute("SELECT COUNT(*) FROM logistics.Warehouses WHERE WarehouseId = 1")) == 0)
+                Insert("logistics.Warehouses", ("WarehouseId", 1), ("DistrictId", 5), ("Address", "dock 1"));
+            long box = AddBox(customer, Unique("BP"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 40));
+            Execute("UPDATE logistics.StockOutBoxes SET InStockStatusId = 10 WHERE BoxId = @box", new SqlParameter("@box", box));
+            Func<JObject> order = () => SignedPost("api/DeliveryServer", key, new JObject { ["TypeId"] = 2, ["AllDeliveryFee"] = 0, ["BoxList"] = new JArray(new JObject { ["BoxId"] = box }) }, "TypeId", "AllDeliveryFee");
+
+            Assert.Null((string)order()["ErrCode"]);
+            var refused = order();
+            Assert.Equal("300.177.63 FAILURE", refused["ErrCode"] + " " + refused["Body"]);
+            Assert.Equal("5 10 10", Execute("SELECT CAST(o.PickUpTypeId AS nvarchar(5)) + ' ' + CAST(o.PackageTypeId AS nvarchar(5)) + ' ' + CAST(o.StatuId AS nvarchar(5)) FROM logistics.TransnationalExpressOrders o JOIN logistics.TransnationalExpressOrderItems i ON i.TransnationalId = o.TransnationalId WHERE i.BoxId = @box", new SqlParameter("@box", box)));
+        }
+
+        [Fact]
+        public void Paying_a_delivery_orders_freight_moves_it_on_and_takes_the_amount_from_the_balance()
+        {
+            string key = Guid.NewGuid().ToString("N"), order = Unique("DP");
+            long customer = SignInOnSite(key);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                db.MemberLoginAccounts.Single(a => a.CustomerId == customer).Password = "secret";
+                db.Customers.Single(c => c.CustomerId == customer).DefaultCurrencyCode = "K16";
+                db.BalanceDetails.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.BalanceDetail>(b => { b.CustomerId = customer; b.Income = 20; b.Balance = 20; b.CurrencyCode = "K16"; }));
+                db.SaveChanges();
+            }
+            long delivery = AddDeliveryOrder(customer, order, ("StatuId", 5), ("ShouldCustomerAbroadFreight", 7.5m));
+
+            var paid = SignedPost("api/DeliveryServerFreight", key, new JObject { ["PayPwd"] = "secret", ["WarehouseId"] = 1, ["DeliveryIds"] = new JArray(delivery) }, "PayPwd", "WarehouseId");
+
+            Assert.Equal(200, (int)paid["ReturnCode"]);
+            Assert.Equal("10 7.5", Execute("SELECT CAST(StatuId AS nvarchar(5)) + ' ' + CAST(CAST(ActualCustomerAbroadFreight AS float) AS nvarchar(10)) FROM logistics.TransnationalExpressOrders WHERE OrderNo = @no", new SqlParameter("@no", order)));
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal(7.5m, db.BalanceDetails.Where(b => b.CustomerId == customer).Sum(b => b.Pay));
+            }
+        }
+    }
+}
