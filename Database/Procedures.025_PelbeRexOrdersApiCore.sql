@@ -1699,3 +1699,16 @@ BEGIN
     SELECT CAST(NULL AS bigint) AS TransnationalId, CAST(NULL AS nvarchar(max)) AS ImageUrl WHERE 1 = 0
 END
 GO
+
+-- DeliveryExpressManage.CheckIsDeliveryByWareAndAddress (a delivery order of boxes, DeliveryExpressManage.7): whether the
+-- warehouse delivers to the district; no delivery-area table is kept here, so a warehouse delivers in its own district's city.
+CREATE PROCEDURE [dbo].[CheckIsDeliveryByWareAndAddress]
+    @WarehouseId int, @DistrictId bigint
+AS
+BEGIN
+    SELECT CASE WHEN EXISTS (SELECT 1 FROM logistics.Warehouses w
+                             JOIN dbo.Districts wd ON wd.DistrictId = w.DistrictId
+                             JOIN dbo.Districts ad ON ad.DistrictId = @DistrictId AND ad.CityId = wd.CityId
+                             WHERE w.WarehouseId = @WarehouseId) THEN 1 ELSE 0 END AS IsDelivery
+END
+GO

@@ -101,5 +101,25 @@ namespace Erp.Tests
                 Assert.Equal(7.5m, db.BalanceDetails.Where(b => b.CustomerId == customer).Sum(b => b.Pay));
             }
         }
+
+        [Fact]
+        public void A_delivery_order_takes_a_received_box_to_an_address_in_the_warehouses_city_only()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            int ware = 700000 + new Random().Next(99999), city = new Random().Next(100000, 999999);
+            Func<int, long> district = c => { Insert("dbo.Districts", ("CityId", c), ("DistrictName", "d"), ("EnName", "d"), ("CnName", "d")); return Convert.ToInt64(Execute("SELECT MAX(DistrictId) FROM dbo.Districts")); };
+            Insert("logistics.Warehouses", ("WarehouseId", ware), ("DistrictId", district(city)));
+            Insert("dbo.Warehouses", ("WarehouseId", ware), ("WarehouseTypeId", 10));
+            Func<long, long> address = d => { Insert("dbo.CustomerReceiveAddresses", ("CustomerId", customer), ("DistrictId", d), ("Address", "street 3"), ("ReceiverName", "Sok"), ("Mobile", "012"), ("LatSize", "11.5"), ("LngSize", "104.9")); return Convert.ToInt64(Execute("SELECT MAX(AddressId) FROM dbo.CustomerReceiveAddresses")); };
+            long near = address(district(city)), far = address(district(city + 1));
+            long box = AddBox(customer, Unique("BD"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 40));
+            Execute("UPDATE logistics.StockOutBoxes SET WarehouseId = @ware WHERE BoxId = @box", new SqlParameter("@ware", ware), new SqlParameter("@box", box));
+            Func<long, JObject> order = a => SignedPost("api/DeliveryServer", key, new JObject { ["TypeId"] = 1, ["AllDeliveryFee"] = 0, ["AddressId"] = a, ["BoxList"] = new JArray(new JObject { ["BoxId"] = box }) }, "TypeId", "AllDeliveryFee", "AddressId");
+
+            Assert.Equal("100.152.22", (string)order(far)["ErrCode"]);
+            Assert.Null((string)order(near)["ErrCode"]);
+            Assert.Equal("1 10 street 3", Execute("SELECT CAST(o.PickUpTypeId AS nvarchar(5)) + ' ' + CAST(o.PackageTypeId AS nvarchar(5)) + ' ' + o.Address FROM logistics.TransnationalExpressOrders o JOIN logistics.TransnationalExpressOrderItems i ON i.TransnationalId = o.TransnationalId WHERE i.BoxId = @box", new SqlParameter("@box", box)));
+        }
     }
 }
