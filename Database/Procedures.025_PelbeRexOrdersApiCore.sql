@@ -64,8 +64,9 @@ BEGIN
 END
 GO
 
--- DeliveryExpressManage.9, 028 PublicMethod.6, 029 ExpressService: the flash-delivery freight estimate. Code 1 tells the
--- callers the freight calculator is not turned on (no rate card for it is kept here); Freight 0.
+-- DeliveryExpressManage.9, 028 PublicMethod.6, 029 ExpressService: the flash-delivery freight estimate, Code 100 with the
+-- freight of the site's band (dbo.FlashDeliveryFreightQuotes: MinWeight < weight <= MaxWeight) that holds the weight. Code 1
+-- tells the callers the freight calculator is not turned on (no band of the site holds the weight); Freight 0.
 CREATE PROCEDURE [dbo].[GetExpressFlashPackageEstimateFreight]
     @WebsiteId int,
     @TranToolId nvarchar(20),
@@ -79,7 +80,11 @@ CREATE PROCEDURE [dbo].[GetExpressFlashPackageEstimateFreight]
     @SourceId tinyint = NULL
 AS
 BEGIN
-    SELECT 1 AS Code, CAST(0 AS decimal(18,4)) AS Freight, 0 AS IsReduction
+    IF EXISTS (SELECT 1 FROM dbo.FlashDeliveryFreightQuotes WHERE WebsiteId = @WebsiteId AND MinWeight < @Weight AND @Weight <= MaxWeight)
+        SELECT TOP 1 100 AS Code, Freight, 0 AS IsReduction FROM dbo.FlashDeliveryFreightQuotes
+        WHERE WebsiteId = @WebsiteId AND MinWeight < @Weight AND @Weight <= MaxWeight ORDER BY MinWeight
+    ELSE
+        SELECT 1 AS Code, CAST(0 AS decimal(18,4)) AS Freight, 0 AS IsReduction
 END
 GO
 

@@ -251,6 +251,15 @@ CREATE TABLE [dbo].[ExpressFreightQuotes] (
 CONSTRAINT [PK_ExpressFreightQuotes] PRIMARY KEY ([FromWarehouseId], [ToWarehouseId], [FreightTypeId], [MinWeight])
 )
 GO
+-- The flash-delivery freight of a site by weight band (025 dbo.GetExpressFlashPackageEstimateFreight).
+CREATE TABLE [dbo].[FlashDeliveryFreightQuotes] (
+[WebsiteId] int NOT NULL,
+[MinWeight] decimal(18,4) NOT NULL,
+[MaxWeight] decimal(18,4) NOT NULL,
+[Freight] decimal(18,4) NOT NULL,
+CONSTRAINT [PK_FlashDeliveryFreightQuotes] PRIMARY KEY ([WebsiteId], [MinWeight])
+)
+GO
 -- The electronic fences of a kind (a city, a shipping-address zone) in a region, each its points in Sort order
 -- (015 BusinessCitiesManager.IsLocationInFenc, for 025's seller express).
 CREATE TABLE [dbo].[LocationElectronicFences] (

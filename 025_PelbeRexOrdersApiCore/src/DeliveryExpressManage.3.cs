@@ -355,12 +355,12 @@ namespace PelbeRex.OrdersApi.Core
                 throw new MellatecException(100, 152, 22, language);
             }
         }
-        private TransnationalExpressOrder CreateDeliverOrder(ErpEntities db, int ware_id, string customer_code, long district_id, string address, long company_id, byte statu_id, byte package_type_id, string lat_size, string lng_size, Guid? address_uniqueid_id, string city_name, string district_name, string receiver_name, string mobile, byte pick_type_id, long? storage_id, long customer_id, string customer_name,decimal? freight) 
+        private TransnationalExpressOrder CreateDeliverOrder(ErpEntities db, int ware_id, string customer_code, long district_id, string address, long company_id, byte statu_id, byte package_type_id, string lat_size, string lng_size, Guid? address_uniqueid_id, string city_name, string district_name, string receiver_name, string mobile, byte verificationFlag, long? customerWareId, long customer_id, string customer_name,decimal? freight = null) 
         {
             TransnationalExpressOrder order = new TransnationalExpressOrder();
             order.TransnationalId = RandomHelper.GetRandomNumber();
             string prefix = "OrderNoZi";
-            if (pick_type_id == 1)
+            if (verificationFlag == 1)
             {
                 prefix = "OrderNoPei";
             }
@@ -396,9 +396,9 @@ namespace PelbeRex.OrdersApi.Core
             order.UniqueId = Guid.NewGuid();
 
             order.IsQuavaTor = false;
-            order.PickUpTypeId = pick_type_id;
+            order.PickUpTypeId = verificationFlag;
             order.RandomCode = GetRandomByDevliery();
-            order.StorageId = storage_id;
+            order.StorageId = customerWareId;
 
             if (freight != null && freight.Value > 0) {
                 order.ShouldCustomerAbroadFreight = freight;

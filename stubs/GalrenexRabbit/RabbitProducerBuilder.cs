@@ -71,6 +71,12 @@ namespace Galrenex.Framework.Rabbit
             {
                 Publish(_exchange, _exchangeType, _durable, _routingKey, _queue, message, null);
             }
+
+            /// <summary>With its priority (025's DeliveryExpressManage.9).</summary>
+            public void PublishMessage(string message, int priority)
+            {
+                Publish(_exchange, _exchangeType, _durable, _routingKey, _queue, message, (byte)priority);
+            }
         }
 
         /// <summary>

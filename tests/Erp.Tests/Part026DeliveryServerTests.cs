@@ -121,5 +121,25 @@ namespace Erp.Tests
             Assert.Null((string)order(near)["ErrCode"]);
             Assert.Equal("1 10 street 3", Execute("SELECT CAST(o.PickUpTypeId AS nvarchar(5)) + ' ' + CAST(o.PackageTypeId AS nvarchar(5)) + ' ' + o.Address FROM logistics.TransnationalExpressOrders o JOIN logistics.TransnationalExpressOrderItems i ON i.TransnationalId = o.TransnationalId WHERE i.BoxId = @box", new SqlParameter("@box", box)));
         }
+
+        [Fact]
+        public void A_flash_deliverys_expected_freight_is_the_sites_band_of_the_boxs_or_the_orders_boxes_weight()
+        {
+            string key = Guid.NewGuid().ToString("N"), single = Unique("BF");
+            long customer = SignIn(key);
+            object site = Execute("SELECT WebsiteId FROM [SSO].[FrontWebsites] WHERE AppKey = @key", new SqlParameter("@key", appKey));
+            Execute("DELETE FROM dbo.FlashDeliveryFreightQuotes WHERE WebsiteId = @site", new SqlParameter("@site", site));
+            Insert("dbo.FlashDeliveryFreightQuotes", ("WebsiteId", site), ("MinWeight", 0m), ("MaxWeight", 5m), ("Freight", 9m));
+            Insert("dbo.FlashDeliveryFreightQuotes", ("WebsiteId", site), ("MinWeight", 5m), ("MaxWeight", 50m), ("Freight", 20m));
+            AddBox(customer, single, ("AbroadBoxWeight", 3m));
+            long order = AddDeliveryOrder(customer, Unique("DF"));
+            foreach (var weight in new[] { 3m, 4m })
+                Insert("logistics.TransnationalExpressOrderItems", ("TransnationalId", order), ("BoxId", AddBox(customer, Unique("BF"), ("AbroadBoxWeight", weight))));
+
+            var byBox = SignedPost("api/FlashDeliveryBoxExpectFreight", key, new JObject { ["BoxSerialNo"] = single }, "BoxSerialNo");
+            var byOrder = SignedPost("api/FlashDeliveryBoxExpectFreight", key, new JObject { ["TransnationalId"] = order }, "TransnationalId");
+
+            Assert.Equal("9 20", (decimal)byBox["freight"] + " " + (decimal)byOrder["freight"]);
+        }
     }
 }

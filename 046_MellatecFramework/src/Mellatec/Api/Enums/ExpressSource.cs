@@ -6,6 +6,7 @@ namespace Mellatec.Api.Enums
     /// 4 the flash delivery, as 029's ExpressService tests (寄件订单, a sent parcel, as 029's BoxDistributionManage makes
     /// such expresses). The others' ids no code gives: plain chosen values (小程序, the mini
     /// program, 029's BoxDistributionManage).
+    /// ExpressSource_寄件 is DeliveryExpressManage.9's name of 寄件订单.
     /// </summary>
     public enum ExpressSource : short
     {
@@ -16,6 +17,7 @@ namespace Mellatec.Api.Enums
         快递闪送 = 4,
         寄件订单 = 快递闪送,
         集运入库 = 5,
-        小程序 = 6
+        小程序 = 6,
+        ExpressSource_寄件 = 寄件订单
     }
 }

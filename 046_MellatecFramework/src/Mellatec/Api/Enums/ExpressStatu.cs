@@ -2,10 +2,13 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// A business express's status (BusinessExpress.ExpressStatuId) as 029's BoxDistributionManage names it: 待收寄 (waiting to be collected) is ExpressStatus.Pending, 已下单 (ordered) ExpressStatus.NotReceived.
+    /// DeliveryExpressManage.9's names: ExpressStatu_待处理 as 待收寄, ExpressStatu_仓库待发货 (at the warehouse, to go out) as ExpressStatus.待派送.
     /// </summary>
     public enum ExpressStatu : byte
     {
         待收寄 = ExpressStatus.Pending,
-        已下单 = ExpressStatus.NotReceived
+        已下单 = ExpressStatus.NotReceived,
+        ExpressStatu_待处理 = 待收寄,
+        ExpressStatu_仓库待发货 = ExpressStatus.待派送
     }
 }

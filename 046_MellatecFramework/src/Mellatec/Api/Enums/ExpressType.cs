@@ -3,9 +3,11 @@ namespace Mellatec.Api.Enums
     /// <summary>
     /// The dictionary type (Base_Dictionary.Type) that lists the express product types. Plain chosen value:
     /// nothing here tells it.
+    /// ExpressType_朗格国际自送 (an international box delivered by the warehouse, DeliveryExpressManage.9) 2 is a plain chosen value.
     /// </summary>
     public enum ExpressType : int
     {
-        ExpressType = 1
+        ExpressType = 1,
+        ExpressType_朗格国际自送 = 2
     }
 }

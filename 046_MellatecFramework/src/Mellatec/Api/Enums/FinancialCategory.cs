@@ -15,6 +15,7 @@ namespace Mellatec.Api.Enums
         WarehousingOrder = 6,
         GoodAmountConfig = 17,
         Freight = ExpressPackageFreight,
+        运费 = ExpressPackageFreight,
         PackageGoodsAmount = GoodAmountConfig,
         PackageValue = GoodAmountConfig
     }

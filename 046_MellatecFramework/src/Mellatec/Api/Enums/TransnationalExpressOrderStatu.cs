@@ -17,6 +17,7 @@ namespace Mellatec.Api.Enums
         WaitPay = 待付款配送,
         WaitPayFreight = 待付款配送,
         WaitPack = 待配送,
-        Cancel = 订单取消
+        Cancel = 订单取消,
+        Statu_20 = 订单取消
     }
 }

@@ -15,5 +15,10 @@ namespace Mellatec.Api.Request
         public string ExpectStartTime { get; set; }
 
         public string ExpectEndTime { get; set; }
+
+        public long? AddressId { get; set; }
+
+        /// <summary>The vehicle the flash delivery asks for (BusinessExpressExtend.TranToolId).</summary>
+        public Guid? ToolId { get; set; }
     }
 }
