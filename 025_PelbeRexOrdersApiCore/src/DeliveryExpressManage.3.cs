@@ -407,7 +407,7 @@ namespace PelbeRex.OrdersApi.Core
             db.TransnationalExpressOrders.AddObject(order);
             return order;
         }
-        private void CreateDeliverOrderDetail(ErpEntities db, long ex_id, long box_id)
+        private TransnationalExpressOrderItem CreateDeliverOrderDetail(ErpEntities db, long ex_id, long box_id)
         {
             TransnationalExpressOrderItem item = new TransnationalExpressOrderItem();
             item.TransnationalId = ex_id;
@@ -416,6 +416,7 @@ namespace PelbeRex.OrdersApi.Core
             item.UniqueId = Guid.NewGuid();
 
             db.TransnationalExpressOrderItems.AddObject(item);
+            return item;
         }
     }
 }

@@ -1,12 +1,11 @@
 using PelbeRex.OrdersApi.Core;
-using PelbeRex.OrdersApi.Core.Helpers;
-using PelbeRex.OrdersApi.Core.Model;
 using System;
 using System.Web;
 using System.Web.Http;
 using Mellatec;
 using Mellatec.Api.Request;
 using Mellatec.Api.Response;
+using Mellatec.Enums;
 using Mellatec.Enums.PelbeRex;
 using Mellatec.Portal.ApiClient.Helpers;
 using Mellatec.Security;

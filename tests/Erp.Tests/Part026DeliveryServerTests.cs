@@ -141,5 +141,23 @@ namespace Erp.Tests
 
             Assert.Equal("9 20", (decimal)byBox["freight"] + " " + (decimal)byOrder["freight"]);
         }
+
+        [Fact]
+        public void A_2025_delivery_order_takes_a_received_box_to_the_address_once()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            int ware = 700000 + new Random().Next(99999);
+            Insert("dbo.Warehouses", ("WarehouseId", ware), ("WarehouseTypeId", 10));
+            Insert("dbo.CustomerReceiveAddresses", ("CustomerId", customer), ("DistrictId", 5), ("Address", "street 8"), ("ReceiverName", "Sok"), ("Mobile", "012"), ("LatSize", "11.5"), ("LngSize", "104.9"));
+            long address = Convert.ToInt64(Execute("SELECT MAX(AddressId) FROM dbo.CustomerReceiveAddresses"));
+            long box = AddBox(customer, Unique("BN"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 40));
+            Execute("UPDATE logistics.StockOutBoxes SET WarehouseId = @ware WHERE BoxId = @box", new SqlParameter("@ware", ware), new SqlParameter("@box", box));
+            Func<JObject> order = () => SignedPost("api/DeliveryServerByNew", key, new JObject { ["TypeId"] = 1, ["AllDeliveryFee"] = 0, ["AddressId"] = address, ["BoxList"] = new JArray(new JObject { ["BoxId"] = box }) }, "TypeId", "AllDeliveryFee", "AddressId");
+
+            Assert.Null((string)order()["ErrCode"]);
+            Assert.Equal("300.177.63", (string)order()["ErrCode"]);
+            Assert.Equal("1 10 10 street 8", Execute("SELECT CAST(o.PickUpTypeId AS nvarchar(5)) + ' ' + CAST(o.PackageTypeId AS nvarchar(5)) + ' ' + CAST(o.StatuId AS nvarchar(5)) + ' ' + o.Address FROM logistics.TransnationalExpressOrders o JOIN logistics.TransnationalExpressOrderItems i ON i.TransnationalId = o.TransnationalId WHERE i.BoxId = @box", new SqlParameter("@box", box)));
+        }
     }
 }

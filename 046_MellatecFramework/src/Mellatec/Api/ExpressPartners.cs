@@ -7,6 +7,7 @@ namespace Mellatec.Api
     public enum ExpressPartners : long
     {
         WmsVendor = 1,
-        CustomerSelf = 2
+        CustomerSelf = 2,
+        DeliveryOrder = WmsVendor
     }
 }

@@ -7,7 +7,8 @@ namespace PelbeRex.Data.Common.Enums
     /// the 10, 20 and 30 that the parcel box price workers select beside 2.
     /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) is a plain chosen value. The Billing names are
     /// 025's DeliveryExpressManage.4's: Billing 1 and BillingBySea 40 as .2 gives their boxes package types 1 and 10, BillingByChina 2,
-    /// BillingByAbroad 10, BillingByAbroadTransshipment 20, BillingByAbroadStore 30; BillingByShip 50 is a plain chosen value.
+    /// BillingByAbroad 10, BillingByAbroadTransshipment 20, BillingByAbroadStore 30; BillingByShip 50 is a plain chosen value. DeliveryExpressManage.8 (CalculateFreightTypeEnum) gives ToClearedHaveIdNumber
+    /// and IdCardBox the package types of 1 and 40, and ToCleared, as .7 does 20, no return to the shelf.
     /// </summary>
     public enum CalculateFreightType : byte
     {
@@ -23,6 +24,9 @@ namespace PelbeRex.Data.Common.Enums
         BillingByAbroad = Abroad2ABroad,
         BillingByAbroadTransshipment = Abroad2ABroadByCompanyLandMode,
         BillingByAbroadStore = Abroad2ABroadByCompanyLandModeAndByBox,
-        BillingByShip = 50
+        BillingByShip = 50,
+        ToClearedHaveIdNumber = StandardFreight,
+        IdCardBox = Volume_Quantity,
+        ToCleared = Abroad2ABroadByCompanyLandMode
     }
 }

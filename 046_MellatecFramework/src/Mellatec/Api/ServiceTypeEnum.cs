@@ -1,0 +1,12 @@
+namespace Mellatec.Api
+{
+    /// <summary>
+    /// A delivery order's service (TransnationalExpressOrder.ServiceTypeId): to another warehouse 1 and to a third party 3 as DeliveryExpressManage.7 writes them; to a third party's warehouse 2 is a plain chosen value.
+    /// </summary>
+    public enum ServiceTypeEnum : byte
+    {
+        ToWarehouse = 1,
+        ToThirdPartyWarehouse = 2,
+        ToThirdParty = 3
+    }
+}
