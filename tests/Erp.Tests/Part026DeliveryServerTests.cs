@@ -159,5 +159,23 @@ namespace Erp.Tests
             Assert.Equal("300.177.63", (string)order()["ErrCode"]);
             Assert.Equal("1 10 10 street 8", Execute("SELECT CAST(o.PickUpTypeId AS nvarchar(5)) + ' ' + CAST(o.PackageTypeId AS nvarchar(5)) + ' ' + CAST(o.StatuId AS nvarchar(5)) + ' ' + o.Address FROM logistics.TransnationalExpressOrders o JOIN logistics.TransnationalExpressOrderItems i ON i.TransnationalId = o.TransnationalId WHERE i.BoxId = @box", new SqlParameter("@box", box)));
         }
+
+        [Fact]
+        public void A_pick_up_service_set_on_waiting_orders_gives_them_the_address_and_window_once()
+        {
+            string key = Guid.NewGuid().ToString("N"), order = Unique("DS");
+            long customer = SignIn(key);
+            Insert("dbo.CustomerReceiveAddresses", ("CustomerId", customer), ("DistrictId", 5), ("Address", "locker 4"), ("ReceiverName", "Sok"), ("Mobile", "012"));
+            long address = Convert.ToInt64(Execute("SELECT MAX(AddressId) FROM dbo.CustomerReceiveAddresses"));
+            long delivery = AddDeliveryOrder(customer, order);
+            Func<JObject> setup = () => SignedPost("api/SetupDeliveryService", key, new JObject { ["DeliveryServiceTypeId"] = 1, ["AllDeliveryFee"] = 0, ["AddressId"] = address,
+                ["ExpectStartTime"] = "2026-12-20 09:00", ["ExpectEndTime"] = "2026-12-20 12:00", ["Deliverys"] = new JArray(new JObject { ["TransnationalId"] = delivery }) },
+                "DeliveryServiceTypeId", "AllDeliveryFee", "AddressId", "ExpectStartTime", "ExpectEndTime");
+
+            Assert.Null((string)setup()["ErrCode"]);
+            var again = setup();
+            Assert.Equal("FAILURE 只允许设置一次服务类型！", again["Body"] + " " + again["Message"]);
+            Assert.Equal("5 locker 4 2026-12-20 09:00", Execute("SELECT CAST(PickUpTypeId AS nvarchar(5)) + ' ' + Address + ' ' + CONVERT(nvarchar(16), ExpectPickUpTime, 120) FROM logistics.TransnationalExpressOrders WHERE OrderNo = @no", new SqlParameter("@no", order)));
+        }
     }
 }

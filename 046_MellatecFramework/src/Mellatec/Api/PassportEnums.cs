@@ -1,7 +1,8 @@
 namespace Mellatec.Api
 {
     /// <summary>
-    /// The passport's codes that 025's DeliveryExpressManage.9 (a flash delivery of a box) compares and writes.
+    /// The passport's codes that 025's DeliveryExpressManage.9 (a flash delivery of a box) compares and writes, under .6's
+    /// names too (WarehouseTypeDefine, ExpressModeDefine, ExpressSourceDefine).
     /// </summary>
     public static class PassportEnums
     {
@@ -9,7 +10,9 @@ namespace Mellatec.Api
         public enum WarehouseType : byte
         {
             Warehouse_开箱仓库 = 10,
-            Warehouse_国际转运仓库 = 20
+            Warehouse_国际转运仓库 = 20,
+            柬埔寨主要国际物流仓 = Warehouse_开箱仓库,
+            临时代发货 = Warehouse_国际转运仓库
         }
 
         /// <summary>A box's freight type (StockOutBox.CalculateFreightTypeId), the number its name holds.</summary>
@@ -20,16 +23,18 @@ namespace Mellatec.Api
             Type_40 = 40
         }
 
-        /// <summary>A business express's mode (BusinessExpress.ExpressModeId): the international transfer, 6, a plain chosen value.</summary>
+        /// <summary>A business express's mode (BusinessExpress.ExpressModeId): the international transfer, 6, and the international flash delivery (DeliveryExpressManage.6), 7, plain chosen values.</summary>
         public enum ExpressMode : byte
         {
-            ExpressMode_国际转运 = 6
+            ExpressMode_国际转运 = 6,
+            国际闪送 = 7
         }
 
         /// <summary>The system a business express comes from (BusinessExpress.SourceId): the transfer system, 2, a plain chosen value (SourceEnum.ERP_System is 1).</summary>
         public enum OrderSource : byte
         {
-            OrderSource_转运系统 = 2
+            OrderSource_转运系统 = 2,
+            国际物流 = OrderSource_转运系统
         }
     }
 }

@@ -7,6 +7,9 @@ namespace Mellatec.Api
     {
         ToWarehouse = 1,
         ToThirdPartyWarehouse = 2,
-        ToThirdParty = 3
+        ToThirdParty = 3,
+        转仓 = ToWarehouse,
+        转第三方仓 = ToThirdPartyWarehouse,
+        转第三方 = ToThirdParty
     }
 }

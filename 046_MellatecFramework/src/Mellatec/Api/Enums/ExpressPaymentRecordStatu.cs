@@ -7,6 +7,7 @@ namespace Mellatec.Api.Enums
     public enum ExpressPaymentRecordStatu : byte
     {
         已支付 = 1,
-        Confirmed = 已支付
+        Confirmed = 已支付,
+        已入账 = 已支付
     }
 }

@@ -7,6 +7,7 @@ namespace Mellatec.Api.Enums
     /// such expresses). The others' ids no code gives: plain chosen values (小程序, the mini
     /// program, 029's BoxDistributionManage).
     /// ExpressSource_寄件 is DeliveryExpressManage.9's name of 寄件订单.
+    /// 营销官网 (the marketing web site, DeliveryExpressManage.6) 7 is a plain chosen value.
     /// </summary>
     public enum ExpressSource : short
     {
@@ -18,6 +19,7 @@ namespace Mellatec.Api.Enums
         寄件订单 = 快递闪送,
         集运入库 = 5,
         小程序 = 6,
-        ExpressSource_寄件 = 寄件订单
+        ExpressSource_寄件 = 寄件订单,
+        营销官网 = 7
     }
 }

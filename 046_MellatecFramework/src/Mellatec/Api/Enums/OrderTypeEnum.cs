@@ -8,6 +8,7 @@ namespace Mellatec.Api.Enums
     {
         PickupLocalOrder = 2,
         TransportBox = 3,
-        PlatformOrder = 1
+        PlatformOrder = 1,
+        国际运单 = PlatformOrder
     }
 }

@@ -9,6 +9,7 @@ namespace Mellatec.Api.Enums
     {
         DepositPayment = 1,
         TemplateUse = 2,
-        收款 = DepositPayment
+        收款 = DepositPayment,
+        钱包支付 = DepositPayment
     }
 }

@@ -5,12 +5,14 @@ namespace Mellatec.Api.Enums
     /// warehouse; and how it reaches the receiver (送货上门, delivered at the door). Plain chosen values:
     /// nothing here tells them.
     /// PickupMethod_门店自送 (brought to the store by the sender, DeliveryExpressManage.9's PickupMethod) 4 is a plain chosen value.
+    /// 寄件码 (sent with a sending code, DeliveryExpressManage.6) 5 is a plain chosen value.
     /// </summary>
     public enum PickupMode : byte
     {
         上门寄件 = 1,
         送货上门 = 2,
         CommonPickUp = 3,
-        PickupMethod_门店自送 = 4
+        PickupMethod_门店自送 = 4,
+        寄件码 = 5
     }
 }

@@ -11,5 +11,8 @@ namespace Mellatec.Api.Response.Express
     public class NullResponse : MellatecResponse
     {
         public string ErrMsg { get; set; }
+
+        /// <summary>FAILURE or ERROR when the controller answers an error (026's SetupDeliveryServiceController).</summary>
+        public string Body { get; set; }
     }
 }

@@ -1,0 +1,11 @@
+namespace Mellatec.Api
+{
+    /// <summary>
+    /// The context of a coded MellatecException that 025's DeliveryExpressManage.6 raises; the value is chosen here: the
+    /// receiving address deleted, 1.
+    /// </summary>
+    public enum ErrorCodeDefine
+    {
+        RECEIVE_DELETED = 1
+    }
+}
