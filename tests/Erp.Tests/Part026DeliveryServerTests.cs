@@ -177,5 +177,36 @@ namespace Erp.Tests
             Assert.Equal("FAILURE 只允许设置一次服务类型！", again["Body"] + " " + again["Message"]);
             Assert.Equal("5 locker 4 2026-12-20 09:00", Execute("SELECT CAST(PickUpTypeId AS nvarchar(5)) + ' ' + Address + ' ' + CONVERT(nvarchar(16), ExpectPickUpTime, 120) FROM logistics.TransnationalExpressOrders WHERE OrderNo = @no", new SqlParameter("@no", order)));
         }
+
+        [Fact]
+        public void A_flash_delivery_order_of_a_box_pays_its_band_freight_from_the_balance()
+        {
+            string key = Guid.NewGuid().ToString("N"), serial = Unique("BL");
+            long customer = SignInOnSite(key);
+            object site = Execute("SELECT WebsiteId FROM [SSO].[FrontWebsites] WHERE AppKey = @key", new SqlParameter("@key", appKey));
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                db.Customers.Single(c => c.CustomerId == customer).DefaultCurrencyCode = "K16";
+                db.BalanceDetails.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.BalanceDetail>(b => { b.CustomerId = customer; b.Income = 20; b.Balance = 20; b.CurrencyCode = "K16"; }));
+                db.SaveChanges();
+            }
+            Execute("DELETE FROM dbo.FlashDeliveryFreightQuotes WHERE WebsiteId = @site", new SqlParameter("@site", site));
+            Insert("dbo.FlashDeliveryFreightQuotes", ("WebsiteId", site), ("MinWeight", 0m), ("MaxWeight", 5m), ("Freight", 3m));
+            int ware = 700000 + new Random().Next(99999);
+            Insert("dbo.Warehouses", ("WarehouseId", ware), ("WarehouseTypeId", 10), ("LatSize", "11.55"), ("LngSize", "104.92"), ("Mobile", "099"), ("WarehouseEnName", "Dock"));
+            Insert("dbo.CustomerReceiveAddresses", ("CustomerId", customer), ("DistrictId", 5), ("Address", "street 8"), ("ReceiverName", "Sok"), ("Mobile", "012"), ("LatSize", "11.5"), ("LngSize", "104.9"));
+            long address = Convert.ToInt64(Execute("SELECT MAX(AddressId) FROM dbo.CustomerReceiveAddresses"));
+            long box = AddBox(customer, serial, ("ReceivedOn", DateTime.Now), ("AbroadBoxWeight", 2m), ("CalculateFreightTypeId", 40));
+            Execute("UPDATE logistics.StockOutBoxes SET WarehouseId = @ware WHERE BoxId = @box", new SqlParameter("@ware", ware), new SqlParameter("@box", box));
+
+            var made = SignedPost("api/DeliveryServerByNew", key, new JObject { ["TypeId"] = 2, ["AllDeliveryFee"] = 0, ["AddressId"] = address, ["BoxList"] = new JArray(new JObject { ["BoxId"] = box }) }, "TypeId", "AllDeliveryFee", "AddressId");
+
+            Assert.Null((string)made["ErrCode"]);
+            Assert.Equal(3m, Convert.ToDecimal(Execute("SELECT FreightAmount FROM dbo.BusinessExpresses WHERE ExpressNo = @no", new SqlParameter("@no", serial))));
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal(3m, db.BalanceDetails.Where(b => b.CustomerId == customer).Sum(b => b.Pay));
+            }
+        }
     }
 }
