@@ -64,8 +64,9 @@ BEGIN
 END
 GO
 
--- DeliveryExpressManage.9, 028 PublicMethod.6, 029 ExpressService: the flash-delivery freight estimate. Code 1 tells the
--- callers the freight calculator is not turned on (no rate card for it is kept here); Freight 0.
+-- DeliveryExpressManage.9, 028 PublicMethod.6, 029 ExpressService: the flash-delivery freight estimate, Code 100 with the
+-- freight of the site's band (dbo.FlashDeliveryFreightQuotes: MinWeight < weight <= MaxWeight) that holds the weight. Code 1
+-- tells the callers the freight calculator is not turned on (no band of the site holds the weight); Freight 0.
 CREATE PROCEDURE [dbo].[GetExpressFlashPackageEstimateFreight]
     @WebsiteId int,
     @TranToolId nvarchar(20),
@@ -79,7 +80,11 @@ CREATE PROCEDURE [dbo].[GetExpressFlashPackageEstimateFreight]
     @SourceId tinyint = NULL
 AS
 BEGIN
-    SELECT 1 AS Code, CAST(0 AS decimal(18,4)) AS Freight, 0 AS IsReduction
+    IF EXISTS (SELECT 1 FROM dbo.FlashDeliveryFreightQuotes WHERE WebsiteId = @WebsiteId AND MinWeight < @Weight AND @Weight <= MaxWeight)
+        SELECT TOP 1 100 AS Code, Freight, 0 AS IsReduction FROM dbo.FlashDeliveryFreightQuotes
+        WHERE WebsiteId = @WebsiteId AND MinWeight < @Weight AND @Weight <= MaxWeight ORDER BY MinWeight
+    ELSE
+        SELECT 1 AS Code, CAST(0 AS decimal(18,4)) AS Freight, 0 AS IsReduction
 END
 GO
 
@@ -1823,5 +1828,119 @@ BEGIN
     SELECT CAST(NULL AS tinyint) AS DeliveryType WHERE 1 = 0
     SELECT d.* FROM trade.Order2Discounts d WHERE d.OrderId = @OrderId
     SELECT CAST(NULL AS nvarchar(50)) AS ExpressNo WHERE 1 = 0
+END
+GO
+
+-- PopParcelManage.PopAutoMakeUpTask: the stock-out orders holding a platform parcel (an end parcel by its express number)
+-- that no box holds yet, whose outbound notice goes again.
+CREATE PROCEDURE [dbo].[GetPopMakeUpStockOutOrders]
+AS
+BEGIN
+    SELECT DISTINCT o.StockOutSerialNo, o.UniqueId, o.WarehouseId, o.TargetWarehouseId
+    FROM dbo.StockOutOrders o
+    JOIN logistics.StockInOrders i ON i.StockOutOrderId = o.StockOutOrderId AND i.BoxId IS NOT NULL
+    JOIN trade.ExpressOrders e ON e.ExpressOrderId = i.ExpressOrderId
+    JOIN dbo.EndParcelDetails d ON d.LogisticsOrderCode = e.ExpressNo
+    WHERE o.DeletionStateCode = 0 AND (d.ParentOrder IS NULL OR d.ParentOrder = '')
+END
+GO
+
+-- PopParcelManage.SyncFinanceStockOutOrderInfo: the Pinduoduo bill items whose bundle is a stocked-out box take the box's
+-- warehouse and stock-out time.
+CREATE PROCEDURE [dbo].[SyncPopFinanceStockOut]
+AS
+BEGIN
+    UPDATE dbo.PopFinancialBillItems
+    SET WarehouseId = (SELECT TOP 1 b.WarehouseId FROM logistics.StockOutBoxes b WHERE b.BoxSerialNo = BundleNumber AND b.StockOutOn IS NOT NULL),
+        ShipOutTime = (SELECT TOP 1 b.StockOutOn FROM logistics.StockOutBoxes b WHERE b.BoxSerialNo = BundleNumber AND b.StockOutOn IS NOT NULL),
+        ModifiedOn = GETDATE(), ModifiedByName = 'sys'
+    WHERE WarehouseId IS NULL
+      AND EXISTS (SELECT 1 FROM logistics.StockOutBoxes b WHERE b.BoxSerialNo = BundleNumber AND b.StockOutOn IS NOT NULL)
+END
+GO
+
+-- DeliveryExpressManage.GetCustomerDeliveryExpressList (026's DeliveryServerController): a page of the customer's delivery
+-- orders, newest first, all of them (@Status NULL), the stocked-out ones (1) or the others (0); table 1 their count, table 2
+-- their photos (none are kept here). A reminder (operation record 28) marks IsRemind; a pick-up window past with the order
+-- not stocked out marks IsTimeOut.
+CREATE PROCEDURE [dbo].[GetDeliveryExpressListFromCustomer]
+    @PageSize int, @PageIndex int, @CustomerID nvarchar(50), @Status bit = NULL, @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT t.* FROM (
+        SELECT o.TransnationalId, o.ReceiverName, o.ExpressNo, o.OrderNo, o.Address, o.Mobile, o.Tel, o.ShouldCustomerAbroadFreight,
+               o.ActualCustomerAbroadFreight, o.StockOutOn, o.StockOutByName, o.WarehouseId, o.StatuId,
+               CAST(o.StatuId AS nvarchar(10)) AS StatuName, CASE o.PickUpTypeId WHEN 5 THEN N'自提' ELSE N'配送' END AS TypeName,
+               ISNULL(o.PickUpTypeId, 1) AS PickUpTypeId, w.WareHouseName AS WarehouseName, o.RandomCode,
+               CASE WHEN EXISTS (SELECT 1 FROM logistics.TransnationalOrderOperationRecords r WHERE r.TransnationalId = o.TransnationalId AND r.TypeId = 28) THEN 1 ELSE 0 END AS IsRemind,
+               CASE WHEN o.StockOutOn IS NULL AND o.ExpectPickUpEndTime < GETDATE() THEN 1 ELSE 0 END AS IsTimeOut,
+               o.CreatedOn, o.ExpectPickUpTime, o.ExpectPickUpEndTime, 0 AS IsFlashDelivery, 0 AS IsNeedCheckRange, o.CustomerCode,
+               0 AS IsComment, 0 AS IsNeedComment, 0 AS OrderSourceId,
+               ROW_NUMBER() OVER (ORDER BY o.CreatedOn DESC, o.TransnationalId DESC) AS RowNo
+        FROM logistics.TransnationalExpressOrders o
+        JOIN CRM.Customers c ON c.CustomerCode = o.CustomerCode
+        LEFT JOIN logistics.Warehouses w ON w.WarehouseId = o.WarehouseId
+        WHERE CAST(c.CustomerId AS nvarchar(50)) = @CustomerID AND o.DeletionStateCode = 0
+          AND (@Status IS NULL OR (@Status = 1 AND o.StockOutOn IS NOT NULL) OR (@Status = 0 AND o.StockOutOn IS NULL))) t
+    WHERE t.RowNo > (@PageIndex - 1) * @PageSize AND t.RowNo <= @PageIndex * @PageSize
+    ORDER BY t.RowNo
+
+    SELECT COUNT(*) FROM logistics.TransnationalExpressOrders o JOIN CRM.Customers c ON c.CustomerCode = o.CustomerCode
+    WHERE CAST(c.CustomerId AS nvarchar(50)) = @CustomerID AND o.DeletionStateCode = 0
+      AND (@Status IS NULL OR (@Status = 1 AND o.StockOutOn IS NOT NULL) OR (@Status = 0 AND o.StockOutOn IS NULL))
+
+    SELECT CAST(NULL AS bigint) AS TransnationalId, CAST(NULL AS nvarchar(max)) AS ImageUrl WHERE 1 = 0
+END
+GO
+
+-- DeliveryExpressManage.GetCustomerDeliveryExpressListByNew: the same list by status (@StatuId '0' or empty all, '1' delivered
+-- (status 30), '2' stocked out and on its way, '3' not stocked out) and creation dates (YYYY-MM-DD, the end day included).
+CREATE PROCEDURE [dbo].[GetDeliveryExpressListFromCustomer2022]
+    @PageSize int, @PageIndex int, @CustomerID nvarchar(50), @StatuId nvarchar(10) = NULL, @StartDate nvarchar(20) = NULL,
+    @EndDate nvarchar(20) = NULL, @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT t.* FROM (
+        SELECT o.TransnationalId, o.ReceiverName, o.ExpressNo, o.OrderNo, o.Address, o.Mobile, o.Tel, o.ShouldCustomerAbroadFreight,
+               o.ActualCustomerAbroadFreight, o.StockOutOn, o.StockOutByName, o.WarehouseId, o.StatuId,
+               CAST(o.StatuId AS nvarchar(10)) AS StatuName, CASE o.PickUpTypeId WHEN 5 THEN N'自提' ELSE N'配送' END AS TypeName,
+               ISNULL(o.PickUpTypeId, 1) AS PickUpTypeId, w.WareHouseName AS WarehouseName, o.RandomCode,
+               CASE WHEN EXISTS (SELECT 1 FROM logistics.TransnationalOrderOperationRecords r WHERE r.TransnationalId = o.TransnationalId AND r.TypeId = 28) THEN 1 ELSE 0 END AS IsRemind,
+               CASE WHEN o.StockOutOn IS NULL AND o.ExpectPickUpEndTime < GETDATE() THEN 1 ELSE 0 END AS IsTimeOut,
+               o.CreatedOn, o.ExpectPickUpTime, o.ExpectPickUpEndTime, 0 AS IsFlashDelivery, 0 AS IsNeedCheckRange, o.CustomerCode,
+               0 AS IsComment, 0 AS IsNeedComment, 0 AS OrderSourceId,
+               ROW_NUMBER() OVER (ORDER BY o.CreatedOn DESC, o.TransnationalId DESC) AS RowNo
+        FROM logistics.TransnationalExpressOrders o
+        JOIN CRM.Customers c ON c.CustomerCode = o.CustomerCode
+        LEFT JOIN logistics.Warehouses w ON w.WarehouseId = o.WarehouseId
+        WHERE CAST(c.CustomerId AS nvarchar(50)) = @CustomerID AND o.DeletionStateCode = 0
+          AND (@StatuId IS NULL OR @StatuId IN ('', '0') OR (@StatuId = '1' AND o.StatuId = 30)
+               OR (@StatuId = '2' AND o.StockOutOn IS NOT NULL AND o.StatuId <> 30) OR (@StatuId = '3' AND o.StockOutOn IS NULL))
+          AND (@StartDate IS NULL OR @StartDate = '' OR o.CreatedOn >= CAST(@StartDate AS datetime))
+          AND (@EndDate IS NULL OR @EndDate = '' OR o.CreatedOn < DATEADD(day, 1, CAST(@EndDate AS datetime)))) t
+    WHERE t.RowNo > (@PageIndex - 1) * @PageSize AND t.RowNo <= @PageIndex * @PageSize
+    ORDER BY t.RowNo
+
+    SELECT COUNT(*) FROM logistics.TransnationalExpressOrders o JOIN CRM.Customers c ON c.CustomerCode = o.CustomerCode
+    WHERE CAST(c.CustomerId AS nvarchar(50)) = @CustomerID AND o.DeletionStateCode = 0
+      AND (@StatuId IS NULL OR @StatuId IN ('', '0') OR (@StatuId = '1' AND o.StatuId = 30)
+           OR (@StatuId = '2' AND o.StockOutOn IS NOT NULL AND o.StatuId <> 30) OR (@StatuId = '3' AND o.StockOutOn IS NULL))
+      AND (@StartDate IS NULL OR @StartDate = '' OR o.CreatedOn >= CAST(@StartDate AS datetime))
+      AND (@EndDate IS NULL OR @EndDate = '' OR o.CreatedOn < DATEADD(day, 1, CAST(@EndDate AS datetime)))
+
+    SELECT CAST(NULL AS bigint) AS TransnationalId, CAST(NULL AS nvarchar(max)) AS ImageUrl WHERE 1 = 0
+END
+GO
+
+-- DeliveryExpressManage.CheckIsDeliveryByWareAndAddress (a delivery order of boxes, DeliveryExpressManage.7): whether the
+-- warehouse delivers to the district; no delivery-area table is kept here, so a warehouse delivers in its own district's city.
+CREATE PROCEDURE [dbo].[CheckIsDeliveryByWareAndAddress]
+    @WarehouseId int, @DistrictId bigint
+AS
+BEGIN
+    SELECT CASE WHEN EXISTS (SELECT 1 FROM logistics.Warehouses w
+                             JOIN dbo.Districts wd ON wd.DistrictId = w.DistrictId
+                             JOIN dbo.Districts ad ON ad.DistrictId = @DistrictId AND ad.CityId = wd.CityId
+                             WHERE w.WarehouseId = @WarehouseId) THEN 1 ELSE 0 END AS IsDelivery
 END
 GO

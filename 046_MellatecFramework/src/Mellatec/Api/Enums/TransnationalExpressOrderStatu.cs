@@ -26,6 +26,20 @@ namespace Mellatec.Api.Enums
         待取件 = 17,
         已拣货待出库 = 19,
         新单 = 待配送,
-        配送已送达 = 已送达
+        配送已送达 = 已送达,
+        FreightNotPay = 待付款配送,
+        WaitForPay = 待付款配送,
+        Delivery = 待配送,
+        WaitForStockOut = 待配送,
+        Complete = 订单取消,
+        WaitPay = 待付款配送,
+        WaitPayFreight = 待付款配送,
+        WaitPack = 待配送,
+        Cancel = 订单取消,
+        Statu_20 = 订单取消,
+        TheWarehouse = 订单取消,
+        MyOrders = 待配送,
+        BeConfirmFreight = 待付款配送,
+        NotReceived = 0
     }
 }

@@ -8,9 +8,13 @@ namespace PelbeRex.Data.Common.Enums
     /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) is a plain chosen value. By weight (称重计费 as 029's
     /// BoxDistributionManage names it, WeightFreightType as 025's TransportBoxManage does) is the standard 1, as FreightCalculateModes.Weight;
     /// 计体积计费, by volume, which BoxDistributionManage prints in cubic metres, is 2, a plain chosen value that it shares with Transfer.
-    /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) is a plain chosen value, and so are the delivery kinds
+    /// The delivery kinds
     /// 50 to 56 whose boxes 027's PrintBox prints (it names them QuoteTypeEnum and CalculateFreightTypeEnum), and the direct
     /// parcel's box 60 (直发包裹, whose size 027's CheckInternationalBoxSize edits; it names them CustomerPackageCalculateFreightType).
+    /// The Billing names are
+    /// 025's DeliveryExpressManage.4's: Billing 1 and BillingBySea 40 as .2 gives their boxes package types 1 and 10, BillingByChina 2,
+    /// BillingByAbroad 10, BillingByAbroadTransshipment 20, BillingByAbroadStore 30; BillingByShip 57 is a plain chosen value. DeliveryExpressManage.8 (CalculateFreightTypeEnum) gives ToClearedHaveIdNumber
+    /// and IdCardBox the package types of 1 and 40, and ToCleared, as .7 does 20, no return to the shelf.
     /// </summary>
     public enum CalculateFreightType : byte
     {
@@ -30,6 +34,16 @@ namespace PelbeRex.Data.Common.Enums
         NotFront = 54,
         NotQPOI = 55,
         TransferLocalDelivery = 56,
-        直发包裹 = 60
+        直发包裹 = 60,
+        Billing = StandardFreight,
+        BillingBySea = Volume_Quantity,
+        BillingByChina = Transfer,
+        BillingByAbroad = Abroad2ABroad,
+        BillingByAbroadTransshipment = Abroad2ABroadByCompanyLandMode,
+        BillingByAbroadStore = Abroad2ABroadByCompanyLandModeAndByBox,
+        BillingByShip = 57,
+        ToClearedHaveIdNumber = StandardFreight,
+        IdCardBox = Volume_Quantity,
+        ToCleared = Abroad2ABroadByCompanyLandMode
     }
 }
