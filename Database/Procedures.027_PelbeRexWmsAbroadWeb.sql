@@ -1575,3 +1575,67 @@ BEGIN
     SELECT 0 AS OkStaus, '' AS StatusErrorcode, N'操作成功' AS Message
 END
 GO
+
+-- SignBox/BoxStockOutList: a page of a warehouse's boxes (logistics.StockOutBoxes) by status, numbers, customer, dates and
+-- kinds, and the boxes' count by customer for the page's tabs. 0, 100 (the status placeholder) or empty takes any value.
+-- The page's unbound choices, chosen: @PayFreightType 1 freight paid later (IsNeedPayFreight), 2 paid at once; @IsPay 1
+-- freight paid, 2 not; @DateType 1 the sending date, 2 the stock-out date; @BoxType the box's BoxTypeId. @OrderfldName
+-- BoxserialNo or CreatedOn (else the sending date), @OrderType 1 descending. Three results: TotalCount, the page's rows,
+-- and CustomerCode with its COUNT over every filter but the customer.
+CREATE PROCEDURE [dbo].[GetAboradTransportBoxesList2025]
+    @OrderfldName nvarchar(50), @PageSize int, @PageIndex int, @OrderType bit, @WarehouseId int, @InStockStatuId tinyint,
+    @CtwOrderNo nvarchar(100), @BoxSerialNo nvarchar(100), @PayFreightType tinyint, @CustomerCode nvarchar(50),
+    @StartDate datetime, @EndDate datetime, @DateType nvarchar(10), @CabinetNo nvarchar(100), @IsPay tinyint,
+    @OrderNo nvarchar(100), @FreightType tinyint, @BoxType nvarchar(10), @StorageId bigint, @ExpressNo nvarchar(100),
+    @CollectSerialNo nvarchar(100)
+AS
+BEGIN
+    SELECT b.BoxId, b.CustomerCode INTO #Boxes
+    FROM logistics.StockOutBoxes b
+    LEFT JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = b.CollectUniqueId
+    WHERE b.DeletionStateCode = 0
+      AND (@WarehouseId = 0 OR b.WarehouseId = @WarehouseId)
+      AND (@InStockStatuId = 100 OR b.InStockStatusId = @InStockStatuId)
+      AND (ISNULL(@CtwOrderNo, '') = '' OR b.CTWOrderNo = @CtwOrderNo)
+      AND (ISNULL(@BoxSerialNo, '') = '' OR b.BoxSerialNo = @BoxSerialNo)
+      AND (@PayFreightType = 0 OR (@PayFreightType = 1 AND b.IsNeedPayFreight = 1) OR (@PayFreightType = 2 AND b.IsNeedPayFreight = 0))
+      AND (@IsPay = 0 OR (@IsPay = 1 AND b.PayFreightOn IS NOT NULL) OR (@IsPay = 2 AND b.PayFreightOn IS NULL))
+      AND (@StartDate IS NULL OR (CASE WHEN @DateType = '2' THEN b.StockOutOn ELSE b.CreatedOn END) >= @StartDate)
+      AND (@EndDate IS NULL OR (CASE WHEN @DateType = '2' THEN b.StockOutOn ELSE b.CreatedOn END) < DATEADD(day, 1, @EndDate))
+      AND (ISNULL(@CabinetNo, '') = '' OR b.CabinetNo = @CabinetNo)
+      AND (ISNULL(@OrderNo, '') = '' OR b.OrderNo = @OrderNo)
+      AND (@FreightType = 0 OR b.TranationalFreightTypeId = @FreightType)
+      AND (ISNULL(@BoxType, '') IN ('', '0') OR b.BoxTypeId = CAST(@BoxType AS tinyint))
+      AND (@StorageId = 0 OR b.StorageId = @StorageId)
+      AND (ISNULL(@ExpressNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.TransportPackages p WHERE p.BoxSerialNo = b.BoxSerialNo AND p.ExpressNo = @ExpressNo AND p.DeletionStateCode = 0))
+      AND (ISNULL(@CollectSerialNo, '') = '' OR c.CollectSerialNo = @CollectSerialNo)
+    SELECT COUNT(*) AS TotalCount FROM #Boxes WHERE ISNULL(@CustomerCode, '') = '' OR CustomerCode = @CustomerCode
+    SELECT b.BoxSerialNo AS [箱子流水号], b.CTWOrderNo AS [CTW订单号], b.AbroadBoxWeight AS [海外重量], b.AbroadBoxVolume AS [海外体积],
+           b.CreatedOn AS [发往海外日期], b.StockOutOn AS [出库日期], b.ReceivedOn, s.CnName AS [状态], b.InStockStatusId,
+           b.CN2THFreightAmount AS [中泰运费], b.TH2THFreightAmount AS [泰泰运费], b.CustomerCode AS [客户代号], b.IsNeedPayFreight,
+           b.OrderNo AS [会员订单], b.PayFreightOn AS [运费支付时间], b.BoxId, b.CabinetNo AS AbroadOrderNo, b.SynNotifiedOn,
+           b.VerificationOn, b.VerificationCode, b.VerificationByName, b.UniqueId, b.ShouldIncomeCN2THFreightAmount,
+           b.ShouldIncomeTH2THFreightAmount, cu.CustomerName AS CompanyName, CAST(b.CalculateFreightTypeId AS tinyint) AS CalculateFreightTypeId,
+           CAST(b.CalculateFreightTypeId AS nvarchar(10)) AS CalculateType, st.StorageCode, tw.WareHouseName AS TransferName,
+           gw.WareHouseName AS TargetTransferName, CAST(CASE WHEN b.CalculateFreightTypeId = 2 THEN 1 ELSE 0 END AS bit) AS IsBoxVolume,
+           CAST(CASE WHEN b.PayFreightOn IS NULL THEN 0 ELSE 1 END AS bit) AS Isvoice, b.BoxLength, b.BoxWidth, b.BoxHeight,
+           N'' AS pickuptype, (SELECT COUNT(*) FROM dbo.TransportPackages p WHERE p.BoxSerialNo = b.BoxSerialNo AND p.DeletionStateCode = 0) AS StockCount,
+           N'' AS boxCalu, c.CollectSerialNo AS CollectionNo
+    FROM #Boxes x
+    JOIN logistics.StockOutBoxes b ON b.BoxId = x.BoxId
+    LEFT JOIN dbo.InStockStatus s ON s.ID = b.InStockStatusId
+    LEFT JOIN CRM.Customers cu ON cu.CustomerCode = b.CustomerCode
+    LEFT JOIN logistics.Storages st ON st.StorageId = b.StorageId
+    LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = b.TransferWarehouseId
+    LEFT JOIN logistics.Warehouses gw ON gw.WarehouseId = b.TargetWarehouseId
+    LEFT JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = b.CollectUniqueId
+    WHERE ISNULL(@CustomerCode, '') = '' OR x.CustomerCode = @CustomerCode
+    ORDER BY CASE WHEN @OrderfldName = 'BoxserialNo' AND @OrderType = 0 THEN b.BoxSerialNo END,
+             CASE WHEN @OrderfldName = 'BoxserialNo' AND @OrderType = 1 THEN b.BoxSerialNo END DESC,
+             CASE WHEN @OrderfldName <> 'BoxserialNo' AND @OrderType = 0 THEN b.CreatedOn END,
+             CASE WHEN @OrderfldName <> 'BoxserialNo' AND @OrderType = 1 THEN b.CreatedOn END DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    SELECT CustomerCode, COUNT(*) AS [COUNT] FROM #Boxes GROUP BY CustomerCode ORDER BY CustomerCode
+    DROP TABLE #Boxes
+END
+GO

@@ -212,5 +212,36 @@ namespace Erp.Tests
             Assert.Contains("改箱子已经扣费", page);
             Assert.Equal("", Field(page, "btSave")); // no save button
         }
+
+        [Fact]
+        public void BoxStockOutList_lists_a_customers_boxes_sends_a_pickup_code_and_refuses_a_box_released_already()
+        {
+            int ware;
+            string name = NewStaffAt(out ware, 2, 3); // 2: the box list, 3: its search
+            string customer = "BS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId) VALUES (@p0, N'Box owner', 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', 1, 0, 0, 0, 'zh-CN', 0, @p2, 0, 0, 0, 0, 0, 0)",
+                    customer, DateTime.Now, Guid.NewGuid());
+                // Two boxes of an order of the customer at the warehouse, freight paid at once: one waiting (9), one released already.
+                foreach (var box in new[] { new { No = customer + "-1", Released = (DateTime?)null }, new { No = customer + "-2", Released = (DateTime?)DateTime.Now } })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, VerificationOn, OrderNo) VALUES (@p0, @p1, 9, @p2, @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 0, 0, 0, @p5, 'O1')",
+                        box.No, ware, customer, DateTime.Now, Guid.NewGuid(), (object)box.Released ?? DBNull.Value);
+            }
+            var cookies = SignedIn(name);
+            string page = Read(Send("SignBox/BoxStockOutList.aspx", cookies));
+            page = Post("SignBox/BoxStockOutList.aspx", cookies, page, Uri.EscapeDataString(Field(page, "ddlInStockStatu")) + "=100&" + Uri.EscapeDataString(Field(page, "txtCustomerCode")) + "=" + customer
+                + "&" + Uri.EscapeDataString(Field(page, "btnSearch")) + "=search");
+            Assert.Contains(customer + "(2)", page);
+            Func<string, string> send = box => Post("SignBox/BoxStockOutList.aspx", cookies, page, "__EVENTTARGET=" + Uri.EscapeDataString(
+                Regex.Match(page, box + "<.*?__doPostBack\\(&#39;([^&]*lbnSendEmail)&#39;", RegexOptions.Singleline).Groups[1].Value));
+            Assert.Contains("已经成功重新发起获取箱子提货码", send(customer + "-1"));
+            Assert.Contains("已经放货成功", send(customer + "-2"));
+            using (var c = sql.Open())
+            {
+                Assert.Equal(4, Convert.ToString(Scalar(c, "SELECT VerificationCode FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", customer + "-1")).Length);
+                Assert.Equal("10", Convert.ToString(Scalar(c, "SELECT InStockStatusId FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", customer + "-1")));
+            }
+        }
     }
 }

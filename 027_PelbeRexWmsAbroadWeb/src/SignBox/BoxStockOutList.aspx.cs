@@ -22,6 +22,11 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
     using Mellatec.Utilities.Helpers;
     using Mellatec.Web.UI.Pages;
     using Mellatec.Web.UI.WebControls;
+    using Customer = Mellatec.Data.SqlClient.Customer;
+    using FrontWebsite = Mellatec.Api.Domain.FrontWebsite;
+    using Storage = Mellatec.Data.SqlClient.Storage;
+    using TypeIds = Mellatec.Api.Enums.MailClass;
+    using Warehouse = Mellatec.Api.Domain.Warehouse;
 
     public partial class BoxStockOutList : MemberPage
     {

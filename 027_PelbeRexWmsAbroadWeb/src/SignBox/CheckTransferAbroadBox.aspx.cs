@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Security.Policy;
 using System.Collections.Generic;
 using System.Linq;
@@ -389,5 +389,10 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
     {
         public string CollectionNo { get; set; }
         public string TargetTransferName { get; set; }
+        public DateTime? SynNotifiedOn { get; set; }
+        public DateTime? VerificationOn { get; set; }
+        public string TransferWarehouseName { get; set; }
+        public bool IsBoxVolume { get; set; }
+        public string SourceType { get; set; }
     }
 }

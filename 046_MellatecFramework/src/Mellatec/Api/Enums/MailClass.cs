@@ -20,6 +20,11 @@ namespace Mellatec.Api.Enums
         /// <summary>
         /// 运费出账提醒: the mail of a box's freight charge, which the sibling page sends as FreightAmountChange
         /// </summary>
-        运费出账提醒 = FreightAmountChange
+        运费出账提醒 = FreightAmountChange,
+
+        /// <summary>
+        /// The mail of a box's pickup code, which BoxStockOutList sends (its id 1160040 chosen)
+        /// </summary>
+        PK_Mail__BoxSign = 1160040
     }
 }
