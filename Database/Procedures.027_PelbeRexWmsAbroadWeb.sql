@@ -1639,3 +1639,30 @@ BEGIN
     DROP TABLE #Boxes
 END
 GO
+
+-- SignBox/AbroadTimeoutBoxList: a page of the timeout boxes at warehouse @WarehouseId (0 any) by serial number and customer
+-- code (empty any): boxes received abroad, neither stocked out nor paid, 30 days or more (chosen) after their receipt, with
+-- the days since, their warehouse's name and the freight a claim charges (CN-TH and TH-TH due). Two results: TotalCount
+-- and the page's rows, oldest first.
+CREATE PROCEDURE [dbo].[GetAboradWarehouseTimeoutBoxes]
+    @PageSize int, @PageIndex int, @WarehouseId int, @BoxSerialNo nvarchar(100), @CustomerCode nvarchar(50)
+AS
+BEGIN
+    SELECT b.BoxId INTO #Boxes
+    FROM logistics.StockOutBoxes b
+    WHERE b.DeletionStateCode = 0 AND b.ReceivedOn IS NOT NULL AND b.StockOutOn IS NULL AND b.PayFreightOn IS NULL
+      AND DATEDIFF(day, b.ReceivedOn, GETDATE()) >= 30
+      AND (ISNULL(@WarehouseId, 0) = 0 OR b.WarehouseId = @WarehouseId)
+      AND (ISNULL(@BoxSerialNo, '') = '' OR b.BoxSerialNo = @BoxSerialNo)
+      AND (ISNULL(@CustomerCode, '') = '' OR b.CustomerCode = @CustomerCode)
+    SELECT COUNT(*) AS TotalCount FROM #Boxes
+    SELECT b.BoxId, b.BoxSerialNo, b.CustomerCode, b.ReceivedOn, DATEDIFF(day, b.ReceivedOn, GETDATE()) AS DiffDay, w.WareHouseName AS WarehouseName,
+           ISNULL(b.ShouldIncomeCN2THFreightAmount, 0) + ISNULL(b.ShouldIncomeTH2THFreightAmount, 0) AS Amount
+    FROM #Boxes x
+    JOIN logistics.StockOutBoxes b ON b.BoxId = x.BoxId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = b.WarehouseId
+    ORDER BY b.ReceivedOn
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    DROP TABLE #Boxes
+END
+GO

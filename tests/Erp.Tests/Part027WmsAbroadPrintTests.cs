@@ -243,5 +243,49 @@ namespace Erp.Tests
                 Assert.Equal("10", Convert.ToString(Scalar(c, "SELECT InStockStatusId FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", customer + "-1")));
             }
         }
+    
+
+        [Fact]
+        public void AbroadTimeoutBoxList_charges_a_claimed_timeout_box_to_the_paying_customer_and_refuses_an_empty_pay_code()
+        {
+            int ware;
+            string name = NewStaffAt(out ware, 77); // 77: the timeout boxes' claim
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(), owner = "OW" + tag, payer = "PY" + tag;
+            long payerId;
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                Execute(c, "INSERT INTO [logistics].[Warehouses] (WarehouseId, WareHouseName, WareHouseCode, SortOrder, Address, CountryName, RegionName, ProvinceName, CityName, DistrictName, DistrictId, Tel, Mobile, IsForTest, IsNative, IsAbroad, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, @p1, 'W', 1, N'', N'', N'', N'', N'', N'', 5, N'', N'', 0, 0, 1, @p2, 1, N'', @p2, 1, N'', 0, @p3)",
+                    ware, "Ware-" + name, now, Guid.NewGuid());
+                // The paying customer's site keeps RMB, as the boxes' freight does (rate 1); the customer holds 100 RMB.
+                Execute(c, "INSERT INTO [SSO].[FrontWebsites] (WebsiteName, HomePage, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) VALUES (@p0, N'', 'KH', 'RMB', 1, @p1, N'', 1, @p1, N'', 0, @p2, 0)",
+                    "Site-" + tag, now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId, DefaultCurrencyCode) VALUES (@p0, N'Payer', 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', (SELECT MAX(WebsiteId) FROM [SSO].[FrontWebsites] WHERE WebsiteName = @p2), 0, 0, 0, 'zh-CN', 0, @p3, 0, 0, 0, 0, 0, 0, 'RMB')",
+                    payer, now, "Site-" + tag, Guid.NewGuid());
+                payerId = Convert.ToInt64(Scalar(c, "SELECT CustomerId FROM [CRM].[Customers] WHERE CustomerCode = @p0", payer));
+                Execute(c, "INSERT INTO [balance].[BalanceDetails] (WebsiteId, CustomerId, CustomerName, BalanceDetailTypes, Income, Pay, Balance, CurrencyCode, CreatedOn, CreatedById, CreatedByName, UniqueId) VALUES (1, @p0, N'Payer', 1, 100, 0, 100, 'RMB', @p1, 1, N'', @p2)",
+                    payerId, now, Guid.NewGuid());
+                // A box received 40 days ago and never stocked out, its freight (10 CN-TH, 5 TH-TH) unpaid.
+                Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, InStockStatusId, CustomerCode, ReceivedOn, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, ShouldIncomeCN2THFreightAmount, ShouldIncomeTH2THFreightAmount) VALUES (@p0, @p1, 10, @p2, @p3, @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 1, 0, 0, 10, 5)",
+                    "TB" + tag, ware, owner, now.AddDays(-40), Guid.NewGuid());
+            }
+            var cookies = SignedIn(name);
+            const string path = "SignBox/AbroadTimeoutBoxList.aspx";
+            string html = Read(Send(path, cookies));
+            html = PostForm(path, cookies, html, "ddlWarehouse", ware.ToString(), "txtCustCode", owner, "btnSearch", "search");
+            string box = Regex.Match(html, "name=\"[^\"]*\\$cb\"[^>]*value=\"([0-9]+)\"").Groups[1].Value;
+            Assert.NotEqual("", box);
+            html = PostForm(path, cookies, html, "ddlWarehouse", ware.ToString(), "txtCustCode", owner, "\\$cb", box, "btnPiAdd", "add");
+            Assert.Contains("TB" + tag, html);
+
+            Assert.Contains("支付代号不能为空", PostForm(path, cookies, html, "txtPayCode", "", "btSave", "save"));
+            PostForm(path, cookies, html, "txtPayCode", payer, "btSave", "save");
+            using (var c = sql.Open())
+            {
+                Assert.Equal(payer, Scalar(c, "SELECT CustomerCode FROM [logistics].[StockOutBoxes] WHERE BoxId = @p0", long.Parse(box)));
+                Assert.Equal("15", Convert.ToString(Scalar(c, "SELECT InStockStatusId FROM [logistics].[StockOutBoxes] WHERE BoxId = @p0", long.Parse(box))));
+                Assert.Equal(15m, Convert.ToDecimal(Scalar(c, "SELECT TotalFreightAmount FROM [dbo].[Invoices] WHERE CustomerCode = @p0", payer)));
+            }
+        }
     }
 }

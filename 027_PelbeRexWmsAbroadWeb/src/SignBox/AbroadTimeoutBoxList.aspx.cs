@@ -18,6 +18,13 @@ using Mellatec.Utilities.Helpers;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;
 using Mellatec.Wms.Contracts;
+using CalculateFreightType = PelbeRex.Data.Common.Enums.CalculateFreightType;
+using Customer = Mellatec.Data.SqlClient.Customer;
+using FeeItems = Mellatec.Api.Enums.BoxPaiedServiceFeeItems;
+using PickUpType = Mellatec.Api.Enums.TransnationalPickUpType;
+using TransnationalExpressOrderStatus = Mellatec.Api.Enums.TransnationalExpressOrderStatu;
+using TransportPackage = Mellatec.Data.SqlClient.TransportPackage;
+using Warehouse = Mellatec.Data.SqlClient.Warehouse;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
@@ -325,13 +332,13 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                 
                             }
 
-                            if (stockOutBox.CalculateFreightTypeId == (byte)CalculateFreightType.KHBaoShui.Key)
+                            if (stockOutBox.CalculateFreightTypeId == (byte)CalculateFreightType.KHBaoShui)
                             {
-                                calcTypeId = (byte)(byte)CalculateFreightType.KHPostBaoShui.Key;
+                                calcTypeId = (byte)(byte)CalculateFreightType.KHPostBaoShui;
                             }
-                            else if (stockOutBox.CalculateFreightTypeId == (byte)CalculateFreightType.KHLiShui.Key)
+                            else if (stockOutBox.CalculateFreightTypeId == (byte)CalculateFreightType.KHLiShui)
                             {
-                                calcTypeId = (byte)InStockLabelCalcFreightType.KHLiShuiPack.Key;
+                                calcTypeId = (byte)InStockLabelCalcFreightType.KHLiShuiPack;
                             }
                             boxIdList.Add(stockOutBox.BoxId);
 
@@ -441,7 +448,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                                         // Packages are reassigned to the new customer only for
                                         // boxes that do not use the KHBaoShui freight type.
-                                        if (stockOutBox.CalculateFreightTypeId != (byte)CalculateFreightType.KHBaoShui.Key)
+                                        if (stockOutBox.CalculateFreightTypeId != (byte)CalculateFreightType.KHBaoShui)
                                         {
                                             List<TransportPackage> packageList = entities.TransportPackages.Where(p => p.BoxSerialNo == stockOutBox.BoxSerialNo).ToList();
                                             if (packageList.Count() > 0)
@@ -462,17 +469,17 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                             // already exists, it is updated rather than
                                             // duplicated. That lets a claim be retried without
                                             // creating a second row per fee item.
-                                            BoxFreightItem2FinanceDetails fee = entities.BoxFreightItem2FinanceDetails.FirstOrDefault(p => p.BoxSerialNo == stockOutBox.BoxSerialNo && p.FeeItem == (byte)FeeItems.InterFreight.Key);
+                                            BoxFreightItem2FinanceDetails fee = entities.BoxFreightItem2FinanceDetails.FirstOrDefault(p => p.BoxSerialNo == stockOutBox.BoxSerialNo && p.FeeItem == (byte)FeeItems.InterFreight);
                                             if (fee == null)
                                             {
-                                                feeId = iFinanceService.CreateBoxFreightItemDetail(entities, stockOutBox.BoxSerialNo, (byte)FeeItems.InterFreight.Key, stockOutBox.CN2THFreightAmount, null, customer.DefaultCurrencyCode, DateTime.Now, stockOutBox.OrderNo);
+                                                feeId = iFinanceService.CreateBoxFreightItemDetail(entities, stockOutBox.BoxSerialNo, (byte)FeeItems.InterFreight, stockOutBox.CN2THFreightAmount, null, customer.DefaultCurrencyCode, DateTime.Now, stockOutBox.OrderNo);
                                             }
                                             else
                                             {
                                                 fee.Credit = stockOutBox.CN2THFreightAmount;
                                                 feeId = fee.ID;
                                             }
-                                            TranBoxItem tranBoxItem = GetTranBoxItem(stockOutBox.BoxSerialNo, stockOutBox.CN2THFreightAmount.Value, feeId.Value, (byte)FeeItems.InterFreight.Key);
+                                            TranBoxItem tranBoxItem = GetTranBoxItem(stockOutBox.BoxSerialNo, stockOutBox.CN2THFreightAmount.Value, feeId.Value, (byte)FeeItems.InterFreight);
                                             // Contains compares references, and GetTranBoxItem
                                             // always returns a new object, so this check never
                                             // finds a match and each call adds one item.
@@ -485,17 +492,17 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                         if (boxCost > decimal.Zero)
                                         {
                                             Guid? feeId = null;
-                                            BoxFreightItem2FinanceDetails fee = entities.BoxFreightItem2FinanceDetails.FirstOrDefault(p => p.BoxSerialNo == stockOutBox.BoxSerialNo && p.FeeItem == (byte)FeeItems.CN2THPayment.Key);
+                                            BoxFreightItem2FinanceDetails fee = entities.BoxFreightItem2FinanceDetails.FirstOrDefault(p => p.BoxSerialNo == stockOutBox.BoxSerialNo && p.FeeItem == (byte)FeeItems.CN2THPayment);
                                             if (fee == null)
                                             {
-                                                feeId = iFinanceService.CreateBoxFreightItemDetail(entities, stockOutBox.BoxSerialNo, (byte)FeeItems.CN2THPayment.Key, boxCost, null, customer.DefaultCurrencyCode, DateTime.Now, stockOutBox.OrderNo);
+                                                feeId = iFinanceService.CreateBoxFreightItemDetail(entities, stockOutBox.BoxSerialNo, (byte)FeeItems.CN2THPayment, boxCost, null, customer.DefaultCurrencyCode, DateTime.Now, stockOutBox.OrderNo);
                                             }
                                             else
                                             {
                                                 fee.Credit = boxCost;
                                                 feeId = fee.ID;
                                             }
-                                            TranBoxItem tranBoxItem = GetTranBoxItem(stockOutBox.BoxSerialNo, boxCost, feeId.Value, (byte)FeeItems.CN2THPayment.Key);
+                                            TranBoxItem tranBoxItem = GetTranBoxItem(stockOutBox.BoxSerialNo, boxCost, feeId.Value, (byte)FeeItems.CN2THPayment);
                                             if (!tranBoxItemList.Contains(tranBoxItem))
                                             {
                                                 tranBoxItemList.Add(tranBoxItem);
@@ -505,17 +512,17 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                         if (boxFreight > decimal.Zero)
                                         {
                                             Guid? feeId = null;
-                                            BoxFreightItem2FinanceDetails fee = entities.BoxFreightItem2FinanceDetails.FirstOrDefault(p => p.BoxSerialNo == stockOutBox.BoxSerialNo && p.FeeItem == (byte)FeeItems.InterWarehouseOtherFee.Key);
+                                            BoxFreightItem2FinanceDetails fee = entities.BoxFreightItem2FinanceDetails.FirstOrDefault(p => p.BoxSerialNo == stockOutBox.BoxSerialNo && p.FeeItem == (byte)FeeItems.InterWarehouseOtherFee);
                                             if (fee == null)
                                             {
-                                                feeId = iFinanceService.CreateBoxFreightItemDetail(entities, stockOutBox.BoxSerialNo, (byte)FeeItems.InterWarehouseOtherFee.Key, boxFreight, null, customer.DefaultCurrencyCode, DateTime.Now, stockOutBox.OrderNo);
+                                                feeId = iFinanceService.CreateBoxFreightItemDetail(entities, stockOutBox.BoxSerialNo, (byte)FeeItems.InterWarehouseOtherFee, boxFreight, null, customer.DefaultCurrencyCode, DateTime.Now, stockOutBox.OrderNo);
                                             }
                                             else
                                             {
                                                 fee.Credit = boxFreight;
                                                 feeId = fee.ID;
                                             }
-                                            TranBoxItem tranBoxItem = GetTranBoxItem(stockOutBox.BoxSerialNo, boxFreight, feeId.Value, (byte)FeeItems.InterWarehouseOtherFee.Key);
+                                            TranBoxItem tranBoxItem = GetTranBoxItem(stockOutBox.BoxSerialNo, boxFreight, feeId.Value, (byte)FeeItems.InterWarehouseOtherFee);
                                             if (!tranBoxItemList.Contains(tranBoxItem))
                                             {
                                                 tranBoxItemList.Add(tranBoxItem);
@@ -525,17 +532,17 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                         if (boxGoodPayment > decimal.Zero)
                                         {
                                             Guid? feeId = null;
-                                            BoxFreightItem2FinanceDetails fee = entities.BoxFreightItem2FinanceDetails.FirstOrDefault(p => p.BoxSerialNo == stockOutBox.BoxSerialNo && p.FeeItem == (byte)FeeItems.DLiveredFee.Key);
+                                            BoxFreightItem2FinanceDetails fee = entities.BoxFreightItem2FinanceDetails.FirstOrDefault(p => p.BoxSerialNo == stockOutBox.BoxSerialNo && p.FeeItem == (byte)FeeItems.DLiveredFee);
                                             if (fee == null)
                                             {
-                                                feeId = iFinanceService.CreateBoxFreightItemDetail(entities, stockOutBox.BoxSerialNo, (byte)FeeItems.DLiveredFee.Key, boxGoodPayment, null, customer.DefaultCurrencyCode, DateTime.Now, stockOutBox.OrderNo);
+                                                feeId = iFinanceService.CreateBoxFreightItemDetail(entities, stockOutBox.BoxSerialNo, (byte)FeeItems.DLiveredFee, boxGoodPayment, null, customer.DefaultCurrencyCode, DateTime.Now, stockOutBox.OrderNo);
                                             }
                                             else
                                             {
                                                 fee.Credit = boxGoodPayment;
                                                 feeId = fee.ID;
                                             }
-                                            TranBoxItem tranBoxItem = GetTranBoxItem(stockOutBox.BoxSerialNo, boxGoodPayment, feeId.Value, (byte)FeeItems.DLiveredFee.Key);
+                                            TranBoxItem tranBoxItem = GetTranBoxItem(stockOutBox.BoxSerialNo, boxGoodPayment, feeId.Value, (byte)FeeItems.DLiveredFee);
                                             if (!tranBoxItemList.Contains(tranBoxItem))
                                             {
                                                 tranBoxItemList.Add(tranBoxItem);
@@ -545,17 +552,17 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                         if (forkLiftFee > decimal.Zero)
                                         {
                                             Guid? feeId = null;
-                                            BoxFreightItem2FinanceDetails fee = entities.BoxFreightItem2FinanceDetails.FirstOrDefault(p => p.BoxSerialNo == stockOutBox.BoxSerialNo && p.FeeItem == (byte)FeeItems.CNForkLift.Key);
+                                            BoxFreightItem2FinanceDetails fee = entities.BoxFreightItem2FinanceDetails.FirstOrDefault(p => p.BoxSerialNo == stockOutBox.BoxSerialNo && p.FeeItem == (byte)FeeItems.CNForkLift);
                                             if (fee == null)
                                             {
-                                                feeId = iFinanceService.CreateBoxFreightItemDetail(entities, stockOutBox.BoxSerialNo, (byte)FeeItems.CNForkLift.Key, forkLiftFee, null, customer.DefaultCurrencyCode, DateTime.Now, stockOutBox.OrderNo);
+                                                feeId = iFinanceService.CreateBoxFreightItemDetail(entities, stockOutBox.BoxSerialNo, (byte)FeeItems.CNForkLift, forkLiftFee, null, customer.DefaultCurrencyCode, DateTime.Now, stockOutBox.OrderNo);
                                             }
                                             else
                                             {
                                                 fee.Credit = forkLiftFee;
                                                 feeId = fee.ID;
                                             }
-                                            TranBoxItem tranBoxItem = GetTranBoxItem(stockOutBox.BoxSerialNo, forkLiftFee, feeId.Value, (byte)FeeItems.CNForkLift.Key);
+                                            TranBoxItem tranBoxItem = GetTranBoxItem(stockOutBox.BoxSerialNo, forkLiftFee, feeId.Value, (byte)FeeItems.CNForkLift);
                                             if (!tranBoxItemList.Contains(tranBoxItem))
                                             {
                                                 tranBoxItemList.Add(tranBoxItem);
@@ -565,17 +572,17 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                         if (khForkLiftFee > decimal.Zero)
                                         {
                                             Guid? feeId = null;
-                                            BoxFreightItem2FinanceDetails fee = entities.BoxFreightItem2FinanceDetails.FirstOrDefault(p => p.BoxSerialNo == stockOutBox.BoxSerialNo && p.FeeItem == (byte)FeeItems.KHForkLift.Key);
+                                            BoxFreightItem2FinanceDetails fee = entities.BoxFreightItem2FinanceDetails.FirstOrDefault(p => p.BoxSerialNo == stockOutBox.BoxSerialNo && p.FeeItem == (byte)FeeItems.KHForkLift);
                                             if (fee == null)
                                             {
-                                                feeId = iFinanceService.CreateBoxFreightItemDetail(entities, stockOutBox.BoxSerialNo, (byte)FeeItems.KHForkLift.Key, khForkLiftFee, null, customer.DefaultCurrencyCode, DateTime.Now, stockOutBox.OrderNo);
+                                                feeId = iFinanceService.CreateBoxFreightItemDetail(entities, stockOutBox.BoxSerialNo, (byte)FeeItems.KHForkLift, khForkLiftFee, null, customer.DefaultCurrencyCode, DateTime.Now, stockOutBox.OrderNo);
                                             }
                                             else
                                             {
                                                 fee.Credit = khForkLiftFee;
                                                 feeId = fee.ID;
                                             }
-                                            TranBoxItem tranBoxItem = GetTranBoxItem(stockOutBox.BoxSerialNo, khForkLiftFee, feeId.Value, (byte)FeeItems.KHForkLift.Key);
+                                            TranBoxItem tranBoxItem = GetTranBoxItem(stockOutBox.BoxSerialNo, khForkLiftFee, feeId.Value, (byte)FeeItems.KHForkLift);
                                             if (!tranBoxItemList.Contains(tranBoxItem))
                                             {
                                                 tranBoxItemList.Add(tranBoxItem);
@@ -644,7 +651,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         order.DistrictId = districtId;
                         order.Address = address;
                         order.CompanyId = 10;
-                        order.StatuId = (byte)TransnationalExpressOrderStatus.CustomerTranship.Key;
+                        order.StatuId = (byte)TransnationalExpressOrderStatus.CustomerTranship;
                         order.PackageTypeId = calcTypeId;
                         order.CityName = warehouse.CityName;
                         order.DistrictName = warehouse.DistrictName;
@@ -663,7 +670,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         order.DeletionStateCode = (byte)DeletionStateCode.NoDeleted;
                         order.UniqueId = Guid.NewGuid();
                         order.IsQuavaTor = false;
-                        order.PickUpTypeId = (byte)PickUpType.GalrenexToCustomerWarehouse.Key;
+                        order.PickUpTypeId = (byte)PickUpType.GalrenexToCustomerWarehouse;
                         order.RandomCode = "1";
                         order.Remark = "箱子超时认领出库";
                         entities.TransnationalExpressOrders.AddObject(order);

@@ -12,6 +12,17 @@ namespace Mellatec.Api.Enums
         TH2THFreightAmount = 12,
         BoxCost = 16,
         CNForkliftFee = 30,
-        KHForkliftFee = 31
+        KHForkliftFee = 31,
+
+        /// <summary>
+        /// The same items as 027's AbroadTimeoutBoxList names them (its FeeItems): the international freight (CN2TH), the
+        /// box cost, the box freight, the goods payment and the two forklift fees.
+        /// </summary>
+        InterFreight = CN2THFreightAmount,
+        CN2THPayment = BoxCost,
+        InterWarehouseOtherFee = BoxFreight,
+        DLiveredFee = BoxGoodPayment,
+        CNForkLift = CNForkliftFee,
+        KHForkLift = KHForkliftFee
     }
 }

@@ -8,6 +8,12 @@ namespace Mellatec.Api.Enums
         待付款配送 = 5,
         待配送 = 10,
         订单取消 = 20,
-        已送达 = 30
+        已送达 = 30,
+
+        /// <summary>
+        /// A customer's transshipment: the order 027's AbroadTimeoutBoxList opens, stocked out, for the timeout boxes a
+        /// customer claims (18, chosen).
+        /// </summary>
+        CustomerTranship = 18
     }
 }

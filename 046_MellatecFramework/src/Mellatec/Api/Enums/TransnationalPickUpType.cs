@@ -6,6 +6,11 @@ namespace Mellatec.Api.Enums
     public enum TransnationalPickUpType : byte
     {
         配送 = 1,
-        送仓库自提 = 2
+        送仓库自提 = 2,
+
+        /// <summary>
+        /// Carried by the company to the customer's warehouse, as 027's AbroadTimeoutBoxList ships claimed timeout boxes (6, chosen).
+        /// </summary>
+        GalrenexToCustomerWarehouse = 6
     }
 }

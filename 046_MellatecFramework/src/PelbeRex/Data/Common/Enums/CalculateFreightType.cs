@@ -30,6 +30,14 @@ namespace PelbeRex.Data.Common.Enums
         NotFront = 54,
         NotQPOI = 55,
         TransferLocalDelivery = 56,
-        直发包裹 = 60
+        直发包裹 = 60,
+
+        /// <summary>
+        /// Cambodia's bonded box, its bonded post parcel and its general-trade box, whose timeout boxes 027's
+        /// AbroadTimeoutBoxList ships under a package type of their own: 70, 71 and 72, chosen.
+        /// </summary>
+        KHBaoShui = 70,
+        KHPostBaoShui = 71,
+        KHLiShui = 72
     }
 }
