@@ -287,5 +287,42 @@ namespace Erp.Tests
                 Assert.Equal(15m, Convert.ToDecimal(Scalar(c, "SELECT TotalFreightAmount FROM [dbo].[Invoices] WHERE CustomerCode = @p0", payer)));
             }
         }
+    
+
+        [Fact]
+        public void CustomerInvoices_charges_a_customers_unpaid_box_from_the_balance_and_refuses_charging_it_twice()
+        {
+            int ware;
+            string name = NewStaffAt(out ware, 6, 7, 8); // 6: the boxes' charge, 7 and 8: its freights' edits
+            string customer = "CI" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(), box = "B" + customer;
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                // The customer's site keeps RMB, as the freight does (rate 1); the customer holds 100 RMB.
+                Execute(c, "INSERT INTO [SSO].[FrontWebsites] (WebsiteName, HomePage, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) VALUES (@p0, N'', 'KH', 'RMB', 1, @p1, N'', 1, @p1, N'', 0, @p2, 0)",
+                    "Site-" + customer, now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId, DefaultCurrencyCode) VALUES (@p0, N'Owner', 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', (SELECT MAX(WebsiteId) FROM [SSO].[FrontWebsites] WHERE WebsiteName = @p2), 0, 0, 0, 'zh-CN', 0, @p3, 0, 0, 0, 0, 0, 0, 'RMB')",
+                    customer, now, "Site-" + customer, Guid.NewGuid());
+                Execute(c, "INSERT INTO [balance].[BalanceDetails] (WebsiteId, CustomerId, CustomerName, BalanceDetailTypes, Income, Pay, Balance, CurrencyCode, CreatedOn, CreatedById, CreatedByName, UniqueId) VALUES (1, (SELECT CustomerId FROM [CRM].[Customers] WHERE CustomerCode = @p0), N'Owner', 1, 100, 0, 100, 'RMB', @p1, 1, N'', @p2)",
+                    customer, now, Guid.NewGuid());
+                // The box in stock abroad with its freight due (10 CN-TH, 5 TH-TH), and its mainland record (a target warehouse).
+                foreach (var target in new object[] { DBNull.Value, ware })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, TargetWarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, ShouldIncomeCN2THFreightAmount, ShouldIncomeTH2THFreightAmount) VALUES (@p0, @p1, @p2, 10, @p3, @p4, 1, N'', @p4, 1, N'', 0, @p5, 1, 0, 1, 1, 0, 0, 10, 5)",
+                        box, ware, target, customer, now, Guid.NewGuid());
+            }
+            var cookies = SignedIn(name);
+            string path = "SignBox/CustomerInvoices.aspx?customercode=" + customer;
+            string html = Read(Send(path, cookies));
+            Assert.Contains(box, html);
+            // Posted as the browser posts the row's freight fields.
+            Func<string> save = () => PostForm(path, cookies, html, "txtCN2TH", "10", "txtTH2TH", "5", "txtForkliftFee", "0", "hfTotalAmount", "15", "btSave", "save");
+            Assert.Contains("CustomerInvoices.aspx?ids=", save()); // charged, the page opens again on the charged box
+            using (var c = sql.Open())
+            {
+                Assert.Equal(10m, Convert.ToDecimal(Scalar(c, "SELECT CN2THFreightAmount FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0 AND TargetWarehouseId IS NULL", box)));
+                Assert.Equal(15m, Convert.ToDecimal(Scalar(c, "SELECT TotalFreightAmount FROM [dbo].[Invoices] WHERE CustomerCode = @p0", customer)));
+            }
+            Assert.Contains("已经扣费，请勿重复扣费", save());
+        }
     }
 }

@@ -19,6 +19,8 @@ using Mellatec.Trace.ServerSide;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Basic.Contracts;
 using Mellatec.Finance.Contracts;
+using Customer = Mellatec.Data.SqlClient.Customer;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {

@@ -115,15 +115,15 @@ namespace Mellatec.Api.Domain
 
         public string BoxCostCurrencyCode { get; set; }
 
-        public decimal BoxFreight { get; set; }
+        public decimal? BoxFreight { get; set; }
 
-        public decimal BoxGoodPayment { get; set; }
+        public decimal? BoxGoodPayment { get; set; }
 
         public decimal InsuranceAmount { get; set; }
 
-        public decimal CnForkliftFee { get; set; }
+        public decimal? CnForkliftFee { get; set; }
 
-        public decimal KhForkliftFee { get; set; }
+        public decimal? KhForkliftFee { get; set; }
 
         public DateTime? StockOutOn { get; set; }
 
