@@ -1666,3 +1666,40 @@ BEGIN
     DROP TABLE #Boxes
 END
 GO
+
+-- CTWOrder/OtherWare2CollectBoxList: a page of the collect boxes other warehouses sent here and signed in
+-- (dbo.StockOutCollect2ReceiveRecords with their dbo.StockOutCollectBoxes) by date, target warehouse (0 any), numbers, VIP
+-- code, freight type and payment (empty any, 0 not charged, 1 charged). @DateTypeId 1 the sign-in date, 2 the collect
+-- box's creation (chosen). Two results: TotalCount and the page's rows, newest sign-in first; the settlement weight and
+-- volume as BoxWeight and BoxVolume, empty while the box is unpriced.
+CREATE PROCEDURE [dbo].[GetAbroadOtherWareStockOutCollectList_NEW]
+    @PageSize int, @PageIndex int, @SignInFrom datetime, @SignInTo datetime, @DateTypeId nvarchar(10), @TargetWarehouseId int,
+    @CtwOrderNo nvarchar(100), @CollectSerialNo nvarchar(100), @AbroadOrderNo nvarchar(100), @VipCode nvarchar(50),
+    @FreightType nvarchar(10), @IsPay nvarchar(10)
+AS
+BEGIN
+    SELECT r.UniqueId INTO #Records
+    FROM dbo.StockOutCollect2ReceiveRecords r
+    JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = r.CollectUniqueId
+    WHERE (@SignInFrom IS NULL OR (CASE WHEN @DateTypeId = '2' THEN c.CreatedOn ELSE r.SignInOn END) >= @SignInFrom)
+      AND (@SignInTo IS NULL OR (CASE WHEN @DateTypeId = '2' THEN c.CreatedOn ELSE r.SignInOn END) < DATEADD(day, 1, @SignInTo))
+      AND (ISNULL(@TargetWarehouseId, 0) = 0 OR r.TargetWarehouseId = @TargetWarehouseId)
+      AND (ISNULL(@CtwOrderNo, '') = '' OR r.CTWOrderNo = @CtwOrderNo)
+      AND (ISNULL(@CollectSerialNo, '') = '' OR c.CollectSerialNo = @CollectSerialNo)
+      AND (ISNULL(@AbroadOrderNo, '') = '' OR c.CabinetNo = @AbroadOrderNo)
+      AND (ISNULL(@VipCode, '') = '' OR c.VipCode = @VipCode)
+      AND (ISNULL(@FreightType, '') IN ('', '0') OR c.TranationalFreightTypeId = CAST(@FreightType AS tinyint))
+      AND (ISNULL(@IsPay, '') = '' OR (@IsPay = '0' AND r.PayFreightOn IS NULL) OR (@IsPay = '1' AND r.PayFreightOn IS NOT NULL))
+    SELECT COUNT(*) AS TotalCount FROM #Records
+    SELECT r.UniqueId, c.UniqueId AS CollectId, c.CollectSerialNo, r.CTWOrderNo, c.CabinetNo AS AbroadOrderNo, c.CustomerCode, c.VipCode,
+           w.WareHouseName AS TargetWarehouseName, r.SettlementWeight AS BoxWeight, r.SettlementVolume AS BoxVolume, r.SettlementCost,
+           r.SignInOn, r.SignByName, r.PayFreightOn
+    FROM #Records x
+    JOIN dbo.StockOutCollect2ReceiveRecords r ON r.UniqueId = x.UniqueId
+    JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = r.CollectUniqueId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = r.TargetWarehouseId
+    ORDER BY r.SignInOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    DROP TABLE #Records
+END
+GO

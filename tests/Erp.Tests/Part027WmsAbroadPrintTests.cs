@@ -324,5 +324,33 @@ namespace Erp.Tests
             }
             Assert.Contains("已经扣费，请勿重复扣费", save());
         }
+    
+
+        [Fact]
+        public void OtherWare2CollectBoxList_lists_a_collect_box_signed_in_from_another_warehouse_and_refuses_a_charge_of_none()
+        {
+            int ware;
+            string name = NewStaffAt(out ware, 191); // 191: the batch charge
+            string collect = "CB" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                // The page offers Cambodia's couriers (KH).
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[Countries] WHERE CountryCode = 'KH'")) == 0)
+                    Execute(c, "INSERT INTO [dbo].[Countries] (CountryCode, CountryName, DeletionStateCode) VALUES ('KH', N'Cambodia', 0)");
+                // A collect box of warehouse 1 signed in at the user's warehouse, not charged.
+                Guid box = Guid.NewGuid();
+                Execute(c, "INSERT INTO [dbo].[StockOutCollectBoxes] (UniqueId, CTWFreightAmount, CollectBoxTypeId, CollectGoodTypeId, CollectSerialNo, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, InStockStatusId, ModifiedById, ModifiedByName, ModifiedOn, PackingBoxType, TranationalFreightTypeId, TypeId, WarehouseId) VALUES (@p0, 0, 0, 0, @p1, 1, N'', @p2, 0, 0, 1, N'', @p2, 0, 1, 0, 1)",
+                    box, collect, now);
+                Execute(c, "INSERT INTO [dbo].[StockOutCollect2ReceiveRecords] (UniqueId, CollectUniqueId, CTWOrderNo, SettlementCost, SettlementWeight, Voulme, SignInOn, TargetWarehouseId) VALUES (@p0, @p1, @p2, 8, 2, 0.1, @p3, @p4)",
+                    Guid.NewGuid(), box, "CTW" + collect, now, ware);
+            }
+            var cookies = SignedIn(name);
+            const string path = "CTWOrder/OtherWare2CollectBoxList.aspx";
+            string html = Read(Send(path, cookies));
+            html = PostForm(path, cookies, html, "ddlWare", ware.ToString(), "rblIsPay", "0", "btnSearch", "search");
+            Assert.Contains("<td>" + collect + "</td><td>CTW" + collect + "</td>", html);
+            Assert.Contains("至少勾选一笔数据", PostForm(path, cookies, html, "ddlWare", ware.ToString(), "rblIsPay", "0", "btnCutFreight", "charge"));
+        }
     }
 }

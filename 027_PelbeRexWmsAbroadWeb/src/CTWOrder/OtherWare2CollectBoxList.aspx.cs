@@ -21,6 +21,12 @@ using Mellatec.Utilities.Helpers;
 using Mellatec.Web.UI;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Server.Services.Contracts;
+using AccountType = Mellatec.Api.Enums.BalanceItemTypes;
+using DeletionStateCodes = Mellatec.Api.DeletionStateCode;
+using FreightCalculateType = PelbeRex.Data.Common.Enums.CalculateFreightType;
+using OrganizationTypes = Mellatec.Services.Enums.BaseInfo.OrganizationType;
+using StatusNodeTypeEnums = Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums;
+using TransnationalExpressOrderStatus = Mellatec.Api.Enums.TransnationalExpressOrderStatu;
 
 namespace PelbeRex.Wms.Abroad.Web.CTWOrder
 {
@@ -803,10 +809,10 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                                 // it here does not link the item, and the real id is known only
                                 // after SaveChanges.
                                 item1.TransnationalId = up.TransnationalId;
-                                item1.BoxId = null;
+                                item1.BoxId = 0;
                                 item1.DeletionStateCode = 0;
                                 item1.UniqueId = Guid.NewGuid();
-                                item1.NoticeId = null;
+                                item1.NoticeId = 0;
 
                                 item1.TransferId = CollectId;
 

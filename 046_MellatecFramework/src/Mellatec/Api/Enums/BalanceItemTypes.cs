@@ -13,6 +13,19 @@ namespace Mellatec.Api.Enums
         BoxCost = 2,
         PackageCollectionServiceCharge = 3,
         BoxFreight = 4,
-        Recharge = 7
+        Recharge = 7,
+
+        /// <summary>
+        /// The same items as 027's OtherWare2CollectBoxList names them (its AccountType): a collect box's settlement cost,
+        /// its box cost, its freight, its goods payment (GxOrderAmountTypes.CTHAmount, as AgentsSettlementBoxList books it)
+        /// and its forklift fees; TransAbroad, the freight of a delivery order it opens, is 16, chosen.
+        /// </summary>
+        CollectBoxFee = OverseasCollectionBoxFreight,
+        WarehouseCost = BoxCost,
+        ParcelFee = BoxFreight,
+        StorageFee = GxOrderAmountTypes.CTHAmount,
+        CnForkliftFee = GxOrderAmountTypes.BoxCTWForklifFee,
+        KhForkliftFee = GxOrderAmountTypes.BoxCTHForklifFee,
+        TransAbroad = 16
     }
 }

@@ -41,6 +41,13 @@ namespace Mellatec.Api.Enums
         /// <summary>
         /// An agent's collected boxes' freight charged to its settlement customer (027's AgentsCollectBoxesList): a plain chosen value
         /// </summary>
-        IntercityFreight = 17
+        IntercityFreight = 17,
+
+        /// <summary>
+        /// 027's OtherWare2CollectBoxList: collect boxes' fees charged to an agent's settlement customer (CollectBoxFee) and a
+        /// delivery order's freight (TransAbroad): plain chosen values
+        /// </summary>
+        CollectBoxFee = 22,
+        TransAbroad = 23
     }
 }

@@ -14,6 +14,11 @@ namespace Mellatec.Api.Enums
         /// A customer's transshipment: the order 027's AbroadTimeoutBoxList opens, stocked out, for the timeout boxes a
         /// customer claims (18, chosen).
         /// </summary>
-        CustomerTranship = 18
+        CustomerTranship = 18,
+
+        /// <summary>
+        /// The delivery order 027's OtherWare2CollectBoxList opens for collect boxes, neither stocked out nor paid (21, chosen).
+        /// </summary>
+        Ed = 21
     }
 }

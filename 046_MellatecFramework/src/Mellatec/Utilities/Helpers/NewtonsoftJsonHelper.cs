@@ -7,7 +7,7 @@ namespace Mellatec.Utilities.Helpers
     /// </summary>
     public static class NewtonsoftJsonHelper
     {
-        public static string ObjectToJSON(object value)
+        public static string ObjectToJSON(this object value)
         {
             return JsonConvert.SerializeObject(value);
         }

@@ -19,6 +19,11 @@ namespace Mellatec.Api.Enums.BasicEtoEnums
         集单包已取消 = 5,
         SendOutbatch = 5,
         集包 = 5,
+
+        /// <summary>
+        /// 集包发新西兰: a collect box sent on, whose price 027's OtherWare2CollectBoxList asks for: the collect box's node.
+        /// </summary>
+        集包发新西兰 = 集包,
         确认到货 = 15,
         PSIHaiwaicangqueren = 15,
         CarCompletedLoadingStatus = 20,
