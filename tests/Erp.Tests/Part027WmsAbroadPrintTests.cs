@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -351,6 +352,27 @@ namespace Erp.Tests
             html = PostForm(path, cookies, html, "ddlWare", ware.ToString(), "rblIsPay", "0", "btnSearch", "search");
             Assert.Contains("<td>" + collect + "</td><td>CTW" + collect + "</td>", html);
             Assert.Contains("至少勾选一笔数据", PostForm(path, cookies, html, "ddlWare", ware.ToString(), "rblIsPay", "0", "btnCutFreight", "charge"));
+        }
+    
+
+        [Fact]
+        public void CollectTransportBox_shows_a_customers_transport_packages_to_pack_and_refuses_packages_of_two_transport_modes()
+        {
+            string name = NewStaff();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            var packages = new[] { new { Id = Guid.NewGuid(), Types = "AT" }, new { Id = Guid.NewGuid(), Types = "AT" }, new { Id = Guid.NewGuid(), Types = "LT" } };
+            using (var c = sql.Open())
+                foreach (var package in packages)
+                    Execute(c, "INSERT INTO [dbo].[TransportPackages] (UniqueId, Address, CityId, CityName, CreatedAt, CreatedById, CreatedByName, CreatedOn, CustomerId, CustomerCode, CustomerName, DeletionStateCode, DeliveryTypeId, DistrictId, DistrictName, ExpressNo, IsCreateBySelf, IsNeedBox, IsNeedQC, ModifiedAt, ModifiedById, ModifiedByName, ModifiedOn, NativeLogisticsCompanyId, ProvinceId, ProvinceName, ReceiverName, RegionId, RegionName, SourceTypeId, TargetWarehouseId, TransportPackageStatuId, TransportPackageTypeId, WarehouseId, TransnationalFreightTypes) VALUES (@p0, N'St 1', 0, N'金边', N'', 1, N'', @p1, 1, @p2, N'Customer', 0, 0, 0, N'', @p3, 0, 0, 0, N'', 1, N'', @p1, 0, 0, N'', N'Sok', 0, N'', 0, 25, 25, 0, 1, @p4)",
+                        package.Id, DateTime.Now, "TP" + tag, "EX" + package.Id.ToString("N").Substring(0, 8), package.Types);
+            var cookies = SignedIn(name);
+            Func<int, string> open = count => Read(Send("Package/CollectTransportBox.aspx?uniqueIds=" + string.Concat(packages.Take(count).Select(p => p.Id + ",")), cookies));
+
+            // Two packages that ship by air to one receiver are listed together, with their mode and address.
+            string html = open(2);
+            foreach (var package in packages.Take(2))
+                Assert.Contains("<td>EX" + package.Id.ToString("N").Substring(0, 8) + "</td><td>TP" + tag + "</td><td>空运</td><td></td><td>金边St 1</td>", html);
+            Assert.Contains("转运包裹客户选择运输方式不一致", open(3));
         }
     }
 }

@@ -28,9 +28,20 @@ using Mellatec.Portal.Utils;
 using Mellatec.Utilities;
 using Mellatec.Utilities.Helpers;
 using PelbeRex.Wms.Core;
+using BoxType = Mellatec.Api.Enums.TransnationalFreightTypeEnum;
+using CustomerOrderProcurementGoodsStatus = Mellatec.Api.Enums.CustomerOrderItemStatus;
+using FrontWebsite = Mellatec.Api.Domain.FrontWebsite;
+using PackageSource = Mellatec.Api.Enums.PackageSources;
+using PurchaseItemStatu = Mellatec.Api.Enums.PurchaseGoodsStatus;
+using PurchaseOrderGoodsStatu = Mellatec.Api.Enums.PurchaseGoodsStatus;
+using StockInOrder = Mellatec.Data.SqlClient.StockInOrder;
+using TransportPackageStatus = Mellatec.Api.Enums.TransportPackageStatus;
 using DeletionStates = Mellatec.Api.DeletionStateCode;
 namespace PelbeRex.Wms.Abroad.Web.Package
 {
+    // The domain's Freight (IOrderService's quote), which the site's Freight folder namespace hides here.
+    using Freight = Mellatec.Api.Domain.Freight;
+
     public class CollectTransportBox : MemberPage
     {
         protected HtmlForm form1;

@@ -34,6 +34,12 @@ namespace Mellatec.Api.Enums
         POST = 180,
         ORIGINAL_REFUND_SUCCESS = 190,
         CUSTOMER_CONFIRM_RECEIPT = 200,
-        Closed = 99
+        Closed = 99,
+
+        /// <summary>
+        /// A customer order and item whose goods are all in, as 027's CollectTransportBox marks the order it opens for a
+        /// transfer box (its CustomerOrderProcurementGoodsStatus): FinishSignFor.
+        /// </summary>
+        Success = FinishSignFor
     }
 }

@@ -19,6 +19,11 @@ namespace Mellatec.Api.Enums
         转运包裹 = 8,
         ChinaTransport = 8,
         Member = 8,
-        EndMile = 9
+        EndMile = 9,
+
+        /// <summary>
+        /// A Taobao package's express order, as 027's CollectTransportBox names it: TaobaoSync.
+        /// </summary>
+        Taobao = TaobaoSync
     }
 }

@@ -14,6 +14,12 @@ namespace Mellatec.Api.Enums
         已签收 = 3,
         /// <summary>Sent by the seller (3, chosen: the 1688 logistics message records a shipment only below it).</summary>
         StockedOut = 3,
-        WaitingOD = Ordered
+        WaitingOD = Ordered,
+
+        /// <summary>
+        /// The goods of a purchase order or item received, as 027's CollectTransportBox marks the order it opens for a
+        /// transfer box (its PurchaseOrderGoodsStatu and PurchaseItemStatu): 已签收.
+        /// </summary>
+        Success = 已签收
     }
 }
