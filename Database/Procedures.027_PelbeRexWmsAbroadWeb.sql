@@ -1894,3 +1894,131 @@ BEGIN
     DROP TABLE #Orders
 END
 GO
+
+-- SignBox/BoxStockOutList: a page of a warehouse's boxes (logistics.StockOutBoxes) by status, numbers, customer, dates and
+-- kinds, and the boxes' count by customer for the page's tabs. 0, 100 (the status placeholder) or empty takes any value.
+-- The page's unbound choices, chosen: @PayFreightType 1 freight paid later (IsNeedPayFreight), 2 paid at once; @IsPay 1
+-- freight paid, 2 not; @DateType 1 the sending date, 2 the stock-out date; @BoxType the box's BoxTypeId. @OrderfldName
+-- BoxserialNo or CreatedOn (else the sending date), @OrderType 1 descending. Three results: TotalCount, the page's rows,
+-- and CustomerCode with its COUNT over every filter but the customer.
+CREATE PROCEDURE [dbo].[GetAboradTransportBoxesList2025]
+    @OrderfldName nvarchar(50), @PageSize int, @PageIndex int, @OrderType bit, @WarehouseId int, @InStockStatuId tinyint,
+    @CtwOrderNo nvarchar(100), @BoxSerialNo nvarchar(100), @PayFreightType tinyint, @CustomerCode nvarchar(50),
+    @StartDate datetime, @EndDate datetime, @DateType nvarchar(10), @CabinetNo nvarchar(100), @IsPay tinyint,
+    @OrderNo nvarchar(100), @FreightType tinyint, @BoxType nvarchar(10), @StorageId bigint, @ExpressNo nvarchar(100),
+    @CollectSerialNo nvarchar(100)
+AS
+BEGIN
+    SELECT b.BoxId, b.CustomerCode INTO #Boxes
+    FROM logistics.StockOutBoxes b
+    LEFT JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = b.CollectUniqueId
+    WHERE b.DeletionStateCode = 0
+      AND (@WarehouseId = 0 OR b.WarehouseId = @WarehouseId)
+      AND (@InStockStatuId = 100 OR b.InStockStatusId = @InStockStatuId)
+      AND (ISNULL(@CtwOrderNo, '') = '' OR b.CTWOrderNo = @CtwOrderNo)
+      AND (ISNULL(@BoxSerialNo, '') = '' OR b.BoxSerialNo = @BoxSerialNo)
+      AND (@PayFreightType = 0 OR (@PayFreightType = 1 AND b.IsNeedPayFreight = 1) OR (@PayFreightType = 2 AND b.IsNeedPayFreight = 0))
+      AND (@IsPay = 0 OR (@IsPay = 1 AND b.PayFreightOn IS NOT NULL) OR (@IsPay = 2 AND b.PayFreightOn IS NULL))
+      AND (@StartDate IS NULL OR (CASE WHEN @DateType = '2' THEN b.StockOutOn ELSE b.CreatedOn END) >= @StartDate)
+      AND (@EndDate IS NULL OR (CASE WHEN @DateType = '2' THEN b.StockOutOn ELSE b.CreatedOn END) < DATEADD(day, 1, @EndDate))
+      AND (ISNULL(@CabinetNo, '') = '' OR b.CabinetNo = @CabinetNo)
+      AND (ISNULL(@OrderNo, '') = '' OR b.OrderNo = @OrderNo)
+      AND (@FreightType = 0 OR b.TranationalFreightTypeId = @FreightType)
+      AND (ISNULL(@BoxType, '') IN ('', '0') OR b.BoxTypeId = CAST(@BoxType AS tinyint))
+      AND (@StorageId = 0 OR b.StorageId = @StorageId)
+      AND (ISNULL(@ExpressNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.TransportPackages p WHERE p.BoxSerialNo = b.BoxSerialNo AND p.ExpressNo = @ExpressNo AND p.DeletionStateCode = 0))
+      AND (ISNULL(@CollectSerialNo, '') = '' OR c.CollectSerialNo = @CollectSerialNo)
+    SELECT COUNT(*) AS TotalCount FROM #Boxes WHERE ISNULL(@CustomerCode, '') = '' OR CustomerCode = @CustomerCode
+    SELECT b.BoxSerialNo AS [箱子流水号], b.CTWOrderNo AS [CTW订单号], b.AbroadBoxWeight AS [海外重量], b.AbroadBoxVolume AS [海外体积],
+           b.CreatedOn AS [发往海外日期], b.StockOutOn AS [出库日期], b.ReceivedOn, s.CnName AS [状态], b.InStockStatusId,
+           b.CN2THFreightAmount AS [中泰运费], b.TH2THFreightAmount AS [泰泰运费], b.CustomerCode AS [客户代号], b.IsNeedPayFreight,
+           b.OrderNo AS [会员订单], b.PayFreightOn AS [运费支付时间], b.BoxId, b.CabinetNo AS AbroadOrderNo, b.SynNotifiedOn,
+           b.VerificationOn, b.VerificationCode, b.VerificationByName, b.UniqueId, b.ShouldIncomeCN2THFreightAmount,
+           b.ShouldIncomeTH2THFreightAmount, cu.CustomerName AS CompanyName, CAST(b.CalculateFreightTypeId AS tinyint) AS CalculateFreightTypeId,
+           CAST(b.CalculateFreightTypeId AS nvarchar(10)) AS CalculateType, st.StorageCode, tw.WareHouseName AS TransferName,
+           gw.WareHouseName AS TargetTransferName, CAST(CASE WHEN b.CalculateFreightTypeId = 2 THEN 1 ELSE 0 END AS bit) AS IsBoxVolume,
+           CAST(CASE WHEN b.PayFreightOn IS NULL THEN 0 ELSE 1 END AS bit) AS Isvoice, b.BoxLength, b.BoxWidth, b.BoxHeight,
+           N'' AS pickuptype, (SELECT COUNT(*) FROM dbo.TransportPackages p WHERE p.BoxSerialNo = b.BoxSerialNo AND p.DeletionStateCode = 0) AS StockCount,
+           N'' AS boxCalu, c.CollectSerialNo AS CollectionNo
+    FROM #Boxes x
+    JOIN logistics.StockOutBoxes b ON b.BoxId = x.BoxId
+    LEFT JOIN dbo.InStockStatus s ON s.ID = b.InStockStatusId
+    LEFT JOIN CRM.Customers cu ON cu.CustomerCode = b.CustomerCode
+    LEFT JOIN logistics.Storages st ON st.StorageId = b.StorageId
+    LEFT JOIN logistics.Warehouses tw ON tw.WarehouseId = b.TransferWarehouseId
+    LEFT JOIN logistics.Warehouses gw ON gw.WarehouseId = b.TargetWarehouseId
+    LEFT JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = b.CollectUniqueId
+    WHERE ISNULL(@CustomerCode, '') = '' OR x.CustomerCode = @CustomerCode
+    ORDER BY CASE WHEN @OrderfldName = 'BoxserialNo' AND @OrderType = 0 THEN b.BoxSerialNo END,
+             CASE WHEN @OrderfldName = 'BoxserialNo' AND @OrderType = 1 THEN b.BoxSerialNo END DESC,
+             CASE WHEN @OrderfldName <> 'BoxserialNo' AND @OrderType = 0 THEN b.CreatedOn END,
+             CASE WHEN @OrderfldName <> 'BoxserialNo' AND @OrderType = 1 THEN b.CreatedOn END DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    SELECT CustomerCode, COUNT(*) AS [COUNT] FROM #Boxes GROUP BY CustomerCode ORDER BY CustomerCode
+    DROP TABLE #Boxes
+END
+GO
+
+-- SignBox/AbroadTimeoutBoxList: a page of the timeout boxes at warehouse @WarehouseId (0 any) by serial number and customer
+-- code (empty any): boxes received abroad, neither stocked out nor paid, 30 days or more (chosen) after their receipt, with
+-- the days since, their warehouse's name and the freight a claim charges (CN-TH and TH-TH due). Two results: TotalCount
+-- and the page's rows, oldest first.
+CREATE PROCEDURE [dbo].[GetAboradWarehouseTimeoutBoxes]
+    @PageSize int, @PageIndex int, @WarehouseId int, @BoxSerialNo nvarchar(100), @CustomerCode nvarchar(50)
+AS
+BEGIN
+    SELECT b.BoxId INTO #Boxes
+    FROM logistics.StockOutBoxes b
+    WHERE b.DeletionStateCode = 0 AND b.ReceivedOn IS NOT NULL AND b.StockOutOn IS NULL AND b.PayFreightOn IS NULL
+      AND DATEDIFF(day, b.ReceivedOn, GETDATE()) >= 30
+      AND (ISNULL(@WarehouseId, 0) = 0 OR b.WarehouseId = @WarehouseId)
+      AND (ISNULL(@BoxSerialNo, '') = '' OR b.BoxSerialNo = @BoxSerialNo)
+      AND (ISNULL(@CustomerCode, '') = '' OR b.CustomerCode = @CustomerCode)
+    SELECT COUNT(*) AS TotalCount FROM #Boxes
+    SELECT b.BoxId, b.BoxSerialNo, b.CustomerCode, b.ReceivedOn, DATEDIFF(day, b.ReceivedOn, GETDATE()) AS DiffDay, w.WareHouseName AS WarehouseName,
+           ISNULL(b.ShouldIncomeCN2THFreightAmount, 0) + ISNULL(b.ShouldIncomeTH2THFreightAmount, 0) AS Amount
+    FROM #Boxes x
+    JOIN logistics.StockOutBoxes b ON b.BoxId = x.BoxId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = b.WarehouseId
+    ORDER BY b.ReceivedOn
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    DROP TABLE #Boxes
+END
+GO
+
+-- CTWOrder/OtherWare2CollectBoxList: a page of the collect boxes other warehouses sent here and signed in
+-- (dbo.StockOutCollect2ReceiveRecords with their dbo.StockOutCollectBoxes) by date, target warehouse (0 any), numbers, VIP
+-- code, freight type and payment (empty any, 0 not charged, 1 charged). @DateTypeId 1 the sign-in date, 2 the collect
+-- box's creation (chosen). Two results: TotalCount and the page's rows, newest sign-in first; the settlement weight and
+-- volume as BoxWeight and BoxVolume, empty while the box is unpriced.
+CREATE PROCEDURE [dbo].[GetAbroadOtherWareStockOutCollectList_NEW]
+    @PageSize int, @PageIndex int, @SignInFrom datetime, @SignInTo datetime, @DateTypeId nvarchar(10), @TargetWarehouseId int,
+    @CtwOrderNo nvarchar(100), @CollectSerialNo nvarchar(100), @AbroadOrderNo nvarchar(100), @VipCode nvarchar(50),
+    @FreightType nvarchar(10), @IsPay nvarchar(10)
+AS
+BEGIN
+    SELECT r.UniqueId INTO #Records
+    FROM dbo.StockOutCollect2ReceiveRecords r
+    JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = r.CollectUniqueId
+    WHERE (@SignInFrom IS NULL OR (CASE WHEN @DateTypeId = '2' THEN c.CreatedOn ELSE r.SignInOn END) >= @SignInFrom)
+      AND (@SignInTo IS NULL OR (CASE WHEN @DateTypeId = '2' THEN c.CreatedOn ELSE r.SignInOn END) < DATEADD(day, 1, @SignInTo))
+      AND (ISNULL(@TargetWarehouseId, 0) = 0 OR r.TargetWarehouseId = @TargetWarehouseId)
+      AND (ISNULL(@CtwOrderNo, '') = '' OR r.CTWOrderNo = @CtwOrderNo)
+      AND (ISNULL(@CollectSerialNo, '') = '' OR c.CollectSerialNo = @CollectSerialNo)
+      AND (ISNULL(@AbroadOrderNo, '') = '' OR c.CabinetNo = @AbroadOrderNo)
+      AND (ISNULL(@VipCode, '') = '' OR c.VipCode = @VipCode)
+      AND (ISNULL(@FreightType, '') IN ('', '0') OR c.TranationalFreightTypeId = CAST(@FreightType AS tinyint))
+      AND (ISNULL(@IsPay, '') = '' OR (@IsPay = '0' AND r.PayFreightOn IS NULL) OR (@IsPay = '1' AND r.PayFreightOn IS NOT NULL))
+    SELECT COUNT(*) AS TotalCount FROM #Records
+    SELECT r.UniqueId, c.UniqueId AS CollectId, c.CollectSerialNo, r.CTWOrderNo, c.CabinetNo AS AbroadOrderNo, c.CustomerCode, c.VipCode,
+           w.WareHouseName AS TargetWarehouseName, r.SettlementWeight AS BoxWeight, r.SettlementVolume AS BoxVolume, r.SettlementCost,
+           r.SignInOn, r.SignByName, r.PayFreightOn
+    FROM #Records x
+    JOIN dbo.StockOutCollect2ReceiveRecords r ON r.UniqueId = x.UniqueId
+    JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = r.CollectUniqueId
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = r.TargetWarehouseId
+    ORDER BY r.SignInOn DESC
+    OFFSET @PageIndex * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    DROP TABLE #Records
+END
+GO

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -211,6 +212,167 @@ namespace Erp.Tests
             page = Read(Send("Package/CheckInternationalBoxSize.aspx?uniqueId=" + paid, cookies));
             Assert.Contains("改箱子已经扣费", page);
             Assert.Equal("", Field(page, "btSave")); // no save button
+        }
+
+        [Fact]
+        public void BoxStockOutList_lists_a_customers_boxes_sends_a_pickup_code_and_refuses_a_box_released_already()
+        {
+            int ware;
+            string name = NewStaffAt(out ware, 2, 3); // 2: the box list, 3: its search
+            string customer = "BS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId) VALUES (@p0, N'Box owner', 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', 1, 0, 0, 0, 'zh-CN', 0, @p2, 0, 0, 0, 0, 0, 0)",
+                    customer, DateTime.Now, Guid.NewGuid());
+                // Two boxes of an order of the customer at the warehouse, freight paid at once: one waiting (9), one released already.
+                foreach (var box in new[] { new { No = customer + "-1", Released = (DateTime?)null }, new { No = customer + "-2", Released = (DateTime?)DateTime.Now } })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, VerificationOn, OrderNo) VALUES (@p0, @p1, 9, @p2, @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 0, 0, 0, @p5, 'O1')",
+                        box.No, ware, customer, DateTime.Now, Guid.NewGuid(), (object)box.Released ?? DBNull.Value);
+            }
+            var cookies = SignedIn(name);
+            string page = Read(Send("SignBox/BoxStockOutList.aspx", cookies));
+            page = Post("SignBox/BoxStockOutList.aspx", cookies, page, Uri.EscapeDataString(Field(page, "ddlInStockStatu")) + "=100&" + Uri.EscapeDataString(Field(page, "txtCustomerCode")) + "=" + customer
+                + "&" + Uri.EscapeDataString(Field(page, "btnSearch")) + "=search");
+            Assert.Contains(customer + "(2)", page);
+            Func<string, string> send = box => Post("SignBox/BoxStockOutList.aspx", cookies, page, "__EVENTTARGET=" + Uri.EscapeDataString(
+                Regex.Match(page, box + "<.*?__doPostBack\\(&#39;([^&]*lbnSendEmail)&#39;", RegexOptions.Singleline).Groups[1].Value));
+            Assert.Contains("已经成功重新发起获取箱子提货码", send(customer + "-1"));
+            Assert.Contains("已经放货成功", send(customer + "-2"));
+            using (var c = sql.Open())
+            {
+                Assert.Equal(4, Convert.ToString(Scalar(c, "SELECT VerificationCode FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", customer + "-1")).Length);
+                Assert.Equal("10", Convert.ToString(Scalar(c, "SELECT InStockStatusId FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", customer + "-1")));
+            }
+        }
+    
+
+        [Fact]
+        public void AbroadTimeoutBoxList_charges_a_claimed_timeout_box_to_the_paying_customer_and_refuses_an_empty_pay_code()
+        {
+            int ware;
+            string name = NewStaffAt(out ware, 77); // 77: the timeout boxes' claim
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(), owner = "OW" + tag, payer = "PY" + tag;
+            long payerId;
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                Execute(c, "INSERT INTO [logistics].[Warehouses] (WarehouseId, WareHouseName, WareHouseCode, SortOrder, Address, CountryName, RegionName, ProvinceName, CityName, DistrictName, DistrictId, Tel, Mobile, IsForTest, IsNative, IsAbroad, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, @p1, 'W', 1, N'', N'', N'', N'', N'', N'', 5, N'', N'', 0, 0, 1, @p2, 1, N'', @p2, 1, N'', 0, @p3)",
+                    ware, "Ware-" + name, now, Guid.NewGuid());
+                // The paying customer's site keeps RMB, as the boxes' freight does (rate 1); the customer holds 100 RMB.
+                Execute(c, "INSERT INTO [SSO].[FrontWebsites] (WebsiteName, HomePage, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) VALUES (@p0, N'', 'KH', 'RMB', 1, @p1, N'', 1, @p1, N'', 0, @p2, 0)",
+                    "Site-" + tag, now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId, DefaultCurrencyCode) VALUES (@p0, N'Payer', 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', (SELECT MAX(WebsiteId) FROM [SSO].[FrontWebsites] WHERE WebsiteName = @p2), 0, 0, 0, 'zh-CN', 0, @p3, 0, 0, 0, 0, 0, 0, 'RMB')",
+                    payer, now, "Site-" + tag, Guid.NewGuid());
+                payerId = Convert.ToInt64(Scalar(c, "SELECT CustomerId FROM [CRM].[Customers] WHERE CustomerCode = @p0", payer));
+                Execute(c, "INSERT INTO [balance].[BalanceDetails] (WebsiteId, CustomerId, CustomerName, BalanceDetailTypes, Income, Pay, Balance, CurrencyCode, CreatedOn, CreatedById, CreatedByName, UniqueId) VALUES (1, @p0, N'Payer', 1, 100, 0, 100, 'RMB', @p1, 1, N'', @p2)",
+                    payerId, now, Guid.NewGuid());
+                // A box received 40 days ago and never stocked out, its freight (10 CN-TH, 5 TH-TH) unpaid.
+                Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, InStockStatusId, CustomerCode, ReceivedOn, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, ShouldIncomeCN2THFreightAmount, ShouldIncomeTH2THFreightAmount) VALUES (@p0, @p1, 10, @p2, @p3, @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 1, 0, 0, 10, 5)",
+                    "TB" + tag, ware, owner, now.AddDays(-40), Guid.NewGuid());
+            }
+            var cookies = SignedIn(name);
+            const string path = "SignBox/AbroadTimeoutBoxList.aspx";
+            string html = Read(Send(path, cookies));
+            html = PostForm(path, cookies, html, "ddlWarehouse", ware.ToString(), "txtCustCode", owner, "btnSearch", "search");
+            string box = Regex.Match(html, "name=\"[^\"]*\\$cb\"[^>]*value=\"([0-9]+)\"").Groups[1].Value;
+            Assert.NotEqual("", box);
+            html = PostForm(path, cookies, html, "ddlWarehouse", ware.ToString(), "txtCustCode", owner, "\\$cb", box, "btnPiAdd", "add");
+            Assert.Contains("TB" + tag, html);
+
+            Assert.Contains("支付代号不能为空", PostForm(path, cookies, html, "txtPayCode", "", "btSave", "save"));
+            PostForm(path, cookies, html, "txtPayCode", payer, "btSave", "save");
+            using (var c = sql.Open())
+            {
+                Assert.Equal(payer, Scalar(c, "SELECT CustomerCode FROM [logistics].[StockOutBoxes] WHERE BoxId = @p0", long.Parse(box)));
+                Assert.Equal("15", Convert.ToString(Scalar(c, "SELECT InStockStatusId FROM [logistics].[StockOutBoxes] WHERE BoxId = @p0", long.Parse(box))));
+                Assert.Equal(15m, Convert.ToDecimal(Scalar(c, "SELECT TotalFreightAmount FROM [dbo].[Invoices] WHERE CustomerCode = @p0", payer)));
+            }
+        }
+    
+
+        [Fact]
+        public void CustomerInvoices_charges_a_customers_unpaid_box_from_the_balance_and_refuses_charging_it_twice()
+        {
+            int ware;
+            string name = NewStaffAt(out ware, 6, 7, 8); // 6: the boxes' charge, 7 and 8: its freights' edits
+            string customer = "CI" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper(), box = "B" + customer;
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                // The customer's site keeps RMB, as the freight does (rate 1); the customer holds 100 RMB.
+                Execute(c, "INSERT INTO [SSO].[FrontWebsites] (WebsiteName, HomePage, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) VALUES (@p0, N'', 'KH', 'RMB', 1, @p1, N'', 1, @p1, N'', 0, @p2, 0)",
+                    "Site-" + customer, now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId, DefaultCurrencyCode) VALUES (@p0, N'Owner', 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', (SELECT MAX(WebsiteId) FROM [SSO].[FrontWebsites] WHERE WebsiteName = @p2), 0, 0, 0, 'zh-CN', 0, @p3, 0, 0, 0, 0, 0, 0, 'RMB')",
+                    customer, now, "Site-" + customer, Guid.NewGuid());
+                Execute(c, "INSERT INTO [balance].[BalanceDetails] (WebsiteId, CustomerId, CustomerName, BalanceDetailTypes, Income, Pay, Balance, CurrencyCode, CreatedOn, CreatedById, CreatedByName, UniqueId) VALUES (1, (SELECT CustomerId FROM [CRM].[Customers] WHERE CustomerCode = @p0), N'Owner', 1, 100, 0, 100, 'RMB', @p1, 1, N'', @p2)",
+                    customer, now, Guid.NewGuid());
+                // The box in stock abroad with its freight due (10 CN-TH, 5 TH-TH), and its mainland record (a target warehouse).
+                foreach (var target in new object[] { DBNull.Value, ware })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, TargetWarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, ShouldIncomeCN2THFreightAmount, ShouldIncomeTH2THFreightAmount) VALUES (@p0, @p1, @p2, 10, @p3, @p4, 1, N'', @p4, 1, N'', 0, @p5, 1, 0, 1, 1, 0, 0, 10, 5)",
+                        box, ware, target, customer, now, Guid.NewGuid());
+            }
+            var cookies = SignedIn(name);
+            string path = "SignBox/CustomerInvoices.aspx?customercode=" + customer;
+            string html = Read(Send(path, cookies));
+            Assert.Contains(box, html);
+            // Posted as the browser posts the row's freight fields.
+            Func<string> save = () => PostForm(path, cookies, html, "txtCN2TH", "10", "txtTH2TH", "5", "txtForkliftFee", "0", "hfTotalAmount", "15", "btSave", "save");
+            Assert.Contains("CustomerInvoices.aspx?ids=", save()); // charged, the page opens again on the charged box
+            using (var c = sql.Open())
+            {
+                Assert.Equal(10m, Convert.ToDecimal(Scalar(c, "SELECT CN2THFreightAmount FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0 AND TargetWarehouseId IS NULL", box)));
+                Assert.Equal(15m, Convert.ToDecimal(Scalar(c, "SELECT TotalFreightAmount FROM [dbo].[Invoices] WHERE CustomerCode = @p0", customer)));
+            }
+            Assert.Contains("已经扣费，请勿重复扣费", save());
+        }
+    
+
+        [Fact]
+        public void OtherWare2CollectBoxList_lists_a_collect_box_signed_in_from_another_warehouse_and_refuses_a_charge_of_none()
+        {
+            int ware;
+            string name = NewStaffAt(out ware, 191); // 191: the batch charge
+            string collect = "CB" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                // The page offers Cambodia's couriers (KH).
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[Countries] WHERE CountryCode = 'KH'")) == 0)
+                    Execute(c, "INSERT INTO [dbo].[Countries] (CountryCode, CountryName, DeletionStateCode) VALUES ('KH', N'Cambodia', 0)");
+                // A collect box of warehouse 1 signed in at the user's warehouse, not charged.
+                Guid box = Guid.NewGuid();
+                Execute(c, "INSERT INTO [dbo].[StockOutCollectBoxes] (UniqueId, CTWFreightAmount, CollectBoxTypeId, CollectGoodTypeId, CollectSerialNo, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, InStockStatusId, ModifiedById, ModifiedByName, ModifiedOn, PackingBoxType, TranationalFreightTypeId, TypeId, WarehouseId) VALUES (@p0, 0, 0, 0, @p1, 1, N'', @p2, 0, 0, 1, N'', @p2, 0, 1, 0, 1)",
+                    box, collect, now);
+                Execute(c, "INSERT INTO [dbo].[StockOutCollect2ReceiveRecords] (UniqueId, CollectUniqueId, CTWOrderNo, SettlementCost, SettlementWeight, Voulme, SignInOn, TargetWarehouseId) VALUES (@p0, @p1, @p2, 8, 2, 0.1, @p3, @p4)",
+                    Guid.NewGuid(), box, "CTW" + collect, now, ware);
+            }
+            var cookies = SignedIn(name);
+            const string path = "CTWOrder/OtherWare2CollectBoxList.aspx";
+            string html = Read(Send(path, cookies));
+            html = PostForm(path, cookies, html, "ddlWare", ware.ToString(), "rblIsPay", "0", "btnSearch", "search");
+            Assert.Contains("<td>" + collect + "</td><td>CTW" + collect + "</td>", html);
+            Assert.Contains("至少勾选一笔数据", PostForm(path, cookies, html, "ddlWare", ware.ToString(), "rblIsPay", "0", "btnCutFreight", "charge"));
+        }
+    
+
+        [Fact]
+        public void CollectTransportBox_shows_a_customers_transport_packages_to_pack_and_refuses_packages_of_two_transport_modes()
+        {
+            string name = NewStaff();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            var packages = new[] { new { Id = Guid.NewGuid(), Types = "AT" }, new { Id = Guid.NewGuid(), Types = "AT" }, new { Id = Guid.NewGuid(), Types = "LT" } };
+            using (var c = sql.Open())
+                foreach (var package in packages)
+                    Execute(c, "INSERT INTO [dbo].[TransportPackages] (UniqueId, Address, CityId, CityName, CreatedAt, CreatedById, CreatedByName, CreatedOn, CustomerId, CustomerCode, CustomerName, DeletionStateCode, DeliveryTypeId, DistrictId, DistrictName, ExpressNo, IsCreateBySelf, IsNeedBox, IsNeedQC, ModifiedAt, ModifiedById, ModifiedByName, ModifiedOn, NativeLogisticsCompanyId, ProvinceId, ProvinceName, ReceiverName, RegionId, RegionName, SourceTypeId, TargetWarehouseId, TransportPackageStatuId, TransportPackageTypeId, WarehouseId, TransnationalFreightTypes) VALUES (@p0, N'St 1', 0, N'金边', N'', 1, N'', @p1, 1, @p2, N'Customer', 0, 0, 0, N'', @p3, 0, 0, 0, N'', 1, N'', @p1, 0, 0, N'', N'Sok', 0, N'', 0, 25, 25, 0, 1, @p4)",
+                        package.Id, DateTime.Now, "TP" + tag, "EX" + package.Id.ToString("N").Substring(0, 8), package.Types);
+            var cookies = SignedIn(name);
+            Func<int, string> open = count => Read(Send("Package/CollectTransportBox.aspx?uniqueIds=" + string.Concat(packages.Take(count).Select(p => p.Id + ",")), cookies));
+
+            // Two packages that ship by air to one receiver are listed together, with their mode and address.
+            string html = open(2);
+            foreach (var package in packages.Take(2))
+                Assert.Contains("<td>EX" + package.Id.ToString("N").Substring(0, 8) + "</td><td>TP" + tag + "</td><td>空运</td><td></td><td>金边St 1</td>", html);
+            Assert.Contains("转运包裹客户选择运输方式不一致", open(3));
         }
     }
 }

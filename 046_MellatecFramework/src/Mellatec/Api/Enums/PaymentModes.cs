@@ -45,6 +45,13 @@ namespace Mellatec.Api.Enums
         /// <summary>
         /// 转账转出: money a warehouse's settlement customer transfers out to another customer (027's TransferAccount): a plain chosen value
         /// </summary>
-        WithdrawCash = 21
+        WithdrawCash = 21,
+
+        /// <summary>
+        /// 027's OtherWare2CollectBoxList: collect boxes' fees charged to an agent's settlement customer (CollectBoxFee) and a
+        /// delivery order's freight (TransAbroad): plain chosen values
+        /// </summary>
+        CollectBoxFee = 22,
+        TransAbroad = 23
     }
 }

@@ -40,6 +40,17 @@ namespace Mellatec.Api.Enums
         TheWarehouse = 订单取消,
         MyOrders = 待配送,
         BeConfirmFreight = 待付款配送,
-        NotReceived = 0
+        NotReceived = 0,
+
+        /// <summary>
+        /// A customer's transshipment: the order 027's AbroadTimeoutBoxList opens, stocked out, for the timeout boxes a
+        /// customer claims (18, chosen).
+        /// </summary>
+        CustomerTranship = 18,
+
+        /// <summary>
+        /// The delivery order 027's OtherWare2CollectBoxList opens for collect boxes, neither stocked out nor paid (21, chosen).
+        /// </summary>
+        Ed = 21
     }
 }

@@ -15,6 +15,11 @@ namespace Mellatec.Api.Enums
         货代自取 = 3,
         Go = 货代自取,
         Outlets = 4,
-        客户用客户自己的代号自提 = 5
+        客户用客户自己的代号自提 = 5,
+
+        /// <summary>
+        /// Carried by the company to the customer's warehouse, as 027's AbroadTimeoutBoxList ships claimed timeout boxes (6, chosen).
+        /// </summary>
+        GalrenexToCustomerWarehouse = 6
     }
 }

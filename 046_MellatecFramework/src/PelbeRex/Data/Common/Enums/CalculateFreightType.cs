@@ -44,6 +44,14 @@ namespace PelbeRex.Data.Common.Enums
         BillingByShip = 57,
         ToClearedHaveIdNumber = StandardFreight,
         IdCardBox = Volume_Quantity,
-        ToCleared = Abroad2ABroadByCompanyLandMode
+        ToCleared = Abroad2ABroadByCompanyLandMode,
+
+        /// <summary>
+        /// Cambodia's bonded box, its bonded post parcel and its general-trade box, whose timeout boxes 027's
+        /// AbroadTimeoutBoxList ships under a package type of their own: 70, 71 and 72, chosen.
+        /// </summary>
+        KHBaoShui = 70,
+        KHPostBaoShui = 71,
+        KHLiShui = 72
     }
 }
