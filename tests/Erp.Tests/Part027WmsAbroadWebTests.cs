@@ -981,7 +981,7 @@ namespace Erp.Tests
         {
             int userId;
             string name = NewStaff(out userId, 59); // 59: the transfer list
-            int ware = 28700 + (userId % 100) * 3;
+            int ware = 53000 + (userId % 100) * 3;
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             Guid loaded = Guid.NewGuid(), moved = Guid.NewGuid();
             using (var c = sql.Open())
