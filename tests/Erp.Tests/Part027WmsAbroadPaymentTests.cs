@@ -213,5 +213,54 @@ namespace Erp.Tests
                 Assert.Equal(62, Convert.ToInt32(Scalar(c, "SELECT AbroadCompanyId FROM [dbo].[AbroadReceiveRecords] WHERE RecordId = @p0", record)));
             }
         }
+        [Fact]
+        public void CutStockOutNoticeFreight_charges_the_notices_freight_to_the_customers_balance_and_refuses_charging_them_again()
+        {
+            int userId;
+            string name = NewStaff(out userId, 27); // 27: charging stock-out notices
+            int site = 27000 + userId % 1000;
+            long customer = 2700000 + userId % 100000;
+            Guid[] notices = { Guid.NewGuid(), Guid.NewGuid() };
+            using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                Execute(c, "INSERT INTO [SSO].[FrontWebsites] (WebsiteId, WebsiteName, HomePage, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) VALUES (@p0, N'TH', 'http://th', 'TH', 'THB', 1, @p1, N'', 1, @p1, N'', 0, @p2, 6)", site, now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerId, CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CreaditAmount, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId, DefaultCurrencyCode) VALUES (@p0, @p1, N'Customer', 'TH', 1, 0, 0, 0, 1, @p2, @p2, 1, N'', @p3, 1, 0, 'CN', 0, @p4, 0, 0, @p0, 0, 0, 0, 'THB')",
+                    customer, "C" + name, now, site, Guid.NewGuid());
+                Execute(c, "INSERT INTO [trade].[CustomerOrders] (Country, WebsiteId, OutId, OrderNo, CreatedOn, CustomerId, CustomerCode, CustomerName, RegionId, RegionName, ProvinceId, ProvinceName, CityId, CityName, DistrictId, DistrictName, Address, Status, CreateById, CreateByName, IsPickUpByCustomer, NativeLogisticsCompanyId, NativeLogisticsCod, TransnationalFreightTypeId, TransnationalFreightDiscount, SalesCommissionAmount, DeletionStateCode, UniqueId, SalesCommissionStatusId, CustomerOrderSourceId, AddressId, PaymentTypeId, CustomerCurrencyCode) VALUES ('TH', @p0, 'O', @p1, @p2, @p3, @p4, N'Customer', 1, N'', 1, N'', 1, N'', 1, N'', N'Road 1', 1, 1, N'', 0, 1, 0, 1, 0, 0, 0, @p5, 0, 0, 0, 0, 'THB')",
+                    site, "O" + name, now, customer, "C" + name, Guid.NewGuid());
+                foreach (var notice in notices)
+                    Execute(c, "INSERT INTO [dbo].[StockOutNotices] (NoticeID, SerialNo, OrderNo, CustomerName, WarehouseId, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, ModifiedById, ModifiedByName, PrintStatusId, UniqueId, Weight, Volume, ShouldCN2THFreightAmount, ShouldTH2THFreightAmount) VALUES (@p0, @p1, @p2, N'Customer', 6, 1, N'', @p3, 0, 1, N'', 0, @p0, 2.5, 0.1, 3, 1)",
+                        notice, "N" + notice.ToString("N").Substring(0, 8), "O" + name, now);
+                // The customer's balance in THB and the shop rate from RMB to the site's THB that the payment reads.
+                Execute(c, "INSERT INTO [balance].[BalanceDetails] (WebsiteId, CustomerId, CustomerName, BalanceDetailTypes, Income, Pay, Balance, CurrencyCode, CreatedOn, CreatedById, CreatedByName, UniqueId, SerialNo) VALUES (@p0, @p1, N'Customer', 1, 100, 0, 100, 'THB', @p2, 1, N'', @p3, @p4)",
+                    site, customer, now.AddMinutes(-1), Guid.NewGuid(), "T" + name);
+                foreach (var code in new[] { "RMB", "THB" })
+                    if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[Currencies] WHERE Code = @p0", code)) == 0)
+                        Execute(c, "INSERT INTO [dbo].[Currencies] (CountryCode, CnName, Code, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES ('X', @p0, @p0, @p1, 1, N'', @p1, 1, N'', 0, @p2)", code, now, Guid.NewGuid());
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[ExchangeRateMasters] m JOIN [dbo].[Currencies] f ON f.CurrencyId = m.BaCurrencyId JOIN [dbo].[Currencies] t ON t.CurrencyId = m.ToCurrencyId WHERE m.ExchangeRateLevelId = 2 AND m.ExchangeDirectonId = 1 AND f.Code = 'RMB' AND t.Code = 'THB'")) == 0)
+                {
+                    long master = Convert.ToInt64(Scalar(c, "SELECT ISNULL(MAX(RateMasterId), 0) + 1 FROM [dbo].[ExchangeRateMasters]"));
+                    Execute(c, "INSERT INTO [dbo].[ExchangeRateMasters] (RateMasterId, ExchangeDirectonId, ExchangeRateLevelId, BaCurrencyId, ToCurrencyId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) SELECT @p0, 1, 2, f.CurrencyId, t.CurrencyId, @p1, 1, N'', @p1, 1, N'', 0, @p2 FROM [dbo].[Currencies] f, [dbo].[Currencies] t WHERE f.Code = 'RMB' AND t.Code = 'THB'",
+                        master, now, Guid.NewGuid());
+                    Execute(c, "INSERT INTO [dbo].[ExchangeRateDetails] (ID, Rate, CreatedOn, ExchangeRateMaster_RateMasterId) VALUES (@p0, 5, @p1, @p0)", master, now);
+                }
+            }
+            var cookies = SignedIn(name);
+
+            // The notices' freights due (3 and 1 each) are charged together: 8 THB from the balance, one invoice.
+            string path = "StockOut/CutStockOutNoticeFreight.aspx?ids=" + notices[0] + "," + notices[1] + ",";
+            string html = Read(Send(path, cookies));
+            Assert.Contains("N" + notices[1].ToString("N").Substring(0, 8), html);
+            string answer = PostForm(path, cookies, html, "hfTotalAmount", "8", "btSave", "save");
+            Assert.Contains("保存成功", answer);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(8m, Convert.ToDecimal(Scalar(c, "SELECT SUM(Pay) FROM [balance].[BalanceDetails] WHERE CustomerId = @p0", customer)));
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[StockOutNotices] WHERE OrderNo = @p0 AND PayFreightByName = @p1 AND CN2THFreightAmount = 3", "O" + name, "Staff " + name)));
+            }
+            // Charged notices are not charged twice.
+            Assert.Contains("已经扣费，请勿重复扣费", PostForm(path, cookies, html, "hfTotalAmount", "8", "btSave", "save"));
+        }
     }
 }

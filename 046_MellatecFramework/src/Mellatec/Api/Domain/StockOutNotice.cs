@@ -5,7 +5,7 @@ namespace Mellatec.Api.Domain
     /// <summary>
     /// A stock-out notice as 027's StockOutNoticeList lists it (a row of dbo.GetStockOutNoticeList): the notice, its order and
     /// customer, its measures, the freight of the China-Thailand and Thailand-Thailand legs charged and due, and when it was
-    /// paid and shipped.
+    /// paid and shipped (and, as 027's CutStockOutNoticeFreight charges it, its warehouse).
     /// </summary>
     [Serializable]
     public class StockOutNotice
@@ -15,6 +15,8 @@ namespace Mellatec.Api.Domain
         public string SerialNo { get; set; }
 
         public string OrderNo { get; set; }
+
+        public int WarehouseId { get; set; }
 
         public string CustomerCode { get; set; }
 
