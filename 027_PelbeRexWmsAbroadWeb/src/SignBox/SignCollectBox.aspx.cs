@@ -15,6 +15,9 @@ using Mellatec.Data.Items.SqlClient;
 using Mellatec.Data.SqlClient;
 using Mellatec.Web.UI.Pages;
 using Mellatec;
+using Customer = Mellatec.Data.SqlClient.Customer;
+using CustomerReceiveAddress = Mellatec.Data.SqlClient.CustomerReceiveAddress;
+using TransnationOrderStatus = Mellatec.Api.Enums.TransnationalExpressOrderStatu;
 
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
