@@ -8,6 +8,7 @@ using System.Web.UI.HtmlControls;
 using Mellatec.Web.UI;
 using Mellatec.Web.UI.WebControls;
 using Mellatec.Data.SqlClient;
+using Mellatec.Api.Enums;
 
 namespace PelbeRex.Wms.Abroad.Web.StockIn
 {

@@ -99,6 +99,11 @@ namespace Mellatec.Wms.Contracts
         /// <summary>
         /// Adds (unsaved) a stock-out order to the receiver's address, from one warehouse to another.
         /// </summary>
+        /// <summary>
+        /// Adds (unsaved, on the caller's context) one stock-out order for the ownerless stock-ins, from their warehouse to the target.
+        /// </summary>
+        bool CreateStockOutOrderByOwnerless(ErpEntities db, List<Guid> stock_in_unique_ids, int warehouse_id, int target_warehouse_id, StockOutTypes stock_out_type);
+
         Mellatec.Data.SqlClient.StockOutOrder CreateStockOutOrder(ErpEntities db, string customer_code, int warehouse_id, int target_warehouse_id, long district_id, string address, string postalCode, string receiver_name, string mobile, string phone, StockOutTypes stock_out_type);
 
         /// <summary>
