@@ -1531,3 +1531,15 @@ BEGIN
     DROP TABLE #Records
 END
 GO
+
+-- 027's DeliveryExpressDetails: the operations recorded on a delivery order (@id, its TransnationalId), newest first.
+CREATE PROCEDURE [dbo].[GetTransnationalOrderOperationList]
+    @id bigint
+AS
+BEGIN
+    SELECT o.TypeId, o.ReasonId, o.Remark, o.OperationByName, o.OperationTime
+    FROM logistics.TransnationalOrderOperationRecords o
+    WHERE o.TransnationalId = @id
+    ORDER BY o.OperationTime DESC
+END
+GO

@@ -123,6 +123,19 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             rptPrintList.DataBind();
         }
 
+        /// <summary>
+        /// The boxes of the delivery order (its items' stock-out boxes), that the box list and the print list show.
+        /// </summary>
+        private List<StockOutBox> GetList()
+        {
+            using (var db = new ErpEntities())
+            {
+                var id = long.Parse(Request.QueryString["id"]);
+                var boxIds = db.TransnationalExpressOrderItems.Where(p => p.TransnationalId == id).Select(p => p.BoxId).ToList();
+                return db.StockOutBoxes.Where(p => boxIds.Contains(p.BoxId)).OrderBy(p => p.BoxSerialNo).ToList();
+            }
+        }
+
         private void BindCurrency()
         {
             var service = Kernel.GetService<Mellatec.Basic.Contracts.IBasicService>();
@@ -517,7 +530,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     // of deliveryList.
                     foreach (var deliveryItem in deliveryList)
                     {
-                        var stockOutBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxId == deliveryItem.BoxId.Value);
+                        var stockOutBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxId == deliveryItem.BoxId);
                         if (stockOutBox != null)
                         {
                             stockOutBox.VerificationById = null;
