@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using Mellatec.Data.SqlClient;
 using Xunit;
 
 namespace Erp.Tests
@@ -59,6 +61,70 @@ namespace Erp.Tests
             Assert.Contains("编辑成功", PostForm(path, cookies, html, "txtExpressNo", "EXN" + name, "btnSave", "save"));
             using (var c = sql.Open())
                 Assert.Equal("EXN" + name, Scalar(c, "SELECT ExpressNo FROM [logistics].[TransnationalExpressOrders] WHERE TransnationalId = @p0", order));
+        }
+
+        [Fact]
+        public void DelegateExpress_hands_a_box_to_a_courier_at_its_orders_address_and_refuses_an_empty_express_number()
+        {
+            string name = NewStaff();
+            string boxNo = "DX" + name, orderNo = "DO" + name, expressNo = "EX" + name;
+            long boxId, districtId, company;
+            using (var db = new ErpEntities(sql.Entity("PelbeRex_DevelopeModel")))
+            {
+                // The order's address lies in a country of its own (one region, province, city and district).
+                var country = SqlServerFixture.New<Country>(c => c.CountryCode = "Z" + name.Substring(2, 4));
+                db.Countries.AddObject(country);
+                db.SaveChanges();
+                var region = SqlServerFixture.New<Region>(r => { r.CountryId = country.CountryId; r.DeletionStateCode = 0; });
+                db.Regions.AddObject(region);
+                db.SaveChanges();
+                var province = SqlServerFixture.New<Province>(r => { r.RegionId = region.RegionId; r.DeletionStateCode = 0; });
+                db.Provinces.AddObject(province);
+                db.SaveChanges();
+                var city = SqlServerFixture.New<City>(r => r.ProvinceId = province.ProvinceId);
+                db.Cities.AddObject(city);
+                db.SaveChanges();
+                var district = SqlServerFixture.New<District>(r => { r.CityId = city.CityId; r.DeletionStateCode = 0; });
+                db.Districts.AddObject(district);
+                var box = SqlServerFixture.New<StockOutBox>(b => { b.BoxSerialNo = boxNo; b.CustomerCode = "C" + name; b.WarehouseId = 6; b.CalculateFreightTypeId = 1; });
+                db.StockOutBoxes.AddObject(box);
+                var stockOut = SqlServerFixture.New<StockOutOrder>(o => o.CustomerCode = "C" + name);
+                db.StockOutOrders.AddObject(stockOut);
+                db.CustomerOrders.AddObject(SqlServerFixture.New<CustomerOrder>(o => { o.OrderNo = orderNo; o.CustomerCode = "C" + name; o.Country = country.CountryCode; o.Address = "No.7 Road"; o.Mobile = "0777"; o.ReceiverName = "Receiver " + name; o.CustomerCurrencyCode = "USD"; }));
+                db.SaveChanges();
+                db.StockInOrders.AddObject(SqlServerFixture.New<StockInOrder>(o => { o.BoxId = box.BoxId; o.StockOutOrderId = stockOut.StockOutOrderId; o.CustomerOrderNo = orderNo; }));
+                db.SaveChanges();
+                boxId = box.BoxId;
+                districtId = district.DistrictId;
+            }
+            using (var c = sql.Open())
+            {
+                // A courier (company type 1) of Cambodia (KH), whose couriers the page offers.
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[Countries] WHERE CountryCode = 'KH'")) == 0)
+                    Execute(c, "INSERT INTO [dbo].[Countries] (CountryCode, CountryName, DeletionStateCode) VALUES ('KH', N'Cambodia', 0)");
+                long kh = Convert.ToInt64(Scalar(c, "SELECT MIN(CountryId) FROM [dbo].[Countries] WHERE CountryCode = 'KH'"));
+                DateTime now = DateTime.Now;
+                Execute(c, "INSERT INTO [basic].[Companies] (CompanyName, CnName, EnName, LogisticsCompanyPaymentModeId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, SortOrder, UniqueId) VALUES (@p0, @p0, @p0, 0, @p1, 1, N'', @p1, 1, N'', 0, 1, @p2)",
+                    "Courier-" + name, now, Guid.NewGuid());
+                company = Convert.ToInt64(Scalar(c, "SELECT MAX(CompanyId) FROM [basic].[Companies]"));
+                Execute(c, "INSERT INTO [basic].[Company2CompanyTypes] (CompanyId, TypeId) VALUES (@p0, 1)", company);
+                Execute(c, "INSERT INTO [dbo].[Logistics2Region] (CompanyId, CountryId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, @p1, @p2, 1, N'', @p2, 1, N'', 0, @p3)",
+                    company, kh, now, Guid.NewGuid());
+            }
+            var cookies = SignedIn(name);
+            string path = "SignBox/DelegateExpress.aspx?ids=" + boxId + ",";
+            string html = Read(Send(path, cookies));
+            Assert.Contains(orderNo, html);
+            Assert.Contains("No.7 Road", html);
+            string[] form = { "ddlCompany", company.ToString(), "ddlDistrict", districtId.ToString(), "txtFreight", "0", "btSave", "save" };
+
+            Assert.Contains("快递单号不能为空", PostForm(path, cookies, html, form.Concat(new[] { "txtExpressNo", "" }).ToArray()));
+            Assert.Contains("保存成功", PostForm(path, cookies, html, form.Concat(new[] { "txtExpressNo", expressNo }).ToArray()));
+            using (var c = sql.Open())
+            {
+                Assert.Equal("No.7 Road", Scalar(c, "SELECT Address FROM [logistics].[TransnationalExpressOrders] WHERE ExpressNo = @p0 AND CompanyId = @p1 AND DistrictId = @p2", expressNo, company, districtId));
+                Assert.Equal(boxId, Convert.ToInt64(Scalar(c, "SELECT i.BoxId FROM [logistics].[TransnationalExpressOrderItems] i JOIN [logistics].[TransnationalExpressOrders] o ON o.TransnationalId = i.TransnationalId WHERE o.ExpressNo = @p0", expressNo)));
+            }
         }
     }
 }

@@ -11,6 +11,8 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Wms.Contracts;
 using Mellatec.Utilities;
 using Mellatec.Web.UI.WebControls;
+using Mellatec.Server.Services.Contracts;
+using CalculateFreightTypes = PelbeRex.Data.Common.Enums.CalculateFreightType;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
@@ -223,6 +225,64 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             catch (Exception ex)
             {
                 throw new Exception("操作失败：" + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Hands the boxes (the ids of the query) to the chosen courier: one delivery order to the address typed, with the
+        /// courier's express number and the freight agreed (booked as the express's freight when above zero), one item a box,
+        /// saved together; as TransferAbroadBoxList sends its transfers by a courier (status 25).
+        /// </summary>
+        void SaveData()
+        {
+            var boxIds = GetBoxes(Request.QueryString["ids"]);
+            long companyId = long.Parse(ddlCompany.SelectedValue);
+            decimal freight = string.IsNullOrEmpty(txtFreight.Text.Trim()) ? 0 : decimal.Parse(txtFreight.Text.Trim());
+            using (var db = new ErpEntities())
+            {
+                var boxes = db.StockOutBoxes.Where(p => boxIds.Contains(p.BoxId)).ToList();
+                if (boxes.Count == 0)
+                {
+                    throw new Exception("未找到箱子信息");
+                }
+                var order = new TransnationalExpressOrder();
+                order.OrderNo = DB.GetSequenceNo<string>("TransnationalExpressOrders", "OrderNo");
+                order.WarehouseId = boxes[0].WarehouseId;
+                order.CustomerCode = boxes[0].CustomerCode;
+                order.CompanyId = companyId;
+                order.ExpressNo = txtExpressNo.Text.Trim();
+                order.DistrictId = long.Parse(ddlDistrict.SelectedValue);
+                order.Address = txtAddress.Text.Trim();
+                order.ReceiverName = txtReceiverName.Text.Trim();
+                order.Tel = txtTel.Text.Trim();
+                order.Mobile = txtMobile.Text.Trim();
+                order.Postalcode = txtPostalcode.Text.Trim();
+                order.Remark = txtRemark.Text.Trim();
+                order.DelegateFreightAmount = freight;
+                order.DeleagteFreightCurrencyCode = ddlCurrencyCode.SelectedValue;
+                order.CreatedOn = DateTime.Now;
+                order.CreatedById = User.UserId;
+                order.CreatedByName = User.NativeName;
+                order.ModifiedOn = DateTime.Now;
+                order.ModifiedById = User.UserId;
+                order.ModifiedByName = User.NativeName;
+                order.DeletionStateCode = 0;
+                order.StatuId = 25;
+                order.UniqueId = Guid.NewGuid();
+                db.TransnationalExpressOrders.AddObject(order);
+                if (freight > 0)
+                {
+                    Kernel.GetService<IFinanceAmountsServices>().CreateFreightItemDetail(db, order.ExpressNo, ddlCompany.SelectedItem.Text, 12, 4, freight, null, ddlCurrencyCode.SelectedValue, DateTime.Now, null);
+                }
+                foreach (var box in boxes)
+                {
+                    db.TransnationalExpressOrderItems.AddObject(new TransnationalExpressOrderItem { TransnationalId = order.TransnationalId, BoxId = box.BoxId, DeletionStateCode = 0, UniqueId = Guid.NewGuid() });
+                }
+                if (db.SaveChanges() > 0)
+                {
+                    btSave.Visible = false;
+                    msg.Show("保存成功");
+                }
             }
         }
     }

@@ -5,7 +5,8 @@ namespace PelbeRex.Data.Common.Enums
     /// 1 is the standard freight, charged by the box's own weight and volume (025 compares 1 as 按体积计费); 2 a transfer
     /// box (027's SignForBox_del names 2 转运包裹); the abroad-to-abroad kinds, by the company's land mode and by box, are
     /// the 10, 20 and 30 that the parcel box price workers select beside 2.
-    /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) is a plain chosen value.
+    /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) and AirReturnDelivery 50 (a box sent back by air,
+    /// whose delegated express 027's DelegateExpress fills from no customer order) are plain chosen values.
     /// </summary>
     public enum CalculateFreightType : byte
     {
@@ -14,6 +15,7 @@ namespace PelbeRex.Data.Common.Enums
         Abroad2ABroad = 10,
         Abroad2ABroadByCompanyLandMode = 20,
         Abroad2ABroadByCompanyLandModeAndByBox = 30,
-        Volume_Quantity = 40
+        Volume_Quantity = 40,
+        AirReturnDelivery = 50
     }
 }
