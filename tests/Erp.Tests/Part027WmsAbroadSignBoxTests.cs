@@ -126,5 +126,40 @@ namespace Erp.Tests
                 Assert.Equal(boxId, Convert.ToInt64(Scalar(c, "SELECT i.BoxId FROM [logistics].[TransnationalExpressOrderItems] i JOIN [logistics].[TransnationalExpressOrders] o ON o.TransnationalId = i.TransnationalId WHERE o.ExpressNo = @p0", expressNo)));
             }
         }
+
+        [Fact]
+        public void CreateStockOutBox_enters_a_customers_box_at_the_transfer_warehouse_collects_it_and_refuses_an_unknown_customer()
+        {
+            string name = NewStaff(42); // 42: entering boxes at the transfer warehouse
+            string customer = "C" + name, expressNo = "EX" + name;
+            string country;
+            using (var c = sql.Open())
+            {
+                // The boxes go to warehouse 6, a warehouse of the customer's country in the passport.
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[Warehouses] WHERE WarehouseId = 6")) == 0)
+                    NewWarehouse(c, 6, "Bangkok", null);
+                country = (string)Scalar(c, "SELECT CountryCode FROM [dbo].[Warehouses] WHERE WarehouseId = 6");
+            }
+            using (var db = new ErpEntities(sql.Entity("PelbeRex_DevelopeModel")))
+            {
+                db.Customers.AddObject(SqlServerFixture.New<Customer>(o => { o.CustomerCode = customer; o.CustomerName = "Customer " + name; o.Country = country; }));
+                db.SaveChanges();
+            }
+            var cookies = SignedIn(name);
+            string path = "SignBox/CreateStockOutBox.aspx";
+            string html = Read(Send(path, cookies));
+            string[] form = { "txtExpressNo", expressNo, "txtBoxWeight", "5", "txtBoxLength", "50", "txtBoxWidth", "40", "txtBoxHeight", "30", "btSaveBoxIn", "save" };
+
+            Assert.Contains("未找到客户信息", PostForm(path, cookies, html, form.Concat(new[] { "txtCustomerCode", "X" + name }).ToArray()));
+            html = PostForm(path, cookies, html, form.Concat(new[] { "txtCustomerCode", customer }).ToArray());
+            Assert.Contains(expressNo, html);
+            using (var c = sql.Open())
+                Assert.Equal(0.06m, Convert.ToDecimal(Scalar(c, "SELECT BoxVolume FROM [logistics].[StockOutBoxes] WHERE CustomerCode = @p0 AND WarehouseId = 37 AND TargetWarehouseId = 6", customer)));
+
+            // The listed boxes are collected into one collect box.
+            Assert.Contains("集包成功", PostForm(path, cookies, html, "btnCollect", "collect"));
+            using (var c = sql.Open())
+                Assert.Equal(6, Convert.ToInt32(Scalar(c, "SELECT k.TargetWarehouseId FROM [logistics].[StockOutBoxes] b JOIN [dbo].[StockOutCollectBoxes] k ON k.UniqueId = b.CollectUniqueId WHERE b.CustomerCode = @p0", customer)));
+        }
     }
 }

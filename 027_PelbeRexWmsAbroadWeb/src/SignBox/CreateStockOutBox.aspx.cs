@@ -13,9 +13,16 @@ using Mellatec.Api.Domain;
 using Mellatec.Server.Services.Contracts;
 using PelbeRex.Wms.Core;
 using System.Text;
+using CustomerReceiveAddress = Mellatec.Data.SqlClient.CustomerReceiveAddress;
+using PelbeRex.Data.Common.Enums;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
+    // The box row of the domain (the site's namespace Box would hide it).
+    using Box = Mellatec.Api.Domain.Box;
+    using CargoTypes = Mellatec.Api.Enums.TransnationalFreightTypeEnum;
+    using CollectBoxType = Mellatec.Api.Enums.CollectBoxTypeEnum;
+
     public partial class CreateStockOutBox : Mellatec.Web.UI.Pages.MemberPage
     {
         protected void Page_Load(object sender, EventArgs e)

@@ -4,7 +4,8 @@ namespace Mellatec.Api.Domain
 {
     /// <summary>
     /// A stock-out box as the warehouse services and pages hand it out: its serial number,
-    /// international order, customer, weight, warehouses, freight type and state.
+    /// international order, customer, weight, warehouses, freight type and state (and, as 027's CreateStockOutBox lists
+    /// a warehouse's boxes to collect, its id, volume, measures and who made it when).
     /// </summary>
     [Serializable]
     public class Box
@@ -19,6 +20,22 @@ namespace Mellatec.Api.Domain
         public string CustomerCode { get; set; }
 
         public decimal Weight { get; set; }
+
+        public decimal Size { get; set; }
+
+        public long BoxId { get; set; }
+
+        public Guid UniqueId { get; set; }
+
+        public DateTime CreatedOn { get; set; }
+
+        public string CreatedByName { get; set; }
+
+        public decimal? BoxLength { get; set; }
+
+        public decimal? BoxWidth { get; set; }
+
+        public decimal? BoxHeight { get; set; }
 
         public int WarehouseId { get; set; }
 

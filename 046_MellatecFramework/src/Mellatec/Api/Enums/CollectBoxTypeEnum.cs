@@ -2,11 +2,12 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// A collect box's kind (StockOutBox.CollectBoxTypeId), the member 029's DealPOSMessageHelper sets. No code tells the number: NoramlNotSplitBox 1 is a plain chosen value.
-    /// CollectionPackage 2 (029's DealTemuMessageHelper) is a plain chosen value.
+    /// CollectionPackage 2 (029's DealTemuMessageHelper) and 转运集箱 3 (a transfer collect box, 027's CreateStockOutBox) are plain chosen values.
     /// </summary>
     public enum CollectBoxTypeEnum : byte
     {
         NoramlNotSplitBox = 1,
-        CollectionPackage = 2
+        CollectionPackage = 2,
+        转运集箱 = 3
     }
 }

@@ -6,12 +6,13 @@ namespace Mellatec.Api.Enums
     /// LT 1, AT 3 and CE 4 are the ids 025's order creation gives those prefixes; ET's id no code gives,
     /// so it takes the next one. The collect boxes' Cainiao, direct-mail and special-offer lines, the
     /// parcel box price worker's air-direct and air-consolidated lines and the 2018 box price worker's
-    /// air and sea lines have ids no code gives (6 to 12 here).
+    /// air and sea lines have ids no code gives (6 to 12 here). 空运 (air, as 027's CreateStockOutBox names it) is AT.
     /// </summary>
     public enum TransnationalFreightTypeEnum : byte
     {
         LT = 1,
         AT = 3,
+        空运 = AT,
         CE = 4,
         ET = 5,
         菜鸟 = 6,

@@ -20,6 +20,14 @@ namespace Mellatec.Server.Services.Contracts
             Mellatec.Api.Domain.Warehouse warehouse, long local_company_id, TransportPackageStatus transport_statu_id = TransportPackageStatus.已收货, string remark = "", DateTime? syn_customer_on = null, int? quantity = null, long address_id = 0, byte freight_type_id = 1, byte delivery_type_id = 1);
 
         /// <summary>
+        /// The same, entered by the program itself or not (027's CreateStockOutBox enters it for staff).
+        /// </summary>
+        Mellatec.Api.Domain.TransportPackage CreateTransportPackage(ErpEntities db, int warehouse_id, int target_warehouse_id, long? company_id, string express_no, long customer_id, string customer_name, string customer_code,
+            DateTime? china_sign_in_on, DateTime? china_stock_in_on, DateTime? china_stock_out_on, DateTime? china_send_abroad, DateTime? abroad_sign_in_on, DateTime? abroad_stock_out_on,
+            bool is_need_qc, string e3_cata_code, string product_url, string cn2th_freight_type,
+            Mellatec.Api.Domain.Warehouse warehouse, long local_company_id, TransportPackageStatus transport_statu_id, string remark, DateTime? syn_customer_on, int? quantity, long address_id, byte freight_type_id, byte delivery_type_id, bool is_create_by_self);
+
+        /// <summary>
         /// The same, made by the program itself or not, of a package type and category (029's
         /// AutoPackageStockInRecordByRedis), and whether the package is to be boxed (AutoSyncOpenPlatformByOrder).
         /// </summary>

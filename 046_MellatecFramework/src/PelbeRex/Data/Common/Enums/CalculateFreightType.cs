@@ -6,7 +6,8 @@ namespace PelbeRex.Data.Common.Enums
     /// box (027's SignForBox_del names 2 转运包裹); the abroad-to-abroad kinds, by the company's land mode and by box, are
     /// the 10, 20 and 30 that the parcel box price workers select beside 2.
     /// Volume_Quantity 40 (by volume and count, 029's DealTemuMessageHelper) and AirReturnDelivery 50 (a box sent back by air,
-    /// whose delegated express 027's DelegateExpress fills from no customer order) are plain chosen values.
+    /// whose delegated express 027's DelegateExpress fills from no customer order) and 海运及陆运运输_按重量计价 60 (sea and land,
+    /// by weight: the boxes 027's CreateStockOutBox makes) are plain chosen values.
     /// </summary>
     public enum CalculateFreightType : byte
     {
@@ -16,6 +17,7 @@ namespace PelbeRex.Data.Common.Enums
         Abroad2ABroadByCompanyLandMode = 20,
         Abroad2ABroadByCompanyLandModeAndByBox = 30,
         Volume_Quantity = 40,
-        AirReturnDelivery = 50
+        AirReturnDelivery = 50,
+        海运及陆运运输_按重量计价 = 60
     }
 }
