@@ -2326,6 +2326,10 @@ CONSTRAINT [PK_BaseRates] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[BoxCostConfigures] (
 [UniqueId] uniqueidentifier NOT NULL,
+[StartAmount] decimal(18,4) NULL,
+[EndAmount] decimal(18,4) NULL,
+[Price] decimal(18,4) NULL,
+[DeletionStateCode] tinyint NULL,
 CONSTRAINT [PK_BoxCostConfigures] PRIMARY KEY ([UniqueId])
 )
 GO
@@ -3841,6 +3845,9 @@ CONSTRAINT [PK_Base_DicTionaryTypes] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[BoxTypes] (
 [ID] tinyint NOT NULL,
+[CnName] nvarchar(max) NULL,
+[DataIndex] int NULL,
+[DeletionStateCode] tinyint NULL,
 CONSTRAINT [PK_BoxTypes] PRIMARY KEY ([ID])
 )
 GO

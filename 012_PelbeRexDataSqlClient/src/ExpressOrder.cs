@@ -14,7 +14,7 @@ namespace Mellatec.Data.SqlClient
     [EdmEntityType(NamespaceName="PelbeRex_DevelopeModel", Name="ExpressOrder")]
     [Serializable()]
     [DataContract(IsReference=true)]
-    public class ExpressOrder : EntityObject
+    public partial class ExpressOrder : EntityObject
     {
         /// <summary>
         /// Builds an order with every non-nullable column filled in. Nullable columns such as

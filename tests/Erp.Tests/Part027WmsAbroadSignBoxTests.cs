@@ -161,5 +161,50 @@ namespace Erp.Tests
             using (var c = sql.Open())
                 Assert.Equal(6, Convert.ToInt32(Scalar(c, "SELECT k.TargetWarehouseId FROM [logistics].[StockOutBoxes] b JOIN [dbo].[StockOutCollectBoxes] k ON k.UniqueId = b.CollectUniqueId WHERE b.CustomerCode = @p0", customer)));
         }
+
+        [Fact]
+        public void AbroadCollectBoxEdit_packs_a_stock_out_orders_goods_into_a_new_box_and_refuses_a_volume_above_the_weight()
+        {
+            string name = NewStaff();
+            long stockOutId, stockInId;
+            using (var db = new ErpEntities(sql.Entity("PelbeRex_DevelopeModel")))
+            {
+                var stockOut = SqlServerFixture.New<StockOutOrder>(o => { o.StockOutSerialNo = "SO" + name; o.CustomerCode = "C" + name; o.WarehouseId = 6; o.TargetWarehouseId = 25; o.BoxUpStatuId = 1; });
+                db.StockOutOrders.AddObject(stockOut);
+                db.SaveChanges();
+                var stockIn = SqlServerFixture.New<StockInOrder>(o => { o.StockOutOrderId = stockOut.StockOutOrderId; o.CustomerCode = "C" + name; o.CustomerOrderNo = "O" + name; o.StockOutStatuId = 10; });
+                db.StockInOrders.AddObject(stockIn);
+                db.SaveChanges();
+                stockOutId = stockOut.StockOutOrderId;
+                stockInId = stockIn.StockInOrderId;
+            }
+            using (var c = sql.Open())
+            {
+                // The qualities (dbo.CommonModes) and the box types of the dictionary BoxTypes, 5 a box.
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[CommonModes] WHERE ID = 1")) == 0)
+                    Execute(c, "INSERT INTO [dbo].[CommonModes] (ID, CnName, DataIndex, DeletionStateCode) VALUES (1, N'普货', 1, 0)");
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[Dictionaries] WHERE Code = 'BoxTypes'")) == 0)
+                {
+                    Execute(c, "INSERT INTO [dbo].[Dictionaries] (Code, CnName, TableName, DeletionStateCode, UniqueId) VALUES ('BoxTypes', N'箱子类型', 'dbo.BoxTypes', 0, @p0)", Guid.NewGuid());
+                    Execute(c, "INSERT INTO [dbo].[BoxTypes] (ID, CnName, DataIndex, DeletionStateCode) VALUES (5, N'箱子', 1, 0)");
+                }
+            }
+            var cookies = SignedIn(name);
+            string path = "StockOut/AbroadCollectBoxEdit.aspx?stockOut=" + stockOutId + ",";
+            string html = Read(Send(path, cookies));
+            Assert.Contains("SO" + name, html);
+            string[] form = { "txtBoxVolume", "0.5", "txtSubCataName", "Toys", "ddlCommonMode", "1", "btSaveBoxOut", "save" };
+
+            // Each save takes the refresh token of the page it was posted from.
+            html = PostForm(path, cookies, html, form.Concat(new[] { "txtBoxWeight", "0.4" }).ToArray());
+            Assert.Contains("装箱的体积不能比重量大", html);
+            Assert.Contains("装箱成功", PostForm(path, cookies, html, form.Concat(new[] { "txtBoxWeight", "10" }).ToArray()));
+            using (var c = sql.Open())
+            {
+                // The new box holds the order's stock-in, which waits to go out (5); the order is boxed (3).
+                Assert.Equal(10m, Convert.ToDecimal(Scalar(c, "SELECT b.BoxWeight FROM [logistics].[StockInOrders] i JOIN [logistics].[StockOutBoxes] b ON b.BoxId = i.BoxId WHERE i.StockInOrderId = @p0 AND i.StockOutStatuId = 5", stockInId)));
+                Assert.Equal(3, Convert.ToInt32(Scalar(c, "SELECT BoxUpStatuId FROM [dbo].[StockOutOrders] WHERE StockOutOrderId = @p0", stockOutId)));
+            }
+        }
     }
 }

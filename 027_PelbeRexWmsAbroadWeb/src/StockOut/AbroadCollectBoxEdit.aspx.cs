@@ -12,6 +12,8 @@ using Mellatec.Server.Services.Contracts;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Utilities.Helpers;
 using static Mellatec.Web.UI.WebControls.MessageBox;
+using Style = Mellatec.Web.UI.WebControls.MessageBox.Style;
+using PackageSourceType = Mellatec.Api.Enums.PackageSourceEnum;
 
 namespace PelbeRex.Wms.Abroad.Web.StockOut
 {
@@ -68,6 +70,18 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
                     {
                         rptList.Visible = false;
                         btSaveBoxOut.Visible = false;
+                    }
+                    BindCata();
+                    BindSubCata();
+                    BindCommon();
+                    BindCurrency();
+                    if (stockOutOrders != null)
+                    {
+                        BindStockOut(stockOutOrders);
+                    }
+                    if (stockInOrders != null)
+                    {
+                        BindStockIn(stockInOrders);
                     }
                     // Box type "5" is the default selection on first load.
                     rblBoxType.SelectedValue = "5";
@@ -482,7 +496,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
                             stockInOrders.StockOutStatuId = (byte)ExpressOrder.Status.ForOutStock;  //订单入库状态--待出库
                         }
 
-                        Trace.Instance.Info(string.Format($"出库单{outOrder.StockOutSerialNo}已装箱"), pageId: this.PageId, messageId: outOrder.UniqueId, crud: Mellatec.Framework.Trace.CRUD.Update, level: Mellatec.Framework.Trace.Level.Info);
+                        Mellatec.Trace.ServerSide.Instance.Info(string.Format($"出库单{outOrder.StockOutSerialNo}已装箱"), pageId: this.PageId, messageId: outOrder.UniqueId, crud: Mellatec.Framework.Trace.CRUD.Update, level: Mellatec.Framework.Trace.Level.Info);
                     }
 
                     // If every linked stock-in order was already boxed, for example 3 of 3,
@@ -524,7 +538,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
             {
                 // The exception message goes only to the trace. The user sees the generic failure
                 // text.
-                Trace.Instance.Info("操作失败" + ex.Message);
+                Mellatec.Trace.ServerSide.Instance.Info("操作失败" + ex.Message);
                 Mellatec.Utilities.Helpers.PageScriptHelper.Show(this, "操作失败");
             }
         }
@@ -780,7 +794,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
                         outOrder.ModifiedById = User.UserId;
                         outOrder.ModifiedByName = User.NativeName;
 
-                        Trace.Instance.Info(string.Format($"出库单{outOrder.StockOutSerialNo}部分已装箱"), pageId: this.PageId, messageId: outOrder.UniqueId, crud: Mellatec.Framework.Trace.CRUD.Update, level: Mellatec.Framework.Trace.Level.Info);
+                        Mellatec.Trace.ServerSide.Instance.Info(string.Format($"出库单{outOrder.StockOutSerialNo}部分已装箱"), pageId: this.PageId, messageId: outOrder.UniqueId, crud: Mellatec.Framework.Trace.CRUD.Update, level: Mellatec.Framework.Trace.Level.Info);
                     }
 
                     // If every listed stock-in order already had a box, the save fails instead of
@@ -815,7 +829,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
             }
             catch (Exception ex)
             {
-                Trace.Instance.Info("操作失败" + ex.Message);
+                Mellatec.Trace.ServerSide.Instance.Info("操作失败" + ex.Message);
                 Mellatec.Utilities.Helpers.PageScriptHelper.Show(this, "操作失败");
             }
 

@@ -171,7 +171,10 @@ namespace SqlServerStandIn.Tds
                     if (t.Tds == 0x29) return new TimeSpan(ticks).ToString();
                     var dt = Date3().AddTicks(ticks);
                     if (t.Tds == 0x2B) { short offset = r.ReadInt16(); dt = dt.AddMinutes(offset); }
-                    return dt;
+                    // Every date column here is SQL Server's datetime, which keeps 1/300 s: a value is stored and compared as
+                    // that column holds it (and as a datetime parameter and a read give it back).
+                    long units300 = (long)Math.Round(dt.TimeOfDay.Ticks / (double)TimeSpan.TicksPerMillisecond * 0.3);
+                    return dt.Date.AddMilliseconds(Math.Round(units300 * 10 / 3.0));
                 }
                 case 0xA5: case 0xAD: case 0xA7: case 0xAF: case 0xE7: case 0xEF:
                 {

@@ -1,8 +1,9 @@
 namespace Mellatec.Api.Enums
 {
-    /// <summary>Where an express order's parcel comes from (ExpressOrder.PackageSourceId): the end mile, a plain chosen value after PackageSources' 1 to 8.</summary>
+    /// <summary>Where an express order's parcel comes from (ExpressOrder.PackageSourceId): the end mile and an overseas stock-out (027's AbroadCollectBoxEdit), plain chosen values after PackageSources' 1 to 8.</summary>
     public enum PackageSourceEnum : byte
     {
-        EndMile = 9
+        EndMile = 9,
+        AbroadStockOut = 10
     }
 }

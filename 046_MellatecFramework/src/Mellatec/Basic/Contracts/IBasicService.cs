@@ -37,6 +37,11 @@ namespace Mellatec.Basic.Contracts
         List<Mellatec.Api.Domain.Currency> GetCurrencies(string language);
 
         /// <summary>
+        /// The cost of packing an air box of the volume: the price of the box cost band (dbo.BoxCostConfigures) that holds it.
+        /// </summary>
+        decimal GetBoxCost(decimal volume);
+
+        /// <summary>
         /// The regions of the country (its code, e.g. "TH").
         /// </summary>
         List<Region> GetRegions(string country_code, string language);

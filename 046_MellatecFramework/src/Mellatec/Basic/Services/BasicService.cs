@@ -113,6 +113,16 @@ namespace Mellatec.Basic.Services
             }
         }
 
+        /// <summary>
+        /// The price of the live band whose StartAmount (inclusive) and EndAmount (exclusive) hold the volume; 0 when none does.
+        /// </summary>
+        public decimal GetBoxCost(decimal volume)
+        {
+            var rows = DB.GetData("SELECT Price FROM dbo.BoxCostConfigures WHERE ISNULL(DeletionStateCode, 0) = 0 AND StartAmount <= @Volume AND EndAmount > @Volume ORDER BY StartAmount DESC",
+                DB.DataBase.Erp, new System.Data.SqlClient.SqlParameter("@Volume", volume)).Rows;
+            return rows.Count == 0 || rows[0]["Price"] is System.DBNull ? 0 : System.Convert.ToDecimal(rows[0]["Price"]);
+        }
+
         public Mellatec.Api.Domain.ExchangeRate GetExchangeRate(long? customerId, int website_id)
         {
             string currency;

@@ -23,6 +23,14 @@ namespace Mellatec.Trace.ServerSide
             System.Diagnostics.Trace.TraceInformation(line);
         }
 
+        /// <summary>
+        /// The same, with the page and the record named as 027's AbroadCollectBoxEdit names them.
+        /// </summary>
+        public static void Info(string message, Guid pageId, Guid messageId, CRUD crud, Level level)
+        {
+            Info(message, null, pageId, messageId, crud, level);
+        }
+
         public static void Warn(string message, object detail = null)
         {
             System.Diagnostics.Trace.TraceWarning(Format("WARN", message, detail));
