@@ -1598,3 +1598,230 @@ BEGIN
     SELECT CAST(NULL AS decimal(18,4)) AS CoinFreight WHERE 1 = 0
 END
 GO
+
+-- The lines of a takeaway order (CreatedOrderManage.CreateTakeawayOrder's GetDataTableForSql): product, sku (0 without one), quantity.
+CREATE TYPE [dbo].[udt_TakeawayOrderItemInfo] AS TABLE (
+    [ProductId] bigint NULL,
+    [ProductSkuId] bigint NULL,
+    [PurchasNum] int NULL
+)
+GO
+
+-- CreatedOrderManage.CreateTakeawayOrder: what a takeaway order at the shop needs. 1: a status (0 well; 3 a delivery asked of a
+-- shop that delivers nowhere, its DistributionScope 0; 2 a receive address beyond the shop's DistributionScope, in km) with the
+-- customer; 2: the shop's business status (ShopTakeawayDetails.BusinessStatusId, 2 closed) with the order's address: the
+-- customer's receive address, or for a self pickup the shop's contact address (no receiver nor mobile: the request's are taken);
+-- none when the shop has no takeaway details; 3: the distance in km from the shop to the address (0 for a self pickup);
+-- 4: the customer's site, which the order is given as its warehouse; 5: the order number's prefix (FIN, the takeaway goods
+-- orders, as the route says) and the shop's delivery type; 6: the lines the shop can't sell (not its product, a sku gone
+-- from it, or less stock than asked).
+CREATE PROCEDURE [dbo].[GetCreateTakeawayOrderMustInfo]
+    @CustomerId bigint,
+    @AddressId nvarchar(50) = NULL,
+    @ShopId bigint,
+    @IsSelf bit,
+    @PaymentType tinyint = NULL,
+    @udt_TakeawayOrderItemInfo [dbo].[udt_TakeawayOrderItemInfo] READONLY
+AS
+BEGIN
+    DECLARE @ShopLat float, @ShopLng float, @Lat float, @Lng float, @Scope int, @Distance decimal(18,4) = 0, @Status int = 0
+    SELECT TOP 1 @ShopLat = CAST(s.LatSize AS float), @ShopLng = CAST(s.LngSize AS float), @Scope = t.DistributionScope
+    FROM dbo.ShopTakeawayDetails t
+    LEFT JOIN dbo.ShopContactAddresses s ON s.ShopId = t.ShopId
+    WHERE t.ShopId = @ShopId
+    IF @IsSelf = 0
+    BEGIN
+        SELECT @Lat = CAST(a.LatSize AS float), @Lng = CAST(a.LngSize AS float)
+        FROM dbo.CustomerReceiveAddresses a
+        WHERE a.CustomerId = @CustomerId AND CAST(a.AddressId AS nvarchar(50)) = @AddressId AND a.DeletionStateCode = 0
+        SET @Distance = ROUND(111.32 * POWER(POWER(@Lat - @ShopLat, 2) + POWER((@Lng - @ShopLng) * COS(RADIANS(@ShopLat)), 2), 0.5), 2)
+        IF ISNULL(@Scope, 0) = 0 SET @Status = 3
+        ELSE IF @Distance > @Scope SET @Status = 2
+    END
+    SELECT @Status AS Status, N'' AS Message, c.CustomerId, c.CustomerCode, c.CustomerName, c.FrontWebsiteId, c.IsLock, c.SalesId, c.SalesName,
+           c.DefaultCurrencyCode, c.Country
+    FROM CRM.Customers c
+    WHERE c.CustomerId = @CustomerId
+    IF @IsSelf = 1
+        SELECT t.BusinessStatusId, ISNULL(r.RegionName, '') AS Region, CAST(ISNULL(p.RegionId, 0) AS int) AS RegionId, ISNULL(p.ProvinceName, '') AS Province,
+               CAST(ISNULL(ci.ProvinceId, 0) AS int) AS ProvinceId, ISNULL(ci.CityName, '') AS City, CAST(ISNULL(d.CityId, 0) AS int) AS CityId,
+               ISNULL(d.DistrictName, '') AS DistrictName, s.DistrictId, s.Address, CAST(0 AS bigint) AS AddressId, CAST(NULL AS nvarchar(50)) AS Mobile,
+               d.Postalcode, CAST(NULL AS nvarchar(50)) AS ReceiverName, s.LatSize, s.LngSize
+        FROM dbo.ShopTakeawayDetails t
+        JOIN dbo.ShopContactAddresses s ON s.ShopId = t.ShopId
+        LEFT JOIN dbo.Districts d ON d.DistrictId = s.DistrictId
+        LEFT JOIN dbo.Cities ci ON ci.CityId = d.CityId
+        LEFT JOIN dbo.Provinces p ON p.ProvinceId = ci.ProvinceId
+        LEFT JOIN dbo.Regions r ON r.RegionId = p.RegionId
+        WHERE t.ShopId = @ShopId
+    ELSE
+        SELECT t.BusinessStatusId, ISNULL(r.RegionName, '') AS Region, CAST(ISNULL(p.RegionId, 0) AS int) AS RegionId, ISNULL(p.ProvinceName, '') AS Province,
+               CAST(ISNULL(ci.ProvinceId, 0) AS int) AS ProvinceId, ISNULL(ci.CityName, a.CityName) AS City, CAST(ISNULL(d.CityId, 0) AS int) AS CityId,
+               a.DistrictName, a.DistrictId, a.Address, a.AddressId, a.Mobile, a.Postalcode, a.ReceiverName, a.LatSize, a.LngSize
+        FROM dbo.ShopTakeawayDetails t
+        JOIN dbo.CustomerReceiveAddresses a ON a.CustomerId = @CustomerId AND CAST(a.AddressId AS nvarchar(50)) = @AddressId AND a.DeletionStateCode = 0
+        LEFT JOIN dbo.Districts d ON d.DistrictId = a.DistrictId
+        LEFT JOIN dbo.Cities ci ON ci.CityId = d.CityId
+        LEFT JOIN dbo.Provinces p ON p.ProvinceId = ci.ProvinceId
+        LEFT JOIN dbo.Regions r ON r.RegionId = p.RegionId
+        WHERE t.ShopId = @ShopId
+    SELECT ISNULL(@Distance, 0) AS Distance
+    SELECT c.FrontWebsiteId AS WebsiteId FROM CRM.Customers c WHERE c.CustomerId = @CustomerId
+    SELECT N'FIN' AS OrderPrefix, t.DeliveryType FROM dbo.ShopTakeawayDetails t WHERE t.ShopId = @ShopId
+    SELECT i.ProductId, i.ProductSkuId
+    FROM @udt_TakeawayOrderItemInfo i
+    LEFT JOIN dbo.Products pr ON pr.Id = i.ProductId AND pr.ShopId = @ShopId
+    LEFT JOIN dbo.ProductSkus k ON k.Id = i.ProductSkuId AND k.ProductId = i.ProductId AND k.IsDeleted = 0
+    WHERE pr.Id IS NULL
+       OR (ISNULL(i.ProductSkuId, 0) <> 0 AND (k.Id IS NULL OR k.StockQty < i.PurchasNum))
+       OR (ISNULL(i.ProductSkuId, 0) = 0 AND pr.StockQty < i.PurchasNum)
+END
+GO
+
+-- CreatedOrderManage.CreatePhoneRechargeOrder: the check of a phone recharge. 1: a status (0 well; chosen, as no caller tells the
+-- others: 1 with its order number when a recharge of this number (order source 40) is still as made and unpaid, 5 when the customer
+-- has no receive address to write the order with); 2: the customer; 3: the customer's receive address (the default first) with its
+-- district's city, province and region, and the warehouse of the customer's site (FrontWebsites.NativeWarehouseId).
+CREATE PROCEDURE [dbo].[CheckPhoneRecharge]
+    @Mobile nvarchar(50),
+    @CustomerId bigint,
+    @Amount decimal(18,4)
+AS
+BEGIN
+    DECLARE @OrderNo nvarchar(50) = NULL, @Status int = 0
+    SELECT TOP 1 @OrderNo = o.OrderNo FROM trade.CustomerOrders o
+    WHERE o.CustomerId = @CustomerId AND o.Mobile = @Mobile AND o.CustomerOrderSourceId = 40 AND o.Status = 3 AND ISNULL(o.PaidAmount, 0) = 0
+    IF @OrderNo IS NOT NULL SET @Status = 1
+    ELSE IF NOT EXISTS (SELECT 1 FROM dbo.CustomerReceiveAddresses a WHERE a.CustomerId = @CustomerId AND a.DeletionStateCode = 0) SET @Status = 5
+    SELECT @Status AS Status, @OrderNo AS Message
+    SELECT c.CustomerId, c.CustomerCode, c.CustomerName, c.FrontWebsiteId, c.IsLock, c.SalesId, c.SalesName, c.DefaultCurrencyCode, c.Country
+    FROM CRM.Customers c WHERE c.CustomerId = @CustomerId
+    SELECT TOP 1 ISNULL(r.RegionName, '') AS RegionName, CAST(ISNULL(p.RegionId, 0) AS bigint) AS RegionId, ISNULL(p.ProvinceName, '') AS ProvinceName,
+           CAST(ISNULL(ci.ProvinceId, 0) AS bigint) AS ProvinceId, ISNULL(ci.CityName, a.CityName) AS CityName, CAST(ISNULL(d.CityId, 0) AS bigint) AS CityId,
+           a.DistrictName, CAST(a.DistrictId AS bigint) AS DistrictId, a.Address, a.Mobile, a.Postalcode, ISNULL(w.WareHouseName, '') AS WareHouseName,
+           CAST(ISNULL(w.WarehouseId, 0) AS int) AS WarehouseId
+    FROM dbo.CustomerReceiveAddresses a
+    JOIN CRM.Customers c ON c.CustomerId = a.CustomerId
+    LEFT JOIN SSO.FrontWebsites f ON f.WebsiteId = c.FrontWebsiteId
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = f.NativeWarehouseId
+    LEFT JOIN dbo.Districts d ON d.DistrictId = a.DistrictId
+    LEFT JOIN dbo.Cities ci ON ci.CityId = d.CityId
+    LEFT JOIN dbo.Provinces p ON p.ProvinceId = ci.ProvinceId
+    LEFT JOIN dbo.Regions r ON r.RegionId = p.RegionId
+    WHERE a.CustomerId = @CustomerId AND a.DeletionStateCode = 0
+    ORDER BY ISNULL(a.IsDefaultAddress, 0) DESC, a.AddressId
+END
+GO
+
+-- SyncOrdersManage.GetSyncOrders: the purchase orders of the agent account (trade.MallAgentAccounts.AccountName) that are paid
+-- (an Alipay number, OutPaySN) and whose Taobao sending information is not synched yet, the oldest first.
+CREATE PROCEDURE [dbo].[GetSynPurchaseOrders]
+    @AccountName nvarchar(100)
+AS
+BEGIN
+    SELECT p.PurchaseOrderNo AS PURCHASEORDERNO, p.OutTradeSN, p.OutPaySN, p.MallId AS mallid
+    FROM trade.PurchaseOrders p
+    JOIN trade.MallAgentAccounts a ON a.AccountId = p.MallAgentAccountsId
+    WHERE a.AccountName = @AccountName AND ISNULL(p.OutPaySN, '') <> '' AND ISNULL(p.IsTaobaoSendingInfoSynched, 0) = 0
+    ORDER BY p.PurchaseOrderId
+END
+GO
+
+-- SyncOrdersManage.GetTaobaoRebateList: the goods to ask a rebate link for, @pagesize of them, the newest first: the items of paid
+-- customer orders bought on Taobao (mall 1) or 1688 (mall 15, whose link the route's GetAliUrl asks).
+CREATE PROCEDURE [dbo].[GetTaoRebate]
+    @pagesize int
+AS
+BEGIN
+    SELECT TOP (@pagesize) i.ItemId, i.OutId AS OUTID, i.MallId AS mallid
+    FROM trade.CustomerOrderItems i
+    JOIN trade.CustomerOrders o ON o.OrderId = i.OrderId
+    WHERE i.MallId IN (1, 15) AND ISNULL(i.OutId, '') <> '' AND ISNULL(o.PaidAmount, 0) > 0 AND o.DeletionStateCode = 0 AND i.DeletionStateCode = 0
+    ORDER BY i.ItemId DESC
+END
+GO
+
+-- SyncOrdersManage.GetTaobaoRebateListByNew: the same goods by page, @OrderIndex the page (from 1) of @pagesize.
+CREATE PROCEDURE [dbo].[GetTaoRebateByNew]
+    @pagesize int,
+    @OrderIndex int
+AS
+BEGIN
+    SELECT i.ItemId, i.OutId AS OUTID, i.MallId AS mallid
+    FROM trade.CustomerOrderItems i
+    JOIN trade.CustomerOrders o ON o.OrderId = i.OrderId
+    WHERE i.MallId IN (1, 15) AND ISNULL(i.OutId, '') <> '' AND ISNULL(o.PaidAmount, 0) > 0 AND o.DeletionStateCode = 0 AND i.DeletionStateCode = 0
+    ORDER BY i.ItemId DESC
+    OFFSET (@OrderIndex - 1) * @pagesize ROWS FETCH NEXT @pagesize ROWS ONLY
+END
+GO
+
+-- SyncOrdersManage.GetEncryptionIds: the items of trade.EncryptionTaskQueue, which wait for their encrypted goods id, with their goods id.
+CREATE PROCEDURE [dbo].[GetTaoEncryptionIdInfo]
+AS
+BEGIN
+    SELECT q.ItemId, i.OutId
+    FROM trade.EncryptionTaskQueue q
+    JOIN trade.CustomerOrderItems i ON i.ItemId = q.ItemId
+    ORDER BY q.ItemId
+END
+GO
+
+-- TakeawayOrdersManage.GetTakeawayOrders: the customer's takeaway orders (CreateTakeawayOrder's sources 50, 55 and 65; @OrderSource
+-- one of them, 0 all) in the status tab @Status (1, the default tab, all: a chosen value) by page, the newest first, each with the
+-- shop's phone (goods.Shops.Tel) and keyed by its UniqueId; 2: their items; 3: their count; 4: the tabs, each status with its orders.
+CREATE PROCEDURE [dbo].[GetTakeawayOrders_New]
+    @PageSize int,
+    @PageIndex int,
+    @CustomerId bigint,
+    @Status tinyint,
+    @Language nvarchar(10) = NULL,
+    @OrderSource tinyint = 0
+AS
+BEGIN
+    SELECT o.UniqueId AS OrderId, o.OrderNo, o.Status AS StatusId, o.TotalAmount, o.TotalAmountCurrencyCode, o.CreatedOn,
+           (SELECT TOP 1 s.Tel FROM trade.CustomerOrder2Shops os JOIN goods.Shops s ON s.ShopId = os.ShopId WHERE os.OrderId = o.OrderId) AS ShopMobile
+    INTO #orders
+    FROM trade.CustomerOrders o
+    WHERE o.CustomerId = @CustomerId AND o.DeletionStateCode = 0 AND o.CustomerOrderSourceId IN (50, 55, 65)
+      AND (ISNULL(@OrderSource, 0) = 0 OR o.CustomerOrderSourceId = @OrderSource)
+    SELECT * FROM #orders WHERE @Status = 1 OR StatusId = @Status
+    ORDER BY CreatedOn DESC, OrderNo
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    SELECT o.UniqueId AS OrderId, i.OutId AS ProductId, i.OutSkuId AS SkuId, i.OutSkuTitle AS SkuTitle, CAST(i.Quantity AS nvarchar(20)) AS Qty,
+           i.GoodsImgURL AS ImgUrl, i.ShopName
+    FROM trade.CustomerOrderItems i
+    JOIN trade.CustomerOrders o ON o.OrderId = i.OrderId
+    WHERE o.UniqueId IN (SELECT OrderId FROM #orders WHERE @Status = 1 OR StatusId = @Status)
+    SELECT COUNT(*) FROM #orders WHERE @Status = 1 OR StatusId = @Status
+    SELECT CAST(StatusId AS bigint) AS StatuId, CAST(StatusId AS nvarchar(10)) AS StatusName, COUNT(*) AS OrderCount
+    FROM #orders GROUP BY StatusId ORDER BY StatusId
+    DROP TABLE #orders
+END
+GO
+
+-- TakeawayOrdersManage.GetTakeawayOrderDetail: the customer's takeaway order of that number as the list has it; 2: its items;
+-- 3: its traces (trade.CustomerOrderTraces, OperationTime the trace's time); 4: its delivery's tracking (none is kept here);
+-- 5: its discounts (trade.Order2Discounts); 6: its express (none is kept for a takeaway).
+CREATE PROCEDURE [dbo].[GetTakeawayOrderDetail]
+    @CustomerId bigint,
+    @Language nvarchar(10) = NULL,
+    @CustomerOrderNo nvarchar(50)
+AS
+BEGIN
+    DECLARE @OrderId bigint
+    SELECT @OrderId = o.OrderId FROM trade.CustomerOrders o
+    WHERE o.CustomerId = @CustomerId AND o.OrderNo = @CustomerOrderNo AND o.DeletionStateCode = 0 AND o.CustomerOrderSourceId IN (50, 55, 65)
+    SELECT o.UniqueId AS OrderId, o.OrderNo, o.Status AS StatusId, o.TotalAmount, o.TotalAmountCurrencyCode, o.CreatedOn,
+           (SELECT TOP 1 s.Tel FROM trade.CustomerOrder2Shops os JOIN goods.Shops s ON s.ShopId = os.ShopId WHERE os.OrderId = o.OrderId) AS ShopMobile
+    FROM trade.CustomerOrders o WHERE o.OrderId = @OrderId
+    SELECT o.UniqueId AS OrderId, i.OutId AS ProductId, i.OutSkuId AS SkuId, i.OutSkuTitle AS SkuTitle, CAST(i.Quantity AS nvarchar(20)) AS Qty,
+           i.GoodsImgURL AS ImgUrl, i.ShopName
+    FROM trade.CustomerOrderItems i JOIN trade.CustomerOrders o ON o.OrderId = i.OrderId
+    WHERE i.OrderId = @OrderId
+    SELECT t.CreateOn AS OperationTime, t.OperatorName, t.Remark FROM trade.CustomerOrderTraces t WHERE t.OrderId = @OrderId
+    SELECT CAST(NULL AS tinyint) AS DeliveryType WHERE 1 = 0
+    SELECT d.* FROM trade.Order2Discounts d WHERE d.OrderId = @OrderId
+    SELECT CAST(NULL AS nvarchar(50)) AS ExpressNo WHERE 1 = 0
+END
+GO

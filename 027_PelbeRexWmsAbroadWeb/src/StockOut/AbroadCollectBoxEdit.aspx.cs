@@ -13,7 +13,7 @@ using Mellatec.Trace.ServerSide;
 using Mellatec.Utilities.Helpers;
 using static Mellatec.Web.UI.WebControls.MessageBox;
 using Style = Mellatec.Web.UI.WebControls.MessageBox.Style;
-using PackageSourceType = Mellatec.Api.Enums.PackageSourceEnum;
+using PackageSourceType = Mellatec.Api.Enums.PackageSources;
 
 namespace PelbeRex.Wms.Abroad.Web.StockOut
 {
