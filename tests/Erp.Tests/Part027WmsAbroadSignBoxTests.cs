@@ -37,20 +37,22 @@ namespace Erp.Tests
         [Fact]
         public void DeliveryExpressDetails_lists_a_delivery_orders_boxes_sets_its_express_number_and_refuses_one_another_order_holds()
         {
-            int userId;
-            string name = NewStaff(out userId);
-            long order = 2700000000L + userId, other = order + 1000000000L, box = 2700000000L + userId;
-            using (var c = sql.Open())
+            string name = NewStaff();
+            long order;
+            using (var db = new ErpEntities(sql.Entity("PelbeRex_DevelopeModel")))
             {
-                DateTime now = DateTime.Now;
-                Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxId, BoxSerialNo, CustomerCode, WarehouseId, InStockStatusId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, AbroadBoxWeight) VALUES (@p0, @p1, 'C1', 6, 1, @p2, 1, N'', @p2, 1, N'', 0, @p3, 1, 1, 1, 0, 0, 0, 3.5)",
-                    box, "BX" + name, now, Guid.NewGuid());
-                foreach (var id in new[] { order, other })
-                    Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (TransnationalId, OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, @p1, 6, 'C1', 1, @p2, 1, N'Road 1', N'R', @p3, 1, N'', @p3, 1, N'', 0, @p4, 0, 0, 0, 1, 1, 0, 10)",
-                        id, "PS" + id, id == other ? "EXT" + name : "", now, Guid.NewGuid());
-                Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrderItems] (TransnationalId, BoxId, DeletionStateCode, UniqueId, NoticeId, PickById) VALUES (@p0, @p1, 0, @p2, @p2, 0)", order, box, Guid.NewGuid());
-                Execute(c, "INSERT INTO [logistics].[TransnationalOrderOperationRecords] (UniqueId, OperationById, OperationByName, OperationTime, Remark, TransnationalId, TypeId) VALUES (@p0, 1, N'Picker', @p1, @p2, @p3, 1)", Guid.NewGuid(), now, "Picked " + name, order);
+                var box = SqlServerFixture.New<StockOutBox>(o => { o.BoxSerialNo = "BX" + name; o.CustomerCode = "C1"; o.WarehouseId = 6; o.AbroadBoxWeight = 3.5m; });
+                var mine = SqlServerFixture.New<TransnationalExpressOrder>(o => { o.OrderNo = "PS" + name; o.CustomerCode = "C1"; o.WarehouseId = 6; o.ExpressNo = ""; });
+                db.StockOutBoxes.AddObject(box);
+                db.TransnationalExpressOrders.AddObject(mine);
+                db.TransnationalExpressOrders.AddObject(SqlServerFixture.New<TransnationalExpressOrder>(o => { o.OrderNo = "PT" + name; o.CustomerCode = "C1"; o.WarehouseId = 6; o.ExpressNo = "EXT" + name; }));
+                db.SaveChanges();
+                db.TransnationalExpressOrderItems.AddObject(SqlServerFixture.New<TransnationalExpressOrderItem>(o => { o.TransnationalId = mine.TransnationalId; o.BoxId = box.BoxId; }));
+                db.SaveChanges();
+                order = mine.TransnationalId;
             }
+            using (var c = sql.Open())
+                Execute(c, "INSERT INTO [logistics].[TransnationalOrderOperationRecords] (UniqueId, OperationById, OperationByName, OperationTime, Remark, TransnationalId, TypeId) VALUES (@p0, 1, N'Picker', @p1, @p2, @p3, 1)", Guid.NewGuid(), DateTime.Now, "Picked " + name, order);
             var cookies = SignedIn(name);
             string path = "SignBox/DeliveryExpressDetails.aspx?id=" + order;
             string html = Read(Send(path, cookies));
