@@ -9,6 +9,7 @@ using Mellatec.Web.UI;
 using Mellatec.Web.UI.WebControls;
 using Mellatec.Data.SqlClient;
 using TransportPackageStatus = Mellatec.Api.Enums.TransportPackageStatus;
+using Mellatec.Api.Enums;
 
 namespace PelbeRex.Wms.Abroad.Web.StockIn
 {

@@ -5,7 +5,8 @@ namespace Mellatec.Api.Enums
     /// dbo.PackageSources): the system, the API, the Taobao sync and its tool, a stocking order's
     /// shipment, a parcel entered by hand, unknown (an ownerless parcel), or a member's transport package
     /// (025's TransportPackageManage names it PackageSource.Member). No code gives the ids of
-    /// these names, so they are numbered here; the end mile (025's EndParcelManage) takes 9 after them.
+    /// these names, so they are numbered here; the end mile (025's EndParcelManage) takes 9 after them,
+    /// an overseas stock-out (027's AbroadCollectBoxEdit) 10.
     /// </summary>
     public enum PackageSources : byte
     {
@@ -24,6 +25,7 @@ namespace Mellatec.Api.Enums
         /// <summary>
         /// A Taobao package's express order, as 027's CollectTransportBox names it: TaobaoSync.
         /// </summary>
-        Taobao = TaobaoSync
+        Taobao = TaobaoSync,
+        AbroadStockOut = 10
     }
 }

@@ -51,6 +51,7 @@ namespace Mellatec.Api.Enums
         /// <summary>
         /// The delivery order 027's OtherWare2CollectBoxList opens for collect boxes, neither stocked out nor paid (21, chosen).
         /// </summary>
-        Ed = 21
+        Ed = 21,
+        已取消 = 订单取消
     }
 }

@@ -18,8 +18,8 @@ namespace Mellatec.Api.Enums
         客户用客户自己的代号自提 = 5,
 
         /// <summary>
-        /// Carried by the company to the customer's warehouse, as 027's AbroadTimeoutBoxList ships claimed timeout boxes (6, chosen).
+        /// Carried by the company to the customer's warehouse, as 027's AbroadTimeoutBoxList ships claimed timeout boxes (8, chosen: 6 and 7 are Mellatec.Api.BasicPickUpType's).
         /// </summary>
-        GalrenexToCustomerWarehouse = 6
+        GalrenexToCustomerWarehouse = 8
     }
 }

@@ -10,10 +10,12 @@ namespace PelbeRex.Data.Common.Enums
     /// 计体积计费, by volume, which BoxDistributionManage prints in cubic metres, is 2, a plain chosen value that it shares with Transfer.
     /// The delivery kinds
     /// 50 to 56 whose boxes 027's PrintBox prints (it names them QuoteTypeEnum and CalculateFreightTypeEnum), and the direct
-    /// parcel's box 60 (直发包裹, whose size 027's CheckInternationalBoxSize edits; it names them CustomerPackageCalculateFreightType).
+    /// parcel's box 60 (直发包裹, whose size 027's CheckInternationalBoxSize edits; it names them CustomerPackageCalculateFreightType),
+    /// and AirReturnDelivery 57 (a box sent back by air, whose delegated express 027's DelegateExpress fills from no customer order).
+    /// 海运及陆运运输_按重量计价, sea and land by weight as 027's CreateStockOutBox names the boxes it makes, is the standard 1.
     /// The Billing names are
     /// 025's DeliveryExpressManage.4's: Billing 1 and BillingBySea 40 as .2 gives their boxes package types 1 and 10, BillingByChina 2,
-    /// BillingByAbroad 10, BillingByAbroadTransshipment 20, BillingByAbroadStore 30; BillingByShip 57 is a plain chosen value. DeliveryExpressManage.8 (CalculateFreightTypeEnum) gives ToClearedHaveIdNumber
+    /// BillingByAbroad 10, BillingByAbroadTransshipment 20, BillingByAbroadStore 30; BillingByShip 58 is a plain chosen value. DeliveryExpressManage.8 (CalculateFreightTypeEnum) gives ToClearedHaveIdNumber
     /// and IdCardBox the package types of 1 and 40, and ToCleared, as .7 does 20, no return to the shelf.
     /// </summary>
     public enum CalculateFreightType : byte
@@ -41,7 +43,7 @@ namespace PelbeRex.Data.Common.Enums
         BillingByAbroad = Abroad2ABroad,
         BillingByAbroadTransshipment = Abroad2ABroadByCompanyLandMode,
         BillingByAbroadStore = Abroad2ABroadByCompanyLandModeAndByBox,
-        BillingByShip = 57,
+        BillingByShip = 58,
         ToClearedHaveIdNumber = StandardFreight,
         IdCardBox = Volume_Quantity,
         ToCleared = Abroad2ABroadByCompanyLandMode,
@@ -52,6 +54,8 @@ namespace PelbeRex.Data.Common.Enums
         /// </summary>
         KHBaoShui = 70,
         KHPostBaoShui = 71,
-        KHLiShui = 72
+        KHLiShui = 72,
+        AirReturnDelivery = 57,
+        海运及陆运运输_按重量计价 = StandardFreight
     }
 }
