@@ -2022,3 +2022,52 @@ BEGIN
     DROP TABLE #Records
 END
 GO
+
+-- CTWOrder/AbroadReceiveList.aspx: page @PageIndex (1: the first) of @PageSize of the overseas receipts not deleted, at
+-- @WarehouseId (0: any), received from @ReceivedFrom to @ReceivedTo and paid from @PayFrom to @PayTo (each NULL: open), with
+-- a collect of CTW order @CTWOrderNo or collect serial @CollectSerialNo (each '': any), of freight type @FreightTypeId and
+-- carrier @CompanyId (each 0: any), paid (@IsPay 1) or unpaid (2) or either (0), newest first. Results: the receipts (each
+-- with its carrier's name, DIC.Base_Dictionary type 61, its collects' count, weight, volume and cost), their count, and the
+-- freight charged of the paid ones and of the unpaid ones (TotalAmount).
+CREATE PROCEDURE [dbo].[GetAbroadReceiveRecordsList]
+    @PageSize int, @PageIndex int, @WarehouseId int = 0, @ReceivedFrom datetime = NULL, @ReceivedTo datetime = NULL,
+    @CTWOrderNo nvarchar(100) = NULL, @CollectSerialNo nvarchar(100) = NULL, @FreightTypeId tinyint = 0, @PayFrom datetime = NULL,
+    @PayTo datetime = NULL, @CompanyId nvarchar(10) = NULL, @IsPay nvarchar(10) = NULL
+AS
+BEGIN
+    IF @PageIndex IS NULL OR @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize IS NULL OR @PageSize < 1 SET @PageSize = 10
+    SELECT r.RecordId INTO #Records
+    FROM dbo.AbroadReceiveRecords r
+    WHERE r.DeletionStateCode = 0
+      AND (ISNULL(@WarehouseId, 0) = 0 OR r.WarehouseId = @WarehouseId)
+      AND (@ReceivedFrom IS NULL OR r.ReceivedOn >= @ReceivedFrom) AND (@ReceivedTo IS NULL OR r.ReceivedOn < DATEADD(day, 1, @ReceivedTo))
+      AND (@PayFrom IS NULL OR r.PayFreightOn >= @PayFrom) AND (@PayTo IS NULL OR r.PayFreightOn < DATEADD(day, 1, @PayTo))
+      AND (ISNULL(@CTWOrderNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2ReceiveRecords l WHERE l.RecordId = r.RecordId AND l.CTWOrderNo = @CTWOrderNo))
+      AND (ISNULL(@CollectSerialNo, '') = '' OR EXISTS (SELECT 1 FROM dbo.StockOutCollect2ReceiveRecords l JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = l.CollectUniqueId
+                                                      WHERE l.RecordId = r.RecordId AND c.CollectSerialNo = @CollectSerialNo))
+      AND (ISNULL(@FreightTypeId, 0) = 0 OR r.FreightTypeId = @FreightTypeId)
+      AND (ISNULL(@CompanyId, '') IN ('', '0') OR r.AbroadCompanyId = CAST(@CompanyId AS tinyint))
+      AND (ISNULL(@IsPay, '') IN ('', '0') OR (@IsPay = '1' AND r.PayFreightOn IS NOT NULL) OR (@IsPay = '2' AND r.PayFreightOn IS NULL))
+    SELECT ROW_NUMBER() OVER (ORDER BY r.ReceivedOn DESC, r.RecordId) + (@PageIndex - 1) * @PageSize AS RowSeqNo, r.RecordId, r.WarehouseId,
+           ISNULL(r.FreightTypeId, 0) AS FreightTypeId, r.TotalWeight, r.TotalVoume AS TotalVolume, r.CurrencyCode, r.FreightAmount,
+           r.PayFreightOn, r.PayFreightByName, r.ReceivedOn, r.TotalAmount, r.CN2THFreightAmount, NULL AS CutCN2THFreightAmount,
+           r.CN2THFreightAmount AS ShouldIncomeCN2THFreightAmount, r.AbroadCompanyId,
+           d.CnName, ISNULL(l.CollectCount, 0) AS CollectCount, l.comTotalWeight, l.comTotalVolume,
+           CASE WHEN ISNULL(r.TotalWeight, 0) = 0 THEN 0 ELSE ISNULL(r.FreightAmount, 0) / r.TotalWeight END AS Price,
+           l.CollectCalAmount, l.CollectCalWeight, r.AbroadOrderNo
+    FROM #Records x
+    JOIN dbo.AbroadReceiveRecords r ON r.RecordId = x.RecordId
+    LEFT JOIN DIC.Base_Dictionary d ON d.Type = 61 AND d.Value = r.AbroadCompanyId AND d.DeletionStateCode = 0
+    LEFT JOIN (SELECT s.RecordId, COUNT(*) AS CollectCount, SUM(c.AbroadSignWeight) AS comTotalWeight, SUM(c.AbroadSignVolume) AS comTotalVolume,
+                      SUM(s.SettlementCost) AS CollectCalAmount, SUM(s.SettlementWeight) AS CollectCalWeight
+               FROM dbo.StockOutCollect2ReceiveRecords s LEFT JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = s.CollectUniqueId
+               GROUP BY s.RecordId) l ON l.RecordId = r.RecordId
+    ORDER BY r.ReceivedOn DESC, r.RecordId
+    OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY
+    SELECT COUNT(*) AS TotalCount FROM #Records
+    SELECT ISNULL(SUM(r.TotalAmount), 0) AS TotalAmount FROM #Records x JOIN dbo.AbroadReceiveRecords r ON r.RecordId = x.RecordId WHERE r.PayFreightOn IS NOT NULL
+    SELECT ISNULL(SUM(r.TotalAmount), 0) AS TotalAmount FROM #Records x JOIN dbo.AbroadReceiveRecords r ON r.RecordId = x.RecordId WHERE r.PayFreightOn IS NULL
+    DROP TABLE #Records
+END
+GO

@@ -337,5 +337,49 @@ namespace Erp.Tests
                 Assert.Equal(10, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", "ODA" + tag)));
             }
         }
+        [Fact]
+        public void AbroadReceiveList_lists_the_warehouses_receipts_filters_them_by_ctw_order_and_merges_the_checked_two()
+        {
+            int userId;
+            string name = NewStaff(out userId, 191, 192, 194); // 191: the list, 192: the search, 194: the amounts
+            int ware = 63000 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Guid first = Guid.NewGuid(), second = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                foreach (var record in new[] { new { Id = first, No = "RA" + tag, Weight = 10m, On = DateTime.Today.AddHours(1) }, new { Id = second, No = "RB" + tag, Weight = 5.5m, On = DateTime.Today } })
+                {
+                    Execute(c, "INSERT INTO [dbo].[AbroadReceiveRecords] (RecordId, AbroadOrderNo, CarRecordId, CreatedById, CreatedByName, CreatedOn, CurrencyCode, DeletionStateCode, ModifiedById, ModifiedByName, ModifiedOn, ReceivedOn, StorageId, WarehouseId, TotalWeight, TotalAmount) VALUES (@p0, @p1, @p0, 1, N'', @p2, 'USD', 0, 1, N'', @p2, @p2, 0, @p3, @p4, 7)",
+                        record.Id, record.No, record.On, ware, record.Weight);
+                    Execute(c, "INSERT INTO [dbo].[StockOutCollect2ReceiveRecords] (UniqueId, CTWOrderNo, RecordId, SettlementWeight, Voulme) VALUES (@p0, @p1, @p2, 1, 0)", Guid.NewGuid(), "C" + record.No, record.Id);
+                }
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "CTWOrder/AbroadReceiveList.aspx";
+            string html = Read(Send(path, cookies));
+            Assert.Contains("<td>RA" + tag + "</td>", html);
+            Assert.Contains("<td>RB" + tag + "</td>", html);
+            string search = "&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=CRB" + tag + "&" + Uri.EscapeDataString(Field(html, "btnSearch")) + "=search";
+            string found = PostBack(path, cookies, html, search, out answer);
+            Assert.Contains("<td>RB" + tag + "</td>", found);
+            Assert.DoesNotContain("RA" + tag, found);
+
+            var checks = Regex.Matches(html, "name=\"([^\"]*cb)\"[^>]*value=\"(" + first + "|" + second + ")\"");
+            Assert.Equal(2, checks.Count);
+            string form = "&" + Uri.EscapeDataString(Field(html, "btnMerge")) + "=merge";
+            foreach (Match check in checks)
+                form += "&" + Uri.EscapeDataString(check.Groups[1].Value) + "=" + check.Groups[2].Value;
+            Assert.Contains("合并成功", PostBack(path, cookies, html, form, out answer));
+            using (var c = sql.Open())
+            {
+                Assert.Equal(15.5m, Convert.ToDecimal(Scalar(c, "SELECT TotalWeight FROM [dbo].[AbroadReceiveRecords] WHERE RecordId = @p0", first)));
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT DeletionStateCode FROM [dbo].[AbroadReceiveRecords] WHERE RecordId = @p0", second)));
+            }
+        }
     }
 }

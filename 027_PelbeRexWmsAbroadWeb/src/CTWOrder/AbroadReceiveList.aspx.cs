@@ -15,6 +15,8 @@ using Mellatec.Web.UI.Pages;
 using Mellatec.Utilities.Helpers;
 using DbContext = Mellatec.Data.SqlClient.DB;
 using AbroadReceiveRecord = Mellatec.Api.Domain.AbroadReceiveRecord;
+using WmsRights = Mellatec.Api.Enums.Rights;
+using TransnationalRights = PelbeRex.Wms.Abroad.Web.Privileges.Right;
 
 namespace PelbeRex.Wms.Abroad.Web.CTWOrder
 {

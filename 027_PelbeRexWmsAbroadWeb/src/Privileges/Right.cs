@@ -20,5 +20,10 @@ namespace PelbeRex.Wms.Abroad.Web.Privileges
         /// Edit an overseas receive record's freight (CTWOrder/AbroadReceiveFreightEdit)
         /// </summary>
         public const int ModifyVoyageRecord = 3;
+
+        /// <summary>
+        /// Open an overseas receive record's details (CTWOrder/AbroadReceiveList's detail link)
+        /// </summary>
+        public const int EditVoyageRecord = 4;
     }
 }

@@ -10,6 +10,9 @@ namespace Mellatec.Api.Enums
     /// TransportBoxSettingAudit (SysRightEnum there) opens a box's
     /// size change request with 海外换单装箱审核, confirms it at home with 国内装箱尺寸确认 and approves it abroad with
     /// 海外装箱尺寸确认: 181, 182 and 183, chosen. BatchSureBoxList (ErpRights there) opens the batch pickup of boxes: 184, chosen.
+    /// AbroadReceiveList (WmsRights there) opens with OverseasWarehouseReceipt, searches with EditCtwOrder, offers the unpaid
+    /// receipts with FindReceiveUnPayRecord, shows the amounts with ReceiveFreightFee and the release with
+    /// AbroadReceiveRecordToStockOut: 191 to 195, chosen.
     /// </summary>
     public static class Rights
     {
@@ -23,5 +26,10 @@ namespace Mellatec.Api.Enums
         public const int 国内装箱尺寸确认 = 182;
         public const int 海外装箱尺寸确认 = 183;
         public const int BatchSureBoxList = 184;
+        public const int OverseasWarehouseReceipt = 191;
+        public const int EditCtwOrder = 192;
+        public const int FindReceiveUnPayRecord = 193;
+        public const int ReceiveFreightFee = 194;
+        public const int AbroadReceiveRecordToStockOut = 195;
     }
 }

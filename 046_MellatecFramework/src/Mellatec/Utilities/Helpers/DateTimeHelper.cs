@@ -37,5 +37,13 @@ namespace Mellatec.Utilities.Helpers
         {
             return (long)(time.ToUniversalTime() - UnixEpoch).TotalMilliseconds;
         }
+
+        /// <summary>
+        /// A nullable date's short date text, or "" when it holds none (AbroadReceiveList compares receipts' days so).
+        /// </summary>
+        public static string ToShortDateString(this DateTime? value)
+        {
+            return value.HasValue ? value.Value.ToShortDateString() : "";
+        }
     }
 }
