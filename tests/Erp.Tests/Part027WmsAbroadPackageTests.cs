@@ -381,5 +381,49 @@ namespace Erp.Tests
                 Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT DeletionStateCode FROM [dbo].[AbroadReceiveRecords] WHERE RecordId = @p0", second)));
             }
         }
+        [Fact]
+        public void InternationalPackageBoxCollection_lists_a_scanned_direct_parcel_box_refuses_another_kind_and_bundles_it()
+        {
+            int userId;
+            string name = NewStaff(out userId, 117); // 117: the direct parcels' bundling
+            int ware = 64000 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                NewErpWarehouse(c, ware, "Mine");
+                // The collect box types (220: 3, not confirmed), the goods types (221: 2, general) and land freight (1).
+                foreach (var dictionary in new[] { new { Type = 220, Value = 3 }, new { Type = 221, Value = 2 } })
+                    if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [DIC].[Base_Dictionary] WHERE Type = @p0 AND Value = @p1", dictionary.Type, dictionary.Value)) == 0)
+                        Execute(c, "INSERT INTO [DIC].[Base_Dictionary] (ID, CnName, DeletionStateCode, Type, Value, DataIndex) VALUES (@p0, N'D', 0, @p0, @p1, 1)", dictionary.Type, dictionary.Value);
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dic].[TransnationalFreightTypes] WHERE ID = 1")) == 0)
+                    Execute(c, "INSERT INTO [dic].[TransnationalFreightTypes] (ID, Code, CnName, DataIndex, DeletionStateCode, CreateBy, CreateOn, ModifiedBy, ModifiedOn, UniqueId) VALUES (1, 'LT', N'陆运', 1, 0, 1, @p0, 1, @p0, @p1)", DateTime.Now, Guid.NewGuid());
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [SSO].[FrontWebsites] WHERE WebsiteId = 1")) == 0)
+                    Execute(c, "INSERT INTO [SSO].[FrontWebsites] (WebsiteId, WebsiteName, HomePage, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) VALUES (1, N'Site', N'', 'KH', 'USD', 1, @p0, N'', 1, @p0, N'', 0, @p1, 0)", DateTime.Now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId) VALUES (@p0, N'Owner', 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', 1, 0, 0, 0, 'zh-CN', 0, @p2, 0, 0, 0, 0, 0, 0)",
+                    "IC" + tag, DateTime.Now, Guid.NewGuid());
+                // A direct parcel's box (60) with its overseas weight, and a standard box (1).
+                foreach (var box in new[] { new { No = "IA" + tag, Kind = 60 }, new { No = "IB" + tag, Kind = 1 } })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, Warehouse_WarehouseId, InStockStatusId, CustomerCode, BoxWeight, AbroadBoxWeight, BoxVolume, TranationalFreightTypeId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p1, @p1, 13, @p2, 3, 3, 0.1, 1, @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, @p5, 0, 0, 0)",
+                        box.No, ware, "IC" + tag, DateTime.Now, Guid.NewGuid(), box.Kind);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "Package/InternationalPackageBoxCollection.aspx";
+            string html = Read(Send(path, cookies));
+            Func<string, string> scan = box => PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtBoxSerialNo")) + "=" + box + "&" + Uri.EscapeDataString(Field(html, "btnSearch")) + "=scan", out answer);
+            Assert.Contains("箱子IB" + tag + "不是直发包裹不能扫描集包", scan("IB" + tag));
+            html = scan("IA" + tag);
+            Assert.Contains("<td>1</td><td>IA" + tag + "</td><td>IC" + tag + "</td>", html);
+
+            string size = "&" + Uri.EscapeDataString(Field(html, "txtLong")) + "=50&" + Uri.EscapeDataString(Field(html, "txtWidth")) + "=40&" + Uri.EscapeDataString(Field(html, "txtHeight")) + "=30";
+            string saved = PostBack(path, cookies, html, size + "&" + Uri.EscapeDataString(Field(html, "txtWeight")) + "=3&" + Uri.EscapeDataString(Field(html, "btnSave")) + "=save", out answer);
+            Assert.Contains("操作成功", saved);
+            using (var c = sql.Open())
+                Assert.Equal(0.06m, Convert.ToDecimal(Scalar(c, "SELECT k.TotalVolume FROM [logistics].[StockOutBoxes] b JOIN [dbo].[StockOutCollectBoxes] k ON k.UniqueId = b.CollectUniqueId WHERE b.BoxSerialNo = @p0", "IA" + tag)));
+        }
     }
 }

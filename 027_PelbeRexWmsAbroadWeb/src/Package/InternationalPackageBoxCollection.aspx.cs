@@ -19,6 +19,21 @@ using Loda.Framework.Rabbit;
 namespace PelbeRex.Wms.Abroad.Web.Package
 {
     using Box = Mellatec.Api.Domain.Box;
+    using Base_Dictionary = Mellatec.Data.SqlClient.Base_Dictionary;
+    using FrontWebsite = Mellatec.Data.SqlClient.FrontWebsite;
+    using EnumBaseDicTypes = Mellatec.Api.Enums.Base_Dictionary;
+    using EnumDicType = Mellatec.Api.Enums.Base_Dictionary;
+    using CategorySourceType = Mellatec.Api.Enums.Base_Dictionary;
+    using EnumCollectBoxType = Mellatec.Api.Enums.CollectBoxTypeEnum;
+    using EnumBoxGoodType = Mellatec.Api.Enums.CollectGoodTypeEnum;
+    using EnumWarehouse = Mellatec.Api.Enums.Warehouses;
+    using EnumWarehouseType = Mellatec.Api.Enums.WarehouseType;
+    using Box_CalculateFreightType = PelbeRex.Data.Common.Enums.CalculateFreightType;
+    using EnumBoxCalFreightType = PelbeRex.Data.Common.Enums.CalculateFreightType;
+    using EnumTransnationalFreightTypes = Mellatec.Api.Enums.TransnationalFreightTypes;
+    using EnumtTransnationalFreightType = Mellatec.Api.Enums.TransnationalFreightTypes;
+    using EnumStockOutCollectBoxInStockStatus = Mellatec.Api.Enums.InStockStatus;
+    using BasicEtoEnums = Mellatec.Api.Enums.BasicEtoEnums;
     /// <summary>
     /// 直发包裹集包
     /// </summary>

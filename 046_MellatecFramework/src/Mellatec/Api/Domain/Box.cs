@@ -46,5 +46,34 @@ namespace Mellatec.Api.Domain
         public Guid? CollectUniqueId { get; set; }
 
         public byte InStockStatuId { get; set; }
+
+        /// <summary>
+        /// What 027's InternationalPackageBoxCollection lists of a scanned box: its row in the scan order, its freight
+        /// calculation type, goods type and category as chosen on the page, its size and measures, its E3 subcategory,
+        /// VIP code, CTW order and freight type's name.
+        /// </summary>
+        public int RowNum { get; set; }
+
+        public int CalculateFreightTypeId { get; set; }
+
+        public byte? BoxGoodTypeId { get; set; }
+
+        public byte? BoxCategoryId { get; set; }
+
+        public decimal Size { get; set; }
+
+        public decimal? BoxLength { get; set; }
+
+        public decimal? BoxWidth { get; set; }
+
+        public decimal? BoxHeight { get; set; }
+
+        public string E3SubCataName { get; set; }
+
+        public string VipCode { get; set; }
+
+        public string CTWOrderNo { get; set; }
+
+        public string TranslationFreightType { get; set; }
     }
 }

@@ -21,6 +21,18 @@ namespace Mellatec.Api.Enums
         /// The delivery orders' statuses (TransnationalExpressOrder.StatuId) by name, which 027's DeliveryExpressList offers as
         /// its status filter (its DictionaryType): type 63, as dbo.GetPickingHandOverDetail names them.
         /// </summary>
-        TransnationalOrderStatu = 63
+        TransnationalOrderStatu = 63,
+
+        /// <summary>
+        /// 027's InternationalPackageBoxCollection (EnumBaseDicTypes, EnumDicType and CategorySourceType there): the collect
+        /// box types, the goods types, the full-container categories, the freight calculation types by name (CalFeeObject)
+        /// and the FBA and FBM categories of the Malaysian site: types 220 to 225, chosen.
+        /// </summary>
+        集包类型 = 220,
+        货物类型 = 221,
+        整柜类型 = 222,
+        CalFeeObject = 223,
+        FBA_MY = 224,
+        FBM_MY = 225
     }
 }

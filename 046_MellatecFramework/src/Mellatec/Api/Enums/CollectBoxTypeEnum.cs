@@ -7,6 +7,8 @@ namespace Mellatec.Api.Enums
     public enum CollectBoxTypeEnum : byte
     {
         NoramlNotSplitBox = 1,
-        CollectionPackage = 2
+        CollectionPackage = 2,
+        /// <summary>027's InternationalPackageBoxCollection's collect box whose type is not confirmed yet: 3, chosen.</summary>
+        未确认类型 = 3
     }
 }

@@ -19,6 +19,8 @@ namespace Mellatec.Api.Enums
         GoOutOrder = 4,
         采集 = 5,
         IntoBagging = 6,
+        /// <summary>027's InternationalPackageBoxCollection's new collect box (EnumStockOutCollectBoxInStockStatus there), bagged.</summary>
+        已集包 = IntoBagging,
         FinishedInStock = 7,
         Sealed = 8,
         Outbound = 9,

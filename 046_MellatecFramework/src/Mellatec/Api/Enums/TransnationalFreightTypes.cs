@@ -10,7 +10,19 @@ namespace Mellatec.Api.Enums
     /// </summary>
     public enum TransnationalFreightTypes : byte
     {
+        /// <summary>027's InternationalPackageBoxCollection (EnumTransnationalFreightTypes and EnumtTransnationalFreightType
+        /// there): land is LT's id and air AT's; sea, rail, FBA, FBM, FBM without a handover sheet, FBM shrink-wrapped and
+        /// FBA picked up by the consignee have ids no code gives: 16 to 22, chosen.</summary>
+        内陆运输 = TransnationalFreightTypeEnum.LT,
         OutOfSourceYBuy = TransnationalFreightTypeEnum.LT,
+        航空 = TransnationalFreightTypeEnum.AT,
+        海运 = 16,
+        铁运 = 17,
+        FBA = 18,
+        FBM = 19,
+        FBM_不打交接单 = 20,
+        FBM塑封机 = 21,
+        FBA_对方自提 = 22,
         全球吖件 = TransnationalFreightTypeEnum.AT,
         包裹件 = TransnationalFreightTypeEnum.CE
     }

@@ -18,6 +18,8 @@ namespace Mellatec.Api.Enums
         ShippingAgentOffice = 分店仓库,
         VDAgentWarehouse = 合作分店仓库,
         境外仓库 = 20,
-        中转 = 25
+        中转 = 25,
+        /// <summary>027's InternationalPackageBoxCollection's directly run supermarket, never an agent: 30, chosen.</summary>
+        直营超市 = 30
     }
 }

@@ -18,6 +18,11 @@ namespace Mellatec.Api.Enums
         BangKok = 4,
         XJBKK = BangKok,
         KoHub1Office = 6,
-        D1分销仓 = 7
+        D1分销仓 = 7,
+        /// <summary>027's InternationalPackageBoxCollection: the Hong Kong station its direct-parcel bundles leave from, the
+        /// inspection warehouse whose bundles print the next day and the European transfer warehouse: 8, 9 and 10, chosen.</summary>
+        香港直营站 = 8,
+        查验包仓 = 9,
+        欧洲转运仓 = 10
     }
 }

@@ -14,6 +14,8 @@ namespace Mellatec.Api.Enums
         JP = 4,
         INTL = 1035,
         DH = 1035,
-        moonTaoDotCom = 3
+        moonTaoDotCom = 3,
+        /// <summary>The Malaysian site whose boxes 027's InternationalPackageBoxCollection bundles by category: 5, chosen.</summary>
+        GlobalegrowData_MY = 5
     }
 }

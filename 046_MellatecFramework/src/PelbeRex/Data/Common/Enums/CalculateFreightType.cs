@@ -35,6 +35,8 @@ namespace PelbeRex.Data.Common.Enums
         NotQPOI = 55,
         TransferLocalDelivery = 56,
         直发包裹 = 60,
+        /// <summary>027's InternationalPackageBoxCollection's airline box of loose goods, sized by volume: 61, chosen.</summary>
+        航司箱子散货 = 61,
         Billing = StandardFreight,
         BillingBySea = Volume_Quantity,
         BillingByChina = Transfer,
