@@ -337,5 +337,93 @@ namespace Erp.Tests
                 Assert.Equal(10, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", "ODA" + tag)));
             }
         }
+        [Fact]
+        public void AbroadReceiveList_lists_the_warehouses_receipts_filters_them_by_ctw_order_and_merges_the_checked_two()
+        {
+            int userId;
+            string name = NewStaff(out userId, 191, 192, 194); // 191: the list, 192: the search, 194: the amounts
+            int ware = 63000 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Guid first = Guid.NewGuid(), second = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                foreach (var record in new[] { new { Id = first, No = "RA" + tag, Weight = 10m, On = DateTime.Today.AddHours(1) }, new { Id = second, No = "RB" + tag, Weight = 5.5m, On = DateTime.Today } })
+                {
+                    Execute(c, "INSERT INTO [dbo].[AbroadReceiveRecords] (RecordId, AbroadOrderNo, CarRecordId, CreatedById, CreatedByName, CreatedOn, CurrencyCode, DeletionStateCode, ModifiedById, ModifiedByName, ModifiedOn, ReceivedOn, StorageId, WarehouseId, TotalWeight, TotalAmount) VALUES (@p0, @p1, @p0, 1, N'', @p2, 'USD', 0, 1, N'', @p2, @p2, 0, @p3, @p4, 7)",
+                        record.Id, record.No, record.On, ware, record.Weight);
+                    Execute(c, "INSERT INTO [dbo].[StockOutCollect2ReceiveRecords] (UniqueId, CTWOrderNo, RecordId, SettlementWeight, Voulme) VALUES (@p0, @p1, @p2, 1, 0)", Guid.NewGuid(), "C" + record.No, record.Id);
+                }
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "CTWOrder/AbroadReceiveList.aspx";
+            string html = Read(Send(path, cookies));
+            Assert.Contains("<td>RA" + tag + "</td>", html);
+            Assert.Contains("<td>RB" + tag + "</td>", html);
+            string search = "&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=CRB" + tag + "&" + Uri.EscapeDataString(Field(html, "btnSearch")) + "=search";
+            string found = PostBack(path, cookies, html, search, out answer);
+            Assert.Contains("<td>RB" + tag + "</td>", found);
+            Assert.DoesNotContain("RA" + tag, found);
+
+            var checks = Regex.Matches(html, "name=\"([^\"]*cb)\"[^>]*value=\"(" + first + "|" + second + ")\"");
+            Assert.Equal(2, checks.Count);
+            string form = "&" + Uri.EscapeDataString(Field(html, "btnMerge")) + "=merge";
+            foreach (Match check in checks)
+                form += "&" + Uri.EscapeDataString(check.Groups[1].Value) + "=" + check.Groups[2].Value;
+            Assert.Contains("合并成功", PostBack(path, cookies, html, form, out answer));
+            using (var c = sql.Open())
+            {
+                Assert.Equal(15.5m, Convert.ToDecimal(Scalar(c, "SELECT TotalWeight FROM [dbo].[AbroadReceiveRecords] WHERE RecordId = @p0", first)));
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT DeletionStateCode FROM [dbo].[AbroadReceiveRecords] WHERE RecordId = @p0", second)));
+            }
+        }
+        [Fact]
+        public void InternationalPackageBoxCollection_lists_a_scanned_direct_parcel_box_refuses_another_kind_and_bundles_it()
+        {
+            int userId;
+            string name = NewStaff(out userId, 117); // 117: the direct parcels' bundling
+            int ware = 64000 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                NewErpWarehouse(c, ware, "Mine");
+                // The collect box types (220: 3, not confirmed), the goods types (221: 2, general) and land freight (1).
+                foreach (var dictionary in new[] { new { Type = 220, Value = 3 }, new { Type = 221, Value = 2 } })
+                    if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [DIC].[Base_Dictionary] WHERE Type = @p0 AND Value = @p1", dictionary.Type, dictionary.Value)) == 0)
+                        Execute(c, "INSERT INTO [DIC].[Base_Dictionary] (ID, CnName, DeletionStateCode, Type, Value, DataIndex) VALUES (@p0, N'D', 0, @p0, @p1, 1)", dictionary.Type, dictionary.Value);
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dic].[TransnationalFreightTypes] WHERE ID = 1")) == 0)
+                    Execute(c, "INSERT INTO [dic].[TransnationalFreightTypes] (ID, Code, CnName, DataIndex, DeletionStateCode, CreateBy, CreateOn, ModifiedBy, ModifiedOn, UniqueId) VALUES (1, 'LT', N'陆运', 1, 0, 1, @p0, 1, @p0, @p1)", DateTime.Now, Guid.NewGuid());
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [SSO].[FrontWebsites] WHERE WebsiteId = 1")) == 0)
+                    Execute(c, "INSERT INTO [SSO].[FrontWebsites] (WebsiteId, WebsiteName, HomePage, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) VALUES (1, N'Site', N'', 'KH', 'USD', 1, @p0, N'', 1, @p0, N'', 0, @p1, 0)", DateTime.Now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId) VALUES (@p0, N'Owner', 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', 1, 0, 0, 0, 'zh-CN', 0, @p2, 0, 0, 0, 0, 0, 0)",
+                    "IC" + tag, DateTime.Now, Guid.NewGuid());
+                // A direct parcel's box (60) with its overseas weight, and a standard box (1).
+                foreach (var box in new[] { new { No = "IA" + tag, Kind = 60 }, new { No = "IB" + tag, Kind = 1 } })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, Warehouse_WarehouseId, InStockStatusId, CustomerCode, BoxWeight, AbroadBoxWeight, BoxVolume, TranationalFreightTypeId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p1, @p1, 13, @p2, 3, 3, 0.1, 1, @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, @p5, 0, 0, 0)",
+                        box.No, ware, "IC" + tag, DateTime.Now, Guid.NewGuid(), box.Kind);
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "Package/InternationalPackageBoxCollection.aspx";
+            string html = Read(Send(path, cookies));
+            Func<string, string> scan = box => PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtBoxSerialNo")) + "=" + box + "&" + Uri.EscapeDataString(Field(html, "btnSearch")) + "=scan", out answer);
+            Assert.Contains("箱子IB" + tag + "不是直发包裹不能扫描集包", scan("IB" + tag));
+            html = scan("IA" + tag);
+            Assert.Contains("<td>1</td><td>IA" + tag + "</td><td>IC" + tag + "</td>", html);
+
+            string size = "&" + Uri.EscapeDataString(Field(html, "txtLong")) + "=50&" + Uri.EscapeDataString(Field(html, "txtWidth")) + "=40&" + Uri.EscapeDataString(Field(html, "txtHeight")) + "=30";
+            string saved = PostBack(path, cookies, html, size + "&" + Uri.EscapeDataString(Field(html, "txtWeight")) + "=3&" + Uri.EscapeDataString(Field(html, "btnSave")) + "=save", out answer);
+            Assert.Contains("操作成功", saved);
+            using (var c = sql.Open())
+                Assert.Equal(0.06m, Convert.ToDecimal(Scalar(c, "SELECT k.TotalVolume FROM [logistics].[StockOutBoxes] b JOIN [dbo].[StockOutCollectBoxes] k ON k.UniqueId = b.CollectUniqueId WHERE b.BoxSerialNo = @p0", "IA" + tag)));
+        }
     }
 }

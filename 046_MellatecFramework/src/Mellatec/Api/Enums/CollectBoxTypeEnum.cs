@@ -8,6 +8,8 @@ namespace Mellatec.Api.Enums
     {
         NoramlNotSplitBox = 1,
         CollectionPackage = 2,
-        转运集箱 = 3
+        转运集箱 = 3,
+        /// <summary>027's InternationalPackageBoxCollection's collect box whose type is not confirmed yet: 4, chosen.</summary>
+        未确认类型 = 4
     }
 }
