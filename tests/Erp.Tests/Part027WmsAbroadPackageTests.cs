@@ -337,5 +337,33 @@ namespace Erp.Tests
                 Assert.Equal(10, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", "ODA" + tag)));
             }
         }
+
+        [Fact]
+        public void InternationalPackageEnter_shows_the_bag_and_its_warehouse_and_refuses_a_package_for_a_bag_not_handed_out()
+        {
+            int userId;
+            string name = NewStaff(out userId, 115); // 115: the package entry
+            int ware = 67000 + (userId % 100) * 3;
+            string bag = "EB" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            int id;
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "From-" + name, null);
+                // Status 70: not yet handed out to the last mile (80), which a bag must be to take packages.
+                Execute(c, "INSERT INTO [dbo].[EndParcels] (BigBagID, CreatedByName, CreatedOn, ParcelStatus, ParcelType, WarehouseId, webSiteId) VALUES (@p0, N'', @p1, 70, 2, @p2, 1)", bag, DateTime.Now, ware);
+                id = Convert.ToInt32(Scalar(c, "SELECT Id FROM [dbo].[EndParcels] WHERE BigBagID = @p0", bag));
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string path = "Package/InternationalPackageEnter.aspx?bigBagNo=" + id;
+            string html = Read(Send(path, cookies));
+            Assert.Contains("value=\"" + bag + "\"", html);
+            Assert.Contains("From-" + name, html);
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtExpressNo")) + "=X" + bag + "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=C1&" + Uri.EscapeDataString(Field(html, "txtEndParcelNo")) + "=" + bag + "&" + Uri.EscapeDataString(Field(html, "txtReceiver")) + "=Sok&" + Uri.EscapeDataString(Field(html, "txtReceMobile")) + "=1&" + Uri.EscapeDataString(Field(html, "txtReceAddress")) + "=St&" + Uri.EscapeDataString(Field(html, "btSubmit")) + "=submit", out answer);
+            Assert.Contains("请先执行签收动作", html);
+        }
     }
 }

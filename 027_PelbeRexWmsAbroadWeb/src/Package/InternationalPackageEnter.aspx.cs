@@ -25,6 +25,21 @@ using Warehouse = Mellatec.Data.Passport.SqlClient.Warehouse;
 namespace PelbeRex.Wms.Abroad.Web.Package
 {
     using ExpressPackageItems = PelbeRex.Wms.Abroad.Web.SignBox.ExpressPackageItems;
+    using Customer = Mellatec.Data.SqlClient.Customer;
+    using CustomerReceiveAddress = Mellatec.Data.SqlClient.CustomerReceiveAddress;
+    using TransportPackage = Mellatec.Data.SqlClient.TransportPackage;
+    using TransportPackageItem = Mellatec.Data.SqlClient.TransportPackageItem;
+    using AddressType = Mellatec.Api.Enums.CusReceiveAddressType;
+    using CalculateFreightUnitPriceType = PelbeRex.Data.Common.Enums.CalculateFreightType;
+    using TransnationalFreightType = Mellatec.Api.Enums.TransnationalFreightTypes;
+    using LogisticsActionsEnum = Mellatec.Api.Enums.EndParcel.LogisStatus;
+    using DeliveryType = Mellatec.Api.Enums.DeliveryTypeEnum;
+    using OpratePackageTypeEnum = Mellatec.Api.Enums.TransportPackageTypeId;
+    using WLGYMasterStatus = Mellatec.Api.Enums.TransportPackageStatus;
+    using WarehouseTypeEnum = Mellatec.Api.Enums.WarehouseTypes;
+    using TransnationalStatus = Mellatec.Api.Enums.TransnationalExpressOrderStatu;
+    using PickUpType = Mellatec.Api.Enums.TransnationalPickUpType;
+    using TransnationalPackageType = Mellatec.Api.Enums.TransnationalExpressOrderPackageType;
     /// <summary>
     /// Staff page that books one tracking number into a consolidated bag. Each submit writes an
     /// inbound and an outbound box record, creates or updates the transport order, and for bag type

@@ -5,6 +5,8 @@ namespace Mellatec.Api.Enums
     /// </summary>
     public enum CusReceiveAddressType : short
     {
-        仓库派件地址 = 2
+        仓库派件地址 = 2,
+        /// <summary>a customer's collection address, the type 027's InternationalPackageChoiseAddress and CreateAddress list and write as 1.</summary>
+        Collection = 1
     }
 }

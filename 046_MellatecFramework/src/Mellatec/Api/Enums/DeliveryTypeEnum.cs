@@ -14,6 +14,8 @@ namespace Mellatec.Api.Enums
         Express = OrdinaryPackage,
         Personal = 2,
         ToWarehouse = 2,
-        自送点 = 3
+        自送点 = 3,
+        /// <summary>027's InternationalPackageEnter: delivered to the receiver by a carrier, chosen as 1.</summary>
+        Home = OrdinaryPackage
     }
 }

@@ -7,6 +7,8 @@ namespace Mellatec.Api.Enums
     {
         箱 = 1,
         件 = 2,
-        立方 = 3
+        立方 = 3,
+        /// <summary>027's InternationalPackageEnter's overseas direct bag; no code gives the id: 4, chosen, the next free.</summary>
+        OverseaDirect = 4
     }
 }

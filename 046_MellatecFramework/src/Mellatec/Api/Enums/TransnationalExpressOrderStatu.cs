@@ -51,6 +51,8 @@ namespace Mellatec.Api.Enums
         /// <summary>
         /// The delivery order 027's OtherWare2CollectBoxList opens for collect boxes, neither stocked out nor paid (21, chosen).
         /// </summary>
-        Ed = 21
+        Ed = 21,
+        /// <summary>027's InternationalPackageEnter's new pickup order, chosen as a new order (待配送).</summary>
+        Advanced = 待配送
     }
 }

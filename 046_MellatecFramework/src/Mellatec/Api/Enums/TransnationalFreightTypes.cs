@@ -12,6 +12,8 @@ namespace Mellatec.Api.Enums
     {
         OutOfSourceYBuy = TransnationalFreightTypeEnum.LT,
         全球吖件 = TransnationalFreightTypeEnum.AT,
-        包裹件 = TransnationalFreightTypeEnum.CE
+        包裹件 = TransnationalFreightTypeEnum.CE,
+        /// <summary>027's InternationalPackageEnter's bags for Thailand; no code gives the id: 14, chosen, the next after ST.</summary>
+        ForTThaiLand = 14
     }
 }

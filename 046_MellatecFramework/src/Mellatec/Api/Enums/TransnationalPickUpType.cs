@@ -20,6 +20,8 @@ namespace Mellatec.Api.Enums
         /// <summary>
         /// Carried by the company to the customer's warehouse, as 027's AbroadTimeoutBoxList ships claimed timeout boxes (6, chosen).
         /// </summary>
-        GalrenexToCustomerWarehouse = 6
+        GalrenexToCustomerWarehouse = 6,
+        /// <summary>027's InternationalPackageEnter: taken at the warehouse, chosen as 送仓库自提.</summary>
+        TakeTheGoods = 送仓库自提
     }
 }

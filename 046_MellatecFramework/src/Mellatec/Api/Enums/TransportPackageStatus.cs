@@ -40,6 +40,8 @@ namespace Mellatec.Api.Enums
         已完成 = 40,
         Unfilled = 1,
         Sended = 15,
-        WaitForConfirmedPackages = 1
+        WaitForConfirmedPackages = 1,
+        /// <summary>027's InternationalPackageEnter: a package in the warehouse, chosen as InStocked.</summary>
+        WarehouseStatus = InStocked
     }
 }

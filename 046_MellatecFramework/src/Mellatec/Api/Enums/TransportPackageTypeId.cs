@@ -12,6 +12,8 @@ namespace Mellatec.Api.Enums
         Normal = 1,
         Custom = 2,
         MemberPackage = 3,
-        Business = 4
+        Business = 4,
+        /// <summary>a package entered on 027's InternationalPackageEnter; no code gives the id: 5, chosen, the next free.</summary>
+        ERPInput = 5
     }
 }

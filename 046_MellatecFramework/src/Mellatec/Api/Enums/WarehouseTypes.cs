@@ -25,6 +25,9 @@ namespace Mellatec.Api.Enums
         全部 = 10,
         电商仓 = 11,
         AND平台仓 = 12,
-        InventoryWarehouse = 电商仓
+        InventoryWarehouse = 电商仓,
+        /// <summary>027's InternationalPackageEnter's English names of the two warehouse types.</summary>
+        Domestic = 国内仓,
+        OverSeas = 海外仓
     }
 }

@@ -14,6 +14,8 @@ namespace Mellatec.Api.Enums.EndParcel
         HoOut = 25,
         WaitingForPickUp = 30,
         Failed = 35,
-        Signed = 40
+        Signed = 40,
+        /// <summary>027's InternationalPackageEnter: a parcel just booked out into a bag, chosen as the first step.</summary>
+        已出库 = PendingPickup
     }
 }

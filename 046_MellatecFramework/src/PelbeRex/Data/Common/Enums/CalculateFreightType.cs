@@ -52,6 +52,8 @@ namespace PelbeRex.Data.Common.Enums
         /// </summary>
         KHBaoShui = 70,
         KHPostBaoShui = 71,
-        KHLiShui = 72
+        KHLiShui = 72,
+        /// <summary>027's InternationalPackageEnter: freight worked out by weight, chosen as the standard freight.</summary>
+        Automatic = StandardFreight
     }
 }
