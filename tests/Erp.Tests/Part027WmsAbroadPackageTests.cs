@@ -365,5 +365,34 @@ namespace Erp.Tests
             html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtExpressNo")) + "=X" + bag + "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=C1&" + Uri.EscapeDataString(Field(html, "txtEndParcelNo")) + "=" + bag + "&" + Uri.EscapeDataString(Field(html, "txtReceiver")) + "=Sok&" + Uri.EscapeDataString(Field(html, "txtReceMobile")) + "=1&" + Uri.EscapeDataString(Field(html, "txtReceAddress")) + "=St&" + Uri.EscapeDataString(Field(html, "btSubmit")) + "=submit", out answer);
             Assert.Contains("请先执行签收动作", html);
         }
+
+        [Fact]
+        public void InternationalPackageEnterNew_shows_the_bags_warehouse_and_refuses_boxing_for_a_bag_not_handed_out()
+        {
+            int userId;
+            string name = NewStaff(out userId, 115); // 115: the package entry
+            int ware = 68000 + (userId % 100) * 3;
+            string bag = "EN" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            int id;
+            using (var c = sql.Open())
+            {
+                // This page reads the bag's warehouse from the ERP model's warehouses.
+                Execute(c, "INSERT INTO [logistics].[Warehouses] (WarehouseId, WareHouseName, WareHouseCode, SortOrder, Address, CountryName, RegionName, ProvinceName, CityName, DistrictName, DistrictId, Tel, Mobile, IsForTest, IsNative, IsAbroad, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, @p1, N'', 0, N'', N'', N'', N'', N'', N'', 0, N'', N'', 0, 0, 1, @p2, 1, N'', @p2, 1, N'', 0, @p3)",
+                    ware, "From-" + name, DateTime.Now, Guid.NewGuid());
+                // Status 70: not yet handed out to the last mile (80), which a bag must be to take packages.
+                Execute(c, "INSERT INTO [dbo].[EndParcels] (BigBagID, CreatedByName, CreatedOn, ParcelStatus, ParcelType, WarehouseId, webSiteId) VALUES (@p0, N'', @p1, 70, 3, @p2, 1)", bag, DateTime.Now, ware);
+                id = Convert.ToInt32(Scalar(c, "SELECT Id FROM [dbo].[EndParcels] WHERE BigBagID = @p0", bag));
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string path = "Package/InternationalPackageEnterNew.aspx?bigBagNo=" + id;
+            string html = Read(Send(path, cookies));
+            Assert.Contains("From-" + name, html);
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtExpressNo")) + "=X" + bag + "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=C1&" + Uri.EscapeDataString(Field(html, "txtReceiver")) + "=Sok&" + Uri.EscapeDataString(Field(html, "txtReceMobile")) + "=1&" + Uri.EscapeDataString(Field(html, "txtReceAddress")) + "=St&" + Uri.EscapeDataString(Field(html, "txtCount")) + "=1&" + Uri.EscapeDataString(Field(html, "txtWeight")) + "=1&" + Uri.EscapeDataString(Field(html, "btSubmit")) + "=submit", out answer);
+            Assert.Contains("请先执行签收动作", html);
+        }
     }
 }

@@ -25,6 +25,21 @@ using PelbeRex.Wms.Core.Domain;
 namespace PelbeRex.Wms.Abroad.Web.Package
 {
     using ExpressPackageItems = PelbeRex.Wms.Abroad.Web.SignBox.ExpressPackageItems;
+    using ParcelStatus_New = Mellatec.Api.Enums.EndParcel.ParcelStatus;
+    using ParcelTypeEnum = Mellatec.Api.Enums.InterPackageSourceType;
+    using PackageType = Mellatec.Api.Enums.TransnationalExpressOrderPackageType;
+    using ServicesTeamEnum = Mellatec.Api.Enums.InStockStatus;
+    using OthersFreightTypeEnum = PelbeRex.Data.Common.Enums.CalculateFreightType;
+    using TransportType = Mellatec.Api.Enums.TransnationalFreightTypes;
+    using CollectBoxTypeEnum = Mellatec.Api.Enums.CollectBoxTypeEnum;
+    using CollectGoodTypeEnum = Mellatec.Api.Enums.CollectGoodTypeEnum;
+    using TransportPackageStatuEnum = Mellatec.Api.Enums.TransportPackageStatus;
+    using DeliveryTypeEnum = Mellatec.Api.Enums.DeliveryTypeEnum;
+    using TransportPacakgeTypeEnum = Mellatec.Api.Enums.TransportPackageTypeId;
+    using WarehouseTypeEnum = Mellatec.Api.Enums.WarehouseTypes;
+    using AddressTypeEnum = Mellatec.Api.Enums.CusReceiveAddressType;
+    using FunctionNamespace = Mellatec.Api.Enums.MellatecTable;
+    using FunctionIdForCommon = Mellatec.Api.Enums.FunctionIdForCommon;
     public partial class InternationalPackageEnterNew : MemberPage
     {
         /// <summary>
@@ -1484,7 +1499,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                             //集包打印
                             string num = "1";
                             // The date on the bag label uses the server's short date format.
-                            string dateTime = collectBox.CreatedOn.ToShortDateString();
+                            string dateTime = collectBox.CreatedOn.Value.ToShortDateString();
                             StringBuilder sbJs2 = new StringBuilder();
                             sbJs2.Append("<script type=\"text/javascript\" charset=\"UTF-8\" >");
                             // Bag label call: box serial, customer code, tracking number,

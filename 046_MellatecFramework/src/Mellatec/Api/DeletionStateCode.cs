@@ -5,7 +5,7 @@ namespace Mellatec.Api
     /// (Valid, and NoDeleted and Normal as the warehouse services name it).
     /// NotDeleted is 0 too, as 016's customer registration names it; Deleted is 2, a deleted row, as the
     /// customer login refuses it and 041's NotifyService writes it for a deleted notice.
-    /// The other callers' names for 0 follow (Undeleted, 未删除, Original, Default, NORMAL, Ok), and UserDelete,
+    /// The other callers' names for 0 follow (正常, 027's InternationalPackageEnterNew's, Undeleted, 未删除, Original, Default, NORMAL, Ok), and UserDelete,
     /// a row the user deleted, is 1 as Invalid. Test is a box held by 027's InterceptPackageEdit (InterceptPackageList's release
     /// sets it back to Normal): an id nothing here shows, 3, chosen.
     /// </summary>
@@ -30,6 +30,7 @@ namespace Mellatec.Api
         NORMAL = 0,
         Ok = 0,
         UserDelete = 1,
-        Test = 3
+        Test = 3,
+        正常 = 0
     }
 }

@@ -7,6 +7,8 @@ namespace Mellatec.Api.Enums
     public enum CollectBoxTypeEnum : byte
     {
         NoramlNotSplitBox = 1,
-        CollectionPackage = 2
+        CollectionPackage = 2,
+        /// <summary>027's InternationalPackageEnterNew's collect box of general goods, chosen as CollectionPackage.</summary>
+        普货集包 = CollectionPackage
     }
 }

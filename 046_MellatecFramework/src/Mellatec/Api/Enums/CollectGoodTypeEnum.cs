@@ -7,6 +7,8 @@ namespace Mellatec.Api.Enums
     public enum CollectGoodTypeEnum : byte
     {
         NeedTransit = 1,
-        General = 2
+        General = 2,
+        /// <summary>027's InternationalPackageEnterNew's general goods.</summary>
+        普货 = General
     }
 }

@@ -7,6 +7,8 @@ namespace Mellatec.Api.Enums
     {
         仓库派件地址 = 2,
         /// <summary>a customer's collection address, the type 027's InternationalPackageChoiseAddress and CreateAddress list and write as 1.</summary>
-        Collection = 1
+        Collection = 1,
+        /// <summary>027's InternationalPackageEnterNew's name of the collection address.</summary>
+        提货地址 = Collection
     }
 }

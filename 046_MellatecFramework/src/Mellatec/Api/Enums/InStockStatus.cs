@@ -35,6 +35,10 @@ namespace Mellatec.Api.Enums
         OnTheWay = 发往海外,
         待出库 = 已入仓,
         Received = 已入仓,
-        在库中 = 已入仓
+        在库中 = 已入仓,
+        /// <summary>027's InternationalPackageEnterNew: a box its stock sent out (已出库), one the screening sent out (Outbound) and one taken in at the overseas warehouse (已入仓), chosen.</summary>
+        仓储出库 = 已出库,
+        筛查出库 = Outbound,
+        海外入库 = 已入仓
     }
 }

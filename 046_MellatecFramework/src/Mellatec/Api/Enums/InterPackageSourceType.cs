@@ -13,6 +13,12 @@ namespace Mellatec.Api.Enums
         FbaLast = 2,
         ChineseParcelType = China1688,
         Directpackage = 3,
-        Erp = 11
+        Erp = 11,
+        /// <summary>027's InternationalPackageEnterNew's names of the types the big-bag page offers, numbered as InternationalPackageEnter draws their box series (3 T, 5 V, 7 K, 9 J; 1 the Z series).</summary>
+        C端自货 = China1688,
+        平台订单 = Directpackage,
+        B端自货 = 5,
+        服务客户 = 7,
+        自建包业务 = 9
     }
 }

@@ -7,6 +7,8 @@ namespace Mellatec.Api.Enums
     public enum MellatecTable : int
     {
         Config = 1,
-        PackageErp = 255
+        PackageErp = 255,
+        /// <summary>027's InternationalPackageEnterNew's warehouse messages; no code gives the number: 2, chosen.</summary>
+        Warehouse = 2
     }
 }

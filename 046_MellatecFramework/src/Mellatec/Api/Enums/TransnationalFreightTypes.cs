@@ -14,6 +14,8 @@ namespace Mellatec.Api.Enums
         全球吖件 = TransnationalFreightTypeEnum.AT,
         包裹件 = TransnationalFreightTypeEnum.CE,
         /// <summary>027's InternationalPackageEnter's bags for Thailand; no code gives the id: 14, chosen, the next after ST.</summary>
-        ForTThaiLand = 14
+        ForTThaiLand = 14,
+        /// <summary>027's InternationalPackageEnterNew's 9710 line (cross-border business-to-business); no code gives the id: 15, chosen.</summary>
+        _9710 = 15
     }
 }

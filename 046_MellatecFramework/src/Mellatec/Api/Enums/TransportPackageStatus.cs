@@ -42,6 +42,8 @@ namespace Mellatec.Api.Enums
         Sended = 15,
         WaitForConfirmedPackages = 1,
         /// <summary>027's InternationalPackageEnter: a package in the warehouse, chosen as InStocked.</summary>
-        WarehouseStatus = InStocked
+        WarehouseStatus = InStocked,
+        /// <summary>027's InternationalPackageEnterNew: a package just entered, as Upload.</summary>
+        已录入 = Upload
     }
 }

@@ -14,6 +14,8 @@ namespace Mellatec.Api.Enums
         MemberPackage = 3,
         Business = 4,
         /// <summary>a package entered on 027's InternationalPackageEnter; no code gives the id: 5, chosen, the next free.</summary>
-        ERPInput = 5
+        ERPInput = 5,
+        /// <summary>027's InternationalPackageEnterNew's plain package.</summary>
+        普通包 = Normal
     }
 }

@@ -28,6 +28,8 @@ namespace Mellatec.Api.Enums
         InventoryWarehouse = 电商仓,
         /// <summary>027's InternationalPackageEnter's English names of the two warehouse types.</summary>
         Domestic = 国内仓,
-        OverSeas = 海外仓
+        OverSeas = 海外仓,
+        /// <summary>027's InternationalPackageEnterNew's receiving warehouse type, chosen as 1, the type InternationalPackageEnter asks PublicMethod.GetCustomerReceiveWarehouse for.</summary>
+        配送中心 = 国内仓
     }
 }

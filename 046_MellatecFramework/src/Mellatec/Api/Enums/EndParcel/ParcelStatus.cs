@@ -28,6 +28,8 @@ namespace Mellatec.Api.Enums.EndParcel
         ImportCustomsClearanceStart = 52,
         ImportCustomsClearanceSuccess = 54,
         Complete = 56,
-        Handovered = 70
+        Handovered = 70,
+        /// <summary>A bag handed out to the last mile, the number 027's InternationalPackageEnter demands, 80.</summary>
+        交出末端 = 80
     }
 }

@@ -54,6 +54,8 @@ namespace PelbeRex.Data.Common.Enums
         KHPostBaoShui = 71,
         KHLiShui = 72,
         /// <summary>027's InternationalPackageEnter: freight worked out by weight, chosen as the standard freight.</summary>
-        Automatic = StandardFreight
+        Automatic = StandardFreight,
+        /// <summary>027's InternationalPackageEnterNew's other freight; no code gives the id: 80, chosen.</summary>
+        其它类型 = 80
     }
 }
