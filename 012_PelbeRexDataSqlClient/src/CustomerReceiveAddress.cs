@@ -4,7 +4,7 @@ using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-[assembly: EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_CustomerReceiveAddresses_Districts", "District", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(Mellatec.Data.SqlClient.District), "CustomerReceiveAddress", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.SqlClient.CustomerReceiveAddress))]
+[assembly: EdmRelationshipAttribute("PelbeRex_DevelopeModel", "FK_CustomerReceiveAddresses_Districts", "District", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.One, typeof(Mellatec.Data.SqlClient.District), "CustomerReceiveAddress", System.Data.Entity.Core.Metadata.Edm.RelationshipMultiplicity.Many, typeof(Mellatec.Data.SqlClient.CustomerReceiveAddress))]
 
 namespace Mellatec.Data.SqlClient
 {
