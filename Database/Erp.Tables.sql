@@ -5687,7 +5687,7 @@ CONSTRAINT [PK_EndParcelBillOfLadings] PRIMARY KEY ([Id])
 )
 GO
 CREATE TABLE [dbo].[EndParcelDetailProducts] (
-[ID] tinyint NOT NULL,
+[ID] bigint IDENTITY(1,1) NOT NULL,
 [CnName] nvarchar(max) NULL,
 [CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,

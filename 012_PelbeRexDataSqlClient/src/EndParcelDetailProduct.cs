@@ -28,7 +28,7 @@ namespace Mellatec.Data.SqlClient
         /// <param name="parcelItemId">Initial value of the ParcelItemId property.</param>
         /// <param name="price">Initial value of the Price property.</param>
         /// <param name="quantity">Initial value of the Quantity property.</param>
-        public static EndParcelDetailProduct CreateEndParcelDetailProduct(global::System.Byte id, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Decimal itemPrice, global::System.Int64 parcelId, global::System.Int64 parcelItemId, global::System.Decimal price, global::System.Int32 quantity)
+        public static EndParcelDetailProduct CreateEndParcelDetailProduct(global::System.Int64 id, global::System.Int64 createdById, global::System.String createdByName, global::System.DateTime createdOn, global::System.Decimal itemPrice, global::System.Int64 parcelId, global::System.Int64 parcelItemId, global::System.Decimal price, global::System.Int32 quantity)
         {
             EndParcelDetailProduct endParcelDetailProduct = new EndParcelDetailProduct();
             endParcelDetailProduct.ID = id;
@@ -52,7 +52,7 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
-        public global::System.Byte ID
+        public global::System.Int64 ID
         {
             get
             {
@@ -70,8 +70,8 @@ namespace Mellatec.Data.SqlClient
                 }
             }
         }
-        private global::System.Byte _ID;
-        partial void OnIDChanging(global::System.Byte value);
+        private global::System.Int64 _ID;
+        partial void OnIDChanging(global::System.Int64 value);
         partial void OnIDChanged();
 
         /// <summary>
