@@ -5694,7 +5694,7 @@ CONSTRAINT [PK_EndParcelBillOfLadings] PRIMARY KEY ([Id])
 )
 GO
 CREATE TABLE [dbo].[EndParcelDetailProducts] (
-[ID] tinyint NOT NULL,
+[ID] bigint IDENTITY(1,1) NOT NULL,
 [CnName] nvarchar(max) NULL,
 [CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
@@ -9940,7 +9940,7 @@ CREATE TABLE [dbo].[TransportPackages] (
 [CityId] bigint NOT NULL,
 [CityName] nvarchar(max) NOT NULL,
 [CombinedShippingIdentifier] uniqueidentifier NULL,
-[CreatedAt] nvarchar(max) NOT NULL,
+[CreatedAt] nvarchar(max) NULL,
 [CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,

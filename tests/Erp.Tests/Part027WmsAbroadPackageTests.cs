@@ -342,7 +342,7 @@ namespace Erp.Tests
         {
             int userId;
             string name = NewStaff(out userId, 191, 192, 194); // 191: the list, 192: the search, 194: the amounts
-            int ware = 63000 + (userId % 100) * 3;
+            int ware = 54000 + (userId % 100) * 3;
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             Guid first = Guid.NewGuid(), second = Guid.NewGuid();
             using (var c = sql.Open())
@@ -386,7 +386,7 @@ namespace Erp.Tests
         {
             int userId;
             string name = NewStaff(out userId, 117); // 117: the direct parcels' bundling
-            int ware = 64000 + (userId % 100) * 3;
+            int ware = 55000 + (userId % 100) * 3;
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             using (var c = sql.Open())
             {
@@ -424,6 +424,63 @@ namespace Erp.Tests
             Assert.Contains("操作成功", saved);
             using (var c = sql.Open())
                 Assert.Equal(0.06m, Convert.ToDecimal(Scalar(c, "SELECT k.TotalVolume FROM [logistics].[StockOutBoxes] b JOIN [dbo].[StockOutCollectBoxes] k ON k.UniqueId = b.CollectUniqueId WHERE b.BoxSerialNo = @p0", "IA" + tag)));
+        }
+
+        [Fact]
+        public void InternationalPackageEnter_shows_the_bag_and_its_warehouse_and_refuses_a_package_for_a_bag_not_handed_out()
+        {
+            int userId;
+            string name = NewStaff(out userId, 115); // 115: the package entry
+            int ware = 67000 + (userId % 100) * 3;
+            string bag = "EB" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            int id;
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "From-" + name, null);
+                // Status 70: not yet handed out to the last mile (80), which a bag must be to take packages.
+                Execute(c, "INSERT INTO [dbo].[EndParcels] (BigBagID, CreatedByName, CreatedOn, ParcelStatus, ParcelType, WarehouseId, webSiteId) VALUES (@p0, N'', @p1, 70, 2, @p2, 1)", bag, DateTime.Now, ware);
+                id = Convert.ToInt32(Scalar(c, "SELECT Id FROM [dbo].[EndParcels] WHERE BigBagID = @p0", bag));
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string path = "Package/InternationalPackageEnter.aspx?bigBagNo=" + id;
+            string html = Read(Send(path, cookies));
+            Assert.Contains("value=\"" + bag + "\"", html);
+            Assert.Contains("From-" + name, html);
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtExpressNo")) + "=X" + bag + "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=C1&" + Uri.EscapeDataString(Field(html, "txtEndParcelNo")) + "=" + bag + "&" + Uri.EscapeDataString(Field(html, "txtReceiver")) + "=Sok&" + Uri.EscapeDataString(Field(html, "txtReceMobile")) + "=1&" + Uri.EscapeDataString(Field(html, "txtReceAddress")) + "=St&" + Uri.EscapeDataString(Field(html, "btSubmit")) + "=submit", out answer);
+            Assert.Contains("请先执行签收动作", html);
+        }
+
+        [Fact]
+        public void InternationalPackageEnterNew_shows_the_bags_warehouse_and_refuses_boxing_for_a_bag_not_handed_out()
+        {
+            int userId;
+            string name = NewStaff(out userId, 115); // 115: the package entry
+            int ware = 68000 + (userId % 100) * 3;
+            string bag = "EN" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            int id;
+            using (var c = sql.Open())
+            {
+                // This page reads the bag's warehouse from the ERP model's warehouses.
+                Execute(c, "INSERT INTO [logistics].[Warehouses] (WarehouseId, WareHouseName, WareHouseCode, SortOrder, Address, CountryName, RegionName, ProvinceName, CityName, DistrictName, DistrictId, Tel, Mobile, IsForTest, IsNative, IsAbroad, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, @p1, N'', 0, N'', N'', N'', N'', N'', N'', 0, N'', N'', 0, 0, 1, @p2, 1, N'', @p2, 1, N'', 0, @p3)",
+                    ware, "From-" + name, DateTime.Now, Guid.NewGuid());
+                // Status 70: not yet handed out to the last mile (80), which a bag must be to take packages.
+                Execute(c, "INSERT INTO [dbo].[EndParcels] (BigBagID, CreatedByName, CreatedOn, ParcelStatus, ParcelType, WarehouseId, webSiteId) VALUES (@p0, N'', @p1, 70, 3, @p2, 1)", bag, DateTime.Now, ware);
+                id = Convert.ToInt32(Scalar(c, "SELECT Id FROM [dbo].[EndParcels] WHERE BigBagID = @p0", bag));
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            string path = "Package/InternationalPackageEnterNew.aspx?bigBagNo=" + id;
+            string html = Read(Send(path, cookies));
+            Assert.Contains("From-" + name, html);
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtExpressNo")) + "=X" + bag + "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=C1&" + Uri.EscapeDataString(Field(html, "txtReceiver")) + "=Sok&" + Uri.EscapeDataString(Field(html, "txtReceMobile")) + "=1&" + Uri.EscapeDataString(Field(html, "txtReceAddress")) + "=St&" + Uri.EscapeDataString(Field(html, "txtCount")) + "=1&" + Uri.EscapeDataString(Field(html, "txtWeight")) + "=1&" + Uri.EscapeDataString(Field(html, "btSubmit")) + "=submit", out answer);
+            Assert.Contains("请先执行签收动作", html);
         }
     }
 }

@@ -10,6 +10,8 @@ namespace Mellatec.Api.Enums
         CollectionPackage = 2,
         转运集箱 = 3,
         /// <summary>027's InternationalPackageBoxCollection's collect box whose type is not confirmed yet: 4, chosen.</summary>
-        未确认类型 = 4
+        未确认类型 = 4,
+        /// <summary>027's InternationalPackageEnterNew's collect box of general goods, chosen as CollectionPackage.</summary>
+        普货集包 = CollectionPackage
     }
 }

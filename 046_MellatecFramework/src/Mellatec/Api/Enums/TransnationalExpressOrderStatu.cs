@@ -52,6 +52,8 @@ namespace Mellatec.Api.Enums
         /// The delivery order 027's OtherWare2CollectBoxList opens for collect boxes, neither stocked out nor paid (21, chosen).
         /// </summary>
         Ed = 21,
-        已取消 = 订单取消
+        已取消 = 订单取消,
+        /// <summary>027's InternationalPackageEnter's new pickup order, chosen as a new order (待配送).</summary>
+        Advanced = 待配送
     }
 }

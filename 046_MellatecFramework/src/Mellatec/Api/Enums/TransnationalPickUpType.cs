@@ -20,6 +20,8 @@ namespace Mellatec.Api.Enums
         /// <summary>
         /// Carried by the company to the customer's warehouse, as 027's AbroadTimeoutBoxList ships claimed timeout boxes (8, chosen: 6 and 7 are Mellatec.Api.BasicPickUpType's).
         /// </summary>
-        GalrenexToCustomerWarehouse = 8
+        GalrenexToCustomerWarehouse = 8,
+        /// <summary>027's InternationalPackageEnter: taken at the warehouse, chosen as 送仓库自提.</summary>
+        TakeTheGoods = 送仓库自提
     }
 }

@@ -58,6 +58,10 @@ namespace PelbeRex.Data.Common.Enums
         KHPostBaoShui = 71,
         KHLiShui = 72,
         AirReturnDelivery = 57,
-        海运及陆运运输_按重量计价 = StandardFreight
+        海运及陆运运输_按重量计价 = StandardFreight,
+        /// <summary>027's InternationalPackageEnter: freight worked out by weight, chosen as the standard freight.</summary>
+        Automatic = StandardFreight,
+        /// <summary>027's InternationalPackageEnterNew's other freight; no code gives the id: 80, chosen.</summary>
+        其它类型 = 80
     }
 }
