@@ -9940,7 +9940,7 @@ CREATE TABLE [dbo].[TransportPackages] (
 [CityId] bigint NOT NULL,
 [CityName] nvarchar(max) NOT NULL,
 [CombinedShippingIdentifier] uniqueidentifier NULL,
-[CreatedAt] nvarchar(max) NULL,
+[CreatedAt] nvarchar(max) NOT NULL DEFAULT N'',
 [CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,

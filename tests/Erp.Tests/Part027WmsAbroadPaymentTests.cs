@@ -241,7 +241,7 @@ namespace Erp.Tests
                 if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[ExchangeRateMasters] m JOIN [dbo].[Currencies] f ON f.CurrencyId = m.BaCurrencyId JOIN [dbo].[Currencies] t ON t.CurrencyId = m.ToCurrencyId WHERE m.ExchangeRateLevelId = 2 AND m.ExchangeDirectonId = 1 AND f.Code = 'RMB' AND t.Code = 'THB'")) == 0)
                 {
                     long master = Convert.ToInt64(Scalar(c, "SELECT ISNULL(MAX(RateMasterId), 0) + 1 FROM [dbo].[ExchangeRateMasters]"));
-                    Execute(c, "INSERT INTO [dbo].[ExchangeRateMasters] (RateMasterId, ExchangeDirectonId, ExchangeRateLevelId, BaCurrencyId, ToCurrencyId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) SELECT @p0, 1, 2, f.CurrencyId, t.CurrencyId, @p1, 1, N'', @p1, 1, N'', 0, @p2 FROM [dbo].[Currencies] f, [dbo].[Currencies] t WHERE f.Code = 'RMB' AND t.Code = 'THB'",
+                    Execute(c, "INSERT INTO [dbo].[ExchangeRateMasters] (RateMasterId, ExchangeDirectonId, ExchangeRateLevelId, BaCurrencyId, ToCurrencyId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) SELECT @p0, 1, 2, f.CurrencyId, t.CurrencyId, @p1, 1, N'', @p1, 1, N'', 0, @p2 FROM (SELECT MAX(CurrencyId) AS CurrencyId FROM [dbo].[Currencies] WHERE Code = 'RMB') f, (SELECT MAX(CurrencyId) AS CurrencyId FROM [dbo].[Currencies] WHERE Code = 'THB') t",
                         master, now, Guid.NewGuid());
                     Execute(c, "INSERT INTO [dbo].[ExchangeRateDetails] (ID, Rate, CreatedOn, ExchangeRateMaster_RateMasterId) VALUES (@p0, 5, @p1, @p0)", master, now);
                 }
