@@ -47,6 +47,8 @@ namespace Erp.Tests
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
+                // Mono's ASP.NET shadow-copies bin/ under the temporary folder: kept in the application's copy, it goes with it.
+                EnvironmentVariables = { ["TMPDIR"] = Directory.CreateDirectory(Path.Combine(app, "tmp")).FullName },
             });
             var ready = new ManualResetEventSlim();
             host.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("Listening")) ready.Set(); };

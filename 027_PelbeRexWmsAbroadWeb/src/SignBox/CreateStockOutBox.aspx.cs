@@ -317,7 +317,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         E3SubCataName = e3SubCataName,
                         CalculateFreightTypeId = (byte)freight_type,
                         IsNormalBox = isNomal,
-                        TranationalFreightTypeId = (byte)CargoTypes.空运,
+                        TranationalFreightTypeId = (byte)CargoTypes.AT,
                         IsNeedPayFreight = isNeedPayFreight
                     };
 
@@ -418,7 +418,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     stockOutColletBox.SerialNo = (count + 1).ToString();
                     stockOutColletBox.WarehouseId = 37;
                     stockOutColletBox.InStockStatusId = (byte)InStockStatus.采集;
-                    stockOutColletBox.TranationalFreightTypeId = (byte)CargoTypes.空运;
+                    stockOutColletBox.TranationalFreightTypeId = (byte)CargoTypes.AT;
                     stockOutColletBox.CreatedOn = DateTime.Now;
                     stockOutColletBox.CreatedById = User.UserId;
                     stockOutColletBox.CreatedByName = User.NativeName;
@@ -497,7 +497,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     // does not price a box twice.
                     List<StockOutBox> stockOutBoxList = db.StockOutBoxes.Include("InStockStatu").Where(a => a.TargetWarehouseId == null && a.DeletionStateCode == 0
                     && a.IsNeedPayFreight && a.ShouldIncomeCN2THFreightAmount == null && a.PayFreightOn == null && a.CalculateFreightTypeId == 30 
-                    && a.TranationalFreightTypeId == (byte)CargoTypes.空运).Distinct().ToList();
+                    && a.TranationalFreightTypeId == (byte)CargoTypes.AT).Distinct().ToList();
                     if (stockOutBoxList.Count() > 0)
                     {
                         var cNum = 0;

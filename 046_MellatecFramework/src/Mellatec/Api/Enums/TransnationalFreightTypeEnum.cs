@@ -7,13 +7,12 @@ namespace Mellatec.Api.Enums
     /// so it takes the next one. The collect boxes' Cainiao, direct-mail and special-offer lines, the
     /// parcel box price worker's air-direct and air-consolidated lines and the 2018 box price worker's
     /// air and sea lines have ids no code gives (6 to 12 here), as has ST, the express line 025's EndParcelManage gives a pushed
-    /// parcel (13). 空运 (air, as 027's CreateStockOutBox names it) is AT.
+    /// parcel (13).
     /// </summary>
     public enum TransnationalFreightTypeEnum : byte
     {
         LT = 1,
         AT = 3,
-        空运 = AT,
         CE = 4,
         ET = 5,
         菜鸟 = 6,
