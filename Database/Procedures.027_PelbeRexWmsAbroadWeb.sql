@@ -2083,3 +2083,19 @@ BEGIN
     DROP TABLE #Records
 END
 GO
+
+-- SignBox/TransferLoadCar.aspx (its thermal labels): transfer @RecordId's serial number, its target warehouse's code, names
+-- (the local name its WareHouseName, the English its code, as dbo.GetWareCollectInfoByAbroadCarRecordList gives them) and
+-- phone, the day printed, and the number of labels: one for each line loaded on it (not removed).
+CREATE PROCEDURE [dbo].[GetTransferTicketDetail]
+    @RecordId uniqueidentifier
+AS
+BEGIN
+    SELECT r.SerialNo, w.WareHouseCode AS Code, w.WareHouseName AS WarehouseKhName, w.WareHouseCode AS WarehouseEnName, w.Tel,
+           CONVERT(nvarchar(10), GETDATE(), 23) AS PrintDate,
+           (SELECT COUNT(*) FROM dbo.StockOutCollect2AbroadCardRecords x WHERE x.RecordId = r.UniqueId AND x.DeletionStateCode = 0) AS TotalNum
+    FROM dbo.AbroadStockOutCardRecords r
+    LEFT JOIN logistics.Warehouses w ON w.WarehouseId = r.TargetWarehouseId
+    WHERE r.UniqueId = @RecordId
+END
+GO

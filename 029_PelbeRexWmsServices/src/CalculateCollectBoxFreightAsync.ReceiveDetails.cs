@@ -26,5 +26,26 @@ namespace PelbeRex.Wms.Services
                     .ToList();
             }
         }
+
+        /// <summary>
+        /// The same receive records by the collect box's serial number (BusinessNo), with their quote and payment: what 027's
+        /// TransferLoadCar shows beside each line of the transfer (paid, not quoted, unpaid).
+        /// </summary>
+        public IReadOnlyList<TransferDetailDto> GetReceiveDetailsSecond(Guid transferUniqueId, int? targetWarehouseId)
+        {
+            var receives = GetReceiveDetails(transferUniqueId, targetWarehouseId);
+            var collectIds = receives.Select(p => p.CollectUniqueId.Value).Distinct().ToList();
+            using (ErpEntities db = new ErpEntities())
+            {
+                var serialNos = db.StockOutCollectBoxes.Where(p => collectIds.Contains(p.UniqueId))
+                    .Select(p => new { p.UniqueId, p.CollectSerialNo }).ToList();
+                return receives.Join(serialNos, r => r.CollectUniqueId.Value, c => c.UniqueId, (r, c) => new TransferDetailDto
+                {
+                    BusinessNo = c.CollectSerialNo,
+                    SettlementCost = r.SettlementCost,
+                    PayFreightOn = r.PayFreightOn
+                }).ToList();
+            }
+        }
     }
 }

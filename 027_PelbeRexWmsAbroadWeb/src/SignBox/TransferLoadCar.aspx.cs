@@ -23,6 +23,10 @@ using Mellatec.Data.SqlClient;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Web.UI.Pages;
 using Mellatec.Web.UI.WebControls;
+using DeletionStateCode = Mellatec.Api.DeletionStateCode;
+using DeliverType = Mellatec.Api.ServiceTypeEnum;
+using TransnationalExpressOrderStatus = Mellatec.Api.Enums.TransnationalExpressOrderStatu;
+using WarehouseTypeEnum = Mellatec.Api.WarehouseTypeEnum;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
@@ -144,13 +148,13 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 }
 
                 // Charging is offered only while the status is shipped.
-                if (dr["StatuId"].ToString() == ((byte)AbroadLoadCarStatus.已发货).ToString())
+                if (dr["StatuId"].ToString() == ((byte)AbroadLoadCarStatus.LoadCarAlready).ToString())
                 {
                     btnPayment.Visible = true;
                 }
 
-                if (dr["StatuId"].ToString() == ((byte)AbroadLoadCarStatus.发货完成).ToString()
-                    || dr["StatuId"].ToString() == ((byte)AbroadLoadCarStatus.已到货).ToString())
+                if (dr["StatuId"].ToString() == ((byte)AbroadLoadCarStatus.HaveOut).ToString()
+                    || dr["StatuId"].ToString() == ((byte)AbroadLoadCarStatus.HaveCheck).ToString())
                 {
                     this.btnLoadCar.Visible = false;
                 }
@@ -170,8 +174,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 {
                     // Merging is offered only when the load has items and is still waiting or
                     // shipped.
-                    if (dr["StatuId"].ToString() == ((byte)AbroadLoadCarStatus.等待发货).ToString()
-                        || dr["StatuId"].ToString() == ((byte)AbroadLoadCarStatus.已发货).ToString())
+                    if (dr["StatuId"].ToString() == ((byte)AbroadLoadCarStatus.LoadCarNot).ToString()
+                        || dr["StatuId"].ToString() == ((byte)AbroadLoadCarStatus.LoadCarAlready).ToString())
                     {
                         this.btnPiAdd.Visible = true;
                     }
@@ -272,7 +276,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         transferModel.ModifiedOn = DateTime.Now;
                         transferModel.ModifiedById = User.UserId;
                         transferModel.ModifiedByName = User.NativeName;
-                        transferModel.StatuId = (byte)AbroadLoadCarStatus.等待发货;//等待出库
+                        transferModel.StatuId = (byte)AbroadLoadCarStatus.LoadCarNot;//等待出库
                         transferModel.CardTypeId = (byte)CardType.中转装车;
                         transferModel.StorageId = storageId;
                         db.AbroadStockOutCardRecords.AddObject(transferModel);
@@ -578,11 +582,12 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         }
                     }
 
-                    // Only new records created by a user of the UAE warehouse type get target
-                    // warehouse 6 here. This is set after the branch checks, so it does not take
+                    // A new record takes the first scanned item's target warehouse; only new records
+                    // created by a user of the UAE warehouse type get target warehouse 6 instead. This is set after the branch checks, so it does not take
                     // part in the comparisons above.
                     if (isNewRecord)
                     {
+                        transferModel.TargetWarehouseId = parTarWareId;
                         if (User.WarehouseTypeId == (byte)WarehouseTypeEnum.阿联酋)
                         {
                             transferModel.TargetWarehouseId = 6;//全迪拜仓
@@ -698,7 +703,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 TypeId = typeId,
                 MergeNO = temp?.BusinessOrderNo,
                 BusinessNo = temp?.BusinessOrderNo,
-                TransferSignUniqueId = temp?.UniqueId,
+                TransferSignUniqueId = temp?.UniqueId ?? Guid.Empty,
                 DeviceId = deviceId
             };
             db.StockOutCollect2AbroadCardRecords.AddObject(record);
@@ -815,8 +820,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                 // Items cannot be removed once the load has a stock-out time, or
                                 // has been dispatched or has arrived. Paid loads are refused below
                                 // as well.
-                                if (abroadCardRecord.StockOutOn != null || abroadCardRecord.StatuId == (int)AbroadLoadCarStatus.发货完成 ||
-                                     abroadCardRecord.StatuId == (int)AbroadLoadCarStatus.已到货)
+                                if (abroadCardRecord.StockOutOn != null || abroadCardRecord.StatuId == (int)AbroadLoadCarStatus.HaveOut ||
+                                     abroadCardRecord.StatuId == (int)AbroadLoadCarStatus.HaveCheck)
                                 {
                                     throw new MellatecException(Modules.Wms, 245, 29, User.Language);
                                 }
@@ -1055,7 +1060,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     model.ModifiedOn = DateTime.Now;
                     model.StockOutOn = this.dtStockOutOn.DateTime;
                     model.StockOutByName = User.NativeName;
-                    model.StatuId = (byte)AbroadLoadCarStatus.发货完成;
+                    model.StatuId = (byte)AbroadLoadCarStatus.HaveOut;
                     model.CarrierContact = this.txtCarrier.Text.Trim();
                     model.CarrierMobile = this.txtCarrierMobile.Text.Trim();
                     model.Remark = model.Remark;
@@ -1125,7 +1130,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     {
                         throw new MellatecException(Modules.Wms, 245, 37, User.Language);
                     }
-                    if (model.StatuId != (byte)AbroadLoadCarStatus.发货完成)
+                    if (model.StatuId != (byte)AbroadLoadCarStatus.HaveOut)
                     {
                         throw new MellatecException(Modules.Wms, 245, 38, User.Language);
                     }
@@ -1141,7 +1146,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     model.ModifiedById = User.UserId;
                     model.ModifiedByName = User.NativeName;
                     model.ModifiedOn = DateTime.Now;
-                    model.StatuId = (byte)AbroadLoadCarStatus.已到货;
+                    model.StatuId = (byte)AbroadLoadCarStatus.HaveCheck;
                     // The confirming user's name is appended to the existing remark rather than
                     // replacing it.
                     model.Remark = model.Remark + User.NativeName + "操作确认到货";

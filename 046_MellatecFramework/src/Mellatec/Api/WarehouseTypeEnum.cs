@@ -6,6 +6,8 @@ namespace Mellatec.Api
     public enum WarehouseTypeEnum : byte
     {
         FictitiousWarehouse = 1,
-        AccrossImportWarehouse = 5
+        AccrossImportWarehouse = 5,
+        /// <summary>The warehouses in the UAE, whose new transfers 027's TransferLoadCar sends to warehouse 6 (40, chosen).</summary>
+        阿联酋 = 40
     }
 }

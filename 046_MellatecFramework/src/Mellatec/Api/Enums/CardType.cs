@@ -8,7 +8,10 @@ namespace Mellatec.Api.Enums
     /// TransferSign sends to warehouse 6) has an id no code gives: 6 here. TransferScanReturn names a transfer
     /// PendingCardTransfer (its CardTypeId), TransferLoadCarList 出库 (its LoadCarType: a transfer loaded out, which
     /// TransferLoadCar opens). 配送装车, the delivery orders LoadCar loads, is an id no code gives: 7, chosen. TransferMerge
-    /// names the sign records of a transfer load (中转装车) CTN.
+    /// names the sign records of a transfer load (中转装车) CTN. 027's TransferLoadCar names its load 中转装车 and the sign records it
+    /// looks for 集包 and 转运快递系统单 (5, the kind TransferSign writes and TransferLoadCarRemove compares); on the same scale, the
+    /// kinds of what it loads (StockOutCollect2AbroadCardRecords.TypeId): 本土件 a delivery order (8) and 转运快递单 a printed box (10),
+    /// the numbers its scan writes, and 和包类型 a merge (16, as TransferSignEnum.Merge).
     /// </summary>
     public enum CardType : byte
     {
@@ -18,6 +21,12 @@ namespace Mellatec.Api.Enums
         PendingCardTransfer = 5,
         出库 = 5,
         Abroad_LocalTransfer = 6,
-        配送装车 = 7
+        配送装车 = 7,
+        中转装车 = Transfer,
+        集包 = Transfer,
+        转运快递系统单 = Transfer,
+        本土件 = 8,
+        转运快递单 = 10,
+        和包类型 = 16
     }
 }

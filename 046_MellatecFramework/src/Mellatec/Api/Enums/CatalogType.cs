@@ -15,6 +15,8 @@ namespace Mellatec.Api.Enums
         BasicApi = 6,
         Escompte = 7,
         FormBills = 8,
-        售后凭证 = 9
+        售后凭证 = 9,
+        /// <summary>The photos of what 027's TransferLoadCar loads on a transfer (10, chosen).</summary>
+        车辆中转 = 10
     }
 }

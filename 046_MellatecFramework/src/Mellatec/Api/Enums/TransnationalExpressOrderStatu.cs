@@ -54,6 +54,14 @@ namespace Mellatec.Api.Enums
         Ed = 21,
         已取消 = 订单取消,
         /// <summary>027's InternationalPackageEnter's new pickup order, chosen as a new order (待配送).</summary>
-        Advanced = 待配送
+        Advanced = 待配送,
+        /// <summary>
+        /// 027's TransferLoadCar: an order scanned onto a transfer (扫描集装箱出库, 38, chosen), and the states it gives an order
+        /// taken off a transfer at the order's own warehouse, as TransferLoadCarRemove writes them: 采集完成 33 (a consulting
+        /// centre's pickup), 正在阿联酋派送 37 (any other service).
+        /// </summary>
+        扫描集装箱出库 = 38,
+        采集完成 = 33,
+        正在阿联酋派送 = 37
     }
 }

@@ -12,6 +12,11 @@ namespace Mellatec.Data.SqlClient
         /// </summary>
         public const int ApiOrderService = 177;
 
+        /// <summary>
+        /// The warehouse's errors (100), the service number 027's transfer pages give their message group 245 (100.245.5: no number scanned).
+        /// </summary>
+        public const int Wms = 100;
+
         public enum Service
         {
             Login = 176
