@@ -1016,5 +1016,56 @@ namespace Erp.Tests
             Assert.Contains("您没有此操作的权限 (59)", html);
             Assert.DoesNotContain("T1" + tag, html);
         }
+
+        [Fact]
+        public void TransferLoadCar_loads_a_signed_collect_box_onto_a_new_transfer_dispatches_it_and_refuses_an_unsigned_one()
+        {
+            int userId;
+            string name = NewStaff(out userId, 61); // 61: the transfer-load page's right
+            int ware = 81000 + (userId % 300) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Guid signed = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                NewWarehouse(c, ware + 1, "Target-" + name, null);
+                DateTime now = DateTime.Now;
+                Execute(c, "INSERT INTO [logistics].[Storages] (WarehouseId, StorageName, StorageCode, SortOrder, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, N'A', @p1, 1, @p2, 1, N'', @p2, 1, N'', 0, @p3)",
+                    ware, "S" + ware, now, Guid.NewGuid());
+                // Two collect boxes bound for the target warehouse; only the first was signed for its transfer (kind 5).
+                foreach (var box in new[] { new { Id = signed, No = "CB1" + tag }, new { Id = Guid.NewGuid(), No = "CB2" + tag } })
+                    Execute(c, "INSERT INTO [dbo].[StockOutCollectBoxes] (UniqueId, CTWFreightAmount, CollectBoxTypeId, CollectGoodTypeId, CollectSerialNo, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, InStockStatusId, ModifiedById, ModifiedByName, ModifiedOn, PackingBoxType, TargetWarehouseId, TranationalFreightTypeId, TypeId, WarehouseId) VALUES (@p0, 0, 0, 0, @p1, 1, N'', @p2, 0, 0, 1, N'', @p2, 0, @p3, 1, 0, @p4)",
+                        box.Id, box.No, now, ware + 1, ware);
+                Execute(c, "INSERT INTO [dbo].[TransferSignRecords] (UniqueId, BusinessEnumValue, BusinessOrderNo, BusinessUniqueId, CarTypeEnumValue, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, IsAloneCreated, IsShare, LastModifiedById, SignStorageId, SignWarehouseId, StatusEnumValue, TargetWarehouseId) VALUES (@p0, 1, @p1, @p2, 5, 1, N'', @p3, 0, 0, 0, 0, 0, @p4, 0, @p5)",
+                    Guid.NewGuid(), "CB1" + tag, signed, now, ware, ware + 1);
+            }
+            var cookies = SignedIn(name);
+            const string path = "SignBox/TransferLoadCar.aspx";
+            string html = Read(Send(path, cookies));
+            long storageId = long.Parse(Regex.Match(html, "<option[^>]*value=\"(\\d+)\">A<").Groups[1].Value);
+
+            // The signed box starts a new transfer bound for its target warehouse, and its sign record goes out with it.
+            PostForm(path, cookies, html, "ddlStorageId", storageId.ToString(), "txtOrderNo", "CB1" + tag, "btnLoadCar", "load");
+            Guid transfer;
+            using (var c = sql.Open())
+            {
+                transfer = (Guid)Scalar(c, "SELECT UniqueId FROM [dbo].[AbroadStockOutCardRecords] WHERE WarehouseId = @p0 AND CardTypeId = 5 AND StatuId = 1 AND TargetWarehouseId = @p1", ware, ware + 1);
+                Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[StockOutCollect2AbroadCardRecords] WHERE RecordId = @p0 AND CollectUniqueId = @p1 AND TypeId = 1", transfer, signed)));
+                Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT StatusEnumValue FROM [dbo].[TransferSignRecords] WHERE BusinessUniqueId = @p0", signed)));
+            }
+
+            // The unsigned box is refused on the transfer; the load is then dispatched with its car's number.
+            html = Read(Send(path + "?id=" + transfer, cookies));
+            Assert.Contains("CB1" + tag, html);
+            html = PostForm(path + "?id=" + transfer, cookies, html, "ddlStorageId", storageId.ToString(), "txtOrderNo", "CB2" + tag, "btnLoadCar", "load");
+            Assert.Contains("当前记录还未操作中转签收，不能扫描", html);
+            html = PostForm(path + "?id=" + transfer, cookies, html, "txtCarOrderNo", "CAR-" + tag, "dtStockOutOn", "2026-01-02T08:30", "btnEdit", "edit");
+            Assert.Contains("确认中转发货成功", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[StockOutCollect2AbroadCardRecords] WHERE RecordId = @p0", transfer)));
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [dbo].[AbroadStockOutCardRecords] WHERE UniqueId = @p0 AND CardOrderNo = @p1", transfer, "CAR-" + tag)));
+            }
+        }
     }
 }

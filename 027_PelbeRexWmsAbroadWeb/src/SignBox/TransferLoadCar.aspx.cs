@@ -290,7 +290,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     var stockOutCollectBox = db.StockOutCollectBoxes.FirstOrDefault(p => p.CollectSerialNo == orderNo);
                     var priBox = db.StockInOrderPrintBoxDetails.FirstOrDefault(p => p.PringBoxNo == orderNo || p.PrintCollectNo == orderNo);
                     var box = db.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == orderNo && p.TargetWarehouseId == null);
-                    var exOrder = db.TransnationalExpressOrders.FirstOrDefault(p => p.OrderNo == orderNo && p.CreatedOn >= DateTime.Now.AddMonths(-6));
+                    DateTime sixMonthsAgo = DateTime.Now.AddMonths(-6);
+                    var exOrder = db.TransnationalExpressOrders.FirstOrDefault(p => p.OrderNo == orderNo && p.CreatedOn >= sixMonthsAgo);
 
                     if (stockOutCollectBox != null)
                     {
@@ -521,7 +522,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         {
                             orderNo = orderNo.Split('-')[0];
                         }
-                        var express = db.BusinessExpresses.FirstOrDefault(p => p.ExpressNo == orderNo && p.CreatedOn > DateTime.Now.AddMonths(-1));
+                        DateTime oneMonthAgo = DateTime.Now.AddMonths(-1);
+                        var express = db.BusinessExpresses.FirstOrDefault(p => p.ExpressNo == orderNo && p.CreatedOn > oneMonthAgo);
                         if (express != null)
                         {
                             // A local express must already be in a collect package.
