@@ -328,23 +328,42 @@ namespace Erp.Tests
     
 
         [Fact]
-        public void OtherWare2CollectBoxList_lists_a_collect_box_signed_in_from_another_warehouse_and_refuses_a_charge_of_none()
+        public void OtherWare2CollectBoxList_charges_a_checked_collect_boxs_fees_to_its_warehouses_agent_and_refuses_a_charge_of_none()
         {
-            int ware;
-            string name = NewStaffAt(out ware, 191); // 191: the batch charge
+            int userId;
+            string name = NewStaff(out userId, 191); // 191: the batch charge
+            int ware = 85000 + (userId % 300) * 3;
             string collect = "CB" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            Guid record = Guid.NewGuid();
+            long customerId;
             using (var c = sql.Open())
             {
                 DateTime now = DateTime.Now;
+                NewWarehouse(c, ware, "Agent-" + name, userId);
                 // The page offers Cambodia's couriers (KH).
                 if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[Countries] WHERE CountryCode = 'KH'")) == 0)
                     Execute(c, "INSERT INTO [dbo].[Countries] (CountryCode, CountryName, DeletionStateCode) VALUES ('KH', N'Cambodia', 0)");
-                // A collect box of warehouse 1 signed in at the user's warehouse, not charged.
+                // The warehouse's agent (a passport organization of type 10) and its settlement customer, whose site keeps RMB (rate 1) and who holds 100 RMB.
+                Guid agent = Guid.NewGuid();
+                int organization = Convert.ToInt32(Scalar(c, "SELECT ISNULL(MAX(OrganizationId), 0) + 1 FROM [dbo].[Organizations]"));
+                Execute(c, "INSERT INTO [dbo].[Organizations] (OrganizationId, CnName, DeletionStateCode, ParentId, Type, UniqueId) VALUES (@p0, N'Agent', 0, 0, 10, @p1)", organization, agent);
+                Execute(c, "INSERT INTO [dbo].[Organization2Warehouses] (ID, OrganizationId, WarehouseId) VALUES (@p0, @p1, @p2)", Next(c, "[dbo].[Organization2Warehouses]"), organization, ware);
+                Execute(c, "INSERT INTO [SSO].[FrontWebsites] (WebsiteName, HomePage, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) VALUES (@p0, N'', 'KH', 'RMB', 1, @p1, N'', 1, @p1, N'', 0, @p2, 0)",
+                    "Site-" + collect, now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId, DefaultCurrencyCode) VALUES (@p0, N'Agent settlement', 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', (SELECT MAX(WebsiteId) FROM [SSO].[FrontWebsites] WHERE WebsiteName = @p2), 0, 0, 0, 'zh-CN', 0, @p3, 0, 0, 0, 0, 0, 0, 'RMB')",
+                    "AG" + collect, now, "Site-" + collect, Guid.NewGuid());
+                customerId = Convert.ToInt64(Scalar(c, "SELECT CustomerId FROM [CRM].[Customers] WHERE CustomerCode = @p0", "AG" + collect));
+                Execute(c, "INSERT INTO [crm].[Agents2SettlementCustomer] (CustomerId, AgentId) VALUES (@p0, @p1)", customerId, agent);
+                Execute(c, "INSERT INTO [balance].[BalanceDetails] (WebsiteId, CustomerId, CustomerName, BalanceDetailTypes, Income, Pay, Balance, CurrencyCode, CreatedOn, CreatedById, CreatedByName, UniqueId) VALUES (1, @p0, N'Agent settlement', 1, 100, 0, 100, 'RMB', @p1, 1, N'', @p2)",
+                    customerId, now.AddMinutes(-1), Guid.NewGuid());
+                // A collect box of warehouse 1 signed in at the user's warehouse, quoted 8 and not charged; its box's freight 3 and Cambodian forklift fee 1.
                 Guid box = Guid.NewGuid();
                 Execute(c, "INSERT INTO [dbo].[StockOutCollectBoxes] (UniqueId, CTWFreightAmount, CollectBoxTypeId, CollectGoodTypeId, CollectSerialNo, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, InStockStatusId, ModifiedById, ModifiedByName, ModifiedOn, PackingBoxType, TranationalFreightTypeId, TypeId, WarehouseId) VALUES (@p0, 0, 0, 0, @p1, 1, N'', @p2, 0, 0, 1, N'', @p2, 0, 1, 0, 1)",
                     box, collect, now);
                 Execute(c, "INSERT INTO [dbo].[StockOutCollect2ReceiveRecords] (UniqueId, CollectUniqueId, CTWOrderNo, SettlementCost, SettlementWeight, Voulme, SignInOn, TargetWarehouseId) VALUES (@p0, @p1, @p2, 8, 2, 0.1, @p3, @p4)",
-                    Guid.NewGuid(), box, "CTW" + collect, now, ware);
+                    record, box, "CTW" + collect, now, ware);
+                Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, CollectUniqueId, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, BoxFreight, KHForkliftFee) VALUES (@p0, @p1, 1, 11, 'AG-CUST', @p2, 1, N'', @p2, 1, N'', 0, @p3, 1, 0, 1, 0, 0, 0, 3, 1)",
+                    "B" + collect, box, now, Guid.NewGuid());
             }
             var cookies = SignedIn(name);
             const string path = "CTWOrder/OtherWare2CollectBoxList.aspx";
@@ -352,6 +371,15 @@ namespace Erp.Tests
             html = PostForm(path, cookies, html, "ddlWare", ware.ToString(), "rblIsPay", "0", "btnSearch", "search");
             Assert.Contains("<td>" + collect + "</td><td>CTW" + collect + "</td>", html);
             Assert.Contains("至少勾选一笔数据", PostForm(path, cookies, html, "ddlWare", ware.ToString(), "rblIsPay", "0", "btnCutFreight", "charge"));
+
+            // Charged: the settlement cost 8 and the box's fees 4 in one payment of 12 from the agent's customer, each a fee line of it.
+            Assert.Contains("扣费成功", PostForm(path, cookies, html, "ddlWare", ware.ToString(), "rblIsPay", "0", "cbitem", "on", "btnCutFreight", "charge"));
+            using (var c = sql.Open())
+            {
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT PayFreightByName FROM [dbo].[StockOutCollect2ReceiveRecords] WHERE UniqueId = @p0", record));
+                Assert.Equal(12m, Convert.ToDecimal(Scalar(c, "SELECT Pay FROM [balance].[BalanceDetails] WHERE CustomerId = @p0 AND PaymentModeId = 22", customerId)));
+                Assert.Equal(3, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[BalanceItemDetails] i JOIN [balance].[BalanceDetails] d ON d.ChargeId = i.BalanceId WHERE d.CustomerId = @p0", customerId)));
+            }
         }
     
 
