@@ -384,23 +384,62 @@ namespace Erp.Tests
     
 
         [Fact]
-        public void CollectTransportBox_shows_a_customers_transport_packages_to_pack_and_refuses_packages_of_two_transport_modes()
+        public void CollectTransportBox_packs_a_customers_signed_transport_packages_in_one_box_and_refuses_packages_of_two_transport_modes()
         {
-            string name = NewStaff();
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 85000 + (userId % 300) * 3;
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             var packages = new[] { new { Id = Guid.NewGuid(), Types = "AT" }, new { Id = Guid.NewGuid(), Types = "AT" }, new { Id = Guid.NewGuid(), Types = "LT" } };
             using (var c = sql.Open())
+            {
+                DateTime now = DateTime.Now;
+                Execute(c, "INSERT INTO [SSO].[FrontWebsites] (WebsiteName, HomePage, CountryCode, DefaultCurrencyCode, CreatedById, CreatedOn, CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode, UniqueId, NativeWarehouseId) VALUES (@p0, N'', 'KH', 'RMB', 1, @p1, N'', 1, @p1, N'', 0, @p2, 0)",
+                    "Site-" + tag, now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId, DefaultCurrencyCode) VALUES (@p0, N'Customer', 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', (SELECT MAX(WebsiteId) FROM [SSO].[FrontWebsites] WHERE WebsiteName = @p2), 0, 0, 0, 'zh-CN', 0, @p3, 0, 0, 0, 0, 0, 0, 'RMB')",
+                    "TP" + tag, now, "Site-" + tag, Guid.NewGuid());
+                long customer = Convert.ToInt64(Scalar(c, "SELECT CustomerId FROM [CRM].[Customers] WHERE CustomerCode = @p0", "TP" + tag));
+                // The order service's standard shop, which the box's purchase order names (024's DefaultShop).
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [goods].[Shops] WHERE ShopId = 46845")) == 0)
+                    Execute(c, "INSERT INTO [goods].[Shops] (ShopId, ShopName, StoreWebUrl, Cid, Nick, CreatedOn, CreatedById, CreatedByName, TotalSoldTimes, TotalSoldQuantity, SyncErrorCount, DeletionStateCode, UniqueId, SyncPriority, SyncPriorityBySystem, IsNeedMover, ShopSalesTypeId, ShopType, ServiceCharge, MallId) VALUES (46845, N'ctw_cargo99', N'', 0, N'ctw_cargo99', @p0, 0, N'', 0, 0, 0, 0, @p1, 0, 0, 0, 0, 0, 0, 1)",
+                        now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [user].[MemberLoginAccounts] (Username, Password, Enabled, CustomerLoginAccountStatusId, CustomerId, CustomerName, TotalSpend, LastMonthSpend, EmailVerified, CreateOn, UniqueId, IsMobileVerified, IsCnMobile, WebsiteId) VALUES (@p0, N'', 1, 1, @p1, N'Customer', 0, 0, 0, @p2, @p3, 0, 0, 1)",
+                    "tp" + tag, customer, now, Guid.NewGuid());
+                // The box that the Taobao packages came in (its board type 2), abroad at the transfer warehouse.
+                Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, BoxTypeId, IsBrand, CTWOrderNo) VALUES (@p0, @p1, 10, @p2, @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 0, 0, 0, 2, 0, @p5)",
+                    "OB" + tag, ware, "TP" + tag, now, Guid.NewGuid(), "CTW" + tag);
                 foreach (var package in packages)
-                    Execute(c, "INSERT INTO [dbo].[TransportPackages] (UniqueId, Address, CityId, CityName, CreatedAt, CreatedById, CreatedByName, CreatedOn, CustomerId, CustomerCode, CustomerName, DeletionStateCode, DeliveryTypeId, DistrictId, DistrictName, ExpressNo, IsCreateBySelf, IsNeedBox, IsNeedQC, ModifiedAt, ModifiedById, ModifiedByName, ModifiedOn, NativeLogisticsCompanyId, ProvinceId, ProvinceName, ReceiverName, RegionId, RegionName, SourceTypeId, TargetWarehouseId, TransportPackageStatuId, TransportPackageTypeId, WarehouseId, TransnationalFreightTypes) VALUES (@p0, N'St 1', 0, N'金边', N'', 1, N'', @p1, 1, @p2, N'Customer', 0, 0, 0, N'', @p3, 0, 0, 0, N'', 1, N'', @p1, 0, 0, N'', N'Sok', 0, N'', 0, 25, 25, 0, 1, @p4)",
-                        package.Id, DateTime.Now, "TP" + tag, "EX" + package.Id.ToString("N").Substring(0, 8), package.Types);
+                {
+                    string express = "EX" + package.Id.ToString("N").Substring(0, 8);
+                    Execute(c, "INSERT INTO [dbo].[TransportPackages] (UniqueId, Address, CityId, CityName, CreatedAt, CreatedById, CreatedByName, CreatedOn, CustomerId, CustomerCode, CustomerName, DeletionStateCode, DeliveryTypeId, DistrictId, DistrictName, ExpressNo, IsCreateBySelf, IsNeedBox, IsNeedQC, ModifiedAt, ModifiedById, ModifiedByName, ModifiedOn, NativeLogisticsCompanyId, ProvinceId, ProvinceName, ReceiverName, RegionId, RegionName, SourceTypeId, TargetWarehouseId, TransportPackageStatuId, TransportPackageTypeId, WarehouseId, TransnationalFreightTypes) VALUES (@p0, N'St 1', 0, N'金边', N'', 1, N'', @p1, @p2, @p3, N'Customer', 0, 0, 0, N'', @p4, 0, 0, 0, N'', 1, N'', @p1, 0, 0, N'', N'Sok', 0, N'', 0, @p5, 5, 0, @p6, @p7)",
+                        package.Id, now, customer, "TP" + tag, express, ware + 1, ware, package.Types);
+                    // Each package's Taobao express order, stocked in into that box.
+                    Execute(c, "INSERT INTO [trade].[ExpressOrders] (WarehouseId, ExpressCompanyId, ExpressNo, SentOn, OwnerStatuId, ReturnPackageStatuId, PrintStatusId, StockInModeId, PackageReceiveFreightModeId, FreightAmount, FreightCurrency, IsMultiCustomers, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNeedQc, IsNormalStockOut, IsOwnerless, IsOnLocation, StockInById, PackageSourceId) VALUES (@p0, 0, @p1, @p2, 0, 0, 0, 0, 0, 0, 'USD', 0, @p2, 1, N'', @p2, 1, N'', 0, @p3, 0, 1, 0, 0, 0, 3)",
+                        ware, express, now, Guid.NewGuid());
+                    Execute(c, "INSERT INTO [logistics].[StockInOrders] (StockInSerialNo, WarehouseId, LocationId, ExpressOrderId, StockOutStatuId, PrintStatusId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalOrder, IsNormalStockOut, BoxId, CarRecordId, PackageHeight, PackageLength, PackageWidth) SELECT @p0, @p1, 0, e.ExpressOrderId, 0, 0, @p2, 1, N'', @p2, 1, N'', 0, @p3, 1, 1, b.BoxId, 0, 0, 0, 0 FROM [trade].[ExpressOrders] e, [logistics].[StockOutBoxes] b WHERE e.ExpressNo = @p4 AND b.BoxSerialNo = @p5",
+                        "SI" + express, ware, now, Guid.NewGuid(), express, "OB" + tag);
+                }
+            }
             var cookies = SignedIn(name);
             Func<int, string> open = count => Read(Send("Package/CollectTransportBox.aspx?uniqueIds=" + string.Concat(packages.Take(count).Select(p => p.Id + ",")), cookies));
+            Assert.Contains("转运包裹客户选择运输方式不一致", open(3));
 
-            // Two packages that ship by air to one receiver are listed together, with their mode and address.
+            // Two packages that ship by air to one receiver are listed together, with their mode and address, and packed in one box of 50 x 40 x 30 cm.
             string html = open(2);
             foreach (var package in packages.Take(2))
                 Assert.Contains("<td>EX" + package.Id.ToString("N").Substring(0, 8) + "</td><td>TP" + tag + "</td><td>空运</td><td></td><td>金边St 1</td>", html);
-            Assert.Contains("转运包裹客户选择运输方式不一致", open(3));
+            html = PostForm("Package/CollectTransportBox.aspx?uniqueIds=" + packages[0].Id + "," + packages[1].Id + ",", cookies, html,
+                "txtLong", "50", "txtWidth", "40", "txtHeight", "30", "txtWeight", "12", "txtCN2THFreightAmount", "20", "txtTH2THFreightAmount", "5", "btnSave", "save");
+            Assert.Contains("转运包裹集包成功", html);
+            using (var c = sql.Open())
+            {
+                string box = Convert.ToString(Scalar(c, "SELECT BoxSerialNo FROM [dbo].[TransportPackages] WHERE UniqueId = @p0", packages[0].Id));
+                Assert.Equal(box, Scalar(c, "SELECT BoxSerialNo FROM [dbo].[TransportPackages] WHERE UniqueId = @p0", packages[1].Id));
+                // The box at the transfer warehouse (in stock, 0.06 m3, its freights) and its sending copy (in delivery, the old box's board type).
+                Assert.Equal(0.06m, Convert.ToDecimal(Scalar(c, "SELECT BoxVolume FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0 AND WarehouseId = @p1 AND InStockStatusId = 10 AND ShouldIncomeCN2THFreightAmount = 20", box, ware + 1)));
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT BoxTypeId FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0 AND TargetWarehouseId = @p1 AND InStockStatusId = 15", box, ware + 1)));
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [logistics].[StockInOrders] s JOIN [logistics].[StockOutBoxes] b ON b.BoxId = s.BoxId WHERE b.BoxSerialNo = @p0 AND s.StockOutStatuId = 15", box)));
+            }
         }
     }
 }

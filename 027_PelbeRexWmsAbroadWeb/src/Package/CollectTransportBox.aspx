@@ -13,7 +13,7 @@
         <asp:Repeater ID="rptList" runat="server" OnItemDataBound="rptList_ItemDataBound">
             <HeaderTemplate><table></HeaderTemplate>
             <ItemTemplate>
-                <tr><td><asp:Literal ID="litSort" runat="server"></asp:Literal></td><td><%# Eval("ExpressNo") %></td><td><%# Eval("CustomerCode") %></td><td><asp:Literal ID="litFreightType" runat="server"></asp:Literal></td><td><asp:Literal ID="litCompayName" runat="server"></asp:Literal></td><td><asp:Literal ID="litAddress" runat="server"></asp:Literal></td></tr>
+                <tr><td><asp:Literal ID="litSort" runat="server"></asp:Literal><asp:HiddenField ID="hfUniqueId" runat="server" Value='<%# Eval("UniqueId") %>' /></td><td><%# Eval("ExpressNo") %></td><td><%# Eval("CustomerCode") %></td><td><asp:Literal ID="litFreightType" runat="server"></asp:Literal></td><td><asp:Literal ID="litCompayName" runat="server"></asp:Literal></td><td><asp:Literal ID="litAddress" runat="server"></asp:Literal></td><td><asp:Literal ID="litModifiedOn" runat="server" Text='<%# Eval("ModifiedOn", "{0:yyyy-MM-dd HH:mm:ss.fff}") %>'></asp:Literal></td></tr>
             </ItemTemplate>
             <FooterTemplate></table></FooterTemplate>
         </asp:Repeater>
