@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Mellatec.Data.SqlClient;
 using Xunit;
 
@@ -74,20 +75,9 @@ namespace Erp.Tests
             using (var db = new ErpEntities(sql.Entity("PelbeRex_DevelopeModel")))
             {
                 // The order's address lies in a country of its own (one region, province, city and district).
-                var country = SqlServerFixture.New<Country>(c => c.CountryCode = "Z" + name.Substring(2, 4));
-                db.Countries.AddObject(country);
-                db.SaveChanges();
-                var region = SqlServerFixture.New<Region>(r => { r.CountryId = country.CountryId; r.DeletionStateCode = 0; });
-                db.Regions.AddObject(region);
-                db.SaveChanges();
-                var province = SqlServerFixture.New<Province>(r => { r.RegionId = region.RegionId; r.DeletionStateCode = 0; });
-                db.Provinces.AddObject(province);
-                db.SaveChanges();
-                var city = SqlServerFixture.New<City>(r => r.ProvinceId = province.ProvinceId);
-                db.Cities.AddObject(city);
-                db.SaveChanges();
-                var district = SqlServerFixture.New<District>(r => { r.CityId = city.CityId; r.DeletionStateCode = 0; });
-                db.Districts.AddObject(district);
+                var place = NewDistrict(db, "Z" + name.Substring(2, 4));
+                Country country = place.Country;
+                District district = place.District;
                 var box = SqlServerFixture.New<StockOutBox>(b => { b.BoxSerialNo = boxNo; b.CustomerCode = "C" + name; b.WarehouseId = 6; b.CalculateFreightTypeId = 1; });
                 db.StockOutBoxes.AddObject(box);
                 var stockOut = SqlServerFixture.New<StockOutOrder>(o => o.CustomerCode = "C" + name);
@@ -126,6 +116,84 @@ namespace Erp.Tests
             {
                 Assert.Equal("No.7 Road", Scalar(c, "SELECT Address FROM [logistics].[TransnationalExpressOrders] WHERE ExpressNo = @p0 AND CompanyId = @p1 AND DistrictId = @p2", expressNo, company, districtId));
                 Assert.Equal(boxId, Convert.ToInt64(Scalar(c, "SELECT i.BoxId FROM [logistics].[TransnationalExpressOrderItems] i JOIN [logistics].[TransnationalExpressOrders] o ON o.TransnationalId = i.TransnationalId WHERE o.ExpressNo = @p0", expressNo)));
+            }
+        }
+
+        // A country of its own (the code given) with one region, province, city and district, saved.
+        static (Country Country, Region Region, Province Province, City City, District District) NewDistrict(ErpEntities db, string countryCode)
+        {
+            var country = SqlServerFixture.New<Country>(c => c.CountryCode = countryCode);
+            db.Countries.AddObject(country);
+            db.SaveChanges();
+            var region = SqlServerFixture.New<Region>(r => { r.CountryId = country.CountryId; r.DeletionStateCode = 0; });
+            db.Regions.AddObject(region);
+            db.SaveChanges();
+            var province = SqlServerFixture.New<Province>(r => { r.RegionId = region.RegionId; r.DeletionStateCode = 0; });
+            db.Provinces.AddObject(province);
+            db.SaveChanges();
+            var city = SqlServerFixture.New<City>(r => r.ProvinceId = province.ProvinceId);
+            db.Cities.AddObject(city);
+            db.SaveChanges();
+            var district = SqlServerFixture.New<District>(r => { r.CityId = city.CityId; r.DeletionStateCode = 0; });
+            db.Districts.AddObject(district);
+            db.SaveChanges();
+            return (country, region, province, city, district);
+        }
+
+        [Fact]
+        public void DeliveryServiceExpress_lists_a_waiting_box_sends_the_added_box_by_courier_and_refuses_an_empty_mobile()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 84000 + (userId % 100) * 3;
+            string boxNo = "DS" + name, orderNo = "DSO" + name, expressNo = "DSX" + name;
+            long storage, company, districtId;
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                DateTime now = DateTime.Now;
+                Execute(c, "INSERT INTO [logistics].[Storages] (WarehouseId, StorageName, StorageCode, SortOrder, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, N'A', @p1, 1, @p2, 1, N'', @p2, 1, N'', 0, @p3)",
+                    ware, "S" + ware, now, Guid.NewGuid());
+                storage = Convert.ToInt64(Scalar(c, "SELECT MAX(StorageId) FROM [logistics].[Storages] WHERE WarehouseId = @p0", ware));
+                Execute(c, "INSERT INTO [basic].[Companies] (CompanyName, CnName, EnName, LogisticsCompanyPaymentModeId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, SortOrder, UniqueId) VALUES (@p0, @p0, @p0, 0, @p1, 1, N'', @p1, 1, N'', 0, 1, @p2)",
+                    "Courier-" + name, now, Guid.NewGuid());
+                company = Convert.ToInt64(Scalar(c, "SELECT MAX(CompanyId) FROM [basic].[Companies]"));
+                Execute(c, "INSERT INTO [basic].[Company2CompanyTypes] (CompanyId, TypeId) VALUES (@p0, 1)", company);
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[Currencies] WHERE Code = 'USD'")) == 0)
+                    Execute(c, "INSERT INTO [dbo].[Currencies] (CountryCode, CnName, Code, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES ('US', N'美元', 'USD', @p0, 1, N'', @p0, 1, N'', 0, @p1)", now, Guid.NewGuid());
+            }
+            using (var db = new ErpEntities(sql.Entity("PelbeRex_DevelopeModel")))
+            {
+                // The order's address lies in a country of its own (one region, province, city and district), whose courier
+                // the customer chose.
+                var place = NewDistrict(db, "Y" + name.Substring(2, 4));
+                districtId = place.District.DistrictId;
+                db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(b => { b.BoxSerialNo = boxNo; b.CustomerCode = "C" + name; b.OrderNo = orderNo; b.WarehouseId = ware; b.CalculateFreightTypeId = 1; b.ReceivedOn = DateTime.Now; b.StorageId = storage; b.TH2THFreightAmount = 2.5m; }));
+                db.CustomerOrders.AddObject(SqlServerFixture.New<CustomerOrder>(o => { o.OrderNo = orderNo; o.CustomerCode = "C" + name; o.Country = place.Country.CountryCode; o.Address = "No.9 Road"; o.Mobile = "0888"; o.ReceiverName = "Receiver " + name; o.CustomerCurrencyCode = "USD";
+                    o.RegionId = place.Region.RegionId; o.ProvinceId = place.Province.ProvinceId; o.CityId = place.City.CityId; o.DistrictId = districtId; o.NativeLogisticsCompanyId = company; }));
+                db.SaveChanges();
+                using (var c = sql.Open())
+                    Execute(c, "INSERT INTO [dbo].[Logistics2Region] (CompanyId, CountryId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, @p1, @p2, 1, N'', @p2, 1, N'', 0, @p3)",
+                        company, place.Country.CountryId, DateTime.Now, Guid.NewGuid());
+            }
+            var cookies = SignedIn(name);
+            const string path = "SignBox/DeliveryServiceExpress.aspx";
+            string html = Read(Send(path, cookies));
+            Assert.Contains("<td>" + boxNo + "</td><td>" + orderNo + "</td><td>C" + name + "</td><td>S" + ware + "</td>", html);
+
+            // The row's add link puts the box on the list to send and fills the order's address and courier.
+            string add = Regex.Match(html, "__doPostBack\\(&#39;([^&]*lbnAddList)&#39;").Groups[1].Value;
+            html = PostForm(path, cookies, html, "__EVENTTARGET", add, "cbPay", "on");
+            Assert.Contains("No.9 Road", html);
+            string[] form = { "cbPay", "on", "ddlCompany", company.ToString(), "ddlDistrict", districtId.ToString(), "txtAddress", "No.9 Road", "txtExpressNo", expressNo, "btSave", "save" };
+            Assert.Contains("联系电话不能为空", PostForm(path, cookies, html, form.Concat(new[] { "txtMobile", "" }).ToArray()));
+            html = PostForm(path, cookies, html, form.Concat(new[] { "txtMobile", "0888" }).ToArray());
+            Assert.Contains("保存成功", html);
+            Assert.DoesNotContain(boxNo, html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(ware, Convert.ToInt32(Scalar(c, "SELECT WarehouseId FROM [logistics].[TransnationalExpressOrders] WHERE ExpressNo = @p0 AND CompanyId = @p1 AND DistrictId = @p2 AND Address = N'No.9 Road'", expressNo, company, districtId)));
+                Assert.Equal(boxNo, Scalar(c, "SELECT b.BoxSerialNo FROM [logistics].[TransnationalExpressOrderItems] i JOIN [logistics].[TransnationalExpressOrders] o ON o.TransnationalId = i.TransnationalId JOIN [logistics].[StockOutBoxes] b ON b.BoxId = i.BoxId WHERE o.ExpressNo = @p0", expressNo));
             }
         }
 

@@ -229,61 +229,70 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         }
 
         /// <summary>
-        /// Hands the boxes (the ids of the query) to the chosen courier: one delivery order to the address typed, with the
-        /// courier's express number and the freight agreed (booked as the express's freight when above zero), one item a box,
-        /// saved together; as TransferAbroadBoxList sends its transfers by a courier (status 25).
+        /// Hands the boxes (the ids of the query) to the chosen courier at the address typed (AddCourierOrder).
         /// </summary>
         void SaveData()
         {
-            var boxIds = GetBoxes(Request.QueryString["ids"]);
-            long companyId = long.Parse(ddlCompany.SelectedValue);
-            decimal freight = string.IsNullOrEmpty(txtFreight.Text.Trim()) ? 0 : decimal.Parse(txtFreight.Text.Trim());
+            var order = new TransnationalExpressOrder
+            {
+                CompanyId = long.Parse(ddlCompany.SelectedValue),
+                ExpressNo = txtExpressNo.Text.Trim(),
+                DistrictId = long.Parse(ddlDistrict.SelectedValue),
+                Address = txtAddress.Text.Trim(),
+                ReceiverName = txtReceiverName.Text.Trim(),
+                Tel = txtTel.Text.Trim(),
+                Mobile = txtMobile.Text.Trim(),
+                Postalcode = txtPostalcode.Text.Trim(),
+                Remark = txtRemark.Text.Trim(),
+                DelegateFreightAmount = string.IsNullOrEmpty(txtFreight.Text.Trim()) ? 0 : decimal.Parse(txtFreight.Text.Trim()),
+                DeleagteFreightCurrencyCode = ddlCurrencyCode.SelectedValue
+            };
             using (var db = new ErpEntities())
             {
-                var boxes = db.StockOutBoxes.Where(p => boxIds.Contains(p.BoxId)).ToList();
-                if (boxes.Count == 0)
-                {
-                    throw new Exception("未找到箱子信息");
-                }
-                var order = new TransnationalExpressOrder();
-                order.OrderNo = DB.GetSequenceNo<string>("TransnationalExpressOrders", "OrderNo");
-                order.WarehouseId = boxes[0].WarehouseId;
-                order.CustomerCode = boxes[0].CustomerCode;
-                order.CompanyId = companyId;
-                order.ExpressNo = txtExpressNo.Text.Trim();
-                order.DistrictId = long.Parse(ddlDistrict.SelectedValue);
-                order.Address = txtAddress.Text.Trim();
-                order.ReceiverName = txtReceiverName.Text.Trim();
-                order.Tel = txtTel.Text.Trim();
-                order.Mobile = txtMobile.Text.Trim();
-                order.Postalcode = txtPostalcode.Text.Trim();
-                order.Remark = txtRemark.Text.Trim();
-                order.DelegateFreightAmount = freight;
-                order.DeleagteFreightCurrencyCode = ddlCurrencyCode.SelectedValue;
-                order.CreatedOn = DateTime.Now;
-                order.CreatedById = User.UserId;
-                order.CreatedByName = User.NativeName;
-                order.ModifiedOn = DateTime.Now;
-                order.ModifiedById = User.UserId;
-                order.ModifiedByName = User.NativeName;
-                order.DeletionStateCode = 0;
-                order.StatuId = 25;
-                order.UniqueId = Guid.NewGuid();
-                db.TransnationalExpressOrders.AddObject(order);
-                if (freight > 0)
-                {
-                    Kernel.GetService<IFinanceAmountsServices>().CreateFreightItemDetail(db, order.ExpressNo, ddlCompany.SelectedItem.Text, 12, 4, freight, null, ddlCurrencyCode.SelectedValue, DateTime.Now, null);
-                }
-                foreach (var box in boxes)
-                {
-                    db.TransnationalExpressOrderItems.AddObject(new TransnationalExpressOrderItem { TransnationalId = order.TransnationalId, BoxId = box.BoxId, DeletionStateCode = 0, UniqueId = Guid.NewGuid() });
-                }
+                AddCourierOrder(db, GetBoxes(Request.QueryString["ids"]), order, ddlCompany.SelectedItem.Text, User);
                 if (db.SaveChanges() > 0)
                 {
                     btSave.Visible = false;
                     msg.Show("保存成功");
                 }
             }
+        }
+
+        /// <summary>
+        /// Adds the delivery order that hands boxes to a courier, as DelegateExpress and DeliveryServiceExpress save it and
+        /// as TransferAbroadBoxList sends its transfers: the order given holds the courier, the express number, the address
+        /// and the freight agreed; it takes a number of the sequence, the warehouse and customer of the first box, status
+        /// 25 and the user's stamps, one item a box, and the freight is booked as the express's freight when above zero.
+        /// </summary>
+        internal static TransnationalExpressOrder AddCourierOrder(ErpEntities db, List<long> boxIds, TransnationalExpressOrder order, string companyName, Mellatec.Framework.Entities.User user)
+        {
+            var boxes = db.StockOutBoxes.Where(p => boxIds.Contains(p.BoxId)).ToList();
+            if (boxes.Count == 0)
+            {
+                throw new Exception("未找到箱子信息");
+            }
+            order.OrderNo = DB.GetSequenceNo<string>("TransnationalExpressOrders", "OrderNo");
+            order.WarehouseId = boxes[0].WarehouseId;
+            order.CustomerCode = boxes[0].CustomerCode;
+            order.CreatedOn = DateTime.Now;
+            order.CreatedById = user.UserId;
+            order.CreatedByName = user.NativeName;
+            order.ModifiedOn = DateTime.Now;
+            order.ModifiedById = user.UserId;
+            order.ModifiedByName = user.NativeName;
+            order.DeletionStateCode = 0;
+            order.StatuId = 25;
+            order.UniqueId = Guid.NewGuid();
+            db.TransnationalExpressOrders.AddObject(order);
+            if (order.DelegateFreightAmount > 0)
+            {
+                Kernel.GetService<IFinanceAmountsServices>().CreateFreightItemDetail(db, order.ExpressNo, companyName, 12, 4, order.DelegateFreightAmount.Value, null, order.DeleagteFreightCurrencyCode, DateTime.Now, null);
+            }
+            foreach (var box in boxes)
+            {
+                db.TransnationalExpressOrderItems.AddObject(new TransnationalExpressOrderItem { TransnationalId = order.TransnationalId, BoxId = box.BoxId, DeletionStateCode = 0, UniqueId = Guid.NewGuid() });
+            }
+            return order;
         }
     }
 
