@@ -83,16 +83,16 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             string documentNo, long warehouseId, long? actualWarehouseId, long? storageId)
         {
             byte operationType = (byte)Mellatec.Api.Enums.AbnormalOperationTypeEnum.NoUseless;
-            byte documentType = (byte)Mellatec.Api.Enums.AbnormalDocumentTypeEnum.StockOutBox;
+            byte documentType = (byte)PelbeRex.Wms.Core.DocumentTypes.StockOutBox;
             if (businessEnum == Mellatec.Api.Enums.TransferSignEnum.StockOutCollect)
             {
                 operationType = (byte)Mellatec.Api.Enums.AbnormalOperationTypeEnum.StockOutCollect;
-                documentType = (byte)Mellatec.Api.Enums.AbnormalDocumentTypeEnum.StockOutCollect;
+                documentType = (byte)PelbeRex.Wms.Core.DocumentTypes.StockOutCollect;
             }
             if (businessEnum == Mellatec.Api.Enums.TransferSignEnum.BendiNo)
             {
                 operationType = (byte)Mellatec.Api.Enums.AbnormalOperationTypeEnum.PecaMailNo;
-                documentType = (byte)Mellatec.Api.Enums.AbnormalDocumentTypeEnum.PecaMailNo;
+                documentType = (byte)PelbeRex.Wms.Core.DocumentTypes.PecaMailNo;
             }
             //如果是箱单码还要往StockOutBoxesOperationRecord插数据
             if (businessEnum == Mellatec.Api.Enums.TransferSignEnum.CollectWaybill)
@@ -101,7 +101,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 {
                     UniqueId = Guid.NewGuid(),
                     BoxSerialNo = documentNo,
-                    OperationType = (short)Mellatec.Api.Enums.BoxesOperationRecordTypeEnum.TransferSign,
+                    OperationType = (short)PelbeRex.Wms.Core.StockOutBoxOperationRecordType.TransferSign,
                     WarehouseId = warehouseId,
                     TargetWarehouseId = actualWarehouseId,
                     CreatedOn = DateTime.Now,
@@ -116,7 +116,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             {
                 UniqueId = Guid.NewGuid(),
                 DocumentNo = documentNo,
-                DocumentType = (short)documentType,
+                DocumentType = documentType,
                 OperationType = (short)operationType,
                 WarehouseId = warehouseId,
                 ActualWarehouseId = actualWarehouseId,
@@ -517,7 +517,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             BusinessOrderNo = serialNo,
                             BusinessUniqueId = MergeParentUniqueId,
                             BusinessEnumValue = (byte)Mellatec.Api.Enums.TransferSignEnum.MergeCollect,
-                            StatusEnumValue = (byte)Mellatec.Api.Enums.TransferSignStatusEnum.NoSign,
+                            StatusEnumValue = (byte)Mellatec.Api.Enums.TransferSignRecordStatus.None,
                             IsAloneCreated = false,
                             CreatedOn = currentDate,
                             CreatedById = User.UserId,
@@ -642,10 +642,10 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                             // Adding a box in the CustomerStockOut state also switches it to
                             // Intercept. The change is saved together with the transfer records.
-                            if (box.InStockStatusId == (byte)Mellatec.Api.Enums.StockOutBoxesStatusEnum.CustomerStockOut)
+                            if (box.InStockStatusId == (byte)Mellatec.Api.Enums.InStockStatus.CustomerStockOut)
                             {
                                 //如果是客户签收,就拦截签收
-                                box.InStockStatusId = (byte)Mellatec.Api.Enums.StockOutBoxesStatusEnum.Intercept;
+                                box.InStockStatusId = (byte)Mellatec.Api.Enums.InStockStatus.Intercept;
                             }
                         }
                         else //如果都没找到
@@ -708,12 +708,12 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                                 // The order status change and its operation record are saved
                                 // together with the transfer record in the caller's SaveChanges.
-                                exOrder.StatuId = (int)Mellatec.Api.Enums.TransnationalStatusEnum.Confirmed36;
+                                exOrder.StatuId = (int)Mellatec.Api.Enums.TransnationalExpressOrderStatu.Confirmed36;
                                 db.TransnationalOrderOperationRecords.AddObject(new Mellatec.Data.SqlClient.TransnationalOrderOperationRecord()
                                 {
                                     UniqueId = Guid.NewGuid(),
                                     TransnationalId = exOrder.TransnationalId,
-                                    TypeId = (int)Mellatec.Api.Enums.TransnationalStatusEnum.Confirmed36,
+                                    TypeId = (int)Mellatec.Api.Enums.TransnationalExpressOrderStatu.Confirmed36,
                                     OperationTime = DateTime.Now,
                                     OperationById = User.UserId,
                                     OperationByName = User.NativeName,
@@ -746,11 +746,11 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                 // The local express path skips BaseCheck, so no collection receipt
                                 // check is made. The car type comes from the express target
                                 // warehouse plus its deliver-home and special flags.
-                                var carType = GetCarType(long.Parse(ddlStorageId.SelectedValue), express.TargetWarehouseId, out targetStorageId,
+                                var carType = GetCarType(long.Parse(ddlStorageId.SelectedValue), express.TargetWarehouseId.Value, out targetStorageId,
                                      expressIsDeliverGoods, express2DeliverGoods?.IsSpecial == true);
 
                                 if (!carType.HasValue) { throw new Mellatec.MellatecException(GetText("当前库区还未配置装车类型信息或者配置信息缺失，请联系管理员配置")); }
-                                var recordTargetWarehouseId = GetTargetWarehouse(db, carType.Value, targetStorageId, expressIsDeliverGoods) ?? express.TargetWarehouseId;
+                                var recordTargetWarehouseId = GetTargetWarehouse(db, carType.Value, targetStorageId, expressIsDeliverGoods) ?? express.TargetWarehouseId.Value;
 
                                 int re = 0;
                                 //本土件就循环查询人所有明细
@@ -813,7 +813,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 BusinessOrderNo = BusinessOrderNo,
                 BusinessUniqueId = BusinessUniqueId,
                 BusinessEnumValue = (byte)BusinessEnum,
-                StatusEnumValue = (byte)Mellatec.Api.Enums.TransferSignStatusEnum.NoSign,
+                StatusEnumValue = (byte)Mellatec.Api.Enums.TransferSignRecordStatus.None,
                 IsAloneCreated = IsAloneCreated,
                 MappingCollectUniqueId = MappingCollectUniqueId,
                 DeletionStateCode = false,
@@ -897,6 +897,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
         #region sealed class DataSourceDto : Mellatec.DataTransferObject
 
+        [Serializable]
         private sealed class DataSourceDto : Mellatec.DataTransferObject
         {
             /// <summary>

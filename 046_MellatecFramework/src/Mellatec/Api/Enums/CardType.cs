@@ -8,7 +8,8 @@ namespace Mellatec.Api.Enums
     /// TransferSign sends to warehouse 6) has an id no code gives: 6 here. TransferScanReturn names a transfer
     /// PendingCardTransfer (its CardTypeId), TransferLoadCarList 出库 (its LoadCarType: a transfer loaded out, which
     /// TransferLoadCar opens). 配送装车, the delivery orders LoadCar loads, is an id no code gives: 7, chosen. TransferMerge
-    /// names the sign records of a transfer load (中转装车) CTN.
+    /// names the sign records of a transfer load (中转装车) CTN. TransferMergeNew names the onward transfer 航空出仓Card
+    /// and the local move 移库Card (which it too sends to warehouse 6).
     /// </summary>
     public enum CardType : byte
     {
@@ -17,7 +18,9 @@ namespace Mellatec.Api.Enums
         CTN = 5,
         PendingCardTransfer = 5,
         出库 = 5,
+        航空出仓Card = 5,
         Abroad_LocalTransfer = 6,
+        移库Card = 6,
         配送装车 = 7
     }
 }

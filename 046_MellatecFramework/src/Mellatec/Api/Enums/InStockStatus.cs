@@ -41,6 +41,9 @@ namespace Mellatec.Api.Enums
         /// <summary>027's InternationalPackageEnterNew: a box its stock sent out (已出库), one the screening sent out (Outbound) and one taken in at the overseas warehouse (已入仓), chosen.</summary>
         仓储出库 = 已出库,
         筛查出库 = Outbound,
-        海外入库 = 已入仓
+        海外入库 = 已入仓,
+        /// <summary>027's TransferSign and TransferMergeNew: a box its customer stocked out (5) is intercepted (8) when it is scanned for a transfer, the numbers TransferSign writes.</summary>
+        CustomerStockOut = 采集,
+        Intercept = Sealed
     }
 }

@@ -54,6 +54,8 @@ namespace Mellatec.Api.Enums
         Ed = 21,
         已取消 = 订单取消,
         /// <summary>027's InternationalPackageEnter's new pickup order, chosen as a new order (待配送).</summary>
-        Advanced = 待配送
+        Advanced = 待配送,
+        /// <summary>027's TransferMergeNew: an order scanned into a transfer, confirmed (36, the number its name carries).</summary>
+        Confirmed36 = 36
     }
 }
