@@ -316,6 +316,71 @@ namespace Erp.Tests
             }
         }
             [Fact]
+        public void TransferMergeNew_merges_the_scanned_collect_boxes_under_one_merge_record_and_refuses_one_not_received()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 83000 + (userId % 100) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            long storageId;
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                Execute(c, "UPDATE [dbo].[User2Warehouses] SET IsWorkingWare = 1 WHERE UserId = @p0", userId);
+                Execute(c, "INSERT INTO [logistics].[Storages] (WarehouseId, StorageName, StorageCode, SortOrder, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, N'A', @p1, 1, @p2, 1, N'', @p2, 1, N'', 0, @p3)",
+                    ware, "A-" + ware, DateTime.Now, Guid.NewGuid());
+                storageId = Convert.ToInt64(Scalar(c, "SELECT MAX(StorageId) FROM [logistics].[Storages] WHERE WarehouseId = @p0", ware));
+                // The storage dispatches (1): what is scanned there goes on a transfer (5) to its own target warehouse.
+                Execute(c, "INSERT INTO [dbo].[StoragesMapAbilities] (ID, DeletionStateCode, StorageAbilityEnumValue, StorageId) SELECT ISNULL(MAX(ID), 0) + 1, 0, 1, @p0 FROM [dbo].[StoragesMapAbilities]", storageId);
+                // Two collect boxes whose receipt is confirmed, and CC, whose receipt is not.
+                foreach (var no in new[] { "CA", "CB", "CC" })
+                {
+                    Guid collect = Guid.NewGuid();
+                    Execute(c, "INSERT INTO [dbo].[StockOutCollectBoxes] (UniqueId, CollectSerialNo, CTWFreightAmount, CollectBoxTypeId, CollectGoodTypeId, CreatedById, CreatedByName, DeletionStateCode, InStockStatusId, ModifiedById, ModifiedByName, ModifiedOn, PackingBoxType, TranationalFreightTypeId, TypeId, WarehouseId, TargetWarehouseId) VALUES (@p0, @p1, 0, 1, 1, 1, N'', 0, 11, 1, N'', @p2, 0, 1, 1, @p3, @p4)",
+                        collect, no + tag, DateTime.Now, ware, ware + 1);
+                    if (no != "CC")
+                        Execute(c, "INSERT INTO [dbo].[StockOutCollect2ReceiveRecords] (UniqueId, CollectUniqueId, RecordId, SettlementWeight, TargetWarehouseId, Voulme) VALUES (@p0, @p1, @p2, 0, @p3, 0)",
+                            Guid.NewGuid(), collect, Guid.NewGuid(), ware + 1);
+                }
+            }
+            var cookies = new CookieContainer();
+            HttpWebResponse answer;
+            SignIn(cookies, name, "secret", out answer);
+            answer.Close();
+
+            const string path = "SignBox/TransferMergeNew.aspx";
+            string html = null;
+            Func<string, string> post = fields => PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlStorageId")) + "=" + storageId + "&" + Uri.EscapeDataString(Field(html, "rblIsShare")) + "=1" + fields, out answer);
+            Func<string, string> scan = no => post("&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=" + no + "&" + Uri.EscapeDataString(Field(html, "btnSign")) + "=sign");
+            Func<string> create = () => post("&" + Uri.EscapeDataString(Field(html, "AutoCreate")) + "=create");
+
+            html = Read(Send(path, cookies));
+            html = scan("CC" + tag);
+            Assert.Contains("<tr><td>CC" + tag + "</td>", html);
+            html = create();
+            Assert.Contains("【CC" + tag + "】未进行确认收货操作", html);
+            using (var c = sql.Open())
+            {
+                // The refusal keeps its abnormal record of a collect box (2, 2).
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT DocumentType FROM [dbo].[AbnormalOperationRecords] WHERE DocumentNo = @p0 AND OperationType = 2", "CC" + tag)));
+                Assert.Equal(0, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[TransferSignRecords] WHERE SignWarehouseId = @p0", ware)));
+            }
+
+            html = Read(Send(path, cookies));
+            html = scan("CA" + tag);
+            html = scan("CB" + tag);
+            Assert.Contains("<tr><td>CB" + tag + "</td>", html);
+            html = create();
+            string merge = Regex.Match(html, "操作成功--生成和包流水【(MG[0-9]+)】").Groups[1].Value;
+            Assert.NotEqual("", merge);
+            using (var c = sql.Open())
+            {
+                object parent = Scalar(c, "SELECT BusinessUniqueId FROM [dbo].[TransferSignRecords] WHERE BusinessOrderNo = @p0 AND BusinessEnumValue = 16 AND CarTypeEnumValue = 5", merge);
+                foreach (var no in new[] { "CA", "CB" })
+                    Assert.Equal(parent, Scalar(c, "SELECT MergeParentUniqueId FROM [dbo].[TransferSignRecords] WHERE BusinessOrderNo = @p0 AND BusinessEnumValue = 1 AND CarTypeEnumValue = 5 AND SignStorageId = @p1 AND TargetWarehouseId = @p2 AND IsShare = 1", no + tag, storageId, ware + 1));
+            }
+        }
+            [Fact]
         public void AbroadStockInOrderList_lists_a_customers_stock_in_orders_at_the_warehouse_newest_first()
         {
             int userId;
