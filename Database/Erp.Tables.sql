@@ -5140,6 +5140,7 @@ CREATE TABLE [dbo].[BusinessExpressExtends] (
 [FeeRate] decimal(18,4) NULL,
 [IsCodFreightDeduction] bit NOT NULL,
 [IsDeliverGoods] bit NOT NULL,
+[IsSpecial] bit NOT NULL DEFAULT 0,
 [LicensePlate] nvarchar(max) NULL,
 [ModifiedByName] nvarchar(max) NULL,
 [ModifiedOn] datetime NOT NULL,

@@ -363,6 +363,30 @@ namespace Mellatec.Data.SqlClient
         partial void OnIsDeliverGoodsChanged();
 
         /// <summary>
+        /// A special line's express (027's TransferSign and TransferMergeNew send it to no dispatch storage).
+        /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Boolean IsSpecial
+        {
+            get
+            {
+                return _IsSpecial;
+            }
+            set
+            {
+                OnIsSpecialChanging(value);
+                ReportPropertyChanging("IsSpecial");
+                _IsSpecial = StructuralObject.SetValidValue(value, "IsSpecial");
+                ReportPropertyChanged("IsSpecial");
+                OnIsSpecialChanged();
+            }
+        }
+        private global::System.Boolean _IsSpecial;
+        partial void OnIsSpecialChanging(global::System.Boolean value);
+        partial void OnIsSpecialChanged();
+
+        /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]

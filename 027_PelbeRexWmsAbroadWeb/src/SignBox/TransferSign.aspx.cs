@@ -18,6 +18,14 @@ using Mellatec.Trace.ServerSide;
 using Mellatec.Utilities.Helpers;
 using Mellatec.Web.UI.Pages;
 using MessageBox = Mellatec.Web.UI.WebControls.MessageBox;
+using AbroadStockOutBoxesCardStatusEnums = Mellatec.Api.Enums.AbroadLoadCarStatus;
+using ExportService = Mellatec.Api.ServiceTypeEnum;
+using OperationTypeEnums = PelbeRex.Wms.Core.StockOutBoxOperationRecordType;
+using Status = Mellatec.Api.Enums.TransferSignRecordStatus;
+using StoragesMapAbilityEnums = Mellatec.Api.Enums.StorageAbilityEnum;
+using TransnationalExpressOrderStatusEnums = Mellatec.Api.Enums.TransnationalExpressOrderStatu;
+using Warehouse = Mellatec.Data.Passport.SqlClient.Warehouse;
+using WarehouseTypeEnums = Mellatec.Api.Enums.WarehouseType;
 
 namespace PelbeRex.Wms.Abroad.Web.SignBox
 {
@@ -343,7 +351,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                         t,
                                         b
                                     }).Where(x => x.t.TransnationalId == exOrder.TransnationalId
-                                  && x.t.BoxId.HasValue && x.b.ShouldIncomeCN2THFreightAmount > 0 && x.b.PayFreightOn == null).Select(x => x.b).FirstOrDefault();
+                                  && x.b.ShouldIncomeCN2THFreightAmount > 0 && x.b.PayFreightOn == null).Select(x => x.b).FirstOrDefault();
                                     if (tempOrderItem != null)
                                     {
                                         throw (new MellatecException(100, 245, 19, User.Language));
@@ -356,7 +364,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                         t,
                                         b
                                     }).Where(x => x.t.TransnationalId == exOrder.TransnationalId
-                                  && x.t.BoxId.HasValue).Select(x => new { x.b.BoxId, x.b.CollectUniqueId }).FirstOrDefault();
+                                  ).Select(x => new { x.b.BoxId, x.b.CollectUniqueId }).FirstOrDefault();
                                     if (tempOrderbox == null)
                                     {
                                         throw new MellatecException("未能找到箱子信息");
@@ -415,14 +423,14 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                     // Unlike BaseCheck, this path passes the delivery-home and
                                     // special flags, so those items can get a different car type
                                     // and target storage.
-                                    var tempCarType = GetCarType(long.Parse(ddlStorageId.SelectedValue), express.TargetWarehouseId, out targetStorageId, funTemp, tempExpressExtend?.IsSpecial == true);
+                                    var tempCarType = GetCarType(long.Parse(ddlStorageId.SelectedValue), express.TargetWarehouseId.Value, out targetStorageId, funTemp, tempExpressExtend?.IsSpecial == true);
                                     //获取下一仓目标仓
                                     if (tempCarType == null)
                                     {
                                         throw new MellatecException(GetText("当前库区还未配置装车类型信息或者配置信息缺失，请联系管理员配置"));
                                     }
                                     var tempTargetWarehouse = GetTargetWarehouse(db, tempCarType.Value, targetStorageId, funTemp);
-                                    var finaltempTargetWarehouse = tempTargetWarehouse != null ? tempTargetWarehouse.Value : express.TargetWarehouseId;
+                                    var finaltempTargetWarehouse = tempTargetWarehouse != null ? tempTargetWarehouse.Value : express.TargetWarehouseId.Value;
 
                                     var num = 0;
                                     var tempSplitnoList = db.BusinessExpressSplitNoes.Where(m => m.ExpressId == express.ExpressId).ToList();
@@ -538,7 +546,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             {
                 UniqueId = Guid.NewGuid(),
                 DocumentNo = documentNo,
-                DocumentType = (short)docType,
+                DocumentType = docType,
                 OperationType = (short)oType,
                 WarehouseId = warehouseId,
                 ActualWarehouseId = actualWarehouseId,

@@ -10,6 +10,9 @@ namespace Mellatec.Api
         ToThirdParty = 3,
         转仓 = ToWarehouse,
         转第三方仓 = ToThirdPartyWarehouse,
-        转第三方 = ToThirdParty
+        转第三方 = ToThirdParty,
+
+        /// <summary>027's TransferSign (its ExportService): the orders it signs in for a transfer, the service TransferLoadCarRemove's transfer-scanned orders have (1).</summary>
+        SeaLocal = ToWarehouse
     }
 }

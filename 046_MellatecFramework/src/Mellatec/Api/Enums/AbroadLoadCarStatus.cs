@@ -17,6 +17,10 @@ namespace Mellatec.Api.Enums
         Completed = 4,
         HaveOut = 2,
         HaveCheck = SignReceived,
-        装车 = LoadCarNot
+        装车 = LoadCarNot,
+
+        /// <summary>027's TransferSign (its AbroadStockOutBoxesCardStatusEnums): a transfer it opens, waiting to be loaded, and one to Hong Kong or Shenzhen, loaded at once.</summary>
+        WaitingSectionLoading = LoadCarNot,
+        CardHasAlreadyBeenLoaded = LoadCarAlready
     }
 }

@@ -4,12 +4,15 @@ namespace Mellatec.Api.Enums
     /// Where a transfer sign record stands (TransferSignRecords.StatusEnumValue): None, nothing done
     /// with it yet (0, as 027's TransferLoadCarRemove writes when it takes a record off a transfer), and
     /// Waiting, loaded on a transfer that waits to leave (1, chosen here), which 027's TransferMerge (its
-    /// TransferSignStatus) calls Created: a transfer made for it.
+    /// TransferSignStatus) calls Created: a transfer made for it. 027's TransferSign names them Pending (signed, waiting for its
+    /// transfer) and Confirmed (its transfer made).
     /// </summary>
     public enum TransferSignRecordStatus : byte
     {
         None = 0,
         Waiting = 1,
-        Created = Waiting
+        Created = Waiting,
+        Pending = None,
+        Confirmed = Waiting
     }
 }

@@ -54,6 +54,10 @@ namespace Mellatec.Api.Enums
         Ed = 21,
         已取消 = 订单取消,
         /// <summary>027's InternationalPackageEnter's new pickup order, chosen as a new order (待配送).</summary>
-        Advanced = 待配送
+        Advanced = 待配送,
+        /// <summary>027's TransferMergeNew: an order scanned into a transfer, confirmed (36, the number its name carries).</summary>
+        Confirmed36 = 36,
+        /// <summary>027's TransferSign (its TransnationalExpressOrderStatusEnums): the order it signs in for a transfer, as TransferMergeNew's Confirmed36.</summary>
+        ShouldHandOverToCustomer = Confirmed36
     }
 }

@@ -20,6 +20,9 @@ namespace Mellatec.Api.Enums
         境外仓库 = 20,
         中转 = 25,
         /// <summary>027's InternationalPackageBoxCollection's directly run supermarket, never an agent: 30, chosen.</summary>
-        直营超市 = 30
+        直营超市 = 30,
+        /// <summary>027's TransferSign: the Hong Kong and Shenzhen warehouses, whose transfers it loads at once (45 and 50, chosen; 40 is Mellatec.Api.WarehouseTypeEnum's UAE).</summary>
+        HK = 45,
+        Shenzhen = 50
     }
 }
