@@ -145,5 +145,88 @@ namespace Erp.Tests
                 Assert.Equal(collect.ToString(), (string)eto["StatusNodeValue"]["ValueString"]);
             }
         }
+
+        [Fact]
+        public void TransferSign_signs_a_received_collect_box_in_makes_its_loaded_transfer_with_its_fee_message_and_refuses_one_not_received()
+        {
+            int userId;
+            string name = NewStaff(out userId, 126); // 126: the transfer sign page
+            int ware = 82000 + (userId % 300) * 3;
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Guid collect = Guid.NewGuid();
+            long storageId;
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, null);
+                NewWarehouse(c, ware + 1, "HK-" + name, null);
+                NewErpWarehouse(c, ware, "Mine-" + name);
+                NewErpWarehouse(c, ware + 1, "HK-" + name);
+                Execute(c, "INSERT INTO [dbo].[User2Warehouses] (ID, UserId, WarehouseId, IsWorkingWare) VALUES (@p0, @p1, @p2, 1)", Next(c, "[dbo].[User2Warehouses]"), userId, ware);
+                Execute(c, "UPDATE [dbo].[Warehouses] SET WarehouseTypeId = @p0 WHERE WarehouseId = @p1", (int)Mellatec.Api.Enums.WarehouseType.HK, ware + 1);
+                Execute(c, "INSERT INTO [logistics].[Storages] (WarehouseId, StorageName, StorageCode, SortOrder, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, N'A', @p1, 1, @p2, 1, N'', @p2, 1, N'', 0, @p3)",
+                    ware, "TS-" + ware, DateTime.Now, Guid.NewGuid());
+                storageId = Convert.ToInt64(Scalar(c, "SELECT MAX(StorageId) FROM [logistics].[Storages] WHERE WarehouseId = @p0", ware));
+                // The storage dispatches (分拨): a collect box for a warehouse other than 6 leaves it on a transfer.
+                Execute(c, "INSERT INTO [dbo].[StoragesMapAbilities] (ID, DeletionStateCode, StorageAbilityEnumValue, StorageId) VALUES (@p0, 0, @p1, @p2)",
+                    Next(c, "[dbo].[StoragesMapAbilities]"), (int)Mellatec.Api.Enums.StorageAbilityEnum.Distribute, storageId);
+                // The collect box CA was received; CB was not.
+                Execute(c, "INSERT INTO [dbo].[StockOutCollect2ReceiveRecords] (UniqueId, CollectUniqueId, RecordId, SettlementWeight, TargetWarehouseId, Voulme) VALUES (@p0, @p1, @p2, 0, @p3, 0)",
+                    Guid.NewGuid(), collect, Guid.NewGuid(), ware);
+            }
+            using (var db = new ErpEntities(sql.Entity("PelbeRex_DevelopeModel")))
+            {
+                db.StockOutCollectBoxes.AddObject(SqlServerFixture.New<StockOutCollectBox>(o => { o.UniqueId = collect; o.CollectSerialNo = "CA" + tag; o.TargetWarehouseId = ware + 1; }));
+                db.StockOutCollectBoxes.AddObject(SqlServerFixture.New<StockOutCollectBox>(o => { o.CollectSerialNo = "CB" + tag; o.TargetWarehouseId = ware + 1; }));
+                db.SaveChanges();
+            }
+            var factory = new RabbitMQ.Client.ConnectionFactory { Uri = new Uri(System.Configuration.ConfigurationManager.AppSettings["RabbitMQ"] ?? "amqp://guest:guest@127.0.0.1:5672/") };
+            using (var connection = factory.CreateConnection())
+            using (var channel = connection.CreateModel())
+            {
+                string queue = channel.QueueDeclare("", false, true, true, null).QueueName;
+                channel.ExchangeDeclare(Mellatec.Api.RabbitMqExchangeAndKeyConst.CreateFeeService.Exchange, "direct", false, false, null);
+                channel.QueueBind(queue, Mellatec.Api.RabbitMqExchangeAndKeyConst.CreateFeeService.Exchange, Mellatec.Api.RabbitMqExchangeAndKeyConst.CreateFeeService.Queue, null);
+                var cookies = SignedIn(name);
+                const string path = "SignBox/TransferSign.aspx";
+                string html = Read(Send(path, cookies));
+                Assert.Contains("value=\"" + storageId + "\"", html);
+                Func<string, string> scan = no => Post(path, cookies, html, Uri.EscapeDataString(Field(html, "ddlStorageId")) + "=" + storageId + "&" + Uri.EscapeDataString(Field(html, "rblIsShare")) + "=0&" +
+                    Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=" + no + "&" + Uri.EscapeDataString(Field(html, "btnSign")) + "=sign");
+
+                // A collect box not received at the warehouse is refused, with an abnormal record of the collect box (2).
+                html = scan("CB" + tag);
+                Assert.Contains("【CB" + tag + "】未进行确认收货操作", html);
+                using (var c = sql.Open())
+                {
+                    Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT DocumentType FROM [dbo].[AbnormalOperationRecords] WHERE DocumentNo = @p0 AND WarehouseId = @p1", "CB" + tag, ware)));
+                    Assert.Equal(0, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[TransferSignRecords] WHERE BusinessOrderNo = @p0", "CB" + tag)));
+                }
+
+                // The received one is signed in for a transfer to its warehouse and listed.
+                html = scan("CA" + tag);
+                Assert.Contains("【CA" + tag + "】操作成功", html);
+                Assert.Contains("<td>CA" + tag + "</td><td>StockOutCollectBox</td><td>Mine-" + name + "</td><td>TS-" + ware + "</td><td>HK-" + name + "</td>", html);
+
+                // Its transfer to Hong Kong is made loaded at once, and the fee service is told the transfer's number.
+                html = Post(path, cookies, html, Uri.EscapeDataString(Field(html, "rblIsShare")) + "=0&" + Uri.EscapeDataString(Field(html, "AutoCreate")) + "=create");
+                Assert.Contains("操作成功", html);
+                string serial;
+                using (var c = sql.Open())
+                {
+                    Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT StatusEnumValue FROM [dbo].[TransferSignRecords] WHERE BusinessUniqueId = @p0", collect)));
+                    object card = Scalar(c, "SELECT RecordId FROM [dbo].[StockOutCollect2AbroadCardRecords] WHERE CollectUniqueId = @p0", collect);
+                    Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [dbo].[AbroadStockOutCardRecords] WHERE UniqueId = @p0 AND TargetWarehouseId = @p1 AND StorageId = @p2", card, ware + 1, storageId)));
+                    serial = (string)Scalar(c, "SELECT SerialNo FROM [dbo].[AbroadStockOutCardRecords] WHERE UniqueId = @p0", card);
+                }
+                JObject eto = null;
+                for (var message = channel.BasicGet(queue, true); message != null && eto == null; message = channel.BasicGet(queue, true))
+                {
+                    var read = JObject.Parse(Encoding.UTF8.GetString(message.Body.ToArray()));
+                    if ((string)read["StatusNodeValue"]["ValueString"] == serial) eto = read;
+                }
+                Assert.NotNull(eto);
+                Assert.Equal((int)Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.CarCompletedLoadingStatus, (int)eto["StatusNodeType"]);
+            }
+        }
     }
 }

@@ -16,7 +16,7 @@
     <asp:Repeater ID="rptList" runat="server" OnItemCommand="rptList_ItemCommand" OnItemDataBound="rptList_ItemDataBound">
         <HeaderTemplate><table></HeaderTemplate>
         <ItemTemplate>
-            <tr><td><%# Eval("RowSeqNo") %></td><td><%# Eval("BusinessOrderNo") %></td><td><%# Eval("BusinessEnumText") %></td><td><%# Eval("CarTypeName") %></td><td><%# Eval("SignWarehouse") %></td><td><%# Eval("StorageCode") %></td><td><%# Eval("TargetWarehouse") %></td><td><%# Eval("TargetStorage") %></td><td><%# Eval("IsShareName") %></td><td><%# Eval("CreatedByName") %></td><td><%# Eval("CreatedOn") %></td><td><asp:LinkButton ID="lbnRemove" runat="server" CommandName="remove" CommandArgument='<%# Eval("UniqueId") %>'></asp:LinkButton> <asp:LinkButton ID="lbnMergeDetail" runat="server" CommandName="mergeDetail" CommandArgument='<%# Eval("UniqueId") %>' Text="明细"></asp:LinkButton></td></tr>
+            <tr><td><%# Eval("RowSeqNo") %></td><td><%# Eval("BusinessOrderNo") %></td><td><%# Eval("BusinessEnumText") %></td><td><%# Eval("SignWarehouse") %></td><td><%# Eval("StorageCode") %></td><td><%# Eval("TargetWarehouse") %></td><td><%# Eval("TargetStorage") %></td><td><%# Eval("IsShareName") %></td><td><%# Eval("CreatedByName") %></td><td><%# Eval("CreatedOn") %></td><td><asp:LinkButton ID="lbnRemove" runat="server" CommandName="remove" CommandArgument='<%# Eval("UniqueId") %>'></asp:LinkButton> <asp:LinkButton ID="lbnMergeDetail" runat="server" CommandName="mergeDetail" CommandArgument='<%# Eval("UniqueId") %>' Text="明细"></asp:LinkButton></td></tr>
         </ItemTemplate>
         <FooterTemplate></table></FooterTemplate>
     </asp:Repeater>
