@@ -21,6 +21,11 @@ namespace PelbeRex.Wms.Core
         /// <summary>
         /// 中转签收前扫描
         /// </summary>
-        TransferSign = 3
+        TransferSign = 3,
+
+        /// <summary>
+        /// 027's TransferSign's name of the same record
+        /// </summary>
+        TransferSign_Before = TransferSign
     }
 }

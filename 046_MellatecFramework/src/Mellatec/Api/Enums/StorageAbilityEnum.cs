@@ -11,6 +11,12 @@ namespace Mellatec.Api.Enums
         Dispatch = 1,
         OutWarehouseTransfer = 2,
         Server = 3,
-        TransferWarehouse = 4
+        TransferWarehouse = 4,
+
+        /// <summary>027's TransferSign (its StoragesMapAbilityEnums), which decides the same way: 分拨, 外省中转, the A storage and the retired duty.</summary>
+        Distribute = Dispatch,
+        ProvinceInHandOut = OutWarehouseTransfer,
+        Distribute_A = Server,
+        Abroad = TransferWarehouse
     }
 }
