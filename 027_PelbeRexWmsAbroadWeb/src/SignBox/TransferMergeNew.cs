@@ -656,7 +656,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             var exOrder = db.TransnationalExpressOrders.FirstOrDefault(p =>
                                 p.OrderNo == BusinessNo &&
                                 p.CreatedOn >= limiteDate &&
-                                p.ServiceTypeId == (int?)Mellatec.Api.Enums.BusinessInOrOutEnum.JinBan);
+                                p.ServiceTypeId == (int?)Mellatec.Api.ServiceTypeEnum.JinBan);
 
                             #region 业务码扫描
                             if (exOrder != null)

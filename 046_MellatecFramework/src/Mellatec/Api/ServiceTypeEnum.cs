@@ -12,7 +12,8 @@ namespace Mellatec.Api
         转第三方仓 = ToThirdPartyWarehouse,
         转第三方 = ToThirdParty,
 
-        /// <summary>027's TransferSign (its ExportService): the orders it signs in for a transfer, the service TransferLoadCarRemove's transfer-scanned orders have (1).</summary>
-        SeaLocal = ToWarehouse
+        /// <summary>027's TransferSign (its ExportService) and TransferMergeNew (its BusinessInOrOutEnum): the orders they sign in for a transfer, the service TransferLoadCarRemove's transfer-scanned orders have (1).</summary>
+        SeaLocal = ToWarehouse,
+        JinBan = ToWarehouse
     }
 }
