@@ -12,6 +12,10 @@ namespace Mellatec.Api
         转仓 = ToWarehouse,
         转第三方仓 = ToThirdPartyWarehouse,
         转第三方 = ToThirdParty,
-        咨询中心到达自取 = ToWarehouse
+        咨询中心到达自取 = ToWarehouse,
+
+        /// <summary>027's TransferSign (its ExportService) and TransferMergeNew (its BusinessInOrOutEnum): the orders they sign in for a transfer, the service TransferLoadCarRemove's transfer-scanned orders have (1).</summary>
+        SeaLocal = ToWarehouse,
+        JinBan = ToWarehouse
     }
 }
