@@ -346,7 +346,7 @@ namespace PelbeRex.Finance.Services
                     foreach (var purchaseorder in purchaseOrder)
                     {
                         purchaseorder.PurchaseFinancialStatuId = (int)PurchaseFinancial.CompleteCollect;
-                        purchaseorder.PurchaseGoodsStatuId = (int)PurchaseGoodsStatu.WaitingOD;
+                        purchaseorder.PurchaseGoodsStatuId = (int)PurchaseGoodsStatu.Ordered;
                         purchaseorder.PayById = purchaseorder.ModifiedById = audited_by_id;
                         purchaseorder.PayByName = purchaseorder.ModifiedByName = audited_by_name;
                         purchaseorder.PayOn = purchaseorder.ModifiedOn = DateTime.Now;
@@ -357,7 +357,7 @@ namespace PelbeRex.Finance.Services
                             foreach (var item in purchaseItems)
                             {
                                 item.PurchaseItemFinancialStatuId = (int)PurchaseFinancial.CompleteCollect;
-                                item.PurchaseItemGoodsStatuId = (int)PurchaseGoodsStatu.WaitingOD;
+                                item.PurchaseItemGoodsStatuId = (int)PurchaseGoodsStatu.Ordered;
                                 item.ModifiedById = audited_by_id;
                                 item.ModifiedByName = audited_by_name;
                                 item.ModifiedOn = DateTime.Now;

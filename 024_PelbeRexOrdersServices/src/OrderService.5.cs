@@ -167,7 +167,7 @@ namespace PelbeRex.Orders.Services
                     {
                         sku.PurchaseItemGoodsStatuId = (byte)PurchaseItemGoodsStatuRules.待入库;
                         sku.PurchaseItemFinancialStatuId = (byte)PurchaseItemFinancialStatuRules.财务已审批供应商付款;
-                        sku.CustomerOrderItem.Status = (byte)GoodsStatus.待采购;
+                        sku.CustomerOrderItem.Status = (byte)GoodsStatus.WaitingForBuy;
                     }
                 }
             }

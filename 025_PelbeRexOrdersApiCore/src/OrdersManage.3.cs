@@ -408,7 +408,7 @@ namespace PelbeRex.OrdersApi.Core
                     order.PurchasingSiteId = cart.PurchasingSiteId;
                     if (order.PurchasingSiteId == 2)
                     {
-                        order.TransnationalFreightTypeId = (byte)TransnationalFreightType.OutOfSourceYBuy;
+                        order.TransnationalFreightTypeId = (byte)TransnationalFreightType.内陆运输;
                         // When PurchasingSiteId is 2, the "LT" prefix and that freight type
                         // override the chosen transport mode. For example, mode 2 with country
                         // "RU" and sequence "000123" gives "LTRU000123", not "STRU000123".

@@ -222,13 +222,13 @@ public partial class OrdersManage
                                                 Logistics.getFromArea() + Logistics.getFromAddress();
                                             var company = Mellatec.Kernel.GetService<Mellatec.Basic.Contracts.IBasicService>().GetLogisticCompanyBySynSystem(expresscompanyname,
                                                     "CN", "同步淘宝订单");
-                                            // A package and the StockedOut status are recorded
+                                            // A package and the seller's shipment (3) are recorded
                                             // only while the goods status is below 3. Once the
                                             // status reaches 3 or higher, later logistics messages
                                             // add no further packages for this order.
                                             if (purchaseOrder.PurchaseGoodsStatuId < 3)
                                             {
-                                                purchaseOrder.PurchaseGoodsStatuId = (byte)PurchaseGoodsStatus.StockedOut;
+                                                purchaseOrder.PurchaseGoodsStatuId = (byte)PurchaseGoodsStatus.已签收;
                                                 //添加物流配送
                                                 var package = new PurchaseOrderPackage
                                                 {

@@ -142,6 +142,7 @@ namespace Erp.Tests
                 Assert.NotNull(message);
                 var eto = JObject.Parse(Encoding.UTF8.GetString(message.Body.ToArray()));
                 Assert.Equal((int)Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.确认到货, (int)eto["StatusNodeType"]);
+                Assert.Equal("确认到货", (string)eto["SourceType"]); // the step's one name
                 Assert.Equal(collect.ToString(), (string)eto["StatusNodeValue"]["ValueString"]);
             }
         }

@@ -1004,6 +1004,8 @@ namespace Erp.Tests
             string html = Read(Send(path, cookies));
             Assert.Matches("TransferLoadCarAtWare.aspx\\?id=" + moved + "\">T2" + tag + "</a></td><td>[^<]*</td><td>[^<]*</td><td>LoadCarNot</td>[\\s\\S]*?TransferLoadCar.aspx\\?id=" + loaded + "\">T1" + tag, html);
             Assert.DoesNotContain("T3" + tag, html);
+            // The status filter lists each status once, by its one name.
+            Assert.Matches("<option value=\"1\">LoadCarNot</option>\\s*<option value=\"2\">LoadCarAlready</option>\\s*<option value=\"3\">SignReceived</option>\\s*<option value=\"4\">Completed</option>\\s*</select>", html);
 
             html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=T1" + tag + "&" + Uri.EscapeDataString(Field(html, "btnSearch")) + "=search", out answer);
             Assert.Contains("T1" + tag, html);

@@ -436,8 +436,8 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                             //通知相关订单对应的计费服务做后续操作
                             var requestModel = new Mellatec.Api.Eto.CreateFeeServiceEto()
                             {
-                                SourceType = Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.PSIHaiwaicangqueren.ToString(),
-                                StatusNodeType = (byte)Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.PSIHaiwaicangqueren,
+                                SourceType = Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.确认到货.ToString(),
+                                StatusNodeType = (byte)Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.确认到货,
                                 StatusNodeValue = new Mellatec.Api.Eto.CreateFeeServiceStatusNodeValueObjectEto
                                 {
                                     //集包uniqueId集合
@@ -456,7 +456,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                     }
                     catch (Exception ex)
                     {
-                        Mellatec.Trace.ServerSide.Instance.Info($"{Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.PSIHaiwaicangqueren.ToString()},ERP已执行推送RabbitMQ消息操作，异常信息【{ex.Message}】", ex);
+                        Mellatec.Trace.ServerSide.Instance.Info($"{Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.确认到货.ToString()},ERP已执行推送RabbitMQ消息操作，异常信息【{ex.Message}】", ex);
 
                     }
                 }

@@ -908,7 +908,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                          .SetRoutingKey(Mellatec.Api.RabbitMqExchangeAndKeyConst.CreateFeeService.Queue).Build()
                          .PublishMessage(new Mellatec.Api.Eto.CreateFeeServiceEto()
                          {
-                             StatusNodeType = (byte)StatusNodeTypeEnums.集包发新西兰,
+                             StatusNodeType = (byte)StatusNodeTypeEnums.直发包裹集包生成集包交接单,
                              StatusNodeValue = new Mellatec.Api.Eto.CreateFeeServiceStatusNodeValueObjectEto()
                              {
                                  ValueString = collectSerialNo,

@@ -132,7 +132,7 @@ namespace PelbeRex.Wms.Abroad.Web.Freight
                                 //客户可用余额
                                 decimal balance = db.BalanceDetails.Where(p => p.CustomerId == order.CustomerId).OrderByDescending(o => o.ChargeId).FirstOrDefault().Balance;
 
-                                _storageService.sendMaill(MailClass.运费出账提醒, order.Country, order, list, outbox, isChargeped, outbox.CN2THFreightAmount.Value, outbox.TH2THFreightAmount.Value, balance);
+                                _storageService.sendMaill(MailClass.FreightAmountChange, order.Country, order, list, outbox, isChargeped, outbox.CN2THFreightAmount.Value, outbox.TH2THFreightAmount.Value, balance);
                                 
                             }
                             catch (Exception ex)

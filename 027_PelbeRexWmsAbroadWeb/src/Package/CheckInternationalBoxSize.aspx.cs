@@ -264,14 +264,14 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                                             {
                                                 string operatorData3 = NewtonsoftJsonHelper.ObjectToJSON(new CreateFeeServiceEto
                                                 {
-                                                    StatusNodeType = (byte)BasicEtoEnums.CreateFeeServiceStatusNodeEnums.集单包已取消,
+                                                    StatusNodeType = (byte)BasicEtoEnums.CreateFeeServiceStatusNodeEnums.直发包裹集包生成集包交接单,
                                                     StatusNodeValue = new CreateFeeServiceStatusNodeValueObjectEto { ValueString = collectBoxCode.CollectSerialNo },
                                                     CreatedOn = dt
                                                 });
                                                 RabbitProducerBuilder builder4 = new RabbitProducerBuilder();
                                                 builder4.SetExchange(RabbitMqExchangeAndKeyConst.CreateFeeService.Exchange, "direct", false).SetRoutingKey(RabbitMqExchangeAndKeyConst.CreateFeeService.Queue);
                                                 builder4.Build().PublishMessage(operatorData3, 0);
-                                                Mellatec.Trace.ServerSide.Instance.Info($"修改尺寸直发包裹:ERP已执行推送【{BasicEtoEnums.CreateFeeServiceStatusNodeEnums.集单包已取消}】操作，数据【{operatorData3 }】"); 
+                                                Mellatec.Trace.ServerSide.Instance.Info($"修改尺寸直发包裹:ERP已执行推送【{BasicEtoEnums.CreateFeeServiceStatusNodeEnums.直发包裹集包生成集包交接单}】操作，数据【{operatorData3 }】"); 
                                             }
                                         }
                                     }

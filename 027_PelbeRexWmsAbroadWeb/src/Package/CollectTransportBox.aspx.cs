@@ -375,10 +375,10 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                     item.ChargedVolume = boxVol;
                     //创建采购订单
                     var purOrder = orderService.CreatePurchaseOrder(dbContext, customerOrder.OrderNo, package.WarehouseId, null, null);
-                    purOrder.PurchaseGoodsStatuId = (byte)PurchaseOrderGoodsStatu.Success;
+                    purOrder.PurchaseGoodsStatuId = (byte)PurchaseOrderGoodsStatu.已签收;
                     //创建采购项
                     var pur_item = orderService.CreatePurchaseItem(dbContext, purOrder.PurchaseOrderId, item.ItemId);
-                    pur_item.PurchaseItemGoodsStatuId = (byte)PurchaseItemStatu.Success;
+                    pur_item.PurchaseItemGoodsStatuId = (byte)PurchaseItemStatu.已签收;
                     string freightType = string.Empty;
                     long? receiverAreaId = null;
                     string shippingAddress = string.Empty;

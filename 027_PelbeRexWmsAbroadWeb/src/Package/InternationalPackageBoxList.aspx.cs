@@ -235,7 +235,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                                 DateTime time = DateTime.Now;
                                 string input = NewtonsoftJsonHelper.ObjectToJSON(new Mellatec.Api.Eto.CreateFeeServiceEto
                                 {
-                                    StatusNodeType = (byte)Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.SendOutbox,
+                                    StatusNodeType = (byte)Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.订单国际箱箱号已生成,
                                     StatusNodeValue = new Mellatec.Api.Eto.CreateFeeServiceStatusNodeValueObjectEto { ValueString = tranBox.BoxSerialNo },
                                     CreatedOn = time
                                 });
@@ -243,7 +243,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                                 // publishing fails, no batch message is sent and the error is
                                 // shown.
                                 new RabbitProducerBuilder().SetExchange(Mellatec.Api.RabbitMqExchangeAndKeyConst.CreateFeeService.Exchange, "direct", false).SetRoutingKey(Mellatec.Api.RabbitMqExchangeAndKeyConst.CreateFeeService.Queue).Build().PublishMessage(input);
-                                Mellatec.Trace.ServerSide.Instance.Info("重新报价:直发包裹:ERP已执行推送【" + Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.SendOutbox.ToString() + "】操作，数据【" + input + "】");
+                                Mellatec.Trace.ServerSide.Instance.Info("重新报价:直发包裹:ERP已执行推送【" + Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.订单国际箱箱号已生成.ToString() + "】操作，数据【" + input + "】");
                                 if (tranBox.CollectUniqueId != null)
                                 {
                                     using (var passportDb = new Mellatec.Data.Passport.SqlClient.PassportEntities())
@@ -259,12 +259,12 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                                             {
                                                 string input2 = NewtonsoftJsonHelper.ObjectToJSON(new Mellatec.Api.Eto.CreateFeeServiceEto
                                                 {
-                                                    StatusNodeType = (byte)Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.SendOutbatch,
+                                                    StatusNodeType = (byte)Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.直发包裹集包生成集包交接单,
                                                     StatusNodeValue = new Mellatec.Api.Eto.CreateFeeServiceStatusNodeValueObjectEto { ValueString = tranCollectBox.CollectSerialNo },
                                                     CreatedOn = time
                                                 });
                                                 new RabbitProducerBuilder().SetExchange(Mellatec.Api.RabbitMqExchangeAndKeyConst.CreateFeeService.Exchange, "direct", false).SetRoutingKey(Mellatec.Api.RabbitMqExchangeAndKeyConst.CreateFeeService.Queue).Build().PublishMessage(input2);
-                                                Mellatec.Trace.ServerSide.Instance.Info("直发包裹:ERP已执行推送【" + Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.SendOutbatch.ToString() + "】操作，数据【" + input2 + "】");
+                                                Mellatec.Trace.ServerSide.Instance.Info("直发包裹:ERP已执行推送【" + Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.直发包裹集包生成集包交接单.ToString() + "】操作，数据【" + input2 + "】");
                                             }
                                         }
                                     }

@@ -1033,7 +1033,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                             string jsonMessage = NewtonsoftJsonHelper.ObjectToJSON(
                                 new CreateFeeServiceEto
                                 {
-                                    StatusNodeType = (byte)Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.ForStockOutBox,
+                                    StatusNodeType = (byte)Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.订单国际箱箱号已生成,
                                     StatusNodeValue = new CreateFeeServiceStatusNodeValueObjectEto
                                     {
                                         ValueString = M.BoxSerialNo
@@ -1043,7 +1043,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                             var rabbitMqProducer = new RabbitProducerBuilder().SetExchange(RabbitMqExchangeAndKeyConst.CreateFeeService.Exchange,
                                 "direct", false).SetRoutingKey(RabbitMqExchangeAndKeyConst.CreateFeeService.Queue).Build();
                             rabbitMqProducer.PublishMessage(jsonMessage);
-                            Mellatec.Trace.ServerSide.Instance.Info("直发包裹:ERP已执行推送【" + Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.ForStockOutBox.ToString() + "】操作，数据【" + jsonMessage + "】");
+                            Mellatec.Trace.ServerSide.Instance.Info("直发包裹:ERP已执行推送【" + Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.订单国际箱箱号已生成.ToString() + "】操作，数据【" + jsonMessage + "】");
                         });
                     }
                     BindToWare(0);

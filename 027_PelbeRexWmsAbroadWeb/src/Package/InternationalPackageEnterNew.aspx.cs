@@ -221,7 +221,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                     // series. Every other type, including C-side own goods, falls back to the Z
                     // series.
                     string boxSerialNoType = "BoxSerialNoZ";
-                    if (endParcel.ParcelType == (byte)ParcelTypeEnum.平台订单)
+                    if (endParcel.ParcelType == (byte)ParcelTypeEnum.Directpackage)
                     {
                         boxSerialNoType = "BoxSerialNoT";
                     }
@@ -478,7 +478,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                             BoxSerialNo = BoxSerialNos.Dequeue(),
                             WarehouseId = endParcel.WarehouseId ?? 0,
                             TargetWarehouseId = int.Parse(ddlUserWare.SelectedValue),
-                            InStockStatusId = endParcel.ParcelType == (byte)ParcelTypeEnum.C端自货 ? (byte)ServicesTeamEnum.仓储出库 : (byte)ServicesTeamEnum.筛查出库,
+                            InStockStatusId = endParcel.ParcelType == (byte)ParcelTypeEnum.China1688 ? (byte)ServicesTeamEnum.仓储出库 : (byte)ServicesTeamEnum.筛查出库,
                             CustomerCode = customer.CustomerCode,
                             BoxWeight = packageWeight > 0 ? packageWeight : (decimal?)null,
                             BoxVolume = packageVolume > 0 ? packageVolume : (decimal?)null,
@@ -496,7 +496,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                             UniqueId = Guid.NewGuid(),
                             IsNormalBox = true,
                             E3SubCataName = txtPacName.Text.Trim(),
-                            IsNeedPayFreight = endParcel.ParcelType == (byte)ParcelTypeEnum.C端自货 ? false : true,
+                            IsNeedPayFreight = endParcel.ParcelType == (byte)ParcelTypeEnum.China1688 ? false : true,
                             CalculateFreightTypeId = (byte)OthersFreightTypeEnum.其它类型,
                             IsSync = false,
                             OrderNo = expressNo,
@@ -515,7 +515,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                             BoxId = RandomHelper.GetRandomNumber(),
                             BoxSerialNo = stockOutBox.BoxSerialNo,
                             WarehouseId = int.Parse(ddlUserWare.SelectedValue),
-                            InStockStatusId = endParcel.ParcelType == (byte)ParcelTypeEnum.C端自货 ? (byte)ServicesTeamEnum.仓储出库 : (byte)ServicesTeamEnum.海外入库,
+                            InStockStatusId = endParcel.ParcelType == (byte)ParcelTypeEnum.China1688 ? (byte)ServicesTeamEnum.仓储出库 : (byte)ServicesTeamEnum.海外入库,
                             CustomerCode = customer.CustomerCode,
                             BoxWeight = packageWeight > 0 ? packageWeight : (decimal?)null,
                             AbroadBoxWeight = packageWeight > 0 ? packageWeight : (decimal?)null,
@@ -535,7 +535,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                             UniqueId = Guid.NewGuid(),
                             IsNormalBox = true,
                             E3SubCataName = txtPacName.Text.Trim(),
-                            IsNeedPayFreight = endParcel.ParcelType == (byte)ParcelTypeEnum.C端自货 ? false : true,
+                            IsNeedPayFreight = endParcel.ParcelType == (byte)ParcelTypeEnum.China1688 ? false : true,
                             CalculateFreightTypeId = (byte)OthersFreightTypeEnum.其它类型,
                             IsSync = false,
                             OrderNo = expressNo,
@@ -806,7 +806,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                         {
                             string jsonString = NewtonsoftJsonHelper.ObjectToJSON(new CreateFeeServiceEto()
                             {
-                                StatusNodeType = (byte)Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.签收,
+                                StatusNodeType = (byte)Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.订单国际箱箱号已生成,
                                 StatusNodeValue = new CreateFeeServiceStatusNodeValueObjectEto
                                 {
                                     ValueString = M.BoxSerialNo,
@@ -819,7 +819,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                                .SetExchange(RabbitMqExchangeAndKeyConst.CreateFeeService.Exchange, "direct", false)
                                .SetRoutingKey(RabbitMqExchangeAndKeyConst.CreateFeeService.Queue).Build();
                             producer.PublishMessage(jsonString);
-                            Instance.Info($"直发包裹:ERP已执行推送【{(Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.签收).ToString()}】操作，数据【{jsonString}】");
+                            Instance.Info($"直发包裹:ERP已执行推送【{(Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.订单国际箱箱号已生成).ToString()}】操作，数据【{jsonString}】");
                         });
 
                         //绑定
@@ -923,7 +923,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                     // step, or the two buttons will number boxes differently for the same parcel
                     // type.
                     string boxSerialNoType = "BoxSerialNoZ";
-                    if (endParcel.ParcelType == (byte)ParcelTypeEnum.平台订单)
+                    if (endParcel.ParcelType == (byte)ParcelTypeEnum.Directpackage)
                     {
                         boxSerialNoType = "BoxSerialNoT";
                     }
@@ -1144,7 +1144,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                             BoxSerialNo = BoxSerialNos.Dequeue(),
                             WarehouseId = endParcel.WarehouseId ?? 0,
                             TargetWarehouseId = int.Parse(ddlUserWare.SelectedValue),
-                            InStockStatusId = endParcel.ParcelType == (byte)ParcelTypeEnum.C端自货 ? (byte)ServicesTeamEnum.仓储出库 : (byte)ServicesTeamEnum.筛查出库,
+                            InStockStatusId = endParcel.ParcelType == (byte)ParcelTypeEnum.China1688 ? (byte)ServicesTeamEnum.仓储出库 : (byte)ServicesTeamEnum.筛查出库,
                             CustomerCode = customer.CustomerCode,
                             BoxWeight = packageWeight > 0 ? packageWeight : (decimal?)null,
                             BoxVolume = packageVolume > 0 ? packageVolume : (decimal?)null,
@@ -1162,7 +1162,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                             UniqueId = Guid.NewGuid(),
                             IsNormalBox = true,
                             E3SubCataName = txtPacName.Text.Trim(),
-                            IsNeedPayFreight = endParcel.ParcelType == (byte)ParcelTypeEnum.C端自货 ? false : true,
+                            IsNeedPayFreight = endParcel.ParcelType == (byte)ParcelTypeEnum.China1688 ? false : true,
                             CalculateFreightTypeId = (byte)OthersFreightTypeEnum.其它类型,
                             IsSync = false,
                             OrderNo = expressNo,
@@ -1181,7 +1181,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                             BoxId = RandomHelper.GetRandomNumber(),
                             BoxSerialNo = stockOutBox.BoxSerialNo,
                             WarehouseId = int.Parse(ddlUserWare.SelectedValue),
-                            InStockStatusId = endParcel.ParcelType == (byte)ParcelTypeEnum.C端自货 ? (byte)ServicesTeamEnum.仓储出库 : (byte)ServicesTeamEnum.海外入库,
+                            InStockStatusId = endParcel.ParcelType == (byte)ParcelTypeEnum.China1688 ? (byte)ServicesTeamEnum.仓储出库 : (byte)ServicesTeamEnum.海外入库,
                             CustomerCode = customer.CustomerCode,
                             BoxWeight = packageWeight > 0 ? packageWeight : (decimal?)null,
                             AbroadBoxWeight = packageWeight > 0 ? packageWeight : (decimal?)null,
@@ -1201,7 +1201,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                             UniqueId = Guid.NewGuid(),
                             IsNormalBox = true,
                             E3SubCataName = txtPacName.Text.Trim(),
-                            IsNeedPayFreight = endParcel.ParcelType == (byte)ParcelTypeEnum.C端自货 ? false : true,
+                            IsNeedPayFreight = endParcel.ParcelType == (byte)ParcelTypeEnum.China1688 ? false : true,
                             CalculateFreightTypeId = (byte)OthersFreightTypeEnum.其它类型,
                             IsSync = false,
                             OrderNo = expressNo,
@@ -1446,7 +1446,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                             {
                                 string jsonString = NewtonsoftJsonHelper.ObjectToJSON(new CreateFeeServiceEto()
                                 {
-                                    StatusNodeType = (byte)Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.签收,
+                                    StatusNodeType = (byte)Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.订单国际箱箱号已生成,
                                     StatusNodeValue = new CreateFeeServiceStatusNodeValueObjectEto
                                     {
                                         ValueString = stockOutBox2.BoxSerialNo,
@@ -1457,7 +1457,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                                    .SetExchange(RabbitMqExchangeAndKeyConst.CreateFeeService.Exchange, "direct", false)
                                    .SetRoutingKey(RabbitMqExchangeAndKeyConst.CreateFeeService.Queue).Build();
                                 producer.PublishMessage(jsonString);
-                                Instance.Info($"直发包裹:ERP已执行推送【{(Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.签收).ToString()}】操作，数据【{jsonString}】");
+                                Instance.Info($"直发包裹:ERP已执行推送【{(Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.订单国际箱箱号已生成).ToString()}】操作，数据【{jsonString}】");
 
 
                                 #region 添加集送揽
@@ -1468,7 +1468,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                                 {
                                     jsonString = NewtonsoftJsonHelper.ObjectToJSON(new CreateFeeServiceEto()
                                     {
-                                        StatusNodeType = (byte)Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.集包,
+                                        StatusNodeType = (byte)Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.直发包裹集包生成集包交接单,
                                         StatusNodeValue = new CreateFeeServiceStatusNodeValueObjectEto
                                         {
                                             ValueString = collectBox.CollectSerialNo,
@@ -1479,7 +1479,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                                        .SetExchange(RabbitMqExchangeAndKeyConst.CreateFeeService.Exchange, "direct", false)
                                        .SetRoutingKey(RabbitMqExchangeAndKeyConst.CreateFeeService.Queue).Build();
                                     producer.PublishMessage(jsonString);
-                                    Instance.Info($"直发包裹:ERP已执行推送【{(Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.集包).ToString()}】操作，数据【{jsonString}】");
+                                    Instance.Info($"直发包裹:ERP已执行推送【{(Mellatec.Api.Enums.BasicEtoEnums.CreateFeeServiceStatusNodeEnums.直发包裹集包生成集包交接单).ToString()}】操作，数据【{jsonString}】");
                                 }
                                 #endregion
                             }

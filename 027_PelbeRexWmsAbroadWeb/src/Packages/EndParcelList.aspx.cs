@@ -186,7 +186,7 @@ namespace PelbeRex.Wms.Abroad.Web.Packages
                 //中国包裹
                 if (!User.HasRight(119))
                 {
-                    query = query.Where(m => m.ParcelType != (byte)ParcelType.ChineseParcelType);
+                    query = query.Where(m => m.ParcelType != (byte)ParcelType.China1688);
                 }
 
                 total = query.Count();
@@ -251,7 +251,7 @@ namespace PelbeRex.Wms.Abroad.Web.Packages
                 {
                     switch (model.ParcelStatus)
                     {
-                        case (int)ParcelState.PackageReceived:
+                        case (int)ParcelState.Received:
                             lbnReceived.Visible = true;
                             break;
                         case (int)ParcelState.BookingSpace:
@@ -261,7 +261,7 @@ namespace PelbeRex.Wms.Abroad.Web.Packages
                         case (int)ParcelState.SubmitPreadvice:
                             lbnPreadvice.Visible = true;
                             break;
-                        case (int)ParcelState.UpliftCargo:
+                        case (int)ParcelState.Maubhoair:
                             lbnExportCustomClearanceStart.Visible = true;
                             lbnUplifted.Visible = true;
                             break;
@@ -272,7 +272,7 @@ namespace PelbeRex.Wms.Abroad.Web.Packages
                         case (int)ParcelState.ExportCustomsClearanceSuccess:
                             lbnUplifted.Visible = true;
                             break;
-                        case (int)ParcelState.Arrived:
+                        case (int)ParcelState.InboundOverseasHub:
                             lbnArrived.Visible = true;
                             break;
                         case (int)ParcelState.ImportCustomsClearanceStart:
@@ -302,7 +302,7 @@ namespace PelbeRex.Wms.Abroad.Web.Packages
                         Response.Redirect("EndParcelDetail.aspx?id=" + id);
                         break;
                     case "Received":
-                        opState = new List<int>() { (int)ParcelState.PackageReceived };
+                        opState = new List<int>() { (int)ParcelState.Received };
                         UpdateParcelsStatus(int.Parse(id), (int)ParcelState.BookingSpace, opState);
                         break;
                     case "Prebooking":
@@ -311,10 +311,10 @@ namespace PelbeRex.Wms.Abroad.Web.Packages
                         break;
                     case "Preadvice":
                         opState = new List<int>() { (int)ParcelState.BookingSpace, (int)ParcelState.SubmitPreadvice };
-                        UpdateParcelsStatus(int.Parse(id), (int)ParcelState.PreadviceSubmitted, opState);
+                        UpdateParcelsStatus(int.Parse(id), (int)ParcelState.Preadvice, opState);
                         break;
                     case "ExportCustomClearanceStart":
-                        opState = new List<int>() { (int)ParcelState.UpliftCargo };
+                        opState = new List<int>() { (int)ParcelState.Maubhoair };
                         UpdateParcelsStatus(int.Parse(id), (int)ParcelState.ExportCustomsClearanceStart, opState);
                         break;
                     case "ExportCustomClearanceSuccess":
@@ -322,11 +322,11 @@ namespace PelbeRex.Wms.Abroad.Web.Packages
                         UpdateParcelsStatus(int.Parse(id), (int)ParcelState.ExportCustomsClearanceSuccess, opState);
                         break;
                     case "Uplifted":
-                        opState = new List<int>() { (int)ParcelState.UpliftCargo, (int)ParcelState.ExportCustomsClearanceStart, (int)ParcelState.ExportCustomsClearanceSuccess };
-                        UpdateParcelsStatus(int.Parse(id), (int)ParcelState.Arrived, opState);
+                        opState = new List<int>() { (int)ParcelState.Maubhoair, (int)ParcelState.ExportCustomsClearanceStart, (int)ParcelState.ExportCustomsClearanceSuccess };
+                        UpdateParcelsStatus(int.Parse(id), (int)ParcelState.InboundOverseasHub, opState);
                         break;
                     case "Arrived":
-                        opState = new List<int>() { (int)ParcelState.Arrived };
+                        opState = new List<int>() { (int)ParcelState.InboundOverseasHub };
                         UpdateParcelsStatus(int.Parse(id), (int)ParcelState.ImportCustomsClearanceStart, opState);
                         break;
                     case "ImportCustomClearanceStart":
@@ -429,7 +429,7 @@ namespace PelbeRex.Wms.Abroad.Web.Packages
                 {
                     a,
                     b
-                }).Where(h => h.b.Value != (int)ParcelType.ChineseParcelType).Select(a => new
+                }).Where(h => h.b.Value != (int)ParcelType.China1688).Select(a => new
                 {
                     Name = User.Language.ToUpper() == "CN" ? a.b.CnName : User.Language.ToUpper() == "EN" ? a.b.EnName : a.b.KHName,
                     Id = a.b.Value

@@ -120,7 +120,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         record.ModifiedOn = now;
                         record.ModifiedById = this.User.UserId;
                         record.ModifiedByName = this.User.NativeName;
-                        record.StatuId = (byte)AbroadStockOutCardRecordStatuEnum.装车;
+                        record.StatuId = (byte)AbroadStockOutCardRecordStatuEnum.LoadCarNot;
                         record.CardTypeId = (byte)AbroadStockOutCardTypeEnum.配送装车;
                         db.AbroadStockOutCardRecords.AddObject(record);
                         //调整单据状态

@@ -625,7 +625,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     model.ModifiedOn = DateTime.Now;
                     model.StockOutOn = dtStockOutOn.DateTime;
                     model.StockOutByName = this.User.NativeName;
-                    model.StatuId = (byte)Mellatec.Api.Enums.AbroadLoadCarStatus.HaveOut;
+                    model.StatuId = (byte)Mellatec.Api.Enums.AbroadLoadCarStatus.LoadCarAlready;
                     model.Remark = model.Remark;
                     model.CardOrderNo = txtCarOrderNo.Text.Trim();
 
@@ -664,7 +664,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                     // Arrival can be confirmed only for a dispatched record and only by a user
                     // working in the record's target warehouse.
-                    if (model.StatuId != (byte)Mellatec.Api.Enums.AbroadLoadCarStatus.HaveOut)
+                    if (model.StatuId != (byte)Mellatec.Api.Enums.AbroadLoadCarStatus.LoadCarAlready)
                     {
                         throw new Mellatec.MellatecException(100, 245, 38, User.Language);
                     }
@@ -681,7 +681,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     model.ModifiedOn = DateTime.Now;
 
                     //确认状态
-                    model.StatuId = (byte)Mellatec.Api.Enums.AbroadLoadCarStatus.HaveCheck;
+                    model.StatuId = (byte)Mellatec.Api.Enums.AbroadLoadCarStatus.SignReceived;
                     // The confirming user's name is appended to the existing remark, so repeated
                     // confirmations add to it.
                     model.Remark = model.Remark + User.NativeName + "操作确认到货";

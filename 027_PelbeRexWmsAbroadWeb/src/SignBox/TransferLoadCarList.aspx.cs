@@ -184,7 +184,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 var lbnFeeitem = (LinkButton)e.Item.FindControl("lbnFeeitem");
                 var hlLink = (HyperLink)e.Item.FindControl("hlLink");
                 lbnFeeitem.Visible = false;
-                if (rowView.Row["CardTypeId"].ToString() == ((byte)LoadCarType.出库).ToString())
+                if (rowView.Row["CardTypeId"].ToString() == ((byte)LoadCarType.Transfer).ToString())
                     hlLink.NavigateUrl = "TransferLoadCar.aspx?id=" + rowView.Row["UniqueId"].ToString();
                 else
                     hlLink.NavigateUrl = "TransferLoadCarAtWare.aspx?id=" + rowView.Row["UniqueId"].ToString();

@@ -147,9 +147,9 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 }
                 using (var model = new ErpEntities())
                 {
-                    // Only undeleted records with the CTN car type qualify; a missing record
+                    // Only undeleted records with the transfer (Transfer) car type qualify; a missing record
                     // throws here instead of returning null.
-                    var businessList = model.TransferSignRecords.FirstOrDefault(m => m.BusinessOrderNo == BusinessNo && !m.DeletionStateCode && m.CarTypeEnumValue == (int)CardType.CTN)
+                    var businessList = model.TransferSignRecords.FirstOrDefault(m => m.BusinessOrderNo == BusinessNo && !m.DeletionStateCode && m.CarTypeEnumValue == (int)CardType.Transfer)
                         ?? throw new Mellatec.MellatecException($"【{BusinessNo}】中转装车的业务单未找到或者已删除");
 
                     // Records created by another user are accepted only when IsShare is true; a
@@ -172,7 +172,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     }
 
                     // A merge record itself cannot be merged into another package.
-                    if (businessList.BusinessEnumValue == (int)TransferSignEnum.TransferMerge)
+                    if (businessList.BusinessEnumValue == (int)TransferSignEnum.Merge)
                     {
                         throw new Mellatec.MellatecException($"【{BusinessNo}】当前业务单号是和包记录，无法继续操作和包功能");
 
@@ -282,7 +282,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         TargetStorageId = first.TargetStorageId,
                         BusinessOrderNo = DB.GetSequenceNo<string>("StockOutCollect2AbroadCardRecord", "MergeNO"),
                         BusinessUniqueId = MergeParentUniqueId,
-                        BusinessEnumValue = (byte)TransferSignEnum.TransferMerge,
+                        BusinessEnumValue = (byte)TransferSignEnum.Merge,
                         StatusEnumValue = (byte)0,
                         IsAloneCreated = false,
                         CreatedOn = createDateTime,
@@ -290,7 +290,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         CreatedByName = User.NativeName,
                         DeletionStateCode = false,
                         MappingCollectUniqueId = Guid.Empty,
-                        CarTypeEnumValue = (byte)CardType.CTN,
+                        CarTypeEnumValue = (byte)CardType.Transfer,
                         IsShare = first.IsShare
                     });
 

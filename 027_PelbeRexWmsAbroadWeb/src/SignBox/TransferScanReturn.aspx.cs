@@ -64,7 +64,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                 using (var context = new Mellatec.Data.SqlClient.ErpEntities())
                 {
-                    var transferMain = context.AbroadStockOutCardRecords.FirstOrDefault(x => x.SerialNo == orderNo && x.CardTypeId == (byte)CardTypeId.PendingCardTransfer) ?? throw new Mellatec.MellatecException("系统无法找到中转单【" + orderNo + "】");
+                    var transferMain = context.AbroadStockOutCardRecords.FirstOrDefault(x => x.SerialNo == orderNo && x.CardTypeId == (byte)CardTypeId.Transfer) ?? throw new Mellatec.MellatecException("系统无法找到中转单【" + orderNo + "】");
                     // The stored byte is cast to a nullable enum, so the comparison below also
                     // rejects an order whose status is not LoadCarAlready.
                     var transferMainStatu = (LoadCarStatu?)transferMain.StatuId;
@@ -79,7 +79,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                     // The load record must be of the same pending transfer type as the order;
                     // other load types are refused.
-                    if (loadCarMain.CarTypeId != (byte)CardTypeId.PendingCardTransfer)
+                    if (loadCarMain.CarTypeId != (byte)CardTypeId.Transfer)
                     {
                         throw new Mellatec.MellatecException("单据不是中转装车，无法操作");
                     }

@@ -476,7 +476,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         /// car type is local transfer, the target warehouse is forced to 6 whatever is passed in. A
         /// missing target warehouse is stored as 0.
         /// </summary>
-        private void AddTransferSignRecord(ErpEntities db, string BusinessOrderNo, Guid BusinessUniqueId, TransferSignEnum BusinessEnum, int SignWarehouseId, long SignStorageId, int? TargetWarehouseId, long? TargetStorageId = null, Guid? MappingCollectUniqueId = null, bool IsAloneCreated = false, CardType? CarTypeEnum = CardType.Abroad_Transfer)
+        private void AddTransferSignRecord(ErpEntities db, string BusinessOrderNo, Guid BusinessUniqueId, TransferSignEnum BusinessEnum, int SignWarehouseId, long SignStorageId, int? TargetWarehouseId, long? TargetStorageId = null, Guid? MappingCollectUniqueId = null, bool IsAloneCreated = false, CardType? CarTypeEnum = CardType.Transfer)
         {
             db.TransferSignRecords.AddObject(new TransferSignRecord()
             {
@@ -635,7 +635,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             {
                 if (isShenzhenAgentWarehouse)
                 {
-                    tempCardType = CardType.Abroad_Transfer;
+                    tempCardType = CardType.Transfer;
                 }
                 else
                 {
@@ -648,7 +648,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             // ProvinceInHandOut storage found. When several are configured, which
                             // one is picked depends on database order.
                             targetStorageId = (storagesMapAbilities.FirstOrDefault(m => m.StorageAbilityEnumValue == (byte)StoragesMapAbilityEnums.ProvinceInHandOut) ?? throw new MellatecException("未配置外省中转权限")).StorageId;
-                            tempCardType = CardType.Abroad_Transfer;
+                            tempCardType = CardType.Transfer;
                         }
                         else
                         {
@@ -659,13 +659,13 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     else
                     {
                         targetStorageId = (storagesMapAbilities.FirstOrDefault(m => m.StorageAbilityEnumValue == (byte)StoragesMapAbilityEnums.ProvinceInHandOut) ?? throw new MellatecException("未配置外省中转权限")).StorageId;
-                        tempCardType = CardType.Abroad_Transfer;
+                        tempCardType = CardType.Transfer;
                     }
                 }
             }
             else if (tempAbilityList.Contains((byte)StoragesMapAbilityEnums.ProvinceInHandOut))
             {
-                tempCardType = CardType.Abroad_Transfer;
+                tempCardType = CardType.Transfer;
                 // The non-short-circuit '|' still gives a plain OR, because all operands are
                 // bools. Other non-JinBian agent warehouses, delivery-home and special items keep
                 // target storage 0, so they are not sent to a distribute storage.
@@ -861,7 +861,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                     // Children of selected merges are confirmed only when their car type is
                     // Abroad_Transfer; other children stay pending.
-                    tempRecords = db.TransferSignRecords.Where(m => merge.Contains(m.MergeParentUniqueId) && !m.DeletionStateCode && m.CarTypeEnumValue == (int)CardType.Abroad_Transfer).ToList();
+                    tempRecords = db.TransferSignRecords.Where(m => merge.Contains(m.MergeParentUniqueId) && !m.DeletionStateCode && m.CarTypeEnumValue == (int)CardType.Transfer).ToList();
                     tempRecords.ForEach(M => M.StatusEnumValue = (byte)Status.Confirmed);
                     var uniqueIds = tempRecord.Select(m => m.UniqueId);
                     var lists = db.TransferSignRecords.Where(m => uniqueIds.Contains(m.UniqueId)).ToList();

@@ -11,16 +11,14 @@ namespace Mellatec.Api.Enums
         ValidateEMail,
         CustomerMobileCode,
         CustomerServiceAssignedOrder,
+        /// <summary>
+        /// The mail of a box's freight charge (运费出账提醒), which both freight delay pages send
+        /// </summary>
         FreightAmountChange,
         ResetPasswordForCustomerSendActivationMail,
         VComShopCustomerActivationMail,
         SendUserRegisterPassword,
         发送转运费用,
-
-        /// <summary>
-        /// 运费出账提醒: the mail of a box's freight charge, which the sibling page sends as FreightAmountChange
-        /// </summary>
-        运费出账提醒 = FreightAmountChange,
 
         /// <summary>
         /// The mail of a box's pickup code, which BoxStockOutList sends (its id 1160040 chosen)

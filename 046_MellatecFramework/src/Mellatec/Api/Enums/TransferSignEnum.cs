@@ -5,7 +5,7 @@ namespace Mellatec.Api.Enums
     /// (as 027's TransferSignValidationHelper finds a collect box's record) and 16 a merge (as
     /// TransferLoadCarRemove finds a merged record's children); the others, which no code gives, are
     /// numbered here in the order 027's TransferSign tries them (a collect box by one of its boxes, a box,
-    /// a box by its parcel's number, a parcel). 027's TransferMerge names a merge TransferMerge.
+    /// a box by its parcel's number, a parcel). 027's TransferMerge writes a merge as Merge; its pages show a record's kind by name.
     /// </summary>
     public enum TransferSignEnum : byte
     {
@@ -14,7 +14,6 @@ namespace Mellatec.Api.Enums
         StockOutBox = 3,
         StockOutBox_ByBoxNo = 4,
         Express = 5,
-        Merge = 16,
-        TransferMerge = Merge
+        Merge = 16
     }
 }

@@ -5,8 +5,8 @@ namespace Mellatec.Api.Enums
     /// dic.TransnationalFreightTypes): the two whose packages carry a package category, 4 (which the
     /// transport-package code requires a category for) and 3, as TransportPackageManage tests them by number,
     /// on TransnationalFreightTypeEnum's scale (AT and CE). They stay apart from it: its callers store a value's
-    /// name (ToString()), which a second name for the same value would make either one. OutOfSourceYBuy, the
-    /// orders bought off the purchasing site (site 2) that OrdersManage.3 numbers with LT, is LT's id.
+    /// name (ToString()), which a second name for the same value would make either one. The orders bought off the
+    /// purchasing site (site 2) that OrdersManage.3 numbers with LT take 内陆运输, LT's id, the name InternationalPackageBoxCollection prints.
     /// </summary>
     public enum TransnationalFreightTypes : byte
     {
@@ -14,7 +14,6 @@ namespace Mellatec.Api.Enums
         /// there): land is LT's id and air AT's; sea, rail, FBA, FBM, FBM without a handover sheet, FBM shrink-wrapped and
         /// FBA picked up by the consignee have ids no code gives: 16 to 22, chosen.</summary>
         内陆运输 = TransnationalFreightTypeEnum.LT,
-        OutOfSourceYBuy = TransnationalFreightTypeEnum.LT,
         航空 = TransnationalFreightTypeEnum.AT,
         海运 = 16,
         铁运 = 17,

@@ -6,7 +6,8 @@ namespace Mellatec.Api.Enums.EndParcel
     /// for pickup. No code tells the numbers: plain chosen values, rising with the steps. 027's EndParcelList names the steps it
     /// moves a direct bag through ParcelState: received, booking space, submitting and submitted pre-advice, uplift, export
     /// customs clearance started and done, arrived, import customs clearance started and done, complete, handed over; those
-    /// that stand above keep their numbers, the others are chosen between them.
+    /// that stand above are the members above (received Received, submitted pre-advice Preadvice, uplift Maubhoair, arrived
+    /// InboundOverseasHub: one name a value, as its pages show a bag's status by name), the others are chosen between them.
     /// </summary>
     public enum ParcelStatus
     {
@@ -17,14 +18,10 @@ namespace Mellatec.Api.Enums.EndParcel
         Uplifted = 40,
         InboundOverseasHub = 50,
         WaitingForPickUp = 60,
-        PackageReceived = Received,
         BookingSpace = 12,
         SubmitPreadvice = 14,
-        PreadviceSubmitted = Preadvice,
-        UpliftCargo = Maubhoair,
         ExportCustomsClearanceStart = 32,
         ExportCustomsClearanceSuccess = 34,
-        Arrived = InboundOverseasHub,
         ImportCustomsClearanceStart = 52,
         ImportCustomsClearanceSuccess = 54,
         Complete = 56,
