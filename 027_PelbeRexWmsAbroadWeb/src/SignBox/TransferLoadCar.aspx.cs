@@ -153,8 +153,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     btnPayment.Visible = true;
                 }
 
-                if (dr["StatuId"].ToString() == ((byte)AbroadLoadCarStatus.HaveOut).ToString()
-                    || dr["StatuId"].ToString() == ((byte)AbroadLoadCarStatus.HaveCheck).ToString())
+                if (dr["StatuId"].ToString() == ((byte)AbroadLoadCarStatus.LoadCarAlready).ToString()
+                    || dr["StatuId"].ToString() == ((byte)AbroadLoadCarStatus.SignReceived).ToString())
                 {
                     this.btnLoadCar.Visible = false;
                 }
@@ -244,7 +244,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     {
                         //装车单ID
                         cardRecordId = Guid.Parse(Request.QueryString["id"]);
-                        transferModel = db.AbroadStockOutCardRecords.FirstOrDefault(p => p.UniqueId == cardRecordId && p.CardTypeId == (byte)CardType.中转装车)
+                        transferModel = db.AbroadStockOutCardRecords.FirstOrDefault(p => p.UniqueId == cardRecordId && p.CardTypeId == (byte)CardType.Transfer)
                              ?? throw new MellatecException(Modules.Wms, 245, 7, User.Language);
 
                         // A load that already has a stock-out time or a payment no longer accepts
@@ -277,7 +277,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         transferModel.ModifiedById = User.UserId;
                         transferModel.ModifiedByName = User.NativeName;
                         transferModel.StatuId = (byte)AbroadLoadCarStatus.LoadCarNot;//等待出库
-                        transferModel.CardTypeId = (byte)CardType.中转装车;
+                        transferModel.CardTypeId = (byte)CardType.Transfer;
                         transferModel.StorageId = storageId;
                         db.AbroadStockOutCardRecords.AddObject(transferModel);
                     }
@@ -322,7 +322,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                         // Every scanned item must already have a transfer sign-off to this target
                         // warehouse.
-                        if (!collectMethod.CheckTransferSignRecordByBusinessUniqueId(db, stockOutCollectBox.UniqueId, CardType.集包, (int)parTarWareId))
+                        if (!collectMethod.CheckTransferSignRecordByBusinessUniqueId(db, stockOutCollectBox.UniqueId, CardType.Transfer, (int)parTarWareId))
                         {
                             throw new MellatecException("当前记录还未操作中转签收，不能扫描");                          
                         }
@@ -358,7 +358,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             }
                         }
 
-                        if (!collectMethod.CheckTransferSignRecordByBusinessUniqueId(db, priBox.UniqueId, CardType.集包, (int)parTarWareId))
+                        if (!collectMethod.CheckTransferSignRecordByBusinessUniqueId(db, priBox.UniqueId, CardType.Transfer, (int)parTarWareId))
                         {
                             throw new MellatecException("当前记录还未操作中转签收，不能扫描");
                         }
@@ -396,7 +396,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             parTarWareId = box.WarehouseId;
                         }
 
-                        if (!collectMethod.CheckTransferSignRecordByBusinessUniqueId(db, box.UniqueId, CardType.集包, (int)parTarWareId))
+                        if (!collectMethod.CheckTransferSignRecordByBusinessUniqueId(db, box.UniqueId, CardType.Transfer, (int)parTarWareId))
                         {
                             throw new MellatecException("当前记录还未操作中转签收，不能扫描");
                         }
@@ -487,7 +487,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             }
                         }
 
-                        if (!collectMethod.CheckTransferSignRecordByBusinessUniqueId(db, exOrder.UniqueId, CardType.集包, (int)parTarWareId))
+                        if (!collectMethod.CheckTransferSignRecordByBusinessUniqueId(db, exOrder.UniqueId, CardType.Transfer, (int)parTarWareId))
                         {
                             throw new MellatecException("当前记录还未操作中转签收，不能扫描");
                         }
@@ -563,7 +563,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             {
                                 // Splits are checked against the express's own target warehouse,
                                 // not against parTarWareId.
-                                if (!collectMethod.CheckTransferSignRecordByBusinessUniqueId(db, split.Id, CardType.集包, (int)express.TargetWarehouseId))
+                                if (!collectMethod.CheckTransferSignRecordByBusinessUniqueId(db, split.Id, CardType.Transfer, (int)express.TargetWarehouseId))
                                 {
                                     throw new MellatecException("当前记录还未操作中转签收，不能扫描");
                                 }
@@ -631,7 +631,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         {
             //转运出库仓库是迪拜，本次处理的目的是然转运快递单和本土快递单可以放到一个转运单里出库
             var mergeTransferSignRecord = db.TransferSignRecords
-                .Where(m => m.BusinessOrderNo == orderNo && !m.DeletionStateCode && m.CarTypeEnumValue == (byte)CardType.转运快递系统单)
+                .Where(m => m.BusinessOrderNo == orderNo && !m.DeletionStateCode && m.CarTypeEnumValue == (byte)CardType.Transfer)
                 .FirstOrDefault() ?? throw new MellatecException("当前记录还未操作中转签收，不能扫描");
             if (mergeTransferSignRecord.TargetWarehouseId != transferModel.TargetWarehouseId)
             {
@@ -656,7 +656,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 a => a.RecordId,
                 b => b.UniqueId, (a, b) => new { a, b })
                 .Where(m => m.a.CollectUniqueId == bussinessId && m.a.TypeId == typeId
-                && m.b.TargetWarehouseId == targetId && m.b.CardTypeId == (byte)CardType.中转装车 && m.a.DeletionStateCode == (byte)DeletionStateCode.NotDeleted)
+                && m.b.TargetWarehouseId == targetId && m.b.CardTypeId == (byte)CardType.Transfer && m.a.DeletionStateCode == (byte)DeletionStateCode.NotDeleted)
                 .Select(m => m.a)
                 .FirstOrDefault();
             return check != null;
@@ -670,7 +670,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         {
             //把对方的状态更改成已扫描出库
             var temp = db.TransferSignRecords
-                .FirstOrDefault(p => !p.DeletionStateCode && p.BusinessUniqueId == businessId && p.CarTypeEnumValue == (byte)CardType.转运快递系统单);
+                .FirstOrDefault(p => !p.DeletionStateCode && p.BusinessUniqueId == businessId && p.CarTypeEnumValue == (byte)CardType.Transfer);
             if (temp != null)
             {
                 #region 收集需要保存的数据
@@ -680,7 +680,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 if (temp.BusinessEnumValue == (byte)CardType.和包类型)
                 {
                     var detailTranferRecords = db.TransferSignRecords.Where(m => m.MergeParentUniqueId == temp.BusinessUniqueId &&
-                    !m.DeletionStateCode && m.CarTypeEnumValue == (byte)CardType.转运快递系统单).ToList();
+                    !m.DeletionStateCode && m.CarTypeEnumValue == (byte)CardType.Transfer).ToList();
                     detailTranferRecords.ForEach(m =>
                     {
                         m.StatusEnumValue = (byte)TransferSignRecordStatus.已经出库;
@@ -756,7 +756,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     var lbnShowDetail = e.Item.FindControl("lbnShowDetail") as LinkButton;
                     lbnShowDetail.Visible = false;
                     lbnShowDetail.Text = (lbnSerialNo as HyperLink).Text = row["CollectSerialNo"].ToString();
-                    if (row["TypeId"].ToString() == ((byte)CardType.集包).ToString())
+                    if (row["TypeId"].ToString() == ((byte)CardType.Transfer).ToString())
                     {
                         lbnSerialNo.NavigateUrl = this.storageService.RootPath + $"Box/StockOutCollectDetailList.aspx?uniqueId={row["CollectUniqueId"].ToString()}";
                     }
@@ -822,8 +822,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                 // Items cannot be removed once the load has a stock-out time, or
                                 // has been dispatched or has arrived. Paid loads are refused below
                                 // as well.
-                                if (abroadCardRecord.StockOutOn != null || abroadCardRecord.StatuId == (int)AbroadLoadCarStatus.HaveOut ||
-                                     abroadCardRecord.StatuId == (int)AbroadLoadCarStatus.HaveCheck)
+                                if (abroadCardRecord.StockOutOn != null || abroadCardRecord.StatuId == (int)AbroadLoadCarStatus.LoadCarAlready ||
+                                     abroadCardRecord.StatuId == (int)AbroadLoadCarStatus.SignReceived)
                                 {
                                     throw new MellatecException(Modules.Wms, 245, 29, User.Language);
                                 }
@@ -835,7 +835,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                                 // Removing a collect-type link puts its outbound box back to the
                                 // in-warehouse status and clears its transfer warehouse.
-                                if (record.TypeId == (byte)CardType.集包)
+                                if (record.TypeId == (byte)CardType.Transfer)
                                 {
                                     //更新外发单的状态
                                     var stockOutBox = db.StockOutBoxes.FirstOrDefault(p => p.UniqueId == record.CollectUniqueId);
@@ -1062,7 +1062,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     model.ModifiedOn = DateTime.Now;
                     model.StockOutOn = this.dtStockOutOn.DateTime;
                     model.StockOutByName = User.NativeName;
-                    model.StatuId = (byte)AbroadLoadCarStatus.HaveOut;
+                    model.StatuId = (byte)AbroadLoadCarStatus.LoadCarAlready;
                     model.CarrierContact = this.txtCarrier.Text.Trim();
                     model.CarrierMobile = this.txtCarrierMobile.Text.Trim();
                     model.Remark = model.Remark;
@@ -1132,7 +1132,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     {
                         throw new MellatecException(Modules.Wms, 245, 37, User.Language);
                     }
-                    if (model.StatuId != (byte)AbroadLoadCarStatus.HaveOut)
+                    if (model.StatuId != (byte)AbroadLoadCarStatus.LoadCarAlready)
                     {
                         throw new MellatecException(Modules.Wms, 245, 38, User.Language);
                     }
@@ -1148,7 +1148,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     model.ModifiedById = User.UserId;
                     model.ModifiedByName = User.NativeName;
                     model.ModifiedOn = DateTime.Now;
-                    model.StatuId = (byte)AbroadLoadCarStatus.HaveCheck;
+                    model.StatuId = (byte)AbroadLoadCarStatus.SignReceived;
                     // The confirming user's name is appended to the existing remark rather than
                     // replacing it.
                     model.Remark = model.Remark + User.NativeName + "操作确认到货";

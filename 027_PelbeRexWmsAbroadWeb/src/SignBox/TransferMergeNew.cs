@@ -84,18 +84,18 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         {
             byte operationType = (byte)Mellatec.Api.Enums.AbnormalOperationTypeEnum.NoUseless;
             byte documentType = (byte)PelbeRex.Wms.Core.DocumentTypes.StockOutBox;
-            if (businessEnum == Mellatec.Api.Enums.TransferSignEnum.StockOutCollect)
+            if (businessEnum == Mellatec.Api.Enums.TransferSignEnum.StockOutCollectBox)
             {
                 operationType = (byte)Mellatec.Api.Enums.AbnormalOperationTypeEnum.StockOutCollect;
                 documentType = (byte)PelbeRex.Wms.Core.DocumentTypes.StockOutCollect;
             }
-            if (businessEnum == Mellatec.Api.Enums.TransferSignEnum.BendiNo)
+            if (businessEnum == Mellatec.Api.Enums.TransferSignEnum.Express)
             {
                 operationType = (byte)Mellatec.Api.Enums.AbnormalOperationTypeEnum.PecaMailNo;
                 documentType = (byte)PelbeRex.Wms.Core.DocumentTypes.PecaMailNo;
             }
             //如果是箱单码还要往StockOutBoxesOperationRecord插数据
-            if (businessEnum == Mellatec.Api.Enums.TransferSignEnum.CollectWaybill)
+            if (businessEnum == Mellatec.Api.Enums.TransferSignEnum.StockOutBox)
             {
                 var stockOutBoxesOperationRecord = new Mellatec.Data.SqlClient.StockOutBoxesOperationRecord()
                 {
@@ -167,7 +167,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             // warehouse. The item's target is used only when none is derived.
             recordTargetWarehouseId = GetTargetWarehouse(db, tempCarType.Value, targetStorageId) ?? recordTargetWarehouseId;
             Mellatec.Data.SqlClient.TransferSignRecord _transferSign;
-            if (tempCarType.Value == Mellatec.Api.Enums.CardType.移库Card)
+            if (tempCarType.Value == Mellatec.Api.Enums.CardType.Abroad_LocalTransfer)
             {
                 throw new Mellatec.MellatecException("【" + BusinessNo + "】为移库装车类型，无法和包");
             }
@@ -188,11 +188,11 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     switch (BusinessEnum)
                     {
                         //包裹扫描
-                        case Mellatec.Api.Enums.TransferSignEnum.CollectWaybill:
+                        case Mellatec.Api.Enums.TransferSignEnum.StockOutBox:
                         //业务单扫描
-                        case Mellatec.Api.Enums.TransferSignEnum.StockOutCollect:
+                        case Mellatec.Api.Enums.TransferSignEnum.StockOutCollectBox:
                         //客户发货单扫描
-                        case Mellatec.Api.Enums.TransferSignEnum.CustomerMailNo:
+                        case Mellatec.Api.Enums.TransferSignEnum.StockOutCollectBox_ByBox:
                             _transferSignRecord.Add(_transferSign);
                             break;
 
@@ -245,7 +245,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             {
                 if (isWarehouse)
                 {
-                    tempCarType = Mellatec.Api.Enums.CardType.航空出仓Card;
+                    tempCarType = Mellatec.Api.Enums.CardType.Transfer;
                 }
                 else if (warehouseId == 6)
                 {
@@ -253,26 +253,26 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     {
                         targetStorageId = (list.FirstOrDefault(m => m.StorageAbilityEnumValue == (byte)Mellatec.Api.Enums.StorageAbilityEnum.OutWarehouseTransfer)
                             ?? throw new Mellatec.MellatecException("未配置外省中转权限")).StorageId;
-                        tempCarType = Mellatec.Api.Enums.CardType.航空出仓Card;
+                        tempCarType = Mellatec.Api.Enums.CardType.Transfer;
                     }
                     else
                     {
                         targetStorageId = (list.FirstOrDefault(m => m.StorageAbilityEnumValue == (byte)Mellatec.Api.Enums.StorageAbilityEnum.Server)
                             ?? throw new Mellatec.MellatecException("未配置A库区移库权限")).StorageId;
-                        tempCarType = Mellatec.Api.Enums.CardType.移库Card;
+                        tempCarType = Mellatec.Api.Enums.CardType.Abroad_LocalTransfer;
                     }
                 }
                 else
                 {
                     targetStorageId = (list.FirstOrDefault(m => m.StorageAbilityEnumValue == (byte)Mellatec.Api.Enums.StorageAbilityEnum.OutWarehouseTransfer)
                         ?? throw new Mellatec.MellatecException("未配置外省中转权限")).StorageId;
-                    tempCarType = Mellatec.Api.Enums.CardType.航空出仓Card;
+                    tempCarType = Mellatec.Api.Enums.CardType.Transfer;
                 }
 
             }
             else if (listStorageId.Contains((byte)Mellatec.Api.Enums.StorageAbilityEnum.OutWarehouseTransfer))
             {
-                tempCarType = Mellatec.Api.Enums.CardType.航空出仓Card;
+                tempCarType = Mellatec.Api.Enums.CardType.Transfer;
                 // A destination Dispatch area is set unless the target is a non-JinBian agent, or
                 // the item is delivery-home or special. In those cases targetStorageId stays 0.
                 if (!(isOtherAgent && !method.IsJinBianAgentWarehouse(warehouseId) || IsDeliveryHome || IsSpecial))
@@ -293,7 +293,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                 targetStorageId = (list.FirstOrDefault(m => m.StorageAbilityEnumValue == (byte)Mellatec.Api.Enums.StorageAbilityEnum.Dispatch)
                     ?? throw new Mellatec.MellatecException("未配置分拨权限")).StorageId;
-                tempCarType = Mellatec.Api.Enums.CardType.移库Card;
+                tempCarType = Mellatec.Api.Enums.CardType.Abroad_LocalTransfer;
             }
 
             return tempCarType;
@@ -309,7 +309,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         private int? GetTargetWarehouse(Mellatec.Data.SqlClient.ErpEntities db, Mellatec.Api.Enums.CardType tempCarType, long targetStorageId, bool isSendDeliver = false)
         {
             int? targetWarehouseId = null;
-            var isMoveWarehouse = tempCarType == Mellatec.Api.Enums.CardType.移库Card;
+            var isMoveWarehouse = tempCarType == Mellatec.Api.Enums.CardType.Abroad_LocalTransfer;
             if (isMoveWarehouse || db.StoragesMapAbilities.Any(p => p.StorageId == targetStorageId
                     && p.StorageAbilityEnumValue == (byte)Mellatec.Api.Enums.StorageAbilityEnum.Dispatch))
             {
@@ -516,7 +516,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             TargetStorageId = item.TargetStorageId,
                             BusinessOrderNo = serialNo,
                             BusinessUniqueId = MergeParentUniqueId,
-                            BusinessEnumValue = (byte)Mellatec.Api.Enums.TransferSignEnum.MergeCollect,
+                            BusinessEnumValue = (byte)Mellatec.Api.Enums.TransferSignEnum.Merge,
                             StatusEnumValue = (byte)Mellatec.Api.Enums.TransferSignRecordStatus.None,
                             IsAloneCreated = false,
                             CreatedOn = currentDate,
@@ -524,7 +524,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             CreatedByName = User.NativeName,
                             DeletionStateCode = false,
                             MappingCollectUniqueId = Guid.Empty,
-                            CarTypeEnumValue = (byte)Mellatec.Api.Enums.CardType.航空出仓Card,
+                            CarTypeEnumValue = (byte)Mellatec.Api.Enums.CardType.Transfer,
                             IsShare = item.IsShare
                         };
                         db.TransferSignRecords.AddObject(TransferSignRecord);
@@ -585,7 +585,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 if (collect != null)
                 {
                     //主要是判断集单的目的仓，非集单始终是当前仓
-                    var tempCarType = BaseCheck(db, Mellatec.Api.Enums.TransferSignEnum.StockOutCollect, collect.UniqueId, BusinessNo,
+                    var tempCarType = BaseCheck(db, Mellatec.Api.Enums.TransferSignEnum.StockOutCollectBox, collect.UniqueId, BusinessNo,
                         collect.UniqueId, warehouseId, collect.TargetWarehouseId,
                         out targetStorageId, out transferSignList);
                     // Any existing record returned by BaseCheck replaces creating a new one, so
@@ -594,7 +594,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     //获取目的仓
                     var recordTargetWarehouseId = GetTargetWarehouse(db, tempCarType, targetStorageId) ?? collect.TargetWarehouseId.Value;
 
-                    transferSignList.Add(AddTransferSignRecord(db, BusinessNo, collect.UniqueId, Mellatec.Api.Enums.TransferSignEnum.StockOutCollect, warehouseId,
+                    transferSignList.Add(AddTransferSignRecord(db, BusinessNo, collect.UniqueId, Mellatec.Api.Enums.TransferSignEnum.StockOutCollectBox, warehouseId,
                         storageId, recordTargetWarehouseId, targetStorageId, collect.UniqueId, CarTypeEnum: tempCarType));
                 }
                 else //否则查找本土件
@@ -610,14 +610,14 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             ?? throw new Mellatec.MellatecException(100, 245, 11, User.Language);
 
                         {
-                            var tempCarType = BaseCheck(db, Mellatec.Api.Enums.TransferSignEnum.CustomerMailNo, priBox.UniqueId, BusinessNo,
+                            var tempCarType = BaseCheck(db, Mellatec.Api.Enums.TransferSignEnum.StockOutCollectBox_ByBox, priBox.UniqueId, BusinessNo,
                                box.CollectUniqueId.Value, warehouseId, box.TargetWarehouseId,
                                out targetStorageId, out transferSignList);
                             if (transferSignList != null && transferSignList.Count > 0) { return transferSignList; }
                             //获取目的仓
                             var recordTargetWarehouseId = GetTargetWarehouse(db, tempCarType, targetStorageId) ?? box.TargetWarehouseId.Value;
 
-                            transferSignList.Add(AddTransferSignRecord(db, BusinessNo, priBox.UniqueId, Mellatec.Api.Enums.TransferSignEnum.CustomerMailNo, warehouseId,
+                            transferSignList.Add(AddTransferSignRecord(db, BusinessNo, priBox.UniqueId, Mellatec.Api.Enums.TransferSignEnum.StockOutCollectBox_ByBox, warehouseId,
                                 storageId, recordTargetWarehouseId, targetStorageId, box.CollectUniqueId.Value, CarTypeEnum: tempCarType));
                             return transferSignList;
                         }
@@ -630,14 +630,14 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         if (box != null)
                         {
                             //根据箱子所在集单获取相关的业务码(如果箱子未集包是否需要创建业务码)
-                            var tempCarType = BaseCheck(db, Mellatec.Api.Enums.TransferSignEnum.CollectWaybill, box.UniqueId, BusinessNo,
+                            var tempCarType = BaseCheck(db, Mellatec.Api.Enums.TransferSignEnum.StockOutBox, box.UniqueId, BusinessNo,
                                 box.CollectUniqueId.Value, warehouseId, box.WarehouseId,
                                 out targetStorageId, out transferSignList);
 
                             if (transferSignList != null && transferSignList.Count > 0) { return transferSignList; }
                             var recordTargetWarehouseId = GetTargetWarehouse(db, tempCarType, targetStorageId) ?? box.WarehouseId;
 
-                            transferSignList.Add(AddTransferSignRecord(db, BusinessNo, box.UniqueId, Mellatec.Api.Enums.TransferSignEnum.CollectWaybill, warehouseId,
+                            transferSignList.Add(AddTransferSignRecord(db, BusinessNo, box.UniqueId, Mellatec.Api.Enums.TransferSignEnum.StockOutBox, warehouseId,
                                  storageId, recordTargetWarehouseId, targetStorageId, box.CollectUniqueId.Value, CarTypeEnum: tempCarType));
 
                             // Adding a box in the CustomerStockOut state also switches it to
@@ -695,7 +695,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                 {
                                     throw new Mellatec.MellatecException("未能找到集包信息");
                                 }
-                                var tempCarType = BaseCheck(db, Mellatec.Api.Enums.TransferSignEnum.TransnationalOrder, exOrder.UniqueId, BusinessNo,
+                                var tempCarType = BaseCheck(db, Mellatec.Api.Enums.TransferSignEnum.StockOutBox_ByBoxNo, exOrder.UniqueId, BusinessNo,
                                      dt.CollectUniqueId.Value, warehouseId, exOrder.TargetWarehouseId,
                                      out targetStorageId, out transferSignList);
 
@@ -703,7 +703,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                 var recordTargetWarehouseId = GetTargetWarehouse(db, tempCarType, targetStorageId) ?? exOrder.TargetWarehouseId.Value;
 
                                 transferSignList.Add(AddTransferSignRecord(db, BusinessNo, exOrder.UniqueId,
-                                    Mellatec.Api.Enums.TransferSignEnum.TransnationalOrder, warehouseId, storageId,
+                                    Mellatec.Api.Enums.TransferSignEnum.StockOutBox_ByBoxNo, warehouseId, storageId,
                                     recordTargetWarehouseId, targetStorageId, dt.CollectUniqueId, CarTypeEnum: tempCarType));
 
                                 // The order status change and its operation record are saved
@@ -770,7 +770,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                     }
                                     else
                                     {
-                                        transferSignList.Add(AddTransferSignRecord(db, BusinessNo, item.Id, Mellatec.Api.Enums.TransferSignEnum.BendiNo, warehouseId,
+                                        transferSignList.Add(AddTransferSignRecord(db, BusinessNo, item.Id, Mellatec.Api.Enums.TransferSignEnum.Express, warehouseId,
                                  storageId, recordTargetWarehouseId, targetStorageId, IsAloneCreated: expressIsDeliverGoods, CarTypeEnum: carType));
                                         re++;
                                     }
@@ -801,7 +801,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             long? TargetStorageId = null,
             Guid? MappingCollectUniqueId = null,
             bool IsAloneCreated = false,
-            Mellatec.Api.Enums.CardType? CarTypeEnum = Mellatec.Api.Enums.CardType.航空出仓Card)
+            Mellatec.Api.Enums.CardType? CarTypeEnum = Mellatec.Api.Enums.CardType.Transfer)
         {
             var TransferSignRecord = new Mellatec.Data.SqlClient.TransferSignRecord()
             {
@@ -809,7 +809,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 SignWarehouseId = SignWarehouseId,
                 SignStorageId = SignStorageId,
                 TargetStorageId = TargetStorageId,
-                TargetWarehouseId = CarTypeEnum == Mellatec.Api.Enums.CardType.移库Card ? 6 : TargetWarehouseId.GetValueOrDefault(),
+                TargetWarehouseId = CarTypeEnum == Mellatec.Api.Enums.CardType.Abroad_LocalTransfer ? 6 : TargetWarehouseId.GetValueOrDefault(),
                 BusinessOrderNo = BusinessOrderNo,
                 BusinessUniqueId = BusinessUniqueId,
                 BusinessEnumValue = (byte)BusinessEnum,
