@@ -1063,6 +1063,8 @@ namespace Erp.Tests
             Assert.Contains("当前记录还未操作中转签收，不能扫描", html);
             html = PostForm(path + "?id=" + transfer, cookies, html, "txtCarOrderNo", "CAR-" + tag, "dtStockOutOn", "2026-01-02T08:30", "btnEdit", "edit");
             Assert.Contains("确认中转发货成功", html);
+            // The ticket's print button prints the dispatched load's ticket, as its preview twin does.
+            Assert.Contains("PrintTicket('", PostForm(path + "?id=" + transfer, cookies, Read(Send(path + "?id=" + transfer, cookies)), "btnPrintXiaoPiao", "print"));
             using (var c = sql.Open())
             {
                 Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[StockOutCollect2AbroadCardRecords] WHERE RecordId = @p0", transfer)));

@@ -1,7 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" CodeBehind="TransferLoadCar.aspx.cs" Inherits="PelbeRex.Wms.Abroad.Web.SignBox.TransferLoadCar" MasterPageFile="~/SignBox/Site1.Master" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <mellatec:PageTitle ID="ptTitle" runat="server"></mellatec:PageTitle>
-    <asp:Button ID="btnPrintXiaoPiao" runat="server" OnClick="btnPrintXiaoPiao_Click"></asp:Button>
+    <asp:Button ID="btnPrintXiaoPiao" runat="server" OnClick="btnPrintTicket_Click"></asp:Button>
     <asp:Button ID="btnPrintXiaoPiaoPreview" runat="server" OnClick="btnPrintTicketPreview_Click"></asp:Button>
     <a id="A1" runat="server"></a>
     <mellatec:MessageBox ID="msg" runat="server"></mellatec:MessageBox>
