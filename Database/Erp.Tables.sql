@@ -8269,6 +8269,7 @@ CONSTRAINT [PK_TransnationalFreightTypes] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[TransportPackageStatus] (
 [ID] tinyint NOT NULL,
+[CnName] nvarchar(max) NULL,
 CONSTRAINT [PK_TransportPackageStatus] PRIMARY KEY ([ID])
 )
 GO

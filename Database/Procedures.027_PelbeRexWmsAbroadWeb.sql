@@ -465,7 +465,7 @@ END
 GO
 
 -- SignBox/OrderCommentList.aspx: page @PageIndex (0: the first) of @PageSize of the customers' comments on the delivery
--- orders of warehouse @WarehouseId, storage area @StorageId ('0', '' or NULL: any) and pick-up type @PickUpTypeId ('',
+-- orders of warehouse @WarehouseId and storage area @StorageId (each '0', '' or NULL: any) and pick-up type @PickUpTypeId ('',
 -- '0' or NULL: any), commented from @StartDate to @EndDate (each NULL: open), of order @OrderNo ('': any), whose rating
 -- (the average of the comment's ratings) rounds to @OrderRat and lies from @OrderStartPoint to @OrderEndPoint (each '':
 -- open). First result set: the count in its first cell; second: the rows. @Language and @UserId are taken.
@@ -494,7 +494,7 @@ BEGIN
            (SELECT MIN(d.Comment) FROM dbo.CommentDetails d WHERE d.CommentId = x.CommentId AND d.IsDeleted = 0 AND d.ReDetailId IS NULL)
     FROM dbo.TransnationalOrder2Comments x
     JOIN logistics.TransnationalExpressOrders t ON t.TransnationalId = x.TransnationalId
-    WHERE CAST(t.WarehouseId AS nvarchar(20)) = @WarehouseId
+    WHERE (@WarehouseId IS NULL OR @WarehouseId IN ('', '0') OR CAST(t.WarehouseId AS nvarchar(20)) = @WarehouseId)
       AND (@StorageId IS NULL OR @StorageId IN ('', '0') OR CAST(t.StorageId AS nvarchar(20)) = @StorageId)
       AND (@PickUpTypeId IS NULL OR @PickUpTypeId IN ('', '0') OR CAST(t.PickUpTypeId AS nvarchar(10)) = @PickUpTypeId)
       AND (@StartDate IS NULL OR x.CreatedOn >= @StartDate) AND (@EndDate IS NULL OR x.CreatedOn < DATEADD(day, 1, @EndDate))
@@ -625,7 +625,7 @@ CREATE PROCEDURE [dbo].[GetPickingHandOverDetail]
     @DistrictId bigint = NULL
 AS
 BEGIN
-    SELECT ROW_NUMBER() OVER (ORDER BY o.OperationTime, t.OrderNo) AS number, o.UniqueId AS RecordId, t.TransnationalId, t.OrderNo, t.CustomerCode,
+    SELECT ROW_NUMBER() OVER (ORDER BY o.OperationTime, t.OrderNo) AS number, o.UniqueId, t.TransnationalId, t.OrderNo, t.CustomerCode,
            t.ReceiverName, t.Mobile, t.Address, t.DistrictId, t.DistrictName, t.StatuId, d.CnName AS StatuName, o.OperationTime, o.OperationByName
     FROM logistics.TransnationalOrderOperationRecords o
     JOIN logistics.TransnationalExpressOrders t ON t.TransnationalId = o.TransnationalId
@@ -1608,8 +1608,8 @@ GO
 
 -- Package/TransportPackageList.aspx: the transport packages (not deleted) of warehouse @WarehouseId in status
 -- @PackageStatuId (0: any), of express number and customer code @ExpressNo and @CustomerCode ('': any), made from
--- @DateFrom to before @DateTo (each NULL: open), newest first; each with its status (CnName: its id, as
--- dbo.TransportPackageStatus holds no names), its customs category's name (a package holds no subcategory: ''),
+-- @DateFrom to before @DateTo (each NULL: open), newest first; each with its status's name (CnName, of
+-- dbo.TransportPackageStatus), its customs category's name (a package holds no subcategory: ''),
 -- its native logistics company's name and its customer's rank.
 CREATE PROCEDURE [dbo].[GetAbroadTransportPackagesList]
     @ExpressNo nvarchar(100) = NULL,
@@ -1621,7 +1621,7 @@ CREATE PROCEDURE [dbo].[GetAbroadTransportPackagesList]
 AS
 BEGIN
     SELECT p.UniqueId, p.CustomerName, p.CustomerCode, p.ExpressNo, e.E3CataCnName, N'' AS E3SubCataCnName,
-           CAST(p.TransportPackageStatuId AS nvarchar(10)) AS CnName, p.TransportPackageStatuId, p.CreatedOn,
+           s.CnName, p.TransportPackageStatuId, p.CreatedOn,
            ISNULL(p.TransnationalFreightTypes, N'') AS TransnationalFreightTypes, p.Address, p.ReceiverName, c.CompanyName,
            p.BoxId, p.BoxSerialNo, r.RankName
     FROM dbo.TransportPackages p
@@ -1629,6 +1629,7 @@ BEGIN
     LEFT JOIN basic.Companies c ON c.CompanyId = p.NativeLogisticsCompanyId
     LEFT JOIN CRM.Customers u ON u.CustomerId = p.CustomerId
     LEFT JOIN CRM.CustomerRanks r ON r.RankId = u.RankId
+    LEFT JOIN dbo.TransportPackageStatus s ON s.ID = p.TransportPackageStatuId
     WHERE p.DeletionStateCode = 0 AND p.WarehouseId = @WarehouseId
       AND (ISNULL(@PackageStatuId, 0) = 0 OR p.TransportPackageStatuId = @PackageStatuId)
       AND (ISNULL(@ExpressNo, '') = '' OR p.ExpressNo = @ExpressNo)

@@ -509,6 +509,44 @@ namespace Mellatec.Data.SqlClient
                 }
             }
         }
+
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("PelbeRex_DevelopeModel", "FK_TransnationalFreightPriceClasses_TransnationalFreightModes", "TransnationalFreightMode")]
+        public TransnationalFreightMode TransnationalFreightMode
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TransnationalFreightMode>("PelbeRex_DevelopeModel.FK_TransnationalFreightPriceClasses_TransnationalFreightModes", "TransnationalFreightMode").Value;
+            }
+            set
+            {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TransnationalFreightMode>("PelbeRex_DevelopeModel.FK_TransnationalFreightPriceClasses_TransnationalFreightModes", "TransnationalFreightMode").Value = value;
+            }
+        }
+        /// <summary>
+        /// No Metadata Documentation available.
+        /// </summary>
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<TransnationalFreightMode> TransnationalFreightModeReference
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<TransnationalFreightMode>("PelbeRex_DevelopeModel.FK_TransnationalFreightPriceClasses_TransnationalFreightModes", "TransnationalFreightMode");
+            }
+            set
+            {
+                if ((value != null))
+                {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<TransnationalFreightMode>("PelbeRex_DevelopeModel.FK_TransnationalFreightPriceClasses_TransnationalFreightModes", "TransnationalFreightMode", value);
+                }
+            }
+        }
     
         /// <summary>
         /// No Metadata Documentation available.

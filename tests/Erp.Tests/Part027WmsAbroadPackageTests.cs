@@ -22,6 +22,8 @@ namespace Erp.Tests
             {
                 NewWarehouse(c, ware, "Mine-" + name, userId);
                 NewWarehouse(c, ware + 1, "Other-" + name, null);
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[TransportPackageStatus] WHERE ID = 1")) == 0)
+                    Execute(c, "INSERT INTO [dbo].[TransportPackageStatus] (ID, CnName) VALUES (1, N'待确认')");
                 foreach (var package in new[] { new { No = "PA" + tag, Customer = "CA" + tag, Ware = ware }, new { No = "PB" + tag, Customer = "CB" + tag, Ware = ware }, new { No = "PC" + tag, Customer = "CA" + tag, Ware = ware + 1 } })
                     Execute(c, "INSERT INTO [dbo].[TransportPackages] (UniqueId, Address, CityId, CityName, CreatedAt, CreatedById, CreatedByName, CreatedOn, CustomerId, CustomerCode, CustomerName, DeletionStateCode, DeliveryTypeId, DistrictId, DistrictName, ExpressNo, IsCreateBySelf, IsNeedBox, IsNeedQC, ModifiedAt, ModifiedById, ModifiedByName, ModifiedOn, NativeLogisticsCompanyId, ProvinceId, ProvinceName, ReceiverName, RegionId, RegionName, SourceTypeId, TargetWarehouseId, TransnationalFreightTypes, TransportPackageStatuId, TransportPackageTypeId, WarehouseId) VALUES (@p0, N'St 1', 0, N'', N'', 1, N'', @p1, 1, @p2, N'Customer', 0, 0, 0, N'', @p3, 0, 0, 0, N'', 1, N'', @p1, 0, 0, N'', N'Sok', 0, N'', 0, 0, 'AT', 1, 0, @p4)",
                         Guid.NewGuid(), DateTime.Now, package.Customer, package.No, package.Ware);
@@ -33,7 +35,7 @@ namespace Erp.Tests
 
             const string path = "Package/TransportPackageList.aspx";
             string html = Read(Send(path, cookies));
-            Assert.Matches("<td>PA" + tag + "</td><td>CA" + tag + "</td>[\\s\\S]*<td>空运</td>", html);
+            Assert.Matches("<td>PA" + tag + "</td><td>CA" + tag + "</td><td>Customer</td><td></td><td>待确认</td>[\\s\\S]*<td>空运</td>", html);
             Assert.Contains("<td>PB" + tag + "</td>", html);
             Assert.DoesNotContain("PC" + tag, html);
 
@@ -265,6 +267,63 @@ namespace Erp.Tests
                 Assert.Equal(14, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", order + "A"))); // 14: picked
                 Assert.Equal(20, Convert.ToInt32(Scalar(c, "SELECT h.StatuId FROM [dbo].[TransnationalOrder2PickingHandOvers] h JOIN [logistics].[TransnationalOrderOperationRecords] r ON r.BusinessId = h.UniqueId JOIN [logistics].[TransnationalExpressOrders] o ON o.TransnationalId = r.TransnationalId WHERE o.OrderNo = @p0", order + "A"))); // 20: handed over
             }
+        }
+        [Fact]
+        public void ConfirmPickingHandOrder_lists_a_scanned_hand_overs_orders_and_confirms_it_for_packing()
+        {
+            int userId;
+            string name = NewStaff(out userId);
+            int ware = 93000 + (userId % 100) * 3;
+            string serial = "HO" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            Guid hand = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                // A district of the city whose orders take no delivery label; the sheet waits to be picked (10) with two orders on it (records of type 16).
+                Execute(c, "INSERT INTO [dbo].[Districts] (CityId, DistrictName, EnName, CnName, CreatedById, CreatedOn, CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, UniqueId) VALUES (1341162543, @p0, @p0, @p0, 1, @p1, N'', 1, @p1, N'', @p2)",
+                    "D" + serial, DateTime.Now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [dbo].[TransnationalOrder2PickingHandOvers] (UniqueId, SerialNo, CreatedById, CreatedByName, CreatedOn, ModifiedById, ModifiedByName, ModifiedOn, PrintedById, StatuId, WarehouseId) VALUES (@p0, @p1, 1, N'', @p2, 1, N'', @p2, 0, 10, @p3)",
+                    hand, serial, DateTime.Now, ware);
+                foreach (string order in new[] { serial + "A", serial + "B" })
+                {
+                    Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) SELECT @p0, @p1, 'HO-CUST', 1, @p0, DistrictId, N'', N'Sok', @p2, 1, N'', @p2, 1, N'', 0, @p3, 0, N'', DistrictName, 0, 0, 1, 1, 0, 11 FROM [dbo].[Districts] WHERE DistrictName = @p4",
+                        order, ware, DateTime.Now, Guid.NewGuid(), "D" + serial);
+                    Execute(c, "INSERT INTO [logistics].[TransnationalOrderOperationRecords] (UniqueId, BusinessId, OperationById, OperationByName, OperationTime, TransnationalId, TypeId) SELECT @p0, @p1, 1, N'', @p2, TransnationalId, 16 FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p3",
+                        Guid.NewGuid(), hand, DateTime.Now, order);
+                }
+            }
+            var cookies = SignedIn(name);
+            const string path = "SignBox/ConfirmPickingHandOrder.aspx";
+            string html = Read(Send(path, cookies));
+            html = Post(path, cookies, html, Uri.EscapeDataString(Field(html, "ddlWare")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "txtOrderNo")) + "=" + serial + "&" + Uri.EscapeDataString(Field(html, "btnPickingHand")) + "=scan");
+            Assert.Contains(serial + "A | HO-CUST", html);
+            Assert.Contains(serial + "B | HO-CUST", html);
+            Assert.Contains("操作确认拣货单成功", Post(path, cookies, html, Uri.EscapeDataString(Field(html, "btnSure")) + "=sure"));
+            using (var c = sql.Open())
+                Assert.Equal(15, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [dbo].[TransnationalOrder2PickingHandOvers] WHERE UniqueId = @p0", hand))); // 15: waiting to be packed
+        }
+        [Fact]
+        public void CustomerFreightDetail_shows_each_price_class_with_the_customers_scheme_prices()
+        {
+            string name = NewStaff();
+            string customer = "CF" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            Guid scheme = Guid.NewGuid(), priceClass = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[TransnationalFreightModes] WHERE ID = 1")) == 0)
+                    Execute(c, "INSERT INTO [dbo].[TransnationalFreightModes] (ID, CnName) VALUES (1, N'海运')");
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[FreightCalculateModes] WHERE ID = 1")) == 0)
+                    Execute(c, "INSERT INTO [dbo].[FreightCalculateModes] (ID, CnName) VALUES (1, N'按重量')");
+                Execute(c, "INSERT INTO [CRM].[Customers] (CustomerCode, CustomerName, Country, IsActive, TotalSpend, LastMonthSpend, CustomerCharacterId, CreatedOn, ModifiedOn, ModifiedById, ModifiedByName, FrontWebsiteId, RankId, IsCredit, CreaditAmount, Language, DeletionStateCode, UniqueId, IsMobileVerified, IsVIP, ExposedId, ServiceLevelType, IsLock, ParentCustomerId, FreightSchemeId) VALUES (@p0, @p0, 'KH', 1, 0, 0, 0, @p1, @p1, 1, N'', 1, 0, 0, 0, 'zh-CN', 0, @p2, 0, 0, 0, 0, 0, 0, @p3)",
+                    customer, DateTime.Now, Guid.NewGuid(), scheme);
+                Execute(c, "INSERT INTO [dbo].[TransnationalFreightPriceClasses] (PriceClassId, FreightCalculateModeId, TransnationalFreightModeId, IsBrandItem, IsLadderPrice, CreatedAt, ModifiedAt, CreatedById, CreatedOn, CreatedByName, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode) VALUES (@p0, 1, 1, 1, 1, N'', N'', 1, @p1, N'', 1, @p1, N'', 0)",
+                    priceClass, DateTime.Now);
+                Execute(c, "INSERT INTO [dbo].[TransnationalFreightLadderPriceDetails] (DetailId, SchemeId, PriceClassId, Price, AmountStart, AmountEnd, CurrencyCode, CreatedAt, CreatedById, CreatedOn, CreatedByName, ModifiedAt, ModifiedById, ModifiedOn, ModifiedByName, DeletionStateCode) VALUES (@p0, @p1, @p2, 2.5, 0, 10, 'USD', N'', 1, @p3, N'', N'', 1, @p3, N'', 0)",
+                    Guid.NewGuid(), scheme, priceClass, DateTime.Now);
+            }
+            var answer = Send("Freight/CustomerFreightDetail.aspx?CustomerCode=" + customer, SignedIn(name));
+            Assert.Equal(HttpStatusCode.OK, answer.StatusCode);
+            Assert.Matches("<td>" + priceClass + "</td><td>牌子</td><td>\\s*<div>0.0000 - 10.0000: 2.5000 USD</div>", Read(answer));
         }
         [Fact]
         public void ReceiveRecordPay_lists_a_receipts_unpaid_freight_fee_and_marks_the_receipt_paid_once_its_paid_fee_is_saved()

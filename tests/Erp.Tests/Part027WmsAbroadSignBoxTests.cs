@@ -276,5 +276,25 @@ namespace Erp.Tests
                 Assert.Equal(3, Convert.ToInt32(Scalar(c, "SELECT BoxUpStatuId FROM [dbo].[StockOutOrders] WHERE StockOutOrderId = @p0", stockOutId)));
             }
         }
+
+        [Fact]
+        public void OrderCommentList_shows_the_comments_of_all_warehouses_on_its_first_view()
+        {
+            int userId;
+            string name = NewStaff(out userId, 69, 86); // 69: the comments list; 86: its warehouse list starts on all (0)
+            int ware = 94000 + (userId % 100) * 3;
+            string order = "OC" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewWarehouse(c, ware, "Mine-" + name, userId);
+                Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, @p1, 'OC-CUST', 1, @p0, 0, N'', N'Sok', @p2, 1, N'', @p2, 1, N'', 0, @p3, 0, N'', N'', 0, 0, 1, 1, 0, 25)",
+                    order, ware, DateTime.Now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [dbo].[TransnationalOrder2Comments] (Id, CommentId, CreatedByName, CreatedOn, TransnationalId) SELECT @p0, @p1, N'Sok', @p2, TransnationalId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p3",
+                    Guid.NewGuid(), Guid.NewGuid(), DateTime.Now, order);
+            }
+            string html = Read(Send("SignBox/OrderCommentList.aspx", SignedIn(name)));
+            Assert.Contains("selected=\"selected\" value=\"0\"", html);
+            Assert.Contains(" | " + order + " | OC-CUST | Sok | ", html);
+        }
     }
 }
