@@ -534,7 +534,7 @@ CREATE TABLE [dbo].[RMBStocks] (
 CONSTRAINT [PK_RMBStocks] PRIMARY KEY ([ID])
 )
 GO
-CREATE TABLE [dbo].[RunningWaterAccounts] (
+CREATE TABLE [dbo].[RunningWaterAccount] (
 [FinanceId] bigint IDENTITY(1,1) NOT NULL,
 [BatchId] bigint NOT NULL,
 [OperationTime] datetime NOT NULL,
@@ -581,7 +581,7 @@ CREATE TABLE [dbo].[RunningWaterAccounts] (
 [AuditedByName] nvarchar(max) NULL,
 [OssPath] nvarchar(max) NULL,
 [OrganizationId] int NULL,
-CONSTRAINT [PK_RunningWaterAccounts] PRIMARY KEY ([FinanceId])
+CONSTRAINT [PK_RunningWaterAccount] PRIMARY KEY ([FinanceId])
 )
 GO
 CREATE TABLE [dbo].[RunningWaterAccountDetails] (

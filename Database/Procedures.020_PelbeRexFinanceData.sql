@@ -6,7 +6,7 @@ CREATE PROCEDURE [dbo].[prop_dele]
     @BatchID bigint
 AS
 BEGIN
-    DELETE FROM dbo.RunningWaterAccounts WHERE BatchId = @BatchID
+    DELETE FROM dbo.RunningWaterAccount WHERE BatchId = @BatchID
     DELETE FROM dbo.PreventDuplications WHERE BatchId = @BatchID
 END
 GO

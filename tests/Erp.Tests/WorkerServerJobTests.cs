@@ -161,6 +161,45 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void AlipayAuditClaimsAnAlipayPaymentForItsPurchaseOrderAndASmallDebitAndLeavesAnotherBanksRow()
+        {
+            string paySn = "AP" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var db = new ErpEntities())
+            {
+                db.CustomerOrders.AddObject(SqlServerFixture.New<CustomerOrder>(o => { o.OrderNo = "CO" + paySn; o.CustomerCode = "C" + paySn; }));
+                db.PurchaseOrders.AddObject(SqlServerFixture.New<PurchaseOrder>(p => { p.PurchaseOrderNo = "PO" + paySn; p.CustomerOrderNo = "CO" + paySn; p.OutPaySN = paySn; }));
+                db.SaveChanges();
+            }
+            // Open rows (Status 1) of the Alipay accounts (BankId 1181681, 1181694): a payment, a small debit; a payment of another bank.
+            foreach (var (bank, description, debit, credit, outId) in new[] { (1181681L, "支付宝支付", 0m, 100m, paySn), (1181694L, "其他", 2m, 0m, "S" + paySn), (1L, "支付宝支付", 0m, 100m, paySn) })
+                using (var connection = sql.Open())
+                using (var command = new System.Data.SqlClient.SqlCommand("INSERT INTO dbo.RunningWaterAccount (BatchId, OperationTime, Description, Debit, Credit, Balance, Channel, CreatedOn, CreatedById, CreatedByName, "
+                    + "ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, BankId, BalanceDetailAuditStatusId, WebsiteId, OutId, Status) "
+                    + "VALUES (0, GETDATE(), @d, @debit, @credit, 0, 'alipay', GETDATE(), 0, 't', GETDATE(), 0, 't', 0, NEWID(), @bank, 0, 1, @out, 1)", connection))
+                {
+                    command.Parameters.AddWithValue("@d", description);
+                    command.Parameters.AddWithValue("@debit", debit);
+                    command.Parameters.AddWithValue("@credit", credit);
+                    command.Parameters.AddWithValue("@bank", bank);
+                    command.Parameters.AddWithValue("@out", outId);
+                    command.ExecuteNonQuery();
+                }
+
+            WorkerServerRun.Run(sql, typeof(PelbeRex.Finance.Services.AutoAuditAlipayDetails).FullName);
+
+            using (var connection = sql.Open())
+            using (var command = new System.Data.SqlClient.SqlCommand("SELECT BankId, Status, CustomerOrderNo, PurchaseOrderNo, CustomerCode FROM dbo.RunningWaterAccount WHERE OutId IN (@a, @b) ORDER BY BankId DESC", connection))
+            {
+                command.Parameters.AddWithValue("@a", paySn);
+                command.Parameters.AddWithValue("@b", "S" + paySn);
+                var rows = new System.Collections.Generic.List<string>();
+                using (var reader = command.ExecuteReader())
+                    while (reader.Read()) rows.Add(string.Join("|", Enumerable.Range(0, 5).Select(i => Convert.ToString(reader[i]))));
+                Assert.Equal(new[] { "1181694|6|||", $"1181681|3|CO{paySn}|PO{paySn}|C{paySn}", "1|1|||" }, rows);
+            }
+        }
+
+        [Fact]
         public void SellerOrderDeliverMarksTheQueuedItemsOfAnOrderDeliveredAndLeavesItsOtherItem()
         {
             string orderNo = "SD" + Guid.NewGuid().ToString("N").Substring(0, 8);
