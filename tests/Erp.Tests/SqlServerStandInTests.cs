@@ -40,8 +40,10 @@ namespace Erp.Tests
                 insert.Parameters.AddWithValue("@x", new byte[] { 1, 2, 3 });
                 Assert.Equal(1, insert.ExecuteNonQuery());
 
-                var select = new SqlCommand("SELECT TOP (1) Id, B, S, T, F, D, M, R, W, G, N, V, X FROM [dbo].[StandInTypes] WITH (NOLOCK) WHERE N = @n AND W = @w", c);
+                var select = new SqlCommand("SELECT TOP (1) Id, B, S, T, F, D, M, R, W, G, N, V, X FROM [dbo].[StandInTypes] WITH (NOLOCK) WHERE N = @n AND W = @w AND D < @q", c);
                 select.Parameters.AddWithValue("@n", "订单");
+                // a decimal of 27 decimals (SQL Server takes scales up to 38)
+                select.Parameters.AddWithValue("@q", 4m / 0.14m);
                 select.Parameters.AddWithValue("@w", when);
                 using (var r = select.ExecuteReader())
                 {

@@ -67,7 +67,7 @@ namespace SqlServerStandIn.Sql
                         return Convert.ToDouble(v, CultureInfo.InvariantCulture) != 0 ? 1L : 0L;
                     case SqlKind.Decimal: case SqlKind.Money: case SqlKind.Float: case SqlKind.Real:
                         double dv = Convert.ToDouble(v, CultureInfo.InvariantCulture);
-                        if (Kind == SqlKind.Decimal || Kind == SqlKind.Money) dv = Math.Round(dv, Scale, MidpointRounding.AwayFromZero);
+                        if (Kind == SqlKind.Decimal || Kind == SqlKind.Money) dv = Math.Round(dv, Math.Min((int)Scale, 15), MidpointRounding.AwayFromZero);
                         return dv == Math.Floor(dv) && Math.Abs(dv) < 1e15 ? (object)(long)dv : dv;
                     case SqlKind.DateTime: return ToDateTime(v).ToString(DateFormat, CultureInfo.InvariantCulture);
                     case SqlKind.Guid: return ToGuid(v).ToString().ToUpperInvariant();
@@ -94,7 +94,7 @@ namespace SqlServerStandIn.Sql
                     case SqlKind.Bit: return (long)ToSqlite(v) != 0;
                     case SqlKind.Decimal: case SqlKind.Money:
                         decimal m = v is string s ? decimal.Parse(s.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture) : Convert.ToDecimal(v, CultureInfo.InvariantCulture);
-                        return Math.Round(m, Scale, MidpointRounding.AwayFromZero);
+                        return Math.Round(m, Math.Min((int)Scale, 28), MidpointRounding.AwayFromZero);
                     case SqlKind.Float: return Convert.ToDouble(v, CultureInfo.InvariantCulture);
                     case SqlKind.Real: return Convert.ToSingle(v, CultureInfo.InvariantCulture);
                     case SqlKind.DateTime: return ToDateTime(v);
