@@ -440,6 +440,30 @@ namespace Erp.Tests
             Assert.Equal(mobile, (string)Scalar("SELECT Mobile FROM [user].MemberLoginAccounts WHERE Username = @p0", name));
         }
 
+        [Fact]
+        public void An_answered_questionnaire_gives_no_coupon_under_the_programs_setting_while_no_activity_runs()
+        {
+            // The coupon service and the activity setting (Web.config's ActivityReward) as the program's start has them.
+            Mellatec.Coupons.Services.Register.ServiceRegister.Do();
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!System.IO.File.Exists(System.IO.Path.Combine(root, "Erp.slnx"))) root = System.IO.Path.GetDirectoryName(root.TrimEnd(System.IO.Path.DirectorySeparatorChar));
+            string reward = (string)System.Xml.Linq.XDocument.Load(System.IO.Path.Combine(root, "013_PelbeRexCustomerAPIServerControl", "app", "Web.config")).Descendants("add")
+                .Single(a => (string)a.Attribute("key") == "ActivityReward").Attribute("value");
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            Scalar("INSERT INTO dbo.QuestionnairesTitles (QuestionnaireId, Title, QuestionTypeId, CreatedOn, CreatedById, CreatedByName, ModifiedById, ModifiedByName, ModifiedOn, DeletionStateCode, UniqueId, Coupon) "
+                + "VALUES (1, @p0, 3, GETDATE(), 0, 't', 0, 't', GETDATE(), 0, NEWID(), 5)", key);
+            long title = Convert.ToInt64(Scalar("SELECT TitleId FROM dbo.QuestionnairesTitles WHERE Title = @p0", key));
+            var request = Signed(new QuestionnairesRequest { UniqueId = Guid.NewGuid(), Language = "EN", FrontWebSiteId = website, DefaultCurrencyCode = "USD",
+                ChoiceAnswerList = new List<Mellatec.Api.Domain.ChoiceAnswer> { new Mellatec.Api.Domain.ChoiceAnswer { TitleId = title, QuestionnairesTypeId = 3, Text = "a friend" } } });
+
+            Setting("ActivityReward", reward);
+            Post("api/CustomerQuestionnaires", request, key);
+
+            Assert.Equal("a friend", (string)Scalar("SELECT Text FROM dbo.CustomerAnswers WHERE CustomerLoginAccountId = @p0 AND TitleId = @p1", customer, title));
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM balance.Coupons WHERE OwnerCustomerId = @p0", customer)));
+        }
+
         /// <summary>A signed-in customer with a verified mobile and, when asked, a default address; its id.</summary>
         long Customer(string key, bool address)
         {

@@ -240,14 +240,6 @@ namespace Erp.Tests
             return $"http://127.0.0.1:{port}/";
         }
 
-        /// <summary>One setting written as Settings writes them, the connection strings configured so far kept.</summary>
-        void Setting(string key, string value)
-        {
-            var strings = System.Configuration.ConfigurationManager.ConnectionStrings.Cast<System.Configuration.ConnectionStringSettings>().ToList();
-            Settings(new System.Collections.Generic.Dictionary<string, string> { [key] = value });
-            strings.ForEach(c => SqlServerFixture.Configure(c.Name, c.ConnectionString, c.ProviderName));
-        }
-
         [Fact]
         public void The_coordinates_sync_gives_packages_entered_without_them_the_platforms_coordinates()
         {

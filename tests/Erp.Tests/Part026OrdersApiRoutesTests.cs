@@ -24,16 +24,15 @@ namespace Erp.Tests
     /// stand-in and at stubs/PurchasePlatform started on a free port).
     /// </summary>
     [Collection("SqlServer")]
-    public partial class Part026OrdersApiRoutesTests : SignedApiTests, IDisposable
+    public partial class Part026OrdersApiRoutesTests : SignedApiTests
     {
         static readonly string Root = FindRoot();
         static readonly Lazy<string> Platform = new Lazy<string>(StartPlatform);
-        readonly Dictionary<string, string> replaced = new Dictionary<string, string>();
 
         public Part026OrdersApiRoutesTests(SqlServerFixture sql)
             : base(sql, typeof(PelbeRex.OrdersApi.Server.WebApiConfig).Assembly, PelbeRex.OrdersApi.Server.WebApiConfig.Register, "routes", "routes-secret", "rt")
         {
-            // The program's settings go into the test assembly's configuration file for the class's tests (put back after them);
+            // The program's settings go into the test assembly's configuration file for the class's tests (put back after them: Settings);
             // its connection strings, the comment model's among them, replace the test's.
             var config = XDocument.Load(Path.Combine(Root, "026_PelbeRexOrdersApiServerControlle", "app", "Web.config"));
             Settings(config.Root.Element("appSettings").Elements("add").ToDictionary(a => (string)a.Attribute("key"), a => ((string)a.Attribute("value")).Replace("http://127.0.0.1:18095/", Platform.Value)));
@@ -53,27 +52,6 @@ namespace Erp.Tests
             Galrenex.Taobao.Services.Register.ServiceRegister.Do();
             PelbeRex.Crm.Services.Register.ServiceRegister.Do();
             Mellatec.Cache.Service.Register.ServiceRegister.Do();
-        }
-
-        public new void Dispose()
-        {
-            Settings(replaced);
-            base.Dispose();
-        }
-
-        /// <summary>Writes the settings (a null value removes one) into the test assembly's configuration file and reads it afresh.</summary>
-        void Settings(Dictionary<string, string> values)
-        {
-            var file = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile }, ConfigurationUserLevel.None);
-            bool first = replaced.Count == 0;
-            foreach (var pair in values.ToList())
-            {
-                if (first) replaced[pair.Key] = file.AppSettings.Settings[pair.Key]?.Value;
-                file.AppSettings.Settings.Remove(pair.Key);
-                if (pair.Value != null) file.AppSettings.Settings.Add(pair.Key, pair.Value);
-            }
-            file.Save(ConfigurationSaveMode.Modified);
-            ExeConfiguration.Reload();
         }
 
         static string FindRoot()

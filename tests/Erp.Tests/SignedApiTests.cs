@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
@@ -58,8 +59,34 @@ namespace Erp.Tests
 
         public void Dispose()
         {
+            if (replaced.Count > 0) Settings(replaced);
             client.Dispose();
             server.Dispose();
+        }
+
+        readonly System.Collections.Generic.Dictionary<string, string> replaced = new System.Collections.Generic.Dictionary<string, string>();
+
+        /// <summary>Writes the settings (a null value removes one) into the test assembly's configuration file and reads it afresh; the first call's are put back after the test.</summary>
+        protected void Settings(System.Collections.Generic.Dictionary<string, string> values)
+        {
+            var file = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile }, ConfigurationUserLevel.None);
+            bool first = replaced.Count == 0;
+            foreach (var pair in values.ToList())
+            {
+                if (first) replaced[pair.Key] = file.AppSettings.Settings[pair.Key]?.Value;
+                file.AppSettings.Settings.Remove(pair.Key);
+                if (pair.Value != null) file.AppSettings.Settings.Add(pair.Key, pair.Value);
+            }
+            file.Save(ConfigurationSaveMode.Modified);
+            ExeConfiguration.Reload();
+        }
+
+        /// <summary>One setting written as Settings writes them, the connection strings configured so far kept.</summary>
+        protected void Setting(string key, string value)
+        {
+            var strings = ConfigurationManager.ConnectionStrings.Cast<ConnectionStringSettings>().ToList();
+            Settings(new System.Collections.Generic.Dictionary<string, string> { [key] = value });
+            strings.ForEach(c => SqlServerFixture.Configure(c.Name, c.ConnectionString, c.ProviderName));
         }
 
         /// <summary>The partner's sign: MD5 (upper-case hex) of the name=value pairs sorted by name, joined by '&amp;', then the secret.</summary>
