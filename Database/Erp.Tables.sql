@@ -9941,7 +9941,7 @@ CREATE TABLE [dbo].[TransportPackages] (
 [CityId] bigint NOT NULL,
 [CityName] nvarchar(max) NOT NULL,
 [CombinedShippingIdentifier] uniqueidentifier NULL,
-[CreatedAt] nvarchar(max) NOT NULL DEFAULT N'',
+[CreatedAt] nvarchar(max) NULL,
 [CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,

@@ -483,7 +483,7 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
         public global::System.String CreatedAt
         {
@@ -495,7 +495,7 @@ namespace Mellatec.Data.SqlClient
             {
                 OnCreatedAtChanging(value);
                 ReportPropertyChanging("CreatedAt");
-                _CreatedAt = StructuralObject.SetValidValue(value, false, "CreatedAt");
+                _CreatedAt = StructuralObject.SetValidValue(value, true, "CreatedAt");
                 ReportPropertyChanged("CreatedAt");
                 OnCreatedAtChanged();
             }

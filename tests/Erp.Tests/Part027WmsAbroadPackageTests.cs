@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -427,19 +428,36 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void InternationalPackageEnter_shows_the_bag_and_its_warehouse_and_refuses_a_package_for_a_bag_not_handed_out()
+        public void InternationalPackageEnter_refuses_a_package_for_a_bag_not_handed_out_and_enters_two_direct_parcels_into_a_handed_out_bag()
         {
             int userId;
             string name = NewStaff(out userId, 115); // 115: the package entry
             int ware = 67000 + (userId % 100) * 3;
-            string bag = "EB" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
+            string bag = "EB" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper(), code = bag.Substring(2);
             int id;
+            long address;
             using (var c = sql.Open())
             {
                 NewWarehouse(c, ware, "From-" + name, null);
+                Execute(c, "UPDATE [dbo].[Warehouses] SET CountryCode = 'TH' WHERE WarehouseId = @p0", ware); // a type-3 bag comes from a Thai warehouse
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[Warehouses] WHERE WarehouseId = 6")) == 0)
+                    NewWarehouse(c, 6, "Bangkok", null); // the page's target warehouse
                 // Status 70: not yet handed out to the last mile (80), which a bag must be to take packages.
-                Execute(c, "INSERT INTO [dbo].[EndParcels] (BigBagID, CreatedByName, CreatedOn, ParcelStatus, ParcelType, WarehouseId, webSiteId) VALUES (@p0, N'', @p1, 70, 2, @p2, 1)", bag, DateTime.Now, ware);
+                Execute(c, "INSERT INTO [dbo].[EndParcels] (BigBagID, CreatedByName, CreatedOn, ParcelStatus, ParcelType, WarehouseId, webSiteId) VALUES (@p0, N'', @p1, 70, 3, @p2, 1)", bag, DateTime.Now, ware);
                 id = Convert.ToInt32(Scalar(c, "SELECT Id FROM [dbo].[EndParcels] WHERE BigBagID = @p0", bag));
+            }
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities(sql.Entity("PelbeRex_DevelopeModel")))
+            {
+                // The customer's default collection address, in its district, city, province, region and country.
+                var customer = SqlServerFixture.New<Mellatec.Data.SqlClient.Customer>(o => { o.CustomerCode = "KH" + code; o.CustomerName = "Customer " + code; o.Country = "KH"; });
+                db.Customers.AddObject(customer);
+                db.SaveChanges();
+                var region = SqlServerFixture.New<Mellatec.Data.SqlClient.Region>(o => o.Country = SqlServerFixture.New<Mellatec.Data.SqlClient.Country>(x => x.CnName = "柬埔寨"));
+                var city = SqlServerFixture.New<Mellatec.Data.SqlClient.City>(o => o.Province = SqlServerFixture.New<Mellatec.Data.SqlClient.Province>(x => x.Region = region));
+                var home = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerReceiveAddress>(o => { o.CustomerId = customer.CustomerId; o.CustomerCode = customer.CustomerCode; o.District = SqlServerFixture.New<Mellatec.Data.SqlClient.District>(x => x.City = city); o.AddressTypeId = 1; o.IsDefaultAddress = true; o.Address = "St 9"; });
+                db.CustomerReceiveAddresses.AddObject(home);
+                db.SaveChanges();
+                address = home.AddressId;
             }
             var cookies = new CookieContainer();
             HttpWebResponse answer;
@@ -450,8 +468,20 @@ namespace Erp.Tests
             string html = Read(Send(path, cookies));
             Assert.Contains("value=\"" + bag + "\"", html);
             Assert.Contains("From-" + name, html);
-            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtExpressNo")) + "=X" + bag + "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=C1&" + Uri.EscapeDataString(Field(html, "txtEndParcelNo")) + "=" + bag + "&" + Uri.EscapeDataString(Field(html, "txtReceiver")) + "=Sok&" + Uri.EscapeDataString(Field(html, "txtReceMobile")) + "=1&" + Uri.EscapeDataString(Field(html, "txtReceAddress")) + "=St&" + Uri.EscapeDataString(Field(html, "btSubmit")) + "=submit", out answer);
-            Assert.Contains("请先执行签收动作", html);
+            Func<string, string> enter = express => html = PostBack(path, cookies, html, string.Concat(new[] { "txtExpressNo", express, "txtCustomerCode", code, "txtEndParcelNo", bag, "txtReceiver", "Sok", "txtReceMobile", "1",
+                "txtReceAddress", "St", "hfAddressId", address.ToString(), "ddlUserWare", "6", "txtPacName", "Shoes", "txtCount", "1", "txtWeight", "2", "txtLength", "0", "txtWidth", "0", "txtHeight", "0", "btSubmit", "submit" }
+                .Select((v, i) => i % 2 == 0 ? "&" + Uri.EscapeDataString(Field(html, v)) + "=" : Uri.EscapeDataString(v))), out answer);
+            Assert.Contains("请先执行签收动作", enter("X" + bag));
+            using (var c = sql.Open())
+                Execute(c, "UPDATE [dbo].[EndParcels] SET ParcelStatus = 80 WHERE Id = @p0", id);
+            Assert.Contains("操作成功", enter("A" + bag));
+            Assert.Contains("操作成功", enter("B" + bag));
+            using (var c = sql.Open())
+            {
+                string packages = "SELECT COUNT(*) FROM [dbo].[TransportPackages] WHERE ExpressNo IN (@p0, @p1, @p2)", boxes = "SELECT COUNT(*) FROM [logistics].[StockOutBoxes] WHERE OrderNo IN (@p0, @p1, @p2)";
+                Assert.Equal("2 4", Scalar(c, packages, "A" + bag, "B" + bag, "X" + bag) + " " + Scalar(c, boxes, "A" + bag, "B" + bag, "X" + bag)); // each parcel's box and its overseas copy
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[EndParcelDetails] WHERE ParcelId = @p0", id)));
+            }
         }
 
         [Fact]
