@@ -140,6 +140,35 @@ BEGIN
 END
 GO
 
+-- CalculateBoxfreightAsync (the fee-service message's step 1, a box's freight): the freight rules of customer @CustomerId
+-- for a box from warehouse @FromWareId to @TargetWareId, one row. Code '0' when either warehouse is not a passport
+-- warehouse (not deleted) or the customer has no rule, else '1'. CustomerRuleId: the customer's own rule
+-- (dbo.Customer2AgentFreightRules), else its settlement agent's (crm.Agents2SettlementCustomer) default customer rule
+-- (Agent2FreightRules type 2); AgentRuleId: that agent's contract rule (type 1), NULL without an agent; CountryCode: the
+-- target warehouse's; SepcAgentId NULL and IsCompany 0 (no column here marks a special agent or a company customer).
+-- @FreightTypeId is taken: the caller looks the rules' prices up by freight type.
+CREATE PROCEDURE [dbo].[GetCustomerAgentFreightRuleByFromAndToWare]
+    @FromWareId int,
+    @TargetWareId int,
+    @CustomerId bigint,
+    @FreightTypeId tinyint
+AS
+BEGIN
+    DECLARE @AgentId uniqueidentifier, @CustomerRuleId uniqueidentifier, @AgentRuleId uniqueidentifier
+    SET @AgentId = (SELECT TOP 1 a.AgentId FROM crm.Agents2SettlementCustomer a WHERE a.CustomerId = @CustomerId)
+    SET @CustomerRuleId = COALESCE((SELECT TOP 1 c.RuleId FROM dbo.Customer2AgentFreightRules c WHERE c.CustomerId = @CustomerId),
+                                   (SELECT TOP 1 r.UniqueId FROM dbo.Agent2FreightRules r WHERE r.AgentId = @AgentId AND r.RuleTypeId = 2 AND r.IsDefault = 1 AND r.DeletionStateCode = 0))
+    SET @AgentRuleId = (SELECT TOP 1 r.UniqueId FROM dbo.Agent2FreightRules r WHERE r.AgentId = @AgentId AND r.RuleTypeId = 1 AND r.DeletionStateCode = 0)
+    SELECT CASE WHEN @CustomerRuleId IS NOT NULL
+                 AND EXISTS (SELECT 1 FROM PelbeRex_Passport.dbo.Warehouses w WHERE w.WarehouseId = @FromWareId AND w.DeletionStateCode = 0)
+                 AND EXISTS (SELECT 1 FROM PelbeRex_Passport.dbo.Warehouses w WHERE w.WarehouseId = @TargetWareId AND w.DeletionStateCode = 0)
+                THEN '1' ELSE '0' END AS Code,
+           @CustomerRuleId AS CustomerRuleId, @AgentRuleId AS AgentRuleId,
+           (SELECT w.CountryCode FROM PelbeRex_Passport.dbo.Warehouses w WHERE w.WarehouseId = @TargetWareId) AS CountryCode,
+           NULL AS SepcAgentId, 0 AS IsCompany
+END
+GO
+
 -- StorageService.9 (the customer's transport boxes): each box of the customer with its warehouse and stock status.
 -- SendAbroadOn is when the box left China (its stock-out), SendCustomerOn when the abroad box left for the customer;
 -- CustomerOrderUniqueId and IsFreightDelayCharge are not kept on a box (NULL and 0).

@@ -1154,5 +1154,59 @@ namespace Erp.Tests
                 Assert.Equal("rider " + (byte)Mellatec.Api.Enums.TransnationalExpressOrderStatu.已送达, order.ModifiedByName + " " + order.StatuId);
             }
         }
+
+        [Fact]
+        public void A_boxs_freight_step_prices_it_by_the_customers_rule_settles_the_agents_and_refuses_a_box_between_warehouses_without_a_rule()
+        {
+            // The services the message helper resolves, as the program's start registers them.
+            PelbeRex.Wms.Services.Register.ServiceRegister.Do();
+            PelbeRex.Finance.Services.Register.ServiceRegister.Do();
+            RegisterOrderServices();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            int from = 71000 + Math.Abs(tag.GetHashCode() % 1000) * 2, to = from + 1;
+            Guid own = Guid.NewGuid(), agent = Guid.NewGuid(), tariff = Guid.NewGuid(), contract = Guid.NewGuid(), template = Guid.NewGuid();
+            foreach (var ware in new[] { new { Id = from, Country = "CN" }, new { Id = to, Country = "TH" } })
+                Execute("INSERT INTO [dbo].[Warehouses] (WarehouseId, Address, CityName, CountryCode, CountryName, DeletionStateCode, DistrictId, DistrictName, IsAbroad, IsForTest, IsNative, PickUpWarehouseId, ProvinceName, RegionName, SortOrder, UniqueId, WareHouseCode, WareHouseName, WebsiteId) VALUES (@id, N'', N'', @country, N'', 0, 0, N'', 0, 0, 0, 0, N'', N'', 0, NEWID(), N'W', N'W', 1)",
+                    new SqlParameter("@id", ware.Id), new SqlParameter("@country", ware.Country));
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                foreach (string customer in new[] { "FA" + tag, "FB" + tag })
+                    db.Customers.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.Customer>(c => { c.CustomerCode = customer; c.DefaultCurrencyCode = "THB"; }));
+                // Each box as its two rows: the sent one at its warehouse (with its target) and the one at the target warehouse.
+                foreach (var box in new[] { new { No = "FA" + tag, From = from, Customer = "FA" + tag }, new { No = "FB" + tag, From = from, Customer = "FB" + tag }, new { No = "FX" + tag, From = to + 1, Customer = "FA" + tag } })
+                    foreach (int? target in new int?[] { to, null })
+                        db.StockOutBoxes.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.StockOutBox>(b => { b.BoxSerialNo = box.No; b.CustomerCode = box.Customer; b.WarehouseId = target == null ? to : box.From; b.TargetWarehouseId = target;
+                            b.TranationalFreightTypeId = 1; b.CalculateFreightTypeId = 10; b.BoxWeight = 10; b.BoxVolume = 0.01m; b.CreatedOn = DateTime.Now; }));
+                db.SaveChanges();
+            }
+            // FA's own rule at 4 a kg; FB's agent's default customer rule at 3 a kg and its contract at 2.
+            Execute("INSERT INTO dbo.Customer2AgentFreightRules (RuleId, CustomerId) SELECT @own, CustomerId FROM CRM.Customers WHERE CustomerCode = @code", new SqlParameter("@own", own), new SqlParameter("@code", "FA" + tag));
+            Execute("INSERT INTO crm.Agents2SettlementCustomer (CustomerId, AgentId) SELECT CustomerId, @agent FROM CRM.Customers WHERE CustomerCode = @code", new SqlParameter("@agent", agent), new SqlParameter("@code", "FB" + tag));
+            Execute("INSERT INTO dbo.Agent2FreightRules (UniqueId, AgentId, DeletionStateCode, IsDefault, RuleTypeId) VALUES (@tariff, @agent, 0, 1, 2), (@contract, @agent, 0, 0, 1)",
+                new SqlParameter("@tariff", tariff), new SqlParameter("@agent", agent), new SqlParameter("@contract", contract));
+            Execute("INSERT INTO dbo.AgentFreightTemplates (UniqueId, FreightCalculateModeId, FreightTypeId) VALUES (@template, 1, 1)", new SqlParameter("@template", template));
+            Execute("DELETE FROM dbo.Agent2FreightTemplatePriceDetails WHERE ID IN (41, 42, 43)");
+            Execute("INSERT INTO dbo.Agent2FreightTemplatePriceDetails (ID, DeletionStateCode, StartValue, EndValue, Price, RuleId, TemplateId) VALUES (41, 0, 0, 100, 4, @own, @template), (42, 0, 0, 100, 3, @tariff, @template), (43, 0, 0, 100, 2, @contract, @template)",
+                new SqlParameter("@own", own), new SqlParameter("@tariff", tariff), new SqlParameter("@contract", contract), new SqlParameter("@template", template));
+            Func<string, JObject> post = box =>
+            {
+                string model = new JObject { ["StatusNodeType"] = 1, ["StatusNodeValue"] = new JObject { ["ValueString"] = box }, ["CreatedOn"] = DateTime.Now }.ToString();
+                return JObject.Parse(client.PostAsync("api/DealFeeServiceMessage", new StringContent(new JObject { ["App_Key"] = appKey, ["ModelString"] = model,
+                    ["Sign"] = Sign(("App_Key", appKey), ("ModelString", model)) }.ToString(), Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result);
+            };
+
+            Assert.Equal("200 Success", (int)post("FA" + tag)["Status"] + " " + (string)post("FB" + tag)["Message"]);
+            var refused = post("FX" + tag);
+
+            Assert.Equal(403, (int)refused["Status"]);
+            Assert.Contains("未找到仓库属性", (string)refused["Message"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Func<string, decimal?> charged = no => db.StockOutBoxes.Single(b => b.BoxSerialNo == no && b.TargetWarehouseId == null).ShouldIncomeCN2THFreightAmount;
+                Assert.Equal(new decimal?[] { 40, 30, null }, new[] { charged("FA" + tag), charged("FB" + tag), charged("FX" + tag) });
+                Assert.Equal(20m, db.StockOutBoxes2Settlements.Single(s => s.BoxSerialNo == "FB" + tag).SettlementCost);
+                Assert.False(db.StockOutBoxes2Settlements.Any(s => s.BoxSerialNo == "FA" + tag));
+            }
+        }
     }
 }
