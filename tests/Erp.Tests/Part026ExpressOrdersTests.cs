@@ -385,6 +385,7 @@ namespace Erp.Tests
                 SendAddress = "Depot 1", ReceiverName = "Receiver", ReceiverMobile = "010000002", ReceiverAddress = "Street 2", VehicleModelName = "Truck", IsSettingDefaultTemplate = true
             }, key);
             var template = Get("api/GetCustomerAddressTemplate", key, ("SourceId", "5"));
+            var refused = Post("api/CreateVehicleCarExpress", new CreateExpressOrderRequest { Language = "EN", SendName = "Mover", ReceiverMobile = "010000002" }, key);
 
             Assert.True((int?)created["PickMethondId"] == 2, created.ToString());
             Assert.Equal(5, (int)created["PackageSourceId"]);
@@ -397,6 +398,8 @@ namespace Erp.Tests
             }
             Assert.True((string)template["UserName"] == "Mover", template.ToString());
             Assert.Equal("Depot 1", (string)template["Address"]);
+            // No sender's mobile: the refusal's code reaches the caller.
+            Assert.True((string)refused["ErrCode"] == "100.255.212", refused.ToString());
         }
 
         [Fact]
@@ -431,9 +434,14 @@ namespace Erp.Tests
 
             var inside = create("11.56");
             var outside = create("12.40");
+            var refused = Post("api/CreateSellerExpress", new CreateExpressOrderRequest
+            {
+                Language = "EN", SendLatSize = "11.551", SendLngSize = "104.921", ReceiverMobile = "010000002", ReceiverLatSize = "12.40", ReceiverLngSize = "104.95"
+            }, key);
 
             Assert.True((int?)inside["PackageSourceId"] == 8, inside.ToString());
             Assert.True((int?)outside["PackageSourceId"] == 7, outside.ToString());
+            Assert.True((string)refused["ErrCode"] == "100.255.212", refused.ToString());
         }
 
         /// <summary>A COD order of the customer (COD service open at a 2% fee) whose cash was collected (status 8); its id.</summary>
