@@ -98,7 +98,8 @@ END
 GO
 
 -- AutoCalculateTransportBoxPrice2023 (@TypeId 2, the online-shopping boxes: CalculateFreightTypeId 1, an order's box),
--- AutoCalculateTransportPackageBoxPrice2018 (@TypeId 1, the transport-package boxes: any other CalculateFreightTypeId): the
+-- AutoCalculateTransportPackageBoxPrice2018 (@TypeId 1, the transport-package boxes: any other CalculateFreightTypeId but the
+-- transfer box 2 and the abroad-to-abroad 10, 20 and 30, which AutoCalculateTransportPackageBoxPrice prices by weight): the
 -- China-side boxes (no target warehouse) whose freight the system has not yet priced (not audited, no customer freight,
 -- not paid). TranationalFreightTypeId: the box's, else its international row's (same serial number, a target warehouse);
 -- agentId: the customer's settlement agent (crm.Agents2SettlementCustomer), NULL for the workers' master agent;
@@ -116,7 +117,7 @@ BEGIN
     LEFT JOIN crm.Agents2SettlementCustomer a ON a.CustomerId = c.CustomerId
     WHERE b.TargetWarehouseId IS NULL AND b.AuditedOn IS NULL AND b.DeletionStateCode = 0
       AND b.ShouldIncomeCN2THFreightAmount IS NULL AND b.PayFreightOn IS NULL
-      AND ((@TypeId = 2 AND b.CalculateFreightTypeId = 1) OR (@TypeId = 1 AND b.CalculateFreightTypeId <> 1))
+      AND ((@TypeId = 2 AND b.CalculateFreightTypeId = 1) OR (@TypeId = 1 AND b.CalculateFreightTypeId NOT IN (1, 2, 10, 20, 30)))
     ORDER BY b.CreatedOn
 END
 GO

@@ -342,14 +342,16 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void TransportBoxPriceChargesTheCustomerTariffByWeightAndLeavesAnOnlineShoppingBox()
+        public void TransportBoxPriceChargesTheCustomerTariffByWeightAndLeavesAnOnlineShoppingBoxAndATransferBox()
         {
             string code = "TP" + Guid.NewGuid().ToString("N").Substring(0, 8);
             AgentCustomer(code, 13, 30, 20);
             using (var db = new ErpEntities())
             {
-                Box(db, code + "-1", code, 2, 2, 0.01m);
+                Box(db, code + "-1", code, 60, 2, 0.01m);
                 Box(db, code + "-2", code, 1, 2, 0.01m);
+                // A transfer box (2), which AutoCalculateTransportPackageBoxPrice prices by weight.
+                Box(db, code + "-3", code, 2, 2, 0.01m);
                 db.SaveChanges();
             }
 
@@ -359,6 +361,7 @@ namespace Erp.Tests
             {
                 Assert.Equal(60m, ChinaSide(db, code + "-1").ShouldIncomeCN2THFreightAmount);
                 Assert.Null(ChinaSide(db, code + "-2").ShouldIncomeCN2THFreightAmount);
+                Assert.Null(ChinaSide(db, code + "-3").ShouldIncomeCN2THFreightAmount);
             }
         }
 
