@@ -13,8 +13,9 @@ namespace Mellatec.Data.SqlClient
     {
         /// <summary>
         /// Builds a Shop with every non-nullable column filled, in the order the parameters are
-        /// declared. Every nullable column is left at null. This is the minimum an insert needs,
-        /// because the model marks these columns IsNullable=false.
+        /// declared, and its web address and category (StoreWebUrl, Cid, which may be null). Every
+        /// other nullable column is left at null. The columns the model marks IsNullable=false are
+        /// the minimum an insert needs.
         /// </summary>
         public static Shop CreateShop(long shopId, string shopName, string storeWebUrl, long cid, string nick, global::System.DateTime createdOn, long createdById, string createdByName, int mallId, byte deletionStateCode, global::System.Guid uniqueId, byte syncPriority, byte syncPriorityBySystem, long totalSoldTimes, long totalSoldQuantity, int syncErrorCount, bool isNeedMover, byte shopSalesTypeId, byte shopType)
         {
@@ -22,9 +23,9 @@ namespace Mellatec.Data.SqlClient
             // tracker sees these assignments until the caller attaches or adds the Shop.
             Shop shop = new Shop();
             shop.ShopId = shopId;
-            // shopName, storeWebUrl, nick and createdByName go through non-nullable string
-            // setters. Passing null for any of them throws a ConstraintException here, before the
-            // entity reaches a context.
+            // shopName, nick and createdByName go through non-nullable string setters. Passing
+            // null for any of them throws a ConstraintException here, before the entity reaches a
+            // context.
             shop.ShopName = shopName;
             shop.StoreWebUrl = storeWebUrl;
             shop.Cid = cid;
@@ -109,7 +110,7 @@ namespace Mellatec.Data.SqlClient
         partial void OnShopNameChanging(string value);
         partial void OnShopNameChanged();
     
-        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
         public string StoreWebUrl
         {
@@ -121,9 +122,7 @@ namespace Mellatec.Data.SqlClient
             {
                 OnStoreWebUrlChanging(value);
                 ReportPropertyChanging("StoreWebUrl");
-                // The value must be non-null, as with ShopName. A null value throws and leaves the
-                // field unchanged.
-                _StoreWebUrl = StructuralObject.SetValidValue(value, false, "StoreWebUrl");
+                _StoreWebUrl = StructuralObject.SetValidValue(value, true, "StoreWebUrl");
                 ReportPropertyChanged("StoreWebUrl");
                 OnStoreWebUrlChanged();
             }
@@ -132,9 +131,9 @@ namespace Mellatec.Data.SqlClient
         partial void OnStoreWebUrlChanging(string value);
         partial void OnStoreWebUrlChanged();
     
-        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarProperty(EntityKeyProperty=false, IsNullable=true)]
         [DataMember()]
-        public long Cid
+        public Nullable<long> Cid
         {
             get
             {
@@ -144,15 +143,13 @@ namespace Mellatec.Data.SqlClient
             {
                 OnCidChanging(value);
                 ReportPropertyChanging("Cid");
-                // As a non-nullable long this can never hold null. A shop built without CreateShop
-                // reads 0 until the value is assigned.
                 _Cid = StructuralObject.SetValidValue(value, "Cid");
                 ReportPropertyChanged("Cid");
                 OnCidChanged();
             }
         }
-        private long _Cid;
-        partial void OnCidChanging(long value);
+        private Nullable<long> _Cid;
+        partial void OnCidChanging(Nullable<long> value);
         partial void OnCidChanged();
     
         [EdmScalarProperty(EntityKeyProperty=false, IsNullable=false)]

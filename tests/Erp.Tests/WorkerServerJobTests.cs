@@ -94,6 +94,8 @@ namespace Erp.Tests
                     db.PurchaseOrders.AddObject(po);
                 }
                 db.SaveChanges();
+                // A shop as goods.Shops allows it: no web address nor category.
+                Exec("UPDATE goods.Shops SET StoreWebUrl = NULL, Cid = NULL WHERE ShopId = @p0", shop.ShopId);
             }
 
             WorkerServerRun.Run(sql, typeof(PelbeRex.Finance.Services.SystemLODAToneSettlementOrder).FullName);
