@@ -94,6 +94,8 @@ namespace Erp.Tests
                     db.PurchaseOrders.AddObject(po);
                 }
                 db.SaveChanges();
+                // A shop as goods.Shops allows it: no web address nor category.
+                Exec("UPDATE goods.Shops SET StoreWebUrl = NULL, Cid = NULL WHERE ShopId = @p0", shop.ShopId);
             }
 
             WorkerServerRun.Run(sql, typeof(PelbeRex.Finance.Services.SystemLODAToneSettlementOrder).FullName);
@@ -381,14 +383,16 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void TransportBoxPriceChargesTheCustomerTariffByWeightAndLeavesAnOnlineShoppingBox()
+        public void TransportBoxPriceChargesTheCustomerTariffByWeightAndLeavesAnOnlineShoppingBoxAndATransferBox()
         {
             string code = "TP" + Guid.NewGuid().ToString("N").Substring(0, 8);
             AgentCustomer(code, 13, 30, 20);
             using (var db = new ErpEntities())
             {
-                Box(db, code + "-1", code, 2, 2, 0.01m);
+                Box(db, code + "-1", code, 60, 2, 0.01m);
                 Box(db, code + "-2", code, 1, 2, 0.01m);
+                // A transfer box (2), which AutoCalculateTransportPackageBoxPrice prices by weight.
+                Box(db, code + "-3", code, 2, 2, 0.01m);
                 db.SaveChanges();
             }
 
@@ -398,6 +402,7 @@ namespace Erp.Tests
             {
                 Assert.Equal(60m, ChinaSide(db, code + "-1").ShouldIncomeCN2THFreightAmount);
                 Assert.Null(ChinaSide(db, code + "-2").ShouldIncomeCN2THFreightAmount);
+                Assert.Null(ChinaSide(db, code + "-3").ShouldIncomeCN2THFreightAmount);
             }
         }
 
