@@ -4873,7 +4873,7 @@ CREATE TABLE [dbo].[AbroadStockInventoryDetails] (
 [CheckedById] bigint NULL,
 [CheckedByName] nvarchar(max) NULL,
 [CheckedOn] datetime NULL,
-[RecordId] uniqueidentifier NOT NULL,
+[RecordId] uniqueidentifier NULL,
 [StatuId] int NOT NULL,
 [WarehouseId] int NOT NULL,
 CONSTRAINT [PK_AbroadStockInventoryDetails] PRIMARY KEY ([UniqueId])
@@ -6543,7 +6543,7 @@ CREATE TABLE [dbo].[SerialBasicInfoSettings] (
 [CurrencyCode] nvarchar(max) NULL,
 [DeletionStateCode] tinyint NOT NULL,
 [Height] decimal(18,4) NULL,
-[ImageUrl] nvarchar(max) NOT NULL,
+[ImageUrl] nvarchar(max) NULL,
 [InterFreightAmount] decimal(18,4) NULL,
 [LastHeight] decimal(18,4) NULL,
 [LastInterFreightAmount] decimal(18,4) NULL,

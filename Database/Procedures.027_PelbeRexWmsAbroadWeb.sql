@@ -361,6 +361,30 @@ BEGIN
 END
 GO
 
+-- Express/ExpressOrderList.aspx (its Excel button): the cross-border express orders that dbo.GetAbroadExpressOrders lists,
+-- all of them (no page), with the same filters, each with its remark, for 028's CreateAbroadExpressOrderToExcel.
+CREATE PROCEDURE [dbo].[GetAbroadExpressOrdersToExcel]
+    @WarehouseId int,
+    @FromDate datetime = NULL,
+    @ToDate datetime = NULL,
+    @CustomerCode nvarchar(50) = NULL,
+    @ExpressNo nvarchar(100) = NULL
+AS
+BEGIN
+    SELECT t.TransnationalId, t.CustomerCode, t.ExpressNo, t.CreatedOn, ISNULL(c.CompanyName, N'') AS CompanyName, t.ReceiverName, t.OrderNo,
+           CAST(ISNULL(t.DelegateFreightAmount, 0) AS decimal(18,4)) AS DelegateFreightAmount, t.Remark,
+           (SELECT MIN(b.OrderNo) FROM logistics.TransnationalExpressOrderItems i JOIN logistics.StockOutBoxes b ON b.BoxId = i.BoxId
+            WHERE i.TransnationalId = t.TransnationalId AND i.DeletionStateCode = 0) AS CustomerOrderNo
+    FROM logistics.TransnationalExpressOrders t
+    LEFT JOIN basic.Companies c ON c.CompanyId = t.CompanyId
+    WHERE t.DeletionStateCode = 0 AND t.WarehouseId = @WarehouseId
+      AND (@FromDate IS NULL OR t.CreatedOn >= @FromDate) AND (@ToDate IS NULL OR t.CreatedOn < @ToDate)
+      AND (@CustomerCode IS NULL OR @CustomerCode = '' OR t.CustomerCode = @CustomerCode)
+      AND (@ExpressNo IS NULL OR @ExpressNo = '' OR t.ExpressNo = @ExpressNo)
+    ORDER BY t.CreatedOn DESC
+END
+GO
+
 -- Freight/NoPaymentTransportBoxList.aspx: the boxes (not deleted) of warehouse @WarehouseId whose freight is not paid
 -- (PayFreightOn NULL), audited (@IsAudit 1: AuditedOn set) or not (0), with the box, customer order, customer-order
 -- number, cabinet ('': any) and stock status (@InStockStatuId 0 or NULL: any) given; each with its stock status's name
@@ -2097,5 +2121,49 @@ BEGIN
     FROM dbo.AbroadStockOutCardRecords r
     LEFT JOIN logistics.Warehouses w ON w.WarehouseId = r.TargetWarehouseId
     WHERE r.UniqueId = @RecordId
+END
+GO
+
+-- SignBox/TransferMergeDetail.aspx (TransferSign's merge link, its detailId): the transfer sign records
+-- (not deleted) merged into merge @detailId (a TransferSignRecords row of TransferMerge's, its children pointing at its
+-- BusinessUniqueId through MergeParentUniqueId), each with its sign and target warehouses' names, the merge's number
+-- (MergeNO), its target warehouse's phone, Khmer name and group code, and the transfer it is loaded on (RecordId; NULL
+-- while not loaded). @Language is taken.
+CREATE PROCEDURE [dbo].[GetTransferMergeDetailNew]
+    @detailId uniqueidentifier,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT s.BusinessOrderNo, s.BusinessEnumValue, sw.WareHouseName AS SignWarehouse, tw.WareHouseName AS TargetWarehouse, s.CreatedByName, s.CreatedOn,
+           m.BusinessOrderNo AS MergeNO, w.Tel AS WarehouseTel, w.WarehouseKhName AS TargetWarehouseKnName, w.WareGroupCode,
+           (SELECT MIN(x.RecordId) FROM dbo.StockOutCollect2AbroadCardRecords x WHERE x.TransferSignUniqueId = m.UniqueId AND x.DeletionStateCode = 0) AS RecordId
+    FROM dbo.TransferSignRecords m
+    JOIN dbo.TransferSignRecords s ON s.MergeParentUniqueId = m.BusinessUniqueId AND s.DeletionStateCode = 0
+    LEFT JOIN dbo.Warehouses sw ON sw.WarehouseId = s.SignWarehouseId
+    LEFT JOIN dbo.Warehouses tw ON tw.WarehouseId = s.TargetWarehouseId
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = m.TargetWarehouseId
+    WHERE m.UniqueId = @detailId
+    ORDER BY s.CreatedOn
+END
+GO
+
+-- SignBox/TransferMergeDetail.aspx (an empty detailId, its detailIdOld), a merge made on TransferLoadCar (its 和包 button): the lines of a transfer (not
+-- removed) merged under line @detailId (StockOutCollect2AbroadCardRecords, pointing at it through ParentId), each with its
+-- collect's serial number (else the business number), customer, weight and volume, the merge line's number (MergeNO),
+-- the transfer's target warehouse's phone, Khmer name and group code, and the transfer (RecordId). @Language is taken.
+CREATE PROCEDURE [dbo].[GetTransferMergeDetail]
+    @detailId uniqueidentifier,
+    @Language nvarchar(10) = NULL
+AS
+BEGIN
+    SELECT ISNULL(c.CollectSerialNo, x.BusinessNo) AS CollectSerialNo, x.TypeId, c.CustomerCode, c.TotalWeight, c.TotalVolume, x.CreatedByName, x.CreatedOn,
+           p.MergeNO, w.Tel AS WarehouseTel, w.WarehouseKhName AS TargetWarehouseKnName, w.WareGroupCode, p.RecordId
+    FROM dbo.StockOutCollect2AbroadCardRecords p
+    JOIN dbo.StockOutCollect2AbroadCardRecords x ON x.ParentId = p.UniqueId AND x.DeletionStateCode = 0
+    LEFT JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = x.CollectUniqueId
+    LEFT JOIN dbo.AbroadStockOutCardRecords r ON r.UniqueId = p.RecordId
+    LEFT JOIN dbo.Warehouses w ON w.WarehouseId = r.TargetWarehouseId
+    WHERE p.UniqueId = @detailId
+    ORDER BY x.CreatedOn
 END
 GO

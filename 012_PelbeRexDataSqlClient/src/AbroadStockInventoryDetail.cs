@@ -163,9 +163,9 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
-        public global::System.Guid RecordId
+        public Nullable<global::System.Guid> RecordId
         {
             get
             {
@@ -180,8 +180,8 @@ namespace Mellatec.Data.SqlClient
                 OnRecordIdChanged();
             }
         }
-        private global::System.Guid _RecordId;
-        partial void OnRecordIdChanging(global::System.Guid value);
+        private Nullable<global::System.Guid> _RecordId;
+        partial void OnRecordIdChanging(Nullable<global::System.Guid> value);
         partial void OnRecordIdChanged();
 
         /// <summary>

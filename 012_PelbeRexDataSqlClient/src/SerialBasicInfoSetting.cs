@@ -395,7 +395,7 @@ namespace Mellatec.Data.SqlClient
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
         public global::System.String ImageUrl
         {
@@ -407,7 +407,7 @@ namespace Mellatec.Data.SqlClient
             {
                 OnImageUrlChanging(value);
                 ReportPropertyChanging("ImageUrl");
-                _ImageUrl = StructuralObject.SetValidValue(value, false, "ImageUrl");
+                _ImageUrl = StructuralObject.SetValidValue(value, true, "ImageUrl");
                 ReportPropertyChanged("ImageUrl");
                 OnImageUrlChanged();
             }

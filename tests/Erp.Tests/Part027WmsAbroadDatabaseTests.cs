@@ -75,27 +75,36 @@ namespace Erp.Tests
             AssertCounts("Express/ExpressOrderList.aspx", cookies, 2);
             AssertCounts("SignBox/GetAbroadStockOutCardRecordList.aspx", cookies, 2);
             AssertCounts("SignBox/PickingHandOversList.aspx", cookies, 2);
+
+            // The express orders' Excel button exports the list's rows (dbo.GetAbroadExpressOrdersToExcel).
+            string page = Read(Send("Express/ExpressOrderList.aspx", cookies));
+            var excel = Send("Express/ExpressOrderList.aspx", cookies, "__VIEWSTATE=" + Uri.EscapeDataString(Hidden(page, "__VIEWSTATE")) + "&__EVENTVALIDATION=" + Uri.EscapeDataString(Hidden(page, "__EVENTVALIDATION"))
+                + "&" + Uri.EscapeDataString(Field(page, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(page, "btExcel")) + "=excel");
+            Assert.Equal("application/vnd.ms-excel", excel.ContentType);
+            using (excel)
+                Assert.Equal(2, new NPOI.HSSF.UserModel.HSSFWorkbook(excel.GetResponseStream()).GetSheetAt(0).LastRowNum);
         }
 
         [Fact]
         public void A_transfer_is_loaded_on_a_new_car_record_and_loading_it_again_is_refused()
         {
             int ware;
-            string name = NewStaffAt(out ware, 103, 104); // the load-car page and its load button
-            Guid route = Guid.NewGuid(), transfer = Guid.NewGuid();
+            string name = NewStaffAt(out ware, 103, 104, 105); // the load-car page, its load button and its dispatch
+            Guid route = Guid.NewGuid(), transfer = Guid.NewGuid(), second = Guid.NewGuid();
             string serial = "ZZ" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             using (var c = sql.Open())
             {
                 Execute(c, "INSERT INTO [dbo].[AbroadTransportationRoutes] (UniqueId, DeletionStateCode, IsSelf, RouteCode, RouteName, WebsiteId) VALUES (@p0, 0, 0, 'R', @p1, 9)", route, "Route-" + name);
-                Execute(c, "INSERT INTO [dbo].[AbroadStockOutCardRecords] (UniqueId, SerialNo, CardTypeId, CreatedById, CreatedByName, CreatedOn, ExpectSendById, ModifiedById, ModifiedByName, ModifiedOn, PrintById, StatuId, StorageId, WarehouseId, TargetWarehouseId) VALUES (@p0, @p1, 5, 1, N'', @p2, 0, 1, N'', @p2, 0, 1, 1, @p3, @p4)",
-                    transfer, serial, DateTime.Now, ware, ware + 1);
+                foreach (var t in new[] { transfer, second })
+                    Execute(c, "INSERT INTO [dbo].[AbroadStockOutCardRecords] (UniqueId, SerialNo, CardTypeId, CreatedById, CreatedByName, CreatedOn, ExpectSendById, ModifiedById, ModifiedByName, ModifiedOn, PrintById, StatuId, StorageId, WarehouseId, TargetWarehouseId) VALUES (@p0, @p1, 5, 1, N'', @p2, 0, 1, N'', @p2, 0, 1, 1, @p3, @p4)",
+                        t, t == transfer ? serial : serial + "B", DateTime.Now, ware, ware + 1);
             }
             var cookies = SignedIn(name);
             string page = Read(Send("SignBox/AbroadTransferLoadCar.aspx", cookies));
             string scan = "&" + Uri.EscapeDataString(Field(page, "txtOrderNo")) + "=" + serial + "&" + Uri.EscapeDataString(Field(page, "ddlRoute")) + "=" + route
                 + "&" + Uri.EscapeDataString(Field(page, "ddlCarPlate")) + "=" + Guid.Empty + "&" + Uri.EscapeDataString(Field(page, "btnLoadCar")) + "=load";
 
-            // The first scan writes the car record (no one has modified it yet) and its detail, then opens the record.
+            // The first scan writes the car record and its detail, then opens the record.
             var answer = Send("SignBox/AbroadTransferLoadCar.aspx", cookies, "__VIEWSTATE=" + Uri.EscapeDataString(Hidden(page, "__VIEWSTATE"))
                 + "&__EVENTVALIDATION=" + Uri.EscapeDataString(Hidden(page, "__EVENTVALIDATION")) + "&__AvoidRefreshToken=" + Uri.EscapeDataString(Hidden(page, "__AvoidRefreshToken")) + scan);
             Assert.Equal(HttpStatusCode.Found, answer.StatusCode);
@@ -116,6 +125,18 @@ namespace Erp.Tests
             Assert.Contains("中转单号已装车，请勿重复装车", page);
             using (var c = sql.Open())
                 Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[AbroadTransferLoadCarDetails] WHERE BusinessUniqueId = @p0", transfer)));
+
+            // A second transfer goes onto the same record, and the record is dispatched with both.
+            answer = Send("SignBox/AbroadTransferLoadCar.aspx?UniqueId=" + record, cookies, "__VIEWSTATE=" + Uri.EscapeDataString(Hidden(page, "__VIEWSTATE"))
+                + "&__EVENTVALIDATION=" + Uri.EscapeDataString(Hidden(page, "__EVENTVALIDATION")) + "&__AvoidRefreshToken=" + Uri.EscapeDataString(Hidden(page, "__AvoidRefreshToken")) + scan.Replace(serial, serial + "B"));
+            Assert.Equal(HttpStatusCode.Found, answer.StatusCode);
+            answer.Close();
+            page = Read(Send("SignBox/AbroadTransferLoadCar.aspx?UniqueId=" + record, cookies));
+            page = Post("SignBox/AbroadTransferLoadCar.aspx?UniqueId=" + record, cookies, page, Uri.EscapeDataString(Field(page, "dtDeliveryOn")) + "=2026-01-02T10:00&" + Uri.EscapeDataString(Field(page, "txtCarrier")) + "=Ann&"
+                + Uri.EscapeDataString(Field(page, "txtCarrierMobile")) + "=0812&" + Uri.EscapeDataString(Field(page, "ddlCarPlate")) + "=" + Guid.Empty + "&" + Uri.EscapeDataString(Field(page, "btnEdit")) + "=send");
+            Assert.Contains("确认发货成功", page);
+            using (var c = sql.Open())
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[AbroadStockOutCardRecords] WHERE UniqueId IN (@p0, @p1) AND StatuId = 2", transfer, second)));
         }
 
         [Fact]

@@ -283,6 +283,7 @@ namespace Erp.Tests
             string name = NewStaff(out userId);
             int ware = 77000 + (userId % 100) * 3;
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Guid merge, old = Guid.NewGuid();
             using (var c = sql.Open())
             {
                 NewWarehouse(c, ware, "Mine-" + name, userId);
@@ -313,7 +314,19 @@ namespace Erp.Tests
                 object parent = Scalar(c, "SELECT MergeParentUniqueId FROM [dbo].[TransferSignRecords] WHERE BusinessOrderNo = @p0", "TA" + tag);
                 Assert.Equal(parent, Scalar(c, "SELECT MergeParentUniqueId FROM [dbo].[TransferSignRecords] WHERE BusinessOrderNo = @p0", "TB" + tag));
                 Assert.Equal(16, Convert.ToInt32(Scalar(c, "SELECT BusinessEnumValue FROM [dbo].[TransferSignRecords] WHERE BusinessUniqueId = @p0", parent)));
+                merge = (Guid)Scalar(c, "SELECT UniqueId FROM [dbo].[TransferSignRecords] WHERE BusinessUniqueId = @p0", parent);
+                // A merge of a transfer's lines made on TransferLoadCar: the merged line points at the merge line.
+                foreach (var line in new[] { new { Id = old, No = "HB" + tag, Parent = (object)DBNull.Value, Type = 16 }, new { Id = Guid.NewGuid(), No = "TD" + tag, Parent = (object)old, Type = 3 } })
+                    Execute(c, "INSERT INTO [dbo].[StockOutCollect2AbroadCardRecords] (UniqueId, BusinessNo, MergeNO, ParentId, CollectUniqueId, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, ModifiedById, ModifiedByName, RecordId, TransferSignUniqueId, TypeId) VALUES (@p0, @p1, @p1, @p2, @p3, 1, N'', @p4, 0, 1, N'', @p3, @p3, @p5)",
+                        line.Id, line.No, line.Parent, Guid.Empty, DateTime.Now, line.Type);
             }
+            // The merge's details: the records merged into it, and the lines of one merged on a transfer.
+            html = Read(Send("SignBox/TransferMergeDetail.aspx?detailId=" + merge, cookies));
+            Assert.Contains("<tr><td>TA" + tag + " | ", html);
+            Assert.Contains("<tr><td>TB" + tag + " | ", html);
+            html = Read(Send("SignBox/TransferMergeDetail.aspx?detailId=" + Guid.Empty + "&detailIdOld=" + old, cookies));
+            Assert.Contains("<tr><td>TD" + tag + " | ", html);
+            Assert.Contains("value=\"HB" + tag + "\"", html);
         }
             [Fact]
         public void TransferMergeNew_merges_the_scanned_collect_boxes_under_one_merge_record_and_refuses_one_not_received()

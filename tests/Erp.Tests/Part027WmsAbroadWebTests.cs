@@ -397,6 +397,37 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void InventoryEdit_confirms_the_warehouses_waiting_checks_into_a_new_record_and_deletes_the_next_ones()
+        {
+            int ware;
+            string name = NewStaffAt(out ware);
+            Func<Guid> check = () =>
+            {
+                Guid id = Guid.NewGuid();
+                using (var c = sql.Open())
+                    Execute(c, "INSERT INTO [dbo].[AbroadStockInventoryDetails] (UniqueId, BoxserialNo, CheckedById, CheckedByName, CheckedOn, StatuId, WarehouseId) VALUES (@p0, @p1, 1, N'', @p2, 1, @p3)", id, "B" + id.ToString("N").Substring(0, 8), DateTime.Now, ware);
+                return id;
+            };
+            Guid confirmed = check();
+            var cookies = SignedIn(name);
+            const string path = "StockIn/InventoryEdit.aspx";
+            string html = Read(Send(path, cookies));
+            HttpWebResponse answer;
+            PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "btnPiSure")) + "=sure", out answer);
+            Assert.Equal(HttpStatusCode.Found, answer.StatusCode);
+            string record = answer.Headers["Location"].Substring("/StockIn/InventoryDetails.aspx?uniqueid=".Length);
+            answer.Close();
+            Guid deleted = check();
+            html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "btnPiDelete")) + "=delete", out answer);
+            Assert.Contains("删除成功", html);
+            using (var c = sql.Open())
+            {
+                Assert.Equal(record, Scalar(c, "SELECT RecordId FROM [dbo].[AbroadStockInventoryDetails] WHERE UniqueId = @p0 AND StatuId = 5", confirmed).ToString());
+                Assert.Equal(8, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [dbo].[AbroadStockInventoryDetails] WHERE UniqueId = @p0", deleted)));
+            }
+        }
+
+        [Fact]
         public void ReleaseCargo_lists_the_box_its_scan_button_finds()
         {
             int userId;
@@ -618,7 +649,7 @@ namespace Erp.Tests
             string name = NewStaff();
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             using (var c = sql.Open())
-                foreach (var row in new[] { new { No = "R1" + tag, Type = 3, Deleted = 1, On = DateTime.Now.AddMinutes(-2) }, new { No = "R2" + tag, Type = 16, Deleted = 1, On = DateTime.Now.AddMinutes(-1) }, new { No = "K1" + tag, Type = 3, Deleted = 0, On = DateTime.Now } })
+                foreach (var row in new[] { new { No = "R1" + tag, Type = 3, Deleted = 2, On = DateTime.Now.AddMinutes(-2) }, new { No = "R2" + tag, Type = 16, Deleted = 2, On = DateTime.Now.AddMinutes(-1) }, new { No = "K1" + tag, Type = 3, Deleted = 0, On = DateTime.Now } })
                     Execute(c, "INSERT INTO [dbo].[StockOutCollect2AbroadCardRecords] (UniqueId, CollectUniqueId, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, ModifiedById, ModifiedByName, ModifiedOn, ParentId, RecordId, TransferSignUniqueId, TypeId, BusinessNo, RemoveReason) VALUES (@p0, @p0, 1, N'', @p1, @p2, 1, N'移除人', @p1, @p0, @p0, @p0, @p3, @p4, N'扫错')",
                         Guid.NewGuid(), row.On, row.Deleted, row.Type, row.No);
             var cookies = new CookieContainer();
@@ -808,6 +839,26 @@ namespace Erp.Tests
             html = Read(Send(path, others));
             Assert.Contains("您没有此操作的权限 (11)", html);
             Assert.DoesNotContain("N2" + tag, html);
+        }
+            [Fact]
+        public void StockOutNoticeEdit_saves_a_notices_new_size_as_an_edit_request()
+        {
+            string name = NewStaff(2); // 2: IsFinanceShipping, the edit's right
+            Guid notice = Guid.NewGuid();
+            string tag = notice.ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                Execute(c, "INSERT INTO [trade].[CustomerOrders] (Country, WebsiteId, OutId, OrderNo, CreatedOn, CustomerId, CustomerCode, CustomerName, RegionId, RegionName, ProvinceId, ProvinceName, CityId, CityName, DistrictId, DistrictName, Address, Status, CreateById, CreateByName, IsPickUpByCustomer, NativeLogisticsCompanyId, NativeLogisticsCod, TransnationalFreightTypeId, TransnationalFreightDiscount, SalesCommissionAmount, DeletionStateCode, UniqueId, SalesCommissionStatusId, CustomerOrderSourceId, AddressId, PaymentTypeId, CustomerCurrencyCode) VALUES ('TH', 1, 'O', @p0, @p1, 1, 'C1', N'Customer', 1, N'', 1, N'', 1, N'', 1, N'', N'Road 1', 1, 1, N'', 0, 1, 0, 1, 0, 0, 0, @p2, 0, 0, 0, 0, 'THB')",
+                    "O" + tag, DateTime.Now, Guid.NewGuid());
+                Execute(c, "INSERT INTO [dbo].[StockOutNotices] (NoticeID, SerialNo, OrderNo, CustomerName, WarehouseId, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, ModifiedById, ModifiedByName, PrintStatusId, UniqueId, Weight, Volume) VALUES (@p0, @p1, @p2, N'Customer', 6, 1, N'', @p3, 0, 1, N'', 0, @p0, 2.5, 0.1)",
+                    notice, "N" + tag, "O" + tag, DateTime.Now);
+            }
+            var cookies = SignedIn(name);
+            string path = "StockOut/StockOutNoticeEdit.aspx?uniqueId=" + notice;
+            string html = Read(Send(path, cookies));
+            Assert.Contains("编辑信息成功", PostForm(path, cookies, html, "txtWeight", "3", "txtBoxLength", "50", "txtBoxWidth", "40", "txtBoxHeight", "30", "btSave", "save"));
+            using (var c = sql.Open())
+                Assert.Equal(0.06m, Convert.ToDecimal(Scalar(c, "SELECT Volume FROM [dbo].[SerialBasicInfoSettings] WHERE SerialNo = @p0", "N" + tag)));
         }
             [Fact]
         public void AgentsSettlementBoxList_charges_a_checked_box_fees_to_the_agents_settlement_customer_and_refuses_an_empty_choice()

@@ -186,6 +186,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             CarrierContact = this.txtCarrier.Text.Trim(),
                             CarrierMobile = this.txtCarrierMobile.Text.Trim(),
                             CreatedOn = now,
+                            ModifiedOn = now,
                             CreatedById = this.User.UserId,
                             CreatedByName = this.User.NativeName,
                         });

@@ -30,9 +30,9 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 		{
 			using (Mellatec.Data.SqlClient.ErpEntities db = new Mellatec.Data.SqlClient.ErpEntities())
 			{
-                // DeletionStateCode 1 marks removed rows; rows with an empty business number are
+                // Removed rows are DeletionStateCode.Deleted, as TransferLoadCarRemove writes them; rows with an empty business number are
                 // left out.
-                var query = db.StockOutCollect2AbroadCardRecords.Where ( m => m.DeletionStateCode == 1 && !string.IsNullOrEmpty(m.BusinessNo))
+                var query = db.StockOutCollect2AbroadCardRecords.Where ( m => m.DeletionStateCode == (byte)Mellatec.Api.DeletionStateCode.Deleted && !string.IsNullOrEmpty(m.BusinessNo))
 					.Select(m => new DataSourceDt0
 					{
 						BusinessNO = m.BusinessNo,
