@@ -4683,6 +4683,7 @@ CREATE TABLE [dbo].[InStockStatus] (
 [ID] tinyint NOT NULL,
 [CnName] nvarchar(max) NULL,
 [DeletionStateCode] tinyint NOT NULL,
+[DataIndex] int NULL,
 CONSTRAINT [PK_InStockStatus] PRIMARY KEY ([ID])
 )
 GO
@@ -4698,6 +4699,9 @@ CONSTRAINT [PK_IsSatisfactions] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[ItemFreightTypes] (
 [ID] tinyint NOT NULL,
+[CnName] nvarchar(max) NULL,
+[DataIndex] int NULL,
+[DeletionStateCode] tinyint NULL,
 CONSTRAINT [PK_ItemFreightTypes] PRIMARY KEY ([ID])
 )
 GO
@@ -8269,6 +8273,9 @@ CONSTRAINT [PK_TransnationalFreightTypes] PRIMARY KEY ([ID])
 GO
 CREATE TABLE [dbo].[TransportPackageStatus] (
 [ID] tinyint NOT NULL,
+[CnName] nvarchar(max) NULL,
+[DataIndex] int NULL,
+[DeletionStateCode] tinyint NULL,
 CONSTRAINT [PK_TransportPackageStatus] PRIMARY KEY ([ID])
 )
 GO

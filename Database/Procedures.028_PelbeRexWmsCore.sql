@@ -270,7 +270,8 @@ END
 GO
 
 -- CreateAbroadReceiveFreightBoxToExcel.GetList: the boxes of a freight type received at an abroad warehouse between
--- @StartDate and @EndDate. @TypeId is taken; the caller shows not what it selects.
+-- @StartDate and @EndDate whose box type (BoxTypeId) is one of @TypeId's, the box types ticked on AbroadBoxToExcel
+-- (comma-separated).
 CREATE PROCEDURE [dbo].[SDP_GetAbroadTransportBoxListByReceive_NEW]
     @WarehouseId int,
     @FreightTypeId tinyint,
@@ -285,6 +286,7 @@ BEGIN
     LEFT JOIN CRM.Customers c ON c.CustomerCode = b.CustomerCode
     WHERE b.TargetWarehouseId = @WarehouseId AND b.TranationalFreightTypeId = @FreightTypeId AND b.DeletionStateCode = 0
       AND b.ReceivedOn >= @StartDate AND b.ReceivedOn <= @EndDate
+      AND CHARINDEX(',' + CAST(b.BoxTypeId AS nvarchar(10)) + ',', ',' + REPLACE(@TypeId, ' ', '') + ',') > 0
     ORDER BY b.ReceivedOn, b.BoxSerialNo
 END
 GO

@@ -68,12 +68,16 @@ namespace Erp.Tests
                     Execute(c, "INSERT INTO [dbo].[TransnationalOrder2PickingHandOvers] (UniqueId, SerialNo, CreatedById, CreatedByName, CreatedOn, ModifiedById, ModifiedByName, ModifiedOn, PrintedById, StatuId, WarehouseId) VALUES (@p0, 'JJ', 1, N'', @p1, 1, N'', @p1, 0, 10, @p2)",
                         Guid.NewGuid(), now, w);
                 }
+                NewDictionaries(c);
             }
             var cookies = SignedIn(name);
 
             // Each list binds its first page on opening.
             AssertCounts("Express/ExpressOrderList.aspx", cookies, 2);
             AssertCounts("SignBox/GetAbroadStockOutCardRecordList.aspx", cookies, 2);
+            // Its status filter lists the transfers' statuses: none of its transfers is dispatched (2).
+            string cards = PostForm("SignBox/GetAbroadStockOutCardRecordList.aspx", cookies, Read(Send("SignBox/GetAbroadStockOutCardRecordList.aspx", cookies)), "ddlStatu", "2", "btnSearch", "search");
+            Assert.Contains("<span class=\"total\">0 /", cards);
             AssertCounts("SignBox/PickingHandOversList.aspx", cookies, 2);
         }
 

@@ -1,4 +1,6 @@
 using System;
+using System.Data.SqlClient;
+using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -11,6 +13,136 @@ namespace Erp.Tests
     /// </summary>
     public partial class Part027WmsAbroadWebTests
     {
+        // The dictionaries the site's lists name: the transnational freight types (1 陆运, 2 海运, 3 空运) and the transport
+        // packages' statuses (1 待确认, 5 已签收) by name (dbo.Dictionaries), the delivery's payment choice (226: 1, 5), the size
+        // requests' types (227: 1) and audit statuses (228: 1, 5), the box types AbroadBoxToExcel ticks (64: 1, 2, 4) and the
+        // transfers' statuses (229: 1, 2).
+        void NewDictionaries(SqlConnection c)
+        {
+            foreach (var d in new[] { new { Code = "TransnationalFreightTypes", Table = "dic.TransnationalFreightTypes" }, new { Code = "TransportPackageStatus", Table = "dbo.TransportPackageStatus" } })
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[Dictionaries] WHERE Code = @p0", d.Code)) == 0)
+                    Execute(c, "INSERT INTO [dbo].[Dictionaries] (Code, CnName, TableName, DeletionStateCode, UniqueId) VALUES (@p0, @p0, @p1, 0, @p2)", d.Code, d.Table, Guid.NewGuid());
+            foreach (var t in new[] { new { Id = 1, Name = "陆运" }, new { Id = 2, Name = "海运" }, new { Id = 3, Name = "空运" } })
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dic].[TransnationalFreightTypes] WHERE ID = @p0", t.Id)) == 0)
+                    Execute(c, "INSERT INTO [dic].[TransnationalFreightTypes] (ID, CnName, DataIndex, DeletionStateCode, CreateBy, CreateOn, ModifiedBy, ModifiedOn, UniqueId) VALUES (@p0, @p1, @p0, 0, 1, @p2, 1, @p2, @p3)", t.Id, t.Name, DateTime.Now, Guid.NewGuid());
+            foreach (var t in new[] { new { Id = 1, Name = "待确认" }, new { Id = 5, Name = "已签收" } })
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[TransportPackageStatus] WHERE ID = @p0", t.Id)) == 0)
+                    Execute(c, "INSERT INTO [dbo].[TransportPackageStatus] (ID, CnName, DataIndex, DeletionStateCode) VALUES (@p0, @p1, @p0, 0)", t.Id, t.Name);
+            foreach (var d in new[] { new { Type = 226, Value = 1 }, new { Type = 226, Value = 5 }, new { Type = 227, Value = 1 }, new { Type = 228, Value = 1 }, new { Type = 228, Value = 5 }, new { Type = 64, Value = 1 }, new { Type = 64, Value = 2 }, new { Type = 64, Value = 4 }, new { Type = 229, Value = 1 }, new { Type = 229, Value = 2 } })
+                if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [DIC].[Base_Dictionary] WHERE Type = @p0 AND Value = @p1", d.Type, d.Value)) == 0)
+                    Execute(c, "INSERT INTO [DIC].[Base_Dictionary] (ID, Type, Value, CnName, DataIndex, DeletionStateCode) VALUES (@p0, @p1, @p2, @p3, @p2, 0)", Next(c, "[DIC].[Base_Dictionary]"), d.Type, d.Value, "T" + d.Value);
+        }
+
+        [Fact]
+        public void The_freight_type_lists_list_the_received_collects_and_export_the_boxes_of_the_ticked_box_types()
+        {
+            int ware;
+            string name = NewStaffAt(out ware, 5); // 5: the received boxes' export
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            DateTime now = DateTime.Now;
+            using (var c = sql.Open())
+            {
+                NewDictionaries(c);
+                // AbroadConfirmReceived's search on freight type 1 (its first choice): its collect KA is listed to confirm, KB (sea, 2) is not.
+                foreach (var collect in new[] { new { No = "KA" + tag, Type = 1 }, new { No = "KB" + tag, Type = 2 } })
+                {
+                    Guid id = Guid.NewGuid();
+                    Execute(c, "INSERT INTO [dbo].[StockOutCollectBoxes] (UniqueId, CTWFreightAmount, CollectBoxTypeId, CollectGoodTypeId, CollectSerialNo, CTWOrderNo, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, InStockStatusId, ModifiedById, ModifiedByName, ModifiedOn, PackingBoxType, TranationalFreightTypeId, TypeId, WarehouseId) VALUES (@p0, 0, 0, 0, @p1, @p1, 1, N'', @p2, 0, 0, 1, N'', @p2, 0, @p3, 0, @p4)",
+                        id, collect.No, now, collect.Type, ware);
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, CollectUniqueId, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p1, @p2, 11, 'C1', @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 0, 0, 0)",
+                        "B" + collect.No, id, ware, now, Guid.NewGuid());
+                }
+                // Received here: freight type 1 of box types 1, 2 and 4, and freight type 2 of box type 1.
+                foreach (var box in new[] { new { No = "X1" + tag, Freight = 1, Type = 1 }, new { No = "X2" + tag, Freight = 1, Type = 2 }, new { No = "X4" + tag, Freight = 1, Type = 4 }, new { No = "Y1" + tag, Freight = 2, Type = 1 } })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, TargetWarehouseId, ReceivedOn, TranationalFreightTypeId, BoxTypeId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, 1, @p1, @p2, @p3, @p4, 11, 'C1', @p2, 1, N'', @p2, 1, N'', 0, @p5, 1, 0, 1, 0, 0, 0)",
+                        box.No, ware, now.AddHours(-1), box.Freight, box.Type, Guid.NewGuid());
+            }
+            var cookies = SignedIn(name);
+            string html = Read(Send("CTWOrder/AbroadConfirmReceived.aspx", cookies));
+            html = PostForm("CTWOrder/AbroadConfirmReceived.aspx", cookies, html, "dpFrom", now.ToString("yyyy-MM-dd"), "dpTo", now.ToString("yyyy-MM-dd"), "rblTypeId", "1", "rblSure", "0", "btnQuery", "query");
+            Assert.Contains("<td>KA" + tag + "</td>", html);
+            Assert.DoesNotContain("KB" + tag, html);
+
+            // The export of freight type 1 with box types 1 and 2 ticked: X1 and X2, not X4 (type 4) nor Y1 (sea).
+            const string path = "SignBox/AbroadBoxToExcel.aspx";
+            html = Read(Send(path, cookies));
+            string form = "__VIEWSTATE=" + Uri.EscapeDataString(Hidden(html, "__VIEWSTATE")) + "&__EVENTVALIDATION=" + Uri.EscapeDataString(Hidden(html, "__EVENTVALIDATION"));
+            foreach (string type in new[] { "1", "2" })
+                form += "&" + Uri.EscapeDataString(Regex.Match(html, "name=\"([^\"]*cbTypeId\\$\\d+)\"[^>]* value=\"" + type + "\"").Groups[1].Value) + "=" + type;
+            string[] fields = { "ddlWare", ware.ToString(), "rblFreightType", "1", "dtFromTime", now.AddHours(-2).ToString("yyyy-MM-ddTHH:mm"), "dtToTime", now.AddHours(1).ToString("yyyy-MM-ddTHH:mm"), "btnToExcel", "export" };
+            for (int i = 0; i < fields.Length; i += 2)
+                form += "&" + Uri.EscapeDataString(Field(html, fields[i])) + "=" + Uri.EscapeDataString(fields[i + 1]);
+            var answer = Send(path, cookies, form);
+            Assert.Equal("application/vnd.ms-excel", answer.ContentType);
+            var bytes = new System.IO.MemoryStream();
+            answer.GetResponseStream().CopyTo(bytes);
+            var rows = new NPOI.HSSF.UserModel.HSSFWorkbook(new System.IO.MemoryStream(bytes.ToArray())).GetSheetAt(0);
+            string sheet = string.Join("|", Enumerable.Range(0, rows.LastRowNum + 1).Select(r => rows.GetRow(r)).Where(r => r != null).SelectMany(r => r.Cells).Select(cell => cell.ToString()));
+            Assert.Contains("X1" + tag, sheet);
+            Assert.Contains("X2" + tag, sheet);
+            Assert.DoesNotContain("X4" + tag, sheet);
+            Assert.DoesNotContain("Y1" + tag, sheet);
+        }
+
+        [Fact]
+        public void StockOutCollectDetailList_lists_a_collects_boxes_and_filters_them_by_their_check()
+        {
+            string name = NewStaff();
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            Guid collect = Guid.NewGuid();
+            using (var c = sql.Open())
+            {
+                NewDictionaries(c);
+                Execute(c, "INSERT INTO [dbo].[StockOutCollectBoxes] (UniqueId, CTWFreightAmount, CollectBoxTypeId, CollectGoodTypeId, CollectSerialNo, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, InStockStatusId, ModifiedById, ModifiedByName, ModifiedOn, PackingBoxType, TranationalFreightTypeId, TypeId, WarehouseId) VALUES (@p0, 0, 0, 0, @p1, 1, N'', @p2, 0, 0, 1, N'', @p2, 0, 1, 0, 1)",
+                    collect, "CD" + tag, DateTime.Now);
+                foreach (string box in new[] { "BC" + tag, "BU" + tag })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, CollectUniqueId, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p1, 1, 11, 'C1', @p2, 1, N'', @p2, 1, N'', 0, @p3, 1, 0, 1, 0, 0, 0)",
+                        box, collect, DateTime.Now, Guid.NewGuid());
+                // BC is checked into the collect, BU is not.
+                Execute(c, "INSERT INTO [dbo].[StockOutBox2CollectBoxes] (UniqueId, BoxSerialNo, CheckedById, CheckedByName, CheckedOn, CollectUniqueId) VALUES (@p0, @p1, 1, N'Checker', @p2, @p3)",
+                    Guid.NewGuid(), "BC" + tag, DateTime.Now, collect);
+            }
+            var cookies = SignedIn(name);
+            string path = "Box/StockOutCollectDetailList.aspx?uniqueId=" + collect;
+            string html = Read(Send(path, cookies));
+            Assert.Contains("<td>BC" + tag + "</td>", html);
+            Assert.Contains("<td>BU" + tag + "</td>", html);
+            foreach (var choice in new[] { new { Value = "1", Shown = "BC", Hidden = "BU" }, new { Value = "0", Shown = "BU", Hidden = "BC" } })
+            {
+                string shown = PostForm(path, cookies, html, "rblConfirm", choice.Value);
+                Assert.Contains("<td>" + choice.Shown + tag + "</td>", shown);
+                Assert.DoesNotContain(choice.Hidden + tag, shown);
+            }
+        }
+
+        [Fact]
+        public void TransportBoxSettingList_lists_the_warehouses_size_requests_and_filters_them_by_audit_status()
+        {
+            int ware;
+            string name = NewStaffAt(out ware, 65); // 65: the size requests' list
+            string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+            using (var c = sql.Open())
+            {
+                NewDictionaries(c);
+                foreach (var request in new[] { new { No = "SA" + tag, Statu = 1 }, new { No = "SB" + tag, Statu = 5 } })
+                {
+                    Execute(c, "INSERT INTO [dbo].[SerialBasicInfoSettings] (UniqueId, SerialNo, TypeId, AuditStatuId, WarehouseId, Weight, Volume, Length, Width, Height, InterFreightAmount, LastInterFreightAmount, ImageUrl, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, ModifiedById, ModifiedByName, ModifiedOn) VALUES (@p0, @p1, 1, @p2, @p3, 12.5, 0.3, 60, 50, 100, 88, 70, N'', 1, N'', @p4, 0, 1, N'', @p4)",
+                        Guid.NewGuid(), request.No, request.Statu, ware, DateTime.Now);
+                    // Its box, at the warehouse the list's China warehouse choice starts on.
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p1, 11, 'C1', @p2, 1, N'', @p2, 1, N'', 0, @p3, 1, 0, 1, 0, 0, 0)",
+                        request.No, ware, DateTime.Now, Guid.NewGuid());
+                }
+            }
+            var cookies = SignedIn(name);
+            const string path = "SignBox/TransportBoxSettingList.aspx";
+            string html = Read(Send(path, cookies));
+            Assert.Contains("<td>SA" + tag + "</td>", html);
+            Assert.Contains("<td>SB" + tag + "</td>", html);
+            html = PostForm(path, cookies, html, "ddlStatu", "5", "btnQuery", "query");
+            Assert.Contains("<td>SB" + tag + "</td>", html);
+            Assert.DoesNotContain("SA" + tag, html);
+        }
+
         [Fact]
         public void TransportPackageList_lists_the_warehouses_packages_and_filters_them_by_customer_code()
         {
@@ -22,9 +154,11 @@ namespace Erp.Tests
             {
                 NewWarehouse(c, ware, "Mine-" + name, userId);
                 NewWarehouse(c, ware + 1, "Other-" + name, null);
-                foreach (var package in new[] { new { No = "PA" + tag, Customer = "CA" + tag, Ware = ware }, new { No = "PB" + tag, Customer = "CB" + tag, Ware = ware }, new { No = "PC" + tag, Customer = "CA" + tag, Ware = ware + 1 } })
-                    Execute(c, "INSERT INTO [dbo].[TransportPackages] (UniqueId, Address, CityId, CityName, CreatedAt, CreatedById, CreatedByName, CreatedOn, CustomerId, CustomerCode, CustomerName, DeletionStateCode, DeliveryTypeId, DistrictId, DistrictName, ExpressNo, IsCreateBySelf, IsNeedBox, IsNeedQC, ModifiedAt, ModifiedById, ModifiedByName, ModifiedOn, NativeLogisticsCompanyId, ProvinceId, ProvinceName, ReceiverName, RegionId, RegionName, SourceTypeId, TargetWarehouseId, TransnationalFreightTypes, TransportPackageStatuId, TransportPackageTypeId, WarehouseId) VALUES (@p0, N'St 1', 0, N'', N'', 1, N'', @p1, 1, @p2, N'Customer', 0, 0, 0, N'', @p3, 0, 0, 0, N'', 1, N'', @p1, 0, 0, N'', N'Sok', 0, N'', 0, 0, 'AT', 1, 0, @p4)",
-                        Guid.NewGuid(), DateTime.Now, package.Customer, package.No, package.Ware);
+                NewDictionaries(c);
+                // PD is signed in (5): the first view shows the packages waiting for confirmation (1) only.
+                foreach (var package in new[] { new { No = "PA" + tag, Customer = "CA" + tag, Ware = ware, Status = 1 }, new { No = "PB" + tag, Customer = "CB" + tag, Ware = ware, Status = 1 }, new { No = "PC" + tag, Customer = "CA" + tag, Ware = ware + 1, Status = 1 }, new { No = "PD" + tag, Customer = "CA" + tag, Ware = ware, Status = 5 } })
+                    Execute(c, "INSERT INTO [dbo].[TransportPackages] (UniqueId, Address, CityId, CityName, CreatedAt, CreatedById, CreatedByName, CreatedOn, CustomerId, CustomerCode, CustomerName, DeletionStateCode, DeliveryTypeId, DistrictId, DistrictName, ExpressNo, IsCreateBySelf, IsNeedBox, IsNeedQC, ModifiedAt, ModifiedById, ModifiedByName, ModifiedOn, NativeLogisticsCompanyId, ProvinceId, ProvinceName, ReceiverName, RegionId, RegionName, SourceTypeId, TargetWarehouseId, TransnationalFreightTypes, TransportPackageStatuId, TransportPackageTypeId, WarehouseId) VALUES (@p0, N'St 1', 0, N'', N'', 1, N'', @p1, 1, @p2, N'Customer', 0, 0, 0, N'', @p3, 0, 0, 0, N'', 1, N'', @p1, 0, 0, N'', N'Sok', 0, N'', 0, 0, 'AT', @p5, 0, @p4)",
+                        Guid.NewGuid(), DateTime.Now, package.Customer, package.No, package.Ware, package.Status);
             }
             var cookies = new CookieContainer();
             HttpWebResponse answer;
@@ -36,6 +170,9 @@ namespace Erp.Tests
             Assert.Matches("<td>PA" + tag + "</td><td>CA" + tag + "</td>[\\s\\S]*<td>空运</td>", html);
             Assert.Contains("<td>PB" + tag + "</td>", html);
             Assert.DoesNotContain("PC" + tag, html);
+            Assert.DoesNotContain("PD" + tag, html);
+            Assert.Contains("<option selected=\"selected\" value=\"1\">待确认</option>", html);
+            Assert.NotEmpty(Field(html, "btnCollect"));
 
             html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=CB" + tag + "&" + Uri.EscapeDataString(Field(html, "btnQuery")) + "=query", out answer);
             Assert.Contains("<td>PB" + tag + "</td>", html);

@@ -328,7 +328,7 @@ namespace Erp.Tests
     
 
         [Fact]
-        public void OtherWare2CollectBoxList_charges_a_checked_collect_boxs_fees_to_its_warehouses_agent_and_refuses_a_charge_of_none()
+        public void OtherWare2CollectBoxList_charges_a_checked_collect_boxs_fees_to_its_warehouses_agent_refuses_a_charge_of_none_and_sends_two_on_one_delivery_order()
         {
             int userId;
             string name = NewStaff(out userId, 191); // 191: the batch charge
@@ -379,7 +379,34 @@ namespace Erp.Tests
                 Assert.Equal("Staff " + name, Scalar(c, "SELECT PayFreightByName FROM [dbo].[StockOutCollect2ReceiveRecords] WHERE UniqueId = @p0", record));
                 Assert.Equal(12m, Convert.ToDecimal(Scalar(c, "SELECT Pay FROM [balance].[BalanceDetails] WHERE CustomerId = @p0 AND PaymentModeId = 22", customerId)));
                 Assert.Equal(3, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[BalanceItemDetails] i JOIN [balance].[BalanceDetails] d ON d.ChargeId = i.BalanceId WHERE d.CustomerId = @p0", customerId)));
+
+                // A second collect signed in beside it, a courier of Cambodia (a self-delivery company, CompanyTypes.SelfExpress 3) and the warehouse
+                // in the ERP: both collects go on one delivery order, not charged now (payment choice 5).
+                NewDictionaries(c);
+                NewErpWarehouse(c, ware, "Agent-" + name);
+                Guid second = Guid.NewGuid();
+                Execute(c, "INSERT INTO [dbo].[StockOutCollectBoxes] (UniqueId, CTWFreightAmount, CollectBoxTypeId, CollectGoodTypeId, CollectSerialNo, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, InStockStatusId, ModifiedById, ModifiedByName, ModifiedOn, PackingBoxType, TranationalFreightTypeId, TypeId, WarehouseId) VALUES (@p0, 0, 0, 0, @p1, 1, N'', @p2, 0, 0, 1, N'', @p2, 0, 1, 0, 1)",
+                    second, collect + "2", DateTime.Now);
+                Execute(c, "INSERT INTO [dbo].[StockOutCollect2ReceiveRecords] (UniqueId, CollectUniqueId, CTWOrderNo, SettlementCost, SettlementWeight, Voulme, SignInOn, TargetWarehouseId) VALUES (@p0, @p1, @p2, 8, 2, 0.1, @p3, @p4)",
+                    Guid.NewGuid(), second, "CTW" + collect + "2", DateTime.Now, ware);
+                Execute(c, "INSERT INTO [basic].[Companies] (CompanyName, CnName, EnName, LogisticsCompanyPaymentModeId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, SortOrder, UniqueId) VALUES (@p0, @p0, @p0, 0, @p1, 1, N'', @p1, 1, N'', 0, 1, @p2)",
+                    "Courier-" + collect, DateTime.Now, Guid.NewGuid());
+                long company = Convert.ToInt64(Scalar(c, "SELECT MAX(CompanyId) FROM [basic].[Companies]"));
+                Execute(c, "INSERT INTO [basic].[Company2CompanyTypes] (CompanyId, TypeId) VALUES (@p0, 3)", company);
+                Execute(c, "INSERT INTO [dbo].[Logistics2Region] (CompanyId, CountryId, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId) VALUES (@p0, (SELECT MIN(CountryId) FROM [dbo].[Countries] WHERE CountryCode = 'KH'), @p1, 1, N'', @p1, 1, N'', 0, @p2)",
+                    company, DateTime.Now, Guid.NewGuid());
             }
+            html = PostForm(path, cookies, Read(Send(path, cookies)), "ddlWare", ware.ToString(), "btnSearch", "search");
+            string form = "__VIEWSTATE=" + Uri.EscapeDataString(Hidden(html, "__VIEWSTATE")) + "&__EVENTVALIDATION=" + Uri.EscapeDataString(Hidden(html, "__EVENTVALIDATION")) + "&__AvoidRefreshToken=" + Uri.EscapeDataString(Hidden(html, "__AvoidRefreshToken"));
+            foreach (Match box in Regex.Matches(html, "name=\"([^\"]*cbitem)\""))
+                form += "&" + Uri.EscapeDataString(box.Groups[1].Value) + "=on";
+            string courier = Regex.Match(html, "value=\"(\\d+)\">Courier-" + collect).Groups[1].Value;
+            string[] fields = { "ddlWare", ware.ToString(), "drCompanyId", courier, "txtReceiverName", "Sok", "txtAddress", "St 1", "rdlPay", "5", "btnIn", "send" };
+            for (int i = 0; i < fields.Length; i += 2)
+                form += "&" + Uri.EscapeDataString(Field(html, fields[i])) + "=" + Uri.EscapeDataString(fields[i + 1]);
+            Assert.Contains("出库成功", Read(Send(path, cookies, form)));
+            using (var c = sql.Open())
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [logistics].[TransnationalExpressOrderItems] i JOIN [logistics].[TransnationalExpressOrders] o ON o.TransnationalId = i.TransnationalId WHERE o.WarehouseId = @p0 AND o.IsQuavaTor = 0 AND i.TransferId IN (SELECT UniqueId FROM [dbo].[StockOutCollectBoxes] WHERE CollectSerialNo LIKE @p1)", ware, collect + "%")));
         }
     
 

@@ -3,7 +3,7 @@
     <mellatec:MessageBox ID="msg" runat="server"></mellatec:MessageBox>
     <asp:TextBox ID="txtBoxSerialNo" runat="server"></asp:TextBox>
     <asp:Button ID="btnConfrim" runat="server" OnClick="btnConfrim_Click"></asp:Button>
-    <asp:RadioButtonList ID="rblConfirm" runat="server" OnSelectedIndexChanged="rblConfirm_SelectedIndexChanged" AutoPostBack="true"></asp:RadioButtonList>
+    <asp:RadioButtonList ID="rblConfirm" runat="server" OnSelectedIndexChanged="rblConfirm_SelectedIndexChanged" AutoPostBack="true"><asp:ListItem Value="" Text="全部" Selected="True"></asp:ListItem><asp:ListItem Value="1" Text="已确认"></asp:ListItem><asp:ListItem Value="0" Text="未确认"></asp:ListItem></asp:RadioButtonList>
     <asp:TextBox ID="txtCollectSerial" runat="server"></asp:TextBox>
     <asp:Button ID="btnToggle" runat="server" OnClick="btnToggle_Click"></asp:Button>
     <asp:Repeater ID="rptList" runat="server" OnItemDataBound="rptList_ItemDataBound" OnItemCommand="rptList_ItemCommand">

@@ -6,7 +6,7 @@
     <mellatec:DatePicker ID="dpFrom" runat="server"></mellatec:DatePicker>
     <mellatec:DatePicker ID="dpTo" runat="server"></mellatec:DatePicker>
     <asp:TextBox ID="txtOrderNo" runat="server"></asp:TextBox>
-    <mellatec:DictionaryRadios ID="rblTypeId" runat="server"></mellatec:DictionaryRadios>
+    <mellatec:DictionaryRadios ID="rblTypeId" runat="server" Dictionary="TransnationalFreightTypes"></mellatec:DictionaryRadios>
     <asp:RadioButtonList ID="rblSure" runat="server"><asp:ListItem Value="" Text="全部"></asp:ListItem><asp:ListItem Value="0" Text="未确认" Selected="True"></asp:ListItem><asp:ListItem Value="1" Text="已确认"></asp:ListItem></asp:RadioButtonList>
     <asp:CheckBox ID="cbNoPage" runat="server"></asp:CheckBox>
     <mellatec:Button ID="btnQuery" runat="server" OnClick="btnQuery_Click"></mellatec:Button>

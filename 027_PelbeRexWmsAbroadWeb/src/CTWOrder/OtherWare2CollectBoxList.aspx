@@ -9,7 +9,7 @@
         <asp:ListItem Value="2">集包日期</asp:ListItem>
     </asp:RadioButtonList>
     <mellatec:UserWarehousesDropDownList ID="ddlWare" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlWare_SelectedIndexChanged"></mellatec:UserWarehousesDropDownList>
-    <mellatec:DictionaryRadios ID="rblTypeId" runat="server" IsShowAllAtFirst="true" IsFirstSelected="true"></mellatec:DictionaryRadios>
+    <mellatec:DictionaryRadios ID="rblTypeId" runat="server" Dictionary="TransnationalFreightTypes" IsShowAllAtFirst="true" IsFirstSelected="true"></mellatec:DictionaryRadios>
     <asp:TextBox ID="txtVipCode" runat="server"></asp:TextBox>
     <asp:RadioButtonList ID="rblIsPay" runat="server" RepeatDirection="Horizontal">
         <asp:ListItem Value="" Selected="True">全部</asp:ListItem>
@@ -43,7 +43,7 @@
     <asp:TextBox ID="txttel" runat="server"></asp:TextBox>
     <asp:TextBox ID="txtMobile" runat="server"></asp:TextBox>
     <asp:TextBox ID="txtRemark" runat="server"></asp:TextBox>
-    <mellatec:DictionaryRadioList ID="rdlPay" runat="server"></mellatec:DictionaryRadioList>
+    <mellatec:DictionaryRadioList ID="rdlPay" runat="server" TypeId="DeliveryPayment"></mellatec:DictionaryRadioList>
     <asp:TextBox ID="txtAmount" runat="server"></asp:TextBox>
     <asp:HiddenField ID="hfFeeAmount" runat="server" />
     <asp:Button ID="btnIn" runat="server" OnClick="btnIn_Click"></asp:Button>

@@ -8,9 +8,9 @@
     <asp:HiddenField ID="hfModifiedOn" runat="server"></asp:HiddenField>
     <asp:HiddenField ID="hfRankId" runat="server"></asp:HiddenField>
     <asp:HiddenField ID="hfMallId" runat="server"></asp:HiddenField>
-    <mellatec:DictionaryRadios ID="rblTransnationalFreightMode" runat="server"></mellatec:DictionaryRadios>
-    <mellatec:DictionaryRadios ID="rblFreightCalculateMode" runat="server"></mellatec:DictionaryRadios>
-    <mellatec:DictionaryRadios ID="rblItemFreightType" runat="server"></mellatec:DictionaryRadios>
+    <mellatec:DictionaryRadios ID="rblTransnationalFreightMode" runat="server" Dictionary="TransnationalFreightModes"></mellatec:DictionaryRadios>
+    <mellatec:DictionaryRadios ID="rblFreightCalculateMode" runat="server" Dictionary="FreightCalculateModes"></mellatec:DictionaryRadios>
+    <mellatec:DictionaryRadios ID="rblItemFreightType" runat="server" Dictionary="ItemFreightTypes"></mellatec:DictionaryRadios>
     <asp:CheckBox ID="cbIsBrandItem" runat="server"></asp:CheckBox>
     <asp:TextBox ID="txtBoxWeight" runat="server" OnTextChanged="txtBoxWeight_TextChanged" AutoPostBack="true"></asp:TextBox>
     <asp:TextBox ID="txtVolume" runat="server" OnTextChanged="txtVolume_TextChanged" AutoPostBack="true"></asp:TextBox>

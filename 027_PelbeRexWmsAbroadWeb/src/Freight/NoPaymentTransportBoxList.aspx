@@ -9,7 +9,7 @@
     <asp:CheckBox ID="cbAudit" runat="server"></asp:CheckBox>
     <asp:Literal ID="litEmail" runat="server"></asp:Literal>
     <asp:Literal ID="ltrPrice" runat="server"></asp:Literal>
-    <mellatec:DictionaryDropDownList ID="ddlInStockStatuId" runat="server"></mellatec:DictionaryDropDownList>
+    <mellatec:DictionaryDropDownList ID="ddlInStockStatuId" runat="server" Dictionary="InStockStatus" IsShowAllAtFirst="true"></mellatec:DictionaryDropDownList>
     <asp:TextBox ID="txtOrderNo" runat="server"></asp:TextBox>
     <asp:TextBox ID="txtCabinetNo" runat="server"></asp:TextBox>
     <mellatec:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click"></mellatec:Button>

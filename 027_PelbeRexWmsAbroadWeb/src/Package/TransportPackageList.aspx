@@ -7,7 +7,7 @@
     <mellatec:DatePicker ID="dpFrom" runat="server"></mellatec:DatePicker>
     <mellatec:DatePicker ID="dpTo" runat="server"></mellatec:DatePicker>
     <asp:TextBox ID="txtExpressNo" runat="server"></asp:TextBox>
-    <mellatec:DictionaryDropDownList ID="ddlPackageStatu" runat="server"></mellatec:DictionaryDropDownList>
+    <mellatec:DictionaryDropDownList ID="ddlPackageStatu" runat="server" Dictionary="TransportPackageStatus"></mellatec:DictionaryDropDownList>
     <mellatec:UserWarehousesDropDownList ID="ddlWarehouse" runat="server"></mellatec:UserWarehousesDropDownList>
     <mellatec:Button ID="btnQuery" runat="server" OnClick="btnQuery_Click"></mellatec:Button>
     <asp:Repeater ID="rptMaster" runat="server" OnItemCommand="rptMaster_ItemCommand" OnItemDataBound="rptMaster_ItemDataBound">

@@ -3,7 +3,7 @@
     <mellatec:PageTitle ID="ptTitle" runat="server"></mellatec:PageTitle>
     <mellatec:MessageBox ID="msg" runat="server"></mellatec:MessageBox>
     <mellatec:UserWarehousesDropDownList ID="ddlWare" runat="server"></mellatec:UserWarehousesDropDownList>
-    <mellatec:DictionaryRadios ID="rblFreightType" runat="server"></mellatec:DictionaryRadios>
+    <mellatec:DictionaryRadios ID="rblFreightType" runat="server" Dictionary="TransnationalFreightTypes"></mellatec:DictionaryRadios>
     <asp:CheckBoxList ID="cbTypeId" runat="server"></asp:CheckBoxList>
     <mellatec:DateTimePicker ID="dtFromTime" runat="server"></mellatec:DateTimePicker>
     <mellatec:DateTimePicker ID="dtToTime" runat="server"></mellatec:DateTimePicker>

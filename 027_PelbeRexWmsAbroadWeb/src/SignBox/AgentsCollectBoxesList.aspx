@@ -10,7 +10,7 @@
     <asp:TextBox ID="txtBoxNo" runat="server"></asp:TextBox>
     <asp:TextBox ID="txtPage" runat="server"></asp:TextBox>
     <mellatec:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click"></mellatec:Button>
-    <mellatec:DictionaryRadios ID="rblTypeId" runat="server"></mellatec:DictionaryRadios>
+    <mellatec:DictionaryRadios ID="rblTypeId" runat="server" Dictionary="TransnationalFreightTypes"></mellatec:DictionaryRadios>
     <asp:RadioButtonList ID="rblIsPay" runat="server"></asp:RadioButtonList>
     <asp:Label ID="litSureCount" runat="server"></asp:Label>
     <asp:Label ID="labTotalSettlement" runat="server"></asp:Label>

@@ -7,7 +7,7 @@
     <mellatec:DatePicker ID="dtTo" runat="server"></mellatec:DatePicker>
     <asp:TextBox ID="txtOrderNo" runat="server"></asp:TextBox>
     <asp:TextBox ID="txtPage" runat="server"></asp:TextBox>
-    <mellatec:DictionaryRadios ID="rblTypeId" runat="server" IsShowAllAtFirst="true"></mellatec:DictionaryRadios>
+    <mellatec:DictionaryRadios ID="rblTypeId" runat="server" Dictionary="TransnationalFreightTypes" IsShowAllAtFirst="true"></mellatec:DictionaryRadios>
     <asp:RadioButtonList ID="rblIsPay" runat="server">
         <asp:ListItem Value="" Selected="True">全部</asp:ListItem>
         <asp:ListItem Value="0">未结算</asp:ListItem>

@@ -27,7 +27,7 @@
         <asp:ListItem Value="1" Selected="True">发往海外日期</asp:ListItem>
         <asp:ListItem Value="2">出库日期</asp:ListItem>
     </asp:RadioButtonList>
-    <mellatec:DictionaryRadios ID="rblTypeId" runat="server" IsShowAllAtFirst="true" IsFirstSelected="true"></mellatec:DictionaryRadios>
+    <mellatec:DictionaryRadios ID="rblTypeId" runat="server" Dictionary="TransnationalFreightTypes" IsShowAllAtFirst="true" IsFirstSelected="true"></mellatec:DictionaryRadios>
     <asp:TextBox ID="txtExpressNo" runat="server"></asp:TextBox>
     <asp:RadioButtonList ID="ddlBoxType" runat="server" RepeatDirection="Horizontal">
         <asp:ListItem Value="0" Selected="True">全部</asp:ListItem>

@@ -17,7 +17,7 @@
     <asp:RadioButtonList ID="ddlDateType" runat="server"><asp:ListItem Value="1" Text="创建时间" Selected="True"></asp:ListItem><asp:ListItem Value="2" Text="出库时间"></asp:ListItem></asp:RadioButtonList>
     <mellatec:DateTimePicker ID="dpFromTime" runat="server"></mellatec:DateTimePicker>
     <mellatec:DateTimePicker ID="dpToTime" runat="server"></mellatec:DateTimePicker>
-    <mellatec:DictionaryRadios ID="rblTypeId" runat="server" IsShowAllAtFirst="true" IsFirstSelected="true"></mellatec:DictionaryRadios>
+    <mellatec:DictionaryRadios ID="rblTypeId" runat="server" Dictionary="TransnationalFreightTypes" IsShowAllAtFirst="true" IsFirstSelected="true"></mellatec:DictionaryRadios>
     <asp:DropDownList ID="ddlReturnNum" runat="server"><asp:ListItem Value="" Text="全部"></asp:ListItem></asp:DropDownList>
     <mellatec:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click"></mellatec:Button>
     <mellatec:Button ID="btnExpress" runat="server" OnClick="btnExpress_Click"></mellatec:Button>

@@ -7,7 +7,7 @@
     <mellatec:DatePicker ID="dtFrom" runat="server"></mellatec:DatePicker>
     <mellatec:DatePicker ID="dtTo" runat="server"></mellatec:DatePicker>
     <mellatec:UserWarehousesDropDownList ID="ddlWarehouse" runat="server"></mellatec:UserWarehousesDropDownList>
-    <mellatec:DictionaryDropDownList1 ID="ddlStatu" runat="server"></mellatec:DictionaryDropDownList1>
+    <mellatec:DictionaryDropDownList1 ID="ddlStatu" runat="server" TypeId="AbroadLoadCarStatus" IsShowAllAtFirst="true"></mellatec:DictionaryDropDownList1>
     <asp:RadioButtonList ID="rblCardType" runat="server" OnSelectedIndexChanged="rblCardType_SelectedIndexChanged" AutoPostBack="true"></asp:RadioButtonList>
     <mellatec:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click"></mellatec:Button>
     <asp:Repeater ID="rptList" runat="server" OnItemCommand="rptList_ItemCommand" OnItemDataBound="rptList_ItemDataBound">

@@ -5,7 +5,7 @@
     <asp:TextBox ID="txtCustomerCode" runat="server"></asp:TextBox>
     <asp:TextBox ID="txtOrderNo" runat="server"></asp:TextBox>
     <asp:DropDownList ID="ddlStatuId" runat="server"></asp:DropDownList>
-    <mellatec:DictionaryRadioList ID="PickUpType" runat="server"></mellatec:DictionaryRadioList>
+    <mellatec:DictionaryRadioList ID="PickUpType" runat="server" TypeId="TransnationalPickUpType" IsShowAllAtFirst="true"></mellatec:DictionaryRadioList>
     <mellatec:UserWarehousesDropDownList ID="ddlWarehouse" runat="server"></mellatec:UserWarehousesDropDownList>
     <asp:RadioButtonList ID="rblIsPrint" runat="server"></asp:RadioButtonList>
     <asp:RadioButtonList ID="rblIsOther" runat="server"></asp:RadioButtonList>

@@ -6,7 +6,7 @@
     <asp:DropDownList ID="ddlStorage" runat="server"></asp:DropDownList>
     <asp:DropDownList ID="ddlTargetWare" runat="server"></asp:DropDownList>
     <asp:DropDownList ID="ddlRoute" runat="server"></asp:DropDownList>
-    <mellatec:DictionaryDropDownList1 ID="ddlType" runat="server" IsShowAllAtFirst="true"></mellatec:DictionaryDropDownList1>
+    <mellatec:DictionaryDropDownList1 ID="ddlType" runat="server" TypeId="CardType" IsShowAllAtFirst="true"></mellatec:DictionaryDropDownList1>
     <asp:DropDownList ID="ddlStatus" runat="server"></asp:DropDownList>
     <mellatec:DatePicker ID="dtFrom" runat="server"></mellatec:DatePicker>
     <mellatec:DatePicker ID="dtTo" runat="server"></mellatec:DatePicker>

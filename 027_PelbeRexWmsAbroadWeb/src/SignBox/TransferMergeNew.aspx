@@ -4,7 +4,7 @@
     <mellatec:MessageBox ID="msg" runat="server"></mellatec:MessageBox>
     <mellatec:UserWarehousesDropDownList ID="ddlWarehouse" runat="server"></mellatec:UserWarehousesDropDownList>
     <asp:DropDownList ID="ddlStorageId" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlStorageId_SelectedIndexChanged"></asp:DropDownList>
-    <asp:DropDownList ID="ddlBusinessEnum" runat="server"></asp:DropDownList>
+    <asp:DropDownList ID="ddlBusinessEnum" runat="server"><asp:ListItem Value="1" Text="StockOutCollectBox"></asp:ListItem><asp:ListItem Value="2" Text="StockOutCollectBox_ByBox"></asp:ListItem><asp:ListItem Value="3" Text="StockOutBox"></asp:ListItem><asp:ListItem Value="4" Text="StockOutBox_ByBoxNo"></asp:ListItem><asp:ListItem Value="5" Text="Express"></asp:ListItem></asp:DropDownList>
     <asp:RadioButtonList ID="rblIsShare" runat="server" RepeatDirection="Horizontal">
         <asp:ListItem Value="1" Text="共享"></asp:ListItem>
         <asp:ListItem Value="0" Text="不共享"></asp:ListItem>

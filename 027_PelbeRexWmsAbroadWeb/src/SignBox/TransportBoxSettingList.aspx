@@ -3,8 +3,8 @@
     <mellatec:PageTitle ID="pgTitle" runat="server"></mellatec:PageTitle>
     <mellatec:MessageBox ID="msg" runat="server"></mellatec:MessageBox>
     <asp:TextBox ID="txtSerialNo" runat="server"></asp:TextBox>
-    <mellatec:DictionaryDropDownList1 ID="ddlType" runat="server"></mellatec:DictionaryDropDownList1>
-    <mellatec:DictionaryDropDownList1 ID="ddlStatu" runat="server"></mellatec:DictionaryDropDownList1>
+    <mellatec:DictionaryDropDownList1 ID="ddlType" runat="server" TypeId="SettingType" IsShowAllAtFirst="true"></mellatec:DictionaryDropDownList1>
+    <mellatec:DictionaryDropDownList1 ID="ddlStatu" runat="server" TypeId="ApplyOrderStatus" IsShowAllAtFirst="true"></mellatec:DictionaryDropDownList1>
     <mellatec:UserWarehousesDropDownList ID="ddlWarehouse" runat="server"></mellatec:UserWarehousesDropDownList>
     <mellatec:Button ID="btnQuery" runat="server" OnClick="btnQuery_Click"></mellatec:Button>
     <mellatec:DatePicker ID="dpFrom" runat="server"></mellatec:DatePicker>

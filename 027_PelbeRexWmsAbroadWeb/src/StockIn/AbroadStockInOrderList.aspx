@@ -14,7 +14,7 @@
     <asp:TextBox ID="txtCustomerOrderNo" runat="server"></asp:TextBox>
     <mellatec:DatePicker ID="dpInFromDate" runat="server"></mellatec:DatePicker>
     <mellatec:DatePicker ID="dpInToDate" runat="server"></mellatec:DatePicker>
-    <mellatec:DictionaryDropDownList ID="ddlStockInStatu" runat="server"></mellatec:DictionaryDropDownList>
+    <mellatec:DictionaryDropDownList ID="ddlStockInStatu" runat="server" Dictionary="StockInOrderStatus"></mellatec:DictionaryDropDownList>
     <asp:TextBox ID="txtStockInSerialNo" runat="server"></asp:TextBox>
     <asp:TextBox ID="txtExpressNo" runat="server"></asp:TextBox>
     <mellatec:DatePicker ID="dpOutFromDate" runat="server"></mellatec:DatePicker>

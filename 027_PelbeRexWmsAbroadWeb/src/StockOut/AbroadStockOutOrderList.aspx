@@ -10,7 +10,7 @@
     <mellatec:DatePicker ID="dpFromDate" runat="server"></mellatec:DatePicker>
     <mellatec:DatePicker ID="dpToDate" runat="server"></mellatec:DatePicker>
     <asp:DropDownList ID="ddlPrintStatus" runat="server"></asp:DropDownList>
-    <mellatec:DictionaryDropDownList ID="ddlStockOutTypes" runat="server"></mellatec:DictionaryDropDownList>
+    <mellatec:DictionaryDropDownList ID="ddlStockOutTypes" runat="server" Dictionary="StockOutTypes" IsShowAllAtFirst="true"></mellatec:DictionaryDropDownList>
     <mellatec:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click"></mellatec:Button>
     <mellatec:SortIndicator ID="ddlSort" runat="server" OnSortConditionsChanged="ddlSort_SortConditionsChanged"></mellatec:SortIndicator>
     <uc:AbroadStockOutOrder ID="AbroadStockOutOrder1" runat="server"></uc:AbroadStockOutOrder>

@@ -33,6 +33,35 @@ namespace Mellatec.Api.Enums
         整柜类型 = 222,
         CalFeeObject = 223,
         FBA_MY = 224,
-        FBM_MY = 225
+        FBM_MY = 225,
+
+        /// <summary>
+        /// 027's OtherWare2CollectBoxList: the delivery order's payment choice (rdlPay), 1 charged to the customer now (the
+        /// order IsQuavaTor) and 5 not (IsQuavaTor false), the values its delivery reads: type 226, chosen.
+        /// </summary>
+        DeliveryPayment = 226,
+
+        /// <summary>
+        /// 027's TransportBoxSettingList: the size and weight requests' types (SettingType) and audit statuses
+        /// (ApplyOrderStatus), its two filters: types 227 and 228, chosen.
+        /// </summary>
+        SettingType = 227,
+        ApplyOrderStatus = 228,
+
+        /// <summary>
+        /// 027's GetAbroadStockOutCardRecordList: the transfers' statuses (AbroadLoadCarStatus), its status filter: type 229, chosen.
+        /// </summary>
+        AbroadLoadCarStatus = 229,
+
+        /// <summary>
+        /// 027's TransferLoadCarList: the load's card types (CardType), its type filter: type 230, chosen.
+        /// </summary>
+        CardType = 230,
+
+        /// <summary>
+        /// 027's PickUpDeliveryExpressListByUser: the delivery orders' pick-up types (TransnationalPickUpType), its filter: type
+        /// 231, chosen.
+        /// </summary>
+        TransnationalPickUpType = 231
     }
 }
