@@ -184,7 +184,7 @@ CONSTRAINT [PK_UserSessions] PRIMARY KEY ([UniqueId])
 )
 GO
 CREATE TABLE [dbo].[Users] (
-[UserID] int NOT NULL,
+[UserID] int IDENTITY(1,1) NOT NULL,
 [CreateBy] int NULL,
 [CreateOn] datetime NULL,
 [CultureInfoName] nvarchar(max) NULL,

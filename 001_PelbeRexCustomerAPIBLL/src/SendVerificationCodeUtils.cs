@@ -15,13 +15,14 @@ namespace PelbeRex.CustomerAPI.BLL
     /// The verification codes sent to customers: SendMessage sends a new four-digit code to a mobile
     /// number (the template text message, as MobileVerificationCodeManager sends it) or to an email
     /// address (the website's ValidateEMail template, as SendEmailManager fills it) and records it
-    /// (CRM.MobileVerificationCodeRecords, the address in Mobile); CheckAccount checks a code sent
-    /// to that address on that website within the hour.
+    /// (CRM.MobileVerificationCodeRecords, the address in Mobile, a mobile number without its leading 0,
+    /// as the login accounts keep it); CheckAccount checks a code sent to that address on that website
+    /// within the hour, the number typed with or without its leading 0.
     /// </summary>
     public static class SendVerificationCodeUtils
     {
         private const string RecordSql = @"SELECT TOP 1 RecordID, CreatedOn FROM [CRM].[MobileVerificationCodeRecords]
-WHERE Mobile = @Account AND VerificationCode = @Code AND (WebSiteId = @WebsiteId OR WebSiteId IS NULL) AND DeletionStateCode = 0
+WHERE Mobile IN (@Account, @Mobile) AND VerificationCode = @Code AND (WebSiteId = @WebsiteId OR WebSiteId IS NULL) AND DeletionStateCode = 0
 ORDER BY CreatedOn DESC";
 
         /// <summary>
@@ -58,7 +59,7 @@ ORDER BY CreatedOn DESC";
     ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, IsVerify, WebSiteId)
 VALUES (@RecordID, @Mobile, @Code, @Now, 0, @By, @Now, 0, @By, 0, 0, @WebsiteId)", DB.DataBase.Erp,
                 new SqlParameter("@RecordID", Guid.NewGuid()),
-                new SqlParameter("@Mobile", sendTo),
+                new SqlParameter("@Mobile", sendTo.IsEmailFormat() ? sendTo : sendTo.TrimStart('0')),
                 new SqlParameter("@Code", code),
                 new SqlParameter("@Now", DateTime.Now),
                 new SqlParameter("@By", channel + " " + userIp),
@@ -76,6 +77,7 @@ VALUES (@RecordID, @Mobile, @Code, @Now, 0, @By, @Now, 0, @By, 0, 0, @WebsiteId)
             account = (account ?? string.Empty).Trim();
             DataTable dt = DB.GetData(RecordSql, DB.DataBase.Erp,
                 new SqlParameter("@Account", account),
+                new SqlParameter("@Mobile", account.TrimStart('0')),
                 new SqlParameter("@Code", (object)code ?? DBNull.Value),
                 new SqlParameter("@WebsiteId", websiteId));
             if (dt.Rows.Count == 0)

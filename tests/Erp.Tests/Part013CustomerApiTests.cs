@@ -286,6 +286,7 @@ namespace Erp.Tests
             Mellatec.Email.Services.Register.ServiceRegister.Do();
             Mellatec.Translation.Services.Register.ServiceRegister.Do();
             Mellatec.Cache.Service.Register.ServiceRegister.Do();
+            Mellatec.Passport.Services.Register.ServiceRegister.Do();
             website = Convert.ToInt32(Scalar("SELECT WebsiteId FROM SSO.FrontWebsites WHERE AppKey = @p0", appKey));
         }
 
@@ -330,11 +331,11 @@ namespace Erp.Tests
             return Send(new HttpRequestMessage(HttpMethod.Get, route + "?" + Query(request)), session_key);
         }
 
-        /// <summary>Asks for a code by SMS (GET sendmessage) and reads the one recorded for the number.</summary>
+        /// <summary>Asks for a code by SMS (GET sendmessage) and reads the one recorded for the number (kept without its leading 0).</summary>
         string SmsCode(string mobile)
         {
             Get("api/sendmessage", Signed(new SendMessageGetRequest { UniqueId = Guid.NewGuid(), Language = "EN", SendTo = mobile, SendChannel = 2 }));
-            return (string)Scalar("SELECT TOP 1 VerificationCode FROM CRM.MobileVerificationCodeRecords WHERE Mobile = @p0 ORDER BY CreatedOn DESC", mobile);
+            return (string)Scalar("SELECT TOP 1 VerificationCode FROM CRM.MobileVerificationCodeRecords WHERE Mobile = @p0 ORDER BY CreatedOn DESC", mobile.TrimStart('0'));
         }
 
         static string Mobile()
@@ -423,7 +424,8 @@ namespace Erp.Tests
         public void A_login_just_registered_can_be_renamed_by_the_sites_rule()
         {
             Register("cc_" + Guid.NewGuid().ToString("N").Substring(0, 6), Mobile());
-            string mobile = Mobile(), name = "cd_" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            // typed with the leading 0, which registration leaves off before it checks the code
+            string mobile = "0" + Mobile(), name = "cd_" + Guid.NewGuid().ToString("N").Substring(0, 6);
             var registered = Send(new HttpRequestMessage(HttpMethod.Post, "api/register?App_Key=" + appKey)
             {
                 Content = new StringContent(JsonConvert.SerializeObject(new RegisterRequest { Language = "EN", Account = mobile, AccountType = 1, LoginChannel = 1, VerificationCode = SmsCode(mobile) }),
@@ -437,7 +439,20 @@ namespace Erp.Tests
                     System.Text.Encoding.UTF8, "application/json")
             }, "none");
 
-            Assert.Equal(mobile, (string)Scalar("SELECT Mobile FROM [user].MemberLoginAccounts WHERE Username = @p0", name));
+            Assert.Equal(mobile.TrimStart('0'), (string)Scalar("SELECT Mobile FROM [user].MemberLoginAccounts WHERE Username = @p0", name));
+        }
+
+        [Fact]
+        public void Back_office_users_registered_one_after_another_each_get_their_own_id()
+        {
+            string name = "bu" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+            var first = Get("api/RegisterUser", new { login_name = name + "a", password = "secret", email = name + "a@example.com", language = "EN" });
+            var second = Get("api/RegisterUser", new { login_name = name + "b", password = "secret", email = name + "b@example.com", language = "EN" });
+
+            Assert.Equal(Convert.ToInt32(Scalar("SELECT UserID FROM [dbo].[Users] WHERE LoginName = @p0", name + "a")), (int)first["BackgroundUser"]["UserId"]);
+            Assert.Equal(Convert.ToInt32(Scalar("SELECT UserID FROM [dbo].[Users] WHERE LoginName = @p0", name + "b")), (int)second["BackgroundUser"]["UserId"]);
+            Assert.NotEqual((int)first["BackgroundUser"]["UserId"], (int)second["BackgroundUser"]["UserId"]);
         }
 
         /// <summary>A signed-in customer with a verified mobile and, when asked, a default address; its id.</summary>

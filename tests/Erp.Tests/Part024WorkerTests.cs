@@ -85,14 +85,17 @@ namespace Erp.Tests
         public void APurchaserOnLineIsHandedThePaidOrdersOfHisWebsiteAndNotThoseOfAnother()
         {
             int website = (Guid.NewGuid().GetHashCode() & 0x3fff) + 50000;
-            long userId = (Guid.NewGuid().GetHashCode() & 0x3fffffff) + 1;
+            long userId;
             using (var db = new Mellatec.Data.Passport.SqlClient.PassportEntities())
             {
-                db.Users.AddObject(new Mellatec.Data.Passport.SqlClient.User
+                var user = new Mellatec.Data.Passport.SqlClient.User
                 {
-                    UserID = (int)userId, LoginName = "p" + userId, NativeName = "Pim", PasswordSalt = "", Password = "", UniqueId = Guid.NewGuid(),
+                    LoginName = "p" + Guid.NewGuid().ToString("N").Substring(0, 10), NativeName = "Pim", PasswordSalt = "", Password = "", UniqueId = Guid.NewGuid(),
                     UserStatusId = (int)Mellatec.Data.Passport.SqlClient.UserStatus.PASS_EXAMINE
-                });
+                };
+                db.Users.AddObject(user);
+                db.SaveChanges();
+                userId = user.UserID;
                 db.User2Websites.AddObject(SqlServerFixture.New<Mellatec.Data.Passport.SqlClient.User2Websites>(w => { w.UserId = userId; w.WebsiteId = website; w.IsPurchase = true; }));
                 db.UserSessions.AddObject(SqlServerFixture.New<Mellatec.Data.Passport.SqlClient.UserSession>(u => { u.UserId = userId; u.ModifiedOn = DateTime.Now; }));
                 db.SaveChanges();
