@@ -4855,7 +4855,7 @@ CONSTRAINT [PK_AbroadReceiveRecords] PRIMARY KEY ([RecordId])
 )
 GO
 CREATE TABLE [dbo].[AbroadStockInventories] (
-[ID] tinyint NOT NULL,
+[ID] tinyint IDENTITY(1,1) NOT NULL,
 [CreatedById] bigint NOT NULL,
 [CreatedByName] nvarchar(max) NOT NULL,
 [CreatedOn] datetime NOT NULL,

@@ -692,7 +692,8 @@ GO
 
 -- SignBox/TransferLoadCarAtWare.aspx, TransferLoadCar.aspx: the transfer (card) record @RecordId (first result set); the
 -- collect boxes and express orders loaded on it (StockOutCollect2AbroadCardRecords, not deleted), each with its collect's
--- serial number (else the business number), customer, weight and volume (second); their count, weight and volume
+-- serial number (else the business number), customer, weight and volume, and its transfer sign record (TransferSignUniqueId,
+-- which TransferLoadCar's 和包明细 link passes as detailId; empty on a merge made there) (second); their count, weight and volume
 -- (third); the load-car records that carry it (fourth). @Language is taken.
 CREATE PROCEDURE [dbo].[GetAbroadTransferCarRecordDetails]
     @RecordId uniqueidentifier,
@@ -705,7 +706,7 @@ BEGIN
     FROM dbo.AbroadStockOutCardRecords r
     LEFT JOIN dbo.Warehouses w ON w.WarehouseId = r.TargetWarehouseId
     WHERE r.UniqueId = @RecordId
-    SELECT x.UniqueId, x.CollectUniqueId, ISNULL(c.CollectSerialNo, x.BusinessNo) AS CollectSerialNo, x.BusinessNo, x.TypeId, x.MergeNO, x.ImgUrl,
+    SELECT x.UniqueId, x.CollectUniqueId, ISNULL(c.CollectSerialNo, x.BusinessNo) AS CollectSerialNo, x.BusinessNo, x.TypeId, x.MergeNO, x.TransferSignUniqueId, x.ImgUrl,
            c.CustomerCode, c.TotalWeight, c.TotalVolume, c.TargetWarehouseId, x.CreatedByName, x.CreatedOn
     FROM dbo.StockOutCollect2AbroadCardRecords x
     LEFT JOIN dbo.StockOutCollectBoxes c ON c.UniqueId = x.CollectUniqueId

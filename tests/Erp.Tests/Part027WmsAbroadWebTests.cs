@@ -420,8 +420,14 @@ namespace Erp.Tests
             Guid deleted = check();
             html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "btnPiDelete")) + "=delete", out answer);
             Assert.Contains("删除成功", html);
+            // A second confirm makes a record of its own (the table gives its id).
+            Guid second = check();
+            PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "ddlWarehouse")) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "btnPiSure")) + "=sure", out answer);
+            Assert.Equal(HttpStatusCode.Found, answer.StatusCode);
+            answer.Close();
             using (var c = sql.Open())
             {
+                Assert.NotEqual(record, Scalar(c, "SELECT RecordId FROM [dbo].[AbroadStockInventoryDetails] WHERE UniqueId = @p0 AND StatuId = 5", second).ToString());
                 Assert.Equal(record, Scalar(c, "SELECT RecordId FROM [dbo].[AbroadStockInventoryDetails] WHERE UniqueId = @p0 AND StatuId = 5", confirmed).ToString());
                 Assert.Equal(8, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [dbo].[AbroadStockInventoryDetails] WHERE UniqueId = @p0", deleted)));
             }
@@ -1107,6 +1113,18 @@ namespace Erp.Tests
                 Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT StatusEnumValue FROM [dbo].[TransferSignRecords] WHERE BusinessUniqueId = @p0", signed)));
             }
 
+            // A merge signed for its transfer goes onto the load; its 和包明细 link shows the records merged into it.
+            Guid merge = Guid.NewGuid();
+            using (var c = sql.Open())
+                foreach (var record in new[] { new { No = "MG" + tag, Kind = 16, Id = merge, Parent = (object)DBNull.Value }, new { No = "MX" + tag, Kind = 3, Id = Guid.NewGuid(), Parent = (object)merge } })
+                    Execute(c, "INSERT INTO [dbo].[TransferSignRecords] (UniqueId, BusinessEnumValue, BusinessOrderNo, BusinessUniqueId, MergeParentUniqueId, CarTypeEnumValue, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, IsAloneCreated, IsShare, LastModifiedById, SignStorageId, SignWarehouseId, StatusEnumValue, TargetWarehouseId) VALUES (@p0, @p1, @p2, @p3, @p4, 5, 1, N'', @p5, 0, 0, 0, 0, 0, @p6, 0, @p7)",
+                        Guid.NewGuid(), record.Kind, record.No, record.Id, record.Parent, DateTime.Now, ware, ware + 1);
+            PostForm(path + "?id=" + transfer, cookies, Read(Send(path + "?id=" + transfer, cookies)), "ddlStorageId", storageId.ToString(), "txtOrderNo", "MG" + tag, "btnLoadCar", "load");
+            html = Read(Send(path + "?id=" + transfer, cookies));
+            var detail = Send(path + "?id=" + transfer, cookies, "__EVENTTARGET=" + Uri.EscapeDataString(Regex.Match(html, "MG" + tag + "[\\s\\S]*?__doPostBack\\(&#39;([^&]*lbnDetail)&#39;").Groups[1].Value) +
+                "&__VIEWSTATE=" + Uri.EscapeDataString(Hidden(html, "__VIEWSTATE")) + "&__EVENTVALIDATION=" + Uri.EscapeDataString(Hidden(html, "__EVENTVALIDATION")) + "&__AvoidRefreshToken=" + Uri.EscapeDataString(Hidden(html, "__AvoidRefreshToken")));
+            Assert.Contains("<tr><td>MX" + tag + " | ", Read(Send(detail.Headers["Location"].TrimStart('/'), cookies)));
+
             // The unsigned box is refused on the transfer; the load is then dispatched with its car's number.
             html = Read(Send(path + "?id=" + transfer, cookies));
             Assert.Contains("CB1" + tag, html);
@@ -1118,7 +1136,7 @@ namespace Erp.Tests
             Assert.Contains("PrintTicket('", PostForm(path + "?id=" + transfer, cookies, Read(Send(path + "?id=" + transfer, cookies)), "btnPrintXiaoPiao", "print"));
             using (var c = sql.Open())
             {
-                Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[StockOutCollect2AbroadCardRecords] WHERE RecordId = @p0", transfer)));
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[StockOutCollect2AbroadCardRecords] WHERE RecordId = @p0", transfer)));
                 Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [dbo].[AbroadStockOutCardRecords] WHERE UniqueId = @p0 AND CardOrderNo = @p1", transfer, "CAR-" + tag)));
             }
         }
