@@ -99,7 +99,7 @@ GO
 
 -- AutoCalculateTransportBoxPrice2023 (@TypeId 2, the online-shopping boxes: CalculateFreightTypeId 1, an order's box),
 -- AutoCalculateTransportPackageBoxPrice2018 (@TypeId 1, the transport-package boxes: any other CalculateFreightTypeId but the
--- transfer box 2 and the abroad-to-abroad 10, 20 and 30, which AutoCalculateTransportPackageBoxPrice prices by weight): the
+-- transfer box 2 and the abroad-to-abroad 10, 20 and 30, which AutoCalculateTransportPackageBoxPrice_New prices): the
 -- China-side boxes (no target warehouse) whose freight the system has not yet priced (not audited, no customer freight,
 -- not paid). TranationalFreightTypeId: the box's, else its international row's (same serial number, a target warehouse);
 -- agentId: the customer's settlement agent (crm.Agents2SettlementCustomer), NULL for the workers' master agent;

@@ -20,7 +20,7 @@ namespace Mellatec.Server
             Type[] types = Register();
 
             var hosts = new List<AsyncWorkerHost>();
-            foreach (Type type in types.Where(t => typeof(IAsyncWorker).IsAssignableFrom(t) && t.IsClass && !t.IsAbstract))
+            foreach (Type type in Workers(types))
             {
                 // A worker made with an index (DeployDataWorker(int) ...) splits its tasks among instances 0 .. n-1,
                 // n from the setting "<type name>:Instances" (1 if not set).
@@ -61,6 +61,16 @@ namespace Mellatec.Server
                 Thread.Sleep(200);
             }
             ServerSide.Instance.Info("工作服务器已停止。");
+        }
+
+        /// <summary>
+        /// The workers of the library's types that the server runs: every IAsyncWorker class but one that its "_New" twin
+        /// replaces (029's AutoCalculateTransportPackageBoxPrice, whose boxes, window and name AutoCalculateTransportPackageBoxPrice_New
+        /// takes and prices another way), so that each box is priced one way whichever would run first.
+        /// </summary>
+        public static IEnumerable<Type> Workers(Type[] types)
+        {
+            return types.Where(t => typeof(IAsyncWorker).IsAssignableFrom(t) && t.IsClass && !t.IsAbstract && !types.Any(n => n.FullName == t.FullName + "_New"));
         }
 
         /// <summary>

@@ -391,7 +391,7 @@ namespace Erp.Tests
             {
                 Box(db, code + "-1", code, 60, 2, 0.01m);
                 Box(db, code + "-2", code, 1, 2, 0.01m);
-                // A transfer box (2), which AutoCalculateTransportPackageBoxPrice prices by weight.
+                // A transfer box (2), which AutoCalculateTransportPackageBoxPrice_New prices.
                 Box(db, code + "-3", code, 2, 2, 0.01m);
                 db.SaveChanges();
             }
@@ -407,26 +407,29 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void TransportParcelBoxPriceChargesASmallAirBoxItsFirstWeightAndLeavesAPaidOne()
+        public void TransportParcelBoxPriceChargesASmallBoxItsWeightAndLeavesAPaidOne()
         {
+            // The server runs the parcel box price of AutoCalculateTransportPackageBoxPrice_New, not of the worker it replaces.
+            Assert.Contains(typeof(PelbeRex.Wms.Services.AutoCalculateTransportPackageBoxPrice_New), Mellatec.Server.Program.Workers(Mellatec.Server.Program.Register()));
+            Assert.DoesNotContain(typeof(PelbeRex.Wms.Services.AutoCalculateTransportPackageBoxPrice), Mellatec.Server.Program.Workers(Mellatec.Server.Program.Register()));
             string code = "AP" + Guid.NewGuid().ToString("N").Substring(0, 8);
             using (var db = new ErpEntities())
             {
                 db.Customers.AddObject(SqlServerFixture.New<Customer>(c => { c.CustomerCode = code; c.DefaultCurrencyCode = "THB"; }));
-                // Air direct (9) boxes under the smallest volume priced, 0.0058 m3; the second one's freight is paid.
-                Box(db, code + "-1", code, 2, 1, 0.005m, (byte)Mellatec.Api.Enums.TransnationalFreightTypeEnum.航空直发);
-                Box(db, code + "-2", code, 2, 1, 0.005m, (byte)Mellatec.Api.Enums.TransnationalFreightTypeEnum.航空直发);
+                // LT (1) boxes of 2 kg, too small together for the volume price (0.1 m3); the second one's freight is paid.
+                Box(db, code + "-1", code, 2, 2, 0.005m);
+                Box(db, code + "-2", code, 2, 2, 0.005m);
                 db.SaveChanges();
                 ChinaSide(db, code + "-2").PayFreightOn = DateTime.Now;
                 db.SaveChanges();
             }
 
-            // The run reads the default box size (NotBoxSerialNoDefault) of the program's App.config before any box.
-            WorkerServerRun.Run(sql, typeof(PelbeRex.Wms.Services.AutoCalculateTransportPackageBoxPrice).FullName);
+            WorkerServerRun.Run(sql, typeof(PelbeRex.Wms.Services.AutoCalculateTransportPackageBoxPrice_New).FullName);
 
             using (var db = new ErpEntities())
             {
-                Assert.Equal(1m, ChinaSide(db, code + "-1").ShouldIncomeCN2THFreightAmount);
+                // 2 kg (above its volume weight, 0.0053 m3 / 6000) at 1.
+                Assert.Equal(2m, ChinaSide(db, code + "-1").ShouldIncomeCN2THFreightAmount);
                 Assert.Null(ChinaSide(db, code + "-2").ShouldIncomeCN2THFreightAmount);
             }
         }
