@@ -14,7 +14,8 @@ namespace WebHost
             var done = new ManualResetEvent(false);
             var worker = new WorkerRequest(page, query, verb, headers, body, remoteAddress, localPort, done);
             HttpRuntime.ProcessRequest(worker);
-            done.WaitOne();
+            // A request that ASP.NET takes as it unloads the domain is left in its queue, unrun: the caller starts the application again.
+            while (!done.WaitOne(100)) if (AppDomain.CurrentDomain.IsFinalizingForUnload()) throw new AppDomainUnloadedException();
             return worker.GetResult();
         }
     }

@@ -5,6 +5,7 @@
 using System;
 using System.IO;
 using System.Net;
+using System.Threading;
 using System.Web.Hosting;
 
 namespace WebHost
@@ -21,7 +22,11 @@ namespace WebHost
             var copy = Path.Combine(bin, Path.GetFileName(self));
             if (!string.Equals(Path.GetFullPath(self), Path.GetFullPath(copy), StringComparison.OrdinalIgnoreCase)) File.Copy(self, copy, true);
 
-            var host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", appDir);
+            // Mono's ASP.NET unloads the application's domain when Web.config, bin/ or Global.asax changes, and after 15 page
+            // rebuilds (numRecompilesBeforeAppRestart) that changed pages cause; Mono 6.8 can hang or abort in such an unload
+            // (a request or a page compilation running in the domain), so the host turns Mono's file watching off.
+            Environment.SetEnvironmentVariable("MONO_MANAGED_WATCHER", "disabled");
+            host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", appDir);
             var listener = new HttpListener();
             listener.Prefixes.Add(args[1]);
             listener.Start();
@@ -29,12 +34,14 @@ namespace WebHost
             while (true)
             {
                 var context = listener.GetContext();
-                try { Serve(host, context); }
+                try { Serve(appDir, context); }
                 catch (Exception ex) { Console.Error.WriteLine(ex); try { context.Response.StatusCode = 500; context.Response.Close(); } catch { } }
             }
         }
 
-        static void Serve(Host host, HttpListenerContext context)
+        static Host host;
+
+        static void Serve(string appDir, HttpListenerContext context)
         {
             var request = context.Request;
             byte[] body;
@@ -42,8 +49,18 @@ namespace WebHost
             var headers = new string[request.Headers.Count][];
             for (int i = 0; i < headers.Length; i++) headers[i] = new[] { request.Headers.GetKey(i), request.Headers.Get(i) };
             var query = request.Url.Query.StartsWith("?") ? request.Url.Query.Substring(1) : request.Url.Query;
-            var result = host.Process(request.HttpMethod, request.Url.AbsolutePath.TrimStart('/'), query, headers, body,
+            Func<Result> run = () => host.Process(request.HttpMethod, request.Url.AbsolutePath.TrimStart('/'), query, headers, body,
                 request.RemoteEndPoint.Address.ToString(), request.LocalEndPoint.Port);
+            Result result;
+            try { result = run(); }
+            catch (Exception ex) when (ex is AppDomainUnloadedException || ex is ThreadAbortException)
+            {
+                // ASP.NET unloaded the application's domain all the same (HttpRuntime.UnloadAppDomain): the call finds it gone or is
+                // aborted with it. As IIS does, the application starts again in a new domain and the request runs there.
+                if (ex is ThreadAbortException) Thread.ResetAbort();
+                host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", appDir);
+                result = run();
+            }
 
             var response = context.Response;
             response.StatusCode = result.Status;

@@ -186,6 +186,19 @@ namespace Erp.Tests
             Assert.Contains("出库明细", html);
         }
 
+        [Fact]
+        public void The_site_keeps_answering_after_its_Web_config_changes()
+        {
+            // A change to Web.config, on which Mono's ASP.NET unloads the application's domain, leaves the site answering.
+            Assert.Contains("name=\"UserName\"", Read(Send("Home/Login.aspx", new CookieContainer())));
+            string config = Path.Combine(app, "Web.config");
+            File.WriteAllText(config, File.ReadAllText(config));
+            Thread.Sleep(3000);
+            var page = Send("Home/Login.aspx", new CookieContainer());
+            Assert.Equal(HttpStatusCode.OK, page.StatusCode);
+            Assert.Contains("name=\"UserName\"", Read(page));
+        }
+
         // A passport warehouse (abroad) with the name given; linked to the user when userId is given.
         void NewWarehouse(SqlConnection c, int warehouseId, string name, int? userId)
         {
