@@ -79,6 +79,8 @@ namespace Erp.Tests
                     {
                         b.BoxSerialNo = no; b.CustomerCode = code; b.WarehouseId = 2; b.IsNeedPayFreight = true;
                         b.ShouldIncomeCN2THFreightAmount = 40m; b.ShouldIncomeTH2THFreightAmount = 10m;
+                        // The oldest waiting boxes, charged first: a box another test left unfit stops the run where it stands.
+                        b.CreatedOn = new DateTime(2000, 1, 1);
                         if (no == paid) b.PayFreightOn = DateTime.Now.AddDays(-1);
                     }));
                 }
