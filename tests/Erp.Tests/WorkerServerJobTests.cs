@@ -410,8 +410,9 @@ namespace Erp.Tests
         public void TransportParcelBoxPriceChargesASmallBoxItsWeightAndLeavesAPaidOne()
         {
             // The server runs the parcel box price of AutoCalculateTransportPackageBoxPrice_New, not of the worker it replaces.
-            Assert.Contains(typeof(PelbeRex.Wms.Services.AutoCalculateTransportPackageBoxPrice_New), Mellatec.Server.Program.Workers(Mellatec.Server.Program.Register()));
-            Assert.DoesNotContain(typeof(PelbeRex.Wms.Services.AutoCalculateTransportPackageBoxPrice), Mellatec.Server.Program.Workers(Mellatec.Server.Program.Register()));
+            var workers = Mellatec.Server.Program.Workers(Mellatec.Server.Program.Register()).ToList();
+            Assert.Contains(typeof(PelbeRex.Wms.Services.AutoCalculateTransportPackageBoxPrice_New), workers);
+            Assert.DoesNotContain(typeof(PelbeRex.Wms.Services.AutoCalculateTransportPackageBoxPrice), workers);
             string code = "AP" + Guid.NewGuid().ToString("N").Substring(0, 8);
             using (var db = new ErpEntities())
             {
