@@ -9,7 +9,7 @@ using System.Web.UI.WebControls;
 namespace Mellatec.Web.UI.WebControls
 {
     /// <summary>
-    /// Date field: an input holding Date as yyyy-MM-dd; a posted value is read back into Date, and
+    /// Date field: an input holding Date, a day (a time given is dropped), as yyyy-MM-dd; a posted value is read back into Date, and
     /// an empty or unreadable one leaves it null.
     /// </summary>
     [DefaultProperty("Date")]
@@ -19,7 +19,7 @@ namespace Mellatec.Web.UI.WebControls
         public DateTime? Date
         {
             get { return (DateTime?)ViewState["Date"]; }
-            set { ViewState["Date"] = value; }
+            set { ViewState["Date"] = InputType == "date" ? value?.Date : value; }
         }
 
         protected virtual string InputType

@@ -43,12 +43,12 @@ namespace Erp.Tests
             using (var c = sql.Open())
             {
                 NewDictionaries(c);
-                // AbroadConfirmReceived's search on freight type 1 (its first choice): its collect KA is listed to confirm, KB (sea, 2) is not.
+                // AbroadConfirmReceived's first view and its search on freight type 1 (its first choice, today): its collect KA, made earlier today, is listed to confirm, KB (sea, 2) is not.
                 foreach (var collect in new[] { new { No = "KA" + tag, Type = 1 }, new { No = "KB" + tag, Type = 2 } })
                 {
                     Guid id = Guid.NewGuid();
                     Execute(c, "INSERT INTO [dbo].[StockOutCollectBoxes] (UniqueId, CTWFreightAmount, CollectBoxTypeId, CollectGoodTypeId, CollectSerialNo, CTWOrderNo, CreatedById, CreatedByName, CreatedOn, DeletionStateCode, InStockStatusId, ModifiedById, ModifiedByName, ModifiedOn, PackingBoxType, TranationalFreightTypeId, TypeId, WarehouseId) VALUES (@p0, 0, 0, 0, @p1, @p1, 1, N'', @p2, 0, 0, 1, N'', @p2, 0, @p3, 0, @p4)",
-                        id, collect.No, now, collect.Type, ware);
+                        id, collect.No, now.Date, collect.Type, ware);
                     Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, CollectUniqueId, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p1, @p2, 11, 'C1', @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 0, 0, 0)",
                         "B" + collect.No, id, ware, now, Guid.NewGuid());
                 }
@@ -59,6 +59,7 @@ namespace Erp.Tests
             }
             var cookies = SignedIn(name);
             string html = Read(Send("CTWOrder/AbroadConfirmReceived.aspx", cookies));
+            Assert.Contains("<td>KA" + tag + "</td>", html);
             html = PostForm("CTWOrder/AbroadConfirmReceived.aspx", cookies, html, "dpFrom", now.ToString("yyyy-MM-dd"), "dpTo", now.ToString("yyyy-MM-dd"), "rblTypeId", "1", "rblSure", "0", "btnQuery", "query");
             Assert.Contains("<td>KA" + tag + "</td>", html);
             Assert.DoesNotContain("KB" + tag, html);
