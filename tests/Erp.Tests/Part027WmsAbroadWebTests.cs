@@ -199,6 +199,29 @@ namespace Erp.Tests
             Assert.Contains("name=\"UserName\"", Read(page));
         }
 
+        [Fact]
+        public void A_page_keeps_its_output_after_handlers_ended_and_a_confirm_redirected()
+        {
+            // Response.End of the cabinet handlers, a refused scan, then a confirm's Response.Redirect inside the page's own
+            // catch: the next page that catches an error of its own still answers with that error shown.
+            int ware;
+            string name = NewStaffAt(out ware);
+            using (var c = sql.Open())
+                Execute(c, "INSERT INTO [dbo].[AbroadStockInventoryDetails] (UniqueId, BoxserialNo, CheckedById, CheckedByName, CheckedOn, StatuId, WarehouseId) VALUES (@p0, N'B-END', 1, N'', @p1, 1, @p2)", Guid.NewGuid(), DateTime.Now, ware);
+            var cookies = SignedIn(name);
+            Read(Send("Ajax/GetWareCollectInfoByCarRecord.ashx?id=" + Guid.NewGuid(), cookies));
+            Read(Send("Ajax/GetCheckInfoByCarRecord.ashx?orderno=C&id=" + Guid.NewGuid(), cookies));
+            string html = Read(Send("StockIn/InventoryEdit.aspx", cookies));
+            HttpWebResponse answer;
+            string ddlWarehouse = "&" + Uri.EscapeDataString(Field(html, "ddlWarehouse")) + "=" + ware + "&";
+            html = PostBack("StockIn/InventoryEdit.aspx", cookies, html, ddlWarehouse + Uri.EscapeDataString(Field(html, "btnCheck")) + "=check", out answer);
+            Assert.Contains("扫描的箱子号不能为空", html);
+            PostBack("StockIn/InventoryEdit.aspx", cookies, html, ddlWarehouse + Uri.EscapeDataString(Field(html, "btnPiSure")) + "=sure", out answer);
+            Assert.Equal(HttpStatusCode.Found, answer.StatusCode);
+            answer.Close();
+            Assert.Contains("出库记录不存在或者已被删除", Read(Send("StockOut/StockOutNoticeDetail.aspx?uniqueId=" + Guid.NewGuid(), cookies)));
+        }
+
         // A passport warehouse (abroad) with the name given; linked to the user when userId is given.
         void NewWarehouse(SqlConnection c, int warehouseId, string name, int? userId)
         {
