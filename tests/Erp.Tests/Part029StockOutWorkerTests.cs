@@ -277,7 +277,7 @@ namespace Erp.Tests
             using (var db = new ErpEntities())
             {
                 db.StockOutCarRecords.AddObject(car);
-                db.StockOutCheck2CarRecords.AddObject(SqlServerFixture.New<StockOutCheck2CarRecords>(c => { c.ID = (byte)new Random().Next(256); c.CardRecordId = car.RecordId; c.CheckUniqueId = check; }));
+                db.StockOutCheck2CarRecords.AddObject(SqlServerFixture.New<StockOutCheck2CarRecords>(c => { c.ID = (byte)(db.StockOutCheck2CarRecords.Select(r => r.ID).ToList().DefaultIfEmpty().Max() + 1); c.CardRecordId = car.RecordId; c.CheckUniqueId = check; }));
                 db.StockOutCollectBoxes.AddObject(collect);
                 foreach (var (warehouse, weight) in new[] { (2, 10m), (2, 5m), (3, 4m) })
                     db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(b => { b.CollectUniqueId = collect.UniqueId; b.WarehouseId = warehouse; b.AbroadBoxWeight = weight; b.AbroadBoxVolume = 0.1m; }));
