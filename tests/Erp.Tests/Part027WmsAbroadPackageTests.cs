@@ -67,12 +67,9 @@ namespace Erp.Tests
             // The export of freight type 1 with box types 1 and 2 ticked: X1 and X2, not X4 (type 4) nor Y1 (sea).
             const string path = "SignBox/AbroadBoxToExcel.aspx";
             html = Read(Send(path, cookies));
-            string form = "__VIEWSTATE=" + Uri.EscapeDataString(Hidden(html, "__VIEWSTATE")) + "&__EVENTVALIDATION=" + Uri.EscapeDataString(Hidden(html, "__EVENTVALIDATION"));
+            string form = Form(html, "ddlWare", ware.ToString(), "rblFreightType", "1", "dtFromTime", now.AddHours(-2).ToString("yyyy-MM-ddTHH:mm"), "dtToTime", now.AddHours(1).ToString("yyyy-MM-ddTHH:mm"), "btnToExcel", "export");
             foreach (string type in new[] { "1", "2" })
                 form += "&" + Uri.EscapeDataString(Regex.Match(html, "name=\"([^\"]*cbTypeId\\$\\d+)\"[^>]* value=\"" + type + "\"").Groups[1].Value) + "=" + type;
-            string[] fields = { "ddlWare", ware.ToString(), "rblFreightType", "1", "dtFromTime", now.AddHours(-2).ToString("yyyy-MM-ddTHH:mm"), "dtToTime", now.AddHours(1).ToString("yyyy-MM-ddTHH:mm"), "btnToExcel", "export" };
-            for (int i = 0; i < fields.Length; i += 2)
-                form += "&" + Uri.EscapeDataString(Field(html, fields[i])) + "=" + Uri.EscapeDataString(fields[i + 1]);
             var answer = Send(path, cookies, form);
             Assert.Equal("application/vnd.ms-excel", answer.ContentType);
             var bytes = new System.IO.MemoryStream();

@@ -15,11 +15,17 @@ namespace Erp.Tests
         // A postback of the page's form: its state fields, its refresh token and each control (by the end of its name) with its value.
         string PostForm(string path, CookieContainer cookies, string html, params string[] controlsAndValues)
         {
+            return Read(Send(path, cookies, Form(html, controlsAndValues)));
+        }
+
+        // That postback's body.
+        string Form(string html, params string[] controlsAndValues)
+        {
             string form = "__VIEWSTATE=" + Uri.EscapeDataString(Hidden(html, "__VIEWSTATE")) + "&__EVENTVALIDATION=" + Uri.EscapeDataString(Hidden(html, "__EVENTVALIDATION")) +
                 "&__AvoidRefreshToken=" + Uri.EscapeDataString(Hidden(html, "__AvoidRefreshToken"));
             for (int i = 0; i < controlsAndValues.Length; i += 2)
                 form += "&" + Uri.EscapeDataString(Field(html, controlsAndValues[i])) + "=" + Uri.EscapeDataString(controlsAndValues[i + 1]);
-            return Read(Send(path, cookies, form));
+            return form;
         }
 
         [Fact]

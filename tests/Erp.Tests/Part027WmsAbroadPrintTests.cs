@@ -397,13 +397,10 @@ namespace Erp.Tests
                     company, DateTime.Now, Guid.NewGuid());
             }
             html = PostForm(path, cookies, Read(Send(path, cookies)), "ddlWare", ware.ToString(), "btnSearch", "search");
-            string form = "__VIEWSTATE=" + Uri.EscapeDataString(Hidden(html, "__VIEWSTATE")) + "&__EVENTVALIDATION=" + Uri.EscapeDataString(Hidden(html, "__EVENTVALIDATION")) + "&__AvoidRefreshToken=" + Uri.EscapeDataString(Hidden(html, "__AvoidRefreshToken"));
+            string courier = Regex.Match(html, "value=\"(\\d+)\">Courier-" + collect).Groups[1].Value;
+            string form = Form(html, "ddlWare", ware.ToString(), "drCompanyId", courier, "txtReceiverName", "Sok", "txtAddress", "St 1", "rdlPay", "5", "btnIn", "send");
             foreach (Match box in Regex.Matches(html, "name=\"([^\"]*cbitem)\""))
                 form += "&" + Uri.EscapeDataString(box.Groups[1].Value) + "=on";
-            string courier = Regex.Match(html, "value=\"(\\d+)\">Courier-" + collect).Groups[1].Value;
-            string[] fields = { "ddlWare", ware.ToString(), "drCompanyId", courier, "txtReceiverName", "Sok", "txtAddress", "St 1", "rdlPay", "5", "btnIn", "send" };
-            for (int i = 0; i < fields.Length; i += 2)
-                form += "&" + Uri.EscapeDataString(Field(html, fields[i])) + "=" + Uri.EscapeDataString(fields[i + 1]);
             Assert.Contains("出库成功", Read(Send(path, cookies, form)));
             using (var c = sql.Open())
                 Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [logistics].[TransnationalExpressOrderItems] i JOIN [logistics].[TransnationalExpressOrders] o ON o.TransnationalId = i.TransnationalId WHERE o.WarehouseId = @p0 AND o.IsQuavaTor = 0 AND i.TransferId IN (SELECT UniqueId FROM [dbo].[StockOutCollectBoxes] WHERE CollectSerialNo LIKE @p1)", ware, collect + "%")));
