@@ -96,7 +96,7 @@ namespace PelbeRex.CustomerAPI.BLL
                     ismobile = false;
                     if (!isuncheck)
                     {
-                        SendVerificationCodeUtils.CheckAccount(req.VerificationCode, phone, req.Language, req.FrontWebsiteId, SendMessageChannel.email, out taskid);
+                        SendVerificationCodeUtils.CheckAccount(req.VerificationCode, phone, req.Language, req.FrontWebsiteId, SendMessageChannel.icodeSms, out taskid);
                     }
                 }
                 #endregion
