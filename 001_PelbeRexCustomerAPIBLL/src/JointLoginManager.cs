@@ -45,14 +45,15 @@ namespace PelbeRex.CustomerAPI.BLL
                         db.SaveChanges();
                     }
 
-                    if (customerid == 0 && exists.CustomerId > 0)
+                    if (customerid == 0 && exist.Any(o => o.CustomerId > 0))
                     {
+                        var boundId = exists.CustomerId > 0 ? exists.CustomerId : exist.Max(o => o.CustomerId);
                         exist.Where(o => o.CustomerId == 0).ToList().ForEach(p =>
                         {
-                            p.CustomerId = exists.CustomerId;
+                            p.CustomerId = boundId;
                         });
                         db.SaveChanges();
-                        customerid = exists.CustomerId;
+                        customerid = boundId;
                     }
                     response.JointLoginId = exists.UniqueId;
                 }
@@ -185,7 +186,7 @@ namespace PelbeRex.CustomerAPI.BLL
                 {
                     var frontWebsiteId = Convert.ToInt32(value.FrontWebsiteId);
                     var cid = Convert.ToInt64(customerid);
-                    var list = db.JointLogins.Where(p => p.UnionID == value.UnionId && p.FrontWebsiteId == frontWebsiteId && p.CustomerId == cid).ToList();
+                    var list = db.JointLogins.Where(p => !string.IsNullOrEmpty(value.UnionId) && p.UnionID == value.UnionId && p.FrontWebsiteId == frontWebsiteId && p.CustomerId == cid).ToList();
                     if (list.Count == 0)
                     {
                         var joint = db.JointLogins.FirstOrDefault(p => p.OpenId == value.OpenId && p.FrontWebsiteId == frontWebsiteId && p.CustomerId == cid);
@@ -315,14 +316,15 @@ namespace PelbeRex.CustomerAPI.BLL
                         db.SaveChanges();
                     }
 
-                    if (customerid == 0 && exists.CustomerId > 0)
+                    if (customerid == 0 && exist.Any(o => o.CustomerId > 0))
                     {
+                        var boundId = exists.CustomerId > 0 ? exists.CustomerId : exist.Max(o => o.CustomerId);
                         exist.Where(o => o.CustomerId == 0).ToList().ForEach(p =>
                         {
-                            p.CustomerId = exists.CustomerId;
+                            p.CustomerId = boundId;
                         });
                         db.SaveChanges();
-                        customerid = exists.CustomerId;
+                        customerid = boundId;
                     }
                     response.JointLoginId = exists.UniqueId;
                 }
