@@ -33,6 +33,10 @@ namespace PelbeRex.CustomerAPI.BLL
                 UserLoginRedis userLoginModel = new UserLoginRedis();
                 for (int i = 0; i < sUseAccounts.Rows.Count; i++)
                 {
+                    if (sUseAccounts.Rows[i]["CustomerId"].ToString() == "")
+                    {
+                        continue;
+                    }
                     userLoginModel.AccountId = long.Parse(sUseAccounts.Rows[i]["AccountId"].ToString());
                     userLoginModel.CustomerId = long.Parse(sUseAccounts.Rows[i]["CustomerId"].ToString());
                     userLoginModel.Username = sUseAccounts.Rows[i]["Username"].ToString();
@@ -81,6 +85,10 @@ namespace PelbeRex.CustomerAPI.BLL
                 throw new MellatecException(300, 247, 6, language);
             }
             Kernel.GetService<ICenterCacheService>().RemoveList<List<UserLoginRedis>>(UserInfoForRedis, dateForRedis);
+            if (customer.Sessions == null)
+            {
+                customer.Sessions = new List<UserSession>();
+            }
             UserSession existsessions = customer.Sessions.FirstOrDefault(p => p.ChannelType == loginchannel);
             if (existsessions == null)
             {
@@ -154,7 +162,7 @@ namespace PelbeRex.CustomerAPI.BLL
         {
 
             var customer = Kernel.GetService<ICenterCacheService>().GetList<UserLoginRedis>(UserInfoForRedis).
-                        Where(p => p.Sessions.Any(o => o.SessionKey == sessionKey)).FirstOrDefault();
+                        Where(p => p.Sessions != null && p.Sessions.Any(o => o.SessionKey == sessionKey)).FirstOrDefault();
             if (customer == null)
             {
                 throw new MellatecException(400, 152, 1, language);
@@ -217,11 +225,12 @@ namespace PelbeRex.CustomerAPI.BLL
                             exist.UnionID = value.UnionId;
                             db.SaveChanges();
                         }
-                        if (customerid == 0 && exist.CustomerId > 0)
+                        if (customerid == 0 && jointLogins.Any(o => o.CustomerId > 0))
                         {
-                            jointLogins.Where(o => o.CustomerId == 0).ToList().ForEach(p => p.CustomerId = exist.CustomerId);
+                            var boundId = exist.CustomerId > 0 ? exist.CustomerId : jointLogins.Max(o => o.CustomerId);
+                            jointLogins.Where(o => o.CustomerId == 0).ToList().ForEach(p => p.CustomerId = boundId);
                             db.SaveChanges();
-                            customerid = exist.CustomerId;
+                            customerid = boundId;
                         }
                         resultobj.JointLoginId = exist.UniqueId;
                     }
@@ -273,7 +282,7 @@ namespace PelbeRex.CustomerAPI.BLL
             //会话过期时间不早于当前时间时，表示手机登录的session 仍然存在且有效
             DateTime dt = DateTime.Now;
             var customer = Kernel.GetService<ICenterCacheService>().GetList<UserLoginRedis>(UserInfoForRedis).
-            Where(s => s.Sessions.Any(o => o.SessionKey == mobileSessionKey && o.ExpiredOn >= dt)).FirstOrDefault();
+            Where(s => s.Sessions != null && s.Sessions.Any(o => o.SessionKey == mobileSessionKey && o.ExpiredOn >= dt)).FirstOrDefault();
             if (customer == null)
             {
                 throw new MellatecException(400, 152, 1, language);
