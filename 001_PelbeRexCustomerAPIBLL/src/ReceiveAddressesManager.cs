@@ -288,7 +288,8 @@ namespace PelbeRex.CustomerAPI.BLL
                 sqladdress.AddressLabel = address.AddressLabel;
                 if (address.ImgUrlList != null && address.ImgUrlList.Count() > 0)
                 {
-                    List<string> imgList = address.ImgUrlList.Where(p => !string.IsNullOrEmpty(p.ImgUrl)).Select(p => p.ImgUrl).ToList();
+                    List<string> storedImgList = entities.CustomerAddress2ImageInfos.Where(p => p.AddressUniqueId == sqladdress.UniqueId).Select(p => p.ImageUrl).ToList();
+                    List<string> imgList = address.ImgUrlList.Where(p => !string.IsNullOrEmpty(p.ImgUrl) && !storedImgList.Contains(p.ImgUrl)).Select(p => p.ImgUrl).ToList();
                     if (imgList.Count() > 0)
                     {
                         foreach (string img in imgList)
