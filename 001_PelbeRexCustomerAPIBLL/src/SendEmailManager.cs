@@ -86,7 +86,7 @@ namespace PelbeRex.CustomerAPI.BLL
                             throw new MellatecException((int)StatusCode.SERVER_ERROR, (int)Resource.SendSms, (int)Resource.SendSms.ACCOUNT_NOT_NAME, language);
                         }
 
-                        if (!account.EmailVerified)
+                        if (account.EmailVerified)
                         {
                             throw new MellatecException((int)StatusCode.VALUE_ERROR, (int)Resource.SendEmail, (int)Resource.SendEmail.EMAIL_YESVERIFY, language);
                         }
