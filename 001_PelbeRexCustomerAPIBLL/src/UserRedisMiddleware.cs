@@ -17,10 +17,10 @@ namespace PelbeRex.CustomerAPI.BLL
     /// </summary>
     public class UserRedisMiddleware
     {
-        private static bool _isRedis;
-        private static string channel;
-        private static int _hours;
-        private static int? _reshours;
+        private bool _isRedis;
+        private string channel;
+        private int _hours;
+        private int? _reshours;
         /// <summary>
         /// 默认构造函数
         /// </summary>
