@@ -339,7 +339,7 @@ public partial class conflict_basic_CompanyAccounts : global::System.Data.Entity
                 this.ReportPropertyChanging("C___row_id");
                 // The field is written only inside the guard, between the two reports. Moving this
                 // assignment out of the block would change the key without any notification.
-                _C___row_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___row_id");
+                _C___row_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "C___row_id");
                 this.ReportPropertyChanged("C___row_id");
                 this.OnC___row_idChanged();
             }
@@ -1099,7 +1099,7 @@ public partial class conflict_dbo_Suppliers2CustomerOrderLog : global::System.Da
                 // The key array is stored only after the content check above has found a
                 // difference. ReportPropertyChanging runs first, so the original key can still be
                 // read when the report is made.
-                _C___row_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___row_id");
+                _C___row_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "C___row_id");
                 this.ReportPropertyChanged("C___row_id");
                 this.OnC___row_idChanged();
             }

@@ -213,10 +213,7 @@ public class conflict_logistics_CheckInfos : EntityObject
             if (!StructuralObject.BinaryEquals(_C___row_id, value))
             {
                 ReportPropertyChanging("C___row_id");
-                // The true argument allows null, so a null row id can be stored even though the
-                // key is mapped as non-nullable; it fails only when the context validates or
-                // saves.
-                _C___row_id = StructuralObject.SetValidValue(value, true, "C___row_id");
+                _C___row_id = StructuralObject.SetValidValue(value, false, "C___row_id");
                 ReportPropertyChanged("C___row_id");
             }
         }

@@ -280,7 +280,7 @@ namespace Mellatec.Data.SqlClient
                     ReportPropertyChanging("C___row_id");
                     // This runs only after the byte comparison found a difference, so each stored
                     // key value here differs in content from the previous one.
-                    _C___row_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___row_id");
+                    _C___row_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "C___row_id");
                     ReportPropertyChanged("C___row_id");
                 }
             }

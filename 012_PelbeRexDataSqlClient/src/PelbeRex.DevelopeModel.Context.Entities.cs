@@ -330,7 +330,7 @@ namespace Mellatec.Data.SqlClient
                 {
                     OnC___row_idChanging(value);
                     ReportPropertyChanging("C___row_id");
-                    _C___row_id = StructuralObject.SetValidValue(value, true, "C___row_id");
+                    _C___row_id = StructuralObject.SetValidValue(value, false, "C___row_id");
                     ReportPropertyChanged("C___row_id");
                     OnC___row_idChanged();
                 }

@@ -205,7 +205,7 @@ namespace Mellatec.Data.SqlClient {
             set {
                 if (!global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.BinaryEquals(this._C___row_id, value)) {
                     this.ReportPropertyChanging("C___row_id");
-                    this._C___row_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___row_id");
+                    this._C___row_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "C___row_id");
                     this.ReportPropertyChanged("C___row_id");
                 }
             }

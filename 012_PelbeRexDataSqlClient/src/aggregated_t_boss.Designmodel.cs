@@ -286,7 +286,7 @@ namespace Mellatec.Data.SqlClient
     				if (!StructuralObject.BinaryEquals(_C___row_id, value))
     				{
     					this.ReportPropertyChanging("C___row_id");
-    					this._C___row_id = StructuralObject.SetValidValue(value, true, "C___row_id");
+    					this._C___row_id = StructuralObject.SetValidValue(value, false, "C___row_id");
     					this.ReportPropertyChanged("C___row_id");
     				}
     			}
@@ -839,7 +839,7 @@ namespace Mellatec.Data.SqlClient
     				if (!StructuralObject.BinaryEquals(_C___row_id, value))
     				{
     					this.ReportPropertyChanging("C___row_id");
-    					this._C___row_id = StructuralObject.SetValidValue(value, true, "C___row_id");
+    					this._C___row_id = StructuralObject.SetValidValue(value, false, "C___row_id");
     					this.ReportPropertyChanged("C___row_id");
     				}
     			}

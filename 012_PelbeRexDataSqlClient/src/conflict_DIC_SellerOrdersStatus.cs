@@ -307,10 +307,7 @@ namespace Mellatec.Data.SqlClient
                 {
                     this.OnC___row_idChanging(value);
                     this.ReportPropertyChanging("C___row_id");
-                    // The true argument lets null through at this call, even though the model
-                    // declares the column IsNullable=false. Null is only caught when the entity is
-                    // persisted.
-                    this._C___row_id = StructuralObject.SetValidValue(value, true, "C___row_id");
+                    this._C___row_id = StructuralObject.SetValidValue(value, false, "C___row_id");
                     this.ReportPropertyChanged("C___row_id");
                     this.OnC___row_idChanged();
                 }

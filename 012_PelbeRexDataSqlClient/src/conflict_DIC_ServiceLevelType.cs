@@ -293,9 +293,7 @@ namespace Mellatec.Data.SqlClient
                 {
                     this.OnC___row_idChanging(value);
                     this.ReportPropertyChanging("C___row_id");
-                    // Null passes this call despite the IsNullable=false declaration; the failure
-                    // appears only on attach or save.
-                    this._C___row_id = StructuralObject.SetValidValue(value, true, "C___row_id");
+                    this._C___row_id = StructuralObject.SetValidValue(value, false, "C___row_id");
                     this.ReportPropertyChanged("C___row_id");
                     this.OnC___row_idChanged();
                 }

@@ -300,9 +300,7 @@ namespace Mellatec.Data.SqlClient
                 if (!StructuralObject.BinaryEquals(_C___row_id, value))
                 {
                     this.ReportPropertyChanging("C___row_id");
-                    // The key is declared non-nullable, yet this overload is passed true, so null
-                    // is not rejected here.
-                    _C___row_id = StructuralObject.SetValidValue(value, true, "C___row_id");
+                    _C___row_id = StructuralObject.SetValidValue(value, false, "C___row_id");
                     this.ReportPropertyChanged("C___row_id");
                 }
             }

@@ -294,9 +294,7 @@ namespace Mellatec.Data.SqlClient
                 if (!StructuralObject.BinaryEquals(_C___row_id, value))
                 {
                     this.ReportPropertyChanging("C___row_id");
-                    // Although the key is declared non-nullable, true is passed here, so null is
-                    // not refused at this point.
-                    _C___row_id = StructuralObject.SetValidValue(value, true, "C___row_id");
+                    _C___row_id = StructuralObject.SetValidValue(value, false, "C___row_id");
                     this.ReportPropertyChanged("C___row_id");
                 }
             }

@@ -304,7 +304,7 @@ namespace Mellatec.Data.SqlClient
                 if (!StructuralObject.BinaryEquals(_C___row_id, value))
                 {
                     ReportPropertyChanging("C___row_id");
-                    _C___row_id = StructuralObject.SetValidValue(value, true, "C___row_id");
+                    _C___row_id = StructuralObject.SetValidValue(value, false, "C___row_id");
                     ReportPropertyChanged("C___row_id");
                 }
             }

@@ -275,10 +275,7 @@ namespace Mellatec.Data.SqlClient
                 if (!StructuralObject.BinaryEquals(this._C___row_id, value))
                 {
                     this.ReportPropertyChanging("C___row_id");
-                    // Passing true as the nullable flag lets a null array through here even though
-                    // the property is mapped as non-nullable; the check against the model happens
-                    // elsewhere, not in this setter.
-                    this._C___row_id = StructuralObject.SetValidValue(value, true, "C___row_id");
+                    this._C___row_id = StructuralObject.SetValidValue(value, false, "C___row_id");
                     this.ReportPropertyChanged("C___row_id");
                 }
             }

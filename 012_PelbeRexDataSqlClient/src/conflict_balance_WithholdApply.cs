@@ -408,7 +408,7 @@ namespace Mellatec.Data.SqlClient
                 {
                     this.OnC___row_idChanging(value);
                     this.ReportPropertyChanging("C___row_id");
-                    _C___row_id = StructuralObject.SetValidValue(value, true, "C___row_id");
+                    _C___row_id = StructuralObject.SetValidValue(value, false, "C___row_id");
                     this.ReportPropertyChanged("C___row_id");
                     this.OnC___row_idChanged();
                 }

@@ -279,7 +279,7 @@ namespace Mellatec.Data.SqlClient
                 if (!global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.BinaryEquals(_C___row_id, value))
                 {
                     ReportPropertyChanging("C___row_id");
-                    _C___row_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___row_id");
+                    _C___row_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "C___row_id");
                     ReportPropertyChanged("C___row_id");
                 }
             }

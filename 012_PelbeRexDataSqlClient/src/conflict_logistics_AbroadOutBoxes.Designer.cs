@@ -289,7 +289,7 @@ namespace Mellatec.Data.SqlClient
                 {
                     this.OnC___row_idChanging(value);
                     this.ReportPropertyChanging("C___row_id");
-                    _C___row_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "C___row_id");
+                    _C___row_id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "C___row_id");
                     this.ReportPropertyChanged("C___row_id");
                     this.OnC___row_idChanged();
                 }
