@@ -58,7 +58,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
                 }
                 else
                 {
-                    int result = 0;
+                    int result = 1;
                     if (identity.IsEmployee)
                     {
                         //当更新设备和用户之间的绑定关系时，要清空另一方
