@@ -16,11 +16,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
         public IEnumerable<string> Get()
         {
 
-            using (ErpEntities entity = new ErpEntities())
-            {
-                var customer = entity.Customers.First(p => p.CustomerId == 1272629);
-                return new string[] { customer.CustomerCode, customer.CustomerName };
-            }
+            return Enumerable.Empty<string>();
         }
 
         // GET api/<controller>/5
