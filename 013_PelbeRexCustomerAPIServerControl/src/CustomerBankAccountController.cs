@@ -118,10 +118,11 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
                 using (ErpEntities db = new ErpEntities())
                 {
                     Guid uniqueid = Guid.Parse(unique_id);
-                    var uuniqueid = db.CustomerAccounts.Where(o => o.UniqueId == uniqueid).FirstOrDefault();
+                    var identity = (MellatecIdentity)System.Web.HttpContext.Current.User.Identity;
+                    var ownerId = identity.CustomerId;
+                    var uuniqueid = db.CustomerAccounts.Where(o => o.UniqueId == uniqueid && o.CustomerId == ownerId).FirstOrDefault();
                     if (uuniqueid != null)
                     {
-                        var identity = (MellatecIdentity)System.Web.HttpContext.Current.User.Identity;
                         uuniqueid.DeletionStateCode = 2;
                         uuniqueid.ModifiedById = identity.Customer.CustomerId;
                         uuniqueid.ModifiedByName = identity.DisplayName;
@@ -162,9 +163,10 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
             Guid uniqueId = Guid.Parse(unique_id);
             using (ErpEntities ce = new ErpEntities())
             {
-                var code = ce.CustomerAccounts.Where(o => o.UniqueId == uniqueId).FirstOrDefault();
-                if (code == null) return "不存在该账号!";
                 var identity = (MellatecIdentity)System.Web.HttpContext.Current.User.Identity;
+                var ownerId = identity.CustomerId;
+                var code = ce.CustomerAccounts.Where(o => o.UniqueId == uniqueId && o.CustomerId == ownerId).FirstOrDefault();
+                if (code == null) return "不存在该账号!";
                 code.MessageAuthenticationOnIP = ip;
                 code.ModifiedOn = DateTime.Now;
                 code.ModifiedByName = identity.DisplayName;
