@@ -74,6 +74,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
             catch (Exception ex)
             {
                 Mellatec.Trace.ServerSide.Instance.Info(string.Format("加载问卷系统异常,新用户:{0}", mellatecIdentity.CustomerId), ex);
+                throw;
             }
 
             return resp;
