@@ -26,7 +26,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
         {
             var result = new List<Question_API>();
 
-          var qus = Kernel.GetService<IQuestionService>().GetQuestionList(10101,10,0, out long count);
+          var qus = Kernel.GetService<IQuestionService>().GetQuestionList(((MellatecIdentity)User.Identity).CustomerId,10,0, out long count);
             qus.ForEach(p => { result.Add(new Question_API() { Title = p.Title ,SexTypeId=1,Phone=p.Tel,Contact=p.ContactName,Description=p.desc,Email=p.Email}); });
                 return result;
         }
