@@ -36,6 +36,8 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
             request.VerificationCode = VerificationCode;
             request.VerificationMode = VerificationMode;
             request.WebSiteId = WebSiteId;
+            SignUtils<ForgetPwdRequest> signUtil = new SignUtils<ForgetPwdRequest>(request);
+            signUtil.VerificationReq(request.Sign);
             WebSiteId = GetWebsiteId;
             CustomerRegisterManager manager = new CustomerRegisterManager();
             long? AccountId = null;
