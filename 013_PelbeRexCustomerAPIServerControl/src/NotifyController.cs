@@ -156,7 +156,9 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
                 }
                 else
                 {
-                    customer = e.CustomerMobileDevices.FirstOrDefault(p => p.CustomerId == identity.Customer.CustomerId);
+                    var devices = e.CustomerMobileDevices.Where(p => p.CustomerId == identity.Customer.CustomerId).ToList();
+                    devices.ForEach(d => d.IsNeedPush = is_need_push);
+                    customer = devices.FirstOrDefault();
                 }
                 if (customer == null)
                 {
