@@ -72,7 +72,7 @@ namespace PelbeRex.GrabGoods.Services
 
             if (refPrice.Contains("~"))
             {
-                refPrice = refPrice.Split(new[] { '~' }, StringSplitOptions.RemoveEmptyEntries).Min();
+                refPrice = refPrice.Split(new[] { '~' }, StringSplitOptions.RemoveEmptyEntries).OrderBy(p => double.Parse(p)).First();
             }
             price = double.Parse(refPrice) * scale + double.Parse(refPrice);
 
