@@ -170,10 +170,10 @@ namespace PelbeRex.GrabGoods.Services.ES
             if (!string.IsNullOrEmpty(query.SellerQueryKey))
             {
                 // SellerQueryKey overwrites Keyword, yet the keyword block below is in the other
-                // branch and never runs here; the phrase match uses the raw, still URL-encoded
+                // branch and never runs here; the phrase match uses the URL-decoded
                 // SellerQueryKey.
                 query.Keyword = Helper.EscapeQueryChars(HttpUtility.UrlDecode(query.SellerQueryKey, System.Text.Encoding.UTF8));
-                descriptor.AddMatchPhrase(p => p.AllKeyWord, query.SellerQueryKey);
+                descriptor.AddMatchPhrase(p => p.AllKeyWord, HttpUtility.UrlDecode(query.SellerQueryKey, System.Text.Encoding.UTF8));
             }
             else
             {
