@@ -10,7 +10,7 @@ namespace PelbeRex.GrabGoods.Services.ES
         /// </summary>
         public static string ShopIndex
         {
-            get { return "Shops"; }
+            get { return "shops"; }
         }
 
         /// <summary>
@@ -18,7 +18,7 @@ namespace PelbeRex.GrabGoods.Services.ES
         /// </summary>
         public static string GoodsIndex
         {
-            get { return "Goods"; }
+            get { return "goods"; }
         }
     }
 }
