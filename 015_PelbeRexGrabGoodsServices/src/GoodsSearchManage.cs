@@ -147,16 +147,16 @@ namespace PelbeRex.GrabGoods.Services
                 key = HotKeyCacheManager.GetHotKey(_websiteId);
 
             string pattern = @"[\p{IsCJKUnifiedIdeographs}]+"; // 匹配中日韩字符（汉） 
-            // A key containing CJK ideographs is translated zh to en. The second check below then
-            // matches any run of letters, including the English just produced, so it is sent
-            // through es to en as well.
-            if (System.Text.RegularExpressions.Regex.IsMatch(key, pattern))
+            // A key containing CJK ideographs is translated zh to en. Any other key with a run of
+            // letters is sent through es to en.
+            var isChineseKey = System.Text.RegularExpressions.Regex.IsMatch(key, pattern);
+            if (isChineseKey)
             {
                 key = alibabaService.Translate("YOUR_SESSION_KEY", key, "zh", "en");
             }
 
             string pattern2 = @"\b\p{L}+\b"; // 匹配字母组成的单词
-            if (System.Text.RegularExpressions.Regex.IsMatch(key, pattern2))
+            if (!isChineseKey && System.Text.RegularExpressions.Regex.IsMatch(key, pattern2))
             {
                 key = alibabaService.Translate("YOUR_SESSION_KEY", key, "es", "en");
             }
