@@ -576,10 +576,10 @@ namespace PelbeRex.GrabGoods.Services.ImageSearch
                     Regex.Replace(
                         Regex.Replace(
                             Regex.Replace(url,
-                                @"(\?|&)x-oss-process=[^&]*?(?:&|$)", string.Empty),
-                            @"(\?|&)width=[^&]*?(?:&|$)", string.Empty),
-                        @"(\?|&)height=[^&]*?(?:&|$)", string.Empty),
-                    @"(\?|&)size=[^&]*?(?:&|$)", string.Empty)
+                                @"(?<=[?&])x-oss-process=[^&]*?(?:&|$)", string.Empty),
+                            @"(?<=[?&])width=[^&]*?(?:&|$)", string.Empty),
+                        @"(?<=[?&])height=[^&]*?(?:&|$)", string.Empty),
+                    @"(?<=[?&])size=[^&]*?(?:&|$)", string.Empty)
                 .TrimEnd('?', '&');
             }
             catch (Exception ex)
