@@ -208,11 +208,11 @@ namespace PelbeRex.GrabGoods.Services
                 try
                 {
                     // The insert lists no columns, so the value order must match the SearchLog
-                    // table's column order. A null _customerId is passed as the parameter value.
+                    // table's column order. A null _customerId is stored as 0, as in GoodsSearchManage.
                     string sql = @"INSERT INTO  dbo.SearchLog  VALUES (NEWID(),@customerid,@key,@SearchType,GETDATE())";
                     SqlParameter[] sqlParameters =
                     {
-                        new SqlParameter("@customerid",_customerId),
+                        new SqlParameter("@customerid",_customerId ?? 0),
                         new SqlParameter("@key",key),
                         new SqlParameter("@SearchType",type),
                     };
