@@ -166,8 +166,8 @@ namespace PelbeRex.GrabGoods.Services
 
                 hourstr += String.Format("{0} - {1},", start.ToString("hh\\:mm"), end.ToString("hh\\:mm"));
                 // Both bounds are exclusive, and a range that crosses midnight (end before start)
-                // never matches. The shop is closed unless now falls inside at least one range.
-                if (now > start && now < end)//符合营业时间
+                // wraps past midnight. The shop is closed unless now falls inside at least one range.
+                if (start < end ? (now > start && now < end) : (now > start || now < end))//符合营业时间
                 {
                     m += 1;
                 }
