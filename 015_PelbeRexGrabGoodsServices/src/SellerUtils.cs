@@ -19,10 +19,10 @@ namespace PelbeRex.GrabGoods.Services
     public class SellerUtils
     {
         /// <summary>
-        /// Async void: callers cannot await it, and exceptions thrown before the try, such as a
+        /// Returns void: callers cannot await it, and exceptions thrown before the try, such as a
         /// missing order, escape to the caller.
         /// </summary>
-        public static async void UpdateProducts(string orderno)
+        public static void UpdateProducts(string orderno)
         {
             using (var e = new ErpEntities())
             {
