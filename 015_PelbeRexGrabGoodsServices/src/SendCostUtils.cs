@@ -93,16 +93,17 @@ namespace PelbeRex.GrabGoods.Services
                         LongDistanceDewistributionfee_discount = GetPrice(LongDistanceDewistributionfee, fulls.DiscountType, fulls.DiscountAmount);
                 }
 
-                // When only the base fee is discounted, the long-distance part is kept at full
+                // When only one fee is discounted, the other part is kept at full
                 // price, so the total below stays complete.
                 if (BaseDistributionfee_discount != null && LongDistanceDewistributionfee_discount == null)
                     LongDistanceDewistributionfee_discount = LongDistanceDewistributionfee;
+                else if (BaseDistributionfee_discount == null && LongDistanceDewistributionfee_discount != null)
+                    BaseDistributionfee_discount = BaseDistributionfee;
             }
             decimal? dd = null;
             if (BaseDistributionfee_discount != null || LongDistanceDewistributionfee_discount != null)
             {
-                // With a long-distance discount but no base discount, the base part counts as
-                // zero.
+                // Both parts are set here whenever either one is discounted.
                 dd = BaseDistributionfee_discount.GetValueOrDefault() + LongDistanceDewistributionfee_discount.GetValueOrDefault();
             }
             // Returns the undiscounted total and the discounted total, or null when no discount
