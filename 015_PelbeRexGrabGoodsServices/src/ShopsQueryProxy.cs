@@ -243,10 +243,10 @@ namespace PelbeRex.GrabGoods.Services
                     datas = datas.OrderBy(p => p.BusinessStatusId).ToList();
                 }
             }
-            // When every row fits on one page, the whole list is returned whatever page number was
-            // asked for. For example, 8 shops with pagesize 10 give all 8 even for page 2.
+            // When every row fits on one page, the whole list is returned for the first page. For
+            // example, 8 shops with pagesize 10 give all 8 for page 1 and none for page 2.
             // Otherwise page is 1-based: page 3 with pagesize 10 skips 20 rows.
-            if (datas.Count <= pagesize)
+            if (datas.Count <= pagesize && page <= 1)
             {
                 response.Sellers = datas;
             }
@@ -347,9 +347,9 @@ namespace PelbeRex.GrabGoods.Services
                     var start = item.StartHour.GetDateTime().TimeOfDay;
                     var end = item.EndHour.GetDateTime().TimeOfDay;
                     // Both bounds are exclusive. A window of 09:00 to 21:00 counts as closed at
-                    // exactly 09:00 and at exactly 21:00. Only the time of day is compared, so a
-                    // window that crosses midnight never matches.
-                    if (now1 > start && now1 < end)
+                    // exactly 09:00 and at exactly 21:00. A window that crosses midnight (end
+                    // before start) wraps past midnight.
+                    if (start < end ? (now1 > start && now1 < end) : (now1 > start || now1 < end))
                     {
                         openNum++;
                     }
