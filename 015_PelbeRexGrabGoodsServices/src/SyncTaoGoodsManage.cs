@@ -295,9 +295,9 @@ namespace PelbeRex.GrabGoods.Services
                     }
                     else if (urlItem.UrlType == UrlType.ALiBaBa)
                     {
-                        // value.OutId is parsed here even on the URL path, so a URL-only request
-                        // for 1688 throws if OutId is empty.
-                        item = GetAlibabaGoodsInfoDirectly(long.Parse(value.OutId), value.Url);
+                        // The id is read from urlItem, which holds the id taken from the URL or the
+                        // one passed in with the request.
+                        item = GetAlibabaGoodsInfoDirectly(long.Parse(urlItem.OutId), value.Url);
                         if (item != null)
                         {
                             item.Url = urlItem.Url;
