@@ -11,6 +11,8 @@ namespace Erp.Tests
         [Fact]
         public void IssuedTokenParsesBackAndAChangedOneIsRefused()
         {
+            // JwtUtils finds its key in App.config (setting "Jwt:Secret").
+            ExeConfiguration.Keep();
             var token = new JwtAuthInfo().JwtGenerator();
 
             Assert.Equal(3, token.Split('.').Length);

@@ -9,10 +9,19 @@ namespace PelbeRex.CustomerAPI.BLL
     public static class JwtUtils
     {
         /// <summary>
-        /// Generator and parser share this key and HMAC SHA-256. A token signed with any other key
+        /// Generator and parser share this key (the setting Jwt:Secret) and HMAC SHA-256. A token signed with any other key
         /// or algorithm fails verification in JwtParser.
         /// </summary>
-        private const string secret = "YOUR_JWT_SECRET";
+        private static string secret
+        {
+            get
+            {
+                var value = System.Configuration.ConfigurationManager.AppSettings["Jwt:Secret"];
+                if (string.IsNullOrEmpty(value))
+                    throw new System.InvalidOperationException("The setting Jwt:Secret is not set.");
+                return value;
+            }
+        }
         public static string JwtGenerator(this JwtAuthInfo info)
         {
             IJwtAlgorithm algorithm = new HMACSHA256Algorithm();
