@@ -110,7 +110,7 @@ namespace PelbeRex.Finance.Core
                     if (num < 65536)
                     {
                         IRow row = sheet.CreateRow(num);
-                        sheet.CreateRow(num).Height = (short)600;//设置每一行的高度
+                        row.Height = (short)600;//设置每一行的高度
                         row.CreateCell(0).SetCellValue(item.DealNumber);
                         // item.Customer must be loaded. A null Customer throws here and aborts the
                         // whole export.
