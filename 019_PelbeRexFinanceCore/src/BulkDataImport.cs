@@ -142,25 +142,28 @@ namespace PelbeRex.Finance.Core
                             // 如果用户选择使用第一行作为列名
                             if (isFirstRowColumn)
                             {
-                                for (int j = headerRow.FirstCellNum; j < cellCount; ++j)
+                                for (int j = 0; j < cellCount; ++j)
                                 {
                                     ICell cell = headerRow.GetCell(j);
 
                                     // 如果单元格值不为空，则添加列
                                     if (cell != null)
                                     {
-                                        // StringCellValue throws on numeric header cells, so every
-                                        // header cell is expected to be text.
-                                        string cellValue = cell.StringCellValue;
+                                        // The cell's text form is used, so numeric header cells
+                                        // are accepted as well as text.
+                                        string cellValue = cell.ToString();
                                         if (cellValue != null)
                                         {
                                             // 创建一个新的DataColumn并添加到DataTable
                                             DataColumn column = new DataColumn(cellValue);
-                                            // Columns are added in order with no gap for null
-                                            // cells, so a missing header cell shifts later columns
-                                            // left of their sheet index.
+                                            // Columns are added in sheet order, one per sheet
+                                            // index, so each column matches its sheet index.
                                             dataTable.Columns.Add(column);
                                         }
+                                    }
+                                    else
+                                    {
+                                        dataTable.Columns.Add(new DataColumn());
                                     }
                                 }
                                 // 数据从标题行的下一行开始读取
@@ -170,6 +173,8 @@ namespace PelbeRex.Finance.Core
                             else
                             {
                                 // 如果不使用第一行作为列名，数据从工作表的第一行开始读取
+                                for (int j = 0; j < cellCount; ++j)
+                                    dataTable.Columns.Add(new DataColumn());
                                 startRow = sheet.FirstRowNum;
                             }
 
@@ -281,16 +286,17 @@ namespace PelbeRex.Finance.Core
         {
             if (headerRow == null) return;
 
-            // Cells enumerates only the cells that exist, so an absent header cell creates no
-            // column and later columns shift left.
-            foreach (ICell cell in headerRow.Cells)
+            // Every index up to LastCellNum gets a column, so an absent header cell still creates
+            // a column and later columns keep their sheet index.
+            for (int j = 0; j < headerRow.LastCellNum; j++)
             {
+                ICell cell = headerRow.GetCell(j);
                 string columnName = GetCellValue(cell)?.Trim();
                 if (string.IsNullOrEmpty(columnName))
                 {
                     // Blank headers are named by one-based position, for example the cell at index
                     // 2 becomes Column3.
-                    columnName = $"Column{cell.ColumnIndex + 1}";
+                    columnName = $"Column{j + 1}";
                 }
                 
                 // 清除非法字符
