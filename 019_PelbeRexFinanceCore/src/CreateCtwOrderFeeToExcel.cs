@@ -22,9 +22,8 @@ namespace PelbeRex.Finance.Core
             current.Response.ContentEncoding = Encoding.UTF8;
             current.Response.Charset = "";
             current.Response.AppendHeader("Content-Disposition", "attachment;filename=" + HttpUtility.UrlEncode(filename, Encoding.UTF8));
-            // GetBuffer returns the whole internal buffer, which can be longer than the written
-            // data.
-            current.Response.BinaryWrite(Export(dt).GetBuffer());
+            // ToArray returns only the written data, not the whole internal buffer.
+            current.Response.BinaryWrite(Export(dt).ToArray());
             // Response.End stops the request here, so nothing after this call runs.
             current.Response.End();
         }
