@@ -20,7 +20,7 @@ namespace PelbeRex.Finance.Core
             current.Response.ContentEncoding = Encoding.UTF8;
             current.Response.Charset = "";
             current.Response.AppendHeader("Content-Disposition", "attachment;filename=" + HttpUtility.UrlEncode(filename, Encoding.UTF8));
-            current.Response.BinaryWrite(Export(record_list).GetBuffer());
+            current.Response.BinaryWrite(Export(record_list).ToArray());
             current.Response.End();
         }
 
@@ -51,6 +51,9 @@ namespace PelbeRex.Finance.Core
             header.CreateCell(6).SetCellValue("出库时间");
             header.CreateCell(7).SetCellValue("退运费时间");
           
+            var dateStyle = workbook.CreateCellStyle();
+            dateStyle.DataFormat = workbook.CreateDataFormat().GetFormat("yyyy-MM-dd HH:mm:ss");
+
             var j = 1;
             for (var i = 0; i < record_list.Count(); i++)
             {                
@@ -76,8 +79,10 @@ namespace PelbeRex.Finance.Core
                 }
 
                 row.CreateCell(5).SetCellValue(record.FreightRecordStatu.CnName);
-                // CreatedOn is written as a cell value without a date style.
-                row.CreateCell(6).SetCellValue(record.CreatedOn);
+                // CreatedOn is written as a cell value with a date style.
+                var createdCell = row.CreateCell(6);
+                createdCell.SetCellValue(record.CreatedOn);
+                createdCell.CellStyle = dateStyle;
                 row.CreateCell(7).SetCellValue(record.AlipayPaymentOn.ToString());
             }
 
