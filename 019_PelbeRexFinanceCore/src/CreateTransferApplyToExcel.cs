@@ -20,9 +20,9 @@ namespace PelbeRex.Finance.Core
             {
                 Directory.CreateDirectory(filePath);
             }
-            // The name ends in .xlsx, but the content is written by an HSSF (.xls format)
+            // The name ends in .xls, matching the content written by an HSSF (.xls format)
             // workbook.
-            string FileName = $"{filePath}/{fileName}.xlsx";
+            string FileName = $"{filePath}/{fileName}.xls";
 
             WirteToFile(dt, FileName);
          }
