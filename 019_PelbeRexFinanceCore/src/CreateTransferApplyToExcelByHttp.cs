@@ -22,7 +22,7 @@ namespace PelbeRex.Finance.Core
             current.Response.ContentEncoding = Encoding.UTF8;
             current.Response.Charset = "";
             current.Response.AppendHeader("Content-Disposition", "attachment;filename=" + HttpUtility.UrlEncode(filename, Encoding.UTF8));
-            current.Response.BinaryWrite(Export(dt,isPur).GetBuffer());
+            current.Response.BinaryWrite(Export(dt,isPur).ToArray());
             current.Response.End();
         }
 
