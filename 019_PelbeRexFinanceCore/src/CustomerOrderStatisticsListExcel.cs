@@ -20,7 +20,7 @@ namespace PelbeRex.Finance.Core
             context.Response.AppendHeader("Content-Disposition",
                 "attachment;filename=" + HttpUtility.UrlEncode(FileName,
                 System.Text.Encoding.UTF8));
-            context.Response.BinaryWrite(Export(dt, customerCode).GetBuffer());
+            context.Response.BinaryWrite(Export(dt, customerCode).ToArray());
             context.Response.End();
         }
 
@@ -71,7 +71,7 @@ namespace PelbeRex.Finance.Core
             foreach (DataRow dr in dt.Rows)
             {
                 IRow row = sheet.CreateRow(rowIndex);
-                sheet.CreateRow(rowIndex).Height = 600;
+                row.Height = 600;
 
                 row.CreateCell(0).SetCellValue(dr["CustomerCode"]?.ToString() + "(" + dr["CustomerName"]?.ToString() + ")");
                 row.CreateCell(1).SetCellValue(dr["OrderNo"].ToString());
@@ -84,7 +84,7 @@ namespace PelbeRex.Finance.Core
                 row.GetCell(2).CellStyle = SetBorderStyle;
                 row.GetCell(3).CellStyle = SetBorderStyle;
                 row.GetCell(4).CellStyle = SetBorderStyle;
-                totalChinaFee += decimal.Parse(dr["TotalAmount"].ToString());
+                totalChinaFee += dr["TotalAmount"] == DBNull.Value ? 0 : decimal.Parse(dr["TotalAmount"].ToString());
                 rowIndex++;
             }
 
