@@ -108,8 +108,10 @@ namespace PelbeRex.Finance.Core
                 conn.Open();
                 SqlCommand dcmd = conn.CreateCommand();
                 dcmd.CommandText = sql;
+                if (sqlparameter != null)
+                    dcmd.Parameters.AddRange(sqlparameter);
 
-                return dcmd.ExecuteReader();
+                return dcmd.ExecuteReader(CommandBehavior.CloseConnection);
 
 
             }
