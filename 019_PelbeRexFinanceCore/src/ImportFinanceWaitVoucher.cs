@@ -24,7 +24,7 @@ namespace PelbeRex.Finance.Core
             context.Response.AppendHeader("Content-Disposition",
                 "attachment;filename=" + HttpUtility.UrlEncode(FileName,
                 System.Text.Encoding.UTF8));
-            context.Response.BinaryWrite(Export(dt).GetBuffer());
+            context.Response.BinaryWrite(Export(dt).ToArray());
             context.Response.End();
         }
 
