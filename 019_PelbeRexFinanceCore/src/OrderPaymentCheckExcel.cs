@@ -24,7 +24,7 @@ namespace PelbeRex.Finance.Core
             context.Response.AppendHeader("Content-Disposition",
                 "attachment;filename=" + HttpUtility.UrlEncode(FileName,
                 Encoding.UTF8));
-            context.Response.BinaryWrite(Export(ds).GetBuffer());
+            context.Response.BinaryWrite(Export(ds).ToArray());
             context.Response.End();
         }
 
@@ -98,12 +98,14 @@ namespace PelbeRex.Finance.Core
 
             int rowIndex = 2;
             string OrderNo = "";
+            int groupStart = rowIndex;
             foreach (DataRow dr in dt.Rows)
             {
                 IRow row = sheet.CreateRow(rowIndex);
-                sheet.CreateRow(rowIndex).Height = 600;
+                row.Height = 600;
                 if (OrderNo != dr["OrderNo"].ToString())
                 {
+                    groupStart = rowIndex;
                     if (dr["OrderNo"] != null)
                     {
                         row.CreateCell(1).SetCellValue(dr["OrderNo"].ToString());
@@ -179,16 +181,16 @@ namespace PelbeRex.Finance.Core
                     }
                     row.GetCell(11).CellStyle = SetBorderStyle;
                 }
-                else
+                else if (rowIndex - 1 == dt.Rows.Count || dt.Rows[rowIndex - 1]["OrderNo"].ToString() != dr["OrderNo"].ToString())
                 {
-                    sheet.AddMergedRegion(new CellRangeAddress(rowIndex - 1, rowIndex, 0, 0));
-                    sheet.AddMergedRegion(new CellRangeAddress(rowIndex - 1, rowIndex, 1, 1));
-                    sheet.AddMergedRegion(new CellRangeAddress(rowIndex - 1, rowIndex, 3, 3));
-                    sheet.AddMergedRegion(new CellRangeAddress(rowIndex - 1, rowIndex, 7, 7));
-                    sheet.AddMergedRegion(new CellRangeAddress(rowIndex - 1, rowIndex, 8, 8));
-                    sheet.AddMergedRegion(new CellRangeAddress(rowIndex - 1, rowIndex, 9, 9));
-                    sheet.AddMergedRegion(new CellRangeAddress(rowIndex - 1, rowIndex, 10, 10));
-                    sheet.AddMergedRegion(new CellRangeAddress(rowIndex - 1, rowIndex, 11, 11));
+                    sheet.AddMergedRegion(new CellRangeAddress(groupStart, rowIndex, 0, 0));
+                    sheet.AddMergedRegion(new CellRangeAddress(groupStart, rowIndex, 1, 1));
+                    sheet.AddMergedRegion(new CellRangeAddress(groupStart, rowIndex, 3, 3));
+                    sheet.AddMergedRegion(new CellRangeAddress(groupStart, rowIndex, 7, 7));
+                    sheet.AddMergedRegion(new CellRangeAddress(groupStart, rowIndex, 8, 8));
+                    sheet.AddMergedRegion(new CellRangeAddress(groupStart, rowIndex, 9, 9));
+                    sheet.AddMergedRegion(new CellRangeAddress(groupStart, rowIndex, 10, 10));
+                    sheet.AddMergedRegion(new CellRangeAddress(groupStart, rowIndex, 11, 11));
                 }
 
                 OrderNo = dr["OrderNo"].ToString();
