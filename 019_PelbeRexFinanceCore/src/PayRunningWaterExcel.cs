@@ -31,7 +31,7 @@ namespace PelbeRex.Finance.Core
                     + HttpUtility.UrlEncode(fileName, Encoding.UTF8));
             // The whole workbook is built in memory before any bytes are written, so memory use
             // grows with the row count.
-            curContext.Response.BinaryWrite(Export(dt).GetBuffer());
+            curContext.Response.BinaryWrite(Export(dt).ToArray());
             // Response.End stops the request here, so code after this call in the caller does not
             // run.
             curContext.Response.End();
@@ -89,7 +89,7 @@ namespace PelbeRex.Finance.Core
             foreach (DataRow r in dt.Rows)
             {
                 IRow datarow = sheet.CreateRow(j);
-                sheet.CreateRow(j).Height = (short)600;
+                datarow.Height = (short)600;
                 datarow.CreateCell(0).SetCellValue(r["序号"].ToString());
                 datarow.CreateCell(1).SetCellValue(r["交易时间"].ToString());
                 datarow.CreateCell(2).SetCellValue(r["摘要"].ToString());
