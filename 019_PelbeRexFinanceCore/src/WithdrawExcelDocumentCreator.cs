@@ -123,7 +123,7 @@ namespace PelbeRex.Finance.Core
                 }
 
 
-                using (FileStream fs = File.OpenWrite(path))
+                using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
                 {
                     workbook.Write(fs); //向打开的这个xls文件中写入数据 
                     HttpContext.Current.Response.Write(fs);
