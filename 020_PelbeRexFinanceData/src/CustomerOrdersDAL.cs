@@ -36,7 +36,7 @@ namespace PelbeRex.Finance.Data
                 strSql.Append(strWhere);
             }
             strSql.Append(") a Where rownum between " + startIndex.ToString() + " and " + endIndex.ToString() + "");
-            strSql.Append(";Select Count(1) as [RowCount] from [seller].[SellerOrders] as a LEFT JOIN [trade].[CustomerOrders] b ON a.CustomerOrderNo=b.OrderNO LEFT JOIN [goods].[Shops] d ON a.ShopUniqueId=d.UniqueId where a.DeletionStateCode=0 and a.IsSettlement=0 ");
+            strSql.Append(";Select Count(1) as [RowCount] from [seller].[SellerOrders] as a LEFT JOIN [trade].[CustomerOrders] b ON a.CustomerOrderNo=b.OrderNO LEFT JOIN [DIC].[SellerOrdersStatus] as c ON a.StatusId=c.ID LEFT JOIN [goods].[Shops] d ON a.ShopUniqueId=d.UniqueId where a.DeletionStateCode=0 and b.DeletionStateCode=0 and (a.IsSettlement=0 Or a.IsSettlement is null)");
             if (strWhere.Trim() != "")
             {
                 strSql.Append(strWhere);
