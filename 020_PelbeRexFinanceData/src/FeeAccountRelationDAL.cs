@@ -35,12 +35,9 @@ namespace PelbeRex.Finance.Data
             {
                 strSql.Append(" where " + strWhere);
             }
-            if (Top > 1)
+            if (filedOrder.Trim() != "")
             {
-                if (filedOrder.Trim() != "")
-                {
-                    strSql.Append(" order by " + filedOrder);
-                }
+                strSql.Append(" order by " + filedOrder);
             }
             return sqlHelper.Query(strSql.ToString(), parameters);
         }
@@ -63,7 +60,7 @@ namespace PelbeRex.Finance.Data
                 strSql.Append(" where " + strWhere);
             }
             strSql.Append(")a  Where rownum between " + startIndex.ToString() + " and " + endIndex.ToString() + "");
-            strSql.Append(";Select Count(1) as [RowCount] From dbo.FeeAccountRelation");
+            strSql.Append(";Select Count(1) as [RowCount] From dbo.FeeAccountRelation a LEFT OUTER JOIN dbo.FeeItems b ON a.FeeItemId=b.FeeId LEFT OUTER JOIN dbo.AccountTitles c ON a.AccountCode=c.AccountCode ");
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" where " + strWhere);
@@ -88,7 +85,7 @@ namespace PelbeRex.Finance.Data
                 strSql.Append(" where " + strWhere);
             }
             strSql.Append(")a  Where rownum between " + startIndex.ToString() + " and " + endIndex.ToString() + "");
-            strSql.Append(";Select Count(1) as [RowCount] From dbo.FeeAccountRelation");
+            strSql.Append(";Select Count(1) as [RowCount] From dbo.FeeAccountRelation a LEFT OUTER JOIN dbo.FeeItems b ON a.FeeItemId=b.FeeId LEFT OUTER JOIN dbo.AccountTitles c ON a.AccountCode=c.AccountCode ");
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" where " + strWhere);
