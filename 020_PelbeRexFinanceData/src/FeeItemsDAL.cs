@@ -35,7 +35,7 @@ namespace PelbeRex.Finance.Data
             {
                 strSql.Append(" where " + strWhere);
             }
-            if (Top > 1)
+            if (filedOrder != null)
             {
                 if (filedOrder.Trim() != "")
                 {
