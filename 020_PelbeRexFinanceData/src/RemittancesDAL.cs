@@ -53,7 +53,7 @@ namespace PelbeRex.Finance.Data
             strSql.Append(" select * from( ");
             strSql.Append($"select ROW_NUMBER() Over(Order by " + filedOrder + ") as rownum,");
             strSql.Append($" a.CustomerId,a.CustomerCode,a.AccountId,a.AccountName,a.AccountNo,a.BankName,a.VerifyAmount,a.RemittancesStatuId ,a.Remark,b.[CnName],");
-            strSql.Append(" a.CreatedByName,a.CreatedOn,a.WaterOrderNo,a.Operator,a.[UniqueId],(select top 1 [AccountName] from [dbo].[BalanceAccounts]  where [AccountId]=a.[RemittancesAccount]) as RemittancesAccount from [dbo].[CustomerAccountVerifyRemittance] a left join [DIC].[RemittancesStatus] b on b.[ID]=a.RemittancesStatuId where 1=1 ");
+            strSql.Append(" a.CreatedByName,a.CreatedOn,a.WaterOrderNo,a.Operator,a.[UniqueId],(select top 1 [AccountName] from [dbo].[BalanceAccounts]  where [AccountId]=a.[RemittancesAccount]) as RemittancesAccount from [dbo].[CustomerAccountVerifyRemittance] a left join [DIC].[RemittancesStatus] b on b.[ID]=a.RemittancesStatuId where 1=1 and a.[DeletionStateCode]=0 ");
 
             if (strWhere.Trim() != "")
             {
