@@ -10,6 +10,7 @@ using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Data;
+using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Core.Objects.DataClasses;
 using System.Data;
@@ -85,6 +86,23 @@ namespace PelbeRex.Finance.Services
         public string Name
         {
             get { return "自动审核退款给客户"; }
+        }
+
+        private static void DiscardChanges(ErpEntities context)
+        {
+            var entries = context.ObjectStateManager.GetObjectStateEntries(EntityState.Added | EntityState.Modified | EntityState.Deleted).Where(e => !e.IsRelationship && e.Entity != null).ToList();
+            foreach (var entry in entries)
+            {
+                if (entry.State == EntityState.Added)
+                {
+                    context.Detach(entry.Entity);
+                }
+                else
+                {
+                    entry.ChangeState(EntityState.Unchanged);
+                    context.Refresh(RefreshMode.StoreWins, entry.Entity);
+                }
+            }
         }
 
         /// <summary>
@@ -298,6 +316,10 @@ namespace PelbeRex.Finance.Services
                                 if ((rechargeAmount + cashOh) > maxPay) // 如果实际充值加上以前已经充值的金额大于最大支付的金额,则实际充值为应该支付 - 以前已经充值的金额。
                                 {
                                     rechargeAmount = maxPay - cashOh;
+                                    if (rechargeAmount <= 0)
+                                    {
+                                        throw new Exception("该订单可退金额已全部退还，请确认数据的准确性");
+                                    }
                                 }
                             }
                             // 是否有差异金额
@@ -327,7 +349,7 @@ namespace PelbeRex.Finance.Services
                                 var rechargeResult = _financeService.FinanceRecharge(erpEntities, item.WebsiteId, item.CustomerId,
                               item.CustomerName, IncomeModes.ShippingOrderCancle, rechargeAmount,
                               customer.DefaultCurrencyCode, item.CustomerOrderNo,
-                              item.ReturnOrder.ReturnOrderNo, null, "系统自动审核");
+                              item.ReturnOrder == null ? null : item.ReturnOrder.ReturnOrderNo, null, "系统自动审核");
                                 identifyKey = rechargeResult.SerialNo;
                             }
                             else
@@ -366,10 +388,12 @@ namespace PelbeRex.Finance.Services
                             // no progress is reported for this record.
                             if (string.IsNullOrEmpty(identifyKey))
                             {
+                                DiscardChanges(erpEntities);
                                 continue;
                             }
                             if (item.ActualPayment == null)
                             {
+                                DiscardChanges(erpEntities);
                                 continue;
                             }
                             // This save commits the audit fields and the recharge together.
@@ -434,7 +458,7 @@ namespace PelbeRex.Finance.Services
                                                             {
                                                                 var detail = erpEntities.OrderItem2FinanceDetails.FirstOrDefault(
                                                                     p => p.ID == orderFeeItem.FeeId.Value);
-                                                                multipleToPay = orderFeeItem.Debit.Value - multipleToPay; //将应退的部分返还回客户
+                                                                multipleToPay = multipleToPay - orderFeeItem.Debit.Value; //将应退的部分返还回客户
                                                                 if (detail != null) // 退掉此次退款记录的财务明细记录
                                                                 {
                                                                     erpEntities.OrderItem2FinanceDetails.DeleteObject(detail);
@@ -484,6 +508,7 @@ namespace PelbeRex.Finance.Services
                             // Any exception fails only this refund, and its message is reported
                             // with the refund serial number.
                             BackgroundWorker.ReportProgress(persentCount, string.Format("退款交易号：{0},退款自动审核失败，失败原因：{1}", item.RefundSerialNo, e.Message));
+                            DiscardChanges(erpEntities);
                         }
                     }
                 }
