@@ -171,6 +171,15 @@ namespace PelbeRex.Finance.Services
 
                             try
                             {
+                                if (entity.uid != null)
+                                {
+                                    string existingUid = entity.uid.ToString();
+                                    if (ctx2.RunningWaterAccounts.Any(r => r.OutId == existingUid))
+                                    {
+                                        continue;
+                                    }
+                                }
+
                                 string odate = string.Empty;
                                 odate += (entity.yy != null && entity.yy != "" ? entity.yy.ToString() : DateTime.Now.Year.ToString()) + "-";
                                 odate += (entity.mm != null && entity.mm != "" ? entity.mm.ToString() : DateTime.Now.Month.ToString()) + "-";
@@ -379,7 +388,7 @@ namespace PelbeRex.Finance.Services
             req.ContentType = "application/x-www-form-urlencoded;charset=utf-8";
 
             HttpWebResponse rsp = (HttpWebResponse)req.GetResponse();
-            Encoding encoding = Encoding.GetEncoding(rsp.CharacterSet);
+            Encoding encoding = string.IsNullOrEmpty(rsp.CharacterSet) ? Encoding.UTF8 : Encoding.GetEncoding(rsp.CharacterSet);
 
             return GetResponseAsString(rsp, encoding);
         }
@@ -395,7 +404,7 @@ namespace PelbeRex.Finance.Services
             reqStream.Close();
 
             HttpWebResponse rsp = (HttpWebResponse)req.GetResponse();
-            Encoding encoding = Encoding.GetEncoding(rsp.CharacterSet);
+            Encoding encoding = string.IsNullOrEmpty(rsp.CharacterSet) ? Encoding.UTF8 : Encoding.GetEncoding(rsp.CharacterSet);
 
             return GetResponseAsString(rsp, encoding);
         }
