@@ -102,19 +102,19 @@ namespace PelbeRex.Finance.Services
                         // Differences under 0.5 are treated as rounding and left alone, e.g. 650
                         // against 649.7 is skipped.
                         if (Math.Abs(total - shouldPayment) < new Decimal(0.5)) { continue; }
-                        // The customer was refunded less than owed when total exceeds
-                        // ShouldPayment, yet this branch consumes the difference from the balance.
-                        if (total > shouldPayment)
+                        // The customer was refunded more than owed when ShouldPayment exceeds
+                        // total, so this branch consumes the difference from the balance.
+                        if (total < shouldPayment)
                         {
-                            var pay = total - shouldPayment;
+                            var pay = shouldPayment - total;
                             _bw.ReportProgress(i * 100 / q.Count, string.Format("共{0}/{1}；正在扣除客户 {2} 的多余退款金额{3}", i + 1, q.Count(), item.CustomerCode, pay));
                             var otype = item.ReturnOrderId != null ? item.ReturnOrder.ReturnOrderNo : string.Empty;
                             string remark = string.Concat("Exchange rate has changed. Involved refund serial no is ", item.RefundSerialNo);
                             recharge.Consume(context, order.WebsiteId, order.CustomerId, order.CustomerName, PaymentModes.MobilePayUI, pay, 0, order.PaidAmountCurrencyCode, item.CustomerOrderNo, otype, null, remark);
                         }
-                        else if (total < shouldPayment)
+                        else if (total > shouldPayment)
                         {
-                            var diff = shouldPayment - total;
+                            var diff = total - shouldPayment;
                             _bw.ReportProgress(i * 100 / q.Count, string.Format("共{0}/{1}；正在给客户 {2} 的增加多余退款金额{3}", i + 1, q.Count(), item.CustomerCode, diff));
                             var otype = item.ReturnOrderId != null ? item.ReturnOrder.ReturnOrderNo : string.Empty;
                             string remark = string.Concat("Exchange rate has changed. Involved refund serial no is ", item.RefundSerialNo);
