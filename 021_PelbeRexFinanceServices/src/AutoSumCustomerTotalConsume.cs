@@ -94,7 +94,9 @@ namespace PelbeRex.Finance.Services
                             string currencyCode = dr["CurrencyCode"].ToString();
                             // SingleOrDefault throws if more than one undeleted customer has this
                             // id. The catch below reports it and moves on.
-                            var customer = context.Customers.SingleOrDefault(c => c.CustomerId == customerId&&c.DeletionStateCode==0);
+                            using (ErpEntities rowContext = new ErpEntities())
+                            {
+                            var customer = rowContext.Customers.SingleOrDefault(c => c.CustomerId == customerId&&c.DeletionStateCode==0);
                             if (customer != null)
                             {
                                 // Only last-month spend is clamped at zero. The total is stored as
@@ -104,10 +106,11 @@ namespace PelbeRex.Finance.Services
                                 customer.LastMonthSpend = AmountCurrencyConvert.UnitPrice(lastMonthSpend, currencyCode);
                                 // Changes are saved per customer, so a failure on one row leaves
                                 // earlier rows already committed.
-                                if (context.SaveChanges() > 0)
+                                if (rowContext.SaveChanges() > 0)
                                 {
                                     _bw.ReportProgress(5, string.Format("客户:{0}({1})总消费:{2},上月消费:{3}", customer.CustomerCode, customer.CustomerName, totalConsumer.ToString(),lastMonthSpend.ToString()));
                                 }
+                            }
                             }
                         }
                         catch (Exception ex)
