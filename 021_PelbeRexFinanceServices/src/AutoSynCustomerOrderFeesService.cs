@@ -94,14 +94,14 @@ namespace PelbeRex.Finance.Services
                                 List<CustomerOrder> ords = new List<CustomerOrder>();
                                 if (orderNos.Count() > 0)
                                 {
-                                    // Only status-200 orders with no SynFeesOn are included here.
-                                    // Status-170 members of the shipment are not picked up on this
-                                    // path, even when the triggering order itself is 170.
-                                    ords = context.CustomerOrders.Where(p => p.CombinedShippingIdentifier == order.CombinedShippingIdentifier && p.Status == 200 && (false == p.SynFeesOn.HasValue) && (!orderNos.Contains(p.OrderNo))).ToList();
+                                    // Only status-200 orders with no SynFeesOn, plus the triggering
+                                    // order itself, are included here. Other status-170 members of
+                                    // the shipment are not picked up on this path.
+                                    ords = context.CustomerOrders.Where(p => p.CombinedShippingIdentifier == order.CombinedShippingIdentifier && ((p.Status == 200 && (false == p.SynFeesOn.HasValue)) || p.OrderNo == order.OrderNo) && (!orderNos.Contains(p.OrderNo))).ToList();
                                 }
                                 else
                                 {
-                                    ords = context.CustomerOrders.Where(p => p.CombinedShippingIdentifier == order.CombinedShippingIdentifier && p.Status == 200 && (false == p.SynFeesOn.HasValue)).ToList();
+                                    ords = context.CustomerOrders.Where(p => p.CombinedShippingIdentifier == order.CombinedShippingIdentifier && ((p.Status == 200 && (false == p.SynFeesOn.HasValue)) || p.OrderNo == order.OrderNo)).ToList();
                                 }
 
                                 if (ords.Count() > 0)
