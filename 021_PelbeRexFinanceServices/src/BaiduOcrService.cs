@@ -84,8 +84,7 @@ namespace PelbeRex.Finance.Services
             request.ContentLength = buffer.Length;
             request.GetRequestStream().Write(buffer, 0, buffer.Length);
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            // The response is read as UTF-8 here, while AccurateBasic reads it with
-            // Encoding.Default.
+            // The response is read as UTF-8 here, as in AccurateBasic.
             StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
             string result = reader.ReadToEnd();
             return result;
@@ -186,9 +185,9 @@ namespace PelbeRex.Finance.Services
             request.ContentLength = buffer.Length;
             request.GetRequestStream().Write(buffer, 0, buffer.Length);
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            // Decodes the response with the ANSI code page, so non-ASCII text in the JSON depends
-            // on the machine's locale.
-            StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.Default);
+            // Decodes the response as UTF-8, so non-ASCII text in the JSON does not depend on the
+            // machine's locale.
+            StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
             string result = reader.ReadToEnd();
 
             return result;
