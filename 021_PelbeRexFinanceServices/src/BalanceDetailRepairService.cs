@@ -73,6 +73,8 @@ namespace PelbeRex.Finance.Services
             List<CustomerBalanceItem> balanceItems = new List<CustomerBalanceItem>();
             using (var db = new ErpEntities())
             {
+                db.Connection.Open();
+                var tran = db.Connection.BeginTransaction(System.Data.IsolationLevel.Serializable);
                 // Totals Income minus Pay per currency over all of this customer's entries.
                 balanceItems = db.BalanceDetails.Where(b => b.CustomerId == customer_id).GroupBy(b => b.CurrencyCode)
                         .Select(g => new CustomerBalanceItem()
@@ -117,6 +119,7 @@ namespace PelbeRex.Finance.Services
                 // Returns true only when the insert saved at least one row.
                 if (db.SaveChanges() > 0)
                 {
+                    tran.Commit();
                     return true;
                 }
             }
