@@ -861,7 +861,7 @@ namespace PelbeRex.Finance.Services
 					}
 				}
 				// The bill's details are brought in line with the new amount. The bill's own
-				// Credit is left as it was.
+				// Credit is then set to the new amount.
 				if(financeAmount.Credit.Value != amount)
 				{
 					var list = db.FinanceAmountDetails.Where(p => p.AmountId == financeAmount.AmountId).ToList();
@@ -902,6 +902,7 @@ namespace PelbeRex.Finance.Services
 							CreateFinanceAmountDetail(db, financeAmount.AmountId, leftAmount, null, financeAmount.CurrencyCode, null, 1, 1);
 						}
 					}
+					financeAmount.Credit = amount;
 				}				
 			}
         }
