@@ -186,7 +186,7 @@ namespace PelbeRex.Finance.Services
                 WarehouseId = ware_house_id,
                 MallPayAccountJournalNo = DB.GetSequenceNo<string>("AccountJournals", "AccountJournalNo", DB.DataBase.erpEntities),
                 PayAccountId = pay_account_id,
-                Balance = Balance - pay,
+                Balance = (pay_actual_id != null ? Balance + pay : Balance) - pay,
                 Income = 0,
                 Pay = pay,
                 BuyPaymentTypeId = (byte)buy_payment_types,
