@@ -56,10 +56,16 @@ public class SystemElectronWalletAudit : IAsyncWorker
         var timeHours = DateTime.Now.AddHours(-1);
         // Only entries never audited are taken, oldest first, so earlier balances are settled
         // before later ones are checked.
-        var newList = entity.BalanceDetails.Where(a => a.SystemAuditOn == null && a.CreatedOn >= timeHours).OrderBy(a => a.CreatedOn).ToList();
+        var newList = entity.BalanceDetails.Where(a => a.SystemAuditOn == null).OrderBy(a => a.CreatedOn).ToList();
         for (int i = 0; i < newList.Count; i++)
         {
             var item = newList[i];
+            if (item.BalanceDetailAuditStatusId == 201)
+            {
+                item.SystemAuditOn = DateTime.Now;
+                entity.SaveChanges();
+                continue;
+            }
             // The match includes the item itself, so more than one match means duplicates. Only
             // the Hours component of the gap is compared, so 59 minutes apart matches and 90
             // minutes does not.
@@ -98,6 +104,10 @@ public class SystemElectronWalletAudit : IAsyncWorker
         for (int i = 0; i < orderList.Count; i++)
         {
             var item = orderList[i];
+            if (item.BalanceDetailAuditStatusId == 201)
+            {
+                continue;
+            }
             var list = orderList.Where(a => a.CustomerId == item.CustomerId && a.Pay == item.Pay && a.Income == item.Income && a.Balance == item.Balance
             && a.IncomeModeId == item.IncomeModeId && a.BalanceDetailTypes == item.BalanceDetailTypes && a.PaymentModeId == item.PaymentModeId && (Math.Abs((a.CreatedOn - item.CreatedOn).Hours) < 1)).OrderBy(a => a.CreatedOn).ToList();
             if (list.Count > 1)
