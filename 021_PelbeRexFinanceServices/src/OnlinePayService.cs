@@ -79,7 +79,7 @@ namespace PelbeRex.Finance.Services
                 }
                 balanceAduit2Business = db.BalanceAudit2Business.FirstOrDefault(p => p.BalanceAuditNo == balanceAduit.DealNumber);
                 //处理Wing的回调金额与充值申请的金额不一致处理
-                if (thirdPartyPaymentRecord.PaymentType == "WING")
+                if (thirdPartyPaymentRecord.PaymentType?.Trim().ToUpper() == "WING")
                 {
                     if (string.IsNullOrEmpty(thirdPartyPaymentRecord.CallbackJson)) { throw new Exception("未找到回调信息"); }
                     decimal amount = 0;
@@ -667,7 +667,7 @@ namespace PelbeRex.Finance.Services
                     {
                         third_record = db2.ThirdPartyPaymentRecords.FirstOrDefault(p => p.BalanceAduitNo == item.DealNumber && p.WebsiteId == item.WebsiteId);
                     }
-                    // Unlike the block above, this parse does not strip an "=..." suffix from the
+                    // Like the block above, this parse strips an "=..." suffix from the
                     // amount. The lookup also matches on WebsiteId, so third_record can be null
                     // here when no row matches.
                     if (!string.IsNullOrEmpty(third_record.CallbackJson))
@@ -675,13 +675,13 @@ namespace PelbeRex.Finance.Services
                         try
                         {
                             var notifyBody = JsonConvert.DeserializeObject<WingNotifyBody>(third_record.CallbackJson);
-                            amount = DataTypeHelper.GetDecimal(notifyBody.amount.Replace("USD", "").Trim());
+                            amount = DataTypeHelper.GetDecimal(notifyBody.amount.Split('=')[0].Replace("USD", "").Trim());
                             wing_account = notifyBody.wing_account;
                         }
                         catch (Exception)
                         {
                             var json = JsonConvert.DeserializeObject<newJson>(third_record.CallbackJson);
-                            amount = DataTypeHelper.GetDecimal(json.result.amount.Replace("USD", "").Trim());
+                            amount = DataTypeHelper.GetDecimal(json.result.amount.Split('=')[0].Replace("USD", "").Trim());
                             wing_account = json.result.wing_account;
                         }
 
@@ -1289,10 +1289,9 @@ namespace PelbeRex.Finance.Services
 
         }
         /// <summary>
-        /// This is evaluated once, when the class is first used, so every later call records the
-        /// same operator name.
+        /// This is evaluated on every use, so each call records the current user's operator name.
         /// </summary>
-        static string operatorName = $"{MellatecContext.Current.User.NativeName}-2";
+        static string operatorName => $"{MellatecContext.Current.User.NativeName}-2";
 
         static object locker = new object();
         private static IPayService payService = Mellatec.Kernel.GetService<IPayService>();
