@@ -121,6 +121,10 @@ namespace PelbeRex.Finance.Services
                             }
                         }
                     }
+                    catch (MellatecException)
+                    {
+                        throw;
+                    }
                     catch (Exception e)
                     {
                         Mellatec.Trace.ServerSide.Instance.Info("订单付款检查是否重复付款", e.Message + "," + e.StackTrace);
