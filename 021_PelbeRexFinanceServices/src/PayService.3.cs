@@ -38,7 +38,7 @@ namespace PelbeRex.Finance.Services
             var c = db.Customers.FirstOrDefault(o => o.CustomerId == rule.customer_id);
             if (c == null)
             {
-                throw new MellatecException(300, (int) ErrorCode.E_300_CUSTOMERID_IS_ERROR,1, c.Language);
+                throw new MellatecException(300, (int) ErrorCode.E_300_CUSTOMERID_IS_ERROR,1);
             }
             if (c.IsLock)
             {
@@ -135,9 +135,10 @@ namespace PelbeRex.Finance.Services
                     //写新版财务-直销订单付款
                     try
                     {
-                        // Reads the first balance entry for this order, whichever payment produced
-                        // it.
-                        var balanceModel = db.BalanceDetails.FirstOrDefault(o => o.OrderNo == rule.recharge_order_no);
+                        // Reads the newest store-value balance entry for this order, the one this
+                        // payment produced.
+                        var balanceModel = db.BalanceDetails.Where(o => o.OrderNo == rule.recharge_order_no && o.Pay > 0 && o.PaymentModeId == (byte) PaymentModes.StoreValue)
+                            .OrderByDescending(o => o.CreatedOn).FirstOrDefault();
                         if (balanceModel != null)
                         {
                             Mellatec.Kernel.GetService<IFinanceAmountsServices>().CreateBalanceItemDetail(
