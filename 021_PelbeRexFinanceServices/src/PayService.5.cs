@@ -35,7 +35,7 @@ namespace PelbeRex.Finance.Services
                 var sellerPaymentOrderList = new List<PaymentComplete>();
                 var customer = db.Customers.FirstOrDefault(o => o.CustomerId == user.Customer.CustomerId);
                 if (customer == null)
-                    throw new MellatecException((int)Mellatec.HttpResponseCode.ERROR, (int)ApiStatusCode.CUST_NOT_FOUND, 1, customer.Language);
+                    throw new MellatecException((int)Mellatec.HttpResponseCode.ERROR, (int)ApiStatusCode.CUST_NOT_FOUND, 1, user.Language);
                 if (customer.IsLock)
                     throw new MellatecException((int)Mellatec.HttpResponseCode.WARING, (int)ApiStatusCode.PAY_CUST_LOCK, 11, customer.Language, customer.CustomerCode);
                 var orderNos = (customer_order_no ?? "").Split('|');
@@ -71,17 +71,7 @@ namespace PelbeRex.Finance.Services
 
                             if (fillGoodOrders.Count > 0)
                             {
-                                fillGoodOrders.ForEach(delegate (MakePayment2Order item)
-                                {
-                                    item.MakePaymentStatuId = (byte)MakePaymentStatus.COMPLATE;
-                                    var itemObj = customerOrder.CustomerOrderItems.First(p => p.ItemId == item.ItemID);
-                                    itemObj.Status = StatusCodes.CustomerOrderItem.CONFIRMD_SUCCESS;
-                                    //增加差价
-                                    itemObj.Price += item.LocalDifference;
-                                    itemObj.CnPrice = item.NewPrice;
-
-                                    item.OperationTime = DateTime.Now;
-                                });
+                                fillGoodAmount = fillGoodOrders.Sum(p => p.LocalDifference);
                             }
 
                             fillGoodOrders2 = db.MakePayment2Order.Where(o => o.OrderID == customerOrder.OrderId && o.MakePaymentStatuId == (byte)MakePaymentsAmountOperators.AUDIT && o.MakePaymentTypeId == (byte)MakePaymentTypes.FEIYONGBUZHU).ToList();
