@@ -111,7 +111,7 @@ namespace PelbeRex.Finance.Services
                         Bank = new Company
                         {
                             CompanyId = string.IsNullOrEmpty(db_result.Company.CompanyId + "") == true ? 15 : db_result.Company.CompanyId,
-                            CompanyName = db_result.Company.GetCertainLanguageValue("TH", "Company", "Name"),
+                            CompanyName = db_result.Company.GetCertainLanguageValue(language, "Company", "Name"),
                         },
                         SwiftCode = db_result.SwiftCode,
                         Amount = db_result.Amount,
