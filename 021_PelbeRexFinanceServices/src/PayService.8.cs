@@ -184,6 +184,7 @@ namespace PelbeRex.Finance.Services
                         decimal tempPaymentAmount = 0;
                         decimal tempRefundAmount = 0;
                         decimal tempCN2THFreightAmount = 0;
+                        var countedCustomerOrderItems = new HashSet<Mellatec.Data.SqlClient.CustomerOrderItem>();
                         foreach (var purchaseItem in items)
                         {
                             var customerOrderItem = purchaseItem.CustomerOrderItem;
@@ -216,8 +217,11 @@ namespace PelbeRex.Finance.Services
                             customerOrderPurchaseQuantity += purchaseItem.PurchaseQuantity;
                             var purchaseReturnOrderQuantity = purchaseItem.ReturnOrderItems.Count() > 0 ? purchaseItem.ReturnOrderItems.Sum(p => p.ReturnQuantity) : 0;
                             tempPaymentAmount = tempPaymentAmount + (purchaseItem.PurchaseQuantity - purchaseReturnOrderQuantity) * purchaseItem.PurchasePrice;
-                            tempCustomerOrderAmount = tempCustomerOrderAmount + (customerOrderQuantity - customerOrderReturnQuantity) * customerOrderItem.Price;
-                            tempCN2THFreightAmount = tempCN2THFreightAmount + ((decimal)(customerOrderQuantity - customerOrderReturnQuantity) / customerOrderQuantity) * customerOrderItem.CN2THFreight;
+                            if (countedCustomerOrderItems.Add(customerOrderItem))
+                            {
+                                tempCustomerOrderAmount = tempCustomerOrderAmount + (customerOrderQuantity - customerOrderReturnQuantity) * customerOrderItem.Price;
+                                tempCN2THFreightAmount = tempCN2THFreightAmount + ((decimal)(customerOrderQuantity - customerOrderReturnQuantity) / customerOrderQuantity) * customerOrderItem.CN2THFreight;
+                            }
                         }
                         foreach (var purchase_order in currentPurchaseCsList)
                         {
