@@ -48,10 +48,11 @@ namespace PelbeRex.Finance.Services
                     }
                     decimal discountAmount = 0;
                     // The coupon's consume range picks which single fee it reduces. A range not
-                    // listed here leaves every fee unchanged and discountAmount at zero, yet the
-                    // coupon is still consumed below.
+                    // listed here is refused instead of being consumed for nothing.
                     switch (coupon.CouponConsumeRangeId)
                     {
+                        default:
+                            throw new MellatecException(300, 33, 2, MsgLanguage);
                         case 3:
                             if (GJFreight > 0)
                             {
@@ -184,6 +185,8 @@ namespace PelbeRex.Finance.Services
                     decimal discountAmount = 0;
                     switch (coupon.CouponConsumeRangeId)
                     {
+                        default:
+                            throw new MellatecException(300, 33, 2, MsgLanguage);
                         case 3:
                             // GWFreight is moved into GJFreight and zeroed before the discount, so
                             // a range 3 coupon applies to both freights together. Example:
