@@ -235,6 +235,7 @@ namespace PelbeRex.Finance.Services
 
                 decimal totalAmount = DataTypeHelper.GetDecimal(customerOrder.TotalAmount, 0);
                 decimal alreadyPaidAmount = DataTypeHelper.GetDecimal(customerOrder.PaidAmount, 0);
+                bool couponConsumed = false;
 
                 if (totalAmount > alreadyPaidAmount && !string.IsNullOrEmpty(coupon_code) && !string.IsNullOrEmpty(coupon_security_code))
                 {
@@ -282,6 +283,7 @@ namespace PelbeRex.Finance.Services
                        customerOrder.OrderNo, discount_amount) != null)
                     {
                         customerOrder.PaidAmount = (decimal)(alreadyPaidAmount + discount_amount);
+                        couponConsumed = true;
 
                         if (customerOrder.PaidAmount > totalAmount)
                         {
@@ -346,7 +348,7 @@ namespace PelbeRex.Finance.Services
                 };
 
                 context.CustomerOrderTraces.AddObject(customerOrderTrace);
-                var result = context.SaveChanges();
+                var result = (couponConsumed || customerOrder.Status == (byte)Telraren.Enums.CustomerOrderStatus.Paid) ? context.SaveChanges() : 0;
                 if (result > 0)
                 {
 
