@@ -269,7 +269,20 @@ namespace PelbeRex.Finance.Services
                             }
                         }
 
-                        result1 = ApiHelper.PostResult<Mellatec.Api.Response.ConfirmPaymentResponse, Mellatec.Api.Request.ConfirmPaymentRequest>(request, "api/ConfirmPayment", AccessType.POST, url);
+                        try
+                        {
+                            result1 = ApiHelper.PostResult<Mellatec.Api.Response.ConfirmPaymentResponse, Mellatec.Api.Request.ConfirmPaymentRequest>(request, "api/ConfirmPayment", AccessType.POST, url);
+                        }
+                        catch (Exception ex)
+                        {
+                            _bw.ReportProgress(persent, string.Format("第三方接口出错：{0}", ex.Message));
+                            continue;
+                        }
+                        if (result1 == null)
+                        {
+                            _bw.ReportProgress(persent, string.Format("第三方接口出错"));
+                            continue;
+                        }
                         if (result1.IsInAccount)
                         {
                             #region 完成款
@@ -279,11 +292,11 @@ namespace PelbeRex.Finance.Services
                                 decimal amN = 0;
                                 try
                                 {
-                                    amN = DataTypeHelper.GetDecimal(JsonConvert.DeserializeObject<WingNotifyBody>(podataN.ResultJson).amount.Replace("USD", "").Trim());
+                                    amN = DataTypeHelper.GetDecimal(JsonConvert.DeserializeObject<WingNotifyBody>(podataN.ResultJson).amount.Split('=')[0].Replace("USD", "").Trim());
                                 }
                                 catch (Exception mm)
                                 {
-                                    amN = DataTypeHelper.GetDecimal(JsonConvert.DeserializeObject<newJson>(podataN.ResultJson).result.amount.Replace("USD", "").Trim());
+                                    amN = DataTypeHelper.GetDecimal(JsonConvert.DeserializeObject<newJson>(podataN.ResultJson).result.amount.Split('=')[0].Replace("USD", "").Trim());
                                 }
                                 if (item.Income != amN)
                                 {
@@ -296,7 +309,14 @@ namespace PelbeRex.Finance.Services
                                     continue;
                                 }
 
-                                Income(db, item, persent);
+                                try
+                                {
+                                    Income(db, item, persent);
+                                }
+                                catch (Exception m)
+                                {
+                                    _bw.ReportProgress(persent, string.Format("充值单号:{0} 充值失败，失败原因：{1}。 ", item.BalanceAuditNo, m.Message));
+                                }
                             }
                             #endregion
                         }
@@ -337,7 +357,7 @@ namespace PelbeRex.Finance.Services
                 throw new Exception("该审核已经处理，请勿重复审核");
             }
 
-            var usercurrencyGroup = db.LodaEWallets.Where(b => b.UserId == item.UserId).GroupBy(b => b.CurrencyCode);
+            var usercurrencyGroup = db.LodaEWallets.Where(b => b.UserId == item.UserId && b.CurrencyCode == "USD").GroupBy(b => b.CurrencyCode);
 
             var balancedata = usercurrencyGroup.Select(g => new Mellatec.Api.Domain.CustomerBalanceItem
             {
