@@ -125,6 +125,7 @@ namespace PelbeRex.Finance.Services
                                 {
                                     #region 把数据插入到本地库
 
+                                    ThirdPartyPaymentRunningWaterRecord added = null;
                                     try
                                     {
                                         // The gateway's InOrderNo is the deduplication key.
@@ -153,6 +154,7 @@ namespace PelbeRex.Finance.Services
                                             Result = resultContent,
                                         };
                                         dbContext.ThirdPartyPaymentRunningWaterRecords.AddObject(item);
+                                        added = item;
                                         // Saving per record means that each row saved before a
                                         // failure stays saved. A failure is reported and the loop
                                         // moves on.
@@ -164,6 +166,10 @@ namespace PelbeRex.Finance.Services
                                     }
                                     catch (Exception ex)
                                     {
+                                        if (added != null)
+                                        {
+                                            dbContext.ThirdPartyPaymentRunningWaterRecords.Detach(added);
+                                        }
                                         _bw.ReportProgress(50, string.Format("下载出错1，原因：{0}", ex.Message));
                                     }
 
