@@ -289,7 +289,20 @@ namespace PelbeRex.Finance.Services
                                             continue;
                                         }
                                     }
-                                    result = ApiHelper.PostResult<Mellatec.Api.Response.ConfirmPaymentResponse, Mellatec.Api.Request.ConfirmPaymentRequest>(apiRequest, "api/ConfirmPayment", AccessType.Public, frontUrl);
+                                    try
+                                    {
+                                        result = ApiHelper.PostResult<Mellatec.Api.Response.ConfirmPaymentResponse, Mellatec.Api.Request.ConfirmPaymentRequest>(apiRequest, "api/ConfirmPayment", AccessType.Public, frontUrl);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        _bw.ReportProgress(percent, string.Format("第三方接口出错：{0}", ex.Message));
+                                        continue;
+                                    }
+                                    if (result == null)
+                                    {
+                                        _bw.ReportProgress(percent, "第三方接口出错");
+                                        continue;
+                                    }
                                     //如果返回支付成功，代表钱包已经转账成功，然后充值；
 
                                     if (result.IsInAccount)
@@ -301,13 +314,13 @@ namespace PelbeRex.Finance.Services
                                             try
                                             {
                                                 var result1 = JsonConvert.DeserializeObject<WingNotifyBody>(list2.CallbackJson);
-                                                amount = result1.amount.Replace("USD", "").Trim().GetDecimal();
+                                                amount = result1.amount.Split('=')[0].Replace("USD", "").Trim().GetDecimal();
                                                 wingName = result1.wing_account;
                                             }
                                             catch (Exception)
                                             {
                                                 var result1 = JsonConvert.DeserializeObject<newJson>(list2.CallbackJson);
-                                                amount = result1.result.amount.Replace("USD", "").Trim().GetDecimal();
+                                                amount = result1.result.amount.Split('=')[0].Replace("USD", "").Trim().GetDecimal();
                                                 wingName = result1.result.wing_account;
                                             }
                                             if (item.OriginalAmount != amount)
@@ -335,7 +348,14 @@ namespace PelbeRex.Finance.Services
                                                         continue;
                                                     }
                                                 }
-                                                Income(db, item, percent);
+                                                try
+                                                {
+                                                    Income(db, item, percent);
+                                                }
+                                                catch (Exception ex1)
+                                                {
+                                                    _bw.ReportProgress(percent, string.Format("充值单号:{0} 充值失败，失败原因：{1}。 ", item.DealNumber, ex1.Message));
+                                                }
                                             }  
                                         }
                                         continue;
