@@ -87,10 +87,16 @@ namespace PelbeRex.Finance.Services
                                 // again on a later run.
                                 if (entities.SaveChanges() > 0)
                                 {
+                                    var sql2 = new StringBuilder();
+                                    // Setting PayOn takes the row out of the next run's selection,
+                                    // so the fee is charged only once per row.
+                                    sql2.AppendFormat("UPDATE PelbeRex_Develope.DBO.UnPayOrderTemp SET PayOn=GETDATE() WHERE PelbeRex_Develope.DBO.UnPayOrderTemp.UniqueId='{0}'", uniqueId);
+                                    Mellatec.Data.SqlClient.DB.ExecuteNonQuery(sql2.ToString());
+
                                     var balanceDetail = entities.BalanceDetails.FirstOrDefault(p => p.SerialNo == finabalance.SerialNo);
                                     if (balanceDetail != null)
                                     {
-                                        foreach (var orditem in feeItem)
+                                        foreach (var orditem in feeItem.ToList())
                                         {
                                             // A fee item already linked to a balance record is
                                             // moved to this charge instead of gaining a second
@@ -109,12 +115,6 @@ namespace PelbeRex.Finance.Services
                                         }
                                         entities.SaveChanges();
                                     }
-
-                                    var sql2 = new StringBuilder();
-                                    // Setting PayOn takes the row out of the next run's selection,
-                                    // so the fee is charged only once per row.
-                                    sql2.AppendFormat("UPDATE PelbeRex_Develope.DBO.UnPayOrderTemp SET PayOn=GETDATE() WHERE PelbeRex_Develope.DBO.UnPayOrderTemp.UniqueId='{0}'", uniqueId);
-                                    Mellatec.Data.SqlClient.DB.ExecuteNonQuery(sql2.ToString());
 
                                     _bw.ReportProgress(1, $"订单扣费成功{orderModel.OrderNo}");
                                 }
