@@ -357,3 +357,12 @@ CREATE TABLE [trade].[EncryptionTaskQueue] (
 CONSTRAINT [PK_EncryptionTaskQueue] PRIMARY KEY ([ItemId])
 )
 GO
+
+-- The stored files that the balance audits' links name by their stream_id (021 SystemUpdateCustomerBalanceAuditImg's
+-- given SQL takes an audit row only when its file is stored, and reads the file from here).
+CREATE TABLE [dbo].[AccountDoc] (
+[stream_id] uniqueidentifier NOT NULL,
+[file_stream] varbinary(max) NULL,
+CONSTRAINT [PK_AccountDoc] PRIMARY KEY ([stream_id])
+)
+GO

@@ -57,12 +57,13 @@ namespace PelbeRex.Finance.Services
             {
                 var aoss = new AiLYunOssManage();
                 var builder = new StringBuilder();
-                // Takes at most 1000 audit rows with a link and no image record, oldest first, so
-                // a backlog is cleared over many runs ten seconds apart.
+                // Takes at most 1000 audit rows with a link to a stored file and no image record,
+                // oldest first, so a backlog is cleared over many runs ten seconds apart.
                 builder.Append(@"SELECT TOP 1000 a.SerialId,a.CustomerId,a.DealNumber,a.Link,a.StatusId,a.OriginalAmount,a.OperationTime
                                     FROM balance.BalanceAduit AS a
                                     left JOIN balance.BalanceAudit2ImageInfos AS b ON a.UniqueId=b.BalanceAuditUniqueId
                                     WHERE b.UniqueId IS NULL  AND a.Link!=''
+                                    AND EXISTS (SELECT 1 FROM [dbo].[AccountDoc] AS d WHERE d.stream_id=a.Link)
                                     and a.createdon>'2021-1-01'
 
                                     ORDER BY a.CreatedOn");
@@ -93,8 +94,8 @@ namespace PelbeRex.Finance.Services
                                 // the SQL string literal.
                                 strbuilder.AppendFormat(@"SELECT [stream_id],[file_stream] FROM [dbo].[AccountDoc] WITH(READCOMMITTEDLOCK) where stream_id='{0}'", checkBalance.Link.Replace("'", "''"));
                                 var Linkdt = Mellatec.Data.SqlClient.DB.GetData(strbuilder.ToString());
-                                // A link with no stored file leaves no image record, so the row is
-                                // selected again on every later run.
+                                // A link with no stored file leaves no image record; such rows are
+                                // left out of the query above.
                                 if (Linkdt != null && Linkdt.Rows.Count > 0)
                                 {
                                     byte[] file_stream = (byte[])Linkdt.Rows[0]["file_stream"];
