@@ -138,19 +138,19 @@ namespace PelbeRex.Finance.ServicesBLL
             strSql.AppendFormat("Sum(Case when PaymentModeId in (1,2,4,7,11) and Pay>0  and a.CreatedOn>'{0}' then Pay else 0 end) as OutOthers,", sDateTime); //其他 (1、扣款2、赠送/调整（订单失误重量赔偿）4、优惠券-退还积分7积分赎回11取消批量转单退还）
             strSql.AppendFormat("Sum(Case when Pay>0 and a.CreatedOn>'{0}'and a.PaymentModeId is not null then Pay else 0 end) as TotalOut,", sDateTime); //支出小计
             strSql.Append("Sum(Income-Pay) as Balance");
-            strSql.AppendFormat(" from [balance].[BalanceDetails] a LEFT JOIN Crm.Customers b On a.CustomerId=b.CustomerID where 1=1 ");
+            strSql.Append(" from [balance].[BalanceDetails] a LEFT JOIN Crm.Customers b On a.CustomerId=b.CustomerID where 1=1 and a.CreatedOn<=@EndTime ");
             if (Where.Trim() != "")
             {
                 strSql.Append(Where);
             }
             strSql.Append(" group by a.CustomerId,b.CustomerCode) a Where rownum between " + endRow.ToString() + " and " + startRow.ToString());
-            strSql.Append(";Select Count(1) as [RowCount] from (Select Count(1) as [RowCount] From [balance].[BalanceDetails] a LEFT JOIN Crm.Customers b On a.CustomerId=b.CustomerID where 1=1 ");
+            strSql.Append(";Select Count(1) as [RowCount] from (Select Count(1) as [RowCount] From [balance].[BalanceDetails] a LEFT JOIN Crm.Customers b On a.CustomerId=b.CustomerID where 1=1 and a.CreatedOn<=@EndTime ");
             if (Where.Trim() != "")
             {
                 strSql.Append(Where);
             }
             strSql.Append(" group by a.CustomerId) t");
-            return DB.GetDataSet(strSql.ToString(), DB.DataBase.Finance);
+            return DB.GetDataSet(strSql.ToString(), DB.DataBase.Finance, new SqlParameter("@EndTime", eDateTime));
         }
 
         /// <summary>
@@ -165,7 +165,7 @@ namespace PelbeRex.Finance.ServicesBLL
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select * from(select ");
             strSql.Append("row_number() over(order by convert(varchar(12),a.createdon,102)) as rownum,");
-            strSql.Append("convert(varchar(12),a.createdon,102) as CreatedOn,0 as UpDayBalance,");
+            strSql.Append("convert(varchar(12),a.createdon,102) as CreatedOn,0.0 as UpDayBalance,");
             strSql.Append("Sum(Case when IncomeModeId In (2,4) and Income>0   then Income else 0 end) as Deposit,"); //充值
             strSql.Append("Sum(Case when IncomeModeId In (9) and Income>0   then Income else 0 end) as InCoupon,"); //优惠券-送积分
             strSql.Append("Sum(Case when IncomeModeId In (5,10) and Income>0  then Income else 0 end) as Refund,"); //退款-退还重量差额payType 5  10
@@ -180,7 +180,7 @@ namespace PelbeRex.Finance.ServicesBLL
             strSql.Append("Sum(Case when PaymentModeId in (6) and Pay>0   then Pay else 0 end) as WithdrawCash,"); //提现
             strSql.Append("Sum(Case when PaymentModeId in (1,2,4,7,9,11,12) and Pay>0   then Pay else 0 end) as OutOthers,"); //其他 (1、扣款2、赠送/调整（订单失误重量赔偿）4、优惠券-退还积分7积分赎回11取消批量转单退还）payType 2 4 7 11
             strSql.Append("Sum(Case when Pay>0 and a.CreatedOn>@StartTime and a.PaymentModeId is not null then Pay else 0 end) as TotalOut,"); //支出小计
-            strSql.AppendFormat(" 0 as Balance from balance.BalanceDetails as a where a.createdon>=@StartTime and a.createdon<@EndTime and Websiteid={0} group by convert(varchar(12),a.createdon,102)) as T", websiteId);
+            strSql.AppendFormat(" 0.0 as Balance from balance.BalanceDetails as a where a.createdon>=@StartTime and a.createdon<@EndTime and Websiteid={0} group by convert(varchar(12),a.createdon,102)) as T", websiteId);
             SqlParameter[] parameters = new SqlParameter[] {
                 new SqlParameter("@StartTime", (object)startTime ?? string.Empty),
                 new SqlParameter("@EndTime", (object)endTime ?? string.Empty)
@@ -249,7 +249,7 @@ namespace PelbeRex.Finance.ServicesBLL
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select * from(select ");
             strSql.Append("row_number() over(order by convert(varchar(7),a.createdon,102)) as rownum,");
-            strSql.Append("convert(varchar(7),a.createdon,102) as CreatedOn,0 as UpDayBalance,");
+            strSql.Append("convert(varchar(7),a.createdon,102) as CreatedOn,0.0 as UpDayBalance,");
             strSql.Append("Sum(Case when IncomeModeId In (2,4) and Income>0   then Income else 0 end) as Deposit,"); //充值
             strSql.Append("Sum(Case when IncomeModeId In (9) and Income>0   then Income else 0 end) as InCoupon,"); //优惠券-送积分
             strSql.Append("Sum(Case when IncomeModeId In (5,10) and Income>0  then Income else 0 end) as Refund,"); //退款-退还重量差额payType 5  10
@@ -264,7 +264,7 @@ namespace PelbeRex.Finance.ServicesBLL
             strSql.Append("Sum(Case when PaymentModeId in (6) and Pay>0   then Pay else 0 end) as WithdrawCash,"); //提现
             strSql.Append("Sum(Case when PaymentModeId in (1,2,4,7,9,11,12) and Pay>0   then Pay else 0 end) as OutOthers,"); //其他 (1、扣款2、赠送/调整（订单失误重量赔偿）4、优惠券-退还积分7积分赎回11取消批量转单退还）
             strSql.Append("Sum(Case when Pay>0 and a.CreatedOn>@StartTime and a.PaymentModeId is not null then Pay else 0 end) as TotalOut,"); //支出小计
-            strSql.AppendFormat(" 0 as Balance from balance.BalanceDetails as a where a.createdon>=@StartTime and a.createdon<@EndTime and Websiteid={0} group by convert(varchar(7),a.createdon,102)) as T", websiteId);
+            strSql.AppendFormat(" 0.0 as Balance from balance.BalanceDetails as a where a.createdon>=@StartTime and a.createdon<@EndTime and Websiteid={0} group by convert(varchar(7),a.createdon,102)) as T", websiteId);
             SqlParameter[] parameters = new SqlParameter[] {
                 new SqlParameter("@StartTime", (object)startTime ?? string.Empty),
                 new SqlParameter("@EndTime", (object)endTime ?? string.Empty)
