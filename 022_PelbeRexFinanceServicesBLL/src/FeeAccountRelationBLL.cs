@@ -29,7 +29,7 @@ namespace PelbeRex.Finance.ServicesBLL
             SqlParameter[] parameters = new SqlParameter[] { 
 						new SqlParameter("@UniqueId", SqlDbType.UniqueIdentifier)
 					};
-            parameters[0].Value = UniqueId;
+            parameters[0].Value = DataTypeHelper.GetGuid(UniqueId);
             #endregion
 
             return GetModelList(1, strWhere, "", parameters).FirstOrDefault();
