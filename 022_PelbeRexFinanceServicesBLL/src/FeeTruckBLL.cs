@@ -74,6 +74,7 @@ namespace PelbeRex.Finance.ServicesBLL
                 // receivables and 应付 for every other payment type.
                 Mellatec.Trace.ServerSide.Instance.Info(string.Format("新增类型为:{0},单价:{1},数量:{2},费用项目为:{3}的{4}费用失败!具体异常:{5}",
                     feeTruck.FeeType, feeTruck.UnitPrice, feeTruck.Quantity, feeTruck.FeeItem, (feeTruck.PaymentType == (int)FinancePaymentTypes.应收) ? "应收" : "应付", ee.Message));
+                return false;
             }
             return true;
         }
@@ -248,8 +249,8 @@ namespace PelbeRex.Finance.ServicesBLL
                 };
             param[0].Value = FeeType;
             param[1].Value = CustomerOrderNo;
-            // A top of 1 limits this list to at most one fee.
-            return GetModelList(1, strWhere.ToString(), "", param);
+            // int.MaxValue is passed as the top, so every matching fee is loaded.
+            return GetModelList(int.MaxValue, strWhere.ToString(), "", param);
         }
 
         /// <summary>
@@ -299,7 +300,7 @@ namespace PelbeRex.Finance.ServicesBLL
                 strSql.AppendFormat(" And a.PaymentType={0} ", (int)PaymentType);
             }
             // Results are ordered by creation time, oldest first.
-            DataTable dt = GetList(1, int.MaxValue, strSql.ToString(), "a.CreatedOn", param.ToArray()).Tables[0];
+            DataTable dt = GetList(int.MaxValue, 1, strSql.ToString(), "a.CreatedOn", param.ToArray()).Tables[0];
 
             // This reader expects the joined columns FeeItemId, intFeeStatus and the *Name
             // columns. A table without them throws on the first row.
@@ -925,7 +926,10 @@ namespace PelbeRex.Finance.ServicesBLL
                 feeTruck.AuditOn = DateTime.Now;
                 // The existing fee is updated before the extra fees are created. If creation
                 // fails, the approved fee stays updated.
-                FeeTruckBLL.Update(feeTruck);
+                if (!FeeTruckBLL.Update(feeTruck))
+                {
+                    return false;
+                }
                 List<FeeTruck> listTruck = new List<FeeTruck>();
                 for (int i = 0; i < AddDt.Rows.Count; i++)
                 {
@@ -975,9 +979,8 @@ namespace PelbeRex.Finance.ServicesBLL
                 }
                 if (listTruck.Count > 0)
                 {
-                    // The result of the batch create is not checked. The method still returns
-                    // true.
-                    BatchCreate(listTruck);
+                    // The result of the batch create is returned to the caller.
+                    return BatchCreate(listTruck);
                 }
             }
             return true;
