@@ -36,9 +36,8 @@ namespace PelbeRex.Finance.ServicesBLL
                 throw new Exception("人民币库存中不存在此汇率!");
             }
 
-            // Checks only that some stock remains at this rate, not that it covers OutAmount, so
-            // the remaining balance can go negative.
-            if ( r_stock.Sum(s => s.InAmount-s.OutAmount)<=0)
+            // Checks that the stock remaining at this rate covers OutAmount.
+            if ( r_stock.Sum(s => s.InAmount-s.OutAmount) < OutAmount)
             {
                 throw new Exception("此汇率的人民币库存不足!");
             }
