@@ -17,8 +17,8 @@ namespace PelbeRex.Finance.ServicesBLL
         public static void ValidateRefunAduit(ErpEntities db,string PurchaseOrderNo)
         {
             PurchaseOrder poOrder = (from p in db.PurchaseOrders where p.PurchaseOrderNo == PurchaseOrderNo select p).FirstOrDefault();
-            // poOrder is dereferenced here before its null check, so an unknown order number
-            // throws here.
+            // An unknown order number leaves nothing to update.
+            if (poOrder == null) return;
             PurchaseItem poItem = (from pi in db.PurchaseItems.OrderBy(o => o.PurchaseItemFinancialStatuId) where pi.PurchaseOrderId == poOrder.PurchaseOrderId select pi).FirstOrDefault();
             if (poOrder != null && poItem !=null)
             {
