@@ -387,7 +387,7 @@ namespace PelbeRex.Orders.Core
             {
                 OrderID = DataTypeHelper.GetGuid(dr["OrderId"].ToString()),
                 OrderNo = dr["OrderNo"].ToString(),
-                WebSiteID = DataTypeHelper.GetInt(dr["OrderId"].ToString()),
+                WebSiteID = DataTypeHelper.GetInt(dr["WebsiteId"].ToString()),
                 WarehouseId = DataTypeHelper.GetInt(dr["WarehouseId"].ToString()),
                 CreatedOn = DataTypeHelper.GetDateTime(dr["CreatedOn"].ToString()),
                 CreateByName = dr["CreateByName"].ToString(),
