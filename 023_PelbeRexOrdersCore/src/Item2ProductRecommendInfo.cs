@@ -96,7 +96,7 @@ public class Item2ProductRecommendInfo
         }
         if (order_id.HasValue)
         {
-            strSql.AppendFormat("and ItemId = '{0}'  ", order_id);
+            strSql.AppendFormat("and OrderId = '{0}'  ", order_id);
         }
         if (!id.HasValue && !order_id.HasValue)
         {
