@@ -22,7 +22,7 @@ namespace PelbeRex.Orders.Core
         {
             // Lookup matches only rows with Credit > 0, so a zero-credit goods row for this item
             // is never found and a new row is added beside it.
-            var of = db.OrderItem2FinanceDetails.FirstOrDefault(p => p.OrderId == item.OrderId && p.ItemId == item.ItemId && p.FeeItem == (int?)(FeeItems.Goods) && p.Credit > 0);
+            var of = db.OrderItem2FinanceDetails.FirstOrDefault(p => p.OrderId == item.OrderId && p.ItemId == item.ItemId && p.FeeItem == (int?)(FeeItems.Goods) && p.Credit > 0 && p.NoteId == null);
             if (of != null)
             {
                 // A goods row stays only while both quantity and price are positive; if either
@@ -185,15 +185,19 @@ namespace PelbeRex.Orders.Core
         /// </summary>
         private static void AddCustomerNoteFees(ErpEntities db, CustomerOrderItem item)
         {
-            // An item without notes adds no note rows and leaves existing ones as they are.
+            // Note rows whose note is gone or no longer priced above zero are removed first; an
+            // item without notes then adds no note rows.
+            var noteRows = db.OrderItem2FinanceDetails.Where(p => p.ItemId == item.ItemId && p.NoteId != null).ToList();
+            noteRows.Where(r => !item.CustomerOrderItem2Notes.Any(n => n.Price > 0 && n.Id == r.NoteId)).ToList()
+                .ForEach(r => db.OrderItem2FinanceDetails.DeleteObject(r));
             if (item.CustomerOrderItem2Notes.Count == 0)
             {
                 return;
             }
             item.CustomerOrderItem2Notes.ToList().ForEach(s =>
             {
-                // Only notes priced above zero are written; a note whose price falls to zero keeps
-                // its old row unchanged.
+                // Only notes priced above zero are written; a note whose price falls to zero has
+                // its row removed above.
                 if (s.Price > 0)
                 {
                     // Note rows are found by item and note id, not by fee type, even though they
@@ -222,9 +226,10 @@ namespace PelbeRex.Orders.Core
                     }
                     else
                     {
+                        of.Quantity = item.Quantity;
                         of.Price = s.Price;
-                        // Updates keep the quantity stored on the row, so a later change to the
-                        // item quantity does not reach note rows already written.
+                        // Updates take the current item quantity, so a later change to the
+                        // item quantity reaches note rows already written.
                         of.Credit = of.Quantity * of.Price;
                     }
                 }
