@@ -229,6 +229,14 @@ namespace PelbeRex.Orders.Core.淘宝订单同步
             {
                 throw new Exception(ex.Message);
             }
+            finally
+            {
+                if (client != null)
+                {
+                    client.Dispose();
+                    client = null;
+                }
+            }
 
             return mails;
         }
