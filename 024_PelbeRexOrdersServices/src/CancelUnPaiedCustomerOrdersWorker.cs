@@ -66,6 +66,8 @@ namespace PelbeRex.Orders.Services
                         {
                             // Every item kept by the filter has Status 3, so min is 3 whenever at
                             // least one such item exists.
+                            if (!order.CustomerOrderItems.Any(p => p.Status == 3))
+                                continue;
                             byte min = order.CustomerOrderItems.Where(p => p.Status == 3).ToList().Min(p => p.Status);
                             // An order below that status is only raised to it and saved in this
                             // pass. Cancellation is attempted only when the order's status is
