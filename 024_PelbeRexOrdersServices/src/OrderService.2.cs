@@ -253,7 +253,7 @@ namespace PelbeRex.Orders.Services
                 decimal unitWeightThAmount = totalGoodWeight == 0 ? 0 : customerOrder.LocalFreightAmount / totalGoodWeight;
                 decimal unitWeightCNAmount = totalGoodWeight == 0 ? 0 : customerOrder.CnFreightAmount / totalGoodWeight;
                 // The fallback lookup runs only when the order carried no exchange rate.
-                decimal exchangeRate = customerOrder.ExchangeRate.HasValue ? customerOrder.ExchangeRate.Value : Kernel.GetService<IBasicService>().GetExchangeRate(customerOrder.CustomerId, websiteId).Rate;
+                decimal exchangeRate = customerOrder.ExchangeRate.HasValue && customerOrder.ExchangeRate.Value != 0M ? customerOrder.ExchangeRate.Value : Kernel.GetService<IBasicService>().GetExchangeRate(customerOrder.CustomerId, websiteId).Rate;
                 list4.ForEach((Action<CustomerOrderItem>)delegate (CustomerOrderItem p)
                 {
                     // Items with zero audit quantity keep the default cost, which also keeps the
