@@ -167,7 +167,7 @@ namespace PelbeRex.Orders.Services
                     PurchaseItemFinancialStatuId = 3,
                     PurchaseItemGoodsStatuId = 2,
                     UniqueId = Guid.NewGuid(),
-                    OrderGoodId = customer_order_item.ItemId
+                    CustomerOrderItem = customer_order_item
                 };
 
                 db.PurchaseItems.AddObject(purchase_item);
@@ -186,9 +186,12 @@ namespace PelbeRex.Orders.Services
                 db.OrderItemDeclaredInfos.AddObject(info);
 
                 // The customer order item, purchase item and declared info are all written by this
-                // single save.
+                // save.
                 if (db.SaveChanges() > 0)
                 {
+                    // The new item's id is known only after the save, so OrderGoodId is set now.
+                    purchase_item.OrderGoodId = customer_order_item.ItemId;
+                    db.SaveChanges();
                     return purchase_item.PurchaseItemId;
                 }
                 else
