@@ -92,9 +92,9 @@ namespace PelbeRex.Orders.Services
                             if (goodItems.Count() == 0)
                                 continue;
 
-                            // The order is skipped only when no item has a system audit time. One
-                            // audited item is enough to go on.
-                            if (goodItems.All(p => p.SystemAuditOn == null))
+                            // The order is skipped when any item has no system audit time. Every
+                            // item must be audited to go on.
+                            if (goodItems.Any(p => p.SystemAuditOn == null))
                             {
                                 Mellatec.Trace.ServerSide.Instance.Info(string.Format("会员订单：{0},存在sku没有审核类型", item.OrderNo));
                                 continue;
@@ -112,11 +112,6 @@ namespace PelbeRex.Orders.Services
 
                                 goodItem.Status = 1;
 
-                                // The price is added before an out-of-stock item's quantity is set
-                                // to 0, so out-of-stock items still count in the product total.
-                                totalProductsPrice = totalProductsPrice + (goodItem.Quantity) * goodItem.Price;
-
-
                                 var orderItemsAudittype = db.CustomerOrderItem2OrderItemsAuditTypes.FirstOrDefault(o => o.OrderGoodId == goodItem.ItemId);
 
                                 //判断缺货
@@ -125,6 +120,9 @@ namespace PelbeRex.Orders.Services
                                     goodItem.Quantity = 0;
                                     goodItem.Status = 203;
                                 }
+                                // The price is added after an out-of-stock item's quantity is set
+                                // to 0, so out-of-stock items add nothing to the product total.
+                                totalProductsPrice = totalProductsPrice + (goodItem.Quantity) * goodItem.Price;
                                 // Out-of-stock items add 0 here. That lets the order status fall
                                 // to 203 below when every item is out of stock.
                                 totalSkuNum += goodItem.Quantity;
