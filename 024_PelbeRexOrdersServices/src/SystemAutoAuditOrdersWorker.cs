@@ -286,7 +286,7 @@ namespace PelbeRex.Orders.Services
 
                     // Live preview runs only for mall 15 items of customers not in the skip list.
                     // The delivery address is warehouse 5.
-                    if (notCreateShipping.Count > 0 && !skipCodes.Contains(order.CustomerCode))
+                    if (notCreateShipping.Count > 0 && (skipCodes == null || !skipCodes.Contains(order.CustomerCode)))
                     {
                         var warehouseId = 5;
                         var warehouse = db.Warehouses.First(p => p.WarehouseId == warehouseId);
@@ -314,6 +314,7 @@ namespace PelbeRex.Orders.Services
 
 
                             var ifffs = notCreateShipping.Where(p => p.ShopId == sitem).ToList();
+                            orderParam.Cargos.Clear();
 
                             foreach (var aliitem in ifffs)
                             {
