@@ -330,6 +330,10 @@ namespace PelbeRex.OrdersApi.Core
                     {
                         throw new MellatecException(300, 26, 6, request.Language, request.OrderNo);
                     }
+                    if (order.Status != 190) //【你还未完成订单[OrderNo],不能进行评价】
+                    {
+                        throw new MellatecException(100, 177, 14, request.OrderNo);
+                    }
                     orderSource = order.CustomerOrderSourceId;
                 }
                 else if (request.OrderSourceId == 61||request.OrderSourceId==62)
@@ -356,6 +360,10 @@ namespace PelbeRex.OrdersApi.Core
                         throw new MellatecException(300, 256, 2, request.Language, request.OrderNo);
                     }
                     orderSource = 65;
+                }
+                else // 【订单[OrderNo]不存在】
+                {
+                    throw new MellatecException(300, 26, 6, request.Language, request.OrderNo);
                 }
 
 
