@@ -387,10 +387,10 @@ namespace PelbeRex.OrdersApi.Core.CreatedOrder
             // creator rather than a separate caller.
             var notesEntity = new SqlCustomerOrderItem2NotesEntitiy(noteId, noteItemId, noteItemName, price, CreatedById, CreatedByName);
             CustomerOrderItem2Notes.Add(notesEntity);
-            // Each note also adds a finance entry with fee item 1, the item's Quantity and Price,
-            // no CNY price, and the note's Id as the link. For example, Quantity 3 and Price 20
-            // give an entry of 3 × 20 tied to that note. The note price is not used in this entry.
-            OrderItem2FinanceDetails.Add(new SqlOrderItem2FinanceDetailEntity(ShopId, 1, Quantity, Price, null, currencyCode, notesEntity.Id));
+            // Each note also adds a finance entry with fee item 1, the item's Quantity and the note price,
+            // no CNY price, and the note's Id as the link. For example, Quantity 3 and note price 20
+            // give an entry of 3 × 20 tied to that note. The item's Price is not used in this entry.
+            OrderItem2FinanceDetails.Add(new SqlOrderItem2FinanceDetailEntity(ShopId, 1, Quantity, price, null, currencyCode, notesEntity.Id));
         }
 
         /// <summary>
