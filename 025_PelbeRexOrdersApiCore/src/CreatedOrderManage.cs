@@ -553,35 +553,35 @@ namespace PelbeRex.OrdersApi.Core
                 SqlOrderEntity aorder = null;//创建子订单
                 atasks.Add(Task.Run(async () =>
                 {
-                    aorder = AgentOrderHandle(order, list, value.Language);
-                    if (aorder != null)
+                    var suborder = AgentOrderHandle(order, list, value.Language);
+                    if (suborder != null)
                     {
-                        agentlist.Add(aorder);
+                        lock (agentlist) agentlist.Add(suborder);
                     }
                 }));
                 atasks.Add(Task.Run(async () =>
                 {
-                    aorder = AgentOrderHandle(order, pddlist, value.Language);
-                    if (aorder != null)
+                    var suborder = AgentOrderHandle(order, pddlist, value.Language);
+                    if (suborder != null)
                     {
-                        agentlist.Add(aorder);
+                        lock (agentlist) agentlist.Add(suborder);
                     }
                 }));
 
                 atasks.Add(Task.Run(async () =>
                 {
-                    aorder = AgentOrderHandle(order, alilist, value.Language);
-                    if (aorder != null)
+                    var suborder = AgentOrderHandle(order, alilist, value.Language);
+                    if (suborder != null)
                     {
-                        agentlist.Add(aorder);
+                        lock (agentlist) agentlist.Add(suborder);
                     }
                 }));
                 atasks.Add(Task.Run(async () =>
                 {
-                    aorder = AgentOrderHandle(order, aliinternationallist, value.Language);
-                    if (aorder != null)
+                    var suborder = AgentOrderHandle(order, aliinternationallist, value.Language);
+                    if (suborder != null)
                     {
-                        agentlist.Add(aorder);
+                        lock (agentlist) agentlist.Add(suborder);
                     }
                 }));
 
@@ -786,9 +786,9 @@ namespace PelbeRex.OrdersApi.Core
                     //判断商品是否售罄
                     var detailitem = _centerCacheService.GetObject<GoodsSearchItem>($"ProductsDetail:{cart.OutId}");
 
-                    if (detailitem.IsShelves)
+                    if (detailitem == null || detailitem.IsShelves)
                     {
-                        throw new MellatecException(300, 62, 1, language, detailitem.GoodsName);
+                        throw new MellatecException(300, 62, 1, language, detailitem == null ? cart.ProductName : detailitem.GoodsName);
                     }
 
                     if (string.IsNullOrEmpty(cart.SkuId) && detailitem.SkuMap.Count > 0)
@@ -965,7 +965,7 @@ namespace PelbeRex.OrdersApi.Core
                     order.CreateById,
                     order.CreateByName,
                     item.GoodsSource));
-                _removes.Add(item);
+                lock (_removes) _removes.Add(item);
             });
             List<AuditShop> auditShops = list.Select(p => new AuditShop { CnPrice = 0, ShopId = p.ShopId.Value, MallId = p.MallId }).Distinct().ToList();
 
@@ -1964,7 +1964,7 @@ namespace PelbeRex.OrdersApi.Core
 
                 if (pointsForOrder <= 0) continue;
 
-                decimal deductionUSD = AmountCurrencyConvert.UnitPrice(pointsForOrder / 100M, order.CustomerCurrencyCode);
+                decimal deductionUSD = AmountCurrencyConvert.UnitPrice(pointsForOrder / 100, order.CustomerCurrencyCode);
                 if (deductionUSD <= 0) continue;
 
                 // 扣减钱包积分
