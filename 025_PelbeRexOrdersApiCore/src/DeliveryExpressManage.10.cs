@@ -126,7 +126,8 @@ namespace PelbeRex.OrdersApi.Core
                             {
                                 FeeId = finance.ID,
                                 Credit = finance.Credit,
-                                FeeItem = finance.FeeItem
+                                FeeItem = finance.FeeItem,
+                                CurrencyCode = finance.CurrencyCode
                             }); 
                         }
                     }
