@@ -165,7 +165,7 @@ namespace PelbeRex.OrdersApi.Core
                                                     CreateDeliverOrderDetail(db, packages.TransnationalId, bonded.BoxId);
                                                 }
                                             }
-                                            else
+                                            else if (bonded.StorageId.GetValueOrDefault() == 0)
                                             {
                                                 CreateDeliverOrderDetail(db, packages.TransnationalId, bonded.BoxId);
                                             }
@@ -174,7 +174,7 @@ namespace PelbeRex.OrdersApi.Core
                                 }
                                 else
                                 {
-                                    var notBonded = db.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && p.CalculateFreightTypeId != 1);
+                                    var notBonded = db.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && p.CalculateFreightTypeId != 1 && (dev.PackageTypeId == 10 ? p.CalculateFreightTypeId == 40 : p.CalculateFreightTypeId != 40));
                                     if (notBonded != null)
                                     {
                                         int searchWareId = notBonded.WarehouseId;
@@ -192,7 +192,7 @@ namespace PelbeRex.OrdersApi.Core
                                                     CreateDeliverOrderDetail(db, packages.TransnationalId, notBonded.BoxId);
                                                 }
                                             }
-                                            else
+                                            else if (notBonded.StorageId.GetValueOrDefault() == 0)
                                             {
                                                 CreateDeliverOrderDetail(db, packages.TransnationalId, notBonded.BoxId);
                                             }
@@ -365,7 +365,7 @@ namespace PelbeRex.OrdersApi.Core
                                                     CreateDeliverOrderDetail(db, packages.TransnationalId, bonded.BoxId);
                                                 }
                                             }
-                                            else
+                                            else if (bonded.StorageId.GetValueOrDefault() == 0)
                                             {
                                                 CreateDeliverOrderDetail(db, packages.TransnationalId, bonded.BoxId);
                                             }
@@ -374,7 +374,7 @@ namespace PelbeRex.OrdersApi.Core
                                 }
                                 else
                                 {
-                                    var notBonded = db.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && p.CalculateFreightTypeId != 1);
+                                    var notBonded = db.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && p.CalculateFreightTypeId != 1 && (dev.PackageTypeId == 10 ? p.CalculateFreightTypeId == 40 : p.CalculateFreightTypeId != 40));
                                     if (notBonded != null)
                                     {
                                         int searchWareId = notBonded.WarehouseId;
@@ -392,7 +392,7 @@ namespace PelbeRex.OrdersApi.Core
                                                     CreateDeliverOrderDetail(db, packages.TransnationalId, notBonded.BoxId);
                                                 }
                                             }
-                                            else
+                                            else if (notBonded.StorageId.GetValueOrDefault() == 0)
                                             {
                                                 CreateDeliverOrderDetail(db, packages.TransnationalId, notBonded.BoxId);
                                             }
