@@ -267,7 +267,7 @@ namespace PelbeRex.OrdersApi.Core
                                         {
                                             wareHouseId = tranBox.TransferWarehouseId.Value;
                                         }
-                                        if (wareHouseId == order.WarehouseId)
+                                        if (wareHouseId == order.WarehouseId && (tranBox.StorageId ?? 0) == order.StorageId)
                                         {
                                             //计算运费
                                             var freightInfo = db.TransnationalOrder2BoxFreights.FirstOrDefault(p => p.BoxSerialNo == tranBox.BoxSerialNo&&!p.PayFreightOn.HasValue);
@@ -297,7 +297,7 @@ namespace PelbeRex.OrdersApi.Core
                                         {
                                             wareHouseId = tranBox.TransferWarehouseId.Value;
                                         }
-                                        if (wareHouseId == order.WarehouseId)
+                                        if (wareHouseId == order.WarehouseId && (tranBox.StorageId ?? 0) == order.StorageId && (tranBox.CalculateFreightTypeId == 40 ? 10 : 5) == order.PackageTypeId)
                                         {
                                             //计算运费
                                             var freightInfo = db.TransnationalOrder2BoxFreights.FirstOrDefault(p => p.BoxSerialNo == tranBox.BoxSerialNo && !p.PayFreightOn.HasValue);
