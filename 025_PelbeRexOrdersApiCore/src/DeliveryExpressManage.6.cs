@@ -103,8 +103,10 @@ namespace PelbeRex.OrdersApi.Core
                 }
                 var createExpressPackageEtoList = new List<CreateExpressPackageEto>();
                 var tranNationalToCash = new List<TransnationalExpressOrder>();
+                var selectedWarehouseId = input.WarehouseId;
                 foreach (var tran in tranOrders)
                 {
+                    input.WarehouseId = selectedWarehouseId;
                     if (input.WarehouseId != null && input.WarehouseId > 0)
                     {
                         if (input.WarehouseId == tran.WarehouseId)
@@ -155,7 +157,7 @@ namespace PelbeRex.OrdersApi.Core
                         var boxes = erp.StockOutBoxes.Where(x => boxIds.Contains(x.BoxId)).ToList();
                         int wareId = boxes.FirstOrDefault().WarehouseId;
                         string remark = string.Empty;
-                        decimal weight = boxes.Sum(x => (x.AbroadBoxWeight ?? x.BoxFreight).Value);
+                        decimal weight = boxes.Sum(x => (x.AbroadBoxWeight ?? x.BoxWeight).Value);
 
                         //判断发件人是否为直营仓
                         var sendLatSize = string.Empty;
