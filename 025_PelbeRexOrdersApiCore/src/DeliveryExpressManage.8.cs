@@ -97,6 +97,7 @@ namespace PelbeRex.OrdersApi.Core
                         //校验登记转寄的包裹,判断齐全信息是否正确
                         List<DeliveryOrderDomin> deliveryOrderList = new List<DeliveryOrderDomin>();
                         List<long> boxIdList = new List<long>();
+                        Dictionary<long, DeliveryOrderDomin> boxOrderMap = new Dictionary<long, DeliveryOrderDomin>();
                         List<TransnationalExpressOrder> payPostOrderList = new List<TransnationalExpressOrder>();
                         int? wareId = null;
                         foreach (DeliveryExpressBox box in request.BoxList)
@@ -277,6 +278,7 @@ namespace PelbeRex.OrdersApi.Core
                                     entity.StorageId = storageId;
                                     deliveryOrderList.Add(entity);
                                 }
+                                boxOrderMap[box.BoxId] = deliveryOrderList.First(p => p.WarehouseId == wareId && p.PackageTypeId == paymentId && p.StorageId == storageId);
                             }
                             else
                             {
@@ -365,6 +367,10 @@ namespace PelbeRex.OrdersApi.Core
                                 {
                                     bool isHave = false;
                                     StockOutBox tranBox = context.StockOutBoxes.FirstOrDefault(p => p.BoxId == boxId);
+                                    if (boxOrderMap[boxId] != item)
+                                    {
+                                        continue;
+                                    }
                                     //说明是只要清关包裹
                                     if (item.PackageTypeId == (byte)TransportationPackagePaymentEnum.Admin)
                                     {
