@@ -225,7 +225,7 @@ namespace PelbeRex.OrdersApi.Core
                     int? csSn = null;
                     string remark = string.Empty;
 
-                    var weight = tranBox.AbroadBoxWeight.HasValue ? tranBox.AbroadBoxWeight.Value : tranBox.BoxFreight.Value;
+                    var weight = tranBox.AbroadBoxWeight.HasValue ? tranBox.AbroadBoxWeight.Value : tranBox.BoxWeight.Value;
 
                     ExpressManage.CheckFlashDeliveryPackageIsNormal(customer.FrontWebsiteId, wareId,csSn,
                         weight, sendLatSize, sendLngSize, paramsClientLatSize, paramsClientLngSize, request.Language);
