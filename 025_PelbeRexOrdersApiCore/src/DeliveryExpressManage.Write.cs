@@ -172,7 +172,8 @@ namespace PelbeRex.OrdersApi.Core
                                         {
                                             FeeId = transnationFreightItem2FinanceDetails.ID,
                                             Credit = transnationFreightItem2FinanceDetails.Credit,
-                                            FeeItem = transnationFreightItem2FinanceDetails.FeeItem
+                                            FeeItem = transnationFreightItem2FinanceDetails.FeeItem,
+                                            CurrencyCode = transnationFreightItem2FinanceDetails.CurrencyCode
                                         };
                                         financeItems.Add(automaticDeductionFinanceItem);
                                     }
