@@ -307,7 +307,7 @@ namespace PelbeRex.OrdersApi.Core
                                                         cell.receivername == trans.ReceiverName)
                                                     {
                                                         TransnationalExpressOrderItem tranItem = new TransnationalExpressOrderItem();
-                                                        tranItem.TransnationalId = transnationalExpress.TransnationalId;
+                                                        tranItem.TransnationalExpressOrder = transnationalExpress;
                                                         tranItem.BoxId = tranBox.BoxId;
                                                         tranItem.DeletionStateCode = (byte)0;
                                                         tranItem.UniqueId = Guid.NewGuid();
@@ -332,7 +332,7 @@ namespace PelbeRex.OrdersApi.Core
                                                        cell.receivername == order.ReceiverName)
                                                 {
                                                     TransnationalExpressOrderItem tranItem = new TransnationalExpressOrderItem();
-                                                    tranItem.TransnationalId = transnationalExpress.TransnationalId;
+                                                    tranItem.TransnationalExpressOrder = transnationalExpress;
                                                     tranItem.BoxId = tranBox.BoxId;
                                                     tranItem.DeletionStateCode = (byte)0;
                                                     tranItem.UniqueId = Guid.NewGuid();
@@ -345,7 +345,7 @@ namespace PelbeRex.OrdersApi.Core
                                 else
                                 {
                                     TransnationalExpressOrderItem tranItem = new TransnationalExpressOrderItem();
-                                    tranItem.TransnationalId = transnationalExpress.TransnationalId;
+                                    tranItem.TransnationalExpressOrder = transnationalExpress;
                                     tranItem.BoxId = tranBox.BoxId;
                                     tranItem.DeletionStateCode = (byte)0;
                                     tranItem.UniqueId = Guid.NewGuid();
