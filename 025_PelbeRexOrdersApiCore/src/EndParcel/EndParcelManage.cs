@@ -549,7 +549,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                                     IsNeedBox = false,
                                     CreatedAt = Environment.MachineName,
                                     CustomerRemark = input.Remark ?? string.Empty,
-                                    Quantity = (int?)input.Parcel.ParcelQuantity,
+                                    Quantity = input.Parcel == null ? null : (int?)input.Parcel.ParcelQuantity,
                                     TransnationalFreightTypes = "LT",  //默认LT
                                     TransnationalFreightTypeId = (int)LineHaulModeEnum.LT,
                                     SourceTypeId = (byte)input.ParcelType,
@@ -749,10 +749,10 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                         // request changes nothing though SaveChanges still runs.
                         if (item.OrderType == "Packet" && request.Success)
                         {
-                            // An unknown tracking number gives null here and the next line throws,
-                            // stopping the rest of the items; items saved earlier stay saved,
-                            // since there is no transaction scope.
+                            // An unknown tracking number gives null here and the item is
+                            // skipped; the rest of the items are still applied.
                             var parcel = pgWrite.EndParcelDetails.Where(x => x.TrackingNumber == item.OrderNumber).FirstOrDefault();
+                            if (parcel == null) continue;
                             parcel.LogisStatus = item.ToStatus;
 
                             //status  671已退件，700已拒收，60已丢失，61已丢弃 同步包裹异常通知
@@ -771,10 +771,10 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
 
                         if (item.OrderType == "BigBag" && request.Success)
                         {
-                            // An unknown BigBagID throws on the next line in the same way as an
-                            // unknown packet.
+                            // An unknown BigBagID is skipped in the same way as an unknown
+                            // packet.
                             var bigBag = pgWrite.EndParcels.Where(x => x.BigBagID == item.OrderNumber).FirstOrDefault();
-                            bigBag.ParcelStatus = item.ToStatus;
+                            if (bigBag != null) bigBag.ParcelStatus = item.ToStatus;
                         }
 
                         // Saved per item, so each applied item is persisted on its own.
