@@ -151,19 +151,23 @@ namespace PelbeRex.OrdersApi.Core
 
                 // The payment record, items and trace are saved before the plan quota is deducted.
                 // The deduction is attempted only once they are stored.
-                if (db.SaveChanges() > 0)
+                using (var scope = new System.Transactions.TransactionScope())
                 {
-                    // If the quota cannot be deducted, an exception is raised. The payment rows
-                    // saved just above are not removed here.
-                    if (!CustomerPackageTemplateService.TryDeductTemplateQuotaByExpress(db, customer.CustomerId, express.ExpressId, customer.CustomerName, dataTime))
+                    if (db.SaveChanges() > 0)
                     {
-                        throw new MellatecException("套餐额度扣减失败，请重试");
-                    }
+                        // If the quota cannot be deducted, an exception is raised. The payment rows
+                        // saved just above are then rolled back with the transaction.
+                        if (!CustomerPackageTemplateService.TryDeductTemplateQuotaByExpress(db, customer.CustomerId, express.ExpressId, customer.CustomerName, dataTime))
+                        {
+                            throw new MellatecException("套餐额度扣减失败，请重试");
+                        }
 
-                    Mellatec.Trace.ServerSide.Instance.Info($"本土单：{express.ExpressNo}，套餐额度扣减成功");
+                        scope.Complete();
+                        Mellatec.Trace.ServerSide.Instance.Info($"本土单：{express.ExpressNo}，套餐额度扣减成功");
+                    }
+                    else
+                        throw new MellatecException("扣费失败");
                 }
-                else
-                    throw new MellatecException("扣费失败");
 
                 // True is returned only after the records are saved and the quota is deducted. The
                 // caller then skips the normal payment flow.
