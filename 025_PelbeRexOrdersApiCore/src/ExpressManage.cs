@@ -26,8 +26,7 @@ namespace PelbeRex.OrdersApi.Core
         public static ConfirmExpressOrderResponse ConfirmBussiessExpress(string custName, string express_no, string language)
         {
             // Confirms an order by express number: sets status 20 and records a trace under
-            // custName. The current status is not checked, so a cancelled or already confirmed
-            // order is set to 20 again.
+            // custName. A cancelled (0) or already confirmed (20) order is refused.
             var response = new ConfirmExpressOrderResponse();
             try
             {
@@ -36,6 +35,8 @@ namespace PelbeRex.OrdersApi.Core
                     BusinessExpress express = erp.BusinessExpresses.FirstOrDefault(p => p.ExpressNo == express_no);
                     if (express == null)
                         throw new MellatecException(300, 255, 83, language, new object[0]);
+                    if (express.ExpressStatuId == 0 || express.ExpressStatuId == 20)
+                        throw new MellatecException(100, 14, 18, language, new object[0]);
                     // The status change and the trace row are tracked by the same context, so the
                     // single SaveChanges below writes both or neither.
                     express.ExpressStatuId = 20;
