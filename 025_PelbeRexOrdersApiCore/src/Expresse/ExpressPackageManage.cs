@@ -166,17 +166,11 @@ namespace PelbeRex.OrdersApi.Core.Expresse
                     }
                 }
 
-                // The charge is staged on the same context and saved alone first, so no open
-                // record exists unless the payment row was stored.
+                // The charge and the open record are staged on the same context and stored by the
+                // one SaveChanges below, in one transaction, so neither is kept without the other.
                 _payService.PayInterFreight(cm, customer.FrontWebsiteId, customer.CustomerId, customer.CustomerCode, customer.CustomerName, 0, 0, 0,
                     packageTemplate.PackageAmount, customer.DefaultCurrencyCode, 1, null, null, language, customer.CustomerId, customer.CustomerName)
                     .Remark = $"客户套餐开通扣费：{packageTemplate.PackageName}";
-                // If this save succeeds but the open record save below fails, the charge stays and
-                // no package is recorded.
-                if (cm.SaveChanges() <= 0)
-                {
-                    throw new Exception("电子钱包扣费未成功提交，套餐开通失败");
-                }
                 // Time is refreshed after the charge so StartOn, PayOn and CreatedOn follow the
                 // payment. EndOn example: start plus ValidityDays 30 gives 30 days later.
                 now = DateTime.Now;
