@@ -240,6 +240,7 @@ namespace PelbeRex.OrdersApi.Core.Expresse
                         var balanceItemList = new List<Guid>();
                         Guid? balanceItemFeeId = null;
                         var operationTime = DateTime.Now;
+                        var pendingChanges = new List<Action>();
 
                         foreach (var item in bussinessExpress2AgentSettlements.Where(x => x.CustomerId == customerId))
                         {
@@ -263,8 +264,11 @@ namespace PelbeRex.OrdersApi.Core.Expresse
                             if (express.PayTypeId == 1 && express.FreightAmount > 0 && extend != null && extend.IsCodFreightDeduction == true)
                             {
                                 //运费抵扣 运费付款时间自动修改为结算时间
-                                express.PayOn = operationTime;
-                                express.PayByName = "系统COD结算";
+                                pendingChanges.Add(() =>
+                                {
+                                    express.PayOn = operationTime;
+                                    express.PayByName = "系统COD结算";
+                                });
                             }
 
                             decimal tempAmount = 0;
@@ -285,15 +289,18 @@ namespace PelbeRex.OrdersApi.Core.Expresse
                             // Each settled item gets its own BalanceItemDetail with fee item 1,
                             // keyed to the settlement's UniqueId. The check above looks up that
                             // same FeeId, so a second run cannot settle the same item twice.
-                            Guid tempBalanceItemFeeId = CreateBalanceItemDetail(db, 0, null, tempAmount, 1, "USD", item.UniqueId, operationTime);
-                            balanceItemList.Add(tempBalanceItemFeeId);
-
-                            item.SettmentOn = operationTime;
-                            item.SettmentByName = "SYS";
-                            if (balanceItemFeeId == null)
+                            pendingChanges.Add(() =>
                             {
-                                balanceItemFeeId = item.UniqueId;
-                            }
+                                Guid tempBalanceItemFeeId = CreateBalanceItemDetail(db, 0, null, tempAmount, 1, "USD", item.UniqueId, operationTime);
+                                balanceItemList.Add(tempBalanceItemFeeId);
+
+                                item.SettmentOn = operationTime;
+                                item.SettmentByName = "SYS";
+                                if (balanceItemFeeId == null)
+                                {
+                                    balanceItemFeeId = item.UniqueId;
+                                }
+                            });
                         }
 
                         // Customers whose summed amount is zero or negative are skipped without
@@ -303,6 +310,7 @@ namespace PelbeRex.OrdersApi.Core.Expresse
                         {
                             continue;
                         }
+                        pendingChanges.ForEach(change => change());
                         //调整采购价及增加COD操作费用
                         decimal totalAmount = AmountCurrencyConvert.UnitPrice(amount, agentcustomer.DefaultCurrencyCode);
                         // UnitPrice may round the summed amount in the customer's currency. Any
