@@ -137,6 +137,7 @@ namespace PelbeRex.OrdersApi.Core.Expresse
 
                     ListBoxes.ForEach(b =>
                     {
+                        if (!boxinfo.Contains(b) && (b.PayFreightOn != null || b.CustomerCode != unCode)) return;
                         b.CustomerCode = packageCustomers.CustomerCode;
                         b.ModifiedById = 0;
                         b.ModifiedByName = "System";
