@@ -186,7 +186,7 @@ namespace PelbeRex.OrdersApi.Core.Order
                 else
                 {
                     //设备经常被拆换，数据错乱，约定即以MAC为准，如果MAC相同，其它字段都以此次最新记录为准
-                    if (string.IsNullOrEmpty(estation.Mac) || estation.Mac != request.MAC)
+                    if (string.IsNullOrEmpty(estation.Mac) || estation.Mac == request.MAC)
                     {
                         estation.Mac = request.MAC;
                         estation.Alias = request.Alias;
