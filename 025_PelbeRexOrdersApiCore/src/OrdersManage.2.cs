@@ -401,10 +401,8 @@ namespace PelbeRex.OrdersApi.Core
 
             if (num2 == list.Count)
                 throw new MellatecException(300, 77, 20, value.Language, new object[0]);
-            // The main order is added only when it has more lines than the site-2 order. With 2
-            // lines of each, only the site-2 order is added to the context, but the method still
-            // returns the main order.
-            if (customerOrderItemList1.Count < customerOrderItemList2.Count)
+            // The main order is added whenever it has at least one ordinary line.
+            if (customerOrderItemList2.Count > 0)
             {
                 customerOrder.PurchasingSiteId = new int?(1);
                 db.CustomerOrders.AddObject(customerOrder);
@@ -430,12 +428,15 @@ namespace PelbeRex.OrdersApi.Core
                 customerOrder1.CustomerId = customerOrder.CustomerId;
                 customerOrder1.CustomerCode = customerOrder.CustomerCode;
                 customerOrder1.CustomerName = customerOrder.CustomerName;
+                customerOrder1.SalesId = customerOrder.SalesId;
+                customerOrder1.SalesName = customerOrder.SalesName;
                 customerOrder1.CustomerRemark = customerOrder.CustomerRemark;
                 customerOrder1.NativeLogisticsCompanyId = customerOrder.NativeLogisticsCompanyId;
                 customerOrder1.NativeLogisticsCod = customerOrder.NativeLogisticsCod;
                 customerOrder1.Status = customerOrder.Status;
                 customerOrder1.SalesCommissionAmount = customerOrder.SalesCommissionAmount;
                 customerOrder1.TotalPaymentCurrencyCode = customerOrder.TotalPaymentCurrencyCode;
+                customerOrder1.TotalAmountCurrencyCode = customerOrder.TotalAmountCurrencyCode;
                 customerOrder1.SalesCommissionStatusId = customerOrder.SalesCommissionStatusId;
                 customerOrder1.CustomerOrderSourceId = customerOrder.CustomerOrderSourceId;
                 customerOrder1.UserIP = customerOrder.UserIP;
