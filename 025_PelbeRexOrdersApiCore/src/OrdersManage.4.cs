@@ -366,6 +366,7 @@ namespace PelbeRex.OrdersApi.Core
                     dtOrderItemList.Add(customerItem);
                 }
                 #endregion
+                order.LocalCnCnFreight = discrepancyDifference;
                 // Local freight per unit of weight, used to spread order freight over items.
                 // Example: local freight 50 over a total weight of 10 gives 5 per unit. A zero
                 // total weight gives 0, which avoids dividing by zero.
