@@ -291,8 +291,8 @@ namespace PelbeRex.OrdersApi.Core
                 var response = new ReturnOrderCreateResponse();
                 var coder = erp.CustomerOrders.Where(p => p.OrderId == value.OrderId).FirstOrDefault();
                 var orderitem = coder.CustomerOrderItems.First(p => p.ItemId == value.ItemId);
-                var returnitem = erp.ReturnOrderItems.Where(p => p.CustomerOrderItemId == orderitem.ItemId).FirstOrDefault();
-                if (returnitem != null && returnitem.ReturnQuantity == orderitem.Quantity)
+                var returnedQty = erp.ReturnOrderItems.Where(p => p.CustomerOrderItemId == orderitem.ItemId).Sum(p => (int?)p.ReturnQuantity) ?? 0;
+                if (returnedQty + value.Qty > orderitem.Quantity)
                 {
                     throw new MellatecException(100, 101, 8, coder.OrderNo, value.Language);
                 }
