@@ -194,7 +194,7 @@ namespace PelbeRex.OrdersApi.Core
                         {
                             var saleQuantity = 0;
                             // 订单项
-                            var orderItem = sellerdb.OrderItems.FirstOrDefault(p => p.OutItemId == item.ItemUniqueId);
+                            var orderItem = sellerdb.OrderItems.FirstOrDefault(p => p.OutItemId == item.ItemUniqueId && p.OrderId == order.OrderId);
 
                             if (orderItem == null)
                             {
@@ -226,7 +226,7 @@ namespace PelbeRex.OrdersApi.Core
                                 {
                                     curRealAmount = curRealAmount - orderItem.DiscountPrice.Value;
                                 }
-                                itemRealAmount = itemRealAmount + curRealAmount * orderItem.Quantity;
+                                itemRealAmount = itemRealAmount + curRealAmount * item.Quantity;
 
                             }
                             // 退货数量  
