@@ -74,7 +74,7 @@ namespace PelbeRex.OrdersApi.Core.SellerOrderDto
         }
 
         /// <summary>
-        /// The HTTP status is not checked, so the body of an error response is still parsed as a
+        /// A non-success HTTP status throws, so the body of an error response is not parsed as a
         /// ShopOrderDto.
         /// </summary>
         private static ShopOrderDto PostSellerOrder(string apiUrl, string requestJson)
@@ -90,8 +90,9 @@ namespace PelbeRex.OrdersApi.Core.SellerOrderDto
                 httpContent.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
                 // ReadAsAsync comes from the System.Net.Http.Formatting extensions.
-                var result = httpClient.PostAsync(apiUrl, httpContent).Result
-                    .Content.ReadAsAsync<ShopOrderDto>().Result;
+                var response = httpClient.PostAsync(apiUrl, httpContent).Result;
+                response.EnsureSuccessStatusCode();
+                var result = response.Content.ReadAsAsync<ShopOrderDto>().Result;
                 return result;
             }
         }
