@@ -259,7 +259,10 @@ order by COUNT(A.OUTID) desc",DB.DataBase.Portal);
                     {
                         var apis = Mellatec.Kernel.GetService<Mellatec.Server.Services.Contracts.IAlibabaService>();
 
-                        apis.RefreshToken(1160539);
+                        // RefreshToken answers the new key without storing it, so it is kept on the
+                        // account before the retry.
+                        account.SessionKey = apis.RefreshToken(1160539);
+                        context.SaveChanges();
                         url = apidis.GetPromotionUrl(account.SessionKey, outsn);
                     }
                 }
