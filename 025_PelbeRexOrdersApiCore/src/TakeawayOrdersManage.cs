@@ -596,7 +596,6 @@ namespace PelbeRex.OrdersApi.Core
                     CreateOn = DateTime.Now,
                     UniqueId = Guid.NewGuid()
                 };
-                db.CustomerOrderTraces.AddObject(trace);
 
                 order.TransnationalFreightDiscount = 1;
                 // TotalPayment is the goods total after platform discounts and may be negative.
@@ -635,6 +634,8 @@ namespace PelbeRex.OrdersApi.Core
                     }
                     scope.Complete();
                 }
+                trace.OrderId = order.OrderId;
+                db.CustomerOrderTraces.AddObject(trace);
                 // Fee rows are written after the transaction has completed, in a separate save, so
                 // they are not rolled back together with the order.
                 feeitems.ForEach(p =>
