@@ -103,8 +103,8 @@ namespace PelbeRex.OrdersApi.Core
                     model.WarehouseName = item["WarehouseName"].ToString();
                     model.WarehouseId = (int)item["WarehouseId"];
                     model.QuoteTypeId = (byte)item["QuoteTypeId"];
-                    model.WeightVolume = !string.IsNullOrEmpty(item["WeightVolume"].ToString()) ? decimal.Parse(item["WeightVolume"].ToString()) : decimal.Parse(item["AbroadBoxVolume"].ToString());
-                    model.VolumeWeight = !string.IsNullOrEmpty(item["VolumeWeight"].ToString()) ? decimal.Parse(item["VolumeWeight"].ToString()) : decimal.Parse(item["AbroadBoxWeight"].ToString());
+                    model.WeightVolume = !string.IsNullOrEmpty(item["WeightVolume"].ToString()) ? decimal.Parse(item["WeightVolume"].ToString()) : (!string.IsNullOrEmpty(item["AbroadBoxVolume"].ToString()) ? decimal.Parse(item["AbroadBoxVolume"].ToString()) : decimal.Parse(item["BoxVolume"].ToString()));
+                    model.VolumeWeight = !string.IsNullOrEmpty(item["VolumeWeight"].ToString()) ? decimal.Parse(item["VolumeWeight"].ToString()) : (!string.IsNullOrEmpty(item["AbroadBoxWeight"].ToString()) ? decimal.Parse(item["AbroadBoxWeight"].ToString()) : decimal.Parse(item["BoxWeight"].ToString()));
                     model.UsdBoxCost = AmountCurrencyConvert.UnitPrice((decimal)item["UsdBoxCost"], item["DefaultCurrencyCode"].ToString());
                     model.UsdBoxFreight = AmountCurrencyConvert.UnitPrice((decimal)item["UsdBoxFreight"], item["DefaultCurrencyCode"].ToString());
                     model.UsdBoxGoodPayment = AmountCurrencyConvert.UnitPrice((decimal)item["UsdBoxGoodPayment"], item["DefaultCurrencyCode"].ToString());
@@ -281,7 +281,7 @@ namespace PelbeRex.OrdersApi.Core
                                 box.PayFreightOn = DateTime.Now;
                                 box.PayFreightById = customer.CustomerId;
                                 box.PayFreightByName = customer.CustomerName;
-                                box.CN2THFreightAmount = AmountCurrencyConvert.UnitPrice(box.ShouldIncomeCN2THFreightAmount.Value, customer.DefaultCurrencyCode);
+                                box.CN2THFreightAmount = box.ShouldIncomeCN2THFreightAmount == null ? 0 : AmountCurrencyConvert.UnitPrice(box.ShouldIncomeCN2THFreightAmount.Value, customer.DefaultCurrencyCode);
                                 if (box.CN2THFreightAmount > 0)
                                 {
                                     var cn2thFreightFees = entity.BoxFreightItem2FinanceDetails.FirstOrDefault(p => p.BoxSerialNo == box.BoxSerialNo  && p.FeeItem == (int)FreightFeeType.FreightFee);
@@ -606,7 +606,7 @@ namespace PelbeRex.OrdersApi.Core
                                 box.PayFreightOn = DateTime.Now;
                                 box.PayFreightById = customer.CustomerId;
                                 box.PayFreightByName = customer.CustomerName;
-                                box.CN2THFreightAmount = AmountCurrencyConvert.UnitPrice(box.ShouldIncomeCN2THFreightAmount.Value, customer.DefaultCurrencyCode);
+                                box.CN2THFreightAmount = box.ShouldIncomeCN2THFreightAmount == null ? 0 : AmountCurrencyConvert.UnitPrice(box.ShouldIncomeCN2THFreightAmount.Value, customer.DefaultCurrencyCode);
                                 if (box.CN2THFreightAmount > 0)
                                 {
                                     var cn2thFreightFees = entity.BoxFreightItem2FinanceDetails.FirstOrDefault(p => p.BoxSerialNo == box.BoxSerialNo  && p.FeeItem == (int)FreightFeeType.FreightFee);
