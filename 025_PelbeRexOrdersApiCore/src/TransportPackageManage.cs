@@ -99,6 +99,7 @@ namespace PelbeRex.OrdersApi.Core
                     {
                         foreach (Mellatec.Api.Request.PackageItem item in request.PackageItemList)
                         {
+                            transportPackageStatus = TransportPackageStatus.Upload;
                             var package = bd.ExpressOrders.FirstOrDefault(p => p.ExpressNo == item.ExpressNo && p.DeletionStateCode == 0);
                             long? customerCode = null;
                             DateTime? ChinaSignInOn = null;
@@ -304,6 +305,10 @@ namespace PelbeRex.OrdersApi.Core
                             var checkPackage = bd.ExpressOrders.FirstOrDefault(p => p.ExpressNo == package.ExpressNo && p.DeletionStateCode == 0);
                             if (checkPackage != null)
                             {
+                                if (checkPackage.OwnerStatuId == (byte)ExpressOrderOwnerStatu.In && checkPackage.CustomerCode != customer.CustomerCode)
+                                {
+                                    throw new MellatecException(300, 244, 19, request.Language, new object[1] { package.ExpressNo });
+                                }
                                 //新建转运包裹需要处理仓库入库相关写入操作
                                 customer.CustomerCode = customer.CustomerCode;
                                 customerCode = checkPackage.ExpressCompanyId;
@@ -610,6 +615,10 @@ namespace PelbeRex.OrdersApi.Core
                             var checkPackage = bd.ExpressOrders.FirstOrDefault(p => p.ExpressNo == package.ExpressNo && p.DeletionStateCode == 0);
                             if (checkPackage != null)
                             {
+                                if (!isCheckExpressNo && checkPackage.OwnerStatuId == (byte)ExpressOrderOwnerStatu.In && checkPackage.CustomerCode != customer.CustomerCode)
+                                {
+                                    throw new MellatecException(300, 244, 19, request.Language, new object[1] { package.ExpressNo });
+                                }
                                 //新建转运包裹需要处理仓库入库相关写入操作
                                 customer.CustomerCode = customer.CustomerCode;
                                 customerCode = checkPackage.ExpressCompanyId;
@@ -981,6 +990,10 @@ namespace PelbeRex.OrdersApi.Core
                         var checkPackage = bd.ExpressOrders.FirstOrDefault(p => p.ExpressNo == request.ExpressNo && p.DeletionStateCode == 0);
                         if (checkPackage != null)
                         {
+                            if (!isCheckExpressNo && checkPackage.OwnerStatuId == (byte)ExpressOrderOwnerStatu.In && checkPackage.CustomerCode != customer.CustomerCode)
+                            {
+                                throw new MellatecException(300, 244, 19, request.Language, new object[1] { request.ExpressNo });
+                            }
                             //新建转运包裹需要处理仓库入库相关写入操作
                             customer.CustomerCode = customer.CustomerCode;
                             customerCode = checkPackage.ExpressCompanyId;
@@ -1940,9 +1953,9 @@ namespace PelbeRex.OrdersApi.Core
                     var packageId = Guid.NewGuid();
                     if (good_amount != null)
                     {
-                        if (good_amount > 0)
+                        if (good_amount > 0 && !bd.PackageItem2FinanceDetails.Any(p => p.PackageId == transportPackage.UniqueId && p.FeeItem == (int)InternationalCargoFeeItem.InsurancePrice && p.Credit > 0))
                         {
-                            var insuranceFee = GetTransportPackageFeeAmountByInterPackage(customer.FrontWebsiteId, china_warehouse_id, abroad_warehouse_id, transportPackage.SourceTypeId,
+                            var insuranceFee = GetTransportPackageFeeAmountByInterPackage(customer.FrontWebsiteId, (int)transportPackage.WarehouseId, (int)transportPackage.TargetWarehouseId, transportPackage.SourceTypeId,
                                 (decimal)good_amount, customer.DefaultCurrencyCode, language);
                             var item = new PackageItem2FinanceDetails();
                             item.ID = packageId;
@@ -2178,9 +2191,9 @@ namespace PelbeRex.OrdersApi.Core
                     var packageId = Guid.NewGuid();
                     if (request.GoodAmount != null)
                     {
-                        if (request.GoodAmount > 0)
+                        if (request.GoodAmount > 0 && !bd.PackageItem2FinanceDetails.Any(p => p.PackageId == transportPackage.UniqueId && p.FeeItem == (int)InternationalCargoFeeItem.InsurancePrice && p.Credit > 0))
                         {
-                            var insuranceFee = GetTransportPackageFeeAmountByInterPackage(customer.FrontWebsiteId, request.ReceiveWarehouseId, request.TargetWarehouseId, request.SourceTypeId,
+                            var insuranceFee = GetTransportPackageFeeAmountByInterPackage(customer.FrontWebsiteId, (int)transportPackage.WarehouseId, request.TargetWarehouseId, request.SourceTypeId,
                                 (decimal)request.GoodAmount, customer.DefaultCurrencyCode, request.Language);
                             var item = new PackageItem2FinanceDetails();
                             item.ID = packageId;
