@@ -86,7 +86,7 @@ namespace PelbeRex.CustomerAPI.BLL
                 {
                     isEmailChannel = false;
                     if (!isuncheck)
-                        SendVerificationCodeUtils.CheckAccount(req.VerificationCode, phone, req.Language, req.FrontWebsiteId, SendMessageChannel.Email, out accountId);
+                        SendVerificationCodeUtils.CheckAccount(req.VerificationCode, phone, req.Language, req.FrontWebsiteId, SendMessageChannel.icodeSms, out accountId);
                 }
 
                 var website = erp.FrontWebsites.First(p => p.WebsiteId == req.FrontWebsiteId);
