@@ -30,7 +30,7 @@ namespace PelbeRex.Finance.Core
             curContext.Response.AppendHeader("Content-Disposition", "attachment;filename="
                     + HttpUtility.UrlEncode(fileName, Encoding.UTF8));
             // The workbook is fully built in memory before any bytes are written.
-            curContext.Response.BinaryWrite(Export(dt).GetBuffer());
+            curContext.Response.BinaryWrite(Export(dt).ToArray());
             curContext.Response.End();
         }
         public static MemoryStream Export(DataTable dt)
@@ -111,7 +111,7 @@ namespace PelbeRex.Finance.Core
             foreach (DataRow r in dt.Rows)
             {
                 IRow datarow = sheet.CreateRow(j);
-                sheet.CreateRow(j).Height = (short)600;
+                datarow.Height = (short)600;
                 datarow.CreateCell(0).SetCellValue(r["CustomerOrderNo"].ToString());
                 datarow.CreateCell(1).SetCellValue(r["PurchaseOrderNo"].ToString());
                 datarow.CreateCell(2).SetCellValue(r["ReturnOrderNo"].ToString());
@@ -165,7 +165,7 @@ namespace PelbeRex.Finance.Core
             }
             //total
             IRow totalDatarow = sheet.CreateRow(j);
-            sheet.CreateRow(j).Height = (short)600;
+            totalDatarow.Height = (short)600;
             totalDatarow.CreateCell(5).SetCellValue("Total:");
             totalDatarow.CreateCell(6).SetCellValue(PurchaseAmount.ToString());
             totalDatarow.CreateCell(7).SetCellValue(ShouldIncome.ToString());
