@@ -37,9 +37,9 @@ namespace PelbeRex.Finance.Core
             List<RuningWaterAccount> runningWaterAccounts = new List<RuningWaterAccount>();
             runningWaterAccounts = MellatecConvert.ToModelList<RuningWaterAccount>(dt);
             MemoryStream ms = Export(runningWaterAccounts);
-            // GetBuffer returns the whole internal buffer, which can be longer than the written
-            // workbook; this still works after Export closed the stream.
-            httpContext.Response.BinaryWrite(ms.GetBuffer());
+            // ToArray returns only the written workbook, not the whole internal buffer; it still
+            // works after Export closed the stream.
+            httpContext.Response.BinaryWrite(ms.ToArray());
             // Response.End stops the request here, so nothing after this call in the caller runs.
             httpContext.Response.End();
         }
@@ -107,9 +107,7 @@ namespace PelbeRex.Finance.Core
             foreach (var item in list)
             {
                 IRow rows = sheet.CreateRow(i);
-                // This creates row i a second time, replacing the row held in rows; the cells
-                // below are written to rows, which is no longer the row in the sheet.
-                sheet.CreateRow(i).Height = 30 * 20;
+                rows.Height = 30 * 20;
                 rows.CreateCell(0).SetCellValue(item.Bank);
                 rows.CreateCell(1).SetCellValue(item.OperationTime);
                 rows.CreateCell(2).SetCellValue(item.CustomerCode);
@@ -175,7 +173,7 @@ namespace PelbeRex.Finance.Core
             rows1.GetCell(7).CellStyle = creatCellStyle;//支出
             rows1.GetCell(9).CellStyle = creatCellStyle;//账户
             MemoryStream ms = new MemoryStream();
-            // The stream is closed before returning, but MemoryStream still allows GetBuffer
+            // The stream is closed before returning, but MemoryStream still allows ToArray
             // afterwards.
             wk.Write(ms, false);
             ms.Flush();
