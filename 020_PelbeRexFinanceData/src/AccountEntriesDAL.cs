@@ -313,7 +313,7 @@ namespace PelbeRex.Finance.Data
             {
                 strSql.Append(" where " + strWhere);
             }
-            if (Top > 1 && filedOrder.Trim() != "")
+            if (filedOrder.Trim() != "")
             {
                 strSql.Append(" order by " + filedOrder);
             }
