@@ -475,7 +475,7 @@ namespace PelbeRex.Finance.Data
             {
                 strSql.Append(" where " + strWhere);
             }
-            if (Top > 1 && filedOrder.Trim() != "")
+            if (filedOrder.Trim() != "")
             {
                 strSql.Append(" order by " + filedOrder);
             }
@@ -491,8 +491,8 @@ namespace PelbeRex.Finance.Data
             StringBuilder strSql = new StringBuilder();
             strSql.Append(" Select * From( ");
             strSql.Append("select ROW_NUMBER() Over(Order by " + filedOrder + ") as rownum, ");
-            strSql.Append(" a.FeeTruckId,a.CustomerOrderNo,a.PurchaseOrderNo,a.PaymentAccount,a.SettlementAccount,c.FeeCnName as FeeItem,a.PaymentType,a.FeeType,a.GoodsId,a.GoodsName,a.Quantity,a.UnitPrice,a.Amount,a.Currency,a.ExchangeRate,a.ChargeUnit as intChargeUnit,b.CnName as ChargeUnit,d.CnName as FeeStatus,a.FeeStatus as intFeeStatus,a.CreateType,a.Remark,a.CreatedById,a.CreatedByName,a.CreatedOn,a.ModifiedById,a.ModifiedByName,a.ModifiedOn,a.UniqueId,a.DeletionStateCode,a.OutTradeSN,a.OutPaySN,a.PaymentOn,a.AuditById,a.AuditByName,a.AuditOn,a.WebsiteId,a.WarehouseId,a.SerialNo,a.CustomerCode,a.PurchaseByName,a.PurchaseAccountName,a.IsMultiPayment,BoxSerialNo,BusinessModelId ");
-            strSql.Append(" FROM  [Finance].[dbo].[FeeTruck] as a  LEFT OUTER JOIN [DIC].[FinanceChargeUnits] as b ON a.ChargeUnit=b.ID LEFT OUTER JOIN [dbo].[FeeItems] as c ON a.FeeItem=c.FeeId LEFT OUTER JOIN [DIC].[FinanceFeeStatus] as d ON a.FeeStatus=d.ID ");
+            strSql.Append(" a.FeeTruckId,a.CustomerOrderNo,a.PurchaseOrderNo,a.PaymentAccount,e.AccountName as PaymentAccountName,a.SettlementAccount,f.AccountName as SettlementAccountName,a.FeeItem as FeeItemId,c.FeeCnName as FeeItem,a.PaymentType,a.FeeType,a.GoodsId,a.GoodsName,a.Quantity,a.UnitPrice,a.Amount,a.Currency,a.ExchangeRate,a.ChargeUnit as intChargeUnit,b.CnName as ChargeUnit,d.CnName as FeeStatus,a.FeeStatus as intFeeStatus,a.CreateType,a.Remark,a.CreatedById,a.CreatedByName,a.CreatedOn,a.ModifiedById,a.ModifiedByName,a.ModifiedOn,a.UniqueId,a.DeletionStateCode,a.OutTradeSN,a.OutPaySN,a.PaymentOn,a.AuditById,a.AuditByName,a.AuditOn,a.WebsiteId,a.WarehouseId,a.SerialNo,a.CustomerCode,a.PurchaseByName,a.PurchaseAccountName,a.IsMultiPayment,a.BoxSerialNo,a.BusinessModelId,g.CnName as BusinessModelName ");
+            strSql.Append(" FROM [Finance].[dbo].[FeeTruck] as a LEFT JOIN [DIC].[FinanceChargeUnits] as b ON a.ChargeUnit=b.ID LEFT JOIN [dbo].[FeeItems] as c ON a.FeeItem=c.FeeId LEFT JOIN [DIC].[FinanceFeeStatus] as d ON a.FeeStatus=d.ID  LEFT OUTER JOIN [dbo].[BalanceAccounts] e ON a.PaymentAccount=e.AccountId LEFT OUTER JOIN  [dbo].[BalanceAccounts] f ON a.SettlementAccount=f.AccountId LEFT JOIN [DIC].[BusinessModels] g ON a.BusinessModelId=g.ID ");
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" where " + strWhere);
