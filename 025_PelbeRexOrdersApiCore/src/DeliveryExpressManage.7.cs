@@ -304,7 +304,7 @@ namespace PelbeRex.OrdersApi.Core
                                         {
                                             boxWarehouseId = TransportBox.TransferWarehouseId.Value;
                                         }
-                                        if (boxWarehouseId == item.WarehouseId)
+                                        if (boxWarehouseId == item.WarehouseId && (TransportBox.TransferWarehouseId != null ? 0 : TransportBox.StorageId ?? 0) == item.StorageId)
                                         {
                                             var twob = db.TransnationalOrder2BoxFreights.FirstOrDefault(p => p.BoxSerialNo == TransportBox.BoxSerialNo && p.PayFreightOn == null);
                                             if (twob != null)
@@ -338,7 +338,7 @@ namespace PelbeRex.OrdersApi.Core
                                         {
                                             boxWarehouseId = TransportBox.TransferWarehouseId.Value;
                                         }
-                                        if (boxWarehouseId == item.WarehouseId)
+                                        if (boxWarehouseId == item.WarehouseId && (TransportBox.TransferWarehouseId != null ? 0 : TransportBox.StorageId ?? 0) == item.StorageId && (TransportBox.CalculateFreightTypeId == 40 ? 10 : 5) == item.PackageTypeId)
                                         {
 
                                             var twob = db.TransnationalOrder2BoxFreights.FirstOrDefault(p => p.BoxSerialNo == TransportBox.BoxSerialNo && p.PayFreightOn == null);
