@@ -278,7 +278,7 @@ namespace PelbeRex.OrdersApi.Core
                                 }
                                 else
                                 {
-                                    var tranBox = data.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && p.WarehouseId == dev.WarehouseId && p.StorageId == dev.StorageId && p.CalculateFreightTypeId != 1);
+                                    var tranBox = data.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && p.WarehouseId == dev.WarehouseId && p.StorageId == dev.StorageId && p.CalculateFreightTypeId != 1 && (dev.PackageTypeId == 10 ? p.CalculateFreightTypeId == 40 : p.CalculateFreightTypeId != 40));
                                     if (tranBox == null)
                                     {
                                         continue;
