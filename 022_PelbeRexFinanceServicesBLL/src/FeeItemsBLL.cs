@@ -26,7 +26,7 @@ namespace PelbeRex.Finance.ServicesBLL
             // The value is bound as a parameter rather than concatenated into the WHERE fragment,
             // which keeps the caller's text out of the SQL.
             SqlParameter[] parameters = { new SqlParameter("@UniqueId",SqlDbType.UniqueIdentifier) };
-            parameters[0].Value = UniqueId;
+            parameters[0].Value = DataTypeHelper.GetGuid(UniqueId);
 
             // A Top of 1 asks for at most one row, and FirstOrDefault returns null when nothing
             // matches, so callers must handle a null result.
