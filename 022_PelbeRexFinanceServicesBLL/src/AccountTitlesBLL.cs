@@ -31,9 +31,8 @@ namespace PelbeRex.Finance.ServicesBLL
 			var strWhere = "UniqueId=@UniqueId";
 			SqlParameter[] parameters ={
 			        new SqlParameter("@UniqueId", SqlDbType.UniqueIdentifier)        };
-			// Here the raw string is given as the parameter value, with no parse in this method.
-			// Conversion to a Guid happens when the command runs.
-			parameters[0].Value = UniqueId;
+			// The string is parsed to a Guid here; a malformed id matches no row.
+			parameters[0].Value = Mellatec.Utilities.Helpers.DataTypeHelper.GetGuid(UniqueId);
 
             // At most one row is requested. When nothing matches, null is returned.
             return GetModelList(1, strWhere, "", parameters).FirstOrDefault();
