@@ -32,7 +32,7 @@ namespace PelbeRex.Finance.Services
             var currnetCustomer = db.Customers.FirstOrDefault(o => o.CustomerId == user.Customer.CustomerId);
             if (currnetCustomer == null)
             {
-                throw new MellatecException(300, 144, 1, currnetCustomer.Language);
+                throw new MellatecException(300, 144, 1, user.Language);
             }
             if (currnetCustomer.IsLock)
             {
@@ -57,10 +57,7 @@ namespace PelbeRex.Finance.Services
                  && o.MakePaymentTypeId == (byte)MakePaymentTypes.商品补差).ToList();
                 if (fillGoodAmountData.Count > 0)
                 {
-                    fillGoodAmountData.ForEach(delegate (MakePayment2Order mr)
-                    {
-                        mr.MakePaymentStatuId = (byte)MakePaymentStatuEnums.Complete;
-                    });
+                    fillGoodAmount = fillGoodAmountData.Sum(p => p.LocalDifference);
                 }
 
                 fillLogisticsAmountData = db.MakePayment2Order.Where(o => o.OrderID == customerOrder.OrderId
