@@ -696,6 +696,43 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void A_joint_login_whose_union_has_a_bound_row_binds_its_own_unbound_row_to_that_customer()
+        {
+            string key = Guid.NewGuid().ToString("N"), union = "u" + key;
+            long customer = SignIn(key);
+            const string insert = "INSERT INTO dbo.JointLogins (UniqueId, CustomerId, Username, OpenId, LoginType, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, "
+                + "ModifiedByName, DeletionStateCode, FrontWebsiteId, UnionID) VALUES (NEWID(), @p0, 'wx', @p1, 3, GETDATE(), 0, 't', GETDATE(), 0, 't', 0, @p2, @p3)";
+            Scalar(insert, customer, "a" + key, website, union);
+            Scalar(insert, 0L, "b" + key, website, union);
+
+            Post("api/NewJointLogin", Signed(new JointLoginRequest { Language = "EN", LoginChannel = 1, LoginTypeId = 3, OpenId = "b" + key, UnionId = union, FrontWebsiteId = website.ToString() }));
+
+            Assert.Equal(customer, Convert.ToInt64(Scalar("SELECT CustomerId FROM dbo.JointLogins WHERE OpenId = @p0", "b" + key)));
+        }
+
+        [Fact]
+        public void A_bank_account_is_deleted_only_by_its_own_customer()
+        {
+            string owner = Guid.NewGuid().ToString("N"), other = Guid.NewGuid().ToString("N");
+            long customer = SignIn(owner);
+            SignIn(other);
+            Guid account = Guid.NewGuid();
+            Scalar("INSERT INTO dbo.CustomerAccounts (Sequence, AccountName, AccountNo, BankId, BankName, CustomerId, CustomerCode, CustomerName, CreatedOn, CreatedById, CreatedByName, "
+                + "ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsBankAccountVerified) VALUES (0, 'cj', '001', 1, 'ABA', @p0, 'CJ', 'cj', GETDATE(), 0, 't', GETDATE(), 0, 't', 0, @p1, 0)",
+                customer, account);
+            Func<string, JObject> delete = session_key => Get("api/CustomerBankAccount", Signed(new CustomerAccountGetRequest { UniqueId = Guid.NewGuid(), Language = "EN", unique_id = account.ToString(), a = "d" }), session_key);
+
+            var refused = delete(other);
+            int kept = Convert.ToInt32(Scalar("SELECT DeletionStateCode FROM dbo.CustomerAccounts WHERE UniqueId = @p0", account));
+            var deleted = delete(owner);
+
+            Assert.Equal("300.176.30", (string)refused["ErrCode"]);
+            Assert.Equal(0, kept);
+            Assert.Equal("success", (string)deleted["Message"]);
+            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT DeletionStateCode FROM dbo.CustomerAccounts WHERE UniqueId = @p0", account)));
+        }
+
+        [Fact]
         public void Chinese_is_translated_through_the_translator()
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;

@@ -106,6 +106,24 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void ALongDistanceOnlyDiscountKeepsTheBaseFeeInTheDiscountedTotal()
+        {
+            var activity = Guid.NewGuid();
+            _cache.SetObject("PlatformDeliveryFeesForRideList", new List<PlatformDeliveryFee>
+            {
+                new PlatformDeliveryFee { DistanceMode = 1, StartDistance = 3, EndDistance = 10, StartDateTime = TimeSpan.Zero, EndDateTime = new TimeSpan(23, 59, 59), BaseDistributionfee = 5, LongDistanceDewistributionfee = 4 }
+            });
+            _cache.SetObject("MarketingForPlatformToShopCost", new List<MarketingForPlatformToShopCost>
+            {
+                new MarketingForPlatformToShopCost { Id = activity, MarketingType = 2, DistributionFeeType = 2, ActivityStartTime = DateTime.Now.AddDays(-1), ActivityEndTime = DateTime.Now.AddDays(1),
+                    MarketingForPlatformToShopCostFullReductionladderList = new List<MarketingForPlatformToShopCostFullReductionladder>
+                    { new MarketingForPlatformToShopCostFullReductionladder { StartDistance = 0, EndDistance = 10, DiscountType = 2, DiscountAmount = 50 } } }
+            });
+
+            Assert.Equal((9m, (decimal?)7m), new SendCostUtils().GetSendCost(new SellerHome { ActIds = new List<string> { activity.ToString() } }, 5));
+        }
+
+        [Fact]
         public void APlaceIsInTheBusinessCityWhoseFenceHoldsIt()
         {
             var fence = new[] { (0.0, 0.0), (0.0, 10.0), (10.0, 10.0), (10.0, 0.0) }

@@ -150,6 +150,64 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void OrderPaymentExportMergesAThreeItemOrderOnce()
+        {
+            var columns = new[] { "OrderNo", "CreatedOn", "CustomerCode", "ExchangeRate", "NeedPrice", "PurchasePrice", "Cn2CnFreight", "Cn2CnFreightAmount",
+                "ItemId", "StatusName", "AccountName", "MallPayAccountName", "PurchaseServiceFees", "HandlingFee" };
+            Func<string, string, string[]> item = (order, id) => new[] { order, "2024-01-01", "C1", "1", "1", "1", "1", "1", id, "s", "a", "m", "0", "0" };
+            var ds = new DataSet();
+            ds.Tables.Add(Sheet(columns, item("O1", "1"), item("O1", "2"), item("O1", "3"), item("O2", "4")));
+
+            ISheet sheet = new HSSFWorkbook(new MemoryStream(OrderPaymentCheckExcel.Export(ds).ToArray())).GetSheetAt(0);
+
+            var dataMerges = Enumerable.Range(0, sheet.NumMergedRegions).Select(sheet.GetMergedRegion).Where(r => r.FirstRow >= 2).ToList();
+            Assert.Equal(8, dataMerges.Count);
+            Assert.All(dataMerges, r => Assert.Equal((2, 4), (r.FirstRow, r.LastRow)));
+            Assert.Equal("O2", sheet.GetRow(5).GetCell(1).StringCellValue);
+        }
+
+        [Fact]
+        public void CustomerOrderStatisticsExportCountsANullAmountAsZero()
+        {
+            var dt = Sheet(new[] { "CustomerCode", "CustomerName", "OrderNo", "CreatedOn", "TotalAmount", "SalesName" },
+                new[] { "C1", "A", "O1", "2024-01-01", "12.5", "s" }, new[] { "C1", "A", "O2", "2024-01-02", null, "s" });
+
+            ISheet sheet = new HSSFWorkbook(new MemoryStream(CustomerOrderStatisticsListExcel.Export(dt, "").ToArray())).GetSheetAt(0);
+
+            Assert.Equal("12.5", sheet.GetRow(3).GetCell(3).StringCellValue);
+        }
+
+        [Fact]
+        public void ExcelToDataTableTakesANumericHeaderThatStartsAfterColumnA()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            try
+            {
+                using (var wb = new XSSFWorkbook())
+                {
+                    ISheet sheet = wb.CreateSheet("s");
+                    IRow header = sheet.CreateRow(0);
+                    header.CreateCell(1).SetCellValue("Name");
+                    header.CreateCell(2).SetCellValue(2024);
+                    IRow data = sheet.CreateRow(1);
+                    data.CreateCell(1).SetCellValue("a");
+                    data.CreateCell(2).SetCellValue(5);
+                    using (var fs = File.Create(path))
+                        wb.Write(fs);
+                }
+
+                DataTable table = BulkDataImport.ExcelToDataTable(path, true);
+
+                Assert.Equal(new[] { "Name", "2024" }, table.Columns.Cast<DataColumn>().Skip(1).Select(c => c.ColumnName));
+                Assert.Equal(("a", "5"), ((string)table.Rows[0]["Name"], (string)table.Rows[0]["2024"]));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void RunningWaterExportWritesEachRecordAndTotalsAndRefusesAnEmptyList()
         {
             var list = new List<RuningWaterAccount>

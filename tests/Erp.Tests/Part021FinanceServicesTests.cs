@@ -96,10 +96,12 @@ namespace Erp.Tests
     public class Part021FinanceCloseTests
     {
         private readonly string erp;
+        private readonly string server;
 
         public Part021FinanceCloseTests(SqlServerFixture sql)
         {
             erp = sql.Entity("PelbeRex_DevelopeModel");
+            server = sql.ConnectionString;
         }
 
         // The service opens its context by name; set after the first use of System.Web (Entity Framework opening a
@@ -150,6 +152,38 @@ namespace Erp.Tests
             Assert.Equal(60m, service.GetMallBalance(9021, "KHR"));
             Assert.Equal(6.75m, service.GetMallBalance(9021, "USD"));
             Assert.Equal(0m, service.GetMallBalance(9021, "EUR"));
+        }
+
+        [Fact]
+        public void AWalletPaidForByAnotherAccountEndsItsJournalBackAtItsBalance()
+        {
+            MellatecContext.Current.User = new BackgroundUser { UserId = 7, NativeName = "tester" };
+            long target, actual;
+            using (var db = new ErpEntities(erp))
+            {
+                target = (db.MallPayAccountJournals.Max(j => (long?)j.PayAccountId) ?? 0) + 1;
+                actual = target + 1;
+                foreach (var (account, income) in new[] { (target, 50m), (actual, 80m) })
+                    db.MallPayAccountJournals.AddObject(new MallPayAccountJournal
+                    {
+                        MallPayAccountJournalNo = "J" + Guid.NewGuid().ToString("N"), OutTradeSN = "T", PayAccountId = account, CurrencyCode = "USD",
+                        Income = income, Pay = 0m, CreatedOn = DateTime.Now, CreatedById = 1, CreatedByName = "t", ModifiedOn = DateTime.Now,
+                        ModifiedById = 1, ModifiedByName = "t", DeletionStateCode = 0, UniqueId = Guid.NewGuid()
+                    });
+                db.SaveChanges();
+            }
+            Configure();
+            SqlServerFixture.Configure("Default", server, "System.Data.SqlClient");
+
+            using (var db = new ErpEntities(erp))
+            {
+                // 30 moves from the other account into the wallet (50 + 30) and is paid out of it again: back to 50.
+                new MallBalanceService().Consume(db, 1, 1, target, actual, 30m, BuyPaymentTypes.采购余额支付, "USD", "T", "P", "O", null, "r", DateTime.Now);
+                var rows = db.ObjectStateManager.GetObjectStateEntries(EntityState.Added).Select(e => e.Entity).OfType<MallPayAccountJournal>().ToList();
+                Assert.Equal(50m, rows.Single(r => r.PayAccountId == actual).Balance);
+                Assert.Equal(80m, rows.Single(r => r.PayAccountId == target && r.Income == 30m).Balance);
+                Assert.Equal(50m, rows.Single(r => r.PayAccountId == target && r.Pay == 30m).Balance);
+            }
         }
     }
 
@@ -225,6 +259,51 @@ namespace Erp.Tests
                 Assert.Equal(yesterday.AddHours(10), added.OperationOn);
                 Assert.Contains("<订单号>MP-NEW</订单号>", added.Result);
                 Assert.NotNull(added.CheckedOn);
+            }
+        }
+
+        [Fact]
+        public void ARecordThatFailsToSaveDoesNotStopTheRecordsAfterIt()
+        {
+            DateTime yesterday = DateTime.Today.AddDays(-1);
+            using (var db = new PelbeRex_FinanceEntities(finance))
+            {
+                db.ThirdPartyPaymentRunningWaterRecords.AddObject(SqlServerFixture.New<ThirdPartyPaymentRunningWaterRecord>(r =>
+                {
+                    r.ID = Guid.NewGuid(); r.PaymentType = "MPay"; r.OutOrderNo = "MP-SEED"; r.OperationOn = yesterday; r.OperationType = "Consume"; r.Amount = 1m;
+                }));
+                db.SaveChanges();
+            }
+
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add("http://127.0.0.1:18049/");
+                listener.Start();
+                var serve = Task.Run(() =>
+                {
+                    var context = listener.GetContext();
+                    // The first record's amount is beyond what the decimal(18,4) column holds.
+                    byte[] body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new
+                    {
+                        RecordList = new object[]
+                        {
+                            new { PayTime = yesterday.AddHours(9), InOrderNo = "MP-BAD", PayType = "QR", Amount = 1e16m, Fee = 0m },
+                            new { PayTime = yesterday.AddHours(11), InOrderNo = "MP-GOOD", PayType = "QR", Amount = 7m, Fee = 0m }
+                        }
+                    }));
+                    context.Response.ContentType = "application/json";
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                });
+
+                new SyncThirdPartyPaymentDownloadBill().Run(new BackgroundWorker { WorkerReportsProgress = true });
+                Assert.True(serve.Wait(TimeSpan.FromSeconds(10)));
+            }
+
+            using (var db = new PelbeRex_FinanceEntities(finance))
+            {
+                Assert.Equal(0, db.ThirdPartyPaymentRunningWaterRecords.Count(r => r.OutOrderNo == "MP-BAD"));
+                Assert.Equal(7m, db.ThirdPartyPaymentRunningWaterRecords.Single(r => r.OutOrderNo == "MP-GOOD").Amount);
             }
         }
     }

@@ -100,5 +100,33 @@ namespace Erp.Tests
                 Assert.All(db.CustomerOrders.Where(o => o.CustomerId == poorId).ToList(), o => Assert.Equal(15, o.Status));
             Assert.Equal(100m, new CustomerBalanceService().GetCustomerBalance(poorId, "THB"));
         }
+
+        [Fact]
+        public void AnOrderThatEarlierBalancePaymentsCoverIsRefusedAndNotChargedAgain()
+        {
+            string prefix = "D" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customerId = CustomerWithOrders(prefix, 60m);
+            using (var db = new ErpEntities(erp))
+            {
+                // 60 already paid from the balance for the order, and 60 more put on the balance: 100 left.
+                db.BalanceDetails.AddObject(SqlServerFixture.New<BalanceDetail>(d =>
+                {
+                    d.CustomerId = customerId; d.SerialNo = prefix + "-P"; d.Pay = 60m; d.OrderNo = prefix + "-0";
+                    d.PaymentModeId = (byte)PaymentModes.Payment_Balance; d.CurrencyCode = "THB"; d.CreatedByName = "cashier";
+                }));
+                db.BalanceDetails.AddObject(SqlServerFixture.New<BalanceDetail>(d =>
+                {
+                    d.CustomerId = customerId; d.SerialNo = prefix + "-R2"; d.Income = 60m; d.CurrencyCode = "THB"; d.CreatedByName = "cashier";
+                }));
+                db.SaveChanges();
+            }
+
+            using (var db = new ErpEntities(erp))
+            {
+                var error = Assert.Throws<MellatecException>(() => ((PayService)Kernel.GetService<IPayService>()).PayForCustomerOrder(db, User(customerId), prefix + "-0", 7, "cashier", true, null, null, null));
+                Assert.Equal("300.4.55", error.ErrorCode);
+            }
+            Assert.Equal(100m, new CustomerBalanceService().GetCustomerBalance(customerId, "THB"));
+        }
     }
 }

@@ -43,12 +43,27 @@ namespace Erp.Tests
             Assert.Contains("UID STORE 102 +FLAGS (\\Seen)", server.Commands);
         }
 
+        // The connection to the mailbox is closed once it has been read.
+        [Fact]
+        public void TheMailboxConnectionIsClosedAfterReading()
+        {
+            var server = new ImapServer(new string[0]);
+
+            SyncOrder2Email.Instance.GetMails2IMAP(new SyncOrderEmail
+            {
+                Email = "orders@example.com", Password = "secret", IMAPService = "127.0.0.1", Port = server.Port, IsSSL = false
+            });
+
+            Assert.True(server.Closed.WaitOne(5000));
+        }
+
         // A mailbox answering the commands SyncOrder2Email sends, with the given unseen messages (UIDs 101, 102 ...).
         private class ImapServer
         {
             private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             public readonly List<string> Commands = new List<string>();
             public readonly ManualResetEvent Done = new ManualResetEvent(false);
+            public readonly ManualResetEvent Closed = new ManualResetEvent(false);
 
             public ImapServer(string[] messages)
             {
@@ -97,6 +112,7 @@ namespace Erp.Tests
                             Done.Set();
                         }
                     }
+                    Closed.Set();
                 }
             }
         }

@@ -259,6 +259,25 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void TheWorkerPassesOverAnUnpaidOrderWithoutAnItemAwaitingPaymentAndCancelsTheNextOne()
+        {
+            var bare = Order(3, DateTime.Now, 1);
+            var stale = Order(3, DateTime.Now, 3);
+            using (var db = new ErpEntities(erp))
+            {
+                // The procedure lists the oldest audit first, so the order without a status 3 item comes first.
+                db.CustomerOrders.Single(o => o.OrderId == bare.OrderId).OrderAuditOn = DateTime.Now.AddHours(-90);
+                db.CustomerOrders.Single(o => o.OrderId == stale.OrderId).OrderAuditOn = DateTime.Now.AddHours(-80);
+                db.SaveChanges();
+            }
+
+            new CancelUnPaiedCustomerOrdersWorker().Run(new BackgroundWorker { WorkerReportsProgress = true });
+
+            using (var db = new ErpEntities(erp))
+                Assert.Equal((byte)CustomerOrderStatus.已取消, db.CustomerOrders.Single(o => o.OrderId == stale.OrderId).Status);
+        }
+
+        [Fact]
         public void AnOrdersDetailSpreadsItsFreightOverItsItemsByWeightIntoEachItemsLandedCost()
         {
             // Rate 5 (local per RMB); domestic freight 4 RMB and local freight 6 over 2 kg of goods

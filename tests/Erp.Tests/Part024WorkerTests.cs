@@ -169,5 +169,46 @@ namespace Erp.Tests
                 Assert.Equal((byte)0, db.CustomerOrders.Single(o => o.OrderId == other).Status);
             }
         }
+
+        [Fact]
+        public void AuditChargesNothingForAnItemMarkedOutOfStock()
+        {
+            long orderId;
+            using (var db = new ErpEntities())
+            {
+                var customer = SqlServerFixture.New<Customer>(c => { c.CustomerCode = "C" + Guid.NewGuid().ToString("N").Substring(0, 8); c.CustomerName = "Anan"; c.IsPayFreightLater = true; });
+                db.Customers.AddObject(customer);
+                db.SaveChanges();
+                var order = SqlServerFixture.New<CustomerOrder>(o =>
+                {
+                    o.OrderNo = "O" + Guid.NewGuid().ToString("N").Substring(0, 10); o.CustomerId = customer.CustomerId; o.WebsiteId = 1; o.Status = 0;
+                    o.PaidAmount = 0m; o.CustomerCurrencyCode = "RMB"; o.CreatedOn = DateTime.Now.AddYears(1);
+                    foreach (var (quantity, price) in new[] { (2, 10m), (3, 5m) })
+                        o.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i =>
+                        {
+                            i.Quantity = quantity; i.Price = price; i.MallId = 1; i.ShopId = 5; i.GoodsName = "Shirt"; i.SystemAuditOn = DateTime.Now;
+                        }));
+                    // The shop's fee row exists already, so the worker adds none.
+                    o.CustomerOrder2Shops.Add(SqlServerFixture.New<CustomerOrder2Shops>(f => { f.ShopId = 5; }));
+                });
+                db.CustomerOrders.AddObject(order);
+                db.SaveChanges();
+                // Audit type 2 marks the second item out of stock.
+                var items = order.CustomerOrderItems.OrderBy(i => i.ItemId).ToList();
+                for (int k = 0; k < items.Count; k++)
+                    db.CustomerOrderItem2OrderItemsAuditTypes.AddObject(new CustomerOrderItem2OrderItemsAuditTypes { ID = Guid.NewGuid(), OrderGoodId = items[k].ItemId, OrderItemsAuditTypeId = (byte)(k + 1) });
+                db.SaveChanges();
+                orderId = order.OrderId;
+            }
+
+            new SystemAutoAuditCustomerOrderWorker().Run(new BackgroundWorker { WorkerReportsProgress = true });
+
+            using (var db = new ErpEntities())
+            {
+                var order = db.CustomerOrders.Single(o => o.OrderId == orderId);
+                Assert.Equal((byte)3, order.Status);
+                Assert.Equal(20m, order.TotalPayment);
+            }
+        }
     }
 }

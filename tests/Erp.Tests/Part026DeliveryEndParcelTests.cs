@@ -93,6 +93,18 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void A_status_callback_skips_an_unknown_packet_and_applies_the_items_after_it()
+        {
+            string bag = Unique("BB");
+            AddBagAndParcel(bag, 10, Unique("TN"), 30);
+            var items = new JArray(new JObject { ["OrderType"] = "Packet", ["OrderNumber"] = Unique("TX"), ["ToStatus"] = 700 },
+                new JObject { ["OrderType"] = "BigBag", ["OrderNumber"] = bag, ["ToStatus"] = 20 });
+
+            Assert.Equal("200", (string)Post("api/EndParcelStatusCallBack", new { Success = true, Items = items })["ErrCode"]);
+            Assert.Equal(20, Convert.ToInt32(Execute("SELECT ParcelStatus FROM dbo.EndParcels WHERE BigBagID = @bag", new SqlParameter("@bag", bag))));
+        }
+
+        [Fact]
         public void A_sign_failure_of_a_parcel_waiting_for_pickup_goes_to_the_last_mile_queue_with_its_attempt_and_status()
         {
             string tracking = Unique("TF");

@@ -79,6 +79,23 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void A_pick_up_order_of_an_in_order_box_and_an_ordinary_box_puts_each_on_its_own_package_types_order_only()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            Execute("UPDATE logistics.Warehouses SET DistrictId = 5, Address = 'dock 1' WHERE WarehouseId = 1");
+            if (Convert.ToInt32(Execute("SELECT COUNT(*) FROM logistics.Warehouses WHERE WarehouseId = 1")) == 0)
+                Insert("logistics.Warehouses", ("WarehouseId", 1), ("DistrictId", 5), ("Address", "dock 1"));
+            long inOrder = AddBox(customer, Unique("BP"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 40));
+            long ordinary = AddBox(customer, Unique("BP"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 10));
+            Execute("UPDATE logistics.StockOutBoxes SET InStockStatusId = 10 WHERE BoxId IN (@a, @b)", new SqlParameter("@a", inOrder), new SqlParameter("@b", ordinary));
+
+            Assert.Null((string)SignedPost("api/DeliveryServer", key, new JObject { ["TypeId"] = 2, ["AllDeliveryFee"] = 0, ["BoxList"] = new JArray(new JObject { ["BoxId"] = inOrder }, new JObject { ["BoxId"] = ordinary }) }, "TypeId", "AllDeliveryFee")["ErrCode"]);
+            Func<long, object> types = b => Execute("SELECT CAST(COUNT(*) AS nvarchar(5)) + ':' + CAST(MIN(o.PackageTypeId) AS nvarchar(5)) FROM logistics.TransnationalExpressOrders o JOIN logistics.TransnationalExpressOrderItems i ON i.TransnationalId = o.TransnationalId WHERE i.BoxId = @box", new SqlParameter("@box", b));
+            Assert.Equal("1:10 1:5", types(inOrder) + " " + types(ordinary));
+        }
+
+        [Fact]
         public void Paying_a_delivery_orders_freight_moves_it_on_and_takes_the_amount_from_the_balance()
         {
             string key = Guid.NewGuid().ToString("N"), order = Unique("DP");
@@ -120,6 +137,27 @@ namespace Erp.Tests
             Assert.Equal("100.152.22", (string)order(far)["ErrCode"]);
             Assert.Null((string)order(near)["ErrCode"]);
             Assert.Equal("1 10 street 3", Execute("SELECT CAST(o.PickUpTypeId AS nvarchar(5)) + ' ' + CAST(o.PackageTypeId AS nvarchar(5)) + ' ' + o.Address FROM logistics.TransnationalExpressOrders o JOIN logistics.TransnationalExpressOrderItems i ON i.TransnationalId = o.TransnationalId WHERE i.BoxId = @box", new SqlParameter("@box", box)));
+        }
+
+        [Fact]
+        public void A_delivery_order_of_a_stored_box_and_a_box_without_storage_puts_each_on_its_own_storages_order_only()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            int ware = 700000 + new Random().Next(99999), city = new Random().Next(100000, 999999);
+            Insert("dbo.Districts", ("CityId", city), ("DistrictName", "d"), ("EnName", "d"), ("CnName", "d"));
+            long district = Convert.ToInt64(Execute("SELECT MAX(DistrictId) FROM dbo.Districts"));
+            Insert("logistics.Warehouses", ("WarehouseId", ware), ("DistrictId", district));
+            Insert("dbo.Warehouses", ("WarehouseId", ware), ("WarehouseTypeId", 10));
+            Insert("dbo.CustomerReceiveAddresses", ("CustomerId", customer), ("DistrictId", district), ("Address", "street 3"), ("ReceiverName", "Sok"), ("Mobile", "012"), ("LatSize", "11.5"), ("LngSize", "104.9"));
+            long address = Convert.ToInt64(Execute("SELECT MAX(AddressId) FROM dbo.CustomerReceiveAddresses"));
+            long stored = AddBox(customer, Unique("BS"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 10), ("StorageId", 7L));
+            long loose = AddBox(customer, Unique("BS"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 10));
+            Execute("UPDATE logistics.StockOutBoxes SET WarehouseId = @ware WHERE BoxId IN (@a, @b)", new SqlParameter("@ware", ware), new SqlParameter("@a", stored), new SqlParameter("@b", loose));
+
+            Assert.Null((string)SignedPost("api/DeliveryServer", key, new JObject { ["TypeId"] = 1, ["AllDeliveryFee"] = 0, ["AddressId"] = address, ["BoxList"] = new JArray(new JObject { ["BoxId"] = stored }, new JObject { ["BoxId"] = loose }) }, "TypeId", "AllDeliveryFee", "AddressId")["ErrCode"]);
+            Func<long, object> storages = b => Execute("SELECT CAST(COUNT(*) AS nvarchar(5)) + ':' + CAST(MIN(ISNULL(o.StorageId, 0)) AS nvarchar(5)) FROM logistics.TransnationalExpressOrders o JOIN logistics.TransnationalExpressOrderItems i ON i.TransnationalId = o.TransnationalId WHERE i.BoxId = @box", new SqlParameter("@box", b));
+            Assert.Equal("1:7 1:0", storages(stored) + " " + storages(loose));
         }
 
         [Fact]

@@ -176,6 +176,47 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void A_customer_cannot_enter_a_package_whose_warehouse_parcel_another_customer_owns()
+        {
+            PelbeRex.Wms.Services.Register.ServiceRegister.Do(); // the warehouse services the package manager resolves
+            string session = Guid.NewGuid().ToString("N"), expressNo = "TP" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            long customer = SignIn(session), someone = SignIn(Guid.NewGuid().ToString("N")), addressId;
+            string theirs;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                theirs = db.Customers.Single(c => c.CustomerId == someone).CustomerCode;
+                var region = SqlServerFixture.New<Mellatec.Data.SqlClient.Region>(o => o.RegionName = "Central");
+                var province = SqlServerFixture.New<Mellatec.Data.SqlClient.Province>(o => { o.Region = region; o.ProvinceName = "Phnom Penh"; });
+                var city = SqlServerFixture.New<Mellatec.Data.SqlClient.City>(o => { o.Province = province; o.CityName = "Phnom Penh"; });
+                var district = SqlServerFixture.New<Mellatec.Data.SqlClient.District>(o => { o.City = city; o.DistrictName = "Daun Penh"; });
+                var address = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerReceiveAddress>(o => { o.CustomerId = customer; o.District = district; o.ReceiverName = "tp"; o.Address = "street 1"; });
+                db.CustomerReceiveAddresses.AddObject(address);
+                if (!db.TransnationalFreightTypes.Any(o => o.ID == 1))
+                {
+                    db.TransnationalFreightTypes.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransnationalFreightType>(o => { o.ID = 1; o.Code = "LT"; o.CnName = "LT"; }));
+                }
+                var company = SqlServerFixture.New<Mellatec.Data.SqlClient.Company>(c => c.DeletionStateCode = 0);
+                db.Companies.AddObject(company);
+                db.SaveChanges();
+                // The warehouse's parcel of that number already belongs to the other customer (owner status In, 4).
+                db.ExpressOrders.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.ExpressOrder>(o => { o.ExpressNo = expressNo; o.CustomerCode = theirs; o.OwnerStatuId = 4; o.ExpressCompanyId = company.CompanyId; }));
+                db.SaveChanges();
+                addressId = address.AddressId;
+            }
+
+            var refused = Post("api/TransportPackage", session, new JObject { ["Language"] = "EN", ["CountryCode"] = "KH", ["ExpressNo"] = expressNo, ["AbroadCompanyId"] = 1, ["ReceiveWarehouseId"] = 1,
+                ["TargetWarehouseId"] = 2, ["FreightTypeId"] = 1, ["DeliveryTypeId"] = 1, ["SourceTypeId"] = 1, ["TransportPackageTypeId"] = 1, ["AddressId"] = addressId,
+                ["IsNeedBox"] = false, ["PackageItemList"] = new JArray { new JObject { ["GoodName"] = "shoes", ["Quantity"] = 2 } } });
+
+            Assert.Equal("300.244.19", (string)refused["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.Equal(theirs, db.ExpressOrders.Single(o => o.ExpressNo == expressNo).CustomerCode);
+                Assert.False(db.TransportPackages.Any(p => p.ExpressNo == expressNo));
+            }
+        }
+
+        [Fact]
         public void A_customer_deletes_a_package_not_yet_signed_in_but_not_one_signed_in()
         {
             string key = Guid.NewGuid().ToString("N");
@@ -292,6 +333,29 @@ namespace Erp.Tests
                 Assert.Equal(1, orders[paid].ExpressStatuId);
                 Guid id = orders[created].ExpressId;
                 Assert.Equal(new byte[] { 0 }, db.ExpressOperationTraces.Where(o => o.ExpressId == id).Select(o => o.ExpressStatuId).ToArray());
+            }
+        }
+
+        [Fact]
+        public void A_cancelled_express_order_is_not_confirmed()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            string no = "BE" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                db.BusinessExpresses.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.BusinessExpress>(o => { o.ExpressNo = no; o.CustomerId = customer; o.ExpressStatuId = 0; o.SourceId = 1; }));
+                db.SaveChanges();
+            }
+
+            var refused = Post("api/ConfirmExpressOrder", key, new JObject { ["ExpressNo"] = no, ["Language"] = "EN" });
+
+            Assert.Equal("100.14.18", (string)refused["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                var order = db.BusinessExpresses.Single(o => o.ExpressNo == no);
+                Assert.Equal(0, order.ExpressStatuId);
+                Assert.False(db.ExpressOperationTraces.Any(o => o.ExpressId == order.ExpressId));
             }
         }
 
