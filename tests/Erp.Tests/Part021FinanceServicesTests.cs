@@ -232,10 +232,12 @@ namespace Erp.Tests
                     var context = listener.GetContext();
                     using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
                         asked.Add(context.Request.HttpMethod + " " + context.Request.Url.AbsolutePath + " " + reader.ReadToEnd());
+                    // MP-BAD's amount is beyond what the decimal(18,4) column holds: it fails to save and the records after it are kept.
                     byte[] body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new
                     {
                         RecordList = new[]
                         {
+                            new { PayTime = yesterday.AddHours(8), InOrderNo = "MP-BAD", PayType = "QR", Amount = 1e16m, Fee = 0m },
                             new { PayTime = yesterday.AddHours(9), InOrderNo = "MP-OLD", PayType = "QR", Amount = 5m, Fee = 0m },
                             new { PayTime = yesterday.AddHours(10), InOrderNo = "MP-NEW", PayType = "QR", Amount = 12.5m, Fee = 0.1m }
                         }
@@ -252,6 +254,7 @@ namespace Erp.Tests
             Assert.Equal(new[] { "POST /api/RunningWaterRecord " + JsonConvert.SerializeObject(new { DateString = yesterday.ToString("yyyyMMdd"), Type = "SUCCESS" }) }, asked);
             using (var db = new PelbeRex_FinanceEntities(finance))
             {
+                Assert.Equal(0, db.ThirdPartyPaymentRunningWaterRecords.Count(r => r.OutOrderNo == "MP-BAD"));
                 Assert.Equal(1, db.ThirdPartyPaymentRunningWaterRecords.Count(r => r.OutOrderNo == "MP-OLD"));
                 var added = db.ThirdPartyPaymentRunningWaterRecords.Single(r => r.OutOrderNo == "MP-NEW");
                 Assert.Equal(12.5m, added.Amount);
@@ -259,51 +262,6 @@ namespace Erp.Tests
                 Assert.Equal(yesterday.AddHours(10), added.OperationOn);
                 Assert.Contains("<订单号>MP-NEW</订单号>", added.Result);
                 Assert.NotNull(added.CheckedOn);
-            }
-        }
-
-        [Fact]
-        public void ARecordThatFailsToSaveDoesNotStopTheRecordsAfterIt()
-        {
-            DateTime yesterday = DateTime.Today.AddDays(-1);
-            using (var db = new PelbeRex_FinanceEntities(finance))
-            {
-                db.ThirdPartyPaymentRunningWaterRecords.AddObject(SqlServerFixture.New<ThirdPartyPaymentRunningWaterRecord>(r =>
-                {
-                    r.ID = Guid.NewGuid(); r.PaymentType = "MPay"; r.OutOrderNo = "MP-SEED"; r.OperationOn = yesterday; r.OperationType = "Consume"; r.Amount = 1m;
-                }));
-                db.SaveChanges();
-            }
-
-            using (var listener = new HttpListener())
-            {
-                listener.Prefixes.Add("http://127.0.0.1:18049/");
-                listener.Start();
-                var serve = Task.Run(() =>
-                {
-                    var context = listener.GetContext();
-                    // The first record's amount is beyond what the decimal(18,4) column holds.
-                    byte[] body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new
-                    {
-                        RecordList = new object[]
-                        {
-                            new { PayTime = yesterday.AddHours(9), InOrderNo = "MP-BAD", PayType = "QR", Amount = 1e16m, Fee = 0m },
-                            new { PayTime = yesterday.AddHours(11), InOrderNo = "MP-GOOD", PayType = "QR", Amount = 7m, Fee = 0m }
-                        }
-                    }));
-                    context.Response.ContentType = "application/json";
-                    context.Response.OutputStream.Write(body, 0, body.Length);
-                    context.Response.Close();
-                });
-
-                new SyncThirdPartyPaymentDownloadBill().Run(new BackgroundWorker { WorkerReportsProgress = true });
-                Assert.True(serve.Wait(TimeSpan.FromSeconds(10)));
-            }
-
-            using (var db = new PelbeRex_FinanceEntities(finance))
-            {
-                Assert.Equal(0, db.ThirdPartyPaymentRunningWaterRecords.Count(r => r.OutOrderNo == "MP-BAD"));
-                Assert.Equal(7m, db.ThirdPartyPaymentRunningWaterRecords.Single(r => r.OutOrderNo == "MP-GOOD").Amount);
             }
         }
     }

@@ -239,10 +239,13 @@ namespace Erp.Tests
         [Fact]
         public void TheWorkerCancelsOrdersLeftUnpaidForThreeDaysAfterTheirAudit()
         {
+            var bare = Order(3, DateTime.Now, 1);
             var stale = Order(3, DateTime.Now, 3);
             var fresh = Order(3, DateTime.Now, 3);
             using (var db = new ErpEntities(erp))
             {
+                // The procedure lists the oldest audit first, so the order without a status 3 item, passed over, comes first.
+                db.CustomerOrders.Single(o => o.OrderId == bare.OrderId).OrderAuditOn = DateTime.Now.AddHours(-90);
                 db.CustomerOrders.Single(o => o.OrderId == stale.OrderId).OrderAuditOn = DateTime.Now.AddHours(-80);
                 db.CustomerOrders.Single(o => o.OrderId == fresh.OrderId).OrderAuditOn = DateTime.Now.AddHours(-20);
                 db.SaveChanges();
@@ -256,25 +259,6 @@ namespace Erp.Tests
                 Assert.Equal(3, db.CustomerOrders.Single(o => o.OrderId == fresh.OrderId).Status);
                 Assert.Equal("system", db.CustomerOrderTraces.Single(t => t.OrderId == stale.OrderId).Param1);
             }
-        }
-
-        [Fact]
-        public void TheWorkerPassesOverAnUnpaidOrderWithoutAnItemAwaitingPaymentAndCancelsTheNextOne()
-        {
-            var bare = Order(3, DateTime.Now, 1);
-            var stale = Order(3, DateTime.Now, 3);
-            using (var db = new ErpEntities(erp))
-            {
-                // The procedure lists the oldest audit first, so the order without a status 3 item comes first.
-                db.CustomerOrders.Single(o => o.OrderId == bare.OrderId).OrderAuditOn = DateTime.Now.AddHours(-90);
-                db.CustomerOrders.Single(o => o.OrderId == stale.OrderId).OrderAuditOn = DateTime.Now.AddHours(-80);
-                db.SaveChanges();
-            }
-
-            new CancelUnPaiedCustomerOrdersWorker().Run(new BackgroundWorker { WorkerReportsProgress = true });
-
-            using (var db = new ErpEntities(erp))
-                Assert.Equal((byte)CustomerOrderStatus.已取消, db.CustomerOrders.Single(o => o.OrderId == stale.OrderId).Status);
         }
 
         [Fact]

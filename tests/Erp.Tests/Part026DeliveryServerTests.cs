@@ -61,7 +61,7 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void A_pick_up_order_takes_the_received_boxes_and_refuses_a_box_on_another_order()
+        public void A_pick_up_order_takes_the_received_boxes_each_on_its_own_package_types_order_and_refuses_a_box_on_another_order()
         {
             string key = Guid.NewGuid().ToString("N");
             long customer = SignIn(key);
@@ -69,30 +69,16 @@ namespace Erp.Tests
             if (Convert.ToInt32(Execute("SELECT COUNT(*) FROM logistics.Warehouses WHERE WarehouseId = 1")) == 0)
                 Insert("logistics.Warehouses", ("WarehouseId", 1), ("DistrictId", 5), ("Address", "dock 1"));
             long box = AddBox(customer, Unique("BP"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 40));
-            Execute("UPDATE logistics.StockOutBoxes SET InStockStatusId = 10 WHERE BoxId = @box", new SqlParameter("@box", box));
-            Func<JObject> order = () => SignedPost("api/DeliveryServer", key, new JObject { ["TypeId"] = 2, ["AllDeliveryFee"] = 0, ["BoxList"] = new JArray(new JObject { ["BoxId"] = box }) }, "TypeId", "AllDeliveryFee");
+            long ordinary = AddBox(customer, Unique("BP"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 10));
+            Execute("UPDATE logistics.StockOutBoxes SET InStockStatusId = 10 WHERE BoxId IN (@a, @b)", new SqlParameter("@a", box), new SqlParameter("@b", ordinary));
+            Func<JObject> order = () => SignedPost("api/DeliveryServer", key, new JObject { ["TypeId"] = 2, ["AllDeliveryFee"] = 0, ["BoxList"] = new JArray(new JObject { ["BoxId"] = box }, new JObject { ["BoxId"] = ordinary }) }, "TypeId", "AllDeliveryFee");
 
             Assert.Null((string)order()["ErrCode"]);
             var refused = order();
             Assert.Equal("300.177.63 FAILURE", refused["ErrCode"] + " " + refused["Body"]);
             Assert.Equal("5 10 10", Execute("SELECT CAST(o.PickUpTypeId AS nvarchar(5)) + ' ' + CAST(o.PackageTypeId AS nvarchar(5)) + ' ' + CAST(o.StatuId AS nvarchar(5)) FROM logistics.TransnationalExpressOrders o JOIN logistics.TransnationalExpressOrderItems i ON i.TransnationalId = o.TransnationalId WHERE i.BoxId = @box", new SqlParameter("@box", box)));
-        }
-
-        [Fact]
-        public void A_pick_up_order_of_an_in_order_box_and_an_ordinary_box_puts_each_on_its_own_package_types_order_only()
-        {
-            string key = Guid.NewGuid().ToString("N");
-            long customer = SignIn(key);
-            Execute("UPDATE logistics.Warehouses SET DistrictId = 5, Address = 'dock 1' WHERE WarehouseId = 1");
-            if (Convert.ToInt32(Execute("SELECT COUNT(*) FROM logistics.Warehouses WHERE WarehouseId = 1")) == 0)
-                Insert("logistics.Warehouses", ("WarehouseId", 1), ("DistrictId", 5), ("Address", "dock 1"));
-            long inOrder = AddBox(customer, Unique("BP"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 40));
-            long ordinary = AddBox(customer, Unique("BP"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 10));
-            Execute("UPDATE logistics.StockOutBoxes SET InStockStatusId = 10 WHERE BoxId IN (@a, @b)", new SqlParameter("@a", inOrder), new SqlParameter("@b", ordinary));
-
-            Assert.Null((string)SignedPost("api/DeliveryServer", key, new JObject { ["TypeId"] = 2, ["AllDeliveryFee"] = 0, ["BoxList"] = new JArray(new JObject { ["BoxId"] = inOrder }, new JObject { ["BoxId"] = ordinary }) }, "TypeId", "AllDeliveryFee")["ErrCode"]);
             Func<long, object> types = b => Execute("SELECT CAST(COUNT(*) AS nvarchar(5)) + ':' + CAST(MIN(o.PackageTypeId) AS nvarchar(5)) FROM logistics.TransnationalExpressOrders o JOIN logistics.TransnationalExpressOrderItems i ON i.TransnationalId = o.TransnationalId WHERE i.BoxId = @box", new SqlParameter("@box", b));
-            Assert.Equal("1:10 1:5", types(inOrder) + " " + types(ordinary));
+            Assert.Equal("1:10 1:5", types(box) + " " + types(ordinary));
         }
 
         [Fact]

@@ -337,42 +337,22 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void A_cancelled_express_order_is_not_confirmed()
+        public void Confirming_an_express_order_sets_it_confirmed_with_a_trace_and_refuses_an_unknown_number_and_a_cancelled_one()
         {
             string key = Guid.NewGuid().ToString("N");
             long customer = SignIn(key);
-            string no = "BE" + Guid.NewGuid().ToString("N").Substring(0, 10);
-            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
-            {
-                db.BusinessExpresses.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.BusinessExpress>(o => { o.ExpressNo = no; o.CustomerId = customer; o.ExpressStatuId = 0; o.SourceId = 1; }));
-                db.SaveChanges();
-            }
-
-            var refused = Post("api/ConfirmExpressOrder", key, new JObject { ["ExpressNo"] = no, ["Language"] = "EN" });
-
-            Assert.Equal("100.14.18", (string)refused["ErrCode"]);
-            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
-            {
-                var order = db.BusinessExpresses.Single(o => o.ExpressNo == no);
-                Assert.Equal(0, order.ExpressStatuId);
-                Assert.False(db.ExpressOperationTraces.Any(o => o.ExpressId == order.ExpressId));
-            }
-        }
-
-        [Fact]
-        public void Confirming_an_express_order_sets_it_confirmed_with_a_trace_and_refuses_an_unknown_number()
-        {
-            string key = Guid.NewGuid().ToString("N");
-            long customer = SignIn(key);
-            string no = "BE" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            string no = "BE" + Guid.NewGuid().ToString("N").Substring(0, 10), cancelled = "BE" + Guid.NewGuid().ToString("N").Substring(0, 10);
             using (var db = new Mellatec.Data.SqlClient.ErpEntities())
             {
                 db.BusinessExpresses.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.BusinessExpress>(o => { o.ExpressNo = no; o.CustomerId = customer; o.ExpressStatuId = 1; o.SourceId = 1; }));
+                db.BusinessExpresses.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.BusinessExpress>(o => { o.ExpressNo = cancelled; o.CustomerId = customer; o.ExpressStatuId = 0; o.SourceId = 1; }));
                 db.SaveChanges();
             }
 
             var unknown = Post("api/ConfirmExpressOrder", key, new JObject { ["ExpressNo"] = "BE-NONE", ["Language"] = "EN" });
             Assert.Equal("300.255.83", (string)unknown["ErrCode"]);
+            var refused = Post("api/ConfirmExpressOrder", key, new JObject { ["ExpressNo"] = cancelled, ["Language"] = "EN" });
+            Assert.Equal("100.14.18", (string)refused["ErrCode"]);
             Post("api/ConfirmExpressOrder", key, new JObject { ["ExpressNo"] = no, ["Language"] = "EN" });
 
             using (var db = new Mellatec.Data.SqlClient.ErpEntities())
@@ -380,6 +360,9 @@ namespace Erp.Tests
                 var order = db.BusinessExpresses.Single(o => o.ExpressNo == no);
                 Assert.Equal(20, order.ExpressStatuId);
                 Assert.Equal(new[] { "tp" }, db.ExpressOperationTraces.Where(o => o.ExpressId == order.ExpressId && o.ExpressStatuId == 20).Select(o => o.OperationName).ToArray());
+                var notConfirmed = db.BusinessExpresses.Single(o => o.ExpressNo == cancelled);
+                Assert.Equal(0, notConfirmed.ExpressStatuId);
+                Assert.False(db.ExpressOperationTraces.Any(o => o.ExpressId == notConfirmed.ExpressId));
             }
         }
             /// <summary>A seller's order (005's sellers model) of a new shop with a return address, in the state given: two cups at 10 less 1 (18 paid, 2 freight).</summary>
