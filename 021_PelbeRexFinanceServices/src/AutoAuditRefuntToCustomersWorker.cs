@@ -10,7 +10,6 @@ using Mellatec.Server.Services;
 using Mellatec.Server.Services.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Data;
-using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
 using System.Data.Entity.Core.Objects.DataClasses;
 using System.Data;
@@ -86,23 +85,6 @@ namespace PelbeRex.Finance.Services
         public string Name
         {
             get { return "自动审核退款给客户"; }
-        }
-
-        private static void DiscardChanges(ErpEntities context)
-        {
-            var entries = context.ObjectStateManager.GetObjectStateEntries(EntityState.Added | EntityState.Modified | EntityState.Deleted).Where(e => !e.IsRelationship && e.Entity != null).ToList();
-            foreach (var entry in entries)
-            {
-                if (entry.State == EntityState.Added)
-                {
-                    context.Detach(entry.Entity);
-                }
-                else
-                {
-                    entry.ChangeState(EntityState.Unchanged);
-                    context.Refresh(RefreshMode.StoreWins, entry.Entity);
-                }
-            }
         }
 
         /// <summary>
@@ -388,12 +370,12 @@ namespace PelbeRex.Finance.Services
                             // no progress is reported for this record.
                             if (string.IsNullOrEmpty(identifyKey))
                             {
-                                DiscardChanges(erpEntities);
+                                erpEntities.DiscardChanges();
                                 continue;
                             }
                             if (item.ActualPayment == null)
                             {
-                                DiscardChanges(erpEntities);
+                                erpEntities.DiscardChanges();
                                 continue;
                             }
                             // This save commits the audit fields and the recharge together.
@@ -508,7 +490,7 @@ namespace PelbeRex.Finance.Services
                             // Any exception fails only this refund, and its message is reported
                             // with the refund serial number.
                             BackgroundWorker.ReportProgress(persentCount, string.Format("退款交易号：{0},退款自动审核失败，失败原因：{1}", item.RefundSerialNo, e.Message));
-                            DiscardChanges(erpEntities);
+                            erpEntities.DiscardChanges();
                         }
                     }
                 }

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Mellatec.Server.Services.Contracts;
 using System.ComponentModel;
-using System.Data.Entity;
-using System.Data.Entity.Core.Objects;
 using Mellatec.Data.SqlClient;
 using Mellatec;
 using PelbeRex.Orders.Core;
@@ -49,27 +47,6 @@ namespace PelbeRex.Orders.Services
         }
 
         private BackgroundWorker _bw;
-
-        private static void DiscardChanges(ErpEntities db)
-        {
-            foreach (var entry in db.ObjectStateManager.GetObjectStateEntries(EntityState.Added | EntityState.Modified | EntityState.Deleted).ToList())
-            {
-                if (entry.State == EntityState.Detached) { continue; }
-                if (entry.State == EntityState.Added)
-                {
-                    entry.ChangeState(EntityState.Detached);
-                }
-                else if (!entry.IsRelationship && entry.Entity != null)
-                {
-                    entry.ChangeState(EntityState.Unchanged);
-                    db.Refresh(RefreshMode.StoreWins, entry.Entity);
-                }
-                else
-                {
-                    entry.ChangeState(EntityState.Unchanged);
-                }
-            }
-        }
 
         public void Run(BackgroundWorker bw)
         {
@@ -224,7 +201,7 @@ namespace PelbeRex.Orders.Services
                     catch (Exception ex)
                     {
                         Mellatec.Trace.ServerSide.Instance.Info("邮箱：" + box.Email + "同步订单邮件信息出错：" + ex.Message, ex);
-                        DiscardChanges(db);
+                        db.DiscardChanges();
                     }
                 }
                 _bw.ReportProgress(100, $"email读取完毕，总共插入{totaladded}条数据。");
