@@ -20,6 +20,7 @@ namespace PelbeRex.OrdersApi.Server.Controllers
     [WebApiAuthFilter]
     public class DeliveryServerController : MellatecApiController
     {
+        private static readonly object saveLock = new object();
 
 
 
@@ -163,17 +164,22 @@ namespace PelbeRex.OrdersApi.Server.Controllers
             MellatecIdentity id = HttpContext.Current.User.Identity as MellatecIdentity;
             var cache = Kernel.GetService<Mellatec.Server.Services.Contracts.ICenterCacheService>();
             var cacheKey = "DeliveryExpress" + id.CustomerId;
+            bool keyOwner = false;
 
             try
             {
 
-                if (string.IsNullOrEmpty( cache.GetObject<string>(cacheKey)))
+                lock (saveLock)
                 {
-                    cache.SetObject<string>(cacheKey, id.CustomerId.ToString(), DateTime.Now.AddMinutes(3));
-                }
-                else
-                {
-                    throw new Mellatec.MellatecException(400, Mellatec.Enums.MessageCode.BadRequest, (int)MessageCode.UnderProcessing, value.Language);
+                    if (string.IsNullOrEmpty( cache.GetObject<string>(cacheKey)))
+                    {
+                        cache.SetObject<string>(cacheKey, id.CustomerId.ToString(), DateTime.Now.AddMinutes(3));
+                        keyOwner = true;
+                    }
+                    else
+                    {
+                        throw new Mellatec.MellatecException(400, Mellatec.Enums.MessageCode.BadRequest, (int)MessageCode.UnderProcessing, value.Language);
+                    }
                 }
 
                 DeliveryExpressManage manage = new DeliveryExpressManage();
@@ -203,7 +209,7 @@ namespace PelbeRex.OrdersApi.Server.Controllers
             {
                 response = ApiUtils.FollowException<TransportPackageAddResponse>(ex);
                 response.Body = "FAILURE";
-                if (!string.IsNullOrEmpty(cache.GetObject<string>(cacheKey)))
+                if (keyOwner && !string.IsNullOrEmpty(cache.GetObject<string>(cacheKey)))
                 {
                     cache.Remove(cacheKey);
                 }
