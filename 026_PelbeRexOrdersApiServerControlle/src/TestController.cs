@@ -320,9 +320,9 @@ namespace PelbeRex.OrdersApi.Server.Controllers
 
             byte orderStatus = items.Min(p => p.Status);
             LogReAuditSummary(orderNo, orderId, items, auditShops, exchangeRate, currencyCode, discountType,
-                              rmbAmount, totalPayment, orderStatus, insuranceFees, vatFees, exchangeLoss, errmessage);
+                              totalPayment, totalAmount, orderStatus, insuranceFees, vatFees, exchangeLoss, errmessage);
             SaveReAuditResult(orderId, orderUniqueId, items, auditShops, exchangeRate, currencyCode,
-                              discountType, rmbAmount, totalPayment, orderStatus, insuranceFees,
+                              discountType, totalPayment, totalAmount, orderStatus, insuranceFees,
                               vatFees, exchangeLoss, isNeedInsurance, operatorId, operatorName, errmessage);
         }
 
