@@ -68,6 +68,7 @@ namespace PelbeRex.OrdersApi.Server.Controllers
 
             //在cache中打标签，防止重复提交
             string cache_key = $"BoxCutFreight{customerIdentity.CustomerId}";
+            bool marked = false;
             try
             {
                 lock (lockObj)
@@ -79,6 +80,7 @@ namespace PelbeRex.OrdersApi.Server.Controllers
                         throw new MellatecException(400, 255, 24, value.Language, Array.Empty<object>());
                     }
                     cacheService.SetObject<string>(cache_key, customerIdentity.CustomerId.ToString(), DateTime.Now.AddMinutes(1));
+                    marked = true;
                 }
 
                 var iPelbeRexCrmService = Mellatec.Kernel.GetService<IPelbeRexCrmService>();
@@ -117,10 +119,13 @@ namespace PelbeRex.OrdersApi.Server.Controllers
             }
             finally
             {
-                var cacheService = Mellatec.Kernel.GetService<ICenterCacheService>();
+                if (marked)
+                {
+                    var cacheService = Mellatec.Kernel.GetService<ICenterCacheService>();
 
-                cacheService.Remove(cache_key);
-                CustomerLocks.TryRemove(customerIdentity.CustomerId, out _);
+                    cacheService.Remove(cache_key);
+                    CustomerLocks.TryRemove(customerIdentity.CustomerId, out _);
+                }
             }
 
         }
