@@ -64,7 +64,7 @@ namespace PelbeRex.OrdersApi.Server.Controllers
             {
                 App_Key = app_key,
                 PackageUniqueId = PackageUniqueId,
-                UniqueId = new Guid(uniqueid),
+                UniqueId = string.IsNullOrEmpty(uniqueid) ? Guid.NewGuid() : new Guid(uniqueid),
                 Language = language
             };
 
