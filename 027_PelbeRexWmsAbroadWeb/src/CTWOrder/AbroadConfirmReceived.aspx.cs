@@ -608,7 +608,9 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                 {
                     // A scan can match the bundle serial number, its id in text form, or the order
                     // number; the first match found is used.
-                    var collect = erp.StockOutCollectBoxes.FirstOrDefault(p => p.CollectSerialNo == collectSerialNo || p.UniqueId.ToString().Equals(collectSerialNo) || p.CTWOrderNo == collectSerialNo);
+                    Guid scannedId;
+                    bool isGuid = Guid.TryParse(collectSerialNo, out scannedId);
+                    var collect = erp.StockOutCollectBoxes.FirstOrDefault(p => p.CollectSerialNo == collectSerialNo || (isGuid && p.UniqueId == scannedId) || p.CTWOrderNo == collectSerialNo);
                     if (collect == null)
                     {
                         throw new Exception(GetText("未找到集包信息"));
@@ -638,11 +640,11 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                         RecordId = null,
 
                     };
-                    StockCollectBoxList.Add(collectDetail);
                     // The first scanned bundle fixes the freight type for the batch, and any later
-                    // bundle with a different type is rejected. That check runs after the add
-                    // above, so the mismatching bundle stays in the list until it is removed.
+                    // bundle with a different type is rejected. That check runs before the add
+                    // below, so the mismatching bundle is not put into the list.
                     BindBasicInfo(collect.TranationalFreightTypeId, ddlWarehouse.SelectedWarehouseId);
+                    StockCollectBoxList.Add(collectDetail);
                     BindRptList();
                 }
                 return true;
