@@ -130,9 +130,9 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                     throw new Exception("国际物流费用金额不能为空");
                 }
 
-                // The "请选择" placeholder has the value "0", which is not empty, so it passes this
-                // check and can be saved as the currency code.
-                if (string.IsNullOrEmpty(ddlCurrency.SelectedValue))
+                // The "请选择" placeholder has the value "0", which is not empty, so it is
+                // checked for separately.
+                if (string.IsNullOrEmpty(ddlCurrency.SelectedValue) || ddlCurrency.SelectedValue == "0")
                 {
                     throw new Exception("国际物流费用币种请选择");
                 }
