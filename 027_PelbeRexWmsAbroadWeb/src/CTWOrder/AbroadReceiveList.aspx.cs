@@ -101,10 +101,11 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
             string ctwOrderNo = txtOrderNo.Text.Trim();
             List<AbroadReceiveRecord> list =new List<AbroadReceiveRecord>();
             // A page size typed in txtPage overrides the pager's size and is written back to the
-            // pager. Text that is not a number throws here.
-            if (!string.IsNullOrEmpty(txtPage.Text.Trim()))
+            // pager. Text that is not a number is ignored and the pager's size is kept.
+            int typedPageSize;
+            if (int.TryParse(txtPage.Text.Trim(), out typedPageSize))
             {
-                pageSize = int.Parse(txtPage.Text.Trim());
+                pageSize = typedPageSize;
                 this.Pager1.PageSize = pageSize;
             }
             int warehouseId = ddlWarehouse.SelectedWarehouseId;
