@@ -241,7 +241,8 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
             {
                 if (string.IsNullOrEmpty(payAccount.SelectedValue))
                 {
-                    throw new Exception("请选择账号");
+                    msg.Show("请选择账号");
+                    return;
                 }
 
                 Guid financeAccountId = Guid.Parse(payAccount.SelectedValue);
