@@ -73,8 +73,8 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
 
         /// <summary>
         /// Static, so the value is shared by every request and every user in the application
-        /// domain, not kept per page. GetData sets it and btnIn_Click reads it, so another user's
-        /// search between those two requests changes which warehouse the delivery order uses.
+        /// domain, not kept per page. GetData sets it and also keeps a copy in the page's view
+        /// state, which btnIn_Click reads for the delivery order's warehouse.
         /// </summary>
         public static int WarehouseId { get; set; }
         protected void Page_Load(object sender, EventArgs e)
@@ -134,12 +134,15 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
         private DataTable GetData(int page_index, int page_size, out int total)
         {
             // A page size typed by the user overrides the pager's size and is written back to
-            // Pager1, so it persists for later pages. int.Parse throws on non-numeric text, and
-            // this handler does not catch the exception.
+            // Pager1, so it persists for later pages. Non-numeric text keeps the pager's size.
             if (!string.IsNullOrEmpty(txtPage.Text.Trim()))
             {
-                page_size = int.Parse(txtPage.Text.Trim());
-                Pager1.PageSize = page_size;
+                int typedSize;
+                if (int.TryParse(txtPage.Text.Trim(), out typedSize))
+                {
+                    page_size = typedSize;
+                    Pager1.PageSize = page_size;
+                }
             }
 
             // Both action buttons start hidden on every bind and are shown again only for the
@@ -193,6 +196,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
             // When no warehouse is chosen (SelectedWarehouseId 0), the value falls back to
             // warehouse 6. btnIn_Click then builds the delivery order for that warehouse.
             WarehouseId = ddlWare.SelectedWarehouseId == 0 ? 6 : ddlWare.SelectedWarehouseId;
+            ViewState["WarehouseId"] = WarehouseId;
             return dt;
         }
 
@@ -315,28 +319,27 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                                 throw new Exception("未找到集包信息");
                             }
 
-                            // vipCode is taken from the first bundle that has one. Until a VIP
-                            // code is found, bundles without one are accepted in any order. Once
-                            // it is set, a bundle without a VIP code or with a different one stops
-                            // the batch.
-                            if (string.IsNullOrEmpty(vipCode))
+                            // vipCode is taken from the first checked bundle. Every later bundle
+                            // must have the same VIP code, or none when the first had none,
+                            // otherwise the batch stops.
+                            if (count == 0)
                             {
-                                vipCode = collect.VipCode;
+                                vipCode = collect.VipCode ?? "";
                             }
                             else
                             {
-                                if (string.IsNullOrEmpty(collect.VipCode))
+                                if (string.IsNullOrEmpty(collect.VipCode) && !string.IsNullOrEmpty(vipCode))
                                 {
                                     throw new Exception("选择同一个VIP进行扣费");
                                 }
 
-                                if (vipCode != collect.VipCode)
+                                if (vipCode != (collect.VipCode ?? ""))
                                 {
                                     throw new Exception("选择同一个VIP进行扣费");
                                 }
 
-                                // Volume is summed only in the else branch, so the bundle that
-                                // first set vipCode is never added. Bundles under 0.1 are skipped,
+                                // Volume is summed only in the else branch, so the first checked
+                                // bundle is never added. Bundles under 0.1 are skipped,
                                 // for example 0.05 + 0.3 + 0.2 gives 0.5.
                                 if (checkCollect.SettlementVolume >= 0.1M)
                                 {
@@ -618,13 +621,14 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                     {
                         throw new Exception("地址不能为空！");
                     }
-                    // WarehouseId is the static value last set by any bind. If no warehouse row
+                    // wareIdOfPage is the value kept by this page's last bind. If no warehouse row
                     // matches, warehouse is null and the next property access throws.
-                    var warehouse = db.Warehouses.Where(a => a.WarehouseId == WarehouseId).FirstOrDefault();
+                    int wareIdOfPage = ViewState["WarehouseId"] != null ? (int)ViewState["WarehouseId"] : WarehouseId;
+                    var warehouse = db.Warehouses.Where(a => a.WarehouseId == wareIdOfPage).FirstOrDefault();
 
                     TransnationalExpressOrder up = new TransnationalExpressOrder();
                     up.OrderNo = DB.GetSequenceNo<string>("TransnationalExpressOrders", "OrderNo");
-                    up.WarehouseId = WarehouseId;
+                    up.WarehouseId = wareIdOfPage;
                     //前端有录入VIP的，客户账号为录入的VIP
                     string customerCode = warehouse.WareHouseName;
                     if (!string.IsNullOrEmpty(txtVipCode.Text.Trim()))
