@@ -112,11 +112,16 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
         {
 
             List<ReportParameter> parmList = new List<ReportParameter>();
-            // A blank rate throws here. No handler is in this method or in btnSearch_Click, so the
-            // exception leaves the click handler. The rate text is not checked as a number.
+            // A blank rate is shown in the message box. The rate text is not checked as a number.
             if (string.IsNullOrEmpty(this.txtRate.Text.Trim()))
             {
-                throw new Exception("汇率不能为空");
+                this.msg.ShowException(new Exception("汇率不能为空"));
+                return;
+            }
+            if (!this.dtFrom.Date.HasValue || !this.dtTo.Date.HasValue)
+            {
+                this.msg.ShowException(new Exception("日期不能为空"));
+                return;
             }
             // Dates are sent as yyyy-MM-dd strings, so only the day part reaches the report.
             parmList.Add(new ReportParameter("StartDate", this.dtFrom.Date.Value.ToString("yyyy-MM-dd")));
