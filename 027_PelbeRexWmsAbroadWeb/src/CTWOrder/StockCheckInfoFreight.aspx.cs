@@ -104,9 +104,9 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
              
 
               
-                // The "请选择" placeholder has value "0", not empty, so it passes this check and can
-                // be saved as the currency.
-                if (string.IsNullOrEmpty(ddlCurrency.SelectedValue))
+                // The "请选择" placeholder has value "0", not empty, so it is rejected here along
+                // with an empty value.
+                if (string.IsNullOrEmpty(ddlCurrency.SelectedValue) || ddlCurrency.SelectedValue == "0")
                 {
                     throw new Exception("国际物流费用币种请选择");
                 }
