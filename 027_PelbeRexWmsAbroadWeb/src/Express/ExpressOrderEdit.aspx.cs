@@ -105,6 +105,7 @@ namespace PelbeRex.Wms.Abroad.Web.Express
                         expressOrder.CompanyId = long.Parse(ddlCompany.SelectedValue);
                         expressOrder.ExpressNo = txtExpressNo.Text.Trim();
                         expressOrder.DelegateFreightAmount = decimal.Parse(txtFreightAmount.Text.Trim());
+                        expressOrder.DeleagteFreightCurrencyCode = ddlCurrencyCode.SelectedValue;
                         if (db.SaveChanges() >0)
                         {
                             Mellatec.Trace.ServerSide.Instance.Info($"编辑前的快递公司id{companyId},快递单号{expressNo},运费{orderFreight},编辑后快递公司id{expressOrder.CompanyId},快递单号{expressOrder.ExpressNo},运费{expressOrder.DelegateFreightAmount}");
