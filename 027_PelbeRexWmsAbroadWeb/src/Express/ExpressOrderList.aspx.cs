@@ -158,7 +158,7 @@ namespace PelbeRex.Wms.Abroad.Web.Express
                 var litOrderNo = (Literal)e.Item.FindControl("litOrderNo");
                 if(!string.IsNullOrEmpty(pack.CustomerOrderNo))
                 {
-                    litOrderNo.Text = pack.CustomerOrderNo.Replace(",","<br >");
+                    litOrderNo.Text = System.Web.HttpUtility.HtmlEncode(pack.CustomerOrderNo).Replace(",","<br >");
                 }
             }
             
