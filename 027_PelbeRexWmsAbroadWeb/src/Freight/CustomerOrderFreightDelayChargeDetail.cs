@@ -534,6 +534,10 @@ namespace PelbeRex.Wms.Abroad.Web.Freight
                         {
                             throw new Exception("没有找到箱子信息，请重新检索");
                         }
+                        else if (outbox.PayFreightOn.HasValue)
+                        {
+                            throw new Exception(string.Format("箱子{0}已经付款", outbox.BoxSerialNo));
+                        }
                         else
                         {
                             // Both amounts are read with .Value, so a box whose international or
@@ -685,6 +689,10 @@ namespace PelbeRex.Wms.Abroad.Web.Freight
                                 // The hidden fields are cleared on success, on a failed save and
                                 // on an exception, so an old box or coupon ID is not sent again.
                                 this.SetHiddenValueEmpty();
+                                if (fees.Count() > 0)
+                                {
+                                    Mellatec.Kernel.GetService<Mellatec.Server.Services.Contracts.IFinanceService>().BatchCreateFeeTruck(fees);
+                                }
                                 msg.Show("成功扣取客户运费", MessageBox.Style.Info);
                                 BindData();
                             }
