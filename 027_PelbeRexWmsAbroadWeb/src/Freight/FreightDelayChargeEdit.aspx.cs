@@ -220,6 +220,10 @@ namespace PelbeRex.Wms.Abroad.Web.Freight
                                                                   PaymentModes.Freight, totalAmount, 0,
                                                                  "THB",
                                                                  orderNo);
+                    if (!result)
+                    {
+                        throw new Exception(GetText("扣款失败"));
+                    }
                     //核算到hk_nl_stockouboxs这张表
                     stockOutBox.CN2THFreightAmount = cn2thFreightAmount;
                     stockOutBox.TH2THFreightAmount = th2thFreightAmount;
