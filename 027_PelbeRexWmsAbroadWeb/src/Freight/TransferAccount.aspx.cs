@@ -180,8 +180,13 @@ namespace PelbeRex.Wms.Abroad.Web.Freight
                             }
                             db.SaveChanges();
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            this.hfCustomerId.Value = "";
+                            this.lbCode.Text = "";
+                            BindCustomer();
+                            msg.ShowException(ex);
+                            return;
 
 
                         }
