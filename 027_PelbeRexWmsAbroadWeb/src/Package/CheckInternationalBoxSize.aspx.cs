@@ -98,11 +98,11 @@ namespace PelbeRex.Wms.Abroad.Web.Package
         {
             try
             {
-                // Trim never returns null, so this check never shows its message and saving
-                // continues; an empty weight is later saved as 0.
-                if (txtWeight.Text.Trim() == null)
+                // An empty weight shows its message and the save does not go ahead.
+                if (string.IsNullOrEmpty(txtWeight.Text.Trim()))
                 {
                     msg.Show("重量不能同时为空");
+                    return;
                 }
                 if (Request.QueryString["uniqueId"] != null)
                 {
