@@ -20,11 +20,13 @@ namespace PelbeRex.Wms.Abroad.Web.Package
     public partial class ClaimUnownedPackagesDetail : MemberPage
     {
         /// <summary>
-        /// Static, so one value is shared by every request and user of this page in the application
-        /// domain; it holds the status of whichever package was bound last, not necessarily the one
-        /// on this page.
+        /// Status of the package bound on this page, kept in view state across postbacks.
         /// </summary>
-        private static int StateID = 1;
+        private int StateID
+        {
+            get { return ViewState["StateID"] == null ? 1 : (int)ViewState["StateID"]; }
+            set { ViewState["StateID"] = value; }
+        }
 
         #region 事件
         protected void Page_Load(object sender, EventArgs e)
@@ -148,8 +150,8 @@ namespace PelbeRex.Wms.Abroad.Web.Package
         protected void btnApprovedRejection_Click(object sender, EventArgs e)
         {
             string QueryValue = string.Empty;
-            // Reads the static StateID, so the choice depends on the last bound package, not on
-            // this postback's page.
+            // Reads StateID from this page's view state, so the choice depends on the package
+            // bound on this page.
             if (StateID == 1)
             {
                 // Status 3 is sent as rejection when the claim is pending; otherwise status 1 is
