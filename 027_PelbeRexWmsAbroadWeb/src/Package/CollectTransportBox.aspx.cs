@@ -273,8 +273,8 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                         throw new Exception("数据有误，请重新检索");
                     }
                     //按板箱类型颜色区分
-                    byte? boxType = byte.Parse(hfBoxType.Value);
-                    bool? isBrand = bool.Parse(hfIsBrand.Value);
+                    byte? boxType = string.IsNullOrEmpty(hfBoxType.Value) ? (byte?)null : byte.Parse(hfBoxType.Value);
+                    bool? isBrand = string.IsNullOrEmpty(hfIsBrand.Value) ? (bool?)null : bool.Parse(hfIsBrand.Value);
                     //生成一个箱不是真正物理上的箱，是连接所有转运包裹的集包操作而已
                     StockOutBox stockOutBox = new StockOutBox
                     {
@@ -695,10 +695,8 @@ namespace PelbeRex.Wms.Abroad.Web.Package
             }
             catch (Exception ex)
             {
-                // The message is rethrown as a new exception, so the original type and stack trace
-                // are lost. Nothing on this page catches it, unlike the save path, which uses the
-                // message box.
-                throw new Exception(ex.Message);
+                // The exception is shown in the message box, as on the save path.
+                msg.ShowException(ex);
             }
         }
     }
