@@ -713,6 +713,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
         protected void btnSearch_Click(object sender, EventArgs e)
         {
             string boxSerialNo = this.txtBoxSerialNo.Text.Trim();
+            bool added = false;
             try
             {
                 bool? boolIsAgent = null;
@@ -822,7 +823,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                         }
                         if (customer.FrontWebsiteId == (int)Dtos_Dictionary.WebSite.GlobalegrowData_MY)
                         {
-                            if (model.TargetWarehouseId.Value.ToString() != this.hfTargetwarehouseId.Value)
+                            if (model.WarehouseId.ToString() != this.hfTargetwarehouseId.Value)
                             {
                                 throw new MellatecException(GetText("目标仓储不一致，当前箱子不能一起集包"));
                             }
@@ -888,6 +889,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                         BoxHeight = model.BoxHeight,
                         CTWOrderNo = model.CTWOrderNo,
                     });
+                    added = true;
 
                     BindBox();
                     this.txtBoxSerialNo.Text = "";
@@ -900,7 +902,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                 // takes the entry with that serial number back out, so the list only holds boxes
                 // that passed every check.
                 var uncTrayBox = _stockOutBoxesList.FirstOrDefault(m => m.SerailNo == boxSerialNo);
-                if (uncTrayBox != null)
+                if (added && uncTrayBox != null)
                 {
                     _stockOutBoxesList.Remove(uncTrayBox);
                 }
