@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
+using System.Web;
 using System.Web.UI.WebControls;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Eto;
@@ -173,10 +174,9 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                                 //打印箱签
                                 var request = new StringBuilder();
                                 request.Append("<script type=\"text/javascript\" charset=\"UTF-8\" >");
-                                // Values are placed straight into a single-quoted JavaScript
-                                // string, so an apostrophe in a warehouse name or other field
-                                // breaks the script. The Trim calls throw if a name field is null.
-                                request.Append("PrintBox2022('" + printBox.BoxSerialNo + "','" + printBox.CustomerCode + "','" + printBox.ExpressNo + "','" + printBox.WarehouseName.Trim() + "','" + printBox.WarehouseEnName.Trim() + "','" + printBox.FrieghtName + "','" + printBox.WareGroup.Trim() + "','" + warehouseModel.WarehouseKhName.Trim() + "','" + warehouseModel.Tel + "');");
+                                // Values are JavaScript-encoded before being placed into
+                                // single-quoted JavaScript strings. The Trim calls throw if a name field is null.
+                                request.Append("PrintBox2022('" + HttpUtility.JavaScriptStringEncode(printBox.BoxSerialNo) + "','" + HttpUtility.JavaScriptStringEncode(printBox.CustomerCode) + "','" + HttpUtility.JavaScriptStringEncode(printBox.ExpressNo) + "','" + HttpUtility.JavaScriptStringEncode(printBox.WarehouseName.Trim()) + "','" + HttpUtility.JavaScriptStringEncode(printBox.WarehouseEnName.Trim()) + "','" + printBox.FrieghtName + "','" + HttpUtility.JavaScriptStringEncode(printBox.WareGroup.Trim()) + "','" + HttpUtility.JavaScriptStringEncode(warehouseModel.WarehouseKhName.Trim()) + "','" + HttpUtility.JavaScriptStringEncode(Convert.ToString(warehouseModel.Tel)) + "');");
                                 request.Append("</script>");
                                 ClientScript.RegisterStartupScript(typeof(string), Guid.NewGuid().ToString(), request.ToString());
                             }
@@ -209,9 +209,9 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                                 var count = query.Count();
                                 var now = DateTime.Now.ToShortDateString();
                                 // Builds a one-element JavaScript object array for the print
-                                // template. Values go into single quotes unescaped, and the date
+                                // template. Text values are JavaScript-encoded inside single quotes, and the date
                                 // text follows the server's culture.
-                                string lodop = "[{" + string.Format("Qty: '{0}', StockOutOn: '{1}', WareName: '{2}', WareEnName: '{3}', CoSerialNo: '{4}',WareGroup: '{5}',WareKhName: '{6}',WareTel:'{7}'", count, now, wareName.Trim(), wareEnName.Trim(), collect.CollectSerialNo, wareGroup, targetWare.WarehouseKhName.Trim(), targetWare.Tel) + "}]";
+                                string lodop = "[{" + string.Format("Qty: '{0}', StockOutOn: '{1}', WareName: '{2}', WareEnName: '{3}', CoSerialNo: '{4}',WareGroup: '{5}',WareKhName: '{6}',WareTel:'{7}'", count, HttpUtility.JavaScriptStringEncode(now), HttpUtility.JavaScriptStringEncode(wareName.Trim()), HttpUtility.JavaScriptStringEncode(wareEnName.Trim()), HttpUtility.JavaScriptStringEncode(collect.CollectSerialNo), HttpUtility.JavaScriptStringEncode(wareGroup), HttpUtility.JavaScriptStringEncode(targetWare.WarehouseKhName.Trim()), HttpUtility.JavaScriptStringEncode(Convert.ToString(targetWare.Tel))) + "}]";
                                 StringBuilder request = new StringBuilder();
 
                                 request.AppendLine("<script type=\"text/javascript\" charset=\"UTF-8\" >");
