@@ -550,9 +550,8 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                         tempWarehouse = passportEntitys.Warehouses.FirstOrDefault(m => m.WarehouseId == endParcel.WarehouseId && m.DeletionStateCode == 0);
                     }
 
-                    // Read before the transaction and used only for the printed label. Row 0 is
-                    // indexed without a count check, so an empty result throws after the data is
-                    // already committed.
+                    // Read before the transaction and used only for the printed label. When it
+                    // has no rows, the label uses the receiver fields entered on the form.
                     DataTable addressInfoDataTable = PublicMethod.GetCustomerReceiveInfoTableByNew("KH" + txtCustomerCode.Text.Trim(), txtExpressNo.Text.Trim());
                     var tempTargetWarehouse = new PublicMethod().GetPrintWarehouseNameNew(int.Parse(this.ddlUserWare.SelectedValue));
                     //检索运输订单信息
@@ -571,9 +570,9 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                     {
                         throw new Mellatec.MellatecException("当前快递单号【" + this.txtExpressNo.Text.Trim() + "】已生成箱子号【" + tempTransportPackages.BoxSerialNo + "】,不能再继续录入！");
                     }
-                    // In update mode, a bag detail for the same tracking number means it is
-                    // already in some bag, so the entry is refused.
-                    if (addOrUp)
+                    // In update mode for bags other than type 1, a bag detail for the same
+                    // tracking number means it is already in some bag, so the entry is refused.
+                    if (addOrUp && !isCreateNewParcel)
                     {
                         if (entity.EndParcelDetails.Any(m => m.LogisticsOrderCode == this.txtExpressNo.Text.Trim()))
                         {
@@ -986,11 +985,12 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                         transaction.Complete();
 
                         // Everything from here on runs after Complete but inside the using block.
-                        // A throw here, such as an empty address table, still lets the
-                        // TransactionScope dispose and commit, yet the user sees an error.
-                        dto.ReceName = addressInfoDataTable.Rows[0]["Name"].ToString();
-                        dto.ReceMobile = addressInfoDataTable.Rows[0]["Mobile"].ToString();
-                        dto.ReceAddress = addressInfoDataTable.Rows[0]["Address"].ToString();
+                        // A throw here still lets the TransactionScope dispose and commit, yet
+                        // the user sees an error.
+                        DataRow addressRow = addressInfoDataTable.Rows.Count > 0 ? addressInfoDataTable.Rows[0] : null;
+                        dto.ReceName = addressRow != null ? addressRow["Name"].ToString() : txtReceiver.Text.Trim();
+                        dto.ReceMobile = addressRow != null ? addressRow["Mobile"].ToString() : txtReceMobile.Text.Trim();
+                        dto.ReceAddress = addressRow != null ? addressRow["Address"].ToString() : txtReceAddress.Text.Trim();
                         dto.CustomerCode = txtCustomerCode.Text.Trim();
                         dto.ExpressNo = txtExpressNo.Text.Trim();
                         dto.WarehouseName = tempTargetWarehouse.WarehouseName;
