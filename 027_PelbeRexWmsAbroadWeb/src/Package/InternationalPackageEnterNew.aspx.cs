@@ -593,6 +593,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                                 CreatedByName = User.NativeName
                             };
                             db.EndParcelDetails.AddObject(tempEndParcelDetail);
+                            db.SaveChanges();
 
                             //包裹明细产品
                             db.EndParcelDetailProducts.AddObject(new EndParcelDetailProduct
@@ -1292,6 +1293,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                                 CreatedByName = User.NativeName
                             };
                             db.EndParcelDetails.AddObject(tempEndParcelDetail);
+                            db.SaveChanges();
 
                             //包裹明细产品
                             db.EndParcelDetailProducts.AddObject(new EndParcelDetailProduct
