@@ -180,9 +180,10 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                         int targetWarehouseId1 = int.Parse ( hfTargetWarehouseId.Value );
                         string expressNo = express.Text.Trim ();
 
-                        // Unlike the check step, this lookup ignores the deletion state and
-                        // status, so only the already-signed test is repeated here.
-                        Mellatec.Data.SqlClient.TransportPackage package = context.TransportPackages.FirstOrDefault ( p => p.TargetWarehouseId == targetWarehouseId1 && p.ExpressNo == expressNo );
+                        // Unlike the check step, this lookup ignores the status, so only the
+                        // already-signed test is repeated here.
+                        Mellatec.Data.SqlClient.TransportPackage package = context.TransportPackages.FirstOrDefault ( p => p.TargetWarehouseId == targetWarehouseId1 && p.ExpressNo == expressNo
+                                                                && p.DeletionStateCode == ( int ) DeletionStateCode.NormalCode );
                         if ( package == null )
                         {
                             // Used only to name the warehouse in the error message; a missing
