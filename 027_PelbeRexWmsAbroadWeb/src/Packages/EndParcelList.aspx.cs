@@ -369,6 +369,10 @@ namespace PelbeRex.Wms.Abroad.Web.Packages
 
                         break;
                 }
+                if (e.CommandName != "Detail" && e.CommandName != "AddChild" && e.CommandName != "Delete")
+                {
+                    BindData(Pager1.PageIndex + 1);
+                }
 
 
             }
