@@ -75,6 +75,7 @@ namespace PelbeRex.Wms.Web.BasicInformation
                         // The id is kept in a hidden field so Save works on the customer found by
                         // Search, not on whatever is now typed in the code box.
                         hfCustomerId.Value = cust.CustomerId.ToString();
+                        labWareName.Text = "";
                         var customer2ware = erp.Customer2TransportWarehouses.FirstOrDefault(p => p.CustomerId == cust.CustomerId);
                         if (customer2ware != null)
                         {
