@@ -177,9 +177,14 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 
         protected void Pager1_PageIndex_Changed(object sender, EventArgs e)
         {
-            // This is not wrapped in try/catch, so a missing start date surfaces as an unhandled
-            // exception.
-            BindData(Pager1.PageIndex);
+            try
+            {
+                BindData(Pager1.PageIndex);
+            }
+            catch (Exception ex)
+            {
+                msg.ShowException(ex);
+            }
         }
 
         protected void btnSearch_Click(object sender, EventArgs e)
@@ -190,7 +195,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             }
             catch (Exception ex)
             {
-                throw new Exception(ex.Message);
+                msg.ShowException(ex);
             }
         }
 
