@@ -194,6 +194,10 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     else
                     {
                         AbroadTransferLoadCarRecord tempLoadingModel = db.AbroadTransferLoadCarRecords.FirstOrDefault(m => m.UniqueId == queryId) ?? throw new MellatecException("中转装车单号不存在");
+                        if (tempLoadingModel.StatuId != 1)
+                        {
+                            throw new MellatecException("该中转装车记录已发货或者已送达，不能继续装车");
+                        }
                     }
                     #endregion
 
@@ -341,7 +345,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             try
             {
                 id = Guid.Parse(Request.QueryString["UniqueId"]);
-                if (string.IsNullOrEmpty(ddlCarPlate.SelectedValue.Trim()))
+                if (string.IsNullOrEmpty(ddlCarPlate.SelectedValue.Trim()) || ddlCarPlate.SelectedValue.Trim() == Guid.Empty.ToString())
                 {
                     throw new MellatecException(100, 245, 35, User.Language);
                 }
@@ -412,7 +416,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 {
                     throw new MellatecException("线路不能为空");
                 }
-                if (string.IsNullOrEmpty(ddlCarPlate.SelectedValue.Trim()))
+                if (string.IsNullOrEmpty(ddlCarPlate.SelectedValue.Trim()) || ddlCarPlate.SelectedValue.Trim() == Guid.Empty.ToString())
                 {
                     throw new MellatecException(100, 245, 35, User.Language);
                 }
