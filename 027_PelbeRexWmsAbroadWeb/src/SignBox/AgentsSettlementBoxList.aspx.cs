@@ -136,6 +136,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     //先记录新版的详细信息
                     decimal totalAmount=0;
                     List<Guid> balanceItemDetailList=new List<Guid>();
+                    List<Guid> settledIds = new List<Guid>();
                     foreach (System.Web.UI.WebControls.RepeaterItem item in rptList.Items)
                     {
                         //获取Item中的复选框控件
@@ -300,6 +301,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             sto2Se.SettlementOn = amountCreateOn;
                             sto2Se.SettlementByName = this.User.NativeName;
                             itemCount++;
+                            settledIds.Add(uid);
                         }
                     }
                     // Nothing ticked: throw, so that no empty charge is created.
@@ -362,41 +364,51 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     var balance = customerBalance.CreateRecharge(context, customer.FrontWebsiteId, customer.CustomerId, customer.CustomerName,
                         Mellatec.Api.Enums.IncomeModes.TransferFee, totalAmount
                         , customer.DefaultCurrencyCode, null);
-                    // If nothing was written, the success message and the rebind are both skipped
-                    // silently.
-                    if (context.SaveChanges() > 0)
-                    {   //记账主表都保存了，再关联到对应的余额明细中
-                        // By this point the charge and the settled flags are already saved. A
-                        // failure while linking lines is only logged, and the batch still reports
-                        // success.
-                        try
+                    // The boxes are checked again in the transaction that saves them, so that of two
+                    // batches settling a box at the same time only one is saved.
+                    using (var settleTran = context.Database.BeginTransaction(IsolationLevel.Serializable))
+                    {
+                        if (context.StockOutBoxes2Settlements.Any(p => settledIds.Contains(p.UniqueId) && p.SettlementOn != null))
                         {
-                            // Finds the saved balance row by the serial number returned from
-                            // CreateRecharge, to get its ChargeId.
-                            var b = context.BalanceDetails.FirstOrDefault(p => p.SerialNo == balance.SerialNo);
-                            //记录箱子明细
-                            if (balanceItemDetailList.Count > 0)
+                            throw new Exception("该箱子已经结算，请勿重复结算");
+                        }
+                        // If nothing was written, the success message and the rebind are both skipped
+                        // silently.
+                        if (context.SaveChanges() > 0)
+                        {   //记账主表都保存了，再关联到对应的余额明细中
+                            settleTran.Commit();
+                            // By this point the charge and the settled flags are already saved. A
+                            // failure while linking lines is only logged, and the batch still reports
+                            // success.
+                            try
                             {
-                                foreach (var id in balanceItemDetailList)
+                                // Finds the saved balance row by the serial number returned from
+                                // CreateRecharge, to get its ChargeId.
+                                var b = context.BalanceDetails.FirstOrDefault(p => p.SerialNo == balance.SerialNo);
+                                //记录箱子明细
+                                if (balanceItemDetailList.Count > 0)
                                 {
-                                    BalanceItemDetail itemt = context.BalanceItemDetails.FirstOrDefault(p => p.BalanceItemId == id);
-                                    if (itemt != null)
+                                    foreach (var id in balanceItemDetailList)
                                     {
-                                        itemt.BalanceId = b.ChargeId;
+                                        BalanceItemDetail itemt = context.BalanceItemDetails.FirstOrDefault(p => p.BalanceItemId == id);
+                                        if (itemt != null)
+                                        {
+                                            itemt.BalanceId = b.ChargeId;
+                                        }
                                     }
+                                    context.SaveChanges();
                                 }
-                                context.SaveChanges();
-                            }
 
+                            }
+                            catch (Exception innerEx)
+                            {
+                                Mellatec.Trace.ServerSide.Instance.Fatal("结算失败，但纳入新版财务出错", innerEx);
+                            }
+                            // Rebind to page 0 so that the newly settled boxes show without
+                            // checkboxes.
+                            BindData(0);
+                            msg.Show("结算成功！");
                         }
-                        catch (Exception innerEx)
-                        {
-                            Mellatec.Trace.ServerSide.Instance.Fatal("结算失败，但纳入新版财务出错", innerEx);
-                        }
-                        // Rebind to page 0 so that the newly settled boxes show without
-                        // checkboxes.
-                        BindData(0);
-                        msg.Show("结算成功！");
                     }
 
                     #endregion
