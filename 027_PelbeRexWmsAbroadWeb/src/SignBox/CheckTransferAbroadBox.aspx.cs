@@ -177,6 +177,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 if (StoreBoxes.Count() > 0)
                 {
                     this.dis_table.Visible = true;
+                    this.rptList.Visible = true;
                 }
                 else
                 {
@@ -275,9 +276,9 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             string box = litBoxSerialNo.Text.Trim();
                             boxSerialNo = litBoxSerialNo.Text.Trim();
                             // This lookup takes records without a target warehouse that are marked
-                            // for transfer. It does not filter by the current warehouse, unlike
-                            // the check made when the box was added.
-                            StockOutBox data = ctx.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == boxSerialNo && !p.TargetWarehouseId.HasValue && p.TransferWarehouseId.HasValue);
+                            // for transfer. It filters by the current warehouse, like the check
+                            // made when the box was added.
+                            StockOutBox data = ctx.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == boxSerialNo && !p.TargetWarehouseId.HasValue && p.TransferWarehouseId.HasValue && p.WarehouseId == wareId1);
                             if (data == null)
                             {
                                 throw new Exception(string.Format("在仓库记录表中不存在调拨的箱子号{0}", boxSerialNo));
