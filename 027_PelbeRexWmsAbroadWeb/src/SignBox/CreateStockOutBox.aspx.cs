@@ -230,6 +230,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                 Remark = "", Sequence = 0,
                             };
                             db.CustomerReceiveAddresses.AddObject(customerReceiveAddress2);
+                            db.SaveChanges();
                             isSaveAddress = true;
                             addressId = customerReceiveAddress2.AddressId;
                         }
@@ -323,7 +324,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                     db.StockOutBoxes.AddObject(transportBox);
                     // This SaveChanges also commits anything added to this context above, such as
-                    // a new customer address.
+                    // a new transport package.
                     if (db.SaveChanges() > 0)
                     {
                         //更新收集房自启的包裹状态
@@ -537,6 +538,10 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                         // set. It does not use the overseas row being priced.
                                         StockOutBox t_b = db.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == transportBox.BoxSerialNo
                                         && p.TargetWarehouseId != null && p.BoxId != transportBox.BoxId);
+                                        if (t_b == null)
+                                        {
+                                            continue;
+                                        }
                                         decimal boxWeight = decimal.Round(t_b.BoxWeight ?? 0,4);
                                         // These checks run in order, and a later match overrides
                                         // an earlier one. For example, weight 8 and volume 2 first
