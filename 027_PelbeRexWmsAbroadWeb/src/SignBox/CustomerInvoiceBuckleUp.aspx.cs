@@ -244,6 +244,11 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         th2th_freight_amt = AmountCurrencyConvert.UnitPrice(decimal.Parse(txtTH2THFreightAmount.Text.Trim()), customer.DefaultCurrencyCode);
                     }
 
+                    if (cn2th_freight_amt < 0 || th2th_freight_amt < 0 || cn_forklift_fee < 0 || kh_forklift_fee < 0)
+                    {
+                        throw new Exception("输入的费用不能小于0");
+                    }
+
                     // 相加的总运费不可以小于等于0
                     if ((cn2th_freight_amt + th2th_freight_amt + cn_forklift_fee + kh_forklift_fee)<= 0)
                     {
