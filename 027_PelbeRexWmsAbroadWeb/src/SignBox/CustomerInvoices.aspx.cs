@@ -596,7 +596,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 						this.btSave.Visible = false;
 						if (!String.IsNullOrEmpty(base.Request.QueryString["customercode"]) && !String.IsNullOrEmpty(boxIds))
 						{
-							base.Response.Redirect("CustomerInvoices.aspx?ids=" + boxIds + "&customercode=" + base.Request.QueryString["customercode"]);
+							base.Response.Redirect("CustomerInvoices.aspx?ids=" + boxIds + "&customercode=" + base.Request.QueryString["customercode"], false);
+							base.Context.ApplicationInstance.CompleteRequest();
 						}
 						else
 						{
