@@ -51,12 +51,12 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     var customer = (from p in db.Customers
                                     where p.CustomerCode == cucode
                                     select p).FirstOrDefault();
-                    this.lblCuCode.Text = customer.CustomerCode;
-                    this.customercode = customer.CustomerCode;
+                    this.lblCuCode.Text = customer != null ? customer.CustomerCode : cucode;
+                    this.customercode = customer != null ? customer.CustomerCode : cucode;
                     this.createdno = DateTime.Now.ToString();
                     this.nativename = arr[0].PayFreightByName;
-                    this.lblCuEmail.Text = customer.Email;
-                    this.lblCuTel.Text = customer.Tel;
+                    this.lblCuEmail.Text = customer != null ? customer.Email : "";
+                    this.lblCuTel.Text = customer != null ? customer.Tel : "";
 
                     var out_r = (from s in db.StockOutBoxes
                                  where s.BoxSerialNo == boxsno
@@ -106,7 +106,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 Literal litAbroadBoxWeight = (Literal)item.FindControl("litAbroadBoxWeight");
                 Literal litAmount = (Literal)item.FindControl("litAmount");
 
-                litAmount.Text = (Math.Round(Convert.ToDouble(litAbroadBoxVolume.Text) * (txtyunjia.Text == "" ? 0 : Convert.ToDouble(txtyunjia.Text)), 2, MidpointRounding.AwayFromZero)).ToString();
+                litAmount.Text = (Math.Round(Convert.ToDouble(litAbroadBoxVolume.Text) * ParsePrice(txtyunjia.Text), 2, MidpointRounding.AwayFromZero)).ToString();
                 this.lblWeightTotal.Text = (Convert.ToDouble(litAbroadBoxWeight.Text) + (this.lblWeightTotal.Text == "" ? 0 : Convert.ToDouble(this.lblWeightTotal.Text))).ToString();
                 this.lblVolumeTotal.Text = (Convert.ToDouble(litAbroadBoxVolume.Text) + (this.lblVolumeTotal.Text == "" ? 0 : Convert.ToDouble(this.lblVolumeTotal.Text))).ToString();
                 this.lblTotal.Text = (Math.Round(Convert.ToDouble(litAmount.Text) + (this.lblTotal.Text == "" ? 0 : Convert.ToDouble(this.lblTotal.Text)), 2, MidpointRounding.AwayFromZero)).ToString();
@@ -114,6 +114,12 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             }
         }
 
+
+        private static double ParsePrice(string text)
+        {
+            double value;
+            return double.TryParse(text, out value) ? value : 0;
+        }
 
         protected void text_TextChanged(object sender, EventArgs e)
         {
