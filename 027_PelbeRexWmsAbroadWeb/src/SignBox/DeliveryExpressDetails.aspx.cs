@@ -329,7 +329,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                 {
                                     ID = Guid.NewGuid(),
                                     CollectUniqueId = expressOrder.UniqueId,
-                                    Credit = (decimal)expressOrder.ShouldCustomerAbroadFreight,
+                                    Credit = (decimal)expressOrder.ActualCustomerAbroadFreight,
                                     CheckSerialNo = expressOrder.TransnationalId.ToString(),
                                     CurrencyCode = customer.DefaultCurrencyCode,
                                     FeeItem = feeItem,
