@@ -548,8 +548,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             {
                                 throw new Exception("只有等待拣货的配送单才能操作");
                             }
-                            // delIds only collects distinct order ids. It is not read again in
-                            // this method.
+                            // delIds collects the distinct order ids; it stays empty when no
+                            // order is checked.
                             if (!delIds.Contains(delivery.TransnationalId))
                             {
                                 delIds.Add(delivery.TransnationalId);
@@ -572,9 +572,9 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             db.TransnationalOrderOperationRecords.AddObject(record);
                         }
                     }
-                    // The hand-over is always pending, so SaveChanges is above 0 even with no box
-                    // checked. In that case an empty hand-over is saved and printed.
-                    if (db.SaveChanges() > 0)
+                    // The hand-over is always pending, so SaveChanges alone would be above 0 even
+                    // with no box checked. An empty selection is therefore reported as a failure.
+                    if (delIds.Count > 0 && db.SaveChanges() > 0)
                     {
                         // The user name is escaped for a JavaScript string because it is placed
                         // inside quotes in the startup script.
@@ -611,12 +611,14 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         }
 
         /// <summary>
-        /// Only the storage list is rebound here. The picker and delivery staff lists keep the
-        /// entries of the first warehouse.
+        /// The storage list and the picker and delivery staff lists are rebound here for the
+        /// selected warehouse.
         /// </summary>
         protected void ddlWarehouse_SelectedIndexChanged(object sender, EventArgs e)
         {
             BindStorage();
+            BindPickUpQC();
+            BindPaisongQC();
         }
     }
 }
