@@ -43,6 +43,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 var dt = ds.Tables[0];
                 if (dt.Rows.Count > 0)
                 {
+                    ViewState["ScannedSerialNo"] = txtSerialNo.Text.Trim();
                     rptBoxList.DataSource = dt;
                     rptBoxList.DataBind();
                     btnRelease.Visible = true;
@@ -65,6 +66,10 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 using (var ef = new ErpEntities())
                 {
                     var serialNo = txtSerialNo.Text.Trim();
+                    if (serialNo != ViewState["ScannedSerialNo"] as string)
+                    {
+                        throw new Exception("流水号与已扫描的流水号不一致,请重新扫描");
+                    }
                     var eo = ef.TransnationalExpressOrders.FirstOrDefault(p => p.OrderNo == serialNo);
                     if (eo == null)
                     {
