@@ -96,8 +96,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         {
             try
             {
-                // Paging sends a 1-based index, but a fresh search sends 0, so the procedure
-                // receives both bases.
+                // Paging sends a 1-based index, as does a fresh search.
                 BindDataList(Pager1.PageIndex + 1);
             }
             catch (Exception ex)
@@ -110,7 +109,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         {
             try
             {
-                BindDataList(0);
+                BindDataList(1);
             }
             catch (Exception ex)
             {
