@@ -94,8 +94,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         {
             try
             {
-                // Paging sends the pager index plus one while search sends 0, so the procedure
-                // sees mixed bases.
+                // Paging sends the pager index plus one, and search sends 1, so the procedure
+                // always sees 1-based pages.
                 BindDataList(Pager1.PageIndex + 1);
             }
             catch (Exception ex)
@@ -108,7 +108,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         {
             try
             {
-                BindDataList(0);
+                BindDataList(1);
             }
             catch (Exception ex)
             {
