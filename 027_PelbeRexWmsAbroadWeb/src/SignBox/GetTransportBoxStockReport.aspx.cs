@@ -28,6 +28,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             if (!IsPostBack)
             {
                 BindWarehouse();
+                this.dpFrom.Date = System.DateTime.Today;
+                this.dpTo.Date = System.DateTime.Today;
             }
         }
 
