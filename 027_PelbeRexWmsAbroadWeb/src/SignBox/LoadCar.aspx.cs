@@ -61,7 +61,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 {
                     this.btnPrint.Visible = true;
                     this.btnA4Print.Visible = true;
-                    this.btnExport.Visible = true;
+                    this.btnExport.Visible = this.User.HasRight(RightsAbroad.装车导出列表);
                     this.rptList.DataSource = dtRecord;
                     this.rptList.DataBind();
                     rptPrint.DataSource = dtRecord;
