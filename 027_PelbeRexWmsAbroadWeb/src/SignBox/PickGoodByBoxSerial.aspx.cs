@@ -138,6 +138,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         throw new Exception(string.Format("在当前的配送单中未找到该箱子号：{0}，{1}", boxserial_no, order.OrderNo));
                     }
 
+                    bool already_picked = order_item.PickOn != null;
                     // A non-null PickOn marks the box as picked. Scanning an already picked box
                     // again overwrites the picker and the time.
                     order_item.PickById = this.User.UserId;
@@ -173,7 +174,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     // picked and this scan completes the order.
                     TransnationalExpressOrderItem items = db.TransnationalExpressOrderItems.FirstOrDefault(p => p.PickOn == null && p.TransnationalId == order.TransnationalId && p.BoxId!=stockbox.BoxId);
 
-                    if (items == null)
+                    if (items == null && !already_picked)
                     {
                         // Status and the log record change only on the scan that completes the
                         // order. Earlier scans save just the item's pick fields.
@@ -228,11 +229,12 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 string boxserial_no = e.CommandArgument.ToString();
                 if (e.CommandName == "delete")
                 {
+                    CheckRight(Rights.出库期间移除配送清单);
                     if (string.IsNullOrEmpty(Request["id"]))
                     {
                         throw new Exception("单号id不能为空");
                     }
-                    if (string.IsNullOrEmpty(this.txtBoxSerial.Text.Trim()))
+                    if (string.IsNullOrEmpty(boxserial_no))
                     {
                         throw new Exception("箱子号不能为空");
                     }
@@ -274,6 +276,17 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         if (order.PickUpTypeId == (byte)PickUpType.货代自取)
                         {
                             statu = (byte)OrderStatus.待提货;
+                        }
+                        if (order.ServiceTypeId != null)
+                        {
+                            if (order.ServiceTypeId == 1)
+                            {
+                                statu = (byte)OrderStatus.转运中;
+                            }
+                            else
+                            {
+                                statu = (byte)OrderStatus.最后一公里派送中;
+                            }
                         }
                         // DeleteObject only marks the item for deletion, and the row is removed
                         // when SaveChanges runs.
