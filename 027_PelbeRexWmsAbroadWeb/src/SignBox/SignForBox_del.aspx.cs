@@ -279,8 +279,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                     re.ModifiedByName = this.User.NativeName;
                                     re.DeletionStateCode = 0;
                                     // In this branch the new record's stocking item id is taken
-                                    // from the earlier outbound record's own ID.
-                                    re.StockingOrderItemId = li.ID;
+                                    // from the earlier outbound record's stocking item id.
+                                    re.StockingOrderItemId = li.StockingOrderItemId;
                                     re.Price = li.Price;
                                     re.FreightCost = li.FreightCost;
                                     re.IsNormal = true;
@@ -429,6 +429,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             var otherWare = db.Warehouses.FirstOrDefault(p => p.WarehouseId == otherBox.WarehouseId);
                             throw new Exception(string.Format("此箱子为：{0}箱子 ，非本仓库箱子，请勿操作入库", otherWare.WareHouseName));
                         }
+                        tranBox = otherBox;
                     }
                     else
                     {
