@@ -101,6 +101,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 if (!string.IsNullOrEmpty(mainRow["StorageId"].ToString()))
                 {
                     ddlStorageId.SelectedValue = mainRow["StorageId"].ToString();
+                    BindTargetWareStorage();
                     ddlStorageId.Enabled = false;
                 }
 
@@ -274,7 +275,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                     // Receipt confirmation is skipped for international orders
                                     // (last argument false); sign-in and target area are still
                                     // checked against the order's own unique id.
-                                    this.BaseCheck(db, 8, exOrder.UniqueId, storageId, targetId, targetStorageId, tempOutModel.CollectUniqueId, false); //目标库区验证
+                                    this.BaseCheck(db, 8, exOrder.UniqueId, storageId, targetId, targetStorageId, tempOutModel?.CollectUniqueId, false); //目标库区验证
                                     this.InsertStockOut2CardRecord(db, cardRecordId, exOrder.UniqueId, 8, deviceId);
 
                                 }
