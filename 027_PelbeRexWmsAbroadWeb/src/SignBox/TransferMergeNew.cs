@@ -155,7 +155,10 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             {
                 // The abnormal record is saved immediately by AddAbnormalOperationRecord, so it is
                 // kept even though the exception then abandons the batch.
-                AddAbnormalOperationRecord(db, BusinessEnum, BusinessNo, warehouseId, null, null);
+                using (Mellatec.Data.SqlClient.ErpEntities abnormalDb = new Mellatec.Data.SqlClient.ErpEntities())
+                {
+                    AddAbnormalOperationRecord(abnormalDb, BusinessEnum, BusinessNo, warehouseId, null, null);
+                }
                 throw new Mellatec.MellatecException(GetText("【" + BusinessNo + "】未进行确认收货操作"));
             }
 
@@ -629,6 +632,10 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         var box = db.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == BusinessNo && p.TargetWarehouseId == null);
                         if (box != null)
                         {
+                            if (box.CollectUniqueId == null)
+                            {
+                                throw new Mellatec.MellatecException("未能找到集包信息");
+                            }
                             //根据箱子所在集单获取相关的业务码(如果箱子未集包是否需要创建业务码)
                             var tempCarType = BaseCheck(db, Mellatec.Api.Enums.TransferSignEnum.StockOutBox, box.UniqueId, BusinessNo,
                                 box.CollectUniqueId.Value, warehouseId, box.WarehouseId,
@@ -750,6 +757,10 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                      expressIsDeliverGoods, express2DeliverGoods?.IsSpecial == true);
 
                                 if (!carType.HasValue) { throw new Mellatec.MellatecException(GetText("当前库区还未配置装车类型信息或者配置信息缺失，请联系管理员配置")); }
+                                if (carType.Value == Mellatec.Api.Enums.CardType.Abroad_LocalTransfer)
+                                {
+                                    throw new Mellatec.MellatecException("【" + BusinessNo + "】为移库装车类型，无法和包");
+                                }
                                 var recordTargetWarehouseId = GetTargetWarehouse(db, carType.Value, targetStorageId, expressIsDeliverGoods) ?? express.TargetWarehouseId.Value;
 
                                 int re = 0;
