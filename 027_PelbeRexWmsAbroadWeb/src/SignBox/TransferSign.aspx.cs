@@ -736,7 +736,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 }
 
                 var tempDate = DateTime.Now;
-                var deviceId = Request?.Cookies["deviceId"]?.ToString();
+                var deviceId = Request?.Cookies["deviceId"]?.Value;
                 var isShare = rblIsShare.SelectedValue == "1" ? true : false;
                 IEnumerable<TransferSignRecord> tempRecord = null;
                 using (var db = new ErpEntities())
