@@ -86,10 +86,12 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 // The domestic outbound box is the row with a TargetWarehouseId; the approve and
                 // reject handlers look up the row with a null TargetWarehouseId instead, so the
                 // two queries can match different records for the same serial number.
+                if (box != null)
+                {
                 using (var passportDb = new PassportEntities())
                 {
-                    // If no box matched, box is null here and the page shows an exception through
-                    // Page_Load's catch instead of the request details.
+                    // Box details are only added when a box matched; otherwise the summary
+                    // leaves them out and the rest of the request details still show.
                     var theWarehouse = rdo.Warehouses.FirstOrDefault(p => p.WarehouseId == box.WarehouseId);
                     strBuiler.AppendFormat("国内仓：{0}；", theWarehouse.WareHouseName);
                     var targetWarehouse = rdo.Warehouses.FirstOrDefault(p => p.WarehouseId == box.TargetWarehouseId);
@@ -111,6 +113,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 if (tran != null)
                 {
                     strBuiler.AppendFormat("运输方式：{0}", tran.CnName);
+                }
                 }
                 this.litInfo.Text = strBuiler.ToString();
                 
