@@ -274,6 +274,11 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                     }
 
+                    if (string.IsNullOrEmpty(url))
+                    {
+                        throw new Exception("图片上传失败");
+                    }
+
                     setBoxInfo.ImageUrl = url;
 
                     if (context.SaveChanges() > 0)
