@@ -229,7 +229,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockIn
                             var stock = erpEntities.StockInOrders.FirstOrDefault(p => p.StockInOrderId == id);
                             var cusOrder = erpEntities.CustomerOrders.FirstOrDefault(p => p.OrderNo == stock.CustomerOrderNo);
                             //判断订单是否有参数合并订单
-                            if (cusOrder.CombinedShippingIdentifier.HasValue)
+                            if (cusOrder != null && cusOrder.CombinedShippingIdentifier.HasValue)
                             {
                                 cusOrderCsCount++;
                                 // Each distinct combined-shipping id is collected once.
@@ -288,6 +288,11 @@ namespace PelbeRex.Wms.Abroad.Web.StockIn
                         hfAddressId.Value = "";
                         hfWareHouseId.Value = "";
                         hfPackageId.Value = "";
+                    }
+                    else
+                    {
+                        msg.Show("保存失败");
+                        return;
                     }
                     // Passing false skips the thread abort, so the redirect is not swallowed by
                     // the catch below.
