@@ -45,11 +45,10 @@ namespace PelbeRex.Wms.Abroad.Web.StockIn
                     BindLocations();
                     BindStockOutStatu();
                     DictionaryBind.BindLocationType(ddlLocationType);
-                    // BindData runs before the status dropdown is set to 20. The first page load
-                    // therefore filters on whatever status value the dropdown held at that moment,
-                    // not on 20.
-                    BindData(0);
+                    // The status dropdown is set to 20 before BindData runs, so the first page load
+                    // filters on status 20.
                     ddlStockInStatu.SelectedValue = ((byte)20).ToString();
+                    BindData(0);
                 }
 
                 // This runs on every request, including postbacks, so the user control's buttons
@@ -221,6 +220,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockIn
                 else
                 {
                     //隐藏总计并加载分页控件
+                    Pager1.Visible = true;
                     AbroadStockInOrder1.FindControl("display").Visible = false;
                     // currentIndex is zero-based. For example, page 2 with a page size of 20 skips
                     // 40 rows and takes the next 20.
