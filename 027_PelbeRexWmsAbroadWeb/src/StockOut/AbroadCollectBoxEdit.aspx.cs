@@ -695,6 +695,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
                             PageScriptHelper.Show(this, "流水号有问题，请重新选择");
                             return;
                         }
+                        box = stockOutBox;
 
                         if (string.IsNullOrEmpty(stockOutBox.CustomerCode))
                         {
