@@ -69,6 +69,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
                         Mellatec.Api.Domain.StockOutNotice notice = notices.FirstOrDefault();
                         hfWarehouseId.Value = notice.WarehouseId.ToString();
                         var customerOrder = db.CustomerOrders.FirstOrDefault(p => p.OrderNo == notice.OrderNo);
+                        string customerCurrencyCode = customerOrder != null ? customerOrder.CustomerCurrencyCode : null;
                         if (customerOrder != null)
                         {
                             litCustomerName.Text = customerOrder.CustomerName;
@@ -76,8 +77,8 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
                             litCurrencyCode.Text = customerOrder.CustomerCurrencyCode;
                             hfCurrencyCode.Value = customerOrder.CustomerCurrencyCode;
                         }
-                        var totalCN2THAmount = notices.Sum(p => AmountCurrencyConvert.UnitPrice(p.CN2THFreightAmount.HasValue ? p.CN2THFreightAmount.Value : 0, customerOrder.CustomerCurrencyCode));
-                        var totalTH2THAmount = notices.Sum(p => AmountCurrencyConvert.UnitPrice(p.TH2THFreightAmount.HasValue ? p.TH2THFreightAmount.Value : 0, customerOrder.CustomerCurrencyCode));
+                        var totalCN2THAmount = notices.Sum(p => AmountCurrencyConvert.UnitPrice(p.CN2THFreightAmount.HasValue ? p.CN2THFreightAmount.Value : 0, customerCurrencyCode));
+                        var totalTH2THAmount = notices.Sum(p => AmountCurrencyConvert.UnitPrice(p.TH2THFreightAmount.HasValue ? p.TH2THFreightAmount.Value : 0, customerCurrencyCode));
 
                         labTotalCN2THAmount.Text = totalCN2THAmount > 0 ? totalCN2THAmount.ToString() : "0";
                         labTotalTH2THAmount.Text = totalTH2THAmount > 0 ? totalTH2THAmount.ToString() : "0";
