@@ -100,8 +100,11 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
                 using (Mellatec.Data.Items.SqlClient.ItemsEntities entities = new Mellatec.Data.Items.SqlClient.ItemsEntities())
                 {
                     Mellatec.Data.Items.SqlClient.Hishop_Products hishop_Products = entities.Hishop_Products.Where(p => p.UniqueId == _item.ProductUniqueId).FirstOrDefault();
-                    litGoodName.Text = hishop_Products.ProductName;
-                    image.ImageUrl = hishop_Products.ImageUrl1;
+                    if (hishop_Products != null)
+                    {
+                        litGoodName.Text = hishop_Products.ProductName;
+                        image.ImageUrl = hishop_Products.ImageUrl1;
+                    }
                     string skuid = _item.SkuID.ToString();
                     var hishop_SKUItems = entities.Hishop_SKUItems.Include("Hishop_AttributeValues").Where(p => p.SkuId == skuid);
                     string skuValue = string.Empty;
