@@ -110,6 +110,10 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
                     {
                         throw new Exception("操作失败,数据有误");
                     }
+                    if (item.PayFreightOn != null)
+                    {
+                        throw new Exception("该箱子已经扣费，请不要在申请编辑信息");
+                    }
                     if (string.IsNullOrEmpty(item.OrderNo))
                     {
                         throw new Exception("请确认出库具体所属客户单号");
