@@ -188,9 +188,8 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
             }
             catch (Exception ex)
             {
-                // Only the message is rethrown, so the original exception type and stack trace are
-                // lost and the page shows no message box for this error.
-                throw new Exception(ex.Message);
+                // Errors are shown in the message box, as the other handlers on this page do.
+                this.msg.ShowException(ex);
             }
         }
 
@@ -278,9 +277,8 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
                     // so a failure in the order item update cannot roll back the shipment.
                     if (context.SaveChanges() > 0)
                     {
-                        // Errors from the order item update are discarded: the notices stay
-                        // shipped and the success message still shows even if their order items
-                        // were not moved to awaiting delivery.
+                        // Errors from the order item update are passed to the outer handler: the
+                        // notices stay shipped, the error is shown and no success message appears.
                         try
                         {
                             if (outstetep.Count() > 0)
@@ -290,6 +288,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
                         }
                         catch (Exception)
                         {
+                            throw;
                         }
                         // Rebinding from page 0 hides the checkboxes on rows that now have a ship
                         // time, since ItemDataBound shows them only for unshipped notices.
