@@ -83,23 +83,23 @@ namespace PelbeRex.Wms.Core
             {
                 var dateNow = DateTime.Now;
                 int warehouseId = 4;
-                // Only the time-of-day parts are subtracted, so the difference is always under one
-                // day and Days is never above 0. The filter as written matches no rows.
-                var stockOutLists = db.StockInOrders.Where(a => (dateNow.TimeOfDay - a.CreatedOn.TimeOfDay).Days > 2 && a.StorageLocation.LocationTypeId == 1
+                // Records qualify once more than two whole days have elapsed since creation.
+                var createdBefore = dateNow.AddDays(-3);
+                var stockOutLists = db.StockInOrders.Where(a => a.CreatedOn <= createdBefore && a.StorageLocation.LocationTypeId == 1
                 && a.StockOutStatuId == 5 && a.IsNormalStockOut == true && a.WarehouseId == warehouseId).ToList();
                 if (stockOutLists.Count() > 0)
                 {
+                    List<Guid> handledIds = new List<Guid>();
                     foreach (var item in stockOutLists)
                     {
                         // Records that already carry a stock-out order are skipped, but records
                         // collected below through combined shipping are not filtered this way.
-                        if (item.StockOutOrderId != null)
+                        if (item.StockOutOrderId != null || handledIds.Contains(item.UniqueId))
                         {
                             continue;
                         }
                         // The list is rebuilt for every record, so the Contains check always
-                        // passes. When several records of one combined shipment are listed, each
-                        // of them can trigger its own instruction for the same group.
+                        // passes. Records already sent with an earlier group are skipped above.
                         List<Guid> uniqueIdLists = new List<Guid>();
                         if (!uniqueIdLists.Contains(item.UniqueId))
                         {
@@ -138,6 +138,7 @@ namespace PelbeRex.Wms.Core
                                 IStorageService storageService = Kernel.GetService<IStorageService>();
                                 storageService.CreateStockOutOrder(uniqueIdLists, null,
                             null, StockOutTypes.Housekeeping);//自动创建出库指令
+                                handledIds.AddRange(uniqueIdLists);
                             }
                         }
                     }
