@@ -7,17 +7,18 @@ namespace PelbeRex.Wms.Core.Comm
 {
     public static class HttpClientHelper
     {
+        private static readonly HttpClient SharedHttpClient = new HttpClient();
         /// <summary>
         /// A success status is parsed as JSON into TResult. Any other status throws
         /// HttpRequestException carrying the status code and the response body.
         /// </summary>
         public async static Task<TResult> SendHttpClient<TResult>(HttpRequestMessage request)
         {
-            //1.Create a instance of HttpClient
-            HttpClient httpClient = new HttpClient();
+            //1.Use the shared instance of HttpClient
+            HttpClient httpClient = SharedHttpClient;
 
             //2.Get the response
-            var response = await httpClient.SendAsync(request);
+            using var response = await httpClient.SendAsync(request);
 
             //3.Check the response status
             if (response.IsSuccessStatusCode)
