@@ -112,6 +112,7 @@ namespace PelbeRex.Wms.Core
             rows1.CreateCell(4).SetCellValue("邮箱");
             rows1.CreateCell(5).SetCellValue("电话");
             rows1.CreateCell(6).SetCellValue("是否支付国际运费");
+            ICellStyle sharedStyle = workbook.CreateCellStyle();
             int rowindex = 3;
             int i = 1;
             for (int l = 0; l < dataa.Count(); l++)
@@ -126,9 +127,8 @@ namespace PelbeRex.Wms.Core
                     rowindex++;
                     TransportBox item = items[x];
                     IRow row = sheet.CreateRow(rowindex);
-                    // A new style per row; .xls caps the number of cell styles, so very long lists
-                    // can exceed it.
-                    ICellStyle style = workbook.CreateCellStyle();
+                    // One style shared by all rows; .xls caps the number of cell styles.
+                    ICellStyle style = sharedStyle;
                     style.Alignment = HorizontalAlignment.Center;
                     style.VerticalAlignment = VerticalAlignment.Center;
 
@@ -154,9 +154,8 @@ namespace PelbeRex.Wms.Core
                         }
                     }
 
-                    // Throws if ReceivedOn is null, so every in-stock row must carry a receive
-                    // date.
-                    row.CreateCell(3).SetCellValue(item.ReceivedOn.Value.ToShortDateString());
+                    // A null ReceivedOn leaves the date cell empty.
+                    row.CreateCell(3).SetCellValue(item.ReceivedOn.HasValue ? item.ReceivedOn.Value.ToShortDateString() : "");
                     row.CreateCell(4).SetCellValue(item.Email);
                     row.CreateCell(5).SetCellValue(item.Mobile);
                     row.CreateCell(6).SetCellValue(item.PayOrNot);
