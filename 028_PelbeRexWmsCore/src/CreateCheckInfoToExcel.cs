@@ -105,7 +105,7 @@ namespace PelbeRex.Wms.Core
                 {
                     _totalWeight += collect.TotalWeight.Value;
                 }
-                var temp_out_box_list = db.StockOutBoxes.Where(a => a.CollectUniqueId == collect.UniqueId).Where(a => a.TargetWarehouseId.HasValue).OrderBy(p => p.BoxSerialNo).ToList();
+                var temp_out_box_list = db.StockOutBoxes.Where(a => a.CollectUniqueId == collect.UniqueId).Where(a => a.TargetWarehouseId.HasValue && a.DeletionStateCode == (int)DeletionStateCode.NoDeleted).OrderBy(p => p.BoxSerialNo).ToList();
                 var boxIds = temp_out_box_list.Select(a => a.BoxId).ToList();
                 var sos = db.StockInOrders.Where(p => boxIds.Contains(p.BoxId.Value)).ToList();
                 if(sos.Count()>0)
