@@ -13,7 +13,7 @@ namespace PelbeRex.Wms.Core
         public void CreateToExcel(string date, string amount, string outid,string name,System.Data.DataTable dt)
         {
             // The download name is date, amount and outid joined by commas; name is not used.
-            string excelName = string.Format($"{date},{amount},{outid}") + ".xlsx";
+            string excelName = string.Format($"{date},{amount},{outid}") + ".xls";
             HttpContext curContext = HttpContext.Current;
 
        
@@ -243,8 +243,7 @@ namespace PelbeRex.Wms.Core
             decimal sumProfit = 0;
             foreach (DataRowView row in dt.DefaultView)
             {
-                // Only the totals skip blank amounts; the cell below still parses the same value,
-                // so an empty order amount or profit throws FormatException for the whole export.
+                // Blank amounts are skipped in the totals and left as empty cells below.
                 if (!string.IsNullOrEmpty(row["订单金额"].ToString()))
                 {
                     sumOrderPrice = sumOrderPrice + decimal.Parse(row["订单金额"].ToString());
@@ -267,11 +266,19 @@ namespace PelbeRex.Wms.Core
                 dataRow.CreateCell(6).SetCellValue(row["1688订单号"].ToString());
                 dataRow.CreateCell(7).SetCellValue(row["品名"].ToString());
                 dataRow.CreateCell(8).SetCellValue(row["支付宝交易号"].ToString());
-                dataRow.CreateCell(9).SetCellValue(double.Parse(row["订单金额"].ToString()));
+                dataRow.CreateCell(9);
+                if (!string.IsNullOrEmpty(row["订单金额"].ToString()))
+                {
+                    dataRow.GetCell(9).SetCellValue(double.Parse(row["订单金额"].ToString()));
+                }
                 dataRow.GetCell(9).CellStyle = cellStyle;
 
                 dataRow.CreateCell(10).SetCellValue(row["采购1688账号"].ToString());
-                dataRow.CreateCell(11).SetCellValue(double.Parse(row["Profit"].ToString()));
+                dataRow.CreateCell(11);
+                if (!string.IsNullOrEmpty(row["Profit"].ToString()))
+                {
+                    dataRow.GetCell(11).SetCellValue(double.Parse(row["Profit"].ToString()));
+                }
                 dataRow.GetCell(11).CellStyle = cellStyle;
                 rowIndex++;
             }
@@ -362,10 +369,18 @@ namespace PelbeRex.Wms.Core
                 dataRow.CreateCell(3).SetCellValue(row["1688订单号"].ToString());
                 dataRow.CreateCell(4).SetCellValue(row["品名"].ToString());
                 dataRow.CreateCell(5).SetCellValue(row["支付宝交易号"].ToString());
-                dataRow.CreateCell(6).SetCellValue(double.Parse(row["订单金额"].ToString()));
+                dataRow.CreateCell(6);
+                if (!string.IsNullOrEmpty(row["订单金额"].ToString()))
+                {
+                    dataRow.GetCell(6).SetCellValue(double.Parse(row["订单金额"].ToString()));
+                }
                 dataRow.GetCell(6).CellStyle = cellStyle;
                 dataRow.CreateCell(7).SetCellValue(row["采购1688账号"].ToString());
-                dataRow.CreateCell(8).SetCellValue(double.Parse(row["Profit"].ToString()));
+                dataRow.CreateCell(8);
+                if (!string.IsNullOrEmpty(row["Profit"].ToString()))
+                {
+                    dataRow.GetCell(8).SetCellValue(double.Parse(row["Profit"].ToString()));
+                }
                 dataRow.GetCell(8).CellStyle = cellStyle;
                 dataRow.CreateCell(9).SetCellValue(row["PurStatuName"].ToString());
                 rowIndex++;
@@ -446,9 +461,9 @@ namespace PelbeRex.Wms.Core
                 //创建列
                 
                 dataRow.CreateCell(0).Row.Height = 20 * 60;
-                // The address is first tested as a local file; only when it exists is it passed on
-                // to be fetched as a URL and copied.
-                if (File.Exists(row["ImageUrl1"].ToString()))
+                // The address is first tested as an absolute URL; only then is it passed on
+                // to be fetched and copied.
+                if (Uri.IsWellFormedUriString(row["ImageUrl1"].ToString(), UriKind.Absolute))
                 {
                     AddPieChart(sheet, excelWorkbook, row["ImageUrl1"].ToString(), i, 1, parth + @"\Uploda\");
                 }
@@ -496,8 +511,8 @@ namespace PelbeRex.Wms.Core
         private static void AddPieChart(NPOI.SS.UserModel.ISheet sheet, NPOI.HSSF.UserModel.HSSFWorkbook workbook, string Filename, int row, int col, string imgPath)
         {
             HttpContext curContext = HttpContext.Current;
-            // AddImg returns either the saved file name or an error message; the File.Exists check
-            // below filters out the message case.
+            // AddImg returns either the saved file name or an empty string; the File.Exists check
+            // below filters out the empty case.
             string path = AddImg(Filename, imgPath);
             var piePath = "Uploda/" + path;
             string filepath = curContext.Server.MapPath("~/" + piePath);
@@ -543,7 +558,7 @@ namespace PelbeRex.Wms.Core
                 // A length of 0 means an empty body; -1 (unknown length) still proceeds to decode.
                 if (response0.ContentLength != 0)//图片存在  
                 {
-                    // Image.FromStream throws on non-image data; the catch returns the message
+                    // Image.FromStream throws on non-image data; the catch returns an empty string
                     // instead of a file name.
                     System.Drawing.Image img = System.Drawing.Image.FromStream(response.GetResponseStream()); //响应流为图片格式  
                     using (img)//创建图片  
@@ -555,7 +570,7 @@ namespace PelbeRex.Wms.Core
             }
             catch (Exception e)
             {
-                return e.Message;
+                return string.Empty;
             }
             return imgname;
         }
