@@ -417,9 +417,8 @@ namespace PelbeRex.Wms.Core
                 reports_to = "李先生";
             }
 
-            // TargetWarehouseId.Value throws when the check has no target warehouse. Unlike
-            // ExportByNew, there is no null guard here.
-            var website = db.FrontWebsites.FirstOrDefault(p => p.NativeWarehouseId == stockCheckInfo.TargetWarehouseId.Value);
+            // With no target warehouse set, no website is looked up and the country stays empty.
+            var website = stockCheckInfo.TargetWarehouseId.HasValue ? db.FrontWebsites.FirstOrDefault(p => p.NativeWarehouseId == stockCheckInfo.TargetWarehouseId.Value) : null;
             if (website != null)
             {
                 var country = db.Countries.FirstOrDefault(p => p.CountryCode == website.CountryCode);
@@ -491,11 +490,11 @@ namespace PelbeRex.Wms.Core
                     IRow row = sheet.CreateRow(rowIndex);
                     row.CreateCell(2).SetCellValue(E3SubCataName);
                     row.CreateCell(3).SetCellValue(qty);
-                    // Here the merge is always added, even for a one-row block. For a single row
-                    // the region covers just that one row.
+                    // Here the merge is added only when the block has more than one row.
                     if (last_collectUniqueId != uniqueid)
                     {
                         //行合并范围
+                        if (rows.Count() > 1)
                         {
                             sheet.AddMergedRegion(new CellRangeAddress(rowIndex, rowIndex + rows.Count() - 1, 0, 0));
                             sheet.AddMergedRegion(new CellRangeAddress(rowIndex, rowIndex + rows.Count() - 1, 1, 1));
@@ -734,12 +733,13 @@ namespace PelbeRex.Wms.Core
                     row.CreateCell(13).SetCellValue("");
 
                     // On the first row of each block, columns 8 and 9 are merged over the whole
-                    // block, even when it has one row. The piece count is a literal "1" per
+                    // block when it has more than one row. The piece count is a literal "1" per
                     // collect box.
                     if (last_collectUniqueId != uniqueid)
                     {
                         int end_rowIndex = rows.Count() - 1;
                         //行合并范围
+                        if (end_rowIndex > 0)
                         {
                             sheet.AddMergedRegion(new CellRangeAddress(rowIndex, rowIndex + end_rowIndex, 8, 8));
                             sheet.AddMergedRegion(new CellRangeAddress(rowIndex, rowIndex + end_rowIndex, 9, 9));
