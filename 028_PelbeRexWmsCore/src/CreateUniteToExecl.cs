@@ -22,19 +22,21 @@ namespace PelbeRex.Wms.Core
         /// <param name="orderno"></param>
         public void CreateExcel(string orderno)
         {
-            // FirstOrDefault returns null for an unknown order number, and the file name line then
-            // throws. If Export returns null, which happens when the target warehouse is missing,
-            // GetBuffer also throws.
+            // FirstOrDefault returns null for an unknown order number, and Export returns null when
+            // the target warehouse is missing. In either case nothing is written.
             using (var db = new Db())
             {
                 var stockCheckInfo = db.StockOutCheckInfoes.FirstOrDefault(p => p.OrderNo == orderno && p.DeletionStateCode == 0);
+                if (stockCheckInfo == null) return;
+                var ms = Export(stockCheckInfo);
+                if (ms == null) return;
                 var strExcelName = string.Format("国际订单号：{0}联合运单.xls", stockCheckInfo.OrderNo);
                 HttpContext current = HttpContext.Current;
                 current.Response.ContentType = "application/vnd.ms-excel";
                 current.Response.ContentEncoding = Encoding.UTF8;
                 current.Response.Charset = "";
                 current.Response.AppendHeader("Content-Disposition", "attachment;filename=" + HttpUtility.UrlEncode(strExcelName, Encoding.UTF8));
-                current.Response.BinaryWrite(Export(stockCheckInfo).GetBuffer());
+                current.Response.BinaryWrite(ms.ToArray());
                 current.Response.End();
             }
         }
