@@ -117,12 +117,22 @@ ORDER BY [CreatedOn] ASC, [StartOn] ASC";
         }
 
         /// <summary>
-        /// Returns the chosen package id, or null when none has room. The shipment is linked but
+        /// Returns the chosen package id, or the already linked package id when the shipment has a
+        /// link, or null when none has room. The shipment is linked but
         /// not deducted; the quota is taken later by the deduct method.
         /// </summary>
         public static Guid? TryBindExpressToTemplate(ErpEntities db, long customerId, Guid expressId, string expressNo, string userName, DateTime now)
         {
             SyncTemplateStatus(db, customerId, now);
+
+            // A shipment is linked at most once. If a link exists, the id returned is the package
+            // the existing link points to.
+            var existDetailSql = "SELECT TOP 1 [TemplateUniqueId] FROM [express].[CustomerAndExpressTemplateDetails] WHERE [ExpressId]=@ExpressId";
+            var existTemplateId = db.ExecuteStoreQuery<Guid>(existDetailSql, new SqlParameter("@ExpressId", expressId)).FirstOrDefault();
+            if (existTemplateId != Guid.Empty)
+            {
+                return existTemplateId;
+            }
 
             var findSql = @"SELECT TOP 1 [UniqueId]
 FROM [express].[CustomerAndExpressTemplates] h
@@ -151,15 +161,6 @@ ORDER BY [CreatedOn] ASC, [StartOn] ASC";
             if (templateUniqueId == Guid.Empty)
             {
                 return null;
-            }
-
-            // A shipment is linked at most once. If a link exists, the id returned is the newly
-            // chosen package, which may differ from the package the existing link points to.
-            var existDetailSql = "SELECT TOP 1 [UniqueId] FROM [express].[CustomerAndExpressTemplateDetails] WHERE [ExpressId]=@ExpressId";
-            var existDetailId = db.ExecuteStoreQuery<Guid>(existDetailSql, new SqlParameter("@ExpressId", expressId)).FirstOrDefault();
-            if (existDetailId != Guid.Empty)
-            {
-                return templateUniqueId;
             }
 
             var insertSql = @"INSERT INTO [express].[CustomerAndExpressTemplateDetails]
@@ -333,8 +334,8 @@ WHERE [UniqueId] = @TemplateUniqueId";
             sql = "DELETE FROM [express].[CustomerAndExpressTemplateDetails] WHERE [UniqueId]=@UniqueId";
             db.ExecuteStoreCommand(sql, new SqlParameter("@UniqueId", detail.UniqueId));
 
-            // This also reopens a package that was closed by hand, as long as it is still within
-            // date and has quota left.
+            // This reopens only a package that was closed automatically, as long as it is still
+            // within date and has quota left; a package closed by hand stays closed.
             var reopenSql = @"UPDATE [express].[CustomerAndExpressTemplates]
 SET [Status] = @StatusEnabled,
     [CloseOn] = NULL,
@@ -344,7 +345,8 @@ SET [Status] = @StatusEnabled,
 WHERE [UniqueId] = @TemplateUniqueId
   AND [PayStatus] = @PayStatusPaid
   AND [EndOn] >= @Now
-  AND [UsedQuota] < [PackageQuota]";
+  AND [UsedQuota] < [PackageQuota]
+  AND ([Status] = @StatusEnabled OR [CloseBy] = N'系统自动关闭')";
 
             db.ExecuteStoreCommand(reopenSql,
                 new SqlParameter("@StatusEnabled", StatusEnabled),
