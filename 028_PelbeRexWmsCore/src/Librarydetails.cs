@@ -40,9 +40,9 @@ namespace PelbeRex.Wms.Core
                 curContext.Response.Charset = "";
                 curContext.Response.AppendHeader("Content-Disposition",
                     "attachment;filename=" + HttpUtility.UrlEncode(filename, Encoding.UTF8));
-                // GetBuffer returns the whole internal buffer, which can be longer than the
-                // written data, so trailing zero bytes may follow the workbook.
-                curContext.Response.BinaryWrite(Export(db, stockCheckInfo).GetBuffer());
+                // ToArray copies only the written data, so no unused buffer bytes follow the
+                // workbook.
+                curContext.Response.BinaryWrite(Export(db, stockCheckInfo).ToArray());
                 // Response.End ends the request by throwing ThreadAbortException, so the using
                 // block disposes the context during that unwind.
                 curContext.Response.End();
