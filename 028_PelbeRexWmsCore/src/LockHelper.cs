@@ -14,23 +14,41 @@ namespace PelbeRex.Wms.Core
         private static readonly ConcurrentDictionary<TKey, object> _valueLocks = new ConcurrentDictionary<TKey, object>();
 
         /// <summary>
+        /// 锁对象及其使用计数
+        /// </summary>
+        private sealed class LockEntry
+        {
+            public int Count;
+        }
+
+        /// <summary>
         /// 加锁操作
         /// </summary>
         public static void Locked(TKey key, Action action)
         {
             // Every caller using the same key shares one lock object while it is held.
-            lock (_valueLocks.GetOrAdd(key, _ => new object()))
+            LockEntry entry;
+            lock (_valueLocks)
             {
-                try
+                entry = (LockEntry)_valueLocks.GetOrAdd(key, _ => new LockEntry());
+                entry.Count++;
+            }
+            try
+            {
+                lock (entry)
                 {
                     action.Invoke();
                 }
-                finally
+            }
+            finally
+            {
+                // The entry is removed only when no caller holds or waits on it.
+                lock (_valueLocks)
                 {
-                    // The entry is removed as soon as the holder finishes; a caller waiting on the
-                    // old object and a new caller that adds a fresh one can then run at the same
-                    // time.
-                    _valueLocks.TryRemove(key, out object _);
+                    if (--entry.Count == 0)
+                    {
+                        _valueLocks.TryRemove(key, out object _);
+                    }
                 }
             }
         }
