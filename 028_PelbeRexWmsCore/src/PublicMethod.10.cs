@@ -389,6 +389,8 @@ namespace PelbeRex.Wms.Core
             }
         }
 
+        private static readonly object ZiTiNumberLock = new object();
+
         /// <summary>
         /// 获取配送订单 自提单号 上限为999 递增
         /// </summary>
@@ -401,12 +403,14 @@ namespace PelbeRex.Wms.Core
             // the operation date.
             string date = DateTime.Now.ToShortDateString();
             string token_id = "DeliveryOrderZiTiNumber" + wareId + date;
+            lock (ZiTiNumberLock)
+            {
             //获取缓存裡的最新流水號
             if (cacheService.Contains(token_id))
             {
                 // The cache is the source of truth once seeded. Each call takes the last number,
-                // adds one, and writes it back. The remove and set are separate calls, so two
-                // concurrent callers can read the same value.
+                // adds one, and writes it back. The read, remove and set run under a lock, so
+                // concurrent callers in this process do not read the same value.
                 number = cacheService.GetObject<int>(token_id) + 1;
                 cacheService.Remove(token_id);
             }
@@ -428,6 +432,7 @@ namespace PelbeRex.Wms.Core
             }
             //缓存“最新流水号”
             cacheService.SetObject(token_id, number, DateTime.Now.AddHours(15));
+            }
             return number;
         }
 
@@ -515,10 +520,9 @@ namespace PelbeRex.Wms.Core
                 if (volume > 0.3m || weight > 50.0m)
                 {
                     // With density above 800 kg/m³, volume is raised to weight / 800. For example,
-                    // 400 kg in 0.3 m³ (about 1333 kg/m³) bills as 0.5 m³. Volume is above zero
-                    // here whenever weight exceeds 50, so reaching this branch through the weight
-                    // test alone still relies on a positive volume.
-                    if (weight / volume > 800.0m)
+                    // 400 kg in 0.3 m³ (about 1333 kg/m³) bills as 0.5 m³. A zero or negative
+                    // volume is treated as above that density.
+                    if (volume <= 0 || weight / volume > 800.0m)
                     {
                         volume = Math.Round(weight / 800.0m, 4);
                     }
