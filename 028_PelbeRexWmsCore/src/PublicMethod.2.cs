@@ -16,8 +16,7 @@ namespace PelbeRex.Wms.Core
 		/// <summary>
 		/// Records intake for each box id in ids at warehouse wareId. Every pending change is saved
 		/// by one SaveChanges at the end, so either all boxes are written or none are. Any
-		/// exception is swallowed by the empty catch, so a failing box leaves nothing saved and the
-		/// caller is not told.
+		/// exception is passed on to the caller, and a failing box leaves nothing saved.
 		/// </summary>
 		public static void UpdateApplyOrderStockByNew(ErpEntities db, List<long> ids, int wareId, long userId, string userName)
 		{
@@ -147,7 +146,8 @@ namespace PelbeRex.Wms.Core
 												// Matches stock on warehouse, product and SKU,
 												// treating a null SKU as its own key so SKU-less
 												// stock does not merge with SKU stock.
-												ProductStock productStock = db.ProductStocks.FirstOrDefault<ProductStock>((ProductStock p) => p.WarehouseId == wareId && p.ProductUniqueId == applyForStockingOrderItem.ProductUniqueId && (applyForStockingOrderItem.SkuID.HasValue ? p.SkuID == applyForStockingOrderItem.SkuID.Value : !p.SkuID.HasValue));
+												ProductStock productStock = db.ProductStocks.FirstOrDefault<ProductStock>((ProductStock p) => p.WarehouseId == wareId && p.ProductUniqueId == applyForStockingOrderItem.ProductUniqueId && (applyForStockingOrderItem.SkuID.HasValue ? p.SkuID == applyForStockingOrderItem.SkuID.Value : !p.SkuID.HasValue))
+													?? db.ObjectStateManager.GetObjectStateEntries(System.Data.Entity.EntityState.Added).Select(e => e.Entity).OfType<ProductStock>().FirstOrDefault<ProductStock>((ProductStock p) => p.WarehouseId == wareId && p.ProductUniqueId == applyForStockingOrderItem.ProductUniqueId && p.SkuID == applyForStockingOrderItem.SkuID);
 												if (productStock != null)
 												{
 													decimal? price = productStock.Price;
@@ -250,7 +250,7 @@ namespace PelbeRex.Wms.Core
 							if (list1.Count <= 0)
 							{
 								// A box outside the freight path with no prior notice aborts the
-								// whole batch. The empty catch then silences it, and nothing is
+								// whole batch. The exception then reaches the caller, and nothing is
 								// saved.
 								throw new Exception("未找到订单出库通知信息");
 							}
@@ -305,7 +305,7 @@ namespace PelbeRex.Wms.Core
 										ModifiedById = userId,
 										ModifiedByName = userName,
 										DeletionStateCode = ((byte)0),
-										StockingOrderItemId = new Guid?(outOfStorageRecord1.ID),
+										StockingOrderItemId = outOfStorageRecord1.StockingOrderItemId,
 										Price = outOfStorageRecord1.Price,
 										FreightCost = outOfStorageRecord1.FreightCost,
 										IsNormal = true
@@ -314,7 +314,8 @@ namespace PelbeRex.Wms.Core
 									// Uses the same stock matching and averaging as the freight
 									// path. It weights by the copied record's quantity and adds
 									// the stored price and freight cost.
-									ProductStock productStock2 = db.ProductStocks.FirstOrDefault<ProductStock>((ProductStock p) => p.WarehouseId == wareId && p.ProductUniqueId == outOfStorageRecord1.ProductUniqueId && (outOfStorageRecord1.SkuID.HasValue ? p.SkuID == outOfStorageRecord1.SkuID.Value : !p.SkuID.HasValue));
+									ProductStock productStock2 = db.ProductStocks.FirstOrDefault<ProductStock>((ProductStock p) => p.WarehouseId == wareId && p.ProductUniqueId == outOfStorageRecord1.ProductUniqueId && (outOfStorageRecord1.SkuID.HasValue ? p.SkuID == outOfStorageRecord1.SkuID.Value : !p.SkuID.HasValue))
+										?? db.ObjectStateManager.GetObjectStateEntries(System.Data.Entity.EntityState.Added).Select(e => e.Entity).OfType<ProductStock>().FirstOrDefault<ProductStock>((ProductStock p) => p.WarehouseId == wareId && p.ProductUniqueId == outOfStorageRecord1.ProductUniqueId && p.SkuID == outOfStorageRecord1.SkuID);
 									if (productStock2 != null)
 									{
 										decimal? price = productStock2.Price;
@@ -395,6 +396,7 @@ namespace PelbeRex.Wms.Core
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 		}
 
@@ -412,13 +414,13 @@ namespace PelbeRex.Wms.Core
 			{
 				return current;
 			}
-			// This is a substring test, not an item test. For example, "12,3" already contains
-			// "2," as text, so merging "2" leaves it unchanged.
-			if (current.IndexOf(more + ",") > -1)
+			// This is an item test, not a substring test. For example, "12,3" does not contain
+			// the item "2", so merging "2" appends it.
+			if (current.StartsWith(more + ","))
 			{
 				return current;
 			}
-			if (current.IndexOf("," + more) > -1)
+			if (current.EndsWith("," + more) || current.IndexOf("," + more + ",") > -1)
 			{
 				return current;
 			}
