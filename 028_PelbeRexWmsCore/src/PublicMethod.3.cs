@@ -638,6 +638,7 @@ namespace PelbeRex.Wms.Core
             // not stored on the record.
             var order = new StockInOrder()
             {
+                StockInOrderId = RandomHelper.GetRandomNumber(),
                 StockInSerialNo = DB.GetSequenceNo<string>("StockInOrders", "StockInSerialNo"),
                 WarehouseId = warehouseId,
                 LocationId = locationId,
