@@ -108,21 +108,23 @@ namespace PelbeRex.Wms.Core
                     // Only the first matching rate row is used. Further rows for the same scheme
                     // and class have no effect.
                     var specPrice = specPrices.FirstOrDefault();
+                    var spec_basis = calculate_mode_id.Value == 1 ? weight : volume;
                     // Weights up to and including 1 pay only the flat first-unit Price, so 0 and
                     // 0.4 cost the same as 1.
-                    if (weight <= 1)
+                    if (spec_basis <= 1)
                     {
-                        freight.WeightAmount = specPrice.Price;
+                        if (calculate_mode_id.Value == 1) freight.WeightAmount = specPrice.Price; else freight.VolumeAmount = specPrice.Price;
                     }
                     else
                     {
-                        var spec_weight = weight - 1;
+                        var spec_weight = spec_basis - 1;
                         var spec_price_weight = specPrice.RenewAmount;
                         // The first unit is charged at Price and each started RenewAmount beyond
                         // it at RenewPrice. For weight 3.2, RenewAmount 0.5, RenewPrice 5 and
                         // Price 20, the excess 2.2 / 0.5 = 4.4 rounds up to 5 steps, giving 5 * 5
                         // + 20 = 45. A RenewAmount of zero throws DivideByZeroException.
-                        freight.WeightAmount = (Math.Ceiling((spec_weight / spec_price_weight))) * specPrice.RenewPrice + specPrice.Price;
+                        var spec_amount = (Math.Ceiling((spec_weight / spec_price_weight))) * specPrice.RenewPrice + specPrice.Price;
+                        if (calculate_mode_id.Value == 1) freight.WeightAmount = spec_amount; else freight.VolumeAmount = spec_amount;
                     }
                 }
             }
@@ -231,15 +233,15 @@ namespace PelbeRex.Wms.Core
                             throw new Exception("没有找到对应的特殊报价格");
                         }
                         var specPrice = specPrices.FirstOrDefault();
-                        if (weight <= 1)
+                        if (volume <= 1)
                         {
-                            freight.WeightAmount = specPrice.Price;
+                            freight.VolumeAmount = specPrice.Price;
                         }
                         else
                         {
-                            var spec_weight = weight - 1;
+                            var spec_weight = volume - 1;
                             var spec_price_weight = specPrice.RenewAmount;
-                            freight.WeightAmount = (Math.Ceiling((spec_weight / spec_price_weight))) * specPrice.RenewPrice + specPrice.Price;
+                            freight.VolumeAmount = (Math.Ceiling((spec_weight / spec_price_weight))) * specPrice.RenewPrice + specPrice.Price;
                         }
                     }
                 }
