@@ -220,7 +220,7 @@ namespace PelbeRex.Wms.Core
                     if (orderId != null)
                     {
                         //计算ERP出库订单的状态
-                        byte min = db.CustomerOrderItems.Where(p => p.OrderId == orderId).Min(p => p.Status);
+                        byte min = db.CustomerOrderItems.Where(p => p.OrderId == orderId).ToList().Min(p => p.Status);
 
                         var customer_order = db.CustomerOrders.FirstOrDefault(p => p.OrderId == orderId);
 
@@ -233,7 +233,7 @@ namespace PelbeRex.Wms.Core
                     if (sellerOrderId != null)
                     {
                         //计算商城端买家的订单状态
-                        byte min = shopDB.OrderItems.Where(p => p.OrderId == sellerOrderId).Min(p => p.ItemStatusId);
+                        byte min = shopDB.OrderItems.Where(p => p.OrderId == sellerOrderId).ToList().Min(p => p.ItemStatusId);
 
                         var seller_order = shopDB.Orders.FirstOrDefault(p => p.OrderId == sellerOrderId);
 
