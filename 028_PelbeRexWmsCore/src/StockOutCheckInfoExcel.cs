@@ -39,9 +39,8 @@ namespace PelbeRex.Wms.Core
                 curContext.Response.Charset = "";
                 // The file name is URL-encoded so the non-ASCII name survives inside the header.
                 curContext.Response.AppendHeader("Content-Disposition", "attachment;filename=" + HttpUtility.UrlEncode(fileName, Encoding.UTF8));
-                // GetBuffer returns the whole internal buffer, which can be longer than the
-                // written data.
-                curContext.Response.BinaryWrite(StockOutCheckInfoExcel.Export(db, stockCheckInfo,imgPath).GetBuffer());
+                // ToArray returns only the written data, not the whole internal buffer.
+                curContext.Response.BinaryWrite(StockOutCheckInfoExcel.Export(db, stockCheckInfo,imgPath).ToArray());
                 
                 // Response.End stops the request after the file is sent, so nothing after this
                 // call runs.
@@ -58,8 +57,8 @@ namespace PelbeRex.Wms.Core
             //export data
             //得到出库二次集包
             var collecList = db.StockOutCollectBoxes.Where(p => p.CheckUniqueId == stockCheckInfo.UniqueId && p.DeletionStateCode == 0).OrderBy(o => o.CreatedOn).ToList();
-            // Fails when no live collect boxes exist. Note that the rows below are taken from a
-            // query that does not filter on DeletionStateCode.
+            // Fails when no live collect boxes exist. The rows below are taken from a query that
+            // also filters on DeletionStateCode.
             if (collecList.Count() == 0) {
                 throw new Exception("没有找到二次集包的页面");
             }
@@ -122,7 +121,7 @@ namespace PelbeRex.Wms.Core
 
             RowStyle3.Alignment = HorizontalAlignment.Center;
             RowStyle3.VerticalAlignment = VerticalAlignment.Center;
-            var collecData = db.StockOutCollectBoxes.Where(e => e.CheckUniqueId == stockCheckInfo.UniqueId).OrderBy(e => e.CreatedOn);
+            var collecData = db.StockOutCollectBoxes.Where(e => e.CheckUniqueId == stockCheckInfo.UniqueId && e.DeletionStateCode == 0).OrderBy(e => e.CreatedOn);
             if (collecData.Count() > 0)
             {
                 //rowIndex为导出EXCEl行，从第六行开始写
@@ -279,14 +278,19 @@ namespace PelbeRex.Wms.Core
             string imgFile = imgPath + "/" + DownName;
             try
             {
-                System.Net.HttpWebResponse webRes = (System.Net.HttpWebResponse)System.Net.WebRequest.Create(url).GetResponse();
+                using (System.Net.HttpWebResponse webRes = (System.Net.HttpWebResponse)System.Net.WebRequest.Create(url).GetResponse())
+                {
                 // A ContentLength of -1, meaning unknown length, still counts as content and is
                 // read.
                 if (webRes.ContentLength != 0)
                 {
-                    Image img = Image.FromStream(webRes.GetResponseStream());
+                    using (Stream resStream = webRes.GetResponseStream())
+                    {
+                    Image img = Image.FromStream(resStream);
                     img.Save(imgFile);
                     img.Dispose();
+                    }
+                }
                 }
             }
             catch (Exception)
