@@ -41,8 +41,8 @@ namespace PelbeRex.Wms.Core
             {
                 // This checks density first: weight / volume above 1000 is charged by weight, for
                 // example 200 kg in 0.1 m3 gives 2000 and a price of 0.18 × 200 = 36. A volume of
-                // 0 throws DivideByZeroException.
-                if ((weight * 100) / (volume * 100.0m) > 1000)
+                // 0 skips the density check.
+                if (volume != 0 && (weight * 100) / (volume * 100.0m) > 1000)
                 {
                     freight_amount = 0.18m * weight;
                 }
