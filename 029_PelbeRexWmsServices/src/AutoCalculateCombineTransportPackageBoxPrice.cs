@@ -86,8 +86,7 @@ namespace PelbeRex.Wms.Services
                     foreach (DataRowView row in records.DefaultView)
                     {
                         // Any failure, including a missing rule or price, drops the whole record
-                        // silently. Changes already tracked in the shared context may then be
-                        // saved along with a later record.
+                        // and is reported; its unsaved changes on the shared context are discarded.
                         try
                         {
 
@@ -389,8 +388,10 @@ namespace PelbeRex.Wms.Services
                                 }
                             }
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            db.DiscardChanges();
+                            _bw.ReportProgress(50, string.Format("{0}：{1}", row["UniqueId"], ex.Message));
                         }
 
                     }
