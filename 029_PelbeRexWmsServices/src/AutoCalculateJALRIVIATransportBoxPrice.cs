@@ -210,7 +210,7 @@ namespace PelbeRex.Wms.Services
                                 {
                                     if (tempBox.TargetWarehouseId == 6)
                                     {
-                                        transportBox.ShouldIncomeCN2THFreightAmount = minFreight;
+                                        transportBox.ShouldIncomeCN2THFreightAmount = AmountCurrencyConvert.UnitPrice(minFreight, "USD");
                                         transportBox.ShouldIncomeTH2THFreightAmount = decimal.Zero;
                                         transportBox.AbroadBoxWeight = weight;//海外币的重量
                                         transportBox.AbroadBoxVolume = tempBox.BoxVolume;//海外币的体积
@@ -309,8 +309,9 @@ namespace PelbeRex.Wms.Services
                             }
                             catch (Exception ex)
                             {
-                                // A failure leaves tracked changes on the shared context, so the
-                                // next box's SaveChanges may also commit them.
+                                // A failure discards this box's pending changes on the shared
+                                // context, so the next box's SaveChanges does not commit them.
+                                context.DiscardChanges();
                                 _bw.ReportProgress(i * 100 / boxes.Count(), string.Format("正在计算，客户代号{0}；箱子号：{1}；原因{2}", transportBox.CustomerCode, transportBox.BoxSerialNo, ex.Message));
 
 
@@ -322,6 +323,7 @@ namespace PelbeRex.Wms.Services
                     }
                     catch (Exception ex)
                     {
+                        context.DiscardChanges();
                         _bw.ReportProgress(i * 100 / boxes.Count(), string.Format("正在计算，失败原因{0}", ex.Message));
                     }
                 }
