@@ -382,9 +382,9 @@ namespace PelbeRex.Wms.Services
                                             throw new Exception("未得到成本报价");
                                         }
                                         // All changes tracked for this row, including the padded
-                                        // sizes, are saved in one call. If a later row throws,
-                                        // anything it changed stays in the context and can be
-                                        // saved together with a later row.
+                                        // sizes, are saved in one call. If a row throws, its
+                                        // changes are discarded so they are not saved together
+                                        // with a later row.
                                         bool ret = detail.SaveChanges() > 0;
                                         if (ret)
                                         {
@@ -409,6 +409,7 @@ namespace PelbeRex.Wms.Services
                         {
                             // The catch is per row, so one failing box is reported and the loop
                             // goes on to the next box.
+                            detail.DiscardChanges();
                             _bw.ReportProgress(50, string.Format("未报价成功，箱子号：{0}；请查原因，{1}", drv["BoxSerialNo"].ToString(), ex.Message));
                         }
                     }
