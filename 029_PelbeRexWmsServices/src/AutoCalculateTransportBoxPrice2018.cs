@@ -438,10 +438,9 @@ namespace PelbeRex.Wms.Services
 
                                 transportBox.AbroadBoxVolume = v;
                                 transportBox.AbroadBoxWeight = w;
-                                // The customer price is converted into the customer's currency a
-                                // second time here. The settlement row keeps amountPri as it stood
-                                // before this second conversion.
-                                transportBox.ShouldIncomeCN2THFreightAmount = Mellatec.Api.AmountCurrencyConvert.UnitPrice(amountPri, found.DefaultCurrencyCode);
+                                // The customer price is already in the customer's currency here,
+                                // and the settlement row keeps the same amountPri.
+                                transportBox.ShouldIncomeCN2THFreightAmount = amountPri;
                                 transportBox.ShouldIncomeTH2THFreightAmount = 0;
                                 transportBox.QuoteTypeId = 1;//VP
                                 transportBox.Remark = rem;
