@@ -109,8 +109,8 @@ namespace PelbeRex.Wms.Services
         /// <summary>
         /// Prices each waiting online-shopping box once. Every box runs in its own try block, so a
         /// thrown exception only reports that box and the loop moves on. Changes are saved per box
-        /// through the shared context, which means entities already attached from an earlier failed
-        /// box are still tracked and can be saved with a later box.
+        /// through the shared context; pending changes from a failed box are discarded in the catch
+        /// block so they are not saved with a later box.
         /// </summary>
         public void Run(BackgroundWorker bw)
         {
@@ -822,6 +822,7 @@ namespace PelbeRex.Wms.Services
                         }
                         catch (Exception ex)
                         {
+                            db.DiscardChanges();
                             _bw.ReportProgress(50, String.Format("未报价成功，箱子号：{0}；请查原因，{1}", row["BoxSerialNo"].ToString(),ex.Message));
                         }
                     }
