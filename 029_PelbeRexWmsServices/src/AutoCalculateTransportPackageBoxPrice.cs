@@ -200,11 +200,12 @@ namespace PelbeRex.Wms.Services
                                                 {
                                                     // The matching box with the same serial number and a
                                                     // non-null TargetWarehouseId supplies the measured
-                                                    // dimensions used for pricing; the pricing steps
-                                                    // below read it without a null check, so a box with
-                                                    // no such match throws and the catch skips the rest
-                                                    // of this customer.
+                                                    // dimensions used for pricing; a box with no such
+                                                    // match is skipped and stays unpriced for a later
+                                                    // run.
                                                     var incomeBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == transportBox.BoxSerialNo && p.TargetWarehouseId != null && p.BoxId != transportBox.BoxId);
+                                                    if (incomeBox == null)
+                                                        continue;
                                                     if (isOut)
                                                     {
                                                         decimal weightTemp = decimal.Round(incomeBox.BoxWeight == null ? 0 : incomeBox.BoxWeight.Value, 4), volumeTemp;
@@ -218,14 +219,12 @@ namespace PelbeRex.Wms.Services
                                                             if (weightTempClaw > weightTemp)
                                                                 weightTemp = weightTempClaw;
                                                         }
-                                                        // This assignment to percent persists for the later
-                                                        // boxes of this customer, since percent is set only
-                                                        // once per customer.
-                                                        if (incomeBox.BoxVolume > (decimal)0.2)
-                                                            percent = newPercent;
+                                                        // The larger-box rate applies to this box only;
+                                                        // percent itself is set once per customer.
+                                                        decimal boxPercent = incomeBox.BoxVolume > (decimal)0.2 ? newPercent : percent;
                                                         volumeTemp = incomeBox.BoxVolume.Value;
                                                         if (incomeBox.BoxVolume > minVolume)
-                                                            volumeTemp = decimal.Round(percent * incomeBox.BoxVolume.Value, 4);
+                                                            volumeTemp = decimal.Round(boxPercent * incomeBox.BoxVolume.Value, 4);
                                                         // The charge is the chargeable weight × 0.18,
                                                         // converted to the customer's currency, but never
                                                         // below weightCost; e.g. 20 × 0.18 = 3.6, above the
@@ -256,11 +255,10 @@ namespace PelbeRex.Wms.Services
                                                     // volume is small enough.
                                                     if (volumeCost > 0)
                                                     {
-                                                        // The comparison is crosswise: height is checked
-                                                        // against the first default value, length against
-                                                        // the second and width against the third, so a box
-                                                        // only matches when its sides line up in that order.
-                                                        if (incomeBox.BoxHeight == lengthDefaultVal && incomeBox.BoxLength == widthDefaultVal && incomeBox.BoxWidth == heigthDefaultVal)
+                                                        // Length is checked against the first default value,
+                                                        // width against the second and height against the
+                                                        // third.
+                                                        if (incomeBox.BoxLength == lengthDefaultVal && incomeBox.BoxWidth == widthDefaultVal && incomeBox.BoxHeight == heigthDefaultVal)
                                                         {
                                                             transportBox.ShouldIncomeCN2THFreightAmount = weightCost;
                                                             transportBox.ShouldIncomeTH2THFreightAmount = 0;
@@ -284,11 +282,10 @@ namespace PelbeRex.Wms.Services
                                                                 continue;
                                                             }
                                                         }
-                                                        if (incomeBox.BoxVolume > (decimal)0.2)
-                                                            percent = newPercent;
+                                                        decimal boxPercent = incomeBox.BoxVolume > (decimal)0.2 ? newPercent : percent;
                                                         var volumeTemp = incomeBox.BoxVolume.Value;
                                                         if (incomeBox.BoxVolume > minVolume)
-                                                            volumeTemp = decimal.Round(percent * incomeBox.BoxVolume.Value, 4);
+                                                            volumeTemp = decimal.Round(boxPercent * incomeBox.BoxVolume.Value, 4);
                                                         decimal weightTemp = incomeBox.BoxWeight == null ? 0 : incomeBox.BoxWeight.Value;
                                                         decimal formWeightClaw = decimal.Round(weightTemp, 4);
                                                         if (incomeBox.BoxLength != null && incomeBox.BoxWidth != null && incomeBox.BoxHeight != null)
@@ -350,6 +347,8 @@ namespace PelbeRex.Wms.Services
                                             {
 
                                                 var incomeBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == transportBox.BoxSerialNo && p.TargetWarehouseId != null && p.BoxId != transportBox.BoxId);
+                                                if (incomeBox == null)
+                                                    continue;
                                                 Freight amount = null;
 
                                                 Guid? freightSchemeId = null;
