@@ -104,8 +104,8 @@ namespace PelbeRex.Wms.Services
             _bw = bw;
 
             PublicMethod publicMethod = new PublicMethod();
-            // One context serves the whole run. SaveChanges is called once per priced box, so
-            // everything added to the context before that call is written together with that box.
+            // One context serves the whole run. SaveChanges is called once per priced box; a failed
+            // box's unsaved changes are discarded, so they are not written with a later box.
             using (Db db = new Db(Db.Location.External))
             {
                 decimal minPrice = 0.1M;
@@ -1069,6 +1069,8 @@ namespace PelbeRex.Wms.Services
                         }
                         catch (Exception eo)
                         {
+                            // Pending changes of the failed box must not be written by a later save.
+                            db.DiscardChanges();
                             _bw.ReportProgress(50, string.Format("未报价成功，箱子号：{0}；请查原因，{1}", row["BoxSerialNo"].ToString(), eo.Message));
                         }
                     }
