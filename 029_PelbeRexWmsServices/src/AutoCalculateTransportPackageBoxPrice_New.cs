@@ -219,12 +219,13 @@ namespace PelbeRex.Wms.Services
                                         if (isZhong)
                                         {
                                             decimal boxWeight = Math.Round(stockOutBox.BoxWeight == null ? (decimal)0 : stockOutBox.BoxWeight.Value, 4);
+                                            decimal boxPercent = percent;
                                             if (stockOutBox.BoxVolume > 2.0M)
                                             {
                                                 //重货且体积大于2往上涨价
-                                                percent = newPercent;
+                                                boxPercent = newPercent;
                                             }
-                                            decimal boxVolume = Math.Round(percent * stockOutBox.BoxVolume.Value, 4);
+                                            decimal boxVolume = Math.Round(boxPercent * stockOutBox.BoxVolume.Value, 4);
                                             // Chargeable weight is volume * 1,000,000 / 6000. For
                                             // example, 0.12 gives 20, and the larger of this and
                                             // the actual weight is used.
@@ -259,12 +260,13 @@ namespace PelbeRex.Wms.Services
                                         // not priced.
                                         if (actUnitPrice > 0)
                                         {
+                                            decimal boxPercent = percent;
                                             if (stockOutBox.BoxVolume > 2.0M)
                                             {
                                                 //体积大于2往上涨价
-                                                percent = newPercent;
+                                                boxPercent = newPercent;
                                             }
-                                            decimal sumVolume = Math.Round(percent * stockOutBox.BoxVolume.Value, 4);
+                                            decimal sumVolume = Math.Round(boxPercent * stockOutBox.BoxVolume.Value, 4);
                                             decimal sumWeight = Math.Round(stockOutBox.BoxWeight == null ? (decimal)0 : stockOutBox.BoxWeight.Value, 4);
                                             decimal totalPrice1 = Math.Round(sumVolume * 1000000 / 6000, 4);
                                             if (totalPrice1 > sumWeight)
@@ -325,9 +327,8 @@ namespace PelbeRex.Wms.Services
                                     // freight-scheme loop below.
                                     continue;
                                 }
-                                // Boxes of other modes are priced from the freight scheme. percent
-                                // here is whatever value is left from earlier, which is 1.06
-                                // unless it was changed.
+                                // Boxes of other modes are priced from the freight scheme, with
+                                // the customer's percent.
                                 foreach (var transportBox in transportBoxAux2)
                                 {
                                     //如果两个字段不为空，则表示已有人为修改运费和已经计算过运费，跳过
