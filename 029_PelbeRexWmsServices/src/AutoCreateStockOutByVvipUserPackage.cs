@@ -181,6 +181,7 @@ namespace PelbeRex.Wms.Services
                         }
                         catch (Exception exx)
                         {
+                            db.DiscardChanges();
                             _bw.ReportProgress(50, string.Format("VIP转运包裹出库，这一组的VIP代号：{0} 原因 ：{1}", dr["VipCode"].ToString(), exx.Message));
                         }
                     }
