@@ -196,8 +196,8 @@ namespace PelbeRex.Wms.Services
             TotalCount = ds.Rows.Count;
             if (ds.Rows.Count > 0)
             {
-                // The order is made before the rows are checked, so it exists even if every
-                // stock-in is already out.
+                // The order is made before the rows are checked, and is removed again when
+                // no stock-in is taken.
                 StockOutOrder order = stockService.CreateStockOutOrder(db, code, wareId, targetId, transportPackage.DistrictId, transportPackage.Address, transportPackage.PostalCode, transportPackage.ReceiverName, transportPackage.Mobile, transportPackage.Phone, StockOutTypes.装箱出库);
 
                 StringBuilder sb = new StringBuilder();
@@ -233,6 +233,13 @@ namespace PelbeRex.Wms.Services
                     }
                 }
 
+
+                if (sb.Length == 0)
+                {
+                    db.DeleteObject(order);
+                    db.SaveChanges();
+                    return false;
+                }
 
                 if (db.SaveChanges() > 0)
                 {
