@@ -305,6 +305,7 @@ namespace PelbeRex.Wms.Services
                                     {
                                         _bw.ReportProgress(reProgress, string.Format("转运包裹出库，入库单号{0}，失败原因{1} ", order.StockInSerialNo, emp.Message));
                                         Mellatec.Trace.ServerSide.Instance.Info(string.Format("转运包裹出库，入库单号{0}，失败原因{1} ", order.StockInSerialNo, emp.Message));
+                                        db.DiscardChanges();
                                     }
                                 }
                             }
