@@ -87,8 +87,8 @@ namespace PelbeRex.Wms.Services
             _bw = bw;
             try
             {
-                // One context serves the whole run, so entities changed earlier in the loop are
-                // written by later saves.
+                // One context serves the whole run; a failed order's unsaved changes are discarded,
+                // so later saves do not write them.
                 using (var db = new Db(Db.Location.LocalMaster))
                 using (var pdb = new PassportEntities())
                 {
@@ -140,8 +140,8 @@ namespace PelbeRex.Wms.Services
                                 if (order.ExpressOrder.PackageSourceId == 70)
                                 {
                                     // A failure in one order is logged and does not stop the loop.
-                                    // Changes that were tracked but not saved stay in the shared
-                                    // context, so the next SaveChanges writes them too.
+                                    // Changes that were tracked but not saved are dropped from the
+                                    // shared context, so the next SaveChanges does not write them.
                                     try
                                     {
                                         #region 转运
@@ -477,6 +477,7 @@ namespace PelbeRex.Wms.Services
                                         // log, keyed by the inbound serial number.
                                         _bw.ReportProgress(pro, string.Format("转运包裹出库，入库单号{0}，失败原因{1} ", order.StockInSerialNo, ex.Message));
                                         Mellatec.Trace.ServerSide.Instance.Info(string.Format("转运包裹出库，入库单号{0}，失败原因{1} ", order.StockInSerialNo, ex.Message));
+                                        db.DiscardChanges();
                                     }
                                 }
                             }
