@@ -125,6 +125,7 @@ namespace PelbeRex.Wms.Services
                             if (code == "SF")
                             {
                                 int wareId = item.WarehouseId;
+                                data = "";
                                 Warehouse warmodel = entites.Warehouses.FirstOrDefault(p => p.WarehouseId == wareId);
                                 if (warmodel != null)
                                 {
@@ -135,8 +136,8 @@ namespace PelbeRex.Wms.Services
                             }
                             else
                             {
-                                // If an SF warehouse is not found, data keeps the previous item's
-                                // response and that response is parsed again.
+                                // If an SF warehouse is not found, data is empty and the item
+                                // fails without saving.
                                 data = api.getOrderTracesByJson(code, expressNo);
                             }
                             k++;
