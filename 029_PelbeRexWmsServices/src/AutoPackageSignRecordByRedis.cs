@@ -140,8 +140,9 @@ namespace PelbeRex.Wms.Services
                                 transpack.ExpressCompanyId = packageSignRecord.CompanyId;
                                 transpack.TransportPackageStatuId = (byte)TransportPackageStatus.SignIn;
 
-                                // This line needs a non-null order from the creation call above.
-                                expressOrder.CustomerCode = transpack.CustomerCode;
+                                // The customer code is copied only when the creation call above returned an order.
+                                if (expressOrder is not null)
+                                    expressOrder.CustomerCode = transpack.CustomerCode;
                                 // UtcNow plus 8 hours gives UTC+8 wall-clock time. The scan
                                 // record's own sign-in time is not used here.
                                 transpack.ChinaSignInOn = DateTime.UtcNow.AddHours(8);
