@@ -72,8 +72,8 @@ namespace PelbeRex.Wms.Services
                     if (packages.Count() > 0)
                     {
 
-                        // Packages stay tracked by one context, so a failed SaveChanges leaves its
-                        // pending edits, and the next package's save retries them.
+                        // Packages stay tracked by one context; a failed package's unsaved edits
+                        // are discarded, so the next package's save does not retry them.
                         for (var i = 0; i < packages.Count(); i++)
                         {
                             // Progress percentage for the current item: with 250 packages, item
@@ -134,6 +134,7 @@ namespace PelbeRex.Wms.Services
                             {
                                 // A failure on one package is reported and the loop moves on to
                                 // the next package.
+                                ctx.DiscardChanges();
                                 _bw.ReportProgress(bfb, string.Format("转运包裹同步，物流订单号：{0}，失败原因{1} ", package.ExpressNo, ex.Message));
                             }
 
