@@ -199,11 +199,11 @@ namespace PelbeRex.Wms.Services
                                     Remark = "",
                                     Sequence = 0
                                 };
-                                // The AddressId is read before the entity is added or saved. For a
-                                // new address, the package therefore gets the key value the entity
-                                // holds at that moment, not one produced by the save.
-                                addressId = addressTmp.AddressId;
+                                // A new address is saved first, so the package gets the key value
+                                // produced by the save.
                                 model.CustomerReceiveAddresses.AddObject(addressTmp);
+                                model.SaveChanges();
+                                addressId = addressTmp.AddressId;
                             }
                             else
                             {
@@ -341,7 +341,7 @@ namespace PelbeRex.Wms.Services
                                 var packageItem = new TransportPackageItem() { UniqueId = Guid.NewGuid(), PackageId = packageInfo.PackageUniqueId, GoodName = goodName, Quantity = quantity, E3CataCode = goodName, PackageHeight = height, PackageLength = length, PackageWidth = weight, PackageCount = 1, TotalWeight = totalWeight };
                                 model.TransportPackageItems.AddObject(packageItem);
                             }
-                            // The address, express-order changes, package and items are all saved
+                            // The express-order changes, package and items are all saved
                             // in this one call. The link row is written only if at least one row
                             // was affected.
                             int effect = model.SaveChanges();
@@ -358,6 +358,7 @@ namespace PelbeRex.Wms.Services
                     }
                     catch (Exception ex)
                     {
+                        model.DiscardChanges();
                         // Failures other than duplicates write no link row, so the order stays in
                         // the waiting list and is retried on the next run. For a duplicate, the
                         // trade id is stored as the express number and a fresh Guid as the package
