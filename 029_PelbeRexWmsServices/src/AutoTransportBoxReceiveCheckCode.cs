@@ -112,10 +112,10 @@ namespace PelbeRex.Wms.Services
                                 var customer = db.Customers.FirstOrDefault(p => p.CustomerCode == box.CustomerCode);
                                 if (customer == null)
                                 {
-                                    // This propagates out of Run before the record's ExecutedOn is
-                                    // set. The whole record is then retried on the next run while
-                                    // it is still inside the one-month window.
-                                    throw new Exception("未找到客户信息");
+                                    // The box is skipped without a code or a notification mark;
+                                    // the other boxes of the record are still processed.
+                                    bw.ReportProgress(50, string.Format("未找到客户信息：客户代号：{0}，箱子号：{1} 。", box.CustomerCode, box.BoxSerialNo));
+                                    continue;
                                 }
 
                                 var sms = string.Empty;
