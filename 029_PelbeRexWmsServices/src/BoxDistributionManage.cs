@@ -205,11 +205,9 @@ namespace PelbeRex.Wms.Services
 
                                         //获取国际运费
                                         var guojiFreight = tranBox.ShouldIncomeCN2THFreightAmount.Value;
-                                        // Value throws InvalidOperationException when the TH2TH
-                                        // amount is null, even though only the CN2TH amount is
-                                        // checked above; the per-box catch then logs the box as
-                                        // failed.
-                                        var tongcangFreight = tranBox.ShouldIncomeTH2THFreightAmount.Value;
+                                        // The TH2TH amount is optional; a missing value counts as
+                                        // zero transfer freight.
+                                        var tongcangFreight = tranBox.ShouldIncomeTH2THFreightAmount ?? 0;
                                         //支付货款
                                         decimal payGoodAmount = default(decimal);
                                         if (tranBox.BoxCost != null)
@@ -1204,7 +1202,7 @@ namespace PelbeRex.Wms.Services
                 express.PayOn = DateTime.Now;
                 express.PayByName = customer.CustomerName;
 
-                returnItems = GetTranBoxItem(charge.SerialNo, express_amount_item.Debit.GetValueOrDefault(),
+                returnItems = GetTranBoxItem(charge.SerialNo, expressAmount,
                 express_amount_item.ID, express_amount_item.FeeItem);
 
                 // This check runs after the charge has been added to the context; throwing aborts
