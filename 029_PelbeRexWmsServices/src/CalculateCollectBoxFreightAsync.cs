@@ -142,10 +142,10 @@ namespace PelbeRex.Wms.Services
                                         }
                                         payment += box2Settlement.SettlementCost;
                                     }
-                                    // This assumes both abroad measures are set. A null throws
-                                    // here even though the grouping query treats null as 0.
-                                    totalWeight += b.AbroadBoxWeight.Value;
-                                    totalVolume += b.AbroadBoxVolume.Value;
+                                    // A missing abroad measure counts as 0, the same as in the
+                                    // grouping query.
+                                    totalWeight += b.AbroadBoxWeight.GetValueOrDefault();
+                                    totalVolume += b.AbroadBoxVolume.GetValueOrDefault();
                                 }
                                 if (!isExistsPayment)
                                 {
