@@ -121,6 +121,12 @@ namespace PelbeRex.Wms.Services
                 {
                     using (ErpEntities db = new ErpEntities())
                     {
+                        // Re-checked under the lock so a batch consumed meanwhile is not created again.
+                        var tempCheckIdList = tempMainList.Select(m => m.UniqueId);
+                        if (db.TemuImportRecords.Any(m => tempCheckIdList.Contains(m.UniqueId) && m.ConsumeStatus))
+                        {
+                            return false;
+                        }
                         #region 对象初始化
                         //物流方式
                         TransnationalFreightType tempTransnationalFreightType = db.TransnationalFreightTypes.FirstOrDefault(p => p.ID == 1) ?? throw new Exception("未找到运输方式");//物流方式
