@@ -81,24 +81,23 @@ namespace PelbeRex.Wms.Services
             string result = new StreamReader(httpResponse.GetResponseStream(), Encoding.GetEncoding("utf-8")).ReadToEnd();
 
             JObject jsonData = JsonConvert.DeserializeObject<JObject>(result);
-            // Each key read below must be present in the reply. A missing key gives null, and
-            // ToString on it throws.
-            if (result.IndexOf("ok") == -1 && !string.IsNullOrEmpty(jsonData["no"].ToString()))
+            // A key missing from the reply gives null, which is treated as empty.
+            if (result.IndexOf("ok") == -1 && !string.IsNullOrEmpty(jsonData["no"]?.ToString()))
             {
                 var cname = jsonData["no"].ToString();
             }
 
-            if (!string.IsNullOrEmpty(jsonData["no"].ToString()))
+            if (!string.IsNullOrEmpty(jsonData["no"]?.ToString()))
             {
                 var cname = jsonData["no"].ToString();
             }
 
-            if (!string.IsNullOrEmpty(jsonData["cname"].ToString()))
+            if (!string.IsNullOrEmpty(jsonData["cname"]?.ToString()))
             {
                 var cname = jsonData["cname"].ToString();
             }
 
-            if (!string.IsNullOrEmpty(jsonData["com"].ToString()))
+            if (!string.IsNullOrEmpty(jsonData["com"]?.ToString()))
             {
                 var code = jsonData["com"].ToString();
             }
@@ -150,9 +149,12 @@ namespace PelbeRex.Wms.Services
                 var Httprequest = (HttpWebRequest)WebRequest.Create(url);
                 Httprequest.Method = "POST";
                 Httprequest.ContentType = "application/x-www-form-urlencoded";
-                // This returns at once. The reply is handled in Compleate on a callback thread, so
-                // the result is always an empty string.
-                Httprequest.BeginGetResponse(new AsyncCallback(Compleate), Httprequest);
+                // The reply is read here and returned as text. Any failure returns an empty string.
+                using (var Httpresponse = (HttpWebResponse)Httprequest.GetResponse())
+                using (var streamReader = new StreamReader(Httpresponse.GetResponseStream()))
+                {
+                    response = streamReader.ReadToEnd();
+                }
             }
             catch { }
             return response;
