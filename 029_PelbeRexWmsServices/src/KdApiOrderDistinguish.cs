@@ -66,7 +66,7 @@ namespace PelbeRex.Wms.Services
 
             JObject orderTracesSubByJson_Obj = (JObject)JsonConvert.DeserializeObject(result);
             string shippername = string.Empty;
-            if (!string.IsNullOrEmpty(orderTracesSubByJson_Obj["Shippers"].ToString()))
+            if (orderTracesSubByJson_Obj["Shippers"] != null && !string.IsNullOrEmpty(orderTracesSubByJson_Obj["Shippers"].ToString()))
             {
                 JArray arr = (JArray)JsonConvert.DeserializeObject(orderTracesSubByJson_Obj["Shippers"].ToString());
                 if (arr.Count > 0)
