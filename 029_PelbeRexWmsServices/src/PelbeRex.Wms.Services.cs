@@ -82,7 +82,7 @@ namespace PelbeRex.Wms.Services
 
 		/// <summary>
 		/// Processes each pending row independently; any exception for a row is swallowed by the
-		/// empty catch, so one bad parcel never stops the rest, and failed rows are simply retried
+		/// catch, which drops that row's unsaved changes, so one bad parcel never stops the rest, and failed rows are simply retried
 		/// on a later run.
 		/// </summary>
 		public void Run(BackgroundWorker bw)
@@ -191,6 +191,7 @@ namespace PelbeRex.Wms.Services
 					}
 					catch (Exception)
 					{
+						db.DiscardChanges();
 					}
 				}
 			}
