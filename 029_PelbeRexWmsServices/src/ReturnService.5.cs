@@ -458,11 +458,12 @@ namespace PelbeRex.Wms.Services
         /// </summary>
         public void UpDateRetrunCustomerFinancialStatu(ErpEntities db, long return_order_id, ReturnCustomerFinancialStatus customer_financial_statu)
         {
-            // An unknown id leaves everything unchanged and raises no error. Only the modified
-            // fields are set, and the caller's save persists them.
+            // An unknown id leaves everything unchanged and raises no error. The status and the
+            // modified fields are set, and the caller's save persists them.
             var return_order = db.ReturnOrders.Where(p => p.ReturnOrderId == return_order_id).FirstOrDefault();
             if (return_order != null)
             {
+                return_order.ReturnCustomerFinancialStatuId = (byte)customer_financial_statu;
                 return_order.ModifiedOn = DateTime.UtcNow.AddHours(8);
                 return_order.ModifiedById = MellatecContext.Current.User.UserId;
                 return_order.ModifiedByName = MellatecContext.Current.User.NativeName;
@@ -480,6 +481,7 @@ namespace PelbeRex.Wms.Services
             var return_order = db.ReturnOrders.Where(p => p.ReturnOrderId == return_order_id).FirstOrDefault();
             if (return_order != null)
             {
+                return_order.ReturnFinancialStatuId = (byte)return_financial_statu;
                 return_order.ModifiedOn = DateTime.UtcNow.AddHours(8);
                 return_order.ModifiedById = MellatecContext.Current.User.UserId;
                 return_order.ModifiedByName = MellatecContext.Current.User.NativeName;
