@@ -44,6 +44,7 @@ namespace PelbeRex.Wms.Services
             List<FeeTruck> feeTruckList = new List<FeeTruck>();
 
             var orderId = customer_order_item_list.FirstOrDefault().CustomerOrderId;
+            var isFirstShop = true;
             // First throws if the order id is not found; the exchange rate and warehouse below are
             // also read with .Value and throw when null.
             var order = db.CustomerOrders.First(p => p.OrderId == orderId);
@@ -143,9 +144,9 @@ namespace PelbeRex.Wms.Services
                 }
 
 
-                // The payable amount is filed as a goods fee once per shop, so with several shops
-                // the same amount is attached to each shop.
-                decimal refundPostageAmountMainId = should_payment.GetValueOrDefault();
+                // The payable amount is filed as a goods fee once, on the first shop's return
+                // order only.
+                decimal refundPostageAmountMainId = isFirstShop ? should_payment.GetValueOrDefault() : decimal.Zero;
                 if (refundPostageAmountMainId > decimal.Zero)
                 {
                     var newFeeItem2 = new FeeItem()
@@ -172,16 +173,16 @@ namespace PelbeRex.Wms.Services
 
                     if (should_payment.HasValue)
                     {
-                        refundAmount = should_payment.Value;
+                        refundAmount = isFirstShop ? should_payment.Value : decimal.Zero;
                     }
                     freightAmount = 0;
 
                     //计算一笔运费，应退金额
                     var calculator = new FreightReturnCalculator();
-                    // The freight calculator gets the whole item list, not just this shop's group,
-                    // so every shop's audit starts from the same freight figures.
-                    var freight = calculator.Calculate2025(db, order, customer_order_item_list);
-                    if (cn2cn_freight_amount.HasValue && cn2cn_freight_amount.Value > decimal.Zero)
+                    // The freight calculator gets only this shop's group, and the given freight
+                    // amounts are applied to the first shop only.
+                    var freight = calculator.Calculate2025(db, order, customer_order_item_group_list);
+                    if (isFirstShop && cn2cn_freight_amount.HasValue && cn2cn_freight_amount.Value > decimal.Zero)
                     {
                         // Domestic freight is entered in the purchase currency; multiplying by the
                         // order rate and rounding through UnitPrice puts it in the customer
@@ -193,7 +194,7 @@ namespace PelbeRex.Wms.Services
                         freight.CN2CNFreightAmount = decimal.Zero;
                     }
 
-                    if (int_freight_amount.HasValue && int_freight_amount.Value > decimal.Zero)
+                    if (isFirstShop && int_freight_amount.HasValue && int_freight_amount.Value > decimal.Zero)
                     {
                         // International freight is taken as already in the customer currency and
                         // is not converted.
@@ -305,6 +306,7 @@ namespace PelbeRex.Wms.Services
                     }
 
                 }
+                isFirstShop = false;
             }
 
             // Nothing is ever added to feeTruckList, so callers always receive an empty list.
