@@ -64,9 +64,9 @@ namespace PelbeRex.Wms.Services
                     // reports 20.
                     int progress = 100 * i / lis.Count;
                     var order = db.CustomerOrders.Include("Customer").FirstOrDefault(p => p.OrderNo == orderNo);
-                    // A missing order throws and stops the whole run, leaving the remaining orders
-                    // for the next run.
-                    if (order == null) { throw new Exception("不存在会员订单号"); }
+                    // A missing order is reported and skipped, so the remaining orders are still
+                    // processed in this run.
+                    if (order == null) { _bw.ReportProgress(progress, String.Format("{0} 不存在会员订单号", orderNo)); continue; }
                     if (order.Customer.NativeStockOutModeId == (int)Mellatec.Api.Enums.StockOutMode.Auto)
                     {
                         _bw.ReportProgress(progress, String.Format("{0} 因为客户 {1} 的出货模式是 {2}，所以出货。", orderNo, order.CustomerCode, Mellatec.Api.Enums.StockOutMode.Auto));
