@@ -274,10 +274,9 @@ namespace PelbeRex.Wms.Services
         {
             if (express_order != null)
             {
-                // Every trace builder checks only SignInOn. The time field it actually reads, such
-                // as QCCheckInEndOn or CsIntervenedOn, is read with .Value and throws when it is
-                // null.
-                if (express_order.SignInOn.HasValue)
+                // Every trace builder checks SignInOn and also the time field it actually reads,
+                // such as QCCheckInEndOn or CsIntervenedOn, before reading it with .Value.
+                if (express_order.SignInOn.HasValue && express_order.QCCheckInEndOn.HasValue)
                 {
                     var operater = new OperaterOrder
                     {
@@ -301,7 +300,7 @@ namespace PelbeRex.Wms.Services
         {
             if (express_order != null)
             {
-                if (express_order.SignInOn.HasValue)
+                if (express_order.SignInOn.HasValue && express_order.QCCheckInStartOn.HasValue)
                 {
                     var operater = new OperaterOrder
                     {
@@ -346,7 +345,7 @@ namespace PelbeRex.Wms.Services
         {
             if (express_order != null)
             {
-                if (express_order.SignInOn.HasValue)
+                if (express_order.SignInOn.HasValue && express_order.CsIntervenedEndOn.HasValue)
                 {
                     var operater = new OperaterOrder
                     {
@@ -368,7 +367,7 @@ namespace PelbeRex.Wms.Services
         {
             if (express_order != null)
             {
-                if (express_order.SignInOn.HasValue)
+                if (express_order.SignInOn.HasValue && express_order.CsIntervenedOn.HasValue)
                 {
                     var operater = new OperaterOrder
                     {
@@ -452,7 +451,7 @@ namespace PelbeRex.Wms.Services
         {
             if (express_order != null)
             {
-                if (express_order.SignInOn.HasValue)
+                if (express_order.SignInOn.HasValue && express_order.StockOutOn.HasValue)
                 {
                     var operater = new OperaterOrder
                     {
