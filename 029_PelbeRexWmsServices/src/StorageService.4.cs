@@ -31,13 +31,14 @@ namespace PelbeRex.Wms.Services
         {
             using (Db db = new Db(true))
             {
-                // A null status means no status filter, and an empty serial, order number or box
-                // label skips that filter. Order and box numbers match through the stock-in orders
+                // A null status means no status filter, and an empty serial, customer number, order
+                // number or box label skips that filter. Order and box numbers match through the stock-in orders
                 // joined to their boxes. The cast to long? is there because a stock-in order's
                 // StockOutOrderId can be null.
                 var model1 = db.StockOutOrders.Where(o => o.WarehouseId == warehouse_id
                     && (in_stock_status_id.HasValue && o.InStockStatusId == in_stock_status_id || !in_stock_status_id.HasValue)
                     && (string.IsNullOrEmpty(package_label) || o.StockOutSerialNo == package_label)
+                    && (string.IsNullOrEmpty(customer_no) || o.CustomerCode == customer_no)
                     && (string.IsNullOrEmpty(order_no) || (from b in db.StockInOrders
                                                            join c in db.StockOutBoxes on b.BoxId equals c.BoxId
                                                            where c.CTWOrderNo == order_no
