@@ -200,8 +200,8 @@ namespace PelbeRex.Wms.Services
                     }
                 }
 
-                // TotalQuantity reads .Value on every linked inbound order, so each one must have
-                // a TotalQuantity. Address joins country, region, province, city, district and
+                // TotalQuantity counts a missing value on a linked inbound order as zero.
+                // Address joins country, region, province, city, district and
                 // street with no separators between them.
                 var so = new StockOutOrder
                 {
@@ -213,7 +213,7 @@ namespace PelbeRex.Wms.Services
                     CustomerCode=detail.CustomerCode,
                     Weight=weight,
                     Volume=volume,
-                    TotalQuantity=detail.StockInOrders.Sum(p => p.TotalQuantity.Value),
+                    TotalQuantity=detail.StockInOrders.Sum(p => p.TotalQuantity.GetValueOrDefault()),
                     CurrentWareHouseName=detail.Warehouse.WareHouseName,
                     TargetWareHouseName=detail.TargetWarehouseId.HasValue ? detail.Warehouse1.WareHouseName : string.Empty,
                     Address=detail.District.City.Province.Region.Country.CountryName + detail.District.City.Province.Region.RegionName + detail.District.City.Province.ProvinceName + detail.District.City.CityName + detail.District.DistrictName + detail.Address,
