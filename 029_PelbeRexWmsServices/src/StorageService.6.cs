@@ -92,8 +92,8 @@ namespace PelbeRex.Wms.Services
                     response.Package = new Package
                     {
                         Address = model.Address,
-                        CityId = model.CityId.GetLongNull().Value,
-                        CityName = model.City.CityName
+                        CityId = model.CityId.GetLong(0).Value,
+                        CityName = model.City == null ? string.Empty : model.City.CityName
                     };
                 }
                 return response;
