@@ -277,7 +277,7 @@ namespace PelbeRex.Wms.Services
                 OperatorId = Convert.ToInt32(created_by_id),
                 OperatorName = created_by_name,
                 Param1 = created_by_name,
-                Param2 = expressOrder.Company.CnName,
+                Param2 = expressOrder.Company != null ? expressOrder.Company.CnName : db.Companies.Where(c => c.CompanyId == express_company_id).Select(c => c.CnName).FirstOrDefault(),
                 Param3 = expressOrder.ExpressNo,
                 CreateOn = System.DateTime.UtcNow.AddHours(8),
                 UniqueId = Guid.NewGuid()
