@@ -146,7 +146,7 @@ namespace PelbeRex.Wms.Services
                 // Each stock-in row gets the new order's id, is marked in stock, and records who
                 // took it out and when. These changes are only tracked in memory until the save
                 // below.
-                foreach (var unique_id in stock_in_unique_ids)
+                foreach (var unique_id in stock_in_order_list.Select(a => a.UniqueId))
                 {
                     var stock = db.StockInOrders.FirstOrDefault(p => p.UniqueId == unique_id);
                     stock.StockOutStatuId = (byte)StockOutStatus.InStock;
@@ -281,7 +281,7 @@ namespace PelbeRex.Wms.Services
                 #endregion
 
                 #region 货单主表更新出库号，货单明细更新状态，采购单明细更新状态
-                foreach (var unique_id in stock_in_unique_ids)
+                foreach (var unique_id in stock_in_order_list.Select(a => a.UniqueId))
                 {
                     var stock = db.StockInOrders.FirstOrDefault(p => p.UniqueId == unique_id);
                     stock.StockOutStatuId = (byte)StockOutStatus.InStock;
