@@ -47,15 +47,15 @@ namespace PelbeRex.Wms.Services
                     && a.StorageLocation.StorageFloor.StorageAisle.StorageZone.Storage.WarehouseId == warehouse_id
                     && a.StorageLocation.DeletionStateCode == 0
                     && a.StorageLocation.StorageFloor.StorageAisle.StorageZone.Storage.DefaultWebsiteId == website_id);
-                // If the customer holds any such order, this branch always sets locationId, so the
-                // other tiers are never tried.
+                // If the customer holds any such order and one of its locations has room, the
+                // other tiers are not tried.
                 if (stockInOrders.Count() > 0)
                 {
                     stockInOrders.Count();
                     foreach (Mellatec.Data.SqlClient.StockInOrder item in stockInOrders)
                     {
-                        // locationId is assigned before the capacity check, so if no location has
-                        // room it is left at the last order's location.
+                        // locationId is assigned before the capacity check and cleared again when
+                        // the location has no room, so the next tiers are tried.
                         locationId = item.LocationId;
                         int locationCapacity = db.StorageLocations.FirstOrDefault(p => p.LocationId == locationId).Capacity;
                         int capacitied = 0;
@@ -68,9 +68,10 @@ namespace PelbeRex.Wms.Services
                         // example, 60 used + 30 incoming = 90 fits a capacity of 100, but 80 + 30
                         // = 110 does not.
                         if (capacitied + capacity <= locationCapacity) break;
+                        locationId = null;
                     }
                 }
-                else
+                if (!locationId.HasValue)
                 {
                     // A location is unused when no order from any customer that is not stocked out
                     // points to it. The one in the zone with the lowest SortOrder is taken.
@@ -126,8 +127,8 @@ namespace PelbeRex.Wms.Services
                         }
                     }
                 }
-                // Reached without a value only when the customer has no active orders, no unused
-                // location exists and no normal location holds active orders.
+                // Reached without a value only when none of the customer's locations has room, no
+                // unused location exists and no normal location holds active orders.
                 if (!locationId.HasValue) throw new MellatecException((int)AppId.wms, (int)Module.WmsStockIn, (int)OtherError.GetAvailableLocationFailed, MellatecContext.Current.User.Language);
                 Mellatec.Api.Domain.StorageLocation storageLocation = new Mellatec.Api.Domain.StorageLocation
                 {
