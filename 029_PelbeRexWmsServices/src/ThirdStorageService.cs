@@ -156,7 +156,7 @@ namespace PelbeRex.Wms.Services
                         order.CityId = district.CityId;
                         order.DistrictName = ReflectHelper.GetCertainLanguageValue(district, user.Customer.Country, "District", "Name");
                         order.DistrictId = district.DistrictId;
-                        order.CityId = district.DistrictId;
+                        order.CityId = district.CityId;
                         order.ReceiverName = customer_address.ReceiverName;
                         order.Address = customer_address.Address;
                         order.Postalcode = customer_address.Postalcode;
@@ -842,10 +842,12 @@ namespace PelbeRex.Wms.Services
                     {
                         var sub_categories = db.E3SubCategories;
                         // The package's stored code is matched against sub category codes, and the
-                        // parent category is then found from that sub category.
+                        // parent category is then found from that sub category; without a matching
+                        // sub category the stored code is looked up as a category code.
                         var subCata = sub_categories.FirstOrDefault(p => p.E3SubCataCode == o.E3CataCode);
                         var categories = db.E3Categories;
-                        var cata = categories.FirstOrDefault(p => p.E3CataCode == subCata.E3CataCode);
+                        var cata_code = subCata != null ? subCata.E3CataCode : o.E3CataCode;
+                        var cata = categories.FirstOrDefault(p => p.E3CataCode == cata_code);
                         DateTime? sent_on = null;
                         // Statuses above 10 are taken to be past stock in, so only then is the
                         // stock out time looked up through the stock in order and its box.
@@ -874,14 +876,14 @@ namespace PelbeRex.Wms.Services
                             CustomerCode = o.CustomerCode,
                             CustomerId = o.CustomerId,//非必传
                             CreatedOn = o.CreatedOn,
-                            E3CataCode = cata.E3CataCode,
-                            E3CataCnName = cata.E3CataCnName,
-                            E3CataEnName = cata.E3CataEnName,
-                            E3CataThName = cata.E3CataThName,
-                            E3SubCataCode = subCata.E3SubCataCode,
-                            E3SubCataCnName = subCata.E3SubCataCnName,
-                            E3SubCataEnName = subCata.E3SubCataEnName,
-                            E3SubCataThName = subCata.E3SubCataThName,
+                            E3CataCode = cata != null ? cata.E3CataCode : o.E3CataCode,
+                            E3CataCnName = cata != null ? cata.E3CataCnName : null,
+                            E3CataEnName = cata != null ? cata.E3CataEnName : null,
+                            E3CataThName = cata != null ? cata.E3CataThName : null,
+                            E3SubCataCode = subCata != null ? subCata.E3SubCataCode : null,
+                            E3SubCataCnName = subCata != null ? subCata.E3SubCataCnName : null,
+                            E3SubCataEnName = subCata != null ? subCata.E3SubCataEnName : null,
+                            E3SubCataThName = subCata != null ? subCata.E3SubCataThName : null,
                             //总运状态ID
                             TransportPackageStatuId = o.TransportPackageStatuId,
                             TransnationalFreightTypes = o.TransnationalFreightTypes,
@@ -943,6 +945,10 @@ namespace PelbeRex.Wms.Services
                 package.DeliveryTypeId = transportPackage.DeliveryTypeId;
                 package.CombinedShippingIdentifier = transportPackage.CombinedShippingIdentifier;// 合并发送标识符,A-1，1=合发单号，A=批次号
                 package.TargetWarehouseId = transportPackage.TargetWarehouseId; //运往之处
+            }
+            if (transportPackage == null)
+            {
+                return package;
             }
             IQueryable<Mellatec.Data.SqlClient.TransportPackageItem> packageItems = db.TransportPackageItems.Where(p => p.PackageId == transportPackage.UniqueId);
             if (packageItems.Count() > 0)
