@@ -50,9 +50,14 @@ namespace Mellatec.Web.UI.WebControls
             _tab_control.UrlFormat = @"{0}?UniqueId=" + background_user_unique_id.ToString();
             using (PassportEntities db = new PassportEntities())
             {
-                // FirstOrDefault can return null; the summary row below dereferences user, so an
-                // id with no matching account fails there.
+                // FirstOrDefault can return null; an id with no matching account hides the
+                // control, as a missing id does.
                 var user = db.Users.FirstOrDefault(p => p.UniqueId == background_user_unique_id);
+                if (user == null)
+                {
+                    this.Visible = false;
+                    return;
+                }
                 // Tabs appear in the order they are added; Selected marks the tab whose file path
                 // matches the current request.
                 _tab_control.Items.Add(new ListItem()
