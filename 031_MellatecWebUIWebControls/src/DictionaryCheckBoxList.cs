@@ -50,6 +50,7 @@ namespace Mellatec.Web.UI.WebControls
                     }
                 }
             }
+            base.OnInit(e);
         }
     }
 }
