@@ -30,7 +30,7 @@ namespace Mellatec.Web.UI.WebControls
             else
             {
                 SqlParameter[] paras = new SqlParameter[] { 
-               new SqlParameter("@WarehouseId", 5)
+               new SqlParameter("@WarehouseId", this.WarehouseId != 0 ? this.WarehouseId : 5)
            };
                 dt = DB.GetData(DB.DataBase.Write, "dbo.GetWarehouseStockInUser", paras);
             }
@@ -41,7 +41,8 @@ namespace Mellatec.Web.UI.WebControls
             if (HttpContext.Current.Session["WarehouseId"] != null)
             {
                 int uid = (int)HttpContext.Current.Session["WarehouseId"];
-                this.SelectedValue = uid.ToString();
+                if (this.Items.FindByValue(uid.ToString()) != null)
+                    this.SelectedValue = uid.ToString();
             }
         }
         protected override void Render(HtmlTextWriter writer)
