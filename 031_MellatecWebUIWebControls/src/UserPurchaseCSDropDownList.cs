@@ -48,11 +48,14 @@ namespace Mellatec.Web.UI.WebControls
             this.DataBind();
 
             // The same session key is written by the other controls here, so the value may not be
-            // one of these user ids; an unknown value makes SelectedValue throw.
+            // one of these user ids; it is applied only when the list holds it.
             if (HttpContext.Current.Session["WarehouseId"] != null)
             {
                 int warehouseId = (int)HttpContext.Current.Session["WarehouseId"];
-                SelectedValue = warehouseId.ToString();
+                if (Items.FindByValue(warehouseId.ToString()) != null)
+                {
+                    SelectedValue = warehouseId.ToString();
+                }
             }
         }
         protected override void Render(HtmlTextWriter writer)
