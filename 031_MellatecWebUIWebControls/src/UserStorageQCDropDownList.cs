@@ -47,11 +47,12 @@ namespace Mellatec.Web.UI.WebControls
             this.DataBind();
 
             // The shared "WarehouseId" session key also holds the CS list's selection; a value
-            // missing from this list makes the SelectedValue assignment throw.
+            // missing from this list is not applied.
             if (HttpContext.Current.Session["WarehouseId"] != null)
             {
                 int warehouseId = (int)HttpContext.Current.Session["WarehouseId"];
-                SelectedValue = warehouseId.ToString();
+                if (Items.FindByValue(warehouseId.ToString()) != null)
+                    SelectedValue = warehouseId.ToString();
             }
         }
         protected override void Render(HtmlTextWriter writer)
