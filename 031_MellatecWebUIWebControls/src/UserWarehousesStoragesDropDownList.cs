@@ -33,9 +33,9 @@ namespace Mellatec.Web.UI.WebControls
         }
 
         /// <summary>
-        /// Defaults to false when never set, even though the designer default says true.
+        /// Defaults to false when never set, matching the designer default.
         /// </summary>
-        [Category("Required"), Description("在最前面输出“全部”（ID为空）"), DefaultValue(true)]
+        [Category("Required"), Description("在最前面输出“全部”（ID为空）"), DefaultValue(false)]
         public bool IsShowAllAtFirst
         {
             get
@@ -102,21 +102,20 @@ namespace Mellatec.Web.UI.WebControls
                     // storage; a storage stays only if its WareHouseId is among the filtered
                     // warehouse ids.
                     var ids = warehouses.Select(x => x.WarehouseId);
-                    list = list.Where(x => ids.Contains(x.WareHouseId)).ToList();
+                    list = list.Where(x => ids.Contains(x.WareHouseId)).OrderBy(p => p.SortOrder).ToList();
                 }
 
-                // The placeholder has StorageId 0 and SortOrder 0, so after the stable OrderBy it
-                // sits before any storage with a positive SortOrder and after any already at 0 or
-                // below.
+                // The placeholder has StorageId 0 and SortOrder 0; it is inserted after the
+                // storages are ordered, so it is always the first item.
                 if (IsShowAllAtFirst)
-                    list.Add(new Storage { StorageId = 0,
+                    list.Insert(0, new Storage { StorageId = 0,
                         StorageName = Mellatec.Translator.Engine.GetText("请选择", identity.Culture),
                         WareStorage = Mellatec.Translator.Engine.GetText("请选择", identity.Culture),
                         SortOrder = 0});
 
                 // The ordered copy is kept as DataSource so the session check below can look it up
                 // as a List<Storage>.
-                DataSource = list.OrderBy(p=>p.SortOrder).ToList();
+                DataSource = list.ToList();
 
                 DataTextField = "WareStorage";
 
