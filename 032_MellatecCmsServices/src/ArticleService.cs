@@ -163,9 +163,14 @@ namespace Mellatec.Cms.Services
             using (Db db = new Db(true))
             {
 
-                // FirstOrDefault returns null when no catalogue has this unique id, and the next
-                // line reads CataId from that result.
+                // FirstOrDefault returns null when no catalogue has this unique id, and an empty
+                // page with a total of 0 is returned in that case.
                 var catalogue = db.CMS_Catalogues.FirstOrDefault(p => p.UniqueId.Equals(catalogue_unique_id));
+                if (catalogue == null)
+                {
+                    total = 0;
+                    return new List<Article>();
+                }
 
                 var catalogueId = catalogue.CataId;
 
@@ -191,9 +196,10 @@ namespace Mellatec.Cms.Services
             Article article = new Article();
             using (Db db = new Db(true))
             {
-                // When no row matches, a is null and the assignments below read from it, unlike
-                // GetArtice, which checks for this and throws first.
+                // When no row matches, a is null and an exception is raised, as in GetArtice.
                 var a = db.CMS_Articles.Where(p => p.ArticleId.Equals(articleId)).ToList().FirstOrDefault();
+                if (a == null)
+                    throw new Exception("Article not found. id:" + articleId.ToString());
 
                 var chapters = new List<Chapter>();
                 db.CMS_Chapters.Where(b => b.ArticleId.Equals(articleId)).OrderBy(b => b.Importance).ToList().ForEach(c =>
