@@ -111,7 +111,8 @@ namespace Mellatec.Cms.Services
                 Data.SqlClient.Questionnaire questionnaire = db.Questionnaires.FirstOrDefault(o => o.UniqueId == question_nair_unique_id);
                 if (questionnaire == null)
                     throw new Exception();
-                List<Data.SqlClient.QuestionnairesTitle> questionnairesTitles =  questionnaire.QuestionnairesTitles.ToList();
+                List<Data.SqlClient.QuestionnairesTitle> all_titles = questionnaire.QuestionnairesTitles.Where(a => a.DeletionStateCode == (byte)GeneralStatuses.Normal).ToList();
+                List<Data.SqlClient.QuestionnairesTitle> questionnairesTitles =  all_titles.Skip(page_index * page_size).Take(page_size).ToList();
                 foreach (Data.SqlClient.QuestionnairesTitle title in questionnairesTitles)
                 {
                     Vote vote = new Vote();
@@ -133,7 +134,7 @@ namespace Mellatec.Cms.Services
                     return_list.Add(vote);
                 }
 
-                total = questionnairesTitles.Count;
+                total = all_titles.Count;
             }
 
             return return_list;
