@@ -44,7 +44,7 @@ namespace Mellatec.Coupons.Core
             strSql.AppendFormat(") tab where rownum between {0} and  {1}", minIndex.ToString(), maxIndex.ToString());
 
             // This second statement becomes Tables[1], which is read by GetActivityListByDataSet.
-            strSql.Append(";select Count(1) as [RowCount] from [dbo].[Activity] a  where a.DeletionStateCode=0 ");
+            strSql.Append(";select Count(1) as [RowCount] from [dbo].[Activity] a  where a.DeletionStateCode=0 and a.ActivityTypeId=1 ");
             if (IsOpen != null)
             {
                 strSql.AppendFormat(" and a.IsOpen={0} ", Convert.ToInt32(IsOpen));
@@ -185,7 +185,7 @@ namespace Mellatec.Coupons.Core
 
             // Repeats the filter blocks above so that the total counts the same rows as the paged
             // query.
-            strSql.Append(";select Count(1) as [RowCount] from [dbo].[Activity] a  where a.DeletionStateCode=0 ");
+            strSql.Append(";select Count(1) as [RowCount] from [dbo].[Activity] a  where a.DeletionStateCode=0 and a.ActivityTypeId=1 ");
             if (IsOpen != null && IsOpen != -1)
             {
                 strSql.AppendFormat(" and a.IsOpen={0} ", Convert.ToInt32(IsOpen));
