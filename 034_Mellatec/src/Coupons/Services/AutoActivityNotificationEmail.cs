@@ -67,7 +67,7 @@ namespace Mellatec.Coupons.Services
                         i++;
                         continue;
                     }
-                    bulid.AppendFormat(content);
+                    bulid.Append(content);
                 }
 
                 string smsContent = "";
