@@ -1,4 +1,5 @@
 using Oracle.ManagedDataAccess.Client;
+using Oracle.ManagedDataAccess.Types;
 using System;
 using System.Data;
 
@@ -209,9 +210,9 @@ namespace Mellatec.Data.OracleClient
         {
             OracleCommand command = BuildIntCommand(con, storedProcName, parameters);
             rowsAffected = command.ExecuteNonQuery();
-            // "ReturnValue" must match the name given in BuildIntCommand. The cast assumes the
-            // provider hands back a boxed int for the Int32 return parameter.
-            int result = (int)command.Parameters["ReturnValue"].Value;
+            // "ReturnValue" must match the name given in BuildIntCommand. The provider hands back
+            // an OracleDecimal for the Int32 return parameter.
+            int result = ((OracleDecimal)command.Parameters["ReturnValue"].Value).ToInt32();
             Close();
             return result;
         }
@@ -287,8 +288,8 @@ namespace Mellatec.Data.OracleClient
         {
             OracleCommand command = BuildQueryCommand(connection, storedProcName, parameters);
             // A ReturnValue-direction Int32 parameter receives the procedure's return value. It is
-            // appended after the caller's parameters.
-            command.Parameters.Add(new OracleParameter("ReturnValue",
+            // placed before the caller's parameters.
+            command.Parameters.Insert(0, new OracleParameter("ReturnValue",
                 OracleDbType.Int32, 8, ParameterDirection.ReturnValue,
                 false, 0, 0, string.Empty, DataRowVersion.Default, null));
             return command;

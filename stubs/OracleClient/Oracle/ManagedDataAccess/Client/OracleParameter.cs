@@ -53,10 +53,12 @@ namespace Oracle.ManagedDataAccess.Client
             return bound;
         }
 
-        /// <summary>After a run, an output or return value comes back from SQL Server.</summary>
+        /// <summary>After a run, an output or return value comes back from SQL Server; an Int32 one
+        /// as an OracleDecimal, as ODP.NET hands it back.</summary>
         internal void ReadBack()
         {
-            if (bound != null && Direction != ParameterDirection.Input) Value = bound.Value;
+            if (bound != null && Direction != ParameterDirection.Input)
+                Value = OracleDbType == Client.OracleDbType.Int32 && bound.Value is int number ? new Types.OracleDecimal(number) : bound.Value;
         }
     }
 }

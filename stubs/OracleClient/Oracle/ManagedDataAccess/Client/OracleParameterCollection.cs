@@ -15,6 +15,8 @@ namespace Oracle.ManagedDataAccess.Client
             return parameter;
         }
 
+        public void Insert(int index, OracleParameter parameter) => Items.Insert(index, parameter);
+
         public void Clear() => Items.Clear();
 
         public OracleParameter this[string name] =>
