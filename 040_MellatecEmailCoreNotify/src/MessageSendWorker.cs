@@ -56,8 +56,8 @@ namespace Mellatec.Email.Core.Notify
                         MesssageImportData.SendConfigType = MesssageImportData.SendTypeId;
                         break;
                     case 5: // Sms
-                        // A number without a dash makes Mobiledeal throw IndexOutOfRangeException,
-                        // e.g. "+86-13800000000" yields "13800000000".
+                        // The part after the dash is sent, e.g. "+86-13800000000" yields
+                        // "13800000000"; a number without a dash is passed on whole.
                         MessageImportEntity.Mobile = Mobiledeal(messageDataInput.MessageDetailInput.Mobile, 1);
                         messageDataInput.NumberNoTypeId = 3;
                         break;
@@ -111,8 +111,8 @@ namespace Mellatec.Email.Core.Notify
             string Country = string.Empty;
             if (!string.IsNullOrEmpty(Mobile))
             {
-                // Only the first split part is checked for case 0, and case 1 needs at least two
-                // parts.
+                // Only the first split part is checked for case 0, and case 1 takes the second
+                // part when there is one.
                 var MobileArr = Mobile.Split('-');
                 switch (ClassID)
                 {
@@ -127,7 +127,7 @@ namespace Mellatec.Email.Core.Notify
                         }
                         break;
                     case 1:
-                        Country = MobileArr[1];
+                        Country = MobileArr.Length > 1 ? MobileArr[1] : Mobile;
                         break;
                 };
             }
