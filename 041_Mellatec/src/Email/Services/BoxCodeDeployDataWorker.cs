@@ -340,6 +340,7 @@ namespace Mellatec.Email.Services
                             // assigned when the exception happens. One bad row never stops the
                             // loop.
                             _bw.ReportProgress(50, string.Format("TaskId:{0} 收集数据，失败原因：{1}", dr["UniqueId"].ToString(), ex.Message));
+                            ett.DiscardChanges();
                         }
 
                     }
