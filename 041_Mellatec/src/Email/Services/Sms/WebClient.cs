@@ -55,9 +55,9 @@ namespace Mellatec.Email.Services.Sms
             theRequest.ContentType = "application/x-www-form-urlencoded";
             //构建queryString
             string queryString = string.Join("&", (string[])theQueryData.ToArray(typeof(string)));
-            // ContentLength counts characters, not bytes, and StreamWriter writes UTF-8, so any
-            // non-ASCII value makes the body longer than the declared length and the write fails.
-            theRequest.ContentLength = queryString.Length;
+            // ContentLength counts the UTF-8 bytes that StreamWriter writes, so non-ASCII values
+            // match the declared length.
+            theRequest.ContentLength = System.Text.Encoding.UTF8.GetByteCount(queryString);
             //发送数据
             StreamWriter stmw = new StreamWriter(theRequest.GetRequestStream());
             stmw.Write(queryString);
