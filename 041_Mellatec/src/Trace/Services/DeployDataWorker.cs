@@ -110,8 +110,8 @@ namespace Mellatec.Trace.Services
                 string OrderNo = "";
 
                 // One ErpEntities context covers the whole batch. Every task read in the loop
-                // stays tracked by it, so each SaveChanges also flushes changes left on earlier
-                // tasks.
+                // stays tracked by it, so changes left by a failed row are detached in that
+                // row's catch before the next SaveChanges.
                 using (var db = new ErpEntities())
                 {
                     SqlParameter[] parameters = new SqlParameter[]
@@ -129,8 +129,8 @@ namespace Mellatec.Trace.Services
                     foreach (DataRow row in dt.Rows)
                     {
                         // Each row has its own try, so one bad task only logs a message and the
-                        // rest of the batch still runs. Entities already changed on the shared
-                        // context are not detached, though.
+                        // rest of the batch still runs. Entities changed on the shared context by
+                        // the failed row are detached in the catch.
                         try
                         {
                             // UniqueId from the stored procedure is parsed here. A value that is
@@ -2237,6 +2237,8 @@ namespace Mellatec.Trace.Services
                         }
                         catch (Exception ex)
                         {
+                            db.DiscardChanges();
+
                             // 任务失败，
                             _bw.ReportProgress(50, string.Format("TaskId:{0} 收集数据，失败原因：{1}", row["UniqueId"].ToString(), ex.Message));
                         }
