@@ -479,7 +479,7 @@ namespace PelbeRex.Wms.Services
                             }
                             catch (Exception)
                             {
-
+                                db.DiscardChanges();
                             }
                             // Agent-warehouse boxes never fall through to the standard pricing
                             // below, even when the save or the quote fails.
@@ -637,11 +637,13 @@ namespace PelbeRex.Wms.Services
                         }
                         catch (Exception ae)
                         {
+                            db.DiscardChanges();
                             _bw.ReportProgress(i * 100 / pagesBox.Count, string.Format("正在计算，客户代号{0}；箱子号：{1}；原因{2}", transportBox.CustomerCode, transportBox.BoxSerialNo, ae.Message));
                         }
                     }
                     catch (Exception ex)
                     {
+                        db.DiscardChanges();
                         _bw.ReportProgress(i * 100 / pagesBox.Count, string.Format("正在计算，失败原因{0}", ex.Message));
                     }
                 }
