@@ -166,7 +166,7 @@ namespace PelbeRex.Wms.Services
                             }
                             catch (Exception ex)
                             {
-                                
+                                entity.DiscardChanges();
                                 _bw.ReportProgress(50, string.Format("转运包裹出库，这{0}组的客户代号：{1}强制出库失败：{2}", index,code, ex.Message));
                             }
                         }
