@@ -209,10 +209,11 @@ namespace PelbeRex.Wms.Services
                                             continue;
                                         // Weight and volume are read from the other box with the
                                         // same serial number that has a target warehouse, not from
-                                        // the box being priced. The code assumes such a box
-                                        // exists, so a missing one throws and is reported through
-                                        // the customer catch.
+                                        // the box being priced. A box without one is skipped and
+                                        // stays unpriced for a later run.
                                         StockOutBox stockOutBox = entities.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == transportBox.BoxSerialNo && p.TargetWarehouseId != null && p.BoxId != transportBox.BoxId);
+                                        if (stockOutBox == null)
+                                            continue;
                                         // If the heavy-goods save writes no rows, control falls
                                         // through to the unit-price branch, which overwrites the
                                         // same fields.
@@ -340,6 +341,8 @@ namespace PelbeRex.Wms.Services
                                         continue;
 
                                     StockOutBox stockOutBox = entities.StockOutBoxes.FirstOrDefault(p => p.BoxSerialNo == transportBox.BoxSerialNo && p.TargetWarehouseId != null && p.BoxId != transportBox.BoxId);
+                                    if (stockOutBox == null)
+                                        continue;
                                     //获取客户报价方案
                                     Guid? freightSchemeId = null;
                                     // The customer's own scheme takes priority over the scheme of
