@@ -236,8 +236,8 @@ namespace PelbeRex.Wms.Services
             order.VipCode = vipCode;
             order.IsAssign = false;
             order.StockOutModeId = (byte)StockOutMode.正常订单;
-            // The order is added before any stock-in is linked, so it is saved even if no stock-in
-            // row matches.
+            // The order is added before any stock-in is linked, and is removed again when no
+            // stock-in is taken.
             db.StockOutOrders.AddObject(order);
              StringBuilder sb = new StringBuilder();
             foreach (DataRowView dr in ds.Tables[1].DefaultView)
@@ -285,6 +285,13 @@ namespace PelbeRex.Wms.Services
                         
                     }
                 }
+            }
+
+            if (sb.Length == 0)
+            {
+                db.DeleteObject(order);
+                db.SaveChanges();
+                return false;
             }
 
             bool flag = false;
