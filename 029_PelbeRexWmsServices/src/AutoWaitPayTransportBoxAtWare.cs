@@ -107,8 +107,8 @@ namespace PelbeRex.Wms.Services
 
         /// <summary>
         /// All boxes share one ErpEntities context and one outer try. A throw on any box, such as a
-        /// missing customer or a non-positive total, stops the boxes after it in this run. They are
-        /// picked up again on the next run because PayFreightOn is still null.
+        /// non-positive total, stops the boxes after it in this run. They are picked up again on
+        /// the next run because PayFreightOn is still null. A box without a customer is skipped.
         /// </summary>
         public void Run(BackgroundWorker bw)
         {
@@ -176,8 +176,9 @@ namespace PelbeRex.Wms.Services
                                 //如果没有客户信息 记录下来
                                 if (customer == null)
                                 {
-                                    // This aborts the entire run, not just this box.
-                                    throw new Exception("未找到客户信息");
+                                    // Only this box is skipped; the boxes after it are still charged.
+                                    _bw.ReportProgress(50, string.Format("箱子号:{0}，未找到客户信息", boxNo));
+                                    continue;
                                 }
                                 //客户汇率
                                 decimal exrate = basicService.GetExchangeRate(customer.CustomerId, customer.FrontWebsiteId).CustomerRate;//获取对应客户汇率
@@ -196,7 +197,7 @@ namespace PelbeRex.Wms.Services
                                         // goods payment are divided by exrate and rounded to the
                                         // customer currency.
                                         decimal cn2thFreightAmount = ((decimal)box.ShouldIncomeCN2THFreightAmount);
-                                        decimal th2thFreightAmount = ((decimal)box.ShouldIncomeTH2THFreightAmount);
+                                        decimal th2thFreightAmount = box.ShouldIncomeTH2THFreightAmount ?? 0;
 
                                         decimal boxCostAmount = 0;
                                         if (box.BoxCost != null && box.BoxCost > 0)
