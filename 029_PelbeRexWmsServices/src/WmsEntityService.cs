@@ -57,8 +57,7 @@ namespace PelbeRex.Wms.Services
             // at it. With none linked, the list comes back empty, not null.
             foreach (var entity in db.StockInOrders.Where(a => a.StockOutOrderId == stock_out_order.StockOutOrderId))
             {
-                // TotalQuantity.Value throws InvalidOperationException when an inbound order has
-                // no quantity, which aborts the whole conversion.
+                // An inbound order without a quantity counts as zero.
                 var apiEntity = new Mellatec.Api.Domain.StockOutOrderItem
                 {
                     CreatedById = entity.CreatedById,
@@ -67,7 +66,7 @@ namespace PelbeRex.Wms.Services
                     StockOutOrderNo = entity.StockOutOrder.StockOutSerialNo,
                     Location = entity.StorageLocation.LocationType.CnName,
                     CustomerCode = entity.CustomerCode,
-                    TotalQuantity = entity.TotalQuantity.Value
+                    TotalQuantity = entity.TotalQuantity.GetValueOrDefault()
                 };
 
                 details.Add(apiEntity);
