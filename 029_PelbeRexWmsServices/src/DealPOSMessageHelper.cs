@@ -714,6 +714,11 @@ namespace PelbeRex.Wms.Services
                     //生成转运单
                     using (ErpEntities db = new ErpEntities())
                     {
+                        // Re-checked under the lock so a message consumed meanwhile is not created again.
+                        if (db.PSIMessageRecords.Any(m => m.StockOutDetailUniqueId == model.StockOutDetailUniqueId && m.DeletionStateCode == (byte) DeletionStateCodeEnum.Normal && m.ConsumeStatus == (byte) PSIMessageRecordConsumeStatus.Success))
+                        {
+                            return false;
+                        }
                         // A missing freight type, customer or website throws into the catch block.
                         // The reason is stored on the record, and the record stays unconsumed.
                         var ferghtT = db.TransnationalFreightTypes.FirstOrDefault(p => p.ID == model.TransportType) ?? throw new System.Exception("未找到运输方式");
