@@ -36,9 +36,9 @@ namespace PelbeRex.Wms.Core
 
             var memoryStream = Export(warehouse_id, warehouse_name);
 
-            // GetBuffer returns the whole backing array, which can be longer than the data
-            // written, so the download may carry trailing zero bytes.
-            curContext.Response.BinaryWrite(memoryStream.GetBuffer());
+            // ToArray copies only the written data, so no unused buffer bytes follow the
+            // workbook.
+            curContext.Response.BinaryWrite(memoryStream.ToArray());
             curContext.Response.End();
         }
 
@@ -168,7 +168,7 @@ namespace PelbeRex.Wms.Core
             }
 
             MemoryStream stream = new MemoryStream();
-            // Stream is left at the end position; callers use GetBuffer, so the position does not
+            // Stream is left at the end position; callers use ToArray, so the position does not
             // matter.
             workbook.Write(stream, false);
             stream.Flush();
