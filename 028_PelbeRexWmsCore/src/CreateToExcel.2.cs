@@ -23,9 +23,9 @@ namespace PelbeRex.Wms.Core
             curContext.Response.Charset = "";
             // The name is URL-encoded as UTF-8 so non-ASCII characters survive the header.
             curContext.Response.AppendHeader("Content-Disposition", "attachment;filename=" + HttpUtility.UrlEncode(excelName, Encoding.UTF8));
-            // GetBuffer returns the whole internal array, which can be longer than the written
-            // workbook, so trailing zero bytes may follow the file data.
-            curContext.Response.BinaryWrite(Export(dt).GetBuffer());
+            // ToArray copies only the written workbook, so no unused buffer bytes follow the
+            // file data.
+            curContext.Response.BinaryWrite(Export(dt).ToArray());
             // Response.End stops the request here, so nothing after this call runs on this path.
             curContext.Response.End();
         }
@@ -415,7 +415,7 @@ namespace PelbeRex.Wms.Core
             // .xls body.
             curContext.Response.Charset = "";
             curContext.Response.AppendHeader("Content-Disposition", "attachment;filename=" + HttpUtility.UrlEncode(excelName, Encoding.UTF8));
-            curContext.Response.BinaryWrite(Export(dt).GetBuffer());
+            curContext.Response.BinaryWrite(Export(dt).ToArray());
             curContext.Response.End();
         }
 
