@@ -44,7 +44,7 @@ namespace PelbeRex.Wms.Core
 
                 //调用导出具体方法Export()  
 
-                curContext.Response.BinaryWrite(CreateToExcel.Export(db, stockCheckInfo).GetBuffer());
+                curContext.Response.BinaryWrite(CreateToExcel.Export(db, stockCheckInfo).ToArray());
                 // Response.End stops the request by throwing ThreadAbortException, so nothing
                 // after it runs. The using block still disposes db while the exception unwinds.
                 curContext.Response.End();
@@ -63,7 +63,7 @@ namespace PelbeRex.Wms.Core
             curContext.Response.ContentEncoding = Encoding.UTF8;
             curContext.Response.Charset = "";
             curContext.Response.AppendHeader("Content-Disposition", "attachment;filename=" + HttpUtility.UrlEncode(fileName, System.Text.Encoding.UTF8));
-            curContext.Response.BinaryWrite(CreateToExcel.Export(db, stockCheckInfo).GetBuffer());
+            curContext.Response.BinaryWrite(CreateToExcel.Export(db, stockCheckInfo).ToArray());
         }
 
 
@@ -79,7 +79,7 @@ namespace PelbeRex.Wms.Core
             curContext.Response.ContentEncoding = Encoding.UTF8;
             curContext.Response.Charset = "";
             curContext.Response.AppendHeader("Content-Disposition", "attachment;filename=" + HttpUtility.UrlEncode(fileName, System.Text.Encoding.UTF8));
-            curContext.Response.BinaryWrite(CreateToExcel.ExportByNew(db, stockCheckInfo).GetBuffer());
+            curContext.Response.BinaryWrite(CreateToExcel.ExportByNew(db, stockCheckInfo).ToArray());
         }
 
 
@@ -94,7 +94,7 @@ namespace PelbeRex.Wms.Core
             curContext.Response.ContentEncoding = Encoding.UTF8;
             curContext.Response.Charset = "";
             curContext.Response.AppendHeader("Content-Disposition", "attachment;filename=" + HttpUtility.UrlEncode(fileName, System.Text.Encoding.UTF8));
-            curContext.Response.BinaryWrite(ExportStockOutCarRecordDetail(db, uniqueId).GetBuffer());
+            curContext.Response.BinaryWrite(ExportStockOutCarRecordDetail(db, uniqueId).ToArray());
         }
 
 
@@ -347,7 +347,7 @@ namespace PelbeRex.Wms.Core
                 #endregion
             }
             // The stream is returned with Position at its end after Write. Callers read it through
-            // GetBuffer, which ignores Position.
+            // ToArray, which ignores Position.
             MemoryStream ms = new MemoryStream();
             workbook.Write(ms, false);
             return ms;                      //将workbook中的数据写入到MemoryStream中
