@@ -23,7 +23,7 @@ namespace PelbeRex.Wms.Core
 
             var memoryStream = Export(dt);
 
-            curContext.Response.BinaryWrite(memoryStream.GetBuffer());
+            curContext.Response.BinaryWrite(memoryStream.ToArray());
             curContext.Response.End();
         }
 
