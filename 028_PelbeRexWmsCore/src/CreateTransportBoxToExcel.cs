@@ -34,10 +34,9 @@ namespace PelbeRex.Wms.Core
             current.Response.ContentEncoding = Encoding.UTF8;
             current.Response.Charset = "";
             current.Response.AppendHeader("Content-Disposition", "attachment;filename=" + HttpUtility.UrlEncode(strExcelName, Encoding.UTF8));
-            // GetBuffer returns the whole internal buffer, which can be longer than the data
-            // actually written. Response.End then stops the rest of the request, so nothing may
-            // run after it in this handler.
-            current.Response.BinaryWrite(Export(transport_box_list).GetBuffer());
+            // ToArray copies only the data actually written. Response.End then stops the rest of
+            // the request, so nothing may run after it in this handler.
+            current.Response.BinaryWrite(Export(transport_box_list).ToArray());
             current.Response.End();
         }
         /// <summary>
@@ -98,6 +97,12 @@ namespace PelbeRex.Wms.Core
 
                 #endregion
 
+                //设置单元格的属性，水平居中，垂直居中
+                // One style for all rows; .xls caps the number of cell styles.
+                ICellStyle style = workbook.CreateCellStyle();
+                style.Alignment = HorizontalAlignment.Center;
+                style.VerticalAlignment = VerticalAlignment.Center; 
+
                 // The row number is the box's list index plus 2. The numbering in column 0 starts
                 // at 1.
                 for (int i = 0; i < transport_box_list.Count(); i++)
@@ -106,10 +111,6 @@ namespace PelbeRex.Wms.Core
                     var rowIdex = (i + 2);
                     //创建一行
                     IRow rows = sheet.CreateRow(rowIdex);
-                    //设置单元格的属性，水平居中，垂直居中
-                    ICellStyle style = workbook.CreateCellStyle();
-                    style.Alignment = HorizontalAlignment.Center;
-                    style.VerticalAlignment = VerticalAlignment.Center; 
 
                     rows.CreateCell(0).SetCellValue((i + 1).ToString());
                     rows.CreateCell(1).SetCellValue(box.Serail);
@@ -196,7 +197,7 @@ namespace PelbeRex.Wms.Core
 
 
 
-                // The stream is returned without being rewound. Callers read it through GetBuffer
+                // The stream is returned without being rewound. Callers read it through ToArray
                 // rather than by seeking.
                 MemoryStream ms = new MemoryStream();
                 workbook.Write(ms);
