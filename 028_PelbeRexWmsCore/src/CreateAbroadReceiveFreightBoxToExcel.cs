@@ -33,7 +33,7 @@ namespace PelbeRex.Wms.Core
 
             var memoryStream = Export(warehouse_id, freight_type_id,start_date,end_date,type_id);
 
-            curContext.Response.BinaryWrite(memoryStream.GetBuffer());
+            curContext.Response.BinaryWrite(memoryStream.ToArray());
             curContext.Response.End();
         }
 
@@ -129,6 +129,10 @@ namespace PelbeRex.Wms.Core
             rows1.CreateCell(8).SetCellValue("提货时间");
             rows1.CreateCell(9).SetCellValue("发往海外日期");
             rows1.CreateCell(10).SetCellValue("海外签收日期");
+            // One style for all rows; .xls caps the number of cell styles.
+            ICellStyle style = workbook.CreateCellStyle();
+            style.Alignment = HorizontalAlignment.Center;
+            style.VerticalAlignment = VerticalAlignment.Center;
             int rowindex = 5;
             int i = 1;
             for (int l = 0; l < dataa.Count(); l++)
@@ -142,9 +146,6 @@ namespace PelbeRex.Wms.Core
                     rowindex++;
                     TransportBox item = items[x];
                     IRow row = sheet.CreateRow(rowindex);
-                    ICellStyle style = workbook.CreateCellStyle();
-                    style.Alignment = HorizontalAlignment.Center;
-                    style.VerticalAlignment = VerticalAlignment.Center;
 
                     row.CreateCell(0).SetCellValue(i);
                     row.CreateCell(1).SetCellValue(item.OrderNo);
@@ -175,8 +176,8 @@ namespace PelbeRex.Wms.Core
                     }
                     
                     row.CreateCell(9).SetCellValue(item.StockOutOn.HasValue?item.StockOutOn.Value.ToShortDateString():"");
-                    // Throws on a null ReceivedOn; unlike the stock-out date, it is not checked.
-                    row.CreateCell(10).SetCellValue(item.ReceivedOn.Value.ToShortDateString());
+                    // A null ReceivedOn leaves the date cell empty, as the stock-out date does.
+                    row.CreateCell(10).SetCellValue(item.ReceivedOn.HasValue ? item.ReceivedOn.Value.ToShortDateString() : "");
                     codes = item.CustomerCode;
                     i++;
                 }
