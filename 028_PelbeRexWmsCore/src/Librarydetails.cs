@@ -104,6 +104,10 @@ namespace PelbeRex.Wms.Core
             rowdetail.CreateCell(11).SetCellValue("运输方式");
             rowdetail.CreateCell(12).SetCellValue("国际物流");
 
+            // One style for all rows, never applied to any cell; .xls caps the number of cell styles.
+            ICellStyle style = workBookDetail.CreateCellStyle();
+            style.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
+            style.VerticalAlignment = NPOI.SS.UserModel.VerticalAlignment.Center;
             int rowIndex = 3;
             int xuhao = 0;
             for (int i = 0; i < collectBoxes.Count(); i++)
@@ -118,10 +122,6 @@ namespace PelbeRex.Wms.Core
                 {
                     rowIndex++;
                     IRow row = sheetDetail.CreateRow(rowIndex);
-                    // A new style is created per row and never applied to any cell.
-                    ICellStyle style = workBookDetail.CreateCellStyle();
-                    style.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
-                    style.VerticalAlignment = NPOI.SS.UserModel.VerticalAlignment.Center;
                   
                     // Serial numbers start at 0 and run on across all collect boxes.
                     row.CreateCell(0).SetCellValue(xuhao++);
