@@ -116,7 +116,8 @@ namespace PelbeRex.Wms.Core
                 }
 
                 // Number of extra rows this collect box occupies. Columns 3 and 5 to 9 are merged
-                // over noCount to noCount plus this value, so 3 boxes merge 3 rows.
+                // over noCount to noCount plus this value, so 3 boxes merge 3 rows; one box is not
+                // merged, as a single-cell merge is refused.
                 int shareBoxCount = temp_out_box_list.Count() - 1;
                 // Reset for every collect box, so the first box row of each collect box writes the
                 // merged per-collect-box cells.
@@ -170,11 +171,11 @@ namespace PelbeRex.Wms.Core
                             }
                         }
                         row.CreateCell(1).SetCellValue(cname);
-                        sheet.AddMergedRegion(new CellRangeAddress(noCount, noCount + maxShareBoxIndex, 1, 1));
+                        if (maxShareBoxIndex > 0) sheet.AddMergedRegion(new CellRangeAddress(noCount, noCount + maxShareBoxIndex, 1, 1));
                         row.GetCell(1).CellStyle = cellStyle;
 
                         row.CreateCell(11).SetCellValue(stockCheckInfo.ExpressNo);
-                        sheet.AddMergedRegion(new CellRangeAddress(noCount, noCount + maxShareBoxIndex, 11, 11));
+                        if (maxShareBoxIndex > 0) sheet.AddMergedRegion(new CellRangeAddress(noCount, noCount + maxShareBoxIndex, 11, 11));
                         row.GetCell(11).CellStyle = cellStyle;
                     }
                     // This is the quantity for this single box only, while column 3 carries the
@@ -184,28 +185,28 @@ namespace PelbeRex.Wms.Core
                     if (box.CollectUniqueId.ToString() != currentCollectUniqueId)
                     {
                         row.CreateCell(3).SetCellValue(_this_stockin_total_quantity);
-                        sheet.AddMergedRegion(new CellRangeAddress(noCount, noCount + shareBoxCount, 3, 3));
+                        if (shareBoxCount > 0) sheet.AddMergedRegion(new CellRangeAddress(noCount, noCount + shareBoxCount, 3, 3));
                         row.GetCell(3).CellStyle = cellStyle;
 
                         // The stored dimension is divided by 100 to match the metre headers.
                         row.CreateCell(5).SetCellValue(string.Format("{0}", collect.BoxLength.Value / 100));
-                        sheet.AddMergedRegion(new CellRangeAddress(noCount, noCount + shareBoxCount, 5, 5));
+                        if (shareBoxCount > 0) sheet.AddMergedRegion(new CellRangeAddress(noCount, noCount + shareBoxCount, 5, 5));
                         row.GetCell(5).CellStyle = cellStyle;
 
                         row.CreateCell(6).SetCellValue(string.Format("{0}", collect.BoxWidth.Value / 100));
-                        sheet.AddMergedRegion(new CellRangeAddress(noCount, noCount + shareBoxCount, 6, 6));
+                        if (shareBoxCount > 0) sheet.AddMergedRegion(new CellRangeAddress(noCount, noCount + shareBoxCount, 6, 6));
                         row.GetCell(6).CellStyle = cellStyle;
 
                         row.CreateCell(7).SetCellValue(string.Format("{0}", collect.BoxHeight.Value / 100));
-                        sheet.AddMergedRegion(new CellRangeAddress(noCount, noCount + shareBoxCount, 7, 7));
+                        if (shareBoxCount > 0) sheet.AddMergedRegion(new CellRangeAddress(noCount, noCount + shareBoxCount, 7, 7));
                         row.GetCell(7).CellStyle = cellStyle;
 
                         row.CreateCell(8).SetCellValue((collect.TotalVolume == null ? 0 : collect.TotalVolume.Value).ToString());
-                        sheet.AddMergedRegion(new CellRangeAddress(noCount, noCount + shareBoxCount, 8, 8));
+                        if (shareBoxCount > 0) sheet.AddMergedRegion(new CellRangeAddress(noCount, noCount + shareBoxCount, 8, 8));
                         row.GetCell(8).CellStyle = cellStyle;
 
                         row.CreateCell(9).SetCellValue((collect.TotalWeight == null ? 0 : collect.TotalWeight.Value).ToString());
-                        sheet.AddMergedRegion(new CellRangeAddress(noCount, noCount + shareBoxCount, 9, 9));
+                        if (shareBoxCount > 0) sheet.AddMergedRegion(new CellRangeAddress(noCount, noCount + shareBoxCount, 9, 9));
                         row.GetCell(9).CellStyle = cellStyle;
                     }
                     // The line value is the sum of quantity times purchase price over the stock-in
