@@ -147,7 +147,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                                 // An item without a SKU matches only stock rows
                                                 // whose SKU is also null, never a row that has some
                                                 // SKU.
-                                                var proStock = db.ProductStocks.FirstOrDefault(p => p.WarehouseId == wareId && p.ProductUniqueId == appItem.ProductUniqueId && (appItem.SkuID.HasValue ? p.SkuID == appItem.SkuID.Value : !p.SkuID.HasValue));
+                                                var proStock = db.ProductStocks.FirstOrDefault(p => p.WarehouseId == wareId && p.ProductUniqueId == appItem.ProductUniqueId && (appItem.SkuID.HasValue ? p.SkuID == appItem.SkuID.Value : !p.SkuID.HasValue))
+                                                    ?? db.ObjectStateManager.GetObjectStateEntries(System.Data.Entity.EntityState.Added).Select(e => e.Entity).OfType<ProductStock>().FirstOrDefault(p => p.WarehouseId == wareId && p.ProductUniqueId == appItem.ProductUniqueId && p.SkuID == appItem.SkuID);
                                                 if (proStock != null)
                                                 {
                                                     if (proStock.Price != null)
@@ -289,7 +290,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                     #region 修改库存的单价和数量
                                     // The SKU rule is the same as in the other branch: a null SKU
                                     // matches only stock rows with a null SKU.
-                                    var proStock = db.ProductStocks.FirstOrDefault(p => p.WarehouseId == wareId && p.ProductUniqueId == li.ProductUniqueId && (li.SkuID.HasValue ? p.SkuID == li.SkuID.Value : !p.SkuID.HasValue));
+                                    var proStock = db.ProductStocks.FirstOrDefault(p => p.WarehouseId == wareId && p.ProductUniqueId == li.ProductUniqueId && (li.SkuID.HasValue ? p.SkuID == li.SkuID.Value : !p.SkuID.HasValue))
+                                        ?? db.ObjectStateManager.GetObjectStateEntries(System.Data.Entity.EntityState.Added).Select(e => e.Entity).OfType<ProductStock>().FirstOrDefault(p => p.WarehouseId == wareId && p.ProductUniqueId == li.ProductUniqueId && p.SkuID == li.SkuID);
                                     if (proStock != null)
                                     {
                                         if (proStock.Price != null)
