@@ -58,10 +58,11 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         private DataTable GetData(int page_index, int page_size, out int total)
         {
             // A number typed in txtPage overrides the page size and is written back to the pager.
-            // Text that is not an integer throws.
-            if (!string.IsNullOrEmpty(txtPage.Text.Trim()))
+            // Text that is not an integer keeps the pager's size.
+            int typedSize;
+            if (int.TryParse(txtPage.Text.Trim(), out typedSize))
             {
-                page_size = int.Parse(txtPage.Text.Trim());
+                page_size = typedSize;
                 this.Pager1.PageSize = page_size;
             }
             DateTime? SignInFrom = dtFrom.Date;
