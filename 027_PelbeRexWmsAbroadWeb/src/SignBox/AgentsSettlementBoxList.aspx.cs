@@ -48,11 +48,11 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         private DataTable GetData(int page_index, int page_size, out int total)
         {
             // A non-empty txtPage overrides the requested size and is written back to the pager,
-            // so later page changes keep it. Text that is not an integer makes int.Parse throw
-            // here.
-            if (!string.IsNullOrEmpty(txtPage.Text.Trim()))
+            // so later page changes keep it. Text that is not an integer keeps the pager's size.
+            int typedSize;
+            if (int.TryParse(txtPage.Text.Trim(), out typedSize))
             {
-                page_size = int.Parse(txtPage.Text.Trim());
+                page_size = typedSize;
                 Pager1.PageSize = page_size;
             }
 
