@@ -156,10 +156,11 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         internal List<BoxStockOutListDTO> GetList(int currentIndex, int pageSize, out int total)
         {
             // A page size typed by the user replaces the pager's size and is kept on the pager for
-            // later pages. Text that is not a number throws here.
-            if (!string.IsNullOrEmpty(this.txtPage.Text.Trim()))
+            // later pages. Text that is not a number keeps the pager's size.
+            int typedSize;
+            if (int.TryParse(this.txtPage.Text.Trim(), out typedSize))
             {
-                pageSize = int.Parse(this.txtPage.Text.Trim());
+                pageSize = typedSize;
                 this.Pager1.PageSize = pageSize;
             }
 
