@@ -39,6 +39,11 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         /// </summary>
         public void BindData()
         {
+            if (!dpFrom.Date.HasValue || !dpTo.Date.HasValue)
+            {
+                msg.ShowException(new Exception("日期不能为空"));
+                return;
+            }
             var pars = new List<ReportParameter>();
             pars.Add(new ReportParameter("WebsiteId", ddlWebsiteId.SelectedValue));
             pars.Add(new ReportParameter("Language", User.Language));
