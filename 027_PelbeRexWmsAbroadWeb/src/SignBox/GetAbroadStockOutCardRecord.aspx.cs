@@ -92,9 +92,14 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
         private void BindData()
         {
+            if (!this.dpFrom.Date.HasValue || !this.dpTo.Date.HasValue)
+            {
+                this.msg.ShowException(new Exception("日期不能为空"));
+                return;
+            }
             List<ReportParameter> list = new List<ReportParameter>();
             list.Add(new ReportParameter("WarehouseId", this.ddlWarehouse.SelectedValue));
-            // Both dates are required here; an empty picker makes .Value throw. They are sent in
+            // Both dates are required here; an empty picker is refused above. They are sent in
             // the server's culture date format.
             list.Add(new ReportParameter("StartDate", this.dpFrom.Date.Value.ToString()));
             list.Add(new ReportParameter("EndDate", this.dpTo.Date.Value.ToString()));
