@@ -40,8 +40,13 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
         private void BindData()
         {
+            if (!this.dpFrom.Date.HasValue || !this.dpTo.Date.HasValue)
+            {
+                this.msg.ShowException(new System.Exception("日期不能为空"));
+                return;
+            }
             List<ReportParameter> parameters = new List<Microsoft.Reporting.WebForms.ReportParameter>();
-            // Date.Value throws if the picker is empty. ToString uses the server culture's date
+            // An empty picker is refused above. ToString uses the server culture's date
             // format.
             parameters.Add(new ReportParameter("StartDate", this.dpFrom.Date.Value.ToString()));
             parameters.Add(new ReportParameter("EndDate", this.dpTo.Date.Value.ToString()));
