@@ -71,6 +71,11 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
         private void BindData()
         {
+            if (!this.dpFrom.Date.HasValue || !this.dpTo.Date.HasValue)
+            {
+                this.msg.ShowException(new System.Exception("日期不能为空"));
+                return;
+            }
             List<ReportParameter> parameters = new List<Microsoft.Reporting.WebForms.ReportParameter>();
             parameters.Add(new ReportParameter("StartDate", this.dpFrom.Date.Value.ToString()));
             parameters.Add(new ReportParameter("EndDate", this.dpTo.Date.Value.ToString()));
