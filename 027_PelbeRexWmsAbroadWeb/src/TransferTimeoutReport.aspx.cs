@@ -70,9 +70,14 @@ namespace PelbeRex.Wms.Abroad.Web
 
         private void BindData()
         {
+            if (!this.dpFrom.Date.HasValue || !this.dpTo.Date.HasValue)
+            {
+                this.msg.ShowException(new Exception("日期不能为空"));
+                return;
+            }
             var ps = new List<ReportParameter>();
             ps.Add(new ReportParameter("WarehouseId", this.ddlWarehouse.SelectedValue));
-            // Both dates must be set, because .Value throws when a picker is empty; the value is
+            // Both dates must be set; an empty picker is refused above. The value is
             // sent as text in the server's current culture format.
             ps.Add(new ReportParameter("StartDate", this.dpFrom.Date.Value.ToString()));
             ps.Add(new ReportParameter("EndDate", this.dpTo.Date.Value.ToString()));
