@@ -75,15 +75,16 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
         }
 
         /// <summary>
-        /// An empty weight is not stopped here. UpData then treats it as 0.
+        /// An empty weight shows its message and the save does not go ahead.
         /// </summary>
         protected void btSave_Click(object sender, EventArgs e)
         {
             try
             {
-                if (txtWeight.Text.Trim() == null)
+                if (string.IsNullOrEmpty(txtWeight.Text.Trim()))
                 {
                     msg.Show("重量不能同时为空");
+                    return;
                 }
                 if (Request.QueryString["uniqueId"] != null)
                 {
