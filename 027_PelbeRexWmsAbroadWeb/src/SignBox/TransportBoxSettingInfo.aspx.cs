@@ -85,9 +85,10 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         {
             try
             {
-                if (txtWeight.Text.Trim() == null)
+                if (string.IsNullOrEmpty(txtWeight.Text.Trim()))
                 {
                     msg.Show("重量不能同时为空");
+                    return;
                 }
 
                 if (Request.QueryString["uniqueId"] != null)
