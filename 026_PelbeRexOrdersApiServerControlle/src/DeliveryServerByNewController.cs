@@ -41,6 +41,7 @@ namespace PelbeRex.OrdersApi.Server.Controllers
             MellatecIdentity id = HttpContext.Current.User.Identity as MellatecIdentity;
             var cache = Kernel.GetService<ICenterCacheService>();
             var cacheKey = "DeliveryExpress" + id.CustomerId;
+            bool keyOwner = false;
 
             lock (_obj)
             {
@@ -50,6 +51,7 @@ namespace PelbeRex.OrdersApi.Server.Controllers
                     if (string.IsNullOrEmpty(cache.GetObject<string>(cacheKey)))
                     {
                         cache.SetObject<string>(cacheKey, id.CustomerId.ToString(), DateTime.Now.AddMinutes(3));
+                        keyOwner = true;
                     }
                     else
                     {
@@ -106,7 +108,7 @@ namespace PelbeRex.OrdersApi.Server.Controllers
                 }
                 finally
                 {
-                    if (!string.IsNullOrEmpty(cache.GetObject<string>(cacheKey)))
+                    if (keyOwner && !string.IsNullOrEmpty(cache.GetObject<string>(cacheKey)))
                     {
                         cache.Remove(cacheKey);
                     }
