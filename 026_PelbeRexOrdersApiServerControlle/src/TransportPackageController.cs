@@ -100,7 +100,7 @@ namespace PelbeRex.OrdersApi.Server.Controllers
                 App_Key = app_key,
                 page_size = page_size,
                 page_index = page_index,
-                UniqueId = new Guid(uniqueid),
+                UniqueId = string.IsNullOrEmpty(uniqueid) ? Guid.NewGuid() : new Guid(uniqueid),
                 Language = language,
                 statu_id = statu_id,
                 express_no = express_no,
@@ -135,7 +135,7 @@ namespace PelbeRex.OrdersApi.Server.Controllers
             {
                 App_Key = app_key,
                 ExpressNo = expressNo,
-                UniqueId = new Guid(uniqueid),
+                UniqueId = string.IsNullOrEmpty(uniqueid) ? Guid.NewGuid() : new Guid(uniqueid),
                 Language = language
             };
 
