@@ -34,7 +34,7 @@ namespace PelbeRex.OrdersApi.Server.Controllers
             var request = new CombinePackageRequest()
             {
                 App_Key = app_key,
-                UniqueId = new Guid(uniqueid),
+                UniqueId = string.IsNullOrEmpty(uniqueid) ? Guid.NewGuid() : new Guid(uniqueid),
                 Language = language,
                 CombineId = combineId
             };
