@@ -33,10 +33,14 @@ namespace Mellatec.Web.UI.WebControls
             TabControl.UrlFormat = "{0}?UniqueId=" + producut_unique_id.ToString();
             using (var ctx = new ItemsEntities())
             {
-                // This can be null for an unknown id, and the summary row below then throws on
-                // product.ImageUrl1.
+                // This can be null for an unknown id, which hides the control.
                 var product =
                 ctx.Hishop_Products.FirstOrDefault(o => o.UniqueId == producut_unique_id);
+                if (product == null)
+                {
+                    this.Visible = false;
+                    return;
+                }
 
                 // The circled numbers give the order of the editing steps. The selection check
                 // uses the "Products/" path, but the link is only the file name.
