@@ -41,6 +41,11 @@ using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
             using (ErpEntities db = new ErpEntities())
             {
                 PurchaseOrder master = db.PurchaseOrders.Where(p => p.UniqueId == purchase_order_unique_id).FirstOrDefault();
+                if (master == null)
+                {
+                    this.Visible = false;
+                    return;
+                }
                 var purchaseItemIds = master.PurchaseItems.Select(d => d.CustomerOrderItem.OrderId).Distinct().ToList();
                 CustomerOrder order = db.CustomerOrders.Where(a => purchaseItemIds.Contains(a.OrderId)).FirstOrDefault();
                 PurchaseFinancialStatu purchase_financial_status = db.PurchaseFinancialStatus.Where(o => o.ID == master.PurchaseFinancialStatuId).FirstOrDefault();
