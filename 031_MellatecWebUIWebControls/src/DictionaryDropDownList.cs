@@ -78,6 +78,7 @@ namespace Mellatec.Web.UI.WebControls
                     });
                 }
             }
+            base.OnInit(e);
         }
 
         /// <summary>
