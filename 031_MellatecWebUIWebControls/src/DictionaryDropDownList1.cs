@@ -88,6 +88,7 @@ namespace Mellatec.Web.UI.WebControls
                     }
                 }
             }
+            base.OnInit(e);
         }
     }
 }
