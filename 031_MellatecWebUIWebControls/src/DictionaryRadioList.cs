@@ -87,6 +87,7 @@ namespace Mellatec.Web.UI.WebControls
                     this.SelectedIndex = 0;
                 }
             }
+            base.OnInit(e);
         }
 
     }
