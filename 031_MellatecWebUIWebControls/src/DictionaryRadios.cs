@@ -127,6 +127,7 @@ namespace Mellatec.Web.UI.WebControls
                 if (IsFirstSelected && this.Items.Count > 0)
                     this.SelectedIndex = 0;
             }
+            base.OnInit(e);
         }
     }
 }
