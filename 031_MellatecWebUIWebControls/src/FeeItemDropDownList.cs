@@ -40,6 +40,7 @@ namespace Mellatec.Web.UI.WebControls
 
 
             }
+            base.OnInit(e);
         }
     }
 }
