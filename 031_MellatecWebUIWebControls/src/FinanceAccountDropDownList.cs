@@ -84,6 +84,7 @@ namespace Mellatec.Web.UI.WebControls
                     }
                 }
             }
+            base.OnInit(e);
         }
     }
 }
