@@ -61,6 +61,7 @@ namespace Mellatec.Web.UI.WebControls
                     }
                 }
             }
+            base.OnInit(e);
         }
 
     }
