@@ -29,12 +29,12 @@ namespace Mellatec.Web.UI.WebControls
         /// </summary>
         [Category("Required")]
         [Description("在最前面输出“全部”（ID为空）")]
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IsShowAllAtFirst
         {
             get
             {
-                // Unset reads as false, not the designer default of true.
+                // Unset reads as false, matching the designer default.
                 if (ViewState["IsShowAllAtFirst"] == null)
                 {
                     return false;
