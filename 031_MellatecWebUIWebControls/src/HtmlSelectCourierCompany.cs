@@ -62,13 +62,13 @@ namespace Mellatec.Web.UI.WebControls
 
         [Category("Required")]
         [Description("在最前面输出“全部”（ID为空）")]
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IsShowAllAtFirst
         {
             get
             {
-                // With nothing in view state the getter returns false, even though the designer
-                // default says true.
+                // With nothing in view state the getter returns false, matching the designer
+                // default.
                 if (ViewState["IsShowAllAtFirst"] == null)
                 {
                     return false;
