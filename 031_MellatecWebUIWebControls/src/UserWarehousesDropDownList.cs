@@ -40,7 +40,7 @@ namespace Mellatec.Web.UI.WebControls
         /// <summary>
         /// 在最前面输出“全部”（ID为空） 
         /// </summary>
-        [Category("Required"), Description("在最前面输出“全部”（ID为空）"), DefaultValue(true)]
+        [Category("Required"), Description("在最前面输出“全部”（ID为空）"), DefaultValue(false)]
         public bool IsShowAllAtFirst
         {
             get
