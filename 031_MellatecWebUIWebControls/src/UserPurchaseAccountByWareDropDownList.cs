@@ -46,7 +46,7 @@ namespace Mellatec.Web.UI.WebControls
         /// </summary>
         [Category("Required")]
         [Description("在最前面输出“全部”（ID为空）")]
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool IsShowAllAtFirst {
             // During Init, ViewState has not been loaded from the postback yet, so only a value
             // set in markup or before Init is seen here.
