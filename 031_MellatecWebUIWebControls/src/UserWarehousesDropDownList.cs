@@ -90,8 +90,8 @@ namespace Mellatec.Web.UI.WebControls
                     case WarehouseTypes.国外自营仓:
                         list = list.Where(p => p.IsAbroad && !p.IsAgent).OrderBy((p) => p.SortOrder).ToList();
                         break;
-                    // "全部" keeps the cached list instance, so the placeholder added below modifies
-                    // that cached list.
+                    // "全部" keeps every warehouse of the cached list; it is copied when ordered
+                    // below.
                     case WarehouseTypes.全部:
                         break;
                     default:
@@ -99,18 +99,18 @@ namespace Mellatec.Web.UI.WebControls
                         break;
                 }
 
+                list = list.OrderBy((p) => p.SortOrder).ToList();
                 if (IsShowAllAtFirst)
                 {
-                    // SortOrder 0 puts the placeholder first only if no warehouse has a negative
-                    // SortOrder; the ordering is stable, so ties keep the placeholder after
-                    // earlier items.
-                    list.Add(new Warehouse { WarehouseId = 0, WarehouseName = Engine.GetText("请选择", identity.Culture), SortOrder = 0 });
+                    // The placeholder is inserted after the warehouses are ordered, so it is
+                    // always the first item.
+                    list.Insert(0, new Warehouse { WarehouseId = 0, WarehouseName = Engine.GetText("请选择", identity.Culture), SortOrder = 0 });
                 }
                 // en-US uses the English name, zh-CN the Chinese name, and every other culture
                 // falls back to WarehouseKhName.
                 string datatextfield = identity.Culture == "en-US" ? "WarehouseEnName" :
                     (identity.Culture == "zh-CN" ? "WarehouseName" : "WarehouseKhName");
-                DataSource = list.OrderBy((p) => p.SortOrder).ToList();
+                DataSource = list;
                 DataTextField = datatextfield;
                 DataValueField = "WarehouseId";
                 DataBind();
