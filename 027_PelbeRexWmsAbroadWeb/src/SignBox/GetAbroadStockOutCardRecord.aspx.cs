@@ -29,6 +29,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 // This must run after BindWarehouse, because it reads the selected warehouse to
                 // filter the courier list.
                 BindPaisongQC();
+                this.dpFrom.Date = DateTime.Today;
+                this.dpTo.Date = DateTime.Today;
             }
         }
 
