@@ -33,6 +33,8 @@ namespace PelbeRex.Wms.Abroad.Web
             if (!IsPostBack)
             {
                 BindWarehouse();
+                this.dpFrom.Date = DateTime.Today;
+                this.dpTo.Date = DateTime.Today;
             }
         }
         /// <summary>
