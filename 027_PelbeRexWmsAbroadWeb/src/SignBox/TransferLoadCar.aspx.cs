@@ -236,7 +236,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     int warehouseId = storage.WarehouseId;
                     Guid cardRecordId = Guid.NewGuid();
                     AbroadStockOutCardRecord transferModel = new AbroadStockOutCardRecord();
-                    string deviceId = Request?.Cookies["deviceId"]?.ToString();
+                    string deviceId = Request?.Cookies["deviceId"]?.Value;
                     bool isNewRecord = false;
 
                     // An id in the query string means the scan is appended to that existing load.
