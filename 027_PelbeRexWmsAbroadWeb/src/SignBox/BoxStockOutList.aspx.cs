@@ -608,7 +608,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                         litIsFreight.Text = "×";
                         isFreight = false;
-                        lbnEdit.Visible = true;
+                        lbnEdit.Visible = this.User.HasRight(4);
                         lbnRePrice.Visible = true;
                         lbnRePrice.Visible = this.User.HasRight(36);//重新报价权限
                     }
