@@ -115,7 +115,7 @@ namespace PelbeRex.OrdersApi.Core
                             {
                                 ID = Guid.NewGuid(),
                                 CollectUniqueId = dev.UniqueId,
-                                Credit = dev.ShouldCustomerAbroadFreight,
+                                Credit = dev.ActualCustomerAbroadFreight,
                                 CheckSerialNo = dev.TransnationalId.ToString(),
                                 CurrencyCode = customer.DefaultCurrencyCode,
                                 FeeItem = FrightTypeFeeId,
