@@ -159,7 +159,7 @@ namespace PelbeRex.OrdersApi.Core
                                         {
                                             ID = Guid.NewGuid(),
                                             CollectUniqueId = delivery.UniqueId,
-                                            Credit = delivery.ShouldCustomerAbroadFreight,
+                                            Credit = delivery.ActualCustomerAbroadFreight,
                                             CheckSerialNo = delivery.TransnationalId.ToString(),
                                             CurrencyCode = customer.DefaultCurrencyCode,
                                             FeeItem = feeItem,
