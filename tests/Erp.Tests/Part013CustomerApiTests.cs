@@ -479,6 +479,29 @@ namespace Erp.Tests
             Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM balance.Coupons WHERE OwnerCustomerId = @p0", customer)));
         }
 
+        [Fact]
+        public void A_questionnaire_loads_without_its_deleted_questions()
+        {
+            // The survey service, as the program's start registers it.
+            Mellatec.Cms.Services.Register.ServiceRegister.Do();
+            string key = Guid.NewGuid().ToString("N");
+            SignIn(key);
+            Guid questionnaire = Guid.NewGuid();
+            Scalar("INSERT INTO dbo.Questionnaires (Title, CreatedOn, CreatedById, CreatedByName, ModifiedById, ModifiedByName, ModifiedOn, DeletionStateCode, UniqueId, FrontWebsiteId) "
+                + "VALUES ('q', GETDATE(), 0, 't', 0, 't', @p0, 0, @p1, @p2)", DateTime.Now.AddYears(1), questionnaire, website);
+            long id = Convert.ToInt64(Scalar("SELECT QuestionnaireId FROM dbo.Questionnaires WHERE UniqueId = @p0", questionnaire));
+            foreach (var title in new[] { "kept" + key, "deleted" + key })
+                Scalar("INSERT INTO dbo.QuestionnairesTitles (QuestionnaireId, Title, QuestionTypeId, CreatedOn, CreatedById, CreatedByName, ModifiedById, ModifiedByName, ModifiedOn, DeletionStateCode, UniqueId, Coupon) "
+                    + "VALUES (@p0, @p1, 3, GETDATE(), 0, 't', 0, 't', GETDATE(), @p2, NEWID(), 0)", id, title, title.StartsWith("kept") ? 0 : 1);
+
+            var answer = Get("api/CustomerQuestionnaires", Signed(new QuestionnairesRequest { UniqueId = Guid.NewGuid(), Language = "EN", FrontWebSiteId = website, QuestionnairesType = "1" }), key);
+
+            Assert.True(answer["Votes"] != null, answer.ToString());
+            var titles = answer["Votes"].Select(v => (string)v["Title"]).ToList();
+            Assert.Contains("kept" + key, titles);
+            Assert.DoesNotContain("deleted" + key, titles);
+        }
+
         /// <summary>A signed-in customer with a verified mobile and, when asked, a default address; its id.</summary>
         long Customer(string key, bool address)
         {

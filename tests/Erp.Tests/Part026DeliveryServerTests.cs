@@ -82,6 +82,31 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void A_delivery_order_refused_while_another_is_under_way_leaves_that_ones_guard()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var cache = Mellatec.Kernel.GetService<Mellatec.Server.Services.Contracts.ICenterCacheService>();
+            string guard = "DeliveryExpress" + customer;
+            try
+            {
+                var routes = new[] { "api/DeliveryServer", "api/DeliveryServerByNew" };
+                var refused = routes.Select(route =>
+                {
+                    cache.SetObject<string>(guard, customer.ToString(), DateTime.Now.AddMinutes(3));
+                    var answer = SignedPost(route, key, new JObject { ["TypeId"] = 2, ["AllDeliveryFee"] = 0, ["BoxList"] = new JArray() }, "TypeId", "AllDeliveryFee");
+                    return route + " " + answer["Body"] + " " + cache.GetObject<string>(guard);
+                }).ToList();
+
+                Assert.Equal(routes.Select(route => route + " FAILURE " + customer), refused);
+            }
+            finally
+            {
+                cache.Remove(guard);
+            }
+        }
+
+        [Fact]
         public void Paying_a_delivery_orders_freight_moves_it_on_and_takes_the_amount_from_the_balance()
         {
             string key = Guid.NewGuid().ToString("N"), order = Unique("DP");

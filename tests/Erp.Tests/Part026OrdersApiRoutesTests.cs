@@ -394,6 +394,28 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void Paying_boxes_freight_refused_while_another_payment_is_under_way_leaves_that_ones_guard()
+        {
+            string key = Guid.NewGuid().ToString("N");
+            long customer = SignIn(key);
+            var cache = Mellatec.Kernel.GetService<Mellatec.Server.Services.Contracts.ICenterCacheService>();
+            string guard = "BoxCutFreight" + customer;
+            cache.SetObject<string>(guard, customer.ToString(), DateTime.Now.AddMinutes(1));
+            try
+            {
+                var body = new JObject { ["App_Key"] = appKey, ["Language"] = "EN", ["CustomerId"] = 0, ["WarehouseId"] = 0,
+                    ["Sign"] = Sign(("App_Key", appKey), ("Language", "EN"), ("CustomerId", "0"), ("WarehouseId", "0")) };
+                var refused = Send(new HttpRequestMessage(HttpMethod.Post, "api/TransportBox") { Content = new StringContent(body.ToString(), Encoding.UTF8, "application/json") }, key);
+
+                Assert.Equal("FAILURE " + customer, refused["Body"] + " " + cache.GetObject<string>(guard));
+            }
+            finally
+            {
+                cache.Remove(guard);
+            }
+        }
+
+        [Fact]
         public void A_boxs_fees_are_its_charges_less_refunds_by_fee_item_in_the_sites_currency()
         {
             string key = Guid.NewGuid().ToString("N");

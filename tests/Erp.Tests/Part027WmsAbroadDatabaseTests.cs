@@ -94,14 +94,15 @@ namespace Erp.Tests
         {
             int ware;
             string name = NewStaffAt(out ware, 103, 104, 105); // the load-car page, its load button and its dispatch
-            Guid route = Guid.NewGuid(), transfer = Guid.NewGuid(), second = Guid.NewGuid();
+            Guid route = Guid.NewGuid(), transfer = Guid.NewGuid(), second = Guid.NewGuid(), third = Guid.NewGuid(), car = Guid.NewGuid();
             string serial = "ZZ" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             using (var c = sql.Open())
             {
                 Execute(c, "INSERT INTO [dbo].[AbroadTransportationRoutes] (UniqueId, DeletionStateCode, IsSelf, RouteCode, RouteName, WebsiteId) VALUES (@p0, 0, 0, 'R', @p1, 9)", route, "Route-" + name);
-                foreach (var t in new[] { transfer, second })
+                foreach (var t in new[] { transfer, second, third })
                     Execute(c, "INSERT INTO [dbo].[AbroadStockOutCardRecords] (UniqueId, SerialNo, CardTypeId, CreatedById, CreatedByName, CreatedOn, ExpectSendById, ModifiedById, ModifiedByName, ModifiedOn, PrintById, StatuId, StorageId, WarehouseId, TargetWarehouseId) VALUES (@p0, @p1, 5, 1, N'', @p2, 0, 1, N'', @p2, 0, 1, 1, @p3, @p4)",
-                        t, t == transfer ? serial : serial + "B", DateTime.Now, ware, ware + 1);
+                        t, t == transfer ? serial : t == second ? serial + "B" : serial + "C", DateTime.Now, ware, ware + 1);
+                Execute(c, "INSERT INTO [dbo].[VehicleCars] (Id, ModelId, LicensePlate, DeletionStateCode) VALUES (@p0, @p1, @p2, 0)", car, Guid.NewGuid(), "Car-" + name);
             }
             var cookies = SignedIn(name);
             string page = Read(Send("SignBox/AbroadTransferLoadCar.aspx", cookies));
@@ -136,11 +137,18 @@ namespace Erp.Tests
             Assert.Equal(HttpStatusCode.Found, answer.StatusCode);
             answer.Close();
             page = Read(Send("SignBox/AbroadTransferLoadCar.aspx?UniqueId=" + record, cookies));
-            page = Post("SignBox/AbroadTransferLoadCar.aspx?UniqueId=" + record, cookies, page, Uri.EscapeDataString(Field(page, "dtDeliveryOn")) + "=2026-01-02T10:00&" + Uri.EscapeDataString(Field(page, "txtCarrier")) + "=Ann&"
-                + Uri.EscapeDataString(Field(page, "txtCarrierMobile")) + "=0812&" + Uri.EscapeDataString(Field(page, "ddlCarPlate")) + "=" + Guid.Empty + "&" + Uri.EscapeDataString(Field(page, "btnEdit")) + "=send");
-            Assert.Contains("确认发货成功", page);
+            string loading = page;
+            Func<Guid, string> dispatch = plate => Post("SignBox/AbroadTransferLoadCar.aspx?UniqueId=" + record, cookies, loading, Uri.EscapeDataString(Field(loading, "dtDeliveryOn")) + "=2026-01-02T10:00&" + Uri.EscapeDataString(Field(loading, "txtCarrier")) + "=Ann&"
+                + Uri.EscapeDataString(Field(loading, "txtCarrierMobile")) + "=0812&" + Uri.EscapeDataString(Field(loading, "ddlCarPlate")) + "=" + plate + "&" + Uri.EscapeDataString(Field(loading, "btnEdit")) + "=send");
+            Assert.DoesNotContain("确认发货成功", dispatch(Guid.Empty)); // the list's first choice: no car
+            Assert.Contains("确认发货成功", dispatch(car));
             using (var c = sql.Open())
                 Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[AbroadStockOutCardRecords] WHERE UniqueId IN (@p0, @p1) AND StatuId = 2", transfer, second)));
+
+            // A transfer scanned on the page opened before the dispatch does not go onto the dispatched record.
+            Assert.Contains("该中转装车记录已发货或者已送达，不能继续装车", Post("SignBox/AbroadTransferLoadCar.aspx?UniqueId=" + record, cookies, loading, scan.Substring(1).Replace(serial, serial + "C")));
+            using (var c = sql.Open())
+                Assert.Equal(0, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[AbroadTransferLoadCarDetails] WHERE BusinessUniqueId = @p0", third)));
         }
 
         [Fact]

@@ -43,6 +43,10 @@ namespace Erp.Tests
             using (var c = sql.Open())
             {
                 NewDictionaries(c);
+                // The freight types' names (dictionary type 24) that a scanned collect shows.
+                foreach (var type in new[] { 1, 2 })
+                    if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [DIC].[Base_Dictionary] WHERE Type = 24 AND Value = @p0", type)) == 0)
+                        Execute(c, "INSERT INTO [DIC].[Base_Dictionary] (ID, Type, Value, CnName, DeletionStateCode) VALUES (@p0, 24, @p1, @p2, 0)", Next(c, "[DIC].[Base_Dictionary]"), type, "F" + type);
                 // AbroadConfirmReceived's first view and its search on freight type 1 (its first choice, today): its collect KA, made earlier today, is listed to confirm, KB (sea, 2) is not.
                 foreach (var collect in new[] { new { No = "KA" + tag, Type = 1 }, new { No = "KB" + tag, Type = 2 } })
                 {
@@ -63,6 +67,10 @@ namespace Erp.Tests
             html = PostForm("CTWOrder/AbroadConfirmReceived.aspx", cookies, html, "dpFrom", now.ToString("yyyy-MM-dd"), "dpTo", now.ToString("yyyy-MM-dd"), "rblTypeId", "1", "rblSure", "0", "btnQuery", "query");
             Assert.Contains("<td>KA" + tag + "</td>", html);
             Assert.DoesNotContain("KB" + tag, html);
+            // Scanned to confirm: KA starts the batch of freight type 1, KB (sea) is refused each time it is scanned and stays out of it.
+            foreach (string scanned in new[] { "KA", "KB", "KB" })
+                html = PostForm("CTWOrder/AbroadConfirmReceived.aspx", cookies, html, "txtCollectSerialNo", scanned + tag, "btnClick", "scan");
+            Assert.Contains("请选择同一种运输方式", html);
 
             // The export of freight type 1 with box types 1 and 2 ticked: X1 and X2, not X4 (type 4) nor Y1 (sea).
             const string path = "SignBox/AbroadBoxToExcel.aspx";
@@ -180,7 +188,7 @@ namespace Erp.Tests
         public void PickGoodByBoxSerial_picks_a_delivery_orders_boxes_until_the_order_is_picked_and_refuses_a_box_of_another_order()
         {
             int userId;
-            string name = NewStaff(out userId, 161); // 161: picking a delivery order's boxes
+            string name = NewStaff(out userId, 161, 162); // 161: picking a delivery order's boxes, 162: removing one
             int ware = 62000 + (userId % 100) * 3;
             string order = "PG" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             long id;
@@ -190,7 +198,7 @@ namespace Erp.Tests
                 Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, @p1, 'PG-CUST', 1, @p0, 1, N'', N'Sok', @p2, 1, N'', @p2, 1, N'', 0, @p3, 0, N'', N'', 0, 0, 1, 1, 0, 11)",
                     order, ware, DateTime.Now, Guid.NewGuid());
                 id = Convert.ToInt64(Scalar(c, "SELECT TransnationalId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", order));
-                foreach (string box in new[] { order + "-1", order + "-2", order + "-X" })
+                foreach (string box in new[] { order + "-1", order + "-2", order + "-3", order + "-X" })
                 {
                     Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, OrderNo, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p1, @p2, 13, 'PG-CUST', @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 0, 0, 0)",
                         box, order, ware, DateTime.Now, Guid.NewGuid());
@@ -210,14 +218,26 @@ namespace Erp.Tests
             Func<string, string> pick = box => html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtBoxSerial")) + "=" + box + "&" + Uri.EscapeDataString(Field(html, "btnPickGood")) + "=pick", out answer);
             Assert.Contains("在当前的配送单中未找到该箱子号：" + order + "-X", pick(order + "-X"));
             Assert.Contains("拣货成功", pick(order + "-1"));
+            // The row's remove link takes -3 off the order, the scan box empty.
+            html = PostBack(path, cookies, html, "&__EVENTTARGET=" + Uri.EscapeDataString(Regex.Match(html, order + "-3</td>.*?__doPostBack\\(&#39;([^&]*lbnDelete)&#39;").Groups[1].Value), out answer);
+            Assert.Contains("移除成功", html);
             using (var c = sql.Open())
+            {
                 Assert.Equal(11, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE TransnationalId = @p0", id)));
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [logistics].[TransnationalExpressOrderItems] WHERE TransnationalId = @p0", id)));
+            }
             Assert.Contains("拣货成功", pick(order + "-2"));
             using (var c = sql.Open())
             {
                 Assert.Equal(14, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE TransnationalId = @p0", id))); // 14: picked
                 Assert.Equal("Staff " + name, Scalar(c, "SELECT PickByName FROM [logistics].[TransnationalExpressOrderItems] i JOIN [logistics].[StockOutBoxes] b ON b.BoxId = i.BoxId WHERE b.BoxSerialNo = @p0", order + "-2"));
+                // Loaded since (21, 待发货).
+                Execute(c, "UPDATE [logistics].[TransnationalExpressOrders] SET StatuId = 21 WHERE TransnationalId = @p0", id);
             }
+            // A picked box scanned again leaves the order's status as it is.
+            Assert.Contains("拣货成功", pick(order + "-1"));
+            using (var c = sql.Open())
+                Assert.Equal(21, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE TransnationalId = @p0", id)));
         }
         [Fact]
         public void TransferAccount_moves_money_from_the_users_settlement_customer_to_the_chosen_customer_and_refuses_more_than_its_balance()
@@ -520,6 +540,8 @@ namespace Erp.Tests
             Assert.Contains("<td>ODB" + tag + "</td>", html);
             html = PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=DB" + tag + search, out answer);
             Assert.DoesNotContain("ODA" + tag, html);
+            // A picking hand-over of no checked order is refused.
+            Assert.Contains("拣货失败", PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "btnSavePicking")) + "=save", out answer));
 
             string check = Regex.Match(html, "name=\"([^\"]*\\$cb)\"").Groups[1].Value;
             PostBack(path, cookies, html, "&" + Uri.EscapeDataString(Field(html, "txtCustomerCode")) + "=DB" + tag + "&" + Uri.EscapeDataString(check) + "=on&" + Uri.EscapeDataString(Field(html, "btnBatchPickGoods")) + "=pick", out answer);
@@ -527,6 +549,7 @@ namespace Erp.Tests
             {
                 Assert.Equal(11, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", "ODB" + tag))); // 11: being picked
                 Assert.Equal(10, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", "ODA" + tag)));
+                Assert.Equal(0, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[TransnationalOrder2PickingHandOvers] WHERE WarehouseId = @p0", ware)));
             }
         }
         [Fact]
@@ -610,6 +633,9 @@ namespace Erp.Tests
             Assert.Contains("箱子IB" + tag + "不是直发包裹不能扫描集包", scan("IB" + tag));
             html = scan("IA" + tag);
             Assert.Contains("<td>1</td><td>IA" + tag + "</td><td>IC" + tag + "</td>", html);
+            // Scanned again, it is refused and stays listed to be bundled.
+            html = scan("IA" + tag);
+            Assert.Contains("IA" + tag + "】已扫描", html);
 
             string size = "&" + Uri.EscapeDataString(Field(html, "txtLong")) + "=50&" + Uri.EscapeDataString(Field(html, "txtWidth")) + "=40&" + Uri.EscapeDataString(Field(html, "txtHeight")) + "=30";
             string saved = PostBack(path, cookies, html, size + "&" + Uri.EscapeDataString(Field(html, "txtWeight")) + "=3&" + Uri.EscapeDataString(Field(html, "btnSave")) + "=save", out answer);
@@ -673,6 +699,19 @@ namespace Erp.Tests
                 Assert.Equal("2 4", Scalar(c, packages, "A" + bag, "B" + bag, "X" + bag) + " " + Scalar(c, boxes, "A" + bag, "B" + bag, "X" + bag)); // each parcel's box and its overseas copy
                 Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[EndParcelDetails] WHERE ParcelId = @p0", id)));
             }
+
+            // A parcel recorded as a package already, of a customer with no address: the label takes the receiver typed.
+            code += "N";
+            address = 0;
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities(sql.Entity("PelbeRex_DevelopeModel")))
+            {
+                var customer = SqlServerFixture.New<Mellatec.Data.SqlClient.Customer>(o => { o.CustomerCode = "KH" + code; o.CustomerName = "Customer " + code; o.Country = "KH"; });
+                db.Customers.AddObject(customer);
+                db.SaveChanges();
+                db.TransportPackages.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransportPackage>(o => { o.ExpressNo = "C" + bag; o.CustomerId = customer.CustomerId; o.CustomerCode = customer.CustomerCode; o.WarehouseId = ware; }));
+                db.SaveChanges();
+            }
+            Assert.Contains("操作成功", enter("C" + bag));
         }
 
         [Fact]

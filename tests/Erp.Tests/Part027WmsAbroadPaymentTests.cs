@@ -183,6 +183,7 @@ namespace Erp.Tests
             Assert.Contains("CTW-" + name, html);
             string refused = PostForm(path, cookies, html, "txtFreightAmount", "", "ddlCurrency", "USD", "dtfromDate", "2026-12-14", "btSave", "save");
             Assert.Contains("国际物流费用金额不能为空", refused);
+            Assert.Contains("国际物流费用币种请选择", PostForm(path, cookies, html, "txtFreightAmount", "88.5", "ddlCurrency", "0", "dtfromDate", "2026-12-14", "btSave", "save"));
             html = PostForm(path, cookies, html, "txtFreightAmount", "88.5", "ddlCurrency", "USD", "dtfromDate", "2026-12-14", "btSave", "save");
             Assert.Contains("保存成功", html);
             using (var c = sql.Open())
@@ -211,6 +212,7 @@ namespace Erp.Tests
             string[] form = { "txtFreight", "2", "ddlCurrency", "USD", "rblCompany", "62", "txtWeight", "6", "txtVolume", "1.5", "btSave", "save" };
             string refused = PostForm(path, cookies, html, form.Concat(new[] { "txtFreightAmount", "0" }).ToArray());
             Assert.Contains("国际运费金额不能等于0", refused);
+            Assert.Contains("国际物流费用币种请选择", PostForm(path, cookies, html, "txtFreight", "2", "ddlCurrency", "0", "rblCompany", "62", "txtFreightAmount", "40", "btSave", "save"));
             html = PostForm(path, cookies, html, form.Concat(new[] { "txtFreightAmount", "40" }).ToArray());
             Assert.Contains("保存成功", html);
             using (var c = sql.Open())

@@ -79,16 +79,17 @@ namespace Erp.Tests
         [Fact]
         public void ClaimUnownedPackages_list_a_pending_claim_whose_detail_approves_it_and_the_detail_is_refused_without_its_right()
         {
-            string name = NewStaff(171, 172, 173); // the claim pages' rights: list, detail, approve
-            Guid claim = Guid.NewGuid();
+            string name = NewStaff(171, 172, 173, 174); // the claim pages' rights: list, detail, approve, reject
+            Guid claim = Guid.NewGuid(), other = Guid.NewGuid();
             string express = "CU" + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper();
             using (var c = sql.Open())
             {
                 // The claim statuses (dictionary type 88): 1 waiting for approval, which the list shows first.
                 if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [DIC].[Base_Dictionary] WHERE ID = 188")) == 0)
                     Execute(c, "INSERT INTO [DIC].[Base_Dictionary] (ID, CnName, DataIndex, DeletionStateCode, Type, Value) VALUES (188, N'待审核', 1, 0, 88, 1)");
-                Execute(c, "INSERT INTO [dbo].[ClaimUnownedPackages] (Id, CustomerId, ExpressNo, ModifiedById, ModifiedByName, ModifiedOn, PrintedById, StatuId) VALUES (@p0, 0, @p1, 1, N'Customer', @p2, 0, 1)",
-                    claim, express, DateTime.Now);
+                foreach (var pending in new[] { new { Id = claim, No = express }, new { Id = other, No = express + "R" } })
+                    Execute(c, "INSERT INTO [dbo].[ClaimUnownedPackages] (Id, CustomerId, ExpressNo, ModifiedById, ModifiedByName, ModifiedOn, PrintedById, StatuId) VALUES (@p0, 0, @p1, 1, N'Customer', @p2, 0, 1)",
+                        pending.Id, pending.No, DateTime.Now);
             }
             var cookies = SignedIn(name);
 
@@ -96,6 +97,7 @@ namespace Erp.Tests
             string path = "Package/ClaimUnownedPackagesDetail.aspx?Id=" + claim;
             string page = Read(Send(path, cookies));
             Assert.Contains(express, page);
+            string otherPath = "Package/ClaimUnownedPackagesDetail.aspx?Id=" + other, otherPage = Read(Send(otherPath, cookies));
             page = Post(path, cookies, page, Uri.EscapeDataString(Field(page, "txtRemark")) + "=ok&" + Uri.EscapeDataString(Field(page, "btnApproved")) + "=approve");
             Assert.Contains("操作成功", page);
             using (var c = sql.Open())
@@ -103,6 +105,10 @@ namespace Erp.Tests
                 Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [dbo].[ClaimUnownedPackages] WHERE Id = @p0", claim)));
                 Assert.Equal("Staff " + name, Scalar(c, "SELECT ModifiedByName FROM [dbo].[ClaimUnownedPackages] WHERE Id = @p0", claim));
             }
+            // The other claim, opened while pending, is rejected from its own page whatever claim was shown since.
+            Assert.Contains("操作成功", Post(otherPath, cookies, otherPage, Uri.EscapeDataString(Field(otherPage, "txtRemark")) + "=no&" + Uri.EscapeDataString(Field(otherPage, "btnApprovedRejection")) + "=reject"));
+            using (var c = sql.Open())
+                Assert.Equal(3, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [dbo].[ClaimUnownedPackages] WHERE Id = @p0", other)));
 
             var answer = Send(path, SignedIn(NewStaff(171)));
             Assert.NotEqual(HttpStatusCode.OK, answer.StatusCode);
@@ -141,6 +147,7 @@ namespace Erp.Tests
             Assert.NotEqual("", received);
             html = Post("Packages/EndParcelList.aspx", cookies, html, "__EVENTTARGET=" + Uri.EscapeDataString(received));
             Assert.Equal("12", status()); // booking space
+            Assert.Matches("<td>" + bag + "</td>[^\\n]*lbnPrebooking", html); // its row offers the next step
 
             // The pickup list: nothing chosen is refused; the bag chosen gets a bill of lading with it.
             Assert.Contains("请至少选择一个包裹", Post("Packages/EndParcelList.aspx", cookies, html, "__EVENTTARGET=btnGeneratePickupList"));
@@ -201,6 +208,8 @@ namespace Erp.Tests
             string path = "Package/CheckInternationalBoxSize.aspx?uniqueId=" + overseas;
             string page = Read(Send(path, cookies));
             Assert.Contains(box, page);
+            Assert.Contains("重量不能同时为空", Post(path, cookies, page, Uri.EscapeDataString(Field(page, "txtWeight")) + "=&" + Uri.EscapeDataString(Field(page, "txtBoxLength")) + "=50&"
+                + Uri.EscapeDataString(Field(page, "txtBoxWidth")) + "=40&" + Uri.EscapeDataString(Field(page, "txtBoxHeight")) + "=30&" + Uri.EscapeDataString(Field(page, "btSave")) + "=save"));
             Assert.Contains("更改尺寸成功", Post(path, cookies, page, Uri.EscapeDataString(Field(page, "txtWeight")) + "=2.5&" + Uri.EscapeDataString(Field(page, "txtBoxLength")) + "=50&"
                 + Uri.EscapeDataString(Field(page, "txtBoxWidth")) + "=40&" + Uri.EscapeDataString(Field(page, "txtBoxHeight")) + "=30&" + Uri.EscapeDataString(Field(page, "btSave")) + "=save"));
             using (var c = sql.Open())

@@ -224,7 +224,11 @@ namespace Erp.Tests
             html = PostForm(path, cookies, html, form.Concat(new[] { "txtCustomerCode", customer }).ToArray());
             Assert.Contains(expressNo, html);
             using (var c = sql.Open())
+            {
                 Assert.Equal(0.06m, Convert.ToDecimal(Scalar(c, "SELECT BoxVolume FROM [logistics].[StockOutBoxes] WHERE CustomerCode = @p0 AND WarehouseId = 37 AND TargetWarehouseId = 6", customer)));
+                // The customer had no address: the package names the one made for it.
+                Assert.Equal(Convert.ToInt64(Scalar(c, "SELECT AddressId FROM [dbo].[CustomerReceiveAddresses] WHERE CustomerCode = @p0", customer)), Convert.ToInt64(Scalar(c, "SELECT AddressId FROM [dbo].[TransportPackages] WHERE ExpressNo = @p0", expressNo)));
+            }
 
             // The listed boxes are collected into one collect box.
             Assert.Contains("集包成功", PostForm(path, cookies, html, "btnCollect", "collect"));
@@ -295,6 +299,17 @@ namespace Erp.Tests
             string html = Read(Send("SignBox/OrderCommentList.aspx", SignedIn(name)));
             Assert.Contains("selected=\"selected\" value=\"0\"", html);
             Assert.Contains(" | " + order + " | OC-CUST | Sok | ", html);
+        }
+
+        [Fact]
+        public void GetTransportBoxStockReport_searches_the_box_stock_report_over_the_dates_its_first_view_shows()
+        {
+            var cookies = SignedIn(NewStaff(46)); // 46: the box stock report
+            const string path = "SignBox/GetTransportBoxStockReport.aspx";
+            string html = Read(Send(path, cookies));
+            html = Post(path, cookies, html, Uri.EscapeDataString(Field(html, "btnSearch")) + "=search");
+            Assert.Contains("Report /ReportCenter/SDP_GetTransportBoxStockReportByNEW", html);
+            Assert.Contains("<td>StartDate</td>", html);
         }
     }
 }

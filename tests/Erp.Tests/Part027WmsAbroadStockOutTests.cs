@@ -368,13 +368,14 @@ namespace Erp.Tests
             Func<string> create = () => post("&" + Uri.EscapeDataString(Field(html, "AutoCreate")) + "=create");
 
             html = Read(Send(path, cookies));
+            html = scan("CA" + tag);
             html = scan("CC" + tag);
             Assert.Contains("<tr><td>CC" + tag + "</td>", html);
             html = create();
             Assert.Contains("【CC" + tag + "】未进行确认收货操作", html);
             using (var c = sql.Open())
             {
-                // The refusal keeps its abnormal record of a collect box (2, 2).
+                // The refusal keeps its abnormal record of a collect box (2, 2), and nothing of CA scanned before it.
                 Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT DocumentType FROM [dbo].[AbnormalOperationRecords] WHERE DocumentNo = @p0 AND OperationType = 2", "CC" + tag)));
                 Assert.Equal(0, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[TransferSignRecords] WHERE SignWarehouseId = @p0", ware)));
             }

@@ -505,9 +505,10 @@ namespace Erp.Tests
                 foreach (string box in new[] { order + "-1", order + "-2" })
                     Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, OrderNo, WarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p1, @p2, 10, 'DO-CUST', @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 0, 0, 0)",
                         box, order, ware, DateTime.Now, Guid.NewGuid());
-                // 5: a self pick-up delivery, the only kind the page releases.
-                Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, @p1, 'DO-CUST', 1, @p0, 1, N'', N'', @p2, 1, N'', @p2, 1, N'', 0, @p3, 0, N'', N'', 0, 0, 1, 5, 0, 10)",
-                    order, ware, DateTime.Now, Guid.NewGuid());
+                // 5: a self pick-up delivery, the only kind the page releases; another one of no box.
+                foreach (string no in new[] { order, order + "B" })
+                    Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId) VALUES (@p0, @p1, 'DO-CUST', 1, @p0, 1, N'', N'', @p2, 1, N'', @p2, 1, N'', 0, @p3, 0, N'', N'', 0, 0, 1, 5, 0, 10)",
+                        no, ware, DateTime.Now, Guid.NewGuid());
             }
             var cookies = new CookieContainer();
             HttpWebResponse answer;
@@ -521,6 +522,8 @@ namespace Erp.Tests
 
             // The release reads each listed row's box id back from its hidden field.
             string boxIds = string.Concat(Regex.Matches(html, "name=\"([^\"]*hfBoxId)\" value=\"(\\d+)\"").Cast<Match>().Select(m => "&" + Uri.EscapeDataString(m.Groups[1].Value) + "=" + m.Groups[2].Value));
+            // With the serial number changed to the other order's, not scanned, the listed boxes are not released.
+            Assert.Contains("流水号与已扫描的流水号不一致", PostBack("SignBox/DeliveryReleaseCargo.aspx", cookies, html, form + "B" + boxIds + "&" + Uri.EscapeDataString(Field(html, "btnRelease")) + "=release", out answer));
             html = PostBack("SignBox/DeliveryReleaseCargo.aspx", cookies, html, form + boxIds + "&" + Uri.EscapeDataString(Field(html, "btnRelease")) + "=release", out answer);
             Assert.Contains("放货成功", html);
             using (var c = sql.Open())
@@ -613,10 +616,11 @@ namespace Erp.Tests
             {
                 NewWarehouse(c, ware, "Mine-" + name, userId);
                 NewWarehouse(c, ware + 1, "Next-" + name, userId);
-                // The box as this warehouse received it (to be transferred on), and as the head warehouse sent it here.
-                foreach (var row in new[] { new { Ware = ware, Target = (int?)null, Transfer = (int?)(ware + 1) }, new { Ware = 1, Target = (int?)ware, Transfer = (int?)null } })
-                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, TargetWarehouseId, TransferWarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, ReceivedOn, BoxWeight, BoxVolume) VALUES (@p0, @p1, @p2, @p3, 11, 'CT-CUST', @p4, 1, N'', @p4, 1, N'', 0, @p5, 1, 0, 1, 0, 0, 0, @p4, 12.5, 0.3)",
-                        box, row.Ware, (object)row.Target ?? DBNull.Value, (object)row.Transfer ?? DBNull.Value, DateTime.Now, Guid.NewGuid());
+                // Each box as this warehouse received it (to be transferred on), and as the head warehouse sent it here.
+                foreach (string serial in new[] { box, box + "B" })
+                    foreach (var row in new[] { new { Ware = ware, Target = (int?)null, Transfer = (int?)(ware + 1) }, new { Ware = 1, Target = (int?)ware, Transfer = (int?)null } })
+                        Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, TargetWarehouseId, TransferWarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId, ReceivedOn, BoxWeight, BoxVolume) VALUES (@p0, @p1, @p2, @p3, 11, 'CT-CUST', @p4, 1, N'', @p4, 1, N'', 0, @p5, 1, 0, 1, 0, 0, 0, @p4, 12.5, 0.3)",
+                            serial, row.Ware, (object)row.Target ?? DBNull.Value, (object)row.Transfer ?? DBNull.Value, DateTime.Now, Guid.NewGuid());
             }
             var cookies = new CookieContainer();
             HttpWebResponse answer;
@@ -639,8 +643,9 @@ namespace Erp.Tests
                 Assert.Equal(ware + 1, Convert.ToInt32(Scalar(c, "SELECT f.TargetWarehouseId FROM [dbo].[TransferBoxConfirms] f JOIN [dbo].[TransferBoxDetails] d ON d.TransferId = f.UniqueId JOIN [logistics].[StockOutBoxes] b ON b.BoxId = d.BoxId WHERE b.BoxSerialNo = @p0", box)));
             }
 
-            // Scanned again, the confirmed box is refused.
+            // Scanned again, the confirmed box is refused; the next box scanned is listed.
             Assert.Contains("箱子已经确认，请勿重复确认", scan(html, box));
+            Assert.Matches("<tr><td></td><td>" + box + "B</td>", scan(html, box + "B"));
         }
             [Fact]
         public void EndParcelDetail_shows_a_bags_parcels_saves_its_measures_and_refuses_an_empty_weight()
@@ -742,10 +747,10 @@ namespace Erp.Tests
             using (var c = sql.Open())
             {
                 NewWarehouse(c, ware, "Mine-" + name, userId);
-                // 20: sent abroad (the state the page signs in from); 15: still out of the Chinese warehouse only.
-                foreach (var package in new[] { new { No = sent, Status = 20 }, new { No = early, Status = 15 } })
-                    Execute(c, "INSERT INTO [dbo].[TransportPackages] (UniqueId, Address, CityId, CityName, CreatedAt, CreatedById, CreatedByName, CreatedOn, CustomerId, CustomerCode, CustomerName, DeletionStateCode, DeliveryTypeId, DistrictId, DistrictName, ExpressNo, IsCreateBySelf, IsNeedBox, IsNeedQC, ModifiedAt, ModifiedById, ModifiedByName, ModifiedOn, NativeLogisticsCompanyId, ProvinceId, ProvinceName, ReceiverName, RegionId, RegionName, SourceTypeId, TargetWarehouseId, TransportPackageStatuId, TransportPackageTypeId, WarehouseId) VALUES (@p0, N'St 1', 0, N'金边', N'', 1, N'', @p1, 1, 'TS-CUST', N'Customer TS', 0, 0, 0, N'', @p2, 0, 0, 0, N'', 1, N'', @p1, 0, 0, N'', N'Sok', 0, N'', 0, @p3, @p4, 0, 1)",
-                        Guid.NewGuid(), DateTime.Now, package.No, ware, package.Status);
+                // 20: sent abroad (the state the page signs in from), a deleted record of it first; 15: still out of the Chinese warehouse only.
+                foreach (var package in new[] { new { No = sent, Status = 20, Deleted = 1 }, new { No = sent, Status = 20, Deleted = 0 }, new { No = early, Status = 15, Deleted = 0 } })
+                    Execute(c, "INSERT INTO [dbo].[TransportPackages] (UniqueId, Address, CityId, CityName, CreatedAt, CreatedById, CreatedByName, CreatedOn, CustomerId, CustomerCode, CustomerName, DeletionStateCode, DeliveryTypeId, DistrictId, DistrictName, ExpressNo, IsCreateBySelf, IsNeedBox, IsNeedQC, ModifiedAt, ModifiedById, ModifiedByName, ModifiedOn, NativeLogisticsCompanyId, ProvinceId, ProvinceName, ReceiverName, RegionId, RegionName, SourceTypeId, TargetWarehouseId, TransportPackageStatuId, TransportPackageTypeId, WarehouseId) VALUES (@p0, N'St 1', 0, N'金边', N'', 1, N'', @p1, 1, 'TS-CUST', N'Customer TS', @p5, 0, 0, N'', @p2, 0, 0, 0, N'', 1, N'', @p1, 0, 0, N'', N'Sok', 0, N'', 0, @p3, @p4, 0, 1)",
+                        Guid.NewGuid(), DateTime.Now, package.No, ware, package.Status, package.Deleted);
             }
             var cookies = new CookieContainer();
             HttpWebResponse answer;
@@ -764,8 +769,8 @@ namespace Erp.Tests
             Assert.Contains("签收成功", html);
             using (var c = sql.Open())
             {
-                Assert.Equal(25, Convert.ToInt32(Scalar(c, "SELECT TransportPackageStatuId FROM [dbo].[TransportPackages] WHERE ExpressNo = @p0", sent)));
-                Assert.Equal("Staff " + name, Scalar(c, "SELECT AbroadSignInByName FROM [dbo].[TransportPackages] WHERE ExpressNo = @p0", sent));
+                Assert.Equal(25, Convert.ToInt32(Scalar(c, "SELECT TransportPackageStatuId FROM [dbo].[TransportPackages] WHERE ExpressNo = @p0 AND DeletionStateCode = 0", sent)));
+                Assert.Equal("Staff " + name, Scalar(c, "SELECT AbroadSignInByName FROM [dbo].[TransportPackages] WHERE ExpressNo = @p0 AND DeletionStateCode = 0", sent));
                 Assert.Equal(15, Convert.ToInt32(Scalar(c, "SELECT TransportPackageStatuId FROM [dbo].[TransportPackages] WHERE ExpressNo = @p0", early)));
             }
         }

@@ -89,5 +89,56 @@ namespace Erp.Tests
                 Assert.Null(TypeOf(none));
             }
         }
+
+        [Fact]
+        public void Warehouse4RecordsWaitingMoreThanTwoDaysGetAHousekeepingStockOut()
+        {
+            string old, recent;
+            using (var db = new ErpEntities())
+            {
+                var shelf = SqlServerFixture.New<StorageLocation>(l => l.LocationTypeId = 1);
+                db.StorageLocations.AddObject(shelf);
+                db.SaveChanges();
+                string Waiting(DateTime createdOn)
+                {
+                    var customer = SqlServerFixture.New<Customer>(c => { c.CustomerCode = "C028"; c.CustomerName = "Somchai"; });
+                    var order = SqlServerFixture.New<CustomerOrder>(o =>
+                    {
+                        o.OrderNo = "HK" + Guid.NewGuid().ToString("N").Substring(0, 10);
+                        o.CustomerCode = "C028";
+                        o.WarehouseId = 9;
+                        o.Address = "1 Sukhumvit";
+                        o.ReceiverName = "Somchai";
+                        o.Customer = customer;
+                    });
+                    db.CustomerOrders.AddObject(order);
+                    db.StockInOrders.AddObject(SqlServerFixture.New<StockInOrder>(s =>
+                    {
+                        s.StockInSerialNo = "SI" + Guid.NewGuid().ToString("N").Substring(0, 10);
+                        s.CustomerOrderNo = order.OrderNo;
+                        s.CustomerCode = "C028";
+                        s.WarehouseId = 4;
+                        s.LocationId = shelf.LocationId;
+                        s.StockOutStatuId = (byte)StockOutStatus.WaitStockOut;
+                        s.IsNormalStockOut = true;
+                        s.CreatedOn = createdOn;
+                    }));
+                    return order.OrderNo;
+                }
+                old = Waiting(DateTime.Now.AddDays(-4));
+                recent = Waiting(DateTime.Now.AddDays(-1));
+                db.SaveChanges();
+            }
+
+            new AutoStockOut().StockInOrdersAutoStockOut();
+
+            using (var db = new ErpEntities())
+            {
+                var outId = db.StockInOrders.Single(s => s.CustomerOrderNo == old).StockOutOrderId;
+                Assert.NotNull(outId);
+                Assert.Equal((byte)StockOutTypes.Housekeeping, db.StockOutOrders.Single(o => o.StockOutOrderId == outId).StockOutTypeId);
+                Assert.Null(db.StockInOrders.Single(s => s.CustomerOrderNo == recent).StockOutOrderId);
+            }
+        }
     }
 }

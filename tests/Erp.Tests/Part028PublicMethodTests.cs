@@ -14,14 +14,14 @@ namespace Erp.Tests
     public class Part028PublicMethodTests
     {
         [Fact]
-        public void CommaListMergeAppendsOnlyWhatTheListDoesNotAlreadyHoldAsText()
+        public void CommaListMergeAppendsOnlyWhatTheListDoesNotAlreadyHoldAsAnItem()
         {
             Assert.Equal("5", PublicMethod.Merge("", "5"));
             Assert.Equal("1,2,3", PublicMethod.Merge("1,2", "3"));
             Assert.Equal("1,2", PublicMethod.Merge("1,2", "2"));
             Assert.Equal("1,2", PublicMethod.Merge("1,2", "1"));
-            // A text test, not an item test: "12,3" holds "2," as text.
-            Assert.Equal("12,3", PublicMethod.Merge("12,3", "2"));
+            // An item test, not a text test: "12,3" holds "2," as text but not the item "2".
+            Assert.Equal("12,3,2", PublicMethod.Merge("12,3", "2"));
         }
 
         [Fact]
@@ -44,6 +44,8 @@ namespace Erp.Tests
             // Over 50 kg: billed by volume, raised to weight / 800 when denser than 800 kg/m3.
             Assert.Equal("计费体积  0.5m³", method.GetPrintSize(400m, 0.3m, 1));
             Assert.Equal("计费体积  0.6m³", method.GetPrintSize(60m, 0.6m, 1));
+            // No volume measured: billed by weight / 800 as the densest load.
+            Assert.Equal("计费体积  0.5m³", method.GetPrintSize(400m, 0m, 1));
             Assert.Equal("计费重量  400KG", method.GetPrintSize(400m, 0.3m, (byte)FreightType.JdExpress));
         }
     }
@@ -161,6 +163,40 @@ namespace Erp.Tests
                 var notice = db.StockOutNotices.Single(n => n.BoxId == box && n.WarehouseId == warehouse);
                 Assert.Equal("PO-928", notice.OrderNo);
                 Assert.Equal(2, db.OutOfStorageRecords.Count(r => r.NoticeID == notice.NoticeID));
+            }
+        }
+
+        [Fact]
+        public void BoxStockInBooksAProductListedTwiceOnOneNewStockRow()
+        {
+            const int warehouse = 92803;
+            long box;
+            Guid product = Guid.NewGuid();
+            using (var db = new ErpEntities())
+            {
+                var stockOutBox = SqlServerFixture.New<StockOutBox>(b => { b.WarehouseId = 5; b.BoxSerialNo = "B929"; });
+                db.StockOutBoxes.AddObject(stockOutBox);
+                db.SaveChanges();
+                box = stockOutBox.BoxId;
+                var earlier = SqlServerFixture.New<StockOutNotice>(n => { n.NoticeID = Guid.NewGuid(); n.BoxId = box; n.OrderNo = "PO-929"; n.CustomerName = "C929"; });
+                db.StockOutNotices.AddObject(earlier);
+                db.OutOfStorageRecords.AddObject(SqlServerFixture.New<OutOfStorageRecord>(r => { r.NoticeID = earlier.NoticeID; r.ProductUniqueId = product; r.Quantity = 4; r.Price = 2m; r.FreightCost = 0.5m; }));
+                db.OutOfStorageRecords.AddObject(SqlServerFixture.New<OutOfStorageRecord>(r => { r.NoticeID = earlier.NoticeID; r.ProductUniqueId = product; r.Quantity = 6; r.Price = 7m; r.FreightCost = 1.5m; }));
+                db.SaveChanges();
+            }
+
+            using (var db = new ErpEntities())
+            {
+                PublicMethod.UpdateApplyOrderStockByNew(db, new List<long> { box }, warehouse, 1, "clerk");
+            }
+
+            using (var db = new ErpEntities())
+            {
+                // (4 x 2 + 6 x 7) / 10 = 5 and (4 x 0.5 + 6 x 1.5) / 10 = 1.1, on one row.
+                var stock = db.ProductStocks.Single(p => p.ProductUniqueId == product && p.WarehouseId == warehouse);
+                Assert.Equal(10, stock.StockQuantity);
+                Assert.Equal(5m, stock.Price);
+                Assert.Equal(1.1m, stock.FreightCost);
             }
         }
     }

@@ -83,6 +83,11 @@ namespace Erp.Tests
                     x.BoxSerialNo = b.Item1; x.E3SubCataName = b.Item2; x.CollectUniqueId = collect.UniqueId; x.TargetWarehouseId = 6; x.DeletionStateCode = 0;
                 }), b.Item3, b.Item4)).ToList();
                 foreach (var b in boxes) db.StockOutBoxes.AddObject(b.Item1);
+                // A deleted box of the collect box is left out of the list.
+                db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(x =>
+                {
+                    x.BoxSerialNo = "B0"; x.E3SubCataName = "gone"; x.CollectUniqueId = collect.UniqueId; x.TargetWarehouseId = 6; x.DeletionStateCode = 1;
+                }));
                 db.SaveChanges();
                 foreach (var (box, quantity, price) in boxes)
                 {
@@ -118,6 +123,26 @@ namespace Erp.Tests
             Assert.Equal("合计", totals.GetCell(2).StringCellValue);
             Assert.Equal(5, totals.GetCell(3).NumericCellValue);
             Assert.Equal(32m, decimal.Parse(totals.GetCell(10).StringCellValue));
+
+            // A check of one collect box holding one box: one row and no single-cell merges.
+            var single = new StockOutCheckInfo { UniqueId = Guid.NewGuid(), OrderNo = "CK2", CreatedOn = new DateTime(2021, 5, 1), ExpressCompany = "SF", ExpressNo = "SF200", TargetWarehouseId = 6 };
+            using (var db = new ErpEntities())
+            {
+                var collect = SqlServerFixture.New<StockOutCollectBox>(c =>
+                {
+                    c.CheckUniqueId = single.UniqueId; c.DeletionStateCode = 0; c.BoxLength = 40m; c.BoxWidth = 30m; c.BoxHeight = 20m;
+                });
+                db.StockOutCollectBoxes.AddObject(collect);
+                db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(x =>
+                {
+                    x.BoxSerialNo = "B3"; x.E3SubCataName = "hats"; x.CollectUniqueId = collect.UniqueId; x.TargetWarehouseId = 6; x.DeletionStateCode = 0;
+                }));
+                db.SaveChanges();
+                sheet = new HSSFWorkbook(new MemoryStream(CreateCheckInfoToExcel.Export(db, single).ToArray())).GetSheetAt(0);
+            }
+            Assert.Equal("hats", sheet.GetRow(4).GetCell(0).StringCellValue);
+            Assert.Equal("SF200", sheet.GetRow(4).GetCell(11).StringCellValue);
+            Assert.Equal(1, sheet.NumMergedRegions);
         }
     }
 }

@@ -44,7 +44,8 @@ namespace Erp.Tests
             Assert.Equal(144m, _calculator.GetFreightAmount(10m, 0.8m, 1));
             Assert.Equal(262.5m, _calculator.GetFreightAmount(10m, 1.5m, 1));
             Assert.Equal(495m, _calculator.GetFreightAmount(10m, 3m, 1));
-            Assert.Throws<DivideByZeroException>(() => _calculator.GetFreightAmount(10m, 0m, 1));
+            // No volume measured: the smallest volume tier, not a division by zero.
+            Assert.Equal(3m, _calculator.GetFreightAmount(10m, 0m, 1));
         }
 
         [Fact]
@@ -78,6 +79,13 @@ namespace Erp.Tests
             Assert.Equal("合计：", sheet.GetRow(3).GetCell(8).StringCellValue);
             Assert.Equal(180.25, sheet.GetRow(3).GetCell(9).NumericCellValue);
             Assert.Equal(2.5, sheet.GetRow(3).GetCell(11).NumericCellValue);
+
+            // A blank order amount and profit leave empty cells and add nothing to the totals.
+            table.Rows.Add("T3", "C", "003", "2021-05-03", "R3", "10", "O3", "goods", "Z3", "", "buyer", "");
+            sheet = CreateUnNormalBankToExcel.ExportHSSFWorkbook(table).GetSheetAt(0);
+            Assert.Equal(CellType.Blank, sheet.GetRow(3).GetCell(9).CellType);
+            Assert.Equal(180.25, sheet.GetRow(4).GetCell(9).NumericCellValue);
+            Assert.Equal(2.5, sheet.GetRow(4).GetCell(11).NumericCellValue);
         }
 
         [Fact]

@@ -57,7 +57,7 @@ namespace Erp.Tests
         [Fact]
         public void WaitPayChargesAPricedBoxAtItsDomesticWarehouseToTheBalanceAndLeavesAPaidOne()
         {
-            string due = Number("BX"), paid = Number("BX"), code = Number("C");
+            string due = Number("BX"), paid = Number("BX"), code = Number("C"), lost = Number("BX"), bare = Number("BX"), poor = Number("C");
             long customerId;
             using (var db = new ErpEntities())
             {
@@ -84,6 +84,16 @@ namespace Erp.Tests
                         if (no == paid) b.PayFreightOn = DateTime.Now.AddDays(-1);
                     }));
                 }
+                // Older still: a box of no known customer, and one without a TH2TH amount whose customer has no balance.
+                db.Customers.AddObject(SqlServerFixture.New<Customer>(c => { c.CustomerCode = poor; c.CustomerName = "Malee"; c.DefaultCurrencyCode = "RMB"; c.FrontWebsiteId = website.WebsiteId; }));
+                foreach (var no in new[] { lost, bare })
+                {
+                    db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(b =>
+                    {
+                        b.BoxSerialNo = no; b.CustomerCode = no == lost ? Number("C") : poor; b.WarehouseId = 2; b.IsNeedPayFreight = true;
+                        b.ShouldIncomeCN2THFreightAmount = 40m; b.CreatedOn = new DateTime(1999, 1, 1);
+                    }));
+                }
                 db.SaveChanges();
             }
 
@@ -98,6 +108,42 @@ namespace Erp.Tests
                 Assert.Equal(50m, db.BalanceDetails.Where(b => b.CustomerId == customerId).Sum(b => b.Income - b.Pay));
                 var other = db.StockOutBoxes.Single(b => b.BoxSerialNo == paid);
                 Assert.False(db.Invoices2Boxes.Any(i => i.BoxId == other.BoxId));
+                Assert.True(db.StockOutBoxes.Where(b => b.BoxSerialNo == lost || b.BoxSerialNo == bare).All(b => b.PayFreightOn == null));
+            }
+        }
+
+        [Fact]
+        public void ReceiveCheckCodeGivesABoxReceivedBeforeTheOperationItsCodeAndSkipsABoxOfNoKnownCustomer()
+        {
+            string lost = Number("BX"), told = Number("BX"), code = Number("C");
+            Guid record;
+            using (var db = new ErpEntities())
+            {
+                db.Customers.AddObject(SqlServerFixture.New<Customer>(c => { c.CustomerCode = code; c.CustomerName = "Anan"; }));
+                foreach (var no in new[] { lost, told })
+                {
+                    db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(b =>
+                    {
+                        // Received before the operation, the box of no known customer first.
+                        b.BoxSerialNo = no; b.CustomerCode = no == lost ? Number("C") : code; b.InStockStatusId = 9;
+                        b.ReceivedOn = DateTime.Now.AddHours(no == lost ? -3 : -2);
+                    }));
+                }
+                var operation = SqlServerFixture.New<LogisticsOperationRecord>(r => r.OperationOn = DateTime.Now.AddHours(-1));
+                db.LogisticsOperationRecords.AddObject(operation);
+                db.SaveChanges();
+                record = operation.ID;
+            }
+
+            new AutoTransportBoxReceiveCheckCode().Run(Worker());
+
+            using (var db = new ErpEntities())
+            {
+                var box = db.StockOutBoxes.Single(b => b.BoxSerialNo == told);
+                Assert.Equal(4, box.VerificationCode.Length);
+                Assert.Equal((byte)10, box.InStockStatusId);
+                Assert.NotNull(db.LogisticsOperationRecords.Single(r => r.ID == record).ExecutedOn);
+                Assert.Null(db.StockOutBoxes.Single(b => b.BoxSerialNo == lost).SynNotifiedOn);
             }
         }
 
@@ -160,6 +206,7 @@ namespace Erp.Tests
             {
                 var package = db.TransportPackages.Single(p => p.ExpressNo == entered);
                 Assert.Equal(code, package.CustomerCode);
+                Assert.Equal(db.CustomerReceiveAddresses.Single(a => a.CustomerCode == code).AddressId, package.AddressId);
                 var item = db.TransportPackageItems.Single(i => i.PackageId == package.UniqueId);
                 Assert.Equal(2, item.Quantity);
                 Assert.Equal(30m, item.PackageLength);

@@ -88,6 +88,38 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void AFinishedOrdersReturnOverTwoShopsRefundsThePayableAmountOnce()
+        {
+            long orderId;
+            var items = new List<Mellatec.Api.Domain.CustomerOrderItem>();
+            using (var db = new ErpEntities())
+            {
+                var order = SqlServerFixture.New<CustomerOrder>(o => { o.OrderNo = "R" + Guid.NewGuid().ToString("N").Substring(0, 10); o.ExchangeRate = 1m; o.WarehouseId = 1; o.WebsiteId = 9; o.CustomerCode = "KH1"; o.CustomerCurrencyCode = "THB"; });
+                db.CustomerOrders.AddObject(order);
+                db.SaveChanges();
+                orderId = order.OrderId;
+                foreach (long shop in new long[] { 7, 8 })
+                {
+                    var item = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.OrderId = orderId; i.ShopId = shop; i.Quantity = 2; i.Price = 10m; });
+                    db.CustomerOrderItems.AddObject(item);
+                    db.SaveChanges();
+                    items.Add(new Mellatec.Api.Domain.CustomerOrderItem { ItemId = item.ItemId, CustomerOrderId = orderId, ShopId = shop, ReturnQuantity = 1, ReturnReasonId = 2, Price = 10m });
+                }
+            }
+
+            using (var db = new ErpEntities())
+            {
+                new ReturnService().CreateReturnOrderForOrderFinish(db, items, 15m, null, null);
+
+                // A return order for each shop; the 15 payable is refunded and filed as a goods fee once.
+                var added = db.ObjectStateManager.GetObjectStateEntries(EntityState.Added).Select(e => e.Entity).ToList();
+                Assert.Equal(2, added.OfType<ReturnOrder>().Count());
+                Assert.Equal(15m, added.OfType<RefundAduit>().Sum(a => a.ShouldPayment));
+                Assert.Equal(15m, added.OfType<OrderItem2FinanceDetails>().Sum(d => d.Debit));
+            }
+        }
+
+        [Fact]
         public void RefundAuditMovesTheReturnedPurchaseItemsToTheirFinancialStage()
         {
             var ids = new List<long>();

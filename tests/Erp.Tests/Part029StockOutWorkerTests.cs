@@ -177,6 +177,9 @@ namespace Erp.Tests
             using (var db = new ErpEntities())
             {
                 var shelf = Shelf(db);
+                // Goods first of an order number that names no order: skipped, the others still go out.
+                Waiting(db, SqlServerFixture.New<CustomerOrder>(o => o.OrderNo = "ON" + Guid.NewGuid().ToString("N").Substring(0, 10)), shelf, DateTime.Now, warehouse_id: (int)Warehouses.BangKok);
+                db.SaveChanges();
                 var auto = SqlServerFixture.New<Customer>(c => { c.CustomerCode = "CBKA"; c.NativeStockOutModeId = (byte)StockOutMode.Auto; });
                 var held = SqlServerFixture.New<Customer>(c => { c.CustomerCode = "CBKB"; c.NativeStockOutModeId = (byte)StockOutMode.WaitingToSalesmanToUpdateTheReceivingAccount; });
                 db.Customers.AddObject(auto);
@@ -493,7 +496,7 @@ namespace Erp.Tests
             {
                 var shelf = Shelf(db);
                 db.Customers.AddObject(SqlServerFixture.New<Customer>(c => { c.CustomerCode = "CEV1"; c.CustomerName = "Somchai"; }));
-                Guid Group(bool ended)
+                Guid Group(bool ended, bool gone = false)
                 {
                     var record = SqlServerFixture.New<PackageCombineRecord>(r =>
                     {
@@ -514,7 +517,7 @@ namespace Erp.Tests
                     {
                         s.StockInSerialNo = "SE" + Guid.NewGuid().ToString("N").Substring(0, 10); s.ExpressOrderId = express.ExpressOrderId;
                         s.CustomerCode = "CEV1"; s.WarehouseId = record.WarehouseId; s.LocationId = shelf;
-                        s.StockOutStatuId = (byte)StockOutStatus.WaitStockOut; s.IsNormalStockOut = true;
+                        s.StockOutStatuId = gone ? (byte)StockOutStatus.已出库 : (byte)StockOutStatus.WaitStockOut; s.IsNormalStockOut = true;
                     });
                     db.StockInOrders.AddObject(stockIn);
                     db.TempStockInOrders.AddObject(SqlServerFixture.New<TempStockInOrder>(t =>
@@ -527,6 +530,8 @@ namespace Erp.Tests
                 }
                 over = Group(true);
                 open = Group(false);
+                // An ended group whose goods went out already: no stock-out order is made for it.
+                Group(true, gone: true);
             }
 
             new AutoCreateStockOutOrderByEveryDay().Run(Worker());
@@ -535,6 +540,8 @@ namespace Erp.Tests
             Assert.Equal((byte)StockOutTypes.装箱出库, outs[over].StockOutTypeId);
             Assert.Equal(6, outs[over].TargetWarehouseId);
             Assert.Null(outs[open]);
+            using (var db = new ErpEntities())
+                Assert.Equal(1, db.StockOutOrders.Count(o => o.CustomerCode == "CEV1"));
         }
     }
 }

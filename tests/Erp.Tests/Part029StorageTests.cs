@@ -73,7 +73,8 @@ namespace Erp.Tests
         [Fact]
         public void StockOutOrderOfTheGivenTypeTakesTheWaitingGoodsToTheOrdersReceiver()
         {
-            Guid first, second;
+            Guid first, second, taken;
+            long earlier;
             string orderNo, serialNo;
             using (var db = new ErpEntities())
             {
@@ -82,11 +83,17 @@ namespace Erp.Tests
                 var a = StockIn(db, order, (byte)StockOutStatus.WaitStockOut);
                 var b = StockIn(db, order, (byte)StockOutStatus.WaitStockOut);
                 db.TempStockInOrders.AddObject(SqlServerFixture.New<TempStockInOrder>(t => { t.StockInSerialNo = a.StockInSerialNo; t.StockInOrderUniqueId = a.UniqueId; }));
+                // Goods of another order, on an earlier stock-out already.
+                var stockOut = SqlServerFixture.New<Mellatec.Data.SqlClient.StockOutOrder>(o => o.CustomerCode = "C029A");
+                db.StockOutOrders.AddObject(stockOut);
                 db.SaveChanges();
-                first = a.UniqueId; second = b.UniqueId; serialNo = a.StockInSerialNo;
+                var c = StockIn(db, Order(db, "C029A"), (byte)StockOutStatus.InStock);
+                c.StockOutOrderId = stockOut.StockOutOrderId;
+                db.SaveChanges();
+                first = a.UniqueId; second = b.UniqueId; serialNo = a.StockInSerialNo; taken = c.UniqueId; earlier = stockOut.StockOutOrderId;
             }
 
-            Assert.True(service.CreateStockOutOrder(new List<Guid> { first, second }, null, null, StockOutTypes.QuickSend));
+            Assert.True(service.CreateStockOutOrder(new List<Guid> { first, second, taken }, null, null, StockOutTypes.QuickSend));
 
             using (var db = new ErpEntities())
             {
@@ -103,6 +110,8 @@ namespace Erp.Tests
                 Assert.Equal(outId, stockIns.Single(s => s.UniqueId == second).StockOutOrderId);
                 Assert.All(stockIns, s => Assert.Equal((byte)StockOutStatus.InStock, s.StockOutStatuId));
                 Assert.False(db.TempStockInOrders.Any(t => t.StockInSerialNo == serialNo));
+                // The goods already on a stock-out stay on it.
+                Assert.Equal(earlier, db.StockInOrders.Single(s => s.UniqueId == taken).StockOutOrderId);
             }
         }
 

@@ -1,9 +1,12 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
 using System.Security.Principal;
 using System.Web;
+using System.Web.SessionState;
 using System.Web.UI;
+using System.Web.UI.WebControls;
 using Mellatec;
 using Mellatec.Security;
 using Mellatec.Web.UI.WebControls;
@@ -18,10 +21,15 @@ namespace Erp.Tests
     [Collection("SqlServer")]
     public class Part031TabsTests
     {
+        readonly SqlServerFixture sql;
+
         public Part031TabsTests(SqlServerFixture sql)
         {
+            this.sql = sql;
             ExeConfiguration.Keep();
             SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
+            SqlServerFixture.Configure("PassportEntities", sql.Entity("PassportModel"));
+            SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
             Mellatec.Email.Services.Register.ServiceRegister.Do();
             PelbeRex.Crm.Services.Register.ServiceRegister.Do();
             PelbeRex.Finance.Services.Register.ServiceRegister.Do();
@@ -60,6 +68,74 @@ namespace Erp.Tests
             Assert.Contains("<li><a href=\"/finance/Refund/CustomerRefunAduitView.aspx" + id + "\">退款</a></li>", html);
             Assert.Contains("<li><a href=\"/finance/Balance/BalanceListView.aspx" + id + "\">财务</a></li>", html);
             Assert.Contains("<a href=\"Coupons/CustomerCouponsView.aspx" + id + "\">优惠券</a>", html);
+        }
+
+        [Fact]
+        public void BackgroundUserTabsHideForAnAccountThatIsNotThere()
+        {
+            var request = new HttpContext(new HttpRequest("", "http://localhost/passport/Admin/UserEdit.aspx", "UniqueId=" + Guid.NewGuid()), new HttpResponse(new StringWriter()));
+            request.User = new GenericPrincipal(new MellatecIdentity { Name = "u1", Culture = "zh-CN" }, new string[0]);
+            var tabs = new BackgroundUserTabs();
+            HttpContext.Current = request;
+            try
+            {
+                typeof(Control).GetMethod("EnsureChildControls", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tabs, null);
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+
+            Assert.False(tabs.Visible);
+        }
+
+        [Fact]
+        public void TheStaffListsHoldTheWarehousesStockInUsersAndLeaveOutASessionValueNotTheirs()
+        {
+            Mellatec.Passport.Services.Register.ServiceRegister.Do();
+            Kernel.AddService<Mellatec.Server.Services.Contracts.ICenterCacheService, Mellatec.Cache.Service.CenterCacheService>();
+            int ware = 700000 + new Random().Next(99999);
+            long user;
+            using (var connection = sql.Open())
+            {
+                user = Convert.ToInt64(new SqlCommand("SELECT ISNULL(MAX(UserId), 0) + 1 FROM dbo.WarehouseStockInUsers", connection).ExecuteScalar());
+                var insert = new SqlCommand("INSERT INTO dbo.WarehouseStockInUsers (WarehouseId, UserId, NativeName) VALUES (@ware, @user, 'Dara')", connection);
+                insert.Parameters.AddWithValue("@ware", ware);
+                insert.Parameters.AddWithValue("@user", user);
+                insert.ExecuteNonQuery();
+            }
+            var request = new HttpContext(new HttpRequest("", "http://localhost/StockIn/List.aspx", ""), new HttpResponse(new StringWriter()));
+            request.User = new GenericPrincipal(new MellatecIdentity { Name = "u1", Culture = "zh-CN" }, new string[0]);
+            SessionStateUtility.AddHttpSessionStateToContext(request, new HttpSessionStateContainer("s1", new SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            // The stock-in list keeps its choice, a user id, under the session key that the other staff lists read too.
+            request.Session["WarehouseId"] = (int)user;
+            var page = new Page();
+            var chosen = new System.Collections.Generic.List<string>();
+            HttpContext.Current = request;
+            try
+            {
+                foreach (ListControl list in new ListControl[] { new StockInUserDropDownList { WarehouseId = ware }, new UserPurchaseCSDropDownList(), new UserStorageQCDropDownList() })
+                {
+                    page.Controls.Add(list);
+                    typeof(Control).GetMethod("OnInit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+                    try
+                    {
+                        // A page that binds its controls binds the list again.
+                        list.DataBind();
+                        chosen.Add(list.SelectedItem?.Text);
+                    }
+                    catch (ArgumentOutOfRangeException)
+                    {
+                        chosen.Add("thrown");
+                    }
+                }
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+
+            Assert.Equal("Dara 请选择 请选择", string.Join(" ", chosen));
         }
     }
 }

@@ -110,6 +110,7 @@ namespace Erp.Tests
         {
             public static List<Warehouse> Warehouses = new List<Warehouse>();
             public static List<DictionaryEntry> Entries = new List<DictionaryEntry>();
+            public static List<Storage> Storages = new List<Storage>();
             public static string AskedCulture;
 
             public bool Contains(string key) { return false; }
@@ -121,7 +122,7 @@ namespace Erp.Tests
             public List<DictionaryEntry> Get2CDictionary(int dictionaryId, string culture) { return Entries; }
             public Warehouse GetWarehouses(int warehouseId) { return null; }
             public List<Warehouse> GetUserWarehouses() { return Warehouses; }
-            public List<Storage> GetUserWarehouseStorages() { return new List<Storage>(); }
+            public List<Storage> GetUserWarehouseStorages() { return Storages; }
             public List<FrontWebsite> GetUserWebsites() { return new List<FrontWebsite>(); }
         }
 
@@ -191,6 +192,15 @@ namespace Erp.Tests
             Init(list, request);
             Assert.Equal(new[] { "Phnom Penh", "Bangkok" }, list.Items.Cast<ListItem>().Select(i => i.Text).ToArray());
             Assert.Equal(7, list.SelectedWarehouseId);
+
+            // The placeholder asked for comes first, before a warehouse and a storage of SortOrder 0 too.
+            FakeCache.Warehouses.Add(new Warehouse { WarehouseId = 9, WarehouseName = "暹粒", WarehouseEnName = "Siem Reap", IsAbroad = true, SortOrder = 0 });
+            FakeCache.Storages = new List<Storage> { new Storage { StorageId = 91, WareHouseId = 9, WareStorage = "Siem Reap A1", SortOrder = 0 } };
+            var withAll = new UserWarehousesDropDownList { ID = "ddlAll", WarehouseType = WarehouseTypes.海外仓, IsShowAllAtFirst = true };
+            var storages = new UserWarehousesStoragesDropDownList { ID = "ddlStorage", WarehouseType = WarehouseTypes.海外仓, IsShowAllAtFirst = true };
+            Init(withAll, request);
+            Init(storages, request);
+            Assert.Equal("0 0", withAll.Items[0].Value + " " + storages.Items[0].Value);
         }
 
         [Fact]

@@ -54,22 +54,25 @@ namespace Erp.Tests
         {
             var url = ExeConfiguration.Run(() => System.Configuration.ConfigurationManager.AppSettings["MessageSendUrl"]);
             Assert.StartsWith("http://127.0.0.1:", url);
-            string body = null;
+            string body = null, bare = null;
             using (var listener = new HttpListener())
             {
                 listener.Prefixes.Add(url.Substring(0, url.IndexOf('/', "http://".Length) + 1));
                 listener.Start();
-                var serve = Task.Run(() =>
+                Func<Task<string>> serveOne = () => Task.Run(() =>
                 {
                     var context = listener.GetContext();
+                    string text;
                     using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
                     {
-                        body = reader.ReadToEnd();
+                        text = reader.ReadToEnd();
                     }
                     var answer = Encoding.UTF8.GetBytes("{\"msg\":\"推送成功\"}");
                     context.Response.OutputStream.Write(answer, 0, answer.Length);
                     context.Response.Close();
+                    return text;
                 });
+                var serve = serveOne();
 
                 var input = new MessageDataInput
                 {
@@ -83,7 +86,16 @@ namespace Erp.Tests
                 };
                 Assert.True(ExeConfiguration.Run(() => new MessageSendWorker().SendMessage(input, "key1", "secret1")));
                 Assert.True(serve.Wait(TimeSpan.FromSeconds(10)));
+                body = serve.Result;
+
+                // A number without a dash is sent whole.
+                input.MessageDetailInput.Mobile = "012345678";
+                serve = serveOne();
+                Assert.True(ExeConfiguration.Run(() => new MessageSendWorker().SendMessage(input, "key1", "secret1")));
+                Assert.True(serve.Wait(TimeSpan.FromSeconds(10)));
+                bare = serve.Result;
             }
+            Assert.Equal("012345678", (string)JObject.Parse(bare)["MessageImports"].Single()["Mobile"]);
 
             var sent = JObject.Parse(body);
             var import = sent["MessageImports"].Single();

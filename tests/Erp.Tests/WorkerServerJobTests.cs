@@ -314,6 +314,44 @@ namespace Erp.Tests
             }
         }
 
+        [Fact]
+        public void OrderAuditPushSavesNothingOfATaskThatFailedWhenTheNextTaskIsSaved()
+        {
+            string orderNo = "OA" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Guid failed, filled;
+            using (var db = new ErpEntities())
+            {
+                // A website of its own, so the templates fit these tasks only; the failed task comes first.
+                int website = (db.EmailTemplateDetails.Max(t => (int?)t.WebsiteId) ?? 0) + 1;
+                byte template = (byte)((db.EmailTemplateDetails.Max(t => (byte?)t.ID) ?? 0) + 1), channel = (byte)((db.TemplatePushChannels.Max(c => (byte?)c.ID) ?? 0) + 1);
+                db.EmailTemplateDetails.AddObject(SqlServerFixture.New<EmailTemplateDetail>(t => { t.ID = template; t.TemplateId = (long)EmailTemplateEnum.订单审核待付款通知; t.WebsiteId = website; t.Language = "CN"; t.Title = "Audit"; t.Body = "{OrderNo}"; }));
+                db.TemplatePushChannels.AddObject(SqlServerFixture.New<TemplatePushChannel>(c => { c.ID = channel; c.TemplateId = (long)EmailTemplateEnum.订单审核待付款通知; c.PushType = "sms"; }));
+                var order = SqlServerFixture.New<CustomerOrder>(o => { o.OrderNo = orderNo; o.TotalAmount = 12.5m; o.TotalAmountCurrencyCode = "THB"; });
+                db.CustomerOrders.AddObject(order);
+                // The first task's order is missing, which fails it after its title is set.
+                var first = SqlServerFixture.New<MessagePushTask>(t => { t.TaskTypeId = (byte)TaskTypeEnum.订单审批; t.BussinessId = Guid.NewGuid(); t.WebsiteId = website; t.CreatedOn = new DateTime(2000, 1, 1); });
+                var second = SqlServerFixture.New<MessagePushTask>(t => { t.TaskTypeId = (byte)TaskTypeEnum.订单审批; t.BussinessId = order.UniqueId; t.WebsiteId = website; t.CreatedOn = new DateTime(2000, 1, 2); });
+                db.MessagePushTasks.AddObject(first);
+                db.MessagePushTasks.AddObject(second);
+                db.SaveChanges();
+                failed = first.UniqueId;
+                filled = second.UniqueId;
+            }
+
+            WorkerServerRun.Run(sql, typeof(DeployDataWorker).FullName, index: 0);
+
+            using (var db = new ErpEntities())
+            {
+                var task = db.MessagePushTasks.Single(t => t.UniqueId == filled);
+                Assert.True(task.IsRun);
+                Assert.Equal(orderNo, task.CnMessage);
+                var left = db.MessagePushTasks.Single(t => t.UniqueId == failed);
+                Assert.False(left.IsRun);
+                Assert.Null(left.Title);
+                Assert.Null(left.PushType);
+            }
+        }
+
         void Exec(string text, params object[] values)
         {
             using (var connection = sql.Open())
@@ -362,10 +400,13 @@ namespace Erp.Tests
         [Fact]
         public void OnlineShoppingBoxPriceChargesTheCustomerTariffByWeightAndSettlesTheAgentsContractAndLeavesATransportBox()
         {
-            string code = "BP" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string code = "BP" + Guid.NewGuid().ToString("N").Substring(0, 8), refused = "BR" + code.Substring(2);
             AgentCustomer(code, 11, 30, 20);
+            // An agent's contract above the customer's tariff: the box, priced before the others, is refused.
+            AgentCustomer(refused, 21, 30, 40);
             using (var db = new ErpEntities())
             {
+                Box(db, refused + "-1", refused, 1, 2, 0.01m, set: b => b.CreatedOn = DateTime.Now.AddMinutes(-1));
                 Box(db, code + "-1", code, 1, 2, 0.01m);
                 Box(db, code + "-2", code, 2, 2, 0.01m);
                 db.SaveChanges();
@@ -379,16 +420,20 @@ namespace Erp.Tests
                 Assert.Equal(60m, ChinaSide(db, code + "-1").ShouldIncomeCN2THFreightAmount);
                 Assert.Equal(40m, db.StockOutBoxes2Settlements.Single(s => s.BoxSerialNo == code + "-1").SettlementCost);
                 Assert.Null(ChinaSide(db, code + "-2").ShouldIncomeCN2THFreightAmount);
+                Assert.Null(ChinaSide(db, refused + "-1").ShouldIncomeCN2THFreightAmount);
             }
         }
 
         [Fact]
         public void TransportBoxPriceChargesTheCustomerTariffByWeightAndLeavesAnOnlineShoppingBoxAndATransferBox()
         {
-            string code = "TP" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string code = "TP" + Guid.NewGuid().ToString("N").Substring(0, 8), refused = "TR" + code.Substring(2);
             AgentCustomer(code, 13, 30, 20);
+            // An agent's contract above the customer's tariff: the box, priced before the others, is refused.
+            AgentCustomer(refused, 23, 30, 40);
             using (var db = new ErpEntities())
             {
+                Box(db, refused + "-1", refused, 60, 2, 0.01m, set: b => b.CreatedOn = DateTime.Now.AddMinutes(-1));
                 Box(db, code + "-1", code, 60, 2, 0.01m);
                 Box(db, code + "-2", code, 1, 2, 0.01m);
                 // A transfer box (2), which AutoCalculateTransportPackageBoxPrice_New prices.
@@ -403,6 +448,29 @@ namespace Erp.Tests
                 Assert.Equal(60m, ChinaSide(db, code + "-1").ShouldIncomeCN2THFreightAmount);
                 Assert.Null(ChinaSide(db, code + "-2").ShouldIncomeCN2THFreightAmount);
                 Assert.Null(ChinaSide(db, code + "-3").ShouldIncomeCN2THFreightAmount);
+                Assert.Null(ChinaSide(db, refused + "-1").ShouldIncomeCN2THFreightAmount);
+            }
+        }
+
+        [Fact]
+        public void TransportParcelBoxPriceScalesEachHeavyBoxByTheRateOfItsOwnVolume()
+        {
+            string code = "AH" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var db = new ErpEntities())
+            {
+                db.Customers.AddObject(SqlServerFixture.New<Customer>(c => { c.CustomerCode = code; c.DefaultCurrencyCode = "THB"; }));
+                // Heavy goods (over 1000 kg a m3): a box above 2 m3, scaled by 1.04, then a smaller one, scaled by 1.06.
+                Box(db, code + "-1", code, 2, 3000, 2.5m);
+                Box(db, code + "-2", code, 2, 200, 0.1m);
+                db.SaveChanges();
+            }
+
+            WorkerServerRun.Run(sql, typeof(PelbeRex.Wms.Services.AutoCalculateTransportPackageBoxPrice_New).FullName);
+
+            using (var db = new ErpEntities())
+            {
+                Assert.Equal(2.6m, ChinaSide(db, code + "-1").AbroadBoxVolume);
+                Assert.Equal(0.106m, ChinaSide(db, code + "-2").AbroadBoxVolume);
             }
         }
 
@@ -474,8 +542,12 @@ namespace Erp.Tests
             // The site 1032 the worker prices (AutoCalculateTransportBoxByWebsite), its cost rule type 3.
             AgentCustomer(code, 17, 30, 20, freight_type: 2, category: 1, contract_type: 3, set: c => { c.FrontWebsiteId = 1032; c.RankId = rank; });
             AgentCustomer(other, 19, 30, 20, freight_type: 2, category: 1, contract_type: 3, set: c => { c.FrontWebsiteId = 1; c.RankId = rank; });
+            // A cost above the customer's tariff: the box, priced before the others, is refused.
+            string refused = "IR" + code.Substring(2);
+            AgentCustomer(refused, 25, 30, 40, freight_type: 2, category: 1, contract_type: 3, set: c => { c.FrontWebsiteId = 1032; c.RankId = rank; });
             using (var db = new ErpEntities())
             {
+                Box(db, refused + "-1", refused, 1, 2, 0.01m, 2, set: b => { b.BoxCategoryId = 1; b.CreatedOn = DateTime.Now.AddMinutes(-1); });
                 Box(db, code + "-1", code, 1, 2, 0.01m, 2, set: b => b.BoxCategoryId = 1);
                 Box(db, other + "-1", other, 1, 2, 0.01m, 2, set: b => b.BoxCategoryId = 1);
                 db.SaveChanges();
@@ -488,6 +560,7 @@ namespace Erp.Tests
                 Assert.Equal(60m, ChinaSide(db, code + "-1").ShouldIncomeCN2THFreightAmount);
                 Assert.Equal(40m, db.StockOutBoxes2Settlements.Single(s => s.BoxSerialNo == code + "-1").SettlementCost);
                 Assert.Null(ChinaSide(db, other + "-1").ShouldIncomeCN2THFreightAmount);
+                Assert.Null(ChinaSide(db, refused + "-1").ShouldIncomeCN2THFreightAmount);
             }
         }
 
