@@ -366,49 +366,51 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         , customer.DefaultCurrencyCode, null);
                     // The boxes are checked again in the transaction that saves them, so that of two
                     // batches settling a box at the same time only one is saved.
+                    int saved;
                     using (var settleTran = context.Database.BeginTransaction(IsolationLevel.Serializable))
                     {
                         if (context.StockOutBoxes2Settlements.Any(p => settledIds.Contains(p.UniqueId) && p.SettlementOn != null))
                         {
                             throw new Exception("该箱子已经结算，请勿重复结算");
                         }
-                        // If nothing was written, the success message and the rebind are both skipped
-                        // silently.
-                        if (context.SaveChanges() > 0)
-                        {   //记账主表都保存了，再关联到对应的余额明细中
-                            settleTran.Commit();
-                            // By this point the charge and the settled flags are already saved. A
-                            // failure while linking lines is only logged, and the batch still reports
-                            // success.
-                            try
+                        saved = context.SaveChanges();
+                        settleTran.Commit();
+                    }
+                    // If nothing was written, the success message and the rebind are both skipped
+                    // silently.
+                    if (saved > 0)
+                    {   //记账主表都保存了，再关联到对应的余额明细中
+                        // By this point the charge and the settled flags are already saved. A
+                        // failure while linking lines is only logged, and the batch still reports
+                        // success.
+                        try
+                        {
+                            // Finds the saved balance row by the serial number returned from
+                            // CreateRecharge, to get its ChargeId.
+                            var b = context.BalanceDetails.FirstOrDefault(p => p.SerialNo == balance.SerialNo);
+                            //记录箱子明细
+                            if (balanceItemDetailList.Count > 0)
                             {
-                                // Finds the saved balance row by the serial number returned from
-                                // CreateRecharge, to get its ChargeId.
-                                var b = context.BalanceDetails.FirstOrDefault(p => p.SerialNo == balance.SerialNo);
-                                //记录箱子明细
-                                if (balanceItemDetailList.Count > 0)
+                                foreach (var id in balanceItemDetailList)
                                 {
-                                    foreach (var id in balanceItemDetailList)
+                                    BalanceItemDetail itemt = context.BalanceItemDetails.FirstOrDefault(p => p.BalanceItemId == id);
+                                    if (itemt != null)
                                     {
-                                        BalanceItemDetail itemt = context.BalanceItemDetails.FirstOrDefault(p => p.BalanceItemId == id);
-                                        if (itemt != null)
-                                        {
-                                            itemt.BalanceId = b.ChargeId;
-                                        }
+                                        itemt.BalanceId = b.ChargeId;
                                     }
-                                    context.SaveChanges();
                                 }
+                                context.SaveChanges();
+                            }
 
-                            }
-                            catch (Exception innerEx)
-                            {
-                                Mellatec.Trace.ServerSide.Instance.Fatal("结算失败，但纳入新版财务出错", innerEx);
-                            }
-                            // Rebind to page 0 so that the newly settled boxes show without
-                            // checkboxes.
-                            BindData(0);
-                            msg.Show("结算成功！");
                         }
+                        catch (Exception innerEx)
+                        {
+                            Mellatec.Trace.ServerSide.Instance.Fatal("结算失败，但纳入新版财务出错", innerEx);
+                        }
+                        // Rebind to page 0 so that the newly settled boxes show without
+                        // checkboxes.
+                        BindData(0);
+                        msg.Show("结算成功！");
                     }
 
                     #endregion
