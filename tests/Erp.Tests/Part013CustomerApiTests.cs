@@ -462,7 +462,7 @@ namespace Erp.Tests
             Mellatec.Coupons.Services.Register.ServiceRegister.Do();
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!System.IO.File.Exists(System.IO.Path.Combine(root, "Erp.slnx"))) root = System.IO.Path.GetDirectoryName(root.TrimEnd(System.IO.Path.DirectorySeparatorChar));
-            string reward = (string)System.Xml.Linq.XDocument.Load(System.IO.Path.Combine(root, "013_PelbeRexCustomerAPIServerControl", "app", "Web.config")).Descendants("add")
+            string reward = (string)System.Xml.Linq.XDocument.Load(System.IO.Path.Combine(root, "PelbeRex.CustomerAPI.Server", "app", "Web.config")).Descendants("add")
                 .Single(a => (string)a.Attribute("key") == "ActivityReward").Attribute("value");
             string key = Guid.NewGuid().ToString("N");
             long customer = SignIn(key);

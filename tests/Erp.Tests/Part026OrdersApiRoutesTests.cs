@@ -34,7 +34,7 @@ namespace Erp.Tests
         {
             // The program's settings go into the test assembly's configuration file for the class's tests (put back after them: Settings);
             // its connection strings, the comment model's among them, replace the test's.
-            var config = XDocument.Load(Path.Combine(Root, "026_PelbeRexOrdersApiServerControlle", "app", "Web.config"));
+            var config = XDocument.Load(Path.Combine(Root, "PelbeRex.OrdersApi.Server", "app", "Web.config"));
             Settings(config.Root.Element("appSettings").Elements("add").ToDictionary(a => (string)a.Attribute("key"), a => ((string)a.Attribute("value")).Replace("http://127.0.0.1:18095/", Platform.Value)));
             string server = new SqlConnectionStringBuilder(sql.ConnectionString).DataSource;
             foreach (var add in config.Root.Element("connectionStrings").Elements("add"))

@@ -32,7 +32,7 @@ namespace Erp.Tests
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "Erp.slnx"))) root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
             app = Path.Combine(Path.GetTempPath(), "wms-abroad-" + Guid.NewGuid().ToString("N"));
-            Copy(Path.Combine(root, "027_PelbeRexWmsAbroadWeb", "src"), app);
+            Copy(Path.Combine(root, "PelbeRex.Wms.Abroad.Web", "src"), app);
             string port = Regex.Match(sql.ConnectionString, @"127\.0\.0\.1,(\d+)").Groups[1].Value;
             string config = Path.Combine(app, "Web.config");
             File.WriteAllText(config, File.ReadAllText(config).Replace("127.0.0.1,14330", "127.0.0.1," + port));
