@@ -263,7 +263,7 @@ BEGIN
 END
 GO
 
--- ==== issue 17: procedures that the site's pages call and Database/ lacked ====
+-- ==== Procedures that the site's pages call and Database/ lacked ====
 
 -- Ajax/GetDeliveryExpressDetail.ashx: the delivery (cross-border express) order @id (its TransnationalId) for printing, with
 -- its target warehouse's print names and telephone (first result set), and its boxes with their storage area code,

@@ -268,7 +268,7 @@ namespace Erp.Tests
     }
 
     /// <summary>
-    /// The Customer API's jobs that failed when run as a user would (issue 15), each through its route on the SQL Server
+    /// The Customer API's jobs that failed when run as a user would, each through its route on the SQL Server
     /// stand-in, signed as a partner site and, where the route asks, signed in as a customer.
     /// </summary>
     [Collection("SqlServer")]

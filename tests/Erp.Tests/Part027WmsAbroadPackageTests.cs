@@ -8,7 +8,7 @@ using Xunit;
 namespace Erp.Tests
 {
     /// <summary>
-    /// 027's pages that came in with the framework types, enums and model members they waited for (issue 26), run through
+    /// 027's pages that came in with the framework types, enums and model members they waited for, run through
     /// the hosted site as Part027WmsAbroadWebTests starts it.
     /// </summary>
     public partial class Part027WmsAbroadWebTests

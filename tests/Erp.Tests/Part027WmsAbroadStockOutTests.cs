@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Erp.Tests
 {
-    // The site's stock-out pages that issue 26 brought in, on the same hosted site as the other Part027 web tests.
+    // The site's stock-out pages, on the same hosted site as the other Part027 web tests.
     public partial class Part027WmsAbroadWebTests
     {
         // The ERP model's copy of a warehouse (logistics.Warehouses), which the pages' ErpEntities read.
