@@ -331,8 +331,7 @@ namespace Mellatec.Data.SqlClient
                 // namespace prefix. The RelationshipManager creates the collection on first
                 // access, so the getter hands back a collection object even when no rows are
                 // related.
-                EntityCollection<BalanceAduit> value = ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BalanceAduit>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeStatus", "BalanceAduit");
-                return value;
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BalanceAduit>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeStatus", "BalanceAduit");
             }
             set
             {
@@ -659,8 +658,7 @@ namespace Mellatec.Data.SqlClient
                 // The name refers to the IncomeTypeId relationship, not the IncomeStatus one.
                 // Copying the getter from IncomeStatu without changing this string would bind to
                 // the wrong relationship.
-                EntityCollection<BalanceAduit> value = ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BalanceAduit>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeTypeId", "BalanceAduit");
-                return value;
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<BalanceAduit>("PelbeRex_DevelopeModel.FK_BalanceAduit_IncomeTypeId", "BalanceAduit");
             }
             set
             {
