@@ -72,7 +72,7 @@ namespace Galrenex.Framework.Rabbit
                 Publish(_exchange, _exchangeType, _durable, _routingKey, _queue, message, null);
             }
 
-            /// <summary>With its priority (025's DeliveryExpressManage.9).</summary>
+            /// <summary>With its priority (025's DeliveryExpressManage.FlashDelivery).</summary>
             public void PublishMessage(string message, int priority)
             {
                 Publish(_exchange, _exchangeType, _durable, _routingKey, _queue, message, (byte)priority);

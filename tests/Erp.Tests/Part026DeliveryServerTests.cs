@@ -9,7 +9,7 @@ using Xunit;
 namespace Erp.Tests
 {
     /// <summary>
-    /// The Orders API's delivery orders of a customer's boxes (025's DeliveryExpressManage .2, .3, .4, .7, .Write) through the
+    /// The Orders API's delivery orders of a customer's boxes (025's DeliveryExpressManage .SelfPickUp, .HomeDelivery, .CreateByTypeOrAddress, .HomeDeliveryNew, .Write) through the
     /// in-memory server on the SQL Server stand-in: the lists, a delivery order's boxes, a pick-up order made and its freight paid.
     /// </summary>
     public partial class Part026OrdersApiRoutesTests

@@ -1,7 +1,7 @@
 namespace Mellatec.Api
 {
     /// <summary>
-    /// The context of a coded MellatecException about an address field (025's DeliveryExpressManage.8): 255, as DeliveryExpressManage.9 gives it.
+    /// The context of a coded MellatecException about an address field (025's DeliveryExpressManage.TransferDelivery): 255, as DeliveryExpressManage.FlashDelivery gives it.
     /// </summary>
     public enum ApiCommonField
     {

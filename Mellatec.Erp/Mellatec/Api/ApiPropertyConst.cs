@@ -1,7 +1,7 @@
 namespace Mellatec.Api
 {
     /// <summary>
-    /// The message of a coded MellatecException about an address field (025's DeliveryExpressManage.8): the coordinates missing 183 and the mobile missing 209, as DeliveryExpressManage.9 gives them.
+    /// The message of a coded MellatecException about an address field (025's DeliveryExpressManage.TransferDelivery): the coordinates missing 183 and the mobile missing 209, as DeliveryExpressManage.FlashDelivery gives them.
     /// </summary>
     public enum ApiPropertyConst
     {

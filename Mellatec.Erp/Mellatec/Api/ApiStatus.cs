@@ -1,7 +1,7 @@
 namespace Mellatec.Api
 {
     /// <summary>
-    /// The message of a coded MellatecException that 025's DeliveryExpressManage.8 raises about a delivery order, the numbers DeliveryExpressManage.2 and .9 give the same errors (no boxes 59, a box unknown 60, stocked out 61, its freight unpaid 62, on another order 63, no address 67, the order failed 69, a customer unknown 1); a repeated order, 70, is a plain chosen value.
+    /// The message of a coded MellatecException that 025's DeliveryExpressManage.TransferDelivery raises about a delivery order, the numbers DeliveryExpressManage.SelfPickUp and .FlashDelivery give the same errors (no boxes 59, a box unknown 60, stocked out 61, its freight unpaid 62, on another order 63, no address 67, the order failed 69, a customer unknown 1); a repeated order, 70, is a plain chosen value.
     /// </summary>
     public enum ApiStatus
     {

@@ -2,7 +2,7 @@ namespace Mellatec.Api
 {
     /// <summary>
     /// The delivery service a customer sets on delivery orders (SetupDeliveryServiceRequest.DeliveryServiceTypeId, 025's
-    /// DeliveryExpressManage.6); the values are chosen here: picked up at a locker 1, a flash delivery 2, a parcel locker 3.
+    /// DeliveryExpressManage.SetupServiceType); the values are chosen here: picked up at a locker 1, a flash delivery 2, a parcel locker 3.
     /// </summary>
     public enum DeliveryServiceTypeDefine : byte
     {

@@ -1,7 +1,7 @@
 namespace Mellatec.Api
 {
     /// <summary>
-    /// The context of a coded MellatecException that 025's DeliveryExpressManage.6 raises; the value is chosen here: the
+    /// The context of a coded MellatecException that 025's DeliveryExpressManage.SetupServiceType raises; the value is chosen here: the
     /// receiving address deleted, 1.
     /// </summary>
     public enum ErrorCodeDefine

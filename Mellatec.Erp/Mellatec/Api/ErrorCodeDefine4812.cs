@@ -1,7 +1,7 @@
 namespace Mellatec.Api
 {
     /// <summary>
-    /// The context of a coded MellatecException that 025's DeliveryExpressManage.6 raises when its save fails; the value is
+    /// The context of a coded MellatecException that 025's DeliveryExpressManage.SetupServiceType raises when its save fails; the value is
     /// chosen here: 2.
     /// </summary>
     public enum ErrorCodeDefine4812

@@ -1,7 +1,7 @@
 namespace Mellatec.Api
 {
     /// <summary>
-    /// Where a coded MellatecException of 025's DeliveryExpressManage.6 is raised (its message number); the value is chosen
+    /// Where a coded MellatecException of 025's DeliveryExpressManage.SetupServiceType is raised (its message number); the value is chosen
     /// here: the portal, 1.
     /// </summary>
     public static class ErrorPointDefine

@@ -1,7 +1,7 @@
 namespace Mellatec.Api
 {
     /// <summary>
-    /// The passport's codes that 025's DeliveryExpressManage.9 (a flash delivery of a box) compares and writes, under .6's
+    /// The passport's codes that 025's DeliveryExpressManage.FlashDelivery (a flash delivery of a box) compares and writes, under .SetupServiceType's
     /// names too (WarehouseTypeDefine, ExpressModeDefine, ExpressSourceDefine).
     /// </summary>
     public static class PassportEnums
@@ -23,7 +23,7 @@ namespace Mellatec.Api
             Type_40 = 40
         }
 
-        /// <summary>A business express's mode (BusinessExpress.ExpressModeId): the international transfer, 6, and the international flash delivery (DeliveryExpressManage.6), 7, plain chosen values.</summary>
+        /// <summary>A business express's mode (BusinessExpress.ExpressModeId): the international transfer, 6, and the international flash delivery (DeliveryExpressManage.SetupServiceType), 7, plain chosen values.</summary>
         public enum ExpressMode : byte
         {
             ExpressMode_国际转运 = 6,

@@ -1,8 +1,8 @@
 namespace Mellatec.Api
 {
     /// <summary>
-    /// How a delivery order's boxes leave the warehouse (TransnationalExpressOrder.PickUpTypeId): delivered, 1, as DeliveryExpressManage.7 writes a delivery, picked up, 5, as DeliveryExpressManage.2 writes a pick-up.
-    /// DeliveryExpressManage.6 (PickUpTypeDefine) names them 快递 and 自提.
+    /// How a delivery order's boxes leave the warehouse (TransnationalExpressOrder.PickUpTypeId): delivered, 1, as DeliveryExpressManage.HomeDeliveryNew writes a delivery, picked up, 5, as DeliveryExpressManage.SelfPickUp writes a pick-up.
+    /// DeliveryExpressManage.SetupServiceType (PickUpTypeDefine) names them 快递 and 自提.
     /// </summary>
     public enum PickUp : byte
     {

@@ -1,7 +1,7 @@
 namespace Mellatec.Api
 {
     /// <summary>
-    /// A delivery order's service (TransnationalExpressOrder.ServiceTypeId): to another warehouse 1 and to a third party 3 as DeliveryExpressManage.7 writes them; to a third party's warehouse 2 is a plain chosen value.
+    /// A delivery order's service (TransnationalExpressOrder.ServiceTypeId): to another warehouse 1 and to a third party 3 as DeliveryExpressManage.HomeDeliveryNew writes them; to a third party's warehouse 2 is a plain chosen value.
     /// 027's TransferLoadCar (its DeliverType) names 1 咨询中心到达自取, the service TransferLoadCarRemove gives back its own status (33).
     /// </summary>
     public enum ServiceTypeEnum : byte

@@ -1,7 +1,7 @@
 namespace Mellatec.Api
 {
     /// <summary>
-    /// The kind of a delivery order asked for (CreateDeliveryExpressRequest.TypeId, 025's DeliveryExpressManage.4); the value is chosen here: picked up at the branch, 2 (1 is delivered).
+    /// The kind of a delivery order asked for (CreateDeliveryExpressRequest.TypeId, 025's DeliveryExpressManage.CreateByTypeOrAddress); the value is chosen here: picked up at the branch, 2 (1 is delivered).
     /// </summary>
     public enum SupportAreaType
     {

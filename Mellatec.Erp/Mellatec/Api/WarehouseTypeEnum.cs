@@ -1,7 +1,7 @@
 namespace Mellatec.Api
 {
     /// <summary>
-    /// A warehouse's type (Warehouse.WarehouseTypeId) that 025's DeliveryExpressManage.8 takes for a bonded one, whose boxes are shelved there first: 1 and 5, the types DeliveryExpressManage.3 and .7 compare.
+    /// A warehouse's type (Warehouse.WarehouseTypeId) that 025's DeliveryExpressManage.TransferDelivery takes for a bonded one, whose boxes are shelved there first: 1 and 5, the types DeliveryExpressManage.HomeDelivery and .HomeDeliveryNew compare.
     /// </summary>
     public enum WarehouseTypeEnum : byte
     {

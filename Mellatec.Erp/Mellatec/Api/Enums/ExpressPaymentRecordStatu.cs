@@ -2,7 +2,7 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// An express payment record's status (ExpressPaymentRecord.StatuId): 已支付 (paid) 1, as 029's DealERPMessageHelper writes a paid record's StatuId.
-    /// Confirmed is DeliveryExpressManage.9's name of 已支付.
+    /// Confirmed is DeliveryExpressManage.FlashDelivery's name of 已支付.
     /// </summary>
     public enum ExpressPaymentRecordStatu : byte
     {

@@ -7,8 +7,8 @@ namespace Mellatec.Api.Enums
     /// such expresses). The others' ids no code gives: plain chosen values (小程序, the mini
     /// program, 029's BoxDistributionManage; a seller's order, 025's ExpressManage.3: SPEC, the e-commerce mode, and TAOBAO,
     /// a Taobao order sent in China; API, through the API, 025's EndParcelManage).
-    /// ExpressSource_寄件 is DeliveryExpressManage.9's name of 寄件订单.
-    /// 营销官网 (the marketing web site, DeliveryExpressManage.6) 10 is a plain chosen value.
+    /// ExpressSource_寄件 is DeliveryExpressManage.FlashDelivery's name of 寄件订单.
+    /// 营销官网 (the marketing web site, DeliveryExpressManage.SetupServiceType) 10 is a plain chosen value.
     /// </summary>
     public enum ExpressSource : short
     {

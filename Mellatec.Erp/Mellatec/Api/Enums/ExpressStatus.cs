@@ -6,8 +6,8 @@ namespace Mellatec.Api.Enums
     /// 5 received as 029's ExpressService writes them, 20 complete (ExpressManage's confirmation); the Chinese names are the ones
     /// ExpresseCodManage's report translates. No code tells the others: plain chosen values (029's message members among them,
     /// clear of the numbers ExpressService writes: 3, 5, 15, 18, 20, 30). 029's BoxDistributionManage names 1 待收寄 (waiting to be
-    /// collected) and 2 已下单 (ordered); 025's EndParcelManage names 5 Stocked for a pushed FBA order; DeliveryExpressManage.9 names 1 ExpressStatu_待处理 and 25 ExpressStatu_仓库待发货 (at the
-    /// warehouse, to go out), DeliveryExpressManage.6 names 1 待收件 and 5 已揽件 (collected).
+    /// collected) and 2 已下单 (ordered); 025's EndParcelManage names 5 Stocked for a pushed FBA order; DeliveryExpressManage.FlashDelivery names 1 ExpressStatu_待处理 and 25 ExpressStatu_仓库待发货 (at the
+    /// warehouse, to go out), DeliveryExpressManage.SetupServiceType names 1 待收件 and 5 已揽件 (collected).
     /// </summary>
     public enum ExpressStatus : byte
     {

@@ -2,8 +2,8 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// A business express's transport (BusinessExpress.ExpressTranTypeId): air, which 029's BoxDistributionManage names 亚季;
-    /// sea and express. Plain chosen values: no code tells the numbers. 025's DeliveryExpressManage.9 names air ExpressTranType_空运,
-    /// DeliveryExpressManage.6 an international small parcel, sent by express, 国际小包.
+    /// sea and express. Plain chosen values: no code tells the numbers. 025's DeliveryExpressManage.FlashDelivery names air ExpressTranType_空运,
+    /// DeliveryExpressManage.SetupServiceType an international small parcel, sent by express, 国际小包.
     /// </summary>
     public enum ExpressTransportTypeEnum : byte
     {

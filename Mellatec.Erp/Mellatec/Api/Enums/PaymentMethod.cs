@@ -4,7 +4,7 @@ namespace Mellatec.Api.Enums
     /// How an express payment was made (ExpressPaymentRecord.PaymentTypeId): 1 from the balance, as 029's ExpressService writes it
     /// (账户扣款, from the customer's account, as 029's BoxDistributionManage names it); 2 by a package template and 3 by a third
     /// party's account (029's DealERPMessageHelper), plain chosen values.
-    /// 收款 is DeliveryExpressManage.9's name (TransactionTypeEnum) of a payment from the balance.
+    /// 收款 is DeliveryExpressManage.FlashDelivery's name (TransactionTypeEnum) of a payment from the balance.
     /// </summary>
     public enum PaymentMethod : byte
     {

@@ -2,7 +2,7 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// The kind of a fee an express order's fee message carries (OrderFeeEto.FeeTypeId). Plain chosen values:
-    /// nothing here tells them (BussnessExpressFeeType_运费, the freight, DeliveryExpressManage.9, among them).
+    /// nothing here tells them (BussnessExpressFeeType_运费, the freight, DeliveryExpressManage.FlashDelivery, among them).
     /// </summary>
     public enum ProductFeeType : byte
     {

@@ -1,7 +1,7 @@
 namespace Mellatec.Api.Enums
 {
     /// <summary>
-    /// A delivery order's status (TransnationalExpressOrder.StatuId): 待付款配送 5 and 待配送 10 as 025's DeliveryExpressManage.6 moves an order waiting for delivery (10) to waiting for its freight (5), 订单取消 20 as DeliveryExpressManage.9 leaves a cancelled order's boxes free (its Statu_20); 已送达 30 (delivered, 029's DealERPMessageHelper) is a plain chosen value. Ready
+    /// A delivery order's status (TransnationalExpressOrder.StatuId): 待付款配送 5 and 待配送 10 as 025's DeliveryExpressManage.SetupServiceType moves an order waiting for delivery (10) to waiting for its freight (5), 订单取消 20 as DeliveryExpressManage.FlashDelivery leaves a cancelled order's boxes free (its Statu_20); 已送达 30 (delivered, 029's DealERPMessageHelper) is a plain chosen value. Ready
     /// is 10 too: the orders waiting to be picked, which 027's DeliveryExpressList picks (to 11, picking).
     /// A self-pickup order's states at 027's AbroadPickUpBySelf, chosen (025's DeliveryExpressManage refuses 13, 15 and 25 together):
     /// 废弃自提件 13 (a scrapped self-pickup order), 已出库 15 (out of stock, waiting for its customer), 已放货 25 (handed to the customer).

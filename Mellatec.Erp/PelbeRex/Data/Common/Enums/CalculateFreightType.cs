@@ -14,9 +14,9 @@ namespace PelbeRex.Data.Common.Enums
     /// and AirReturnDelivery 57 (a box sent back by air, whose delegated express 027's DelegateExpress fills from no customer order).
     /// 海运及陆运运输_按重量计价, sea and land by weight as 027's CreateStockOutBox names the boxes it makes, is the standard 1.
     /// The Billing names are
-    /// 025's DeliveryExpressManage.4's: Billing 1 and BillingBySea 40 as .2 gives their boxes package types 1 and 10, BillingByChina 2,
-    /// BillingByAbroad 10, BillingByAbroadTransshipment 20, BillingByAbroadStore 30; BillingByShip 58 is a plain chosen value. DeliveryExpressManage.8 (CalculateFreightTypeEnum) gives ToClearedHaveIdNumber
-    /// and IdCardBox the package types of 1 and 40, and ToCleared, as .7 does 20, no return to the shelf.
+    /// 025's DeliveryExpressManage.CreateByTypeOrAddress's: Billing 1 and BillingBySea 40 as .SelfPickUp gives their boxes package types 1 and 10, BillingByChina 2,
+    /// BillingByAbroad 10, BillingByAbroadTransshipment 20, BillingByAbroadStore 30; BillingByShip 58 is a plain chosen value. DeliveryExpressManage.TransferDelivery (CalculateFreightTypeEnum) gives ToClearedHaveIdNumber
+    /// and IdCardBox the package types of 1 and 40, and ToCleared, as .HomeDeliveryNew does 20, no return to the shelf.
     /// </summary>
     public enum CalculateFreightType : byte
     {
