@@ -349,8 +349,7 @@ namespace PelbeRex.OrdersApi.Core
                  new System.Data.SqlClient.SqlParameter("@DistrictId",district_id),
                     
           };
-            var chexk = DB.GetData(DB.DataBase.Master, "CheckIsDeliveryByWareAndAddress", parameter);
-            if (chexk.Rows[0]["IsDelivery"].ToString() == "0")
+            if (DB.GetData(DB.DataBase.Master, "CheckIsDeliveryByWareAndAddress", parameter).Rows[0]["IsDelivery"].ToString() == "0")
             {
                 throw new MellatecException(100, 152, 22, language);
             }
