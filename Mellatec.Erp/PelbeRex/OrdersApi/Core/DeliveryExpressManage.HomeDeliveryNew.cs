@@ -250,8 +250,7 @@ namespace PelbeRex.OrdersApi.Core
                                         {
                                             targetWareId = request.WarehouseId.Value;
                                         }
-                                            var ware = GetGetDeliveryOrderExpectFreightByBoxIds(customer.CustomerId, targetWareId, isThirdParty, tranBox.BoxId.ToString(), request.Language);
-                                        totalAmount = ware.Amount;
+                                        totalAmount = GetGetDeliveryOrderExpectFreightByBoxIds(customer.CustomerId, targetWareId, isThirdParty, tranBox.BoxId.ToString(), request.Language).Amount;
                                         }
                                     }
                                     if (totalAmount > 0 && packageStatu == (int)DeliveryStatus.Delivery)
