@@ -441,8 +441,7 @@ namespace PelbeRex.OrdersApi.Core
                                 }
                                 if (!string.IsNullOrEmpty(boxIdStr.ToString()))
                                 {
-                                    GetDeliveryOrderExpectFreightResponse fifreight = GetGetDeliveryOrderExpectFreightByBoxIds(customer.CustomerId, warehouseId, isThirdParty, boxIdStr.ToString(), request.Language);
-                                    premiumfreight = premiumfreight + fifreight.Amount;
+                                    premiumfreight = premiumfreight + GetGetDeliveryOrderExpectFreightByBoxIds(customer.CustomerId, warehouseId, isThirdParty, boxIdStr.ToString(), request.Language).Amount;
                                 }
                                 if (premiumfreight > 0)
                                 {
