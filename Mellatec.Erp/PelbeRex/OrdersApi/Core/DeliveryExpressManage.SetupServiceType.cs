@@ -273,9 +273,8 @@ namespace PelbeRex.OrdersApi.Core
                             List<Guid> feeIds = new List<Guid>();
                             decimal iotFee = 0;//国际运费
                             byte freightTypeId = (byte)FeeTypeEnum.运费;
-                            var pf1 = ExpressManage.CreatePackageItem2FinanceDetails(erp, express.ExpressId, express.ExpressNo,
-                                       freightTypeId, iotFee, amount, customer.DefaultCurrencyCode);
-                            feeIds.Add(pf1.ID);
+                            feeIds.Add(ExpressManage.CreatePackageItem2FinanceDetails(erp, express.ExpressId, express.ExpressNo,
+                                       freightTypeId, iotFee, amount, customer.DefaultCurrencyCode).ID);
                             var charge = Mellatec.Kernel.GetService<IPayService>().PayInterFreight(erp, customer.FrontWebsiteId, customer.CustomerId, customer.CustomerCode, customer.CustomerName, 0, 0, 0,
                                 amount, customer.DefaultCurrencyCode, 1, null, null, input.Language,customer.CustomerId,customer.CustomerName);
                             express.PayOn = DateTime.Now;
@@ -375,11 +374,10 @@ namespace PelbeRex.OrdersApi.Core
                             so.ProductEnName = product.EnName;
                         }
                         so.Quantity = 1;
-                        List<OrderItemEto> oder = new List<OrderItemEto>
+                        createExpressPackageEto.OrderItems = new List<OrderItemEto>
                         {
                             so
                         };
-                        createExpressPackageEto.OrderItems = oder;
                         createExpressPackageEtoList.Add(createExpressPackageEto);
                     }
                     if (input.DeliveryServiceTypeId == (byte)DeliveryServiceTypeDefine.专递柜)
