@@ -1,7 +1,7 @@
 -- Stored procedures that part 029 (PelbeRex.Wms.Services, the WMS workers) calls through DB.GetData / DB.GetDataSet,
 -- in their plainest working form: the parameters the callers pass, the columns they read.
 
--- StorageService.10.GetTransportBoxFromCustomer: the customer's transport boxes received between @DateFrom and @DateTo
+-- StorageService.OwnerlessPackages.GetTransportBoxFromCustomer: the customer's transport boxes received between @DateFrom and @DateTo
 -- (either may be NULL).
 -- 025's TransportBoxManage.GetCustomerTransportBoxList (the box list) calls it with a page: page @PageIndex (from 1) of
 -- @PageSize of the customer's boxes (not deleted), newest first (table 0), and how many match (table 1). Filters, each
@@ -170,7 +170,7 @@ BEGIN
 END
 GO
 
--- StorageService.9 (the customer's transport boxes): each box of the customer with its warehouse and stock status.
+-- StorageService.TracesAndExpressOrderSync (the customer's transport boxes): each box of the customer with its warehouse and stock status.
 -- SendAbroadOn is when the box left China (its stock-out), SendCustomerOn when the abroad box left for the customer;
 -- CustomerOrderUniqueId and IsFreightDelayCharge are not kept on a box (NULL and 0).
 CREATE PROCEDURE [dbo].[GetCustomerTransportBoxes]
@@ -219,7 +219,7 @@ BEGIN
 END
 GO
 
--- StorageService.13.GetTransportPackageNewLocation: the locations of the warehouse's storages with how many stock-in
+-- StorageService.TransportBoxAndPackage.GetTransportPackageNewLocation: the locations of the warehouse's storages with how many stock-in
 -- orders lie there not yet stocked out (num); the caller takes the emptiest. @WebsiteId and @FreightType are taken.
 CREATE PROCEDURE [dbo].[GetPackageLocationId]
     @WarehouseId int,

@@ -1,7 +1,7 @@
 namespace Mellatec.Exceptions
 {
     /// <summary>
-    /// The service of a coded MellatecException in StorageService.3's form: DomainError, the warehouse
+    /// The service of a coded MellatecException in StorageService.AbnormalLocationAndLists's form: DomainError, the warehouse
     /// domain, 300 as the other warehouse errors; chosen, nothing here tells it.
     /// </summary>
     public enum ApiErrorId

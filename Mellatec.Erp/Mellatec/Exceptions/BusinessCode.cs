@@ -1,7 +1,7 @@
 namespace Mellatec.Exceptions
 {
     /// <summary>
-    /// The module of a coded MellatecException in StorageService.2's form (the location's lookup); the
+    /// The module of a coded MellatecException in StorageService.AvailableLocations's form (the location's lookup); the
     /// number is chosen, nothing here tells it.
     /// </summary>
     public enum BusinessCode

@@ -1,7 +1,7 @@
 namespace Mellatec.Exceptions
 {
     /// <summary>
-    /// The warehouse module of a coded MellatecException in StorageService.3's form (no abnormal
+    /// The warehouse module of a coded MellatecException in StorageService.AbnormalLocationAndLists's form (no abnormal
     /// location found); the number is chosen, nothing here tells it.
     /// </summary>
     public enum WmsError

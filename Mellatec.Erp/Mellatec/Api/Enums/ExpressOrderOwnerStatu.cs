@@ -12,7 +12,7 @@ namespace Mellatec.Api.Enums
     /// CustomerBelonging: a parcel that 025's
     /// EndParcelManage gives to the pushing platform's customer, owned as the Taobao parcels are (1).
     /// HasOwner, the owned parcel 029's
-    /// DealPOSMessageHelper makes, is 1, and so is Owner (029's StorageService.10); Ownerless, a parcel whose owner the
+    /// DealPOSMessageHelper makes, is 1, and so is Owner (029's StorageService.OwnerlessPackages); Ownerless, a parcel whose owner the
     /// warehouse does not know, is 2, chosen here.
     /// </summary>
     public enum ExpressOrderOwnerStatu : byte
