@@ -79,7 +79,7 @@ namespace PelbeRex.Wms.Services {
                         // Ties on count keep the order the SQL rows came back in, because LINQ
                         // OrderBy is stable. Example: locations 7 and 9 each with 1 row and
                         // location 4 with 3 rows gives 7 or 9, whichever the query returned first.
-                        location_id = (long)(from p in ax_shippingOrderList
+                        location_id = (from p in ax_shippingOrderList
                                              orderby p.TotalQuantity ascending
                                              select p).FirstOrDefault().LocationId;
                     }

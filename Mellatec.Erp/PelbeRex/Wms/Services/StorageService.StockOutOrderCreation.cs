@@ -123,10 +123,10 @@ namespace PelbeRex.Wms.Services
                 // Timestamps are stored as UTC shifted by a fixed +8 hours, with no time zone
                 // lookup. For example, 00:30 UTC is stored as 08:30.
                 new_stock_order.CreatedOn = DateTime.UtcNow.AddHours(8);
-                new_stock_order.CreatedById = (long)MellatecContext.Current.User.UserId;
+                new_stock_order.CreatedById = MellatecContext.Current.User.UserId;
                 new_stock_order.CreatedByName = MellatecContext.Current.User.NativeName;
                 new_stock_order.ModifiedOn = DateTime.UtcNow.AddHours(8);
-                new_stock_order.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                new_stock_order.ModifiedById = MellatecContext.Current.User.UserId;
                 new_stock_order.ModifiedByName = MellatecContext.Current.User.NativeName;
                 new_stock_order.DeletionStateCode = (byte)DeletionStateCode.Normal;
                 new_stock_order.UniqueId = Guid.NewGuid();
@@ -152,7 +152,7 @@ namespace PelbeRex.Wms.Services
                     stock.StockOutStatuId = (byte)StockOutStatus.InStock;
                     stock.StockOutOrderId = new_stock_order.StockOutOrderId;
                     stock.StockOutOn = DateTime.UtcNow.AddHours(8);
-                    stock.StockOutById = (long)MellatecContext.Current.User.UserId;
+                    stock.StockOutById = MellatecContext.Current.User.UserId;
                     stock.StockOutByName = MellatecContext.Current.User.NativeName;
                     // These are the purchase items linked to this stock-in row through its
                     // details. The check below keeps each item only once in the list.
@@ -266,10 +266,10 @@ namespace PelbeRex.Wms.Services
                 new_stock_order.Phone = c_order.Phone;
                 new_stock_order.StockOutTypeId = (byte)stock_out_types;
                 new_stock_order.CreatedOn = DateTime.UtcNow.AddHours(8);
-                new_stock_order.CreatedById = (long)MellatecContext.Current.User.UserId;
+                new_stock_order.CreatedById = MellatecContext.Current.User.UserId;
                 new_stock_order.CreatedByName = MellatecContext.Current.User.NativeName;
                 new_stock_order.ModifiedOn = DateTime.UtcNow.AddHours(8);
-                new_stock_order.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                new_stock_order.ModifiedById = MellatecContext.Current.User.UserId;
                 new_stock_order.ModifiedByName = MellatecContext.Current.User.NativeName;
                 new_stock_order.DeletionStateCode = (byte)DeletionStateCode.Normal;
                 new_stock_order.UniqueId = Guid.NewGuid();
@@ -287,7 +287,7 @@ namespace PelbeRex.Wms.Services
                     stock.StockOutStatuId = (byte)StockOutStatus.InStock;
                     stock.StockOutOrderId = new_stock_order.StockOutOrderId;
                     stock.StockOutOn = DateTime.UtcNow.AddHours(8);
-                    stock.StockOutById = (long)MellatecContext.Current.User.UserId;
+                    stock.StockOutById = MellatecContext.Current.User.UserId;
                     stock.StockOutByName = MellatecContext.Current.User.NativeName;
                     var pList = (from a in db.PurchaseItems join b in db.StockInOrderDetails on a.PurchaseItemId equals b.PurchaseItemId where b.StockInOrderId == stock.StockInOrderId select a).ToList();
                     foreach (var p in pList)

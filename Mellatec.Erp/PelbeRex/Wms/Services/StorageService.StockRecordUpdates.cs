@@ -75,11 +75,11 @@ namespace PelbeRex.Wms.Services
                                 Quantity = i == 0 ? item.PurchaseQuantity : 0,
                                 CreatedOn = DateTime.UtcNow.AddHours(8)
                             ,
-                                CreatedById = (long)MellatecContext.Current.User.UserId
+                                CreatedById = MellatecContext.Current.User.UserId
                             ,
                                 CreatedByName = MellatecContext.Current.User.NativeName
                             ,
-                                ModifiedById = (long)MellatecContext.Current.User.UserId
+                                ModifiedById = MellatecContext.Current.User.UserId
                             ,
                                 ModifiedByName = MellatecContext.Current.User.NativeName
                             ,
