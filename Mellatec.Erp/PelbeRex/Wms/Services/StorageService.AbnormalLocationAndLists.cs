@@ -87,8 +87,7 @@ namespace PelbeRex.Wms.Services
                 
                 // location_id is always set on this path, because both branches above either
                 // assign it or throw, so Value cannot fail here.
-                var LocationDomainModel = new StorageLocation() { LocationId = location_id.Value };
-                return LocationDomainModel;
+                return new StorageLocation() { LocationId = location_id.Value };
             }
         }
 

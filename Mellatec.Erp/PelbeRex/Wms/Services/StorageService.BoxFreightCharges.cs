@@ -154,8 +154,7 @@ namespace PelbeRex.Wms.Services
 
 
 
-            var result = new List<FeeTruck>();
-            return result;
+            return new List<FeeTruck>();
 
         }
 

@@ -278,14 +278,13 @@ namespace PelbeRex.Wms.Services
                 // such as QCCheckInEndOn or CsIntervenedOn, before reading it with .Value.
                 if (express_order.SignInOn.HasValue && express_order.QCCheckInEndOn.HasValue)
                 {
-                    var operater = new OperaterOrder
+                    return new OperaterOrder
                     {
                         ProjectName = "QC拆包检查",
                         Operater = express_order.QCCheckInByName,
                         OperaterOn = express_order.QCCheckInEndOn.Value,
                         Message = string.Format("快递单号：{0},用户ID:{1}", express_order.ExpressNo, express_order.QCCheckInEndById)
                     };
-                    return operater;
                 }
             }
             // A null order, or an order that was never signed in, gives a null trace, and callers
@@ -302,14 +301,13 @@ namespace PelbeRex.Wms.Services
             {
                 if (express_order.SignInOn.HasValue && express_order.QCCheckInStartOn.HasValue)
                 {
-                    var operater = new OperaterOrder
+                    return new OperaterOrder
                     {
                         ProjectName = "进入详情入库",
                         Operater = express_order.QCCheckInByName,
                         OperaterOn = express_order.QCCheckInStartOn.Value,
                         Message = string.Format("快递单号：{0},用户ID:{1}", express_order.ExpressNo, express_order.QCCheckInById)
                     };
-                    return operater;
                 }
             }
             return null;
@@ -324,14 +322,13 @@ namespace PelbeRex.Wms.Services
             {
                 if (express_order.SignInOn.HasValue)
                 {
-                    var operater = new OperaterOrder
+                    return new OperaterOrder
                     {
                         ProjectName = "签收",
                         Operater = express_order.SignInByName,
                         OperaterOn = express_order.SignInOn.Value,
                         Message = string.Format("快递单号：{0} 重量：{1},签收包裹数：{2}", express_order.ExpressNo, express_order.Weight, express_order.SignInBoxCount)
                     };
-                    return operater;
                 }
             }
             return null;
@@ -347,14 +344,13 @@ namespace PelbeRex.Wms.Services
             {
                 if (express_order.SignInOn.HasValue && express_order.CsIntervenedEndOn.HasValue)
                 {
-                    var operater = new OperaterOrder
+                    return new OperaterOrder
                     {
                         ProjectName = "CS介入完成时间",
                         Operater = express_order.CsIntervenedByName,
                         OperaterOn = express_order.CsIntervenedEndOn.Value,
                         Message = string.Format("转正常")
                     };
-                    return operater;
                 }
             }
             return null;
@@ -369,14 +365,13 @@ namespace PelbeRex.Wms.Services
             {
                 if (express_order.SignInOn.HasValue && express_order.CsIntervenedOn.HasValue)
                 {
-                    var operater = new OperaterOrder
+                    return new OperaterOrder
                     {
                         ProjectName = "CS介入开始时间",
                         Operater = express_order.CsIntervenedByName,
                         OperaterOn = express_order.CsIntervenedOn.Value,
                         Message = string.Format("采购CS介入")
                     };
-                    return operater;
                 }
             }
             return null;
@@ -453,14 +448,13 @@ namespace PelbeRex.Wms.Services
             {
                 if (express_order.SignInOn.HasValue && express_order.StockOutOn.HasValue)
                 {
-                    var operater = new OperaterOrder
+                    return new OperaterOrder
                     {
                         ProjectName = "无主包裹出库",
                         Operater = express_order.StockOutByName,
                         OperaterOn = express_order.StockOutOn.Value,
                         Message = string.Format("仓库QC无主出库时间：{0}，仓库QC：{1}", express_order.StockOutOn.Value, express_order.StockOutByName)
                     };
-                    return operater;
                 }
             }
             return null;
