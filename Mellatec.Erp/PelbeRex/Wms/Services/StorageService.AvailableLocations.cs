@@ -9,6 +9,8 @@ using Mellatec.Server.Services;
 using System.Data;
 using Mellatec.Exceptions;
 using SystemCode = Mellatec.ExceptionType;
+using LocationType = PelbeRex.Wms.Enums.LocationType;
+using StockOutStatu = Mellatec.Api.Enums.StockOutStatus;
 
 namespace PelbeRex.Wms.Services {
     /// <summary>
@@ -34,7 +36,7 @@ namespace PelbeRex.Wms.Services {
                              && o.StorageFloor.StorageAisle.StorageZone.Storage.DefaultWebsiteId == website_id
                              //现有数量为0的货位
                              && !(from a in db.StockInOrders.Include("StorageLocation.StorageFloor.StorageAisle.StorageZone.Storage.Warehouse")
-                                  where a.StockOutStatuId != 15
+                                  where a.StockOutStatuId != (int)StockOutStatu.StockOuted
                                   && a.StorageLocation.LocationTypeId == 10
                                   && a.StorageLocation.StorageFloor.StorageAisle.StorageZone.Storage.WarehouseId == warehouse_id
                                   && a.StorageLocation.StorageFloor.StorageAisle.StorageZone.Storage.DefaultWebsiteId == website_id
@@ -105,8 +107,8 @@ namespace PelbeRex.Wms.Services {
                 //1.根据customer_code查找
                 var query_1 = from e in db.StockInOrders.Include("StorageLocation.StorageFloor.StorageAisle.StorageZone.Storage.Warehouse")
                               where e.CustomerCode == customer_code
-                              && e.StockOutStatuId != 15
-                              && e.StorageLocation.LocationTypeId == 1
+                              && e.StockOutStatuId != (int)StockOutStatu.StockOuted
+                              && e.StorageLocation.LocationTypeId == (int)LocationType.Normal
                               && e.StorageLocation.StorageFloor.StorageAisle.StorageZone.Storage.WarehouseId == warehouse_id
                               && e.CustomerOrderCreatedOn == customer_order_created_on //相同创建时间
                               && e.StorageLocation.DeletionStateCode == 0
@@ -122,12 +124,12 @@ namespace PelbeRex.Wms.Services {
                     // no stock-in rows other than status 15 is treated as free. The query has no
                     // orderby, so the database decides which free slot comes first.
                     var location_query = (from o in db.StorageLocations.Include("StorageFloor.StorageAisle.StorageZone.Storage.Warehouse")
-                                          where o.LocationTypeId == 1
+                                          where o.LocationTypeId == (int)LocationType.Normal
                                           && o.DeletionStateCode == 0 
                                           && o.StorageFloor.StorageAisle.StorageZone.Storage.WarehouseId == warehouse_id
                                           && !(from a in db.StockInOrders.Include("StorageLocation.StorageFloor.StorageAisle.StorageZone.Storage.Warehouse")
-                                               where a.StockOutStatuId != 15
-                                               && a.StorageLocation.LocationTypeId == 1
+                                               where a.StockOutStatuId != (int)StockOutStatu.StockOuted
+                                               && a.StorageLocation.LocationTypeId == (int)LocationType.Normal
                                                && a.StorageLocation.StorageFloor.StorageAisle.StorageZone.Storage.WarehouseId == warehouse_id
                                                select a.LocationId).Distinct()
                                                .Contains(o.LocationId)

@@ -43,7 +43,7 @@ namespace PelbeRex.Wms.Services
                 // Only rows still waiting to ship (status 5) and not yet tied to a stock-out order
                 // are picked up. Ids that were already taken out or are in another state drop out
                 // here without any error.
-                var stock_in_order_list = db.StockInOrders.Where(a => stock_in_unique_ids.Contains(a.UniqueId) && a.StockOutStatuId == 5 && a.StockOutOrderId == null).ToList();
+                var stock_in_order_list = db.StockInOrders.Where(a => stock_in_unique_ids.Contains(a.UniqueId) && a.StockOutStatuId == (byte)StockOutStatus.WaitStockOut && a.StockOutOrderId == null).ToList();
                 if (stock_in_order_list.Count() == 0)
                 {
                     // If none of the given ids is still eligible, nothing is written and the
@@ -51,7 +51,7 @@ namespace PelbeRex.Wms.Services
                     return false;
                 }
 
-                if (!stock_in_order_list.All(p => p.StockOutStatuId == 5))
+                if (!stock_in_order_list.All(p => p.StockOutStatuId == (byte)StockOutStatus.WaitStockOut))
                 {
                     throw new Exception("传入的数据不全部都是等待出库");
                 }
@@ -200,13 +200,13 @@ namespace PelbeRex.Wms.Services
 
                 // This is the same eligibility rule as the older overload: status 5 and no
                 // stock-out order yet.
-                var stock_in_order_list = db.StockInOrders.Where(a => stock_in_unique_ids.Contains(a.UniqueId) && a.StockOutStatuId == 5 && a.StockOutOrderId == null).ToList();
+                var stock_in_order_list = db.StockInOrders.Where(a => stock_in_unique_ids.Contains(a.UniqueId) && a.StockOutStatuId == (byte)StockOutStatus.WaitStockOut && a.StockOutOrderId == null).ToList();
                 if (stock_in_order_list.Count() == 0)
                 {
                     return false;
                 }
 
-                if (!stock_in_order_list.All(p => p.StockOutStatuId == 5))
+                if (!stock_in_order_list.All(p => p.StockOutStatuId == (byte)StockOutStatus.WaitStockOut))
                 {
                     throw new Exception("传入的数据不全部都是等待出库");
                 }

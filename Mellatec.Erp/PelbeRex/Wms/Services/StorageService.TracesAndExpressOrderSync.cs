@@ -260,7 +260,7 @@ namespace PelbeRex.Wms.Services
                 // under a fixed "备货单" label and set PackageSourceId to 75. Other purchases copy
                 // them from the customer order. Either way, only empty fields are filled, so
                 // values already on the parcel are kept.
-                if (purchaseOrder.PurchaseOrderSourceId == 25)
+                if (purchaseOrder.PurchaseOrderSourceId == (byte)PurchaseOrderSources.天猫备货)
                 {
                     var applyOrder = db.ApplyForStockingOrders.FirstOrDefault(p => p.OrderNo == purchaseOrder.CustomerOrderNo);
                     if (applyOrder != null)
@@ -304,7 +304,7 @@ namespace PelbeRex.Wms.Services
                     expressOrder.CustomerOrderNo = purchaseOrder.CustomerOrderNo;
                 }
 
-                expressOrder.OwnerStatuId = 1;
+                expressOrder.OwnerStatuId = (byte)ExpressOrderOwnerStatu.AcquiredFromTaobao;
                 expressOrder.PurchaseOrderCreatedOn = purchaseOrder.PurchasedOn;
                 expressOrder.PurchaseOrderNo = purchaseOrder.PurchaseOrderNo;
                 expressOrder.PurchasedById = purchaseOrder.PurchaseById;
@@ -368,7 +368,7 @@ namespace PelbeRex.Wms.Services
                         {
                             sender = purchaseOrderItem.CustomerOrderItem.ShopName;
                         }
-                        if (purchaseOrder.PurchaseOrderSourceId == 25)
+                        if (purchaseOrder.PurchaseOrderSourceId == (byte)PurchaseOrderSources.天猫备货)
                         {
                             // Status 25 marks a stocking-request purchase. Its items update the
                             // stocking order line, while all other sources update the customer
