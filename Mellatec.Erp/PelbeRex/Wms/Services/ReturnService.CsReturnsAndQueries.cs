@@ -161,7 +161,7 @@ namespace PelbeRex.Wms.Services
                 decimal rAmount = RefundAmount + (Freight.CN2CNFreightAmount * ExchangeRate) + Freight.TransnationalFreightAmount + Freight.AbroadFreightAmount + Freight.PurchaseServiceFees + Freight.InsuranceFees;
 
                 decimal VAT = decimal.Zero;
-                if (customer_order.WebsiteId == 1035) {//巴西站抵扣退款
+                if (customer_order.WebsiteId == (int)Websites.INTL) {//巴西站抵扣退款
                     if (Freight.VATAmount > decimal.Zero) {
                         // VAT is refunded in proportion to the share of the pre-VAT total being
                         // refunded. Example: TotalAmount 1100 and VATAmount 100 give a base of

@@ -247,7 +247,7 @@ namespace PelbeRex.Wms.Services
                 var should_total_amount = should_income + (freight.CN2CNFreightAmount * exchange_rate) + freight.TransnationalFreightAmount + freight.AbroadFreightAmount + freight.PurchaseServiceFees + freight.InsuranceFees;
                 decimal freight_amount_tax = 0;
 
-                if (customer_order.WebsiteId == 1035 && freight.VATAmount > 0)
+                if (customer_order.WebsiteId == (int)Websites.INTL && freight.VATAmount > 0)
                 {
                     var orerder_total_amount_rmb = customer_order.TotalAmount.Value - freight.VATAmount;
                     // Only website 1035 orders with VAT get this. The refund takes the same share

@@ -302,7 +302,7 @@ namespace PelbeRex.Wms.Services
                 // share of the order total net of VAT. For example, with total 240 and VAT 40 the
                 // net is 200. A refund of 117.4 then carries 40 × 117.4 / 200 = 23.48, rounded by
                 // UnitPrice for the currency, and the refund becomes 140.88.
-                if (customer_order.WebsiteId == 1035 && freight.VATAmount > 0)
+                if (customer_order.WebsiteId == (int)Websites.INTL && freight.VATAmount > 0)
                 {
                     // If the order total equals the VAT amount, the net is zero and the division
                     // throws.

@@ -163,7 +163,7 @@ namespace PelbeRex.Wms.Services
                     decimal vat = 0;
                     // VAT is refunded only for website 1035, and only when the calculator returns
                     // a positive VAT amount.
-                    if (wsOrder.WebsiteId == 1035 && freightNew.VATAmount > 0)
+                    if (wsOrder.WebsiteId == (int)Websites.INTL && freightNew.VATAmount > 0)
                     {
                         // The VAT refunded is the share of the order VAT that matches the refund's
                         // share of the order total before VAT. Example: order total 1100 with VAT
