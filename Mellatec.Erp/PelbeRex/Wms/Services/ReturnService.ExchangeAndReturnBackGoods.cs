@@ -89,10 +89,10 @@ namespace PelbeRex.Wms.Services
                     ReturnOrderId = RandomHelper.GetRandomNumber(),
                     ReturnOrderNo = DB.GetSequenceNo<string>("ReturnOrders", "ReturnOrderNoEXG", DB.DataBase.ErpEntities),
                     CreatedOn = DateTime.UtcNow.AddHours(8),
-                    CreatedById = (long)MellatecContext.Current.User.UserId,
+                    CreatedById = MellatecContext.Current.User.UserId,
                     CreatedByName = MellatecContext.Current.User.NativeName,
                     ModifiedOn = DateTime.UtcNow.AddHours(8),
-                    ModifiedById = (long)MellatecContext.Current.User.UserId,
+                    ModifiedById = MellatecContext.Current.User.UserId,
                     ModifiedByName = MellatecContext.Current.User.NativeName,
                     UniqueId = Guid.NewGuid(),
                     ReturnExpressCompanyId = company_id,
@@ -209,10 +209,10 @@ namespace PelbeRex.Wms.Services
                 ReceiverMobile = !string.IsNullOrEmpty(customer_order.Mobile) ? customer_order.Mobile : "0",
                 ReceiverDistrict = customer_order.DistrictId,
                 CreatedOn = DateTime.UtcNow.AddHours(8),
-                CreatedById = (long)MellatecContext.Current.User.UserId,
+                CreatedById = MellatecContext.Current.User.UserId,
                 CreatedByName = MellatecContext.Current.User.NativeName,
                 ModifiedOn = DateTime.UtcNow.AddHours(8),
-                ModifiedById = (long)MellatecContext.Current.User.UserId,
+                ModifiedById = MellatecContext.Current.User.UserId,
                 ModifiedByName = MellatecContext.Current.User.NativeName,
                 UniqueId = Guid.NewGuid(),
                 ReturnOrderStatuId = (byte)return_order_statu,
@@ -302,7 +302,7 @@ namespace PelbeRex.Wms.Services
                 // share of the order total net of VAT. For example, with total 240 and VAT 40 the
                 // net is 200. A refund of 117.4 then carries 40 × 117.4 / 200 = 23.48, rounded by
                 // UnitPrice for the currency, and the refund becomes 140.88.
-                if (customer_order.WebsiteId == 1035 && freight.VATAmount > 0)
+                if (customer_order.WebsiteId == (int)Websites.INTL && freight.VATAmount > 0)
                 {
                     // If the order total equals the VAT amount, the net is zero and the division
                     // throws.
@@ -493,10 +493,10 @@ namespace PelbeRex.Wms.Services
                     ReturnOrderId = RandomHelper.GetRandomNumber(),
                     ReturnOrderNo = DB.GetSequenceNo<string>("ReturnOrders", "ReturnOrderNo", DB.DataBase.ErpEntities),
                     CreatedOn = DateTime.UtcNow.AddHours(8),
-                    CreatedById = (long)MellatecContext.Current.User.UserId,
+                    CreatedById = MellatecContext.Current.User.UserId,
                     CreatedByName = MellatecContext.Current.User.NativeName,
                     ModifiedOn = DateTime.UtcNow.AddHours(8),
-                    ModifiedById = (long)MellatecContext.Current.User.UserId,
+                    ModifiedById = MellatecContext.Current.User.UserId,
                     ModifiedByName = MellatecContext.Current.User.NativeName,
                     UniqueId = Guid.NewGuid(),
                     ReturnExpressCompanyId = company_id,

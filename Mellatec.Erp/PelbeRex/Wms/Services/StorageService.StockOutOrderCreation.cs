@@ -43,7 +43,7 @@ namespace PelbeRex.Wms.Services
                 // Only rows still waiting to ship (status 5) and not yet tied to a stock-out order
                 // are picked up. Ids that were already taken out or are in another state drop out
                 // here without any error.
-                var stock_in_order_list = db.StockInOrders.Where(a => stock_in_unique_ids.Contains(a.UniqueId) && a.StockOutStatuId == 5 && a.StockOutOrderId == null).ToList();
+                var stock_in_order_list = db.StockInOrders.Where(a => stock_in_unique_ids.Contains(a.UniqueId) && a.StockOutStatuId == (byte)StockOutStatus.WaitStockOut && a.StockOutOrderId == null).ToList();
                 if (stock_in_order_list.Count() == 0)
                 {
                     // If none of the given ids is still eligible, nothing is written and the
@@ -51,7 +51,7 @@ namespace PelbeRex.Wms.Services
                     return false;
                 }
 
-                if (!stock_in_order_list.All(p => p.StockOutStatuId == 5))
+                if (!stock_in_order_list.All(p => p.StockOutStatuId == (byte)StockOutStatus.WaitStockOut))
                 {
                     throw new Exception("传入的数据不全部都是等待出库");
                 }
@@ -123,10 +123,10 @@ namespace PelbeRex.Wms.Services
                 // Timestamps are stored as UTC shifted by a fixed +8 hours, with no time zone
                 // lookup. For example, 00:30 UTC is stored as 08:30.
                 new_stock_order.CreatedOn = DateTime.UtcNow.AddHours(8);
-                new_stock_order.CreatedById = (long)MellatecContext.Current.User.UserId;
+                new_stock_order.CreatedById = MellatecContext.Current.User.UserId;
                 new_stock_order.CreatedByName = MellatecContext.Current.User.NativeName;
                 new_stock_order.ModifiedOn = DateTime.UtcNow.AddHours(8);
-                new_stock_order.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                new_stock_order.ModifiedById = MellatecContext.Current.User.UserId;
                 new_stock_order.ModifiedByName = MellatecContext.Current.User.NativeName;
                 new_stock_order.DeletionStateCode = (byte)DeletionStateCode.Normal;
                 new_stock_order.UniqueId = Guid.NewGuid();
@@ -152,7 +152,7 @@ namespace PelbeRex.Wms.Services
                     stock.StockOutStatuId = (byte)StockOutStatus.InStock;
                     stock.StockOutOrderId = new_stock_order.StockOutOrderId;
                     stock.StockOutOn = DateTime.UtcNow.AddHours(8);
-                    stock.StockOutById = (long)MellatecContext.Current.User.UserId;
+                    stock.StockOutById = MellatecContext.Current.User.UserId;
                     stock.StockOutByName = MellatecContext.Current.User.NativeName;
                     // These are the purchase items linked to this stock-in row through its
                     // details. The check below keeps each item only once in the list.
@@ -200,13 +200,13 @@ namespace PelbeRex.Wms.Services
 
                 // This is the same eligibility rule as the older overload: status 5 and no
                 // stock-out order yet.
-                var stock_in_order_list = db.StockInOrders.Where(a => stock_in_unique_ids.Contains(a.UniqueId) && a.StockOutStatuId == 5 && a.StockOutOrderId == null).ToList();
+                var stock_in_order_list = db.StockInOrders.Where(a => stock_in_unique_ids.Contains(a.UniqueId) && a.StockOutStatuId == (byte)StockOutStatus.WaitStockOut && a.StockOutOrderId == null).ToList();
                 if (stock_in_order_list.Count() == 0)
                 {
                     return false;
                 }
 
-                if (!stock_in_order_list.All(p => p.StockOutStatuId == 5))
+                if (!stock_in_order_list.All(p => p.StockOutStatuId == (byte)StockOutStatus.WaitStockOut))
                 {
                     throw new Exception("传入的数据不全部都是等待出库");
                 }
@@ -266,10 +266,10 @@ namespace PelbeRex.Wms.Services
                 new_stock_order.Phone = c_order.Phone;
                 new_stock_order.StockOutTypeId = (byte)stock_out_types;
                 new_stock_order.CreatedOn = DateTime.UtcNow.AddHours(8);
-                new_stock_order.CreatedById = (long)MellatecContext.Current.User.UserId;
+                new_stock_order.CreatedById = MellatecContext.Current.User.UserId;
                 new_stock_order.CreatedByName = MellatecContext.Current.User.NativeName;
                 new_stock_order.ModifiedOn = DateTime.UtcNow.AddHours(8);
-                new_stock_order.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                new_stock_order.ModifiedById = MellatecContext.Current.User.UserId;
                 new_stock_order.ModifiedByName = MellatecContext.Current.User.NativeName;
                 new_stock_order.DeletionStateCode = (byte)DeletionStateCode.Normal;
                 new_stock_order.UniqueId = Guid.NewGuid();
@@ -287,7 +287,7 @@ namespace PelbeRex.Wms.Services
                     stock.StockOutStatuId = (byte)StockOutStatus.InStock;
                     stock.StockOutOrderId = new_stock_order.StockOutOrderId;
                     stock.StockOutOn = DateTime.UtcNow.AddHours(8);
-                    stock.StockOutById = (long)MellatecContext.Current.User.UserId;
+                    stock.StockOutById = MellatecContext.Current.User.UserId;
                     stock.StockOutByName = MellatecContext.Current.User.NativeName;
                     var pList = (from a in db.PurchaseItems join b in db.StockInOrderDetails on a.PurchaseItemId equals b.PurchaseItemId where b.StockInOrderId == stock.StockInOrderId select a).ToList();
                     foreach (var p in pList)
