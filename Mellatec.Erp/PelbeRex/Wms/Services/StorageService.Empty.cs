@@ -1,8 +1,0 @@
-using Mellatec.Wms.Contracts;
-
-namespace PelbeRex.Wms.Services
-{
-	public partial class StorageService : IStorageService
-	{
-	}
-}
