@@ -1,7 +1,7 @@
 -- Stored procedures that part 016 (PelbeRex, the Customer API's cache) and 028 call through DB.GetDataSet,
 -- in their plainest working form: the parameters the callers pass, the columns they read.
 
--- CustomerInfoCacheManager.RefreshCustomerInfo (read as Customer), PublicMethod.9.CheckIsComCustomer (IsCombine):
+-- CustomerInfoCacheManager.RefreshCustomerInfo (read as Customer), PublicMethod.StockInAndLookups.CheckIsComCustomer (IsCombine):
 -- the customer (table 0) and the joint-login types bound to it (table 1, LoginType).
 CREATE PROCEDURE [dbo].[GetCustomerBasicInfo]
     @CustomerId bigint

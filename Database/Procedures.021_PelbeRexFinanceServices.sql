@@ -10,7 +10,7 @@ BEGIN
 END
 GO
 
--- PayService.6.GetCustomerAccountingRecords: a page of the customer's balance details (of one order when @OrderNo is
+-- PayService.OrderPaymentsAndRecords.GetCustomerAccountingRecords: a page of the customer's balance details (of one order when @OrderNo is
 -- given), newest first. Table 0: the count; table 1: the rows of page @PageIndex (from 1) of @PageSize rows.
 CREATE PROCEDURE [dbo].[GetCustomerAccountingRecord]
     @OrderNo nvarchar(50) = NULL,

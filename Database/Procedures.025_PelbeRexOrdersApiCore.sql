@@ -53,7 +53,7 @@ BEGIN
 END
 GO
 
--- DeliveryExpressManage.9, 028 PublicMethod.6, 029 ExpressService: whether the customer's flash deliveries go free.
+-- DeliveryExpressManage.9, 028 PublicMethod.AbroadTransport, 029 ExpressService: whether the customer's flash deliveries go free.
 -- Code 100 with IsReduction: no free-delivery rule is kept here, so IsReduction is 0.
 CREATE PROCEDURE [dbo].[CheckCustomerIsReduction]
     @CustomerId bigint,
@@ -64,7 +64,7 @@ BEGIN
 END
 GO
 
--- DeliveryExpressManage.9, 028 PublicMethod.6, 029 ExpressService: the flash-delivery freight estimate, Code 100 with the
+-- DeliveryExpressManage.9, 028 PublicMethod.AbroadTransport, 029 ExpressService: the flash-delivery freight estimate, Code 100 with the
 -- freight of the site's band (dbo.FlashDeliveryFreightQuotes: MinWeight < weight <= MaxWeight) that holds the weight. Code 1
 -- tells the callers the freight calculator is not turned on (no band of the site holds the weight); Freight 0.
 CREATE PROCEDURE [dbo].[GetExpressFlashPackageEstimateFreight]

@@ -63,7 +63,7 @@ BEGIN
 END
 GO
 
--- PublicMethod.9.GetExpressPackageOrderNo: hands out the next unused business express number of the warehouse.
+-- PublicMethod.StockInAndLookups.GetExpressPackageOrderNo: hands out the next unused business express number of the warehouse.
 -- Code 100 with ExpressNo; Code 0 when none is left. 025's ExpressManage passes the order's package source too (unused).
 CREATE PROCEDURE [dbo].[GetBusinessExpressNoByWare]
     @WareId int,
@@ -98,7 +98,7 @@ BEGIN
 END
 GO
 
--- PublicMethod.9.GetAbroadWarehouseByType: the abroad warehouses (@TypeId 10, as StorageBind reads it) or the native ones;
+-- PublicMethod.StockInAndLookups.GetAbroadWarehouseByType: the abroad warehouses (@TypeId 10, as StorageBind reads it) or the native ones;
 -- with @IsFirst, led by 全部 (warehouse 0, which the lists filtering by it take as any).
 CREATE PROCEDURE [dbo].[GetAbraodWarehouseByType]
     @Language nvarchar(10),
@@ -117,7 +117,7 @@ BEGIN
 END
 GO
 
--- PublicMethod.9.GetWareHouseInfo: a warehouse's print and receiving information.
+-- PublicMethod.StockInAndLookups.GetWareHouseInfo: a warehouse's print and receiving information.
 CREATE PROCEDURE [dbo].[GetWarehouseInfoByWareId]
     @WareId int
 AS
@@ -132,7 +132,7 @@ BEGIN
 END
 GO
 
--- PublicMethod.9.GetStockOutEmployeeNo: the employee who stocks out from one warehouse to another.
+-- PublicMethod.StockInAndLookups.GetStockOutEmployeeNo: the employee who stocks out from one warehouse to another.
 CREATE PROCEDURE [dbo].[GetStockOutEmployeeNoByWareId]
     @FromWareId int,
     @WareId int
@@ -144,7 +144,7 @@ BEGIN
 END
 GO
 
--- PublicMethod.9.GetCustomerReceiveWarehouse: the warehouse a customer's goods of a type are received at.
+-- PublicMethod.StockInAndLookups.GetCustomerReceiveWarehouse: the warehouse a customer's goods of a type are received at.
 CREATE PROCEDURE [dbo].[GetCustomerReceiveWarehouse]
     @CustomerId bigint,
     @TypeId tinyint
@@ -154,7 +154,7 @@ BEGIN
 END
 GO
 
--- PublicMethod.9.GetCustomerReceiveAddress: the customer's default receiving address.
+-- PublicMethod.StockInAndLookups.GetCustomerReceiveAddress: the customer's default receiving address.
 CREATE PROCEDURE [dbo].[GetCustomerDefaultReceiveAddress]
     @CountryCode nvarchar(10) = NULL,
     @CustomerId bigint,
@@ -168,7 +168,7 @@ BEGIN
 END
 GO
 
--- PublicMethod.9.GetCustomerReceiveInfo / GetCustomerReceiveInfoTable: the receiver (Name, Mobile, Address) of a customer code.
+-- PublicMethod.StockInAndLookups.GetCustomerReceiveInfo / GetCustomerReceiveInfoTable: the receiver (Name, Mobile, Address) of a customer code.
 CREATE PROCEDURE [dbo].[GetCustomerReceiveInfoByCode]
     @CustomerCode nvarchar(50)
 AS
@@ -180,7 +180,7 @@ BEGIN
 END
 GO
 
--- PublicMethod.9.GetCustomerReceiveInfoTableByNew: as GetCustomerReceiveInfoByCode, with the express number asked about.
+-- PublicMethod.StockInAndLookups.GetCustomerReceiveInfoTableByNew: as GetCustomerReceiveInfoByCode, with the express number asked about.
 CREATE PROCEDURE [dbo].[GetCustomerReceiveInfoByCodeByNew]
     @CustomerCode nvarchar(50),
     @ExpressNo nvarchar(50)
@@ -218,7 +218,7 @@ BEGIN
 END
 GO
 
--- PublicMethod.9.GetAbroadCurrentWarehouseStroage (027's storage drop-downs): the storages of a warehouse (StorageId, WareStorage).
+-- PublicMethod.StockInAndLookups.GetAbroadCurrentWarehouseStroage (027's storage drop-downs): the storages of a warehouse (StorageId, WareStorage).
 CREATE PROCEDURE [dbo].[GetAbraodCurrentWarehouseStorage]
     @Language nvarchar(10),
     @WarehouseId int
@@ -231,7 +231,7 @@ BEGIN
 END
 GO
 
--- PublicMethod.9.GetWareCollectInfoByAbroadCarRecordList and 027's load-car ticket: one summary row for each abroad
+-- PublicMethod.StockInAndLookups.GetWareCollectInfoByAbroadCarRecordList and 027's load-car ticket: one summary row for each abroad
 -- load-car record whose SerialNo is in @SerialNo (one, or several separated by commas): its target warehouse and the
 -- collect boxes loaded on it (count, weight, volume). The counts by box kind (CoCount, ReCount, PickCount, benTu...,
 -- heBaoCount, kongYunCount) come back 0: the code shows no rule that sorts the boxes into those kinds.
@@ -375,7 +375,7 @@ BEGIN
 END
 GO
 
--- PublicMethod.10.CheckCustomerIsRefuse: whether the warehouse refuses the customer's packages of a type (Refused 1).
+-- PublicMethod.CustomerAndContainerChecks.CheckCustomerIsRefuse: whether the warehouse refuses the customer's packages of a type (Refused 1).
 CREATE PROCEDURE [dbo].[CheckCustomerIsRefusedByWarehouse]
     @CustomerCode nvarchar(50),
     @WareId int,
@@ -387,7 +387,7 @@ BEGIN
 END
 GO
 
--- PublicMethod.10.GetShippingMarkByWebsiteAndFreightType: the shipping mark of the website, freight type and warehouse.
+-- PublicMethod.CustomerAndContainerChecks.GetShippingMarkByWebsiteAndFreightType: the shipping mark of the website, freight type and warehouse.
 CREATE PROCEDURE [dbo].[GetShippingMarkByWebsiteAndFreightType]
     @WebsiteId int,
     @FreightTypeId tinyint,
@@ -398,7 +398,7 @@ BEGIN
 END
 GO
 
--- PublicMethod.10 (the user's storages): every storage with its warehouse and its default website (no user-to-warehouse map is kept).
+-- PublicMethod.CustomerAndContainerChecks (the user's storages): every storage with its warehouse and its default website (no user-to-warehouse map is kept).
 CREATE PROCEDURE [dbo].[GetAdminUserWarehouseStorages]
     @UserId bigint,
     @Language nvarchar(10)
@@ -415,7 +415,7 @@ BEGIN
 END
 GO
 
--- PublicMethod.10 (the next self-pick number): the highest self-pick number given out at the warehouse on that day.
+-- PublicMethod.CustomerAndContainerChecks (the next self-pick number): the highest self-pick number given out at the warehouse on that day.
 CREATE PROCEDURE [dbo].[GetDeliveryOrderZiTiNumberByDate]
     @WarehouseId int,
     @OperationDate datetime

@@ -114,7 +114,7 @@ CREATE TABLE [dbo].[WarehouseStockInUsers] (
 CONSTRAINT [PK_WarehouseStockInUsers] PRIMARY KEY ([WarehouseId], [UserId])
 )
 GO
--- The warehouse a customer's goods of a type are received at (028 PublicMethod.9: dbo.GetCustomerReceiveWarehouse).
+-- The warehouse a customer's goods of a type are received at (028 PublicMethod.StockInAndLookups: dbo.GetCustomerReceiveWarehouse).
 CREATE TABLE [dbo].[CustomerReceiveWarehouses] (
 [CustomerId] bigint NOT NULL,
 [TypeId] tinyint NOT NULL,
@@ -122,7 +122,7 @@ CREATE TABLE [dbo].[CustomerReceiveWarehouses] (
 CONSTRAINT [PK_CustomerReceiveWarehouses] PRIMARY KEY ([CustomerId], [TypeId])
 )
 GO
--- The employee who stocks out goods going from one warehouse to another (028 PublicMethod.9: dbo.GetStockOutEmployeeNoByWareId).
+-- The employee who stocks out goods going from one warehouse to another (028 PublicMethod.StockInAndLookups: dbo.GetStockOutEmployeeNoByWareId).
 CREATE TABLE [dbo].[WarehouseStockOutEmployees] (
 [FromWarehouseId] int NOT NULL,
 [WarehouseId] int NOT NULL,
@@ -131,7 +131,7 @@ CREATE TABLE [dbo].[WarehouseStockOutEmployees] (
 CONSTRAINT [PK_WarehouseStockOutEmployees] PRIMARY KEY ([FromWarehouseId], [WarehouseId])
 )
 GO
--- Business express numbers set aside for a warehouse, handed out once each (028 PublicMethod.9: dbo.GetBusinessExpressNoByWare).
+-- Business express numbers set aside for a warehouse, handed out once each (028 PublicMethod.StockInAndLookups: dbo.GetBusinessExpressNoByWare).
 CREATE TABLE [dbo].[BusinessExpressNos] (
 [ExpressNo] nvarchar(50) NOT NULL,
 [WarehouseId] int NOT NULL,
@@ -161,7 +161,7 @@ CREATE TABLE [dbo].[CustomerReceiveAddressImages] (
 CONSTRAINT [PK_CustomerReceiveAddressImages] PRIMARY KEY ([Id])
 )
 GO
--- Customers whose packages a warehouse refuses to sign in (028 PublicMethod.10: dbo.CheckCustomerIsRefusedByWarehouse).
+-- Customers whose packages a warehouse refuses to sign in (028 PublicMethod.CustomerAndContainerChecks: dbo.CheckCustomerIsRefusedByWarehouse).
 CREATE TABLE [dbo].[CustomerRefusedWarehouses] (
 [CustomerCode] nvarchar(50) NOT NULL,
 [WarehouseId] int NOT NULL,
@@ -169,7 +169,7 @@ CREATE TABLE [dbo].[CustomerRefusedWarehouses] (
 CONSTRAINT [PK_CustomerRefusedWarehouses] PRIMARY KEY ([CustomerCode], [WarehouseId], [TypeId])
 )
 GO
--- The shipping mark of a website's goods of a freight type at a warehouse (028 PublicMethod.10: dbo.GetShippingMarkByWebsiteAndFreightType).
+-- The shipping mark of a website's goods of a freight type at a warehouse (028 PublicMethod.CustomerAndContainerChecks: dbo.GetShippingMarkByWebsiteAndFreightType).
 CREATE TABLE [dbo].[ShippingMarks] (
 [WebsiteId] int NOT NULL,
 [FreightTypeId] tinyint NOT NULL,

@@ -9,7 +9,7 @@ using Xunit;
 namespace Erp.Tests
 {
     /// <summary>
-    /// 028's PublicMethod pieces .2, .6 and .10: the rules that need no database.
+    /// 028's PublicMethod pieces ApplyOrderStock, AbroadTransport and CustomerAndContainerChecks: the rules that need no database.
     /// </summary>
     public class Part028PublicMethodTests
     {
@@ -51,7 +51,7 @@ namespace Erp.Tests
     }
 
     /// <summary>
-    /// 028's PublicMethod.2 and .8 on the SQL Server stand-in: stock moves keep the weighted-average cost, and a
+    /// 028's PublicMethod.ApplyOrderStock and .ProductStock on the SQL Server stand-in: stock moves keep the weighted-average cost, and a
     /// stock row without a location (LocationId null) is a row the model stores.
     /// </summary>
     [Collection("SqlServer")]

@@ -10,8 +10,8 @@ namespace Mellatec.Api.Enums
     /// buy, 秒杀 flash sale, 快抢 rush buy, 买一送一) take the other seller ids 50, 55, 65 and 75 (chosen);
     /// MallEnCharge (绩优充值, a top-up) is 40, the source whose paid orders CancelCustomerOrder keeps;
     /// JingPinTuanGou (精品团购), Ancientone and Yecao (the collected-cart sources) are 45, 80 and 85 (chosen).
-    /// 021's PayService.4 names the sites the orders come from (PayForCustomerOrderByNew): MFL 10, Jetmall 50, QuavaTor 65.
-    /// PayService.5 names the sources whose payments go to the seller system ONLINE_SOURCE (10) and API_SOURCE (50).
+    /// 021's PayService.CustomerOrderPaymentByNew names the sites the orders come from (PayForCustomerOrderByNew): MFL 10, Jetmall 50, QuavaTor 65.
+    /// PayService.CustomerOrderListPayment names the sources whose payments go to the seller system ONLINE_SOURCE (10) and API_SOURCE (50).
     /// </summary>
     public enum CustomerOrderSources : byte
     {

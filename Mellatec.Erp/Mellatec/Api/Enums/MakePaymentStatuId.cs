@@ -4,9 +4,9 @@ namespace Mellatec.Api.Enums
     /// Where a make-up payment stands (MakePayment2Order.MakePaymentStatuId), by the order manager's names:
     /// NotPayment 1 and PaySuccess 2, the numbers PayService uses; SellerInvalid, voided on
     /// the seller's side, 3 (chosen).
-    /// 021's PayService.2 names PaySuccess Complete.
-    /// PayService.4 names NotPayment Progressing.
-    /// PayService.5 names PaySuccess COMPLATE,
+    /// 021's PayService.CustomerOrderPayment names PaySuccess Complete.
+    /// PayService.CustomerOrderPaymentByNew names NotPayment Progressing.
+    /// PayService.CustomerOrderListPayment names PaySuccess COMPLATE,
     /// and NotPayment, audited and waiting for the customer's payment, AUDIT.
     /// 024's CancelThePurchasePriceCustomerOrderWorker names NotPayment Watting, and a request refused when left unpaid
     /// too long Refuse (SellerInvalid's 3).

@@ -1,7 +1,7 @@
 namespace Mellatec.Api.Enums
 {
     /// <summary>
-    /// A warehouse's type (Warehouse.WarehouseTypeId, a short) as 029's BoxDistributionManage names the branch ones: 分店仓库 10 and 合作分店仓库 15, the two types 028's PublicMethod.10 takes together.
+    /// A warehouse's type (Warehouse.WarehouseTypeId, a short) as 029's BoxDistributionManage names the branch ones: 分店仓库 10 and 合作分店仓库 15, the two types 028's PublicMethod.CustomerAndContainerChecks takes together.
     /// They are the agents' warehouses, the two kinds 028's PublicMethod.IsOtherAgentWarehouse tests (a shipping agent's office, 直营仓库
     /// as BoxDistributionManage also names 10, and a drop-shipping agent's warehouse, whose collect boxes 029's CalculateCollectBoxFreightAsync
     /// charges to the agent); a staff user without a working warehouse counts as working in a normal one (045's LoginManager, 1).

@@ -22,7 +22,7 @@ namespace Mellatec.Data.SqlClient
     /// OrdersManage.3 makes an order Auditing, under a CS's review: 客服审核.
     /// 024's OrderService names 待仓库发货 WaitingStockOut and 已出库 OutOfStorage for a stock sale's items, and 已出库 InTransit
     /// for an order made from a transport package.
-    /// 021's PayService.6 pays several orders at once between 企业审核通过 (audited, Payment) and 已挂账 (paid on account, Finish).
+    /// 021's PayService.OrderPaymentsAndRecords pays several orders at once between 企业审核通过 (audited, Payment) and 已挂账 (paid on account, Finish).
     /// </summary>
     public enum CustomerOrderStatus : byte
     {

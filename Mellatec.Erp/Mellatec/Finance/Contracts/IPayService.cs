@@ -5,7 +5,7 @@ namespace Mellatec.Finance.Contracts
     /// <summary>
     /// The payment service: paying international freight (and coupons against it), express and transfer fees from
     /// the customer's balance, and the finance site's root address for 031's tab strips. The members
-    /// other callers use come with the files that call them: PayForCustomerOrderList (PayService.5,
+    /// other callers use come with the files that call them: PayForCustomerOrderList (PayService.CustomerOrderListPayment,
     /// for OnlinePayService).
     /// </summary>
     public interface IPayService
