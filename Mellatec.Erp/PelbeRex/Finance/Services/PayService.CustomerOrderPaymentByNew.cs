@@ -307,7 +307,7 @@ namespace PelbeRex.Finance.Services
                          customerId: customerOrder.CustomerId,
                          customerName: customerOrder.CustomerName,
                          paymentOptionId: PaymentModes.UsedBalance,
-                         amount: (decimal)costBalanceAmount,
+                         amount: costBalanceAmount,
                          actualPaymentAmount: 0,
                          currencyCode: customerOrder.TotalAmountCurrencyCode,
                          orderNo: customerOrder.OrderNo);

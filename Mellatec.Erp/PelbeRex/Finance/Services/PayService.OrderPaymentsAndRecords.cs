@@ -511,7 +511,7 @@ namespace PelbeRex.Finance.Services
                     return new WithdrawCashRequest()
                     {
                         AuditSerialNo = audit.AuditSerialNo,
-                        CreatedOn = (DateTime)audit.CreatedOn,
+                        CreatedOn = audit.CreatedOn,
                         WithdrawCashStatuId = (long)audit.WithdrawCashStatuId
                     };
                 }

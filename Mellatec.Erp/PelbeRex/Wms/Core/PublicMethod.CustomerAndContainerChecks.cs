@@ -160,7 +160,7 @@ namespace PelbeRex.Wms.Core
                 IsAutoDeduction = isAutoDeduction,
                 IsAutoDelivery = isAutoDelivery,
                 CreatedOn = DateTime.Now,
-                CreatedById = (long)Mellatec.Passport.Client.PassportContext.Current.User.UserId,
+                CreatedById = Mellatec.Passport.Client.PassportContext.Current.User.UserId,
                 CreatedByName = Mellatec.Passport.Client.PassportContext.Current.User.NativeName,
                 DeliveryServiceTypeId = deliveryServiceTypeId.HasValue ? deliveryServiceTypeId.Value : (byte)4,
             };

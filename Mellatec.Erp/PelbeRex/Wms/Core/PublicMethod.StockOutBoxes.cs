@@ -419,7 +419,7 @@ namespace PelbeRex.Wms.Core
                 if (model.Balance >= sum && autopay.Consume(db, customerOrder.WebsiteId, customerOrder.CustomerId, customerOrder.CustomerName, PaymentModes.Abroad2Domestic, sum, 0, customerOrder.CustomerCurrencyCode, orderNo: e))
                 {
                     isPay = true;
-                    transport_out_box.PayFreightById = (long)PassportContext.Current.User.UserId;
+                    transport_out_box.PayFreightById = PassportContext.Current.User.UserId;
                     transport_out_box.PayFreightByName = PassportContext.Current.User.NativeName;
                     transport_out_box.PayFreightOn = DateTime.Now;
                 }
@@ -435,7 +435,7 @@ namespace PelbeRex.Wms.Core
             }
             if (Kernel.GetService<IStorageService>().sendMaill(MailClass.发送转运费用, customerOrder.Country, customerOrder, d, transport_out_box, isPay, I, J, balance))
             {
-                transport_out_box.SendEmailById = (long)PassportContext.Current.User.UserId;
+                transport_out_box.SendEmailById = PassportContext.Current.User.UserId;
                 transport_out_box.SendEmailByName = PassportContext.Current.User.NativeName;
                 transport_out_box.SendEmailOn = DateTime.Now;
             }
