@@ -465,8 +465,7 @@ namespace PelbeRex.Finance.Services
                                 }
                                 if (expressPaymentAmount > balancePaidAmount)
                                 {
-                                    var temp = sur_balanceDetail.Pay - balancePaidAmount;
-                                    Guid feeId = service.CreateOrderItemDetail(db, customerOrder.OrderId, null, null, (byte)OrderItem2FinanceDetailsFeeItem.AccountPaymentFee, temp, null, null, null, null, sur_balanceDetail.CurrencyCode, customerOrder.OrderAuditOn);
+                                    Guid feeId = service.CreateOrderItemDetail(db, customerOrder.OrderId, null, null, (byte)OrderItem2FinanceDetailsFeeItem.AccountPaymentFee, sur_balanceDetail.Pay - balancePaidAmount, null, null, null, null, sur_balanceDetail.CurrencyCode, customerOrder.OrderAuditOn);
                                     service.CreateBalanceItemDetail(db, sur_balanceDetail.ChargeId, expressPaymentAmount - balancePaidAmount, null, (byte)OrderItem2FinanceDetailsFeeItem.AccountPaymentFee, customerOrder.CustomerCurrencyCode, feeId, sur_balanceDetail.CreatedOn);
                                 }
                                 db.SaveChanges();

@@ -545,10 +545,9 @@ namespace PelbeRex.Finance.Services
                                     //如果没超出授权金额，将余额纳入
                                     if (costBalanceAmount > selfMoney)
                                     {
-                                        var sd = payment.Pay - selfMoney;
                                         var otherOrderItemId = financeAmountsServices.CreateOrderItemDetail(
                                             db,
-                                            customerOrder.OrderId, null, null, (byte)20, sd, null, null, null, null, payment.CurrencyCode, customerOrder.OrderAuditOn);
+                                            customerOrder.OrderId, null, null, (byte)20, payment.Pay - selfMoney, null, null, null, null, payment.CurrencyCode, customerOrder.OrderAuditOn);
 
                                         financeAmountsServices.CreateBalanceItemDetail(db, payment.ChargeId, costBalanceAmount - selfMoney, null, (byte)20, customerOrder.CustomerCurrencyCode, otherOrderItemId, payment.CreatedOn);
                                     }

@@ -40,7 +40,7 @@ namespace PelbeRex.Finance.Services
                     // returned as null.
                     throw new MellatecException((int)Status.Invalid, (int)Statu.None, (int)StatuDetails.WithdrawCash_RequestInvalid, language);
                 }
-                WithdrawCashRequest result = new WithdrawCashRequest
+                return new WithdrawCashRequest
                 {
                     WebsiteId = db_withdraw.WebsiteId,
                     AuditSerialNo = db_withdraw.AuditSerialNo,
@@ -67,7 +67,6 @@ namespace PelbeRex.Finance.Services
                     ModifiedByName = db_withdraw.ModifiedByName,
                     ModifiedOn = db_withdraw.ModifiedOn,
                 };
-                return result;
             }
         }
 

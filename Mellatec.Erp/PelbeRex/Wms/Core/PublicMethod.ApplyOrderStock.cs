@@ -38,11 +38,9 @@ namespace PelbeRex.Wms.Core
 					{
 						defaultCurrencyCode = frontWebsite.DefaultCurrencyCode;
 						IBasicService service = Mellatec.Kernel.GetService<IBasicService>();
-						ExchangeRateLevels five = ExchangeRateLevels.Five;
-						ExchangeDirections one = ExchangeDirections.One;
 						// Converts from RMB into the site's default currency, so the rate means
 						// units of the site currency per RMB.
-						ExchangeRate exchangeRate = service.GetExchangeRate(five, one, "RMB", defaultCurrencyCode, "CN");
+						ExchangeRate exchangeRate = service.GetExchangeRate(ExchangeRateLevels.Five, ExchangeDirections.One, "RMB", defaultCurrencyCode, "CN");
 						nullable = new decimal?(exchangeRate.Rate);
 					}
 					List<long>.Enumerator enumerator = ids.GetEnumerator();

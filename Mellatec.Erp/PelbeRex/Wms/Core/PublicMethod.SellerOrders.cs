@@ -59,15 +59,13 @@ namespace PelbeRex.Wms.Core
             // Only notices of type 3 that belong to the given box count; rows with no order item
             // id are dropped, and the shipped quantity is summed per order item. Example: two
             // records of 2 and 3 for one item give Quantity 5.
-            var data = (from a in db.OutOfStorageRecords
+            return (from a in db.OutOfStorageRecords
                         join b in db.StockOutNotices on a.NoticeID equals b.NoticeID
                         where b.NoticeTypeId == (byte)3
                         && a.StockingOrderItemId != null
                         && b.BoxId == box_id
                         group a by a.StockingOrderItemId into g
                         select new Mellatec.Api.Domain.CustomerOrderItem { UniqueId = g.Key.Value, Quantity = g.Sum(p => p.Quantity) }).ToList();
-
-            return data;
         }
 
         /// <summary>
@@ -77,7 +75,7 @@ namespace PelbeRex.Wms.Core
         /// <returns></returns>
         public static List<Mellatec.Api.Domain.CustomerBasicSetting> GetTranspackageCodeList(ErpEntities db)
         {
-            var data = (from a in db.CustomerBasicSettings
+            return (from a in db.CustomerBasicSettings
                         join b in db.Customers on a.CustomerId equals b.CustomerId
                         where b.FrontWebsiteId == 9//只有指定网站才会有转运出库包裹
                         select new Mellatec.Api.Domain.CustomerBasicSetting()
@@ -86,8 +84,6 @@ namespace PelbeRex.Wms.Core
                             CustomerCode = b.CustomerCode,
                             StockOutDay = a.TranspackageOutDay
                         }).ToList();
-
-            return data;
         }
 
         /// <summary>

@@ -549,9 +549,7 @@ namespace PelbeRex.Wms.Core
             SqlParameter[] parameters = {
               new SqlParameter("@CustomerCode", customer_code)
             };
-            DataTable info_table = DB.GetDataSet(DB.DataBase.Erp, "dbo.GetCustomerReceiveInfoByCode", parameters).Tables[0];
-
-            return info_table;
+            return DB.GetDataSet(DB.DataBase.Erp, "dbo.GetCustomerReceiveInfoByCode", parameters).Tables[0];
         }
 
         public static System.Data.DataTable GetCustomerReceiveInfoTableByNew(string customer_code, string express_no)
@@ -561,9 +559,7 @@ namespace PelbeRex.Wms.Core
               new SqlParameter("@CustomerCode", customer_code),
               new SqlParameter("@ExpressNo", express_no)
             };
-            DataTable info_table = DB.GetDataSet(DB.DataBase.Erp, "dbo.GetCustomerReceiveInfoByCodeByNew", parameters).Tables[0];
-
-            return info_table;
+            return DB.GetDataSet(DB.DataBase.Erp, "dbo.GetCustomerReceiveInfoByCodeByNew", parameters).Tables[0];
         }
 
         /// <summary>
