@@ -5,6 +5,7 @@ using Mellatec.Server.Services;
 using Mellatec.Finance.Contracts;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api.Domain;
+using Mellatec.Api.Enums;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
 
 namespace PelbeRex.Finance.Services
@@ -73,7 +74,7 @@ namespace PelbeRex.Finance.Services
                                 var refundAduit = returnOrder.RefundAduits.FirstOrDefault();
                                 if (refundAduit != null)
                                 {
-                                    if (refundAduit.RefundPaymentStatuId == 3)//已退款
+                                    if (refundAduit.RefundPaymentStatuId == (byte)RefundPaymentStatus.Refunded)//已退款
                                     {
                                         customerOrderReturnQuantity += returnOrderItem.ReturnQuantity;
                                     }
@@ -106,7 +107,7 @@ namespace PelbeRex.Finance.Services
             // single items. Only refunded audits (status 3) with an actual payment are included.
             var customer_refund_order_dbs = (from a in db.RefundAduits
                                              where a.CustomerOrderNo == customer_order.OrderNo &&
-                                             a.RefundPaymentStatuId == 3 &&
+                                             a.RefundPaymentStatuId == (byte)RefundPaymentStatus.Refunded &&
                                              a.ActualPayment != null
                                              select a).ToList();
             if (customer_refund_order_dbs.Count() > 0)
@@ -205,7 +206,7 @@ namespace PelbeRex.Finance.Services
                                             var refundAduit = returnOrder.RefundAduits.FirstOrDefault();
                                             if (refundAduit != null)
                                             {
-                                                if (refundAduit.RefundPaymentStatuId == 3)//已退款
+                                                if (refundAduit.RefundPaymentStatuId == (byte)RefundPaymentStatus.Refunded)//已退款
                                                 {
                                                     customerOrderReturnQuantity += returnOrderItem.ReturnQuantity;
                                                 }
@@ -230,7 +231,7 @@ namespace PelbeRex.Finance.Services
                             // that buyer's purchase orders.
                             var purchase_refund_order_dbs = (from a in db.RefundAduits
                                                              where a.PurchaseOrderNo == purchase_order.PurchaseOrderNo &&
-                                                             a.RefundPaymentStatuId == 3 &&
+                                                             a.RefundPaymentStatuId == (byte)RefundPaymentStatus.Refunded &&
                                                              a.ActualPayment != null
                                                              select a).ToList();
                             if (purchase_refund_order_dbs.Count() > 0)

@@ -62,7 +62,7 @@ namespace PelbeRex.Finance.Services
 
             if (customerOrder.CustomerOrderItems.Any(o => o.Status == (Byte)CustomerOrderItemStatus.OutOfStock))//订单已缺货的才判断
             {
-                makepayeement_goodAmount = db.MakePayment2Order.Where(o => o.OrderID == customerOrder.OrderId && o.MakePaymentStatuId == 1 && o.MakePaymentTypeId == 2).ToList();
+                makepayeement_goodAmount = db.MakePayment2Order.Where(o => o.OrderID == customerOrder.OrderId && o.MakePaymentStatuId == 1 && o.MakePaymentTypeId == (byte)MakePaymentTypes.商品补差).ToList();
                 if (makepayeement_goodAmount.Count > 0)
                 {
                     makepayeement_goodAmount.ForEach(p =>
@@ -70,7 +70,7 @@ namespace PelbeRex.Finance.Services
                         fillGoodAmount += p.LocalDifference;
                     });
                 }
-                makepayeement_agentFee = db.MakePayment2Order.Where(o => o.OrderID == customerOrder.OrderId && o.MakePaymentStatuId == 1 && o.MakePaymentTypeId == 1).ToList();
+                makepayeement_agentFee = db.MakePayment2Order.Where(o => o.OrderID == customerOrder.OrderId && o.MakePaymentStatuId == 1 && o.MakePaymentTypeId == (byte)MakePaymentTypes.CN2TH补差).ToList();
                 if (makepayeement_agentFee.Count > 0)
                 {
                     fillFreigth = makepayeement_agentFee.Sum(p => p.LocalDifference);
@@ -325,7 +325,7 @@ namespace PelbeRex.Finance.Services
                         //已发货不能改状态
                         if (item.Quantity > 0 && item.Status < (int)CustomerOrderItemStatus.WaitingSent && item.Status > (int)CustomerOrderItemStatus.Payment)
                         {
-                            if (item.CustomerOrder.CustomerOrderSourceId == 10)
+                            if (item.CustomerOrder.CustomerOrderSourceId == (byte)CustomerOrderSources.MFL)
                             {
                                 item.Status = (Byte)CustomerOrderItemStatus.WaitingAudited;
                             }
