@@ -2,8 +2,8 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// Where a purchase item's goods stand (PurchaseItem.PurchaseItemGoodsStatuId), one scale under the names its callers use.
-    /// 024's OrderService.5 pays the items to be bought (待采购), makes them paid and waiting to be stocked in (待入库), and needs no
-    /// payment from 无须采购 (nothing to buy) up; 024's OrderService.10 makes parcels for the bought ones (PurchaseConfirmed) and its
+    /// 024's OrderService.PurchasePayment pays the items to be bought (待采购), makes them paid and waiting to be stocked in (待入库), and needs no
+    /// payment from 无须采购 (nothing to buy) up; 024's OrderService.TaobaoSyncAndStockOut makes parcels for the bought ones (PurchaseConfirmed) and its
     /// mail sync for the ones the seller sent (HaveSend); then how they were signed for at the warehouse, as 029's StorageService.7
     /// names them (being received 3, a return asked for 4, all received 5, after PurchaseGoodsStatus's Review 1 and Ordered 2):
     /// short, over, finished. No code gives the ids; they are numbered here.
