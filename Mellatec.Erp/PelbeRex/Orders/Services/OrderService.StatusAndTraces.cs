@@ -32,7 +32,7 @@ namespace PelbeRex.Orders.Services
         /// <returns></returns>
         private CustomerOrderItem CustomerOrderItemEntityConversion(Mellatec.Data.SqlClient.CustomerOrderItem orderGood, string language)
         {
-            var condition = new Mellatec.Api.Domain.CustomerOrderItem()
+            return new Mellatec.Api.Domain.CustomerOrderItem()
             {
                 ItemId = orderGood.ItemId,
 
@@ -77,7 +77,6 @@ namespace PelbeRex.Orders.Services
                 OutSkuId = orderGood.OutSkuId,
                 UniqueId = orderGood.UniqueId
             };
-            return condition;
         }
 
         /// <summary>
