@@ -1,231 +1,360 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Linq;
-using Mellatec.Api.Domain;
-using Mellatec.Api.Rights;
-using Mellatec.B2B.Orders.Contracts;
+using System.Web;
 using Mellatec.Data.SqlClient;
-using Mellatec.Email.Services;
-using Mellatec.Passport.Contracts;
+using Mellatec.Passport.Client;
+using Mellatec.Data;
+using Mellatec.Server.Services.Contracts;
 using Mellatec.Server.Services;
-using Mellatec.Utilities.Helpers;
-using System.Configuration;
-using System.Net;
+using Mellatec.Api.Response;
+using Mellatec.Api.Domain;
+using Mellatec.Api;
+using Mellatec;
+using Pelberex.Shop.Data.SqlClient;
+using Mellatec.B2B.Orders.Contracts;
+using PelbeRex.Orders.Core;
+using Mellatec.Api.Enums;
+using Mellatec.Api.Request;
+using Newtonsoft.Json;
+using Mellatec.Utilities;
+using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
+using ReturnOrder = Mellatec.Data.SqlClient.ReturnOrder;
 
 namespace PelbeRex.Orders.Services
 {
-    public partial class OrderService
+    public partial class OrderService : IOrderService
     {
-        /// <summary>
-        /// 自动分配审核人员
-        /// </summary>
-        /// <param name="db">EntityObject</param>
-        /// <param name="customer_order_unique_id">订单唯一码</param>
-        /// <returns>是否分配成功</returns>
-        public bool AutoAsignAuditCS(ErpEntities db, Guid customer_order_unique_id ,int website_id)
+        public Mellatec.Data.SqlClient.CustomerOrder GetCustomerOrderByBoxId(ErpEntities db, Guid box_unique_id)
         {
-            // Stays null until the stored procedure returns a candidate, so no assignment is
-            // written when nobody is picked.
-            long? asignId ;
-            Guid uniqueGuid = new Guid("4c86f363-a669-4569-a99d-f0ea7172474d");
+            // The box is looked up only to read its serial number.
+            var box = db.StockOutBoxes.FirstOrDefault(o => o.UniqueId == box_unique_id);
 
-            // Only orders still in 需分拣审核 status qualify, so an order that was already moved on by
-            // hand is not found and the next check throws.
-            Mellatec.Data.SqlClient.CustomerOrder order = db.CustomerOrders.FirstOrDefault(p => p.UniqueId == customer_order_unique_id && p.Status == (byte)CustomerOrderStatus.需分拣审核);
-
-            // A missing order throws instead of returning false; false is kept for the case where
-            // the procedure returns no candidate.
-            if (null == order)
+            if (box == null)
             {
-                throw new Exception("没有找到需要分配的订单，可能已经CS手动分配。");
-            }
-            else if (order.OrderAuditOn != null)
-            {
-                throw new Exception("订单 "+order.OrderNo+" 已经由 "+order.OrderAuditByName+" 在 "+order.OrderAuditOn+" 审核过了。");
+                // Each failure throws, so a null result never reaches the caller.
+                throw new Exception("找不到这个箱子。");
             }
 
-            IPassportService passportService = Mellatec.Kernel.GetService<IPassportService>();
-            // The candidate pool is the users of this role on the given website who hold 创建和修改
-            // rights; only these can be chosen.
-            List<BackgroundUser> users = passportService.GetBackgroundUsersOfWebsite(uniqueGuid, 28, website_id, SystemRights.创建和修改, false);//取出某个角色下所有人员
-            if (users == null || users.Count < 1)
+            // Matches on box serial number, not on the box row, so every stock-in order packed in
+            // any box with this serial counts. The stock-out order is the first one found through
+            // those stock-in orders.
+            var stockout_order = db.StockOutOrders.Where(s => (from d in db.StockInOrders
+                                                               join f in db.StockOutBoxes on d.BoxId.Value equals f.BoxId
+                                                               where f.BoxSerialNo == box.BoxSerialNo
+                                                               select d.StockOutOrderId).Contains(s.StockOutOrderId))
+                                 .FirstOrDefault();
+
+            if (stockout_order == null)
             {
-                throw new Exception("没有指定能够被自动分配审核CS的后台操作人员，请联系技术支持");
+                throw new Exception("箱子里面是空的，无法提取收件人信息。");
             }
 
-            asignId = null;
-            string asignName = null;
+            // The customer order number comes from the first stock-in order of that stock-out
+            // order, so a box is assumed to belong to one customer order.
+            string customer_order_no = stockout_order.StockInOrders.FirstOrDefault().CustomerOrderNo;
 
-            SqlParameter[] sqlParameter = new SqlParameter[2];
+            var customer_order = db.CustomerOrders.FirstOrDefault(o => o.OrderNo == customer_order_no);
 
-            // The whole candidate list goes to the stored procedure as XML, and the procedure
-            // picks who gets the order.
-            string xml = Mellatec.Utilities.Helpers.EntityToXmlHelper<BackgroundUser>.EntityToXml(users);
-
-            sqlParameter[0] = new SqlParameter("@xml", xml);
-            // The status tells the procedure which assignment load to weigh when it picks a user.
-            sqlParameter[1] = new SqlParameter("@status", (int)CustomerOrderStatus.客服分配订单);
-
-            System.Data.DataTable dt = DB.GetDataSet(DB.DataBase.SaleRptSvc, "dbo.GetAssignedCSToOrders", sqlParameter).Tables[0];
-
-            // With no row returned, nothing on the order has changed yet, so returning false
-            // leaves it untouched.
-            if (dt.Rows.Count == 0)
+            if (customer_order == null)
             {
-                return false;
-            }
-            else
-            {
-                asignId = DataTypeHelper.GetLongNull(dt.Rows[0][0].ToString());
-                // First throws if the returned id is not in the users list, so the procedure must
-                // only return ids taken from the XML.
-                asignName = users.First(p => p.UserId == asignId).NativeName;
+                throw new Exception("找不到对应的会员订单号。");
             }
 
-
-
-            order.AssignedById = asignId;
-            order.AssignedName = asignName;
-            order.AssignedOn = DateTime.Now;
-            order.Status = (byte)CustomerOrderStatus.客服分配订单;
-            order.ModifiedById = MellatecContext.Current.User.UserId;
-            order.ModifiedByName = MellatecContext.Current.User.NativeName;
-            order.ModifiedOn = DateTime.Now;
-            // Every line moves to the new status, including zero-quantity lines, unlike the
-            // purchase assignment.
-            order.CustomerOrderItems.ToList().ForEach(p => { p.Status = (byte)CustomerOrderStatus.客服分配订单;p.ModifiedById = MellatecContext.Current.User.UserId;p.ModifiedByName = MellatecContext.Current.User.NativeName;p.ModifiedOn = DateTime.Now; });
-
-            CustomerOrderTrace log = new CustomerOrderTrace()
-            {
-                OrderId = order.OrderId,
-                OperatorId = MellatecContext.Current.User.UserId,
-                OperatorName = MellatecContext.Current.User.NativeName,
-                CreateOn = DateTime.Now,
-                UniqueId = Guid.NewGuid(),
-                OrderTraceMessageFormatId = 3,
-                Param1 = MellatecContext.Current.User.NativeName,
-                Param2 = asignName
-            };
-            db.CustomerOrderTraces.AddObject(log);
-            // Saved here so that the push notice below is sent only for an assignment already
-            // written.
-            int result = db.SaveChanges();
-
-            if (result > 0)
-            {
-                // The push uses Username, while the order and the trace record NativeName.
-                var userName = users.First(p => p.UserId == asignId).Username;
-                var url = System.Configuration.ConfigurationManager.AppSettings["pushUrl"];
-
-                var pushUrl = string.Format("{0}/send.ashx?name={1}&msg=你有新的订单需处理，订单号{2}", url, userName, order.OrderNo);
-
-
-                HttpHelper http = new HttpHelper();
-                HttpItem item = new HttpItem()
-                {
-                    URL = pushUrl,//URL     必需项    
-                    Method = "get",//URL     可选项 默认为Get  
-                    Allowautoredirect = true,
-                    ResultType = ResultType.String,//返回数据类型，是Byte还是String
-                    ResultCookieType = ResultCookieType.CookieCollection,
-                    CookieCollection = null,
-                    Referer = "",
-                };
-                // The response body is not checked, and the assignment is already saved whatever
-                // the push returns.
-                string html = http.GetHtml(item).Html;
-            }
-
-
-            // Returns true even when SaveChanges reported no rows, as long as a candidate was
-            // found.
-            return true;
+            return customer_order;
         }
 
-        /// <summary>
-        /// 自动分配采购人员
-        /// </summary>
-        /// <param name="db">EntityObject</param>
-        /// <param name="customer_order_unique_id">订单唯一码</param>
-        /// <returns>是否分配成功</returns>
-        public bool AutoAsignPurchaseCS(ErpEntities db, Guid customer_order_unique_id, int website_id,out string cs_name)
+        public long CreatePurchaseItem(string purchase_order_no, string gift_name, string spec_name, string declared_name, int gift_quantity, decimal cnprice, GoodTypes goods_type, byte unit)
         {
-            long? purchaseId;
-            Guid uniqueGuid = new Guid("B3EA3BB2-BB96-4221-8F2F-366BDD2E2A9E");
-            // Only orders in 等待客服分配订单 status qualify; others throw below.
-            Mellatec.Data.SqlClient.CustomerOrder order = db.CustomerOrders.FirstOrDefault(p => p.UniqueId == customer_order_unique_id && p.Status == (byte)CustomerOrderStatus.等待客服分配订单);
+            string tmp = "【赠品】";
 
-            if (null == order)
+            if (goods_type == GoodTypes.Accessory)
             {
-                throw new Exception("没有找到需要分配的订单，可能已经CS手动分配。");
-            }
-            purchaseId = null;
-
-
-            IPassportService passportService = Mellatec.Kernel.GetService<IPassportService>();
-            // The pool is a different role on the same website, limited to users with 完全控制 rights.
-            List<BackgroundUser> users = passportService.GetBackgroundUsersOfWebsite(uniqueGuid, 52, website_id, SystemRights.完全控制, false);//取出某个角色下所有人员
-            if (users.Count() < 1)
-            {
-                throw new Exception("没有指定能够被自动分配采购CS的后台操作人员，请联系技术支持。website_id:" + website_id.ToString());
+                tmp = "【配件】";
             }
 
-            // The out parameter is set before any return; the throws above do not need it.
-            cs_name = null;
+            // The prefix is added before the duplicate check and the goods lookup, so both compare
+            // against the prefixed name. For example, "Pen" as an accessory is stored and matched
+            // as "【配件】Pen".
+            gift_name = tmp + gift_name;
 
-            SqlParameter[] sqlParameter = new SqlParameter[2];
-
-            string xml = Mellatec.Utilities.Helpers.EntityToXmlHelper<BackgroundUser>.EntityToXml(users);
-  
-            sqlParameter[0] = new SqlParameter("@xml", xml);
-            // Same procedure as the audit assignment, weighted by the purchasing status.
-            sqlParameter[1] = new SqlParameter("@status", (int)CustomerOrderStatus.等待采购提交订单);
-
-            System.Data.DataTable dt = DB.GetDataSet(DB.DataBase.SaleRptSvc, "dbo.GetAssignedCSToOrders", sqlParameter).Tables[0];
-
-
-            if (dt.Rows.Count == 0)
+            using (var db = new Db(Db.Location.Erp))
             {
-                return false;
+                var po = db.PurchaseOrders.FirstOrDefault(o => o.PurchaseOrderNo == purchase_order_no);
+
+                if (po == null)
+                {
+                    throw new Exception("找不到对应的采购订单。采购订单号：" + purchase_order_no);
+                }
+
+                var co = db.CustomerOrders.FirstOrDefault(o => o.OrderNo == po.CustomerOrderNo);
+
+                // One gift or accessory line is allowed per customer order, name and goods type.
+                // The same name under the other type is still accepted.
+                if (db.CustomerOrderItems.Where(a => a.OrderId == co.OrderId && a.GoodsName == gift_name && a.GoodsTypeId == (byte)goods_type).ToList().Count > 0)
+                {
+                    throw new Exception(string.Format("此会员订单：{0}已存在该【{1}】：{2}", co.OrderNo, goods_type, gift_name));
+                }
+
+                // Goods are found or created by shop and prefixed name, and the item copies the
+                // returned name, links and id rather than the caller's text.
+                Mellatec.Api.Domain.Goods good = Mellatec.Kernel.GetService<IShopService>().GetGoods(po.ShopId, gift_name, 0L, 0m, string.Empty, string.Empty, string.Empty);
+
+                // The gift line is free to the customer: price, freight, weight and volume are
+                // zero, and only the purchase cost cnprice is kept.
+                CustomerOrderItem customer_order_item = new CustomerOrderItem
+                {
+                    OrderId = co.OrderId,
+                    GoodsId = good.GoodsId,
+                    GoodsURL = good.DetailUrl,
+                    GoodsImgURL = good.DefaultImageUrl,
+                    GoodsName = good.GoodsName,
+                    Quantity = gift_quantity,
+                    OutSkuTitle = spec_name,
+                    Price = 0,
+                    TaobaoCategoryId = 0,
+                    Currency = co.CustomerCurrencyCode,
+                    ShopName = po.PurchaseItems.First().CustomerOrderItem.ShopName,
+                    ShopId = po.ShopId,
+                    IsCombinePurchase = false,
+                    MallId = po.MallId,
+                    Status = 8,
+                    CN2THFreight = 0,
+                    CN2THFreightCurrency = co.CustomerCurrencyCode,
+                    DeletionStateCode = 2,
+                    ChargedWeight = 0m,
+                    ChargedVolume = 0m,
+                    ModifiedById = MellatecContext.Current.User.UserId,
+                    ModifiedByName = MellatecContext.Current.User.NativeName,
+                    ModifiedOn = DateTime.Now,
+                    CreatedById = MellatecContext.Current.User.UserId,
+                    CreatedByName = MellatecContext.Current.User.NativeName,
+                    CreatedOn = DateTime.Now,
+                    IsBrand = false,
+                    UnitWeight = 0,
+                    UnitVolume = 0m,
+                    NeedQuantity = 0,
+                    NeedPrice = 0,
+                    PurchaseServiceFees = 0,
+                    CnPrice = cnprice,
+                    ItemFreightTypeId = 2,
+                    FreightCalculateModeId = 1,
+                    OrderItemsAuditTypeId = 1,
+                    UniqueId = Guid.NewGuid(),
+                    CN2CNFreight = 0,
+                    PackageReceiveFreightModeId = 2,
+                    GoodsTypeId = (byte)goods_type
+                };
+
+                db.CustomerOrderItems.AddObject(customer_order_item);
+
+                PurchaseItem purchase_item = new PurchaseItem
+                {
+                    PurchaseOrderId = po.PurchaseOrderId,
+                    PurchaseQuantity = gift_quantity,
+                    PurchasePrice = 0M,
+                    ModifiedById = MellatecContext.Current.User.UserId,
+                    ModifiedByName = MellatecContext.Current.User.NativeName,
+                    ModifiedOn = DateTime.Now,
+                    CreatedById = MellatecContext.Current.User.UserId,
+                    CreatedByName = MellatecContext.Current.User.NativeName,
+                    CreatedOn = DateTime.Now,
+                    GoodId = good.GoodsId,
+                    GoodName = good.GoodsName,
+                    GoodImgUrl = good.DefaultImageUrl,
+                    GoodUrl = good.DetailUrl,
+                    DeletionStateCode = 0,
+                    PurchaseItemFinancialStatuId = 3,
+                    PurchaseItemGoodsStatuId = 2,
+                    UniqueId = Guid.NewGuid(),
+                    CustomerOrderItem = customer_order_item
+                };
+
+                db.PurchaseItems.AddObject(purchase_item);
+
+                // The declared info is linked through the navigation property, so its key is
+                // filled in when the new item is saved.
+                var info = new OrderItemDeclaredInfo()
+                { 
+                    Id = Guid.NewGuid(),
+                    CustomerOrderItem = customer_order_item,
+                    ProductDescription = spec_name,
+                    DeclaredName = declared_name,
+                    Unit = unit,
+                    CreatedOn = DateTime.Now 
+                };
+                db.OrderItemDeclaredInfos.AddObject(info);
+
+                // The customer order item, purchase item and declared info are all written by this
+                // save.
+                if (db.SaveChanges() > 0)
+                {
+                    // The new item's id is known only after the save, so OrderGoodId is set now.
+                    purchase_item.OrderGoodId = customer_order_item.ItemId;
+                    db.SaveChanges();
+                    return purchase_item.PurchaseItemId;
+                }
+                else
+                {
+                    throw new Exception("生成赠品信息时发生未知错误。");
+                }
+            }
+        }
+        public void CancelCombineShippingIdentifier(Guid customer_order_unique_id)
+        {
+            using (var db = new ErpEntities())
+            {
+                var customerOrder = db.CustomerOrders.FirstOrDefault(o => o.UniqueId == customer_order_unique_id);
+                if (customerOrder != null)
+                {
+                    if (customerOrder.CombinedShippingIdentifier != null)
+                    {
+                        // The group is read before any change, so the count includes this order.
+                        var combinedshippingorders = db.CustomerOrders.Where(o => o.CombinedShippingIdentifier == customerOrder.CombinedShippingIdentifier).ToList();
+                        // A group of one or two is dissolved completely, because removing one
+                        // order would leave the other combined with nothing. Larger groups lose
+                        // only this order; for example, three orders leave two still combined.
+                        if (combinedshippingorders.Count > 0 && combinedshippingorders.Count <= 2)
+                        {
+                            combinedshippingorders.ForEach(o =>
+                            {
+                                o.CombinedShippingIdentifier = null;
+                            });
+                        }
+                        else
+                        {
+                            customerOrder.CombinedShippingIdentifier = null;
+                        }
+                        db.SaveChanges();
+                    }
+                    else
+                    {
+                        throw new Exception(string.Format("订单{0}没有设置合并发货，无需取消！", customerOrder.OrderNo));
+                    }
+                }
+                else
+                {
+                    throw new Exception(string.Format("订单{0}不存在，请核对数据！", customer_order_unique_id));
+                }
+            }
+        }
+        public void SetCombineShippingIdentifier(List<Guid> customer_order_unique_id, Guid combined_shipping_identifier)
+        {
+            // Fewer than two ids cannot form a combined shipment. Duplicate ids still count toward
+            // the two.
+            if (customer_order_unique_id.Count >= 2)
+            {
+                using (var db = new Db(Db.Location.Erp))
+                {
+                    // An unknown id throws before SaveChanges, so either every listed order gets
+                    // the identifier or none does.
+                    foreach (var item in customer_order_unique_id)
+                    {
+                        var order = db.CustomerOrders.FirstOrDefault(o => o.UniqueId == item);
+                        if (order != null)
+                        {
+                            // Orders that already had another identifier are moved to this one.
+                            order.CombinedShippingIdentifier = combined_shipping_identifier;
+                        }
+                        else
+                        {
+                            throw new Exception(string.Format("找不到uniqueid为{0}的这个订单号。", item));
+                        }
+                    }
+                    db.SaveChanges();
+                }
             }
             else
             {
-                purchaseId = DataTypeHelper.GetLongNull(dt.Rows[0][0].ToString());
-                // Throws if the returned id is not one of the users sent in the XML.
-                cs_name = users.First(p => p.UserId == purchaseId).NativeName;
+                throw new Exception("合并的订单数不能小于2");
             }
-
-
-            order.Status = (byte)CustomerOrderStatus.等待采购提交订单;
-            order.AssignedPurchasingById = purchaseId;
-            order.AssignedPurchasingName = cs_name;
-            order.AssignedPurchasingOn = DateTime.Now;
-            order.ModifiedById = MellatecContext.Current.User.UserId;
-            order.ModifiedByName = MellatecContext.Current.User.NativeName;
-            order.ModifiedOn = DateTime.Now;
-            // Only lines with a positive quantity that are still waiting move on; zero-quantity
-            // lines keep their old status.
-            order.CustomerOrderItems.Where(o => o.Quantity > 0 && o.Status == (byte)CustomerOrderStatus.等待客服分配订单).ToList().ForEach(p => { p.Status = (byte)CustomerOrderStatus.等待采购提交订单; p.ModifiedById = MellatecContext.Current.User.UserId; p.ModifiedByName = MellatecContext.Current.User.NativeName; p.ModifiedOn = DateTime.Now; });
-
-            CustomerOrderTrace log = new CustomerOrderTrace()
+        }
+        public CustomerOrderConfirmReceiptResponse ConfirmReceipt(long order_id, long customer_id, string language)
+        {
+            using (var db = new ErpEntities())
             {
-                OrderId = order.OrderId,
-                OperatorId = MellatecContext.Current.User.UserId,
-                OperatorName = MellatecContext.Current.User.NativeName,
-                CreateOn = DateTime.Now,
-                UniqueId = Guid.NewGuid(),
-                OrderTraceMessageFormatId = 5,
-                Param1 = MellatecContext.Current.User.NativeName,
-                Param2 = cs_name
-            };
-            // Nothing is saved here, so the caller must call SaveChanges on the same context to
-            // keep the assignment and the trace.
-            db.CustomerOrderTraces.AddObject(log);
+                CustomerOrderConfirmReceiptResponse response = new CustomerOrderConfirmReceiptResponse();
+                Mellatec.Data.SqlClient.CustomerOrder order = db.CustomerOrders.FirstOrDefault(o => o.OrderId == order_id && o.CustomerId == customer_id);
 
-            return true;
+                if (order == null)
+                {
+                    throw new MellatecException(400, 177, 51, order_id.ToString());
+                }
+
+                // Items with zero quantity are ignored throughout. Any counted item below status
+                // 180 blocks confirmation and is named in the error.
+                CustomerOrderItem incompleteOrderItem = order.CustomerOrderItems.FirstOrDefault(o => o.Quantity > 0 && o.Status < 180);
+
+                if (incompleteOrderItem != null)
+                {
+                    throw new MellatecException(300, 78, 1, incompleteOrderItem.GoodsName, incompleteOrderItem.Quantity);
+                }
+
+                // If every counted item has already reached 200, there is nothing left to confirm
+                // and the call fails.
+                CustomerOrderItem inTransitOrderItem = order.CustomerOrderItems.FirstOrDefault(o => o.Quantity > 0 && o.Status < 200);
+
+                if (inTransitOrderItem == null)
+                {
+                    throw new MellatecException(300, 78, 3, language);
+                }
+
+                // A non-deleted return order with audit state 100 for this order blocks
+                // confirmation.
+                ReturnOrder returnOrder = db.ReturnOrders.FirstOrDefault(o => o.CustomerOrderNo == order.OrderNo && o.DeletionStateCode == 0 && o.ReturnOrderAuditId == 100);
+
+                if (returnOrder != null)
+                {
+                    throw new MellatecException(300, 78, 2, order.OrderNo, returnOrder.CreatedOn, returnOrder.ReturnOrderNo);
+                }
+
+                // The order and all its counted items are moved to 200 together in the same save.
+                order.Status = 200;
+
+                order.ModifiedById = MellatecContext.Current.User.UserId;
+                order.ModifiedByName = MellatecContext.Current.User.NativeName;
+                order.ModifiedOn = DateTime.Now;
+                // Both timestamps are set from separate DateTime.Now calls, so they can differ
+                // slightly.
+                order.orderConfirmOn = DateTime.Now;
+
+
+                order.CustomerOrderItems.Where(o => o.Quantity > 0 && o.Status < 200).ToList().ForEach(p =>
+                {
+                    p.Status = 200;
+                    p.ModifiedById = MellatecContext.Current.User.UserId;
+                    p.ModifiedByName = MellatecContext.Current.User.NativeName;
+                    p.ModifiedOn = DateTime.Now;
+                    // Only purchase items with goods status below 10 are advanced. Their parent
+                    // purchase order is set to 200 as well, even if it holds other items.
+                    p.PurchaseItems.Where(o => o.PurchaseItemGoodsStatuId < 10).ToList().ForEach(o =>
+                    {
+                        o.PurchaseItemGoodsStatuId = 200;
+                        o.PurchaseOrder.PurchaseGoodsStatuId = 200;
+                        o.ModifiedById = MellatecContext.Current.User.UserId;
+                        o.ModifiedByName = MellatecContext.Current.User.NativeName;
+                        o.ModifiedOn = DateTime.Now;
+                    });
+                });
+
+                // A save that changes no rows is reported as an error, not treated as success.
+                if (db.SaveChanges() > 0)
+                {
+                    response.Order = new Mellatec.Api.Domain.CustomerOrder()
+                    {
+                        Country = order.Country,
+                        CreatedOn = order.CreatedOn,
+                        OrderNo = order.OrderNo,
+                        ModifiedOn = order.ModifiedOn.Value
+                    };
+                }
+                else
+                {
+                    throw new MellatecException("取消订单时出错。");
+                }
+
+                return response;
+            }
         }
     }
-
-
 }
