@@ -283,7 +283,7 @@ namespace PelbeRex.Orders.Services
 
                 // Items with zero quantity are ignored throughout. Any counted item below status
                 // 180 blocks confirmation and is named in the error.
-                CustomerOrderItem incompleteOrderItem = order.CustomerOrderItems.FirstOrDefault(o => o.Quantity > 0 && o.Status < 180);
+                CustomerOrderItem incompleteOrderItem = order.CustomerOrderItems.FirstOrDefault(o => o.Quantity > 0 && o.Status < (byte)CustomerOrderItemStatus.POST);
 
                 if (incompleteOrderItem != null)
                 {
@@ -292,7 +292,7 @@ namespace PelbeRex.Orders.Services
 
                 // If every counted item has already reached 200, there is nothing left to confirm
                 // and the call fails.
-                CustomerOrderItem inTransitOrderItem = order.CustomerOrderItems.FirstOrDefault(o => o.Quantity > 0 && o.Status < 200);
+                CustomerOrderItem inTransitOrderItem = order.CustomerOrderItems.FirstOrDefault(o => o.Quantity > 0 && o.Status < (byte)CustomerOrderItemStatus.CUSTOMER_CONFIRM_RECEIPT);
 
                 if (inTransitOrderItem == null)
                 {
@@ -301,7 +301,7 @@ namespace PelbeRex.Orders.Services
 
                 // A non-deleted return order with audit state 100 for this order blocks
                 // confirmation.
-                ReturnOrder returnOrder = db.ReturnOrders.FirstOrDefault(o => o.CustomerOrderNo == order.OrderNo && o.DeletionStateCode == 0 && o.ReturnOrderAuditId == 100);
+                ReturnOrder returnOrder = db.ReturnOrders.FirstOrDefault(o => o.CustomerOrderNo == order.OrderNo && o.DeletionStateCode == 0 && o.ReturnOrderAuditId == (byte)ReturnOrderAuditStatus.Uncommitted);
 
                 if (returnOrder != null)
                 {
@@ -309,7 +309,7 @@ namespace PelbeRex.Orders.Services
                 }
 
                 // The order and all its counted items are moved to 200 together in the same save.
-                order.Status = 200;
+                order.Status = (byte)CustomerOrderStatus.CUSTOMER_CONFIRM_RECEIPT;
 
                 order.ModifiedById = MellatecContext.Current.User.UserId;
                 order.ModifiedByName = MellatecContext.Current.User.NativeName;
@@ -319,9 +319,9 @@ namespace PelbeRex.Orders.Services
                 order.orderConfirmOn = DateTime.Now;
 
 
-                order.CustomerOrderItems.Where(o => o.Quantity > 0 && o.Status < 200).ToList().ForEach(p =>
+                order.CustomerOrderItems.Where(o => o.Quantity > 0 && o.Status < (byte)CustomerOrderItemStatus.CUSTOMER_CONFIRM_RECEIPT).ToList().ForEach(p =>
                 {
-                    p.Status = 200;
+                    p.Status = (byte)CustomerOrderItemStatus.CUSTOMER_CONFIRM_RECEIPT;
                     p.ModifiedById = MellatecContext.Current.User.UserId;
                     p.ModifiedByName = MellatecContext.Current.User.NativeName;
                     p.ModifiedOn = DateTime.Now;

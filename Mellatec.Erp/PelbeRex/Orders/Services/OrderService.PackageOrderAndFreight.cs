@@ -193,7 +193,7 @@ namespace PelbeRex.Orders.Services
 
                 // Mode 1 prices by weight only. Any other value prices by volume, so an unknown
                 // mode id is treated as volume.
-                if (calculate_mode_id.Value == 1)
+                if (calculate_mode_id.Value == (byte)FreightCalculateModes.T逢重)
                 {
                     // The bands are half-open like the ones further down. The count checks require
                     // exactly one band to match.

@@ -140,7 +140,7 @@ namespace PelbeRex.Orders.Services
                     // FeeItem 2 is the domestic freight detail for this order; an existing detail
                     // that has no FinanceAmountDetails row is marked for regeneration instead of
                     // being created again.
-                    var purItemDetail = db.PurchaseItem2FinanceDetails.FirstOrDefault(p => p.PurchaseOrderId == purchase_order.PurchaseOrderId && p.Credit > 0 && p.FeeItem == 2);
+                    var purItemDetail = db.PurchaseItem2FinanceDetails.FirstOrDefault(p => p.PurchaseOrderId == purchase_order.PurchaseOrderId && p.Credit > 0 && p.FeeItem == (byte)PurchaseItem2FinanceFeeItem.国内段运输费);
                     if (purItemDetail != null)
                     {
                         //判断记录是否入了财务库
