@@ -66,7 +66,7 @@ namespace PelbeRex.Orders.Services
 
                 foreach (DataRow pr in ds.Tables[3].Rows)
                 {
-                    var enumerator = new ItemCabinetInfo
+                    var cabinetInfo = new ItemCabinetInfo
                     {
                         ItemID = Convert.ToInt64(pr["itemid"].ToString()),
                         CabinetNo = pr["CabinetNo"].ToString(),
@@ -78,16 +78,16 @@ namespace PelbeRex.Orders.Services
                     // Contains test is a substring match, so a number contained in one already
                     // listed is skipped.
                     nativeCabinetNos = string.IsNullOrEmpty(pr["CabinetNo"].ToString()) || nativeCabinetNos.Contains(pr["CabinetNo"].ToString()) ? nativeCabinetNos : string.Concat(nativeCabinetNos, pr["CabinetNo"].ToString(), ",");
-                    cabinetInfoCollection.Add(enumerator);
+                    cabinetInfoCollection.Add(cabinetInfo);
                 }
 
-                foreach (DataRow id in ds.Tables[4].Rows)
+                foreach (DataRow serviceRow in ds.Tables[4].Rows)
                 {
                     var accessorialService = new AccessorialService
                     {
-                        Quantity = Convert.ToInt32(id["QUANTITY"].ToString()),
-                        AccessorialServiceName = id["ACCESSORIALSERVICENAME"].ToString(),
-                        Price = DataTypeHelper.GetDecimal(id["PRICE"].ToString()) * ratio
+                        Quantity = Convert.ToInt32(serviceRow["QUANTITY"].ToString()),
+                        AccessorialServiceName = serviceRow["ACCESSORIALSERVICENAME"].ToString(),
+                        Price = DataTypeHelper.GetDecimal(serviceRow["PRICE"].ToString()) * ratio
                     };
                     accessorialService.Amount = (decimal)accessorialService.Quantity * accessorialService.Price;
                     serviceList.Add(accessorialService);
@@ -155,9 +155,9 @@ namespace PelbeRex.Orders.Services
                 };
                 // Source 20 is the only case that loads stock-in orders, transport packages and
                 // box totals; for other sources those fields are left unset.
-                byte num = (byte)order["CustomerOrderSourceId"];
+                byte sourceId = (byte)order["CustomerOrderSourceId"];
                 var transportPackageList = new List<Mellatec.Api.Domain.TransportPackage>();
-                if (num == 20)
+                if (sourceId == 20)
                 {
                     // Only stock-in orders with DeletionStateCode 0 are counted.
                     var list = db.StockInOrders.Where(p => p.CustomerOrderNo == customerOrder.OrderNo && p.DeletionStateCode == 0).ToList();
@@ -191,7 +191,7 @@ namespace PelbeRex.Orders.Services
                         }
                     }
                 }
-                var list4 = new List<CustomerOrderItem>();
+                var orderItems = new List<CustomerOrderItem>();
                 decimal totalGoodWeight = 0M;
                 foreach (DataRow dr2 in dtItems.Rows)
                 {
@@ -245,7 +245,7 @@ namespace PelbeRex.Orders.Services
                     // Links each item to the cabinet rows that carry its ItemId; an item with none
                     // gets an empty list.
                     customerItem.CabinetInfos = cabinetInfoCollection.Where((ItemCabinetInfo o) => o.ItemID == customerItem.ItemId).ToList();
-                    list4.Add(customerItem);
+                    orderItems.Add(customerItem);
                 }
                 int websiteId = DataTypeHelper.GetInt(order["WebsiteId"]);
                 // Freight per unit of total weight; zero total weight gives 0 and no division by
@@ -254,7 +254,7 @@ namespace PelbeRex.Orders.Services
                 decimal unitWeightCNAmount = totalGoodWeight == 0 ? 0 : customerOrder.CnFreightAmount / totalGoodWeight;
                 // The fallback lookup runs only when the order carried no exchange rate.
                 decimal exchangeRate = customerOrder.ExchangeRate.HasValue && customerOrder.ExchangeRate.Value != 0M ? customerOrder.ExchangeRate.Value : Kernel.GetService<IBasicService>().GetExchangeRate(customerOrder.CustomerId, websiteId).Rate;
-                list4.ForEach((Action<CustomerOrderItem>)delegate (CustomerOrderItem p)
+                orderItems.ForEach((Action<CustomerOrderItem>)delegate (CustomerOrderItem p)
                 {
                     // Items with zero audit quantity keep the default cost, which also keeps the
                     // division by AuditQuantity off zero.
@@ -270,10 +270,10 @@ namespace PelbeRex.Orders.Services
                 });
                 // These totals use Quantity, which prefers NeedQuantity, rather than
                 // AuditQuantity, so they can differ from the TotalItemAmount values of the items.
-                customerOrder.TotalAuditQuantity = list4.Sum((CustomerOrderItem p) => p.Quantity);
-                customerOrder.ItemsTotalAmount = list4.Sum((CustomerOrderItem p) => (decimal)p.Quantity * p.Price + p.Cn2TransnationalFreightAmount);
-                customerOrder.Cn2TransnationalFreightAmount = list4.Sum((CustomerOrderItem p) => p.Cn2TransnationalFreightAmount);
-                customerOrder.ResponseList = list4;
+                customerOrder.TotalAuditQuantity = orderItems.Sum((CustomerOrderItem p) => p.Quantity);
+                customerOrder.ItemsTotalAmount = orderItems.Sum((CustomerOrderItem p) => (decimal)p.Quantity * p.Price + p.Cn2TransnationalFreightAmount);
+                customerOrder.Cn2TransnationalFreightAmount = orderItems.Sum((CustomerOrderItem p) => p.Cn2TransnationalFreightAmount);
+                customerOrder.ResponseList = orderItems;
                 return customerOrder;
             }
         }

@@ -66,17 +66,17 @@ namespace PelbeRex.Orders.Services
 
         public long CreatePurchaseItem(string purchase_order_no, string gift_name, string spec_name, string declared_name, int gift_quantity, decimal cnprice, GoodTypes goods_type, byte unit)
         {
-            string tmp = "【赠品】";
+            string namePrefix = "【赠品】";
 
             if (goods_type == GoodTypes.Accessory)
             {
-                tmp = "【配件】";
+                namePrefix = "【配件】";
             }
 
             // The prefix is added before the duplicate check and the goods lookup, so both compare
             // against the prefixed name. For example, "Pen" as an accessory is stored and matched
             // as "【配件】Pen".
-            gift_name = tmp + gift_name;
+            gift_name = namePrefix + gift_name;
 
             using (var db = new Db(Db.Location.Erp))
             {

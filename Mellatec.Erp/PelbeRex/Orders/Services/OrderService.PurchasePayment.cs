@@ -55,10 +55,10 @@ namespace PelbeRex.Orders.Services
             // website is missing, websiteId stays null and no currency lookup happens.
             int? websiteId = null;//为了做合同主体和支付币种配置
             string payCurrencyCode = null; ;//支付币种
-            var order = purchase_order.PurchaseOrderSourceId;
+            var sourceId = purchase_order.PurchaseOrderSourceId;
             // Stocking orders keep their website on ApplyForStockingOrders; every other source
             // uses the customer order with the same order number.
-            if (order == (int)PurchaseOrderSources.采购备货)
+            if (sourceId == (int)PurchaseOrderSources.采购备货)
             {
                 var app = db.ApplyForStockingOrders.FirstOrDefault(p => p.OrderNo == purchase_order.CustomerOrderNo);
                 if (app != null)

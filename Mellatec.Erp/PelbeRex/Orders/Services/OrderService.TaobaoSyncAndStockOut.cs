@@ -115,21 +115,21 @@ namespace PelbeRex.Orders.Services
                     // The purchase order is matched first by its own OutTradeSN. If that finds
                     // nothing and the order has been paid, it is looked up again through the
                     // PurchaseOrder2OutTrades link table.
-                    var order53 = context.PurchaseOrders.FirstOrDefault(o => o.OutTradeSN == order.OrderNo);
+                    var purchaseOrder = context.PurchaseOrders.FirstOrDefault(o => o.OutTradeSN == order.OrderNo);
                     // Payment handling runs only when both a payment serial and a real payment
                     // time are present. DateTime.MinValue is treated as "not paid yet".
                     if (!String.IsNullOrEmpty(order.ZFBTranNo) && order.PaymentTime != DateTime.MinValue)
                     {
                         var p2outtrade = context.PurchaseOrder2OutTrades.FirstOrDefault(p => p.OutTradeSn == order.OrderNo);
-                        if(order53 == null)
+                        if(purchaseOrder == null)
                         {
                             if(p2outtrade != null)
                             {
                                 p2outtrade.OutPaySn = order.ZFBTranNo;
                                 result += string.Format("订单：{0} 同步付款信息完成。", order.OrderNo);
-                                order53 = context.PurchaseOrders.FirstOrDefault(p => p.PurchaseOrderId == p2outtrade.PurchaseOrderId);
+                                purchaseOrder = context.PurchaseOrders.FirstOrDefault(p => p.PurchaseOrderId == p2outtrade.PurchaseOrderId);
                                 context.SaveChanges();
-                                if (order53 == null)
+                                if (purchaseOrder == null)
                                 {
                                     return result;
                                 }
@@ -143,30 +143,30 @@ namespace PelbeRex.Orders.Services
                         {
                             // First throws when the purchase order's agent account is missing, and
                             // the outer catch turns that into the returned message.
-                            var newaccount = context.MallAgentAccounts.First(p => p.AccountId == order53.MallAgentAccountsId);
+                            var newaccount = context.MallAgentAccounts.First(p => p.AccountId == purchaseOrder.MallAgentAccountsId);
                             // Payment fields are filled only while OutPaySN is still empty, so
                             // later syncs never overwrite an amount or account that is already
                             // recorded.
-                            if (String.IsNullOrEmpty(order53.OutPaySN) && order.PaymentTime > DateTime.MinValue)
+                            if (String.IsNullOrEmpty(purchaseOrder.OutPaySN) && order.PaymentTime > DateTime.MinValue)
                             {
                                 var orderAmount = DataTypeHelper.GetDecimal(order.SumPrice);
-                                order53.OutTotalFee = orderAmount;
-                                order53.ActualPayment = orderAmount;
+                                purchaseOrder.OutTotalFee = orderAmount;
+                                purchaseOrder.ActualPayment = orderAmount;
                                 var orderFreight = DataTypeHelper.GetDecimal(order.Freight);
                                 // Zero freight selects the remote-paid mode, and any other value
                                 // selects the other mode. Both paths set the currency to RMB, so
                                 // Cn2CnFreightAmount always has a currency next to it.
                                 if (orderFreight == 0)
                                 {
-                                    order53.PackageReceiveFreightModeId = (byte)PackageReceiveFreightModes.ForeignFreightPaidByRemote;
-                                    order53.Cn2CnFreightAmount = 0;
-                                    order53.Cn2CnFreightCurrency = "RMB";
+                                    purchaseOrder.PackageReceiveFreightModeId = (byte)PackageReceiveFreightModes.ForeignFreightPaidByRemote;
+                                    purchaseOrder.Cn2CnFreightAmount = 0;
+                                    purchaseOrder.Cn2CnFreightCurrency = "RMB";
                                 }
                                 else
                                 {
-                                    order53.PackageReceiveFreightModeId = (byte)PackageReceiveFreightModes.ForeignFreightPaidByYea;
-                                    order53.Cn2CnFreightAmount = orderFreight;
-                                    order53.Cn2CnFreightCurrency = "RMB";
+                                    purchaseOrder.PackageReceiveFreightModeId = (byte)PackageReceiveFreightModes.ForeignFreightPaidByYea;
+                                    purchaseOrder.Cn2CnFreightAmount = orderFreight;
+                                    purchaseOrder.Cn2CnFreightCurrency = "RMB";
                                 }
                        
                                 //为该采购订单的支付账号赋值
@@ -184,12 +184,12 @@ namespace PelbeRex.Orders.Services
                                 {
                                     newp2outtrade.OutPaySn = order.ZFBTranNo;
                                 }
-                                if (!String.IsNullOrEmpty(order.ZFBTranNo) && String.IsNullOrEmpty(order53.OutPaySN))
+                                if (!String.IsNullOrEmpty(order.ZFBTranNo) && String.IsNullOrEmpty(purchaseOrder.OutPaySN))
                                 {
-                                    order53.ActualPayment = orderAmount;
-                                    order53.OutPaySN = order.ZFBTranNo;
-                                    order53.PayAccountId = payaccount.MallPayAccountId;
-                                    order53.AccountPayment = orderAmount;
+                                    purchaseOrder.ActualPayment = orderAmount;
+                                    purchaseOrder.OutPaySN = order.ZFBTranNo;
+                                    purchaseOrder.PayAccountId = payaccount.MallPayAccountId;
+                                    purchaseOrder.AccountPayment = orderAmount;
                                     context.SaveChanges();
                                 }
                                 if (p2outtrade != null)
@@ -205,19 +205,19 @@ namespace PelbeRex.Orders.Services
                         // ends the call. Shipment data is then not written back for that order.
                         if (order.OrderState != null && order.OrderState.Contains("关闭"))
                         {
-                            order53.IsTaobaoClose = true;
+                            purchaseOrder.IsTaobaoClose = true;
                             context.SaveChanges();
                             return string.Format("订单：{0} 关闭交易。", order.OrderNo);
                         }
                     }
 
                     #region 采购订单下的采购订单状态回写
-                    if (order53.WarehouseId == 21)
+                    if (purchaseOrder.WarehouseId == 21)
                         return result += "海外仓不需要同步快递信息";
                     // Tracking write-back is skipped only when the order is already flagged as
                     // synced and was last synced under three hours ago. An order flagged as synced
                     // gets written again once its last sync is older than three hours.
-                    if (order53.IsTaobaoSendingInfoSynched.Value && (order53.IsTaobaoSendingInfoSynched.Value && order53.LastSynchedOn >= DateTime.Now.AddHours(-3)))
+                    if (purchaseOrder.IsTaobaoSendingInfoSynched.Value && (purchaseOrder.IsTaobaoSendingInfoSynched.Value && purchaseOrder.LastSynchedOn >= DateTime.Now.AddHours(-3)))
                     {
 
                     }
@@ -227,20 +227,20 @@ namespace PelbeRex.Orders.Services
                         #region 发货信息回写
                         if (order.Trades == null || order.Trades.Count == 0)
                         {
-                            return result += string.Format("采购订单{0} 没有抓取到物流信息，等候重新同步。", order53.PurchaseOrderNo);
+                            return result += string.Format("采购订单{0} 没有抓取到物流信息，等候重新同步。", purchaseOrder.PurchaseOrderNo);
                         }
                         var trade = order.Trades.Where(o => !String.IsNullOrEmpty(o.TrackingNumber)).OrderByDescending(p => p.Date).ThenByDescending(a => a.Time).FirstOrDefault();
                         if (trade == null)
                         {
-                            return result += string.Format("采购订单{0} 没有抓取到物流单号，等候重新同步。", order53.PurchaseOrderNo);
+                            return result += string.Format("采购订单{0} 没有抓取到物流单号，等候重新同步。", purchaseOrder.PurchaseOrderNo);
                         }
                         // A tracking number containing an em dash counts as not yet captured. The
                         // method returns so that a later sync can try again.
                         if (trade.TrackingNumber.Contains("—"))
                         {
-                            return result += string.Format("采购订单{0} 没有抓取到物流单号，等候重新同步。", order53.PurchaseOrderNo);
+                            return result += string.Format("采购订单{0} 没有抓取到物流单号，等候重新同步。", purchaseOrder.PurchaseOrderNo);
                         }
-                        result += $"订单{order53.PurchaseOrderNo}已发货，快递公司：{trade.LogisticsCompany}，运单号：{trade.TrackingNumber}，{trade.Text2}";
+                        result += $"订单{purchaseOrder.PurchaseOrderNo}已发货，快递公司：{trade.LogisticsCompany}，运单号：{trade.TrackingNumber}，{trade.Text2}";
                         var storage = Kernel.GetService<IStorageService>();
                         var companyName = "";
                         // When the company is shown only as "-", the company name is looked up
@@ -255,21 +255,21 @@ namespace PelbeRex.Orders.Services
                         // The status is moved to Shipped and a package is created only while the
                         // goods status is below 3. This keeps later syncs from adding a second
                         // package for the same order.
-                        if (order53.PurchaseGoodsStatuId < 3)
+                        if (purchaseOrder.PurchaseGoodsStatuId < 3)
                         {
-                            order53.PurchaseGoodsStatuId = (byte)PurchaseOrderGoodsStatus.Shipped;
+                            purchaseOrder.PurchaseGoodsStatuId = (byte)PurchaseOrderGoodsStatus.Shipped;
                             var newPackage = new PurchaseOrderPackage()
                             {
-                                WarehouseId = order53.WarehouseId,
+                                WarehouseId = purchaseOrder.WarehouseId,
                                 ExpressCompanyId = logistic.CompanyId,
-                                PurchaseOrderId = order53.PurchaseOrderId,
+                                PurchaseOrderId = purchaseOrder.PurchaseOrderId,
                                 ExpressSerialNumber = trade.TrackingNumber.ToUpper(),
                                 Status = trade.LogisticsCompany + ":" + (string.IsNullOrEmpty(trade.Text) ? "已发货" : trade.Text),
                                 SentOn = DataTypeHelper.GetDateTime(trade.Date)
                             };
                             context.PurchaseOrderPackages.AddObject(newPackage);
                         }
-                        var purchaseOrderItems = order53.PurchaseItems.Where(o => o.PurchaseItemGoodsStatuId == (byte)PurchaseOrderItemGoodsStatus.PurchaseConfirmed).ToList();
+                        var purchaseOrderItems = purchaseOrder.PurchaseItems.Where(o => o.PurchaseItemGoodsStatuId == (byte)PurchaseOrderItemGoodsStatus.PurchaseConfirmed).ToList();
                         var expressOrders2PurchaseItems = new List<ExpressOrders2PurchaseItems>();
                         purchaseOrderItems.ForEach(purchaseOrderItem =>
                         {
@@ -306,11 +306,11 @@ namespace PelbeRex.Orders.Services
                             // The tracking number is stored in upper case, while the lookup above
                             // compares it as received.
                             if (expressOrder == null)
-                                storage.SaveExpressOrder(context, order53, purchaseOrderItems, expressOrders2PurchaseItems, (byte)DataSouceStockResourceTypes.PlatformGoodReceipt, logistic.CompanyId, trade.TrackingNumber.ToUpper(), DataTypeHelper.GetDateTime(trade.Date), Constants.SystemUserId, "淘宝同步助手", userId, PackageSources.TaobaoSync);
+                                storage.SaveExpressOrder(context, purchaseOrder, purchaseOrderItems, expressOrders2PurchaseItems, (byte)DataSouceStockResourceTypes.PlatformGoodReceipt, logistic.CompanyId, trade.TrackingNumber.ToUpper(), DataTypeHelper.GetDateTime(trade.Date), Constants.SystemUserId, "淘宝同步助手", userId, PackageSources.TaobaoSync);
                             else
-                                storage.SaveExpressOrder(context, order53, purchaseOrderItems, expressOrders2PurchaseItems, expressOrder.UniqueId, DataTypeHelper.GetDateTime(trade.Date), Constants.SystemUserId, "淘宝同步助手", userId);
-                            order53.LastSynchedOn = DateTime.Now;
-                            order53.IsTaobaoSendingInfoSynched = true;
+                                storage.SaveExpressOrder(context, purchaseOrder, purchaseOrderItems, expressOrders2PurchaseItems, expressOrder.UniqueId, DataTypeHelper.GetDateTime(trade.Date), Constants.SystemUserId, "淘宝同步助手", userId);
+                            purchaseOrder.LastSynchedOn = DateTime.Now;
+                            purchaseOrder.IsTaobaoSendingInfoSynched = true;
                             context.SaveChanges();
                         }
                         else
@@ -318,12 +318,12 @@ namespace PelbeRex.Orders.Services
                             // When no item needed new links, the order is still marked as synced,
                             // but only if its first item already belongs to an express order.
                             // Otherwise the flag stays unset and the next sync tries again.
-                            purchaseOrderItems = order53.PurchaseItems.ToList();
+                            purchaseOrderItems = purchaseOrder.PurchaseItems.ToList();
                             expressOrders2PurchaseItems = purchaseOrderItems.First().ExpressOrders2PurchaseItems.ToList();
                             if (expressOrders2PurchaseItems.Count > 0 && expressOrders2PurchaseItems.First().ExpressOrder != null)
                             {
-                                order53.LastSynchedOn = DateTime.Now;
-                                order53.IsTaobaoSendingInfoSynched = true;
+                                purchaseOrder.LastSynchedOn = DateTime.Now;
+                                purchaseOrder.IsTaobaoSendingInfoSynched = true;
                                 context.SaveChanges();
                             }
                         }
@@ -394,14 +394,14 @@ namespace PelbeRex.Orders.Services
                     throw new Exception("");
                 // Only items whose status is past WaitingStockOut are considered for stock-out.
                 // Items from the query that are not in this set are skipped.
-                var otemItems = order.CustomerOrderItems.Where(p => p.Status > (byte)OrderItemStatus.WaitingStockOut).ToList();
+                var orderItems = order.CustomerOrderItems.Where(p => p.Status > (byte)OrderItemStatus.WaitingStockOut).ToList();
                 var i = 0;
                 // Every stock-out record from this call shares this id, and so does the notice
                 // created below, which ties them to one notice.
                 var guid = Guid.NewGuid();
                 foreach (var storage in items)
                 {
-                    var item = otemItems.FirstOrDefault(p => p.ItemId == storage.ItemId);
+                    var item = orderItems.FirstOrDefault(p => p.ItemId == storage.ItemId);
                     // An item is stocked out only when on-hand plus in-transit stock is strictly
                     // greater than its quantity. Example: 5 on hand and 3 in transit stock out an
                     // item of 7, but not an item of 8.
@@ -456,7 +456,7 @@ namespace PelbeRex.Orders.Services
                 }
                 // The order status follows its least advanced item among those considered, so the
                 // order only moves on once every one of them has.
-                order.Status = otemItems.Min(p => p.Status);
+                order.Status = orderItems.Min(p => p.Status);
                 context.SaveChanges();
             }
         }
