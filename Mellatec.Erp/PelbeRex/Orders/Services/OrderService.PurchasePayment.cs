@@ -55,10 +55,10 @@ namespace PelbeRex.Orders.Services
             // website is missing, websiteId stays null and no currency lookup happens.
             int? websiteId = null;//为了做合同主体和支付币种配置
             string payCurrencyCode = null; ;//支付币种
-            var order = purchase_order.PurchaseOrderSourceId;
+            var sourceId = purchase_order.PurchaseOrderSourceId;
             // Stocking orders keep their website on ApplyForStockingOrders; every other source
             // uses the customer order with the same order number.
-            if (order == (int)PurchaseOrderSources.采购备货)
+            if (sourceId == (int)PurchaseOrderSources.采购备货)
             {
                 var app = db.ApplyForStockingOrders.FirstOrDefault(p => p.OrderNo == purchase_order.CustomerOrderNo);
                 if (app != null)
@@ -140,7 +140,7 @@ namespace PelbeRex.Orders.Services
                     // FeeItem 2 is the domestic freight detail for this order; an existing detail
                     // that has no FinanceAmountDetails row is marked for regeneration instead of
                     // being created again.
-                    var purItemDetail = db.PurchaseItem2FinanceDetails.FirstOrDefault(p => p.PurchaseOrderId == purchase_order.PurchaseOrderId && p.Credit > 0 && p.FeeItem == 2);
+                    var purItemDetail = db.PurchaseItem2FinanceDetails.FirstOrDefault(p => p.PurchaseOrderId == purchase_order.PurchaseOrderId && p.Credit > 0 && p.FeeItem == (byte)PurchaseItem2FinanceFeeItem.国内段运输费);
                     if (purItemDetail != null)
                     {
                         //判断记录是否入了财务库

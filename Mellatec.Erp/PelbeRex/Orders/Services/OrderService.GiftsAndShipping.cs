@@ -66,17 +66,17 @@ namespace PelbeRex.Orders.Services
 
         public long CreatePurchaseItem(string purchase_order_no, string gift_name, string spec_name, string declared_name, int gift_quantity, decimal cnprice, GoodTypes goods_type, byte unit)
         {
-            string tmp = "【赠品】";
+            string namePrefix = "【赠品】";
 
             if (goods_type == GoodTypes.Accessory)
             {
-                tmp = "【配件】";
+                namePrefix = "【配件】";
             }
 
             // The prefix is added before the duplicate check and the goods lookup, so both compare
             // against the prefixed name. For example, "Pen" as an accessory is stored and matched
             // as "【配件】Pen".
-            gift_name = tmp + gift_name;
+            gift_name = namePrefix + gift_name;
 
             using (var db = new Db(Db.Location.Erp))
             {
@@ -283,7 +283,7 @@ namespace PelbeRex.Orders.Services
 
                 // Items with zero quantity are ignored throughout. Any counted item below status
                 // 180 blocks confirmation and is named in the error.
-                CustomerOrderItem incompleteOrderItem = order.CustomerOrderItems.FirstOrDefault(o => o.Quantity > 0 && o.Status < 180);
+                CustomerOrderItem incompleteOrderItem = order.CustomerOrderItems.FirstOrDefault(o => o.Quantity > 0 && o.Status < (byte)CustomerOrderItemStatus.POST);
 
                 if (incompleteOrderItem != null)
                 {
@@ -292,7 +292,7 @@ namespace PelbeRex.Orders.Services
 
                 // If every counted item has already reached 200, there is nothing left to confirm
                 // and the call fails.
-                CustomerOrderItem inTransitOrderItem = order.CustomerOrderItems.FirstOrDefault(o => o.Quantity > 0 && o.Status < 200);
+                CustomerOrderItem inTransitOrderItem = order.CustomerOrderItems.FirstOrDefault(o => o.Quantity > 0 && o.Status < (byte)CustomerOrderItemStatus.CUSTOMER_CONFIRM_RECEIPT);
 
                 if (inTransitOrderItem == null)
                 {
@@ -301,7 +301,7 @@ namespace PelbeRex.Orders.Services
 
                 // A non-deleted return order with audit state 100 for this order blocks
                 // confirmation.
-                ReturnOrder returnOrder = db.ReturnOrders.FirstOrDefault(o => o.CustomerOrderNo == order.OrderNo && o.DeletionStateCode == 0 && o.ReturnOrderAuditId == 100);
+                ReturnOrder returnOrder = db.ReturnOrders.FirstOrDefault(o => o.CustomerOrderNo == order.OrderNo && o.DeletionStateCode == 0 && o.ReturnOrderAuditId == (byte)ReturnOrderAuditStatus.Uncommitted);
 
                 if (returnOrder != null)
                 {
@@ -309,7 +309,7 @@ namespace PelbeRex.Orders.Services
                 }
 
                 // The order and all its counted items are moved to 200 together in the same save.
-                order.Status = 200;
+                order.Status = (byte)CustomerOrderStatus.CUSTOMER_CONFIRM_RECEIPT;
 
                 order.ModifiedById = MellatecContext.Current.User.UserId;
                 order.ModifiedByName = MellatecContext.Current.User.NativeName;
@@ -319,9 +319,9 @@ namespace PelbeRex.Orders.Services
                 order.orderConfirmOn = DateTime.Now;
 
 
-                order.CustomerOrderItems.Where(o => o.Quantity > 0 && o.Status < 200).ToList().ForEach(p =>
+                order.CustomerOrderItems.Where(o => o.Quantity > 0 && o.Status < (byte)CustomerOrderItemStatus.CUSTOMER_CONFIRM_RECEIPT).ToList().ForEach(p =>
                 {
-                    p.Status = 200;
+                    p.Status = (byte)CustomerOrderItemStatus.CUSTOMER_CONFIRM_RECEIPT;
                     p.ModifiedById = MellatecContext.Current.User.UserId;
                     p.ModifiedByName = MellatecContext.Current.User.NativeName;
                     p.ModifiedOn = DateTime.Now;
