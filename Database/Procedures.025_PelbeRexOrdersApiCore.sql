@@ -1,7 +1,7 @@
 -- Stored procedures that part 025 (PelbeRex.Orders.Api.Core) calls through DB.GetData / DB.GetDataSet,
 -- in their plainest working form: the parameters the callers pass, the columns they read.
 
--- OrdersManage.2/.3: a customer's receiving address with its district, city, province and region; 001's
+-- OrdersManage.CreateFromCart/.CreateSplitOrders: a customer's receiving address with its district, city, province and region; 001's
 -- ReceiveAddressesManager (no @AddressId): all the customer's addresses, default first, those whose receiver, mobile or
 -- address holds @SearchText when given (it filters the type itself).
 CREATE PROCEDURE [dbo].[GetCustomerReceiveAddress]

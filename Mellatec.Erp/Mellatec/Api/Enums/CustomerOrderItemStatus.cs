@@ -13,9 +13,9 @@ namespace Mellatec.Api.Enums
     /// lies between Putaway and POST: 50, chosen. 024's
     /// CancelThePurchasePriceCustomerOrderWorker names an item waiting for its make-up payment Pending (the out-of-stock
     /// 15), an item blocked for a repurchase Blocking (17, chosen) and takes a chosen status above Cancel (5, chosen,
-    /// below every state an item moves to) as the item's new status. Normal (OrdersManage.3: a new item) is 3, the status
+    /// below every state an item moves to) as the item's new status. Normal (OrdersManage.CreateSplitOrders: a new item) is 3, the status
     /// CreatedOrderManage gives a new item paid online.
-    /// 025's purchase callbacks (OrdersManage.8) set PurchaseOrderCreated, its purchase order placed and paid: 120, chosen, below
+    /// 025's purchase callbacks (OrdersManage.PurchaseCallbacks) set PurchaseOrderCreated, its purchase order placed and paid: 120, chosen, below
     /// the warehouse's 140, the order's freight type change limit 160 and delivery's 180.
     /// </summary>
     public enum CustomerOrderItemStatus : byte

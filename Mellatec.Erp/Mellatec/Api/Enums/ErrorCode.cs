@@ -4,7 +4,7 @@ namespace Mellatec.Api.Enums
     /// The customer accounts' errors, the last part of their codes (500.176.19: no such member);
     /// the coin order payment's errors (E_...) are its message groups, the middle part of its codes,
     /// numbered here; Invalid and OrderStatusError are the first part of the express orders' codes (300, a business error),
-    /// as are InternalError (100, an internal error) and ArgsRequired (300), the kinds 025's ExpressManage.4 throws.
+    /// as are InternalError (100, an internal error) and ArgsRequired (300), the kinds 025's ExpressManage.BatchCreate throws.
     /// </summary>
     public enum ErrorCode : short
     {

@@ -5,7 +5,7 @@ namespace Mellatec.Api.Enums
     /// inside the company's own system (by a customer: Customer; ERP_System as 025's EndParcelManage names it), the kind 027's transfer loading accepts by its number;
     /// 4 the flash delivery, as 029's ExpressService tests (寄件订单, a sent parcel, as 029's BoxDistributionManage makes
     /// such expresses). The others' ids no code gives: plain chosen values (小程序, the mini
-    /// program, 029's BoxDistributionManage; a seller's order, 025's ExpressManage.3: SPEC, the e-commerce mode, and TAOBAO,
+    /// program, 029's BoxDistributionManage; a seller's order, 025's ExpressManage.SellerCreate: SPEC, the e-commerce mode, and TAOBAO,
     /// a Taobao order sent in China; API, through the API, 025's EndParcelManage).
     /// ExpressSource_寄件 is DeliveryExpressManage.9's name of 寄件订单.
     /// 营销官网 (the marketing web site, DeliveryExpressManage.6) 10 is a plain chosen value.

@@ -2,7 +2,7 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// What an express order was made from (BusinessExpress.ExpressSourceId): 1 a consolidation parcel, as
-    /// ExpressManage.6 reads it.
+    /// ExpressManage.Payments reads it.
     /// </summary>
     public enum ExpressSourceType : byte
     {

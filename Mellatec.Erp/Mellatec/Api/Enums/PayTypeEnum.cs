@@ -2,7 +2,7 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// How an express order's freight is paid (BusinessExpress.PayTypeId): 1 by the sender, whose paid order waits
-    /// for dispatch (ExpressManage.6); 2 by the receiver on arrival, a plain chosen value; Arrears, on account (9, chosen: 025's
+    /// for dispatch (ExpressManage.Payments); 2 by the receiver on arrival, a plain chosen value; Arrears, on account (9, chosen: 025's
     /// EndParcelManage gives it a pushed FBA order). DeliveryExpressManage.9 and .6 name paid before by the sender PayType_预付 and 预付.
     /// </summary>
     public enum PayTypeEnum : byte

@@ -2,7 +2,7 @@ namespace Mellatec.Api.Enums
 {
     /// <summary>
     /// Who pays an express order's fee (OrderFeeEto.PaymentPartyId): the sender, the client (CLIENT), or the receiver (GXCN,
-    /// the payer 025's ExpressManage.2 gives a fee the receiver pays); 029's BoxDistributionManage names the customer 客户支付.
+    /// the payer 025's ExpressManage.Create gives a fee the receiver pays); 029's BoxDistributionManage names the customer 客户支付.
     /// Plain chosen values: nothing here tells them.
     /// Customer is DeliveryExpressManage.9's name of the sender: the customer pays the freight of the box it sends.
     /// 乐达 (the company itself pays, DeliveryExpressManage.6) 3 is a plain chosen value.

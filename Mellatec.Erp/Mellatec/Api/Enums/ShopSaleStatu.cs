@@ -4,7 +4,7 @@ namespace Mellatec.Api.Enums
     /// The state of an after-sale order (AfterSaleOrders.StatuId, the ids of the after-sale states). 025's
     /// SaleServiceManage relies on 1 for an order not yet reviewed (the state a new one takes, the only one that
     /// may be voided), 5 and 6 for waiting for and after the customer's parcel back, and 20 for cancelled (an item
-    /// of a cancelled one may be asked for again; 取消 as 025's OrdersManage.5 names it); the others have no number in the code
+    /// of a cancelled one may be asked for again; 取消 as 025's OrdersManage.ListsAndReturns names it); the others have no number in the code
     /// and are placed between.
     /// </summary>
     public enum ShopSaleStatu : byte

@@ -6,7 +6,7 @@ namespace Mellatec.Api.Enums
     /// transport-package code requires a category for) and 3, as TransportPackageManage tests them by number,
     /// on TransnationalFreightTypeEnum's scale (AT and CE). They stay apart from it: its callers store a value's
     /// name (ToString()), which a second name for the same value would make either one. The orders bought off the
-    /// purchasing site (site 2) that OrdersManage.3 numbers with LT take 内陆运输, LT's id, the name InternationalPackageBoxCollection prints.
+    /// purchasing site (site 2) that OrdersManage.CreateSplitOrders numbers with LT take 内陆运输, LT's id, the name InternationalPackageBoxCollection prints.
     /// </summary>
     public enum TransnationalFreightTypes : byte
     {

@@ -2,7 +2,7 @@ namespace Mellatec.Data.SqlClient
 {
     /// <summary>
     /// The customer log entries (CustomerLog.LogTypeID) beside CustomerLogTypeADO's: CreateOrder, the orders a customer made
-    /// (OrdersManage.3). No code gives the id: 1, chosen (CustomerLogTypeADO holds 5 and 26).
+    /// (OrdersManage.CreateSplitOrders). No code gives the id: 1, chosen (CustomerLogTypeADO holds 5 and 26).
     /// </summary>
     public enum CustomerLogType : byte
     {

@@ -19,7 +19,7 @@ namespace Mellatec.Data.SqlClient
     /// (4, chosen) and one waiting for a purchaser 采购员审核 (5, the paid orders it hands to purchasers).
     /// 023's SyncOrderItemInfo and 024's audit workers name an order or item waiting for its audit Processing (1) and an audited one
     /// Audited (3), the numbers SystemAutoAuditOrdersWorker writes.
-    /// OrdersManage.3 makes an order Auditing, under a CS's review: 客服审核.
+    /// OrdersManage.CreateSplitOrders makes an order Auditing, under a CS's review: 客服审核.
     /// 024's OrderService names 待仓库发货 WaitingStockOut and 已出库 OutOfStorage for a stock sale's items, and 已出库 InTransit
     /// for an order made from a transport package.
     /// 021's PayService.6 pays several orders at once between 企业审核通过 (audited, Payment) and 已挂账 (paid on account, Finish).

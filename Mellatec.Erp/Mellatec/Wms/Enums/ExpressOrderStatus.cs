@@ -7,7 +7,7 @@ namespace Mellatec.Wms.Enums
     /// sign-in; Received names the same state). Auto (a parcel entered by the system, not in use)
     /// and InBox (packed into a box) are numbered here. 029's sign-in worker calls a parcel entered
     /// ahead of its arrival PreStorage (1) and a signed-in one Signed (5).
-    /// The purchase callbacks (025's OrdersManage.8) save a parcel not yet in use as NotUsed (0, chosen); 029's DealPOSMessageHelper
+    /// The purchase callbacks (025's OrdersManage.PurchaseCallbacks) save a parcel not yet in use as NotUsed (0, chosen); 029's DealPOSMessageHelper
     /// enters one as Submited (Normal's 1).
     /// </summary>
     public enum ExpressOrderStatus : byte

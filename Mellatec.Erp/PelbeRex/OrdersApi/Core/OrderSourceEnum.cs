@@ -7,7 +7,7 @@ namespace PelbeRex.OrdersApi.Core
     /// and FenXiao, the distribution orders (分销采购, 30); 023's SyncOrderItemInfo charges the purchase service fee on the
     /// source it names AdministratorAssignToCustomer, the purchase made for the customer (传统代购, 5, chosen).
     /// 订单来源
-    /// CompanyMember and PersonalMember, OrdersManage.3's orders of an enterprise shop and of any other: 商家合作 and 传统代购, chosen.
+    /// CompanyMember and PersonalMember, OrdersManage.CreateSplitOrders's orders of an enterprise shop and of any other: 商家合作 and 传统代购, chosen.
     /// </summary>
     public enum OrderSourceEnum
     {

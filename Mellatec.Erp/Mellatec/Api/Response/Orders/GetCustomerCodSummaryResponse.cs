@@ -4,7 +4,7 @@ namespace Mellatec.Api.Response.Orders
 {
     /// <summary>
     /// A customer's cash-on-delivery sums over a period: all, settled and not yet settled
-    /// (the three result sets of dbo.GetCustomerCodSummaryRecord, ExpressManage.8's GetCustomerCodSummary); also the answer of
+    /// (the three result sets of dbo.GetCustomerCodSummaryRecord, ExpressManage.DetailsAndFees's GetCustomerCodSummary); also the answer of
     /// the retired COD summary route (CustomerCodSummaryController, which only throws).
     /// </summary>
     [Serializable]
