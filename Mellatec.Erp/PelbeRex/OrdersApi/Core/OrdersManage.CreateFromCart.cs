@@ -338,10 +338,10 @@ namespace PelbeRex.OrdersApi.Core
                         entity.ShopId = customerOrderItem1.ShopId.Value;
                         // Freight rows record the current context user, while the order and items
                         // record the passed-in user.
-                        entity.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                        entity.ModifiedById = MellatecContext.Current.User.UserId;
                         entity.ModifiedByName = MellatecContext.Current.User.NativeName;
                         entity.ModifiedOn = DateTime.Now;
-                        entity.CreatedById = (long)MellatecContext.Current.User.UserId;
+                        entity.CreatedById = MellatecContext.Current.User.UserId;
                         entity.CreatedByName = MellatecContext.Current.User.NativeName;
                         entity.CreatedOn = DateTime.Now;
                         entity.CurrencyId = 10;
