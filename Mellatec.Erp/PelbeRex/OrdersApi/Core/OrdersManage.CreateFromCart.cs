@@ -225,9 +225,8 @@ namespace PelbeRex.OrdersApi.Core
                     if (redisShoppingCart.Price == Decimal.Zero)
                         throw new MellatecException(300, 77, 33, value.Language, new object[] { customerOrderItem1.GoodsName });
 
-                    CustomerOrderItem customerOrderItem2 = customerOrderItem1;
                     // A quantity above int.MaxValue makes Convert.ToInt32 throw OverflowException.
-                    customerOrderItem1.NeedQuantity = customerOrderItem2.Quantity = Convert.ToInt32(redisShoppingCart.Quantity);
+                    customerOrderItem1.NeedQuantity = customerOrderItem1.Quantity = Convert.ToInt32(redisShoppingCart.Quantity);
                     customerOrderItem1.CnPrice = new Decimal?(redisShoppingCart.RmbPrice);
                     customerOrderItem1.Remark = redisShoppingCart.Remark;
                     customerOrderItem1.CustomerMemo = redisShoppingCart.CustomerMemo;

@@ -264,8 +264,7 @@ namespace PelbeRex.OrdersApi.Core
                     orderItem.CustomerMemo = cart.CustomerMemo;
                     orderItem.OutId = cart.OutId;
                     orderItem.OutSkuId = cart.SkuId;
-                    var str = cart.SkuName;
-                    orderItem.OutSkuTitle = StringHelper.DealHtml(str);
+                    orderItem.OutSkuTitle = StringHelper.DealHtml(cart.SkuName);
                     orderItem.ProductSkuTitle = orderItem.OutSkuTitle;
                     orderItem.FreightType = (byte)FreightType.Other;
                     //商品金额
