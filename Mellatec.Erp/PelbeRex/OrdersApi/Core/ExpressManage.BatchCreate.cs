@@ -98,7 +98,7 @@ namespace PelbeRex.OrdersApi.Core
                         }
 
                         //校验订单数据
-                        if (value.PackageSourceId == 4) //4闪送
+                        if (value.PackageSourceId == (byte)ExpressSource.快递闪送) //4闪送
                         {
                             isflash = true;
                             if (string.IsNullOrEmpty(value.SendLatSize) || string.IsNullOrEmpty(value.SendLngSize))
@@ -230,7 +230,7 @@ namespace PelbeRex.OrdersApi.Core
                             ExpressNo =
                                 GetExpressPackageOrderNo((int)value.WarehouseId!, value.PackageSourceId, language),
                             ExpressModeId = value.ExpressModeId,
-                            ExpressStatuId = (byte)1,
+                            ExpressStatuId = (byte)ExpressStatus.Created,
                             ExpressTranTypeId = value.FreightTypeId,
                             CreatedOn = nowTime,
                             ModifiedOn = nowTime,
@@ -264,7 +264,7 @@ namespace PelbeRex.OrdersApi.Core
                                     UniqueId = Guid.NewGuid(),
                                     ExpressId = bizExpress.ExpressId,
                                     ImageUrl = remoteUrl,
-                                    TypeId = 1
+                                    TypeId = (byte)ImageType.SENDIMAGE
                                 });
                                 // The first image becomes the product image in the queued message.
                                 if (string.IsNullOrEmpty(pictureUrl))
@@ -293,7 +293,7 @@ namespace PelbeRex.OrdersApi.Core
                             CreatedOn = nowTime,
                             ModifiedOn = nowTime,
                             CreatedByName = custName,
-                            PickupMethodId = bizExpress.SourceId == 4 ? value.PickMethondId : (byte)1, //电子面单，则只有商家送，仓库送
+                            PickupMethodId = bizExpress.SourceId == (byte)ExpressSource.快递闪送 ? value.PickMethondId : (byte)1, //电子面单，则只有商家送，仓库送
                             FeeRate = feeRate
                         };
 
@@ -311,7 +311,7 @@ namespace PelbeRex.OrdersApi.Core
                             {
                                 FeeTypeId = (byte)ExpressFeeTypeEnum.COD,
                                 Amount = (decimal)expressExtend.CodAmount,
-                                PaymentPartyId = (byte)2
+                                PaymentPartyId = (byte)PaymentParty.GXCN
                             });
                         }
 
@@ -341,7 +341,7 @@ namespace PelbeRex.OrdersApi.Core
                                 (decimal)value.GoodAmount, customer.DefaultCurrencyCode);
 
                             CreatePackageItem2FinanceDetails(context, bizExpress.ExpressId, bizExpress.ExpressNo,
-                                17, value.GoodAmount, feeAmount,
+                                (byte)FinancialCategory.GoodAmountConfig, value.GoodAmount, feeAmount,
                                 customer.DefaultCurrencyCode);
                             paymentPartyInfoEtoList.Add(new OrderFeeEto()
                             {
@@ -385,7 +385,7 @@ namespace PelbeRex.OrdersApi.Core
                         {
                             UniqueId = Guid.NewGuid(),
                             ExpressId = bizExpress.ExpressId,
-                            ExpressStatuId = (byte)1,
+                            ExpressStatuId = (byte)ExpressStatus.Created,
                             OperationName = custName,
                             OperationOn = nowTime,
                             WarehouseId = null,
@@ -405,9 +405,9 @@ namespace PelbeRex.OrdersApi.Core
                                 CustomerId = customer.CustomerId,
                                 OrderNo = bizExpress.ExpressNo,
                                 OrderTypeId =3,
-                                PaymentTypeId = value.PayTypeId == 1
-                                    ? (byte)1
-                                    : (byte)2,
+                                PaymentTypeId = value.PayTypeId == (byte)PayTypeEnum.SenderPay
+                                    ? (byte)DeliveryOrderPayTypeEnum.Sender
+                                    : (byte)DeliveryOrderPayTypeEnum.Receiver,
                                 SerialNo = bizExpress.VerificationCode,
                                 OrderTime = bizExpress.CreatedOn,
                                 USD2KHRRate = expressExtend.Rate,

@@ -55,7 +55,7 @@ namespace PelbeRex.OrdersApi.Core
                     List<OrderFeeEto> orderFeeEtoList = new List<OrderFeeEto>();
                     CreateExpressPackageEto createExpressPackageEto = new CreateExpressPackageEto();
                     string mark = string.Empty;
-                    if (value.PackageSourceId == 4)
+                    if (value.PackageSourceId == (byte)ExpressSource.快递闪送)
                     {
                         isCreateDelieveryOrder = true;
                         if (string.IsNullOrEmpty(value.SendLatSize) || string.IsNullOrEmpty(value.SendLngSize))

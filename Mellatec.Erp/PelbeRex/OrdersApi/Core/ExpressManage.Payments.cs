@@ -171,7 +171,7 @@ namespace PelbeRex.OrdersApi.Core
                     expressOrder.PayOn = DateTime.Now;
                     expressOrder.PayByName = customerName;
                     //包裹 更改包裹对应的 包裹集运仓 状态
-                    if (expressOrder.PayTypeId == 1)
+                    if (expressOrder.PayTypeId == (byte)PayTypeEnum.SenderPay)
                     {
                         expressOrder.ExpressStatuId = (byte)ExpressStatus.WaitDispatch;
                     }
@@ -224,7 +224,7 @@ namespace PelbeRex.OrdersApi.Core
                     if (db.SaveChanges() > 0)
                     {
                         //订单来源为闪送
-                        if (expressOrder.SourceId == 4)
+                        if (expressOrder.SourceId == (byte)ExpressSource.快递闪送)
                         {
                             try
                             {
