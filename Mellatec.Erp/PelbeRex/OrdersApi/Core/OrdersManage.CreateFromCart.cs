@@ -77,7 +77,7 @@ namespace PelbeRex.OrdersApi.Core
             customerOrder.Status = (byte)1;
             customerOrder.SalesCommissionAmount = Decimal.Zero;
             customerOrder.TotalPaymentCurrencyCode = customerOrder.TotalAmountCurrencyCode = customerOrder.CustomerCurrencyCode;
-            customerOrder.SalesCommissionStatusId = (byte)1;
+            customerOrder.SalesCommissionStatusId = (byte)SalesCommissionStatus.UnAudited;
             customerOrder.CustomerOrderSourceId = (byte)sources;
             customerOrder.UserIP = value.UserIp;
             if (isFreightDelayCharge)
@@ -414,7 +414,7 @@ namespace PelbeRex.OrdersApi.Core
                 customerOrder1.CustomerCurrencyCode = customerOrder.CustomerCurrencyCode;
                 // The site-2 order is always transport type 1 with an "LT" prefix, whatever type
                 // was requested. It takes its own sequence number.
-                customerOrder1.TransnationalFreightTypeId = (byte)1;
+                customerOrder1.TransnationalFreightTypeId = (byte)TransnationalFreightTypes.内陆运输;
                 customerOrder1.OrderNo = "LT" + user.Customer.Country + DB.GetSequenceNo<string>("MemberOrders", "OrderNo", DB.DataBase.Alizg2013);
                 // The "X" goes in front of the prefix, so a delayed-charge order number reads "X"
                 // + "LT" + country + sequence.
