@@ -77,7 +77,7 @@ namespace PelbeRex.OrdersApi.Core
             customerOrder.Status = (byte)1;
             customerOrder.SalesCommissionAmount = Decimal.Zero;
             customerOrder.TotalPaymentCurrencyCode = customerOrder.TotalAmountCurrencyCode = customerOrder.CustomerCurrencyCode;
-            customerOrder.SalesCommissionStatusId = (byte)1;
+            customerOrder.SalesCommissionStatusId = (byte)SalesCommissionStatus.UnAudited;
             customerOrder.CustomerOrderSourceId = (byte)sources;
             customerOrder.UserIP = value.UserIp;
             if (isFreightDelayCharge)
@@ -225,9 +225,8 @@ namespace PelbeRex.OrdersApi.Core
                     if (redisShoppingCart.Price == Decimal.Zero)
                         throw new MellatecException(300, 77, 33, value.Language, new object[] { customerOrderItem1.GoodsName });
 
-                    CustomerOrderItem customerOrderItem2 = customerOrderItem1;
                     // A quantity above int.MaxValue makes Convert.ToInt32 throw OverflowException.
-                    customerOrderItem1.NeedQuantity = customerOrderItem2.Quantity = Convert.ToInt32(redisShoppingCart.Quantity);
+                    customerOrderItem1.NeedQuantity = customerOrderItem1.Quantity = Convert.ToInt32(redisShoppingCart.Quantity);
                     customerOrderItem1.CnPrice = new Decimal?(redisShoppingCart.RmbPrice);
                     customerOrderItem1.Remark = redisShoppingCart.Remark;
                     customerOrderItem1.CustomerMemo = redisShoppingCart.CustomerMemo;
@@ -338,10 +337,10 @@ namespace PelbeRex.OrdersApi.Core
                         entity.ShopId = customerOrderItem1.ShopId.Value;
                         // Freight rows record the current context user, while the order and items
                         // record the passed-in user.
-                        entity.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                        entity.ModifiedById = MellatecContext.Current.User.UserId;
                         entity.ModifiedByName = MellatecContext.Current.User.NativeName;
                         entity.ModifiedOn = DateTime.Now;
-                        entity.CreatedById = (long)MellatecContext.Current.User.UserId;
+                        entity.CreatedById = MellatecContext.Current.User.UserId;
                         entity.CreatedByName = MellatecContext.Current.User.NativeName;
                         entity.CreatedOn = DateTime.Now;
                         entity.CurrencyId = 10;
@@ -415,7 +414,7 @@ namespace PelbeRex.OrdersApi.Core
                 customerOrder1.CustomerCurrencyCode = customerOrder.CustomerCurrencyCode;
                 // The site-2 order is always transport type 1 with an "LT" prefix, whatever type
                 // was requested. It takes its own sequence number.
-                customerOrder1.TransnationalFreightTypeId = (byte)1;
+                customerOrder1.TransnationalFreightTypeId = (byte)TransnationalFreightTypes.内陆运输;
                 customerOrder1.OrderNo = "LT" + user.Customer.Country + DB.GetSequenceNo<string>("MemberOrders", "OrderNo", DB.DataBase.Alizg2013);
                 // The "X" goes in front of the prefix, so a delayed-charge order number reads "X"
                 // + "LT" + country + sequence.
