@@ -1,7 +1,7 @@
 -- Stored procedures that part 001 (the Customer API's BLL) calls through DB.GetDataSet,
 -- in their plainest working form: the parameters the callers pass, the columns they read.
 
--- favoritesManager.GetFavorites: a page of the customer's favourites, newest first.
+-- FavoritesManager.GetFavorites: a page of the customer's favourites, newest first.
 -- First result set: the total count (first cell); second: the rows of page @PageIndex (from 1) of @PageSize rows.
 CREATE PROCEDURE [dbo].[GetCustomerFavorites]
     @CustomerId bigint,

@@ -122,7 +122,7 @@ BEGIN
 END
 GO
 
--- CalculateBoxfreightAsync, AutoCalculateTransportBoxPrice2018/2023: which of the new customer's first three shipments
+-- CalculateBoxFreightAsync, AutoCalculateTransportBoxPrice2018/2023: which of the new customer's first three shipments
 -- to the warehouse this one is (RankId 1, 2, 3: the reduction step), counting the boxes (@TypeId 1) or packages (2)
 -- whose freight was already paid; 0 past the third.
 CREATE PROCEDURE [dbo].[CheckCustomerUnReductionActive]
@@ -141,7 +141,7 @@ BEGIN
 END
 GO
 
--- CalculateBoxfreightAsync (the fee-service message's step 1, a box's freight): the freight rules of customer @CustomerId
+-- CalculateBoxFreightAsync (the fee-service message's step 1, a box's freight): the freight rules of customer @CustomerId
 -- for a box from warehouse @FromWareId to @TargetWareId, one row. Code '0' when either warehouse is not a passport
 -- warehouse (not deleted) or the customer has no rule, else '1'. CustomerRuleId: the customer's own rule
 -- (dbo.Customer2AgentFreightRules), else its settlement agent's (crm.Agents2SettlementCustomer) default customer rule
@@ -403,7 +403,7 @@ BEGIN
 END
 GO
 
--- Galrenex's collect-box pricing worker (PelbeRex.Wms.Services.cs): the collect boxes, by the warehouse of their boxes, whose
+-- Galrenex's collect-box pricing worker (AutoCalculateStockCollectBoxPrice.cs): the collect boxes, by the warehouse of their boxes, whose
 -- settlement for that warehouse (StockOutCollect2ReceiveRecords) is not priced yet and not paid: UniqueId (the collect
 -- box), WarehouseId.
 CREATE PROCEDURE [dbo].[GetWaitCalculateAgentStockOutCollectBoxByGalrenex]
