@@ -116,7 +116,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
                 sql.AppendFormat("SELECT * FROM [CRM].[MobileVerificationCodeRecords] WHERE RecordID = '{0}' AND VerificationCode = '{1}'", value.Rid.ToUpper().Replace("'", "''"), code.Replace("'", "''") );
                 System.Data.DataTable dt = Mellatec.Data.SqlClient.DB.GetData(sql.ToString(), Mellatec.Data.SqlClient.DB.DataBase.ErpWrite);
 
-                bool flag = false;
+                bool codeVerified = false;
                 //记录存在
                 if (dt.Rows.Count > 0)
                 {
@@ -124,7 +124,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
                     if (Convert.ToDateTime(dt.Rows[0]["CreatedOn"]) >= MinusTime)
                     {
                         resp.Message = "";
-                        flag=true;
+                        codeVerified=true;
                     }
                     else
                     {
@@ -139,14 +139,14 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
                 }
                 #endregion
 
-                if (flag)
+                if (codeVerified)
                 {
                     var s = new System.Text.StringBuilder();
                     s.AppendFormat("SELECT * FROM [CRM].[Customers] WHERE CustomerId= '{0}'",customerId);
-                    System.Data.DataTable dt2 = Mellatec.Data.SqlClient.DB.GetData(s.ToString(), Mellatec.Data.SqlClient.DB.DataBase.ErpWrite);
+                    System.Data.DataTable customerTable = Mellatec.Data.SqlClient.DB.GetData(s.ToString(), Mellatec.Data.SqlClient.DB.DataBase.ErpWrite);
 
-                    if(dt2.Rows.Count > 0){
-                        string customerWebsiteId = dt2.Rows[0]["FrontWebsiteId"].ToString();
+                    if(customerTable.Rows.Count > 0){
+                        string customerWebsiteId = customerTable.Rows[0]["FrontWebsiteId"].ToString();
                         var sql2 = new System.Text.StringBuilder();
 
                         if (value.IsBindMobile == "false")//用户解绑
@@ -162,8 +162,8 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
                             //验证当前手机号是否有绑定
                             var sql1 = new System.Text.StringBuilder();
                             sql1.AppendFormat("SELECT * FROM [CRM].[Customers] WHERE Mobile= '{0}' AND  CustomerId != '{1}' AND FrontWebsiteId = '{2}' ", (value.Mobile ?? string.Empty).Replace("'", "''"), customerId, customerWebsiteId.Replace("'", "''"));
-                            System.Data.DataTable dt1 = Mellatec.Data.SqlClient.DB.GetData(sql1.ToString(), Mellatec.Data.SqlClient.DB.DataBase.ErpWrite);
-                            if (dt1.Rows.Count > 0) {
+                            System.Data.DataTable mobileCustomerTable = Mellatec.Data.SqlClient.DB.GetData(sql1.ToString(), Mellatec.Data.SqlClient.DB.DataBase.ErpWrite);
+                            if (mobileCustomerTable.Rows.Count > 0) {
                                 throw new Mellatec.MellatecException(300, 176, 23, value.Language, new object[0]);
                             }
 

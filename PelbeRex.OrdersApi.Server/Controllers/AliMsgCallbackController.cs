@@ -21,8 +21,8 @@ namespace PelbeRex.OrdersApi.Server.Controllers
                 var request = JsonConvert.SerializeObject(value);
                 Mellatec.Trace.ServerSide.Instance.Info($"阿里巴巴消息回调接收：{request}");
                 var item = JsonConvert.DeserializeObject<AliMsg>(value.Message);
-                OrdersManage obj = new OrdersManage();
-                obj.SysnAliOrder2Msg(item);
+                OrdersManage ordersManage = new OrdersManage();
+                ordersManage.SysnAliOrder2Msg(item);
             }
         }
 

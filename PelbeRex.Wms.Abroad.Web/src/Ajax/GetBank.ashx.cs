@@ -83,12 +83,12 @@ namespace PelbeRex.Wms.Abroad.Web.Ajax
         public static string GetPinyin(string str)
         {
             string r = string.Empty;
-            foreach (char obj in str)
+            foreach (char character in str)
             {
                 try
                 {
                     string pingyin = "";
-                    ChineseChar chineseChar = new ChineseChar(obj);
+                    ChineseChar chineseChar = new ChineseChar(character);
                     // When a character has more than one reading, the second reading is used. The
                     // last character of each reading is dropped, which is its tone digit.
                     if (chineseChar.PinyinCount > 1 && chineseChar.Pinyins[1] != null)   // 判断是否只有一个拼音   
@@ -100,7 +100,7 @@ namespace PelbeRex.Wms.Abroad.Web.Ajax
                 }
                 catch
                 {
-                    r += obj.ToString();
+                    r += character.ToString();
                 }
 
             }
@@ -115,18 +115,18 @@ namespace PelbeRex.Wms.Abroad.Web.Ajax
         public static string GetFirstPinyin(string str)
         {
             string r = string.Empty;
-            foreach (char obj in str)
+            foreach (char character in str)
             {
                 try
                 {
-                    ChineseChar chineseChar = new ChineseChar(obj);
+                    ChineseChar chineseChar = new ChineseChar(character);
                     string t = chineseChar.Pinyins[0].ToString();
                     r += t.Substring(0, 1);
 
                 }
                 catch
                 {
-                    r += obj.ToString();
+                    r += character.ToString();
                 }
             }
 
@@ -144,7 +144,7 @@ namespace PelbeRex.Wms.Abroad.Web.Ajax
         {
             string r = string.Empty;
             int i = 0;
-            foreach (char obj in str)
+            foreach (char character in str)
             {
 
                 // Only the first character is converted. If the string contains '广' anywhere, the
@@ -153,7 +153,7 @@ namespace PelbeRex.Wms.Abroad.Web.Ajax
                 {
                     try
                     {
-                        ChineseChar chineseChar = new ChineseChar(obj);
+                        ChineseChar chineseChar = new ChineseChar(character);
                         string t = chineseChar.Pinyins[0].ToString();
                         r += t.Substring(0, 1);
                         if (str.Contains('广'))
@@ -164,7 +164,7 @@ namespace PelbeRex.Wms.Abroad.Web.Ajax
                     }
                     catch
                     {
-                        r += obj.ToString();
+                        r += character.ToString();
                     }
                 }
                 i++;

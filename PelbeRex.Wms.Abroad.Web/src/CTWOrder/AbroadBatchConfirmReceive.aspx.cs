@@ -409,8 +409,8 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
 
                         if (customerIdList.Count > 0)
                         {
-                            var obj = new NotifyService();
-                            obj.CreateNotificationTask(
+                            var notifyService = new NotifyService();
+                            notifyService.CreateNotificationTask(
                                 customerIdList,
                                 model.RecordId,
                                 Mellatec.Api.Enums.SendNoticeType.OverseaGoodReceiptNotice);

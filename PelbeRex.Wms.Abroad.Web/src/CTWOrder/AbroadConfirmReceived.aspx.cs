@@ -416,9 +416,9 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                                 .GroupBy(a => new { a.WarehouseId, a.CollectUniqueId })
                                 .Select(g => new { g.Key.WarehouseId, g.Key.CollectUniqueId, BoxWeight = g.Sum(a => a.AbroadBoxWeight != null ? a.AbroadBoxWeight.Value : 0), BoxVolume = g.Sum(a => a.AbroadBoxVolume != null ? a.AbroadBoxVolume.Value : 0) })
                                 .ToList();
-                            foreach (var item2 in co2wa)
+                            foreach (var boxGroup in co2wa)
                             {
-                                var checkCollect = erp.StockOutCollectBoxes.FirstOrDefault(p => p.UniqueId == item2.CollectUniqueId);
+                                var checkCollect = erp.StockOutCollectBoxes.FirstOrDefault(p => p.UniqueId == boxGroup.CollectUniqueId);
                                 if (checkCollect != null)
                                 {
                                     try
@@ -465,7 +465,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                                 // existing link that already carries a RecordId keeps it, so a
                                 // bundle confirmed earlier stays tied to its first receipt record;
                                 // only an unlinked row or a new row gets this record.
-                                var StockOutCollect2ReceiveRecords = erp.StockOutCollect2ReceiveRecords.FirstOrDefault(p => p.CollectUniqueId == item2.CollectUniqueId && p.TargetWarehouseId == item2.WarehouseId);
+                                var StockOutCollect2ReceiveRecords = erp.StockOutCollect2ReceiveRecords.FirstOrDefault(p => p.CollectUniqueId == boxGroup.CollectUniqueId && p.TargetWarehouseId == boxGroup.WarehouseId);
                                 if (StockOutCollect2ReceiveRecords != null)
                                 {
                                     if (!StockOutCollect2ReceiveRecords.RecordId.HasValue)
@@ -478,12 +478,12 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                                     erp.StockOutCollect2ReceiveRecords.AddObject(new StockOutCollect2ReceiveRecords()
                                     {
                                         UniqueId = Guid.NewGuid(),
-                                        CollectUniqueId = item2.CollectUniqueId.Value,
+                                        CollectUniqueId = boxGroup.CollectUniqueId.Value,
                                         CTWOrderNo = collect?.CTWOrderNo ?? string.Empty,
                                         RecordId = AbroadReceiveRecord.RecordId,
-                                        Weight = item2.BoxWeight,
-                                        Voulme = item2.BoxVolume,
-                                        TargetWarehouseId = item2.WarehouseId
+                                        Weight = boxGroup.BoxWeight,
+                                        Voulme = boxGroup.BoxVolume,
+                                        TargetWarehouseId = boxGroup.WarehouseId
 
                                     });
                                 }

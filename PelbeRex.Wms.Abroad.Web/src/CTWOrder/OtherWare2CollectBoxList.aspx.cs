@@ -216,7 +216,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
             // make FindControl return null.
             if (e.Item.ItemType == ListItemType.AlternatingItem || e.Item.ItemType == ListItemType.Item)
             {
-                var obj = (System.Data.DataRowView)e.Item.DataItem;
+                var rowView = (System.Data.DataRowView)e.Item.DataItem;
                 HtmlInputCheckBox cb = (HtmlInputCheckBox)e.Item.FindControl("cbitem");
                 cb.Visible = true;
 
@@ -226,7 +226,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                 // The price-generation link appears only when weight and volume are both empty and
                 // the settlement cost parses as exactly 0. A null cost becomes an empty string,
                 // TryParse fails on it, and the link stays hidden.
-                if (string.IsNullOrEmpty(obj["BoxWeight"].ToString()) && string.IsNullOrEmpty(obj["BoxVolume"].ToString()) && decimal.TryParse(obj["SettlementCost"].ToString(), out temp) && temp == 0)
+                if (string.IsNullOrEmpty(rowView["BoxWeight"].ToString()) && string.IsNullOrEmpty(rowView["BoxVolume"].ToString()) && decimal.TryParse(rowView["SettlementCost"].ToString(), out temp) && temp == 0)
                 {
                     lbnGeneratePrice.Visible = true;
                 }
@@ -274,7 +274,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                     decimal totalCost = 0;
                     // 其他费用
                     decimal totalOther = 0;
-                    List<Guid> array = new List<Guid>();
+                    List<Guid> balanceItemIds = new List<Guid>();
                     string vipCode = "";
                     int collectBoxTransName = 1;
                     //所有箱子的总体积
@@ -360,10 +360,10 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                             if (cost > 0)
                             {
                                 // Each fee line is created with balance id 0 and tied to the
-                                // bundle. Its id is kept in array so it can be linked to the
+                                // bundle. Its id is kept in balanceItemIds so it can be linked to the
                                 // payment record once SaveChanges has assigned that record's id.
                                 var AmountId = financeAmountsServices.CreateBalanceItemDetail(db, 0, cost, null, (byte)AccountType.CollectBoxFee, "USD", collect.UniqueId, now);
-                                array.Add(AmountId);
+                                balanceItemIds.Add(AmountId);
                             }
 
                             var ds = DB.GetDataSet(DB.DataBase.WMS_Trunk_Yunqi, "dbo.GetStockOutCollectFreightDetailList_NEW", new SqlParameter("@UniqueId", checkCollect.UniqueId));
@@ -383,7 +383,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                                 if (boxCost > 0)
                                 {
                                     var AmountId = financeAmountsServices.CreateBalanceItemDetail(db, 0, boxCost, null, (byte)AccountType.WarehouseCost, "USD", collect.UniqueId, now);
-                                    array.Add(AmountId);
+                                    balanceItemIds.Add(AmountId);
                                 }
 
                                 decimal boxFreight = decimal.Parse(dt.Rows[0]["BoxFreight"].ToString());
@@ -391,7 +391,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                                 if (boxFreight > 0)
                                 {
                                     var AmountId = financeAmountsServices.CreateBalanceItemDetail(db, 0, boxFreight, null, (byte)AccountType.ParcelFee, "USD", collect.UniqueId, now);
-                                    array.Add(AmountId);
+                                    balanceItemIds.Add(AmountId);
                                 }
 
                                 decimal boxGoodPayment = decimal.Parse(dt.Rows[0]["BoxGoodPayment"].ToString());
@@ -399,7 +399,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                                 if (boxGoodPayment > 0)
                                 {
                                     var AmountId = financeAmountsServices.CreateBalanceItemDetail(db, 0, boxGoodPayment, null, (byte)AccountType.StorageFee, "USD", collect.UniqueId, now);
-                                    array.Add(AmountId);
+                                    balanceItemIds.Add(AmountId);
                                 }
 
                                 decimal CNForkliftFee = decimal.Parse(dt.Rows[0]["CNForkliftFee"].ToString());
@@ -407,7 +407,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                                 if (CNForkliftFee > 0)
                                 {
                                     var AmountId = financeAmountsServices.CreateBalanceItemDetail(db, 0, CNForkliftFee, null, (byte)AccountType.CnForkliftFee, "USD", collect.UniqueId, now);
-                                    array.Add(AmountId);
+                                    balanceItemIds.Add(AmountId);
                                 }
 
                                 decimal KHForkliftFee = decimal.Parse(dt.Rows[0]["KHForkliftFee"].ToString());
@@ -415,7 +415,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                                 if (KHForkliftFee > 0)
                                 {
                                     var AmountId = financeAmountsServices.CreateBalanceItemDetail(db, 0, KHForkliftFee, null, (byte)AccountType.KhForkliftFee, "USD", collect.UniqueId, now);
-                                    array.Add(AmountId);
+                                    balanceItemIds.Add(AmountId);
                                 }
 
                                 // This adds the full amount of every other fee, including negative
@@ -527,9 +527,9 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                             // exception is caught below. The charge stays saved, but the fee lines
                             // keep balance id 0.
                             var balance = db.BalanceDetails.FirstOrDefault(p => p.SerialNo == detail.SerialNo);
-                            if (array.Count() > 0)
+                            if (balanceItemIds.Count() > 0)
                             {
-                                foreach (Guid id in array)
+                                foreach (Guid id in balanceItemIds)
                                 {
                                     var item = db.BalanceItemDetails.FirstOrDefault(p => p.BalanceItemId == id);
                                     if (item != null)
@@ -808,19 +808,19 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                                     }
                                 }
                                 count++;
-                                var item1 = new TransnationalExpressOrderItem();
+                                var transnationalItem = new TransnationalExpressOrderItem();
                                 // up.TransnationalId is not yet generated at this point. Setting
                                 // it here does not link the item, and the real id is known only
                                 // after SaveChanges.
-                                item1.TransnationalId = up.TransnationalId;
-                                item1.BoxId = 0;
-                                item1.DeletionStateCode = 0;
-                                item1.UniqueId = Guid.NewGuid();
-                                item1.NoticeId = 0;
+                                transnationalItem.TransnationalId = up.TransnationalId;
+                                transnationalItem.BoxId = 0;
+                                transnationalItem.DeletionStateCode = 0;
+                                transnationalItem.UniqueId = Guid.NewGuid();
+                                transnationalItem.NoticeId = 0;
 
-                                item1.TransferId = CollectId;
+                                transnationalItem.TransferId = CollectId;
 
-                                db.TransnationalExpressOrderItems.AddObject(item1);
+                                db.TransnationalExpressOrderItems.AddObject(transnationalItem);
                             }
                         }
 

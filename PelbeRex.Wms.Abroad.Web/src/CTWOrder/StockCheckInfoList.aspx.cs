@@ -102,8 +102,8 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
             // The procedure must return a second result set whose first cell is the total row
             // count for the pager.
             this.Pager1.TotalRecords = Convert.ToInt32(ds.Tables[1].Rows[0][0]);
-            DateTime? dt1 = null;
-            decimal? d1 = null;
+            DateTime? noDate = null;
+            decimal? noAmount = null;
             #region 循环读取数据源赋值到定义对象中并加到结果集
             if (dt != null)
             {
@@ -124,13 +124,13 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                         TotalVoume = Convert.ToDecimal(row["TotalVolume"]),
                         ExpressNo = row["ExpressNo"].ToString(),
                         CurrencyCode= row["CurrencyCode"].ToString(),
-                        CTWActualFreightAmount = !string.IsNullOrEmpty(row["CTWActualFreightAmount"].ToString()) ? Convert.ToDecimal(row["CTWActualFreightAmount"]) : d1,
+                        CTWActualFreightAmount = !string.IsNullOrEmpty(row["CTWActualFreightAmount"].ToString()) ? Convert.ToDecimal(row["CTWActualFreightAmount"]) : noAmount,
                         ActualFreightByName = row["ActualFreightByName"].ToString(),
-                        ActualFreightOn = !string.IsNullOrEmpty(row["ActualFreightOn"].ToString()) ? Convert.ToDateTime(row["ActualFreightOn"]) : dt1,
-                        ReceivedOn = !string.IsNullOrEmpty(row["ReceivedOn"].ToString()) ? Convert.ToDateTime(row["ReceivedOn"]) : dt1,
-                        ShouldIncomeCN2THFreightAmount = !string.IsNullOrEmpty(row["ShouldIncomeCN2THFreightAmount"].ToString()) ? Convert.ToDecimal(row["ShouldIncomeCN2THFreightAmount"]) : d1,
-                        CN2THFreightAmount = !string.IsNullOrEmpty(row["CN2THFreightAmount"].ToString()) ? Convert.ToDecimal(row["CN2THFreightAmount"]) : d1,
-                        GoodAmount = !string.IsNullOrEmpty(row["GoodAmount"].ToString()) ? Convert.ToDecimal(row["GoodAmount"]) : d1
+                        ActualFreightOn = !string.IsNullOrEmpty(row["ActualFreightOn"].ToString()) ? Convert.ToDateTime(row["ActualFreightOn"]) : noDate,
+                        ReceivedOn = !string.IsNullOrEmpty(row["ReceivedOn"].ToString()) ? Convert.ToDateTime(row["ReceivedOn"]) : noDate,
+                        ShouldIncomeCN2THFreightAmount = !string.IsNullOrEmpty(row["ShouldIncomeCN2THFreightAmount"].ToString()) ? Convert.ToDecimal(row["ShouldIncomeCN2THFreightAmount"]) : noAmount,
+                        CN2THFreightAmount = !string.IsNullOrEmpty(row["CN2THFreightAmount"].ToString()) ? Convert.ToDecimal(row["CN2THFreightAmount"]) : noAmount,
+                        GoodAmount = !string.IsNullOrEmpty(row["GoodAmount"].ToString()) ? Convert.ToDecimal(row["GoodAmount"]) : noAmount
 
                    
 
