@@ -824,10 +824,10 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                         });
 
                         //绑定
-                        var ware = new List<Mellatec.Data.Passport.SqlClient.Warehouse>();
+                        var emptyWarehouses = new List<Mellatec.Data.Passport.SqlClient.Warehouse>();
                         // Binding an empty list clears the destination choice. A destination is
                         // only offered again after a scan.
-                        BindToWare(ware);
+                        BindToWare(emptyWarehouses);
 
                         // Count goes back to 1 and the name to the default package name, matching
                         // the first-load defaults in BindData.
@@ -1499,7 +1499,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                             printBoxData.FrieghtName = "Land";
 
                             //集包打印
-                            string num = "1";
+                            string bagCount = "1";
                             // The date on the bag label uses the server's short date format.
                             string dateTime = collectBox.CreatedOn.Value.ToShortDateString();
                             StringBuilder sbJs2 = new StringBuilder();
@@ -1509,7 +1509,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                             // bag number and point contact. All are string-encoded.
                             sbJs2.AppendLine("PrintCollect('" + JsEncode(printBoxData.BoxSerialNo) + "','" + JsEncode(printBoxData.CustomerCode) + "','" + JsEncode(printBoxData.ExpressNo) + "','"
                                 + JsEncode(printBoxData.WarehouseName) + "','" + JsEncode(printBoxData.WarehouseEnName) + "','" + JsEncode(printBoxData.FrieghtName) + "','" + JsEncode(printBoxData.WareGroup)
-                                + "','" + JsEncode(num) + "','" + JsEncode(dateTime) + "','" + JsEncode(collectBox.CollectSerialNo) + "','" + JsEncode(printWarehouseModel.WarehouseKhName.Trim()) + "','" + JsEncode(printWarehouseModel.Tel) + "');");
+                                + "','" + JsEncode(bagCount) + "','" + JsEncode(dateTime) + "','" + JsEncode(collectBox.CollectSerialNo) + "','" + JsEncode(printWarehouseModel.WarehouseKhName.Trim()) + "','" + JsEncode(printWarehouseModel.Tel) + "');");
                             sbJs2.Append("</script>");
                             this.ClientScript.RegisterStartupScript(typeof(string), Guid.NewGuid().ToString(), sbJs2.ToString());
                             //打印
@@ -1536,8 +1536,8 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                         PackageItemList = new List<ExpressPackageItems>();
 
                         //绑定
-                        var ware = new List<Mellatec.Data.Passport.SqlClient.Warehouse>();
-                        BindToWare(ware);
+                        var emptyWarehouses = new List<Mellatec.Data.Passport.SqlClient.Warehouse>();
+                        BindToWare(emptyWarehouses);
 
                         txtCount.Text = "1";
                         this.txtPacName.Text = GetText("包裹");

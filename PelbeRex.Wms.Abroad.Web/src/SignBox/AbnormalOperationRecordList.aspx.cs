@@ -50,8 +50,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             {
                 // int.Parse throws on a non-numeric value. The warehouse placeholder value 0 gives
                 // a list holding only the storage placeholder.
-                int ware = int.Parse(ddlWarehouse.SelectedValue);
-                List<Storage> list = db.Storages.Where(p => p.WarehouseId == ware && p.DeletionStateCode == (Int16)DeletionStateCode.NoDeleted).OrderBy(p => p.SortOrder).ToList();
+                int warehouseId = int.Parse(ddlWarehouse.SelectedValue);
+                List<Storage> list = db.Storages.Where(p => p.WarehouseId == warehouseId && p.DeletionStateCode == (Int16)DeletionStateCode.NoDeleted).OrderBy(p => p.SortOrder).ToList();
                 // The placeholder with StorageId 0 is inserted at index 0, so it is the default
                 // selection.
                 list.Insert(0, new Storage
@@ -73,11 +73,11 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         {
             var list = GetWareList();
             //获取仓库
-            var list1 = list.OrderBy(p => p.SortOrder).ToList();
+            var sortedWarehouses = list.OrderBy(p => p.SortOrder).ToList();
             // The language code EN picks the English name and CN the Chinese name. Any other code
             // falls back to WarehouseKhName.
             string wareTextField = User.Language == "EN" ? "WarehouseEnName" : User.Language == "CN" ? "WarehouseName" : "WarehouseKhName";
-            this.ddlWarehouse.DataSource = list1;
+            this.ddlWarehouse.DataSource = sortedWarehouses;
             this.ddlWarehouse.DataTextField = wareTextField;
             this.ddlWarehouse.DataValueField= "WarehouseId";
             // This binds the whole page, not only this dropdown.
@@ -90,9 +90,9 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         {
             var list = GetWareList();
             //获取仓库
-            var list1 = list.OrderBy(p => p.SortOrder).ToList();
+            var sortedWarehouses = list.OrderBy(p => p.SortOrder).ToList();
             string wareTextField = User.Language == "EN" ? "WarehouseEnName" : User.Language == "CN" ? "WarehouseName" : "WarehouseKhName";
-            this.ddlWare.DataSource = list1;
+            this.ddlWare.DataSource = sortedWarehouses;
             this.ddlWare.DataTextField = wareTextField;
             this.ddlWare.DataValueField = "WarehouseId";
             this.DataBind();

@@ -148,7 +148,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         model.OperationByName = this.User.NativeName;
 
                         ctx.TransnationalOrderOperationRecords.AddObject(model);
-                        List<PelbeRex.Wms.Core.Domain.BoxDetail> list1 = new List<PelbeRex.Wms.Core.Domain.BoxDetail>();
+                        List<PelbeRex.Wms.Core.Domain.BoxDetail> boxDetails = new List<PelbeRex.Wms.Core.Domain.BoxDetail>();
                         foreach (DataRow dr1 in collectDetailTable.Rows)
                         {
                             if (dr1["OrderNo"].ToString() == orderNo)
@@ -160,10 +160,10 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                     Weight = dr1["AbroadBoxWeight"].ToString(),
                                     Size = dr1["Size"].ToString()
                                 };
-                                list1.Add(r1);
+                                boxDetails.Add(r1);
                             }
                         }
-                        r.boxList = list1;
+                        r.boxList = boxDetails;
                         list.Add(r);
                     }
 

@@ -430,7 +430,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     stockOutColletBox.CollectBoxTypeId = (byte)CollectBoxType.转运集箱;
                     db.StockOutCollectBoxes.AddObject(stockOutColletBox);
                     decimal totalWeight = 0.0M; decimal totalVolume = 0.0M;
-                    var num = 0;
+                    var boxCount = 0;
                     // Every box listed in the repeater is collected, not only a selected subset.
                     // The list comes from view state, so it reflects the last bind and not the
                     // current database.
@@ -461,11 +461,11 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         {
                             totalVolume += stockOutBox.BoxVolume.Value;
                         }
-                        num++;
+                        boxCount++;
                     }
                     // An empty list is rejected only after the collection object has been added.
                     // The throw leaves this context unsaved.
-                    if (num == 0)
+                    if (boxCount == 0)
                     {
                         throw new Exception("清选中集包的箱子");
                     }
@@ -604,8 +604,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                                 // kg → 2.2 extra → ceiling 3 → 3 × RePrice + Price.
                                                 // A box of exactly 1 kg pays Price alone.
                                                 var reAmount = boxWeight - 1.0M;
-                                                var num1 = Math.Ceiling(reAmount);
-                                                totalAmount = num1 * (price.RePrice ?? 0) + price.Price;
+                                                var extraKilograms = Math.Ceiling(reAmount);
+                                                totalAmount = extraKilograms * (price.RePrice ?? 0) + price.Price;
                                             }
                                             // The amount is converted into the customer's default
                                             // currency before it is stored.

@@ -89,28 +89,28 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 		{
 			try
 			{
-				List<long> list = new List<long>();
+				List<long> boxIds = new List<long>();
 				if (!System.String.IsNullOrEmpty(base.Request.QueryString["ids"]))
 				{
-					list = this.GetBoxes(base.Request.QueryString["ids"]);
+					boxIds = this.GetBoxes(base.Request.QueryString["ids"]);
 				}
-				string text = System.String.Empty;
+				string customerCode = System.String.Empty;
 				if (!System.String.IsNullOrEmpty(base.Request.QueryString["customercode"]))
 				{
-					text = base.Request.QueryString["customercode"];
+					customerCode = base.Request.QueryString["customercode"];
 				}
-				if (list.Count<long>() == 0 && System.String.IsNullOrEmpty(text))
+				if (boxIds.Count<long>() == 0 && System.String.IsNullOrEmpty(customerCode))
 				{
 					throw new System.Exception("请选择要扣费的箱子");
 				}
 				using (ErpEntities erpEntities = new ErpEntities())
 				{
-					List<TransportBox> list2 = new List<TransportBox>();
-					if (list.Count<long>() > 0)
+					List<TransportBox> boxes = new List<TransportBox>();
+					if (boxIds.Count<long>() > 0)
 					{
-						list2 = (from s in erpEntities.StockOutBoxes
+						boxes = (from s in erpEntities.StockOutBoxes
 						join b in erpEntities.Customers on s.CustomerCode equals b.CustomerCode
-						where s.DeletionStateCode == 0 && list.Contains(s.BoxId)
+						where s.DeletionStateCode == 0 && boxIds.Contains(s.BoxId)
 						orderby s.CreatedOn
 						select new TransportBox
 						{
@@ -134,12 +134,12 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 							KhForkliftFee = (s.KHForkliftFee.HasValue ? s.KHForkliftFee.Value : 0m)
 						}).ToList<TransportBox>();
 					}
-					else if (!System.String.IsNullOrEmpty(text))
+					else if (!System.String.IsNullOrEmpty(customerCode))
 					{
 						DateTime deadlinedate = System.DateTime.Now.AddMonths(-2);
-						list2 = (from s in erpEntities.StockOutBoxes
+						boxes = (from s in erpEntities.StockOutBoxes
 						join b in erpEntities.Customers on s.CustomerCode equals b.CustomerCode
-						where s.CustomerCode == text && s.InStockStatusId == 10 && s.IsNeedPayFreight == true && !s.TargetWarehouseId.HasValue && s.ShouldIncomeCN2THFreightAmount.HasValue && !s.PayFreightOn.HasValue && s.CreatedOn >= deadlinedate
+						where s.CustomerCode == customerCode && s.InStockStatusId == 10 && s.IsNeedPayFreight == true && !s.TargetWarehouseId.HasValue && s.ShouldIncomeCN2THFreightAmount.HasValue && !s.PayFreightOn.HasValue && s.CreatedOn >= deadlinedate
 						orderby s.CreatedOn
 						select new TransportBox
 						{
@@ -163,21 +163,21 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 							KhForkliftFee = (s.KHForkliftFee.HasValue ? s.KHForkliftFee.Value : 0m)
 						}).ToList<TransportBox>();
 					}
-					if (list2.Count<TransportBox>() > 0)
+					if (boxes.Count<TransportBox>() > 0)
 					{
-						List<string> boxNoes = list2.Select((TransportBox p) => p.Serail).ToList<string>();
+						List<string> boxNoes = boxes.Select((TransportBox p) => p.Serail).ToList<string>();
 						SerialBasicInfoSetting serialBasicInfoSetting = erpEntities.SerialBasicInfoSettings.FirstOrDefault((SerialBasicInfoSetting p) => boxNoes.Contains(p.SerialNo) && p.TypeId == 1 && (p.AuditStatuId == 1 || p.AuditStatuId == 5));
 						if (serialBasicInfoSetting != null)
 						{
 							this.btSave.Visible = false;
 							throw new System.Exception("当前这批中有未完成审核的箱子，请联系仓库经理解决审核");
 						}
-						if (list2.Sum((TransportBox p) => p.CN2THFreightAmount.Value) > 0m)
+						if (boxes.Sum((TransportBox p) => p.CN2THFreightAmount.Value) > 0m)
 						{
-							this.litTotalCn2ThAmount.Text = "(已收国际运费：" + list2.Sum((TransportBox p) => p.CN2THFreightAmount.Value).ToString() + ")";
+							this.litTotalCn2ThAmount.Text = "(已收国际运费：" + boxes.Sum((TransportBox p) => p.CN2THFreightAmount.Value).ToString() + ")";
 							this.btSave.Visible = false;
 						}
-						TransportBox box = list2.FirstOrDefault<TransportBox>();
+						TransportBox box = boxes.FirstOrDefault<TransportBox>();
 						this.hfWarehouseId.Value = box.WarehouseId.ToString();
 						Customer customer = erpEntities.Customers.FirstOrDefault((Customer p) => p.CustomerCode == box.CustomerCode);
 						if (customer != null)
@@ -207,13 +207,13 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 							throw new Exception("未找到对应的汇率");
 						}
 
-						decimal totalCN2THAmount = list2.Sum((TransportBox p) => AmountCurrencyConvert.UnitPrice(p.ShouldIncomeCN2THFreightAmount.Value, customer.DefaultCurrencyCode));
-						decimal totalTH2THAmount = list2.Sum((TransportBox p) => AmountCurrencyConvert.UnitPrice(p.ShouldIncomeTH2THFreightAmount.Value, customer.DefaultCurrencyCode));
-						decimal boxCost = list2.Sum((TransportBox p) => AmountCurrencyConvert.UnitPrice(p.BoxCost.Value / this.Rate.Value, customer.DefaultCurrencyCode));
-						decimal boxFreight = list2.Sum((TransportBox p) => AmountCurrencyConvert.UnitPrice(p.BoxFreight.Value / this.Rate.Value, customer.DefaultCurrencyCode));
-						decimal boxGoodPayment = list2.Sum((TransportBox p) => AmountCurrencyConvert.UnitPrice(p.BoxGoodPayment.Value / this.Rate.Value, customer.DefaultCurrencyCode));
-						decimal cnForkliftFee = list2.Sum((TransportBox p) => AmountCurrencyConvert.UnitPrice(p.CnForkliftFee.Value, customer.DefaultCurrencyCode));
-						decimal khForkliftFee = list2.Sum((TransportBox p) => AmountCurrencyConvert.UnitPrice(p.KhForkliftFee.Value, customer.DefaultCurrencyCode));
+						decimal totalCN2THAmount = boxes.Sum((TransportBox p) => AmountCurrencyConvert.UnitPrice(p.ShouldIncomeCN2THFreightAmount.Value, customer.DefaultCurrencyCode));
+						decimal totalTH2THAmount = boxes.Sum((TransportBox p) => AmountCurrencyConvert.UnitPrice(p.ShouldIncomeTH2THFreightAmount.Value, customer.DefaultCurrencyCode));
+						decimal boxCost = boxes.Sum((TransportBox p) => AmountCurrencyConvert.UnitPrice(p.BoxCost.Value / this.Rate.Value, customer.DefaultCurrencyCode));
+						decimal boxFreight = boxes.Sum((TransportBox p) => AmountCurrencyConvert.UnitPrice(p.BoxFreight.Value / this.Rate.Value, customer.DefaultCurrencyCode));
+						decimal boxGoodPayment = boxes.Sum((TransportBox p) => AmountCurrencyConvert.UnitPrice(p.BoxGoodPayment.Value / this.Rate.Value, customer.DefaultCurrencyCode));
+						decimal cnForkliftFee = boxes.Sum((TransportBox p) => AmountCurrencyConvert.UnitPrice(p.CnForkliftFee.Value, customer.DefaultCurrencyCode));
+						decimal khForkliftFee = boxes.Sum((TransportBox p) => AmountCurrencyConvert.UnitPrice(p.KhForkliftFee.Value, customer.DefaultCurrencyCode));
 						
 						this.labTotalCN2THAmount.Text = ((totalCN2THAmount > 0m) ? totalCN2THAmount.ToString() : "0");
 						this.labTotalBoxCost.Text = ((boxCost > 0m) ? boxCost.ToString() : "0");
@@ -229,7 +229,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 						this.hfTotalfreightAmount.Value = ((boxFreight > 0m) ? boxFreight.ToString() : "0");
 						this.hfTotalGoodAmount.Value = ((boxGoodPayment > 0m) ? boxGoodPayment.ToString() : "0");
 						this.hfTotalTH2THAmount.Value = ((totalTH2THAmount > 0m) ? totalTH2THAmount.ToString() : "0");
-						this.rptList.DataSource = list2;
+						this.rptList.DataSource = boxes;
 						this.rptList.DataBind();
 					}
 					else
@@ -398,10 +398,10 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 									TH2THFreight.Credit = box.TH2THFreightAmount;
 									feeId2 = new System.Guid?(TH2THFreight.ID);
 								}
-								TranBoxItem item2 = this.GetTranBoxItem(box.BoxSerialNo, box.TH2THFreightAmount.Value, feeId2.Value, 12);
-								if (!feeItemList.Contains(item2))
+								TranBoxItem th2thFeeItem = this.GetTranBoxItem(box.BoxSerialNo, box.TH2THFreightAmount.Value, feeId2.Value, 12);
+								if (!feeItemList.Contains(th2thFeeItem))
 								{
-									feeItemList.Add(item2);
+									feeItemList.Add(th2thFeeItem);
 								}
 							}
 							if (boxCostAmount > 0m)

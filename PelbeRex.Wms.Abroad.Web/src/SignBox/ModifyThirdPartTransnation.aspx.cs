@@ -76,12 +76,12 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         /// </summary>
         private void BindItemData()
         {
-            int num = 1;
+            int defaultWeight = 1;
             ExpressPackageItems item = new ExpressPackageItems
             {
                 UniqueId = Guid.NewGuid(),
                 PackageCount = 1,
-                TotalWeight = num,
+                TotalWeight = defaultWeight,
                 ItemName = GetText("包裹"),
                 IsDirty = true
             };
@@ -151,7 +151,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         protected void rptPackage_ItemCommand(object source, RepeaterCommandEventArgs e)
         {
             // Weight given to a newly added row.
-            int num = 1;
+            int newRowWeight = 1;
             // CommandArgument holds the row's UniqueId. A value that is not a Guid throws here,
             // outside the try blocks below.
             Guid id = Guid.Parse(e.CommandArgument.ToString());
@@ -164,16 +164,16 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         // Before the list is rebound, the values typed into each rendered row are
                         // copied back into the ViewState list. Without this, rebinding from the
                         // list would discard the user's edits.
-                        foreach (RepeaterItem item1 in rptPackage.Items)
+                        foreach (RepeaterItem packageRow in rptPackage.Items)
                         {
-                            TextBox count = (TextBox)item1.FindControl("txtCount");
-                            TextBox name = (TextBox)item1.FindControl("txtPacName");
-                            TextBox L = (TextBox)item1.FindControl("txtLength");
-                            TextBox W = (TextBox)item1.FindControl("txtWidth");
+                            TextBox count = (TextBox)packageRow.FindControl("txtCount");
+                            TextBox name = (TextBox)packageRow.FindControl("txtPacName");
+                            TextBox L = (TextBox)packageRow.FindControl("txtLength");
+                            TextBox W = (TextBox)packageRow.FindControl("txtWidth");
 
-                            TextBox H = (TextBox)item1.FindControl("txtHeight");
-                            TextBox Weight = (TextBox)item1.FindControl("txtWeight");
-                            var hfUniqueId = (HiddenField)item1.FindControl("hfUniqueId");
+                            TextBox H = (TextBox)packageRow.FindControl("txtHeight");
+                            TextBox Weight = (TextBox)packageRow.FindControl("txtWeight");
+                            var hfUniqueId = (HiddenField)packageRow.FindControl("hfUniqueId");
 
                             // Rows are matched by the Guid in the hidden field rather than by
                             // position. This keeps the match correct after rows are removed.
@@ -218,7 +218,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         item.IsDirty = true;
                         item.ItemName = GetText("包裹");
 
-                        item.TotalWeight = num;
+                        item.TotalWeight = newRowWeight;
 
                         this.PackageItemList.Add(item);
                         BindRepeat();
@@ -241,16 +241,16 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             throw new MellatecException(100, Session_User.Language, GetTextValue(339));
                         }
                         // Same copy-back as in "add", so the rows that stay keep their edits.
-                        foreach (RepeaterItem item1 in rptPackage.Items)
+                        foreach (RepeaterItem packageRow in rptPackage.Items)
                         {
-                            TextBox count = (TextBox)item1.FindControl("txtCount");
-                            TextBox name = (TextBox)item1.FindControl("txtPacName");
-                            TextBox L = (TextBox)item1.FindControl("txtLength");
-                            TextBox W = (TextBox)item1.FindControl("txtWidth");
-                            TextBox H = (TextBox)item1.FindControl("txtHeight");
-                            TextBox Weight = (TextBox)item1.FindControl("txtWeight");
+                            TextBox count = (TextBox)packageRow.FindControl("txtCount");
+                            TextBox name = (TextBox)packageRow.FindControl("txtPacName");
+                            TextBox L = (TextBox)packageRow.FindControl("txtLength");
+                            TextBox W = (TextBox)packageRow.FindControl("txtWidth");
+                            TextBox H = (TextBox)packageRow.FindControl("txtHeight");
+                            TextBox Weight = (TextBox)packageRow.FindControl("txtWeight");
 
-                            var hfUniqueId = (HiddenField)item1.FindControl("hfUniqueId");
+                            var hfUniqueId = (HiddenField)packageRow.FindControl("hfUniqueId");
                             Guid uniqueId = Guid.Parse(hfUniqueId.Value);
 
                             //看是否当前列表中有该对象
@@ -493,20 +493,20 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                         // deleted. Each missing measure defaults to 0.1. For
                                         // example, weight 2.5 with no length gives weight 2.5 and
                                         // length 0.1.
-                                        foreach (var item2 in orderList)
+                                        foreach (var stockInOrder in orderList)
                                         {
-                                            var item1 = new ExpressPackageItems();
-                                            item1.UniqueId = Guid.NewGuid();
-                                            item1.PackageCount = 1;
-                                            item1.TotalWeight = item2.Weight == null ? 0.1m : (decimal)item2.Weight;
-                                            item1.PackageLength = item2.PackageLength == null ? 0.1m : (decimal)item2.PackageLength;
-                                            item1.PackageWidth = item2.PackageWidth == null ? 0.1m : (decimal)item2.PackageWidth;
-                                            item1.PackageHeight = item2.PackageHeight == null ? 0.1m : (decimal)item2.PackageHeight;
+                                            var packageItem = new ExpressPackageItems();
+                                            packageItem.UniqueId = Guid.NewGuid();
+                                            packageItem.PackageCount = 1;
+                                            packageItem.TotalWeight = stockInOrder.Weight == null ? 0.1m : (decimal)stockInOrder.Weight;
+                                            packageItem.PackageLength = stockInOrder.PackageLength == null ? 0.1m : (decimal)stockInOrder.PackageLength;
+                                            packageItem.PackageWidth = stockInOrder.PackageWidth == null ? 0.1m : (decimal)stockInOrder.PackageWidth;
+                                            packageItem.PackageHeight = stockInOrder.PackageHeight == null ? 0.1m : (decimal)stockInOrder.PackageHeight;
 
-                                            item1.ItemName = GetText("包裹");
-                                            item1.IsDirty = true;
+                                            packageItem.ItemName = GetText("包裹");
+                                            packageItem.IsDirty = true;
 
-                                            this.PackageItemList.Add(item1);
+                                            this.PackageItemList.Add(packageItem);
 
 
                                         }
@@ -516,34 +516,34 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                     {
                                         // The weight comes from AbroadBoxWeight, while the
                                         // dimensions come from the box record.
-                                        var item1 = new ExpressPackageItems();
-                                        item1.UniqueId = Guid.NewGuid();
-                                        item1.PackageCount = 1;
-                                        item1.TotalWeight = box.AbroadBoxWeight;
-                                        item1.PackageLength = box.BoxLength;
-                                        item1.PackageWidth = box.BoxWidth;
-                                        item1.PackageHeight = box.BoxHeight;
+                                        var packageItem = new ExpressPackageItems();
+                                        packageItem.UniqueId = Guid.NewGuid();
+                                        packageItem.PackageCount = 1;
+                                        packageItem.TotalWeight = box.AbroadBoxWeight;
+                                        packageItem.PackageLength = box.BoxLength;
+                                        packageItem.PackageWidth = box.BoxWidth;
+                                        packageItem.PackageHeight = box.BoxHeight;
 
-                                        item1.ItemName = GetText("包裹");
-                                        item1.IsDirty = true;
+                                        packageItem.ItemName = GetText("包裹");
+                                        packageItem.IsDirty = true;
 
-                                        this.PackageItemList.Add(item1);
+                                        this.PackageItemList.Add(packageItem);
                                     }
                                 }
                                 else
                                 {
-                                    var item1 = new ExpressPackageItems();
-                                    item1.UniqueId = Guid.NewGuid();
-                                    item1.PackageCount = 1;
-                                    item1.TotalWeight = box.AbroadBoxWeight;
-                                    item1.PackageLength = box.BoxLength;
-                                    item1.PackageWidth = box.BoxWidth;
-                                    item1.PackageHeight = box.BoxHeight;
+                                    var packageItem = new ExpressPackageItems();
+                                    packageItem.UniqueId = Guid.NewGuid();
+                                    packageItem.PackageCount = 1;
+                                    packageItem.TotalWeight = box.AbroadBoxWeight;
+                                    packageItem.PackageLength = box.BoxLength;
+                                    packageItem.PackageWidth = box.BoxWidth;
+                                    packageItem.PackageHeight = box.BoxHeight;
 
-                                    item1.ItemName = GetText("包裹");
-                                    item1.IsDirty = true;
+                                    packageItem.ItemName = GetText("包裹");
+                                    packageItem.IsDirty = true;
 
-                                    this.PackageItemList.Add(item1);
+                                    this.PackageItemList.Add(packageItem);
                                 }
 
                             }

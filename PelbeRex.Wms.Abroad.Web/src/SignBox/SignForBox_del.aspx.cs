@@ -129,13 +129,13 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                                 if (purOrderID.Cn2CnFreightAmount > 0)
                                                 {
                                                     var purItems = db.PurchaseItems.Where(p => p.PurchaseOrderId == purItem.PurchaseOrderId).ToList();
-                                                    int num = purItems.Sum(p => p.PurchaseQuantity);
+                                                    int purchaseQuantity = purItems.Sum(p => p.PurchaseQuantity);
                                                     // This spreads the purchase order's domestic freight
                                                     // evenly over every unit on that order. For example,
                                                     // 30 over 12 units gives 2.5 per unit. The unit
                                                     // count is an int, but the division is done in
                                                     // decimal.
-                                                    freightPrice = purOrderID.Cn2CnFreightAmount / num;
+                                                    freightPrice = purOrderID.Cn2CnFreightAmount / purchaseQuantity;
                                                 }
                                                 #endregion
                                                 re.FreightCost = freightPrice;
@@ -632,7 +632,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     string sn = tranBox.BoxSerialNo + zzInfo;
                     // The first two characters of the customer code are dropped. A code shorter
                     // than two characters makes Remove throw.
-                    string num = box.CustomerCode.Remove(0, 2);
+                    string customerNumber = box.CustomerCode.Remove(0, 2);
                     StringBuilder s = new StringBuilder();
                     s.Append("<script type=\"text/javascript\" charset=\"UTF-8\" >");
 
@@ -640,7 +640,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     {
                         // Every value is JavaScript-string-encoded because it is placed inside
                         // single-quoted script arguments.
-                        s.Append("prn1_print('" + HttpUtility.JavaScriptStringEncode(num) + "','" + HttpUtility.JavaScriptStringEncode(sn) + "');");
+                        s.Append("prn1_print('" + HttpUtility.JavaScriptStringEncode(customerNumber) + "','" + HttpUtility.JavaScriptStringEncode(sn) + "');");
                     }
 
                     if (isContinue)

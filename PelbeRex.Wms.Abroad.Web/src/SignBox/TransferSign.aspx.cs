@@ -432,7 +432,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                     var tempTargetWarehouse = GetTargetWarehouse(db, tempCarType.Value, targetStorageId, funTemp);
                                     var finaltempTargetWarehouse = tempTargetWarehouse != null ? tempTargetWarehouse.Value : express.TargetWarehouseId.Value;
 
-                                    var num = 0;
+                                    var addedSplitCount = 0;
                                     var tempSplitnoList = db.BusinessExpressSplitNoes.Where(m => m.ExpressId == express.ExpressId).ToList();
                                     // One pending record is added for each split number that is
                                     // not already signed for this car type and destination. A
@@ -443,10 +443,10 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                         if (!collectService.CheckTransferSignRecordByBusinessUniqueId(db, item.Id, tempCarType.Value, finaltempTargetWarehouse))
                                         {
                                             AddTransferSignRecord(db, businessNo, item.Id, TransferSignEnum.Express, signWarehouseId, signStorageId, finaltempTargetWarehouse, targetStorageId, null, funTemp, tempCarType);
-                                            num++;
+                                            addedSplitCount++;
                                         }
                                     }
-                                    if (num <= 0)
+                                    if (addedSplitCount <= 0)
                                     {
                                         throw new MellatecException("本土件未找到待中转的明细");
                                     }
