@@ -97,7 +97,7 @@ namespace PelbeRex.Finance.Core
             textstyle.VerticalAlignment = VerticalAlignment.Center;
 
             // Row 0 holds the headers, so data starts at row 1.
-            int num = 1;//行数
+            int rowIndex = 1;//行数
 
             // One context serves the bank-name lookups for all rows below.
             using (ErpEntities db = new Db(true))
@@ -107,9 +107,9 @@ namespace PelbeRex.Finance.Core
                     // An .xls sheet holds at most 65536 rows (indexes 0 to 65535). With the header
                     // at row 0, only the first 65535 items are written. The rest are skipped
                     // without error.
-                    if (num < 65536)
+                    if (rowIndex < 65536)
                     {
-                        IRow row = sheet.CreateRow(num);
+                        IRow row = sheet.CreateRow(rowIndex);
                         row.Height = (short)600;//设置每一行的高度
                         row.CreateCell(0).SetCellValue(item.DealNumber);
                         // item.Customer must be loaded. A null Customer throws here and aborts the
@@ -180,7 +180,7 @@ namespace PelbeRex.Finance.Core
                         row.GetCell(10).CellStyle = textstyle;
                         row.GetCell(11).CellStyle = textstyle;
 
-                        num++;
+                        rowIndex++;
                     }
                 }
             }

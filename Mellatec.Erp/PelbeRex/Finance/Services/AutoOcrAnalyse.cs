@@ -101,10 +101,10 @@ namespace PelbeRex.Finance.Services
                                     // Link must parse as a Guid; a malformed value throws and the
                                     // row goes to the failure report.
                                     sb.AppendFormat("SELECT [stream_id],[file_stream] FROM [dbo].[AccountDoc] WITH(READCOMMITTEDLOCK) where stream_id='{0}'", Guid.Parse(dr["Link"].ToString()));
-                                    DataTable dt2 = DB.GetData(sb.ToString(), DB.DataBase.CaichenWrite);
-                                    if (dt2 != null && dt2.Rows.Count > 0)
+                                    DataTable docTable = DB.GetData(sb.ToString(), DB.DataBase.CaichenWrite);
+                                    if (docTable != null && docTable.Rows.Count > 0)
                                     {
-                                        strBase64 = Convert.ToBase64String((byte[])dt2.Rows[0]["file_stream"]);
+                                        strBase64 = Convert.ToBase64String((byte[])docTable.Rows[0]["file_stream"]);
                                     }
                                 }
                                 else
@@ -121,8 +121,8 @@ namespace PelbeRex.Finance.Services
                                 if (!string.IsNullOrEmpty(strBase64))
                                 {
                                     string result = BaiduOcrService.GeneralBasic(strBase64);
-                                    var obj = JsonConvert.DeserializeObject<PelbeRex.Finance.Core.BaiduRoot>(result);
-                                    var list_re = obj.words_result;
+                                    var ocrResult = JsonConvert.DeserializeObject<PelbeRex.Finance.Core.BaiduRoot>(result);
+                                    var list_re = ocrResult.words_result;
                                     List<OcrData> keyValues = new List<OcrData>();
                                     int i = 0;
                                     StringBuilder sb_value = new StringBuilder();

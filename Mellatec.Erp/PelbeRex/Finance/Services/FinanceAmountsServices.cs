@@ -877,7 +877,7 @@ namespace PelbeRex.Finance.Services
 							{
 								if (leftAmount > 0)
 								{
-									var item2 = db.PurchaseItem2FinanceDetails.FirstOrDefault(p => p.ID == item.FeeId);
+									var financeDetail = db.PurchaseItem2FinanceDetails.FirstOrDefault(p => p.ID == item.FeeId);
 									// A detail larger than the remainder is reduced. One equal to
 									// or smaller than it is deleted.
 									if (item.Credit != null && item.Credit.Value > leftAmount)

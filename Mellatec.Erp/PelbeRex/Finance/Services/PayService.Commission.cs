@@ -128,7 +128,7 @@ namespace PelbeRex.Finance.Services
                     }
                 }
             }
-            var obj = new CommissionRecord
+            var commissionRecord = new CommissionRecord
             {
                 UniqueId = Guid.NewGuid(),
                 RecordSerialNo = DB.GetSequenceNo<String>("CommissionRecords", "RecordSerialNo", DB.DataBase.Erp),
@@ -157,7 +157,7 @@ namespace PelbeRex.Finance.Services
                 ModifiedByName = MellatecContext.Current.User.NativeName,
                 DeletionStateCode = 0
             };
-            db.CommissionRecords.AddObject(obj);
+            db.CommissionRecords.AddObject(commissionRecord);
 
             List<PurchaseCsCommission> purchaseCsCommissions = new List<PurchaseCsCommission>();
             var purchase_order_dbs = (from a in db.PurchaseOrders
@@ -285,7 +285,7 @@ namespace PelbeRex.Finance.Services
                     var purchase_cs_obj = new PurchaseCsCommsissionRecord
                     {
                         UniqueId = Guid.NewGuid(),
-                        RecordUniqueId = obj.UniqueId,
+                        RecordUniqueId = commissionRecord.UniqueId,
                         CustomerOrderAmount = o.CustomerOrderAmount,
                         PaymentAmount = o.PurchaseOrderAmount,
                         RefundAmount = o.RefundAmount,

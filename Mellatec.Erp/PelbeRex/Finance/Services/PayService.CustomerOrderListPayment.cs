@@ -307,23 +307,23 @@ namespace PelbeRex.Finance.Services
                                     var order = db.CustomerOrders.FirstOrDefault(p => p.OrderNo == detai.OrderNo);
                                     if (order != null)
                                     {
-                                        var item = db.OrderItem2FinanceDetails.Where(p => p.OrderId == order.OrderId && p.Credit > 0).ToList();
-                                        decimal item3 = 0;
-                                        if (item.Count() > 0)
+                                        var financeDetails = db.OrderItem2FinanceDetails.Where(p => p.OrderId == order.OrderId && p.Credit > 0).ToList();
+                                        decimal addedCredit = 0;
+                                        if (financeDetails.Count() > 0)
                                         {
-                                            foreach (var item2 in item)
+                                            foreach (var financeDetail in financeDetails)
                                             {
-                                                if (db.BalanceItemDetails.FirstOrDefault(p => p.FeeId == item2.ID) == null)
+                                                if (db.BalanceItemDetails.FirstOrDefault(p => p.FeeId == financeDetail.ID) == null)
                                                 {
-                                                    _IFinanceAmountsServices.CreateBalanceItemDetail(db, detai.ChargeId, item2.Credit,
-                                                                                                   null, item2.FeeItem, item2.CurrencyCode, item2.ID, detai.CreatedOn);
-                                                    item3 += item2.Credit.Value;
+                                                    _IFinanceAmountsServices.CreateBalanceItemDetail(db, detai.ChargeId, financeDetail.Credit,
+                                                                                                   null, financeDetail.FeeItem, financeDetail.CurrencyCode, financeDetail.ID, detai.CreatedOn);
+                                                    addedCredit += financeDetail.Credit.Value;
                                                 }
                                             }
                                             //生成一条明细记录
-                                            if (detai.Pay > item3)
+                                            if (detai.Pay > addedCredit)
                                             {
-                                                decimal a = detai.Pay - item3;
+                                                decimal a = detai.Pay - addedCredit;
                                                 var amt = _IFinanceAmountsServices.CreateOrderItemDetail(db, order.OrderId, null, null, (byte)StatusCodes.TypesForOrderItemDetail.ORDERRECEIVABLES, a, null, null, null, null, detai.CurrencyCode, order.OrderAuditOn);
 
 

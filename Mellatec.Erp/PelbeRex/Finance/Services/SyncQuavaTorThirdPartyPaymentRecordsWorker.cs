@@ -144,23 +144,23 @@ namespace PelbeRex.Finance.Services
                     if (podata.ChannelType.Trim().ToUpper() == "MPAY")
                     {
                         #region MPAY渠道
-                        int num = 0;
+                        int attemptNumber = 0;
                         for (int i2 = 0; i2 < 3; i2++)
                         {
                             try
                             {
-                                num++;
+                                attemptNumber++;
                                 result1 = ApiHelper.PostResult<Mellatec.Api.Response.ConfirmPaymentResponse, Mellatec.Api.Request.ConfirmPaymentRequest>(request, "api/ConfirmPayment", AccessType.POST, url);
                                 if (result1.IsError)
                                 {
-                                    _bw.ReportProgress(persent, string.Format("第三方接口出错：{0},准备第{1}次重试", result1.ErrMsg, num));
+                                    _bw.ReportProgress(persent, string.Format("第三方接口出错：{0},准备第{1}次重试", result1.ErrMsg, attemptNumber));
                                     continue;
                                 }
                                 break;
                             }
                             catch (Exception ex)
                             {
-                                _bw.ReportProgress(persent, string.Format("第三方接口出错：{0},准备第{1}次重试", result1 != null ? result1.ErrMsg : ex.Message, num));
+                                _bw.ReportProgress(persent, string.Format("第三方接口出错：{0},准备第{1}次重试", result1 != null ? result1.ErrMsg : ex.Message, attemptNumber));
                             }
                         }
                         if (result1 == null)

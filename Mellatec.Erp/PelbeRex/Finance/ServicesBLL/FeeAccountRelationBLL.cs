@@ -141,10 +141,10 @@ namespace PelbeRex.Finance.ServicesBLL
 
         public static string GetAccountTitle(int FeeItemId,int BorrowingType)
         {
-            var obj = dal.GetAccountTitle(FeeItemId, BorrowingType);
-            if (obj != null) 
+            var accountCode = dal.GetAccountTitle(FeeItemId, BorrowingType);
+            if (accountCode != null) 
             {
-                return obj.ToString();
+                return accountCode.ToString();
             }
             return string.Empty;
         }

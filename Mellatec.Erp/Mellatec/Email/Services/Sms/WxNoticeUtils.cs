@@ -28,10 +28,10 @@ namespace Mellatec.Email.Services.Sms
             System.Net.WebClient wc = new System.Net.WebClient();
             string result = wc.DownloadString(url);
 
-            var obj = (JObject)JsonConvert.DeserializeObject(result);
+            var tokenReply = (JObject)JsonConvert.DeserializeObject(result);
             // Throws a NullReferenceException when the reply has no access_token field, which is
             // how the server reports an error.
-            return obj["access_token"].ToString();
+            return tokenReply["access_token"].ToString();
         }
 
 
