@@ -76,7 +76,7 @@ namespace PelbeRex.GrabGoods.Services
                     var list = content["data"].ToList();
                     foreach (var item in list)
                     {
-                        var obj = new GoodsListItem
+                        var goods = new GoodsListItem
                         {
                             GoodsName = item["dtitle"].ToString(),
                             OutId = item["goodsId"].ToString(),
@@ -88,7 +88,7 @@ namespace PelbeRex.GrabGoods.Services
                             IsSelf = false,
                         };
 
-                        result.Add(obj);
+                        result.Add(goods);
                     }
                 }
 
@@ -124,23 +124,23 @@ namespace PelbeRex.GrabGoods.Services
         {
             // Uses the system default encoding, so non-ASCII input hashes differently on different
             // machines.
-            var v3 = Encoding.Default.GetBytes(value);
+            var valueBytes = Encoding.Default.GetBytes(value);
 
-            var data = new MD5CryptoServiceProvider().ComputeHash(v3);
-            string str2 = "";
-            foreach (byte num in data)
+            var data = new MD5CryptoServiceProvider().ComputeHash(valueBytes);
+            string hex = "";
+            foreach (byte hashByte in data)
             {
                 // Pads each byte to two hex digits, giving a 32-character lowercase digest.
-                if (num < 0x10)
+                if (hashByte < 0x10)
                 {
-                    str2 = str2 + "0" + num.ToString("x");
+                    hex = hex + "0" + hashByte.ToString("x");
                 }
                 else
                 {
-                    str2 = str2 + num.ToString("x");
+                    hex = hex + hashByte.ToString("x");
                 }
             }
-            return str2;
+            return hex;
         }
     }
 }

@@ -77,7 +77,7 @@ namespace PelbeRex.GrabGoods.Services
             var data = GetHotKeysForRedis(websiteId);
             // The first hot word whose key or search value contains the keyword wins, so database
             // row order decides ties.
-            var obj = data.FirstOrDefault(x =>
+            var hotKey = data.FirstOrDefault(x =>
             {
                 if (!string.IsNullOrEmpty(x.CnKey) && x.CnKey.Contains(keyword))
                     return true;
@@ -90,12 +90,12 @@ namespace PelbeRex.GrabGoods.Services
                 return false;
             });
             // With no match the keyword is returned unchanged.
-            if (obj == null)
+            if (hotKey == null)
                 return keyword;
-            if (!string.IsNullOrEmpty(obj.SpecifySearchValue))
-                return obj.SpecifySearchValue;
+            if (!string.IsNullOrEmpty(hotKey.SpecifySearchValue))
+                return hotKey.SpecifySearchValue;
             else
-                return obj.CnKey;
+                return hotKey.CnKey;
         }
     }
 }

@@ -113,7 +113,7 @@ namespace PelbeRex.Orders.Services
                                 mk.OperationById = MellatecContext.Current.User.UserId;
                                 mk.OperationByName = MellatecContext.Current.User.NativeName;
                                 Guid rorderid = Guid.NewGuid();
-                                var num = 0;
+                                var canceledItemCount = 0;
                                 // A chosen status above Cancel is applied directly to every
                                 // pending item of the shop; otherwise the items get cancel details
                                 // and count toward a repurchase record.
@@ -137,14 +137,14 @@ namespace PelbeRex.Orders.Services
                                         o.CanceledOn = DateTime.Now;
                                         o.CanceledById = MellatecContext.Current.User.UserId;
                                         o.CanceledByName = "超时未补款";
-                                        num++;
+                                        canceledItemCount++;
                                     });
                                 }
 
-                                // num counts the items given cancel details, so the repurchase
+                                // canceledItemCount counts the items given cancel details, so the repurchase
                                 // record is only written when the else branch touched at least one
                                 // item; no repurchase item rows are added on this path.
-                                if (num > 0)
+                                if (canceledItemCount > 0)
                                 {
                                     var refundUser = PurchaseBuyerOrderDAL.GetRepurchaser(order.WebsiteId);
                                     RepurchaseOrder record = new RepurchaseOrder

@@ -89,7 +89,7 @@ namespace PelbeRex.Orders.Services
             }
         }
 
-        private void AutoAsignAuditCS(long orderid, int num)
+        private void AutoAsignAuditCS(long orderid, int percent)
         {
 
 
@@ -113,7 +113,7 @@ namespace PelbeRex.Orders.Services
                     {
                         //保存设置
                         UpdateOrder(db, order, airCs.UserId, airCs.UserName);
-                        BackgroundWorker.ReportProgress(num, string.Format("会员订单 {0} 属于空运。 分配给 {1} 去审核", order.OrderNo, order.AssignedName));
+                        BackgroundWorker.ReportProgress(percent, string.Format("会员订单 {0} 属于空运。 分配给 {1} 去审核", order.OrderNo, order.AssignedName));
                         return;
                     }
                 }
@@ -129,7 +129,7 @@ namespace PelbeRex.Orders.Services
                     // that CS is offline.
                     if (order.AssignedById == hasOwnCs.UserId) return;
                     UpdateOrder(db, order, hasOwnCs.UserId, hasOwnCs.UserName);
-                    BackgroundWorker.ReportProgress(num, string.Format("会员订单 {0} 分配给 {1} 去审核", order.OrderNo, order.AssignedName));
+                    BackgroundWorker.ReportProgress(percent, string.Format("会员订单 {0} 分配给 {1} 去审核", order.OrderNo, order.AssignedName));
                     return;
                 }
 
@@ -176,7 +176,7 @@ namespace PelbeRex.Orders.Services
                 // First throws if the procedure returns a user not in the online list.
                 asignName = onlineUser.First(p => p.UserId == asignId).NativeName;
                 UpdateOrder(db, order, asignId.Value, asignName);
-                BackgroundWorker.ReportProgress(num, string.Format("会员订单 {0} 分配给 {1} 去审核", order.OrderNo, order.AssignedName));
+                BackgroundWorker.ReportProgress(percent, string.Format("会员订单 {0} 分配给 {1} 去审核", order.OrderNo, order.AssignedName));
             }
         }
 

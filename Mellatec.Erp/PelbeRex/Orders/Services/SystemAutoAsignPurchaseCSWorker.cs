@@ -111,7 +111,7 @@ namespace PelbeRex.Orders.Services
         /// sales id, then the stored procedure's pick among online staff. Reordering these changes
         /// who gets the order.
         /// </summary>
-        private void AutoAsignPurchaseCS(long orderid, int num)
+        private void AutoAsignPurchaseCS(long orderid, int progress)
         {
             long mallid = 3;
             using (var db = new ErpEntities())
@@ -134,7 +134,7 @@ namespace PelbeRex.Orders.Services
                     if (syncUserConfig != null)
                     {
                         UpdateOrder(db, order, syncUserConfig.UserId, syncUserConfig.UserName);
-                        BackgroundWorker.ReportProgress(num, "已分配的会员订单：" + order.OrderNo + " 分配CS：" + syncUserConfig.UserName);
+                        BackgroundWorker.ReportProgress(progress, "已分配的会员订单：" + order.OrderNo + " 分配CS：" + syncUserConfig.UserName);
                         return;
                     }
                 }
@@ -147,7 +147,7 @@ namespace PelbeRex.Orders.Services
                     if (syncUserConfig != null)
                     {
                         UpdateOrder(db, order, syncUserConfig.UserId, syncUserConfig.UserName);
-                        BackgroundWorker.ReportProgress(num, "已分配的会员订单：" + order.OrderNo + " 分配CS：" + syncUserConfig.UserName);
+                        BackgroundWorker.ReportProgress(progress, "已分配的会员订单：" + order.OrderNo + " 分配CS：" + syncUserConfig.UserName);
                         return;
                     }
                 }
@@ -169,7 +169,7 @@ namespace PelbeRex.Orders.Services
                         return;
                     }
                     UpdateOrder(db, order, csRecord.UserId, csRecord.UserName);
-                    BackgroundWorker.ReportProgress(num, "已分配的会员订单：" + order.OrderNo + " 分配CS：" + csRecord.UserName);
+                    BackgroundWorker.ReportProgress(progress, "已分配的会员订单：" + order.OrderNo + " 分配CS：" + csRecord.UserName);
                     return;
                 }
                 else if (order.Customer.SalesId != null)
@@ -178,7 +178,7 @@ namespace PelbeRex.Orders.Services
                     if (order.Customer.SalesId == 2659)
                     {
                         UpdateOrder(db, order, 1090002557, "李明");
-                        BackgroundWorker.ReportProgress(num, "已分配的会员订单：" + order.OrderNo + " 分配CS：" + "李明");
+                        BackgroundWorker.ReportProgress(progress, "已分配的会员订单：" + order.OrderNo + " 分配CS：" + "李明");
                         return;
                     }
                 }
@@ -225,7 +225,7 @@ namespace PelbeRex.Orders.Services
                 purchaseId = DataTypeHelper.GetLongNull(ds.Rows[0][0].ToString());
                 csname = onlineUser.First(p => p.UserId == purchaseId).NativeName;
                 UpdateOrder(db, order, purchaseId.Value, csname);
-                BackgroundWorker.ReportProgress(num, "已分配的会员订单：" + order.OrderNo + " 分配CS：" + csname);
+                BackgroundWorker.ReportProgress(progress, "已分配的会员订单：" + order.OrderNo + " 分配CS：" + csname);
                 return;
             }
         }

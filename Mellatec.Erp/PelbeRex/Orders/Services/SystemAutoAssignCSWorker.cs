@@ -74,19 +74,19 @@ namespace PelbeRex.Orders.Services
             {
                 // Progress is scaled to 0..89, leaving headroom below 100. With 30 users, user 15
                 // reports 45.
-                int num = i * 90 / users.Count;
+                int progress = i * 90 / users.Count;
                 var user = users[i];
                 if (passportService.IsOnLine(user.UserId) == true)
                 {
-                    AssignOrders(BackgroundWorker, num, user);
+                    AssignOrders(BackgroundWorker, progress, user);
                 }
                 else
                 {
-                    ResetOffLineOrders(BackgroundWorker, num, user.UserId);
+                    ResetOffLineOrders(BackgroundWorker, progress, user.UserId);
                 }
             }
         }
-        private void AssignOrders(BackgroundWorker _bw, int num, AssignUser user)
+        private void AssignOrders(BackgroundWorker _bw, int progress, AssignUser user)
         {
             using (var db = new ErpEntities())
             {
@@ -141,7 +141,7 @@ namespace PelbeRex.Orders.Services
                                 // Each order is saved on its own, so orders already assigned stay
                                 // assigned if a later save fails.
                                 db.SaveChanges();
-                                _bw.ReportProgress(num, "已分配的会员订单：" + customerOrder.OrderNo + " 分配CS：" + user.UserName);
+                                _bw.ReportProgress(progress, "已分配的会员订单：" + customerOrder.OrderNo + " 分配CS：" + user.UserName);
                             }
                             return;
                         }
@@ -150,7 +150,7 @@ namespace PelbeRex.Orders.Services
             }
         }
 
-        private void ResetOffLineOrders(BackgroundWorker _bw, int num, long userid)
+        private void ResetOffLineOrders(BackgroundWorker _bw, int progress, long userid)
         {
             using (var db = new ErpEntities())
             {
@@ -203,7 +203,7 @@ namespace PelbeRex.Orders.Services
                     };
 
                     db.CustomerOrderTraces.AddObject(trace);
-                    _bw.ReportProgress(num, string.Format("CS {0} 已经离线，订单 {1} 重置归属", csname, item.OrderNo));
+                    _bw.ReportProgress(progress, string.Format("CS {0} 已经离线，订单 {1} 重置归属", csname, item.OrderNo));
                 }
                 // All resets and traces for this user are saved together in a single SaveChanges
                 // call.
