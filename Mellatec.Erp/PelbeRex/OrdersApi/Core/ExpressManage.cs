@@ -129,7 +129,7 @@ namespace PelbeRex.OrdersApi.Core
                                 var producer = ProducerBuilder2.Build();
                                 // StatusNodeType 3 carries the cancel reason id as text, e.g.
                                 // reason_id 2 becomes "2".
-                                var obj = new Mellatec.Api.Eto.FlashDeliveryStatusNodeEto()
+                                var cancelStatusNode = new Mellatec.Api.Eto.FlashDeliveryStatusNodeEto()
                                 {
                                     FlashDeliveryNO = express.ExpressNo,
                                     StatusNodeType = 3,
@@ -139,7 +139,7 @@ namespace PelbeRex.OrdersApi.Core
                                     },
                                     CreatedOn = DateTime.Now
                                 };
-                                producer.PublishMessage(JsonConvert.SerializeObject(obj), 0);
+                                producer.PublishMessage(JsonConvert.SerializeObject(cancelStatusNode), 0);
                                 Mellatec.Trace.ServerSide.Instance.Info($"闪送单：{express.ExpressNo}，推送订单取消操作进入队列");
                             }
                         }

@@ -127,7 +127,7 @@ namespace PelbeRex.Wms.Services
                                 // every outbound order of this record.
                                 var packages = db.TransportPackages.FirstOrDefault(p => p.ExpressNo == expressNo);
                                 if (packages == null) throw new Exception("未找到包裹信息");
-                                int num = 0;
+                                int shippedOrderCount = 0;
                                 // One outbound order per freight type of this record, even if no
                                 // inbound record then attaches to it.
                                 foreach (DataRowView prow in priceTbl.DefaultView)
@@ -176,7 +176,7 @@ namespace PelbeRex.Wms.Services
                                                             {
                                                                 db.TempStockInOrders.DeleteObject(temp);
                                                             }
-                                                            num++;
+                                                            shippedOrderCount++;
                                                         }
                                                     }
                                                 }
@@ -192,7 +192,7 @@ namespace PelbeRex.Wms.Services
                                 if (db.SaveChanges() > 0)
                                 {
                                     // j is never incremented, so the row number always shows 0.
-                                    _bw.ReportProgress(1, string.Format("当前行数：{0}客户：{1}, 找到 {2} 个转运包裹入库单，系统正在出库...", j, record.CustomerCode, num));
+                                    _bw.ReportProgress(1, string.Format("当前行数：{0}客户：{1}, 找到 {2} 个转运包裹入库单，系统正在出库...", j, record.CustomerCode, shippedOrderCount));
                                 }
                             }
                         }

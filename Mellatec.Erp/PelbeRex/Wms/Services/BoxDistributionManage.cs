@@ -577,8 +577,8 @@ namespace PelbeRex.Wms.Services
                                             // actually writes rows; a save that writes nothing
                                             // leaves isDispath false unless the box was already
                                             // paid.
-                                            var num = erp.SaveChanges();
-                                            if (num > 0)
+                                            var savedRows = erp.SaveChanges();
+                                            if (savedRows > 0)
                                             {
                                                 isDispath = true;
                                                 if (tranItems.Count > 0)

@@ -1427,11 +1427,11 @@ namespace PelbeRex.Wms.Services
                 throw new Exception("未找到或者找到多个运费报价明细");
             }
 
-            var obj = priceList.FirstOrDefault();
+            var priceBand = priceList.FirstOrDefault();
             // ReAmount carries the band's upper bound, not an amount. modeId echoes the requested
             // calculation mode, and the caller uses it to choose per-weight or per-volume
             // charging.
-            return new BoxPrice { Price = obj.Price, RePrice = obj.RePrice,modeId=calculate_mode_id,ReAmount=obj.EndValue };
+            return new BoxPrice { Price = priceBand.Price, RePrice = priceBand.RePrice,modeId=calculate_mode_id,ReAmount=priceBand.EndValue };
 
         }
 

@@ -412,7 +412,7 @@ namespace PelbeRex.Wms.Services
                 // rows 41 to 60.
                 var return_order_list = list.Skip(current_index * page_size).Take(page_size).ToList();
 
-                List<Mellatec.Api.Domain.ReturnOrder> list2 = new List<Mellatec.Api.Domain.ReturnOrder>();
+                List<Mellatec.Api.Domain.ReturnOrder> api_return_orders = new List<Mellatec.Api.Domain.ReturnOrder>();
                 foreach (var p in return_order_list)
                 {
                     Mellatec.Api.Domain.ReturnOrder item = new Mellatec.Api.Domain.ReturnOrder
@@ -441,14 +441,14 @@ namespace PelbeRex.Wms.Services
                         CustomerCode = p.CustomerCode,
                         UniqueId = p.UniqueId
                     };
-                    list2.Add(item);
+                    api_return_orders.Add(item);
 
 
                 }
 
 
 
-                return list2;
+                return api_return_orders;
             }
         }
 
