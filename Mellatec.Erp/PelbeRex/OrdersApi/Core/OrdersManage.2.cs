@@ -162,29 +162,29 @@ namespace PelbeRex.OrdersApi.Core
             customerOrder.UniqueId = Guid.NewGuid();
             if (!string.IsNullOrEmpty(value.LabelMessage))
                 customerOrder.LabelMessage = value.LabelMessage;
-            int num1 = 0;
-            int num2 = 0;
+            int addedItemCount = 0;
+            int missingCartCount = 0;
             List<CustomerOrderItem> customerOrderItemList1 = new List<CustomerOrderItem>();
             List<CustomerOrderItem> customerOrderItemList2 = new List<CustomerOrderItem>();
-            Decimal val2;
+            Decimal customerRate;
             // The rank rate must be set, or .Value throws. A rate row of type 5 for this customer
             // can only lower it: rank 1.05 with an override of 0.98 gives 0.98.
-            val2 = customer.CustomerRank.ToExchangeRate.Value;
+            customerRate = customer.CustomerRank.ToExchangeRate.Value;
             Customer2Rate customer2Rate = db.Customer2Rate.FirstOrDefault(p => p.CustomerId == customer.CustomerId && p.RateTypeId == 5);
             if (customer2Rate != null)
             {
-                val2 = new List<Decimal> { val2, customer2Rate.Rate }.Min();
+                customerRate = new List<Decimal> { customerRate, customer2Rate.Rate }.Min();
             }
-            List<CustomerOrder2Shops> emptyList = new List<CustomerOrder2Shops>();
+            List<CustomerOrder2Shops> shopFreights = new List<CustomerOrder2Shops>();
             List<string> mallIds = new List<string>();
             foreach (Mellatec.Api.Request.CustomerOrderItem customerOrderItem in list)
             {
                 Guid cartId = ParametersFilter.RequireGuid(customerOrderItem.CartId.ToString(), "CartId", value.Language);
-                // A cart id with no matching cart row is counted in num2 and is otherwise ignored.
+                // A cart id with no matching cart row is counted in missingCartCount and is otherwise ignored.
                 RedisShoppingCart redisShoppingCart = carts.FirstOrDefault(p => p.Id == customerOrderItem.CartId);
                 //id 不存在
                 if (redisShoppingCart == null)
-                    ++num2;
+                    ++missingCartCount;
                 else
                 {
                     // Ancientone orders skip lines from shops of sales type 5, and Yecao orders
@@ -207,7 +207,7 @@ namespace PelbeRex.OrdersApi.Core
                         }
                     }
 
-                    ++num1;
+                    ++addedItemCount;
                     CustomerOrderItem customerOrderItem1 = new CustomerOrderItem();
                     customerOrderItem1.GoodsId = new long?();
                     customerOrderItem1.GoodsImgURL = redisShoppingCart.ProductImgUrl;
@@ -306,35 +306,35 @@ namespace PelbeRex.OrdersApi.Core
 
                     // Single quotes are doubled because OutId is put straight into the SQL text.
                     DataTable dataTable = DB.GetData(string.Format("SELECT freight FROM goods.ProductLibrary  WHERE OutId = '{0}'", (object)(customerOrderItem1.OutId ?? string.Empty).Replace("'", "''")), DB.DataBase.Goods);
-                    Decimal val3_2 = new Decimal();
-                    bool flag = true;
+                    Decimal cn2cnFreight = new Decimal();
+                    bool isFreeShipping = true;
                     // A product-library freight of 0 marks the item as free shipping (mode 1); any
                     // other value gives mode 2. When no product row is found, the freight stays 0
                     // and the mode is left unset.
                     if (dataTable.Rows.Count > 0)
                     {
-                        val3_2 = DataTypeHelper.GetDecimal(dataTable.Rows[0][0], Decimal.Zero);
-                        flag = val3_2 == Decimal.Zero;
-                        customerOrderItem1.PackageReceiveFreightModeId = new byte?(flag ? (byte)1 : (byte)2);
+                        cn2cnFreight = DataTypeHelper.GetDecimal(dataTable.Rows[0][0], Decimal.Zero);
+                        isFreeShipping = cn2cnFreight == Decimal.Zero;
+                        customerOrderItem1.PackageReceiveFreightModeId = new byte?(isFreeShipping ? (byte)1 : (byte)2);
                     }
                     // Transport type 3 always charges a freight of 22 and is never free shipping.
                     // This applies even when the product library lists free shipping.
                     if (customerOrder.TransnationalFreightTypeId == 3)
                     {
-                        val3_2 = new Decimal(22);
-                        flag = false;
+                        cn2cnFreight = new Decimal(22);
+                        isFreeShipping = false;
                     }
-                    customerOrderItem1.CN2CNFreight = new Decimal?(val3_2);
+                    customerOrderItem1.CN2CNFreight = new Decimal?(cn2cnFreight);
                     // Only the first item seen for a shop sets that shop's freight. Later items
                     // from the same shop do not change it, so the order of the request list
                     // decides the amount.
-                    if (!emptyList.Any(p => p.ShopId == customerOrderItem1.ShopId.Value))
+                    if (!shopFreights.Any(p => p.ShopId == customerOrderItem1.ShopId.Value))
                     {
                         CustomerOrder2Shops entity = new CustomerOrder2Shops();
-                        entity.Cn2CnFreight = val3_2;
+                        entity.Cn2CnFreight = cn2cnFreight;
                         // Actual freight is the listed freight times the customer rate, for
                         // example 8 × 0.98 = 7.84.
-                        entity.Cn2CnActualFreight = val3_2 * val2;
+                        entity.Cn2CnActualFreight = cn2cnFreight * customerRate;
                         entity.ShopId = customerOrderItem1.ShopId.Value;
                         // Freight rows record the current context user, while the order and items
                         // record the passed-in user.
@@ -346,8 +346,8 @@ namespace PelbeRex.OrdersApi.Core
                         entity.CreatedOn = DateTime.Now;
                         entity.CurrencyId = 10;
                         entity.UniqueId = Guid.NewGuid();
-                        entity.IsFreeShipping = flag;
-                        emptyList.Add(entity);
+                        entity.IsFreeShipping = isFreeShipping;
+                        shopFreights.Add(entity);
                     }
                     customerOrderItem1.SystemAuditOn = new DateTime?(DateTime.Now);
                     customerOrderItem1.CreatedOn = DateTime.Now;
@@ -392,14 +392,14 @@ namespace PelbeRex.OrdersApi.Core
             }
 
             //购物车id 全部匹配不上
-            if (num1 == 0)
+            if (addedItemCount == 0)
             {
                 // This covers both cart ids that no longer exist and lines dropped by the source
                 // filter. The caller must handle a null result.
                 return null;
             }
 
-            if (num2 == list.Count)
+            if (missingCartCount == list.Count)
                 throw new MellatecException(300, 77, 20, value.Language, new object[0]);
             // The main order is added whenever it has at least one ordinary line.
             if (customerOrderItemList2.Count > 0)
@@ -475,7 +475,7 @@ namespace PelbeRex.OrdersApi.Core
             }
             // All per-shop freight rows go onto the main order, including rows for shops whose
             // items went into the site-2 order.
-            emptyList.ForEach((System.Action<CustomerOrder2Shops>)(o => customerOrder.CustomerOrder2Shops.Add(o)));
+            shopFreights.ForEach((System.Action<CustomerOrder2Shops>)(o => customerOrder.CustomerOrder2Shops.Add(o)));
             CustomerLog customerLog = new CustomerLog();
             customerLog.ID = Guid.NewGuid();
             customerLog.CustomerID = customerOrder.CustomerId;

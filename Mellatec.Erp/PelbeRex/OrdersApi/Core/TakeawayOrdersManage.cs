@@ -69,25 +69,25 @@ namespace PelbeRex.OrdersApi.Core
                 string shophome = WebConfigurationManager.AppSettings["TakeawayNoOrder"];
                 if (!string.IsNullOrEmpty(shophome))
                 {
-                    string[] array = shophome.Split(',');
-                    string[] array2 = array[0].Split('-');
+                    string[] settingParts = shophome.Split(',');
+                    string[] siteIds = settingParts[0].Split('-');
                     // Both window bounds are parsed with DateTime.Parse on every request, so a
                     // malformed setting throws here before any order work starts.
-                    DateTime dateTime = DateTime.Parse(array[1]);
-                    DateTime dateTime2 = DateTime.Parse(array[2]);
-                    List<string> list = new List<string>();
-                    if (array.Length > 3)
+                    DateTime windowStart = DateTime.Parse(settingParts[1]);
+                    DateTime windowEnd = DateTime.Parse(settingParts[2]);
+                    List<string> exemptCustomerIds = new List<string>();
+                    if (settingParts.Length > 3)
                     {
-                        list = array[3].Split('-').ToList();
+                        exemptCustomerIds = settingParts[3].Split('-').ToList();
                     }
                     // The TakeawayNoOrder setting reads "sites,start,end[,customers]". Sites and
                     // customer ids are separated by '-'. An order is refused when the buyer's site
                     // is listed, the current time falls between start and end, and the buyer is
                     // not in the optional customer list. An empty customer list means nobody is
                     // exempt.
-                    if (((list.Count > 0 && !list.Contains(cid.ToString())) || list.Count == 0) && (array2.Contains(buyerServer.FrontWebsiteId.ToString()) && DateTime.Now > dateTime && DateTime.Now < dateTime2))
+                    if (((exemptCustomerIds.Count > 0 && !exemptCustomerIds.Contains(cid.ToString())) || exemptCustomerIds.Count == 0) && (siteIds.Contains(buyerServer.FrontWebsiteId.ToString()) && DateTime.Now > windowStart && DateTime.Now < windowEnd))
                     {
-                        throw new Mellatec.MellatecException(100, 101, 9, value.Language, dateTime2);
+                        throw new Mellatec.MellatecException(100, 101, 9, value.Language, windowEnd);
                     }
                 }
 

@@ -793,7 +793,7 @@ namespace PelbeRex.OrdersApi.Core
                                 {
                                     item.E3CataCode = "08";
                                 }
-                                TransportPackageItem item2 = new TransportPackageItem
+                                TransportPackageItem packageItem = new TransportPackageItem
                                 {
                                     UniqueId = Guid.NewGuid(),
                                     PackageId = transportPackage.UniqueId,
@@ -807,7 +807,7 @@ namespace PelbeRex.OrdersApi.Core
                                     PackageCount = item.PackageCount,
                                     TotalWeight = item.TotalWeight
                                 };
-                                bd.TransportPackageItems.AddObject(item2);
+                                bd.TransportPackageItems.AddObject(packageItem);
                             }
                         }
                         /*
@@ -1163,7 +1163,7 @@ namespace PelbeRex.OrdersApi.Core
                             {
                                 item.E3CataCode = "08";
                             }
-                            TransportPackageItem item2 = new TransportPackageItem
+                            TransportPackageItem packageItem = new TransportPackageItem
                             {
                                 UniqueId = Guid.NewGuid(),
                                 PackageId = transportPackage.UniqueId,
@@ -1177,7 +1177,7 @@ namespace PelbeRex.OrdersApi.Core
                                 PackageCount = item.PackageCount,
                                 TotalWeight = item.TotalWeight
                             };
-                            bd.TransportPackageItems.AddObject(item2);
+                            bd.TransportPackageItems.AddObject(packageItem);
                         }
                     }
                     string BalanceSerialNo = string.Empty;
