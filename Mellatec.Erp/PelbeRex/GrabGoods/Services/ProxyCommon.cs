@@ -52,28 +52,28 @@ namespace PelbeRex.GrabGoods.Services
         {
             var now = System.DateTime.Now;
 
-            System.DateTime dt1 = new System.DateTime(now.Year, now.Month, now.Day, 9, 0, 0);
-            System.DateTime dt2 = new System.DateTime(now.Year, now.Month, now.Day, 23, 59, 59);
-            if (dt1 > dt2)
+            System.DateTime windowStart = new System.DateTime(now.Year, now.Month, now.Day, 9, 0, 0);
+            System.DateTime windowEnd = new System.DateTime(now.Year, now.Month, now.Day, 23, 59, 59);
+            if (windowStart > windowEnd)
             {
-                var temp = dt1;
-                dt1 = dt2;
-                dt2 = temp;
+                var temp = windowStart;
+                windowStart = windowEnd;
+                windowEnd = temp;
             }
-            System.DateTime d1 = new System.DateTime();
-            d1 = d1.AddHours(now.Hour);
-            d1 = d1.AddMinutes(now.Minute);
-            d1 = d1.AddSeconds(now.Second);
-            System.DateTime d2 = new System.DateTime();
-            d2 = d2.AddHours(dt1.Hour);
-            d2 = d2.AddMinutes(dt1.Minute);
-            d2 = d2.AddSeconds(dt1.Second);
-            System.DateTime d3 = new System.DateTime();
-            if (dt1.Hour > dt2.Hour) d3 = d3.AddDays(1);
-            d3 = d3.AddHours(dt2.Hour);
-            d3 = d3.AddMinutes(dt2.Minute);
-            d3 = d3.AddSeconds(dt2.Second);
-            if (d1 > d2 && d1 < d3)
+            System.DateTime nowTime = new System.DateTime();
+            nowTime = nowTime.AddHours(now.Hour);
+            nowTime = nowTime.AddMinutes(now.Minute);
+            nowTime = nowTime.AddSeconds(now.Second);
+            System.DateTime startTime = new System.DateTime();
+            startTime = startTime.AddHours(windowStart.Hour);
+            startTime = startTime.AddMinutes(windowStart.Minute);
+            startTime = startTime.AddSeconds(windowStart.Second);
+            System.DateTime endTime = new System.DateTime();
+            if (windowStart.Hour > windowEnd.Hour) endTime = endTime.AddDays(1);
+            endTime = endTime.AddHours(windowEnd.Hour);
+            endTime = endTime.AddMinutes(windowEnd.Minute);
+            endTime = endTime.AddSeconds(windowEnd.Second);
+            if (nowTime > startTime && nowTime < endTime)
             {
                 return true;
             }

@@ -547,8 +547,8 @@ namespace PelbeRex.Wms.Core
             // table 1 a totals row, and table 2 the shipper and consignee row.
             DataSet ds = Mellatec.Data.SqlClient.DB.GetDataSet(Mellatec.Data.SqlClient.DB.DataBase.Db, "dbo.SDP_GetStockCheckInfoPackingListByYuan", sqlParams);
             var dt = ds.Tables[0];
-            var dt1 = ds.Tables[1];
-            var dt2 = ds.Tables[2];
+            var totalsTable = ds.Tables[1];
+            var partiesTable = ds.Tables[2];
 
             var collectIds = collectBoxs.Select(a => a.UniqueId).Distinct().ToList();
             var collectBoxDistinct = dt.DefaultView.ToTable(true, "CollectUniqueId");
@@ -580,22 +580,22 @@ namespace PelbeRex.Wms.Core
 
             // Rows[0] is read without a count check, so an empty totals or address table throws
             // IndexOutOfRangeException.
-            var qty = dt1.Rows[0]["qty"].ToString();
-            var Amount = dt1.Rows[0]["Amount"].ToString();
-            var CollectCount = dt1.Rows[0]["CollectCount"].ToString();
-            var CurrencyCode = dt1.Rows[0]["CurrencyCode"].ToString();
+            var qty = totalsTable.Rows[0]["qty"].ToString();
+            var Amount = totalsTable.Rows[0]["Amount"].ToString();
+            var CollectCount = totalsTable.Rows[0]["CollectCount"].ToString();
+            var CurrencyCode = totalsTable.Rows[0]["CurrencyCode"].ToString();
 
             // 后缀
-            var CompanyName = dt2.Rows[0]["CompanyName"].ToString();
-            var Receiver = dt2.Rows[0]["Receiver"].ToString();
-            var ReceMobile = dt2.Rows[0]["ReceMobile"].ToString();
-            var ReceAddress = dt2.Rows[0]["ReceAddress"].ToString();
-            var Sender = dt2.Rows[0]["Sender"].ToString();
-            var SendAddress = dt2.Rows[0]["SendAddress"].ToString();
-            var Country = dt2.Rows[0]["Country"].ToString();
-            var MarkingCode = dt2.Rows[0]["MarkingCode"].ToString();
-            var Mobile = dt2.Rows[0]["Mobile"].ToString();
-            var FromPlace = dt2.Rows[0]["FromPlace"].ToString();
+            var CompanyName = partiesTable.Rows[0]["CompanyName"].ToString();
+            var Receiver = partiesTable.Rows[0]["Receiver"].ToString();
+            var ReceMobile = partiesTable.Rows[0]["ReceMobile"].ToString();
+            var ReceAddress = partiesTable.Rows[0]["ReceAddress"].ToString();
+            var Sender = partiesTable.Rows[0]["Sender"].ToString();
+            var SendAddress = partiesTable.Rows[0]["SendAddress"].ToString();
+            var Country = partiesTable.Rows[0]["Country"].ToString();
+            var MarkingCode = partiesTable.Rows[0]["MarkingCode"].ToString();
+            var Mobile = partiesTable.Rows[0]["Mobile"].ToString();
+            var FromPlace = partiesTable.Rows[0]["FromPlace"].ToString();
             var postinDate = stockCheckInfo.CreatedOn.ToShortDateString();
             string website_full_name = "";
             string warehouseNameAbbr = "";

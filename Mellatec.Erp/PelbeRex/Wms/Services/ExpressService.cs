@@ -147,11 +147,11 @@ namespace PelbeRex.Wms.Services
 
             if (volume > 0)
             {
-                decimal num = Math.Round(volume * 1000000 / 6000, 2);
+                decimal volumetricWeight = Math.Round(volume * 1000000 / 6000, 2);
 
-                if (weight < num)
+                if (weight < volumetricWeight)
                 {
-                    weight = num;
+                    weight = volumetricWeight;
                 }
             }
 
@@ -287,8 +287,8 @@ namespace PelbeRex.Wms.Services
         {
             decimal freight = 0;
 
-            DataTable dt2 = new DataTable();
-            dt2 = PublicMethod.ListToDataTable(list);
+            DataTable expressItemTable = new DataTable();
+            expressItemTable = PublicMethod.ListToDataTable(list);
             charge_weight = 0;
             charge_volume = 0;
             is_abroad = false;
@@ -298,7 +298,7 @@ namespace PelbeRex.Wms.Services
                     new SqlParameter("@FromWareId", from_ware_id),
                     new SqlParameter("@ToWareId", to_ware_id),
                     new SqlParameter("@SourceId",source_id),
-                    new SqlParameter("@udt_ExpressItemData",dt2)
+                    new SqlParameter("@udt_ExpressItemData",expressItemTable)
                 };
 
                 DataTable dt = DB.GetData(DB.DataBase.JEWELERP, "dbo.GetExpressPackageEstimateFreight2023", parms);
@@ -354,8 +354,8 @@ namespace PelbeRex.Wms.Services
         {
             decimal freight = 0;
 
-            DataTable dt2 = new DataTable();
-            dt2 = PublicMethod.ListToDataTable(list);
+            DataTable expressItemTable = new DataTable();
+            expressItemTable = PublicMethod.ListToDataTable(list);
             charge_weight = 0;
             charge_volume = 0;
             is_abroad = false;
@@ -366,7 +366,7 @@ namespace PelbeRex.Wms.Services
                     new SqlParameter("@FromWareId", from_ware_id),
                     new SqlParameter("@ToWareId", to_ware_id),
                     new SqlParameter("@SourceId",source_id),
-                    new SqlParameter("@udt_ExpressItemData",dt2)
+                    new SqlParameter("@udt_ExpressItemData",expressItemTable)
                 };
 
                 DataTable dt = DB.GetData(DB.DataBase.JEWELERP, "dbo.GetExpressPackageEstimateFreight2025", parms);
@@ -429,7 +429,7 @@ namespace PelbeRex.Wms.Services
         public decimal GetFlashDeliveryFreightAmount(int websiteId, string tran_tool_id, decimal weight, string send_lat_size, string send_lng_size, string receive_lat_size, string receive_lng_size, string language)
         {
             decimal freight = 0;
-            bool flag = false;
+            bool freightQuoted = false;
 
             try
             {
@@ -447,7 +447,7 @@ namespace PelbeRex.Wms.Services
                 DataTable dt = DB.GetData(DB.DataBase.JEWELERP, "dbo.GetExpressFlashPackageEstimateFreight", parms);
 
                 // Codes 1, 5 and 6 all raise the same localized error; an unknown code returns 0
-                // without the positive-freight check, because flag stays false.
+                // without the positive-freight check, because freightQuoted stays false.
                 switch (dt.Rows[0]["Code"].ToString())
                 {
                     case "1":
@@ -458,7 +458,7 @@ namespace PelbeRex.Wms.Services
                         throw new MellatecException(300, 255, 78, language);
                     case "100":
                         freight = decimal.Parse(dt.Rows[0]["Freight"].ToString());
-                        flag = true;
+                        freightQuoted = true;
                         break;
                 }
             }
@@ -471,7 +471,7 @@ namespace PelbeRex.Wms.Services
                 throw ex;
             }
 
-            if (flag)
+            if (freightQuoted)
             {
                 if (freight <= 0)
                 {
@@ -667,12 +667,12 @@ namespace PelbeRex.Wms.Services
                 StringBuilder express = new StringBuilder();
                 Random r = new Random();
                 // Next(100, 999) gives 100–998, so the part is always three digits.
-                int num = r.Next(100, 999);
-                express.Append(num.ToString());
+                int prefixDigits = r.Next(100, 999);
+                express.Append(prefixDigits.ToString());
                 string x = DB.GetSequenceNo<string>("BusinessExpress", "ExpressNo");
                 express.Append(x);
-                int num2 = r.Next(100, 999);
-                express.Append(num2.ToString());
+                int suffixDigits = r.Next(100, 999);
+                express.Append(suffixDigits.ToString());
                 string str = express.ToString();
 
                 if (db.BusinessExpresses.FirstOrDefault(p => p.ExpressNo == str) != null)
