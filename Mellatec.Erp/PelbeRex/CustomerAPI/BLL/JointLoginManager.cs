@@ -76,24 +76,24 @@ namespace PelbeRex.CustomerAPI.BLL
 
         static bool SaveJointLogin(Customer customer, string openid, byte logintype, string accesstoken, string username, string frontwebsiteid)
         {
-            JointLogin obj = new JointLogin();
-            obj.UniqueId = Guid.NewGuid();
-            obj.CustomerId = customer.CustomerId;
-            obj.Username = username;
-            obj.OpenId = openid;
-            obj.LoginType = logintype;
-            obj.AccessToken = accesstoken;
-            obj.CreatedOn = DateTime.Now;
-            obj.CreatedById = 0;
-            obj.CreatedByName = "PelbeRex";
-            obj.ModifiedOn = DateTime.Now;
-            obj.ModifiedById = 0;
-            obj.ModifiedByName = "PelbeRex";
-            obj.DeletionStateCode = 0;
-            obj.FrontWebsiteId = Convert.ToInt32(frontwebsiteid);
+            JointLogin jointLogin = new JointLogin();
+            jointLogin.UniqueId = Guid.NewGuid();
+            jointLogin.CustomerId = customer.CustomerId;
+            jointLogin.Username = username;
+            jointLogin.OpenId = openid;
+            jointLogin.LoginType = logintype;
+            jointLogin.AccessToken = accesstoken;
+            jointLogin.CreatedOn = DateTime.Now;
+            jointLogin.CreatedById = 0;
+            jointLogin.CreatedByName = "PelbeRex";
+            jointLogin.ModifiedOn = DateTime.Now;
+            jointLogin.ModifiedById = 0;
+            jointLogin.ModifiedByName = "PelbeRex";
+            jointLogin.DeletionStateCode = 0;
+            jointLogin.FrontWebsiteId = Convert.ToInt32(frontwebsiteid);
             using (var db = new ErpEntities())
             {
-                db.JointLogins.AddObject(obj);
+                db.JointLogins.AddObject(jointLogin);
                 int count = db.SaveChanges();
                 if (count > 0)
                 {
@@ -348,23 +348,23 @@ namespace PelbeRex.CustomerAPI.BLL
         static Guid AddJoint(ErpEntities db, JointLoginRequest value, long customerid)
         {
             Guid guid = Guid.NewGuid();
-            JointLogin obj = new JointLogin();
-            obj.UniqueId = guid;
-            obj.CustomerId = customerid;
-            obj.Username = value.Username;
-            obj.OpenId = value.OpenId;
-            obj.LoginType = value.LoginTypeId;
-            obj.AccessToken = value.AccessToken;
-            obj.CreatedOn = DateTime.Now;
-            obj.CreatedById = 0;
-            obj.CreatedByName = "PelbeRex";
-            obj.ModifiedOn = DateTime.Now;
-            obj.ModifiedById = 0;
-            obj.ModifiedByName = "PelbeRex";
-            obj.DeletionStateCode = 0;
-            obj.FrontWebsiteId = Convert.ToInt32(value.FrontWebsiteId);
-            obj.UnionID = value.UnionId;
-            db.JointLogins.AddObject(obj);
+            JointLogin jointLogin = new JointLogin();
+            jointLogin.UniqueId = guid;
+            jointLogin.CustomerId = customerid;
+            jointLogin.Username = value.Username;
+            jointLogin.OpenId = value.OpenId;
+            jointLogin.LoginType = value.LoginTypeId;
+            jointLogin.AccessToken = value.AccessToken;
+            jointLogin.CreatedOn = DateTime.Now;
+            jointLogin.CreatedById = 0;
+            jointLogin.CreatedByName = "PelbeRex";
+            jointLogin.ModifiedOn = DateTime.Now;
+            jointLogin.ModifiedById = 0;
+            jointLogin.ModifiedByName = "PelbeRex";
+            jointLogin.DeletionStateCode = 0;
+            jointLogin.FrontWebsiteId = Convert.ToInt32(value.FrontWebsiteId);
+            jointLogin.UnionID = value.UnionId;
+            db.JointLogins.AddObject(jointLogin);
             db.SaveChanges();
 
             return guid;

@@ -28,22 +28,22 @@ namespace PelbeRex.CustomerAPI.BLL
 
                 if (issend)
                 { 
-                    MobileVerificationCodeRecord obj = new MobileVerificationCodeRecord();
-                    obj.RecordID = Guid.NewGuid();
-                    obj.Mobile = number;
-                    obj.VerificationCode = vcode.ToString();
-                    obj.CreatedOn = DateTime.Now;
-                    obj.CreatedById = (long)MellatecContext.Current.User.UserId;
-                    obj.CreatedByName = MellatecContext.Current.User.NativeName;
-                    obj.ModifiedOn = DateTime.Now;
-                    obj.ModifiedById = (long)MellatecContext.Current.User.UserId;
-                    obj.ModifiedByName = MellatecContext.Current.User.NativeName;
-                    obj.DeletionStateCode = 0;
-                    db.MobileVerificationCodeRecords.AddObject(obj);
+                    MobileVerificationCodeRecord codeRecord = new MobileVerificationCodeRecord();
+                    codeRecord.RecordID = Guid.NewGuid();
+                    codeRecord.Mobile = number;
+                    codeRecord.VerificationCode = vcode.ToString();
+                    codeRecord.CreatedOn = DateTime.Now;
+                    codeRecord.CreatedById = (long)MellatecContext.Current.User.UserId;
+                    codeRecord.CreatedByName = MellatecContext.Current.User.NativeName;
+                    codeRecord.ModifiedOn = DateTime.Now;
+                    codeRecord.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                    codeRecord.ModifiedByName = MellatecContext.Current.User.NativeName;
+                    codeRecord.DeletionStateCode = 0;
+                    db.MobileVerificationCodeRecords.AddObject(codeRecord);
                     response.count = db.SaveChanges();
                     if (response.count > 0) 
                     {
-                        response.RecordID = obj.RecordID;
+                        response.RecordID = codeRecord.RecordID;
                         response.Message = "success";
                     }
                 }
@@ -66,22 +66,22 @@ namespace PelbeRex.CustomerAPI.BLL
 
             using (var db = new ErpEntities())
             {
-                MobileVerificationCodeRecord obj = new MobileVerificationCodeRecord();
-                obj.RecordID = Guid.NewGuid();
-                obj.Mobile = number;
-                obj.VerificationCode = vcode.ToString();
-                obj.CreatedOn = DateTime.Now;
-                obj.CreatedById = (long)MellatecContext.Current.User.UserId;
-                obj.CreatedByName = MellatecContext.Current.User.NativeName;
-                obj.ModifiedOn = DateTime.Now;
-                obj.ModifiedById = (long)MellatecContext.Current.User.UserId;
-                obj.ModifiedByName = MellatecContext.Current.User.NativeName;
-                obj.DeletionStateCode = 0;
-                db.MobileVerificationCodeRecords.AddObject(obj);
+                MobileVerificationCodeRecord codeRecord = new MobileVerificationCodeRecord();
+                codeRecord.RecordID = Guid.NewGuid();
+                codeRecord.Mobile = number;
+                codeRecord.VerificationCode = vcode.ToString();
+                codeRecord.CreatedOn = DateTime.Now;
+                codeRecord.CreatedById = (long)MellatecContext.Current.User.UserId;
+                codeRecord.CreatedByName = MellatecContext.Current.User.NativeName;
+                codeRecord.ModifiedOn = DateTime.Now;
+                codeRecord.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                codeRecord.ModifiedByName = MellatecContext.Current.User.NativeName;
+                codeRecord.DeletionStateCode = 0;
+                db.MobileVerificationCodeRecords.AddObject(codeRecord);
                 response.count = db.SaveChanges();
                 if (response.count > 0)
                 {
-                    response.RecordID = obj.RecordID;
+                    response.RecordID = codeRecord.RecordID;
                     response.Message = "success";
                 }
             }

@@ -94,8 +94,8 @@ namespace PelbeRex.Finance.Services
                             continue;
                         }
 
-                        var list1 = dbFinance.ThirdPartyPaymentRecords.FirstOrDefault(p=>p.BalanceAduitNo==item.DealNumber && p.WebsiteId==item.WebsiteId);
-                        if (list1 == null) {
+                        var paymentRecord = dbFinance.ThirdPartyPaymentRecords.FirstOrDefault(p=>p.BalanceAduitNo==item.DealNumber && p.WebsiteId==item.WebsiteId);
+                        if (paymentRecord == null) {
                             item.StatusId = (byte)BalanceAudit2StatusId.Closed; //审核交易关闭
                             item.AduitById = Mellatec.Server.Services.MellatecContext.Current.User.UserId;
                             item.AduitbyName = Mellatec.Server.Services.MellatecContext.Current.User.NativeName;
@@ -121,12 +121,12 @@ namespace PelbeRex.Finance.Services
 
                         var frontUrl = WebConfigurationManager.AppSettings["OtherPayUrl"];
                         ConfirmPaymentRequest apiRequest = new ConfirmPaymentRequest();
-                        apiRequest.OutOrderNo = list1.BalanceAduitNo;
-                        apiRequest.InOrderNo = list1.OutOrderNo;
-                        apiRequest.PaymentType = list1.PaymentType;
+                        apiRequest.OutOrderNo = paymentRecord.BalanceAduitNo;
+                        apiRequest.InOrderNo = paymentRecord.OutOrderNo;
+                        apiRequest.PaymentType = paymentRecord.PaymentType;
                         ConfirmPaymentResponse result = null;
 
-                        if (list1.PaymentType.Trim().ToUpper() == "MPAY")
+                        if (paymentRecord.PaymentType.Trim().ToUpper() == "MPAY")
                         {
                             int j = 0; 
                             for (int i2 = 0; i2 < 3; i2++)
@@ -220,14 +220,14 @@ namespace PelbeRex.Finance.Services
                                 }
                             }
                         }
-                        else if (list1.PaymentType.Trim().ToUpper() =="WING") {
-                            if (!string.IsNullOrEmpty(list1.CallbackJson))
+                        else if (paymentRecord.PaymentType.Trim().ToUpper() =="WING") {
+                            if (!string.IsNullOrEmpty(paymentRecord.CallbackJson))
                             {
                                 decimal amount = 0;
                                 
                                 string wingName = string.Empty;
                                 try {
-                                    var result1 = JsonConvert.DeserializeObject<WingNotifyBody>(list1.CallbackJson);
+                                    var result1 = JsonConvert.DeserializeObject<WingNotifyBody>(paymentRecord.CallbackJson);
                                     var wingamountStr = result1.amount;
                                     if (wingamountStr.Contains("="))
                                     {
@@ -238,7 +238,7 @@ namespace PelbeRex.Finance.Services
                                 }
                                 catch (Exception)
                                 {
-                                    var result1 = JsonConvert.DeserializeObject<newJson>(list1.CallbackJson);
+                                    var result1 = JsonConvert.DeserializeObject<newJson>(paymentRecord.CallbackJson);
                                     var wingamountStr = result1.result.amount;
                                     if (wingamountStr.Contains("="))
                                     {
@@ -276,7 +276,7 @@ namespace PelbeRex.Finance.Services
 
 
 
-                                    if (!string.IsNullOrEmpty(list1.OutOrderNo))
+                                    if (!string.IsNullOrEmpty(paymentRecord.OutOrderNo))
                                     {
                                         try
                                         {
@@ -307,19 +307,19 @@ namespace PelbeRex.Finance.Services
 
                                     if (result.IsInAccount)
                                     {
-                                        var list2 = dbFinance.ThirdPartyPaymentRecords.FirstOrDefault(p => p.BalanceAduitNo == item.DealNumber && p.WebsiteId == item.WebsiteId);
-                                        if (!string.IsNullOrEmpty(list2.CallbackJson))
+                                        var refreshedRecord = dbFinance.ThirdPartyPaymentRecords.FirstOrDefault(p => p.BalanceAduitNo == item.DealNumber && p.WebsiteId == item.WebsiteId);
+                                        if (!string.IsNullOrEmpty(refreshedRecord.CallbackJson))
 
                                         {
                                             try
                                             {
-                                                var result1 = JsonConvert.DeserializeObject<WingNotifyBody>(list2.CallbackJson);
+                                                var result1 = JsonConvert.DeserializeObject<WingNotifyBody>(refreshedRecord.CallbackJson);
                                                 amount = result1.amount.Split('=')[0].Replace("USD", "").Trim().GetDecimal();
                                                 wingName = result1.wing_account;
                                             }
                                             catch (Exception)
                                             {
-                                                var result1 = JsonConvert.DeserializeObject<newJson>(list2.CallbackJson);
+                                                var result1 = JsonConvert.DeserializeObject<newJson>(refreshedRecord.CallbackJson);
                                                 amount = result1.result.amount.Split('=')[0].Replace("USD", "").Trim().GetDecimal();
                                                 wingName = result1.result.wing_account;
                                             }
@@ -394,9 +394,9 @@ namespace PelbeRex.Finance.Services
                                 }
                             }
                         }
-                        else if (list1.PaymentType.Trim().ToUpper() == "ABA")
+                        else if (paymentRecord.PaymentType.Trim().ToUpper() == "ABA")
                         {
-                            if (!string.IsNullOrEmpty(list1.CallbackJson))
+                            if (!string.IsNullOrEmpty(paymentRecord.CallbackJson))
                             {
                                 try
                                 {
@@ -408,10 +408,10 @@ namespace PelbeRex.Finance.Services
 
                                     if (result.IsInAccount)
                                     {
-                                        var list2 = dbFinance.ThirdPartyPaymentRecords.FirstOrDefault(p => p.BalanceAduitNo == item.DealNumber && p.WebsiteId == item.WebsiteId);
-                                        if (!string.IsNullOrEmpty(list2.CallbackJson))
+                                        var refreshedRecord = dbFinance.ThirdPartyPaymentRecords.FirstOrDefault(p => p.BalanceAduitNo == item.DealNumber && p.WebsiteId == item.WebsiteId);
+                                        if (!string.IsNullOrEmpty(refreshedRecord.CallbackJson))
                                         {
-                                            amount = list2.CallbackJson.Replace("original_amount", "|").Split('|')[1].Split(':')[1].Split(',')[0].GetDecimal();
+                                            amount = refreshedRecord.CallbackJson.Replace("original_amount", "|").Split('|')[1].Split(':')[1].Split(',')[0].GetDecimal();
                                             if (item.OriginalAmount != amount)
                                             {
                                                 item.StatusId = (byte)BalanceAudit2StatusId.Closed; //审核驳回

@@ -173,24 +173,24 @@ namespace PelbeRex.OrdersApi.Core
             {
                 throw new MellatecException(100, 152, 11, value.Language, customer.CustomerName);
             }
-            var dt1 = drds.Tables[2];
+            var warehouseTable = drds.Tables[2];
 
             var exchangeRate = Kernel.GetService<IBasicService>().GetExchangeRate(customer.CustomerId, customer.FrontWebsiteId).Rate;
 
             //地址信息
-            string RegionName = dt1.Rows[0]["RegionName"].ToString();
-            long RegionId = (long)dt1.Rows[0]["RegionId"];
-            string ProvinceName = dt1.Rows[0]["ProvinceName"].ToString();
-            long ProvinceId = (long)dt1.Rows[0]["ProvinceId"];
-            string CityName = dt1.Rows[0]["CityName"].ToString();
-            long CityId = (long)dt1.Rows[0]["CityId"];
-            string DistrictName = dt1.Rows[0]["DistrictName"].ToString();
-            long DistrictId = (long)dt1.Rows[0]["DistrictId"];
-            string Address = dt1.Rows[0]["Address"].ToString();
-            string Mobile = dt1.Rows[0]["Mobile"].ToString();
-            string Postalcode = dt1.Rows[0]["Postalcode"].ToString();
-            string WareHouseName = dt1.Rows[0]["WareHouseName"].ToString();
-            int WareHouseId = (int)dt1.Rows[0]["WarehouseId"];
+            string RegionName = warehouseTable.Rows[0]["RegionName"].ToString();
+            long RegionId = (long)warehouseTable.Rows[0]["RegionId"];
+            string ProvinceName = warehouseTable.Rows[0]["ProvinceName"].ToString();
+            long ProvinceId = (long)warehouseTable.Rows[0]["ProvinceId"];
+            string CityName = warehouseTable.Rows[0]["CityName"].ToString();
+            long CityId = (long)warehouseTable.Rows[0]["CityId"];
+            string DistrictName = warehouseTable.Rows[0]["DistrictName"].ToString();
+            long DistrictId = (long)warehouseTable.Rows[0]["DistrictId"];
+            string Address = warehouseTable.Rows[0]["Address"].ToString();
+            string Mobile = warehouseTable.Rows[0]["Mobile"].ToString();
+            string Postalcode = warehouseTable.Rows[0]["Postalcode"].ToString();
+            string WareHouseName = warehouseTable.Rows[0]["WareHouseName"].ToString();
+            int WareHouseId = (int)warehouseTable.Rows[0]["WarehouseId"];
             SqlOrderEntity order = new SqlOrderEntity(
                 customer.FrontWebsiteId,
                 customer.CustomerId,
@@ -1362,13 +1362,13 @@ namespace PelbeRex.OrdersApi.Core
             {
                 throw new MellatecException(100, 152, 11, value.Language, customer.CustomerName);
             }
-            var dt3 = drds.Tables[5];
+            var unOrderItemTable = drds.Tables[5];
 
 
-            if (dt3.Rows.Count > 0)
+            if (unOrderItemTable.Rows.Count > 0)
             {
                 List<UnOrderItem> uItem = new List<UnOrderItem>();
-                foreach (DataRow item in dt3.Rows)
+                foreach (DataRow item in unOrderItemTable.Rows)
                 {
                     UnOrderItem unItem = new UnOrderItem();
                     unItem.ProductId = item["ProductId"].ToString();

@@ -152,30 +152,30 @@ namespace PelbeRex.OrdersApi.Core
                         }
                     }
                     #endregion
-                    BusinessExpress obj = new BusinessExpress();
-                    obj.ExpressId = Guid.NewGuid();
-                    obj.CustomerId = custId;
-                    obj.CustomerName = custName;
+                    BusinessExpress businessExpress = new BusinessExpress();
+                    businessExpress.ExpressId = Guid.NewGuid();
+                    businessExpress.CustomerId = custId;
+                    businessExpress.CustomerName = custName;
                     // The tracking number is always requested with package source 1. It is taken
                     // before the order is saved, so a later failure leaves that number unused.
-                    obj.ExpressNo = GetExpressPackageOrderNo(value.WarehouseId, (byte)1, value.Language);
-                    obj.ExpressModeId = value.ExpressModeId;
-                    obj.ExpressStatuId = (byte)ExpressStatus.WaitReceiveOrder;
-                    obj.ExpressTranTypeId = value.FreightTypeId;
-                    obj.CreatedOn = DateTime.Now;
-                    obj.ModifiedOn = obj.CreatedOn;
-                    obj.CreatedByName = custName;
-                    obj.CreatedById = custId;
+                    businessExpress.ExpressNo = GetExpressPackageOrderNo(value.WarehouseId, (byte)1, value.Language);
+                    businessExpress.ExpressModeId = value.ExpressModeId;
+                    businessExpress.ExpressStatuId = (byte)ExpressStatus.WaitReceiveOrder;
+                    businessExpress.ExpressTranTypeId = value.FreightTypeId;
+                    businessExpress.CreatedOn = DateTime.Now;
+                    businessExpress.ModifiedOn = businessExpress.CreatedOn;
+                    businessExpress.CreatedByName = custName;
+                    businessExpress.CreatedById = custId;
                     // customer_obj is null when no customer matches custId. The currency read here
                     // then throws, and the validation above has already run by that point.
-                    obj.CurrencyCode = customer_obj.DefaultCurrencyCode;
-                    obj.PayTypeId = value.PayTypeId;
-                    obj.CustomerRemark = value.CustomerRemark;
-                    obj.WarehouseId = value.WarehouseId;//出库仓库
-                    obj.TargetWarehouseId = value.TargetWarehouseId;//自提仓库
+                    businessExpress.CurrencyCode = customer_obj.DefaultCurrencyCode;
+                    businessExpress.PayTypeId = value.PayTypeId;
+                    businessExpress.CustomerRemark = value.CustomerRemark;
+                    businessExpress.WarehouseId = value.WarehouseId;//出库仓库
+                    businessExpress.TargetWarehouseId = value.TargetWarehouseId;//自提仓库
                     // SourceId is set to App2 whatever the request says. The request's own
                     // SourceId goes into ExpressSourceId below.
-                    obj.SourceId = (byte)ExpressSource.App2;
+                    businessExpress.SourceId = (byte)ExpressSource.App2;
                     // Each image string is turned into an OSS URL and stored as an image row with
                     // TypeId 1. These rows join the same save as the order.
                     if (value.ImageList != null && value.ImageList.Count() > 0)
@@ -185,7 +185,7 @@ namespace PelbeRex.OrdersApi.Core
                         {
                             string netUrl = uploadFile.GetOssUrl(s);
                             //填充图片部分的信息
-                            Express2ImageInfos ef = new Express2ImageInfos { UniqueId = Guid.NewGuid(), ExpressId = obj.ExpressId, ImageUrl = netUrl, TypeId = (byte)1 };
+                            Express2ImageInfos ef = new Express2ImageInfos { UniqueId = Guid.NewGuid(), ExpressId = businessExpress.ExpressId, ImageUrl = netUrl, TypeId = (byte)1 };
                             erpdb.Express2ImageInfos.AddObject(ef);
                         }
                     }
@@ -195,7 +195,7 @@ namespace PelbeRex.OrdersApi.Core
                     // customer's default currency.
                     if (value.GoodAmount != null && value.GoodAmount > 0)
                     {
-                        obj.GoodAmount = value.GoodAmount;
+                        businessExpress.GoodAmount = value.GoodAmount;
                         byte bus_id = 1;
                         if (value.SourceId == 1)
                         {
@@ -209,27 +209,27 @@ namespace PelbeRex.OrdersApi.Core
                         decimal goodAmountYuanFeeAmount = transportPackageManage.GetTransportPackageFeeAmount(erpdb, bus_id, value.GoodAmount.Value, customer_obj.DefaultCurrencyCode);
                         // This only queues the finance row in erpdb. It is written by the single
                         // SaveChanges below, together with the order, contacts, images and trace.
-                        CreatePackageItem2FinanceDetails(erpdb, obj.ExpressId, obj.ExpressNo, (byte)FinancialCategory.PackageGoodsAmount, value.GoodAmount, goodAmountYuanFeeAmount, customer_obj.DefaultCurrencyCode);
+                        CreatePackageItem2FinanceDetails(erpdb, businessExpress.ExpressId, businessExpress.ExpressNo, (byte)FinancialCategory.PackageGoodsAmount, value.GoodAmount, goodAmountYuanFeeAmount, customer_obj.DefaultCurrencyCode);
                     }
-                    obj.ExpressTypeId = value.ExpressTypeId;
-                    obj.ExpressSourceId = (byte)value.SourceId;
+                    businessExpress.ExpressTypeId = value.ExpressTypeId;
+                    businessExpress.ExpressSourceId = (byte)value.SourceId;
                     //填充寄件方收件方的信息
                     Express2ContactInfoes ee = new Express2ContactInfoes
                     {
-                        UniqueId = Guid.NewGuid(), ExpressId = obj.ExpressId, SendName = value.SendName, SendMobile = value.SendMobile, SendAddress = value.SendAddress,
+                        UniqueId = Guid.NewGuid(), ExpressId = businessExpress.ExpressId, SendName = value.SendName, SendMobile = value.SendMobile, SendAddress = value.SendAddress,
                         ReceiverName = value.ReceiverName, ReceiverMobile = value.ReceiverMobile, ReceiverAddress = value.ReceiverAddress
                     };
-                    erpdb.BusinessExpresses.AddObject(obj);
+                    erpdb.BusinessExpresses.AddObject(businessExpress);
                     erpdb.Express2ContactInfoes.AddObject(ee);
                     //填充操作记录
-                    ExpressOperationTrace trace = new ExpressOperationTrace { UniqueId = Guid.NewGuid(), ExpressId = obj.ExpressId, ExpressStatuId = (byte)ExpressStatus.Create, OperationName = custName, OperationOn = DateTime.Now, WarehouseId = null, TargetWarehouseId = null };
+                    ExpressOperationTrace trace = new ExpressOperationTrace { UniqueId = Guid.NewGuid(), ExpressId = businessExpress.ExpressId, ExpressStatuId = (byte)ExpressStatus.Create, OperationName = custName, OperationOn = DateTime.Now, WarehouseId = null, TargetWarehouseId = null };
                     erpdb.ExpressOperationTraces.AddObject(trace);
                     // SaveChanges counts every added object, so any positive result is treated as
                     // success. Zero raises the save-failure error.
                     if (erpdb.SaveChanges() > 0)
                     {
-                        response.ExpressId = obj.ExpressId.ToString();
-                        response.ExpressNo = obj.ExpressNo;
+                        response.ExpressId = businessExpress.ExpressId.ToString();
+                        response.ExpressNo = businessExpress.ExpressNo;
                     }
                     else
                     {
