@@ -83,12 +83,12 @@ public class PurchaseUtility
 		}
 		// The client address is recorded in the IP pool the first time it is seen, and it is
 		// always linked to this purchase order through Order2IP type 2.
-		string text = GetClientIP();
-		if (db.IPPools.FirstOrDefault((IPPool p) => p.IP == text) == null)
+		string clientIp = GetClientIP();
+		if (db.IPPools.FirstOrDefault((IPPool p) => p.IP == clientIp) == null)
 		{
 			IPPool iPPool = new IPPool();
 			iPPool.ID = Guid.NewGuid();
-			iPPool.IP = text;
+			iPPool.IP = clientIp;
 			iPPool.Status = 1;
 			iPPool.Scope = 1;
 			iPPool.CreatedOn = DateTime.Now;
@@ -162,7 +162,7 @@ public class PurchaseUtility
 		order2IP.ID = Guid.NewGuid();
 		order2IP.OrderType = 2;
 		order2IP.OrderId = purchaseOrder.UniqueId;
-		order2IP.IP = text;
+		order2IP.IP = clientIp;
 		order2IP.Remark = "";
 		order2IP.CreatedOn = DateTime.Now;
 		db.Order2IP.AddObject(order2IP);
@@ -174,21 +174,21 @@ public class PurchaseUtility
 		}
 		purchaseOrder.IsSupportCard = (isSupportCard == "1");
 		db.PurchaseOrders.AddObject(purchaseOrder);
-		List<Mellatec.Api.Domain.CustomerOrderItem> list2 = new List<Mellatec.Api.Domain.CustomerOrderItem>();
-		List<PurchaseItem> list3 = new List<PurchaseItem>();
-		string text2 = "";
-		decimal num = default(decimal);
-		int num2 = 0;
-		long val = 0L;
+		List<Mellatec.Api.Domain.CustomerOrderItem> returnItems = new List<Mellatec.Api.Domain.CustomerOrderItem>();
+		List<PurchaseItem> newPurchaseItems = new List<PurchaseItem>();
+		string overPriceNote = "";
+		decimal goodsAmount = default(decimal);
+		int repurchaseCount = 0;
+		long parentPurchaseOrderId = 0L;
 		foreach (PurchaseOrderItem poi in items)
 		{
 			// No null check: a purchase line whose CustomerOrderItemId is not in the list throws
 			// NullReferenceException.
 			CustomerOrderItem customerOrderItem = list.FirstOrDefault((CustomerOrderItem p) => p.ItemId == poi.CustomerOrderItemId);
-			int num3 = customerOrderItem.ReturnOrderItems.Sum((ReturnOrderItem o) => o.ReturnQuantity);
+			int returnedQuantity = customerOrderItem.ReturnOrderItems.Sum((ReturnOrderItem o) => o.ReturnQuantity);
 			// Quantity still owed is the ordered quantity minus quantities already on return
 			// orders. For example, 5 ordered with 2 returned leaves 3.
-			int num4 = customerOrderItem.Quantity - num3;
+			int owedQuantity = customerOrderItem.Quantity - returnedQuantity;
 			// An item that already has purchase items may only be bought again when it is flagged
 			// for repurchase.
 			if (customerOrderItem.PurchaseItems.Count > 0 && !customerOrderItem.IsNeedRepurchase)
@@ -203,9 +203,9 @@ public class PurchaseUtility
 			// Buying fewer than owed raises a buyer return for the difference, reason 1. For
 			// example, 3 owed and 1 bought returns 2. Buying zero sets status 205, and a partial
 			// purchase sets 7.
-			if (poi.PurchaseQuantity < num4)
+			if (poi.PurchaseQuantity < owedQuantity)
 			{
-				Mellatec.Api.Domain.CustomerOrderItem customerOrderItem2 = new Mellatec.Api.Domain.CustomerOrderItem();
+				Mellatec.Api.Domain.CustomerOrderItem returnItem = new Mellatec.Api.Domain.CustomerOrderItem();
 				if (poi.PurchaseQuantity == 0)
 				{
 					customerOrderItem.Status = 205;
@@ -214,13 +214,13 @@ public class PurchaseUtility
 				{
 					customerOrderItem.Status = 7;
 				}
-				customerOrderItem2.ItemId = customerOrderItem.ItemId;
-				customerOrderItem2.ReturnQuantity = num4 - poi.PurchaseQuantity;
-				customerOrderItem2.ReturnReasonId = 1;
-				customerOrderItem2.Price = customerOrderItem.Price;
-				customerOrderItem2.ShopId = customerOrderItem.ShopId.Value;
-				customerOrderItem2.CustomerOrderId = customerOrder.OrderId;
-				list2.Add(customerOrderItem2);
+				returnItem.ItemId = customerOrderItem.ItemId;
+				returnItem.ReturnQuantity = owedQuantity - poi.PurchaseQuantity;
+				returnItem.ReturnReasonId = 1;
+				returnItem.Price = customerOrderItem.Price;
+				returnItem.ShopId = customerOrderItem.ShopId.Value;
+				returnItem.CustomerOrderId = customerOrder.OrderId;
+				returnItems.Add(returnItem);
 			}
 			else
 			{
@@ -241,11 +241,11 @@ public class PurchaseUtility
 				continue;
 			}
 			// A price above the audited CnPrice does not block the purchase. It is collected into
-			// text2 and written as a purchase order trace after saving. A null CnPrice throws
+			// overPriceNote and written as a purchase order trace after saving. A null CnPrice throws
 			// here.
 			if (poi.PurchasePrice > customerOrderItem.CnPrice.Value)
 			{
-				text2 += $"商品{customerOrderItem.ItemId}审核价格{customerOrderItem.CnPrice} 采购价格{poi.PurchasePrice}，";
+				overPriceNote += $"商品{customerOrderItem.ItemId}审核价格{customerOrderItem.CnPrice} 采购价格{poi.PurchasePrice}，";
 			}
 			long? parentId = null;
 			// For a repurchase, the new item points to the first earlier purchase item. The
@@ -256,11 +256,11 @@ public class PurchaseUtility
 				if (purchaseItem != null)
 				{
 					parentId = purchaseItem.PurchaseItemId;
-					val = purchaseItem.PurchaseOrderId;
-					num2++;
+					parentPurchaseOrderId = purchaseItem.PurchaseOrderId;
+					repurchaseCount++;
 				}
 			}
-			PurchaseItem purchaseItem2 = new PurchaseItem
+			PurchaseItem newPurchaseItem = new PurchaseItem
 			{
 				PurchaseOrderId = purchaseOrder.PurchaseOrderId,
 				ParentId = parentId,
@@ -284,18 +284,18 @@ public class PurchaseUtility
 				UniqueId = Guid.NewGuid()
 			};
 			// Running goods total, price × quantity. For example, 12.50 × 3 adds 37.50.
-			num += purchaseItem2.PurchasePrice * (decimal)purchaseItem2.PurchaseQuantity;
-			db.PurchaseItems.AddObject(purchaseItem2);
-			list3.Add(purchaseItem2);
+			goodsAmount += newPurchaseItem.PurchasePrice * (decimal)newPurchaseItem.PurchaseQuantity;
+			db.PurchaseItems.AddObject(newPurchaseItem);
+			newPurchaseItems.Add(newPurchaseItem);
 		}
-		if (num2 > 0)
+		if (repurchaseCount > 0)
 		{
-			purchaseOrder.ParentId = val;
+			purchaseOrder.ParentId = parentPurchaseOrderId;
 		}
 		List<FeeTruck> truckList = new List<FeeTruck>();
-		if (list2.Count > 0)
+		if (returnItems.Count > 0)
 		{
-			truckList = Kernel.GetService<IReturnService>().CreateReturnOrderWhilePurchasedByCs(db, customerOrder, list2, ReturnOrderStatus.UNRECEIPTED, ReturnOrderAuditStatus.UNAVAILABLE, ReturnOrderTypes.BUYER);
+			truckList = Kernel.GetService<IReturnService>().CreateReturnOrderWhilePurchasedByCs(db, customerOrder, returnItems, ReturnOrderStatus.UNRECEIPTED, ReturnOrderAuditStatus.UNAVAILABLE, ReturnOrderTypes.BUYER);
 		}
 		// The customer order becomes purchased (7, or 8 for a seller order) only when every item
 		// in the considered list is at 7 or above, and the order is not in status 4. A status of
@@ -304,14 +304,14 @@ public class PurchaseUtility
 		{
 			customerOrder.Status = (byte)(is_seller_order ? 8u : 7u);
 		}
-		string text3 = (isBySystem ? "系统购买" : "手动购买");
+		string purchaseMode = (isBySystem ? "系统购买" : "手动购买");
 		CustomerOrderTrace customerOrderTrace = new CustomerOrderTrace();
 		customerOrderTrace.OrderId = customerOrder.OrderId;
 		customerOrderTrace.OrderTraceMessageFormatId = 6L;
 		customerOrderTrace.OperatorId = MellatecContext.Current.User.UserId;
 		customerOrderTrace.OperatorName = MellatecContext.Current.User.NativeName;
 		customerOrderTrace.Param1 = MellatecContext.Current.User.NativeName;
-		customerOrderTrace.Param2 = text3;
+		customerOrderTrace.Param2 = purchaseMode;
 		customerOrderTrace.Param3 = "";
 		customerOrderTrace.CreateOn = DateTime.Now;
 		customerOrderTrace.UniqueId = Guid.NewGuid();
@@ -332,7 +332,7 @@ public class PurchaseUtility
 		{
 			// Without needpay, the recorded amount is freight plus goods. For example, 8 + 37.50 =
 			// 45.50.
-			purchaseOrder2OutTrades.PurchaseAmount = purchaseOrder.Cn2CnFreightAmount + num;
+			purchaseOrder2OutTrades.PurchaseAmount = purchaseOrder.Cn2CnFreightAmount + goodsAmount;
 		}
 		else
 		{
@@ -340,7 +340,7 @@ public class PurchaseUtility
 		}
 		purchaseOrder2OutTrades.CurrencyCode = "RMB";
 		db.PurchaseOrder2OutTrades.AddObject(purchaseOrder2OutTrades);
-		if (!string.IsNullOrEmpty(text2))
+		if (!string.IsNullOrEmpty(overPriceNote))
 		{
 			PurchaseOrderTrace purchaseOrderTrace = new PurchaseOrderTrace();
 			purchaseOrderTrace.OrderId = purchaseOrder.PurchaseOrderId;
@@ -348,15 +348,15 @@ public class PurchaseUtility
 			purchaseOrderTrace.OperatorId = (int)MellatecContext.Current.User.UserId;
 			purchaseOrderTrace.OperatorName = MellatecContext.Current.User.NativeName;
 			purchaseOrderTrace.Param1 = MellatecContext.Current.User.NativeName;
-			purchaseOrderTrace.Param2 = text3;
-			purchaseOrderTrace.Param3 = text2;
+			purchaseOrderTrace.Param2 = purchaseMode;
+			purchaseOrderTrace.Param3 = overPriceNote;
 			purchaseOrderTrace.CreateOn = DateTime.Now;
 			purchaseOrderTrace.UniqueId = Guid.NewGuid();
 			db.PurchaseOrderTraces.AddObject(purchaseOrderTrace);
 		}
-		if (list3.Count > 0)
+		if (newPurchaseItems.Count > 0)
 		{
-			foreach (PurchaseItem item in list3)
+			foreach (PurchaseItem item in newPurchaseItems)
 			{
 				OrderItemsFeesDAL.PurchaseItemFees(db, item);
 			}
@@ -374,7 +374,7 @@ public class PurchaseUtility
 			Kernel.GetService<IFinanceService>().BatchCreateFeeTruck(truckList);
 		}
 		Kernel.GetService<ICustomerOrderStatusManager>().Purchase(db, purchaseOrder, MellatecContext.Current.User.UserId, MellatecContext.Current.User.NativeName, purchaseOrder.PurchasedOn);
-		Mellatec.Trace.ServerSide.Instance.Info($"{text3}{customerOrder.OrderNo}订单，采购单号：{purchaseOrder.PurchaseOrderNo}", null, page_unique_id, purchaseOrder.UniqueId);
+		Mellatec.Trace.ServerSide.Instance.Info($"{purchaseMode}{customerOrder.OrderNo}订单，采购单号：{purchaseOrder.PurchaseOrderNo}", null, page_unique_id, purchaseOrder.UniqueId);
 		Kernel.GetService<IOrderStatusService>().UpdateCustomerOrderStatus(db, customer_order_unique_id);
 		return true;
 	}
@@ -386,20 +386,20 @@ public class PurchaseUtility
 	/// </summary>
 	public static string GetClientIP()
 	{
-		string text = string.Empty;
+		string clientIp = string.Empty;
 		if (HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"] != "")
 		{
-			text = HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"];
+			clientIp = HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"];
 		}
 		else
 		{
-			text = HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
+			clientIp = HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
 		}
-		if (text == null || text == "")
+		if (clientIp == null || clientIp == "")
 		{
-			text = HttpContext.Current.Request.UserHostAddress;
+			clientIp = HttpContext.Current.Request.UserHostAddress;
 		}
-		return text;
+		return clientIp;
 	}
 
 	/// <summary>
@@ -422,18 +422,18 @@ public class PurchaseUtility
 		// order id and the remark, so the remote order can be matched back.
 		string sequenceNo = DB.GetSequenceNo<string>("PurchaseOrders", "PurchaseOrderNo", DB.DataBase.ErpWrite);
 		MallAgentAccount mallAgentAccount = db.MallAgentAccounts.First((MallAgentAccount o) => o.AccountId == mallAgentAccountsId);
-		string text = GetClientIP();
+		string clientIp = GetClientIP();
 		Warehouse warehouse = db.Warehouses.First((Warehouse p) => p.WarehouseId == warehouseId);
 		CustomerOrder customerOrder = db.CustomerOrders.First((CustomerOrder p) => p.UniqueId == customer_order_unique_id);
 		List<CustomerOrderItem> customerOrderItems = customerOrder.CustomerOrderItems.Where((CustomerOrderItem o) => o.ShopId.HasValue && o.ShopId.Value == shop_id).ToList();
 		// The mall is taken from the first item of this shop. It throws when the shop has no items
 		// on the order.
 		int mallId = customerOrderItems.First().MallId.Value;
-		if (db.IPPools.FirstOrDefault((IPPool p) => p.IP == text) == null)
+		if (db.IPPools.FirstOrDefault((IPPool p) => p.IP == clientIp) == null)
 		{
 			IPPool iPPool = new IPPool();
 			iPPool.ID = Guid.NewGuid();
-			iPPool.IP = text;
+			iPPool.IP = clientIp;
 			iPPool.Status = 1;
 			iPPool.Scope = 1;
 			iPPool.CreatedOn = DateTime.Now;
@@ -488,17 +488,17 @@ public class PurchaseUtility
 		order2IP.ID = Guid.NewGuid();
 		order2IP.OrderType = 2;
 		order2IP.OrderId = purchaseOrder.UniqueId;
-		order2IP.IP = text;
+		order2IP.IP = clientIp;
 		order2IP.Remark = "";
 		order2IP.CreatedOn = DateTime.Now;
 		db.Order2IP.AddObject(order2IP);
 		purchaseOrder.IsSupportCard = false;
 		db.PurchaseOrders.AddObject(purchaseOrder);
-		List<Mellatec.Api.Domain.CustomerOrderItem> list = new List<Mellatec.Api.Domain.CustomerOrderItem>();
-		List<PurchaseItem> list2 = new List<PurchaseItem>();
-		string text2 = "";
-		decimal num = default(decimal);
-		int num2 = 0;
+		List<Mellatec.Api.Domain.CustomerOrderItem> returnItems = new List<Mellatec.Api.Domain.CustomerOrderItem>();
+		List<PurchaseItem> newPurchaseItems = new List<PurchaseItem>();
+		string overPriceNote = "";
+		decimal goodsAmount = default(decimal);
+		int repurchaseCount = 0;
 		IAlibabaService service = Kernel.GetService<IAlibabaService>();
 		if (string.IsNullOrEmpty(mobile))
 		{
@@ -532,8 +532,8 @@ public class PurchaseUtility
 		foreach (PurchaseOrderItem poi in items)
 		{
 			CustomerOrderItem customerOrderItem = customerOrderItems.FirstOrDefault((CustomerOrderItem p) => p.ItemId == poi.CustomerOrderItemId);
-			int num3 = customerOrderItem.ReturnOrderItems.Sum((ReturnOrderItem o) => o.ReturnQuantity);
-			int num4 = customerOrderItem.Quantity - num3;
+			int returnedQuantity = customerOrderItem.ReturnOrderItems.Sum((ReturnOrderItem o) => o.ReturnQuantity);
+			int owedQuantity = customerOrderItem.Quantity - returnedQuantity;
 			if (customerOrderItem.PurchaseItems.Count > 0 && !customerOrderItem.IsNeedRepurchase)
 			{
 				throw new Exception($"商品{customerOrderItem.GoodsName} 已经生成了采购订单。请刷新后再试。");
@@ -542,9 +542,9 @@ public class PurchaseUtility
 			{
 				throw new Exception("订单状态已经修改，请刷新页面重试");
 			}
-			if (poi.PurchaseQuantity < num4)
+			if (poi.PurchaseQuantity < owedQuantity)
 			{
-				Mellatec.Api.Domain.CustomerOrderItem customerOrderItem2 = new Mellatec.Api.Domain.CustomerOrderItem();
+				Mellatec.Api.Domain.CustomerOrderItem returnItem = new Mellatec.Api.Domain.CustomerOrderItem();
 				if (poi.PurchaseQuantity == 0)
 				{
 					customerOrderItem.Status = 205;
@@ -553,13 +553,13 @@ public class PurchaseUtility
 				{
 					customerOrderItem.Status = 7;
 				}
-				customerOrderItem2.ItemId = customerOrderItem.ItemId;
-				customerOrderItem2.ReturnQuantity = num4 - poi.PurchaseQuantity;
-				customerOrderItem2.ReturnReasonId = 1;
-				customerOrderItem2.Price = customerOrderItem.Price;
-				customerOrderItem2.ShopId = customerOrderItem.ShopId.Value;
-				customerOrderItem2.CustomerOrderId = customerOrder.OrderId;
-				list.Add(customerOrderItem2);
+				returnItem.ItemId = customerOrderItem.ItemId;
+				returnItem.ReturnQuantity = owedQuantity - poi.PurchaseQuantity;
+				returnItem.ReturnReasonId = 1;
+				returnItem.Price = customerOrderItem.Price;
+				returnItem.ShopId = customerOrderItem.ShopId.Value;
+				returnItem.CustomerOrderId = customerOrder.OrderId;
+				returnItems.Add(returnItem);
 			}
 			else
 			{
@@ -578,7 +578,7 @@ public class PurchaseUtility
 			}
 			if (poi.PurchasePrice > customerOrderItem.CnPrice.Value)
 			{
-				text2 += $"商品{customerOrderItem.ItemId}审核价格{customerOrderItem.CnPrice} 采购价格{poi.PurchasePrice}，";
+				overPriceNote += $"商品{customerOrderItem.ItemId}审核价格{customerOrderItem.CnPrice} 采购价格{poi.PurchasePrice}，";
 			}
 			long? parentId = null;
 			if (customerOrderItem.IsNeedRepurchase)
@@ -587,10 +587,10 @@ public class PurchaseUtility
 				if (purchaseItem != null)
 				{
 					parentId = purchaseItem.PurchaseItemId;
-					num2++;
+					repurchaseCount++;
 				}
 			}
-			PurchaseItem purchaseItem2 = new PurchaseItem
+			PurchaseItem newPurchaseItem = new PurchaseItem
 			{
 				PurchaseOrderId = purchaseOrder.PurchaseOrderId,
 				ParentId = parentId,
@@ -623,7 +623,7 @@ public class PurchaseUtility
 			});
 			createPurchaseOrderInput.Lines.Add(new OrderLineInput
 			{
-				Price = (double)purchaseItem2.PurchasePrice,
+				Price = (double)newPurchaseItem.PurchasePrice,
 				Qty = poi.PurchaseQuantity,
 				Title = poi.GoodName,
 				SkuId = poi.OutSkuId,
@@ -631,13 +631,13 @@ public class PurchaseUtility
 				ProductId = poi.OutProductId,
 				ProductUrl = poi.GoodUrl
 			});
-			num += purchaseItem2.PurchasePrice * (decimal)purchaseItem2.PurchaseQuantity;
-			db.PurchaseItems.AddObject(purchaseItem2);
-			list2.Add(purchaseItem2);
+			goodsAmount += newPurchaseItem.PurchasePrice * (decimal)newPurchaseItem.PurchaseQuantity;
+			db.PurchaseItems.AddObject(newPurchaseItem);
+			newPurchaseItems.Add(newPurchaseItem);
 		}
-		string text3 = "";
-		decimal num5 = default(decimal);
-		decimal num6 = default(decimal);
+		string outTradeSn = "";
+		decimal purchaseFreight = default(decimal);
+		decimal needPayAmount = default(decimal);
 		string sessionKey = mallAgentAccount.SessionKey;
 		if (mallId == 15)
 		{
@@ -647,7 +647,7 @@ public class PurchaseUtility
 			decimal cn2CnFreight = db.CustomerOrder2Shops.First((CustomerOrder2Shops o) => o.OrderId == customerOrder.OrderId && o.ShopId == shop_id).Cn2CnFreight;
 			// The supplier's payable amount must not exceed what the customer paid for this shop,
 			// goods plus cn2cn freight. For example, 50 payable against 8 + 37.50 is rejected.
-			if (freight > cn2CnFreight + num)
+			if (freight > cn2CnFreight + goodsAmount)
 			{
 				throw new Exception("自动采购金额大于收取客户金额。采购失败。");
 			}
@@ -658,17 +658,17 @@ public class PurchaseUtility
 				throw new Exception("预览订单出现订单详情数量与下单数量不一致。请确认自动采购的商品是否可以一个店铺下单。");
 			}
 			PreviewOrCreateOrderResult previewOrCreateOrderResult2 = service.CreateAliOrder(mallAgentAccount.AccountId, previewOrCreateOrderParam);
-			text3 = previewOrCreateOrderResult2.OrderId;
-			num5 = previewOrCreateOrderResult2.Freight;
-			num6 = previewOrCreateOrderResult2.NeedPayAmount;
+			outTradeSn = previewOrCreateOrderResult2.OrderId;
+			purchaseFreight = previewOrCreateOrderResult2.Freight;
+			needPayAmount = previewOrCreateOrderResult2.NeedPayAmount;
 		}
 		else
 		{
 			// A missing shop row counts as zero freight. The planned amount is the line totals
 			// plus that freight, computed in double.
-			decimal num7 = customerOrder.CustomerOrder2Shops.FirstOrDefault((CustomerOrder2Shops p) => p.ShopId == shop_id)?.Cn2CnFreight ?? 0m;
+			decimal shopFreight = customerOrder.CustomerOrder2Shops.FirstOrDefault((CustomerOrder2Shops p) => p.ShopId == shop_id)?.Cn2CnFreight ?? 0m;
 			createPurchaseOrderInput.Token = sessionKey;
-			createPurchaseOrderInput.PlannedAmount = createPurchaseOrderInput.Lines.Sum((OrderLineInput p) => (double)p.Qty * p.Price) + (double)num7;
+			createPurchaseOrderInput.PlannedAmount = createPurchaseOrderInput.Lines.Sum((OrderLineInput p) => (double)p.Qty * p.Price) + (double)shopFreight;
 			ITaobaoPurchaseService service2 = Kernel.GetService<ITaobaoPurchaseService>();
 			PreviewPurchaseOrderDto previewPurchaseOrderDto = service2.PreviewPurchaseOrder(mallAgentAccount.AccountId, createPurchaseOrderInput);
 			if (!string.IsNullOrEmpty(previewPurchaseOrderDto.Message))
@@ -697,19 +697,19 @@ public class PurchaseUtility
 			{
 				throw new Exception(purchaseOrderDto.Message);
 			}
-			text3 = purchaseOrderDto.PurchaseOrderId.ToString();
+			outTradeSn = purchaseOrderDto.PurchaseOrderId.ToString();
 			purchaseOrder.DORNEVELOrderNo = purchaseOrderDto.PurchaseOrderId.ToString();
 			// On this path the payable amount is the planned amount, and freight stays 0. So
 			// PurchaseFreightFees never runs for these orders.
-			num6 = (decimal)createPurchaseOrderInput.PlannedAmount;
+			needPayAmount = (decimal)createPurchaseOrderInput.PlannedAmount;
 		}
-		purchaseOrder.OutTradeSN = text3;
-		purchaseOrder.Cn2CnFreightAmount = num5;
-		purchaseOrder.NeedPayment = num6;
+		purchaseOrder.OutTradeSN = outTradeSn;
+		purchaseOrder.Cn2CnFreightAmount = purchaseFreight;
+		purchaseOrder.NeedPayment = needPayAmount;
 		List<FeeTruck> truckList = new List<FeeTruck>();
-		if (list.Count > 0)
+		if (returnItems.Count > 0)
 		{
-			truckList = Kernel.GetService<IReturnService>().CreateReturnOrderWhilePurchasedByCs(db, customerOrder, list, ReturnOrderStatus.UNRECEIPTED, ReturnOrderAuditStatus.UNAVAILABLE, ReturnOrderTypes.BUYER);
+			truckList = Kernel.GetService<IReturnService>().CreateReturnOrderWhilePurchasedByCs(db, customerOrder, returnItems, ReturnOrderStatus.UNRECEIPTED, ReturnOrderAuditStatus.UNAVAILABLE, ReturnOrderTypes.BUYER);
 		}
 		CustomerOrderTrace customerOrderTrace = new CustomerOrderTrace();
 		customerOrderTrace.OrderId = customerOrder.OrderId;
@@ -727,13 +727,13 @@ public class PurchaseUtility
 			PurchaseOrder2OutTrades purchaseOrder2OutTrades = new PurchaseOrder2OutTrades();
 			purchaseOrder2OutTrades.UniqueId = Guid.NewGuid();
 			purchaseOrder2OutTrades.PurchaseOrderId = purchaseOrder.PurchaseOrderId;
-			purchaseOrder2OutTrades.OutTradeSn = text3;
+			purchaseOrder2OutTrades.OutTradeSn = outTradeSn;
 			purchaseOrder2OutTrades.MallAgentAccountsId = purchaseOrder.MallAgentAccountsId;
 			purchaseOrder2OutTrades.OutPaySn = purchaseOrder.OutPaySN;
-			purchaseOrder2OutTrades.PurchaseAmount = num6;
+			purchaseOrder2OutTrades.PurchaseAmount = needPayAmount;
 			purchaseOrder2OutTrades.CurrencyCode = "RMB";
 			db.PurchaseOrder2OutTrades.AddObject(purchaseOrder2OutTrades);
-			if (!string.IsNullOrEmpty(text2))
+			if (!string.IsNullOrEmpty(overPriceNote))
 			{
 				PurchaseOrderTrace purchaseOrderTrace = new PurchaseOrderTrace();
 				purchaseOrderTrace.OrderId = purchaseOrder.PurchaseOrderId;
@@ -742,14 +742,14 @@ public class PurchaseUtility
 				purchaseOrderTrace.OperatorName = MellatecContext.Current.User.NativeName;
 				purchaseOrderTrace.Param1 = MellatecContext.Current.User.NativeName;
 				purchaseOrderTrace.Param2 = "系统购买";
-				purchaseOrderTrace.Param3 = text2;
+				purchaseOrderTrace.Param3 = overPriceNote;
 				purchaseOrderTrace.CreateOn = DateTime.Now;
 				purchaseOrderTrace.UniqueId = Guid.NewGuid();
 				db.PurchaseOrderTraces.AddObject(purchaseOrderTrace);
 			}
-			if (list2.Count > 0)
+			if (newPurchaseItems.Count > 0)
 			{
-				foreach (PurchaseItem item in list2)
+				foreach (PurchaseItem item in newPurchaseItems)
 				{
 					OrderItemsFeesDAL.PurchaseItemFees(db, item);
 				}
@@ -880,14 +880,14 @@ public class PurchaseUtility
 			};
 			((ErpEntities)db).PurchaseItems.AddObject(purchaseItem);
 		}
-		string text = (isBySystem ? "系统购买" : "手动购买");
+		string purchaseMode = (isBySystem ? "系统购买" : "手动购买");
 		CustomerOrderTrace customerOrderTrace = new CustomerOrderTrace();
 		customerOrderTrace.OrderId = customerOrder.OrderId;
 		customerOrderTrace.OrderTraceMessageFormatId = 6L;
 		customerOrderTrace.OperatorId = MellatecContext.Current.User.UserId;
 		customerOrderTrace.OperatorName = MellatecContext.Current.User.NativeName;
 		customerOrderTrace.Param1 = MellatecContext.Current.User.NativeName;
-		customerOrderTrace.Param2 = text;
+		customerOrderTrace.Param2 = purchaseMode;
 		customerOrderTrace.CreateOn = DateTime.Now;
 		customerOrderTrace.UniqueId = Guid.NewGuid();
 		((ErpEntities)db).CustomerOrderTraces.AddObject(customerOrderTrace);
@@ -896,7 +896,7 @@ public class PurchaseUtility
 			return true;
 		}
 		Kernel.GetService<ICustomerOrderStatusManager>().Purchase((ErpEntities)db, purchaseOrder, MellatecContext.Current.User.UserId, MellatecContext.Current.User.NativeName, purchaseOrder.PurchasedOn);
-		Mellatec.Trace.ServerSide.Instance.Info(text + customerOrder.OrderNo + "订单，采购单号：" + purchaseOrder.PurchaseOrderNo, null, page_unique_id, purchaseOrder.UniqueId);
+		Mellatec.Trace.ServerSide.Instance.Info(purchaseMode + customerOrder.OrderNo + "订单，采购单号：" + purchaseOrder.PurchaseOrderNo, null, page_unique_id, purchaseOrder.UniqueId);
 		Kernel.GetService<IOrderStatusService>().UpdateCustomerOrderStatus((ErpEntities)db, customerOrder.UniqueId);
 		return true;
 	}
@@ -976,22 +976,22 @@ public class PurchaseUtility
 		foreach (AlibabaOpenplatformTradeModelNativeLogisticsItemsInfo alibabaOpenplatformTradeModelNativeLogisticsItemsInfo in array)
 		{
 			string expressno;
-			string text;
+			string logisticsName;
 			if (alibabaOpenplatformTradeModelNativeLogisticsItemsInfo.getLogisticsCompanyName() == null)
 			{
-				text = alibabaOpenplatformTradeModelNativeLogisticsItemsInfo.getNoLogisticsName();
+				logisticsName = alibabaOpenplatformTradeModelNativeLogisticsItemsInfo.getNoLogisticsName();
 				expressno = alibabaOpenplatformTradeModelNativeLogisticsItemsInfo.getNoLogisticsTel().ToUpper();
 			}
 			else
 			{
 				expressno = alibabaOpenplatformTradeModelNativeLogisticsItemsInfo.getLogisticsBillNo().ToUpper();
-				text = alibabaOpenplatformTradeModelNativeLogisticsItemsInfo.getLogisticsCompanyName();
+				logisticsName = alibabaOpenplatformTradeModelNativeLogisticsItemsInfo.getLogisticsCompanyName();
 			}
-			if (string.IsNullOrEmpty(text))
+			if (string.IsNullOrEmpty(logisticsName))
 			{
 				continue;
 			}
-			Company logisticCompanyBySynSystem = Kernel.GetService<IBasicService>().GetLogisticCompanyBySynSystem(text, "CN", "同步淘宝订单");
+			Company logisticCompanyBySynSystem = Kernel.GetService<IBasicService>().GetLogisticCompanyBySynSystem(logisticsName, "CN", "同步淘宝订单");
 			// A package row is added only while goods status is below 3, then status becomes 4. So
 			// with several shipments, only the first one gets a package.
 			if (purchaseOrder.PurchaseGoodsStatuId < 3)
@@ -1002,7 +1002,7 @@ public class PurchaseUtility
 				purchaseOrderPackage.ExpressCompanyId = logisticCompanyBySynSystem.CompanyId;
 				purchaseOrderPackage.PurchaseOrderId = purchaseOrder.PurchaseOrderId;
 				purchaseOrderPackage.ExpressSerialNumber = expressno;
-				purchaseOrderPackage.Status = text + ":已发货";
+				purchaseOrderPackage.Status = logisticsName + ":已发货";
 				purchaseOrderPackage.SentOn = DataTypeHelper.GetDateTime(alibabaOpenplatformTradeModelNativeLogisticsItemsInfo.getDeliveredTime());
 				erpEntities.PurchaseOrderPackages.AddObject(purchaseOrderPackage);
 			}

@@ -152,7 +152,7 @@ namespace PelbeRex.Orders.Services
             {
                 this.utils.GetCustomerOrder(db, purchased_order).ForEach((Action<CustomerOrder>)(customerOrder =>
                 {
-                    bool flag = true;
+                    bool sendFinished = true;
                     if (customerOrder.SellerSendStartedOn == null)
                     {
                         customerOrder.SellerSendStartedOn = (DateTime?)happened_on;
@@ -169,12 +169,12 @@ namespace PelbeRex.Orders.Services
                                     (Func<ExpressOrders2PurchaseItems, int>)(e => e.Quantity)))) + (p2.ReturnOrderItems.Count > 0 ? p2.ReturnOrderItems.Sum(
                                     (Func<ReturnOrderItem, int>)(c => c.ReturnQuantity)) : 0) && (int)p2.Status <= 200)
                             {
-                                flag = false;
+                                sendFinished = false;
                                 break;
                             }
                         }
                     }
-                    if (flag)
+                    if (sendFinished)
                     {
                         customerOrder.SellerSendFinishedOn = (DateTime?)happened_on;
                     }
@@ -407,14 +407,14 @@ namespace PelbeRex.Orders.Services
                         {
                             // AllowQuantity replaces the shipped quantity when it is set; a total
                             // of zero sends the item to the 201/206 pair instead of 155/100.
-                            int num = Enumerable.Sum<ExpressOrders2PurchaseItems>(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
+                            int allowedQuantity = Enumerable.Sum<ExpressOrders2PurchaseItems>(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
                             {
                                 int? allowQuantity = o.AllowQuantity;
                                 if (!allowQuantity.HasValue)
                                     return o.Quantity;
                                 return allowQuantity.Value;
                             }));
-                            if (num > 0)
+                            if (allowedQuantity > 0)
                             {
                                 purchaseItem.PurchaseItemGoodsStatuId = (byte)155;
                                 customerOrderItem.Status = (byte)100;
@@ -429,14 +429,14 @@ namespace PelbeRex.Orders.Services
                     case 4:
                         if (purchaseItem.PurchaseItemGoodsStatuId < (byte)200)
                         {
-                            int num = Enumerable.Sum<ExpressOrders2PurchaseItems>(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
+                            int allowedQuantity = Enumerable.Sum<ExpressOrders2PurchaseItems>(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
                             {
                                 int? allowQuantity = o.AllowQuantity;
                                 if (!allowQuantity.HasValue)
                                     return o.Quantity;
                                 return allowQuantity.Value;
                             }));
-                            if (num > 0)
+                            if (allowedQuantity > 0)
                             {
                                 purchaseItem.PurchaseItemGoodsStatuId = (byte)160;
                                 customerOrderItem.Status = (byte)207;
@@ -453,14 +453,14 @@ namespace PelbeRex.Orders.Services
                         {
                             // For status 3 the signed quantity is used in place of AllowQuantity,
                             // falling back to the shipped quantity when unsigned.
-                            int num = Enumerable.Sum<ExpressOrders2PurchaseItems>(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
+                            int signedQuantity = Enumerable.Sum<ExpressOrders2PurchaseItems>(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
                             {
                                 int? signQuantity = o.SignQuantity;
                                 if (!signQuantity.HasValue)
                                     return o.Quantity;
                                 return signQuantity.Value;
                             }));
-                            if (num > 0)
+                            if (signedQuantity > 0)
                             {
                                 purchaseItem.PurchaseItemGoodsStatuId = (byte)151;
                                 customerOrderItem.Status = (byte)105;
@@ -647,23 +647,23 @@ namespace PelbeRex.Orders.Services
                             // still written.
                             if (return_mode_id.HasValue)
                             {
-                                int? nullable1 = return_mode_id.HasValue ? new int?((int)return_mode_id.GetValueOrDefault()) : new int?();
+                                int? returnMode = return_mode_id.HasValue ? new int?((int)return_mode_id.GetValueOrDefault()) : new int?();
                                 int num1 = 1;
-                                if (nullable1.GetValueOrDefault() == num1 & nullable1.HasValue)
+                                if (returnMode.GetValueOrDefault() == num1 & returnMode.HasValue)
                                 {
                                     purchaseItem.PurchaseItemGoodsStatuId = (byte)4;
                                     customerOrderItem.Status = (byte)9;
                                     break;
                                 }
                             }
-                            int num = Enumerable.Sum(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
+                            int allowedQuantity = Enumerable.Sum(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
                             {
                                 int? allowQuantity = o.AllowQuantity;
                                 if (!allowQuantity.HasValue)
                                     return o.Quantity;
                                 return allowQuantity.Value;
                             }));
-                            if (num > 0)
+                            if (allowedQuantity > 0)
                             {
                                 purchaseItem.PurchaseItemGoodsStatuId = (byte)155;
                                 customerOrderItem.Status = (byte)100;
@@ -677,14 +677,14 @@ namespace PelbeRex.Orders.Services
                     case 4:
                         if (purchaseItem.PurchaseItemGoodsStatuId < (byte)200)
                         {
-                            int num = Enumerable.Sum(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
+                            int allowedQuantity = Enumerable.Sum(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
                             {
                                 int? allowQuantity = o.AllowQuantity;
                                 if (!allowQuantity.HasValue)
                                     return o.Quantity;
                                 return allowQuantity.Value;
                             }));
-                            if (num > 0)
+                            if (allowedQuantity > 0)
                             {
                                 purchaseItem.PurchaseItemGoodsStatuId = (byte)160;
                                 customerOrderItem.Status = (byte)207;
@@ -706,14 +706,14 @@ namespace PelbeRex.Orders.Services
                                 customerOrderItem.Status = (byte)9;
                                 break;
                             }
-                            int num = Enumerable.Sum(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
+                            int signedQuantity = Enumerable.Sum(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
                             {
                                 int? signQuantity = o.SignQuantity;
                                 if (!signQuantity.HasValue)
                                     return o.Quantity;
                                 return signQuantity.Value;
                             }));
-                            if (num > 0)
+                            if (signedQuantity > 0)
                             {
                                 purchaseItem.PurchaseItemGoodsStatuId = (byte)151;
                                 customerOrderItem.Status = (byte)105;
@@ -729,9 +729,9 @@ namespace PelbeRex.Orders.Services
                         // 165/110, any other mode 210/210.
                         if (purchaseItem.PurchaseItemGoodsStatuId < (byte)200 && return_mode_id.HasValue)
                         {
-                            int? nullable1 = return_mode_id.HasValue ? new int?((int)return_mode_id.GetValueOrDefault()) : new int?();
+                            int? returnMode = return_mode_id.HasValue ? new int?((int)return_mode_id.GetValueOrDefault()) : new int?();
                             int num1 = 1;
-                            if (nullable1.GetValueOrDefault() == num1 & nullable1.HasValue)
+                            if (returnMode.GetValueOrDefault() == num1 & returnMode.HasValue)
                             {
                                 purchaseItem.PurchaseItemGoodsStatuId = (byte)165;
                                 customerOrderItem.Status = (byte)110;
@@ -784,11 +784,11 @@ namespace PelbeRex.Orders.Services
                                 {
                                     purchaseItem.PurchaseItemGoodsStatuId = (byte)4;
                                     byte? sourceId = purchaseOrder.PurchaseOrderSourceId;
-                                    int? nullable1 = sourceId.HasValue ? new int?((int)sourceId.GetValueOrDefault()) : new int?();
-                                    int num1 = 25;
+                                    int? orderSourceId = sourceId.HasValue ? new int?((int)sourceId.GetValueOrDefault()) : new int?();
+                                    int stockingSourceId = 25;
                                     // Source 25 marks a stocking-application purchase, so the
                                     // stocking item is updated instead of the customer order item.
-                                    if (nullable1.GetValueOrDefault() == num1 & nullable1.HasValue)
+                                    if (orderSourceId.GetValueOrDefault() == stockingSourceId & orderSourceId.HasValue)
                                         purchaseItem.ApplyForStockingOrderItem.OrderStatusID = (byte)7;
                                     else
                                         purchaseItem.CustomerOrderItem.Status = (byte)9;
@@ -797,9 +797,9 @@ namespace PelbeRex.Orders.Services
                                 {
                                     purchaseItem.PurchaseItemGoodsStatuId = (byte)2;
                                     byte? sourceId = purchaseOrder.PurchaseOrderSourceId;
-                                    int? nullable1 = sourceId.HasValue ? new int?((int)sourceId.GetValueOrDefault()) : new int?();
-                                    int num1 = 25;
-                                    if (nullable1.GetValueOrDefault() == num1 & nullable1.HasValue)
+                                    int? orderSourceId = sourceId.HasValue ? new int?((int)sourceId.GetValueOrDefault()) : new int?();
+                                    int stockingSourceId = 25;
+                                    if (orderSourceId.GetValueOrDefault() == stockingSourceId & orderSourceId.HasValue)
                                         purchaseItem.ApplyForStockingOrderItem.OrderStatusID = (byte)5;
                                     else
                                         purchaseItem.CustomerOrderItem.Status = (byte)8;
@@ -810,9 +810,9 @@ namespace PelbeRex.Orders.Services
                             {
                                 purchaseItem.PurchaseItemGoodsStatuId = (byte)1;
                                 byte? sourceId = purchaseOrder.PurchaseOrderSourceId;
-                                int? nullable1 = sourceId.HasValue ? new int?((int)sourceId.GetValueOrDefault()) : new int?();
-                                int num1 = 25;
-                                if (nullable1.GetValueOrDefault() == num1 & nullable1.HasValue)
+                                int? orderSourceId = sourceId.HasValue ? new int?((int)sourceId.GetValueOrDefault()) : new int?();
+                                int stockingSourceId = 25;
+                                if (orderSourceId.GetValueOrDefault() == stockingSourceId & orderSourceId.HasValue)
                                     purchaseItem.ApplyForStockingOrderItem.OrderStatusID = (byte)4;
                                 else
                                     purchaseItem.CustomerOrderItem.Status = (byte)7;
@@ -828,14 +828,14 @@ namespace PelbeRex.Orders.Services
                         // items.
                         if (Enumerable.Any<PurchaseItem>(Enumerable.ToList<PurchaseItem>(purchaseItems), (Func<PurchaseItem, bool>)(o => (int)o.PurchaseItemGoodsStatuId < 200)))
                         {
-                            List<PurchaseItem> list1 = Enumerable.ToList<PurchaseItem>(purchaseItems);
-                            purchaseOrder.PurchaseGoodsStatuId = Enumerable.Min(Enumerable.Where(list1, (Func<PurchaseItem, bool>)(o => (int)o.PurchaseItemGoodsStatuId < 200)), (Func<PurchaseItem, byte>)(o => o.PurchaseItemGoodsStatuId));
+                            List<PurchaseItem> purchaseItemList = Enumerable.ToList<PurchaseItem>(purchaseItems);
+                            purchaseOrder.PurchaseGoodsStatuId = Enumerable.Min(Enumerable.Where(purchaseItemList, (Func<PurchaseItem, bool>)(o => (int)o.PurchaseItemGoodsStatuId < 200)), (Func<PurchaseItem, byte>)(o => o.PurchaseItemGoodsStatuId));
                             purchaseOrder.PurchaseFinancialStatuId = Enumerable.Min(Enumerable.ToList(purchaseItems), (Func<PurchaseItem, byte>)(o => o.PurchaseItemFinancialStatuId));
                         }
                         byte? sourceId1 = purchaseOrder.PurchaseOrderSourceId;
-                        int? nullable2 = sourceId1.HasValue ? new int?((int)sourceId1.GetValueOrDefault()) : new int?();
-                        int num2 = 25;
-                        if (nullable2.GetValueOrDefault() == num2 & nullable2.HasValue)
+                        int? purchaseOrderSourceId = sourceId1.HasValue ? new int?((int)sourceId1.GetValueOrDefault()) : new int?();
+                        int applyForStockingSourceId = 25;
+                        if (purchaseOrderSourceId.GetValueOrDefault() == applyForStockingSourceId & purchaseOrderSourceId.HasValue)
                         {
                             ApplyForStockingOrder stockingOrder = Queryable.FirstOrDefault<ApplyForStockingOrder>(db.ApplyForStockingOrders.Include("ApplyForStockingOrderItems"), (System.Linq.Expressions.Expression<Func<ApplyForStockingOrder, bool>>)(p => p.OrderNo == purchaseOrder.CustomerOrderNo));
                             // Min throws when no item has positive quantity and a status below 13,

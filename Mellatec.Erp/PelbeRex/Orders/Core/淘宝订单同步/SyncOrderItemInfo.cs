@@ -789,7 +789,7 @@ namespace PelbeRex.Orders.Core.淘宝订单同步
                         // Only the shop's first freight configuration is used. Without one,
                         // freight stays zero.
                         var cfg = item.Shop.CN2CNShopFreights.ToList().FirstOrDefault();
-                        int num = allorderitems.Sum(p => p.Quantity);
+                        int totalQuantity = allorderitems.Sum(p => p.Quantity);
                         // Items with no weight add nothing. If every item's weight is null, the
                         // total is zero.
                         decimal totalWeight = allorderitems.Sum(p => p.ChargedWeight * p.Quantity).GetValueOrDefault();
@@ -801,7 +801,7 @@ namespace PelbeRex.Orders.Core.淘宝订单同步
                             try
                             {
                                 var Factory = new FreightFactory(
-                                new FreightParams(cfg, orderAmount1, num, totalWeight));
+                                new FreightParams(cfg, orderAmount1, totalQuantity, totalWeight));
 
                                 freight = Factory.Freight;
                             }
