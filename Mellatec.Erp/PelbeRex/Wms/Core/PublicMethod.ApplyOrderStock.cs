@@ -29,7 +29,7 @@ namespace PelbeRex.Wms.Core
 					string defaultCurrencyCode = string.Empty;
 					// Stays null when no live FrontWebsite has this warehouse as its native one;
 					// notices are then created without setting Rate.
-					decimal? nullable = null;
+					decimal? noticeRate = null;
 					FrontWebsite frontWebsite = (
 						from p in db.FrontWebsites
 						where p.NativeWarehouseId == (long)wareId && p.DeletionStateCode == 0
@@ -41,7 +41,7 @@ namespace PelbeRex.Wms.Core
 						// Converts from RMB into the site's default currency, so the rate means
 						// units of the site currency per RMB.
 						ExchangeRate exchangeRate = service.GetExchangeRate(ExchangeRateLevels.Five, ExchangeDirections.One, "RMB", defaultCurrencyCode, "CN");
-						nullable = new decimal?(exchangeRate.Rate);
+						noticeRate = new decimal?(exchangeRate.Rate);
 					}
 					List<long>.Enumerator enumerator = ids.GetEnumerator();
 					while (enumerator.MoveNext())
@@ -77,9 +77,9 @@ namespace PelbeRex.Wms.Core
 							// Uses CreatedOn rather than a second DateTime.Now read, so both
 							// timestamps on the notice are equal.
 							stockOutNotice.StockOutOn = new DateTime?(stockOutNotice.CreatedOn);
-							if (nullable.HasValue)
+							if (noticeRate.HasValue)
 							{
-								stockOutNotice.Rate = nullable.Value;
+								stockOutNotice.Rate = noticeRate.Value;
 							}
 							db.StockOutNotices.AddObject(stockOutNotice);
 							// Collects the stock-in detail lines whose parent order belongs to
@@ -133,10 +133,10 @@ namespace PelbeRex.Wms.Core
 													// not just those in this box. That keeps the
 													// per-unit share the same whichever box a unit
 													// arrives in.
-													int num = db.PurchaseItems.Where<PurchaseItem>((PurchaseItem p) => p.PurchaseOrderId == purchaseItem.PurchaseOrderId).ToList<PurchaseItem>().Sum<PurchaseItem>((PurchaseItem p) => p.PurchaseQuantity);
+													int purchaseQuantity = db.PurchaseItems.Where<PurchaseItem>((PurchaseItem p) => p.PurchaseOrderId == purchaseItem.PurchaseOrderId).ToList<PurchaseItem>().Sum<PurchaseItem>((PurchaseItem p) => p.PurchaseQuantity);
 													// A positive freight amount on an order whose
 													// quantities sum to 0 throws DivideByZeroException.
-													cn2CnFreightAmount = purchaseOrder.Cn2CnFreightAmount / num;
+													cn2CnFreightAmount = purchaseOrder.Cn2CnFreightAmount / purchaseQuantity;
 												}
 												outOfStorageRecord.FreightCost = new decimal?(cn2CnFreightAmount);
 												outOfStorageRecord.IsNormal = true;
@@ -157,20 +157,20 @@ namespace PelbeRex.Wms.Core
 														// 30 arriving at 9 gives (50+270)/40 = 8. The sum
 														// becomes null if the incoming price is null. A
 														// total quantity of 0 throws.
-														ProductStock stockQuantity = productStock;
-														decimal? nullable3 = productStock.Price;
+														ProductStock stock = productStock;
+														decimal? stockValue = productStock.Price;
 														decimal stockQuantity1 = (decimal)productStock.StockQuantity;
-														decimal? nullable4 = null;
-														decimal? nullable5 = nullable4;
-														nullable3 = (nullable3.HasValue ? new decimal?(nullable3.GetValueOrDefault() * stockQuantity1) : nullable5);
+														decimal? incomingValue = null;
+														decimal? newPrice = incomingValue;
+														stockValue = (stockValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() * stockQuantity1) : newPrice);
 														stockQuantity1 = (decimal)item.Quantity;
-														decimal? price1 = outOfStorageRecord.Price;
-														nullable4 = (price1.HasValue ? new decimal?(stockQuantity1 * price1.GetValueOrDefault()) : nullable5);
-														nullable5 = (nullable3.HasValue & nullable4.HasValue ? new decimal?(nullable3.GetValueOrDefault() + nullable4.GetValueOrDefault()) : null);
-														price = nullable5;
+														decimal? incomingPrice = outOfStorageRecord.Price;
+														incomingValue = (incomingPrice.HasValue ? new decimal?(stockQuantity1 * incomingPrice.GetValueOrDefault()) : newPrice);
+														newPrice = (stockValue.HasValue & incomingValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() + incomingValue.GetValueOrDefault()) : null);
+														price = newPrice;
 														decimal quantity =(decimal)(item.Quantity + productStock.StockQuantity);
-														nullable5 = (price.HasValue ? new decimal?(price.GetValueOrDefault() / quantity) : null);
-														stockQuantity.Price = nullable5;
+														newPrice = (price.HasValue ? new decimal?(price.GetValueOrDefault() / quantity) : null);
+														stock.Price = newPrice;
 													}
 													else
 													{
@@ -185,20 +185,20 @@ namespace PelbeRex.Wms.Core
 													price = productStock.FreightCost;
 													if (price.HasValue)
 													{
-														ProductStock freightCost1 = productStock;
-														decimal? nullable6 = productStock.FreightCost;
+														ProductStock stock = productStock;
+														decimal? stockValue = productStock.FreightCost;
 														decimal stockQuantity2 =(decimal)productStock.StockQuantity;
-														decimal? nullable7 = null;
-														decimal? nullable8 = nullable7;
-														nullable6 = (nullable6.HasValue ? new decimal?(nullable6.GetValueOrDefault() * stockQuantity2) : nullable8);
+														decimal? incomingValue = null;
+														decimal? newFreightCost = incomingValue;
+														stockValue = (stockValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() * stockQuantity2) : newFreightCost);
 														stockQuantity2 =(decimal)item.Quantity;
-														decimal? freightCost2 = outOfStorageRecord.FreightCost;
-														nullable7 = (freightCost2.HasValue ? new decimal?(stockQuantity2 * freightCost2.GetValueOrDefault()) : nullable8);
-														nullable8 = (nullable6.HasValue & nullable7.HasValue ? new decimal?(nullable6.GetValueOrDefault() + nullable7.GetValueOrDefault()) : null);
-														nullable6 = nullable8;
-														decimal quantity1 = (decimal)(item.Quantity + productStock.StockQuantity);
-														nullable8 = (nullable6.HasValue ? new decimal?(nullable6.GetValueOrDefault() / quantity1) : null);
-														freightCost1.FreightCost = nullable8;
+														decimal? incomingFreightCost = outOfStorageRecord.FreightCost;
+														incomingValue = (incomingFreightCost.HasValue ? new decimal?(stockQuantity2 * incomingFreightCost.GetValueOrDefault()) : newFreightCost);
+														newFreightCost = (stockValue.HasValue & incomingValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() + incomingValue.GetValueOrDefault()) : null);
+														stockValue = newFreightCost;
+														decimal quantity = (decimal)(item.Quantity + productStock.StockQuantity);
+														newFreightCost = (stockValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() / quantity) : null);
+														stock.FreightCost = newFreightCost;
 													}
 													else
 													{
@@ -244,8 +244,8 @@ namespace PelbeRex.Wms.Core
 							// Copies from notices already stored for this box. Notices added
 							// earlier in this same call are not yet saved, so the query does not
 							// see them.
-							List<StockOutNotice> list1 = db.StockOutNotices.Where<StockOutNotice>((StockOutNotice p) => p.BoxId == current).ToList<StockOutNotice>();
-							if (list1.Count <= 0)
+							List<StockOutNotice> boxNotices = db.StockOutNotices.Where<StockOutNotice>((StockOutNotice p) => p.BoxId == current).ToList<StockOutNotice>();
+							if (boxNotices.Count <= 0)
 							{
 								// A box outside the freight path with no prior notice aborts the
 								// whole batch. The exception then reaches the caller, and nothing is
@@ -254,7 +254,7 @@ namespace PelbeRex.Wms.Core
 							}
 							// Only this first notice supplies the order number and customer. The
 							// records copied below, however, come from every notice on the box.
-							StockOutNotice stockOutNotice1 = list1.FirstOrDefault<StockOutNotice>();
+							StockOutNotice stockOutNotice1 = boxNotices.FirstOrDefault<StockOutNotice>();
 							StockOutNotice stockOutNotice2 = new StockOutNotice()
 							{
 								NoticeID = Guid.NewGuid(),
@@ -275,9 +275,9 @@ namespace PelbeRex.Wms.Core
 								StatuId = new byte?(1)
 							};
 							stockOutNotice2.StockOutOn = new DateTime?(stockOutNotice2.CreatedOn);
-							if (nullable.HasValue)
+							if (noticeRate.HasValue)
 							{
-								stockOutNotice2.Rate = nullable.Value;
+								stockOutNotice2.Rate = noticeRate.Value;
 							}
 							db.StockOutNotices.AddObject(stockOutNotice2);
 							// Reads every record under any notice of this box, whichever notice it
@@ -319,20 +319,20 @@ namespace PelbeRex.Wms.Core
 										decimal? price = productStock2.Price;
 										if (price.HasValue)
 										{
-											ProductStock productStock3 = productStock2;
-											decimal? nullable10 = productStock2.Price;
+											ProductStock stock = productStock2;
+											decimal? stockValue = productStock2.Price;
 											decimal stockQuantity3 =(decimal)productStock2.StockQuantity;
-											decimal? nullable11 = null;
-											decimal? nullable12 = nullable11;
-											nullable10 = (nullable10.HasValue ? new decimal?(nullable10.GetValueOrDefault() * stockQuantity3) : nullable12);
+											decimal? incomingValue = null;
+											decimal? newPrice = incomingValue;
+											stockValue = (stockValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() * stockQuantity3) : newPrice);
 											stockQuantity3 = (decimal)outOfStorageRecord1.Quantity;
-											decimal? price2 = outOfStorageRecord1.Price;
-											nullable11 = (price2.HasValue ? new decimal?(stockQuantity3 * price2.GetValueOrDefault()) : nullable12);
-											nullable12 = (nullable10.HasValue & nullable11.HasValue ? new decimal?(nullable10.GetValueOrDefault() + nullable11.GetValueOrDefault()) : null);
-											nullable10 = nullable12;
-											decimal num2 = (decimal)(outOfStorageRecord1.Quantity + productStock2.StockQuantity);
-											nullable12 = (nullable10.HasValue ? new decimal?(nullable10.GetValueOrDefault() / num2) : null);
-											productStock3.Price = nullable12;
+											decimal? incomingPrice = outOfStorageRecord1.Price;
+											incomingValue = (incomingPrice.HasValue ? new decimal?(stockQuantity3 * incomingPrice.GetValueOrDefault()) : newPrice);
+											newPrice = (stockValue.HasValue & incomingValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() + incomingValue.GetValueOrDefault()) : null);
+											stockValue = newPrice;
+											decimal quantity = (decimal)(outOfStorageRecord1.Quantity + productStock2.StockQuantity);
+											newPrice = (stockValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() / quantity) : null);
+											stock.Price = newPrice;
 										}
 										else
 										{
@@ -341,20 +341,20 @@ namespace PelbeRex.Wms.Core
 										price = productStock2.FreightCost;
 										if (price.HasValue)
 										{
-											ProductStock freightCost3 = productStock2;
-											decimal? nullable13 = productStock2.FreightCost;
+											ProductStock stock = productStock2;
+											decimal? stockValue = productStock2.FreightCost;
 											decimal stockQuantity4 = (decimal)productStock2.StockQuantity;
-											decimal? nullable14 = null;
-											decimal? nullable15 = nullable14;
-											nullable13 = (nullable13.HasValue ? new decimal?(nullable13.GetValueOrDefault() * stockQuantity4) : nullable15);
+											decimal? incomingValue = null;
+											decimal? newFreightCost = incomingValue;
+											stockValue = (stockValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() * stockQuantity4) : newFreightCost);
 											stockQuantity4 = (decimal)outOfStorageRecord1.Quantity;
-											decimal? freightCost4 = outOfStorageRecord1.FreightCost;
-											nullable14 = (freightCost4.HasValue ? new decimal?(stockQuantity4 * freightCost4.GetValueOrDefault()) : nullable15);
-											nullable15 = (nullable13.HasValue & nullable14.HasValue ? new decimal?(nullable13.GetValueOrDefault() + nullable14.GetValueOrDefault()) : null);
-											nullable13 = nullable15;
-											decimal quantity2 = (decimal)(outOfStorageRecord1.Quantity + productStock2.StockQuantity);
-											nullable15 = (nullable13.HasValue ? new decimal?(nullable13.GetValueOrDefault() / quantity2) : null);
-											freightCost3.FreightCost = nullable15;
+											decimal? incomingFreightCost = outOfStorageRecord1.FreightCost;
+											incomingValue = (incomingFreightCost.HasValue ? new decimal?(stockQuantity4 * incomingFreightCost.GetValueOrDefault()) : newFreightCost);
+											newFreightCost = (stockValue.HasValue & incomingValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() + incomingValue.GetValueOrDefault()) : null);
+											stockValue = newFreightCost;
+											decimal quantity = (decimal)(outOfStorageRecord1.Quantity + productStock2.StockQuantity);
+											newFreightCost = (stockValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() / quantity) : null);
+											stock.FreightCost = newFreightCost;
 										}
 										else
 										{
