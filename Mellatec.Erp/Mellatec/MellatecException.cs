@@ -85,7 +85,7 @@ namespace Mellatec
         /// A coded error named by numbers: the kind of error, the module's error and the module.
         /// </summary>
         public MellatecException(ExceptionType type, int error, int module, string culture = null, params object[] args)
-            : this((int)type, module, (long)error, culture, args)
+            : this((int)type, module, error, culture, args)
         {
         }
 

@@ -75,7 +75,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
                         CustomerLogModel.ID = System.Guid.NewGuid();
                         CustomerLogModel.CustomerID = ct.CustomerId;
                         // Log type 10 marks a salesperson binding in the customer log.
-                        CustomerLogModel.LogTypeID = (byte)10;
+                        CustomerLogModel.LogTypeID = 10;
                         CustomerLogModel.CreatedOn = DateTime.Now;
                         CustomerLogModel.CreatedById = (int)ct.CustomerId;
                         CustomerLogModel.CreatedByName = ct.CustomerName;

@@ -118,7 +118,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
                     customerAnswer.ModifiedOn = DateTime.Now;
                     customerAnswer.ModifiedByName = "问卷api";
                     customerAnswer.ModifiedById = mellatecIdentity.CustomerId;
-                    customerAnswer.DeletionStateCode = (byte)0;
+                    customerAnswer.DeletionStateCode = 0;
                     customerAnswer.UniqueId = Guid.NewGuid();
                     switch ((int)choice.QuestionnairesTypeId)
                     {

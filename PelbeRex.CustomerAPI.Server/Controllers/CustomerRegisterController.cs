@@ -31,7 +31,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
         public CustomerLoginAccountAddResponse Post([FromBody]CustomerRegisterRequest value)
         {
             #region 验证
-            if (!Enum.IsDefined(typeof(LoginChannel), (int)value.LoginChannel))
+            if (!Enum.IsDefined(typeof(LoginChannel), value.LoginChannel))
             {
                 ServerSide.Instance.Info("ApiName=CustomerRegister,登录渠道枚举值不正确");
                 throw new MellatecException(500, (int)ModuleCodeEnum.Password, 18, value.Language);

@@ -67,7 +67,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
                         return "该留言不存在";
                     }
 
-                    question.DeletionStateCode = (byte)1;
+                    question.DeletionStateCode = 1;
 
                     if (db.SaveChanges() > 0)
                         return "success";

@@ -42,7 +42,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
             CustomerRegisterManager manager = new CustomerRegisterManager();
             long? AccountId = null;
 
-            response.IsVerificationPass = SendVerificationCodeUtils.CheckAccount(request.VerificationCode, request.VerificationMode, request.Language, WebSiteId, (Mellatec.Api.Enums.SendMessageChannel)SendMessageChannel.ResetPassword, out AccountId);
+            response.IsVerificationPass = SendVerificationCodeUtils.CheckAccount(request.VerificationCode, request.VerificationMode, request.Language, WebSiteId, SendMessageChannel.ResetPassword, out AccountId);
             response.AccountId = AccountId;
 
             return response;

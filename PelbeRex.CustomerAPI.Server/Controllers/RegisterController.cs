@@ -33,7 +33,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
         public CustomerLoginResponse Post([FromBody]RegisterRequest value)
         {
             #region 验证
-            if (!Enum.IsDefined(typeof(LoginChannel), (int)value.LoginChannel))
+            if (!Enum.IsDefined(typeof(LoginChannel), value.LoginChannel))
             {
                 ServerSide.Instance.Info("ApiName=CustomerRegister,登录渠道枚举值不正确");
                 throw new MellatecException(500, (int)ModuleCodeEnum.Password, 18, value.Language);

@@ -55,7 +55,7 @@ namespace PelbeRex.OrdersApi.Server.Controllers
                     }
                     else
                     {
-                        throw new Mellatec.MellatecException(400, Mellatec.Enums.MessageCode.BadRequest, (int)MessageCode.UnderProcessing, value.Language);
+                        throw new Mellatec.MellatecException(400, Mellatec.Enums.MessageCode.BadRequest, MessageCode.UnderProcessing, value.Language);
                     }
 
 

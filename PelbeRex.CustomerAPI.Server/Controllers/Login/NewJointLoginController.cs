@@ -39,7 +39,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers.Login
                     Mellatec.Trace.ServerSide.Instance.Info("ApiName=JointLogin,用户联合异常，第三方登陆枚举值不正确");
                     throw new MellatecException(500, 176, 18, value.Language);
                 }
-                if (!Enum.IsDefined(typeof(LoginChannel), (int)value.LoginChannel))
+                if (!Enum.IsDefined(typeof(LoginChannel), value.LoginChannel))
                 {
                     Mellatec.Trace.ServerSide.Instance.Info("ApiName=JointLogin,登录渠道枚举值不正确");
                     throw new MellatecException(500, 176, 18, value.Language);

@@ -40,7 +40,7 @@ namespace PelbeRex.OrdersApi.Server.Controllers.Expresse
 				var displayName = identity.DisplayName;
 				//校验支付密码
 				var service = Mellatec.Kernel.GetService<IPelbeRexCrmService>();
-				service.CheckCustomerPwdIsRight(customerId, (byte)1, value.Pwd,
+				service.CheckCustomerPwdIsRight(customerId, 1, value.Pwd,
 					UserAgent, GetIPAddress, GetDevice, GetVersion, value.Language);
 
 				// 开通套餐

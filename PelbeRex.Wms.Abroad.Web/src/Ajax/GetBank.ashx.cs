@@ -48,7 +48,7 @@ namespace PelbeRex.Wms.Abroad.Web.Ajax
                 {
                     // Only accounts that are not deleted, are active, are not test accounts and
                     // have a sign code are listed.
-                    bankList = erp.FinanceAccounts.Where(p => p.DeletionStateCode == (byte)0 && p.IsActive == true && p.IsTest == false && !string.IsNullOrEmpty(p.SignCode)).ToList();
+                    bankList = erp.FinanceAccounts.Where(p => p.DeletionStateCode == 0 && p.IsActive == true && p.IsTest == false && !string.IsNullOrEmpty(p.SignCode)).ToList();
                     cacheService.SetObject<List<FinanceAccount>>(cacheName, bankList, DateTime.Now.AddDays(1));
                 }
 

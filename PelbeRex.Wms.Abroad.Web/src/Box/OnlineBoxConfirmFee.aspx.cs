@@ -91,8 +91,8 @@ namespace PelbeRex.Wms.Abroad.Web.Box
             new SqlParameter("@fromDate",fromDate),
             new SqlParameter("@toDate",toDate),
             new SqlParameter("@selectedStatus",selectedStatus),
-            new SqlParameter("@boxNoFilter",string.IsNullOrEmpty(boxNoFilter)?(object)System.DBNull.Value:boxNoFilter),
-            new SqlParameter("@transferNoFilter",string.IsNullOrEmpty(transferNoFilter)?(object)System.DBNull.Value:transferNoFilter),
+            new SqlParameter("@boxNoFilter",string.IsNullOrEmpty(boxNoFilter)?System.DBNull.Value:boxNoFilter),
+            new SqlParameter("@transferNoFilter",string.IsNullOrEmpty(transferNoFilter)?System.DBNull.Value:transferNoFilter),
             new SqlParameter("@total",System.Data.SqlDbType.Int){Direction = ParameterDirection.Output}
             };
             List<ReturnListDto> resultObj = new List<ReturnListDto>();

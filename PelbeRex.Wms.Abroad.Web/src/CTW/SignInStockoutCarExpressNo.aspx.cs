@@ -180,10 +180,10 @@ namespace PelbeRex.Wms.Abroad.Web.CTW
                     }
                     List<Model> boxList = new List<Model>();
                     var expressNo = txtExpressNo.Text.Trim();
-                    byte RecordTypeId = (byte)1;
+                    byte RecordTypeId = 1;
                     // Uses the same newest-type-1 lookup as receipt, so reprinting targets the
                     // record that receipt would have marked.
-                    var record = erp.StockOutCarRecords.Where(p => p.RecordTypeId == (byte?)RecordTypeId && p.AbroadOrderNo == expressNo).OrderByDescending(p => p.CreatedOn).FirstOrDefault();
+                    var record = erp.StockOutCarRecords.Where(p => p.RecordTypeId == RecordTypeId && p.AbroadOrderNo == expressNo).OrderByDescending(p => p.CreatedOn).FirstOrDefault();
                     if (record == null)
                     {
                         throw new Exception("该柜号找不到");
@@ -230,10 +230,10 @@ namespace PelbeRex.Wms.Abroad.Web.CTW
                     }
                     List<Model> boxList = new List<Model>();
                     var expressNo = txtExpressNo.Text.Trim();
-                    byte RecordTypeId = (byte)1;
+                    byte RecordTypeId = 1;
                     // Same lookup and receipt rule as printing; only the client function called
                     // differs.
-                    var record = erp.StockOutCarRecords.Where(p => p.RecordTypeId == (byte?)RecordTypeId && p.AbroadOrderNo == expressNo).OrderByDescending(p => p.CreatedOn).FirstOrDefault();
+                    var record = erp.StockOutCarRecords.Where(p => p.RecordTypeId == RecordTypeId && p.AbroadOrderNo == expressNo).OrderByDescending(p => p.CreatedOn).FirstOrDefault();
                     if (record == null)
                     {
                         throw new Exception("该柜号找不到");

@@ -134,7 +134,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                     //运输方式，必须为同一运输方式
                     int? wareId = collect.TargetWarehouseId;
                     byte? freightTypeId = collect.FreightTypeId;
-                    BindBasicInfo(freightTypeId != null ? (byte?)Convert.ToByte(freightTypeId) : null, wareId);
+                    BindBasicInfo(freightTypeId != null ? Convert.ToByte(freightTypeId) : null, wareId);
                     StockCollectBoxList.Add(new StockCollectBox { CollectUniqueId = collect.UniqueId, SerialNo = collect.CollectSerialNo, CtwOrderNo = collect.CTWOrderNo, Weight = collect.TotalWeight ?? 0, Volume = collect.TotalVolume ?? 0, FreightTypeId = freightTypeId ?? 0, WarehouseId = wareId ?? 0, CreatedOn = DateTime.Now });
                     BindRptList();
 
@@ -233,8 +233,8 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                         Remark = txtRemark.Text.Trim(),
                         AbroadCompanyId = byte.Parse(rblCompany.SelectedValue),
                         FreightTypeId = byte.Parse(hfFreightType.Value),
-                        TotalWeight = string.IsNullOrEmpty(txtWeight.Text.Trim()) ? (decimal?)null : decimal.Parse(txtWeight.Text.Trim()),
-                        TotalVoume = string.IsNullOrEmpty(txtVolume.Text.Trim()) ? (decimal?)null : decimal.Parse(txtVolume.Text.Trim())
+                        TotalWeight = string.IsNullOrEmpty(txtWeight.Text.Trim()) ? null : decimal.Parse(txtWeight.Text.Trim()),
+                        TotalVoume = string.IsNullOrEmpty(txtVolume.Text.Trim()) ? null : decimal.Parse(txtVolume.Text.Trim())
                     };
                     db.AbroadReceiveRecords.AddObject(model);
 

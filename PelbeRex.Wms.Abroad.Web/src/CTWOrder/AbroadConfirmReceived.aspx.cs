@@ -171,7 +171,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                         FreightType = dr["cnname"].ToString(),
                         SerialNo = dr["serialno"].ToString(),
                         CreatedOn = DateTime.Parse(dr["CreatedOn"].ToString()),
-                        RecordId = !string.IsNullOrEmpty(dr["UniqueId"].ToString()) ? Guid.Parse(dr["UniqueId"].ToString()) : (Guid?)null
+                        RecordId = !string.IsNullOrEmpty(dr["UniqueId"].ToString()) ? Guid.Parse(dr["UniqueId"].ToString()) : null
                     };
                     list.Add(model);
                 }
@@ -362,16 +362,16 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                         RecordId = Guid.NewGuid(),
                         WarehouseId = warehouse.WarehouseId,
                         StorageId = warehouse.StorageId,
-                        CreatedById = (long)User.UserId,
+                        CreatedById = User.UserId,
                         CreatedByName = User.NativeName,
                         CreatedOn = now,
                         ReceivedOn = receivedOn,
-                        ModifiedById = (long)User.UserId,
+                        ModifiedById = User.UserId,
                         ModifiedByName = User.NativeName,
                         ModifiedOn = now,
                         DeletionStateCode = 0,
-                        TotalWeight = string.IsNullOrEmpty(txtWeight.Text.Trim()) ? null : (decimal?)decimal.Parse(txtWeight.Text.Trim()),
-                        TotalVoume = string.IsNullOrEmpty(txtVolume.Text.Trim()) ? null : (decimal?)decimal.Parse(txtVolume.Text.Trim()),
+                        TotalWeight = string.IsNullOrEmpty(txtWeight.Text.Trim()) ? null : decimal.Parse(txtWeight.Text.Trim()),
+                        TotalVoume = string.IsNullOrEmpty(txtVolume.Text.Trim()) ? null : decimal.Parse(txtVolume.Text.Trim()),
                         Remark= txtRemark.Text.Trim(),
                         AbroadCompanyId = byte.Parse(rblCompany.SelectedValue),
                         FreightTypeId = byte.Parse(hfFreightType.Value)

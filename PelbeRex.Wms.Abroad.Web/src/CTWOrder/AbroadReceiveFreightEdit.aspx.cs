@@ -30,8 +30,8 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
             this.btSave.Text = GetText("保存");
             // The page requires ModifyVoyageRecord to open at all. btSave is also enabled only
             // when the user holds that same right.
-            CheckRight((int)TransnationalRights.ModifyVoyageRecord);
-            this.btSave.Enabled = this.User.HasRight((int)TransnationalRights.ModifyVoyageRecord);
+            CheckRight(TransnationalRights.ModifyVoyageRecord);
+            this.btSave.Enabled = this.User.HasRight(TransnationalRights.ModifyVoyageRecord);
            
             if (!IsPostBack)
             {

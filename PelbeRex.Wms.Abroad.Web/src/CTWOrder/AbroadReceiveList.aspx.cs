@@ -32,9 +32,9 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
             {
                 this.pgTitle.Title = GetText("海外仓收货列表");
                 this.btnSearch.Text = GetText("搜索");
-                CheckRight((int)WmsRights.OverseasWarehouseReceipt);
-                this.btnSearch.Enabled = this.User.HasRight((int)WmsRights.EditCtwOrder);
-                this.btnUnPayRecord.Visible = User.HasRight((int)WmsRights.FindReceiveUnPayRecord);
+                CheckRight(WmsRights.OverseasWarehouseReceipt);
+                this.btnSearch.Enabled = this.User.HasRight(WmsRights.EditCtwOrder);
+                this.btnUnPayRecord.Visible = User.HasRight(WmsRights.FindReceiveUnPayRecord);
                 if (!IsPostBack)
                 {
                     // By default the search covers receipts from the last two months.
@@ -160,7 +160,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                         CN2THFreightAmount= string.IsNullOrEmpty(dr["CN2THFreightAmount"].ToString()) ? defaultValue : Convert.ToDecimal(dr["CN2THFreightAmount"]),
                         CutCN2THFreightAmount = string.IsNullOrEmpty(dr["CutCN2THFreightAmount"].ToString()) ? defaultValue : Convert.ToDecimal(dr["CutCN2THFreightAmount"]),
                         ShouldIncomeCN2THFreightAmount = string.IsNullOrEmpty(dr["ShouldIncomeCN2THFreightAmount"].ToString()) ? defaultValue : Convert.ToDecimal(dr["ShouldIncomeCN2THFreightAmount"]),
-                        CompanyId =  string.IsNullOrEmpty(dr["AbroadCompanyId"].ToString())? (byte?) null : Convert.ToByte(dr["AbroadCompanyId"]),
+                        CompanyId =  string.IsNullOrEmpty(dr["AbroadCompanyId"].ToString())? null : Convert.ToByte(dr["AbroadCompanyId"]),
                         Company  = dr["CnName"].ToString(),
                         ComTotalWeight = string.IsNullOrEmpty(dr["comTotalWeight"].ToString()) ? defaultValue : Convert.ToDecimal(dr["comTotalWeight"]),
                         ComTotalVolume = string.IsNullOrEmpty(dr["comTotalVolume"].ToString()) ? defaultValue : Convert.ToDecimal(dr["comTotalVolume"]),
@@ -231,7 +231,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                 litCalAmount.Visible = false;
                 litTotalAmount.Visible = false;
 
-                if(User.HasRight((int)WmsRights.ReceiveFreightFee))
+                if(User.HasRight(WmsRights.ReceiveFreightFee))
                 {
                     litCalWeight.Visible = true;
                     litCalAmount.Visible = true;
@@ -242,9 +242,9 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                 lbnDetail.Text = GetText("详情");
                 lbnSet.Text = GetText("录入国际物流费用");
 
-                lbnDetail.Visible = User.HasRight((int)TransnationalRights.EditVoyageRecord);
-                lbnSet.Visible = User.HasRight((int)TransnationalRights.ModifyVoyageRecord);
-                lbnRelease.Visible = User.HasRight((int)WmsRights.AbroadReceiveRecordToStockOut);
+                lbnDetail.Visible = User.HasRight(TransnationalRights.EditVoyageRecord);
+                lbnSet.Visible = User.HasRight(TransnationalRights.ModifyVoyageRecord);
+                lbnRelease.Visible = User.HasRight(WmsRights.AbroadReceiveRecordToStockOut);
 
                 if (record.ReceivedOn != null)
                 {

@@ -787,7 +787,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
                                                     // InStockStatusId 15 is written as a raw number,
                                                     // together with the verification and stock-out
                                                     // stamps.
-                                                    migration_box.InStockStatusId = (byte)15;
+                                                    migration_box.InStockStatusId = 15;
                                                     //迁移箱子不需要修改大账号装箱信息
                                                     if (migration_box.CalculateFreightTypeId != (byte)FreightCalculateType.Transfer)
                                                     {

@@ -80,7 +80,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
 
             // The cast throws if the user has no warehouse selected, when SelectedWarehouseId is
             // null.
-            int warehouseId = (int)this.ddlWarehouse.SelectedWarehouseId;
+            int warehouseId = ddlWarehouse.SelectedWarehouseId;
             //声明Sqlparameter
             SqlParameter[] prams = {
                                      new SqlParameter("@PageSize", pageSize),

@@ -99,7 +99,7 @@ namespace PelbeRex.Wms.Abroad.Web.Express
                     }
                     if (expressOrder != null)
                     {
-                        companyId =(long) expressOrder.CompanyId;
+                        companyId = expressOrder.CompanyId;
                         expressNo = expressOrder.ExpressNo;
                         orderFreight = expressOrder.DelegateFreightAmount.HasValue ? expressOrder.DelegateFreightAmount.Value :0;
                         expressOrder.CompanyId = long.Parse(ddlCompany.SelectedValue);

@@ -667,14 +667,14 @@ namespace PelbeRex.Wms.Abroad.Web.Freight
                                     //优惠券收入账
                                     var customerBalanceService = Mellatec.Kernel.GetService<ICustomerBalanceService>();
                                     var coupondetails = customerBalanceService.CreateRecharge(db, (int)frontWebsiteId, (long)ownerCustomerID, ownerLoginName
-                                        , Mellatec.Api.Enums.IncomeModes.CouPonIncomeMoneys, balanceCouponAmount, (string)currencyCode, bsnNo, null);
+                                        , Mellatec.Api.Enums.IncomeModes.CouPonIncomeMoneys, balanceCouponAmount, currencyCode, bsnNo, null);
                                     // The recharge entry's balance is lowered by the part the
                                     // customer still pays, to match the balance after this charge.
                                     coupondetails.Balance = coupondetails.Balance - noCoupomAmount;
 
                                     var customerBalanceService2 = Mellatec.Kernel.GetService<ICustomerBalanceService>();
                                     var coupondetails2 = customerBalanceService2.CreateConsume(db, (int)frontWebsiteId, (long)ownerCustomerID, ownerLoginName
-                                        , Mellatec.Api.Enums.PaymentModes.CouponPayTheMoney, balanceCouponAmount, 0, (string)currencyCode, bsnNo, null);
+                                        , Mellatec.Api.Enums.PaymentModes.CouponPayTheMoney, balanceCouponAmount, 0, currencyCode, bsnNo, null);
 
                                     // The consume entry is made and then its balance is raised by
                                     // the coupon amount and lowered by what is still owed.
@@ -929,12 +929,12 @@ namespace PelbeRex.Wms.Abroad.Web.Freight
                         //收入为优惠券金额
                         var customerBalanceService = Mellatec.Kernel.GetService<Mellatec.Server.Services.Contracts.ICustomerBalanceService>();
                         var coupondetails = customerBalanceService.CreateRecharge(db, (int)frontWebsiteId, (long)ownerCustomerID, ownerLoginName
-                            , Mellatec.Api.Enums.IncomeModes.CouPonIncomeMoneys, balanceCouponAmount, (string)currencyCode, bsnNo, null);
+                            , Mellatec.Api.Enums.IncomeModes.CouPonIncomeMoneys, balanceCouponAmount, currencyCode, bsnNo, null);
                         coupondetails.Balance = coupondetails.Balance - discountAmount;
 
                         var customerBalanceService2 = Mellatec.Kernel.GetService<Mellatec.Server.Services.Contracts.ICustomerBalanceService>();
                         var coupondetails2 = customerBalanceService2.CreateConsume(db, (int)frontWebsiteId, (long)ownerCustomerID, ownerLoginName
-                            , Mellatec.Api.Enums.PaymentModes.CouponPayTheMoney, 0, 0, (string)currencyCode, bsnNo, null);
+                            , Mellatec.Api.Enums.PaymentModes.CouponPayTheMoney, 0, 0, currencyCode, bsnNo, null);
                         //优惠券支出账
 
                         coupondetails2.Pay = balanceCouponAmount;

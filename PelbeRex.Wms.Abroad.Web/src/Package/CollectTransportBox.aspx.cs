@@ -273,8 +273,8 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                         throw new Exception("数据有误，请重新检索");
                     }
                     //按板箱类型颜色区分
-                    byte? boxType = string.IsNullOrEmpty(hfBoxType.Value) ? (byte?)null : byte.Parse(hfBoxType.Value);
-                    bool? isBrand = string.IsNullOrEmpty(hfIsBrand.Value) ? (bool?)null : bool.Parse(hfIsBrand.Value);
+                    byte? boxType = string.IsNullOrEmpty(hfBoxType.Value) ? null : byte.Parse(hfBoxType.Value);
+                    bool? isBrand = string.IsNullOrEmpty(hfIsBrand.Value) ? null : bool.Parse(hfIsBrand.Value);
                     //生成一个箱不是真正物理上的箱，是连接所有转运包裹的集包操作而已
                     StockOutBox stockOutBox = new StockOutBox
                     {
@@ -516,7 +516,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                                     stockIn.PurchaseOrderCreatedOn = purOrder.PurchasedOn;
                                     stockIn.PurchaseCsName = purOrder.PurchaseByName;
                                     // Literal status code, kept as written.
-                                    stockIn.StockOutStatuId = (byte)15;
+                                    stockIn.StockOutStatuId = 15;
                                     stockIn.ShopName = purOrder.Shop.ShopName;
                                     stockIn.TotalQuantity = 1;
                                 }

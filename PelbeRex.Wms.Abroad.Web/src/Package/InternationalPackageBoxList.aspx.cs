@@ -252,7 +252,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                                         // The batch re-quote is also sent only when the box
                                         // belongs to a batch and its source warehouse has
                                         // WarehouseTypeId 10.
-                                        if (temp != null && temp.WarehouseTypeId == (byte)10)
+                                        if (temp != null && temp.WarehouseTypeId == 10)
                                         {
                                             var tranCollectBox = db.StockOutCollectBoxes.FirstOrDefault(p => p.UniqueId == tranBox.CollectUniqueId.Value);
                                             if (tranCollectBox != null)

@@ -888,7 +888,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                                    IsNeedBox = false,
                                    BoxSerialNo = stockOutBoxList.FirstOrDefault().BoxSerialNo,
                                    TransportPackageTypeId = (byte)OpratePackageTypeEnum.ERPInput, //UI端海外仓国际包裹录入界面新增
-                                   SourceTypeId = (byte)endParcel.ParcelType,
+                                   SourceTypeId = endParcel.ParcelType,
                                });
                         }
                         else

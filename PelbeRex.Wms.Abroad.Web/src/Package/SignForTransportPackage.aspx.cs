@@ -199,7 +199,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
                             throw new Exception ( string.Format ( "转运包裹{0} 已经在{1} 签收", package.ExpressNo, package.AbroadSignInOn ) );
                         }
                         package.AbroadSignInOn = DateTime.Now;
-                        package.AbroadSignInById = ( long ) User.UserId;
+                        package.AbroadSignInById = User.UserId;
                         package.AbroadSignInByName = User.NativeName;
                         package.TransportPackageStatuId = ( byte ) PackageStatu.ArrivalTargetWarehouse;
                     }

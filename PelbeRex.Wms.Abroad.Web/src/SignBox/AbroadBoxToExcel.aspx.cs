@@ -43,7 +43,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             {
                 // Dictionary entries of type 64 are listed, excluding value 3. The entry with
                 // value 1 is preselected.
-                var list = db.Base_Dictionary.Where(p => p.Type == (byte)64 && p.DeletionStateCode == (Int16)DeletionStateCode.NoDeleted && p.Value != 3).ToList();
+                var list = db.Base_Dictionary.Where(p => p.Type == 64 && p.DeletionStateCode == (Int16)DeletionStateCode.NoDeleted && p.Value != 3).ToList();
                 this.cbTypeId.DataSource = list;
                 this.cbTypeId.DataTextField = "CnName";
                 this.cbTypeId.DataValueField = "Value";

@@ -302,7 +302,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     // Package type used for the delivery order when no box matches the two freight
                     // types below. The last matching box in the list decides the value for the
                     // whole order.
-                    byte calcTypeId = (byte)5;
+                    byte calcTypeId = 5;
 
                     // Reads the box ids from the repeater's rendered rows, not from
                     // TimeOutBoxList, and loads each box fresh from the database so it is charged
@@ -334,7 +334,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                             if (stockOutBox.CalculateFreightTypeId == (byte)CalculateFreightType.KHBaoShui)
                             {
-                                calcTypeId = (byte)(byte)CalculateFreightType.KHPostBaoShui;
+                                calcTypeId = (byte)CalculateFreightType.KHPostBaoShui;
                             }
                             else if (stockOutBox.CalculateFreightTypeId == (byte)CalculateFreightType.KHLiShui)
                             {
@@ -422,7 +422,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                         stockOutBox.StockOutById = 0;
                                         stockOutBox.StockOutByName = "sys";
 
-                                        stockOutBox.InStockStatusId = (byte)15;
+                                        stockOutBox.InStockStatusId = 15;
                                         stockOutBox.Remark = "超时箱子客户认领，原客户代号："+ stockOutBox.CustomerCode;
                                         stockOutBox.CN2THFreightAmount = AmountCurrencyConvert.UnitPrice(cn2thAmount, customer.DefaultCurrencyCode);
                                         // This check runs after part of the box has been changed

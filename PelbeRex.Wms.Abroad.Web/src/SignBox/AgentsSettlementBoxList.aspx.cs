@@ -349,7 +349,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     }
                     // A rate is resolved here but never passed on; the charge below uses
                     // totalAmount unconverted.
-                    decimal? rate = (decimal?)customer.SettlementRate;
+                    decimal? rate = customer.SettlementRate;
                     if (!customer.SettlementRate.HasValue)
                     {
                         //使用交换率表里的客户比率

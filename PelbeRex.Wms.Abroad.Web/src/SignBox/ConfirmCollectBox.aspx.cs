@@ -37,7 +37,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
             // The menu permission is checked on every request, postbacks included, before any
             // action runs.
-            base.CheckRight((int)MenuItem.ConfirmCollectBox);
+            base.CheckRight(MenuItem.ConfirmCollectBox);
             if (!this.IsPostBack)
             {
                 this.ConfirmCollectBoxList = new List<ConfirmCollectBoxNew>();

@@ -250,7 +250,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     const byte boxTypeId = 5; //箱子
                     byte? commonModeId;
                     string e3SubCataName = null;
-                    commonModeId = (byte)5;
+                    commonModeId = 5;
 
                     // Weight is required. A value that does not parse as a decimal throws and is
                     // shown as an error.
@@ -510,7 +510,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                 var customer = db.Customers.FirstOrDefault(p => p.CustomerCode == customerCode);
                                 if (customer != null)
                                 {
-                                    byte freight_type_id = (byte)3;
+                                    byte freight_type_id = 3;
                                     // Every customer starts from this agent's default rule. A
                                     // customer-specific rule, if present, replaces it.
                                     Guid agentId = Guid.Parse("9F9BDC18-3D93-49E8-9DBD-11A6048137CC");

@@ -266,10 +266,10 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     invo.CurrencyCode = litCurrencyCode.Text.Trim();
                     invo.CreatedOn = currTime;
                     invo.CreatedByName = User.NativeName;
-                    invo.CreatedById = (long)User.UserId;
+                    invo.CreatedById = User.UserId;
                     invo.ModifiedOn = currTime;
                     invo.ModifiedByName = User.NativeName;
-                    invo.ModifiedById = (long)User.UserId;
+                    invo.ModifiedById = User.UserId;
                     invo.DeletionStateCode = (byte)DataDeletionState.Normal;
                     invo.UniqueId = Guid.NewGuid();
                     // The total is passed through UnitPrice again, in the invoice currency, after
@@ -329,7 +329,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         // Fee item 9 is the warehouse-to-warehouse freight. The returned serial
                         // number is kept so that the balance item row can link back to this
                         // finance detail.
-                        var serialno1 = financeAmountsServ.CreateBoxFreightItemDetail(erp, box.BoxSerialNo, (byte)9, cn2th_freight_amt, null, litCurrencyCode.Text.Trim(), currTime, orderNo);
+                        var serialno1 = financeAmountsServ.CreateBoxFreightItemDetail(erp, box.BoxSerialNo, 9, cn2th_freight_amt, null, litCurrencyCode.Text.Trim(), currTime, orderNo);
 
                         TranBoxItem tempTranBoxItem1 = GetTranBoxItem(box.BoxSerialNo, cn2th_freight_amt, serialno1, 9);
 
@@ -344,7 +344,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     if (cn_forklift_fee > 0)
                     {
                         // Fee item 30 is the domestic forklift fee.
-                        var serialno1 = financeAmountsServ.CreateBoxFreightItemDetail(erp, box.BoxSerialNo, (byte)30, cn_forklift_fee, null, litCurrencyCode.Text.Trim(), currTime, orderNo);
+                        var serialno1 = financeAmountsServ.CreateBoxFreightItemDetail(erp, box.BoxSerialNo, 30, cn_forklift_fee, null, litCurrencyCode.Text.Trim(), currTime, orderNo);
 
                         TranBoxItem tempTranBoxItem1 = GetTranBoxItem(box.BoxSerialNo, cn_forklift_fee, serialno1, 30);
 
@@ -357,7 +357,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     if (kh_forklift_fee > 0)
                     {
                         // Fee item 31 is the overseas forklift fee.
-                        var serialno1 = financeAmountsServ.CreateBoxFreightItemDetail(erp, box.BoxSerialNo, (byte)31, kh_forklift_fee, null, litCurrencyCode.Text.Trim(), currTime, orderNo);
+                        var serialno1 = financeAmountsServ.CreateBoxFreightItemDetail(erp, box.BoxSerialNo, 31, kh_forklift_fee, null, litCurrencyCode.Text.Trim(), currTime, orderNo);
 
                         TranBoxItem tempTranBoxItem1 = GetTranBoxItem(box.BoxSerialNo, kh_forklift_fee, serialno1, 31);
 
@@ -370,7 +370,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     if (th2th_freight_amt > 0)
                     {
                         // Fee item 12 is the domestic-side freight.
-                        var serialno1 = financeAmountsServ.CreateBoxFreightItemDetail(erp, box.BoxSerialNo, (byte)12, th2th_freight_amt, null, litCurrencyCode.Text.Trim(), currTime, orderNo);
+                        var serialno1 = financeAmountsServ.CreateBoxFreightItemDetail(erp, box.BoxSerialNo, 12, th2th_freight_amt, null, litCurrencyCode.Text.Trim(), currTime, orderNo);
 
                         TranBoxItem tempTranBoxItem1 = GetTranBoxItem(box.BoxSerialNo, th2th_freight_amt, serialno1, 12);
 
@@ -394,7 +394,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     // returned charge supplies the id and timestamp for the balance item rows
                     // written after the save.
                     Mellatec.Data.SqlClient.BalanceDetail charge = payService.PayInterFreight(erp, customer.FrontWebsiteId, customer.CustomerId, customer.CustomerCode, customer.CustomerName, cn2th_freight_amt,
-                            th2th_freight_amt, 0, cn_forklift_fee + kh_forklift_fee, invo.CurrencyCode, ExRate, null, null, User.Language, (long)User.UserId, User.NativeName);
+                            th2th_freight_amt, 0, cn_forklift_fee + kh_forklift_fee, invo.CurrencyCode, ExRate, null, null, User.Language, User.UserId, User.NativeName);
 
                     #endregion
 
@@ -440,9 +440,9 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         BoxSerialNo = box.BoxSerialNo,
                         OperationType = (short)OperationType.ActualCharge,
                         CreatedOn = currTime,
-                        CreatedById = (long)User.UserId,
+                        CreatedById = User.UserId,
                         CreatedByName = User.NativeName,
-                        DeletionStateCode = (byte)0
+                        DeletionStateCode = 0
                     });
 
                     // The balance item rows are written only after this first save succeeds,

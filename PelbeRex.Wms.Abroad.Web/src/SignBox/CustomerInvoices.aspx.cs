@@ -200,7 +200,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 						if (!this.Rate.HasValue)
 						{
 							Mellatec.Api.Domain.ExchangeRate exchangeRate = this.basicService.GetExchangeRate(new long?(customer.CustomerId), customer.FrontWebsiteId);
-							this.Rate = new decimal?((decimal)exchangeRate.CustomerRate);
+							this.Rate = new decimal?(exchangeRate.CustomerRate);
 						}
 						if (!this.Rate.HasValue)
 						{
@@ -279,10 +279,10 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 						CurrencyCode = this.litCurrencyCode.Text.Trim(),
 						CreatedOn = currentOptionDate,
 						CreatedByName = base.User.NativeName,
-						CreatedById = (long)base.User.UserId,
+						CreatedById = User.UserId,
 						ModifiedOn = currentOptionDate,
 						ModifiedByName = base.User.NativeName,
-						ModifiedById = (long)base.User.UserId,
+						ModifiedById = User.UserId,
 						DeletionStateCode = 0,
 						UniqueId = System.Guid.NewGuid(),
 						TotalFreightAmount = AmountCurrencyConvert.UnitPrice(System.Convert.ToDecimal(this.hfTotalAmount.Value), this.litCurrencyCode.Text.Trim()),
@@ -333,7 +333,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 								throw new System.Exception(System.String.Format("箱子：{0}未签收不能扣费", box.BoxSerialNo));
 							}
 							box.PayFreightOn = new System.DateTime?(currentOptionDate);
-							box.PayFreightById = new long?((long)base.User.UserId);
+							box.PayFreightById = new long?(User.UserId);
 							box.PayFreightByName = base.User.NativeName;
 							box.CN2THFreightAmount = new decimal?(AmountCurrencyConvert.UnitPrice(decimal.Parse(htmlInputText.Value), entity.CurrencyCode));
 							if (box.CN2THFreightAmount <= 0m)
@@ -532,7 +532,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 								BoxSerialNo = box.BoxSerialNo,
 								OperationType = 5,
 								CreatedOn = currentOptionDate,
-								CreatedById = (long)base.User.UserId,
+								CreatedById = User.UserId,
 								CreatedByName = base.User.NativeName,
 								DeletionStateCode = 0
 							});
@@ -573,8 +573,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 					Customer customer = erpEntities.Customers.FirstOrDefault((Customer p) => p.CustomerCode == this.litCustomerCode.Text.Trim());
 					IPayService service = Kernel.GetService<IPayService>();
 					Mellatec.Api.Domain.ExchangeRate exchangeRate = this.basicService.GetExchangeRate(new long?(customer.CustomerId), customer.FrontWebsiteId);
-					decimal customerRate = (decimal)exchangeRate.CustomerRate;
-					BalanceDetail detail = service.PayInterFreight(erpEntities, customer.FrontWebsiteId, customer.CustomerId, customer.CustomerCode, customer.CustomerName, totalCN2THAmount, totalTH2THAmount, 0m, mustPayAmount, this.litCurrencyCode.Text.Trim(), customerRate, null, null, base.User.Language, (long)base.User.UserId, base.User.NativeName);
+					decimal customerRate = exchangeRate.CustomerRate;
+					BalanceDetail detail = service.PayInterFreight(erpEntities, customer.FrontWebsiteId, customer.CustomerId, customer.CustomerCode, customer.CustomerName, totalCN2THAmount, totalTH2THAmount, 0m, mustPayAmount, this.litCurrencyCode.Text.Trim(), customerRate, null, null, base.User.Language, User.UserId, base.User.NativeName);
 					if (erpEntities.SaveChanges() > 0)
 					{
 						try

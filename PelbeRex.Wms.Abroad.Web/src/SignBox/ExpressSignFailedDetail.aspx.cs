@@ -333,9 +333,9 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             {
                                 UniqueId = Guid.NewGuid(),
                                 TransnationalId = dto.TransnationalId,
-                                TypeId = (byte)40,
+                                TypeId = 40,
                                 OperationTime = DateTime.UtcNow.AddHours(8),
-                                OperationById = (long)User.UserId,
+                                OperationById = User.UserId,
                                 OperationByName = User.LoginName,
                                 ReasonId = null,
                                 Remark = dto.FailedReasons

@@ -52,12 +52,12 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         { //getbox
                             CustomerCode = e.e.CustomerCode,
                             BoxSerialNo = e.e.BoxSerialNo,
-                            InterFreight = e.e.CN2THFreightAmount == null ? 0 : (decimal?)e.e.CN2THFreightAmount,
-                            LocalFreight = e.e.TH2THFreightAmount == null ? 0 : (decimal?)e.e.TH2THFreightAmount,
-                            InsureanceFreight = e.e.InsuranceAmount == null ? 0 : (decimal?)e.e.InsuranceAmount,
-                            CnForkLift = !e.e.CNForkliftFee.HasValue ? 0 : (decimal?)e.e.CNForkliftFee,
-                            KhForkLift = !e.e.KHForkliftFee.HasValue ? 0 : (decimal?)e.e.KHForkliftFee,
-                            Other = e.e.BoxCost == null ? 0 : (decimal?)e.e.BoxCost,
+                            InterFreight = e.e.CN2THFreightAmount == null ? 0 : e.e.CN2THFreightAmount,
+                            LocalFreight = e.e.TH2THFreightAmount == null ? 0 : e.e.TH2THFreightAmount,
+                            InsureanceFreight = e.e.InsuranceAmount == null ? 0 : e.e.InsuranceAmount,
+                            CnForkLift = !e.e.CNForkliftFee.HasValue ? 0 : e.e.CNForkliftFee,
+                            KhForkLift = !e.e.KHForkliftFee.HasValue ? 0 : e.e.KHForkliftFee,
+                            Other = e.e.BoxCost == null ? 0 : e.e.BoxCost,
                             CurrencyCode = string.IsNullOrEmpty(e.c.DefaultCurrencyCode) ? "USD" : e.c.DefaultCurrencyCode,
                         }).ToList();
                 }
@@ -69,8 +69,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                        { //getbox
                            CustomerCode = e.c.CustomerCode,
                            BoxSerialNo = e.e.SerialNo,
-                           InterFreight = e.e.CN2THFreightAmount == null ? 0 : (decimal?)e.e.CN2THFreightAmount,
-                           LocalFreight = e.e.TH2THFreightAmount == null ? 0 : (decimal?)e.e.TH2THFreightAmount,
+                           InterFreight = e.e.CN2THFreightAmount == null ? 0 : e.e.CN2THFreightAmount,
+                           LocalFreight = e.e.TH2THFreightAmount == null ? 0 : e.e.TH2THFreightAmount,
                            InsureanceFreight = 0,
                            CnForkLift = 0,
                            KhForkLift = 0,

@@ -133,7 +133,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                 throw new MellatecException("只有待装车的配送单才能操作");
                         }
 
-                        var checkExRecord = db.TransnationalOrderOperationRecords.FirstOrDefault(p => p.TransnationalId == expressOrder.TransnationalId && p.TypeId == (byte)16);
+                        var checkExRecord = db.TransnationalOrderOperationRecords.FirstOrDefault(p => p.TransnationalId == expressOrder.TransnationalId && p.TypeId == 16);
                         if (checkExRecord != null)
                         {
                             var record2 = db.TransnationalOrder2PickingHandOvers.FirstOrDefault(p => p.UniqueId == checkExRecord.BusinessId);
@@ -172,7 +172,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             if (expressOrder.StatuId != (byte)TransnationalStatusEnum.理赔货驿站已出库)
                                 throw new MellatecException("只有待装车的配送单才能操作");
                         }
-                        var checkExRecord = db.TransnationalOrderOperationRecords.FirstOrDefault(p => p.TransnationalId == expressOrder.TransnationalId && p.TypeId == (byte)16);
+                        var checkExRecord = db.TransnationalOrderOperationRecords.FirstOrDefault(p => p.TransnationalId == expressOrder.TransnationalId && p.TypeId == 16);
                         if (checkExRecord != null)
                         {
                             var record3 = db.TransnationalOrder2PickingHandOvers.FirstOrDefault(p => p.UniqueId == checkExRecord.BusinessId);
@@ -297,7 +297,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                             }
 
-                            var record = db.TransnationalOrderOperationRecords.FirstOrDefault(p => p.TransnationalId == order.TransnationalId && p.TypeId == (byte)12);
+                            var record = db.TransnationalOrderOperationRecords.FirstOrDefault(p => p.TransnationalId == order.TransnationalId && p.TypeId == 12);
                             if (record != null)
                             {
                                 db.TransnationalOrderOperationRecords.DeleteObject(record);

@@ -499,9 +499,9 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                             packageItem.UniqueId = Guid.NewGuid();
                                             packageItem.PackageCount = 1;
                                             packageItem.TotalWeight = stockInOrder.Weight == null ? 0.1m : (decimal)stockInOrder.Weight;
-                                            packageItem.PackageLength = stockInOrder.PackageLength == null ? 0.1m : (decimal)stockInOrder.PackageLength;
-                                            packageItem.PackageWidth = stockInOrder.PackageWidth == null ? 0.1m : (decimal)stockInOrder.PackageWidth;
-                                            packageItem.PackageHeight = stockInOrder.PackageHeight == null ? 0.1m : (decimal)stockInOrder.PackageHeight;
+                                            packageItem.PackageLength = stockInOrder.PackageLength == null ? 0.1m : stockInOrder.PackageLength;
+                                            packageItem.PackageWidth = stockInOrder.PackageWidth == null ? 0.1m : stockInOrder.PackageWidth;
+                                            packageItem.PackageHeight = stockInOrder.PackageHeight == null ? 0.1m : stockInOrder.PackageHeight;
 
                                             packageItem.ItemName = GetText("包裹");
                                             packageItem.IsDirty = true;

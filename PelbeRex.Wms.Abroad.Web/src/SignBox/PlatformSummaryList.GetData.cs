@@ -20,7 +20,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             {
                 long warehouseId = ddlWarehouse.SelectedWarehouseId;
                 string customerCode = txtCustomerCode.Text.Trim(), documentNo = txtDocumentNo.Text.Trim(), telephone = txtTelPhone.Text.Trim();
-                DateTime? from = dtFrom.Date, to = dtTo.Date.HasValue ? dtTo.Date.Value.AddDays(1) : (DateTime?)null;
+                DateTime? from = dtFrom.Date, to = dtTo.Date.HasValue ? dtTo.Date.Value.AddDays(1) : null;
                 var query = db.PlatformUpdateTagetWarehouses.Where(p => p.OldWarehouseId == warehouseId);
                 if (customerCode != "") query = query.Where(p => p.CustomerCode == customerCode);
                 if (documentNo != "") query = query.Where(p => p.OrderNo == documentNo);

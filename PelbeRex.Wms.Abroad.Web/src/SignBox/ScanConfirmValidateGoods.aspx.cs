@@ -60,7 +60,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                     if (expressOrder.ServiceTypeId != null)
                     {
-                        if ((int?) expressOrder.ServiceTypeId == 1)
+                        if (expressOrder.ServiceTypeId == 1)
                         {
                             statuId = 33;
                         }

@@ -71,7 +71,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             stockOutNotice.DeletionStateCode = 0;
                             stockOutNotice.UniqueId = Guid.NewGuid();
                             stockOutNotice.WarehouseId = wareId;
-                            stockOutNotice.NoticeTypeId = (byte)1;
+                            stockOutNotice.NoticeTypeId = 1;
                             stockOutNotice.BoxId = id;
                             stockOutNotice.StatuId = 1;
                             stockOutNotice.StockOutOn = stockOutNotice.CreatedOn;
@@ -240,7 +240,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             stockOutNotice.DeletionStateCode = 0;
                             stockOutNotice.UniqueId = Guid.NewGuid();
                             stockOutNotice.WarehouseId = wareId;
-                            stockOutNotice.NoticeTypeId = (byte)1;
+                            stockOutNotice.NoticeTypeId = 1;
                             stockOutNotice.BoxId = id;
                             stockOutNotice.StatuId = 1;
                             stockOutNotice.StockOutOn = stockOutNotice.CreatedOn;

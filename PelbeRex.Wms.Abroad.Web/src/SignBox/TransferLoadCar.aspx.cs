@@ -755,7 +755,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     var lbnSerialNo = (HyperLink)e.Item.FindControl("hlSerialNo");
                     var lbnShowDetail = e.Item.FindControl("lbnShowDetail") as LinkButton;
                     lbnShowDetail.Visible = false;
-                    lbnShowDetail.Text = (lbnSerialNo as HyperLink).Text = row["CollectSerialNo"].ToString();
+                    lbnShowDetail.Text = lbnSerialNo.Text = row["CollectSerialNo"].ToString();
                     if (row["TypeId"].ToString() == ((byte)CardType.Transfer).ToString())
                     {
                         lbnSerialNo.NavigateUrl = this.storageService.RootPath + $"Box/StockOutCollectDetailList.aspx?uniqueId={row["CollectUniqueId"].ToString()}";

@@ -283,7 +283,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         BusinessOrderNo = DB.GetSequenceNo<string>("StockOutCollect2AbroadCardRecord", "MergeNO"),
                         BusinessUniqueId = MergeParentUniqueId,
                         BusinessEnumValue = (byte)TransferSignEnum.Merge,
-                        StatusEnumValue = (byte)0,
+                        StatusEnumValue = 0,
                         IsAloneCreated = false,
                         CreatedOn = createDateTime,
                         CreatedById = User.UserId,

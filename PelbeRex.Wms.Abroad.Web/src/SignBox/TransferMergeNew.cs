@@ -117,7 +117,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 UniqueId = Guid.NewGuid(),
                 DocumentNo = documentNo,
                 DocumentType = documentType,
-                OperationType = (short)operationType,
+                OperationType = operationType,
                 WarehouseId = warehouseId,
                 ActualWarehouseId = actualWarehouseId,
                 CreatedOn = DateTime.Now,

@@ -13,7 +13,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             try
             {
                 this.ptTitle.Title = GetText("中转返仓扫描");
-                CheckRight((int)Mellatec.Api.Enums.Rights.TransferScanReturn);
+                CheckRight(Mellatec.Api.Enums.Rights.TransferScanReturn);
 
                 // Initialised only on first request, so a postback keeps the chosen reason.
                 if (!IsPostBack)

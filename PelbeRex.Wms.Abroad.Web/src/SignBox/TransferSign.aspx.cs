@@ -547,7 +547,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 UniqueId = Guid.NewGuid(),
                 DocumentNo = documentNo,
                 DocumentType = docType,
-                OperationType = (short)oType,
+                OperationType = oType,
                 WarehouseId = warehouseId,
                 ActualWarehouseId = actualWarehouseId,
                 CreatedOn = DateTime.Now,
@@ -820,7 +820,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                     ModifiedById = User.UserId,
                                     ModifiedByName = User.NativeName,
                                     StatuId = (byte)AbroadStockOutBoxesCardStatusEnums.LoadCarNot,
-                                    CardTypeId = (byte)model.CarTypeEnumValue
+                                    CardTypeId = model.CarTypeEnumValue
                                 };
                                 dictionarysTemp.TryAdd(key, tempCard);
                             }
@@ -848,7 +848,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                     ModifiedById = User.UserId,
                                     ModifiedByName = User.NativeName,
                                     StatuId = (byte)AbroadStockOutBoxesCardStatusEnums.LoadCarNot,
-                                    CardTypeId = (byte)model.CarTypeEnumValue
+                                    CardTypeId = model.CarTypeEnumValue
                                 };
                                 tempCardRecord.Add(tempCard);
                             }

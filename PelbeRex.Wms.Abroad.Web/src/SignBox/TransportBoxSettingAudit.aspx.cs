@@ -41,9 +41,9 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 pgTitle.Title = GetText("审核");
                 btnPass.Text = GetText("审核通过");
                 btnPassNot.Text = GetText("审核驳回");
-                CheckRight((int) SysRightEnum.海外换单装箱审核);
-                btnCheck.Visible = User.HasRight((int)SysRightEnum.国内装箱尺寸确认);
-                btnPass.Visible = User.HasRight((int)SysRightEnum.海外装箱尺寸确认);
+                CheckRight(SysRightEnum.海外换单装箱审核);
+                btnCheck.Visible = User.HasRight(SysRightEnum.国内装箱尺寸确认);
+                btnPass.Visible = User.HasRight(SysRightEnum.海外装箱尺寸确认);
                 if (!IsPostBack && Request.QueryString["uniqueId"] != null)
                 {
                     GetData();   
@@ -122,12 +122,12 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 // or rejected. Reject stays visible in both states regardless of rights.
                 if (entity.AuditStatuId == (byte)TransportBoxAuditStatusEnum.海外修改申请中)
                 {
-                    this.btnCheck.Visible = User.HasRight((int)SysRightEnum.国内装箱尺寸确认);
+                    this.btnCheck.Visible = User.HasRight(SysRightEnum.国内装箱尺寸确认);
                     this.btnPassNot.Visible = true;
                 }
                 else if (entity.AuditStatuId == (byte)TransportBoxAuditStatusEnum.国内已确认)
                 {
-                    this.btnPass.Visible = User.HasRight((int)SysRightEnum.海外装箱尺寸确认);
+                    this.btnPass.Visible = User.HasRight(SysRightEnum.海外装箱尺寸确认);
                     this.btnPassNot.Visible = true;
                 }
 
@@ -165,7 +165,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 this.AvoidRefresh();
                 // Rights are checked again on the server because hidden buttons alone do not stop
                 // a crafted postback.
-                if (!User.HasRight((int)SysRightEnum.海外装箱尺寸确认))
+                if (!User.HasRight(SysRightEnum.海外装箱尺寸确认))
                 {
                     throw new Exception("没有操作权限");
                 }
@@ -370,7 +370,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             try
             {
                 this.AvoidRefresh();
-                if (!User.HasRight((int)SysRightEnum.国内装箱尺寸确认))
+                if (!User.HasRight(SysRightEnum.国内装箱尺寸确认))
                 {
                     throw new Exception("没有操作权限");
                 }

@@ -142,7 +142,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                         // exception so the refusal is recorded.
                         if (boxInfo != null && boxInfo.Count > 0)
                         {
-                            updateDetail.ProcessStatus = (byte)3;
+                            updateDetail.ProcessStatus = 3;
                             // Times are stored as UTC plus eight hours, the same offset used for
                             // every ModifiedOn in this page.
                             updateDetail.ModifiedOn = DateTime.UtcNow.AddHours(8);
@@ -204,7 +204,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                                 // refusing.
                                 if (stockIn.StockOutOrderId > 0)
                                 {
-                                    updateDetail.ProcessStatus = (byte)3;
+                                    updateDetail.ProcessStatus = 3;
                                     updateDetail.ModifiedOn = DateTime.UtcNow.AddHours(8);
                                     updateDetail.ModifiedByName = $"{User.NativeName}(包裹已有出库单,到出库单修改)";
                                     updateDetail.ModifiedById = User.UserId;
@@ -226,7 +226,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     updateDetail.NewWarehouseId = newWarehouseId;
                     // Status 3 is written on success and on both refusals, so it marks the request
                     // as handled, not as successfully changed.
-                    updateDetail.ProcessStatus = (byte)3;
+                    updateDetail.ProcessStatus = 3;
                     updateDetail.ModifiedOn = DateTime.UtcNow.AddHours(8);
                     updateDetail.ModifiedByName = User.NativeName;
                     updateDetail.ModifiedById = User.UserId;

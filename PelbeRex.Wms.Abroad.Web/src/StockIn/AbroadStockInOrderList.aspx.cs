@@ -133,13 +133,13 @@ namespace PelbeRex.Wms.Abroad.Web.StockIn
             // day is included. For example, picking 5 Mar gives the bound CreatedOn < 6 Mar 00:00.
             // The "from" bound uses >, which leaves out rows stamped exactly at midnight of the
             // start day.
-            if (InToTime != (DateTime?)null)
+            if (InToTime != null)
             {
                 InToTime = InToTime.Value.AddDays(1);
             }
             DateTime? OutFromTime = dpOutFromDate.Date;
             DateTime? OutToTime = dpOutToDate.Date;
-            if (OutToTime != (DateTime?)null)
+            if (OutToTime != null)
             {
                 OutToTime = OutToTime.Value.AddDays(1);
             }
@@ -173,8 +173,8 @@ namespace PelbeRex.Wms.Abroad.Web.StockIn
                     && (zoneId != 0 ? e.StorageLocation.StorageFloor.StorageAisle.ZoneId == zoneId : true)
                     && (storageId != 0 ? e.StorageLocation.StorageFloor.StorageAisle.StorageZone.StorageId == storageId : true)
                     && (wareId != 0 ? e.TargetWarehouseId == wareId : true)
-                    && ((int?)stockInStatuId != 0 ? e.StockInStatuId == stockInStatuId : true)
-                    && ((int?)locationTypeId != 0 ? (int)e.StorageLocation.LocationTypeId == (int?)locationTypeId : true)
+                    && (stockInStatuId != 0 ? e.StockInStatuId == stockInStatuId : true)
+                    && (locationTypeId != 0 ? e.StorageLocation.LocationTypeId == locationTypeId : true)
                     && (InFromTime.HasValue ? e.CreatedOn > InFromTime : true)
                     && (InToTime.HasValue ? e.CreatedOn < InToTime : true)
                     && (OutFromTime.HasValue ? e.StockOutOn > OutFromTime : true)

@@ -845,7 +845,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
         {
             // Only the air box type computes a cost, taken from the volume through the basic
             // service. The fee row is then shown.
-            if (rblBoxType.SelectedId == (byte)BoxType.Air)  //空运
+            if (rblBoxType.SelectedId == BoxType.Air)  //空运
             {
                 if (string.IsNullOrEmpty(txtBoxVolume.Text.Trim()))
                 {

@@ -68,7 +68,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
                     }
                     if (stockOutBox.TranationalFreightTypeId != null)
                     {
-                        var useType = erpEntities.TransnationalFreightTypes.FirstOrDefault(p => ((int?)(p.ID)) == stockOutBox.TranationalFreightTypeId);
+                        var useType = erpEntities.TransnationalFreightTypes.FirstOrDefault(p => p.ID == stockOutBox.TranationalFreightTypeId);
                         if (useType != null)
                         {
                             lblType.Text = useType.CnName;

@@ -58,8 +58,8 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
         {
             // Page access and the confirm button both depend on the same right. The confirm button
             // stays hidden until a query returns boxes.
-            this.CheckRight((int)ErpRights.BatchSureBoxList);
-            this.btnCheck.Enabled = this.User.HasRight((int)ErpRights.BatchSureBoxList);
+            this.CheckRight(ErpRights.BatchSureBoxList);
+            this.btnCheck.Enabled = this.User.HasRight(ErpRights.BatchSureBoxList);
             this.btnPiCut.Visible = false;
             if (!IsPostBack)
             {

@@ -34,7 +34,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
         {
             txtBoxSerialNo.Focus();
             btnCheck.Text = GetText("海外放货");
-             CheckRight((int)RightEnumType.IsFinanceShipping);
+             CheckRight(RightEnumType.IsFinanceShipping);
             btnCheck.Enabled = User.HasRight(RightEnumType.IsFinanceShipping);
             if (!this.IsPostBack)
             {

@@ -28,7 +28,7 @@ namespace PelbeRex.Wms.Abroad.Web.StockOut
             try
             {
                 btSave.Text = GetText("编辑");
-                CheckRight((int)RightEnumType.IsFinanceShipping);
+                CheckRight(RightEnumType.IsFinanceShipping);
                 btSave.Enabled = User.HasRight(RightEnumType.IsFinanceShipping);
                 if (!this.IsPostBack)
                 {

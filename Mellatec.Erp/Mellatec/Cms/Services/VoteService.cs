@@ -84,7 +84,7 @@ namespace Mellatec.Cms.Services
                     return_list.Add(new Vote()
                     {
                         Title = q.Title,
-                        QuestionTypeId = (int)q.QuestionTypeId,
+                        QuestionTypeId = q.QuestionTypeId,
                         CreatedById = q.CreatedById,
                         CreatedByName = q.CreatedByName,
                         CreatedOn = q.CreatedOn,
@@ -118,7 +118,7 @@ namespace Mellatec.Cms.Services
                     Vote vote = new Vote();
                     vote.UniqueId = title.UniqueId;
                     vote.Title = title.Title;
-                    vote.QuestionTypeId = (int)title.QuestionTypeId;
+                    vote.QuestionTypeId = title.QuestionTypeId;
                     vote.Choices = new List<Api.Domain.Choice>();
                     vote.TitleId = title.TitleId;
                     foreach (Data.SqlClient.Answer answer in title.Answers.ToList())

@@ -329,11 +329,11 @@ namespace Mellatec.Email.Services
                 update.LocalMessage = string.IsNullOrEmpty(KhMessage) ? Message : KhMessage;
                 update.CustomerId = customer_id;
                 update.IsRead = false;
-                update.NoticeTypeId = (byte)4;
+                update.NoticeTypeId = 4;
                 update.CreateById = 0;
                 update.CreateByName = "系统";
                 update.CreatedOn = DateTime.Now;
-                update.DeletionStateCode = (byte)0;
+                update.DeletionStateCode = 0;
                 db.CustomerNotifications.AddObject(update);
                 var result = db.SaveChanges();
                 if (result > 0)
@@ -362,7 +362,7 @@ namespace Mellatec.Email.Services
             update.CreateById = 0;
             update.CreateByName = "系统";
             update.CreatedOn = DateTime.Now;
-            update.DeletionStateCode = (byte)0;
+            update.DeletionStateCode = 0;
             db.CustomerNotifications.AddObject(update);
             var result = db.SaveChanges();
             if (result > 0)
@@ -462,7 +462,7 @@ namespace Mellatec.Email.Services
                 // context, so this needs a request with a signed-in user.
                 update.CreateByName = MellatecContext.Current.User.NativeName;
                 update.CreatedOn = DateTime.Now;
-                update.DeletionStateCode = (byte)0;
+                update.DeletionStateCode = 0;
                 db.CustomerNotifications.AddObject(update);
                 var result = db.SaveChanges();
                 if (result > 0)

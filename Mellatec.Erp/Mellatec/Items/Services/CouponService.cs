@@ -40,7 +40,7 @@ namespace Mellatec.Items.Services
             // Filters left null are skipped. A consume range equal to 全部 matches every range.
             List<Mellatec.Data.SqlClient.Coupon> couponLst = db.Coupons.Where(o => o.OwnerCustomerId == customer_id && o.DeletionStateCode == 0 &&
                 (coupon_types_id.HasValue ? o.CouponTypesId == coupon_types_id.Value : true) && (coupon_status_id.HasValue ? o.CouponStatusId == coupon_status_id.Value : true)
-                && (coupon_consume_range_id.HasValue ? (coupon_consume_range_id.Value == (byte)CouponConsumeRanges.全部 || (int?)o.CouponConsumeRangeId == (int?)coupon_consume_range_id) : true)).ToList();
+                && (coupon_consume_range_id.HasValue ? (coupon_consume_range_id.Value == (byte)CouponConsumeRanges.全部 || o.CouponConsumeRangeId == coupon_consume_range_id) : true)).ToList();
 
             // ToList never returns null, so an empty result gives an empty page rather than this
             // exception.

@@ -23,7 +23,7 @@ namespace Mellatec.Passport.Services
                 var holders = HoldersOfRight(db, application_id, right_code, system_right);
                 var ofWebsite = db.User2Websites.Where(w => w.WebsiteId == website_id).Select(w => w.UserId);
                 // flag keeps only the users whose account is passed (not disabled).
-                var users = db.Users.Where(u => u.DeletionStateCode == 0 && holders.Contains((long)u.UserID) && ofWebsite.Contains((long)u.UserID)
+                var users = db.Users.Where(u => u.DeletionStateCode == 0 && holders.Contains(u.UserID) && ofWebsite.Contains(u.UserID)
                     && (!flag || u.UserStatusId == (byte)UserStatus.PASS_EXAMINE));
                 return ToBackgroundUsers(users);
             }
@@ -35,7 +35,7 @@ namespace Mellatec.Passport.Services
             {
                 var holders = HoldersOfRight(db, role_id, right_code, system_right);
                 var ofWarehouse = db.User2Warehouses.Where(w => w.WarehouseId == warehouse_id).Select(w => w.UserId);
-                var users = db.Users.Where(u => u.DeletionStateCode == 0 && holders.Contains((long)u.UserID) && ofWarehouse.Contains((long)u.UserID));
+                var users = db.Users.Where(u => u.DeletionStateCode == 0 && holders.Contains(u.UserID) && ofWarehouse.Contains(u.UserID));
                 return ToBackgroundUsers(users);
             }
         }
@@ -49,7 +49,7 @@ namespace Mellatec.Passport.Services
             using (PassportEntities db = new PassportEntities())
             {
                 var holders = HoldersOfRight(db, role_id, right_code, 0);
-                return db.Users.Where(u => u.DeletionStateCode == 0 && holders.Contains((long)u.UserID) && u.Email != null && u.Email.Length > 0)
+                return db.Users.Where(u => u.DeletionStateCode == 0 && holders.Contains(u.UserID) && u.Email != null && u.Email.Length > 0)
                     .OrderBy(u => u.UserID).ToList()
                     .Select(u => new MailAddress(u.Email, u.NativeName)).ToList();
             }
@@ -64,7 +64,7 @@ namespace Mellatec.Passport.Services
             {
                 var links = db.User2Websites.ToList();
                 var userIds = links.Select(l => l.UserId).Distinct().ToList();
-                return db.Users.Where(u => u.DeletionStateCode == 0 && u.UserStatusId == (byte)UserStatus.PASS_EXAMINE && userIds.Contains((long)u.UserID))
+                return db.Users.Where(u => u.DeletionStateCode == 0 && u.UserStatusId == (byte)UserStatus.PASS_EXAMINE && userIds.Contains(u.UserID))
                     .OrderBy(u => u.UserID).ToList()
                     .Select(u => new AssignUser
                     {

@@ -297,7 +297,7 @@ namespace Mellatec.Passport.Services
                             Argument = a.Argument,
                             MenuId = a.MenuID,
                             ParentId = a.ParentID,
-                            RightCode = a.Right == null ? (int?)0 : a.Right.RightCode,
+                            RightCode = a.Right == null ? 0 : a.Right.RightCode,
                             Text = ReflectHelper.GetCertainLanguageValue(a, language, "Menu", "Name"),
                             DataIndex = a.SortOrder,
                             IsDefaultOpen = a.IsDefaultOpen,

@@ -634,7 +634,7 @@ namespace Mellatec.Trace.Services
                                             // A missing freight amount is shown as 0.
                                             // decimal.ToString() keeps the stored scale, so 12.5
                                             // stays "12.5" and 12.50 gives "12.50".
-                                            decimal expressAmount = express.ShouldCustomerAbroadFreight ?? (decimal)0;
+                                            decimal expressAmount = express.ShouldCustomerAbroadFreight ?? 0;
 
 
                                             // 消息
@@ -804,7 +804,7 @@ namespace Mellatec.Trace.Services
                                             // 信息通道
                                             task.PushType = channelI.PushType;
 
-                                            decimal expressAmount = express.ShouldCustomerAbroadFreight ?? (decimal)0;
+                                            decimal expressAmount = express.ShouldCustomerAbroadFreight ?? 0;
 
 
                                             // 消息
@@ -1298,7 +1298,7 @@ namespace Mellatec.Trace.Services
                                         // The freight type is read before the paid check. The
                                         // message step below dereferences it, so a box with no
                                         // matching type makes the task fail there.
-                                        TransnationalFreightType transnationalFreightType = db.TransnationalFreightTypes.FirstOrDefault(p => (int)p.ID == tranBox.TranationalFreightTypeId);
+                                        TransnationalFreightType transnationalFreightType = db.TransnationalFreightTypes.FirstOrDefault(p => p.ID == tranBox.TranationalFreightTypeId);
                                         if (tranBox.PayFreightOn == null)
                                         {
                                             Customer customer = db.Customers.FirstOrDefault(p => p.CustomerCode == tranBox.CustomerCode);
@@ -1389,7 +1389,7 @@ namespace Mellatec.Trace.Services
                                         {
                                             throw new Exception("未找到箱子记录");
                                         }
-                                        TransnationalFreightType transnationalFreightType = db.TransnationalFreightTypes.FirstOrDefault(p => (int)p.ID == tranBox.TranationalFreightTypeId);
+                                        TransnationalFreightType transnationalFreightType = db.TransnationalFreightTypes.FirstOrDefault(p => p.ID == tranBox.TranationalFreightTypeId);
                                         // The success notice applies only to boxes already
                                         // charged, the reverse of the failure cases.
                                         if (tranBox.PayFreightOn != null)
@@ -1479,7 +1479,7 @@ namespace Mellatec.Trace.Services
                                         {
                                             throw new Exception("未找到箱子记录");
                                         }
-                                        TransnationalFreightType transnationalFreightType = db.TransnationalFreightTypes.FirstOrDefault(p => (int)p.ID == tranBox.TranationalFreightTypeId);
+                                        TransnationalFreightType transnationalFreightType = db.TransnationalFreightTypes.FirstOrDefault(p => p.ID == tranBox.TranationalFreightTypeId);
                                         // A pending-charge notice needs the box still unpaid. A
                                         // box already paid throws, so the task stays unfinished.
                                         if (tranBox.PayFreightOn == null)
@@ -1949,7 +1949,7 @@ namespace Mellatec.Trace.Services
                                             // found, {Reason} is replaced with "".
                                             if (balance.RejectReasonId != null)
                                             {
-                                                Base_Dictionary baseDictionary = db.Base_Dictionary.FirstOrDefault(p => (int)p.Value == balance.RejectReasonId && p.Type == 219);
+                                                Base_Dictionary baseDictionary = db.Base_Dictionary.FirstOrDefault(p => p.Value == balance.RejectReasonId && p.Type == 219);
 
 
                                                 if (baseDictionary != null)

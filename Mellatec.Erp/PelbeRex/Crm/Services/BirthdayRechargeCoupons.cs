@@ -47,14 +47,14 @@ namespace PelbeRex.Crm.Services
                         _bw.ReportProgress(i * 100 / customerList.Count, string.Format("正在赠送会员：{0}优惠劵：", customer.CustomerName));
                         customer.Customer.BirthdayCouponRechargeOn = DateTime.Now;
 
-                        service.CreatedCoupon(front_website_id: (int)customer.Customer.FrontWebsiteId,
+                        service.CreatedCoupon(front_website_id: customer.Customer.FrontWebsiteId,
                                    coupons_discount_amount: 300,
                                    coupons_discount_currency_code: "THB",
                                    conpon_EffeectiveDate: DateTime.Today,
                                    coupon_ExpiredOn: DateTime.Today.AddMonths(3),
                                    coupons_Quantity: 1, security_length: 4, end_ignore_num: 4,
                                    created_id: Constants.SystemUserId,
-                                   created_name: Constants.SystemUsername, sales_employee_id: null, sales_name: string.Empty, owner_customer_id: (long)customer.CustomerId,
+                                   created_name: Constants.SystemUsername, sales_employee_id: null, sales_name: string.Empty, owner_customer_id: customer.CustomerId,
                                    coupon_type: CouponTypes.Multiple, coupon_status: CouponStatus.未读取, coupon_consume_range: CouponConsumeRanges.全部);
                         db.SaveChanges();
                     }

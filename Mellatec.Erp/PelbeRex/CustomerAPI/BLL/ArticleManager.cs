@@ -40,7 +40,7 @@ namespace PelbeRex.CustomerAPI.BLL
             var result = new List<ArticleCatalogue_BLL>();
             cataloglues.ForEach((p) =>
             {
-                result.Add(new ArticleCatalogue_BLL() { CatalogueName = p.CatalogueName, SimpleIntroduce = string.Empty, UniqueId = ((Mellatec.Api.MellatecObject)p).UniqueId, CoverImageUrl = String.IsNullOrEmpty(p.CoverImageUrl) ? string.Empty : p.CoverImageUrl });             
+                result.Add(new ArticleCatalogue_BLL() { CatalogueName = p.CatalogueName, SimpleIntroduce = string.Empty, UniqueId = p.UniqueId, CoverImageUrl = String.IsNullOrEmpty(p.CoverImageUrl) ? string.Empty : p.CoverImageUrl });             
             });
 
             return result;
@@ -60,7 +60,7 @@ namespace PelbeRex.CustomerAPI.BLL
             var result = new List<Article_BLL>();
             articles.ForEach((p) =>
             {
-                result.Add(new Article_BLL() { Content = p.Content,Title = p.Title,UniqueId = ((Mellatec.Api.MellatecObject)p).UniqueId, CoverImageUrl = String.IsNullOrEmpty(p.CoverImageUrl) ? string.Empty : p.CoverImageUrl });
+                result.Add(new Article_BLL() { Content = p.Content,Title = p.Title,UniqueId = p.UniqueId, CoverImageUrl = String.IsNullOrEmpty(p.CoverImageUrl) ? string.Empty : p.CoverImageUrl });
             });
             return result;
         }
@@ -78,7 +78,7 @@ namespace PelbeRex.CustomerAPI.BLL
             var result = new List<Article_BLL>();
             articles.ForEach((p) =>
             {
-                result.Add(new Article_BLL() { Content = p.Content, Title = p.Title, UniqueId = ((Mellatec.Api.MellatecObject)p).UniqueId, CoverImageUrl = String.IsNullOrEmpty(p.CoverImageUrl) ? string.Empty : p.CoverImageUrl });
+                result.Add(new Article_BLL() { Content = p.Content, Title = p.Title, UniqueId = p.UniqueId, CoverImageUrl = String.IsNullOrEmpty(p.CoverImageUrl) ? string.Empty : p.CoverImageUrl });
             });
             return result;
         }

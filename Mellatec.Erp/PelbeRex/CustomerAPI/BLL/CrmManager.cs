@@ -497,7 +497,7 @@ namespace PelbeRex.CustomerAPI.BLL
                     {
                         ID = Guid.NewGuid(),
                         CustomerID = customer.CustomerId,
-                        LogTypeID = (byte)25,
+                        LogTypeID = 25,
                         CreatedOn = DateTime.Now,
                         CreatedById = (int)customer.CustomerId,
                         CreatedByName = customer.CustomerName,
@@ -1014,8 +1014,8 @@ namespace PelbeRex.CustomerAPI.BLL
                 customer_name = string.IsNullOrEmpty(customer_name) ? "Guest" + customerId.ToString() : customer_name;
                 // An empty birthday or sex clears the stored value to null instead of keeping the
                 // old one. Text that cannot be parsed throws.
-                DateTime? Birth = string.IsNullOrEmpty(birthday) ? (DateTime?)null : Convert.ToDateTime(birthday);
-                bool? Sex = string.IsNullOrEmpty(sex) ? (bool?)null : Convert.ToBoolean(sex);
+                DateTime? Birth = string.IsNullOrEmpty(birthday) ? null : Convert.ToDateTime(birthday);
+                bool? Sex = string.IsNullOrEmpty(sex) ? null : Convert.ToBoolean(sex);
                 var sql = entity.MemberLoginAccounts.FirstOrDefault(o => o.CustomerId == customerId);
                 if (sql != null)
                 {

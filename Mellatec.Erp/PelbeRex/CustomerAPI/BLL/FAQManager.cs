@@ -23,7 +23,7 @@ namespace PelbeRex.CustomerAPI.BLL
                 {
                     // All rows are loaded and paged in memory, so the cost grows with the
                     // customer's total number of questions.
-                    var questionDB = edm.Questions.Where(o => o.CustomerId == customer_id && o.DeletionStateCode == (byte)0).ToList();
+                    var questionDB = edm.Questions.Where(o => o.CustomerId == customer_id && o.DeletionStateCode == 0).ToList();
                     List<Mellatec.Api.Domain.Question> questionList = new List<Mellatec.Api.Domain.Question>();
                     foreach (var q in questionDB)
                     {
@@ -33,7 +33,7 @@ namespace PelbeRex.CustomerAPI.BLL
                         question.Title = q.Title;
                         if (q.ModifiedOn != null)
                         {
-                            question.ModifiedOn = (DateTime)q.ModifiedOn;
+                            question.ModifiedOn = q.ModifiedOn;
                         }
                         questionList.Add(question);
                     }

@@ -51,7 +51,7 @@ namespace PelbeRex.CustomerAPI.BLL
                     userLoginModel.IsActive = bool.Parse(sUseAccounts.Rows[i]["IsActive"].ToString());
                     userLoginModel.Country = sUseAccounts.Rows[i]["Country"].ToString();
                     userLoginModel.FrontWebsiteId = int.Parse(sUseAccounts.Rows[i]["FrontWebsiteId"].ToString());
-                    userLoginModel.LastLogin = sUseAccounts.Rows[i]["LastLogin"].ToString() == "" ? null : (DateTime?)DateTime.Parse(sUseAccounts.Rows[i]["LastLogin"].ToString());
+                    userLoginModel.LastLogin = sUseAccounts.Rows[i]["LastLogin"].ToString() == "" ? null : DateTime.Parse(sUseAccounts.Rows[i]["LastLogin"].ToString());
 
                     Kernel.GetService<ICenterCacheService>().AddList(UserInfoForRedis, userLoginModel, DateTime.Parse("2040-10-1"));
                 }

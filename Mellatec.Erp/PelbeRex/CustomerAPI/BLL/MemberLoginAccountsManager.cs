@@ -44,7 +44,7 @@ namespace PelbeRex.CustomerAPI.BLL
                 logObj.CustomerID = login.CustomerId;
                 logObj.LogTypeID = 4;
                 logObj.CreatedOn = DateTime.Now;
-                logObj.CreatedById = (long)MellatecContext.Current.User.UserId;
+                logObj.CreatedById = MellatecContext.Current.User.UserId;
                 logObj.CreatedByName = MellatecContext.Current.User.NativeName;
                 logObj.IPAddress = user_ip;
                 db.CustomerLogs.AddObject(logObj);

@@ -33,10 +33,10 @@ namespace PelbeRex.CustomerAPI.BLL
                     codeRecord.Mobile = number;
                     codeRecord.VerificationCode = vcode.ToString();
                     codeRecord.CreatedOn = DateTime.Now;
-                    codeRecord.CreatedById = (long)MellatecContext.Current.User.UserId;
+                    codeRecord.CreatedById = MellatecContext.Current.User.UserId;
                     codeRecord.CreatedByName = MellatecContext.Current.User.NativeName;
                     codeRecord.ModifiedOn = DateTime.Now;
-                    codeRecord.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                    codeRecord.ModifiedById = MellatecContext.Current.User.UserId;
                     codeRecord.ModifiedByName = MellatecContext.Current.User.NativeName;
                     codeRecord.DeletionStateCode = 0;
                     db.MobileVerificationCodeRecords.AddObject(codeRecord);
@@ -71,10 +71,10 @@ namespace PelbeRex.CustomerAPI.BLL
                 codeRecord.Mobile = number;
                 codeRecord.VerificationCode = vcode.ToString();
                 codeRecord.CreatedOn = DateTime.Now;
-                codeRecord.CreatedById = (long)MellatecContext.Current.User.UserId;
+                codeRecord.CreatedById = MellatecContext.Current.User.UserId;
                 codeRecord.CreatedByName = MellatecContext.Current.User.NativeName;
                 codeRecord.ModifiedOn = DateTime.Now;
-                codeRecord.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                codeRecord.ModifiedById = MellatecContext.Current.User.UserId;
                 codeRecord.ModifiedByName = MellatecContext.Current.User.NativeName;
                 codeRecord.DeletionStateCode = 0;
                 db.MobileVerificationCodeRecords.AddObject(codeRecord);

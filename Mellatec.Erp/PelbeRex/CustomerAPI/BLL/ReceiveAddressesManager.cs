@@ -207,7 +207,7 @@ namespace PelbeRex.CustomerAPI.BLL
                     }
                     sqladdress = new Mellatec.Data.SqlClient.CustomerReceiveAddress();
                     sqladdress.UniqueId = Guid.NewGuid();
-                    sqladdress.DeletionStateCode = (byte)0;
+                    sqladdress.DeletionStateCode = 0;
                     sqladdress.CustomerId = sqladdress.CreatedById = sqladdress.ModifiedById = customer.CustomerId;
                     sqladdress.CustomerName = sqladdress.CreatedByName = sqladdress.ModifiedByName = customer.CustomerName;
                     sqladdress.CustomerCode = customer.CustomerCode;
@@ -284,7 +284,7 @@ namespace PelbeRex.CustomerAPI.BLL
                 sqladdress.LngSize = address.LngSize;
                 sqladdress.ReceiverName = address.ReceiverName;
                 sqladdress.Tel = string.Empty;
-                sqladdress.Sequence = (byte)0;
+                sqladdress.Sequence = 0;
                 sqladdress.AddressLabel = address.AddressLabel;
                 if (address.ImgUrlList != null && address.ImgUrlList.Count() > 0)
                 {

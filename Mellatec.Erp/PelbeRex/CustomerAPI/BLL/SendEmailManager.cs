@@ -46,7 +46,7 @@ namespace PelbeRex.CustomerAPI.BLL
             {
                 return "success";
             }
-            throw new MellatecException(300, (int)Resource.SendEmail, (int)Resource.SendEmail.SendEmail_Fail, language);
+            throw new MellatecException(300, (int)Resource.SendEmail, Resource.SendEmail.SendEmail_Fail, language);
         }
 
 
@@ -83,12 +83,12 @@ namespace PelbeRex.CustomerAPI.BLL
                                        select me).FirstOrDefault();
                         if (account == null)
                         {
-                            throw new MellatecException((int)StatusCode.SERVER_ERROR, (int)Resource.SendSms, (int)Resource.SendSms.ACCOUNT_NOT_NAME, language);
+                            throw new MellatecException((int)StatusCode.SERVER_ERROR, (int)Resource.SendSms, Resource.SendSms.ACCOUNT_NOT_NAME, language);
                         }
 
                         if (account.EmailVerified)
                         {
-                            throw new MellatecException((int)StatusCode.VALUE_ERROR, (int)Resource.SendEmail, (int)Resource.SendEmail.EMAIL_YESVERIFY, language);
+                            throw new MellatecException((int)StatusCode.VALUE_ERROR, (int)Resource.SendEmail, Resource.SendEmail.EMAIL_YESVERIFY, language);
                         }
 
                         email = account.Email;

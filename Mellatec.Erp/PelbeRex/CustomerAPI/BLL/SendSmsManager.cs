@@ -63,12 +63,12 @@ namespace PelbeRex.CustomerAPI.BLL
                 //超时了
                 if (CheckCodeTimeout(Convert.ToDateTime(result)))
                 {
-                    throw new MellatecException((int)StatusCode.BAD_REQUEST, (int)Resource.SendSms, (int)Resource.SendSms.MSG_OUTTIME, language);
+                    throw new MellatecException((int)StatusCode.BAD_REQUEST, (int)Resource.SendSms, Resource.SendSms.MSG_OUTTIME, language);
                 }
             }
             else
             {
-                throw new MellatecException((int)StatusCode.BAD_REQUEST, (int)Resource.SendSms, (int)Resource.SendSms.NOT_ACTIVATE, language);
+                throw new MellatecException((int)StatusCode.BAD_REQUEST, (int)Resource.SendSms, Resource.SendSms.NOT_ACTIVATE, language);
             }
             return true;
         }

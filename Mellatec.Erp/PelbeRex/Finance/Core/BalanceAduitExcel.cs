@@ -110,7 +110,7 @@ namespace PelbeRex.Finance.Core
                     if (rowIndex < 65536)
                     {
                         IRow row = sheet.CreateRow(rowIndex);
-                        row.Height = (short)600;//设置每一行的高度
+                        row.Height = 600;//设置每一行的高度
                         row.CreateCell(0).SetCellValue(item.DealNumber);
                         // item.Customer must be loaded. A null Customer throws here and aborts the
                         // whole export.

@@ -89,7 +89,7 @@ namespace PelbeRex.Finance.Core
             foreach (DataRow r in dt.Rows)
             {
                 IRow datarow = sheet.CreateRow(j);
-                datarow.Height = (short)600;
+                datarow.Height = 600;
                 datarow.CreateCell(0).SetCellValue(r["序号"].ToString());
                 datarow.CreateCell(1).SetCellValue(r["交易时间"].ToString());
                 datarow.CreateCell(2).SetCellValue(r["摘要"].ToString());

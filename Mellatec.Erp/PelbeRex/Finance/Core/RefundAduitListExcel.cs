@@ -111,7 +111,7 @@ namespace PelbeRex.Finance.Core
             foreach (DataRow r in dt.Rows)
             {
                 IRow datarow = sheet.CreateRow(j);
-                datarow.Height = (short)600;
+                datarow.Height = 600;
                 datarow.CreateCell(0).SetCellValue(r["CustomerOrderNo"].ToString());
                 datarow.CreateCell(1).SetCellValue(r["PurchaseOrderNo"].ToString());
                 datarow.CreateCell(2).SetCellValue(r["ReturnOrderNo"].ToString());
@@ -165,7 +165,7 @@ namespace PelbeRex.Finance.Core
             }
             //total
             IRow totalDatarow = sheet.CreateRow(j);
-            totalDatarow.Height = (short)600;
+            totalDatarow.Height = 600;
             totalDatarow.CreateCell(5).SetCellValue("Total:");
             totalDatarow.CreateCell(6).SetCellValue(PurchaseAmount.ToString());
             totalDatarow.CreateCell(7).SetCellValue(ShouldIncome.ToString());

@@ -62,10 +62,10 @@ namespace PelbeRex.Finance.Core
                         Channel = row["Channel"].ToString(),
 
                         CreatedOn = DateTime.Now,
-                        CreatedById = (long)MellatecContext.Current.User.UserId,
+                        CreatedById = MellatecContext.Current.User.UserId,
                         CreatedByName = MellatecContext.Current.User.NativeName,
                         ModifiedOn = DateTime.Now,
-                        ModifiedById = (long)MellatecContext.Current.User.UserId,
+                        ModifiedById = MellatecContext.Current.User.UserId,
                         ModifiedByName = MellatecContext.Current.User.NativeName,
                         DeletionStateCode = 0,
                         BatchId = batchId,

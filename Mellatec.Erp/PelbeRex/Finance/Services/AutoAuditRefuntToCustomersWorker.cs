@@ -179,7 +179,7 @@ namespace PelbeRex.Finance.Services
                                             // refunded and 3 in this return gives 6 > 5, so the
                                             // refund is rejected.
                                             var returnedItems = (from a in erpEntities.ReturnOrderItems
-                                                                 join b in erpEntities.RefundAduits on (long?)a.ReturnOrderId equals b.ReturnOrderId
+                                                                 join b in erpEntities.RefundAduits on a.ReturnOrderId equals b.ReturnOrderId
                                                                  where b.RefundPaymentStatuId == (byte)RefundStatus.Refunded && a.ReturnOrderId != returnItem.ReturnOrderId && a.PurchaseItemId == purItem.PurchaseItemId
                                                                  && a.ReturnOrder.ReturnOrderTypeId != (byte)ReturnOrderType.FreightPay
                                                                  select a).ToList();
@@ -202,7 +202,7 @@ namespace PelbeRex.Finance.Services
                             item.PaymentAuditOn = DateTime.Now;
                             // The auditor recorded is whoever MellatecContext reports as the current
                             // user for this worker.
-                            item.PaymentAuditById = (long)MellatecContext.Current.User.UserId;
+                            item.PaymentAuditById = MellatecContext.Current.User.UserId;
                             item.PaymentAuditByName = MellatecContext.Current.User.NativeName;
                             item.RefundPaymentStatuId = (byte)RefundStatus.Refunded;
                             item.PaymentRemark = "系统自动退款";
@@ -247,7 +247,7 @@ namespace PelbeRex.Finance.Services
                                     {
 
                                         var balanceFee = fas.CreateBalanceItemDetail(erpEntities, null, infos.Debit,
-                                        (byte)infos.FeeItem, infos.CurrencyCode, infos.ID);
+                                        infos.FeeItem, infos.CurrencyCode, infos.ID);
                                         if (!fees.Contains(balanceFee))
                                         {
                                             fees.Add(balanceFee);
@@ -431,7 +431,7 @@ namespace PelbeRex.Finance.Services
                                                             }
                                                         }
 
-                                                        feeItemInteger = orderFeeItem.FeeItem == null ? null : (int?)orderFeeItem.FeeItem.GetValueOrDefault();
+                                                        feeItemInteger = orderFeeItem.FeeItem == null ? null : orderFeeItem.FeeItem.GetValueOrDefault();
                                                         // A freight line smaller than the surplus is removed
                                                         // together with its order finance detail.
                                                         if (feeItemInteger == (int)FeeItems.TransnationalFreight && orderFeeItem.Debit < multipleToPay)

@@ -297,7 +297,7 @@ namespace PelbeRex.Finance.Services
 
                                 bank_code = bankId.ToString();
 
-                                d.BankId = (long)bankId;
+                                d.BankId = bankId;
                                 d.Channel = entity.chn == null ? "" : entity.chn;
                                 if (entity.uid != null)
                                 {

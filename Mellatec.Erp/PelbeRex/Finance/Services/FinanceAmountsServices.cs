@@ -50,8 +50,8 @@ namespace PelbeRex.Finance.Services
                 financeAmount.AmountId = Guid.NewGuid();
                 financeAmount.CurrencyCode = details.CurrencyCode;
                 financeAmount.FinanceAccountId = FinanceAccountId;
-                financeAmount.Credit = (decimal?)credit;
-                financeAmount.Debit = (decimal?)debit;
+                financeAmount.Credit = credit;
+                financeAmount.Debit = debit;
                 // A bill with a positive total debit is stamped as income. Any other bill,
                 // including one with zero totals, is stamped as a payment.
                 if (debit > 0)
@@ -228,7 +228,7 @@ namespace PelbeRex.Finance.Services
                 financeAmount.FinanceAccountId = FinanceAccountId;
                 financeAmount.OutId = detailsstring.SerialNo;
                 // A withdrawal is booked as Credit with Debit 0, the reverse of a top-up.
-                financeAmount.Credit =  (decimal?)detailsstring.Income;
+                financeAmount.Credit = detailsstring.Income;
                 financeAmount.Debit = 0;
                 financeAmount.IncomeOn = DateTime.Now;
                 financeAmount.CreatedOn = System.DateTime.Now;
@@ -245,7 +245,7 @@ namespace PelbeRex.Finance.Services
                 // only writes amounts above zero, so this balance item has no amount set. It
                 // exists to give the bill detail a FeeId and to carry the detail's CreatedOn as
                 // operation time.
-                Guid ItemId = CreateBalanceItemDetail(db, detailsstring.ChargeId, 0, financeAmount.Debit, 5, financeAmount.CurrencyCode,(Guid?)null ,detailsstring.CreatedOn);
+                Guid ItemId = CreateBalanceItemDetail(db, detailsstring.ChargeId, 0, financeAmount.Debit, 5, financeAmount.CurrencyCode, null, detailsstring.CreatedOn);
                 AddWithdrawalsFinanceAmountDetails(detailsstring, db, financeAmount.AmountId, ItemId);
             }
             return true;
@@ -331,7 +331,7 @@ namespace PelbeRex.Finance.Services
                 ItemFinancials.Credit = 0;
                 // Returned value = unit price of the original order item × returned quantity. For
                 // example, 12.50 × 3 gives a debit of 37.50.
-                ItemFinancials.Debit = (decimal?)(itemid.Price * Item.ReturnQuantity);
+                ItemFinancials.Debit = itemid.Price * Item.ReturnQuantity;
                 // countss continues from the fee loop, so item lines pick up the ids written after
                 // the fee slots in FinanceCutomerOrder. Both methods must enumerate the return
                 // items in the same order.
@@ -433,7 +433,7 @@ namespace PelbeRex.Finance.Services
                 ItemFinancials.ItemId = Item.CustomerOrderItemId;
                 ItemFinancials.ShopId = itemid.ShopId;
                 ItemFinancials.Credit = 0;
-                ItemFinancials.Debit = (decimal?)(itemid.Price * Item.ReturnQuantity);
+                ItemFinancials.Debit = itemid.Price * Item.ReturnQuantity;
                 ItemFinancials.FeeItem = 1;
                 ItemFinancials.Quantity = Item.ReturnQuantity;
                 ItemFinancials.Price = itemid.Price;
@@ -586,7 +586,7 @@ namespace PelbeRex.Finance.Services
 			financeAmount.PaymentOn = payment_on;
 			// AccountingTime prefers the payment date, then the income date. With neither, it
 			// stays null, unlike the date used for the close check.
-			financeAmount.AccountingTime= payment_on.HasValue? payment_on:(income_on.HasValue? income_on:(DateTime?)null);
+			financeAmount.AccountingTime= payment_on.HasValue? payment_on:(income_on.HasValue? income_on: null);
 			financeAmount.CreatedOn = System.DateTime.Now;
 			financeAmount.CreatedById = MellatecContext.Current.User.UserId;
 			financeAmount.CreatedByName = MellatecContext.Current.User.NativeName;

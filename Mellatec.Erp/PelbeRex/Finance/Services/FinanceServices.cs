@@ -309,7 +309,7 @@ namespace PelbeRex.Finance.Services
                 model.BankName = dt.Rows[0]["BankName"].ToString();
                 model.VerifyAmount = decimal.Parse(dt.Rows[0]["VerifyAmount"].ToString());
                 // Nullable columns map to null instead of an empty string.
-                model.RemittancesOn = dt.Rows[0]["RemittancesOn"] == DBNull.Value ? null : (DateTime?)DateTime.Parse(dt.Rows[0]["RemittancesOn"].ToString());
+                model.RemittancesOn = dt.Rows[0]["RemittancesOn"] == DBNull.Value ? null : DateTime.Parse(dt.Rows[0]["RemittancesOn"].ToString());
                 model.WaterOrderNo =dt.Rows[0]["WaterOrderNo"]==DBNull.Value?null: dt.Rows[0]["WaterOrderNo"].ToString();
                 model.Operator = dt.Rows[0]["Operator"] == DBNull.Value ? null : dt.Rows[0]["Operator"].ToString();
                 model.RemittancesStatuId = byte.Parse(dt.Rows[0]["RemittancesStatuId"].ToString());

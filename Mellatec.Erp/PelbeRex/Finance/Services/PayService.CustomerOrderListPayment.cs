@@ -195,7 +195,7 @@ namespace PelbeRex.Finance.Services
                                 {
                                     item.MakePaymentStatuId = (byte)MakePaymentStatus.COMPLATE;
                                     var itemObj = aduitedUnPaidOrderItems.First(p => p.ItemId == item.ItemID);
-                                    itemObj.Status = (byte)StatusCodes.CustomerOrderItem.CONFIRMD_SUCCESS;
+                                    itemObj.Status = StatusCodes.CustomerOrderItem.CONFIRMD_SUCCESS;
                                     //增加差价
                                     itemObj.Price += item.LocalDifference;
                                     itemObj.CnPrice = item.NewPrice;
@@ -207,7 +207,7 @@ namespace PelbeRex.Finance.Services
                                 {
                                     var shopItemObj = customerOrder.CustomerOrder2Shops.First(p => p.ShopId == item.ShopID);
                                     item.MakePaymentStatuId = (byte)MakePaymentStatus.COMPLATE;
-                                    aduitedUnPaidOrderItems.Where(p => p.ShopId == item.ShopID && p.Status == (byte)StatusCodes.CustomerOrderItem.AUDITED_UNPAID).ToList().ForEach(o => { o.Status = (byte)StatusCodes.CustomerOrderItem.CONFIRMD_SUCCESS; });
+                                    aduitedUnPaidOrderItems.Where(p => p.ShopId == item.ShopID && p.Status == StatusCodes.CustomerOrderItem.AUDITED_UNPAID).ToList().ForEach(o => { o.Status = StatusCodes.CustomerOrderItem.CONFIRMD_SUCCESS; });
 
                                     shopItemObj.Cn2CnFreight = (decimal)item.NewPrice;
                                     shopItemObj.Cn2CnActualFreight += item.LocalDifference;

@@ -157,27 +157,27 @@ namespace PelbeRex.Finance.Services
                     if (coupon.CouponConsumeRangeId == (int)CouponRange.Amount)
                     {
                         takOffAmount = cn2cnAmount;
-                        coupon_range = (Byte)2;
+                        coupon_range = 2;
                     }
                     else if (coupon.CouponConsumeRangeId == (int)CouponRange.WholesaleAmount)
                     {
                         takOffAmount = transportMoney;
-                        coupon_range = (Byte)9;
+                        coupon_range = 9;
                     }
                     else if (coupon.CouponConsumeRangeId == (int)CouponRange.Freight)
                     {
                         takOffAmount = domesticTransportCharge;
-                        coupon_range = (Byte)12;
+                        coupon_range = 12;
                     }
                     else if (coupon.CouponConsumeRangeId == (int)CouponRange.Work)
                     {
                         takOffAmount = memberAmount;
-                        coupon_range = (Byte)1;
+                        coupon_range = 1;
                     }
                     else if (coupon.CouponConsumeRangeId == (int)CouponRange.Service)
                     {
                         takOffAmount = purchaseServiceFees;
-                        coupon_range = (Byte)3;
+                        coupon_range = 3;
                     }
                     else if (coupon.CouponConsumeRangeId == (int)CouponRange.All)
                     {

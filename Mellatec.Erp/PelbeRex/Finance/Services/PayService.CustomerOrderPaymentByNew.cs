@@ -116,7 +116,7 @@ namespace PelbeRex.Finance.Services
                 {
                     try
                     {
-                        var balances = db.BalanceDetails.Where(b => b.OrderNo == customer_order_no && b.Pay > 0 && (b.PaymentModeId == null ? (byte)0 : b.PaymentModeId) == (byte)PaymentModes.UsedBalance);
+                        var balances = db.BalanceDetails.Where(b => b.OrderNo == customer_order_no && b.Pay > 0 && (b.PaymentModeId == null ? 0 : b.PaymentModeId) == (byte)PaymentModes.UsedBalance);
                         if (balances != null && balances.Count() > 0)
                         {
                             var havePaid = balances.Sum(f => f.Pay);
@@ -168,28 +168,28 @@ namespace PelbeRex.Finance.Services
                                 if (coupon.CouponConsumeRangeId ==(byte) CouponConsumeRanges.TotalProduct)
                                 {
                                     current_doscount_amount = totalProductPrice;
-                                    coupon_consume_range_id = (byte)1;
+                                    coupon_consume_range_id = 1;
                                 }
                                 else if (coupon.CouponConsumeRangeId == (byte)CouponConsumeRanges.CN2CNFreight)
                                 {
                                     current_doscount_amount = goodFreight;
-                                    coupon_consume_range_id = (byte)9;
+                                    coupon_consume_range_id = 9;
                                 }
 
                                 else if (coupon.CouponConsumeRangeId ==(byte) CouponConsumeRanges.CN2THFreight)
                                 {
                                     current_doscount_amount = shopFreight;
-                                    coupon_consume_range_id = (byte)2;
+                                    coupon_consume_range_id = 2;
                                 }
                                 else if (coupon.CouponConsumeRangeId ==(byte) CouponConsumeRanges.Logistics)
                                 {
                                     current_doscount_amount = logisticsAmout;
-                                    coupon_consume_range_id = (byte)12;
+                                    coupon_consume_range_id = 12;
                                 }
                                 else if (coupon.CouponConsumeRangeId ==(byte) CouponConsumeRanges.Purchase)
                                 {
                                     current_doscount_amount = purchaseFee;
-                                    coupon_consume_range_id = (byte)3;
+                                    coupon_consume_range_id = 3;
                                 }
                                 else//不明
                                 {
@@ -213,7 +213,7 @@ namespace PelbeRex.Finance.Services
                                 { 
                                      current_doscount_amount+=(decimal)dr["FavPrice"]; 
                                 }
-                                coupon_consume_range_id = (byte)1;
+                                coupon_consume_range_id = 1;
                                 break;
                             }
                     }
@@ -547,9 +547,9 @@ namespace PelbeRex.Finance.Services
                                     {
                                         var otherOrderItemId = financeAmountsServices.CreateOrderItemDetail(
                                             db,
-                                            customerOrder.OrderId, null, null, (byte)20, payment.Pay - selfMoney, null, null, null, null, payment.CurrencyCode, customerOrder.OrderAuditOn);
+                                            customerOrder.OrderId, null, null, 20, payment.Pay - selfMoney, null, null, null, null, payment.CurrencyCode, customerOrder.OrderAuditOn);
 
-                                        financeAmountsServices.CreateBalanceItemDetail(db, payment.ChargeId, costBalanceAmount - selfMoney, null, (byte)20, customerOrder.CustomerCurrencyCode, otherOrderItemId, payment.CreatedOn);
+                                        financeAmountsServices.CreateBalanceItemDetail(db, payment.ChargeId, costBalanceAmount - selfMoney, null, 20, customerOrder.CustomerCurrencyCode, otherOrderItemId, payment.CreatedOn);
                                     }
                              
 

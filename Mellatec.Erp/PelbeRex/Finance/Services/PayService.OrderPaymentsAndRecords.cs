@@ -339,14 +339,14 @@ namespace PelbeRex.Finance.Services
                             SerialNumber = item.DealNumber,
                             Amount = item.Income,
 
-                            ModeId = (int)item.IncomeModeId.Value,
+                            ModeId = item.IncomeModeId.Value,
                             Remark = item.Remark,
                             ImageUrl = item.Link,
                             RequestId = item.SerialId,
                             CurrencyRate = item.ExchangeRate,
 
-                            StatusId = (int)item.StatusId,
-                            TypeId = (int)item.IncomeTypeId,
+                            StatusId = item.StatusId,
+                            TypeId = item.IncomeTypeId,
                             Currency = item.CurrencyCode,
                             OriginalAmount = item.OriginalAmount,
                             OriginalCurrency = item.OriginalCurrencyCode,
@@ -512,7 +512,7 @@ namespace PelbeRex.Finance.Services
                     {
                         AuditSerialNo = audit.AuditSerialNo,
                         CreatedOn = audit.CreatedOn,
-                        WithdrawCashStatuId = (long)audit.WithdrawCashStatuId
+                        WithdrawCashStatuId = audit.WithdrawCashStatuId
                     };
                 }
                 return null;

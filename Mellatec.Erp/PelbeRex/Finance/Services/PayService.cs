@@ -282,7 +282,7 @@ namespace PelbeRex.Finance.Services
                         user.Customer.CustomerCode, user.UserId, user.Username,
                        customerOrder.OrderNo, discount_amount) != null)
                     {
-                        customerOrder.PaidAmount = (decimal)(alreadyPaidAmount + discount_amount);
+                        customerOrder.PaidAmount = alreadyPaidAmount + discount_amount;
                         couponConsumed = true;
 
                         if (customerOrder.PaidAmount > totalAmount)

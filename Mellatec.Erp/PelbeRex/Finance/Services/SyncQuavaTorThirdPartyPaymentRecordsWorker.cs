@@ -103,7 +103,7 @@ namespace PelbeRex.Finance.Services
                         continue;
                     }
 
-                    TimeSpan time = (TimeSpan)(DateTime.Now - item.CreationTime);
+                    TimeSpan time = DateTime.Now - item.CreationTime;
                     if (time.TotalMinutes < 3)
                     {
                         continue;
@@ -185,7 +185,7 @@ namespace PelbeRex.Finance.Services
                             }
                             else if (result1.PayStatus == "W" || result1.PayStatus == "P" || result1.PayStatus == "W1")
                             {
-                                TimeSpan time1 = (TimeSpan)(DateTime.Now - item.CreationTime);
+                                TimeSpan time1 = DateTime.Now - item.CreationTime;
                                 //大于8分钟则不再查询
                                 if (time1.TotalMinutes > 8)
                                 {
@@ -322,7 +322,7 @@ namespace PelbeRex.Finance.Services
                         }
                         else
                         {
-                            TimeSpan time2 = (TimeSpan)(DateTime.Now - item.CreationTime);
+                            TimeSpan time2 = DateTime.Now - item.CreationTime;
                             //大于8分钟则不再查询
                             if (time2.TotalMinutes > 8)
                             {

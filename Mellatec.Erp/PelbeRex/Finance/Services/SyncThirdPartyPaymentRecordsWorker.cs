@@ -744,7 +744,7 @@ namespace PelbeRex.Finance.Services
                                     }
                                     freightAmount = freightAmount + (decimal)box.CN2THFreightAmount;
                                     freightAmount2 = freightAmount2 + (decimal)box.TH2THFreightAmount;
-                                    freightAmount3 = freightAmount3 + (decimal)amount111;
+                                    freightAmount3 = freightAmount3 + amount111;
 
                                     db.Invoices2Boxes.AddObject(new Mellatec.Data.SqlClient.Invoices2Boxes()
                                     {

@@ -61,7 +61,7 @@ namespace PelbeRex.Finance.Services
                 // change is on or before the cutoff; with SettlementDay at 7, an order changed
                 // eight days ago is picked.
                 var List = (from a in entities.PurchaseOrders
-                            where a.PurchaseOrderTypeId == (int?)(byte)10 && a.IsSettlement == false && a.PurchaseGoodsStatuId == 10
+                            where a.PurchaseOrderTypeId == 10 && a.IsSettlement == false && a.PurchaseGoodsStatuId == 10
                             && a.ModifiedOn <= SettlementDay && a.DeletionStateCode == 0
                             select a).ToList();
 

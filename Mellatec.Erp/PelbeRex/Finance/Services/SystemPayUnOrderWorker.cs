@@ -53,7 +53,7 @@ namespace PelbeRex.Finance.Services
                                 var feeItem = entities.OrderItem2FinanceDetails.Where(
                                     p =>
                                     p.OrderId == orderModel.OrderId && (p.FeeItem == (int)Mellatec.Api.Enums.FeeItems.ServiceFee)
-                                        && p.Credit > (decimal?)0);
+                                        && p.Credit > 0);
                                 // Total positive service-fee credit on the order; with no such
                                 // rows Sum throws and the order is reported as failed.
                                 var hasFeeAmount = feeItem.Sum(p => p.Credit.Value);

@@ -294,7 +294,7 @@ namespace PelbeRex.Finance.ServicesBLL
             // Pages are rounded up, for example 45 rows at a page size of 20 give 3 pages. A
             // PageSize of 0 makes the double division infinite, and the int cast then gives an
             // undefined count.
-            PageCount = (int)Math.Ceiling((double)RowCount / (double)PageSize);
+            PageCount = (int)Math.Ceiling(RowCount / (double)PageSize);
             // Only the current page's rows are converted. The totals come from the separate count
             // table.
             return DataTableToList(ds.Tables[0]);

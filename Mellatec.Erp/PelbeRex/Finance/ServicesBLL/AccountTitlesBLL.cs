@@ -186,7 +186,7 @@ namespace PelbeRex.Finance.ServicesBLL
             RowCount = (int)ds.Tables[1].Rows[0]["RowCount"];
             // Pages are rounded up, for example 41 rows at 10 per page give 5 pages. PageSize must
             // not be 0.
-            PageCount = (int)Math.Ceiling((double)RowCount / (double)PageSize);
+            PageCount = (int)Math.Ceiling(RowCount / (double)PageSize);
             return DataTableToList(ds.Tables[0]);
 		}
 		#endregion

@@ -46,7 +46,7 @@ namespace PelbeRex.Finance.ServicesBLL
                                     {
                                         // A mall account uses its name both as the account name
                                         // and as the description.
-                                        accountId = CreateBalanceAccount(bal.MallPayAccountName, (int)PayPalTypeEnum.Balance, (byte)AccountType, bal.MallPayAccountName, (Int64)bal.MallPayAccountId);//增加新账户
+                                        accountId = CreateBalanceAccount(bal.MallPayAccountName, (int)PayPalTypeEnum.Balance, (byte)AccountType, bal.MallPayAccountName, bal.MallPayAccountId);//增加新账户
                                     }
                                     break;
                                 case (int)AccountTypeEnum.Customer://创建客户账户
@@ -56,14 +56,14 @@ namespace PelbeRex.Finance.ServicesBLL
 
                                         // A customer account is named by its code, uses its name
                                         // as the description, and takes the wholesale pay type.
-                                        accountId = CreateBalanceAccount(customer.CustomerCode, (int)PayPalTypeEnum.WholeSaleAccount, (byte)AccountType, customer.CustomerName, (Int64)customer.CustomerId);//增加新账户
+                                        accountId = CreateBalanceAccount(customer.CustomerCode, (int)PayPalTypeEnum.WholeSaleAccount, (byte)AccountType, customer.CustomerName, customer.CustomerId);//增加新账户
                                     }
                                     break;
                                 case (int)AccountTypeEnum.Company://企业账户
                                     Mellatec.Data.SqlClient.Company c = erp.Companies.Where(o => o.DeletionStateCode == 0 && o.CompanyId == LinkId).FirstOrDefault();
                                     if (c != null)
                                     {
-                                        accountId = CreateBalanceAccount(c.CompanyName, (int)PayPalTypeEnum.Balance, (byte)AccountType, c.CompanyName, (Int64)c.CompanyId);
+                                        accountId = CreateBalanceAccount(c.CompanyName, (int)PayPalTypeEnum.Balance, (byte)AccountType, c.CompanyName, c.CompanyId);
                                     }
                                     break;
                             }
@@ -107,21 +107,21 @@ namespace PelbeRex.Finance.ServicesBLL
                                     {
                                         // This goes through Create, which returns the saved
                                         // entity, or null when nothing was written.
-                                        accountId = Create(bal.MallPayAccountName, (int)PayPalTypeEnum.Balance, (byte)AccountType, bal.MallPayAccountName, (Int64)bal.MallPayAccountId);//增加新账户
+                                        accountId = Create(bal.MallPayAccountName, (int)PayPalTypeEnum.Balance, (byte)AccountType, bal.MallPayAccountName, bal.MallPayAccountId);//增加新账户
                                     }
                                     break;
                                 case (int)AccountTypeEnum.Customer://创建客户账户
                                     Mellatec.Data.SqlClient.Customer customer = erp.Customers.Where(o => o.CustomerId == LinkId && o.DeletionStateCode == 0).FirstOrDefault();
                                     if (customer != null)
                                     {
-                                        accountId = Create(customer.CustomerCode, (int)PayPalTypeEnum.WholeSaleAccount, (byte)AccountType, customer.CustomerName, (Int64)customer.CustomerId);//增加新账户
+                                        accountId = Create(customer.CustomerCode, (int)PayPalTypeEnum.WholeSaleAccount, (byte)AccountType, customer.CustomerName, customer.CustomerId);//增加新账户
                                     }
                                     break;
                                 case (int)AccountTypeEnum.Company://企业账户
                                     Mellatec.Data.SqlClient.Company c = erp.Companies.Where(o => o.DeletionStateCode == 0 && o.CompanyId == LinkId).FirstOrDefault();
                                     if (c != null)
                                     {
-                                        accountId = Create(c.CompanyName, (int)PayPalTypeEnum.Balance, (byte)AccountType, c.CompanyName, (Int64)c.CompanyId);
+                                        accountId = Create(c.CompanyName, (int)PayPalTypeEnum.Balance, (byte)AccountType, c.CompanyName, c.CompanyId);
                                     }
                                     break;
                             }

@@ -749,7 +749,7 @@ namespace PelbeRex.Finance.ServicesBLL
             RowCount = (int)ds.Tables[1].Rows[0]["RowCount"];
             // The page count rounds up, so a partial last page counts as a page. For example, 45
             // rows with a page size of 20 gives ceiling(2.25) = 3 pages.
-            PageCount = (int)Math.Ceiling((double)(RowCount) / (double)(PageSize));
+            PageCount = (int)Math.Ceiling(RowCount / (double)(PageSize));
             IList<FeeTruck> list = DataTableToList(ds.Tables[0]);
             return list;
         }

@@ -22,7 +22,7 @@ namespace PelbeRex.Orders.Core
             using (var ef = new ErpEntities())
             {
                 // A DeletionStateCode of 0 marks a row that is not deleted.
-                var mallPayAccount = ef.MallPayAccounts.Where(e => e.DeletionStateCode == (byte)0);
+                var mallPayAccount = ef.MallPayAccounts.Where(e => e.DeletionStateCode == 0);
                 List<MallPayAccount> listMallPayAccount = new List<MallPayAccount>();
                 // ToList runs the query while the context is open; each p.Mall access may then
                 // cost one lazy-load query.

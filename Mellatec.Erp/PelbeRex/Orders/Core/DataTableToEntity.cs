@@ -226,8 +226,8 @@ namespace PelbeRex.Orders.Core
             item.PurchaseFinancialStatuId = Mellatec.Utilities.Helpers.DataTypeHelper.GetByte(dr["PurchaseFinancialStatuId"].ToString());
             // An empty ToString() covers DBNull, so a missing status becomes null instead of
             // reaching Convert.ToByte, which would throw on DBNull.
-            item.PurchaseExtraGoodsStatuId = dr["PurchaseExtraGoodsStatuId"].ToString().Equals("") ? (byte?)null : Convert.ToByte(dr["PurchaseExtraGoodsStatuId"]);
-            item.PurchaseExtraFinancialStatuId = dr["PurchaseExtraFinancialStatuId"].ToString().Equals("") ? (byte?)null : Convert.ToByte(dr["PurchaseExtraFinancialStatuId"]);
+            item.PurchaseExtraGoodsStatuId = dr["PurchaseExtraGoodsStatuId"].ToString().Equals("") ? null : Convert.ToByte(dr["PurchaseExtraGoodsStatuId"]);
+            item.PurchaseExtraFinancialStatuId = dr["PurchaseExtraFinancialStatuId"].ToString().Equals("") ? null : Convert.ToByte(dr["PurchaseExtraFinancialStatuId"]);
             item.DeletionStateCode = Mellatec.Utilities.Helpers.DataTypeHelper.GetByte(dr["DeletionStateCode"].ToString());
             item.TransferedToWmsOn = Mellatec.Utilities.Helpers.DataTypeHelper.GetDateTimeNull(dr["TransferedToWmsOn"]);
             item.PayRemark = dr["PayRemark"].ToString();
@@ -255,7 +255,7 @@ namespace PelbeRex.Orders.Core
             item.LastSynchedOn = Mellatec.Utilities.Helpers.DataTypeHelper.GetDateTimeNull(dr["LastSynchedOn"].ToString());
             item.IsCreatedBySeller = Mellatec.Utilities.Helpers.DataTypeHelper.GetBoolNull(dr["IsCreatedBySeller"].ToString());
             // Same null handling as the extra status columns above.
-            item.PurchaseOrderSourceId = dr["PurchaseOrderSourceId"].ToString().Equals("") ? (byte?)null : Convert.ToByte(dr["PurchaseOrderSourceId"]);
+            item.PurchaseOrderSourceId = dr["PurchaseOrderSourceId"].ToString().Equals("") ? null : Convert.ToByte(dr["PurchaseOrderSourceId"]);
             item.MallName = dr["MallName"].ToString();
             item.DefaultPayAccountId = Mellatec.Utilities.Helpers.DataTypeHelper.GetIntNull(dr["DefaultPayAccountId"]);
             item.FinancialStatu = dr["FinancialStatu"].ToString();
@@ -322,7 +322,7 @@ namespace PelbeRex.Orders.Core
                     item.PurchaseItemFinancialStatuId = Mellatec.Utilities.Helpers.DataTypeHelper.GetByte(dr["PurchaseItemFinancialStatuId"].ToString());
                     // Null or empty becomes null. Convert.ToByte is reached only when a value
                     // exists.
-                    item.PurchaseExtraGoodsStatuId = string.IsNullOrEmpty(dr["PurchaseExtraGoodsStatuId"].ToString()) ? (byte?)null : Convert.ToByte(dr["PurchaseExtraGoodsStatuId"]);
+                    item.PurchaseExtraGoodsStatuId = string.IsNullOrEmpty(dr["PurchaseExtraGoodsStatuId"].ToString()) ? null : Convert.ToByte(dr["PurchaseExtraGoodsStatuId"]);
                     item.WmsReceivedOn = Mellatec.Utilities.Helpers.DataTypeHelper.GetDateTimeNull(dr["WmsReceivedOn"]);
                     item.WmsStockOn = Mellatec.Utilities.Helpers.DataTypeHelper.GetDateTimeNull(dr["WmsStockOn"]);
                     item.WmsStockNo = Mellatec.Utilities.Helpers.DataTypeHelper.GetString(dr["WmsStockNo"]);

@@ -456,7 +456,7 @@ namespace PelbeRex.Orders.Core
                 // on the list passed in.
                 var paramets = new SqlParameter[] { 
                     new SqlParameter("@xml", xml),
-                    new SqlParameter("@status", (object)7)
+                    new SqlParameter("@status", 7)
                 };
                 // Only the first table of the returned set is read, and only its first row and
                 // first column are used.

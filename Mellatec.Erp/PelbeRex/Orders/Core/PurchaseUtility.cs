@@ -284,7 +284,7 @@ public class PurchaseUtility
 				UniqueId = Guid.NewGuid()
 			};
 			// Running goods total, price × quantity. For example, 12.50 × 3 adds 37.50.
-			goodsAmount += newPurchaseItem.PurchasePrice * (decimal)newPurchaseItem.PurchaseQuantity;
+			goodsAmount += newPurchaseItem.PurchasePrice * newPurchaseItem.PurchaseQuantity;
 			db.PurchaseItems.AddObject(newPurchaseItem);
 			newPurchaseItems.Add(newPurchaseItem);
 		}
@@ -631,7 +631,7 @@ public class PurchaseUtility
 				ProductId = poi.OutProductId,
 				ProductUrl = poi.GoodUrl
 			});
-			goodsAmount += newPurchaseItem.PurchasePrice * (decimal)newPurchaseItem.PurchaseQuantity;
+			goodsAmount += newPurchaseItem.PurchasePrice * newPurchaseItem.PurchaseQuantity;
 			db.PurchaseItems.AddObject(newPurchaseItem);
 			newPurchaseItems.Add(newPurchaseItem);
 		}
@@ -668,7 +668,7 @@ public class PurchaseUtility
 			// plus that freight, computed in double.
 			decimal shopFreight = customerOrder.CustomerOrder2Shops.FirstOrDefault((CustomerOrder2Shops p) => p.ShopId == shop_id)?.Cn2CnFreight ?? 0m;
 			createPurchaseOrderInput.Token = sessionKey;
-			createPurchaseOrderInput.PlannedAmount = createPurchaseOrderInput.Lines.Sum((OrderLineInput p) => (double)p.Qty * p.Price) + (double)shopFreight;
+			createPurchaseOrderInput.PlannedAmount = createPurchaseOrderInput.Lines.Sum((OrderLineInput p) => p.Qty * p.Price) + (double)shopFreight;
 			ITaobaoPurchaseService service2 = Kernel.GetService<ITaobaoPurchaseService>();
 			PreviewPurchaseOrderDto previewPurchaseOrderDto = service2.PreviewPurchaseOrder(mallAgentAccount.AccountId, createPurchaseOrderInput);
 			if (!string.IsNullOrEmpty(previewPurchaseOrderDto.Message))
@@ -800,7 +800,7 @@ public class PurchaseUtility
 	public static bool SavePurchaseOrderForSeller(Db db, List<PurchaseOrderItem> items, bool isBySystem, long order_id, decimal cn2cn_freight_amount, long shop_id)
 	{
 		Guid page_unique_id = new Guid("F6304D01-41C4-487B-A978-718CA89E624E");
-		CustomerOrder customerOrder = ((ErpEntities)db).CustomerOrders.First((CustomerOrder p) => p.OrderId == order_id);
+		CustomerOrder customerOrder = db.CustomerOrders.First((CustomerOrder p) => p.OrderId == order_id);
 		string sequenceNo = DB.GetSequenceNo<string>("PurchaseOrders", "SellerOrderNo", DB.DataBase.ErpSeller);
 		// Out trade number is the customer id followed by the seller sequence. For example,
 		// customer 42 and sequence 0007 give "420007".
@@ -817,10 +817,10 @@ public class PurchaseUtility
 			throw new Exception("采购订单里面的SKU明细，必须至少有一个SKU的数量大于0。");
 		}
 		Shop shop = PurchaseBuyerOrderDAL.GetShop(shop_id).FirstOrDefault();
-		MallAgentAccount mallAgentAccount = ((ErpEntities)db).MallAgentAccounts.First((MallAgentAccount o) => o.AccountName == "店铺采购账户");
+		MallAgentAccount mallAgentAccount = db.MallAgentAccounts.First((MallAgentAccount o) => o.AccountName == "店铺采购账户");
 		if (PurchaseBuyerOrderDAL.GetPurchaseOrder(null, null, outTradeSN, null, shop.MallId).FirstOrDefault() != null)
 		{
-			throw new Exception($"在 {((ErpEntities)db).Malls.First((Mall o) => o.MallId == shop.MallId).MallName} 中已经由了外网订单号 {outTradeSN}。");
+			throw new Exception($"在 {db.Malls.First((Mall o) => o.MallId == shop.MallId).MallName} 中已经由了外网订单号 {outTradeSN}。");
 		}
 		PurchaseOrder purchaseOrder = new PurchaseOrder();
 		purchaseOrder.PurchaseOrderSourceId = 20;
@@ -853,7 +853,7 @@ public class PurchaseUtility
 		purchaseOrder.ReceiveMobile = warehouses.Mobile;
 		purchaseOrder.PurchaseOrderTypeId = 10;
 		purchaseOrder.UniqueId = Guid.NewGuid();
-		((ErpEntities)db).PurchaseOrders.AddObject(purchaseOrder);
+        db.PurchaseOrders.AddObject(purchaseOrder);
 		foreach (PurchaseOrderItem poi in items)
 		{
 			PurchaseItem purchaseItem = new PurchaseItem
@@ -878,7 +878,7 @@ public class PurchaseUtility
 				PurchaseItemFinancialStatuId = 2,
 				UniqueId = Guid.NewGuid()
 			};
-			((ErpEntities)db).PurchaseItems.AddObject(purchaseItem);
+            db.PurchaseItems.AddObject(purchaseItem);
 		}
 		string purchaseMode = (isBySystem ? "系统购买" : "手动购买");
 		CustomerOrderTrace customerOrderTrace = new CustomerOrderTrace();
@@ -890,14 +890,14 @@ public class PurchaseUtility
 		customerOrderTrace.Param2 = purchaseMode;
 		customerOrderTrace.CreateOn = DateTime.Now;
 		customerOrderTrace.UniqueId = Guid.NewGuid();
-		((ErpEntities)db).CustomerOrderTraces.AddObject(customerOrderTrace);
-		if (((ErpEntities)db).SaveChanges() <= 0)
+        db.CustomerOrderTraces.AddObject(customerOrderTrace);
+		if (db.SaveChanges() <= 0)
 		{
 			return true;
 		}
-		Kernel.GetService<ICustomerOrderStatusManager>().Purchase((ErpEntities)db, purchaseOrder, MellatecContext.Current.User.UserId, MellatecContext.Current.User.NativeName, purchaseOrder.PurchasedOn);
+		Kernel.GetService<ICustomerOrderStatusManager>().Purchase(db, purchaseOrder, MellatecContext.Current.User.UserId, MellatecContext.Current.User.NativeName, purchaseOrder.PurchasedOn);
 		Mellatec.Trace.ServerSide.Instance.Info(purchaseMode + customerOrder.OrderNo + "订单，采购单号：" + purchaseOrder.PurchaseOrderNo, null, page_unique_id, purchaseOrder.UniqueId);
-		Kernel.GetService<IOrderStatusService>().UpdateCustomerOrderStatus((ErpEntities)db, customerOrder.UniqueId);
+		Kernel.GetService<IOrderStatusService>().UpdateCustomerOrderStatus(db, customerOrder.UniqueId);
 		return true;
 	}
 

@@ -99,7 +99,7 @@ namespace PelbeRex.Orders.Services
             {
                 // The finish time is cleared whenever some item is still open, so an order that
                 // was finished becomes unfinished again if a later change reopens an item.
-                customerOrder.PurchaseFinishedOn = (DateTime?)null;
+                customerOrder.PurchaseFinishedOn = null;
                 is_modified = true;
             }
 
@@ -132,7 +132,7 @@ namespace PelbeRex.Orders.Services
                 // with 1 returned counts 3, while unsigned with quantity 5 counts 5. The order is
                 // finished only when these plus the item's returns equal PurchaseQuantity.
                 if (purchaseItem.PurchaseQuantity != purchaseItem.ExpressOrders2PurchaseItems.Sum(
-                    (Func<ExpressOrders2PurchaseItems, int>)(p => p.SignQuantity != null ? p.SignQuantity.Value - (p.ReturnQuantity != null ? p.ReturnQuantity.Value : 0) : p.Quantity)) + (purchaseItem.ReturnOrderItems.Count > 0 ? purchaseItem.ReturnOrderItems.Sum(p => p.ReturnQuantity) : 0))
+                    p => p.SignQuantity != null ? p.SignQuantity.Value - (p.ReturnQuantity != null ? p.ReturnQuantity.Value : 0) : p.Quantity) + (purchaseItem.ReturnOrderItems.Count > 0 ? purchaseItem.ReturnOrderItems.Sum(p => p.ReturnQuantity) : 0))
                 {
                     finished = false;
                     break;
@@ -144,13 +144,13 @@ namespace PelbeRex.Orders.Services
             }
             else
             {
-                purchased_order.SellerSendFinishedOn = (DateTime?)null;
+                purchased_order.SellerSendFinishedOn = null;
             }
             // Purchase orders with source 25 are linked to stocking applications rather than
             // customer orders, so customer-order seller-send times are not updated for them.
             if (purchased_order.PurchaseOrderSourceId != 25)
             {
-                this.utils.GetCustomerOrder(db, purchased_order).ForEach((Action<CustomerOrder>)(customerOrder =>
+                this.utils.GetCustomerOrder(db, purchased_order).ForEach(customerOrder =>
                 {
                     bool sendFinished = true;
                     if (customerOrder.SellerSendStartedOn == null)
@@ -165,9 +165,9 @@ namespace PelbeRex.Orders.Services
                             // signed-minus-returned figure used for the purchase order above, so
                             // the two levels can disagree on whether sending is finished.
                             if (p2.Quantity != p2.PurchaseItems.Sum(
-                                (Func<PurchaseItem, int>)(purchaseItem => purchaseItem.ExpressOrders2PurchaseItems.Sum(
-                                    (Func<ExpressOrders2PurchaseItems, int>)(e => e.Quantity)))) + (p2.ReturnOrderItems.Count > 0 ? p2.ReturnOrderItems.Sum(
-                                    (Func<ReturnOrderItem, int>)(c => c.ReturnQuantity)) : 0) && (int)p2.Status <= 200)
+                                purchaseItem => purchaseItem.ExpressOrders2PurchaseItems.Sum(
+                                    e => e.Quantity)) + (p2.ReturnOrderItems.Count > 0 ? p2.ReturnOrderItems.Sum(
+                                    c => c.ReturnQuantity) : 0) && p2.Status <= 200)
                             {
                                 sendFinished = false;
                                 break;
@@ -180,9 +180,9 @@ namespace PelbeRex.Orders.Services
                     }
                     else
                     {
-                        customerOrder.SellerSendFinishedOn = (DateTime?)null;
+                        customerOrder.SellerSendFinishedOn = null;
                     }
-                }));
+                });
             }
 
             // One save covers both the purchase order and every linked customer order, so either
@@ -260,9 +260,9 @@ namespace PelbeRex.Orders.Services
                         // Items with zero quantity or status above 200 are ignored, matching the
                         // rules used for purchase and seller send.
                         if (customerOrderItem.Quantity != customerOrderItem.PurchaseItems.Sum(
-                                   (Func<PurchaseItem, int>)(purchaseItem => purchaseItem.StockInOrderDetails.Sum(
-                                       (Func<StockInOrderDetail, int>)(e => e.Quantity)))) + (customerOrderItem.ReturnOrderItems.Count > 0 ? customerOrderItem.ReturnOrderItems.Sum(
-                                   (Func<ReturnOrderItem, int>)(c => c.ReturnQuantity)) : 0) && customerOrderItem.Status <= 200)
+                                   purchaseItem => purchaseItem.StockInOrderDetails.Sum(
+                                       e => e.Quantity)) + (customerOrderItem.ReturnOrderItems.Count > 0 ? customerOrderItem.ReturnOrderItems.Sum(
+                                   c => c.ReturnQuantity) : 0) && customerOrderItem.Status <= 200)
                         {
                             finished = false;
                             break;
@@ -304,9 +304,9 @@ namespace PelbeRex.Orders.Services
                     // InStockStatusId 15 count as sent out; the Count check makes an empty match
                     // give 0.
                     if (purchase_item.PurchaseQuantity != (purchase_item.StockInOrderDetails.Where(s => s.StockInOrder.BoxId != null && s.StockInOrder.StockOutBox.InStockStatusId == 15).Count() > 0 ? purchase_item.StockInOrderDetails.Where(s => s.StockInOrder.BoxId != null && s.StockInOrder.StockOutBox.InStockStatusId == 15).Sum(
-                               (Func<StockInOrderDetail, int>)(p => p.Quantity)) : 0)
+                               p => p.Quantity) : 0)
                                + (purchase_item.ReturnOrderItems.Count == 0 ? 0 : purchase_item.ReturnOrderItems.Sum(
-                               (Func<ReturnOrderItem, int>)(p => p.ReturnQuantity))))
+                               p => p.ReturnQuantity)))
                     {
                         finished = false;
                         break;
@@ -339,9 +339,9 @@ namespace PelbeRex.Orders.Services
                         if (customerOrderItem.Quantity != 0)
                         {
                             if (customerOrderItem.Quantity != (purchaseOrder.StockInOrderDetails.Where(s => s.StockInOrder.BoxId != null && s.StockInOrder.StockOutBox.InStockStatusId == 15).Count() > 0 ? purchaseOrder.StockInOrderDetails.Where(s => s.StockInOrder.BoxId != null && s.StockInOrder.StockOutBox.InStockStatusId == 15).Sum(
-                                   (Func<StockInOrderDetail, int>)(e => e.Quantity)) : 0)
+                                   e => e.Quantity) : 0)
                                    + (customerOrderItem.ReturnOrderItems.Count > 0 ? customerOrderItem.ReturnOrderItems.Sum(
-                                   (Func<ReturnOrderItem, int>)(c => c.ReturnQuantity)) : 0) && customerOrderItem.Status <= 200)
+                                   c => c.ReturnQuantity) : 0) && customerOrderItem.Status <= 200)
                             {
                                 finished = false;
                                 break;
@@ -374,11 +374,11 @@ namespace PelbeRex.Orders.Services
         {
             foreach (PurchaseItem purchaseItem in putchase_items)
             {
-                purchaseItem.PurchaseItemGoodsStatuId = (byte)5;
+                purchaseItem.PurchaseItemGoodsStatuId = 5;
                 CustomerOrderItem customerOrderItem = purchaseItem.CustomerOrderItem;
                 customerOrderItem.Status = (byte)customer_order_item_status;
                 // Audit fields come from the current user context, so this needs a signed-in user.
-                customerOrderItem.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                customerOrderItem.ModifiedById = MellatecContext.Current.User.UserId;
                 customerOrderItem.ModifiedByName = MellatecContext.Current.User.NativeName;
                 customerOrderItem.ModifiedOn = DateTime.Now;
             }
@@ -391,10 +391,10 @@ namespace PelbeRex.Orders.Services
                 PurchaseOrderItem item = purchaseOrderItem1;
                 // FirstOrDefault may return null, and the next line dereferences it, so every
                 // given PurchaseItemId must exist.
-                PurchaseItem purchaseItem = Queryable.FirstOrDefault<PurchaseItem>(db.PurchaseItems, (System.Linq.Expressions.Expression<Func<PurchaseItem, bool>>)(p => (long)p.PurchaseItemId == item.PurchaseItemId));
+                PurchaseItem purchaseItem = Queryable.FirstOrDefault<PurchaseItem>(db.PurchaseItems, p => p.PurchaseItemId == item.PurchaseItemId);
                 CustomerOrderItem customerOrderItem = purchaseItem.CustomerOrderItem;
                 CustomerOrder customerOrder = customerOrderItem.CustomerOrder;
-                List<CustomerOrderItem> list = Queryable.Where<CustomerOrderItem>(db.CustomerOrderItems, (System.Linq.Expressions.Expression<Func<CustomerOrderItem, bool>>)(p => (long)p.OrderId == (long)customerOrder.OrderId)).ToList<CustomerOrderItem>();
+                List<CustomerOrderItem> list = Queryable.Where<CustomerOrderItem>(db.CustomerOrderItems, p => p.OrderId == customerOrder.OrderId).ToList<CustomerOrderItem>();
                 // Express item statuses 2, 4 and 3 are handled; any other value leaves the goods
                 // and item statuses as they are, but the audit fields and extra goods status are
                 // still written below.
@@ -403,82 +403,82 @@ namespace PelbeRex.Orders.Services
                     case 2:
                         // Goods statuses of 200 or more are treated as final and are not
                         // overwritten by logistics events.
-                        if (purchaseItem.PurchaseItemGoodsStatuId < (byte)200)
+                        if (purchaseItem.PurchaseItemGoodsStatuId < 200)
                         {
                             // AllowQuantity replaces the shipped quantity when it is set; a total
                             // of zero sends the item to the 201/206 pair instead of 155/100.
-                            int allowedQuantity = Enumerable.Sum<ExpressOrders2PurchaseItems>(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
+                            int allowedQuantity = Enumerable.Sum<ExpressOrders2PurchaseItems>(purchaseItem.ExpressOrders2PurchaseItems, o =>
                             {
                                 int? allowQuantity = o.AllowQuantity;
                                 if (!allowQuantity.HasValue)
                                     return o.Quantity;
                                 return allowQuantity.Value;
-                            }));
+                            });
                             if (allowedQuantity > 0)
                             {
-                                purchaseItem.PurchaseItemGoodsStatuId = (byte)155;
-                                customerOrderItem.Status = (byte)100;
+                                purchaseItem.PurchaseItemGoodsStatuId = 155;
+                                customerOrderItem.Status = 100;
                             }
                             else
                             {
-                                purchaseItem.PurchaseItemGoodsStatuId = (byte)201;
-                                customerOrderItem.Status = (byte)206;
+                                purchaseItem.PurchaseItemGoodsStatuId = 201;
+                                customerOrderItem.Status = 206;
                             }
                         }
                         break;
                     case 4:
-                        if (purchaseItem.PurchaseItemGoodsStatuId < (byte)200)
+                        if (purchaseItem.PurchaseItemGoodsStatuId < 200)
                         {
-                            int allowedQuantity = Enumerable.Sum<ExpressOrders2PurchaseItems>(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
+                            int allowedQuantity = Enumerable.Sum<ExpressOrders2PurchaseItems>(purchaseItem.ExpressOrders2PurchaseItems, o =>
                             {
                                 int? allowQuantity = o.AllowQuantity;
                                 if (!allowQuantity.HasValue)
                                     return o.Quantity;
                                 return allowQuantity.Value;
-                            }));
+                            });
                             if (allowedQuantity > 0)
                             {
-                                purchaseItem.PurchaseItemGoodsStatuId = (byte)160;
-                                customerOrderItem.Status = (byte)207;
+                                purchaseItem.PurchaseItemGoodsStatuId = 160;
+                                customerOrderItem.Status = 207;
                             }
                             else
                             {
-                                purchaseItem.PurchaseItemGoodsStatuId = (byte)202;
-                                customerOrderItem.Status = (byte)207;
+                                purchaseItem.PurchaseItemGoodsStatuId = 202;
+                                customerOrderItem.Status = 207;
                             }
                         }
                         break;
                     case 3:
-                        if (purchaseItem.PurchaseItemGoodsStatuId < (byte)200)
+                        if (purchaseItem.PurchaseItemGoodsStatuId < 200)
                         {
                             // For status 3 the signed quantity is used in place of AllowQuantity,
                             // falling back to the shipped quantity when unsigned.
-                            int signedQuantity = Enumerable.Sum<ExpressOrders2PurchaseItems>(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
+                            int signedQuantity = Enumerable.Sum<ExpressOrders2PurchaseItems>(purchaseItem.ExpressOrders2PurchaseItems, o =>
                             {
                                 int? signQuantity = o.SignQuantity;
                                 if (!signQuantity.HasValue)
                                     return o.Quantity;
                                 return signQuantity.Value;
-                            }));
+                            });
                             if (signedQuantity > 0)
                             {
-                                purchaseItem.PurchaseItemGoodsStatuId = (byte)151;
-                                customerOrderItem.Status = (byte)105;
+                                purchaseItem.PurchaseItemGoodsStatuId = 151;
+                                customerOrderItem.Status = 105;
                             }
                             else
                             {
-                                purchaseItem.PurchaseItemGoodsStatuId = (byte)205;
-                                customerOrderItem.Status = (byte)208;
+                                purchaseItem.PurchaseItemGoodsStatuId = 205;
+                                customerOrderItem.Status = 208;
                             }
                         }
                         break;
                 }
-                purchaseItem.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                purchaseItem.ModifiedById = MellatecContext.Current.User.UserId;
                 purchaseItem.ModifiedByName = MellatecContext.Current.User.NativeName;
                 purchaseItem.ModifiedOn = DateTime.Now;
                 purchaseItem.PurchaseExtraGoodsStatuId = item.ExtraGoodsStatuId;
                 customerOrderItem.ExtraGoodsStatuId = item.ExtraGoodsStatuId;
-                customerOrderItem.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                customerOrderItem.ModifiedById = MellatecContext.Current.User.UserId;
                 customerOrderItem.ModifiedByName = MellatecContext.Current.User.NativeName;
                 customerOrderItem.ModifiedOn = DateTime.Now;
                 // The purchase and customer order statuses are recomputed after every item, so an
@@ -497,17 +497,17 @@ namespace PelbeRex.Orders.Services
         {
             foreach (PurchaseNew item in purchaseNewList)
             {
-                var model = Queryable.FirstOrDefault<PurchaseItem>(db.PurchaseItems, (System.Linq.Expressions.Expression<Func<PurchaseItem, bool>>)(p => (long)p.PurchaseItemId == item.PurchaseItemId));
+                var model = Queryable.FirstOrDefault<PurchaseItem>(db.PurchaseItems, p => p.PurchaseItemId == item.PurchaseItemId);
                 CustomerOrderItem customerOrderItem = model.CustomerOrderItem;
                 CustomerOrder customerOrder = customerOrderItem.CustomerOrder;
                 // The result of this query is discarded; it only loads the order's items into the
                 // context.
-                Queryable.Where<CustomerOrderItem>(db.CustomerOrderItems, (System.Linq.Expressions.Expression<Func<CustomerOrderItem, bool>>)(p => (long)p.OrderId == (long)customerOrder.OrderId)).ToList<CustomerOrderItem>();
+                Queryable.Where<CustomerOrderItem>(db.CustomerOrderItems, p => p.OrderId == customerOrder.OrderId).ToList<CustomerOrderItem>();
                 switch (item.ExpressOrderItemStatuId)
                 {
                     case 2:
-                        model.PurchaseItemGoodsStatuId = (byte)155;
-                        model.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                        model.PurchaseItemGoodsStatuId = 155;
+                        model.ModifiedById = MellatecContext.Current.User.UserId;
                         model.ModifiedByName = MellatecContext.Current.User.NativeName;
                         model.ModifiedOn = DateTime.Now;
 
@@ -515,41 +515,41 @@ namespace PelbeRex.Orders.Services
                         // and 3 returned, the customer item takes 206 instead of 100.
                         if (model.PurchaseQuantity == model.ReturnOrderItems.Sum(o => o.ReturnQuantity))
                         {
-                            customerOrderItem.Status = (byte)206;
+                            customerOrderItem.Status = 206;
                         }
                         else
                         {
-                            customerOrderItem.Status = (byte)100;
+                            customerOrderItem.Status = 100;
                         }
-                        customerOrderItem.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                        customerOrderItem.ModifiedById = MellatecContext.Current.User.UserId;
                         customerOrderItem.ModifiedByName = MellatecContext.Current.User.NativeName;
                         customerOrderItem.ModifiedOn = DateTime.Now;
                         break;
                     case 4:
-                        model.PurchaseItemGoodsStatuId = (byte)160;
-                        model.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                        model.PurchaseItemGoodsStatuId = 160;
+                        model.ModifiedById = MellatecContext.Current.User.UserId;
                         model.ModifiedByName = MellatecContext.Current.User.NativeName;
                         model.ModifiedOn = DateTime.Now;
-                        customerOrderItem.Status = (byte)207;
-                        customerOrderItem.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                        customerOrderItem.Status = 207;
+                        customerOrderItem.ModifiedById = MellatecContext.Current.User.UserId;
                         customerOrderItem.ModifiedByName = MellatecContext.Current.User.NativeName;
                         customerOrderItem.ModifiedOn = DateTime.Now;
                         break;
                     case 3:
 
-                        model.PurchaseItemGoodsStatuId = (byte)203;
-                        model.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                        model.PurchaseItemGoodsStatuId = 203;
+                        model.ModifiedById = MellatecContext.Current.User.UserId;
                         model.ModifiedByName = MellatecContext.Current.User.NativeName;
                         model.ModifiedOn = DateTime.Now;
                         if (model.PurchaseQuantity == model.ReturnOrderItems.Sum(o => o.ReturnQuantity))
                         {
-                            customerOrderItem.Status = (byte)208;
+                            customerOrderItem.Status = 208;
                         }
                         else
                         {
-                            customerOrderItem.Status = (byte)105;
+                            customerOrderItem.Status = 105;
                         }
-                        customerOrderItem.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                        customerOrderItem.ModifiedById = MellatecContext.Current.User.UserId;
                         customerOrderItem.ModifiedByName = MellatecContext.Current.User.NativeName;
                         customerOrderItem.ModifiedOn = DateTime.Now;
                         break;
@@ -578,7 +578,7 @@ namespace PelbeRex.Orders.Services
                 // recomputed for whichever is set.
                 if (p.OrderGoodId != null)
                 {
-                    p.CustomerOrderItem.Status = (byte)140;
+                    p.CustomerOrderItem.Status = 140;
                     orderStatusService.UpdateCustomerOrderStatus(db, p.CustomerOrderItem.CustomerOrder.UniqueId);
                 }
                 else if (p.StockOrderItemID != null)
@@ -607,7 +607,7 @@ namespace PelbeRex.Orders.Services
                 p.PurchaseItemGoodsStatuId = 4;
                 if (p.OrderGoodId != null)
                 {
-                    p.CustomerOrderItem.Status = (byte)9;
+                    p.CustomerOrderItem.Status = 9;
                     orderStatusService.UpdateCustomerOrderStatus(db, p.CustomerOrderItem.CustomerOrder.UniqueId);
                 }
                 else if (p.StockOrderItemID != null)
@@ -633,122 +633,122 @@ namespace PelbeRex.Orders.Services
             foreach (PurchaseOrderItem purchaseOrderItem1 in purchase_item_list)
             {
                 PurchaseOrderItem item = purchaseOrderItem1;
-                PurchaseItem purchaseItem = Queryable.FirstOrDefault<PurchaseItem>(db.PurchaseItems, (System.Linq.Expressions.Expression<Func<PurchaseItem, bool>>)(p => (long)p.PurchaseItemId == item.PurchaseItemId));
+                PurchaseItem purchaseItem = Queryable.FirstOrDefault<PurchaseItem>(db.PurchaseItems, p => p.PurchaseItemId == item.PurchaseItemId);
                 CustomerOrderItem customerOrderItem = purchaseItem.CustomerOrderItem;
                 CustomerOrder customerOrder = customerOrderItem.CustomerOrder;
-                List<CustomerOrderItem> customerOrderItemList = Queryable.Where(db.CustomerOrderItems, (System.Linq.Expressions.Expression<Func<CustomerOrderItem, bool>>)(p => (long)p.OrderId == (long)customerOrder.OrderId)).ToList();
+                List<CustomerOrderItem> customerOrderItemList = Queryable.Where(db.CustomerOrderItems, p => p.OrderId == customerOrder.OrderId).ToList();
                 switch (item.ExpressOrderItemStatuId)
                 {
                     case 2:
-                        if (purchaseItem.PurchaseItemGoodsStatuId < (byte)200)
+                        if (purchaseItem.PurchaseItemGoodsStatuId < 200)
                         {
                             // Return mode 1 on status 2 forces 4/9 and skips the quantity check;
                             // break leaves the switch, not the loop, so the audit fields below are
                             // still written.
                             if (return_mode_id.HasValue)
                             {
-                                int? returnMode = return_mode_id.HasValue ? new int?((int)return_mode_id.GetValueOrDefault()) : new int?();
+                                int? returnMode = return_mode_id.HasValue ? new int?(return_mode_id.GetValueOrDefault()) : new int?();
                                 int num1 = 1;
                                 if (returnMode.GetValueOrDefault() == num1 & returnMode.HasValue)
                                 {
-                                    purchaseItem.PurchaseItemGoodsStatuId = (byte)4;
-                                    customerOrderItem.Status = (byte)9;
+                                    purchaseItem.PurchaseItemGoodsStatuId = 4;
+                                    customerOrderItem.Status = 9;
                                     break;
                                 }
                             }
-                            int allowedQuantity = Enumerable.Sum(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
+                            int allowedQuantity = Enumerable.Sum(purchaseItem.ExpressOrders2PurchaseItems, o =>
                             {
                                 int? allowQuantity = o.AllowQuantity;
                                 if (!allowQuantity.HasValue)
                                     return o.Quantity;
                                 return allowQuantity.Value;
-                            }));
+                            });
                             if (allowedQuantity > 0)
                             {
-                                purchaseItem.PurchaseItemGoodsStatuId = (byte)155;
-                                customerOrderItem.Status = (byte)100;
+                                purchaseItem.PurchaseItemGoodsStatuId = 155;
+                                customerOrderItem.Status = 100;
                                 break;
                             }
-                            purchaseItem.PurchaseItemGoodsStatuId = (byte)201;
-                            customerOrderItem.Status = (byte)206;
+                            purchaseItem.PurchaseItemGoodsStatuId = 201;
+                            customerOrderItem.Status = 206;
                             break;
                         }
                         break;
                     case 4:
-                        if (purchaseItem.PurchaseItemGoodsStatuId < (byte)200)
+                        if (purchaseItem.PurchaseItemGoodsStatuId < 200)
                         {
-                            int allowedQuantity = Enumerable.Sum(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
+                            int allowedQuantity = Enumerable.Sum(purchaseItem.ExpressOrders2PurchaseItems, o =>
                             {
                                 int? allowQuantity = o.AllowQuantity;
                                 if (!allowQuantity.HasValue)
                                     return o.Quantity;
                                 return allowQuantity.Value;
-                            }));
+                            });
                             if (allowedQuantity > 0)
                             {
-                                purchaseItem.PurchaseItemGoodsStatuId = (byte)160;
-                                customerOrderItem.Status = (byte)207;
+                                purchaseItem.PurchaseItemGoodsStatuId = 160;
+                                customerOrderItem.Status = 207;
                                 break;
                             }
-                            purchaseItem.PurchaseItemGoodsStatuId = (byte)202;
-                            customerOrderItem.Status = (byte)207;
+                            purchaseItem.PurchaseItemGoodsStatuId = 202;
+                            customerOrderItem.Status = 207;
                             break;
                         }
                         break;
                     case 3:
-                        if (purchaseItem.PurchaseItemGoodsStatuId < (byte)200)
+                        if (purchaseItem.PurchaseItemGoodsStatuId < 200)
                         {
                             // An extra goods status of 10 on status 3 resets the purchase item to
                             // 2 and the customer item to 9 before any quantity check.
                             if (item.ExtraGoodsStatuId == 10)
                             {
-                                purchaseItem.PurchaseItemGoodsStatuId = (byte)2;
-                                customerOrderItem.Status = (byte)9;
+                                purchaseItem.PurchaseItemGoodsStatuId = 2;
+                                customerOrderItem.Status = 9;
                                 break;
                             }
-                            int signedQuantity = Enumerable.Sum(purchaseItem.ExpressOrders2PurchaseItems, (Func<ExpressOrders2PurchaseItems, int>)(o =>
+                            int signedQuantity = Enumerable.Sum(purchaseItem.ExpressOrders2PurchaseItems, o =>
                             {
                                 int? signQuantity = o.SignQuantity;
                                 if (!signQuantity.HasValue)
                                     return o.Quantity;
                                 return signQuantity.Value;
-                            }));
+                            });
                             if (signedQuantity > 0)
                             {
-                                purchaseItem.PurchaseItemGoodsStatuId = (byte)151;
-                                customerOrderItem.Status = (byte)105;
+                                purchaseItem.PurchaseItemGoodsStatuId = 151;
+                                customerOrderItem.Status = 105;
                                 break;
                             }
-                            purchaseItem.PurchaseItemGoodsStatuId = (byte)205;
-                            customerOrderItem.Status = (byte)208;
+                            purchaseItem.PurchaseItemGoodsStatuId = 205;
+                            customerOrderItem.Status = 208;
                             break;
                         }
                         break;
                     case 7:
                         // Status 7 is handled only when a return mode is given: mode 1 gives
                         // 165/110, any other mode 210/210.
-                        if (purchaseItem.PurchaseItemGoodsStatuId < (byte)200 && return_mode_id.HasValue)
+                        if (purchaseItem.PurchaseItemGoodsStatuId < 200 && return_mode_id.HasValue)
                         {
-                            int? returnMode = return_mode_id.HasValue ? new int?((int)return_mode_id.GetValueOrDefault()) : new int?();
+                            int? returnMode = return_mode_id.HasValue ? new int?(return_mode_id.GetValueOrDefault()) : new int?();
                             int num1 = 1;
                             if (returnMode.GetValueOrDefault() == num1 & returnMode.HasValue)
                             {
-                                purchaseItem.PurchaseItemGoodsStatuId = (byte)165;
-                                customerOrderItem.Status = (byte)110;
+                                purchaseItem.PurchaseItemGoodsStatuId = 165;
+                                customerOrderItem.Status = 110;
                                 break;
                             }
-                            purchaseItem.PurchaseItemGoodsStatuId = (byte)210;
-                            customerOrderItem.Status = (byte)210;
+                            purchaseItem.PurchaseItemGoodsStatuId = 210;
+                            customerOrderItem.Status = 210;
                             break;
                         }
                         break;
                 }
-                purchaseItem.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                purchaseItem.ModifiedById = MellatecContext.Current.User.UserId;
                 purchaseItem.ModifiedByName = MellatecContext.Current.User.NativeName;
                 purchaseItem.ModifiedOn = DateTime.Now;
                 purchaseItem.PurchaseExtraGoodsStatuId = item.ExtraGoodsStatuId;
                 customerOrderItem.ExtraGoodsStatuId = item.ExtraGoodsStatuId;
-                customerOrderItem.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                customerOrderItem.ModifiedById = MellatecContext.Current.User.UserId;
                 customerOrderItem.ModifiedByName = MellatecContext.Current.User.NativeName;
                 customerOrderItem.ModifiedOn = DateTime.Now;
                 Kernel.GetService<IOrderStatusService>().UpdatePurchaseOrderStatus(db, purchaseItem.PurchaseOrder.UniqueId);
@@ -766,14 +766,14 @@ namespace PelbeRex.Orders.Services
                 foreach (PurchaseOrderItem purchaseOrderItem1 in purchase_item_list)
                 {
                     PurchaseOrderItem item = purchaseOrderItem1;
-                    PurchaseItem purchaseItem = Queryable.FirstOrDefault<PurchaseItem>(db.PurchaseItems, (System.Linq.Expressions.Expression<Func<PurchaseItem, bool>>)(p => (long)p.PurchaseItemId == item.PurchaseItemId));
+                    PurchaseItem purchaseItem = Queryable.FirstOrDefault<PurchaseItem>(db.PurchaseItems, p => p.PurchaseItemId == item.PurchaseItemId);
                     PurchaseOrder purchaseOrder = purchaseItem?.PurchaseOrder;
                     if (purchaseItem != null)
                     {
                         // Only items with a goods status above 200 are rolled back; the status
                         // goes back according to whether the order is paid and whether shipping
                         // records exist.
-                        if (purchaseItem.PurchaseItemGoodsStatuId > (byte)200)
+                        if (purchaseItem.PurchaseItemGoodsStatuId > 200)
                         {
                             // A paid order keeps financial status 3 and returns to 4 when shipped
                             // or 2 when not; an unpaid order returns to 1 with financial status 2.
@@ -782,74 +782,74 @@ namespace PelbeRex.Orders.Services
                             {
                                 if (purchaseItem.ExpressOrders2PurchaseItems.Count() > 0)
                                 {
-                                    purchaseItem.PurchaseItemGoodsStatuId = (byte)4;
+                                    purchaseItem.PurchaseItemGoodsStatuId = 4;
                                     byte? sourceId = purchaseOrder.PurchaseOrderSourceId;
-                                    int? orderSourceId = sourceId.HasValue ? new int?((int)sourceId.GetValueOrDefault()) : new int?();
+                                    int? orderSourceId = sourceId.HasValue ? new int?(sourceId.GetValueOrDefault()) : new int?();
                                     int stockingSourceId = 25;
                                     // Source 25 marks a stocking-application purchase, so the
                                     // stocking item is updated instead of the customer order item.
                                     if (orderSourceId.GetValueOrDefault() == stockingSourceId & orderSourceId.HasValue)
-                                        purchaseItem.ApplyForStockingOrderItem.OrderStatusID = (byte)7;
+                                        purchaseItem.ApplyForStockingOrderItem.OrderStatusID = 7;
                                     else
-                                        purchaseItem.CustomerOrderItem.Status = (byte)9;
+                                        purchaseItem.CustomerOrderItem.Status = 9;
                                 }
                                 else
                                 {
-                                    purchaseItem.PurchaseItemGoodsStatuId = (byte)2;
+                                    purchaseItem.PurchaseItemGoodsStatuId = 2;
                                     byte? sourceId = purchaseOrder.PurchaseOrderSourceId;
-                                    int? orderSourceId = sourceId.HasValue ? new int?((int)sourceId.GetValueOrDefault()) : new int?();
+                                    int? orderSourceId = sourceId.HasValue ? new int?(sourceId.GetValueOrDefault()) : new int?();
                                     int stockingSourceId = 25;
                                     if (orderSourceId.GetValueOrDefault() == stockingSourceId & orderSourceId.HasValue)
-                                        purchaseItem.ApplyForStockingOrderItem.OrderStatusID = (byte)5;
+                                        purchaseItem.ApplyForStockingOrderItem.OrderStatusID = 5;
                                     else
-                                        purchaseItem.CustomerOrderItem.Status = (byte)8;
+                                        purchaseItem.CustomerOrderItem.Status = 8;
                                 }
-                                purchaseItem.PurchaseItemFinancialStatuId = (byte)3;
+                                purchaseItem.PurchaseItemFinancialStatuId = 3;
                             }
                             else
                             {
-                                purchaseItem.PurchaseItemGoodsStatuId = (byte)1;
+                                purchaseItem.PurchaseItemGoodsStatuId = 1;
                                 byte? sourceId = purchaseOrder.PurchaseOrderSourceId;
-                                int? orderSourceId = sourceId.HasValue ? new int?((int)sourceId.GetValueOrDefault()) : new int?();
+                                int? orderSourceId = sourceId.HasValue ? new int?(sourceId.GetValueOrDefault()) : new int?();
                                 int stockingSourceId = 25;
                                 if (orderSourceId.GetValueOrDefault() == stockingSourceId & orderSourceId.HasValue)
-                                    purchaseItem.ApplyForStockingOrderItem.OrderStatusID = (byte)4;
+                                    purchaseItem.ApplyForStockingOrderItem.OrderStatusID = 4;
                                 else
-                                    purchaseItem.CustomerOrderItem.Status = (byte)7;
-                                purchaseItem.PurchaseItemFinancialStatuId = (byte)2;
+                                    purchaseItem.CustomerOrderItem.Status = 7;
+                                purchaseItem.PurchaseItemFinancialStatuId = 2;
                             }
                         }
-                        purchaseItem.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                        purchaseItem.ModifiedById = MellatecContext.Current.User.UserId;
                         purchaseItem.ModifiedByName = MellatecContext.Current.User.NativeName;
                         purchaseItem.ModifiedOn = DateTime.Now;
                         ICollection<PurchaseItem> purchaseItems = purchaseOrder.PurchaseItems;
                         // Order statuses are only recomputed when at least one item is below 200,
                         // taking the lowest open goods status; the financial minimum covers all
                         // items.
-                        if (Enumerable.Any<PurchaseItem>(Enumerable.ToList<PurchaseItem>(purchaseItems), (Func<PurchaseItem, bool>)(o => (int)o.PurchaseItemGoodsStatuId < 200)))
+                        if (Enumerable.Any<PurchaseItem>(Enumerable.ToList<PurchaseItem>(purchaseItems), o => o.PurchaseItemGoodsStatuId < 200))
                         {
                             List<PurchaseItem> purchaseItemList = Enumerable.ToList<PurchaseItem>(purchaseItems);
-                            purchaseOrder.PurchaseGoodsStatuId = Enumerable.Min(Enumerable.Where(purchaseItemList, (Func<PurchaseItem, bool>)(o => (int)o.PurchaseItemGoodsStatuId < 200)), (Func<PurchaseItem, byte>)(o => o.PurchaseItemGoodsStatuId));
-                            purchaseOrder.PurchaseFinancialStatuId = Enumerable.Min(Enumerable.ToList(purchaseItems), (Func<PurchaseItem, byte>)(o => o.PurchaseItemFinancialStatuId));
+                            purchaseOrder.PurchaseGoodsStatuId = Enumerable.Min(Enumerable.Where(purchaseItemList, o => o.PurchaseItemGoodsStatuId < 200), o => o.PurchaseItemGoodsStatuId);
+                            purchaseOrder.PurchaseFinancialStatuId = Enumerable.Min(Enumerable.ToList(purchaseItems), o => o.PurchaseItemFinancialStatuId);
                         }
                         byte? sourceId1 = purchaseOrder.PurchaseOrderSourceId;
-                        int? purchaseOrderSourceId = sourceId1.HasValue ? new int?((int)sourceId1.GetValueOrDefault()) : new int?();
+                        int? purchaseOrderSourceId = sourceId1.HasValue ? new int?(sourceId1.GetValueOrDefault()) : new int?();
                         int applyForStockingSourceId = 25;
                         if (purchaseOrderSourceId.GetValueOrDefault() == applyForStockingSourceId & purchaseOrderSourceId.HasValue)
                         {
-                            ApplyForStockingOrder stockingOrder = Queryable.FirstOrDefault<ApplyForStockingOrder>(db.ApplyForStockingOrders.Include("ApplyForStockingOrderItems"), (System.Linq.Expressions.Expression<Func<ApplyForStockingOrder, bool>>)(p => p.OrderNo == purchaseOrder.CustomerOrderNo));
+                            ApplyForStockingOrder stockingOrder = Queryable.FirstOrDefault<ApplyForStockingOrder>(db.ApplyForStockingOrders.Include("ApplyForStockingOrderItems"), p => p.OrderNo == purchaseOrder.CustomerOrderNo);
                             // Min throws when no item has positive quantity and a status below 13,
                             // so a fully closed stocking order makes this call fail.
                             if (stockingOrder != null)
-                                stockingOrder.OrderStatusID = Enumerable.Min(Enumerable.Where(stockingOrder.ApplyForStockingOrderItems, (Func<ApplyForStockingOrderItem, bool>)(o => (int)o.Quantity > 0 && (int)o.OrderStatusID < 13)), (Func<ApplyForStockingOrderItem, byte>)(o => o.OrderStatusID));
+                                stockingOrder.OrderStatusID = Enumerable.Min(Enumerable.Where(stockingOrder.ApplyForStockingOrderItems, o => o.Quantity > 0 && o.OrderStatusID < 13), o => o.OrderStatusID);
                         }
                         else
                         {
-                            CustomerOrder customerOrder1 = Queryable.FirstOrDefault<CustomerOrder>(db.CustomerOrders.Include("CustomerOrderItems"), (System.Linq.Expressions.Expression<Func<CustomerOrder, bool>>)(p => p.OrderNo == purchaseOrder.CustomerOrderNo));
+                            CustomerOrder customerOrder1 = Queryable.FirstOrDefault<CustomerOrder>(db.CustomerOrders.Include("CustomerOrderItems"), p => p.OrderNo == purchaseOrder.CustomerOrderNo);
                             // Min throws in the same way when no customer item has positive
                             // quantity and a status below 200.
                             if (customerOrder1 != null)
-                                customerOrder1.Status = Enumerable.Min(Enumerable.Where(customerOrder1.CustomerOrderItems, (Func<CustomerOrderItem, bool>)(o => (int)o.Quantity > 0 && (int)o.Status < 200)), (Func<CustomerOrderItem, byte>)(o => o.Status));
+                                customerOrder1.Status = Enumerable.Min(Enumerable.Where(customerOrder1.CustomerOrderItems, o => o.Quantity > 0 && o.Status < 200), o => o.Status);
                         }
                         // Saved once per item, so items handled earlier stay saved if a later one
                         // fails.

@@ -110,9 +110,9 @@ namespace PelbeRex.Orders.Services
                                             var c_cos = Kernel.GetService<Mellatec.Basic.Contracts.IBasicService>().GetLogisticCompanyBySynSystem(inset.LogisticsCompany, "CN", "同步淘宝订单");
                                             // Status 4 and a new package are set only while the
                                             // goods status is still below 3.
-                                            if (po.PurchaseGoodsStatuId < (byte)3)
+                                            if (po.PurchaseGoodsStatuId < 3)
                                             {
-                                                po.PurchaseGoodsStatuId = (byte)4;
+                                                po.PurchaseGoodsStatuId = 4;
                                                 //创建包裹
                                                 PurchaseOrderPackage package = new PurchaseOrderPackage()
                                                 {
@@ -142,8 +142,8 @@ namespace PelbeRex.Orders.Services
                                                         {
                                                             PurchaseItemId = purchaseOrderItem.PurchaseItemId,
                                                             Quantity = purchaseOrderItem.PurchaseQuantity,
-                                                            ExpressOrderItemStatuId = (byte)1, //正常
-                                                            ExpressOrderItemStockStatuId = (byte)(int)Mellatec.Api.Enums.ExpressOrderItemStockStatus.UnChecked, //未核对
+                                                            ExpressOrderItemStatuId = 1, //正常
+                                                            ExpressOrderItemStockStatuId = (int)Mellatec.Api.Enums.ExpressOrderItemStockStatus.UnChecked, //未核对
                                                             Remark = "邮件同步助手自动创建",
                                                             UniqueId = Guid.NewGuid()
                                                         };

@@ -89,7 +89,7 @@ namespace PelbeRex.Orders.Services
                         AccessorialServiceName = serviceRow["ACCESSORIALSERVICENAME"].ToString(),
                         Price = DataTypeHelper.GetDecimal(serviceRow["PRICE"].ToString()) * ratio
                     };
-                    accessorialService.Amount = (decimal)accessorialService.Quantity * accessorialService.Price;
+                    accessorialService.Amount = accessorialService.Quantity * accessorialService.Price;
                     serviceList.Add(accessorialService);
                 }
                 var customerOrder = new Mellatec.Api.Domain.CustomerOrder
@@ -125,7 +125,7 @@ namespace PelbeRex.Orders.Services
                     AccessorialServices = serviceList.Count > 0 ? serviceList : null,
                     SupplierId = string.IsNullOrEmpty(order["SupplierId"].ToString()) ? null : new Guid?(new Guid(order["SupplierId"].ToString())),
                     Status = language == "CN" ? order["CnName"].ToString() : (language == "TH" ? order["ThName"].ToString() : (language == "EN" ? order["EnName"].ToString() : (language == "KH" ? order["KMName"].ToString() : null))),
-                    StatusId = (int)((byte)order["StatusId"]),
+                    StatusId = (byte)order["StatusId"],
                     ReceiveInformation = new ReceiveInformation
                     {
                         ReceiverName = order["ReceiverName"].ToString(),
@@ -185,8 +185,8 @@ namespace PelbeRex.Orders.Services
                             var StockOutBoxlist = db.StockOutBoxes.Where(a => a.TargetWarehouseId != null && a.WarehouseId == 4 && BoxIds.Contains(a.BoxId)).ToList();
                             if (StockOutBoxlist.Count > 0 && StockOutBoxlist.Count() > 0)
                             {
-                                customerOrder.TransportBoxWeight = StockOutBoxlist.Sum(p => p.BoxWeight != null ? p.BoxWeight.Value : (decimal)0);
-                                customerOrder.TransportBoxVolume = StockOutBoxlist.Sum(p => p.BoxVolume != null ? p.BoxVolume.Value : (decimal)0);
+                                customerOrder.TransportBoxWeight = StockOutBoxlist.Sum(p => p.BoxWeight != null ? p.BoxWeight.Value : 0);
+                                customerOrder.TransportBoxVolume = StockOutBoxlist.Sum(p => p.BoxVolume != null ? p.BoxVolume.Value : 0);
                             }
                         }
                     }
@@ -214,7 +214,7 @@ namespace PelbeRex.Orders.Services
                         Quantity = !string.IsNullOrEmpty(dr2["NeedQuantity"].ToString()) ? (int)dr2["NeedQuantity"] : (int)dr2["Quantity"],
                         SellerName = dr2["SellerName"].ToString(),
                         Weburl = ClearUnSaveXmlCharacters(dr2["Weburl"].ToString()),
-                        TotalItemAmount = (decimal)dr2["Price"] * (decimal)(int)dr2["Quantity"] + (decimal)dr2["CN2THFreight"],
+                        TotalItemAmount = (decimal)dr2["Price"] * (int)dr2["Quantity"] + (decimal)dr2["CN2THFreight"],
                         Cn2TransnationalFreightAmount = (decimal)dr2["CN2THFreight"],
                         GoodProperties = dr2["GoodProperties"].ToString(),
                         SingleGoodWeight = !string.IsNullOrEmpty(dr2["ChargedWeight"].ToString()) ? (decimal)dr2["ChargedWeight"] : 0M,
@@ -224,10 +224,10 @@ namespace PelbeRex.Orders.Services
                     // else CategoryWeight, times NeedQuantity when set, else Quantity. E.g.
                     // charged 0.5 x 4 needed adds 2.0. CategoryWeight is cast without a null
                     // check, so it must be present when the other two are empty.
-                    totalGoodWeight += (string.IsNullOrEmpty(dr2["ChargedWeight"].ToString()) ? string.IsNullOrEmpty(dr2["GoodWeight"].ToString()) ? (decimal)dr2["CategoryWeight"] : (decimal)dr2["GoodWeight"] : (decimal)dr2["ChargedWeight"]) * (decimal)(!string.IsNullOrEmpty(dr2["NeedQuantity"].ToString()) ? (int)dr2["NeedQuantity"] : (int)dr2["Quantity"]);
+                    totalGoodWeight += (string.IsNullOrEmpty(dr2["ChargedWeight"].ToString()) ? string.IsNullOrEmpty(dr2["GoodWeight"].ToString()) ? (decimal)dr2["CategoryWeight"] : (decimal)dr2["GoodWeight"] : (decimal)dr2["ChargedWeight"]) * (!string.IsNullOrEmpty(dr2["NeedQuantity"].ToString()) ? (int)dr2["NeedQuantity"] : (int)dr2["Quantity"]);
                     customerItem.ItemMemo = dr2["CustomerMemo"].ToString();
                     customerItem.SkuTitle = ClearUnSaveXmlCharacters(dr2["SkuTitle"].ToString());
-                    customerItem.GoodsStatusId = (int)((byte)dr2["GoodsStatusId"]);
+                    customerItem.GoodsStatusId = (byte)dr2["GoodsStatusId"];
                     customerItem.GoodsStatus = language == "CN" ? dr2["CnStatusName"].ToString() :
                         (language == "TH" ? dr2["ThStatusName"].ToString() : (language == "EN" ? dr2["EnStatusName"].ToString() : (language == "KH" ? dr2["KMStatusName"].ToString() : null)));
                     customerItem.OutId = dr2["OutId"].ToString();
@@ -254,7 +254,7 @@ namespace PelbeRex.Orders.Services
                 decimal unitWeightCNAmount = totalGoodWeight == 0 ? 0 : customerOrder.CnFreightAmount / totalGoodWeight;
                 // The fallback lookup runs only when the order carried no exchange rate.
                 decimal exchangeRate = customerOrder.ExchangeRate.HasValue && customerOrder.ExchangeRate.Value != 0M ? customerOrder.ExchangeRate.Value : Kernel.GetService<IBasicService>().GetExchangeRate(customerOrder.CustomerId, websiteId).Rate;
-                orderItems.ForEach((Action<CustomerOrderItem>)delegate (CustomerOrderItem p)
+                orderItems.ForEach(delegate (CustomerOrderItem p)
                 {
                     // Items with zero audit quantity keep the default cost, which also keeps the
                     // division by AuditQuantity off zero.
@@ -271,7 +271,7 @@ namespace PelbeRex.Orders.Services
                 // These totals use Quantity, which prefers NeedQuantity, rather than
                 // AuditQuantity, so they can differ from the TotalItemAmount values of the items.
                 customerOrder.TotalAuditQuantity = orderItems.Sum((CustomerOrderItem p) => p.Quantity);
-                customerOrder.ItemsTotalAmount = orderItems.Sum((CustomerOrderItem p) => (decimal)p.Quantity * p.Price + p.Cn2TransnationalFreightAmount);
+                customerOrder.ItemsTotalAmount = orderItems.Sum((CustomerOrderItem p) => p.Quantity * p.Price + p.Cn2TransnationalFreightAmount);
                 customerOrder.Cn2TransnationalFreightAmount = orderItems.Sum((CustomerOrderItem p) => p.Cn2TransnationalFreightAmount);
                 customerOrder.ResponseList = orderItems;
                 return customerOrder;

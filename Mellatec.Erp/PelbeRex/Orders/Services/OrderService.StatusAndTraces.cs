@@ -66,7 +66,7 @@ namespace PelbeRex.Orders.Services
                 ItemMemo = orderGood.CustomerMemo,
                 SkuTitle = orderGood.OutSkuTitle,
 
-                GoodsStatusId = (int)orderGood.Status,
+                GoodsStatusId = orderGood.Status,
                 GoodsStatus =
                     ReflectHelper.GetCertainLanguageValue(orderGood.MemberOrdersStatu, language, string.Empty, "Name"),
                 ModifiedById = orderGood.ModifiedById,

@@ -462,7 +462,7 @@ namespace PelbeRex.Orders.Services
                     // When every item is at 200 or above, the order takes the lowest of those
                     // values without the lookup check. An order with no items never reaches this
                     // point, because Any returns false and Min on an empty list would throw.
-                    co.Status = (byte)list.Min(o => o.Status);
+                    co.Status = list.Min(o => o.Status);
                     co.ModifiedOn = DateTime.Now;
                     co.ModifiedById = MellatecContext.Current.User.UserId;
                     co.ModifiedByName = MellatecContext.Current.User.NativeName;

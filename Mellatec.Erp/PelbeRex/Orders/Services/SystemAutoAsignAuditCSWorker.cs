@@ -85,7 +85,7 @@ namespace PelbeRex.Orders.Services
                 // One failing order aborts the remaining rows of this run; they are retried on the
                 // next interval.
                 ServerSide.Instance.Info("分配审核cs", string.Format("分配审核cs 失败原因：{0}", ex.Message));
-                BackgroundWorker.ReportProgress(100, (object)string.Format("分配审核cs 失败原因：{0}", ex.Message));
+                BackgroundWorker.ReportProgress(100, string.Format("分配审核cs 失败原因：{0}", ex.Message));
             }
         }
 
@@ -203,7 +203,7 @@ namespace PelbeRex.Orders.Services
             var trace = new CustomerOrderTrace()
             {
                 OrderId = order.OrderId,
-                OperatorId = (long)MellatecContext.Current.User.UserId,
+                OperatorId = MellatecContext.Current.User.UserId,
                 OperatorName = MellatecContext.Current.User.NativeName,
                 CreateOn = DateTime.Now,
                 UniqueId = System.Guid.NewGuid(),

@@ -105,7 +105,7 @@ namespace PelbeRex.Orders.Services
                         int canAssignCount = maxOrders - currenUserOrders.Count;
                         //根据分配客服的网站采购员也分配对应网站的订单
                         //已经支付还没有人处理的订单 按照支付时间获取 
-                        var orders = db.CustomerOrders.Where(p => purwebsites.Contains((long)p.WebsiteId) && p.Status == 5).OrderBy(p => p.PayAuditOn).Take(canAssignCount).ToList();
+                        var orders = db.CustomerOrders.Where(p => purwebsites.Contains(p.WebsiteId) && p.Status == 5).OrderBy(p => p.PayAuditOn).Take(canAssignCount).ToList();
                         // ToList never returns null. An empty result just assigns nothing.
                         if (orders != null)
                         {

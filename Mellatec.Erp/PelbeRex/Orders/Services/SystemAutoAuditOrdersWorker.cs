@@ -217,7 +217,7 @@ namespace PelbeRex.Orders.Services
                         // any total.
                         if (LinkConst.ProductBlacklist(citem.GoodsName, order.WebsiteId, "KH"))
                         {
-                            citem.Status = (byte)203;
+                            citem.Status = 203;
                             citem.OrderItemsAuditTypeId = 7;
                             citem.CustomerOrderItem2OrderItemsAuditTypes.Add(new CustomerOrderItem2OrderItemsAuditTypes
                             {

@@ -231,8 +231,8 @@ namespace PelbeRex.OrdersApi.Core
                 productName,
                 productName,
                 productName,
-                1, (decimal)value.Amount,
-                AmountCurrencyConvert.UnitPrice((((decimal)value.Amount) / order.ExchangeRate), order.CustomerCurrencyCode),
+                1, value.Amount,
+                AmountCurrencyConvert.UnitPrice((value.Amount / order.ExchangeRate), order.CustomerCurrencyCode),
                 null, null, null, null, null, null, goodsurl, goodsurl, goodsurl, mallconfig.ShopId, "柬埔寨话费充值", mallconfig.MallId, "0",
                 3, false, order.CreateById, order.CreateByName, null);
 
@@ -1204,7 +1204,7 @@ namespace PelbeRex.OrdersApi.Core
                 {
                     order.AddFinanceFees(17, AmountCurrencyConvert.UnitGoodsPrice(tamount * plastpacingFees.Value, order.CustomerCurrencyCode));
                 }
-                order.OrderAuditById = (long)MellatecContext.Current.User.UserId;
+                order.OrderAuditById = MellatecContext.Current.User.UserId;
                 order.OrderAuditByName = MellatecContext.Current.User.NativeName;
                 order.OrderAuditOn = DateTime.Now;
                 order.AddAuditTrace(null);
@@ -1218,7 +1218,7 @@ namespace PelbeRex.OrdersApi.Core
                 p.AddFinanceFees(1, p.Quantity, p.Price, p.CnPrice, order.CustomerCurrencyCode);
                 if (p.PurchaseServiceFees > 0)
                 {
-                    p.AddFinanceFees((byte)3, 1, p.PurchaseServiceFees, null, order.CustomerCurrencyCode);
+                    p.AddFinanceFees(3, 1, p.PurchaseServiceFees, null, order.CustomerCurrencyCode);
                 }
                 order.AddItems(p);
             });
@@ -1844,7 +1844,7 @@ namespace PelbeRex.OrdersApi.Core
             order.TotalPaymentCurrencyCode = order.CustomerCurrencyCode;
             order.TotalAmount = AmountCurrencyConvert.UnitPrice(allordertotal, order.CustomerCurrencyCode);
             order.TotalAmountCurrencyCode = order.CustomerCurrencyCode;
-            order.OrderAuditById = (long)MellatecContext.Current.User.UserId;
+            order.OrderAuditById = MellatecContext.Current.User.UserId;
             order.OrderAuditByName = MellatecContext.Current.User.NativeName;
             order.OrderAuditOn = DateTime.Now;
 
@@ -1852,7 +1852,7 @@ namespace PelbeRex.OrdersApi.Core
             {
                 if (answerorder.ShopVATAmount.Value > 0)
                 {
-                    order.AddFinanceFees((byte)32, answerorder.ShopVATAmount.Value);
+                    order.AddFinanceFees(32, answerorder.ShopVATAmount.Value);
                 }
             }
             //加上餐盒费
@@ -2170,10 +2170,10 @@ namespace PelbeRex.OrdersApi.Core
                     PaymentTypeId = value.PaymentTypeId,
 
                     // 操作信息
-                    CreateById = (long)MellatecContext.Current.User.UserId,
+                    CreateById = MellatecContext.Current.User.UserId,
                     CreateByName = MellatecContext.Current.User.NativeName,
                     CreatedOn = DateTime.Now,
-                    ModifiedById = (long)MellatecContext.Current.User.UserId,
+                    ModifiedById = MellatecContext.Current.User.UserId,
                     ModifiedByName = MellatecContext.Current.User.NativeName,
                     ModifiedOn = DateTime.Now,
 
@@ -2268,7 +2268,7 @@ namespace PelbeRex.OrdersApi.Core
                     OrderNo = customerOrder.OrderNo,
                     Status = customerOrder.Status.ToString(),
                     CustomerStatus = "",
-                    StatusId = (int)customerOrder.Status,
+                    StatusId = customerOrder.Status,
                     TotalPayment = customerOrder.TotalPayment,
                     TotalPaymentCurrencyCode = customerOrder.TotalPaymentCurrencyCode,
                     TotalPaymentExchangeRate = customerOrder.TotalPaymentExchangeRate,
@@ -2460,7 +2460,7 @@ namespace PelbeRex.OrdersApi.Core
             foreach (var route in jObj["routes"][0]["legs"])
                 totalMeters += (int)route["distance"]["value"];
 
-            return (decimal)totalMeters / 1000.0M;   // 米 → 公里
+            return totalMeters / 1000.0M;   // 米 → 公里
         }
 
         #endregion

@@ -67,7 +67,7 @@ namespace PelbeRex.OrdersApi.Core
             response.CnFreightCurrency = "RMB";
             response.Cn2TransnationalCurrency = response.CustomerCurrencyCode;
             response.Status = dr["OrderStatus"].ToString();
-            response.StatusId = (int)Utilities.Helpers.DataTypeHelper.GetByte(dr["Status"].ToString());
+            response.StatusId = dr["Status"].ToString().GetByte();
             // Falls back to the database status text for ids with no translated name.
             response.CustomerStatus = GetLocalStatusName(response.StatusId, Language, response.Status);
             response.PaymentTypeId = Utilities.Helpers.DataTypeHelper.GetByte(dr["PaymentTypeId"].ToString());

@@ -120,7 +120,7 @@ namespace PelbeRex.OrdersApi.Core
                         tranBox.VerificationByName = c.CustomerName;
                         tranBox.VerificationOn = DateTime.Now;
                     }
-                    byte status = (byte)10;
+                    byte status = 10;
                     //按包裹类型和仓库分组
                     if (dominList.Count() > 0)
                     {
@@ -320,7 +320,7 @@ namespace PelbeRex.OrdersApi.Core
                         tranBox.VerificationByName = c.CustomerName;
                         tranBox.VerificationOn = DateTime.Now;
                     }
-                    byte status = (byte)10;
+                    byte status = 10;
                     //按包裹类型和仓库分组
                     if (dominList.Count() > 0)
                     {

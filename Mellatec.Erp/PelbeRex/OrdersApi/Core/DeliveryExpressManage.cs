@@ -275,7 +275,7 @@ namespace PelbeRex.OrdersApi.Core
                             transnationalExpress.ModifiedOn = DateTime.Now;
                             transnationalExpress.ModifiedById = customer.CustomerId;
                             transnationalExpress.ModifiedByName = customer.CustomerName;
-                            transnationalExpress.DeletionStateCode = (byte)0;
+                            transnationalExpress.DeletionStateCode = 0;
                             transnationalExpress.UniqueId = Guid.NewGuid();
                            
                             transnationalExpress.IsQuavaTor = false;
@@ -309,7 +309,7 @@ namespace PelbeRex.OrdersApi.Core
                                                         TransnationalExpressOrderItem tranItem = new TransnationalExpressOrderItem();
                                                         tranItem.TransnationalExpressOrder = transnationalExpress;
                                                         tranItem.BoxId = tranBox.BoxId;
-                                                        tranItem.DeletionStateCode = (byte)0;
+                                                        tranItem.DeletionStateCode = 0;
                                                         tranItem.UniqueId = Guid.NewGuid();
                                                         efds.TransnationalExpressOrderItems.AddObject(tranItem);
 
@@ -334,7 +334,7 @@ namespace PelbeRex.OrdersApi.Core
                                                     TransnationalExpressOrderItem tranItem = new TransnationalExpressOrderItem();
                                                     tranItem.TransnationalExpressOrder = transnationalExpress;
                                                     tranItem.BoxId = tranBox.BoxId;
-                                                    tranItem.DeletionStateCode = (byte)0;
+                                                    tranItem.DeletionStateCode = 0;
                                                     tranItem.UniqueId = Guid.NewGuid();
                                                     efds.TransnationalExpressOrderItems.AddObject(tranItem);
                                                 }
@@ -347,7 +347,7 @@ namespace PelbeRex.OrdersApi.Core
                                     TransnationalExpressOrderItem tranItem = new TransnationalExpressOrderItem();
                                     tranItem.TransnationalExpressOrder = transnationalExpress;
                                     tranItem.BoxId = tranBox.BoxId;
-                                    tranItem.DeletionStateCode = (byte)0;
+                                    tranItem.DeletionStateCode = 0;
                                     tranItem.UniqueId = Guid.NewGuid();
                                     efds.TransnationalExpressOrderItems.AddObject(tranItem);
                                 }

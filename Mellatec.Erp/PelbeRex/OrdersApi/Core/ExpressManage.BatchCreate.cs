@@ -293,7 +293,7 @@ namespace PelbeRex.OrdersApi.Core
                             CreatedOn = nowTime,
                             ModifiedOn = nowTime,
                             CreatedByName = custName,
-                            PickupMethodId = bizExpress.SourceId == (byte)ExpressSource.快递闪送 ? value.PickMethondId : (byte)1, //电子面单，则只有商家送，仓库送
+                            PickupMethodId = bizExpress.SourceId == (byte)ExpressSource.快递闪送 ? value.PickMethondId : 1, //电子面单，则只有商家送，仓库送
                             FeeRate = feeRate
                         };
 
@@ -345,7 +345,7 @@ namespace PelbeRex.OrdersApi.Core
                                 customer.DefaultCurrencyCode);
                             paymentPartyInfoEtoList.Add(new OrderFeeEto()
                             {
-                                FeeTypeId = (byte)5,
+                                FeeTypeId = 5,
                                 Amount = feeAmount,
                                 PaymentPartyId = value.PayTypeId == 5
                                     ? (byte)2
@@ -398,7 +398,7 @@ namespace PelbeRex.OrdersApi.Core
                         {
                             //获取产品信息
                             var productInfo = context.Base_Dictionary.FirstOrDefault(p =>
-                                p.Type == 154 && p.Value == (int)value.ExpressTypeId);
+                                p.Type == 154 && p.Value == value.ExpressTypeId);
                             //消息体
                             etoList.Add(new CreateExpressPackageEto
                             {
@@ -414,7 +414,7 @@ namespace PelbeRex.OrdersApi.Core
                                 Remark = value.CustomerRemark,
                                 ExpectedPickUpOn = value.ExpectPickupTime,
                                 ExpectedPickUpEnd = value.ExpectPickupEndTime,
-                                PickupTypeId = expressExtend.PickupMethodId ?? (byte)1,
+                                PickupTypeId = expressExtend.PickupMethodId ?? 1,
                                 OrderAddressEto = new CreateExpressPackageAddressEto()
                                 {
                                     ShippingName = expectressContactInfoes.SendName,

@@ -455,7 +455,7 @@ namespace PelbeRex.OrdersApi.Core
                         };
                         OrderItemEto itemEto = new OrderItemEto();
                         // 根据物品品名类型判断物品名称
-                        Base_Dictionary dictionary = dao.Base_Dictionary.FirstOrDefault(p => p.Type == 154 && p.Value == (int)value.ExpressTypeId);
+                        Base_Dictionary dictionary = dao.Base_Dictionary.FirstOrDefault(p => p.Type == 154 && p.Value == value.ExpressTypeId);
                         if (dictionary != null)
                         {
                             itemEto.ProductName = dictionary.KHName;
@@ -542,7 +542,7 @@ namespace PelbeRex.OrdersApi.Core
                         rs.ExpressId = bizExpress.ExpressId.ToString();
                         rs.ExpressNo = bizExpress.ExpressNo;
                         rs.PackageSourceId = bizExpress.SourceId;
-                        rs.PickMethondId = bizExtend.PickupMethodId ?? (byte)1;
+                        rs.PickMethondId = bizExtend.PickupMethodId ?? 1;
                     }
                     else
                     {

@@ -25,7 +25,7 @@ namespace PelbeRex.OrdersApi.Core
         {
             // Package source 5 marks vehicle-carrier orders before they are passed to the shared
             // creation path.
-            value.PackageSourceId = (byte)5;
+            value.PackageSourceId = 5;
 			return CreateBussiessExpress(custId, custName, value);
         }
         /// <summary>
@@ -158,7 +158,7 @@ namespace PelbeRex.OrdersApi.Core
                     businessExpress.CustomerName = custName;
                     // The tracking number is always requested with package source 1. It is taken
                     // before the order is saved, so a later failure leaves that number unused.
-                    businessExpress.ExpressNo = GetExpressPackageOrderNo(value.WarehouseId, (byte)1, value.Language);
+                    businessExpress.ExpressNo = GetExpressPackageOrderNo(value.WarehouseId, 1, value.Language);
                     businessExpress.ExpressModeId = value.ExpressModeId;
                     businessExpress.ExpressStatuId = (byte)ExpressStatus.WaitReceiveOrder;
                     businessExpress.ExpressTranTypeId = value.FreightTypeId;
@@ -185,7 +185,7 @@ namespace PelbeRex.OrdersApi.Core
                         {
                             string netUrl = uploadFile.GetOssUrl(s);
                             //填充图片部分的信息
-                            Express2ImageInfos ef = new Express2ImageInfos { UniqueId = Guid.NewGuid(), ExpressId = businessExpress.ExpressId, ImageUrl = netUrl, TypeId = (byte)1 };
+                            Express2ImageInfos ef = new Express2ImageInfos { UniqueId = Guid.NewGuid(), ExpressId = businessExpress.ExpressId, ImageUrl = netUrl, TypeId = 1 };
                             erpdb.Express2ImageInfos.AddObject(ef);
                         }
                     }
@@ -264,7 +264,7 @@ namespace PelbeRex.OrdersApi.Core
             ef.Credit = amount;
             ef.CurrencyCode = currency_code;
             ef.OperationTime = DateTime.Now;
-            ef.BusinessTypeId = (byte)2;
+            ef.BusinessTypeId = 2;
             db.PackageItem2FinanceDetails.AddObject(ef);
             return ef;
         }

@@ -110,7 +110,7 @@ namespace PelbeRex.OrdersApi.Core
                         }
                         else
                         {
-                            PackageItem2FinanceDetails valueAdded2 = CreatePackageItem2FinanceDetails(db, expressOrder.ExpressId, expressOrder.ExpressNo, (byte)17, expressOrder.GoodAmount, packageValueAddedServicesAmount, expressOrder.CurrencyCode);
+                            PackageItem2FinanceDetails valueAdded2 = CreatePackageItem2FinanceDetails(db, expressOrder.ExpressId, expressOrder.ExpressNo, 17, expressOrder.GoodAmount, packageValueAddedServicesAmount, expressOrder.CurrencyCode);
                             dataGuid.Add(valueAdded2.ID);
                         }
                     }
@@ -562,7 +562,7 @@ namespace PelbeRex.OrdersApi.Core
                 : expressOrder.PayOn != null ? MellatecSystemError.AlredyIsPaid
                 : expressOrder.ExpressStatuId != (byte)ExpressStatus.WaitPay ? MellatecSystemError.ExpressPackageNotAbnormal
                 : expressOrder.FreightAmount == null ? MellatecSystemError.FreightAmountisNull
-                : (MellatecSystemError?)null;
+                : null;
             operationResult = error == null ? null : new OperationResult
             {
                 Code = "300.255." + (int)error.Value,

@@ -384,7 +384,7 @@ namespace PelbeRex.OrdersApi.Core
                     }
                             else
                             {
-                                service.CreatePackageItem2FinanceDetails(erp, bizExpress.ExpressId, bizExpress.ExpressNo, (byte)1, bizExpress.GoodAmount, codModel.CodAmount.Value, bizExpress.CurrencyCode);
+                                service.CreatePackageItem2FinanceDetails(erp, bizExpress.ExpressId, bizExpress.ExpressNo, 1, bizExpress.GoodAmount, codModel.CodAmount.Value, bizExpress.CurrencyCode);
                             }
                     }
                         else
@@ -508,7 +508,7 @@ namespace PelbeRex.OrdersApi.Core
                             ReceivingLat = customerInfoes.ReceiverLatSize.Value,
                             ReceivingLng = customerInfoes.ReceiverLngSize.Value,
                         };
-                        var productType = erp.Base_Dictionary.FirstOrDefault(p => p.Type == (int)ExpressType.ExpressType && p.Value == (int)value.ExpressTypeId);
+                        var productType = erp.Base_Dictionary.FirstOrDefault(p => p.Type == (int)ExpressType.ExpressType && p.Value == value.ExpressTypeId);
                         packageModel.OrderItems = new List<OrderItemEto>()
                         {
                             new OrderItemEto()

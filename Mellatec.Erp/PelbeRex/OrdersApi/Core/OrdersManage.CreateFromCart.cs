@@ -41,19 +41,19 @@ namespace PelbeRex.OrdersApi.Core
             {
                 case 1:
                     str = "LT";
-                    customerOrder.TransnationalFreightTypeId = (byte)1;
+                    customerOrder.TransnationalFreightTypeId = 1;
                     break;
                 case 2:
                     str = "ST";
-                    customerOrder.TransnationalFreightTypeId = (byte)2;
+                    customerOrder.TransnationalFreightTypeId = 2;
                     break;
                 case 3:
                     str = "AT";
-                    customerOrder.TransnationalFreightTypeId = (byte)3;
+                    customerOrder.TransnationalFreightTypeId = 3;
                     break;
                 case 4:
                     str = "CE";
-                    customerOrder.TransnationalFreightTypeId = (byte)4;
+                    customerOrder.TransnationalFreightTypeId = 4;
                     break;
                 default:
                     throw new MellatecException(300, 77, 19, value.Language, new object[0]);
@@ -69,12 +69,12 @@ namespace PelbeRex.OrdersApi.Core
             customerOrder.CustomerId = user.Customer.CustomerId;
             customerOrder.CustomerCode = user.Customer.CustomerCode;
             customerOrder.CustomerName = user.Customer.Name;
-            customerOrder.SalesId = DataTypeHelper.GetIntNull((object)user.Customer.OutSalesId);
+            customerOrder.SalesId = DataTypeHelper.GetIntNull(user.Customer.OutSalesId);
             customerOrder.SalesName = user.Customer.SalesName;
             customerOrder.CustomerRemark = value.Remark;
             customerOrder.NativeLogisticsCompanyId = value.NativeLogisticsCompanyId;
-            customerOrder.NativeLogisticsCod = (short)0;
-            customerOrder.Status = (byte)1;
+            customerOrder.NativeLogisticsCod = 0;
+            customerOrder.Status = 1;
             customerOrder.SalesCommissionAmount = Decimal.Zero;
             customerOrder.TotalPaymentCurrencyCode = customerOrder.TotalAmountCurrencyCode = customerOrder.CustomerCurrencyCode;
             customerOrder.SalesCommissionStatusId = (byte)SalesCommissionStatus.UnAudited;
@@ -89,7 +89,7 @@ namespace PelbeRex.OrdersApi.Core
             customerOrder.WarehouseId = new int?(int.Parse(value.WarehouseId));
             // Until the EndDate setting (or the built-in fallback when it is missing) has passed,
             // insurance is always on. After that it follows the request.
-            DateTime? dateTimeNull = DataTypeHelper.GetDateTimeNull((object)WebConfigurationManager.AppSettings["EndDate"]);
+            DateTime? dateTimeNull = DataTypeHelper.GetDateTimeNull(WebConfigurationManager.AppSettings["EndDate"]);
             DateTime dateTime = dateTimeNull.HasValue ? dateTimeNull.Value : DateTime.Parse("2020-01-01 00:00:00");
             customerOrder.IsNeedInsurance = new bool?(DateTime.Now < dateTime || value.IsNeedInsurance);
             if (value.PriorityDeliveringDay.HasValue)
@@ -158,7 +158,7 @@ namespace PelbeRex.OrdersApi.Core
             customerOrder.ModifiedById = new long?(user.UserId);
             customerOrder.ModifiedByName = user.Username;
             customerOrder.ModifiedOn = new DateTime?(DateTime.Now);
-            customerOrder.DeletionStateCode = (byte)0;
+            customerOrder.DeletionStateCode = 0;
             customerOrder.UniqueId = Guid.NewGuid();
             if (!string.IsNullOrEmpty(value.LabelMessage))
                 customerOrder.LabelMessage = value.LabelMessage;
@@ -240,7 +240,7 @@ namespace PelbeRex.OrdersApi.Core
                     customerOrderItem1.ProductSkuTitle = customerOrderItem1.OutSkuTitle;
 
 
-                    customerOrderItem1.FreightType = new byte?((byte)1);
+                    customerOrderItem1.FreightType = new byte?(1);
                     long categoryId = redisShoppingCart.CategoryId;
                     customerOrderItem1.ProductId = customerOrderItem1.MallId = new int?();
                     customerOrderItem1.GoodsURL = redisShoppingCart.ProductUrl;
@@ -253,18 +253,18 @@ namespace PelbeRex.OrdersApi.Core
                     if (string.IsNullOrEmpty(customerOrderItem1.OutSkuTitle))
                         throw new MellatecException(300, 77, 30, value.Language, new object[] { customerOrderItem1.GoodsName, customerOrderItem1.OutSkuId });
                     customerOrderItem1.Currency = user.Customer.Website.DefaultCurrencyCode;
-                    customerOrderItem1.Status = (byte)1;
+                    customerOrderItem1.Status = 1;
                     if (customerOrderItem1.NeedQuantity < 1)
                     {
                         throw new MellatecException(300, 77, 32, value.Language, new object[] { customerOrderItem1.GoodsName });
                     }
-                    if (!DataTypeHelper.IsDecimal((object)redisShoppingCart.Price))
+                    if (!DataTypeHelper.IsDecimal(redisShoppingCart.Price))
                     {
-                        throw new MellatecException(300, 77, 33, value.Language, new object[] { customerOrderItem1.GoodsName, (object)redisShoppingCart.Price });
+                        throw new MellatecException(300, 77, 33, value.Language, new object[] { customerOrderItem1.GoodsName, redisShoppingCart.Price });
                     }
                     customerOrderItem1.NeedPrice = redisShoppingCart.Price;
                     customerOrderItem1.Price = customerOrderItem1.NeedPrice;
-                    customerOrderItem1.MallId = DataTypeHelper.GetIntNull((object)redisShoppingCart.MallId);
+                    customerOrderItem1.MallId = DataTypeHelper.GetIntNull(redisShoppingCart.MallId);
                     // For this mall a repeated shop name gets a millisecond suffix and ShopId 0,
                     // so the branch below resolves a separate shop for it. Because of that, a
                     // second item from that shop gets its own freight row.
@@ -295,16 +295,16 @@ namespace PelbeRex.OrdersApi.Core
                     }
                     customerOrderItem1.WeightUnit = new int?(7);
                     customerOrderItem1.VolumeUnit = new int?(8);
-                    customerOrderItem1.FreightCalculateModeId = new byte?((byte)1);
-                    customerOrderItem1.ItemFreightTypeId = new byte?((byte)2);
+                    customerOrderItem1.FreightCalculateModeId = new byte?(1);
+                    customerOrderItem1.ItemFreightTypeId = new byte?(2);
                     customerOrderItem1.IsNeedBox = false;
                     // If the category is unknown, the defaults are Decimal(1,…,scale 1) = 0.1 for
                     // volume and Decimal(5,…,scale 1) = 0.5 for weight.
-                    customerOrderItem1.ChargedVolume = new Decimal?(category1 == null ? new Decimal(1, 0, 0, false, (byte)1) : category1.StandardVolume);
-                    customerOrderItem1.ChargedWeight = new Decimal?(category1 == null ? new Decimal(5, 0, 0, false, (byte)1) : category1.StandardWeight);
+                    customerOrderItem1.ChargedVolume = new Decimal?(category1 == null ? new Decimal(1, 0, 0, false, 1) : category1.StandardVolume);
+                    customerOrderItem1.ChargedWeight = new Decimal?(category1 == null ? new Decimal(5, 0, 0, false, 1) : category1.StandardWeight);
 
                     // Single quotes are doubled because OutId is put straight into the SQL text.
-                    DataTable dataTable = DB.GetData(string.Format("SELECT freight FROM goods.ProductLibrary  WHERE OutId = '{0}'", (object)(customerOrderItem1.OutId ?? string.Empty).Replace("'", "''")), DB.DataBase.Goods);
+                    DataTable dataTable = DB.GetData(string.Format("SELECT freight FROM goods.ProductLibrary  WHERE OutId = '{0}'", (customerOrderItem1.OutId ?? string.Empty).Replace("'", "''")), DB.DataBase.Goods);
                     Decimal cn2cnFreight = new Decimal();
                     bool isFreeShipping = true;
                     // A product-library freight of 0 marks the item as free shipping (mode 1); any
@@ -355,7 +355,7 @@ namespace PelbeRex.OrdersApi.Core
                     customerOrderItem1.ModifiedOn = DateTime.Now;
                     customerOrderItem1.ModifiedById = user.UserId;
                     customerOrderItem1.ModifiedByName = user.Username;
-                    customerOrderItem1.DeletionStateCode = (byte)0;
+                    customerOrderItem1.DeletionStateCode = 0;
                     customerOrderItem1.UniqueId = Guid.NewGuid();
                     // Site-2 lines are held back, because they are attached to their own order
                     // below.
@@ -464,7 +464,7 @@ namespace PelbeRex.OrdersApi.Core
                 customerOrder1.ModifiedById = new long?(user.UserId);
                 customerOrder1.ModifiedByName = user.Username;
                 customerOrder1.ModifiedOn = new DateTime?(DateTime.Now);
-                customerOrder1.DeletionStateCode = (byte)0;
+                customerOrder1.DeletionStateCode = 0;
                 customerOrder1.UniqueId = Guid.NewGuid();
                 customerOrder1.LabelMessage = customerOrder.LabelMessage;
                 foreach (CustomerOrderItem customerOrderItem in customerOrderItemList1)
@@ -474,11 +474,11 @@ namespace PelbeRex.OrdersApi.Core
             }
             // All per-shop freight rows go onto the main order, including rows for shops whose
             // items went into the site-2 order.
-            shopFreights.ForEach((System.Action<CustomerOrder2Shops>)(o => customerOrder.CustomerOrder2Shops.Add(o)));
+            shopFreights.ForEach(o => customerOrder.CustomerOrder2Shops.Add(o));
             CustomerLog customerLog = new CustomerLog();
             customerLog.ID = Guid.NewGuid();
             customerLog.CustomerID = customerOrder.CustomerId;
-            customerLog.LogTypeID = (byte)2;
+            customerLog.LogTypeID = 2;
             customerLog.CreatedOn = DateTime.Now;
             // The log entry also uses the context user, and LogTypeID 2 as it stands.
             customerLog.CreatedById = Mellatec.Server.Services.MellatecContext.Current.User.UserId;

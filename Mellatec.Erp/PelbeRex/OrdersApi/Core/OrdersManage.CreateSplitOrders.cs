@@ -140,7 +140,7 @@ namespace PelbeRex.OrdersApi.Core
                         }
                         // The warehouse must be one of those returned for the member's country.
                         // Any other WarehouseId is rejected.
-                        var warehouse = warehouses.FirstOrDefault(o => (long)o.WarehouseId == order.WarehouseId);
+                        var warehouse = warehouses.FirstOrDefault(o => o.WarehouseId == order.WarehouseId);
                         if (warehouse == null) { throw new MellatecException(300, 77, 22, value.Language, order.Country, value.WarehouseId); }
                         //收货人(会员选择的自提地点)
                         order.RegionName = warehouse.RegionName;

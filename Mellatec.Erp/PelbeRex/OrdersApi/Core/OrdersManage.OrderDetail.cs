@@ -62,7 +62,7 @@ namespace PelbeRex.OrdersApi.Core
             {
                 // No row means the order does not exist or does not belong to this customer. Both
                 // cases give the same message, so the caller cannot tell them apart.
-                throw new MellatecException(ExceptionType.Information, (int)PromptMessage.OrderNotExsits, (int)Modules.ApiOrderService, order_no);
+                throw new MellatecException(ExceptionType.Information, (int)PromptMessage.OrderNotExsits, Modules.ApiOrderService, order_no);
             }
 
             //Cn2Cn的运费
@@ -180,7 +180,7 @@ namespace PelbeRex.OrdersApi.Core
                     Name = dr["CustomerName"].ToString()
                 };
                 order.Cn2TransnationalFreightDiscount = (decimal)dr["TransnationalFreightDiscount"];
-                order.LocalFreightAmount = !string.IsNullOrEmpty(dr["NativeLogisticsAmout"].ToString()) ? (decimal)dr["NativeLogisticsAmout"] : (decimal)0;
+                order.LocalFreightAmount = !string.IsNullOrEmpty(dr["NativeLogisticsAmout"].ToString()) ? (decimal)dr["NativeLogisticsAmout"] : 0;
                 order.CustomerCode = dr["CustomerCode"].ToString();
                 order.LocalFreightCurrency = dr["CustomerCurrencyCode"].ToString();
                 order.Cn2TransnationalCurrency = dr["CustomerCurrencyCode"].ToString();
@@ -251,7 +251,7 @@ namespace PelbeRex.OrdersApi.Core
                         {
                             transportPackagelist = (from a in entity.TransportPackages
                                                     join b in entity.ExpressOrders on a.ExpressNo equals b.ExpressNo
-                                                    where expressOrderIds.Contains(b.ExpressOrderId) && b.PackageSourceId == (int?)(byte)PackageSource.DownloadInto
+                                                    where expressOrderIds.Contains(b.ExpressOrderId) && b.PackageSourceId == PackageSource.DownloadInto
                                                     select new TransportPackage { ExpressNo = a.ExpressNo, PackageUniqueId = a.UniqueId }).ToList();
                             order.TransportPackageList = transportPackagelist;
                         }
@@ -335,7 +335,7 @@ namespace PelbeRex.OrdersApi.Core
                     customerItem.OutId = drorderitem["OutId"].ToString();
                     customerItem.MallId = (int)drorderitem["MallId"];
                     customerItem.OutSkuId = drorderitem["OutSkuId"].ToString();
-                    customerItem.PurchaseFees = string.IsNullOrEmpty(drorderitem["PurchaseServiceFees"].ToString()) ? (decimal)0 : (decimal)drorderitem["PurchaseServiceFees"];
+                    customerItem.PurchaseFees = string.IsNullOrEmpty(drorderitem["PurchaseServiceFees"].ToString()) ? 0 : (decimal)drorderitem["PurchaseServiceFees"];
                     customerItem.UniqueId = new Guid(drorderitem["UniqueId"].ToString());
                     customerItem.BoughtQuantity = !string.IsNullOrEmpty(drorderitem["BoughtQuantity"].ToString()) ? (int)drorderitem["BoughtQuantity"] : 0;
                     customerItem.ReturnQuantity = !string.IsNullOrEmpty(drorderitem["ReturnQuantity"].ToString()) ? (int)drorderitem["ReturnQuantity"] : 0;
@@ -352,8 +352,8 @@ namespace PelbeRex.OrdersApi.Core
                     // Each item gets the cabinet rows whose ItemID matches it. Items without a
                     // match get an empty list.
                     customerItem.CabinetInfos = dtItemCabinetInfoList.Where(o => o.ItemID == customerItem.ItemId).ToList();
-                    customerItem.CnPrice = drorderitem["CnPrice"] != DBNull.Value ? Convert.ToDecimal(drorderitem["CnPrice"]) : (decimal?)null;
-                    customerItem.LocalActualAmount = drorderitem["LocalActualAmount"] != DBNull.Value ? Convert.ToDecimal(drorderitem["LocalActualAmount"]) : (decimal?)null;
+                    customerItem.CnPrice = drorderitem["CnPrice"] != DBNull.Value ? Convert.ToDecimal(drorderitem["CnPrice"]) : null;
+                    customerItem.LocalActualAmount = drorderitem["LocalActualAmount"] != DBNull.Value ? Convert.ToDecimal(drorderitem["LocalActualAmount"]) : null;
                     // Item-level differences are added to the sum started with the domestic
                     // freight differences.
                     discrepancyDifference += customerItem.LocalActualAmount ?? 0;

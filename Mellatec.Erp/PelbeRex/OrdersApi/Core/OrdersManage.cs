@@ -144,7 +144,7 @@ namespace PelbeRex.OrdersApi.Core
                         // The seller-side cancel is called only after the order service has
                         // confirmed the cancellation, so the seller copy is never cancelled on its
                         // own.
-                        if (bSell.Contains((byte)order.CustomerOrderSourceId))
+                        if (bSell.Contains(order.CustomerOrderSourceId))
                         {
                             SellerHttpUtils.CancelOrder(new CancelShopOrderInput { OrderNo = order.OrderNo, CustomerId = order.CustomerId, CustomerName = order.CustomerName, CancelReasonTypeID = intCancelreasonTypeID });
                         }
@@ -221,7 +221,7 @@ namespace PelbeRex.OrdersApi.Core
                     var items = order.CustomerOrderItems.Where(o => o.Quantity > 0 && o.Status < (byte)CustomerOrderItemStatus.ORIGINAL_REFUND_SUCCESS).ToList();
                     Pelberex.Shop.Data.SqlClient.Orders sellerorder = null;
                     List<OrderItems> selleritems = null;
-                    if (new byte[] { (byte)CustomerOrderSources.TuanGou, (byte)CustomerOrderSources.MiaoSha }.Contains((byte)order.CustomerOrderSourceId))
+                    if (new byte[] { (byte)CustomerOrderSources.TuanGou, (byte)CustomerOrderSources.MiaoSha }.Contains(order.CustomerOrderSourceId))
                     {
                         // First throws when the seller database has no order with this OrderNo.
                         // Orders from these sources are expected to always have a seller copy.
@@ -278,7 +278,7 @@ namespace PelbeRex.OrdersApi.Core
                     items.ForEach(p =>
                     {
                         p.Status = (byte)CustomerOrderItemStatus.CUSTOMER_CONFIRM_RECEIPT;
-                        p.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                        p.ModifiedById = MellatecContext.Current.User.UserId;
                         p.ModifiedByName = MellatecContext.Current.User.NativeName;
                         p.ModifiedOn = DateTime.Now;
 

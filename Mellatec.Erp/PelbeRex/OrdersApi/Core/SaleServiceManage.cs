@@ -687,7 +687,7 @@ namespace PelbeRex.OrdersApi.Core
                     saleOrder2PlatformIntervention.Id = Guid.NewGuid();
                     saleOrder2PlatformIntervention.SerialNo = DB.GetSequenceNo<string>("SaleOrder2PlatformInterventions", "SerialNo");
                     saleOrder2PlatformIntervention.SaleOrderId = afterSaleOrder.Id;
-                    saleOrder2PlatformIntervention.StatuId = (byte)1;
+                    saleOrder2PlatformIntervention.StatuId = 1;
                     saleOrder2PlatformIntervention.CreationTime = DateTime.Now;
                     saleOrder2PlatformIntervention.CreationName = userName;
                     saleOrder2PlatformIntervention.CreationUserId = userId;
@@ -757,7 +757,7 @@ namespace PelbeRex.OrdersApi.Core
                     }
                     afterSaleOrder.StatuId = 6;
                     ////商户操作记录
-                    var shopSaleOperationRecord = CreateAfterSaleOrderOperationRecord(db, afterSaleOrder.Id, ShopSaleOperationType.管家收回配件发起, req.ExpressNo, (int)req.CompanyId, null, null, null, null, userId, userName);
+                    var shopSaleOperationRecord = CreateAfterSaleOrderOperationRecord(db, afterSaleOrder.Id, ShopSaleOperationType.管家收回配件发起, req.ExpressNo, req.CompanyId, null, null, null, null, userId, userName);
 
                     //图片添加
                     if (req.ImgUrlList.Count > 0)

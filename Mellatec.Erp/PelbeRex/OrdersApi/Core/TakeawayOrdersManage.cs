@@ -475,7 +475,7 @@ namespace PelbeRex.OrdersApi.Core
                 {
                     platformreduction.ForEach(x =>
                     {
-                        var odiscount = new Mellatec.Data.SqlClient.Order2Discounts { Id = Guid.NewGuid(), CreateById = (long)MellatecContext.Current.User.UserId, CreateByName = MellatecContext.Current.User.NativeName, CreatedOn = DateTime.Now };
+                        var odiscount = new Mellatec.Data.SqlClient.Order2Discounts { Id = Guid.NewGuid(), CreateById = MellatecContext.Current.User.UserId, CreateByName = MellatecContext.Current.User.NativeName, CreatedOn = DateTime.Now };
                         var ramount = x.DiscountAmount;//当前订单用了多少钱
                         var rexchange = ramount;//当前兑换多少钱
                         // The item total is recomputed for each reduction, so later reductions are
@@ -493,7 +493,7 @@ namespace PelbeRex.OrdersApi.Core
                             // A unit price never drops below zero. Any part of the reduction that
                             // could not be absorbed stays in rexchange.
                             var finalprice = s.Price - discount > 0 ? s.Price - discount : 0;
-                            s.OrderItem2Discounts.Add(new Mellatec.Data.SqlClient.OrderItem2Discounts { Id = Guid.NewGuid(), OriginalPrice = s.Price, DiscountPrice = finalprice, ParentId = odiscount.Id, CreateById = (long)MellatecContext.Current.User.UserId, CreateByName = MellatecContext.Current.User.NativeName, CreatedOn = DateTime.Now });//保留2位小数
+                            s.OrderItem2Discounts.Add(new Mellatec.Data.SqlClient.OrderItem2Discounts { Id = Guid.NewGuid(), OriginalPrice = s.Price, DiscountPrice = finalprice, ParentId = odiscount.Id, CreateById = MellatecContext.Current.User.UserId, CreateByName = MellatecContext.Current.User.NativeName, CreatedOn = DateTime.Now });//保留2位小数
                             s.Price = finalprice;
                             rexchange -= discount * s.Quantity;
                         });//计算所有订单项的支付价格
@@ -516,7 +516,7 @@ namespace PelbeRex.OrdersApi.Core
                 {
                     platformcoupons.ForEach(x =>
                     {
-                        var odiscount = new Mellatec.Data.SqlClient.Order2Discounts { Id = Guid.NewGuid(), CreateById = (long)MellatecContext.Current.User.UserId, CreateByName = MellatecContext.Current.User.NativeName, CreatedOn = DateTime.Now };
+                        var odiscount = new Mellatec.Data.SqlClient.Order2Discounts { Id = Guid.NewGuid(), CreateById = MellatecContext.Current.User.UserId, CreateByName = MellatecContext.Current.User.NativeName, CreatedOn = DateTime.Now };
                         var ramount = x.FavPrice;//当前订单用了多少钱
                         var rexchange = ramount;//当前兑换多少钱
                         var allitemprice = order.CustomerOrderItems.Sum(p => p.Price * p.Quantity);//订单总金额
@@ -534,7 +534,7 @@ namespace PelbeRex.OrdersApi.Core
                             // two-decimal truncation used for reductions.
                             var cparice = AmountCurrencyConvert.UnitGoodsPrice(ramount * disproportion / s.Quantity, order.CustomerCurrencyCode);
                             var finalprice = s.Price - cparice > 0 ? s.Price - cparice : 0;
-                            s.OrderItem2Discounts.Add(new Mellatec.Data.SqlClient.OrderItem2Discounts { Id = Guid.NewGuid(), OriginalPrice = s.Price, DiscountPrice = finalprice, ParentId = odiscount.Id, CreateById = (long)MellatecContext.Current.User.UserId, CreateByName = MellatecContext.Current.User.NativeName, CreatedOn = DateTime.Now });//保留2位小数
+                            s.OrderItem2Discounts.Add(new Mellatec.Data.SqlClient.OrderItem2Discounts { Id = Guid.NewGuid(), OriginalPrice = s.Price, DiscountPrice = finalprice, ParentId = odiscount.Id, CreateById = MellatecContext.Current.User.UserId, CreateByName = MellatecContext.Current.User.NativeName, CreatedOn = DateTime.Now });//保留2位小数
                             s.Price = finalprice;
                             rexchange -= cparice * s.Quantity;
                         });//计算所有订单项的支付价格

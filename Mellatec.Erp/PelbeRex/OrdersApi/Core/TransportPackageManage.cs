@@ -74,7 +74,7 @@ namespace PelbeRex.OrdersApi.Core
                     }
                     else
                     {
-                        long addressId = (long)request.AddressId;
+                        long addressId = request.AddressId;
                         CustomerReceiveAddress customerReceiveAddress = bd.CustomerReceiveAddresses.Include("District").Include("District.City").Include("District.City.Province").Include("District.City.Province.Region").FirstOrDefault((CustomerReceiveAddress o) => o.CustomerId == customer_id && o.AddressId == addressId);
                         if (customerReceiveAddress == null)
                         {
@@ -422,7 +422,7 @@ namespace PelbeRex.OrdersApi.Core
                                 itemfinance.Credit = insuranceFee;
                                 itemfinance.CurrencyCode = customer.DefaultCurrencyCode;
                                 itemfinance.OperationTime = DateTime.Now;
-                                itemfinance.BusinessTypeId = (byte)1;
+                                itemfinance.BusinessTypeId = 1;
                                 bd.PackageItem2FinanceDetails.AddObject(itemfinance);
                                 newGoodAmount += insuranceFee;
                                 if (!packageIdList.Contains(packageId.Value))
@@ -443,7 +443,7 @@ namespace PelbeRex.OrdersApi.Core
                     {
                         var IPayService = Kernel.GetService<IPayService>();
                         var payResult = IPayService.PayInterFreight(bd, customer.FrontWebsiteId, customer_id, customer.CustomerCode, customer.CustomerName,
-  0, 0, (decimal)newGoodAmount, 0, customer.DefaultCurrencyCode, 1, null, null, customer.Language, customer_id, customer.CustomerName);
+  0, 0, newGoodAmount, 0, customer.DefaultCurrencyCode, 1, null, null, customer.Language, customer_id, customer.CustomerName);
                         BalanceSerialNo = payResult.SerialNo;
                     }
 
@@ -830,7 +830,7 @@ namespace PelbeRex.OrdersApi.Core
                                 itemfinance.Credit = insuranceFee;
                                 itemfinance.CurrencyCode = customer.DefaultCurrencyCode;
                                 itemfinance.OperationTime = DateTime.Now;
-                                itemfinance.BusinessTypeId = (byte)1;
+                                itemfinance.BusinessTypeId = 1;
                                 bd.PackageItem2FinanceDetails.AddObject(itemfinance);
                                 newGoodAmount += insuranceFee;
                                 if (!packageIdList.Contains(packageId.Value))
@@ -848,7 +848,7 @@ namespace PelbeRex.OrdersApi.Core
                     {
                         var IPayService = Kernel.GetService<IPayService>();
                         var payResult = IPayService.PayInterFreight(bd, customer.FrontWebsiteId, customer_id, customer.CustomerCode, customer.CustomerName,
-  0, 0, (decimal)newGoodAmount, 0, customer.DefaultCurrencyCode, 1, null, null, customer.Language, customer_id, customer.CustomerName);
+  0, 0, newGoodAmount, 0, customer.DefaultCurrencyCode, 1, null, null, customer.Language, customer_id, customer.CustomerName);
                         BalanceSerialNo = payResult.SerialNo;
                     }
 
@@ -932,7 +932,7 @@ namespace PelbeRex.OrdersApi.Core
                     int warehouseId = request.ReceiveWarehouseId;
                     //获取目标仓库地址
                     Warehouse warehouse = new Warehouse();
-                    long a_id = (long)request.AddressId;
+                    long a_id = request.AddressId;
                     CustomerReceiveAddress cra = bd.CustomerReceiveAddresses.Include("District").Include("District.City").Include("District.City.Province").Include("District.City.Province.Region").FirstOrDefault((CustomerReceiveAddress o) => o.CustomerId == customer_id && o.AddressId == a_id);
                     if (cra == null)
                     {
@@ -1197,14 +1197,14 @@ namespace PelbeRex.OrdersApi.Core
                             itemfinance.Credit = insuranceFee;
                             itemfinance.CurrencyCode = customer.DefaultCurrencyCode;
                             itemfinance.OperationTime = DateTime.Now;
-                            itemfinance.BusinessTypeId = (byte)1;
+                            itemfinance.BusinessTypeId = 1;
                             bd.PackageItem2FinanceDetails.AddObject(itemfinance);
                             /*
                                 * 扣费
                                 */
                             var IPayService = Kernel.GetService<IPayService>();
                             var payResult = IPayService.PayInterFreight(bd, customer.FrontWebsiteId, customer_id, customer.CustomerCode, customer.CustomerName,
-                      0, 0, (decimal)insuranceFee, 0, customer.DefaultCurrencyCode, 1, null, null, customer.Language, customer_id, customer.CustomerName);
+                      0, 0, insuranceFee, 0, customer.DefaultCurrencyCode, 1, null, null, customer.Language, customer_id, customer.CustomerName);
                             BalanceSerialNo = payResult.SerialNo;
                         }
                     }
@@ -1278,9 +1278,9 @@ namespace PelbeRex.OrdersApi.Core
             transportPackage.RegionName = warehouse.RegionName;
             transportPackage.ProvinceId = warehouse.ProvinceId;
             transportPackage.ProvinceName = warehouse.ProvinceName;
-            transportPackage.CityId = (long)warehouse.CityId;
+            transportPackage.CityId = warehouse.CityId;
             transportPackage.CityName = warehouse.CityName;
-            transportPackage.DistrictId = (long)warehouse.DistrictId;
+            transportPackage.DistrictId = warehouse.DistrictId;
             transportPackage.DistrictName = warehouse.DistrictName;
             transportPackage.Mobile = warehouse.Mobile;
             transportPackage.Phone = warehouse.Tel;
@@ -1288,10 +1288,10 @@ namespace PelbeRex.OrdersApi.Core
             transportPackage.NativeLogisticsCompanyId = 10;
             transportPackage.TransnationalFreightTypes = cn2th_freight_type;
             transportPackage.CreatedOn = DateTime.Now;
-            transportPackage.CreatedById = (long)MellatecContext.Current.User.UserId;
+            transportPackage.CreatedById = MellatecContext.Current.User.UserId;
             transportPackage.CreatedByName = MellatecContext.Current.User.NativeName;
             transportPackage.ModifiedOn = DateTime.Now;
-            transportPackage.ModifiedById = (long)MellatecContext.Current.User.UserId;
+            transportPackage.ModifiedById = MellatecContext.Current.User.UserId;
             transportPackage.ModifiedByName = MellatecContext.Current.User.NativeName;
             transportPackage.IsNeedQC = is_need_qc;
             transportPackage.TransportPackageStatuId = (byte)transport_statu_id;
@@ -1356,18 +1356,18 @@ namespace PelbeRex.OrdersApi.Core
                         ReceiverName = row["ReceiverName"].ToString(),
                         CompanyName = row["CompanyName"].ToString(),
                         ModifiedOn = DateTime.Parse(row["ModifiedOn"].ToString()),
-                        ChinaSignInOn = !string.IsNullOrEmpty(row["ChinaSignInOn"].ToString()) ? (DateTime?)DateTime.Parse(row["ChinaSignInOn"].ToString()) : nullData,
-                        ChinaStockInOn = !string.IsNullOrEmpty(row["ChinaStockInOn"].ToString()) ? (DateTime?)DateTime.Parse(row["ChinaStockInOn"].ToString()) : nullData,
-                        ChinaStockOutOn = !string.IsNullOrEmpty(row["ChinaStockOutOn"].ToString()) ? (DateTime?)DateTime.Parse(row["ChinaStockOutOn"].ToString()) : nullData,
-                        ChinaSendAbroad = !string.IsNullOrEmpty(row["ChinaSendAbroad"].ToString()) ? (DateTime?)DateTime.Parse(row["ChinaSendAbroad"].ToString()) : nullData,
-                        AbroadSignInOn = !string.IsNullOrEmpty(row["AbroadSignInOn"].ToString()) ? (DateTime?)DateTime.Parse(row["AbroadSignInOn"].ToString()) : nullData,
-                        AbroadStockOutOn = !string.IsNullOrEmpty(row["AbroadStockOutOn"].ToString()) ? (DateTime?)DateTime.Parse(row["AbroadStockOutOn"].ToString()) : nullData,
+                        ChinaSignInOn = !string.IsNullOrEmpty(row["ChinaSignInOn"].ToString()) ? DateTime.Parse(row["ChinaSignInOn"].ToString()) : nullData,
+                        ChinaStockInOn = !string.IsNullOrEmpty(row["ChinaStockInOn"].ToString()) ? DateTime.Parse(row["ChinaStockInOn"].ToString()) : nullData,
+                        ChinaStockOutOn = !string.IsNullOrEmpty(row["ChinaStockOutOn"].ToString()) ? DateTime.Parse(row["ChinaStockOutOn"].ToString()) : nullData,
+                        ChinaSendAbroad = !string.IsNullOrEmpty(row["ChinaSendAbroad"].ToString()) ? DateTime.Parse(row["ChinaSendAbroad"].ToString()) : nullData,
+                        AbroadSignInOn = !string.IsNullOrEmpty(row["AbroadSignInOn"].ToString()) ? DateTime.Parse(row["AbroadSignInOn"].ToString()) : nullData,
+                        AbroadStockOutOn = !string.IsNullOrEmpty(row["AbroadStockOutOn"].ToString()) ? DateTime.Parse(row["AbroadStockOutOn"].ToString()) : nullData,
                         Quantity = !string.IsNullOrEmpty(row["Quantity"].ToString()) ? int.Parse(row["Quantity"].ToString()) : 0,
                         E3CataCode = row["E3CataCode"].ToString(),
                         E3CataName = row["E3CataName"].ToString(),
                         DeliveryTypeId = byte.Parse(row["DeliveryTypeId"].ToString()),
                         DeliveryTypeName = row["DeliveryName"].ToString(),
-                        CombinedShippingIdentifier = !string.IsNullOrEmpty(row["CombinedShippingIdentifier"].ToString()) ? (Guid?)Guid.Parse(row["CombinedShippingIdentifier"].ToString()) : nullGuid
+                        CombinedShippingIdentifier = !string.IsNullOrEmpty(row["CombinedShippingIdentifier"].ToString()) ? Guid.Parse(row["CombinedShippingIdentifier"].ToString()) : nullGuid
                     };
 
                     transportItems.Add(transport);
@@ -1428,19 +1428,19 @@ namespace PelbeRex.OrdersApi.Core
                         ReceiverName = row["ReceiverName"].ToString(),
                         CompanyName = row["CompanyName"].ToString(),
                         ModifiedOn = DateTime.Parse(row["ModifiedOn"].ToString()),
-                        ChinaSignInOn = !string.IsNullOrEmpty(row["ChinaSignInOn"].ToString()) ? (DateTime?)DateTime.Parse(row["ChinaSignInOn"].ToString()) : nullData,
-                        ChinaStockInOn = !string.IsNullOrEmpty(row["ChinaStockInOn"].ToString()) ? (DateTime?)DateTime.Parse(row["ChinaStockInOn"].ToString()) : nullData,
-                        ChinaStockOutOn = !string.IsNullOrEmpty(row["ChinaStockOutOn"].ToString()) ? (DateTime?)DateTime.Parse(row["ChinaStockOutOn"].ToString()) : nullData,
-                        ChinaSendAbroad = !string.IsNullOrEmpty(row["ChinaSendAbroad"].ToString()) ? (DateTime?)DateTime.Parse(row["ChinaSendAbroad"].ToString()) : nullData,
-                        AbroadSignInOn = !string.IsNullOrEmpty(row["AbroadSignInOn"].ToString()) ? (DateTime?)DateTime.Parse(row["AbroadSignInOn"].ToString()) : nullData,
-                        AbroadStockOutOn = !string.IsNullOrEmpty(row["AbroadStockOutOn"].ToString()) ? (DateTime?)DateTime.Parse(row["AbroadStockOutOn"].ToString()) : nullData,
+                        ChinaSignInOn = !string.IsNullOrEmpty(row["ChinaSignInOn"].ToString()) ? DateTime.Parse(row["ChinaSignInOn"].ToString()) : nullData,
+                        ChinaStockInOn = !string.IsNullOrEmpty(row["ChinaStockInOn"].ToString()) ? DateTime.Parse(row["ChinaStockInOn"].ToString()) : nullData,
+                        ChinaStockOutOn = !string.IsNullOrEmpty(row["ChinaStockOutOn"].ToString()) ? DateTime.Parse(row["ChinaStockOutOn"].ToString()) : nullData,
+                        ChinaSendAbroad = !string.IsNullOrEmpty(row["ChinaSendAbroad"].ToString()) ? DateTime.Parse(row["ChinaSendAbroad"].ToString()) : nullData,
+                        AbroadSignInOn = !string.IsNullOrEmpty(row["AbroadSignInOn"].ToString()) ? DateTime.Parse(row["AbroadSignInOn"].ToString()) : nullData,
+                        AbroadStockOutOn = !string.IsNullOrEmpty(row["AbroadStockOutOn"].ToString()) ? DateTime.Parse(row["AbroadStockOutOn"].ToString()) : nullData,
                         Quantity = !string.IsNullOrEmpty(row["Quantity"].ToString()) ? int.Parse(row["Quantity"].ToString()) : 0,
                         E3CataCode = row["E3CataCode"].ToString(),
                         E3CataName = row["E3CataName"].ToString(),
                         DeliveryTypeId = byte.Parse(row["DeliveryTypeId"].ToString()),
                         DeliveryTypeName = row["DeliveryName"].ToString(),
                         IsCombine = !string.IsNullOrEmpty(row["CombinedShippingIdentifier"].ToString()),
-                        CombinedShippingIdentifier = !string.IsNullOrEmpty(row["CombinedShippingIdentifier"].ToString()) ? (Guid?)Guid.Parse(row["CombinedShippingIdentifier"].ToString()) : nullGuid,
+                        CombinedShippingIdentifier = !string.IsNullOrEmpty(row["CombinedShippingIdentifier"].ToString()) ? Guid.Parse(row["CombinedShippingIdentifier"].ToString()) : nullGuid,
                         TransportPackageTypeName = row["TransportPackageTypeName"].ToString(),
                         TransportPackageTypeId = byte.Parse(row["TransportPackageTypeId"].ToString()),
                         SourceTypeId = byte.Parse(row["SourceTypeId"].ToString()),
@@ -1505,19 +1505,19 @@ namespace PelbeRex.OrdersApi.Core
                         ReceiverName = row["ReceiverName"].ToString(),
                         CompanyName = row["CompanyName"].ToString(),
                         ModifiedOn = DateTime.Parse(row["ModifiedOn"].ToString()),
-                        ChinaSignInOn = !string.IsNullOrEmpty(row["ChinaSignInOn"].ToString()) ? (DateTime?)DateTime.Parse(row["ChinaSignInOn"].ToString()) : nullData,
-                        ChinaStockInOn = !string.IsNullOrEmpty(row["ChinaStockInOn"].ToString()) ? (DateTime?)DateTime.Parse(row["ChinaStockInOn"].ToString()) : nullData,
-                        ChinaStockOutOn = !string.IsNullOrEmpty(row["ChinaStockOutOn"].ToString()) ? (DateTime?)DateTime.Parse(row["ChinaStockOutOn"].ToString()) : nullData,
-                        ChinaSendAbroad = !string.IsNullOrEmpty(row["ChinaSendAbroad"].ToString()) ? (DateTime?)DateTime.Parse(row["ChinaSendAbroad"].ToString()) : nullData,
-                        AbroadSignInOn = !string.IsNullOrEmpty(row["AbroadSignInOn"].ToString()) ? (DateTime?)DateTime.Parse(row["AbroadSignInOn"].ToString()) : nullData,
-                        AbroadStockOutOn = !string.IsNullOrEmpty(row["AbroadStockOutOn"].ToString()) ? (DateTime?)DateTime.Parse(row["AbroadStockOutOn"].ToString()) : nullData,
+                        ChinaSignInOn = !string.IsNullOrEmpty(row["ChinaSignInOn"].ToString()) ? DateTime.Parse(row["ChinaSignInOn"].ToString()) : nullData,
+                        ChinaStockInOn = !string.IsNullOrEmpty(row["ChinaStockInOn"].ToString()) ? DateTime.Parse(row["ChinaStockInOn"].ToString()) : nullData,
+                        ChinaStockOutOn = !string.IsNullOrEmpty(row["ChinaStockOutOn"].ToString()) ? DateTime.Parse(row["ChinaStockOutOn"].ToString()) : nullData,
+                        ChinaSendAbroad = !string.IsNullOrEmpty(row["ChinaSendAbroad"].ToString()) ? DateTime.Parse(row["ChinaSendAbroad"].ToString()) : nullData,
+                        AbroadSignInOn = !string.IsNullOrEmpty(row["AbroadSignInOn"].ToString()) ? DateTime.Parse(row["AbroadSignInOn"].ToString()) : nullData,
+                        AbroadStockOutOn = !string.IsNullOrEmpty(row["AbroadStockOutOn"].ToString()) ? DateTime.Parse(row["AbroadStockOutOn"].ToString()) : nullData,
                         Quantity = !string.IsNullOrEmpty(row["Quantity"].ToString()) ? int.Parse(row["Quantity"].ToString()) : 0,
                         E3CataCode = row["E3CataCode"].ToString(),
                         E3CataName = row["E3CataName"].ToString(),
                         DeliveryTypeId = byte.Parse(row["DeliveryTypeId"].ToString()),
                         DeliveryTypeName = row["DeliveryName"].ToString(),
                         IsCombine = !string.IsNullOrEmpty(row["CombinedShippingIdentifier"].ToString()),
-                        CombinedShippingIdentifier = !string.IsNullOrEmpty(row["CombinedShippingIdentifier"].ToString()) ? (Guid?)Guid.Parse(row["CombinedShippingIdentifier"].ToString()) : nullGuid,
+                        CombinedShippingIdentifier = !string.IsNullOrEmpty(row["CombinedShippingIdentifier"].ToString()) ? Guid.Parse(row["CombinedShippingIdentifier"].ToString()) : nullGuid,
                         TransportPackageTypeName = row["TransportPackageTypeName"].ToString(),
                         TransportPackageTypeId = byte.Parse(row["TransportPackageTypeId"].ToString())
                     };
@@ -1642,7 +1642,7 @@ namespace PelbeRex.OrdersApi.Core
                             insurancenFee2.Debit = insurancenFee.Credit;
                             insurancenFee2.CurrencyCode = insurancenFee.CurrencyCode;
                             insurancenFee2.OperationTime = DateTime.Now;
-                            insurancenFee2.BusinessTypeId = (byte)1;
+                            insurancenFee2.BusinessTypeId = 1;
                             bd.PackageItem2FinanceDetails.AddObject(insurancenFee2);
                             feeId = insurancenFee2.ID;
                             /*
@@ -1920,7 +1920,7 @@ namespace PelbeRex.OrdersApi.Core
                     transportPackage.ExpressNo = china_express_no;
                     transportPackage.TransnationalFreightTypes = freightType.Code;
                     transportPackage.ModifiedOn = DateTime.Now;
-                    transportPackage.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                    transportPackage.ModifiedById = MellatecContext.Current.User.UserId;
                     transportPackage.ModifiedByName = MellatecContext.Current.User.NativeName;
                     transportPackage.Quantity = new int?(quantity);
                     transportPackage.CustomerRemark = customer_remark;
@@ -1955,7 +1955,7 @@ namespace PelbeRex.OrdersApi.Core
                     {
                         if (good_amount > 0 && !bd.PackageItem2FinanceDetails.Any(p => p.PackageId == transportPackage.UniqueId && p.FeeItem == (int)InternationalCargoFeeItem.InsurancePrice && p.Credit > 0))
                         {
-                            var insuranceFee = GetTransportPackageFeeAmountByInterPackage(customer.FrontWebsiteId, (int)transportPackage.WarehouseId, (int)transportPackage.TargetWarehouseId, transportPackage.SourceTypeId,
+                            var insuranceFee = GetTransportPackageFeeAmountByInterPackage(customer.FrontWebsiteId, transportPackage.WarehouseId, transportPackage.TargetWarehouseId, transportPackage.SourceTypeId,
                                 (decimal)good_amount, customer.DefaultCurrencyCode, language);
                             var item = new PackageItem2FinanceDetails();
                             item.ID = packageId;
@@ -1967,14 +1967,14 @@ namespace PelbeRex.OrdersApi.Core
                             item.Credit = insuranceFee;
                             item.CurrencyCode = customer.DefaultCurrencyCode;
                             item.OperationTime = DateTime.Now;
-                            item.BusinessTypeId = (byte)1;
+                            item.BusinessTypeId = 1;
                             bd.PackageItem2FinanceDetails.AddObject(item);
                             /*
                                 * 扣费
                                 */
                             var IPayService = Kernel.GetService<IPayService>();
                             var payResult = IPayService.PayInterFreight(bd, customer.FrontWebsiteId, customer_id, customer.CustomerCode, customer.CustomerName,
-                      0, 0, (decimal)insuranceFee, 0, customer.DefaultCurrencyCode, 1, null, null, customer.Language, customer_id, customer.CustomerName);
+                      0, 0, insuranceFee, 0, customer.DefaultCurrencyCode, 1, null, null, customer.Language, customer_id, customer.CustomerName);
                             BalanceSerialNo = payResult.SerialNo;
                         }
                     }
@@ -2159,7 +2159,7 @@ namespace PelbeRex.OrdersApi.Core
                     }
                     transportPackage.TransnationalFreightTypes = freightType.Code;
                     transportPackage.ModifiedOn = DateTime.Now;
-                    transportPackage.ModifiedById = (long)MellatecContext.Current.User.UserId;
+                    transportPackage.ModifiedById = MellatecContext.Current.User.UserId;
                     transportPackage.ModifiedByName = MellatecContext.Current.User.NativeName;
                     transportPackage.Quantity = new int?(request.Quantity);
                     transportPackage.CustomerRemark = request.Remark;
@@ -2193,7 +2193,7 @@ namespace PelbeRex.OrdersApi.Core
                     {
                         if (request.GoodAmount > 0 && !bd.PackageItem2FinanceDetails.Any(p => p.PackageId == transportPackage.UniqueId && p.FeeItem == (int)InternationalCargoFeeItem.InsurancePrice && p.Credit > 0))
                         {
-                            var insuranceFee = GetTransportPackageFeeAmountByInterPackage(customer.FrontWebsiteId, (int)transportPackage.WarehouseId, request.TargetWarehouseId, request.SourceTypeId,
+                            var insuranceFee = GetTransportPackageFeeAmountByInterPackage(customer.FrontWebsiteId, transportPackage.WarehouseId, request.TargetWarehouseId, request.SourceTypeId,
                                 (decimal)request.GoodAmount, customer.DefaultCurrencyCode, request.Language);
                             var item = new PackageItem2FinanceDetails();
                             item.ID = packageId;
@@ -2205,14 +2205,14 @@ namespace PelbeRex.OrdersApi.Core
                             item.Credit = insuranceFee;
                             item.CurrencyCode = customer.DefaultCurrencyCode;
                             item.OperationTime = DateTime.Now;
-                            item.BusinessTypeId = (byte)1;
+                            item.BusinessTypeId = 1;
                             bd.PackageItem2FinanceDetails.AddObject(item);
                             /*
                                 * 扣费
                                 */
                             var IPayService = Kernel.GetService<IPayService>();
                             var payResult = IPayService.PayInterFreight(bd, customer.FrontWebsiteId, customer.CustomerId, customer.CustomerCode, customer.CustomerName,
-                      0, 0, (decimal)insuranceFee, 0, customer.DefaultCurrencyCode, 1, null, null, customer.Language, customer.CustomerId, customer.CustomerName);
+                      0, 0, insuranceFee, 0, customer.DefaultCurrencyCode, 1, null, null, customer.Language, customer.CustomerId, customer.CustomerName);
                             BalanceSerialNo = payResult.SerialNo;
                         }
                     }
@@ -2277,7 +2277,7 @@ namespace PelbeRex.OrdersApi.Core
             decimal fee = 0;
             //匹配保价费用
             var rule = db.InsurancePriceRules.FirstOrDefault(
-                p => p.TypeId == (int)type_id
+                p => p.TypeId == type_id
                 && p.CurrencyCode == currency_code
                 && p.StartAmount <= good_amount
                 && p.EndAmount >= good_amount);

@@ -29,10 +29,10 @@ namespace PelbeRex.OrdersApi.Core
                 {
                     Id = utmTraceId,
                     CustomerId = customerId,
-                    Source = (byte)utmOutput.UtmType,
+                    Source = utmOutput.UtmType,
                     ExtraProperties = utmOutput.UtmValue,
                     CreatedOn = DateTime.Now,
-                    CreatedById = (long)Mellatec.Server.Services.MellatecContext.Current.User.UserId,
+                    CreatedById = Mellatec.Server.Services.MellatecContext.Current.User.UserId,
                     CreatedByName = Mellatec.Server.Services.MellatecContext.Current.User.NativeName
                 };
                 erp.UtmTraces.AddObject(utmTrace);
@@ -46,7 +46,7 @@ namespace PelbeRex.OrdersApi.Core
                         OrderId = orderId,
                         UtmId = utmTraceId,
                         CreatedOn = DateTime.Now,
-                        CreatedById = (long)Mellatec.Server.Services.MellatecContext.Current.User.UserId,
+                        CreatedById = Mellatec.Server.Services.MellatecContext.Current.User.UserId,
                         CreatedByName = Mellatec.Server.Services.MellatecContext.Current.User.NativeName
                     };
                     erp.UtmOrderRelations.AddObject(utmOrderRelation);

@@ -32,7 +32,7 @@ namespace PelbeRex.Wms.Core
                         // Only records of type 1 are treated as cabinet records, and any other
                         // record id fails.
                         StockOutCarRecord tempCabinet = db.StockOutCarRecords
-                                                          .FirstOrDefault(m => m.RecordId == recordId && m.RecordTypeId == (byte)1)
+                                                          .FirstOrDefault(m => m.RecordId == recordId && m.RecordTypeId == 1)
                                                           ?? throw new Exception($"【{recordId}】柜号记录未找到");
 
                         DateTime outBoundDate = tempCabinet.OutOperationTime;

@@ -56,9 +56,9 @@ namespace PelbeRex.Wms.Core
                 // box count plus the seven fixed rows must stay within that.
                 HSSFWorkbook workbook = new HSSFWorkbook();
                 ISheet sheet = workbook.CreateSheet("Sheet1");
-                sheet.PrintSetup.Scale = (short)67;//打印时缩放的比例
-                sheet.PrintSetup.FitHeight = (short)5;//将高调整到5页
-                sheet.PrintSetup.PaperSize = (short)9;//纸张设置A4纸
+                sheet.PrintSetup.Scale = 67;//打印时缩放的比例
+                sheet.PrintSetup.FitHeight = 5;//将高调整到5页
+                sheet.PrintSetup.PaperSize = 9;//纸张设置A4纸
                 sheet.PrintSetup.Landscape = true;
 
                 ////创建一行

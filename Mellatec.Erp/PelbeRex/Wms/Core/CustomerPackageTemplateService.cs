@@ -14,9 +14,9 @@ namespace PelbeRex.Wms.Core
     {
         private const string HeaderTable = "[express].[CustomerAndExpressTemplates]";
         private const string DetailTable = "[express].[CustomerAndExpressTemplateDetails]";
-        private const byte StatusEnabled = (byte)1;
-        private const byte StatusClosed = (byte)2;
-        private const byte PayStatusPaid = (byte)1;
+        private const byte StatusEnabled = 1;
+        private const byte StatusClosed = 2;
+        private const byte PayStatusPaid = 1;
 
         /// <summary>
         /// Closes every enabled package of the customer that has passed its end time or whose used

@@ -108,15 +108,15 @@ namespace PelbeRex.Wms.Core
 													ProductUniqueId = applyForStockingOrderItem.ProductUniqueId,
 													SkuID = applyForStockingOrderItem.SkuID,
 													Quantity = item.Quantity,
-													StockTypeID = ((byte)1),
-													StockStatusID = ((byte)2),
+													StockTypeID = 1,
+													StockStatusID = 2,
 													CreatedOn = DateTime.Now,
 													CreateById = userId,
 													CreateByName = userName,
 													ModifiedOn = DateTime.Now,
 													ModifiedById = userId,
 													ModifiedByName = userName,
-													DeletionStateCode = ((byte)0),
+													DeletionStateCode = 0,
 													StockingOrderItemId = new Guid?(applyForStockingOrderItem.ItemID),
 													Price = new decimal?(purchaseItem.PurchasePrice)
 												};
@@ -159,16 +159,16 @@ namespace PelbeRex.Wms.Core
 														// total quantity of 0 throws.
 														ProductStock stock = productStock;
 														decimal? stockValue = productStock.Price;
-														decimal stockQuantity1 = (decimal)productStock.StockQuantity;
+														decimal stockQuantity1 = productStock.StockQuantity;
 														decimal? incomingValue = null;
 														decimal? newPrice = incomingValue;
 														stockValue = (stockValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() * stockQuantity1) : newPrice);
-														stockQuantity1 = (decimal)item.Quantity;
+														stockQuantity1 = item.Quantity;
 														decimal? incomingPrice = outOfStorageRecord.Price;
 														incomingValue = (incomingPrice.HasValue ? new decimal?(stockQuantity1 * incomingPrice.GetValueOrDefault()) : newPrice);
 														newPrice = (stockValue.HasValue & incomingValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() + incomingValue.GetValueOrDefault()) : null);
 														price = newPrice;
-														decimal quantity =(decimal)(item.Quantity + productStock.StockQuantity);
+														decimal quantity = item.Quantity + productStock.StockQuantity;
 														newPrice = (price.HasValue ? new decimal?(price.GetValueOrDefault() / quantity) : null);
 														stock.Price = newPrice;
 													}
@@ -187,16 +187,16 @@ namespace PelbeRex.Wms.Core
 													{
 														ProductStock stock = productStock;
 														decimal? stockValue = productStock.FreightCost;
-														decimal stockQuantity2 =(decimal)productStock.StockQuantity;
+														decimal stockQuantity2 = productStock.StockQuantity;
 														decimal? incomingValue = null;
 														decimal? newFreightCost = incomingValue;
 														stockValue = (stockValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() * stockQuantity2) : newFreightCost);
-														stockQuantity2 =(decimal)item.Quantity;
+														stockQuantity2 = item.Quantity;
 														decimal? incomingFreightCost = outOfStorageRecord.FreightCost;
 														incomingValue = (incomingFreightCost.HasValue ? new decimal?(stockQuantity2 * incomingFreightCost.GetValueOrDefault()) : newFreightCost);
 														newFreightCost = (stockValue.HasValue & incomingValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() + incomingValue.GetValueOrDefault()) : null);
 														stockValue = newFreightCost;
-														decimal quantity = (decimal)(item.Quantity + productStock.StockQuantity);
+														decimal quantity = item.Quantity + productStock.StockQuantity;
 														newFreightCost = (stockValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() / quantity) : null);
 														stock.FreightCost = newFreightCost;
 													}
@@ -294,15 +294,15 @@ namespace PelbeRex.Wms.Core
 										ProductUniqueId = outOfStorageRecord1.ProductUniqueId,
 										SkuID = outOfStorageRecord1.SkuID,
 										Quantity = outOfStorageRecord1.Quantity,
-										StockTypeID = ((byte)1),
-										StockStatusID = ((byte)2),
+										StockTypeID = 1,
+										StockStatusID = 2,
 										CreatedOn = DateTime.Now,
 										CreateById = userId,
 										CreateByName = userName,
 										ModifiedOn = DateTime.Now,
 										ModifiedById = userId,
 										ModifiedByName = userName,
-										DeletionStateCode = ((byte)0),
+										DeletionStateCode = 0,
 										StockingOrderItemId = outOfStorageRecord1.StockingOrderItemId,
 										Price = outOfStorageRecord1.Price,
 										FreightCost = outOfStorageRecord1.FreightCost,
@@ -321,16 +321,16 @@ namespace PelbeRex.Wms.Core
 										{
 											ProductStock stock = productStock2;
 											decimal? stockValue = productStock2.Price;
-											decimal stockQuantity3 =(decimal)productStock2.StockQuantity;
+											decimal stockQuantity3 = productStock2.StockQuantity;
 											decimal? incomingValue = null;
 											decimal? newPrice = incomingValue;
 											stockValue = (stockValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() * stockQuantity3) : newPrice);
-											stockQuantity3 = (decimal)outOfStorageRecord1.Quantity;
+											stockQuantity3 = outOfStorageRecord1.Quantity;
 											decimal? incomingPrice = outOfStorageRecord1.Price;
 											incomingValue = (incomingPrice.HasValue ? new decimal?(stockQuantity3 * incomingPrice.GetValueOrDefault()) : newPrice);
 											newPrice = (stockValue.HasValue & incomingValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() + incomingValue.GetValueOrDefault()) : null);
 											stockValue = newPrice;
-											decimal quantity = (decimal)(outOfStorageRecord1.Quantity + productStock2.StockQuantity);
+											decimal quantity = outOfStorageRecord1.Quantity + productStock2.StockQuantity;
 											newPrice = (stockValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() / quantity) : null);
 											stock.Price = newPrice;
 										}
@@ -343,16 +343,16 @@ namespace PelbeRex.Wms.Core
 										{
 											ProductStock stock = productStock2;
 											decimal? stockValue = productStock2.FreightCost;
-											decimal stockQuantity4 = (decimal)productStock2.StockQuantity;
+											decimal stockQuantity4 = productStock2.StockQuantity;
 											decimal? incomingValue = null;
 											decimal? newFreightCost = incomingValue;
 											stockValue = (stockValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() * stockQuantity4) : newFreightCost);
-											stockQuantity4 = (decimal)outOfStorageRecord1.Quantity;
+											stockQuantity4 = outOfStorageRecord1.Quantity;
 											decimal? incomingFreightCost = outOfStorageRecord1.FreightCost;
 											incomingValue = (incomingFreightCost.HasValue ? new decimal?(stockQuantity4 * incomingFreightCost.GetValueOrDefault()) : newFreightCost);
 											newFreightCost = (stockValue.HasValue & incomingValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() + incomingValue.GetValueOrDefault()) : null);
 											stockValue = newFreightCost;
-											decimal quantity = (decimal)(outOfStorageRecord1.Quantity + productStock2.StockQuantity);
+											decimal quantity = outOfStorageRecord1.Quantity + productStock2.StockQuantity;
 											newFreightCost = (stockValue.HasValue ? new decimal?(stockValue.GetValueOrDefault() / quantity) : null);
 											stock.FreightCost = newFreightCost;
 										}

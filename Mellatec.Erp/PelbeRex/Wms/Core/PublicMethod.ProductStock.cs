@@ -57,7 +57,7 @@ namespace PelbeRex.Wms.Core
                     notice.ModifiedOn = DateTime.Now;
                     notice.ModifiedById = user_id;
                     notice.ModifiedByName = user_name;
-                    notice.DeletionStateCode = (byte)0;
+                    notice.DeletionStateCode = 0;
                     notice.UniqueId = Guid.NewGuid();
                     notice.WarehouseId = warehouse_id;
                     notice.TargetWarehouseId = target_ware_id;
@@ -97,7 +97,7 @@ namespace PelbeRex.Wms.Core
                                 record.ModifiedOn = DateTime.Now;
                                 record.ModifiedById = user_id;
                                 record.ModifiedByName = user_name;
-                                record.DeletionStateCode = (byte)0;
+                                record.DeletionStateCode = 0;
                                 record.StockingOrderItemId = item.ApplyItemId;
                                 record.Price = item.PurchasePrice;
                                 record.FreightCost = item.FreightCost;
@@ -207,7 +207,7 @@ namespace PelbeRex.Wms.Core
                                     ModifiedOn = DateTime.Now,
                                     ModifiedById = user_id,
                                     ModifiedByName = user_name,
-                                    DeletionStateCode = (byte)0,
+                                    DeletionStateCode = 0,
                                     Price = stock.TotalAmount / stock.StorageQuantity,
                                     FreightCost = stock.TotalFreightCostAmount / stock.StorageQuantity
                                 };
@@ -257,7 +257,7 @@ namespace PelbeRex.Wms.Core
                         notice.ModifiedOn = DateTime.Now;
                         notice.ModifiedById = user_id;
                         notice.ModifiedByName = user_name;
-                        notice.DeletionStateCode = (byte)0;
+                        notice.DeletionStateCode = 0;
                         notice.UniqueId = Guid.NewGuid();
                         notice.WarehouseId = warehouse_id;
                         notice.TargetWarehouseId = target_ware_id;
@@ -327,7 +327,7 @@ namespace PelbeRex.Wms.Core
                             record.ModifiedOn = DateTime.Now;
                             record.ModifiedById = user_id;
                             record.ModifiedByName = user_name;
-                            record.DeletionStateCode = (byte)0;
+                            record.DeletionStateCode = 0;
                             record.IsNormal = true;
                             record.LocationId = stock.LocationId;
                             // The outbound record takes the stock's current average cost, so later
@@ -392,7 +392,7 @@ namespace PelbeRex.Wms.Core
             // True when either limit is reached, and each limit counts as reached at the exact
             // value. For example, weight 50 with volume 0.1 gives true, and weight 49.9 with
             // volume 0.29 gives false.
-            if (weight >= (decimal)50 || volume >= (decimal)0.3)
+            if (weight >= 50 || volume >= (decimal)0.3)
             {
                 result = true;
             }

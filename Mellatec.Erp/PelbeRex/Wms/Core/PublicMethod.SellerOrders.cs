@@ -61,7 +61,7 @@ namespace PelbeRex.Wms.Core
             // records of 2 and 3 for one item give Quantity 5.
             return (from a in db.OutOfStorageRecords
                         join b in db.StockOutNotices on a.NoticeID equals b.NoticeID
-                        where b.NoticeTypeId == (byte)3
+                        where b.NoticeTypeId == 3
                         && a.StockingOrderItemId != null
                         && b.BoxId == box_id
                         group a by a.StockingOrderItemId into g

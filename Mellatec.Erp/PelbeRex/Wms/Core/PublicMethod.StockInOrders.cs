@@ -46,16 +46,16 @@ namespace PelbeRex.Wms.Core
                 WarehouseId = warehouseId,
                 TotalQuantity = totalQuantity,
                 CustomerCode = customerCode,
-                PrintStatusId = (byte)1,
+                PrintStatusId = 1,
                 ExpressOrderId = expressOrderId,
-                StockOutStatuId = (byte)5,
+                StockOutStatuId = 5,
                 CreatedOn = DateTime.UtcNow.AddHours(8),
                 CreatedById = PassportContext.Current.User.UserId,
                 CreatedByName = PassportContext.Current.User.NativeName,
                 ModifiedOn = DateTime.UtcNow.AddHours(8),
                 ModifiedById = PassportContext.Current.User.UserId,
                 ModifiedByName = PassportContext.Current.User.NativeName,
-                DeletionStateCode = (byte)0,
+                DeletionStateCode = 0,
                 UniqueId = Guid.NewGuid()
             };
             // The order is only queued on the context. Nothing is written until the caller saves
@@ -160,16 +160,16 @@ namespace PelbeRex.Wms.Core
                 WarehouseId = warehouseId,
                 TotalQuantity = totalQuantity,
                 CustomerCode = customerCode,
-                PrintStatusId = (byte)1,
+                PrintStatusId = 1,
                 ExpressOrderId = expressOrderId,
-                StockOutStatuId = (byte)5,
+                StockOutStatuId = 5,
                 CreatedOn = DateTime.UtcNow.AddHours(8),
                 CreatedById = PassportContext.Current.User.UserId,
                 CreatedByName = PassportContext.Current.User.NativeName,
                 ModifiedOn = DateTime.UtcNow.AddHours(8),
                 ModifiedById = PassportContext.Current.User.UserId,
                 ModifiedByName = PassportContext.Current.User.NativeName,
-                DeletionStateCode = (byte)0,
+                DeletionStateCode = 0,
                 UniqueId = Guid.NewGuid()
             };
             db.StockInOrders.AddObject(order);
@@ -253,7 +253,7 @@ namespace PelbeRex.Wms.Core
                 WarehouseId = warehouseId,
                 TotalQuantity = totalQuantity,
                 CustomerCode = customerCode,
-                PrintStatusId = (byte)1,
+                PrintStatusId = 1,
                 ExpressOrderId = expressOrderId,
                 StockOutStatuId = stock_out_statu_id,
                 CreatedOn = DateTime.UtcNow.AddHours(8),
@@ -262,7 +262,7 @@ namespace PelbeRex.Wms.Core
                 ModifiedOn = DateTime.UtcNow.AddHours(8),
                 ModifiedById = PassportContext.Current.User.UserId,
                 ModifiedByName = PassportContext.Current.User.NativeName,
-                DeletionStateCode = (byte)0,
+                DeletionStateCode = 0,
                 UniqueId = Guid.NewGuid()
             };
             db.StockInOrders.AddObject(order);
@@ -307,9 +307,9 @@ namespace PelbeRex.Wms.Core
                 ShopName = shopName,
                 PurchaseCsName = purchaseCsName,
                 CustomerCode = customerCode,
-                PrintStatusId = (byte)1,
+                PrintStatusId = 1,
                 ExpressOrderId = expressOrderId,
-                StockOutStatuId = (byte)5,
+                StockOutStatuId = 5,
                 LocationId = locationId,
                 CreatedOn = DateTime.UtcNow.AddHours(8),
                 CreatedById = PassportContext.Current.User.UserId,
@@ -317,7 +317,7 @@ namespace PelbeRex.Wms.Core
                 ModifiedOn = DateTime.UtcNow.AddHours(8),
                 ModifiedById = PassportContext.Current.User.UserId,
                 ModifiedByName = PassportContext.Current.User.NativeName,
-                DeletionStateCode = (byte)0,
+                DeletionStateCode = 0,
                 UniqueId = Guid.NewGuid()
             };
             db.StockInOrders.AddObject(order);
@@ -355,16 +355,16 @@ namespace PelbeRex.Wms.Core
                 StockInTypeId = stockInTypeId,
                 WarehouseId = warehouseId,
                 CustomerCode = customerCode,
-                PrintStatusId = (byte)1,
+                PrintStatusId = 1,
                 ExpressOrderId = expressOrderId,
-                StockOutStatuId = (byte)5,
+                StockOutStatuId = 5,
                 CreatedOn = DateTime.UtcNow.AddHours(8),
                 CreatedById = PassportContext.Current.User.UserId,
                 CreatedByName = PassportContext.Current.User.NativeName,
                 ModifiedOn = DateTime.UtcNow.AddHours(8),
                 ModifiedById = PassportContext.Current.User.UserId,
                 ModifiedByName = PassportContext.Current.User.NativeName,
-                DeletionStateCode = (byte)0,
+                DeletionStateCode = 0,
                 UniqueId = Guid.NewGuid()
             };
             db.StockInOrders.AddObject(order);
@@ -423,16 +423,16 @@ namespace PelbeRex.Wms.Core
                 IsNormalStockOut = true,
                 TotalQuantity = 0,
                 CustomerCode = customer_code,
-                PrintStatusId = (byte)1,
+                PrintStatusId = 1,
                 ExpressOrderId = express_order_id,
-                StockOutStatuId = (byte)5,
+                StockOutStatuId = 5,
                 CreatedOn = DateTime.UtcNow.AddHours(8),
                 CreatedById = MellatecContext.Current.User.UserId,
                 CreatedByName = MellatecContext.Current.User.NativeName,
                 ModifiedOn = DateTime.UtcNow.AddHours(8),
                 ModifiedById = MellatecContext.Current.User.UserId,
                 ModifiedByName = MellatecContext.Current.User.NativeName,
-                DeletionStateCode = (byte)0,
+                DeletionStateCode = 0,
                 UniqueId = Guid.NewGuid(),
                 TransnationalFreightTypes = freight_type
             };
@@ -504,16 +504,16 @@ namespace PelbeRex.Wms.Core
                 TotalQuantity = 0,
                 CustomerCode = customer_code,
                 CustomerOrderNo = order_no,
-                PrintStatusId = (byte)1,
+                PrintStatusId = 1,
                 ExpressOrderId = express_order_id,
-                StockOutStatuId = (byte)5,
+                StockOutStatuId = 5,
                 CreatedOn = DateTime.UtcNow.AddHours(8),
                 CreatedById = MellatecContext.Current.User.UserId,
                 CreatedByName = MellatecContext.Current.User.NativeName,
                 ModifiedOn = DateTime.UtcNow.AddHours(8),
                 ModifiedById = MellatecContext.Current.User.UserId,
                 ModifiedByName = MellatecContext.Current.User.NativeName,
-                DeletionStateCode = (byte)0,
+                DeletionStateCode = 0,
                 UniqueId = Guid.NewGuid(),
                 TransnationalFreightTypes = freight_type
             };
@@ -562,16 +562,16 @@ namespace PelbeRex.Wms.Core
                 StockInTypeId = stockInTypeId,
                 WarehouseId = warehouseId,
                 CustomerCode = customerCode,
-                PrintStatusId = (byte)1,
+                PrintStatusId = 1,
                 ExpressOrderId = expressOrderId,
-                StockOutStatuId = (byte)5,
+                StockOutStatuId = 5,
                 CreatedOn = DateTime.UtcNow.AddHours(8),
                 CreatedById = PassportContext.Current.User.UserId,
                 CreatedByName = PassportContext.Current.User.NativeName,
                 ModifiedOn = DateTime.UtcNow.AddHours(8),
                 ModifiedById = PassportContext.Current.User.UserId,
                 ModifiedByName = PassportContext.Current.User.NativeName,
-                DeletionStateCode = (byte)0,
+                DeletionStateCode = 0,
                 UniqueId = Guid.NewGuid()
             };
             db.StockInOrders.AddObject(order);
@@ -645,16 +645,16 @@ namespace PelbeRex.Wms.Core
                 CustomerCode = customerCode,
                 IsNormalOrder = true,
                 IsNormalStockOut = true,
-                PrintStatusId = (byte)1,
+                PrintStatusId = 1,
                 ExpressOrderId = expressOrderId,
-                StockOutStatuId = (byte)5,
+                StockOutStatuId = 5,
                 CreatedOn = DateTime.UtcNow.AddHours(8),
                 CreatedById = PassportContext.Current.User.UserId,
                 CreatedByName = PassportContext.Current.User.NativeName,
                 ModifiedOn = DateTime.UtcNow.AddHours(8),
                 ModifiedById = PassportContext.Current.User.UserId,
                 ModifiedByName = PassportContext.Current.User.NativeName,
-                DeletionStateCode = (byte)0,
+                DeletionStateCode = 0,
                 UniqueId = Guid.NewGuid()
             };
             db.StockInOrders.AddObject(order);
@@ -688,7 +688,7 @@ namespace PelbeRex.Wms.Core
                 ModifiedOn = DateTime.UtcNow.AddHours(8),
                 ModifiedById = PassportContext.Current.User.UserId,
                 ModifiedByName = PassportContext.Current.User.NativeName,
-                DeletionStateCode = (byte)0,
+                DeletionStateCode = 0,
                 UniqueId = Guid.NewGuid()
             };
             db.StockInOrderDetails.AddObject(detail);

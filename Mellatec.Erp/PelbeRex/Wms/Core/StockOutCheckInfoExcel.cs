@@ -148,7 +148,7 @@ namespace PelbeRex.Wms.Core
                                 IRow rowData = sheet.CreateRow(rowIndex);
                                 // Creating the same row index twice replaces rowData in the sheet,
                                 // so cells written to rowData may not show in the saved file.
-                                sheet.CreateRow(rowIndex).Height = (short)(1500);
+                                sheet.CreateRow(rowIndex).Height = 1500;
                                 #region 桢
                                 //桢一-出库时间     海外发货单号     送货方式
                                 if (rowIndex == 5)

@@ -24,8 +24,8 @@ namespace PelbeRex.Wms.Core
             // A null id is sent as DBNull, so the procedure gets SQL NULL for that parameter.
             SqlParameter[] parameters = new SqlParameter[]
             {
-                new SqlParameter("@UniqueId",carUniqueId.HasValue? (object)carUniqueId.GetValueOrDefault():System.DBNull.Value),
-                new SqlParameter("@ModelId",modelId.HasValue? (object)modelId.GetValueOrDefault():System.DBNull.Value)
+                new SqlParameter("@UniqueId",carUniqueId.HasValue? carUniqueId.GetValueOrDefault():System.DBNull.Value),
+                new SqlParameter("@ModelId",modelId.HasValue? modelId.GetValueOrDefault():System.DBNull.Value)
 
             };
             var list = DB.GetData(DB.DataBase.Main, "dbo.GetVehicleCars", parameters);

@@ -429,9 +429,9 @@ namespace PelbeRex.Wms.Services
                            join b in db.AgentFreightTemplates on a.TemplateId equals b.UniqueId
                            where a.RuleId == rule_id &&
                            (int)b.FreightTypeId == freight_type_id &&
-                           (int)b.FreightCalculateModeId == calculate_mode_id &&
+                           b.FreightCalculateModeId == calculate_mode_id &&
                            a.StartValue < amount && a.EndValue >= amount &&
-                           a.DeletionStateCode == 0 && (category_id.HasValue ? a.CategoryId == (int)category_id.Value : a.CategoryId == null)
+                           a.DeletionStateCode == 0 && (category_id.HasValue ? a.CategoryId == category_id.Value : a.CategoryId == null)
                            select a).ToList();
 
             // Exactly one price detail must match the rule, freight type, mode, category and

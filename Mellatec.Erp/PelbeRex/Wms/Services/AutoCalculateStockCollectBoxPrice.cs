@@ -64,7 +64,7 @@ namespace PelbeRex.Wms.Services
 			int endMinute = 30;
 			int endSecond = 0;
 			int interval = 3600;
-			AsyncWorkerSetting asyncWorker = PublicMethod.GetAsyncWorker((byte)38);
+			AsyncWorkerSetting asyncWorker = PublicMethod.GetAsyncWorker(38);
 			if (asyncWorker != null)
 			{
 				fromHour = asyncWorker.FromHour;

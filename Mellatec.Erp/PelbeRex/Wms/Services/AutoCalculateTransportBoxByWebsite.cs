@@ -113,7 +113,7 @@ namespace PelbeRex.Wms.Services
                 DataSet src = Mellatec.Data.SqlClient.DB.GetDataSet(Mellatec.Data.SqlClient.DB.DataBase.Erp, "dbo.GetWaitCalculateTransportBoxesByWebsite", pam);
                 if (src.Tables[0].Rows.Count > 0)
                 {
-                    foreach (DataRowView drv in (DataView)src.Tables[0].DefaultView)
+                    foreach (DataRowView drv in src.Tables[0].DefaultView)
                     {
                         try
                         {
@@ -188,7 +188,7 @@ namespace PelbeRex.Wms.Services
                                 // target warehouse), but the results are written to transportBox.
                                 // If no paired row exists, box is null and the exception is caught
                                 // by the per-row catch.
-                                decimal weight = (decimal)(box.BoxWeight == null ? 0 : box.BoxWeight.Value);
+                                decimal weight = box.BoxWeight == null ? 0 : box.BoxWeight.Value;
                                 weight = decimal.Round(weight, 4);
                                 // Lighter boxes get more padding: under 1 kg 5%, 1–10 kg 3%, 10–50
                                 // kg 1%. At 50 kg and above the 2% default set earlier is kept.
@@ -257,7 +257,7 @@ namespace PelbeRex.Wms.Services
                                 }
 
 
-                                IQueryable<StockInOrder> stock_in_orders = detail.StockInOrders.Where(p => p.BoxId == (long)box.BoxId);
+                                IQueryable<StockInOrder> stock_in_orders = detail.StockInOrders.Where(p => p.BoxId == box.BoxId);
                                 var ExpressList = stock_in_orders.Select(p => p.ExpressOrderId).Distinct().ToList();
                                 decimal totalFee = 0;
                                
@@ -285,7 +285,7 @@ namespace PelbeRex.Wms.Services
                                 {
                                     if (box.BoxFreight != null)
                                     {
-                                        if (((decimal?)box.BoxFreight) < ((decimal?)totalFee))
+                                        if (box.BoxFreight < totalFee)
                                         {
                                             box.BoxFreight = totalFee;
                                             transportBox.BoxFreight = totalFee;
@@ -317,7 +317,7 @@ namespace PelbeRex.Wms.Services
                                             throw new Exception("报价金额异常");
                                         }
                                         transportBox.ShouldIncomeCN2THFreightAmount = boxFreight;
-                                        transportBox.ShouldIncomeTH2THFreightAmount = (decimal)0;
+                                        transportBox.ShouldIncomeTH2THFreightAmount = 0;
                                         transportBox.IsNeedPayFreight = true;
                                         transportBox.AbroadBoxWeight = weight;
                                         transportBox.AbroadBoxVolume = volume;

@@ -363,7 +363,7 @@ namespace PelbeRex.Wms.Services
                             {
                                 //读取报价表
                                 byte modeId = 2;
-                                byte priceId = (byte)5;   //5表示按体积 1表示按重量
+                                byte priceId = 5;   //5表示按体积 1表示按重量
                                 decimal quoteVal = realVol;
                                 decimal chajia = 1000M;
 
@@ -373,7 +373,7 @@ namespace PelbeRex.Wms.Services
                                 {
                                     modeId = 1;
                                     quoteVal = realWeight;
-                                    priceId = (byte)1;
+                                    priceId = 1;
                                     isCali = true;
                                 }
                                 else
@@ -391,7 +391,7 @@ namespace PelbeRex.Wms.Services
                                     isCali = false;
                                     modeId = 2;
                                     quoteVal = realVol;
-                                    priceId = (byte)5;
+                                    priceId = 5;
                                 }
 
                                 // For these customers the weight-pricing branch is also used under
@@ -402,20 +402,20 @@ namespace PelbeRex.Wms.Services
                                     if (realWeight < 10M && realVol <= 0.3M)
                                     {
                                         modeId = 1;
-                                        priceId = (byte)1;
+                                        priceId = 1;
                                         quoteVal = realWeight;
                                     }
                                 }
                                 if (isCali == true)
                                 {
                                     modeId = 1;
-                                    priceId = (byte)1;
+                                    priceId = 1;
                                     quoteVal = realWeight;
                                 }
 
                                 // Volume pricing for non-company boxes always uses the master
                                 // agent's default rule, whatever agent was chosen earlier.
-                                if (isCompany == false && priceId != (byte)1)
+                                if (isCompany == false && priceId != 1)
                                 {
                                     agentId = Guid.Parse("9F9BDC18-3D93-49E8-9DBD-11A6048137CC");//使用默认代理的报价规则
                                     var agent2RuleTemps = db.Agent2FreightRules.FirstOrDefault(p => p.AgentId == agentId && p.IsDefault == true && p.RuleTypeId == 2 && p.DeletionStateCode == 0);
@@ -487,7 +487,7 @@ namespace PelbeRex.Wms.Services
 
 
                                     //单独算海陆特价件的低价
-                                    if (mustPrice == false && priceId == (byte)5)
+                                    if (mustPrice == false && priceId == 5)
                                     {
                                         bool needInsert = false;
                                         if (transportBox.TranationalFreightTypeId == 1 && quoteVal > 1M)
@@ -658,19 +658,19 @@ namespace PelbeRex.Wms.Services
                                                     }
                                                 }
 
-                                                yunfei = (decimal)(realWeight * priceModel.Price);
+                                                yunfei = realWeight * priceModel.Price;
                                                 if (sepcAgentId != null)
                                                 {
-                                                    yunfei_rule = (decimal)(realWeight * priceModel_rule.Price);
+                                                    yunfei_rule = realWeight * priceModel_rule.Price;
                                                 }
                                             }
                                         }
                                         else
                                         {
-                                            yunfei = (decimal)(realWeight * priceModel.Price);
+                                            yunfei = realWeight * priceModel.Price;
                                             if (sepcAgentId != null)
                                             {
-                                                yunfei_rule = (decimal)(realWeight * priceModel_rule.Price);
+                                                yunfei_rule = realWeight * priceModel_rule.Price;
                                             }
                                         }
                                     }
@@ -685,10 +685,10 @@ namespace PelbeRex.Wms.Services
                                                 priceModel.Price = 159;
                                             }
                                         }
-                                        yunfei = (decimal)(realVol * priceModel.Price);//按体积
+                                        yunfei = realVol * priceModel.Price;//按体积
                                         if (sepcAgentId != null)
                                         {
-                                            yunfei_rule = (decimal)(realVol * priceModel_rule.Price);//按体积
+                                            yunfei_rule = realVol * priceModel_rule.Price;//按体积
                                         }
                                     }
 
@@ -745,7 +745,7 @@ namespace PelbeRex.Wms.Services
                                                 PackageWidth = transportBox.BoxWidth.Value,
                                                 PackageLength = transportBox.BoxLength.Value,
                                                 PackageCount = 1,
-                                                ItemTypeId = (byte)1
+                                                ItemTypeId = 1
                                             });
                                             decimal serviceAmount = 0;
                                             decimal sigleServiceAmount = 0;

@@ -379,7 +379,7 @@ namespace PelbeRex.Wms.Services
                                                         formWeight = formWeightTemp;
                                                 }
                                                 amount = FreightCalculator.GetCN2AbroadFreightByFreightScheme(db, freightSchemeId.Value, formWeight, volume, incomeBox.TranationalFreightTypeId.Value, true, calcType, 1,transportBox.CalculateFreightTypeId);
-                                                if (amount.WeightAmount != (decimal)0 || amount.VolumeAmount != (decimal)0)
+                                                if (amount.WeightAmount != 0 || amount.VolumeAmount != 0)
                                                 {
                                                     // The larger of the weight and volume charge is
                                                     // expected here; a total of zero or less aborts this
@@ -426,19 +426,19 @@ namespace PelbeRex.Wms.Services
         {
             var cost = (decimal)2;
             if (weight <= 3)
-                cost = (decimal)2;
+                cost = 2;
             else if (weight > 3 && weight <= 5)
-                cost = (decimal)3;
+                cost = 3;
             else if (weight > 5 && weight <= 10)
                 cost = (decimal)3.5;
             else if (weight > 10 && weight <= 15)
-                cost = (decimal)4;
+                cost = 4;
             else if (weight > 15 && weight <= 20)
                 cost = (decimal)4.75;
             else if (weight > 20 && weight <= 30)
-                cost = (decimal)7;
+                cost = 7;
             else
-                cost = (decimal)10;
+                cost = 10;
             return cost;
         }
     }

@@ -208,7 +208,7 @@ namespace PelbeRex.Wms.Services
                                 //查找对应的归属入库订单
                                 var stockTemp =
                                     db.StockInOrders.FirstOrDefault(
-                                        p => p.BoxId == (long?)box.BoxId);
+                                        p => p.BoxId == box.BoxId);
 
                                 if (stockTemp != null)
                                 {
@@ -275,7 +275,7 @@ namespace PelbeRex.Wms.Services
                             if (transportBox.BoxWeight == null || transportBox.BoxVolume == null)
                                 continue;
 
-                            var weitght = (decimal)(box.BoxWeight ?? 0);
+                            var weitght = box.BoxWeight ?? 0;
 
                             weitght = decimal.Round(weitght, 4);
 
@@ -409,7 +409,7 @@ namespace PelbeRex.Wms.Services
 
                             //箱子对应多个订单时,最低计费1KG
                             var temp = from b in db.StockInOrders
-                                       where b.BoxId == (long?)box.BoxId
+                                       where b.BoxId == box.BoxId
                                        select b;
 
                             var boxlist = temp.Select(b => b.ExpressOrderId).Distinct().ToList();
@@ -439,7 +439,7 @@ namespace PelbeRex.Wms.Services
 
                                     var temp11 =
                                         from a in db.StockOutBoxes
-                                        join b in db.StockInOrders on (long?)a.BoxId equals b.BoxId
+                                        join b in db.StockInOrders on a.BoxId equals b.BoxId
                                         where b.ExpressOrderId == boxrTemp
 
                                         orderby a.CreatedOn ascending
@@ -524,7 +524,7 @@ namespace PelbeRex.Wms.Services
                                 {
                                     transportBox.CalculateFreightTypeId = 10;
                                     calculate_mode_id = 1;
-                                    typenumber = (decimal)weitght;
+                                    typenumber = weitght;
                                     type_id = 1;
                                     unitPriceRes2 = true;
                                 }
@@ -564,7 +564,7 @@ namespace PelbeRex.Wms.Services
                                 if (unitPriceRes2 == true)
                                 {
                                     calculate_mode_id = 1;
-                                    typenumber = (decimal)weitght;
+                                    typenumber = weitght;
                                     type_id = 1;
                                 }
 
@@ -989,7 +989,7 @@ namespace PelbeRex.Wms.Services
                                                 // cost. Any other type sets cost equal to the
                                                 // charge. Example: rule 80, local 20 → charge 100,
                                                 // with cost 80 or 100.
-                                                var freight = service.GetFreightAmount2022(6, (long)transportBox.WarehouseId, listExItem, 1, "CN", out total_size, out total_price, out IsWarningProduct);
+                                                var freight = service.GetFreightAmount2022(6, transportBox.WarehouseId, listExItem, 1, "CN", out total_size, out total_price, out IsWarningProduct);
 
                                                 if (freight <= 0)
                                                 {

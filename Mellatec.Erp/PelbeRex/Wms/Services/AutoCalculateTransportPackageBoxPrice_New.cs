@@ -37,7 +37,7 @@ namespace PelbeRex.Wms.Services
             int endMiniute = 30;
             int endSecond = 0;
             int interval = 3600;
-            AsyncWorkerSetting setting = PublicMethod.GetAsyncWorker((byte)9);
+            AsyncWorkerSetting setting = PublicMethod.GetAsyncWorker(9);
             if (setting != null)
             {
                 fromHour = setting.FromHour;
@@ -219,7 +219,7 @@ namespace PelbeRex.Wms.Services
                                         // same fields.
                                         if (isZhong)
                                         {
-                                            decimal boxWeight = Math.Round(stockOutBox.BoxWeight == null ? (decimal)0 : stockOutBox.BoxWeight.Value, 4);
+                                            decimal boxWeight = Math.Round(stockOutBox.BoxWeight == null ? 0 : stockOutBox.BoxWeight.Value, 4);
                                             decimal boxPercent = percent;
                                             if (stockOutBox.BoxVolume > 2.0M)
                                             {
@@ -268,7 +268,7 @@ namespace PelbeRex.Wms.Services
                                                 boxPercent = newPercent;
                                             }
                                             decimal sumVolume = Math.Round(boxPercent * stockOutBox.BoxVolume.Value, 4);
-                                            decimal sumWeight = Math.Round(stockOutBox.BoxWeight == null ? (decimal)0 : stockOutBox.BoxWeight.Value, 4);
+                                            decimal sumWeight = Math.Round(stockOutBox.BoxWeight == null ? 0 : stockOutBox.BoxWeight.Value, 4);
                                             decimal totalPrice1 = Math.Round(sumVolume * 1000000 / 6000, 4);
                                             if (totalPrice1 > sumWeight)
                                             {
@@ -294,7 +294,7 @@ namespace PelbeRex.Wms.Services
                                         else if (minPrice > 0)
                                         {
                                             decimal sumVolume = Math.Round(percent * stockOutBox.BoxVolume.Value, 4);
-                                            decimal sumWeight = Math.Round(stockOutBox.BoxWeight == null ? (decimal)0 : stockOutBox.BoxWeight.Value, 4);
+                                            decimal sumWeight = Math.Round(stockOutBox.BoxWeight == null ? 0 : stockOutBox.BoxWeight.Value, 4);
                                             decimal totalPrice1 = Math.Round(sumVolume * 1000000 / 6000, 4);
                                             if (totalPrice1 > sumWeight)
                                             {
@@ -363,7 +363,7 @@ namespace PelbeRex.Wms.Services
                                     //获取国际运费，暂时先不考虑其他费用，后续如有需要，则可取报价方案另外计算出库费等费用
                                     byte stockTypeFreight = 1;
                                     decimal sumVolume = Math.Round(percent * stockOutBox.BoxVolume.Value, 4);
-                                    decimal sumWeight = Math.Round(stockOutBox.BoxWeight == null ? (decimal)0 : stockOutBox.BoxWeight.Value, 4);
+                                    decimal sumWeight = Math.Round(stockOutBox.BoxWeight == null ? 0 : stockOutBox.BoxWeight.Value, 4);
                                     decimal totalPrice1 = Math.Round(sumVolume * 1000000 / 6000, 4);
                                     if (totalPrice1 > sumWeight)
                                     {

@@ -174,9 +174,9 @@ namespace PelbeRex.Wms.Services
                             // StockOutOn is set only after CreateStockOutOrder has saved its own
                             // changes, so the order and the record mark are written in two
                             // separate saves.
-                            record.StockOutOn = DateTime.Now; 
+                            record.StockOutOn = DateTime.Now;
 
-                            ((System.Data.Entity.Core.Objects.ObjectContext)db).SaveChanges();
+                            db.SaveChanges();
 
                         }
                         catch (Exception exx)
@@ -226,10 +226,10 @@ namespace PelbeRex.Wms.Services
             order.CreatedOn = DateTime.Now;
             // Creator and modifier come from MellatecContext.Current.User, so the worker needs a
             // current user set when it runs.
-            order.CreatedById = (long)MellatecContext.Current.User.UserId;
+            order.CreatedById = MellatecContext.Current.User.UserId;
             order.CreatedByName = MellatecContext.Current.User.NativeName;
             order.ModifiedOn = DateTime.Now;
-            order.ModifiedById = (long)MellatecContext.Current.User.UserId;
+            order.ModifiedById = MellatecContext.Current.User.UserId;
             order.ModifiedByName = MellatecContext.Current.User.NativeName;
             order.DeletionStateCode = (byte)DeletionStateCodes.Normal;
             order.UniqueId = Guid.NewGuid();
@@ -274,7 +274,7 @@ namespace PelbeRex.Wms.Services
                                         stock.StockOutStatuId = (byte)StockStatuses.已出库;
                                         stock.StockOutOrderId = order.StockOutOrderId;
                                         stock.StockOutOn = DateTime.Now;
-                                        stock.StockOutById = (long)MellatecContext.Current.User.UserId;
+                                        stock.StockOutById = MellatecContext.Current.User.UserId;
                                         stock.StockOutByName = MellatecContext.Current.User.NativeName;
 
 

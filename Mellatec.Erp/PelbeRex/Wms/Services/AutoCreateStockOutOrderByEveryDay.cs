@@ -219,7 +219,7 @@ namespace PelbeRex.Wms.Services
                             // lock the package.
                             stockIn.StockOutOrderId = order.StockOutOrderId;//减少表关联包裹被锁
                             stockIn.StockOutOn = DateTime.Now;
-                            stockIn.StockOutById = (long)MellatecContext.Current.User.UserId;
+                            stockIn.StockOutById = MellatecContext.Current.User.UserId;
                             stockIn.StockOutByName = MellatecContext.Current.User.NativeName;
 
 

@@ -180,7 +180,7 @@ namespace PelbeRex.Wms.Services
                                         if (transportPackage.TransnationalFreightTypeId == 3 || transportPackage.TransnationalFreightTypeId == 4 ||
                                             transportPackage.TransnationalFreightTypeId == 5)
                                         {
-                                            transportPackage.TransportPackageTypeId = (byte)30;
+                                            transportPackage.TransportPackageTypeId = 30;
                                             // The marker is cleared before the branch choice, so
                                             // such packages can never be grouped with others.
                                             if (transportPackage.CombinedShippingIdentifier != null)

@@ -46,12 +46,12 @@ namespace PelbeRex.Wms.Services
             {
                 // The setting values are cast to int. Hours must be 0-23 and minutes and seconds
                 // 0-59, or TimeSpan gives unexpected spans.
-                fromHour = (int)asyncWorkerSetting.FromHour;
-                fromMinute = (int)asyncWorkerSetting.FromMinute;
-                fromSecond = (int)asyncWorkerSetting.FromSecond;
-                endHour = (int)asyncWorkerSetting.EndHour;
-                endMinute = (int)asyncWorkerSetting.EndMinute;
-                endSecond = (int)asyncWorkerSetting.EndSecond;
+                fromHour = asyncWorkerSetting.FromHour;
+                fromMinute = asyncWorkerSetting.FromMinute;
+                fromSecond = asyncWorkerSetting.FromSecond;
+                endHour = asyncWorkerSetting.EndHour;
+                endMinute = asyncWorkerSetting.EndMinute;
+                endSecond = asyncWorkerSetting.EndSecond;
                 inteval = asyncWorkerSetting.Interval;
             }
             this.FromTime = new TimeSpan(fromHour, fromMinute, fromSecond);

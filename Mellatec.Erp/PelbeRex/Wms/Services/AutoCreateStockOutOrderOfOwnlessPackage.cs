@@ -169,10 +169,10 @@ namespace PelbeRex.Wms.Services
                                 Phone = wh.Tel,
                                 StockOutTypeId = (byte)StockOutTypes.InternalMove,
                                 CreatedOn = DateTime.Now,
-                                CreatedById = (long)MellatecContext.Current.User.UserId,
+                                CreatedById = MellatecContext.Current.User.UserId,
                                 CreatedByName = MellatecContext.Current.User.NativeName,
                                 ModifiedOn = DateTime.Now,
-                                ModifiedById = (long)MellatecContext.Current.User.UserId,
+                                ModifiedById = MellatecContext.Current.User.UserId,
                                 ModifiedByName = MellatecContext.Current.User.NativeName,
                                 DeletionStateCode = (byte)DeletionStates.Normal,
                                 UniqueId = Guid.NewGuid(),
@@ -193,7 +193,7 @@ namespace PelbeRex.Wms.Services
                                     order.StockOutStatuId = (byte)StockOutStatus.AllStockHasOut;
                                     order.StockOutOrderId = newStockOutOrder.StockOutOrderId;
                                     order.StockOutOn = DateTime.Now;
-                                    order.StockOutById = (long)MellatecContext.Current.User.UserId;
+                                    order.StockOutById = MellatecContext.Current.User.UserId;
                                     order.StockOutByName = MellatecContext.Current.User.NativeName;
                                     printlog += (order.StockInSerialNo + ",");
                                 }

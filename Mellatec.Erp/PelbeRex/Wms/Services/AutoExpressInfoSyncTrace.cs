@@ -37,12 +37,12 @@ namespace PelbeRex.Wms.Services
             AsyncWorkerSetting asyncWorkerSetting = PublicMethod.GetAsyncWorker(16);
             if (asyncWorkerSetting != null)
             {
-                fromHour = (int)asyncWorkerSetting.FromHour;
-                fromMinute = (int)asyncWorkerSetting.FromMinute;
-                fromSecond = (int)asyncWorkerSetting.FromSecond;
-                endHour = (int)asyncWorkerSetting.EndHour;
-                endMinute = (int)asyncWorkerSetting.EndMinute;
-                endSecond = (int)asyncWorkerSetting.EndSecond;
+                fromHour = asyncWorkerSetting.FromHour;
+                fromMinute = asyncWorkerSetting.FromMinute;
+                fromSecond = asyncWorkerSetting.FromSecond;
+                endHour = asyncWorkerSetting.EndHour;
+                endMinute = asyncWorkerSetting.EndMinute;
+                endSecond = asyncWorkerSetting.EndSecond;
                 inteval = asyncWorkerSetting.Interval;
             }
             this.FromTime = new TimeSpan(fromHour, fromMinute, fromSecond);

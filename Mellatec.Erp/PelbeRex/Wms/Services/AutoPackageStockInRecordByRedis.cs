@@ -205,7 +205,7 @@ namespace PelbeRex.Wms.Services
                             var finaceService = Kernel.GetService<IFinanceAmountsServices>();
                             // The finance detail is posted in RMB with a local time of UTC plus
                             // eight hours.
-                            finaceService.CreateFreightItemDetail(erp, expressOrder.ExpressNo, expressOrder.Company.CompanyName, (byte)2, (byte)FinanceFeeType.ExpressFreight, freightAmount, null, "RMB", DateTime.UtcNow.AddHours(8), null);
+                            finaceService.CreateFreightItemDetail(erp, expressOrder.ExpressNo, expressOrder.Company.CompanyName, 2, (byte)FinanceFeeType.ExpressFreight, freightAmount, null, "RMB", DateTime.UtcNow.AddHours(8), null);
                         }
                         #endregion
 
@@ -255,7 +255,7 @@ namespace PelbeRex.Wms.Services
                         #region 写入出库单
                         // A CalculateFreightTypeId of 20 skips all stock-in, stock-out and box
                         // creation; a null value is not 20 and so still enters this block.
-                        int? radioIdValue = (int?)record.CalculateFreightTypeId;
+                        int? radioIdValue = record.CalculateFreightTypeId;
                         if (radioIdValue != 20)
                         {
                             // The query is not materialized, so Count and FirstOrDefault here and
@@ -278,11 +278,11 @@ namespace PelbeRex.Wms.Services
                                     stockOutOrder.CustomerCode = customer.CustomerCode;
                                     stockOutOrder.WarehouseId = wareId;
                                     stockOutOrder.TargetWarehouseId = targetWareId;
-                                    stockOutOrder.InStockStatusId = (byte)10;
+                                    stockOutOrder.InStockStatusId = 10;
                                     stockOutOrder.DistrictId = deliveryAddress.DistrictId;
-                                    stockOutOrder.BoxUpStatuId = (byte)3;
-                                    stockOutOrder.PrintStatusId = (byte)1;
-                                    stockOutOrder.StockOutModeId = (byte)1;
+                                    stockOutOrder.BoxUpStatuId = 3;
+                                    stockOutOrder.PrintStatusId = 1;
+                                    stockOutOrder.StockOutModeId = 1;
                                     stockOutOrder.Address = deliveryAddress.Address;
                                     stockOutOrder.Postalcode = deliveryAddress.Postalcode;
                                     stockOutOrder.ReceiverName = deliveryAddress.ReceiverName;
@@ -294,7 +294,7 @@ namespace PelbeRex.Wms.Services
                                     stockOutOrder.ModifiedOn = record.StockInOn;
                                     stockOutOrder.ModifiedById = record.StockInById;
                                     stockOutOrder.ModifiedByName = record.StockInByName;
-                                    stockOutOrder.DeletionStateCode = (byte)0;
+                                    stockOutOrder.DeletionStateCode = 0;
                                     stockOutOrder.UniqueId = Guid.NewGuid();
                                     stockOutOrder.IsAssign = true;
                                     stockOutOrder.CheckedByName = record.StockInByName;
@@ -325,9 +325,9 @@ namespace PelbeRex.Wms.Services
                                         IsNormalStockOut = true,
                                         TotalQuantity = 0,
                                         CustomerCode = customer.CustomerCode,
-                                        PrintStatusId = (byte)1,
+                                        PrintStatusId = 1,
                                         ExpressOrderId = expressOrder.ExpressOrderId,
-                                        StockOutStatuId = (byte)5,
+                                        StockOutStatuId = 5,
                                         CreatedOn = record.StockInOn,
                                         CreatedById = record.StockInById,
                                         CreatedByName = record.StockInByName,
@@ -335,7 +335,7 @@ namespace PelbeRex.Wms.Services
                                         ModifiedOn = record.StockInOn,
                                         ModifiedById = record.StockInById,
                                         ModifiedByName = record.StockInByName,
-                                        DeletionStateCode = (byte)0,
+                                        DeletionStateCode = 0,
                                         UniqueId = Guid.NewGuid(),
                                         TransnationalFreightTypes = freightType.Code
                                     };
@@ -350,7 +350,7 @@ namespace PelbeRex.Wms.Services
                                     if (stockOutOrderId.HasValue)
                                     {
                                         stockInOrder.StockOutOrderId = stockOutOrderId;
-                                        stockInOrder.StockOutStatuId = (byte)15;
+                                        stockInOrder.StockOutStatuId = 15;
                                         stockInOrder.StockOutByName = record.StockInByName;
                                         stockInOrder.StockOutOn = record.StockInOn;
                                         stockInOrder.StockOutById = record.StockInById;
@@ -368,14 +368,14 @@ namespace PelbeRex.Wms.Services
                                         stockOutBox.CustomerCode = customer.CustomerCode;
                                         stockOutBox.TargetWarehouseId = targetWarehouseId;
                                         stockOutBox.WarehouseId = wareId;
-                                        stockOutBox.InStockStatusId = (byte)10;
+                                        stockOutBox.InStockStatusId = 10;
                                         stockOutBox.CreatedOn = record.StockInOn;
                                         stockOutBox.CreatedById = record.StockInById;
                                         stockOutBox.CreatedByName = record.StockInByName;
                                         stockOutBox.ModifiedOn = record.StockInOn;
                                         stockOutBox.ModifiedById = record.StockInById;
                                         stockOutBox.ModifiedByName = record.StockInByName;
-                                        stockOutBox.DeletionStateCode = (byte)0;
+                                        stockOutBox.DeletionStateCode = 0;
                                         stockOutBox.UniqueId = Guid.NewGuid();
                                         stockOutBox.IsBrand = false;
                                         stockOutBox.BoxTypeId = (byte)record.BoxTypeId;
@@ -432,7 +432,7 @@ namespace PelbeRex.Wms.Services
                         record.ModifiedByName = "sys";
                         record.ModifiedOn = DateTime.UtcNow.AddHours(8);
                         publicMethod.CreateExpressOrder2Distinct(erp, expressOrder.ExpressOrderId, record.StockInByName);
-                        PublicMethod.AddExpressOrder2Catas(erp, expressOrder.ExpressOrderId, expressOrder.ExpressNo, (int)record.StockInDataId, record.CategoryId);
+                        PublicMethod.AddExpressOrder2Catas(erp, expressOrder.ExpressOrderId, expressOrder.ExpressNo, record.StockInDataId, record.CategoryId);
                         if (!string.IsNullOrEmpty(record.StorageInReason))
                         {
                             // The creator is taken from the current user context, not from the
@@ -442,7 +442,7 @@ namespace PelbeRex.Wms.Services
                                 UniqueId = Guid.NewGuid(),
                                 PackageId = tranPackage.PackageUniqueId,
                                 CreatedOn = DateTime.UtcNow.AddHours(8),
-                                CreatedById = (long)MellatecContext.Current.User.UserId,
+                                CreatedById = MellatecContext.Current.User.UserId,
                                 CreatedByName = MellatecContext.Current.User.NativeName,
                                 StorageInReason = record.StorageInReason
                             });

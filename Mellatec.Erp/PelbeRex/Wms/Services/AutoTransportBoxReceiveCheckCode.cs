@@ -28,7 +28,7 @@ namespace PelbeRex.Wms.Services
             // Defaults used when no worker setting exists for id 3: run between 07:00:00 and
             // 23:00:00, every 120 seconds.
             int fromHour = 7, fromMinute = 0, fromSecond = 0, endHour = 23, endMinute = 0, endSecond = 0, interval = 120;
-            var setting = PublicMethod.GetAsyncWorker((byte)3);
+            var setting = PublicMethod.GetAsyncWorker(3);
             if (setting != null)
             {
                 fromHour = setting.FromHour;

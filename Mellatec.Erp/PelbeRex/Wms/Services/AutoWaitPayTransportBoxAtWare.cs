@@ -347,7 +347,7 @@ namespace PelbeRex.Wms.Services
                                                     item2BoxCostId = bIt2boxCost.ID;
                                                 }
 
-                                                var boxCostTranBoxItemId = GetTranBoxItem(box.BoxSerialNo, (decimal)boxCostAmount, (Guid)item2BoxCostId, FeeItemBoxCost);
+                                                var boxCostTranBoxItemId = GetTranBoxItem(box.BoxSerialNo, boxCostAmount, (Guid)item2BoxCostId, FeeItemBoxCost);
                                                 if (!lstTranBoxItemId.Contains(boxCostTranBoxItemId))
                                                 {
                                                     lstTranBoxItemId.Add(boxCostTranBoxItemId);
@@ -368,7 +368,7 @@ namespace PelbeRex.Wms.Services
                                                     item2BoxFreightId = bIt2boxFreight.ID;
                                                 }
 
-                                                var boxFreightTranBoxItemId = GetTranBoxItem(box.BoxSerialNo, (decimal)boxFreightAmount, (Guid)item2BoxFreightId, FeeItemBoxFreight);
+                                                var boxFreightTranBoxItemId = GetTranBoxItem(box.BoxSerialNo, boxFreightAmount, (Guid)item2BoxFreightId, FeeItemBoxFreight);
                                                 if (!lstTranBoxItemId.Contains(boxFreightTranBoxItemId))
                                                 {
                                                     lstTranBoxItemId.Add(boxFreightTranBoxItemId);
@@ -389,7 +389,7 @@ namespace PelbeRex.Wms.Services
                                                     item2BoxGoodPaymentId = bIt2boxGoodPayment.ID;
                                                 }
 
-                                                var boxGoodPaymentTranBoxItemId = GetTranBoxItem(box.BoxSerialNo, (decimal)boxGoodPaymentAmount, (Guid)item2BoxGoodPaymentId, FeeItemBoxGoodPayment);
+                                                var boxGoodPaymentTranBoxItemId = GetTranBoxItem(box.BoxSerialNo, boxGoodPaymentAmount, (Guid)item2BoxGoodPaymentId, FeeItemBoxGoodPayment);
                                                 if (!lstTranBoxItemId.Contains(boxGoodPaymentTranBoxItemId))
                                                 {
                                                     lstTranBoxItemId.Add(boxGoodPaymentTranBoxItemId);
@@ -410,7 +410,7 @@ namespace PelbeRex.Wms.Services
                                                     item2Cn_forkliftAmountId = bIt2forkliftAmount.ID;
                                                 }
 
-                                                var forkliftFeeTranBoxItemId = GetTranBoxItem(box.BoxSerialNo, (decimal)cn_forkliftAmount, (Guid)item2Cn_forkliftAmountId, FeeItemCNForkliftFee);
+                                                var forkliftFeeTranBoxItemId = GetTranBoxItem(box.BoxSerialNo, cn_forkliftAmount, (Guid)item2Cn_forkliftAmountId, FeeItemCNForkliftFee);
                                                 if (!lstTranBoxItemId.Contains(forkliftFeeTranBoxItemId))
                                                 {
                                                     lstTranBoxItemId.Add(forkliftFeeTranBoxItemId);
@@ -431,7 +431,7 @@ namespace PelbeRex.Wms.Services
                                                     item2Kh_forkliftAmountId = bIt2Kh_forkliftAmount.ID;
                                                 }
 
-                                                var KHforkliftFeeTranBoxItemId = GetTranBoxItem(box.BoxSerialNo, (decimal)kh_forkliftAmount, (Guid)item2Kh_forkliftAmountId, FeeItemKHForkliftFee);
+                                                var KHforkliftFeeTranBoxItemId = GetTranBoxItem(box.BoxSerialNo, kh_forkliftAmount, (Guid)item2Kh_forkliftAmountId, FeeItemKHForkliftFee);
                                                 if (!lstTranBoxItemId.Contains(KHforkliftFeeTranBoxItemId))
                                                 {
                                                     lstTranBoxItemId.Add(KHforkliftFeeTranBoxItemId);

@@ -348,7 +348,7 @@ namespace PelbeRex.Wms.Services
                                                 {
                                                     gujifreightId =
                                                         financeAmountsServices.CreateBoxFreightItemDetail(erp,
-                                                            tranBox.BoxSerialNo, (byte)9,
+                                                            tranBox.BoxSerialNo, 9,
                                                             tranBox.CN2THFreightAmount, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
                                                             order_no: tranBox.OrderNo);
@@ -383,7 +383,7 @@ namespace PelbeRex.Wms.Services
                                                 {
                                                     tongcangfreightId =
                                                         financeAmountsServices.CreateBoxFreightItemDetail(erp,
-                                                            tranBox.BoxSerialNo, (byte)12,
+                                                            tranBox.BoxSerialNo, 12,
                                                             tranBox.TH2THFreightAmount, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
                                                             order_no: tranBox.OrderNo);
@@ -414,7 +414,7 @@ namespace PelbeRex.Wms.Services
                                                 {
                                                     payGoodAmountId =
                                                         financeAmountsServices.CreateBoxFreightItemDetail(erp,
-                                                            tranBox.BoxSerialNo, (byte)16, payGoodAmount, null,
+                                                            tranBox.BoxSerialNo, 16, payGoodAmount, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
                                                             order_no: tranBox.OrderNo);
                                                 }
@@ -444,7 +444,7 @@ namespace PelbeRex.Wms.Services
                                                 {
                                                     freightId =
                                                         financeAmountsServices.CreateBoxFreightItemDetail(erp,
-                                                            tranBox.BoxSerialNo, (byte)2, freight, null,
+                                                            tranBox.BoxSerialNo, 2, freight, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
                                                             order_no: tranBox.OrderNo);
                                                 }
@@ -475,7 +475,7 @@ namespace PelbeRex.Wms.Services
                                                 {
                                                     freightId =
                                                         financeAmountsServices.CreateBoxFreightItemDetail(erp,
-                                                            tranBox.BoxSerialNo, (byte)1, paygoodMent, null,
+                                                            tranBox.BoxSerialNo, 1, paygoodMent, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
                                                             order_no: tranBox.OrderNo);
                                                 }
@@ -505,7 +505,7 @@ namespace PelbeRex.Wms.Services
                                                 {
                                                     forkliftID =
                                                         financeAmountsServices.CreateBoxFreightItemDetail(erp,
-                                                            tranBox.BoxSerialNo, (byte)30, cnForklift, null,
+                                                            tranBox.BoxSerialNo, 30, cnForklift, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
                                                             order_no: tranBox.OrderNo);
                                                 }
@@ -535,7 +535,7 @@ namespace PelbeRex.Wms.Services
                                                 {
                                                     forkliftID =
                                                         financeAmountsServices.CreateBoxFreightItemDetail(erp,
-                                                            tranBox.BoxSerialNo, (byte)31, khForklift, null,
+                                                            tranBox.BoxSerialNo, 31, khForklift, null,
                                                             customer.DefaultCurrencyCode, DateTime.Now,
                                                             order_no: tranBox.OrderNo);
                                                 }
@@ -1094,7 +1094,7 @@ namespace PelbeRex.Wms.Services
                 Weight = weight,
                 CurrencyCode = customer.DefaultCurrencyCode,
                 //收款方式 客户寄付
-                PayTypeId = (byte)PayType.客户支付,
+                PayTypeId = PayType.客户支付,
                 WarehouseId = send_ware_id,
                 TargetWarehouseId = send_ware_id,
                 //来源寄件订单
@@ -1266,8 +1266,8 @@ namespace PelbeRex.Wms.Services
             ///生成改签下单对象
             NewEto.CustomerId = customer.CustomerId;
             NewEto.OrderNo = express.ExpressNo;
-            NewEto.OrderTypeId = (byte)3;
-            NewEto.PaymentTypeId = (byte)1;
+            NewEto.OrderTypeId = 3;
+            NewEto.PaymentTypeId = 1;
             NewEto.SerialNo = express.VerificationCode;
             NewEto.OrderTime = express.CreatedOn;
             NewEto.USD2KHRRate = exp_ext.Rate;
@@ -1330,7 +1330,7 @@ namespace PelbeRex.Wms.Services
                 new Mellatec.Data.SqlClient.TransnationalExpressOrderItem();
             item.TransnationalId = ex_id;
             item.BoxId = box_id;
-            item.DeletionStateCode = (byte)0;
+            item.DeletionStateCode = 0;
             item.UniqueId = Guid.NewGuid();
             db.TransnationalExpressOrderItems.AddObject(item);
         }
@@ -1362,7 +1362,7 @@ namespace PelbeRex.Wms.Services
             item.Credit = amount;
             item.CurrencyCode = currency_code;
             item.OperationTime = DateTime.Now;
-            item.BusinessTypeId = (byte)2;
+            item.BusinessTypeId = 2;
             db.PackageItem2FinanceDetails.AddObject(item);
             return item;
         }
@@ -1447,7 +1447,7 @@ namespace PelbeRex.Wms.Services
             order.ModifiedOn = DateTime.Now;
             order.ModifiedById = customer_id;
             order.ModifiedByName = customer_name;
-            order.DeletionStateCode = (byte)0;
+            order.DeletionStateCode = 0;
             order.UniqueId = Guid.NewGuid();
             order.IsQuavaTor = false;
             order.PickUpTypeId = pick_type_id;

@@ -206,7 +206,7 @@ namespace PelbeRex.Wms.Services
                         transportBox.IsNeedPayFreight = false;
                         transportBox.AbroadBoxWeight = boxWeight;
                         transportBox.AbroadBoxVolume = volumn;
-                        transportBox.QuoteTypeId = (byte)1;
+                        transportBox.QuoteTypeId = 1;
                         decimal FeeAmount = 0;
                         decimal settCost = 0;
                         var remark = "电商货";
@@ -358,7 +358,7 @@ namespace PelbeRex.Wms.Services
                             var exit_record = db.ExpressFreightRecords.FirstOrDefault(p => p.ExpressOrderId == exId && p.FreightAmount > 0);
                             if (exit_record != null)
                             {
-                                var box2 = db.StockOutBoxes.Join(db.StockInOrders, a => (long?)a.BoxId, b => b.BoxId, (a, b) => new { a, b }).Where(p => p.b.ExpressOrderId == exId).OrderBy(p => p.a.CreatedOn).Select(p => p.a).FirstOrDefault();
+                                var box2 = db.StockOutBoxes.Join(db.StockInOrders, a => a.BoxId, b => b.BoxId, (a, b) => new { a, b }).Where(p => p.b.ExpressOrderId == exId).OrderBy(p => p.a.CreatedOn).Select(p => p.a).FirstOrDefault();
                                 if (box2 != null && box.BoxId == box2.BoxId)
                                 {
                                     boxFreight += exit_record.FreightAmount ?? 0;
@@ -917,7 +917,7 @@ namespace PelbeRex.Wms.Services
                             // Any category set just above is overwritten, so air freight always
                             // looks up category 1.
                             categoryId = 1;
-                            price = GetTransportBoxPrice(db, customerRuleId.Value, freightTypeId, boxWeight, 1, categoryId, (byte?)null);
+                            price = GetTransportBoxPrice(db, customerRuleId.Value, freightTypeId, boxWeight, 1, categoryId, null);
                             if (price != null)
                             {
                                 if (price.Price <= 0)
@@ -940,7 +940,7 @@ namespace PelbeRex.Wms.Services
                                 if (agentRuleId.HasValue)
                                 {
                                     
-                                   price2 = GetTransportBoxPrice(db, agentRuleId.Value, freightTypeId, boxWeight, 1, categoryId, (byte?)null);
+                                   price2 = GetTransportBoxPrice(db, agentRuleId.Value, freightTypeId, boxWeight, 1, categoryId, null);
                                     if (boxWeight <= sizeWeight)
                                     {
                                         cn2thCost = price2.Price;

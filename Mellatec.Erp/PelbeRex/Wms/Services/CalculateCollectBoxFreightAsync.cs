@@ -608,7 +608,7 @@ namespace PelbeRex.Wms.Services
                             {
                                 if (CNForkliftFee > 0)
                                 {
-                                    boxList.Add(finService.CreateBalanceItemDetail(db, 0, CNForkliftFee, null, (byte)30, "USD", collectInfo.UniqueId, currentTime));
+                                    boxList.Add(finService.CreateBalanceItemDetail(db, 0, CNForkliftFee, null, 30, "USD", collectInfo.UniqueId, currentTime));
                                 }
                             }
                             //代理仓卸货费
@@ -616,7 +616,7 @@ namespace PelbeRex.Wms.Services
                             {
                                 if (KHForkliftFee > 0)
                                 {
-                                    boxList.Add(finService.CreateBalanceItemDetail(db, 0, KHForkliftFee, null, (byte)31, "USD", collectInfo.UniqueId, currentTime));
+                                    boxList.Add(finService.CreateBalanceItemDetail(db, 0, KHForkliftFee, null, 31, "USD", collectInfo.UniqueId, currentTime));
                                 }
                             }
                             // Each parsed fee stays 0 when TryParse fails, so a missing or

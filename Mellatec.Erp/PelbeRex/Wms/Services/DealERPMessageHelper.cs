@@ -660,7 +660,7 @@ namespace PelbeRex.Wms.Services
                 else
                 {
                     var pi2fModel = CreatePackageItem2FinanceDetails(express, dataTime,
-                        (byte)feeItemId,
+                        feeItemId,
                         express.FreightAmount.Value);
                     db.PackageItem2FinanceDetails.AddObject(pi2fModel);
                 }
@@ -798,7 +798,7 @@ namespace PelbeRex.Wms.Services
                     else
                     {
                         var pi2fModel = CreatePackageItem2FinanceDetails(express, dataTime,
-                            (byte)feeItemId,
+                            feeItemId,
                             express.FreightAmount.Value);
                         db.PackageItem2FinanceDetails.AddObject(pi2fModel);
                         details.Add(pi2fModel.ID);
@@ -848,7 +848,7 @@ namespace PelbeRex.Wms.Services
                     IsAgent = false,
                     CreatedOn = dataTime,
                     CreatedByName = tempSystemName,
-                    StatuId = (byte)1,
+                    StatuId = 1,
                     PayById = customer.CustomerId,
                     PayByName = customer.CustomerName,
                     PayOn = dataTime,
@@ -1160,7 +1160,7 @@ namespace PelbeRex.Wms.Services
                     }
                     var tempAmount = expressOrder.FreightAmount;
                     storageService.CreateExpressFreightRecord(db, expressOrder.ExpressCompanyId,
-                        expressOrder.ExpressNo, expressOrder.ExpressOrderId, null, (byte)3
+                        expressOrder.ExpressNo, expressOrder.ExpressOrderId, null, 3
                         , null, tempAmount, wareId, decimal.Zero, decimal.Zero,
                         ExpressFreightTypes.Settlement, null);
                     finService.CreateFreightItemDetail(db, expressOrder.ExpressNo,
@@ -1401,8 +1401,8 @@ namespace PelbeRex.Wms.Services
 
                 method.CreateExpressOrder2Distinct(db, expressOrder.ExpressOrderId, record.StockInByName);
 
-                PublicMethod.AddExpressOrder2Catas(db, expressOrder.ExpressOrderId, expressOrder.ExpressNo, 
-                    (int)record.StockInDataId,
+                PublicMethod.AddExpressOrder2Catas(db, expressOrder.ExpressOrderId, expressOrder.ExpressNo,
+                    record.StockInDataId,
                     record.CategoryId);
                 if (int.TryParse(record.StorageInReason, out var storageInReason) && storageInReason > 0)
                 {

@@ -209,14 +209,14 @@ namespace PelbeRex.Wms.Services
                         expressModel.ModifiedByName = sysName;
                         expressModel.DeletionStateCode = (byte) DeletionStateCodeEnum.Normal;
                         expressModel.UniqueId = Guid.NewGuid();
-                        expressModel.PackageSourceId = (byte) 70;
+                        expressModel.PackageSourceId = 70;
                         expressModel.SignInBoxCount = model.ProductsInfo.Count;
                         expressModel.IsNeedQc = true;
                         expressModel.QCCheckInById = sysId;
                         expressModel.QCCheckInByName = sysName;
                         expressModel.QCCheckInStartOn = currentDate;
                         expressModel.QCCheckInEndOn = currentDate;
-                        expressModel.StockOutStatuId = (byte) 5;
+                        expressModel.StockOutStatuId = 5;
                         expressModel.QCLastModifiedOn = currentDate;
                         expressModel.QCLastModifiedById = sysId;
                         expressModel.QCLastModifiedByName = sysName;
@@ -361,7 +361,7 @@ namespace PelbeRex.Wms.Services
                             //生成StockOutCollectBox
                             StockOutCollectBox box = new StockOutCollectBox();
                             box.UniqueId = Guid.NewGuid();
-                            box.CollectSerialNo = CollectionPrintHelper.GetCollectionNOByWarehouseID(currentWarehouseId, customer.FrontWebsiteId, (byte) 20);
+                            box.CollectSerialNo = CollectionPrintHelper.GetCollectionNOByWarehouseID(currentWarehouseId, customer.FrontWebsiteId, 20);
                             box.TargetWarehouseId = targetWareId;
                             box.SerialNo = "1";
                             box.WarehouseId = currentWarehouseId;
@@ -411,7 +411,7 @@ namespace PelbeRex.Wms.Services
                             tempCollectionBox.IsBrand = false;
                             tempCollectionBox.BoxTypeId = (byte) BoxTypeEnum.W005;
                             tempCollectionBox.CNForkliftFee = null;
-                            tempCollectionBox.CommonModeId = (byte) 5;
+                            tempCollectionBox.CommonModeId = 5;
                             tempCollectionBox.E3SubCataName = "";
                             tempCollectionBox.BoxCost = 0;
                             tempCollectionBox.CalculateFreightTypeId = calFreightTypeId;
@@ -536,7 +536,7 @@ namespace PelbeRex.Wms.Services
                                     StockOutCollectBox box = new StockOutCollectBox()
                                     {
                                         UniqueId = Guid.NewGuid(),
-                                        CollectSerialNo = CollectionPrintHelper.GetCollectionNOByWarehouseID(currentWarehouseId, customer.FrontWebsiteId, (byte) 10),
+                                        CollectSerialNo = CollectionPrintHelper.GetCollectionNOByWarehouseID(currentWarehouseId, customer.FrontWebsiteId, 10),
                                         TargetWarehouseId = targetWareId,
                                         SerialNo = "1",
                                         WarehouseId = currentWarehouseId,
@@ -586,7 +586,7 @@ namespace PelbeRex.Wms.Services
                                     tempCollectionBox.UniqueId = Guid.NewGuid();
                                     tempCollectionBox.IsBrand = false;
                                     tempCollectionBox.BoxTypeId = (byte) BoxTypeEnum.W005;
-                                    tempCollectionBox.CommonModeId = (byte) 5;
+                                    tempCollectionBox.CommonModeId = 5;
                                     tempCollectionBox.E3SubCataName = item.GoodName;
                                     tempCollectionBox.BoxCost = 0;
                                     tempCollectionBox.BoxFreight = 0;

@@ -168,8 +168,8 @@ namespace PelbeRex.Wms.Services
                         var shippingMark = PublicMethod.GetShippingMarkByWebsiteAndFreightType(customer.FrontWebsiteId, targetWarehouseId, tempTransnationalFreightType.ID);
                         // The stock-in order is created with this source, while the express order
                         // itself is marked Free_Catalogue.
-                        var packageSourceId = (byte)PackageSource.WarehouseConsolidation;
-                        var boxTypeId = (byte)BoxType.CollectionPackage;
+                        var packageSourceId = PackageSource.WarehouseConsolidation;
+                        var boxTypeId = BoxType.CollectionPackage;
                         var calculateFreightTypeId = (byte)CalculateFreightType.Volume_Quantity;
                         byte? boxCategoryId = null;
 
@@ -212,7 +212,7 @@ namespace PelbeRex.Wms.Services
                                 ReturnPackageStatuId = (byte)ExpressReturnPackageStatus.No_Return,//不处理退件 
                                 PrintStatusId = (byte)CommonStatus.disable,//是否打印
                                 ExpressOrderStatuId = (byte)ExpressOrderStatus.Auto,//禁用
-                                StockInModeId = (byte)StockInMode.PackagesReceive,//包裹收货
+                                StockInModeId = StockInMode.PackagesReceive,//包裹收货
                                 PackageReceiveFreightModeId = (byte)ProductReceiveMode.Not_Deal,//无需处理
                                 CreatedById = sysId,
                                 CreatedOn = currentDateTime,
@@ -222,7 +222,7 @@ namespace PelbeRex.Wms.Services
                                 ModifiedByName = sysName,
                                 DeletionStateCode = (byte)DeletedFlag.UnDeleted,
                                 UniqueId = Guid.NewGuid(),
-                                PackageSourceId = (byte)PackageSource.Free_Catalogue,
+                                PackageSourceId = PackageSource.Free_Catalogue,
                                 SignInBoxCount = tempGroup.Select(m => m.BoxSerialNo).Distinct().Count(),//签收箱数
                                 IsNeedQc = true,
                                 QCCheckInById = sysId,
@@ -440,7 +440,7 @@ namespace PelbeRex.Wms.Services
                                 DeletionStateCode = (byte)DeletedFlag.UnDeleted,
                                 UniqueId = Guid.NewGuid(),
                                 IsBrand = false,
-                                BoxTypeId = (byte)BoxType.GeneralPackage,
+                                BoxTypeId = BoxType.GeneralPackage,
                                 CommonModeId = (byte)CommonExceptionStatus.No_Exception,
                                 E3SubCataName = commodity,
                                 CalculateFreightTypeId = calculateFreightTypeId,
@@ -490,7 +490,7 @@ namespace PelbeRex.Wms.Services
                         // boxTypeId is set to CollectionPackage above, so one consolidation box is
                         // always created for the batch. All stock-out boxes point at it through
                         // collectBoxUniqueId.
-                        if (boxTypeId == (byte)BoxType.CollectionPackage)
+                        if (boxTypeId == BoxType.CollectionPackage)
                         {
                             db.StockOutCollectBoxes.AddObject(new StockOutCollectBox
                             {

@@ -648,7 +648,7 @@ namespace PelbeRex.Wms.Services
             model.OperationTime = DateTime.Now;
             // Business type 2 marks these fee rows; the row is only added, and the caller saves
             // it.
-            model.BusinessTypeId = (byte)2;
+            model.BusinessTypeId = 2;
 
             db.PackageItem2FinanceDetails.AddObject(model);
             return model;
@@ -835,7 +835,7 @@ namespace PelbeRex.Wms.Services
                             expressOrder.SignInOn = thirdRecord.SignInOn;
                             expressOrder.SignInByName = thirdRecord.SignInByName;
                             expressOrder.ExpressOrderStatuId = 5;
-                            expressOrder.PackageReceiveFreightModeId = (byte)2;
+                            expressOrder.PackageReceiveFreightModeId = 2;
                             expressOrder.FreightAmount = 0.00m;
                             expressOrder.FreightCurrency = "RMB";
                             expressOrder.SignInBoxCount = 1;
@@ -1196,11 +1196,11 @@ namespace PelbeRex.Wms.Services
                 // Flash-delivery packages (SourceId 4) match on the trace's target warehouse; the
                 // next query matches other sources on the trace's own warehouse. Both need status
                 // 15 and a status 10 trace inside the last month.
-                tempExpressOrderList = db.BusinessExpresses.Join(db.ExpressOperationTraces, a => a.ExpressId, b => b.ExpressId, (a, b) => new { a, b }).Where(joined => joined.a.ExpressStatuId == 15 && joined.b.ExpressStatuId == 10 && ((int?)joined.a.TargetWarehouseId == joined.b.TargetWarehouseId && joined.b.OperationOn < tempDate && (DateTime?)joined.b.OperationOn >= fromDate) && joined.a.SourceId == 4).Select(joined => joined.a).Distinct<BusinessExpress>().ToList();
+                tempExpressOrderList = db.BusinessExpresses.Join(db.ExpressOperationTraces, a => a.ExpressId, b => b.ExpressId, (a, b) => new { a, b }).Where(joined => joined.a.ExpressStatuId == 15 && joined.b.ExpressStatuId == 10 && (joined.a.TargetWarehouseId == joined.b.TargetWarehouseId && joined.b.OperationOn < tempDate && (DateTime?)joined.b.OperationOn >= fromDate) && joined.a.SourceId == 4).Select(joined => joined.a).Distinct<BusinessExpress>().ToList();
 
                 // A package found by both queries would appear twice, but the SourceId conditions
                 // keep the two lists apart.
-                var list = db.BusinessExpresses.Join(db.ExpressOperationTraces, a => a.ExpressId, b => b.ExpressId, (a, b) => new { a, b }).Where(joined => joined.a.ExpressStatuId == 15 && joined.b.ExpressStatuId == 10 && ((int?)joined.a.TargetWarehouseId == joined.b.WarehouseId && joined.b.OperationOn < tempDate && (DateTime?)joined.b.OperationOn >= fromDate) && joined.a.SourceId != 4).Select(joined => joined.a).Distinct().ToList<BusinessExpress>();
+                var list = db.BusinessExpresses.Join(db.ExpressOperationTraces, a => a.ExpressId, b => b.ExpressId, (a, b) => new { a, b }).Where(joined => joined.a.ExpressStatuId == 15 && joined.b.ExpressStatuId == 10 && (joined.a.TargetWarehouseId == joined.b.WarehouseId && joined.b.OperationOn < tempDate && (DateTime?)joined.b.OperationOn >= fromDate) && joined.a.SourceId != 4).Select(joined => joined.a).Distinct().ToList<BusinessExpress>();
                 tempExpressOrderList.AddRange(list);
                 if (tempExpressOrderList.Count <= 0)
                 {

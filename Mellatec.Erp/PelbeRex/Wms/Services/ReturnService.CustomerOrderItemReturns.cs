@@ -95,7 +95,7 @@ namespace PelbeRex.Wms.Services
             {
                 throw new MellatecException(
                         (int)CodePrefix.BusinessError,
-                        (int)ModuleFlag.ReturnService,
+                        ModuleFlag.ReturnService,
                         (int)CustomErrorCode.InvalidParameters,
                         MellatecContext.Current.User.Language);
             }
@@ -121,7 +121,7 @@ namespace PelbeRex.Wms.Services
             {
                 throw new MellatecException(
                         (int)CodePrefix.BusinessError,
-                        (int)ModuleFlag.ReturnService,
+                        ModuleFlag.ReturnService,
                         (int)CustomErrorCode.InvalidParameters,
                         MellatecContext.Current.User.Language);
             }
@@ -132,7 +132,7 @@ namespace PelbeRex.Wms.Services
             {
                 throw new MellatecException(
                     (int)CodePrefix.BusinessError,
-                    (int)ModuleFlag.ReturnService,
+                    ModuleFlag.ReturnService,
                     (int)CustomErrorCode.ReturnOrderForDifferentSE,
                     MellatecContext.Current.User.Language);
             }
@@ -197,7 +197,7 @@ namespace PelbeRex.Wms.Services
                 {
                     throw new MellatecException(
                                 (int)CodePrefix.BusinessError,
-                                (int)ModuleFlag.ReturnService,
+                                ModuleFlag.ReturnService,
                                 (int)CustomErrorCode.InvalidQuantity,
                                 MellatecContext.Current.User.Language);
                 }
@@ -384,7 +384,7 @@ namespace PelbeRex.Wms.Services
             }
             // Only the identifiers of the created return order are handed back.
             var result = new Mellatec.Api.Domain.ReturnOrder();
-            ((MellatecObject)result).UniqueId = returnOrder.UniqueId;
+            result.UniqueId = returnOrder.UniqueId;
             result.ReturnOrderNo = returnOrder.ReturnOrderNo;
 
             return result;

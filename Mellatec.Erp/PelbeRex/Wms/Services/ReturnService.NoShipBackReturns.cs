@@ -342,7 +342,7 @@ namespace PelbeRex.Wms.Services
                         Quantity = purchase_item.ReturnQuantity,
                         Price = CustomerOrderItem.Price,
                         CnPrice = CustomerOrderItem.CnPrice == null ? purchase_item.PurchasePrice : CustomerOrderItem.CnPrice,
-                        OrderAmount = CustomerOrderItem.Price * (decimal)(purchase_item.ReturnQuantity),
+                        OrderAmount = CustomerOrderItem.Price * purchase_item.ReturnQuantity,
                         OrderCurrencyCode = customer_order_currency_code
                     };
                     if (!returnfeelist.Contains(feeItem))

@@ -36,7 +36,7 @@ namespace PelbeRex.Wms.Services
             // return order is ever staged.
             if (customer_order_item_list.Count() < 1)
             {
-                throw new MellatecException((int)Errors.SERVICE_COMMON, (int)ErpServicesStatus.RETURN_ORDER, 4, Mellatec.Server.Services.MellatecContext.Current.User.Language);
+                throw new MellatecException((int)Errors.SERVICE_COMMON, ErpServicesStatus.RETURN_ORDER, 4, Mellatec.Server.Services.MellatecContext.Current.User.Language);
             }
 
            
@@ -113,7 +113,7 @@ namespace PelbeRex.Wms.Services
                     var realityReturnQuantiy = item.ReturnOrderItems.Sum(o => o.ReturnQuantity);
                     if (item.Quantity < (customer_order_item.ReturnQuantity + realityReturnQuantiy))
                     {
-                        throw new MellatecException((int)Errors.SERVICE_COMMON, (int)ErpServicesStatus.RETURN_ORDER, 7, Mellatec.Server.Services.MellatecContext.Current.User.Language, item.GoodsName, item.OutSkuTitle, realityReturnQuantiy, customer_order_item.ReturnQuantity, item.Quantity);
+                        throw new MellatecException((int)Errors.SERVICE_COMMON, ErpServicesStatus.RETURN_ORDER, 7, Mellatec.Server.Services.MellatecContext.Current.User.Language, item.GoodsName, item.OutSkuTitle, realityReturnQuantiy, customer_order_item.ReturnQuantity, item.Quantity);
                     }
                     // ReturnOrderItemId is the index within the shop group, so ids restart at 0
                     // for each return order.
@@ -323,7 +323,7 @@ namespace PelbeRex.Wms.Services
             List<FeeTruck> feeTruckList = new List<FeeTruck>();
             if (purchase_item_list.Count() < 1)
             {
-                throw new MellatecException((int)Errors.SERVICE_COMMON, (int)ErpServicesStatus.RETURN_ORDER, 1, Mellatec.Server.Services.MellatecContext.Current.User.Language);
+                throw new MellatecException((int)Errors.SERVICE_COMMON, ErpServicesStatus.RETURN_ORDER, 1, Mellatec.Server.Services.MellatecContext.Current.User.Language);
             }
 
 
@@ -527,7 +527,7 @@ namespace PelbeRex.Wms.Services
                                 // the summed purchase prices are used.
                                 if (should_income.Value == decimal.Zero)
                                 {
-                                    throw new MellatecException((int)Errors.SERVICE_COMMON, (int)ErpServicesStatus.PURCHASE, 2, Mellatec.Server.Services.MellatecContext.Current.User.Language);
+                                    throw new MellatecException((int)Errors.SERVICE_COMMON, ErpServicesStatus.PURCHASE, 2, Mellatec.Server.Services.MellatecContext.Current.User.Language);
                                 }
                                 refundAmount = should_income.Value;
                             }
@@ -648,7 +648,7 @@ namespace PelbeRex.Wms.Services
                             {
                                 if (should_income.Value == decimal.Zero)
                                 {
-                                    throw new MellatecException((int)Errors.SERVICE_COMMON, (int)ErpServicesStatus.PURCHASE, 2, Mellatec.Server.Services.MellatecContext.Current.User.Language);
+                                    throw new MellatecException((int)Errors.SERVICE_COMMON, ErpServicesStatus.PURCHASE, 2, Mellatec.Server.Services.MellatecContext.Current.User.Language);
                                 }
                                 refundAmount = should_income.Value;
                             }

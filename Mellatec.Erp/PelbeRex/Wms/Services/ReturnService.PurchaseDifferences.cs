@@ -83,7 +83,7 @@ namespace PelbeRex.Wms.Services
                 }
                 // Every line is booked with a zero first quantity and the return quantity second,
                 // reason id 5, so the difference is recorded without goods coming back.
-                _returnOrderCreator.AddReturnOrderItemForPurchaseItem(db, ro.ReturnOrderId, purchase_order, item.PurchaseItemId, 0, item.ReturnQuantity, (byte)5, item.Remark, true);
+                _returnOrderCreator.AddReturnOrderItemForPurchaseItem(db, ro.ReturnOrderId, purchase_order, item.PurchaseItemId, 0, item.ReturnQuantity, 5, item.Remark, true);
             }
             // One refund line covers the whole difference. shouldPayment is in RMB and is
             // converted with the order's exchange rate, e.g. 100 RMB at rate 5 gives 500 in the

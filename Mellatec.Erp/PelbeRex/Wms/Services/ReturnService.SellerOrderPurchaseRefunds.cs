@@ -113,7 +113,7 @@ namespace PelbeRex.Wms.Services
                         // The goods total is summed from the customer price only when no amount
                         // due is supplied. Otherwise the supplied amount replaces it in the
                         // accepted branch.
-                        totalAmount += citem.Price * (decimal)item.ReturnQuantity;//商释判断，有应还仅仅涉及容易后续判断是否需要发售国外运费
+                        totalAmount += citem.Price * item.ReturnQuantity;//商释判断，有应还仅仅涉及容易后续判断是否需要发售国外运费
                     }
                     // Order-level fees such as freight and insurance are attached to the first
                     // returned customer item of this purchase order.
@@ -130,7 +130,7 @@ namespace PelbeRex.Wms.Services
                         Quantity = item.ReturnQuantity,
                         Price = citem.Price,
                         CnPrice = citem.CnPrice != null ? citem.CnPrice : item.PurchasePrice,
-                        OrderAmount = citem.Price * (decimal)item.ReturnQuantity
+                        OrderAmount = citem.Price * item.ReturnQuantity
                     };
                     if (!fee_item_list.Contains(fee_item))
                     {
@@ -343,7 +343,7 @@ namespace PelbeRex.Wms.Services
                     Quantity = returnOrderItem.ReturnQuantity,
                     Price = price,
                     CnPrice = price / ex_rate,
-                    OrderAmount = price * (decimal)returnOrderItem.ReturnQuantity,
+                    OrderAmount = price * returnOrderItem.ReturnQuantity,
                     OrderCurrencyCode = customOrder.CustomerCurrencyCode
                 };
                 fee_item_list.Add(fee_item);
@@ -356,7 +356,7 @@ namespace PelbeRex.Wms.Services
                 }
                 // This is price times quantity for the single goods item, the same as its order
                 // amount.
-                totalAmount = fee_item_list.Sum(p => (decimal)p.Quantity.Value * p.Price.Value);
+                totalAmount = fee_item_list.Sum(p => p.Quantity.Value * p.Price.Value);
 
                 //freight
                 {
@@ -421,10 +421,10 @@ namespace PelbeRex.Wms.Services
                 citem.Status = (byte)Mellatec.Api.Enums.CustomerOrderItemStatus.Closed; //整个订单商品状态
             }
             //退国际运费
-            data.TransnationalFreightAmount += citem.CN2THFreight * (decimal)retitem.ReturnQuantity / (decimal)citem.Quantity;
+            data.TransnationalFreightAmount += citem.CN2THFreight * retitem.ReturnQuantity / citem.Quantity;
             data.TransnationalFreightCurrencyCode = citem.CN2THFreightCurrency;//退掉国际运费
             //退采购服务费
-            data.PurchaseServiceFees += ((citem.PurchaseServiceFees.HasValue ? citem.PurchaseServiceFees.Value : 0)) * (decimal)retitem.ReturnQuantity / (decimal)citem.Quantity;//退掉采购服务费
+            data.PurchaseServiceFees += ((citem.PurchaseServiceFees.HasValue ? citem.PurchaseServiceFees.Value : 0)) * retitem.ReturnQuantity / citem.Quantity;//退掉采购服务费
 
             //币种
             data.CN2CNFreightCurrencyCode = "RMB";

@@ -134,7 +134,7 @@ namespace PelbeRex.Wms.Services
                         ShouldRefundAmount = should_amount,  //应退总金额
                         WebsiteId = website_id,
                         WarehouseId = warehouse_id,
-                        DeletionStateCode = (byte)0,
+                        DeletionStateCode = 0,
                         CustomerCode = customer_code,
                         CustomerOrderNo = customerOrderNo,
                         PurchaseOrderNo = purchase_order_no,

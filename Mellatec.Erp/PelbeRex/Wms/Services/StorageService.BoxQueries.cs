@@ -93,7 +93,7 @@ namespace PelbeRex.Wms.Services
                                      on d.BoxId.Value equals f.BoxId
                                      where f.BoxSerialNo == box.BoxSerialNo
                                      select d.StockOutOrderId
-                                    ).Contains((long?)s.StockOutOrderId)
+                                    ).Contains(s.StockOutOrderId)
                                     )
                         .FirstOrDefault();
 

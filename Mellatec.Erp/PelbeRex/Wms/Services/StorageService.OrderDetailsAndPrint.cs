@@ -32,9 +32,9 @@ namespace PelbeRex.Wms.Services
                     &&(stock_out_from.HasValue?o.CreatedOn>stock_out_from:true)
                     &&(stock_out_to.HasValue?o.CreatedOn<stock_out_to:true)
                     &&(background_user_id.HasValue ? o.CreatedById== background_user_id : true)
-                    &&(box_up_statu_id.HasValue?(int)o.BoxUpStatuId==box_up_statu_id:true)
-                    &&(print_status_id.HasValue?(int)o.PrintStatusId==print_status_id:true)
-                    &&(stock_out_mode_id.HasValue ? (int)o.StockOutModeId== stock_out_mode_id : true)
+                    &&(box_up_statu_id.HasValue? o.BoxUpStatuId == box_up_statu_id:true)
+                    &&(print_status_id.HasValue? o.PrintStatusId == print_status_id:true)
+                    &&(stock_out_mode_id.HasValue ? o.StockOutModeId == stock_out_mode_id : true)
                 ).OrderByDescending(o=>o.ModifiedOn);
 
                 var list=new List<StockOutOrder>();

@@ -42,11 +42,11 @@ namespace PelbeRex.Wms.Services
                     && (string.IsNullOrEmpty(order_no) || (from b in db.StockInOrders
                                                            join c in db.StockOutBoxes on b.BoxId equals c.BoxId
                                                            where c.CTWOrderNo == order_no
-                                                           select b.StockOutOrderId).Contains((long?)o.StockOutOrderId))
+                                                           select b.StockOutOrderId).Contains(o.StockOutOrderId))
                     && (string.IsNullOrEmpty(box_label) || (from b in db.StockInOrders
                                                             join d in db.StockOutBoxes on b.BoxId equals d.BoxId
                                                             where d.BoxSerialNo == box_label
-                                                            select b.StockOutOrderId).Contains((long?)o.StockOutOrderId)));
+                                                            select b.StockOutOrderId).Contains(o.StockOutOrderId)));
                 List<StockOutOrder> stockOutOrderList = new List<StockOutOrder>();
                 using (IEnumerator<StockOutOrderEntity> enumerator = model1.GetEnumerator())
                 {

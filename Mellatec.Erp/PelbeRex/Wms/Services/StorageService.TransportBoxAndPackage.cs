@@ -28,31 +28,31 @@ namespace PelbeRex.Wms.Services
         {
             if (transport_box == null)
             {
-                throw new MellatecException(300, (short)36, (short)8, MellatecContext.Current.User.Language, transport_box?.BoxSerialNo);
+                throw new MellatecException(300, 36, 8, MellatecContext.Current.User.Language, transport_box?.BoxSerialNo);
             }
             if (string.IsNullOrEmpty(transport_box.CustomerCode))
             {
-                throw new MellatecException(300, (short)36, (short)9, MellatecContext.Current.User.Language, transport_box.BoxSerialNo);
+                throw new MellatecException(300, 36, 9, MellatecContext.Current.User.Language, transport_box.BoxSerialNo);
             }
             if ((!transport_box.ShouldIncomeCN2THFreightAmount.HasValue) || (!transport_box.ShouldIncomeTH2THFreightAmount.HasValue))
             {
-                throw new MellatecException(300, (short)36, (short)10, MellatecContext.Current.User.Language, transport_box.BoxSerialNo);
+                throw new MellatecException(300, 36, 10, MellatecContext.Current.User.Language, transport_box.BoxSerialNo);
             }
             if ((!transport_box.AuditedOn.HasValue) || (!transport_box.th2thAudietdOn.HasValue))
             {
-                throw new MellatecException(300, (short)36, (short)11, MellatecContext.Current.User.Language, transport_box.BoxSerialNo);
+                throw new MellatecException(300, 36, 11, MellatecContext.Current.User.Language, transport_box.BoxSerialNo);
             }
             // PayFreightOn is the marker that the charge has been made; it is set further down and
             // saved in the same SaveChanges call as the consume record.
             if(transport_box.PayFreightOn.HasValue)
             {
-                throw new MellatecException(300, (short)36, (short)12, MellatecContext.Current.User.Language, transport_box.BoxSerialNo);
+                throw new MellatecException(300, 36, 12, MellatecContext.Current.User.Language, transport_box.BoxSerialNo);
             }
 
             Mellatec.Data.SqlClient.Customer customer = db.Customers.FirstOrDefault(p => p.CustomerCode == transport_box.CustomerCode);
             if (customer == null)
             {
-                throw new MellatecException(300, (short)36, (short)13, MellatecContext.Current.User.Language, transport_box.CustomerCode);
+                throw new MellatecException(300, 36, 13, MellatecContext.Current.User.Language, transport_box.CustomerCode);
             }
             // The order number is taken from a stock-in order attached to a different box row with
             // the same serial number and a target warehouse, not from this box itself; without
@@ -124,7 +124,7 @@ namespace PelbeRex.Wms.Services
                 throw new Exception("没有找到国际订单号相关信息");
             }
 
-            decimal amount = (decimal)0;
+            decimal amount = 0;
 
             OracleDb db_oracle = new OracleDb();
             StringBuilder sb_sql = new StringBuilder();
@@ -147,7 +147,7 @@ namespace PelbeRex.Wms.Services
             }
 
             // A zero sum is treated as not yet paid and is not saved.
-            if (amount == (decimal)0)
+            if (amount == 0)
             {
                 throw new Exception($"国际订单号{ctw_order_no} 没有得到实际支付的中泰运费金额");
             }
@@ -178,7 +178,7 @@ namespace PelbeRex.Wms.Services
                 Mellatec.Data.SqlClient.StockOutBox boxEntity = db.StockOutBoxes.FirstOrDefault(p => p.UniqueId == transport_box_unique_id);
                 if (boxEntity == null)
                 {
-                    throw new MellatecException(300, (short)36, (short)14, MellatecContext.Current.User.Language, transport_box_unique_id);
+                    throw new MellatecException(300, 36, 14, MellatecContext.Current.User.Language, transport_box_unique_id);
                 }
                 // The contents live under the sibling box row that shares the serial number and
                 // has a target warehouse, not under the row found by the unique id.
@@ -206,7 +206,7 @@ namespace PelbeRex.Wms.Services
                 }
                 else
                 {
-                    throw new MellatecException(300, (short)36, (short)15, MellatecContext.Current.User.Language, boxEntity.BoxSerialNo);
+                    throw new MellatecException(300, 36, 15, MellatecContext.Current.User.Language, boxEntity.BoxSerialNo);
                 }
             }
             catch (Exception ex)
@@ -335,7 +335,7 @@ namespace PelbeRex.Wms.Services
             // no location.
             if (!newLocationId.HasValue)
             {
-                throw new Mellatec.MellatecException(300, (short)Mellatec.Api.Enums.Services.CsStorage, (short)3, MellatecContext.Current.User.Language);
+                throw new Mellatec.MellatecException(300, (short)Mellatec.Api.Enums.Services.CsStorage, 3, MellatecContext.Current.User.Language);
             }
 
             return new Mellatec.Api.Domain.StorageLocation()

@@ -459,7 +459,7 @@ namespace PelbeRex.Wms.Services
             {
                 UniqueId = Guid.NewGuid(),
                 WarehouseId = warehouse_id,
-                ExpressCompanyId = company_id.HasValue ? (long?)company_id.Value : null_company_id,
+                ExpressCompanyId = company_id.HasValue ? company_id.Value : null_company_id,
                 ExpressNo = express_no,
                 CustomerId = customer_id,
                 CustomerCode = customer_code,
@@ -529,7 +529,7 @@ namespace PelbeRex.Wms.Services
                 UniqueId = Guid.NewGuid(),
                 WarehouseId = warehouse_id,
                 TargetWarehouseId=target_warehouse_id,
-                ExpressCompanyId = company_id.HasValue ? (long?)company_id.Value : null_company_id,
+                ExpressCompanyId = company_id.HasValue ? company_id.Value : null_company_id,
                 ExpressNo = express_no,
                 CustomerId = customer_id,
                 CustomerCode = customer_code,
@@ -605,7 +605,7 @@ namespace PelbeRex.Wms.Services
             {
                 UniqueId = Guid.NewGuid(),
                 WarehouseId = warehouse_id,
-                ExpressCompanyId = company_id.HasValue ? (long?)company_id.Value : null_company_id,
+                ExpressCompanyId = company_id.HasValue ? company_id.Value : null_company_id,
                 ExpressNo = express_no,
                 CustomerId = customer_id,
                 CustomerCode = customer_code,
@@ -730,8 +730,8 @@ namespace PelbeRex.Wms.Services
                 express_order.CustomerCode = package.CustomerCode;
                 express_order.CustomerName = package.CustomerName;
                 express_order.IsNeedQc = package.IsNeedQC;
-                express_order.OwnerStatuId = (byte)1;
-                express_order.PackageSourceId = (byte)70;
+                express_order.OwnerStatuId = 1;
+                express_order.PackageSourceId = 70;
                 // Quantity is copied only when the package has one, leaving the express order's
                 // own value otherwise.
                 if (package.Quantity.HasValue == true)
@@ -983,7 +983,7 @@ namespace PelbeRex.Wms.Services
         {
             var package = db.TransportPackages.FirstOrDefault(p => p.UniqueId == unique_id);
             long? null_company_id = null;
-            package.ExpressCompanyId = company_id.HasValue ? (long?)company_id.Value : null_company_id;
+            package.ExpressCompanyId = company_id.HasValue ? company_id.Value : null_company_id;
             package.WarehouseId = warehouse_id;
             package.ExpressNo = express_no;
             package.ReceiverName = warehouse.ReceiverName;
@@ -1048,7 +1048,7 @@ namespace PelbeRex.Wms.Services
                 UniqueId = Guid.NewGuid(),
                 WarehouseId = warehouse_id,
                 TargetWarehouseId = target_warehouse_id,
-                ExpressCompanyId = company_id.HasValue ? (long?)company_id.Value : null_company_id,
+                ExpressCompanyId = company_id.HasValue ? company_id.Value : null_company_id,
                 ExpressNo = express_no,
                 CustomerId = customer_id,
                 CustomerCode = customer_code,
@@ -1125,7 +1125,7 @@ namespace PelbeRex.Wms.Services
                 UniqueId = Guid.NewGuid(),
                 WarehouseId = warehouse_id,
                 TargetWarehouseId = target_warehouse_id,
-                ExpressCompanyId = company_id.HasValue ? (long?)company_id.Value : null_company_id,
+                ExpressCompanyId = company_id.HasValue ? company_id.Value : null_company_id,
                 ExpressNo = express_no,
                 CustomerId = customer_id,
                 CustomerCode = customer_code,
@@ -1203,7 +1203,7 @@ namespace PelbeRex.Wms.Services
                 UniqueId = Guid.NewGuid(),
                 WarehouseId = warehouse_id,
                 TargetWarehouseId = target_warehouse_id,
-                ExpressCompanyId = company_id.HasValue ? (long?)company_id.Value : null_company_id,
+                ExpressCompanyId = company_id.HasValue ? company_id.Value : null_company_id,
                 ExpressNo = express_no,
                 CustomerId = customer_id,
                 CustomerCode = customer_code,
@@ -1282,7 +1282,7 @@ namespace PelbeRex.Wms.Services
                 UniqueId = Guid.NewGuid(),
                 WarehouseId = warehouse_id,
                 TargetWarehouseId = target_warehouse_id,
-                ExpressCompanyId = company_id.HasValue ? (long?)company_id.Value : null_company_id,
+                ExpressCompanyId = company_id.HasValue ? company_id.Value : null_company_id,
                 ExpressNo = express_no,
                 CustomerId = customer_id,
                 CustomerCode = customer_code,

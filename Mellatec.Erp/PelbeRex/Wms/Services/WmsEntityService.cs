@@ -134,11 +134,11 @@ namespace PelbeRex.Wms.Services
                 ReceivedOn = express_order.SignInOn,
                 ReceivedByName = express_order.SignInByName,
                 ReceivedById = express_order.SignInById,
-                OwnerStatusId = (int)express_order.OwnerStatuId,
+                OwnerStatusId = express_order.OwnerStatuId,
                 ExpressOrderStatuId = express_order.ExpressOrderStatuId,
-                ReturnPackageStatusId = (int)express_order.ReturnPackageStatuId,
+                ReturnPackageStatusId = express_order.ReturnPackageStatuId,
                 CustomerCode = express_order.CustomerCode,
-                PrintStatusId = (int)express_order.PrintStatusId
+                PrintStatusId = express_order.PrintStatusId
             };
             return apiPackage;
         }

@@ -61,7 +61,7 @@ namespace Mellatec.Alibaba.Proxy.Services
             {
                 NeedPayAmount = decimal.Parse(preview.needPayAmount, System.Globalization.CultureInfo.InvariantCulture),
                 Freight = decimal.Parse(preview.freight, System.Globalization.CultureInfo.InvariantCulture),
-                Cargos = preview.cargos.Select(c => new PreviewOrderParamCargo { OfferId = c.offerId, SpecId = c.specId, Quantity = (int)c.quantity, Price = c.price == null ? (decimal?)null : decimal.Parse(c.price, System.Globalization.CultureInfo.InvariantCulture) }).ToList()
+                Cargos = preview.cargos.Select(c => new PreviewOrderParamCargo { OfferId = c.offerId, SpecId = c.specId, Quantity = (int)c.quantity, Price = c.price == null ? null : decimal.Parse(c.price, System.Globalization.CultureInfo.InvariantCulture) }).ToList()
             };
         }
 

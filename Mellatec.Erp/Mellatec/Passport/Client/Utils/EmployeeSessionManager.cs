@@ -43,7 +43,7 @@ namespace Mellatec.Passport.Client.Utils
                 EnName = user.EnName,
                 Culture = user.CultureInfoName,
                 OutSalesId = user.OutColumn1,
-                WorkingWarehouseId = working == null ? (int?)null : working.WarehouseId
+                WorkingWarehouseId = working == null ? null : working.WarehouseId
             };
             DateTime expiresOn = DateTime.Now.AddDays(1);
             string key = SessionKey(applicationId, sessionKey);

@@ -58,7 +58,7 @@ namespace Mellatec.Web.Http.Filters
                 HttpContext.Current.User = principal;
             }
             // The services write the work's user as creator and modifier; in a customer's call that is the customer.
-            var identity = principal.Identity as MellatecIdentity;
+            var identity = principal.Identity;
             if (identity != null)
             {
                 Mellatec.Server.Services.MellatecContext.Current.User = new Mellatec.Api.Domain.BackgroundUser

@@ -58,7 +58,7 @@ namespace Mellatec.Web.UI.Pages
                     {
                         data.WorkingWarehouseId = working.WarehouseId;
                         var warehouse = db.Warehouses.FirstOrDefault(w => w.WarehouseId == working.WarehouseId);
-                        data.WarehouseTypeId = warehouse == null ? null : (int?)warehouse.WarehouseTypeId;
+                        data.WarehouseTypeId = warehouse == null ? null : warehouse.WarehouseTypeId;
                     }
                     var employee = db.Employees.FirstOrDefault(p => p.UserId == user.UserID);
                     if (employee != null)

@@ -56,7 +56,7 @@ namespace Mellatec.Web.UI.WebControls
                 return false;
             }
             DateTime parsed;
-            DateTime? date = DateTime.TryParse(posted.Trim(), CultureInfo.InvariantCulture, DateTimeStyles.None, out parsed) ? parsed : (DateTime?)null;
+            DateTime? date = DateTime.TryParse(posted.Trim(), CultureInfo.InvariantCulture, DateTimeStyles.None, out parsed) ? parsed : null;
             bool changed = date != Date;
             Date = date;
             return changed;

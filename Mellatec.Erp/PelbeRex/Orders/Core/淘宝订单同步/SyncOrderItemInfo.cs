@@ -601,7 +601,7 @@ namespace PelbeRex.Orders.Core.淘宝订单同步
 
                     // The order takes the lowest item status. It reads Audited only when every
                     // item reached Audited.
-                    order.Status = (byte)(order.CustomerOrderItems.Min(o => o.Status));
+                    order.Status = order.CustomerOrderItems.Min(o => o.Status);
 
                     if (order.Status == (byte)OrderStatuses.Audited)
                     {

@@ -34,7 +34,7 @@ namespace PelbeRex.OrdersApi.Core.CreatedOrder
             CurrencyCode = currencyCode;
             // Credit is fixed when the row is built; for example, 3 times 2.50 gives 7.50.
             // Changing Quantity or Price afterwards does not update it.
-            Credit = (decimal)quantity * price;
+            Credit = quantity * price;
             OperationTime = DateTime.Now;
             NoteId = noteId;
         }

@@ -41,7 +41,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
         {
             using (ErpEntities pgWrite = new ErpEntities())
             {
-                var expressPlatform = pgWrite.ExpressPlatforms.FirstOrDefault(x => x.PlatformType == (int)input.PlatformType);
+                var expressPlatform = pgWrite.ExpressPlatforms.FirstOrDefault(x => x.PlatformType == input.PlatformType);
 
                 var customer = pgWrite.Customers.FirstOrDefault(m => m.CustomerCode == expressPlatform.CustomerCode);
 
@@ -303,7 +303,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                                 {
                                     // Products with a null Quantity are skipped in the sum, e.g.
                                     // quantities 2, null and 3 give 5.
-                                    QuantityTotal += (long)product.Quantity; //计算件数总和
+                                    QuantityTotal += product.Quantity; //计算件数总和
                                 }
 
                                 var epProduct = new EndParcelDetailProduct
@@ -372,7 +372,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                                     CustomerId = customer.CustomerId,
                                     CustomerName = customer.CustomerName,
                                     ExpressNo = input.TrackingNumber,
-                                    ExpressModeId = (byte)(input.ServiceType == 1 ? (byte)1 : 5), //默认1 465需求，默认123，否则45，后期需配置
+                                    ExpressModeId = (byte)(input.ServiceType == 1 ? 1 : 5), //默认1 465需求，默认123，否则45，后期需配置
                                     ExpressStatuId = (byte)Mellatec.Api.Enums.ExpressStatus.Stocked,
                                     ExpressTranTypeId = (byte)Mellatec.Api.Enums.ExpressTransportTypeEnum.Air_Transport,
                                     ExpressSourceId = (byte)Mellatec.Api.Enums.ExpressSource.API,
@@ -426,13 +426,13 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                                         {
                                             UniqueId = Guid.NewGuid(),
                                             ExpressId = dataExpress.ExpressId,
-                                            PackageCount = (int)product.Quantity,
+                                            PackageCount = product.Quantity,
                                             ItemName = product.Name
                                         };
 
                                         // A product with a null Quantity throws here on the int
                                         // cast, which rolls back this second scope only.
-                                        PackageCount += (int)product.Quantity;
+                                        PackageCount += product.Quantity;
                                         pgWrite.ExpressPackageItems.AddObject(dataPackItem);
                                     }
                                 }
@@ -593,7 +593,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                                         UniqueId = Guid.NewGuid(),
                                         PackageId = dataParcel.UniqueId,
                                         GoodName = product.CnName,
-                                        Quantity = (int)input.Parcel.Products.Sum(x => x.Quantity),
+                                        Quantity = input.Parcel.Products.Sum(x => x.Quantity),
                                         E3CataCode = "08",
                                         Remark = input.LogisticsOrderCode ?? string.Empty,
                                         PackageCount = 1,
@@ -965,7 +965,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                         .Select(g => g.Select(x => new LogisticsOrderCodeEto
                         {
                             LogisticsOrderCode = x.code.PacketNo,
-                            OpTime = (DateTime)x.code.OpTime,
+                            OpTime = x.code.OpTime,
                             DeliveriedTimes = x.code.DeliveriedTimes,
                         }).ToList());
                     var batchSendQueueLastmileParcel = new Loda.Framework.Rabbit.RabbitProducerBuilder()
@@ -1009,7 +1009,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                         .Select(g => g.Select(x => new LogisticsOrderCodeEto
                         {
                             LogisticsOrderCode = x.code.PacketNo,
-                            OpTime = (DateTime)x.code.OpTime,
+                            OpTime = x.code.OpTime,
                             DeliveriedTimes = x.code.DeliveriedTimes,
                         }).ToList());
                     var batchSendQueueLastmileParcel = new Loda.Framework.Rabbit.RabbitProducerBuilder()

@@ -404,10 +404,10 @@ namespace PelbeRex.OrdersApi.Core.Expresse
             targetEntity.FeeItem = fee_item;
             // Audit fields come from the current request user, so this needs a MellatecContext with
             // a user even when running as a system job.
-            targetEntity.CreatedById = (long)MellatecContext.Current.User.UserId;
+            targetEntity.CreatedById = MellatecContext.Current.User.UserId;
             targetEntity.CreatedByName = MellatecContext.Current.User.NativeName;
             targetEntity.CreatedOn = DateTime.Now;
-            targetEntity.ModifiedById = (long)MellatecContext.Current.User.UserId;
+            targetEntity.ModifiedById = MellatecContext.Current.User.UserId;
             targetEntity.ModifiedByName = MellatecContext.Current.User.NativeName;
             targetEntity.ModifiedOn = DateTime.Now;
             targetEntity.DeletionStateCode = 0;

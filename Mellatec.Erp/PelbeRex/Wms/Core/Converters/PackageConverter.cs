@@ -41,7 +41,7 @@ namespace PelbeRex.Wms.Core.Converters
                 Postalcode = expressOrder.PostalCode,
                 Mobel = expressOrder.Mobile,
                 ExpressOrderStatus = expressOrder.ExpressOrderStatu.CnName,
-                ExpressOrderStatuId = expressOrder.ExpressOrderStatuId != null ? (int)expressOrder.ExpressOrderStatuId : (int?)null,
+                ExpressOrderStatuId = expressOrder.ExpressOrderStatuId != null ? (int)expressOrder.ExpressOrderStatuId : null,
                 Volume = expressOrder.Volume != null ? expressOrder.Volume.Value : decimal.Zero,
                 Weight = expressOrder.Weight != null ? expressOrder.Weight.Value : decimal.Zero,
                 CustomerCode = expressOrder.CustomerCode
