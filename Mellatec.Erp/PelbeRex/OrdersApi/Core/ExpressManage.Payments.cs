@@ -353,7 +353,7 @@ namespace PelbeRex.OrdersApi.Core
 
                         // Each package is checked first, and the first failing package aborts the
                         // whole batch.
-                        if (CutPostCodeitemStidie(expressOrder, out operationResult) == false)
+                        if (CanPayInBatch(expressOrder, out operationResult) == false)
                         {
                             throw new MellatecException(operationResult.Code, operationResult.Message);
                         }
@@ -556,7 +556,7 @@ namespace PelbeRex.OrdersApi.Core
         /// Whether the express order can be paid in a batch, with the same checks as CutExpressPackageFreight: it
         /// exists, is not paid, waits for payment and has its freight; else false with why.
         /// </summary>
-        private static bool CutPostCodeitemStidie(BusinessExpress expressOrder, out OperationResult operationResult)
+        private static bool CanPayInBatch(BusinessExpress expressOrder, out OperationResult operationResult)
         {
             MellatecSystemError? error = expressOrder == null ? MellatecSystemError.MellatecApiExpressPackageDoesNotExist
                 : expressOrder.PayOn != null ? MellatecSystemError.AlredyIsPaid

@@ -29,9 +29,9 @@ namespace PelbeRex.OrdersApi.Core
         public CustomerOrdersListGetResponse GetCustomerOrdersList(string customer_id, string date_from, string date_to, string status_id, string page_size, string page_index, string order_by, string sort_order, string order_sources, string Language, string orderNo, string keys,string shopid)
         {
             var response = new CustomerOrdersListGetResponse();
-            var intpage_index = ParametersFilter.RequireInt32(sort_order, "sort_order", Language);
+            var intsort_order = ParametersFilter.RequireInt32(sort_order, "sort_order", Language);
             var intpage_size = ParametersFilter.RequireInt32(page_size, "page_size", Language);
-            var intsort_order = ParametersFilter.RequireInt32(page_index, "page_index", Language);
+            var intpage_index = ParametersFilter.RequireInt32(page_index, "page_index", Language);
             byte? byte_status_id = null;
             byte? byte_order_sources = null;
             if (!string.IsNullOrEmpty(status_id))
@@ -46,8 +46,8 @@ namespace PelbeRex.OrdersApi.Core
             SqlParameter[] param = {
 		        	new SqlParameter("@OrderfldName", order_by),
 		        	new SqlParameter("@PageSize", intpage_size),
-                    new SqlParameter("@PageIndex", intsort_order),
-                    new SqlParameter("@OrderType", intpage_index),
+                    new SqlParameter("@PageIndex", intpage_index),
+                    new SqlParameter("@OrderType", intsort_order),
 		        	new SqlParameter("@CustomerID", customer_id),
 		        	new SqlParameter("@FromDate", date_from),
 		        	new SqlParameter("@ToDate", date_to),
