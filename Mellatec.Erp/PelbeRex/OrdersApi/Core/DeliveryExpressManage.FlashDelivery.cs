@@ -439,7 +439,7 @@ namespace PelbeRex.OrdersApi.Core
 
                     if (db.SaveChanges() > 0)
                     {
-                        string exchangeName = ConfigurationManager.AppSettings["RabbitMQDefaultBatch"] ?? "250519";
+                        string defaultBatch = ConfigurationManager.AppSettings["RabbitMQDefaultBatch"] ?? "250519";
                         //推送消息队列
                         try
                         {
@@ -447,7 +447,7 @@ namespace PelbeRex.OrdersApi.Core
                             {
                                 new RabbitProducerBuilder()
                                   .SetExchange("Galrenex.DeliverOrder.Exchange", "direct", false)
-                                  .SetRoutingKey("DeliverOrder.CreateOrder" + exchangeName)
+                                  .SetRoutingKey("DeliverOrder.CreateOrder" + defaultBatch)
                                   .Build()
                                   .PublishMessage(JsonConvert.SerializeObject(createExpressEto), 0);
 
