@@ -60,12 +60,12 @@ namespace PelbeRex.Wms.Core
             // id are dropped, and the shipped quantity is summed per order item. Example: two
             // records of 2 and 3 for one item give Quantity 5.
             return (from a in db.OutOfStorageRecords
-                        join b in db.StockOutNotices on a.NoticeID equals b.NoticeID
-                        where b.NoticeTypeId == 3
-                        && a.StockingOrderItemId != null
-                        && b.BoxId == box_id
-                        group a by a.StockingOrderItemId into g
-                        select new Mellatec.Api.Domain.CustomerOrderItem { UniqueId = g.Key.Value, Quantity = g.Sum(p => p.Quantity) }).ToList();
+                    join b in db.StockOutNotices on a.NoticeID equals b.NoticeID
+                    where b.NoticeTypeId == 3
+                    && a.StockingOrderItemId != null
+                    && b.BoxId == box_id
+                    group a by a.StockingOrderItemId into g
+                    select new Mellatec.Api.Domain.CustomerOrderItem { UniqueId = g.Key.Value, Quantity = g.Sum(p => p.Quantity) }).ToList();
         }
 
         /// <summary>
@@ -76,14 +76,14 @@ namespace PelbeRex.Wms.Core
         public static List<Mellatec.Api.Domain.CustomerBasicSetting> GetTranspackageCodeList(ErpEntities db)
         {
             return (from a in db.CustomerBasicSettings
-                        join b in db.Customers on a.CustomerId equals b.CustomerId
-                        where b.FrontWebsiteId == 9//只有指定网站才会有转运出库包裹
-                        select new Mellatec.Api.Domain.CustomerBasicSetting()
-                        {
-                            CustomerId = a.CustomerId,
-                            CustomerCode = b.CustomerCode,
-                            StockOutDay = a.TranspackageOutDay
-                        }).ToList();
+                    join b in db.Customers on a.CustomerId equals b.CustomerId
+                    where b.FrontWebsiteId == 9//只有指定网站才会有转运出库包裹
+                    select new Mellatec.Api.Domain.CustomerBasicSetting()
+                    {
+                        CustomerId = a.CustomerId,
+                        CustomerCode = b.CustomerCode,
+                        StockOutDay = a.TranspackageOutDay
+                    }).ToList();
         }
 
         /// <summary>
