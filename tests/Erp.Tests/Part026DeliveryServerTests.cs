@@ -107,7 +107,7 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void Paying_a_delivery_orders_freight_moves_it_on_and_takes_the_amount_from_the_balance()
+        public void Paying_a_delivery_orders_freight_moves_it_on_and_takes_the_amount_from_the_balance_and_leaves_another_customers_order_unpaid()
         {
             string key = Guid.NewGuid().ToString("N"), order = Unique("DP");
             long customer = SignInOnSite(key);
@@ -119,11 +119,15 @@ namespace Erp.Tests
                 db.SaveChanges();
             }
             long delivery = AddDeliveryOrder(customer, order, ("StatuId", 5), ("ShouldCustomerAbroadFreight", 7.5m));
+            string theirs = Unique("DP");
+            long other = AddDeliveryOrder(SignIn(Guid.NewGuid().ToString("N")), theirs, ("StatuId", 5), ("ShouldCustomerAbroadFreight", 7.5m));
 
+            SignedPost("api/DeliveryServerFreight", key, new JObject { ["PayPwd"] = "secret", ["WarehouseId"] = 1, ["DeliveryIds"] = new JArray(other) }, "PayPwd", "WarehouseId");
             var paid = SignedPost("api/DeliveryServerFreight", key, new JObject { ["PayPwd"] = "secret", ["WarehouseId"] = 1, ["DeliveryIds"] = new JArray(delivery) }, "PayPwd", "WarehouseId");
 
             Assert.Equal(200, (int)paid["ReturnCode"]);
             Assert.Equal("10 7.5", Execute("SELECT CAST(StatuId AS nvarchar(5)) + ' ' + CAST(CAST(ActualCustomerAbroadFreight AS float) AS nvarchar(10)) FROM logistics.TransnationalExpressOrders WHERE OrderNo = @no", new SqlParameter("@no", order)));
+            Assert.Equal("5", Execute("SELECT CAST(StatuId AS nvarchar(5)) + ISNULL(CAST(PayFreightById AS nvarchar(20)), '') FROM logistics.TransnationalExpressOrders WHERE OrderNo = @no", new SqlParameter("@no", theirs)));
             using (var db = new Mellatec.Data.SqlClient.ErpEntities())
             {
                 Assert.Equal(7.5m, db.BalanceDetails.Where(b => b.CustomerId == customer).Sum(b => b.Pay));

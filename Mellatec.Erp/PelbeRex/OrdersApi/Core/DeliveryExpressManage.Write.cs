@@ -105,7 +105,7 @@ namespace PelbeRex.OrdersApi.Core
                     decimal payAmount = 0;
                     decimal exchangeRate = basicService.GetExchangeRate(customer.CustomerId, customer.FrontWebsiteId).Rate;
                     List<Mellatec.Api.Domain.FinanceItem> financeItems = new List<Mellatec.Api.Domain.FinanceItem>();
-                    List<TransnationalExpressOrder> deliverys = db.TransnationalExpressOrders.Where(p => value.DeliveryIds.Contains(p.TransnationalId) && p.DeletionStateCode == (byte)DeleteStatus.NotDeleted).ToList();
+                    List<TransnationalExpressOrder> deliverys = db.TransnationalExpressOrders.Where(p => value.DeliveryIds.Contains(p.TransnationalId) && p.CustomerCode == customer.CustomerCode && p.DeletionStateCode == (byte)DeleteStatus.NotDeleted).ToList();
                     if (deliverys.Count() > 0)
                     {
                         foreach (var delivery in deliverys)
