@@ -135,7 +135,7 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void A_delivery_order_takes_a_received_box_to_an_address_in_the_warehouses_city_only()
+        public void A_delivery_order_takes_the_customers_received_box_to_its_own_address_in_the_warehouses_city_only()
         {
             string key = Guid.NewGuid().ToString("N");
             long customer = SignIn(key);
@@ -144,13 +144,15 @@ namespace Erp.Tests
             Insert("logistics.Warehouses", ("WarehouseId", ware), ("DistrictId", district(city)));
             Insert("dbo.Warehouses", ("WarehouseId", ware), ("WarehouseTypeId", 10));
             Func<long, long> address = d => { Insert("dbo.CustomerReceiveAddresses", ("CustomerId", customer), ("DistrictId", d), ("Address", "street 3"), ("ReceiverName", "Sok"), ("Mobile", "012"), ("LatSize", "11.5"), ("LngSize", "104.9")); return Convert.ToInt64(Execute("SELECT MAX(AddressId) FROM dbo.CustomerReceiveAddresses")); };
-            long near = address(district(city)), far = address(district(city + 1));
-            long box = AddBox(customer, Unique("BD"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 40));
-            Execute("UPDATE logistics.StockOutBoxes SET WarehouseId = @ware WHERE BoxId = @box", new SqlParameter("@ware", ware), new SqlParameter("@box", box));
-            Func<long, JObject> order = a => SignedPost("api/DeliveryServer", key, new JObject { ["TypeId"] = 1, ["AllDeliveryFee"] = 0, ["AddressId"] = a, ["BoxList"] = new JArray(new JObject { ["BoxId"] = box }) }, "TypeId", "AllDeliveryFee", "AddressId");
+            long near = address(district(city)), far = address(district(city + 1)), theirs = address(district(city)), other = SignIn(Guid.NewGuid().ToString("N"));
+            Execute("UPDATE dbo.CustomerReceiveAddresses SET CustomerId = @other WHERE AddressId = @a", new SqlParameter("@other", other), new SqlParameter("@a", theirs));
+            long box = AddBox(customer, Unique("BD"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 40)), otherBox = AddBox(other, Unique("BD"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 40));
+            Execute("UPDATE logistics.StockOutBoxes SET WarehouseId = @ware WHERE BoxId IN (@box, @other)", new SqlParameter("@ware", ware), new SqlParameter("@box", box), new SqlParameter("@other", otherBox));
+            Func<long, long, JObject> order = (a, b) => SignedPost("api/DeliveryServer", key, new JObject { ["TypeId"] = 1, ["AllDeliveryFee"] = 0, ["AddressId"] = a, ["BoxList"] = new JArray(new JObject { ["BoxId"] = b }) }, "TypeId", "AllDeliveryFee", "AddressId");
 
-            Assert.Equal("100.152.22", (string)order(far)["ErrCode"]);
-            Assert.Null((string)order(near)["ErrCode"]);
+            Assert.Equal("300.177.2 300.177.6", order(theirs, box)["ErrCode"] + " " + order(near, otherBox)["ErrCode"]);
+            Assert.Equal("100.152.22", (string)order(far, box)["ErrCode"]);
+            Assert.Null((string)order(near, box)["ErrCode"]);
             Assert.Equal("1 10 street 3", Execute("SELECT CAST(o.PickUpTypeId AS nvarchar(5)) + ' ' + CAST(o.PackageTypeId AS nvarchar(5)) + ' ' + o.Address FROM logistics.TransnationalExpressOrders o JOIN logistics.TransnationalExpressOrderItems i ON i.TransnationalId = o.TransnationalId WHERE i.BoxId = @box", new SqlParameter("@box", box)));
         }
 

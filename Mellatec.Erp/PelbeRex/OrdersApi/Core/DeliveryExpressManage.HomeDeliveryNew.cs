@@ -49,7 +49,7 @@ namespace PelbeRex.OrdersApi.Core
                     {
                         throw new MellatecException((int)DetailCode.OrderOperationDenied, (int)Module.Customer, (int)ModuleData.Customer, request.Language,customer_id);
                     }
-                    var customerAddress = db.CustomerReceiveAddresses.FirstOrDefault(p => p.AddressId == request.AddressId.Value);
+                    var customerAddress = db.CustomerReceiveAddresses.FirstOrDefault(p => p.AddressId == request.AddressId.Value && p.CustomerId == customer_id);
                     if (customerAddress == null)
                     {
                         throw new MellatecException((int)DetailCode.OrderOperationDenied, (int)Module.Default, (int)ModuleData.ReceiveAddress, request.Language);
@@ -93,7 +93,7 @@ namespace PelbeRex.OrdersApi.Core
                     foreach (var box in request.BoxList)
                     {
                        
-                            var tranBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && p.TargetWarehouseId == null);
+                            var tranBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && p.CustomerCode == customer.CustomerCode && p.TargetWarehouseId == null);
                             if (tranBox == null)
                             {
                                 throw new MellatecException((int)DetailCode.OrderOperationDenied, (int)Module.Default, (int)ModuleData.TransportOrderRelation, request.Language);
