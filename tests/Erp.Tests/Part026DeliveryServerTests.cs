@@ -61,7 +61,7 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void A_pick_up_order_takes_the_received_boxes_each_on_its_own_package_types_order_and_refuses_a_box_on_another_order()
+        public void A_pick_up_order_takes_the_received_boxes_each_on_its_own_package_types_order_and_refuses_a_box_on_another_order_or_of_another_customer()
         {
             string key = Guid.NewGuid().ToString("N");
             long customer = SignIn(key);
@@ -70,9 +70,11 @@ namespace Erp.Tests
                 Insert("logistics.Warehouses", ("WarehouseId", 1), ("DistrictId", 5), ("Address", "dock 1"));
             long box = AddBox(customer, Unique("BP"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 40));
             long ordinary = AddBox(customer, Unique("BP"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 10));
-            Execute("UPDATE logistics.StockOutBoxes SET InStockStatusId = 10 WHERE BoxId IN (@a, @b)", new SqlParameter("@a", box), new SqlParameter("@b", ordinary));
+            long theirs = AddBox(SignIn(Guid.NewGuid().ToString("N")), Unique("BP"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 10));
+            Execute("UPDATE logistics.StockOutBoxes SET InStockStatusId = 10 WHERE BoxId IN (@a, @b, @c)", new SqlParameter("@a", box), new SqlParameter("@b", ordinary), new SqlParameter("@c", theirs));
             Func<JObject> order = () => SignedPost("api/DeliveryServer", key, new JObject { ["TypeId"] = 2, ["AllDeliveryFee"] = 0, ["BoxList"] = new JArray(new JObject { ["BoxId"] = box }, new JObject { ["BoxId"] = ordinary }) }, "TypeId", "AllDeliveryFee");
 
+            Assert.Equal("300.177.60", (string)SignedPost("api/DeliveryServer", key, new JObject { ["TypeId"] = 2, ["AllDeliveryFee"] = 0, ["BoxList"] = new JArray(new JObject { ["BoxId"] = theirs }) }, "TypeId", "AllDeliveryFee")["ErrCode"]);
             Assert.Null((string)order()["ErrCode"]);
             var refused = order();
             Assert.Equal("300.177.63 FAILURE", refused["ErrCode"] + " " + refused["Body"]);
@@ -198,7 +200,7 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void A_2025_delivery_order_takes_a_received_box_to_the_address_once()
+        public void A_2025_delivery_order_takes_a_received_box_to_the_address_once_and_picks_up_no_other_customers_box()
         {
             string key = Guid.NewGuid().ToString("N");
             long customer = SignIn(key);
@@ -209,7 +211,11 @@ namespace Erp.Tests
             long box = AddBox(customer, Unique("BN"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 40));
             Execute("UPDATE logistics.StockOutBoxes SET WarehouseId = @ware WHERE BoxId = @box", new SqlParameter("@ware", ware), new SqlParameter("@box", box));
             Func<JObject> order = () => SignedPost("api/DeliveryServerByNew", key, new JObject { ["TypeId"] = 1, ["AllDeliveryFee"] = 0, ["AddressId"] = address, ["BoxList"] = new JArray(new JObject { ["BoxId"] = box }) }, "TypeId", "AllDeliveryFee", "AddressId");
+            long other = SignIn(Guid.NewGuid().ToString("N")), theirs = AddBox(other, Unique("BN"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 40));
+            Execute("UPDATE logistics.StockOutBoxes SET WarehouseId = @ware, InStockStatusId = 10 WHERE BoxId = @box", new SqlParameter("@ware", ware), new SqlParameter("@box", theirs));
+            Func<int, long, long, object> refused = (type, a, b) => SignedPost("api/DeliveryServerByNew", key, new JObject { ["TypeId"] = type, ["AllDeliveryFee"] = 0, ["AddressId"] = a, ["BoxList"] = new JArray(new JObject { ["BoxId"] = b }) }, "TypeId", "AllDeliveryFee", "AddressId")["ErrCode"];
 
+            Assert.Equal("300.177.60", refused(3, address, theirs).ToString());
             Assert.Null((string)order()["ErrCode"]);
             Assert.Equal("300.177.63", (string)order()["ErrCode"]);
             Assert.Equal("1 10 10 street 8", Execute("SELECT CAST(o.PickUpTypeId AS nvarchar(5)) + ' ' + CAST(o.PackageTypeId AS nvarchar(5)) + ' ' + CAST(o.StatuId AS nvarchar(5)) + ' ' + o.Address FROM logistics.TransnationalExpressOrders o JOIN logistics.TransnationalExpressOrderItems i ON i.TransnationalId = o.TransnationalId WHERE i.BoxId = @box", new SqlParameter("@box", box)));

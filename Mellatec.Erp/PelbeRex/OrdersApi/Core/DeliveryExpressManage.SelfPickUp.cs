@@ -56,7 +56,7 @@ namespace PelbeRex.OrdersApi.Core
                     foreach (var box in request.BoxList)
                     {
                         //订单箱子验证
-                        var tranBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && !p.TargetWarehouseId.HasValue);
+                        var tranBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && p.CustomerCode == c.CustomerCode && !p.TargetWarehouseId.HasValue);
                         if (tranBox == null)
                         {
                             throw new Mellatec.MellatecException(300, 177, 60, request.Language);
@@ -256,7 +256,7 @@ namespace PelbeRex.OrdersApi.Core
                     foreach (var box in request.BoxList)
                     {
                         //订单箱子验证
-                        var tranBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && !p.TargetWarehouseId.HasValue);
+                        var tranBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && p.CustomerCode == c.CustomerCode && !p.TargetWarehouseId.HasValue);
                         if (tranBox == null)
                         {
                             throw new Mellatec.MellatecException(300, 177, 60, request.Language);
