@@ -200,7 +200,7 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void A_2025_delivery_order_takes_a_received_box_to_the_address_once_and_picks_up_no_other_customers_box()
+        public void A_2025_delivery_order_takes_a_received_box_to_the_address_once_and_another_customers_box_or_address_none()
         {
             string key = Guid.NewGuid().ToString("N");
             long customer = SignIn(key);
@@ -213,9 +213,11 @@ namespace Erp.Tests
             Func<JObject> order = () => SignedPost("api/DeliveryServerByNew", key, new JObject { ["TypeId"] = 1, ["AllDeliveryFee"] = 0, ["AddressId"] = address, ["BoxList"] = new JArray(new JObject { ["BoxId"] = box }) }, "TypeId", "AllDeliveryFee", "AddressId");
             long other = SignIn(Guid.NewGuid().ToString("N")), theirs = AddBox(other, Unique("BN"), ("ReceivedOn", DateTime.Now), ("CalculateFreightTypeId", 40));
             Execute("UPDATE logistics.StockOutBoxes SET WarehouseId = @ware, InStockStatusId = 10 WHERE BoxId = @box", new SqlParameter("@ware", ware), new SqlParameter("@box", theirs));
+            Insert("dbo.CustomerReceiveAddresses", ("CustomerId", other), ("DistrictId", 5), ("Address", "street 9"), ("ReceiverName", "Dara"), ("Mobile", "013"), ("LatSize", "11.5"), ("LngSize", "104.9"));
+            long theirAddress = Convert.ToInt64(Execute("SELECT MAX(AddressId) FROM dbo.CustomerReceiveAddresses"));
             Func<int, long, long, object> refused = (type, a, b) => SignedPost("api/DeliveryServerByNew", key, new JObject { ["TypeId"] = type, ["AllDeliveryFee"] = 0, ["AddressId"] = a, ["BoxList"] = new JArray(new JObject { ["BoxId"] = b }) }, "TypeId", "AllDeliveryFee", "AddressId")["ErrCode"];
 
-            Assert.Equal("300.177.60", refused(3, address, theirs).ToString());
+            Assert.Equal("300.177.60 300.177.60 300.177.67", refused(3, address, theirs) + " " + refused(1, address, theirs) + " " + refused(1, theirAddress, box));
             Assert.Null((string)order()["ErrCode"]);
             Assert.Equal("300.177.63", (string)order()["ErrCode"]);
             Assert.Equal("1 10 10 street 8", Execute("SELECT CAST(o.PickUpTypeId AS nvarchar(5)) + ' ' + CAST(o.PackageTypeId AS nvarchar(5)) + ' ' + CAST(o.StatuId AS nvarchar(5)) + ' ' + o.Address FROM logistics.TransnationalExpressOrders o JOIN logistics.TransnationalExpressOrderItems i ON i.TransnationalId = o.TransnationalId WHERE i.BoxId = @box", new SqlParameter("@box", box)));
@@ -240,7 +242,7 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void A_flash_delivery_order_of_a_box_pays_its_band_freight_from_the_balance()
+        public void A_flash_delivery_order_of_a_box_pays_its_band_freight_from_the_balance_and_takes_no_other_customers_box_or_address()
         {
             string key = Guid.NewGuid().ToString("N"), serial = Unique("BL");
             long customer = SignInOnSite(key);
@@ -260,7 +262,14 @@ namespace Erp.Tests
             long box = AddBox(customer, serial, ("ReceivedOn", DateTime.Now), ("AbroadBoxWeight", 2m), ("CalculateFreightTypeId", 40));
             Execute("UPDATE logistics.StockOutBoxes SET WarehouseId = @ware WHERE BoxId = @box", new SqlParameter("@ware", ware), new SqlParameter("@box", box));
 
-            var made = SignedPost("api/DeliveryServerByNew", key, new JObject { ["TypeId"] = 2, ["AllDeliveryFee"] = 0, ["AddressId"] = address, ["BoxList"] = new JArray(new JObject { ["BoxId"] = box }) }, "TypeId", "AllDeliveryFee", "AddressId");
+            long other = SignIn(Guid.NewGuid().ToString("N")), theirs = AddBox(other, Unique("BL"), ("ReceivedOn", DateTime.Now), ("AbroadBoxWeight", 2m), ("CalculateFreightTypeId", 40));
+            Execute("UPDATE logistics.StockOutBoxes SET WarehouseId = @ware WHERE BoxId = @box", new SqlParameter("@ware", ware), new SqlParameter("@box", theirs));
+            Insert("dbo.CustomerReceiveAddresses", ("CustomerId", other), ("DistrictId", 5), ("Address", "street 9"), ("ReceiverName", "Dara"), ("Mobile", "013"), ("LatSize", "11.5"), ("LngSize", "104.9"));
+            long theirAddress = Convert.ToInt64(Execute("SELECT MAX(AddressId) FROM dbo.CustomerReceiveAddresses"));
+            Func<long, long, JObject> flash = (a, b) => SignedPost("api/DeliveryServerByNew", key, new JObject { ["TypeId"] = 2, ["AllDeliveryFee"] = 0, ["AddressId"] = a, ["BoxList"] = new JArray(new JObject { ["BoxId"] = b }) }, "TypeId", "AllDeliveryFee", "AddressId");
+
+            Assert.Equal("300.177.67 300.177.60", flash(theirAddress, box)["ErrCode"] + " " + flash(address, theirs)["ErrCode"]);
+            var made = flash(address, box);
 
             Assert.Null((string)made["ErrCode"]);
             Assert.Equal(3m, Convert.ToDecimal(Execute("SELECT FreightAmount FROM dbo.BusinessExpresses WHERE ExpressNo = @no", new SqlParameter("@no", serial))));

@@ -81,7 +81,7 @@ namespace PelbeRex.OrdersApi.Core
                         throw new MellatecException(300, 144, 1, request.Language, customer_id);
                     }
 
-                    var address = db.CustomerReceiveAddresses.FirstOrDefault(p => p.AddressId == request.AddressId.Value);
+                    var address = db.CustomerReceiveAddresses.FirstOrDefault(p => p.AddressId == request.AddressId.Value && p.CustomerId == customer_id);
 
                     if (address == null)
                     {
@@ -120,7 +120,7 @@ namespace PelbeRex.OrdersApi.Core
 
                     int? wareId = null;
                     var box = request.BoxList.FirstOrDefault();
-                    var tranBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && !p.TargetWarehouseId.HasValue);
+                    var tranBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && p.CustomerCode == customer.CustomerCode && !p.TargetWarehouseId.HasValue);
                     if (tranBox == null)
                     {
                         throw new MellatecException(300, 177,60, request.Language); //未找到需要配送箱子信息

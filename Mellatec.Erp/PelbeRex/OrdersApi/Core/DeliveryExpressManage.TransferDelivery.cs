@@ -53,7 +53,7 @@ namespace PelbeRex.OrdersApi.Core
                         {
                             throw new MellatecException((int)System.Net.HttpStatusCode.MultipleChoices, (int)MessageResource.Customer, (int)ApiStatus.InvalidArgument, request.Language, customer_id);
                         }
-                        var receiveAdd = context.CustomerReceiveAddresses.FirstOrDefault(p => p.AddressId == request.AddressId.Value);
+                        var receiveAdd = context.CustomerReceiveAddresses.FirstOrDefault(p => p.AddressId == request.AddressId.Value && p.CustomerId == customer_id);
                         if (receiveAdd == null)
                         {
                             throw new MellatecException((int)System.Net.HttpStatusCode.MultipleChoices, (int)MessageResource.MyOrders, (int)ApiStatus.MyOrdersReceiveAddressRequest, request.Language);
@@ -102,7 +102,7 @@ namespace PelbeRex.OrdersApi.Core
                         int? wareId = null;
                         foreach (DeliveryExpressBox box in request.BoxList)
                         {
-                            var tranBox = context.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && p.TargetWarehouseId == null);
+                            var tranBox = context.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && p.CustomerCode == customer.CustomerCode && p.TargetWarehouseId == null);
                             if (tranBox == null)
                             {
                                 throw new MellatecException((int)System.Net.HttpStatusCode.MultipleChoices, (int)MessageResource.MyOrders, (int)ApiStatus.MyOrdersTranBoxIsNull, request.Language);
