@@ -224,17 +224,21 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void A_pick_up_service_set_on_waiting_orders_gives_them_the_address_and_window_once()
+        public void A_pick_up_service_set_on_waiting_orders_gives_them_the_address_and_window_once_and_not_on_another_customers_order_or_address()
         {
             string key = Guid.NewGuid().ToString("N"), order = Unique("DS");
             long customer = SignIn(key);
             Insert("dbo.CustomerReceiveAddresses", ("CustomerId", customer), ("DistrictId", 5), ("Address", "locker 4"), ("ReceiverName", "Sok"), ("Mobile", "012"));
             long address = Convert.ToInt64(Execute("SELECT MAX(AddressId) FROM dbo.CustomerReceiveAddresses"));
-            long delivery = AddDeliveryOrder(customer, order);
-            Func<JObject> setup = () => SignedPost("api/SetupDeliveryService", key, new JObject { ["DeliveryServiceTypeId"] = 1, ["AllDeliveryFee"] = 0, ["AddressId"] = address,
-                ["ExpectStartTime"] = "2026-12-20 09:00", ["ExpectEndTime"] = "2026-12-20 12:00", ["Deliverys"] = new JArray(new JObject { ["TransnationalId"] = delivery }) },
+            long delivery = AddDeliveryOrder(customer, order), other = SignIn(Guid.NewGuid().ToString("N")), theirs = AddDeliveryOrder(other, Unique("DS"));
+            Insert("dbo.CustomerReceiveAddresses", ("CustomerId", other), ("DistrictId", 5), ("Address", "locker 9"), ("ReceiverName", "Dara"), ("Mobile", "013"));
+            long theirAddress = Convert.ToInt64(Execute("SELECT MAX(AddressId) FROM dbo.CustomerReceiveAddresses"));
+            Func<long, long, JObject> setupOn = (d, a) => SignedPost("api/SetupDeliveryService", key, new JObject { ["DeliveryServiceTypeId"] = 1, ["AllDeliveryFee"] = 0, ["AddressId"] = a,
+                ["ExpectStartTime"] = "2026-12-20 09:00", ["ExpectEndTime"] = "2026-12-20 12:00", ["Deliverys"] = new JArray(new JObject { ["TransnationalId"] = d }) },
                 "DeliveryServiceTypeId", "AllDeliveryFee", "AddressId", "ExpectStartTime", "ExpectEndTime");
+            Func<JObject> setup = () => setupOn(delivery, address);
 
+            Assert.Equal("未找到配送单信息！ 300.1.1", setupOn(theirs, address)["Message"] + " " + setupOn(delivery, theirAddress)["ErrCode"]);
             Assert.Null((string)setup()["ErrCode"]);
             var again = setup();
             Assert.Equal("FAILURE 只允许设置一次服务类型！", again["Body"] + " " + again["Message"]);

@@ -64,7 +64,7 @@ namespace PelbeRex.OrdersApi.Core
             }
             using (var erp = new ErpEntities())
             {
-                var tranOrders = erp.TransnationalExpressOrders.Where(x => ids.Contains(x.TransnationalId)).ToList();
+                var tranOrders = erp.TransnationalExpressOrders.Where(x => ids.Contains(x.TransnationalId) && erp.Customers.Any(c => c.CustomerId == customer_id && c.CustomerCode == x.CustomerCode)).ToList();
                 if (tranOrders == null || tranOrders.Count <= 0)
                 {
                     throw new MellatecException("未找到配送单信息！");
@@ -82,7 +82,7 @@ namespace PelbeRex.OrdersApi.Core
                 {
                     throw new MellatecException("未找到客户信息！");
                 }
-                var receives = erp.CustomerReceiveAddresses.FirstOrDefault(p => p.AddressId == input.AddressId.Value);
+                var receives = erp.CustomerReceiveAddresses.FirstOrDefault(p => p.AddressId == input.AddressId.Value && p.CustomerId == customer_id);
                 if (receives == null)
                 {
                     throw new MellatecException(300, (int)ErrorCodeDefine.RECEIVE_DELETED, ErrorPointDefine.PORTAL, input.Language, new object[0]);
