@@ -246,6 +246,24 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void The_delivery_orders_that_no_route_makes_refuse_another_customers_address_or_box()
+        {
+            long customer = SignIn(Guid.NewGuid().ToString("N")), other = SignIn(Guid.NewGuid().ToString("N"));
+            long mine = AddBox(customer, Unique("BU"), ("VerificationCode", "V1")), theirs = AddBox(other, Unique("BU"), ("VerificationCode", "V1"));
+            Func<long, long> address = c => { Insert("dbo.CustomerReceiveAddresses", ("CustomerId", c), ("DistrictId", 5), ("Address", "street 9"), ("ReceiverName", "Dara"), ("Mobile", "013"), ("LatSize", "11.5"), ("LngSize", "104.9")); return Convert.ToInt64(Execute("SELECT MAX(AddressId) FROM dbo.CustomerReceiveAddresses")); };
+            long own = address(customer), theirAddress = address(other);
+            Func<long, long, Mellatec.Api.Request.CreateDeliveryExpressRequest> request = (a, b) => new Mellatec.Api.Request.CreateDeliveryExpressRequest { TypeId = 1, AddressId = a, Language = "EN",
+                BoxList = new System.Collections.Generic.List<Mellatec.Api.Domain.TransportBox> { new Mellatec.Api.Domain.TransportBox { BoxId = b, VerificationCode = "V1" } } };
+            var manage = new PelbeRex.OrdersApi.Core.DeliveryExpressManage();
+            Func<Action, string> refused = call => Assert.Throws<Mellatec.MellatecException>(call).ErrorCode;
+
+            Assert.Equal(new[] { "300.177.67", "300.177.67", "300.177.67", "300.177.67", "300.177.60", "300.177.60" }, new[] {
+                refused(() => manage.CreateTransportPackage(request(theirAddress, mine), customer)), refused(() => manage.CreateTransportPackageByAddress(request(theirAddress, mine), customer)),
+                refused(() => manage.CreateTransportPackageByPeiSong(request(theirAddress, mine), customer)), refused(() => manage.CreateTransportPackageByNew(request(theirAddress, mine), customer)),
+                refused(() => manage.CreateTransportPackageByPeiSong(request(own, theirs), customer)), refused(() => manage.CreateTransportPackageByNew(request(own, theirs), customer)) });
+        }
+
+        [Fact]
         public void A_flash_delivery_order_of_a_box_pays_its_band_freight_from_the_balance_and_takes_no_other_customers_box_or_address()
         {
             string key = Guid.NewGuid().ToString("N"), serial = Unique("BL");

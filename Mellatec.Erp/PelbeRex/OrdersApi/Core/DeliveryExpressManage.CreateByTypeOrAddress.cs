@@ -65,7 +65,7 @@ namespace PelbeRex.OrdersApi.Core
                         {
                             throw new MellatecException((int)CommonErrorCode.ParameterFormatException, 177, 67, request.Language);
                         }
-                        var address = data.CustomerReceiveAddresses.FirstOrDefault(p => p.AddressId == request.AddressId.Value);
+                        var address = data.CustomerReceiveAddresses.FirstOrDefault(p => p.AddressId == request.AddressId.Value && p.CustomerId == customer_id);
                         if (address == null)
                         {
                             throw new MellatecException((int)CommonErrorCode.ParameterFormatException, 177, 67, request.Language);
@@ -102,7 +102,7 @@ namespace PelbeRex.OrdersApi.Core
 
                     foreach (TransportBox box in request.BoxList)
                     {
-                        var tranBox = data.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && p.TargetWarehouseId == null);
+                        var tranBox = data.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && p.CustomerCode == customerInfo.CustomerCode && p.TargetWarehouseId == null);
                         if (tranBox == null)
                         {
                             throw new MellatecException((int)CommonErrorCode.ParameterFormatException, 177, 60, request.Language);
@@ -391,7 +391,7 @@ namespace PelbeRex.OrdersApi.Core
                     }
 
                     int? WarehouseId = null;
-                    var address = data.CustomerReceiveAddresses.FirstOrDefault(p => p.AddressId == request.AddressId.Value);
+                    var address = data.CustomerReceiveAddresses.FirstOrDefault(p => p.AddressId == request.AddressId.Value && p.CustomerId == customer_id);
                     if (address == null)
                     {
                         throw new MellatecException((int)CommonErrorCode.ParameterFormatException, 177, 67, request.Language);

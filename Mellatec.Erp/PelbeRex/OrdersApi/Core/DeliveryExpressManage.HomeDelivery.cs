@@ -60,7 +60,7 @@ namespace PelbeRex.OrdersApi.Core
                     {
                         throw new MellatecException(300, 177, 67, request.Language);
                     }
-                    var customerReceive = db.CustomerReceiveAddresses.FirstOrDefault(p => p.AddressId == request.AddressId.Value);
+                    var customerReceive = db.CustomerReceiveAddresses.FirstOrDefault(p => p.AddressId == request.AddressId.Value && p.CustomerId == customer_id);
                     if (customerReceive == null)
                     {
                         throw new MellatecException(300, 177, 67, request.Language);
@@ -96,7 +96,7 @@ namespace PelbeRex.OrdersApi.Core
 
                     foreach (var box in request.BoxList)
                     {
-                        var tranBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && !p.TargetWarehouseId.HasValue);
+                        var tranBox = db.StockOutBoxes.FirstOrDefault(p => p.BoxId == box.BoxId && p.CustomerCode == customer.CustomerCode && !p.TargetWarehouseId.HasValue);
                         if (tranBox == null)
                         {
                             throw new MellatecException(300, 177, 60, request.Language);

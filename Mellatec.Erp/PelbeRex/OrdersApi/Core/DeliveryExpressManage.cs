@@ -228,7 +228,7 @@ namespace PelbeRex.OrdersApi.Core
                     }
                     if (request.AddressId != null)
                     {
-                        CustomerReceiveAddress address = efds.CustomerReceiveAddresses.FirstOrDefault(p => p.AddressId == request.AddressId.Value);
+                        CustomerReceiveAddress address = efds.CustomerReceiveAddresses.FirstOrDefault(p => p.AddressId == request.AddressId.Value && p.CustomerId == customer_id);
                         if (address != null)
                         {
                             Address cell = new Address()
