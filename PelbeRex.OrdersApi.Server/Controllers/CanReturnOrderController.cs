@@ -41,9 +41,10 @@ namespace PelbeRex.OrdersApi.Server.Controllers
             var checkRequest = new SignUtils<ReturnOrderGetRequest>(request);
             checkRequest.VerificationReq(sign);
 
+            var customer = (MellatecIdentity)HttpContext.Current.User.Identity;
             var m_OrdersManage = new OrdersManage();
 
-            return m_OrdersManage.GetCanReturnOrder(itemid);
+            return m_OrdersManage.GetCanReturnOrder(customer.CustomerId, itemid);
         }
 
         /// <summary>

@@ -1033,11 +1033,12 @@ namespace Erp.Tests
             long customer = SignIn(key), someone = SignIn(Guid.NewGuid().ToString("N"));
             var delivered = AddOrder(customer, 10, 180, 2, 180, 3);
             AddOrder(customer, 10, 3, 2, 3);
-            AddOrder(someone, 10, 180, 2, 180);
-            long deliveredItem;
+            var theirs = AddOrder(someone, 10, 180, 2, 180);
+            long deliveredItem, theirItem;
             using (var db = new Mellatec.Data.SqlClient.ErpEntities())
             {
                 deliveredItem = db.CustomerOrderItems.Single(i => i.OrderId == delivered.OrderId && i.Status == 180).ItemId;
+                theirItem = db.CustomerOrderItems.Single(i => i.OrderId == theirs.OrderId).ItemId;
             }
             string uniqueId = Guid.NewGuid().ToString();
             string sign = Sign(("App_Key", appKey), ("ApiName", "api/CanReturnOrder/"), ("TypeID", "0"), ("page_index", "1"), ("keyword", ""),
@@ -1050,6 +1051,15 @@ namespace Erp.Tests
             var order = list["Orders"].Single();
             Assert.Equal(delivered.OrderNo, (string)order["OrderNo"]);
             Assert.Equal(new[] { deliveredItem }, order["ResponseList"].Select(o => (long)o["ItemId"]).ToArray());
+
+            Func<long, JObject> one = item =>
+            {
+                string id = Guid.NewGuid().ToString();
+                string itemSign = Sign(("App_Key", appKey), ("ApiName", "api/CanReturnOrder/"), ("TypeID", "0"), ("itemid", item.ToString()), ("UniqueId", id), ("Language", "EN"));
+                return Send(new HttpRequestMessage(HttpMethod.Get, "api/CanReturnOrder?app_key=" + appKey + "&itemid=" + item + "&uniqueid=" + id + "&sign=" + itemSign + "&language=EN"), key);
+            };
+            Assert.Equal(delivered.OrderNo, (string)one(deliveredItem)["CustomerOrder"]["OrderNo"]);
+            Assert.Null(one(theirItem)["CustomerOrder"]); // another customer's item is not answered
         }
 
         [Fact]

@@ -350,15 +350,16 @@ namespace PelbeRex.OrdersApi.Core
         /// <summary>
         /// 查询退货单的订单详情
         /// </summary>
+        /// <param name="customerid"></param>
         /// <param name="itemid"></param>
         /// <returns></returns>
-        public CustomerOrderGetResponse GetCanReturnOrder(string itemid)
+        public CustomerOrderGetResponse GetCanReturnOrder(long customerid, string itemid)
         {
             var response = new CustomerOrderGetResponse();
             using (var erp = new ErpEntities())
             {
                 Int64 u_itemid = Int64.Parse(itemid);
-                var orderitem = erp.CustomerOrderItems.First(p => p.ItemId == u_itemid);
+                var orderitem = erp.CustomerOrderItems.First(p => p.ItemId == u_itemid && p.CustomerOrder.CustomerId == customerid);
                 Mellatec.Api.Domain.CustomerOrder customerorder = new Mellatec.Api.Domain.CustomerOrder();
                 customerorder.CustomerOrderId = orderitem.OrderId;
                 customerorder.OrderNo = orderitem.CustomerOrder.OrderNo;
