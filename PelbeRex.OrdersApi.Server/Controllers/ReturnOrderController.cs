@@ -59,8 +59,9 @@ namespace PelbeRex.OrdersApi.Server.Controllers
         {
             SignUtils<CreateReturnOrderRequest> utils = new SignUtils<CreateReturnOrderRequest>(value);
             utils.VerificationReq(value.Sign);
+            MellatecIdentity ui = (MellatecIdentity)HttpContext.Current.User.Identity;
             var orders = new OrdersManage();
-            return orders.CreateReturnOrder(value);
+            return orders.CreateReturnOrder(ui.CustomerId, value);
         }
     }
 }

@@ -827,12 +827,16 @@ namespace Erp.Tests
                 itemId = item.ItemId;
                 db.SaveChanges();
             }
-            Func<JObject> ret = () => Post("api/ReturnOrder", key, new JObject { ["OrderId"] = order.OrderId, ["ItemId"] = itemId, ["Qty"] = 1, ["ReturnTypeId"] = 2,
+            string other = Guid.NewGuid().ToString("N");
+            SignIn(other);
+            Func<string, JObject> ret = session => Post("api/ReturnOrder", session, new JObject { ["OrderId"] = order.OrderId, ["ItemId"] = itemId, ["Qty"] = 1, ["ReturnTypeId"] = 2,
                 ["Language"] = "EN", ["UniqueId"] = Guid.Empty.ToString() });
 
-            var created = ret();
-            var refused = ret();
+            var foreign = ret(other);
+            var created = ret(key);
+            var refused = ret(key);
 
+            Assert.Null(foreign["ReturnOrder"]); // another customer returns nothing of this customer's order
             Assert.Equal("100.101.8", (string)refused["ErrCode"]);
             string no = (string)created["ReturnOrder"]["ReturnOrderNo"];
             using (var db = new Mellatec.Data.SqlClient.ErpEntities())

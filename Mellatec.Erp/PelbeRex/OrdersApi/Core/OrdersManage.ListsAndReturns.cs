@@ -281,15 +281,16 @@ namespace PelbeRex.OrdersApi.Core
         /// <summary>
         /// 创建退货单
         /// </summary>
+        /// <param name="customerid"></param>
         /// <param name="value"></param>
         /// <returns></returns>
 
-        public ReturnOrderCreateResponse CreateReturnOrder(CreateReturnOrderRequest value)
+        public ReturnOrderCreateResponse CreateReturnOrder(long customerid, CreateReturnOrderRequest value)
         {
             using (var erp = new ErpEntities())
             {
                 var response = new ReturnOrderCreateResponse();
-                var coder = erp.CustomerOrders.Where(p => p.OrderId == value.OrderId).FirstOrDefault();
+                var coder = erp.CustomerOrders.Where(p => p.OrderId == value.OrderId && p.CustomerId == customerid).FirstOrDefault();
                 var orderitem = coder.CustomerOrderItems.First(p => p.ItemId == value.ItemId);
                 var returnedQty = erp.ReturnOrderItems.Where(p => p.CustomerOrderItemId == orderitem.ItemId).Sum(p => (int?)p.ReturnQuantity) ?? 0;
                 if (returnedQty + value.Qty > orderitem.Quantity)
