@@ -40,6 +40,8 @@ namespace PelbeRex.OrdersApi.Server.Controllers
         /// <returns></returns>
         public Mellatec.MellatecResponse Post([FromBody] GuIdsRequest request)
         {
+            var signUtils = new SignUtils<GuIdsRequest>(request);
+            signUtils.VerificationReq(request.Sign);
             ExpresseCodManage m = new ExpresseCodManage();
             foreach (var id in request.Ids)
             {

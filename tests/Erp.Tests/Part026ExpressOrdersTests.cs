@@ -516,6 +516,26 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void A_COD_detail_file_is_made_on_a_signed_request_only()
+        {
+            long customerId = Customer("excodfile" + Guid.NewGuid().ToString("N"));
+            var record = SqlServerFixture.New<Mellatec.Data.SqlClient.ExpressCodDetailRecord>(r => { r.CustomerId = customerId; r.StartTime = DateTime.Today; r.EndTime = DateTime.Today; r.Language = "EN"; });
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                db.ExpressCodDetailRecords.AddObject(record);
+                db.SaveChanges();
+            }
+            Func<GuIdsRequest, string> fileUrl = request =>
+            {
+                client.PostAsync("api/ExpresseCodSettlement", new StringContent(JsonConvert.SerializeObject(request), Encoding.UTF8, "application/json")).Wait();
+                return Scalar("SELECT FileUrl FROM dbo.ExpressCodDetailRecords WHERE UniqueId = @id", new SqlParameter("@id", record.UniqueId)) as string;
+            };
+
+            Assert.Null(fileUrl(new GuIdsRequest { Ids = new System.Collections.Generic.List<Guid> { record.UniqueId } }));
+            Assert.Contains("cod/" + customerId + "/", fileUrl(Signed(new GuIdsRequest { Ids = new System.Collections.Generic.List<Guid> { record.UniqueId } })));
+        }
+
+        [Fact]
         public void A_local_expresss_print_data_is_found_by_its_number_and_an_unknown_number_is_refused()
         {
             string key = "exlocal" + Guid.NewGuid().ToString("N");
