@@ -827,12 +827,16 @@ namespace Erp.Tests
                 itemId = item.ItemId;
                 db.SaveChanges();
             }
-            Func<JObject> ret = () => Post("api/ReturnOrder", key, new JObject { ["OrderId"] = order.OrderId, ["ItemId"] = itemId, ["Qty"] = 1, ["ReturnTypeId"] = 2,
+            string other = Guid.NewGuid().ToString("N");
+            SignIn(other);
+            Func<string, JObject> ret = session => Post("api/ReturnOrder", session, new JObject { ["OrderId"] = order.OrderId, ["ItemId"] = itemId, ["Qty"] = 1, ["ReturnTypeId"] = 2,
                 ["Language"] = "EN", ["UniqueId"] = Guid.Empty.ToString() });
 
-            var created = ret();
-            var refused = ret();
+            var foreign = ret(other);
+            var created = ret(key);
+            var refused = ret(key);
 
+            Assert.Null(foreign["ReturnOrder"]); // another customer returns nothing of this customer's order
             Assert.Equal("100.101.8", (string)refused["ErrCode"]);
             string no = (string)created["ReturnOrder"]["ReturnOrderNo"];
             using (var db = new Mellatec.Data.SqlClient.ErpEntities())
@@ -1033,11 +1037,12 @@ namespace Erp.Tests
             long customer = SignIn(key), someone = SignIn(Guid.NewGuid().ToString("N"));
             var delivered = AddOrder(customer, 10, 180, 2, 180, 3);
             AddOrder(customer, 10, 3, 2, 3);
-            AddOrder(someone, 10, 180, 2, 180);
-            long deliveredItem;
+            var theirs = AddOrder(someone, 10, 180, 2, 180);
+            long deliveredItem, theirItem;
             using (var db = new Mellatec.Data.SqlClient.ErpEntities())
             {
                 deliveredItem = db.CustomerOrderItems.Single(i => i.OrderId == delivered.OrderId && i.Status == 180).ItemId;
+                theirItem = db.CustomerOrderItems.Single(i => i.OrderId == theirs.OrderId).ItemId;
             }
             string uniqueId = Guid.NewGuid().ToString();
             string sign = Sign(("App_Key", appKey), ("ApiName", "api/CanReturnOrder/"), ("TypeID", "0"), ("page_index", "1"), ("keyword", ""),
@@ -1050,6 +1055,15 @@ namespace Erp.Tests
             var order = list["Orders"].Single();
             Assert.Equal(delivered.OrderNo, (string)order["OrderNo"]);
             Assert.Equal(new[] { deliveredItem }, order["ResponseList"].Select(o => (long)o["ItemId"]).ToArray());
+
+            Func<long, JObject> one = item =>
+            {
+                string id = Guid.NewGuid().ToString();
+                string itemSign = Sign(("App_Key", appKey), ("ApiName", "api/CanReturnOrder/"), ("TypeID", "0"), ("itemid", item.ToString()), ("UniqueId", id), ("Language", "EN"));
+                return Send(new HttpRequestMessage(HttpMethod.Get, "api/CanReturnOrder?app_key=" + appKey + "&itemid=" + item + "&uniqueid=" + id + "&sign=" + itemSign + "&language=EN"), key);
+            };
+            Assert.Equal(delivered.OrderNo, (string)one(deliveredItem)["CustomerOrder"]["OrderNo"]);
+            Assert.Null(one(theirItem)["CustomerOrder"]); // another customer's item is not answered
         }
 
         [Fact]

@@ -281,15 +281,16 @@ namespace PelbeRex.OrdersApi.Core
         /// <summary>
         /// 创建退货单
         /// </summary>
+        /// <param name="customerid"></param>
         /// <param name="value"></param>
         /// <returns></returns>
 
-        public ReturnOrderCreateResponse CreateReturnOrder(CreateReturnOrderRequest value)
+        public ReturnOrderCreateResponse CreateReturnOrder(long customerid, CreateReturnOrderRequest value)
         {
             using (var erp = new ErpEntities())
             {
                 var response = new ReturnOrderCreateResponse();
-                var coder = erp.CustomerOrders.Where(p => p.OrderId == value.OrderId).FirstOrDefault();
+                var coder = erp.CustomerOrders.Where(p => p.OrderId == value.OrderId && p.CustomerId == customerid).FirstOrDefault();
                 var orderitem = coder.CustomerOrderItems.First(p => p.ItemId == value.ItemId);
                 var returnedQty = erp.ReturnOrderItems.Where(p => p.CustomerOrderItemId == orderitem.ItemId).Sum(p => (int?)p.ReturnQuantity) ?? 0;
                 if (returnedQty + value.Qty > orderitem.Quantity)
@@ -350,15 +351,16 @@ namespace PelbeRex.OrdersApi.Core
         /// <summary>
         /// 查询退货单的订单详情
         /// </summary>
+        /// <param name="customerid"></param>
         /// <param name="itemid"></param>
         /// <returns></returns>
-        public CustomerOrderGetResponse GetCanReturnOrder(string itemid)
+        public CustomerOrderGetResponse GetCanReturnOrder(long customerid, string itemid)
         {
             var response = new CustomerOrderGetResponse();
             using (var erp = new ErpEntities())
             {
                 Int64 u_itemid = Int64.Parse(itemid);
-                var orderitem = erp.CustomerOrderItems.First(p => p.ItemId == u_itemid);
+                var orderitem = erp.CustomerOrderItems.First(p => p.ItemId == u_itemid && p.CustomerOrder.CustomerId == customerid);
                 Mellatec.Api.Domain.CustomerOrder customerorder = new Mellatec.Api.Domain.CustomerOrder();
                 customerorder.CustomerOrderId = orderitem.OrderId;
                 customerorder.OrderNo = orderitem.CustomerOrder.OrderNo;
