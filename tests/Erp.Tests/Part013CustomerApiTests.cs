@@ -652,6 +652,26 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void Rebinding_a_verified_mobile_needs_the_code_sent_to_the_old_number()
+        {
+            string key = Guid.NewGuid().ToString("N"), old = Mobile();
+            long customer = SignIn(key);
+            string next = "0" + Mobile();
+            Scalar("UPDATE [user].MemberLoginAccounts SET Mobile = @p0, IsMobileVerified = 1 WHERE CustomerId = @p1", old, customer);
+            Func<string, JObject> rebind = old_code => Post("api/BindingInformation", Signed(new BindingInformationRequest { UniqueId = Guid.NewGuid(), Language = "EN", BindingType = "mobile",
+                BindAccount = next, VerificationCode = SmsCode(next), OldAccount = old, OldVerificationCode = old_code }), key);
+
+            var refused = rebind(null);
+            string kept = (string)Scalar("SELECT Mobile FROM [user].MemberLoginAccounts WHERE CustomerId = @p0", customer);
+            var rebound = rebind(SmsCode(old));
+
+            Assert.Equal("300.176.14", (string)refused["ErrCode"]);
+            Assert.Equal(old, kept);
+            Assert.Equal("success", (string)rebound["Message"]);
+            Assert.Equal(next.TrimStart('0'), (string)Scalar("SELECT Mobile FROM [user].MemberLoginAccounts WHERE CustomerId = @p0", customer));
+        }
+
+        [Fact]
         public void Notifications_are_listed_newest_first_read_one_by_one_and_deleted()
         {
             string key = Guid.NewGuid().ToString("N");

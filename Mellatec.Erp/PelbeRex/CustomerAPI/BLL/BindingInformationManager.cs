@@ -210,7 +210,7 @@ namespace PelbeRex.CustomerAPI.BLL
         /// <summary>
         /// 重绑手机号/邮箱身份校验
         /// <para>新账号不能与当前账号相同，且必须提供新账号验证码；</para>
-        /// <para>另需提供旧账号验证码，或提供与当前账号一致的旧账号标识，否则校验失败</para>
+        /// <para>另需提供旧账号验证码（仅提供与当前账号一致的旧账号标识不足以证明持有旧账号），否则校验失败</para>
         /// </summary>
         private static void VerifyRebindIdentity(BindingInformationRequest request, string currentAccount, string newAccount, bool isMobile, out long? accountid)
         {
@@ -238,6 +238,7 @@ namespace PelbeRex.CustomerAPI.BLL
                 {
                     throw new MellatecException(300, 176, 14, request.Language);
                 }
+                SendVerificationCodeUtils.CheckAccount(request.OldVerificationCode, currentAccount, request.Language, request.WebSiteId, SendMessageChannel.SensitiveInfoUpdate, out accountid);
                 SendVerificationCodeUtils.CheckAccount(request.VerificationCode, newAccount, request.Language, request.WebSiteId, SendMessageChannel.ModifyBindPhoneOrEmail, out accountid);
                 return;
             }
