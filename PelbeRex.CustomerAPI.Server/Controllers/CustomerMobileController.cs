@@ -113,8 +113,9 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
                 string code = value.Code.ToUpper ();
                 //验证短信
                 var sql = new System.Text.StringBuilder();
-                sql.AppendFormat("SELECT * FROM [CRM].[MobileVerificationCodeRecords] WHERE RecordID = '{0}' AND VerificationCode = '{1}'", value.Rid.ToUpper().Replace("'", "''"), code.Replace("'", "''") );
-                System.Data.DataTable dt = Mellatec.Data.SqlClient.DB.GetData(sql.ToString(), Mellatec.Data.SqlClient.DB.DataBase.ErpWrite);
+                sql.AppendFormat("SELECT * FROM [CRM].[MobileVerificationCodeRecords] WHERE RecordID = '{0}' AND VerificationCode = '{1}' AND Mobile IN (@Mobile, @Number) AND DeletionStateCode = 0", value.Rid.ToUpper().Replace("'", "''"), code.Replace("'", "''") );
+                System.Data.DataTable dt = Mellatec.Data.SqlClient.DB.GetData(sql.ToString(), Mellatec.Data.SqlClient.DB.DataBase.ErpWrite,
+                    new System.Data.SqlClient.SqlParameter("@Mobile", value.Mobile ?? string.Empty), new System.Data.SqlClient.SqlParameter("@Number", (value.Mobile ?? string.Empty).TrimStart('0')));
 
                 bool codeVerified = false;
                 //记录存在
@@ -125,6 +126,9 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
                     {
                         resp.Message = "";
                         codeVerified=true;
+                        //验证码只能使用一次
+                        Mellatec.Data.SqlClient.DB.ExecuteNonQuery("UPDATE [CRM].[MobileVerificationCodeRecords] SET DeletionStateCode = 1, ModifiedOn = @Now WHERE RecordID = @RecordID", Mellatec.Data.SqlClient.DB.DataBase.ErpWrite,
+                            new System.Data.SqlClient.SqlParameter("@Now", DateTime.Now), new System.Data.SqlClient.SqlParameter("@RecordID", dt.Rows[0]["RecordID"]));
                     }
                     else
                     {

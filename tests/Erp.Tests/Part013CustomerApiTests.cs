@@ -672,6 +672,27 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void A_code_binds_only_the_mobile_it_was_sent_to_and_only_once()
+        {
+            string key = Guid.NewGuid().ToString("N"), mobile = Mobile();
+            long customer = SignIn(key);
+            Template((long)MailClass.CustomerMobileCode, "Your code is {code}");
+            string mobileRecord = (string)Post("api/MobileVerificationCode", Signed(new MobileVerificationCodeGetRequest { telephone = mobile, Language = "EN" }))["RecordID"];
+            string mobileCode = (string)Scalar("SELECT VerificationCode FROM CRM.MobileVerificationCodeRecords WHERE RecordID = @p0", Guid.Parse(mobileRecord));
+            Func<string, JObject> bindMobile = number => Post("api/CustomerMobile", Signed(new CustomerMobileGetRequest { UniqueId = Guid.NewGuid(), Language = "EN",
+                Rid = mobileRecord, Code = mobileCode, Mobile = number, IsBindMobile = "true" }), key);
+
+            var otherMobile = bindMobile("012345678");
+            var mobileBound = bindMobile(mobile);
+            var mobileAgain = bindMobile(mobile);
+
+            Assert.Equal("300.176.14", (string)otherMobile["ErrCode"]);
+            Assert.Equal("success", (string)mobileBound["Message"]);
+            Assert.Equal("300.176.14", (string)mobileAgain["ErrCode"]);
+            Assert.Equal(mobile, (string)Scalar("SELECT Mobile FROM CRM.Customers WHERE CustomerId = @p0", customer));
+        }
+
+        [Fact]
         public void Notifications_are_listed_newest_first_read_one_by_one_and_deleted()
         {
             string key = Guid.NewGuid().ToString("N");
