@@ -82,11 +82,12 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
                 string code = value.Code.ToUpper();
                 var sqlStringsql = new StringBuilder();
                 sqlStringsql.AppendFormat(
-                    "SELECT * FROM [CRM].[MobileVerificationCodeRecords] WHERE RecordID = '{0}' AND VerificationCode = '{1}'",
+                    "SELECT * FROM [CRM].[MobileVerificationCodeRecords] WHERE RecordID = '{0}' AND VerificationCode = '{1}' AND Mobile = @Email AND DeletionStateCode = 0",
                     value.Rid.ToUpper().Replace("'", "''"),
                     code.Replace("'", "''")
                     );
-                DataTable dtVerificationCodeRecords = DB.GetData(sqlStringsql.ToString(), DB.DataBase.SqlConnect);
+                DataTable dtVerificationCodeRecords = DB.GetData(sqlStringsql.ToString(), DB.DataBase.SqlConnect,
+                    new SqlParameter("@Email", (object)value.Email ?? DBNull.Value));
                 bool IsBindFlag = false;
                 if (dtVerificationCodeRecords.Rows.Count > 0)
                 {
@@ -95,6 +96,9 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
                     {
                         rsp.Message = "";
                         IsBindFlag = true;
+                        //验证码只能使用一次
+                        DB.ExecuteNonQuery("UPDATE [CRM].[MobileVerificationCodeRecords] SET DeletionStateCode = 1, ModifiedOn = @Now WHERE RecordID = @RecordID", DB.DataBase.SqlConnect,
+                            new SqlParameter("@Now", DateTime.Now), new SqlParameter("@RecordID", dtVerificationCodeRecords.Rows[0]["RecordID"]));
                     }
                     else
                     {

@@ -672,24 +672,36 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void A_code_binds_only_the_mobile_it_was_sent_to_and_only_once()
+        public void A_code_binds_only_the_mobile_or_email_it_was_sent_to_and_only_once()
         {
-            string key = Guid.NewGuid().ToString("N"), mobile = Mobile();
+            string key = Guid.NewGuid().ToString("N"), mobile = Mobile(), email = "b" + key.Substring(0, 8) + "@example.com";
             long customer = SignIn(key);
             Template((long)MailClass.CustomerMobileCode, "Your code is {code}");
             string mobileRecord = (string)Post("api/MobileVerificationCode", Signed(new MobileVerificationCodeGetRequest { telephone = mobile, Language = "EN" }))["RecordID"];
             string mobileCode = (string)Scalar("SELECT VerificationCode FROM CRM.MobileVerificationCodeRecords WHERE RecordID = @p0", Guid.Parse(mobileRecord));
+            Guid emailRecord = Guid.NewGuid();
+            Scalar("INSERT INTO CRM.MobileVerificationCodeRecords (RecordID, Mobile, VerificationCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, IsVerify) "
+                + "VALUES (@p0, @p1, '1234', GETDATE(), 0, 't', GETDATE(), 0, 't', 0, 0)", emailRecord, email);
             Func<string, JObject> bindMobile = number => Post("api/CustomerMobile", Signed(new CustomerMobileGetRequest { UniqueId = Guid.NewGuid(), Language = "EN",
                 Rid = mobileRecord, Code = mobileCode, Mobile = number, IsBindMobile = "true" }), key);
+            Func<string, JObject> bindEmail = address => Post("api/CustomerEmail", Signed(new CustomerEmailGetRequest { UniqueId = Guid.NewGuid(), Language = "EN",
+                Rid = emailRecord.ToString(), Code = "1234", Email = address, IsBindEmail = "true" }), key);
 
             var otherMobile = bindMobile("012345678");
+            var otherEmail = bindEmail("other" + email);
             var mobileBound = bindMobile(mobile);
+            var emailBound = bindEmail(email);
             var mobileAgain = bindMobile(mobile);
+            var emailAgain = bindEmail(email);
 
             Assert.Equal("300.176.14", (string)otherMobile["ErrCode"]);
+            Assert.Equal("300.176.2", (string)otherEmail["ErrCode"]);
             Assert.Equal("success", (string)mobileBound["Message"]);
+            Assert.Equal("success", (string)emailBound["Message"]);
             Assert.Equal("300.176.14", (string)mobileAgain["ErrCode"]);
+            Assert.Equal("300.176.2", (string)emailAgain["ErrCode"]);
             Assert.Equal(mobile, (string)Scalar("SELECT Mobile FROM CRM.Customers WHERE CustomerId = @p0", customer));
+            Assert.Equal(email, (string)Scalar("SELECT Email FROM CRM.Customers WHERE CustomerId = @p0", customer));
         }
 
         [Fact]
