@@ -187,7 +187,9 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
             Guid uniqueId = Guid.Parse(unique_id);
             using (ErpEntities ce = new ErpEntities())
             {
-                var code = ce.CustomerAccounts.Where(o => o.UniqueId == uniqueId).FirstOrDefault();
+                var identity = (MellatecIdentity)System.Web.HttpContext.Current.User.Identity;
+                var ownerId = identity.CustomerId;
+                var code = ce.CustomerAccounts.Where(o => o.UniqueId == uniqueId && o.CustomerId == ownerId).FirstOrDefault();
                 if (code != null)
                 {
                     return code.MessageAuthenticationOnIP;

@@ -787,17 +787,23 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void A_bank_account_is_deleted_only_by_its_own_customer()
+        public void A_bank_account_is_read_and_deleted_only_by_its_own_customer()
         {
             string owner = Guid.NewGuid().ToString("N"), other = Guid.NewGuid().ToString("N");
             long customer = SignIn(owner);
             SignIn(other);
             Guid account = Guid.NewGuid();
             Scalar("INSERT INTO dbo.CustomerAccounts (Sequence, AccountName, AccountNo, BankId, BankName, CustomerId, CustomerCode, CustomerName, CreatedOn, CreatedById, CreatedByName, "
-                + "ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsBankAccountVerified) VALUES (0, 'cj', '001', 1, 'ABA', @p0, 'CJ', 'cj', GETDATE(), 0, 't', GETDATE(), 0, 't', 0, @p1, 0)",
+                + "ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsBankAccountVerified, MessageAuthenticationOnIP) VALUES (0, 'cj', '001', 1, 'ABA', @p0, 'CJ', 'cj', GETDATE(), 0, 't', GETDATE(), 0, 't', 0, @p1, 0, '10.0.0.1')",
                 customer, account);
+            Func<string, JObject> read = session_key => Get("api/CustomerBankAccount", Signed(new CustomerAccountGetRequest { UniqueId = Guid.NewGuid(), Language = "EN", unique_id = account.ToString() }), session_key);
+            Func<string, string> ip = session_key => SendText(new HttpRequestMessage(HttpMethod.Get, "api/CustomerBankAccount?unique_id=" + account + "&d=d&c=c&b=b"), session_key);
             Func<string, JObject> delete = session_key => Get("api/CustomerBankAccount", Signed(new CustomerAccountGetRequest { UniqueId = Guid.NewGuid(), Language = "EN", unique_id = account.ToString(), a = "d" }), session_key);
 
+            Assert.Equal("1.1.30", (string)read(other)["ErrCode"]);
+            Assert.Equal("001", (string)Assert.Single(read(owner)["Accounts"])["AccountNo"]);
+            Assert.Equal("null", ip(other));
+            Assert.Equal("\"10.0.0.1\"", ip(owner));
             var refused = delete(other);
             int kept = Convert.ToInt32(Scalar("SELECT DeletionStateCode FROM dbo.CustomerAccounts WHERE UniqueId = @p0", account));
             var deleted = delete(owner);

@@ -45,9 +45,10 @@ namespace PelbeRex.CustomerAPI.BLL
         {
             CustomerAccountGetResponse response = new CustomerAccountGetResponse();
             Guid guid = Guid.Parse(uniqueId);
+            MellatecIdentity identity = (MellatecIdentity)HttpContext.Current.User.Identity;
             using (ErpEntities entities = new ErpEntities())
             {
-                var account = entities.CustomerAccounts.Where(a => a.UniqueId == guid && a.DeletionStateCode == 0).Select(a => new Mellatec.Api.Domain.CustomerAccount
+                var account = entities.CustomerAccounts.Where(a => a.UniqueId == guid && a.CustomerId == identity.CustomerId && a.DeletionStateCode == 0).Select(a => new Mellatec.Api.Domain.CustomerAccount
                 {
                     AccountId = a.AccountId,
                     AccountName = a.AccountName,
