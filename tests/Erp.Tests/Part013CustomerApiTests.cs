@@ -652,6 +652,59 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void Rebinding_a_verified_mobile_needs_the_code_sent_to_the_old_number()
+        {
+            string key = Guid.NewGuid().ToString("N"), old = Mobile();
+            long customer = SignIn(key);
+            string next = "0" + Mobile();
+            Scalar("UPDATE [user].MemberLoginAccounts SET Mobile = @p0, IsMobileVerified = 1 WHERE CustomerId = @p1", old, customer);
+            Func<string, JObject> rebind = old_code => Post("api/BindingInformation", Signed(new BindingInformationRequest { UniqueId = Guid.NewGuid(), Language = "EN", BindingType = "mobile",
+                BindAccount = next, VerificationCode = SmsCode(next), OldAccount = old, OldVerificationCode = old_code }), key);
+
+            var refused = rebind(null);
+            string kept = (string)Scalar("SELECT Mobile FROM [user].MemberLoginAccounts WHERE CustomerId = @p0", customer);
+            var rebound = rebind(SmsCode(old));
+
+            Assert.Equal("300.176.14", (string)refused["ErrCode"]);
+            Assert.Equal(old, kept);
+            Assert.Equal("success", (string)rebound["Message"]);
+            Assert.Equal(next.TrimStart('0'), (string)Scalar("SELECT Mobile FROM [user].MemberLoginAccounts WHERE CustomerId = @p0", customer));
+        }
+
+        [Fact]
+        public void A_code_binds_only_the_mobile_or_email_it_was_sent_to_and_only_once()
+        {
+            string key = Guid.NewGuid().ToString("N"), mobile = Mobile(), email = "b" + key.Substring(0, 8) + "@example.com";
+            long customer = SignIn(key);
+            Template((long)MailClass.CustomerMobileCode, "Your code is {code}");
+            string mobileRecord = (string)Post("api/MobileVerificationCode", Signed(new MobileVerificationCodeGetRequest { telephone = mobile, Language = "EN" }))["RecordID"];
+            string mobileCode = (string)Scalar("SELECT VerificationCode FROM CRM.MobileVerificationCodeRecords WHERE RecordID = @p0", Guid.Parse(mobileRecord));
+            Guid emailRecord = Guid.NewGuid();
+            Scalar("INSERT INTO CRM.MobileVerificationCodeRecords (RecordID, Mobile, VerificationCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, IsVerify) "
+                + "VALUES (@p0, @p1, '1234', GETDATE(), 0, 't', GETDATE(), 0, 't', 0, 0)", emailRecord, email);
+            Func<string, JObject> bindMobile = number => Post("api/CustomerMobile", Signed(new CustomerMobileGetRequest { UniqueId = Guid.NewGuid(), Language = "EN",
+                Rid = mobileRecord, Code = mobileCode, Mobile = number, IsBindMobile = "true" }), key);
+            Func<string, JObject> bindEmail = address => Post("api/CustomerEmail", Signed(new CustomerEmailGetRequest { UniqueId = Guid.NewGuid(), Language = "EN",
+                Rid = emailRecord.ToString(), Code = "1234", Email = address, IsBindEmail = "true" }), key);
+
+            var otherMobile = bindMobile("012345678");
+            var otherEmail = bindEmail("other" + email);
+            var mobileBound = bindMobile(mobile);
+            var emailBound = bindEmail(email);
+            var mobileAgain = bindMobile(mobile);
+            var emailAgain = bindEmail(email);
+
+            Assert.Equal("300.176.14", (string)otherMobile["ErrCode"]);
+            Assert.Equal("300.176.2", (string)otherEmail["ErrCode"]);
+            Assert.Equal("success", (string)mobileBound["Message"]);
+            Assert.Equal("success", (string)emailBound["Message"]);
+            Assert.Equal("300.176.14", (string)mobileAgain["ErrCode"]);
+            Assert.Equal("300.176.2", (string)emailAgain["ErrCode"]);
+            Assert.Equal(mobile, (string)Scalar("SELECT Mobile FROM CRM.Customers WHERE CustomerId = @p0", customer));
+            Assert.Equal(email, (string)Scalar("SELECT Email FROM CRM.Customers WHERE CustomerId = @p0", customer));
+        }
+
+        [Fact]
         public void Notifications_are_listed_newest_first_read_one_by_one_and_deleted()
         {
             string key = Guid.NewGuid().ToString("N");
@@ -734,17 +787,23 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void A_bank_account_is_deleted_only_by_its_own_customer()
+        public void A_bank_account_is_read_and_deleted_only_by_its_own_customer()
         {
             string owner = Guid.NewGuid().ToString("N"), other = Guid.NewGuid().ToString("N");
             long customer = SignIn(owner);
             SignIn(other);
             Guid account = Guid.NewGuid();
             Scalar("INSERT INTO dbo.CustomerAccounts (Sequence, AccountName, AccountNo, BankId, BankName, CustomerId, CustomerCode, CustomerName, CreatedOn, CreatedById, CreatedByName, "
-                + "ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsBankAccountVerified) VALUES (0, 'cj', '001', 1, 'ABA', @p0, 'CJ', 'cj', GETDATE(), 0, 't', GETDATE(), 0, 't', 0, @p1, 0)",
+                + "ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsBankAccountVerified, MessageAuthenticationOnIP) VALUES (0, 'cj', '001', 1, 'ABA', @p0, 'CJ', 'cj', GETDATE(), 0, 't', GETDATE(), 0, 't', 0, @p1, 0, '10.0.0.1')",
                 customer, account);
+            Func<string, JObject> read = session_key => Get("api/CustomerBankAccount", Signed(new CustomerAccountGetRequest { UniqueId = Guid.NewGuid(), Language = "EN", unique_id = account.ToString() }), session_key);
+            Func<string, string> ip = session_key => SendText(new HttpRequestMessage(HttpMethod.Get, "api/CustomerBankAccount?unique_id=" + account + "&d=d&c=c&b=b"), session_key);
             Func<string, JObject> delete = session_key => Get("api/CustomerBankAccount", Signed(new CustomerAccountGetRequest { UniqueId = Guid.NewGuid(), Language = "EN", unique_id = account.ToString(), a = "d" }), session_key);
 
+            Assert.Equal("1.1.30", (string)read(other)["ErrCode"]);
+            Assert.Equal("001", (string)Assert.Single(read(owner)["Accounts"])["AccountNo"]);
+            Assert.Equal("null", ip(other));
+            Assert.Equal("\"10.0.0.1\"", ip(owner));
             var refused = delete(other);
             int kept = Convert.ToInt32(Scalar("SELECT DeletionStateCode FROM dbo.CustomerAccounts WHERE UniqueId = @p0", account));
             var deleted = delete(owner);
