@@ -11,6 +11,7 @@ using Mellatec.Api.Response;
 using Mellatec.Data.Passport.SqlClient;
 using Mellatec.Data.SqlClient;
 using Mellatec.Passport.Contracts;
+using Mellatec.Portal.ApiClient.Helpers;
 using System.Security.Principal;
 using System.Web;
 using Mellatec.Web.Http;
@@ -24,10 +25,13 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
     /// </summary>
     public class RegisterUserController : MellatecApiController
     {
-        public BackgroundUserAddResponse Get(string login_name, string password, string email, string language)
+        public BackgroundUserAddResponse Get(string login_name, string password, string email, string language, string App_Key, string Sign)
         {
             try
             {
+                // 签名验证：签的是查询串里除Sign外的各值
+                SignUtils<object> signUtil = new SignUtils<object>(new { App_Key, login_name, password, email, language });
+                signUtil.VerificationReq(Sign);
                 IPassportService passportService = Kernel.GetService<IPassportService>();
                 return passportService.RegisterUser(login_name, password, email, email, "th-TH", language);
             }

@@ -442,14 +442,23 @@ namespace Erp.Tests
             Assert.Equal(mobile.TrimStart('0'), (string)Scalar("SELECT Mobile FROM [user].MemberLoginAccounts WHERE Username = @p0", name));
         }
 
+        /// <summary>The query of a back-office user's registration, signed by the partner site.</summary>
+        object SignedUser(string login_name)
+        {
+            var request = new { App_Key = appKey, login_name, password = "secret", email = login_name + "@example.com", language = "EN" };
+            return new { request.App_Key, request.login_name, request.password, request.email, request.language, Sign = SignUtils<object>.GetSign(request, Secret) };
+        }
+
         [Fact]
-        public void Back_office_users_registered_one_after_another_each_get_their_own_id()
+        public void Back_office_users_are_registered_only_on_a_signed_call_each_with_their_own_id()
         {
             string name = "bu" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
-            var first = Get("api/RegisterUser", new { login_name = name + "a", password = "secret", email = name + "a@example.com", language = "EN" });
-            var second = Get("api/RegisterUser", new { login_name = name + "b", password = "secret", email = name + "b@example.com", language = "EN" });
+            Get("api/RegisterUser", new { login_name = name + "c", password = "secret", email = name + "c@example.com", language = "EN" });
+            var first = Get("api/RegisterUser", SignedUser(name + "a"));
+            var second = Get("api/RegisterUser", SignedUser(name + "b"));
 
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM [dbo].[Users] WHERE LoginName = @p0", name + "c")));
             Assert.Equal(Convert.ToInt32(Scalar("SELECT UserID FROM [dbo].[Users] WHERE LoginName = @p0", name + "a")), (int)first["BackgroundUser"]["UserId"]);
             Assert.Equal(Convert.ToInt32(Scalar("SELECT UserID FROM [dbo].[Users] WHERE LoginName = @p0", name + "b")), (int)second["BackgroundUser"]["UserId"]);
             Assert.NotEqual((int)first["BackgroundUser"]["UserId"], (int)second["BackgroundUser"]["UserId"]);
