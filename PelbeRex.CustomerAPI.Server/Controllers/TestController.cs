@@ -2,9 +2,11 @@ using Mellatec.Server.Services.Contracts;
 using System.Web.Http;
 using Mellatec.Api.Request.CRM;
 using Mellatec.Api.Response.CRM;
+using Mellatec.Web.Http.Filters;
 
 namespace PelbeRex.CustomerAPI.Server.Controllers
 {
+    [WebApiAuthFilter]
     public class TestController : ApiController
     {
         // GET api/test

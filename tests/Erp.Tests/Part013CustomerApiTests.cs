@@ -92,6 +92,7 @@ namespace Erp.Tests
             var response = client.GetAsync("api/GetPendingNum").Result;
             Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
             Assert.Equal("400.152.1", (string)Read(response)["ErrCode"]);
+            Assert.Equal(HttpStatusCode.Unauthorized, client.GetAsync("api/test?session=" + Guid.NewGuid()).Result.StatusCode);
         }
 
         [Fact]
