@@ -39,7 +39,7 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
             try
             {
                 IQuestionService qs = Kernel.GetService<IQuestionService>();
-                q = qs.GetQuestion(1, Guid.Parse(uniqueId));
+                q = qs.GetQuestion(((MellatecIdentity)base.User.Identity).CustomerId, 1, Guid.Parse(uniqueId));
             }
             catch (Exception ex)
             {
@@ -59,9 +59,10 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
             try
             {
                 Guid uniqueId = Guid.Parse(unique_id);
+                long customerId = ((MellatecIdentity)base.User.Identity).CustomerId;
                 using (var db = new FaqEntities())
                 {
-                    var question = db.Questions.FirstOrDefault(o => o.UniqueId == uniqueId);
+                    var question = db.Questions.FirstOrDefault(o => o.UniqueId == uniqueId && o.CustomerId == customerId);
                     if (question == null)
                     {
                         return "该留言不存在";

@@ -757,6 +757,32 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void A_question_is_read_and_deleted_only_by_its_own_customer()
+        {
+            Mellatec.Cms.Services.Register.ServiceRegister.Do();
+            string owner = Guid.NewGuid().ToString("N"), other = Guid.NewGuid().ToString("N");
+            long customer = SignIn(owner);
+            SignIn(other);
+            Guid question = Guid.NewGuid();
+            Scalar("INSERT INTO dbo.Questions (CreatedOn, CustomerId, DeletionStateCode, ModifiedOn, Title, UniqueId) VALUES (GETDATE(), @p0, 0, GETDATE(), 'parcel late', @p1)", customer, question);
+            Func<string, JObject> view = session_key => Send(new HttpRequestMessage(HttpMethod.Get, "api/Faq?uniqueId=" + question), session_key);
+            Func<string, string> delete = session_key => JsonConvert.DeserializeObject<string>(SendText(new HttpRequestMessage(HttpMethod.Get, "api/Faq?unique_id=" + question + "&delete=1"), session_key));
+
+            var unseen = view(other);
+            var refused = delete(other);
+            int kept = Convert.ToInt32(Scalar("SELECT DeletionStateCode FROM dbo.Questions WHERE UniqueId = @p0", question));
+            var seen = view(owner);
+            var deleted = delete(owner);
+
+            Assert.Null((string)unseen["Title"]);
+            Assert.Equal("该留言不存在", refused);
+            Assert.Equal(0, kept);
+            Assert.Equal("parcel late", (string)seen["Title"]);
+            Assert.Equal("success", deleted);
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT DeletionStateCode FROM dbo.Questions WHERE UniqueId = @p0", question)));
+        }
+
+        [Fact]
         public void Chinese_is_translated_through_the_translator()
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;

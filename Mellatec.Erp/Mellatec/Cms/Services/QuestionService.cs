@@ -25,11 +25,11 @@ namespace Mellatec.Cms.Services
             }
         }
 
-        public Api.Domain.Question GetQuestion(int type_id, Guid unique_id)
+        public Api.Domain.Question GetQuestion(long customer_id, int type_id, Guid unique_id)
         {
             using (FaqEntities db = new FaqEntities())
             {
-                var q = db.Questions.FirstOrDefault(o => o.UniqueId == unique_id);
+                var q = db.Questions.FirstOrDefault(o => o.UniqueId == unique_id && o.CustomerId == customer_id);
                 if (q == null)
                 {
                     throw new MellatecException("该留言不存在");

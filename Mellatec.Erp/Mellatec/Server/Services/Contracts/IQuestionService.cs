@@ -12,7 +12,7 @@ namespace Mellatec.Server.Services.Contracts
     {
         List<Question> GetQuestionList(long customer_id, int page_size, int page_index, out long total);
 
-        Question GetQuestion(int type_id, Guid unique_id);
+        Question GetQuestion(long customer_id, int type_id, Guid unique_id);
 
         Question CreateQuestion(long customer_id, long created_by_id, string created_by_name, string title, string description,
             string contact_name, string name, string tel, string email, string modified_by_name, int sex_type_id, int question_type_id, string language);
