@@ -122,7 +122,7 @@ namespace Erp.Tests
             return name;
         }
 
-        HttpWebResponse Send(string path, CookieContainer cookies, string form = null)
+        HttpWebResponse Send(string path, CookieContainer cookies, string form = null, string type = "application/x-www-form-urlencoded")
         {
             var request = (HttpWebRequest)WebRequest.Create(site + path);
             request.AllowAutoRedirect = false;
@@ -131,7 +131,7 @@ namespace Erp.Tests
             if (form != null)
             {
                 request.Method = "POST";
-                request.ContentType = "application/x-www-form-urlencoded";
+                request.ContentType = type;
                 byte[] body = Encoding.UTF8.GetBytes(form);
                 using (var stream = request.GetRequestStream()) stream.Write(body, 0, body.Length);
             }
@@ -1115,6 +1115,14 @@ namespace Erp.Tests
             html = Read(Send(path, others));
             Assert.Contains("您没有此操作的权限 (59)", html);
             Assert.DoesNotContain("T1" + tag, html);
+
+            // The remark page method asks for the page's right too.
+            Func<CookieContainer, Guid, string, string> remark = (jar, id, text) => Read(Send(path + "/SaveRemark", jar, "{\"uniqueId\":\"" + id + "\",\"remark\":\"" + text + "\"}", "application/json; charset=utf-8"));
+            Assert.Contains("备注保存成功", remark(cookies, loaded, "late car"));
+            Assert.Contains("您没有此操作的权限 (59)", remark(others, loaded, "wrong car"));
+            Assert.Contains("当前记录不存在", remark(cookies, Guid.NewGuid(), "late car"));
+            using (var c = sql.Open())
+                Assert.Equal("late car", Scalar(c, "SELECT Remark FROM [dbo].[AbroadStockOutCardRecords] WHERE UniqueId = @p0", loaded));
         }
 
         [Fact]

@@ -203,6 +203,12 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         {
             try
             {
+                // 页面方法不经过Page_Load，与页面相同地检查权限59
+                var user = GetSignedInUser(HttpContext.Current);
+                if (user == null || !user.HasRight(59))
+                {
+                    return new { Result = false, Message = "您没有此操作的权限 (59)" };
+                }
                 Guid key = Guid.Parse(uniqueId);
                 using (ErpEntities dbContext = new ErpEntities())
                 {
@@ -211,6 +217,10 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     {
                         cardRecord.Remark = remark;
                         dbContext.SaveChanges();
+                    }
+                    else
+                    {
+                        return new { Result = false, Message = "当前记录不存在" };
                     }
                 }
                 return new { Result = true, Message ="备注保存成功" };
