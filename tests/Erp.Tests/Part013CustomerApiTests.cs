@@ -92,6 +92,7 @@ namespace Erp.Tests
             var response = client.GetAsync("api/GetPendingNum").Result;
             Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
             Assert.Equal("400.152.1", (string)Read(response)["ErrCode"]);
+            Assert.Equal(HttpStatusCode.Unauthorized, client.GetAsync("api/test?session=" + Guid.NewGuid()).Result.StatusCode);
         }
 
         [Fact]
@@ -821,6 +822,32 @@ namespace Erp.Tests
             Assert.Equal(0, kept);
             Assert.Equal("success", (string)deleted["Message"]);
             Assert.Equal(2, Convert.ToInt32(Scalar("SELECT DeletionStateCode FROM dbo.CustomerAccounts WHERE UniqueId = @p0", account)));
+        }
+
+        [Fact]
+        public void A_question_is_read_and_deleted_only_by_its_own_customer()
+        {
+            Mellatec.Cms.Services.Register.ServiceRegister.Do();
+            string owner = Guid.NewGuid().ToString("N"), other = Guid.NewGuid().ToString("N");
+            long customer = SignIn(owner);
+            SignIn(other);
+            Guid question = Guid.NewGuid();
+            Scalar("INSERT INTO dbo.Questions (CreatedOn, CustomerId, DeletionStateCode, ModifiedOn, Title, UniqueId) VALUES (GETDATE(), @p0, 0, GETDATE(), 'parcel late', @p1)", customer, question);
+            Func<string, JObject> view = session_key => Send(new HttpRequestMessage(HttpMethod.Get, "api/Faq?uniqueId=" + question), session_key);
+            Func<string, string> delete = session_key => JsonConvert.DeserializeObject<string>(SendText(new HttpRequestMessage(HttpMethod.Get, "api/Faq?unique_id=" + question + "&delete=1"), session_key));
+
+            var unseen = view(other);
+            var refused = delete(other);
+            int kept = Convert.ToInt32(Scalar("SELECT DeletionStateCode FROM dbo.Questions WHERE UniqueId = @p0", question));
+            var seen = view(owner);
+            var deleted = delete(owner);
+
+            Assert.Null((string)unseen["Title"]);
+            Assert.Equal("该留言不存在", refused);
+            Assert.Equal(0, kept);
+            Assert.Equal("parcel late", (string)seen["Title"]);
+            Assert.Equal("success", deleted);
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT DeletionStateCode FROM dbo.Questions WHERE UniqueId = @p0", question)));
         }
 
         [Fact]
