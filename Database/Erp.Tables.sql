@@ -3699,7 +3699,7 @@ CONSTRAINT [PK_SerialNumberConfigurations] PRIMARY KEY ([SequenceId])
 )
 GO
 CREATE TABLE [dbo].[SmsLoggings] (
-[ID] tinyint NOT NULL,
+[ID] tinyint IDENTITY(1,1) NOT NULL,
 [CreatedOn] datetime NOT NULL,
 [Message] nvarchar(max) NOT NULL,
 [Number] nvarchar(max) NULL,
