@@ -369,7 +369,7 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void Posting_for_a_mobile_code_records_it_for_an_anonymous_visitor()
+        public void Posting_for_a_mobile_code_texts_and_records_it_for_an_anonymous_visitor()
         {
             Template((long)MailClass.CustomerMobileCode, "Your code is {code}");
             string mobile = Mobile();
@@ -378,6 +378,8 @@ namespace Erp.Tests
 
             Assert.Equal("success", (string)answer["Message"]);
             Assert.Equal("Anonymous", (string)Scalar("SELECT CreatedByName FROM CRM.MobileVerificationCodeRecords WHERE RecordID = @p0", Guid.Parse((string)answer["RecordID"])));
+            string code = (string)Scalar("SELECT VerificationCode FROM CRM.MobileVerificationCodeRecords WHERE RecordID = @p0", Guid.Parse((string)answer["RecordID"]));
+            Assert.Equal("Your code is " + code, (string)Scalar("SELECT Message FROM dbo.SmsLoggings WHERE Number = @p0", mobile));
         }
 
         /// <summary>Registers a login name with a code sent to a new mobile (POST CustomerRegister); the answer.</summary>

@@ -64,6 +64,12 @@ namespace PelbeRex.CustomerAPI.BLL
             var msg = Kernel.GetService<Mellatec.Basic.Contracts.IEmailSendService>().GetMobileTemplate(websiteId, MailClass.CustomerMobileCode, language);
             msg.HtmlMsg = msg.HtmlMsg.Replace("{code}", vcode.ToString());
 
+            //发送短信
+            if (!Kernel.GetService<ISmsService>().SendSms(websiteId, number, msg.HtmlMsg, false))
+            {
+                throw new MellatecException(300, 176, 26, language);
+            }
+
             using (var db = new ErpEntities())
             {
                 MobileVerificationCodeRecord codeRecord = new MobileVerificationCodeRecord();
