@@ -11,6 +11,7 @@ using Mellatec.Web.Http.Filters;
 using Mellatec.Trace.ServerSide;
 using Mellatec.Data.SqlClient;
 using Mellatec.Api.Domain;
+using Mellatec.Portal.ApiClient.Helpers;
 using Customer = Mellatec.Api.Domain.Customer;
 
 namespace PelbeRex.CustomerAPI.Server.Controllers
@@ -60,10 +61,12 @@ namespace PelbeRex.CustomerAPI.Server.Controllers
         }
 
         // GET api/<controller>/5
-        public CustomerGetResponse Get(long customerid, string a)
+        public CustomerGetResponse Get(long customerid, string a, string App_Key, string Sign)
         {
             try
             {
+                // 签名验证：签的是查询串里除Sign外的各值
+                new SignUtils<object>(new { App_Key, customerid, a }).VerificationReq(Sign);
                 CustomerGetResponse rsp = new CustomerGetResponse();
                 using (ErpEntities db = new ErpEntities())
                 {

@@ -468,6 +468,20 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void A_customers_ids_are_answered_by_number_only_on_a_signed_call()
+        {
+            long customer = SignIn(Guid.NewGuid().ToString("N"));
+            var request = new { App_Key = appKey, customerid = customer, a = "1" };
+
+            string unsigned = SendText(new HttpRequestMessage(HttpMethod.Get, "api/CustomerInfoNoAuthFilter?customerid=" + customer + "&a=1"), "none");
+            var signed = Get("api/CustomerInfoNoAuthFilter", new { request.App_Key, request.customerid, request.a, Sign = SignUtils<object>.GetSign(request, Secret) });
+
+            Assert.DoesNotContain("UniqueId", unsigned);
+            Assert.Equal("cj", (string)signed["Customer"]["CustomerName"]);
+            Assert.Equal(Convert.ToString(Scalar("SELECT ExposedId FROM CRM.Customers WHERE CustomerId = @p0", customer)), (string)signed["Customer"]["OutCustomerId"]);
+        }
+
+        [Fact]
         public void An_answered_questionnaire_gives_no_coupon_under_the_programs_setting_while_no_activity_runs()
         {
             // The coupon service and the activity setting (Web.config's ActivityReward) as the program's start has them.
