@@ -369,7 +369,7 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void Posting_for_a_mobile_code_records_it_for_an_anonymous_visitor()
+        public void Posting_for_a_mobile_code_texts_and_records_it_for_an_anonymous_visitor()
         {
             Template((long)MailClass.CustomerMobileCode, "Your code is {code}");
             string mobile = Mobile();
@@ -378,6 +378,8 @@ namespace Erp.Tests
 
             Assert.Equal("success", (string)answer["Message"]);
             Assert.Equal("Anonymous", (string)Scalar("SELECT CreatedByName FROM CRM.MobileVerificationCodeRecords WHERE RecordID = @p0", Guid.Parse((string)answer["RecordID"])));
+            string code = (string)Scalar("SELECT VerificationCode FROM CRM.MobileVerificationCodeRecords WHERE RecordID = @p0", Guid.Parse((string)answer["RecordID"]));
+            Assert.Equal("Your code is " + code, (string)Scalar("SELECT Message FROM dbo.SmsLoggings WHERE Number = @p0", mobile));
         }
 
         /// <summary>Registers a login name with a code sent to a new mobile (POST CustomerRegister); the answer.</summary>
@@ -463,6 +465,20 @@ namespace Erp.Tests
             Assert.Equal(Convert.ToInt32(Scalar("SELECT UserID FROM [dbo].[Users] WHERE LoginName = @p0", name + "a")), (int)first["BackgroundUser"]["UserId"]);
             Assert.Equal(Convert.ToInt32(Scalar("SELECT UserID FROM [dbo].[Users] WHERE LoginName = @p0", name + "b")), (int)second["BackgroundUser"]["UserId"]);
             Assert.NotEqual((int)first["BackgroundUser"]["UserId"], (int)second["BackgroundUser"]["UserId"]);
+        }
+
+        [Fact]
+        public void A_customers_ids_are_answered_by_number_only_on_a_signed_call()
+        {
+            long customer = SignIn(Guid.NewGuid().ToString("N"));
+            var request = new { App_Key = appKey, customerid = customer, a = "1" };
+
+            string unsigned = SendText(new HttpRequestMessage(HttpMethod.Get, "api/CustomerInfoNoAuthFilter?customerid=" + customer + "&a=1"), "none");
+            var signed = Get("api/CustomerInfoNoAuthFilter", new { request.App_Key, request.customerid, request.a, Sign = SignUtils<object>.GetSign(request, Secret) });
+
+            Assert.DoesNotContain("UniqueId", unsigned);
+            Assert.Equal("cj", (string)signed["Customer"]["CustomerName"]);
+            Assert.Equal(Convert.ToString(Scalar("SELECT ExposedId FROM CRM.Customers WHERE CustomerId = @p0", customer)), (string)signed["Customer"]["OutCustomerId"]);
         }
 
         [Fact]
