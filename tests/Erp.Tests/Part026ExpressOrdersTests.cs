@@ -136,6 +136,21 @@ namespace Erp.Tests
                 var unpaidId = new Guid((string)unpaid["ExpressId"]);
                 Assert.Null(db.BusinessExpresses.Single(e => e.ExpressId == unpaidId).PayOn);
             }
+
+            // A batch paid from the balance books the package's fee rows against the debit (in the background).
+            var batch = CreateTwoPackageOrder(rich);
+            var batchId = new Guid((string)batch["ExpressId"]);
+            Priced(batchId, 7.5m, richId, 0m);
+            var fee = Guid.NewGuid();
+            Scalar("INSERT INTO dbo.PackageItem2FinanceDetails (ID, BusinessTypeId, ExpressNo, FeeItem, PackageId, Credit, CurrencyCode) VALUES (@id, 1, @no, 9, @package, 7.5, 'USD')",
+                new SqlParameter("@id", fee), new SqlParameter("@no", (string)batch["ExpressNo"]), new SqlParameter("@package", batchId));
+            var batchPaid = Post("api/BatchExpressPay", new BatchExpressPayRequest { Language = "EN", Pwd = "pay-1", AllAmount = 7.5m,
+                Items = new System.Collections.Generic.List<BatchExpressPayRequest.BatchExpressPayItem> { new BatchExpressPayRequest.BatchExpressPayItem { ExpressNo = (string)batch["ExpressNo"], Amount = 7.5m } } }, rich);
+            Assert.True(batchPaid["ErrCode"].Type == JTokenType.Null, batchPaid.ToString());
+            bool booked = false;
+            for (int i = 0; i < 50 && !booked; i++, System.Threading.Thread.Sleep(200))
+                booked = Convert.ToInt32(Scalar("SELECT COUNT(*) FROM dbo.BalanceItemDetails WHERE FeeId = @fee", new SqlParameter("@fee", fee))) == 1;
+            Assert.True(booked);
         }
 
         /// <summary>A signed GET; the express routes' requests carry a UniqueId too (empty here), the COD and template routes' none.</summary>

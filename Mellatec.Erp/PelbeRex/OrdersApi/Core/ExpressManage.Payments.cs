@@ -459,7 +459,7 @@ namespace PelbeRex.OrdersApi.Core
 
                         ExpressPaymentRecordList.Add(tempExpressPaymentRecord);
 
-                        BusinessExpress tempExpressOrder = new BusinessExpress();
+                        BusinessExpress tempExpressOrder = expressOrder;
                         tempExpressOrder.BalanceSerialNo = BalanceDetailSerialNo;
                         tempExpressOrderList.Add(tempExpressOrder);
                     });
