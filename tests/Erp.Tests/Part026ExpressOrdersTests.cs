@@ -140,7 +140,7 @@ namespace Erp.Tests
             // A batch paid from the balance books the package's fee rows against the debit (in the background).
             var batch = CreateTwoPackageOrder(rich);
             var batchId = new Guid((string)batch["ExpressId"]);
-            Priced(batchId, 7.5m, richId, 0m);
+            Priced(batchId, 7.5m, richId, 20m);
             var fee = Guid.NewGuid();
             Scalar("INSERT INTO dbo.PackageItem2FinanceDetails (ID, BusinessTypeId, ExpressNo, FeeItem, PackageId, Credit, CurrencyCode) VALUES (@id, 1, @no, 9, @package, 7.5, 'USD')",
                 new SqlParameter("@id", fee), new SqlParameter("@no", (string)batch["ExpressNo"]), new SqlParameter("@package", batchId));
@@ -151,6 +151,15 @@ namespace Erp.Tests
             for (int i = 0; i < 50 && !booked; i++, System.Threading.Thread.Sleep(200))
                 booked = Convert.ToInt32(Scalar("SELECT COUNT(*) FROM dbo.BalanceItemDetails WHERE FeeId = @fee", new SqlParameter("@fee", fee))) == 1;
             Assert.True(booked);
+            // The package is paid, so a second batch is refused and the balance is debited once.
+            var again = Post("api/BatchExpressPay", new BatchExpressPayRequest { Language = "EN", Pwd = "pay-1", AllAmount = 7.5m,
+                Items = new System.Collections.Generic.List<BatchExpressPayRequest.BatchExpressPayItem> { new BatchExpressPayRequest.BatchExpressPayItem { ExpressNo = (string)batch["ExpressNo"], Amount = 7.5m } } }, rich);
+            Assert.Equal("603", (string)again["ErrCode"]);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.NotNull(db.BusinessExpresses.Single(e => e.ExpressId == batchId).PayOn);
+                Assert.Equal(15m, db.BalanceDetails.Where(b => b.CustomerId == richId).Sum(b => b.Pay));
+            }
         }
 
         /// <summary>A signed GET; the express routes' requests carry a UniqueId too (empty here), the COD and template routes' none.</summary>

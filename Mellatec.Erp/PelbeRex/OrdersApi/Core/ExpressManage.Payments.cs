@@ -410,8 +410,8 @@ namespace PelbeRex.OrdersApi.Core
                         if (packageTempExpressOrder.TemplateFeeId > 0)
                         {
                             useTemplate = true;
-                            // Only template-paid items are marked paid and set to WaitDispatch
-                            // here. Deposit-paid items keep their status.
+                            // Template-paid items are marked paid and set to WaitDispatch here;
+                            // deposit-paid items once the balance is debited below.
                             expressOrder.PayOn = tempDate;
                             expressOrder.PayByName = customerName;
                             expressOrder.ExpressStatuId = (byte)ExpressStatus.WaitDispatch;
@@ -478,6 +478,12 @@ namespace PelbeRex.OrdersApi.Core
                         ExpressPaymentRecordList.ForEach(M =>
                         {
                             M.ChargeUniqueId = tempBalanceDetail.UniqueId;
+                        });
+                        tempExpressOrderList.ForEach(M =>
+                        {
+                            M.PayOn = tempDate;
+                            M.PayByName = customerName;
+                            M.ExpressStatuId = (byte)ExpressStatus.WaitDispatch;
                         });
                     }
 
