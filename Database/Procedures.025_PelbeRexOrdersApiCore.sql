@@ -1775,13 +1775,17 @@ GO
 -- TakeawayOrdersManage.GetTakeawayOrders: the customer's takeaway orders (CreateTakeawayOrder's sources 50, 55 and 65; @OrderSource
 -- one of them, 0 all) in the status tab @Status (1, the default tab, all: a chosen value) by page, the newest first, each with the
 -- shop's phone (goods.Shops.Tel) and keyed by its UniqueId; 2: their items; 3: their count; 4: the tabs, each status with its orders.
+-- @FromDate and @ToDate (days, empty any) and @Keys (in the order number or a goods name, empty any) filter them as GetCustomerOrderList's.
 CREATE PROCEDURE [dbo].[GetTakeawayOrders_New]
     @PageSize int,
     @PageIndex int,
     @CustomerId bigint,
     @Status tinyint,
     @Language nvarchar(10) = NULL,
-    @OrderSource tinyint = 0
+    @OrderSource tinyint = 0,
+    @FromDate nvarchar(30) = NULL,
+    @ToDate nvarchar(30) = NULL,
+    @Keys nvarchar(200) = NULL
 AS
 BEGIN
     SELECT o.UniqueId AS OrderId, o.OrderNo, o.Status AS StatusId, o.TotalAmount, o.TotalAmountCurrencyCode, o.CreatedOn,
@@ -1790,6 +1794,10 @@ BEGIN
     FROM trade.CustomerOrders o
     WHERE o.CustomerId = @CustomerId AND o.DeletionStateCode = 0 AND o.CustomerOrderSourceId IN (50, 55, 65)
       AND (ISNULL(@OrderSource, 0) = 0 OR o.CustomerOrderSourceId = @OrderSource)
+      AND (@FromDate IS NULL OR @FromDate = '' OR o.CreatedOn >= CAST(@FromDate AS datetime))
+      AND (@ToDate IS NULL OR @ToDate = '' OR o.CreatedOn < DATEADD(day, 1, CAST(@ToDate AS datetime)))
+      AND (@Keys IS NULL OR @Keys = '' OR o.OrderNo LIKE '%' + @Keys + '%'
+           OR EXISTS (SELECT 1 FROM trade.CustomerOrderItems k WHERE k.OrderId = o.OrderId AND k.GoodsName LIKE '%' + @Keys + '%'))
     SELECT * FROM #orders WHERE @Status = 1 OR StatusId = @Status
     ORDER BY CreatedOn DESC, OrderNo
     OFFSET (@PageIndex - 1) * @PageSize ROWS FETCH NEXT @PageSize ROWS ONLY

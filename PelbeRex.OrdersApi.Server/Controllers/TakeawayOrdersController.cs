@@ -61,7 +61,7 @@ namespace PelbeRex.OrdersApi.Server.Controllers
 
             MellatecIdentity user = (MellatecIdentity)System.Web.HttpContext.Current.User.Identity;
             TakeawayOrdersManage manage = new TakeawayOrdersManage();
-            return manage.GetTakeawayOrders(user.CustomerId, status, page_index, page_size, language,order_type);
+            return manage.GetTakeawayOrders(user.CustomerId, status, page_index, page_size, language,order_type, date_from, date_to, key);
         }
     }
 }

@@ -245,6 +245,15 @@ namespace Erp.Tests
             var orders = Send(new HttpRequestMessage(HttpMethod.Get, $"api/TakeawayOrders?app_key={appKey}&page_size=10&page_index=1&language=EN&uniqueid={list.UniqueId}&order_type=0&status=1&sign="
                 + Mellatec.Portal.ApiClient.Helpers.SignUtils<Mellatec.Api.Request.Orders.TakeawayOrderListGetRequest>.GetSign(list, "routes-secret")), key);
             Assert.Equal("2", (string)orders["Orders"].Single(o => (string)o["OrderNo"] == (string)made["CustomerOrder"]["OrderNo"])["Items"].Single()["Qty"]);
+            // The dates and the key filter the list: a range that ended yesterday or another key leaves the order out, today and its number find it.
+            Func<string, string, string, int> listed = (from, to, text) =>
+            {
+                list.date_from = from; list.date_to = to; list.Key = text;
+                return Send(new HttpRequestMessage(HttpMethod.Get, $"api/TakeawayOrders?app_key={appKey}&page_size=10&page_index=1&language=EN&uniqueid={list.UniqueId}&order_type=0&status=1&date_from={from}&date_to={to}&key={text}&sign="
+                    + Mellatec.Portal.ApiClient.Helpers.SignUtils<Mellatec.Api.Request.Orders.TakeawayOrderListGetRequest>.GetSign(list, "routes-secret")), key)["Orders"].Count(o => (string)o["OrderNo"] == (string)made["CustomerOrder"]["OrderNo"]);
+            };
+            string yesterday = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"), today = DateTime.Today.ToString("yyyy-MM-dd"), number = (string)made["CustomerOrder"]["OrderNo"];
+            Assert.Equal(new[] { 0, 1, 0 }, new[] { listed("2020-01-01", yesterday, number), listed(today, today, number), listed("2020-01-01", today, "no-such-order") });
             Execute("UPDATE dbo.ShopTakeawayDetails SET DistributionScope = 1 WHERE ShopId = @id", new SqlParameter("@id", shop));
             Assert.Equal("100.101.27", (string)Post("api/CreateTakeawayOrder", key, request, (r, s) => r.Sign = s)["ErrCode"]);
         }

@@ -766,7 +766,7 @@ namespace PelbeRex.OrdersApi.Core
         /// <summary>
         /// 获取订单列表
         /// </summary>
-        public TakeawayOrdersGetResponse GetTakeawayOrders(long cid, byte status, string page_index, string page_size, string language, byte order_type)
+        public TakeawayOrdersGetResponse GetTakeawayOrders(long cid, byte status, string page_index, string page_size, string language, byte order_type, string date_from, string date_to, string key)
         {
             var res = new TakeawayOrdersGetResponse();
             var par = new System.Data.SqlClient.SqlParameter[]
@@ -776,7 +776,10 @@ namespace PelbeRex.OrdersApi.Core
                     new System.Data.SqlClient.SqlParameter("@CustomerId", cid),
                     new System.Data.SqlClient.SqlParameter("@Status", status),
                     new System.Data.SqlClient.SqlParameter("@Language", language),
-                    new System.Data.SqlClient.SqlParameter("@OrderSource", order_type)
+                    new System.Data.SqlClient.SqlParameter("@OrderSource", order_type),
+                    new System.Data.SqlClient.SqlParameter("@FromDate", date_from),
+                    new System.Data.SqlClient.SqlParameter("@ToDate", date_to),
+                    new System.Data.SqlClient.SqlParameter("@Keys", key)
                 };
             // The procedure returns orders, items, the total count and the status tabs, in that
             // table order.
