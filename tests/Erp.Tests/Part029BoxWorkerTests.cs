@@ -267,5 +267,36 @@ namespace Erp.Tests
                 Assert.True(db.PackageStockInRecords.Single(r => r.UniqueId == fresh).IsAsync);
             }
         }
+
+        [Fact]
+        public void PackageScanFromTheQueueSignsInItsPreStoredParcelAtTheScansWarehouseByItsClerk()
+        {
+            string expressNo = Number("SG");
+            var signedOn = new DateTime(2024, 5, 6, 7, 8, 9);
+            using (var db = new ErpEntities())
+            {
+                db.ExpressOrders.AddObject(SqlServerFixture.New<ExpressOrder>(e => { e.ExpressCompanyId = 31; e.ExpressNo = expressNo; e.WarehouseId = 2; e.ExpressOrderStatuId = 1; }));
+                db.SaveChanges();
+            }
+            var queue = Kernel.GetService<Mellatec.Server.Services.Contracts.ICenterCacheService>();
+            queue.Remove("SignPackageRecord");
+            queue.LPush("SignPackageRecord", new Mellatec.Api.Domain.Express.SyncSignPackageRecord { ExpressNo = expressNo, CompanyId = 31, WarehouseId = 6, SignInById = 9, SignInByName = "porter", SignInOn = signedOn });
+
+#pragma warning disable CS0612
+            new AutoPackageSignRecordByRedis().Run(Worker());
+#pragma warning restore CS0612
+
+            using (var db = new ErpEntities())
+            {
+                var record = db.PackageSignRecords.Single(r => r.ExpressNo == expressNo);
+                Assert.Equal(6, record.WarehouseId);
+                Assert.Equal("porter", record.SignInByName);
+                Assert.Equal(signedOn, record.SignInOn);
+                var parcel = db.ExpressOrders.Single(e => e.ExpressNo == expressNo);
+                Assert.Equal(6, parcel.WarehouseId);
+                Assert.Equal(9L, parcel.SignInById);
+                Assert.Equal(signedOn, parcel.SignInOn);
+            }
+        }
     }
 }

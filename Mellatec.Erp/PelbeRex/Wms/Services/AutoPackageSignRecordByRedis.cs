@@ -104,6 +104,10 @@ namespace PelbeRex.Wms.Services
                         UniqueId = Guid.NewGuid(),
                         ExpressNo = packageRecord.ExpressNo,
                         CompanyId = packageRecord.CompanyId,
+                        WarehouseId = packageRecord.WarehouseId,
+                        SignInById = packageRecord.SignInById,
+                        SignInByName = packageRecord.SignInByName,
+                        SignInOn = packageRecord.SignInOn,
                         IsSync = false
                     };
                     erp.PackageSignRecords.AddObject(packageSignRecord);
