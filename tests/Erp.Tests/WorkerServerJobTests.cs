@@ -506,10 +506,13 @@ namespace Erp.Tests
         [Fact]
         public void AirBoxPriceChargesTheCustomerTariffByWeightAndSettlesTheAgentsContractAndLeavesASeaBox()
         {
-            string code = "KY" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string code = "KY" + Guid.NewGuid().ToString("N").Substring(0, 8), refused = "KA" + code.Substring(2);
             AgentCustomer(code, 15, 30, 20, freight_type: 3, category: 1);
+            // An agent's contract above the customer's tariff: the box, priced before the others, is refused.
+            AgentCustomer(refused, 27, 30, 40, freight_type: 3, category: 1);
             using (var db = new ErpEntities())
             {
+                Box(db, refused + "-1", refused, 1, 2, 0.01m, 3, china_target: 6, set: b => b.CollectUniqueId = Guid.NewGuid());
                 // The air worker prices a box's row with a target warehouse by its other row, both with one.
                 Box(db, code + "-1", code, 1, 2, 0.01m, 3, china_target: 6, set: b => b.CollectUniqueId = Guid.NewGuid());
                 Box(db, code + "-2", code, 1, 2, 0.01m, 1, china_target: 6);
@@ -524,6 +527,7 @@ namespace Erp.Tests
                 Assert.Equal(new decimal?[] { 60m }, db.StockOutBoxes.Where(b => b.BoxSerialNo == code + "-1" && b.ShouldIncomeCN2THFreightAmount != null).Select(b => b.ShouldIncomeCN2THFreightAmount).ToList());
                 Assert.Equal(40m, db.StockOutBoxes2Settlements.Single(s => s.BoxSerialNo == code + "-1").SettlementCost);
                 Assert.Empty(db.StockOutBoxes.Where(b => b.BoxSerialNo == code + "-2" && b.ShouldIncomeCN2THFreightAmount != null));
+                Assert.Empty(db.StockOutBoxes.Where(b => b.BoxSerialNo == refused + "-1" && b.ShouldIncomeCN2THFreightAmount != null));
             }
         }
 

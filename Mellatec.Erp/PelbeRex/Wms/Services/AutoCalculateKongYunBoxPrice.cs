@@ -381,7 +381,7 @@ namespace PelbeRex.Wms.Services
 
                                         // The contracted price must not exceed the customer price.
                                         // Throwing here skips SaveChanges for this box, and the
-                                        // catch reports the message.
+                                        // catch drops its changes and reports the message.
                                         if (boxPriceCop > boxPrice)
                                         {
                                             throw new Exception("签约的报价比报给客户的低，请确认报价情况");
@@ -438,6 +438,7 @@ namespace PelbeRex.Wms.Services
                         }
                         catch (Exception ex)
                         {
+                            db.DiscardChanges();
                             _bw.ReportProgress(50, string.Format(
                                 "未报价成功，箱子号：{0}；请查原因，{1}",
                                 dr["BoxSerialNo"].ToString(),
