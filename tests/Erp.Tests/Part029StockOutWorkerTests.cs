@@ -416,20 +416,21 @@ namespace Erp.Tests
         [Fact]
         public void UnusualOrderWorkerShipsTheListedCustomersWarehouseCollectedParcelsAtOnce()
         {
-            string listed = "UN" + Guid.NewGuid().ToString("N").Substring(0, 10), other = "UN" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            string listed = "UN" + Guid.NewGuid().ToString("N").Substring(0, 10), other = "UN" + Guid.NewGuid().ToString("N").Substring(0, 10), unnamed = "UN" + Guid.NewGuid().ToString("N").Substring(0, 10);
             var stockIns = new Dictionary<string, Guid>();
             using (var db = new ErpEntities())
             {
                 var shelf = Shelf(db);
                 // CUNA is the customer the setting SpecCustomerStockOut names (tests' App.config); CUNB is not named.
-                foreach (var (expressNo, code) in new[] { (listed, "CUNA"), (other, "CUNB") })
+                // CUNA's first parcel has no receiver, which a stock-out order needs: it fails and stays in the warehouse.
+                foreach (var (expressNo, code) in new[] { (unnamed, "CUNA"), (listed, "CUNA"), (other, "CUNB") })
                 {
                     var express = SqlServerFixture.New<ExpressOrder>(e => { e.ExpressNo = expressNo; e.WarehouseId = 2; e.PackageSourceId = (byte)PackageSources.ChinaTransport; });
                     db.ExpressOrders.AddObject(express);
                     db.TransportPackages.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransportPackage>(p =>
                     {
                         p.ExpressNo = expressNo; p.CustomerCode = code; p.DeliveryTypeId = (byte)DeliveryTypeEnum.ToWarehouse; p.WarehouseId = 2; p.TargetWarehouseId = 9;
-                        p.ReceiverName = "Somchai";
+                        p.ReceiverName = expressNo == unnamed ? null : "Somchai";
                     }));
                     db.SaveChanges();
                     var stockIn = Waiting(db, Order(db, code), shelf, DateTime.Now);
@@ -450,6 +451,7 @@ namespace Erp.Tests
             {
                 Assert.Equal((byte)TransportPackageStatus.Delivered, db.TransportPackages.Single(p => p.ExpressNo == listed).TransportPackageStatuId);
                 Assert.NotEqual((byte)TransportPackageStatus.Delivered, db.TransportPackages.Single(p => p.ExpressNo == other).TransportPackageStatuId);
+                Assert.NotEqual((byte)TransportPackageStatus.Delivered, db.TransportPackages.Single(p => p.ExpressNo == unnamed).TransportPackageStatuId);
             }
         }
 

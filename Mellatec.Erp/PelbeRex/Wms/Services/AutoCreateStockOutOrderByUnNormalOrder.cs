@@ -102,8 +102,8 @@ namespace PelbeRex.Wms.Services
 
 
         /// <summary>
-        /// Runs one pass. Each record is handled in its own try block, so a failure is reported and
-        /// traced and the loop goes on with the next record.
+        /// Runs one pass. Each record is handled in its own try block, so a failure's unsaved changes
+        /// are dropped, it is reported and traced and the loop goes on with the next record.
         /// </summary>
         public void Run(BackgroundWorker bw)
         {
@@ -286,7 +286,7 @@ namespace PelbeRex.Wms.Services
                                     }
                                    
                                 }
-                                catch (Exception ex) { _bw.ReportProgress(progress, String.Format("转运包裹出库，入库单号{0}，失败原因{1} ", order.StockInSerialNo, ex.Message)); Mellatec.Trace.ServerSide.Instance.Info(String.Format("转运包裹出库，入库单号{0}，失败原因{1} ", order.StockInSerialNo, ex.Message)); }
+                                catch (Exception ex) { db.DiscardChanges(); _bw.ReportProgress(progress, String.Format("转运包裹出库，入库单号{0}，失败原因{1} ", order.StockInSerialNo, ex.Message)); Mellatec.Trace.ServerSide.Instance.Info(String.Format("转运包裹出库，入库单号{0}，失败原因{1} ", order.StockInSerialNo, ex.Message)); }
 
                             }//单个订单的处理结束
                         }
