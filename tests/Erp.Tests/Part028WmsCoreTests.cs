@@ -360,5 +360,31 @@ namespace Erp.Tests
 
             Assert.Contains("多个会员订单", refused.Message);
         }
+
+        [Fact]
+        public void ALinesFreightInRmbIsRefundedInTheCustomersCurrencyAtTheOrdersRate()
+        {
+            Mellatec.Data.SqlClient.CustomerOrder order;
+            long itemId;
+            using (var db = new ErpEntities())
+            {
+                order = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrder>(o => { o.OrderNo = "FR" + Guid.NewGuid().ToString("N").Substring(0, 10); o.CustomerCurrencyCode = "THB"; o.ExchangeRate = 5m; });
+                db.CustomerOrders.AddObject(order);
+                db.SaveChanges();
+                var item = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.OrderId = order.OrderId; i.ShopId = 7; i.Quantity = 2; i.Price = 10m; i.CN2THFreight = 10m; i.CN2THFreightCurrency = "RMB"; });
+                db.CustomerOrderItems.AddObject(item);
+                db.SaveChanges();
+                itemId = item.ItemId;
+            }
+
+            var freight = new FreightReturnCalculator().Calculate2025(null, order, new List<Mellatec.Api.Domain.CustomerOrderItem>
+            {
+                new Mellatec.Api.Domain.CustomerOrderItem { ItemId = itemId, CustomerOrderId = order.OrderId, ShopId = 7, ReturnQuantity = 1 },
+            });
+
+            // Half the line's 10 RMB, at 5 THB a RMB.
+            Assert.Equal(25m, freight.TransnationalFreightAmount);
+            Assert.Equal("THB", freight.TransnationalFreightCurrencyCode);
+        }
     }
 }

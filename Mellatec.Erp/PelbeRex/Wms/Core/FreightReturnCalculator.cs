@@ -92,7 +92,10 @@ namespace PelbeRex.Wms.Core
                     itemsAmount = itemsAmount + (item.ReturnQuantity * customerorderitem.Price);
 
                     //按比例退运费、采购服务费
-                    f.TransnationalFreightAmount += customerorderitem.CN2THFreight * item.ReturnQuantity / customerorderitem.Quantity;
+                    // A line whose freight is in another currency than the customer's (the CN side's)
+                    // is converted with the order's exchange rate, as the callers convert CN2CN.
+                    f.TransnationalFreightAmount += customerorderitem.CN2THFreight * item.ReturnQuantity / customerorderitem.Quantity
+                        * (string.IsNullOrEmpty(customerorderitem.CN2THFreightCurrency) || customerorderitem.CN2THFreightCurrency == customerOrder.CustomerCurrencyCode ? decimal.One : customerOrder.ExchangeRate.Value);
                     f.TransnationalFreightCurrencyCode = customerorderitem.CN2THFreightCurrency;
                     f.PurchaseServiceFees += (customerorderitem.PurchaseServiceFees.HasValue ? customerorderitem.PurchaseServiceFees.Value : decimal.Zero) * item.ReturnQuantity / customerorderitem.Quantity;
                 }
@@ -112,8 +115,8 @@ namespace PelbeRex.Wms.Core
                     f.InsuranceFees = Mellatec.Api.AmountCurrencyConvert.UnitPrice(itemsAmount * insureRebate, customerOrder.CustomerCurrencyCode);
                 }
                 // The currency codes are set at the end. This overrides the freight currency that
-                // the loop set from each line, so the transnational amount is reported in the
-                // customer currency.
+                // the loop set from each line, as the loop converted the transnational amount into
+                // the customer currency.
                 f.CN2CNFreightCurrencyCode = "RMB";
                 f.AbroadFreightCurrencyCode = customerOrder.CustomerCurrencyCode;
                 f.TransnationalFreightCurrencyCode = customerOrder.CustomerCurrencyCode;
@@ -239,7 +242,8 @@ namespace PelbeRex.Wms.Core
                     itemsAmount = itemsAmount + (item.ReturnQuantity * pur_item.CustomerOrderItem.Price);
 
                     //按比例退运费、采购服务费
-                    f.TransnationalFreightAmount += pur_item.CustomerOrderItem.CN2THFreight * item.ReturnQuantity / pur_item.CustomerOrderItem.Quantity;
+                    f.TransnationalFreightAmount += pur_item.CustomerOrderItem.CN2THFreight * item.ReturnQuantity / pur_item.CustomerOrderItem.Quantity
+                        * (string.IsNullOrEmpty(pur_item.CustomerOrderItem.CN2THFreightCurrency) || pur_item.CustomerOrderItem.CN2THFreightCurrency == customerOrder.CustomerCurrencyCode ? decimal.One : customerOrder.ExchangeRate.Value);
                     f.TransnationalFreightCurrencyCode = pur_item.CustomerOrderItem.CN2THFreightCurrency;
                     f.PurchaseServiceFees += (pur_item.CustomerOrderItem.PurchaseServiceFees.HasValue ? pur_item.CustomerOrderItem.PurchaseServiceFees.Value : decimal.Zero) * item.ReturnQuantity / pur_item.CustomerOrderItem.Quantity;
 
