@@ -18,6 +18,22 @@ namespace Erp.Tests
     public class Part029WmsServicesTests
     {
         [Fact]
+        public void ExpressCompanyLookupPassesOnTheNetworkFailureWhenNoReplyArrives()
+        {
+            // A proxy that nothing answers: the request gets no reply at all.
+            var proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
+            try
+            {
+                Assert.Throws<WebException>(() => new KdAliyunOrderDistinguish().GetExpressCompanyByExpressNo("YT1234567890123"));
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
+            }
+        }
+
+        [Fact]
         public void WechatWebhookSendsALongMessageInWholeLineChunksOfAtMost2048Bytes()
         {
             int port;

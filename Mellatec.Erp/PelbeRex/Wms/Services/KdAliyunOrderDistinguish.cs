@@ -70,11 +70,11 @@ namespace PelbeRex.Wms.Services
             {
                 httpResponse = (HttpWebResponse)httpRequest.GetResponse();
             }
-            catch (WebException ex)
+            catch (WebException ex) when (ex.Response != null)
             {
                 // On an HTTP error status the WebException still carries the server's reply, so
-                // the error body is read below. When no reply arrived at all, ex.Response is null
-                // and the next line throws.
+                // the error body is read below. When no reply arrived at all, the WebException
+                // goes to the caller.
                 httpResponse = (HttpWebResponse)ex.Response;
             }
 
