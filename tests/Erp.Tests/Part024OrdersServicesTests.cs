@@ -105,23 +105,36 @@ namespace Erp.Tests
             Kernel.GetService<ICenterCacheService>().LPush("SellerOrderPaymentQueue", new List<PaymentComplete>
             {
                 new PaymentComplete { OrderNo = "CO1001", PaidAmount = 10m, TotalAmount = 10m },
-                new PaymentComplete { OrderNo = "CO1002", PaidAmount = 5m, DiscountAmount = 1m, TotalAmount = 6m }
+                new PaymentComplete { OrderNo = "CO1002", PaidAmount = 5m, DiscountAmount = 1m, TotalAmount = 6m },
+                new PaymentComplete { OrderNo = "CO1003", PaidAmount = 7m, TotalAmount = 7m }
             });
 
             var received = new List<string>();
+            var log = new StringWriter();
+            var trace = new System.Diagnostics.TextWriterTraceListener(log);
+            System.Diagnostics.Trace.Listeners.Add(trace);
             using (var listener = new HttpListener())
             {
                 listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
                 listener.Start();
                 var serve = Task.Run(() =>
                 {
-                    for (int i = 0; i < 2; i++)
+                    for (int i = 0; i < 3; i++)
                     {
                         var context = listener.GetContext();
                         using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
                         {
                             received.Add(context.Request.HttpMethod + " " + context.Request.Url.AbsolutePath + " " + reader.ReadToEnd());
                         }
+                        // The first post fails (its answer breaks off), the second is answered with an error status.
+                        if (i == 0)
+                        {
+                            context.Response.ContentLength64 = 10;
+                            context.Response.OutputStream.Write(new byte[2], 0, 2);
+                            context.Response.Abort();
+                            continue;
+                        }
+                        context.Response.StatusCode = i == 1 ? 500 : 200;
                         context.Response.Close();
                     }
                 });
@@ -152,12 +165,18 @@ namespace Erp.Tests
                 });
                 Assert.True(serve.Wait(TimeSpan.FromSeconds(10)));
             }
+            System.Diagnostics.Trace.Listeners.Remove(trace);
 
             Assert.Equal(new[]
             {
                 "POST /api/services/app/CustomerOrder/OrderPayment {\"orderNo\": \"CO1001\"}",
-                "POST /api/services/app/CustomerOrder/OrderPayment {\"orderNo\": \"CO1002\"}"
+                "POST /api/services/app/CustomerOrder/OrderPayment {\"orderNo\": \"CO1002\"}",
+                "POST /api/services/app/CustomerOrder/OrderPayment {\"orderNo\": \"CO1003\"}"
             }, received);
+            // The two that failed are logged with their orders.
+            Assert.Contains("CO1001", log.ToString());
+            Assert.Contains("CO1002", log.ToString());
+            Assert.DoesNotContain("CO1003", log.ToString());
             Assert.Null(Kernel.GetService<ICenterCacheService>().LPop<List<PaymentComplete>>("SellerOrderPaymentQueue"));
         }
     }

@@ -47,9 +47,13 @@ namespace Erp.Tests
                 Assert.False(host.Tick(new TimeSpan(12, 0, 10)));
                 accepted.Result.Client.Close();
 
-                // The broken connection fails the run; the failure is logged and the next tick runs the worker again.
-                Assert.True(SpinWait.SpinUntil(() => Logged(writer, log, "[ERROR] 商家订单付款") && !host.IsBusy, TimeSpan.FromSeconds(30)));
+                // The broken connection fails the order's post, which the run logs. An entry that is no list of payments fails
+                // the run itself: the failure is logged and the next tick runs the worker again.
+                Assert.True(SpinWait.SpinUntil(() => Logged(writer, log, "商家订单付款失败:CO20261214001") && !host.IsBusy, TimeSpan.FromSeconds(30)));
+                Kernel.GetService<ICenterCacheService>().LPush("SellerOrderPaymentQueue", "CO20261214001");
                 Assert.True(host.Tick(new TimeSpan(12, 0, 20)));
+                Assert.True(SpinWait.SpinUntil(() => Logged(writer, log, "[ERROR] 商家订单付款") && !host.IsBusy, TimeSpan.FromSeconds(30)));
+                Assert.True(host.Tick(new TimeSpan(12, 0, 30)));
                 Assert.True(SpinWait.SpinUntil(() => Logged(writer, log, "商家订单付款: 未发现数据"), TimeSpan.FromSeconds(30)));
             }
             finally

@@ -81,9 +81,18 @@ namespace PelbeRex.Orders.Services
                 {
                     HttpContent httpContent = new StringContent(param);
                     httpContent.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-                    // The response is ignored; an exception here stops the loop and the rest of
-                    // the already-popped batch is not sent.
-                    var response = httpClient.PostAsync(msgUrl,httpContent).Result;
+                    // A failed post or an error status is logged with its order, and the rest of
+                    // the already-popped batch is still sent.
+                    try
+                    {
+                        var response = httpClient.PostAsync(msgUrl,httpContent).Result;
+                        response.EnsureSuccessStatusCode();
+                    }
+                    catch (Exception ex)
+                    {
+                        bw.ReportProgress(50, ex.Message);
+                        Mellatec.Trace.ServerSide.Instance.Info("商家订单付款失败:" + item.OrderNo, ex);
+                    }
                 }
             }
 
