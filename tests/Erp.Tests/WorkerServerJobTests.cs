@@ -163,6 +163,50 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void TopUpWhoseBoxChargeFailsLeavesItsBoxUnpaidWhenTheNextTopUpIsSaved()
+        {
+            string deal = "BA" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Guid audit = Guid.NewGuid();
+            long boxId;
+            using (var db = new ErpEntities())
+            {
+                var customer = SqlServerFixture.New<Customer>(c => { c.CustomerCode = "C" + deal; c.DefaultCurrencyCode = "RMB"; c.FrontWebsiteId = 9; });
+                db.Customers.AddObject(customer);
+                var box = SqlServerFixture.New<StockOutBox>(b => { b.BoxSerialNo = "BX" + deal; b.ShouldIncomeCN2THFreightAmount = 0; });
+                db.StockOutBoxes.AddObject(box);
+                db.SaveChanges();
+                boxId = box.BoxId;
+                // A Wing top-up whose box has no cross-border freight, so its charge fails; then one without a payment record, closed and saved.
+                foreach (var (number, id, minutes) in new[] { (deal, audit, 10), ("N" + deal, Guid.NewGuid(), 9) })
+                    db.BalanceAduits.AddObject(SqlServerFixture.New<BalanceAduit>(b =>
+                    {
+                        b.WebsiteId = 9; b.DealNumber = number; b.UniqueId = id; b.CustomerId = customer.CustomerId; b.IncomeTypeId = 3; b.StatusId = 1; b.IncomeModeId = 1;
+                        b.OriginalAmount = 10; b.OriginalCurrencyCode = "RMB"; b.ExchangeRate = 1; b.CreatedOn = DateTime.Now.AddMinutes(-minutes);
+                    }));
+                db.SaveChanges();
+            }
+            Exec("INSERT INTO dbo.BalanceAudit2Boxes (BoxId, BalanceAuditUniqueId, IsClosed) VALUES (@p0, @p1, 0)", boxId, audit);
+            using (var finance = new PelbeRex.Data.Finance.SqlClient.PelbeRex_FinanceEntities(sql.Entity("PelbeRex_Finance")))
+            {
+                finance.ThirdPartyPaymentRecords.AddObject(SqlServerFixture.New<PelbeRex.Data.Finance.SqlClient.ThirdPartyPaymentRecord>(r =>
+                {
+                    r.ID = Guid.NewGuid(); r.BalanceAduitNo = deal; r.WebsiteId = 9; r.PaymentType = "WING"; r.OutOrderNo = "W" + deal; r.CallbackJson = "{\"amount\":\"10 USD\",\"wing_account\":\"\"}";
+                }));
+                finance.SaveChanges();
+            }
+
+            WorkerServerRun.Run(sql, typeof(PelbeRex.Finance.Services.SyncThirdPartyPaymentRecordsWorker).FullName);
+
+            using (var db = new ErpEntities())
+            {
+                Assert.Equal(2, db.BalanceAduits.Single(b => b.DealNumber == deal).StatusId);
+                Assert.Null(db.StockOutBoxes.Single(b => b.BoxId == boxId).PayFreightOn);
+                Assert.False(db.BalanceAudit2Boxes.Single(b => b.BoxId == boxId).IsClosed);
+                Assert.Equal(0, db.Invoices2Boxes.Count(i => i.BoxId == boxId));
+            }
+        }
+
+        [Fact]
         public void AlipayAuditClaimsAnAlipayPaymentForItsPurchaseOrderAndASmallDebitAndLeavesAnotherBanksRow()
         {
             string paySn = "AP" + Guid.NewGuid().ToString("N").Substring(0, 8);
