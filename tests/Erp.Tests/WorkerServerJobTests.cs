@@ -163,6 +163,38 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void RefundExchangeRateDifferenceIsTakenFromTheBalanceOnceOverTwoRuns()
+        {
+            string no = "RF" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customerId = new Random().Next(100000, 999999);
+            using (var db = new ErpEntities())
+            {
+                // Goods worth 100 at the order's rate 6.5 (650) against a refund of 700 paid in September 2013: 50 too much.
+                var order = SqlServerFixture.New<CustomerOrder>(o => { o.OrderNo = "CO" + no; o.CustomerId = customerId; o.CreatedOn = new DateTime(2013, 9, 2); o.ExchangeRate = 6.5m; o.PaidAmountCurrencyCode = "USD"; o.WebsiteId = 1; });
+                var returned = SqlServerFixture.New<ReturnOrder>(r => r.ReturnOrderNo = "RO" + no);
+                db.CustomerOrders.AddObject(order);
+                db.ReturnOrders.AddObject(returned);
+                db.SaveChanges();
+                var item = SqlServerFixture.New<CustomerOrderItem>(i => { i.OrderId = order.OrderId; i.Price = 100m; i.Quantity = 1; });
+                db.CustomerOrderItems.AddObject(item);
+                db.SaveChanges();
+                db.ReturnOrderItems.AddObject(SqlServerFixture.New<ReturnOrderItem>(i => { i.ReturnOrderId = returned.ReturnOrderId; i.CustomerOrderItemId = item.ItemId; i.ReturnQuantity = 1; }));
+                db.RefundAduits.AddObject(SqlServerFixture.New<RefundAduit>(a =>
+                {
+                    a.RefundSerialNo = no; a.CustomerOrderNo = order.OrderNo; a.ReturnOrderId = returned.ReturnOrderId; a.CustomerId = customerId;
+                    a.ShouldPayment = 700m; a.RefundPaymentStatuId = 3; a.PaymentAuditOn = new DateTime(2013, 9, 6); a.CreatedOn = new DateTime(2013, 9, 5);
+                }));
+                db.SaveChanges();
+            }
+
+            for (int run = 0; run < 2; run++)
+                WorkerServerRun.Run(sql, typeof(PelbeRex.Finance.Services.AutoClearRefundToCustomerBug).FullName);
+
+            using (var db = new ErpEntities())
+                Assert.Equal(new[] { 50m }, db.BalanceDetails.Where(b => b.CustomerId == customerId).Select(b => b.Pay).ToArray());
+        }
+
+        [Fact]
         public void TopUpWhoseBoxChargeFailsLeavesItsBoxUnpaidWhenTheNextTopUpIsSaved()
         {
             string deal = "BA" + Guid.NewGuid().ToString("N").Substring(0, 8);

@@ -102,6 +102,10 @@ namespace PelbeRex.Finance.Services
                         // Differences under 0.5 are treated as rounding and left alone, e.g. 650
                         // against 649.7 is skipped.
                         if (Math.Abs(total - shouldPayment) < new Decimal(0.5)) { continue; }
+                        // A refund whose difference is already on the customer's balance (the entry
+                        // that names its serial no) was settled by an earlier run and is left alone.
+                        string settled = string.Concat("Exchange rate has changed. Involved refund serial no is ", item.RefundSerialNo);
+                        if (context.BalanceDetails.Any(b => b.CustomerId == order.CustomerId && b.Remark == settled)) { continue; }
                         // The customer was refunded more than owed when ShouldPayment exceeds
                         // total, so this branch consumes the difference from the balance.
                         if (total < shouldPayment)
@@ -127,7 +131,7 @@ namespace PelbeRex.Finance.Services
                     catch (Exception ex)
                     {
                         // Errors are only logged and the loop moves on; a refund that failed is
-                        // picked up again on the next run because nothing marks it handled.
+                        // picked up again on the next run because no balance entry of it was saved.
                         Mellatec.Trace.ServerSide.Instance.Info("清除自动退款审核汇率带来的BUG", ex.Message + "," + ex.StackTrace);
                     }
                     continue;
