@@ -26,19 +26,19 @@ using System; using Aop.Api.Request; using Aop.Api.Response; using Aop.Api; usin
                              // Math.Abs makes a token time in the future count the same as one in
                              // the past, so a time two hours ahead also triggers a refresh.
                              double hour = Math.Abs((m.AccessTokenOn.Value - DateTime.Now).TotalHours);
-                             // The token is refreshed once it is at least one hour old, and the
-                             // refreshed token is used for this fetch.
-                             if (hour >= 1)
-                                 accessToken = bll.RefreshToken(m);
-
-                             _bw.ReportProgress(3, $"正在查找 {m.MallPayAccountName} 的支付宝收支记录");
-                             // The fetch sits outside the try block, so an error here leaves
-                             // ForEach and stops every remaining account in this run.
-                             List<TradeRecord> records = bll.GetRecords(start_created, end_created, accessToken);
-
-                             _bw.ReportProgress(5, $"正在导入 {m.MallPayAccountName} 的支付宝收支记录");
+                             // The refresh and the fetch sit inside the try block, so an error there
+                             // is logged and the remaining accounts are still read in this run.
                              try
                              {
+                                 // The token is refreshed once it is at least one hour old, and the
+                                 // refreshed token is used for this fetch.
+                                 if (hour >= 1)
+                                     accessToken = bll.RefreshToken(m);
+
+                                 _bw.ReportProgress(3, $"正在查找 {m.MallPayAccountName} 的支付宝收支记录");
+                                 List<TradeRecord> records = bll.GetRecords(start_created, end_created, accessToken);
+
+                                 _bw.ReportProgress(5, $"正在导入 {m.MallPayAccountName} 的支付宝收支记录");
                                  // Records are inserted oldest first.
                                  records = records.OrderBy(o => o.CreateTime).ToList();
                                  bll.InsertRecords(records, m);
