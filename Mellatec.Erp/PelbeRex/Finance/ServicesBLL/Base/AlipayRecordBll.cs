@@ -131,6 +131,7 @@ namespace PelbeRex.Finance.ServicesBLL.Base
                                 newrecord.WebsiteId = 1;
                                 newrecord.UniqueId = Guid.NewGuid();
                                 newrecord.OutId = item.AlipayOrderNo;
+                                newrecord.AccountNo = alipay.MallPayAccountName;
                                 entities.RunningWaterAccounts.AddObject(newrecord);
                                 entities.SaveChanges();
                             }
@@ -154,7 +155,7 @@ namespace PelbeRex.Finance.ServicesBLL.Base
             using (PelbeRex_FinanceEntities entities = new PelbeRex_FinanceEntities())
             {
                 decimal balance = 0;
-                var rwaQuery = entities.RunningWaterAccounts.Where(o => o.DeletionStateCode == 0);
+                var rwaQuery = entities.RunningWaterAccounts.Where(o => o.DeletionStateCode == 0 && o.AccountNo == alipayAccount);
                 if (rwaQuery.Count() > 0)
                 {
                     balance = rwaQuery.Sum(o => o.Debit - o.Credit);
