@@ -807,13 +807,7 @@ namespace PelbeRex.Finance.Services
                     {
                         // What the failed charge changed in the shared context is undone, so the next
                         // item's save does not commit its boxes, audits and invoice without a charge.
-                        foreach (var entry in db.ObjectStateManager.GetObjectStateEntries(System.Data.Entity.EntityState.Added | System.Data.Entity.EntityState.Modified).Where(e => !e.IsRelationship).ToList())
-                        {
-                            if (entry.State == System.Data.Entity.EntityState.Added)
-                                db.Detach(entry.Entity);
-                            else
-                                db.Refresh(System.Data.Entity.Core.Objects.RefreshMode.StoreWins, entry.Entity);
-                        }
+                        db.DiscardChanges();
                         Mellatec.Trace.ServerSide.Instance.Fatal("箱子在线付款充值成功，但是箱子扣费失败", ex);
                     }
                     _bw.ReportProgress(percent, string.Format("充值单号:{0} 充值完成。 ", item.DealNumber));
