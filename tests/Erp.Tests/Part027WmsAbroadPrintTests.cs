@@ -167,23 +167,36 @@ namespace Erp.Tests
         {
             int ware;
             string name = NewStaffAt(out ware, 34); // 34: the third-party delivery page's right
-            string open = "MT" + Guid.NewGuid().ToString("N").Substring(0, 10), shipped = open + "S";
+            string open = "MT" + Guid.NewGuid().ToString("N").Substring(0, 10), shipped = open + "S", unpaid = open + "U";
             using (var c = sql.Open())
-                foreach (var order in new[] { new { No = open, Out = (object)DBNull.Value }, new { No = shipped, Out = (object)DateTime.Now } })
+            {
+                foreach (var order in new[] { new { No = open, Out = (object)DBNull.Value }, new { No = shipped, Out = (object)DateTime.Now }, new { No = unpaid, Out = (object)DBNull.Value } })
                     Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrders] (OrderNo, WarehouseId, CustomerCode, CompanyId, ExpressNo, DistrictId, Address, ReceiverName, Mobile, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, AssignedPickUpId, CityName, DistrictName, IsAdvance, IsQuavaTor, PackageTypeId, PickUpTypeId, PrintedById, StatuId, ServiceTypeId, StockOutOn) VALUES (@p0, @p1, 'MT-CUST', 0, 'E1', 0, N'Street 9', N'Dara', '0123', @p2, 1, N'', @p2, 1, N'', 0, @p3, 0, N'', N'', 0, 0, 0, 1, 0, 10, 2, @p4)",
                         order.No, ware, DateTime.Now, Guid.NewGuid(), order.Out);
+                // The third order's box needs its freight charged; the box stands twice, the second row with its target warehouse.
+                Guid box = Guid.NewGuid();
+                foreach (var row in new[] { new { Id = box, Target = (object)DBNull.Value }, new { Id = Guid.NewGuid(), Target = (object)(ware + 1) } })
+                    Execute(c, "INSERT INTO [logistics].[StockOutBoxes] (BoxSerialNo, WarehouseId, TargetWarehouseId, InStockStatusId, CustomerCode, CreatedOn, CreatedById, CreatedByName, ModifiedOn, ModifiedById, ModifiedByName, DeletionStateCode, UniqueId, IsNormalBox, BoxGoodTypeId, CalculateFreightTypeId, IsNeedPayFreight, IsSync, QuoteTypeId) VALUES (@p0, @p1, @p2, 10, 'MT-CUST', @p3, 1, N'', @p3, 1, N'', 0, @p4, 1, 0, 1, 1, 0, 0)",
+                        "B" + unpaid, ware, row.Target, DateTime.Now, row.Id);
+                Execute(c, "INSERT INTO [logistics].[TransnationalExpressOrderItems] (TransnationalId, BoxId, DeletionStateCode, UniqueId, NoticeId, PickById) VALUES (@p0, @p1, 0, @p2, 0, 0)",
+                    Scalar(c, "SELECT TransnationalId FROM [logistics].[TransnationalExpressOrders] WHERE OrderNo = @p0", unpaid), Scalar(c, "SELECT BoxId FROM [logistics].[StockOutBoxes] WHERE UniqueId = @p0", box), Guid.NewGuid());
+            }
             var cookies = SignedIn(name);
 
-            Func<string, string> lookUp = no =>
-            {
-                string page = Read(Send("SignBox/ModifyThirdPartTransnation.aspx", cookies));
-                return Post("SignBox/ModifyThirdPartTransnation.aspx", cookies, page, Uri.EscapeDataString(Field(page, "txtOrderNo")) + "=" + no + "&"
-                    + Uri.EscapeDataString(Field(page, "rblType")) + "=1&" + Uri.EscapeDataString(Field(page, "btnClick")) + "=find");
-            };
+            Func<string, string, string> find = (page, no) => Post("SignBox/ModifyThirdPartTransnation.aspx", cookies, page, Uri.EscapeDataString(Field(page, "txtOrderNo")) + "=" + no + "&"
+                + Uri.EscapeDataString(Field(page, "rblType")) + "=1&" + Uri.EscapeDataString(Field(page, "btnClick")) + "=find");
+            Func<string, string> lookUp = no => find(Read(Send("SignBox/ModifyThirdPartTransnation.aspx", cookies)), no);
             Assert.Matches("<tr><td>" + open + "</td><td>MT-CUST</td><td>Dara</td><td>0123</td><td>Street 9</td>", lookUp(open));
             string refused = lookUp(shipped);
             Assert.Contains("该单已出库", refused);
             Assert.DoesNotContain("<td>" + shipped + "</td>", refused);
+
+            // An order whose box is not charged is refused and not kept: once charged, it is listed on the same page.
+            refused = lookUp(unpaid);
+            Assert.Contains("未扣费，不予放货", refused);
+            using (var c = sql.Open())
+                Execute(c, "UPDATE [logistics].[StockOutBoxes] SET PayFreightOn = @p0 WHERE BoxSerialNo = @p1", DateTime.Now, "B" + unpaid);
+            Assert.Matches("<tr><td>" + unpaid + "</td><td>MT-CUST</td>", find(refused, unpaid));
         }
     
         [Fact]

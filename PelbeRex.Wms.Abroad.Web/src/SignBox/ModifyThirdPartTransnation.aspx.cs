@@ -447,10 +447,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     express.Address = expressOrder.Address;
 
 
-                    // The order is added before its boxes are checked. If a box check below
-                    // throws, the order stays in the list, but the list is not rebound in that
-                    // request.
-                    DeliverExpressDominList.Add(express);
+                    // The order is added only after its boxes and its target warehouse are
+                    // checked below, so a refused lookup leaves the list as it was.
 
                     //包裹信息 
                     List<TransnationalExpressOrderItem> itemlist = entities.TransnationalExpressOrderItems.Where(p => p.TransnationalId == expressOrder.TransnationalId && p.BoxId != null).ToList();
@@ -566,6 +564,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     {
                         ddlUserWare.SelectedValue = expressOrder.TargetWarehouseId.Value.ToString();
                     }
+                    DeliverExpressDominList.Add(express);
 
                     // The recipient fields always show the order looked up last, even when several
                     // orders are collected.
