@@ -300,7 +300,7 @@ namespace Erp.Tests
     
 
         [Fact]
-        public void CustomerInvoices_charges_a_customers_unpaid_box_from_the_balance_and_refuses_charging_it_twice()
+        public void CustomerInvoices_charges_a_customers_unpaid_box_from_the_balance_refuses_charging_it_twice_and_shows_its_invoice_only_with_the_detail_right()
         {
             int ware;
             string name = NewStaffAt(out ware, 6, 7, 8); // 6: the boxes' charge, 7 and 8: its freights' edits
@@ -333,6 +333,14 @@ namespace Erp.Tests
                 Assert.Equal(15m, Convert.ToDecimal(Scalar(c, "SELECT TotalFreightAmount FROM [dbo].[Invoices] WHERE CustomerCode = @p0", customer)));
             }
             Assert.Contains("已经扣费，请勿重复扣费", save());
+            // The charge's invoice detail shows its box to staff with the invoice list's detail right (16), and to none else.
+            object invoice;
+            using (var c = sql.Open())
+                invoice = Scalar(c, "SELECT InvoiceId FROM [dbo].[Invoices] WHERE CustomerCode = @p0", customer);
+            Assert.Contains(box, Read(Send("SignBox/InvoiceDetails.aspx?invoiceId=" + invoice, SignedIn(NewStaff(16)))));
+            var refused = Send("SignBox/InvoiceDetails.aspx?invoiceId=" + invoice, cookies);
+            Assert.NotEqual(HttpStatusCode.OK, refused.StatusCode);
+            Assert.Contains("(16)", Read(refused));
         }
     
 

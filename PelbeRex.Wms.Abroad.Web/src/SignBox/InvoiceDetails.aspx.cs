@@ -20,6 +20,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
         protected void Page_Load(object sender, EventArgs e)
         {
             this.ptTitle.Title = base.GetText("收费详情");
+            CheckRight(16);
             if (!Page.IsPostBack && !string.IsNullOrEmpty(Request.QueryString["invoiceId"]))
             {
                 BindData(Request.QueryString["invoiceId"]);
