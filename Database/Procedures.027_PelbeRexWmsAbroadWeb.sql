@@ -82,8 +82,9 @@ END
 GO
 
 -- RouteManageCreateAndEdite.aspx (save): adds a route (no @UniqueId) or changes route @UniqueId, then puts on it the
--- warehouses of @WarehouseIds ("3,7,": ids each followed by a comma) and takes off it the others. Answers one cell:
--- 1 when the route to change does not exist (or is deleted), else 0. @OperatorByName is taken (routes keep no operator).
+-- warehouses of @WarehouseIds ("3,7,": ids each followed by a comma) and takes off it the others. Answers one row:
+-- 1 when the route to change does not exist (or is deleted), else 0 with the route's UniqueId. @OperatorByName is taken
+-- (routes keep no operator).
 CREATE PROCEDURE [dbo].[InsertOrUpdateRouteManage]
     @RouteName nvarchar(100),
     @Code nvarchar(50) = NULL,
@@ -113,7 +114,7 @@ BEGIN
     UPDATE dbo.Warehouses SET RouteId = NULL WHERE RouteId = @UniqueId
     UPDATE dbo.Warehouses SET RouteId = @UniqueId
     WHERE CHARINDEX(',' + CAST(WarehouseId AS nvarchar(20)) + ',', ',' + ISNULL(@WarehouseIds, '')) > 0
-    SELECT 0 AS Result
+    SELECT 0 AS Result, @UniqueId AS UniqueId
 END
 GO
 

@@ -224,5 +224,25 @@ namespace Erp.Tests
             Assert.Contains(">" + qc + "<", page);
             Assert.DoesNotContain(clerk, page);
         }
+
+        [Fact]
+        public void RouteManageCreateAndEdite_adds_a_route_with_its_ticked_warehouse_and_a_second_save_changes_that_route()
+        {
+            int ware;
+            string name = NewStaffAt(out ware, 92);
+            var cookies = SignedIn(name);
+            const string path = "PelbeRex/Wms/Web/BasicInformation/RouteManageCreateAndEdite.aspx";
+            string route = "R-" + name, page = Read(Send(path, cookies));
+            string tick = Regex.Match(page, "name=\"([^\"]*cblWarehouse\\$[0-9]+)\" value=\"" + ware + "\"").Groups[1].Value;
+            Func<string, string> save = html => Post(path, cookies, html, Uri.EscapeDataString(Field(html, "txtRoute")) + "=" + route + "&" + Uri.EscapeDataString(tick) + "=" + ware + "&" + Uri.EscapeDataString(Field(html, "btnSave")) + "=save");
+            page = save(page);
+            Assert.Contains("checked=\"checked\" value=\"" + ware + "\"", page);
+            Assert.Contains("操作成", save(page));
+            using (var c = sql.Open())
+            {
+                Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[AbroadTransportationRoutes] WHERE RouteName = @p0", route)));
+                Assert.Equal(Scalar(c, "SELECT UniqueId FROM [dbo].[AbroadTransportationRoutes] WHERE RouteName = @p0", route), Scalar(c, "SELECT RouteId FROM [dbo].[Warehouses] WHERE WarehouseId = @p0", ware));
+            }
+        }
     }
 }

@@ -49,7 +49,7 @@ namespace PelbeRex.Wms.Web.BasicInformation
         /// </summary>
         private void BindData()
         {
-            var uniqueId = Request.QueryString["uniqueId"];
+            var uniqueId = Request.QueryString["uniqueId"] ?? (string)ViewState["uniqueId"];
             var parameters = new[]
             {
                 new SqlParameter("@Language", User.Language),
@@ -99,7 +99,7 @@ namespace PelbeRex.Wms.Web.BasicInformation
         {
             try
             {
-                var uniqueId = Request.QueryString["uniqueId"];
+                var uniqueId = Request.QueryString["uniqueId"] ?? (string)ViewState["uniqueId"];
                 var selectList = new StringBuilder();
                 var wareList = new List<int>();
                 // Every listed warehouse is collected, not just the ticked ones, so caches are
@@ -143,6 +143,8 @@ namespace PelbeRex.Wms.Web.BasicInformation
                 }
                 else
                 {
+                    // A route added here is kept, so the next save changes it.
+                    ViewState["uniqueId"] = dt.Rows[0]["UniqueId"].ToString();
                     //处理缓存
                     ICenterCacheService cache = Kernel.GetService<ICenterCacheService>();
                     //清除仓库缓存
