@@ -338,7 +338,7 @@ namespace PelbeRex.Wms.Abroad.Web.CTWOrder
 
                         });
                         
-                        // Changes made to tracked entities are not saved by SaveChanges before
+                        // Changes made to tracked entities are saved by SaveChanges before
                         // this commit.
                         db.SaveChanges();
                         td.Commit();
