@@ -104,8 +104,8 @@ namespace PelbeRex.Finance.Services
                         if (Math.Abs(total - shouldPayment) < new Decimal(0.5)) { continue; }
                         // A refund whose difference is already on the customer's balance (the entry
                         // that names its serial no) was settled by an earlier run and is left alone.
-                        string settled = string.Concat("Exchange rate has changed. Involved refund serial no is ", item.RefundSerialNo);
-                        if (context.BalanceDetails.Any(b => b.CustomerId == order.CustomerId && b.Remark == settled)) { continue; }
+                        string remark = string.Concat("Exchange rate has changed. Involved refund serial no is ", item.RefundSerialNo);
+                        if (context.BalanceDetails.Any(b => b.CustomerId == order.CustomerId && b.Remark == remark)) { continue; }
                         // The customer was refunded more than owed when ShouldPayment exceeds
                         // total, so this branch consumes the difference from the balance.
                         if (total < shouldPayment)
@@ -113,7 +113,6 @@ namespace PelbeRex.Finance.Services
                             var pay = shouldPayment - total;
                             _bw.ReportProgress(i * 100 / q.Count, string.Format("共{0}/{1}；正在扣除客户 {2} 的多余退款金额{3}", i + 1, q.Count(), item.CustomerCode, pay));
                             var otype = item.ReturnOrderId != null ? item.ReturnOrder.ReturnOrderNo : string.Empty;
-                            string remark = string.Concat("Exchange rate has changed. Involved refund serial no is ", item.RefundSerialNo);
                             recharge.Consume(context, order.WebsiteId, order.CustomerId, order.CustomerName, PaymentModes.MobilePayUI, pay, 0, order.PaidAmountCurrencyCode, item.CustomerOrderNo, otype, null, remark);
                         }
                         else if (total > shouldPayment)
@@ -121,7 +120,6 @@ namespace PelbeRex.Finance.Services
                             var diff = total - shouldPayment;
                             _bw.ReportProgress(i * 100 / q.Count, string.Format("共{0}/{1}；正在给客户 {2} 的增加多余退款金额{3}", i + 1, q.Count(), item.CustomerCode, diff));
                             var otype = item.ReturnOrderId != null ? item.ReturnOrder.ReturnOrderNo : string.Empty;
-                            string remark = string.Concat("Exchange rate has changed. Involved refund serial no is ", item.RefundSerialNo);
                             recharge.Recharge(context, order.WebsiteId, order.CustomerId, order.CustomerName, IncomeModes.ManualAdj, diff, order.PaidAmountCurrencyCode, item.CustomerOrderNo, otype, null, remark);
                         }
                         // Each refund is saved on its own, so one failure leaves earlier
