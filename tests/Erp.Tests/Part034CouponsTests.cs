@@ -35,6 +35,28 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void ActivityMailGoesToEachRecipientOnceThoughTheJobRunsAgainWithinItsWindow()
+        {
+            string folder = Path.GetFullPath("C:/ActivityEmail");
+            Directory.CreateDirectory(folder);
+            string email = "n" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@erp.test";
+            var book = new HSSFWorkbook();
+            book.CreateSheet("recipients").CreateRow(0).CreateCell(0).SetCellValue(email);
+            using (var file = File.Create(Path.Combine(folder, "EmailFile.xls")))
+            {
+                book.Write(file);
+            }
+            File.WriteAllText(Path.Combine(folder, "EmailContent.txt"), "Sale\n<p>Now on</p>");
+            File.WriteAllText(Path.Combine(folder, "SMSContent.txt"), "Sale now on");
+
+            WorkerServerRun.Run(null, typeof(AutoActivityNotificationEmail).FullName);
+            WorkerServerRun.Run(null, typeof(AutoActivityNotificationEmail).FullName);
+
+            string pickup = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mail", "pickup");
+            Assert.Single(Directory.GetFiles(pickup, "*.eml"), f => File.ReadAllText(f).Contains(email));
+        }
+
+        [Fact]
         public void CouponsEffectiveAfterTheyExpireAreRefusedBeforeAnyIsMade()
         {
             var ex = Assert.Throws<Exception>(() => new CouponService().CreatedCoupon(9, 100, "THB", DateTime.Today.AddDays(8), DateTime.Today.AddDays(7), 3, 4, 4,

@@ -13,7 +13,7 @@ using Mellatec.Trace.ServerSide;
 namespace Mellatec.Coupons.Services
 {
     /// <summary>
-    /// Scheduled worker that sends the same templated e-mail and text message to every recipient
+    /// Scheduled worker that sends the same templated e-mail and text message once to every recipient
     /// listed in the spreadsheet.
     /// </summary>
     public class AutoActivityNotificationEmail : IAsyncWorker
@@ -125,6 +125,8 @@ namespace Mellatec.Coupons.Services
                         Instance.Info($"活动邮件发送失败", ex.Message + "," + ex.StackTrace);
                     }
                 }
+                // The sent sheet is moved aside under its sending time, so the next runs do not send it again.
+                File.Move(filePath, string.Format("C:/ActivityEmail/EmailFile{0}.xls", DateTime.Now.ToString("yyyyMMddHHmmss")));
                 _bw.ReportProgress(5, "开始发送活动邮件！");
             }
         }
