@@ -162,6 +162,34 @@ namespace Erp.Tests
             }
         }
 
+        [Fact]
+        public void A_batch_of_a_balance_paid_package_and_a_template_paid_one_debits_the_balance_for_the_first()
+        {
+            string key = "exmixed" + Guid.NewGuid().ToString("N");
+            long customerId = Customer(key);
+            var deposit = CreateTwoPackageOrder(key);
+            var template = CreateTwoPackageOrder(key);
+            var depositId = new Guid((string)deposit["ExpressId"]);
+            Priced(depositId, 7.5m, customerId, 20m);
+            // The second package, priced 4, goes to an address whose template pays it.
+            string address = "Template " + Guid.NewGuid().ToString("N");
+            Scalar("UPDATE dbo.BusinessExpresses SET ExpressStatuId = 3, FreightAmount = 4, ReceiveAddress = @address WHERE ExpressId = @id", new SqlParameter("@address", address), new SqlParameter("@id", new Guid((string)template["ExpressId"])));
+            Scalar("INSERT INTO dbo.PackageTempExpressOrders (UniqueId, Address, CurrencyCode, TemplateFeeId) VALUES (@id, @address, 'USD', 5)",
+                new SqlParameter("@id", BitConverter.ToInt64(Guid.NewGuid().ToByteArray(), 0) & long.MaxValue), new SqlParameter("@address", address));
+
+            var paid = Post("api/BatchExpressPay", new BatchExpressPayRequest { Language = "EN", Pwd = "pay-1", AllAmount = 11.5m,
+                Items = new System.Collections.Generic.List<BatchExpressPayRequest.BatchExpressPayItem> {
+                    new BatchExpressPayRequest.BatchExpressPayItem { ExpressNo = (string)deposit["ExpressNo"], Amount = 7.5m },
+                    new BatchExpressPayRequest.BatchExpressPayItem { ExpressNo = (string)template["ExpressNo"], Amount = 4m } } }, key);
+
+            Assert.True(paid["ErrCode"].Type == JTokenType.Null, paid.ToString());
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.NotNull(db.BusinessExpresses.Single(e => e.ExpressId == depositId).PayOn);
+                Assert.Equal(7.5m, db.BalanceDetails.Where(b => b.CustomerId == customerId).Sum(b => b.Pay));
+            }
+        }
+
         /// <summary>A signed GET; the express routes' requests carry a UniqueId too (empty here), the COD and template routes' none.</summary>
         JObject Get(string route, string session_key, params (string Name, string Value)[] values)
         {

@@ -338,7 +338,6 @@ namespace PelbeRex.OrdersApi.Core
                 string BalanceDetailSerialNo = string.Empty;
                 List<ExpressPaymentRecord> ExpressPaymentRecordList = new List<ExpressPaymentRecord>();
                 List<BusinessExpress> tempExpressOrderList = new List<BusinessExpress>();
-                bool useTemplate = false;
 
                 using (ErpEntities db = new ErpEntities())
                 {
@@ -404,12 +403,11 @@ namespace PelbeRex.OrdersApi.Core
                         }
                         AllTotalAmount += Amount;
 
-                        // Once any item uses a template, useTemplate stays true for every later
-                        // item in the same batch. Those items are then recorded as template
-                        // payments.
-                        if (packageTempExpressOrder.TemplateFeeId > 0)
+                        // Each item is paid by its own template when it has one, else from the
+                        // deposit.
+                        bool useTemplate = packageTempExpressOrder.TemplateFeeId > 0;
+                        if (useTemplate)
                         {
-                            useTemplate = true;
                             // Template-paid items are marked paid and set to WaitDispatch here;
                             // deposit-paid items once the balance is debited below.
                             expressOrder.PayOn = tempDate;
@@ -464,18 +462,19 @@ namespace PelbeRex.OrdersApi.Core
                         tempExpressOrderList.Add(tempExpressOrder);
                     });
 
-                    // The balance is debited once for the whole batch, and only if no item used a
-                    // template. The requested total must match the sum of the item amounts.
-                    if (useTemplate == false)
+                    // The balance is debited once for the batch's deposit items, if it has any. The
+                    // requested total must match the sum of the item amounts.
+                    var depositRecordList = ExpressPaymentRecordList.Where(M => M.PaymentTypeId == (byte)PaymentMethod.DepositPayment).ToList();
+                    if (depositRecordList.Count > 0)
                     {
                         if(AllTotalAmount != param.AllAmount)
                         {
                             throw new MellatecException($"当前请求支付金额【{param.AllAmount}】不等于系统计算应付总金额【{AllTotalAmount}】,操作失败");
                         }
-                        var tempBalanceDetail = Payservice.PayInterFreight(db, customer.FrontWebsiteId, customer.CustomerId, customer.CustomerCode, customer.CustomerName, 0, 0, 0, AllTotalAmount, customer.DefaultCurrencyCode, 1, null, null, param.Language, customer.CustomerId, customer.CustomerName);
+                        var tempBalanceDetail = Payservice.PayInterFreight(db, customer.FrontWebsiteId, customer.CustomerId, customer.CustomerCode, customer.CustomerName, 0, 0, 0, depositRecordList.Sum(M => M.Amount), customer.DefaultCurrencyCode, 1, null, null, param.Language, customer.CustomerId, customer.CustomerName);
                         BalanceDetailSerialNo = tempBalanceDetail.SerialNo;
-                        // Every record in the batch shares the single debit's UniqueId.
-                        ExpressPaymentRecordList.ForEach(M =>
+                        // Every deposit record in the batch shares the single debit's UniqueId.
+                        depositRecordList.ForEach(M =>
                         {
                             M.ChargeUniqueId = tempBalanceDetail.UniqueId;
                         });
@@ -503,8 +502,8 @@ namespace PelbeRex.OrdersApi.Core
                         {
                             if (tempExpressOrderList.Count > 0)
                             {
-                                // With no serial number, which is the template path, no finance
-                                // entries are created.
+                                // With no serial number, which is a batch of template items only, no
+                                // finance entries are created.
                                 if (!string.IsNullOrEmpty(BalanceDetailSerialNo))
                                 {
                                     IFinanceAmountsServices financeAmountsServices = Kernel.GetService<IFinanceAmountsServices>();
@@ -518,7 +517,7 @@ namespace PelbeRex.OrdersApi.Core
                                         var tempExpressPaymentRecord = ExpressPaymentRecordList[i];
                                         var tempExpressOrder = tempExpressOrderList[i];
 
-                                        if (useTemplate)
+                                        if (tempExpressPaymentRecord.PaymentTypeId == (byte)PaymentMethod.TemplateUse)
                                         {
                                             PelbeRexOrderCloudManage.UpdateStoragePaidMobileOrder(tempExpressOrder.ExpressId, tempExpressOrder.CustomerId, tempExpressOrder.WarehouseId,
                                                     tempExpressPaymentRecord.PaymentTypeId, tempExpressPaymentRecord.Amount, db);
@@ -531,7 +530,7 @@ namespace PelbeRex.OrdersApi.Core
                                             {
                                                 // Template payments have no balance charge, so their
                                                 // items are booked with an empty charge id.
-                                                financeAmountsServices.CreateBalanceItemDetail(db, useTemplate ? 0 : balanceDetail.ChargeId, item.Credit, null, item.FeeItem, item.CurrencyCode, item.ID, tempDate);
+                                                financeAmountsServices.CreateBalanceItemDetail(db, tempExpressPaymentRecord.PaymentTypeId == (byte)PaymentMethod.TemplateUse ? 0 : balanceDetail.ChargeId, item.Credit, null, item.FeeItem, item.CurrencyCode, item.ID, tempDate);
                                             }
                                         }
                                     }
