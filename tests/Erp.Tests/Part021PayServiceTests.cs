@@ -8,6 +8,7 @@ using Mellatec.Finance.Contracts;
 using Mellatec.Server.Services;
 using PelbeRex.Finance.Services;
 using Xunit;
+using Coupon = Mellatec.Data.SqlClient.Coupon;
 using Customer = Mellatec.Data.SqlClient.Customer;
 using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
@@ -16,7 +17,7 @@ namespace Erp.Tests
 {
     /// <summary>
     /// 021's PayService on the SQL Server stand-in: paying several customer orders at once from the customer's
-    /// balance, with the balance service that register 010 binds.
+    /// balance, with the balance service that register 010 binds, and one order paid with a coupon (PayForCustomerOrderByNew, with the coupon service that register 011 binds).
     /// </summary>
     [Collection("SqlServer")]
     public class Part021PayServiceTests
@@ -30,6 +31,7 @@ namespace Erp.Tests
             SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
             SqlServerFixture.Configure("PelbeRex_DevelopeEntities", erp);
             PelbeRex.Finance.Services.Register.ServiceRegister.Do();
+            Mellatec.Coupons.Services.Register.ServiceRegister.Do();
             MellatecContext.Current.User = new BackgroundUser { UserId = 7, NativeName = "cashier" };
         }
 
@@ -126,6 +128,47 @@ namespace Erp.Tests
                 var error = Assert.Throws<MellatecException>(() => ((PayService)Kernel.GetService<IPayService>()).PayForCustomerOrder(db, User(customerId), prefix + "-0", 7, "cashier", true, null, null, null));
                 Assert.Equal("300.4.55", error.ErrorCode);
             }
+            Assert.Equal(100m, new CustomerBalanceService().GetCustomerBalance(customerId, "THB"));
+        }
+
+        // One order of 60 in status 20 (neither refused nor paid) whose goods come to 60, as PayForCustomerOrderByNew takes it.
+        private long CustomerWithOrderToPay(string prefix)
+        {
+            long customerId = CustomerWithOrders(prefix, 60m);
+            using (var db = new ErpEntities(erp))
+            {
+                var order = db.CustomerOrders.Include("CustomerOrderItems").Single(o => o.CustomerId == customerId);
+                order.Status = 20; order.TotalPayment = 60m;
+                order.CustomerOrderItems.Single().Status = 20;
+                db.SaveChanges();
+            }
+            return customerId;
+        }
+
+        [Fact]
+        public void AShopCouponThatCannotBeConsumedLeavesTheOrderUnpaid()
+        {
+            string prefix = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customerId = CustomerWithOrderToPay(prefix);
+            var couponId = Guid.NewGuid();
+            using (var db = new ErpEntities(erp))
+            {
+                // 10 off the goods, for customers of rank 1 and up: this customer is of rank 0.
+                db.Coupons.AddObject(SqlServerFixture.New<Coupon>(c =>
+                {
+                    c.UniqueId = couponId; c.SerialNumber = prefix; c.SecurityCode = "1234"; c.DiscountAmount = 10m; c.CouponStatusId = 5; c.MinRankId = 1;
+                    c.CouponConsumeRangeId = (byte)CouponConsumeRanges.TotalProduct; c.EffeectiveDate = DateTime.Now.AddDays(-1); c.ExpiredOn = DateTime.Now.AddDays(1);
+                }));
+                db.SaveChanges();
+            }
+
+            using (var db = new ErpEntities(erp))
+            {
+                var error = Assert.Throws<MellatecException>(() => ((PayService)Kernel.GetService<IPayService>()).PayForCustomerOrderByNew(db, User(customerId), prefix + "-0", 7, "cashier", true, couponId.ToString(), "1", null));
+                Assert.Equal("300.26.15", error.ErrorCode);
+            }
+            using (var db = new ErpEntities(erp))
+                Assert.Equal(0m, db.CustomerOrders.Single(o => o.CustomerId == customerId).PaidAmount);
             Assert.Equal(100m, new CustomerBalanceService().GetCustomerBalance(customerId, "THB"));
         }
     }

@@ -291,8 +291,9 @@ namespace PelbeRex.Finance.Services
                     }
                 }
                 catch (MellatecException ex)
-                { //无需抛出异常 ，logging运行时异常
+                { //记录后抛出：优惠券未使用，订单不能按已付处理
                     Mellatec.Trace.ServerSide.Instance.Info("使用优惠卷支付订单", ex.Message + "," + ex.StackTrace);
+                    throw;
                 }
               
                 #region 余额的付款方式支付订单
