@@ -1,8 +1,10 @@
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using Mellatec;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
+using Mellatec.Data.Marketing.SqlClient;
 using Mellatec.Data.SqlClient;
 using Mellatec.Finance.Contracts;
 using Mellatec.Server.Services;
@@ -23,13 +25,16 @@ namespace Erp.Tests
     public class Part021PayServiceTests
     {
         private readonly string erp;
+        private readonly string connectionString;
 
         public Part021PayServiceTests(SqlServerFixture sql)
         {
             erp = sql.Entity("PelbeRex_DevelopeModel");
+            connectionString = sql.ConnectionString;
             ExeConfiguration.Keep();
             SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
             SqlServerFixture.Configure("PelbeRex_DevelopeEntities", erp);
+            SqlServerFixture.Configure("Pelberex_MarketingEntities", sql.Entity("Pelberex_MarketingModel"));
             PelbeRex.Finance.Services.Register.ServiceRegister.Do();
             Mellatec.Coupons.Services.Register.ServiceRegister.Do();
             MellatecContext.Current.User = new BackgroundUser { UserId = 7, NativeName = "cashier" };
@@ -143,6 +148,40 @@ namespace Erp.Tests
                 db.SaveChanges();
             }
             return customerId;
+        }
+
+        [Fact]
+        public void AMarketingCouponTakesItsPriceOffTheOrderAndIsMarkedUsed()
+        {
+            string prefix = "M" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customerId = CustomerWithOrderToPay(prefix);
+            var couponId = Guid.NewGuid();
+            using (var mkdb = new Pelberex_MarketingEntities())
+            {
+                mkdb.CustomerCoupons.AddObject(SqlServerFixture.New<CustomerCoupons>(c =>
+                {
+                    c.Id = couponId; c.OwnerCustomerId = customerId; c.StatusId = 1; c.DiscountAmount = 10m; c.ExpiredOn = DateTime.Now.AddDays(1);
+                }));
+                mkdb.SaveChanges();
+            }
+            // The marketing database's answer for the order: the coupon, then its favourable price on the order.
+            using (var c = new SqlConnection(connectionString))
+            {
+                c.Open();
+                new SqlCommand(@"CREATE PROCEDURE [dbo].[GetMarketingCouponsForOrders] @OrderNo nvarchar(50), @CustomerCouponsId nvarchar(50)
+AS
+BEGIN
+    SELECT Id, StatusId FROM CustomerCoupons WHERE Id = @CustomerCouponsId
+    SELECT DiscountAmount AS FavPrice FROM CustomerCoupons WHERE Id = @CustomerCouponsId AND StatusId = 1
+END", c).ExecuteNonQuery();
+            }
+
+            using (var db = new ErpEntities(erp))
+                ((PayService)Kernel.GetService<IPayService>()).PayForCustomerOrderByNew(db, User(customerId), prefix + "-0", 7, "cashier", true, couponId.ToString(), "3", null);
+
+            Assert.Equal(50m, new CustomerBalanceService().GetCustomerBalance(customerId, "THB"));
+            using (var mkdb = new Pelberex_MarketingEntities())
+                Assert.Equal(prefix + "-0", mkdb.CustomerCoupons.Single(c => c.Id == couponId).OrderNo);
         }
 
         [Fact]

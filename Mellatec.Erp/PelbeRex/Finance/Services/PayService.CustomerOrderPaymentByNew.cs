@@ -213,6 +213,7 @@ namespace PelbeRex.Finance.Services
                                 { 
                                      current_doscount_amount+=(decimal)dr["FavPrice"]; 
                                 }
+                                discounat = current_doscount_amount;//营销券的优惠额即订单可减的FavPrice之和
                                 coupon_consume_range_id = 1;
                                 break;
                             }
