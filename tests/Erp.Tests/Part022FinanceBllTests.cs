@@ -29,8 +29,9 @@ namespace Erp.Tests
         {
             erp = sql.Entity("PelbeRex_DevelopeModel");
             ExeConfiguration.Keep();
-            // The contexts' default constructors open the connection string of their name from the program's configuration.
-            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", erp);
+            // The contexts' default constructors open the connection string of their name from the program's configuration
+            // (the ERP model's with MultipleActiveResultSets, as the programs' are: the settlement list reads while a query is open).
+            SqlServerFixture.Configure("PelbeRex_DevelopeEntities", erp.Replace("Password=stand-in", "Password=stand-in;MultipleActiveResultSets=True"));
             SqlServerFixture.Configure("PelbeRex_FinanceEntities", sql.Entity("PelbeRex_Finance"));
         }
 
@@ -55,6 +56,22 @@ namespace Erp.Tests
 
             using (var db = new ErpEntities(erp))
                 Assert.Equal(2, db.PurchaseOrders.Single(o => o.PurchaseOrderId == orderId).PurchaseFinancialStatuId);
+        }
+
+        [Fact]
+        public void SettlementListAnswersThePageAsked()
+        {
+            // A shop's three settled purchase orders (PurchaseGoodsStatuId 200), two a page: the second page holds the third.
+            long shopId = Math.Abs(Guid.NewGuid().GetHashCode());
+            string no = "PO-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var db = new ErpEntities(erp))
+            {
+                for (int i = 0; i < 3; i++)
+                    db.PurchaseOrders.AddObject(SqlServerFixture.New<PurchaseOrder>(o => { o.PurchaseOrderNo = no + "-" + i; o.ShopId = shopId; o.PurchaseGoodsStatuId = 200; }));
+                db.SaveChanges();
+            }
+
+            Assert.Equal(new[] { no + "-2" }, CustomerOrdersBLL.GetSettlementList(2, 2, shopId).Select(s => s.PurchaseOrderNO).ToArray());
         }
 
         [Fact]

@@ -53,7 +53,7 @@ namespace PelbeRex.Finance.Data
             List<SettlementMasters> result = new List<SettlementMasters>();
             using (ErpEntities db = new ErpEntities())
             {
-                foreach (var purOrder in db.PurchaseOrders.Where(e => e.ShopId == shopId && e.PurchaseGoodsStatuId == 200))
+                foreach (var purOrder in db.PurchaseOrders.Where(e => e.ShopId == shopId && e.PurchaseGoodsStatuId == 200).OrderBy(e => e.PurchaseOrderId).Skip((PageIndex - 1) * PageSize).Take(PageSize))
                 {
                     SettlementMasters item = new SettlementMasters();
 
