@@ -1,13 +1,16 @@
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using Mellatec;
 using Mellatec.Api.Domain;
 using Mellatec.Api.Enums;
+using Mellatec.Data.Marketing.SqlClient;
 using Mellatec.Data.SqlClient;
 using Mellatec.Finance.Contracts;
 using Mellatec.Server.Services;
 using PelbeRex.Finance.Services;
 using Xunit;
+using Coupon = Mellatec.Data.SqlClient.Coupon;
 using Customer = Mellatec.Data.SqlClient.Customer;
 using CustomerOrderItem = Mellatec.Data.SqlClient.CustomerOrderItem;
 using CustomerOrder = Mellatec.Data.SqlClient.CustomerOrder;
@@ -16,20 +19,24 @@ namespace Erp.Tests
 {
     /// <summary>
     /// 021's PayService on the SQL Server stand-in: paying several customer orders at once from the customer's
-    /// balance, with the balance service that register 010 binds.
+    /// balance, with the balance service that register 010 binds, and one order paid with a coupon (PayForCustomerOrderByNew, with the coupon service that register 011 binds).
     /// </summary>
     [Collection("SqlServer")]
     public class Part021PayServiceTests
     {
         private readonly string erp;
+        private readonly string connectionString;
 
         public Part021PayServiceTests(SqlServerFixture sql)
         {
             erp = sql.Entity("PelbeRex_DevelopeModel");
+            connectionString = sql.ConnectionString;
             ExeConfiguration.Keep();
             SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
             SqlServerFixture.Configure("PelbeRex_DevelopeEntities", erp);
+            SqlServerFixture.Configure("Pelberex_MarketingEntities", sql.Entity("Pelberex_MarketingModel"));
             PelbeRex.Finance.Services.Register.ServiceRegister.Do();
+            Mellatec.Coupons.Services.Register.ServiceRegister.Do();
             MellatecContext.Current.User = new BackgroundUser { UserId = 7, NativeName = "cashier" };
         }
 
@@ -126,6 +133,81 @@ namespace Erp.Tests
                 var error = Assert.Throws<MellatecException>(() => ((PayService)Kernel.GetService<IPayService>()).PayForCustomerOrder(db, User(customerId), prefix + "-0", 7, "cashier", true, null, null, null));
                 Assert.Equal("300.4.55", error.ErrorCode);
             }
+            Assert.Equal(100m, new CustomerBalanceService().GetCustomerBalance(customerId, "THB"));
+        }
+
+        // One order of 60 in status 20 (neither refused nor paid) whose goods come to 60, as PayForCustomerOrderByNew takes it.
+        private long CustomerWithOrderToPay(string prefix)
+        {
+            long customerId = CustomerWithOrders(prefix, 60m);
+            using (var db = new ErpEntities(erp))
+            {
+                var order = db.CustomerOrders.Include("CustomerOrderItems").Single(o => o.CustomerId == customerId);
+                order.Status = 20; order.TotalPayment = 60m;
+                order.CustomerOrderItems.Single().Status = 20;
+                db.SaveChanges();
+            }
+            return customerId;
+        }
+
+        [Fact]
+        public void AMarketingCouponTakesItsPriceOffTheOrderAndIsMarkedUsed()
+        {
+            string prefix = "M" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customerId = CustomerWithOrderToPay(prefix);
+            var couponId = Guid.NewGuid();
+            using (var mkdb = new Pelberex_MarketingEntities())
+            {
+                mkdb.CustomerCoupons.AddObject(SqlServerFixture.New<CustomerCoupons>(c =>
+                {
+                    c.Id = couponId; c.OwnerCustomerId = customerId; c.StatusId = 1; c.DiscountAmount = 10m; c.ExpiredOn = DateTime.Now.AddDays(1);
+                }));
+                mkdb.SaveChanges();
+            }
+            // The marketing database's answer for the order: the coupon, then its favourable price on the order.
+            using (var c = new SqlConnection(connectionString))
+            {
+                c.Open();
+                new SqlCommand(@"CREATE PROCEDURE [dbo].[GetMarketingCouponsForOrders] @OrderNo nvarchar(50), @CustomerCouponsId nvarchar(50)
+AS
+BEGIN
+    SELECT Id, StatusId FROM CustomerCoupons WHERE Id = @CustomerCouponsId
+    SELECT DiscountAmount AS FavPrice FROM CustomerCoupons WHERE Id = @CustomerCouponsId AND StatusId = 1
+END", c).ExecuteNonQuery();
+            }
+
+            using (var db = new ErpEntities(erp))
+                ((PayService)Kernel.GetService<IPayService>()).PayForCustomerOrderByNew(db, User(customerId), prefix + "-0", 7, "cashier", true, couponId.ToString(), "3", null);
+
+            Assert.Equal(50m, new CustomerBalanceService().GetCustomerBalance(customerId, "THB"));
+            using (var mkdb = new Pelberex_MarketingEntities())
+                Assert.Equal(prefix + "-0", mkdb.CustomerCoupons.Single(c => c.Id == couponId).OrderNo);
+        }
+
+        [Fact]
+        public void AShopCouponThatCannotBeConsumedLeavesTheOrderUnpaid()
+        {
+            string prefix = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            long customerId = CustomerWithOrderToPay(prefix);
+            var couponId = Guid.NewGuid();
+            using (var db = new ErpEntities(erp))
+            {
+                // 10 off the goods, for customers of rank 1 and up: this customer is of rank 0.
+                db.Coupons.AddObject(SqlServerFixture.New<Coupon>(c =>
+                {
+                    c.UniqueId = couponId; c.SerialNumber = prefix; c.SecurityCode = "1234"; c.DiscountAmount = 10m; c.CouponStatusId = 5; c.MinRankId = 1;
+                    c.CouponConsumeRangeId = (byte)CouponConsumeRanges.TotalProduct; c.EffeectiveDate = DateTime.Now.AddDays(-1); c.ExpiredOn = DateTime.Now.AddDays(1);
+                }));
+                db.SaveChanges();
+            }
+
+            using (var db = new ErpEntities(erp))
+            {
+                var error = Assert.Throws<MellatecException>(() => ((PayService)Kernel.GetService<IPayService>()).PayForCustomerOrderByNew(db, User(customerId), prefix + "-0", 7, "cashier", true, couponId.ToString(), "1", null));
+                Assert.Equal("300.26.15", error.ErrorCode);
+            }
+            using (var db = new ErpEntities(erp))
+                Assert.Equal(0m, db.CustomerOrders.Single(o => o.CustomerId == customerId).PaidAmount);
             Assert.Equal(100m, new CustomerBalanceService().GetCustomerBalance(customerId, "THB"));
         }
     }

@@ -213,6 +213,7 @@ namespace PelbeRex.Finance.Services
                                 { 
                                      current_doscount_amount+=(decimal)dr["FavPrice"]; 
                                 }
+                                discounat = current_doscount_amount;//营销券的优惠额即订单可减的FavPrice之和
                                 coupon_consume_range_id = 1;
                                 break;
                             }
@@ -291,8 +292,9 @@ namespace PelbeRex.Finance.Services
                     }
                 }
                 catch (MellatecException ex)
-                { //无需抛出异常 ，logging运行时异常
+                { //记录后抛出：优惠券未使用，订单不能按已付处理
                     Mellatec.Trace.ServerSide.Instance.Info("使用优惠卷支付订单", ex.Message + "," + ex.StackTrace);
+                    throw;
                 }
               
                 #region 余额的付款方式支付订单
