@@ -48,3 +48,15 @@ BEGIN
       AND EXISTS (SELECT 1 FROM dbo.ThirdPartyBalanceAuditCheckRecords c WHERE c.OutOrderNo = ThirdPartyPaymentRunningWaterRecords.OutOrderNo)
 END
 GO
+
+-- PayService.PayForCustomerOrderByNew: a marketing coupon (type 3) for the order. Table 0: the coupon; table 1: its
+-- favourable price on the order (FavPrice, summed as the discount), while the coupon is unused (StatusId 1).
+CREATE PROCEDURE [dbo].[GetMarketingCouponsForOrders]
+    @OrderNo nvarchar(50),
+    @CustomerCouponsId nvarchar(50)
+AS
+BEGIN
+    SELECT Id, StatusId FROM dbo.CustomerCoupons WHERE Id = @CustomerCouponsId
+    SELECT DiscountAmount AS FavPrice FROM dbo.CustomerCoupons WHERE Id = @CustomerCouponsId AND StatusId = 1
+END
+GO

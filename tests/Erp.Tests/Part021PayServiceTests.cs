@@ -164,18 +164,6 @@ namespace Erp.Tests
                 }));
                 mkdb.SaveChanges();
             }
-            // The marketing database's answer for the order: the coupon, then its favourable price on the order.
-            using (var c = new SqlConnection(connectionString))
-            {
-                c.Open();
-                new SqlCommand(@"CREATE PROCEDURE [dbo].[GetMarketingCouponsForOrders] @OrderNo nvarchar(50), @CustomerCouponsId nvarchar(50)
-AS
-BEGIN
-    SELECT Id, StatusId FROM CustomerCoupons WHERE Id = @CustomerCouponsId
-    SELECT DiscountAmount AS FavPrice FROM CustomerCoupons WHERE Id = @CustomerCouponsId AND StatusId = 1
-END", c).ExecuteNonQuery();
-            }
-
             using (var db = new ErpEntities(erp))
                 ((PayService)Kernel.GetService<IPayService>()).PayForCustomerOrderByNew(db, User(customerId), prefix + "-0", 7, "cashier", true, couponId.ToString(), "3", null);
 
