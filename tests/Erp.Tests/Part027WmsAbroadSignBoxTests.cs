@@ -64,6 +64,19 @@ namespace Erp.Tests
             Assert.Contains("编辑成功", PostForm(path, cookies, html, "txtExpressNo", "EXN" + name, "btnSave", "save"));
             using (var c = sql.Open())
                 Assert.Equal("EXN" + name, Scalar(c, "SELECT ExpressNo FROM [logistics].[TransnationalExpressOrders] WHERE TransnationalId = @p0", order));
+
+            // A step back from stocked out (25) goes to picking (11) and keeps the picking record.
+            using (var c = sql.Open())
+            {
+                Execute(c, "UPDATE [logistics].[TransnationalExpressOrders] SET StatuId = 25 WHERE TransnationalId = @p0", order);
+                Execute(c, "INSERT INTO [logistics].[TransnationalOrderOperationRecords] (UniqueId, OperationById, OperationByName, OperationTime, Remark, TransnationalId, TypeId) VALUES (@p0, 1, N'Picker', @p1, N'', @p2, 11)", Guid.NewGuid(), DateTime.Now, order);
+            }
+            Assert.Contains("返回上一步状态成功", Read(Send(path, cookies, Form(html) + "&" + Uri.EscapeDataString("ctl00$ContentPlaceHolder1$btnRoll") + "=roll")));
+            using (var c = sql.Open())
+            {
+                Assert.Equal(11, Convert.ToInt32(Scalar(c, "SELECT StatuId FROM [logistics].[TransnationalExpressOrders] WHERE TransnationalId = @p0", order)));
+                Assert.Equal(1, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [logistics].[TransnationalOrderOperationRecords] WHERE TransnationalId = @p0 AND TypeId = 11", order)));
+            }
         }
 
         [Fact]

@@ -582,10 +582,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             throw new Exception("收费配送单，请勿返回上一步");
                         }
                     }
-                    // These blocks run one after another and each one tests the updated StatuId.
-                    // An order at 25 moves to 11, 14 or 37. If it lands on 11 or 14, the later
-                    // blocks move it on to 10 in the same request, and the matching type-11 or
-                    // type-14 record is deleted as well.
+                    // Each step back moves the order one status only: an order at 25 moves to 11, 14
+                    // or 37 and stays there, and only an order that was at 11 or 14 moves on to 10.
                     if (expressOrder.StatuId == 5)
                     {
                         expressOrder.StatuId = 1;
@@ -642,7 +640,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             expressOrder.StockOutByName = null;
                         }
                     }
-                    if (expressOrder.StatuId == 11)
+                    else if (expressOrder.StatuId == 11)
                     {
                         expressOrder.StatuId = 10;
                         var operateRecord = db.TransnationalOrderOperationRecords.FirstOrDefault(p => p.TypeId == 11 && p.TransnationalId == expressOrder.TransnationalId);
@@ -651,7 +649,7 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             db.TransnationalOrderOperationRecords.DeleteObject(operateRecord);
                         }
                     }
-                    if (expressOrder.StatuId == 14)//已拣货
+                    else if (expressOrder.StatuId == 14)//已拣货
                     {
                         expressOrder.StatuId = 10;
                         var operateRecord = db.TransnationalOrderOperationRecords.FirstOrDefault(p => p.TypeId == 14 && p.TransnationalId == expressOrder.TransnationalId);
