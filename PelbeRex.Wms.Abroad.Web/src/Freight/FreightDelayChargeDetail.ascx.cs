@@ -580,6 +580,10 @@ namespace PelbeRex.Wms.Abroad.Web.Freight
                     if (db.SaveChanges() > 0)
                     {
                         SetHiddenValueEmpty();
+                        if (freeTruckList.Count() > 0)
+                        {
+                            Kernel.GetService<IFinanceService>().BatchCreateFeeTruck(freeTruckList);
+                        }
                         msg.Show("成功扣取客户运费", MessageBox.Style.Success);
                         if (OnConsumeFreightHappened != null)
                         {
