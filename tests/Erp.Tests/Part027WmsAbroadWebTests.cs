@@ -604,6 +604,8 @@ namespace Erp.Tests
                 "&" + Uri.EscapeDataString(Field(html, "ddlCollectStatu")) + "=10&" + Uri.EscapeDataString(Field(html, "rblFreightType")) + "=1&" + Uri.EscapeDataString(Field(html, "btnSearch")) + "=search", out answer);
             Assert.Contains("<tr><td>CB" + tag + "</td>", html);
             Assert.DoesNotContain("CA" + tag, html);
+            // The pager counts the rows found.
+            Assert.Contains("<span class=\"total\">1 / 1</span>", html);
         }
             [Fact]
         public void CheckTransferAbroadBox_confirms_a_received_box_to_its_transfer_warehouse_and_refuses_it_again()

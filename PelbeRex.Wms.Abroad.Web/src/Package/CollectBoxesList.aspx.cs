@@ -79,6 +79,7 @@ namespace PelbeRex.Wms.Abroad.Web.Package
             litTotalVolume.Text = box.Count() > 0 ? box.Sum(p => p.TotalVolume == null ? 0 : p.TotalVolume.Value).ToString() : "0";
 
             rptList.DataBind();
+            Pager1.TotalRecords = total;
         }
 
         /// <summary>
