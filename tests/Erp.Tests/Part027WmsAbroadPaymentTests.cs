@@ -40,6 +40,8 @@ namespace Erp.Tests
             using (var c = sql.Open())
             {
                 NewWarehouse(c, ware, "Mine-" + name, userId);
+                // The user's own warehouse comes first in the warehouse lists, before the branch.
+                Execute(c, "UPDATE [dbo].[Warehouses] SET SortOrder = 0 WHERE WarehouseId = @p0", ware);
                 // The page sends to the branch warehouse 25 and offers the couriers of Cambodia (KH).
                 if (Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[Warehouses] WHERE WarehouseId = 25")) == 0)
                     NewWarehouse(c, 25, "Branch", null);
@@ -68,8 +70,9 @@ namespace Erp.Tests
             }
             var cookies = SignedIn(name);
 
-            // The user's warehouse's transfers waiting to be sent (status 1) list the seeded one.
+            // The user's warehouse's transfers waiting to be sent (status 1) to the default target, the branch, list the seeded one.
             string html = Read(Send("SignBox/TransferAbroadBoxList.aspx", cookies));
+            Assert.Contains("TR-" + name, html);
             html = PostForm("SignBox/TransferAbroadBoxList.aspx", cookies, html, "ddlWarehouse", ware.ToString(), "rblStatu", "1", "btnSearch", "search");
             Assert.Contains("TR-" + name, html);
             string[] form = { "ddlWarehouse", ware.ToString(), "rblStatu", "1", "cbItem", transfer.ToString(), "ddlTrwareId", "25", "ddlCompany", company.ToString(),

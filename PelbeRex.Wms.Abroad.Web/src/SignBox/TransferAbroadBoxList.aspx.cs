@@ -44,10 +44,11 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                 {
                     BindCurrency();
                     BindStatu();
-                    // Runs after BindStatu so the list is filtered by the default status 1.
-                    BindData(0);
                     ddlTrwareId.SelectedValue = "25";
                     ddlTargetWareId.SelectedValue = "25";
+                    // Runs after BindStatu and the target warehouse's default so the list is
+                    // filtered by the default status 1 and target warehouse 25.
+                    BindData(0);
                     // No country code is passed, so couriers are loaded for the default country.
                     BindCompany(null);
                     // Runs after the warehouse drop-down default is set, because it reads that
