@@ -137,5 +137,26 @@ namespace Erp.Tests
 
             Assert.Equal("Dara 请选择 请选择", string.Join(" ", chosen));
         }
+
+        [Fact]
+        public void TheOrganizationsListReadsTheChosenOrganizationsUniqueId()
+        {
+            Guid unique = Guid.NewGuid();
+            int organization;
+            using (var connection = sql.Open())
+            {
+                organization = Convert.ToInt32(new SqlCommand("SELECT ISNULL(MAX(OrganizationId), 0) + 1 FROM dbo.Organizations", connection).ExecuteScalar());
+                var insert = new SqlCommand("INSERT INTO dbo.Organizations (OrganizationId, CnName, DeletionStateCode, ParentId, UniqueId) VALUES (@id, N'Agent', 0, 0, @unique)", connection);
+                insert.Parameters.AddWithValue("@id", organization);
+                insert.Parameters.AddWithValue("@unique", unique);
+                insert.ExecuteNonQuery();
+            }
+            var list = new OrganizationsDropDownList();
+            new Page().Controls.Add(list);
+            typeof(Control).GetMethod("OnInit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+            list.SelectedValue = organization.ToString();
+
+            Assert.Equal(unique, list.SelectedOrganizationId);
+        }
     }
 }

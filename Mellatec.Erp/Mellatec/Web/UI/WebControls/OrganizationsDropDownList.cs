@@ -76,8 +76,8 @@ namespace Mellatec.Web.UI.WebControls
         }
 
         /// <summary>
-        /// Item values are integer organization ids, so new Guid(SelectedValue) throws a
-        /// FormatException for any selected item.
+        /// The UniqueId of the selected organization (item values are its integer
+        /// OrganizationId); Guid.Empty when none is selected.
         /// </summary>
         public Guid SelectedOrganizationId
         {
@@ -87,7 +87,7 @@ namespace Mellatec.Web.UI.WebControls
                 {
                     return Guid.Empty;
                 }
-                return new Guid(this.SelectedValue);
+                return orgList.First(p => p.OrganizationId == int.Parse(this.SelectedValue)).UniqueId ?? Guid.Empty;
             }
             set
             {
