@@ -284,6 +284,10 @@ namespace Erp.Tests
                 db.StockOutCollectBoxes.AddObject(collect);
                 foreach (var (warehouse, weight) in new[] { (2, 10m), (2, 5m), (3, 4m) })
                     db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(b => { b.CollectUniqueId = collect.UniqueId; b.WarehouseId = warehouse; b.AbroadBoxWeight = weight; b.AbroadBoxVolume = 0.1m; }));
+                // A child package's box of a warehouse that the main package holds none of: its link carries the child's weight.
+                var child = SqlServerFixture.New<StockOutCollectBox>(c => { c.ParentId = collect.UniqueId; c.DeletionStateCode = 0; });
+                db.StockOutCollectBoxes.AddObject(child);
+                db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(b => { b.CollectUniqueId = child.UniqueId; b.WarehouseId = 5; b.AbroadBoxWeight = 6m; b.AbroadBoxVolume = 0.2m; }));
                 db.AsyncProcessingRecords.AddObject(task);
                 db.SaveChanges();
             }
@@ -293,8 +297,9 @@ namespace Erp.Tests
             using (var db = new ErpEntities())
             {
                 var links = db.StockOutCollect2ReceiveRecords.Where(l => l.CollectUniqueId == collect.UniqueId).ToList();
-                Assert.Equal(new[] { 2, 3 }, links.Select(l => l.TargetWarehouseId.Value).OrderBy(w => w));
+                Assert.Equal(new[] { 2, 3, 5 }, links.Select(l => l.TargetWarehouseId.Value).OrderBy(w => w));
                 Assert.Equal(15m, links.Single(l => l.TargetWarehouseId == 2).Weight);
+                Assert.Equal(6m, links.Single(l => l.TargetWarehouseId == 5).Weight);
                 var receiptId = links[0].RecordId.Value;
                 var receipt = db.AbroadReceiveRecords.Single(r => r.RecordId == receiptId);
                 Assert.Equal(7, receipt.WarehouseId);

@@ -168,10 +168,9 @@ namespace PelbeRex.Wms.Services
                                                                }
                                                                else
                                                                {
-                                                                   // Only boxes directly under this package are summed
-                                                                   // here, not those of child packages, even though the
-                                                                   // warehouse list above also includes child boxes.
-                                                                   var boxs = db.StockOutBoxes.Where(p => p.WarehouseId == waId && p.CollectUniqueId == collect.UniqueId && !p.TargetWarehouseId.HasValue).ToList();
+                                                                   // The boxes of this package and of its child packages are
+                                                                   // summed, as the warehouse list above takes them.
+                                                                   var boxs = db.StockOutBoxes.Where(p => p.WarehouseId == waId && (p.CollectUniqueId == collect.UniqueId || db.StockOutCollectBoxes.Any(c => c.UniqueId == p.CollectUniqueId && c.ParentId == collect.UniqueId)) && !p.TargetWarehouseId.HasValue).ToList();
                                                                    //计算重量体积
                                                                    var addWe = boxs.Sum(p =>p.AbroadBoxWeight.HasValue ? p.AbroadBoxWeight.Value : 0);
                                                                    var v = boxs.Sum(p => p.AbroadBoxVolume.HasValue ? p.AbroadBoxVolume.Value : 0);
