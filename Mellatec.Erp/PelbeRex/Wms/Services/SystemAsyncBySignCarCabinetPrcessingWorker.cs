@@ -275,6 +275,7 @@ namespace PelbeRex.Wms.Services
                                         }
                                         catch (Exception ex)
                                         {
+                                            db.DiscardChanges();
                                             _bw.ReportProgress(percentComplete,
                                                 string.Format(
                                                     "BussinessId:{0},柜号确认签收异常：{1}",
