@@ -550,5 +550,51 @@ namespace Erp.Tests
             using (var db = new ErpEntities())
                 Assert.Equal(1, db.StockOutOrders.Count(o => o.CustomerCode == "CEV1"));
         }
+
+        [Fact]
+        public void VvipParcelWorkerMakesNoOrderForAGroupWhoseGoodsWentOutAlreadyAndLeavesItsRecordOpen()
+        {
+            var record = SqlServerFixture.New<PackageCombineRecord>(r =>
+            {
+                r.CustomerCode = "CVV1"; r.WarehouseId = (int)Warehouses.CA美东仓; r.IsEnd = true;
+                r.StartTime = DateTime.Now.AddDays(-5); r.EndTime = DateTime.Now.AddDays(-1);
+            });
+            using (var db = new ErpEntities())
+            {
+                var shelf = Shelf(db);
+                db.Customers.AddObject(SqlServerFixture.New<Customer>(c => { c.CustomerCode = "CVV1"; c.CustomerName = "Somchai"; }));
+                db.VVipUser2Customers.AddObject(SqlServerFixture.New<VVipUser2Customer>(v => v.VVipCode = "VV1"));
+                var express = SqlServerFixture.New<ExpressOrder>(e => { e.ExpressNo = "VV" + Guid.NewGuid().ToString("N").Substring(0, 10); e.CustomerCode = "CVV1"; e.WarehouseId = record.WarehouseId; });
+                db.PackageCombineRecords.AddObject(record);
+                db.TransportPackages.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.TransportPackage>(p =>
+                {
+                    p.ExpressNo = express.ExpressNo; p.CombinedShippingIdentifier = record.UniqueId; p.CustomerCode = "CVV1";
+                    p.WarehouseId = record.WarehouseId; p.DistrictId = 4; p.ReceiverName = "Somchai";
+                }));
+                db.ExpressOrders.AddObject(express);
+                db.SaveChanges();
+                // The group's only goods went out already: nothing is left to ship.
+                var stockIn = SqlServerFixture.New<StockInOrder>(s =>
+                {
+                    s.StockInSerialNo = "SV" + Guid.NewGuid().ToString("N").Substring(0, 10); s.ExpressOrderId = express.ExpressOrderId;
+                    s.CustomerCode = "CVV1"; s.WarehouseId = record.WarehouseId; s.LocationId = shelf; s.StockOutStatuId = (byte)StockOutStatus.已出库;
+                });
+                db.StockInOrders.AddObject(stockIn);
+                db.TempStockInOrders.AddObject(SqlServerFixture.New<TempStockInOrder>(t =>
+                {
+                    t.StockInOrderUniqueId = stockIn.UniqueId; t.StockInSerialNo = stockIn.StockInSerialNo; t.ExpressOrderId = express.ExpressOrderId;
+                    t.CustomerCode = "CVV1"; t.WarehouseId = record.WarehouseId; t.VipCode = "VV1"; t.TransnationalFreightTypes = "1"; t.CreatedOn = DateTime.Now;
+                }));
+                db.SaveChanges();
+            }
+
+            new AutoCreateStockOutByVvipUserPackage().Run(Worker());
+
+            using (var db = new ErpEntities())
+            {
+                Assert.Equal(0, db.StockOutOrders.Count(o => o.CustomerCode == "CVV1"));
+                Assert.Null(db.PackageCombineRecords.Single(r => r.UniqueId == record.UniqueId).StockOutOn);
+            }
+        }
     }
 }
