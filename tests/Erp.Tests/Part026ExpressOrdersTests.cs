@@ -520,6 +520,27 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void A_COD_settlement_in_a_currency_neither_the_customers_nor_KHR_is_left_unsettled_beside_a_settled_one()
+        {
+            string key = "excodthb" + Guid.NewGuid().ToString("N");
+            long customerId = Customer(key);
+            var usd = CollectedCodOrder(key, customerId, 50.0m);
+            var thb = CollectedCodOrder(key, customerId, 30.0m);
+            Scalar("UPDATE dbo.BusinessExpressExtends SET CodCurrencyCode = 'THB' WHERE ExpressId = @id", new SqlParameter("@id", thb));
+
+            client.GetAsync("api/ExpresseCodSettlement").Wait();
+            Mellatec.Server.Services.MellatecContext.Current.User = new Mellatec.Api.Domain.BackgroundUser { UserId = 0, NativeName = "SYS" };
+            var applied = JObject.Parse(client.GetAsync("api/AutoApplyCodSettlement").Result.Content.ReadAsStringAsync().Result);
+
+            Assert.True(applied["ErrCode"].Type == JTokenType.Null, "applied: " + applied);
+            using (var db = new Mellatec.Data.SqlClient.ErpEntities())
+            {
+                Assert.NotNull(db.Express2AgentSettlements.Single(s => s.ExpressId == usd).SettmentOn);
+                Assert.Null(db.Express2AgentSettlements.Single(s => s.ExpressId == thb).SettmentOn);
+            }
+        }
+
+        [Fact]
         public void The_COD_detail_requests_list_the_customers_own_newest_first()
         {
             string key = "excodrec" + Guid.NewGuid().ToString("N"), other = "excodoth" + Guid.NewGuid().ToString("N");

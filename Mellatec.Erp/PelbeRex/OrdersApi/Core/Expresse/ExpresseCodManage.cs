@@ -256,6 +256,12 @@ namespace PelbeRex.OrdersApi.Core.Expresse
                             {
                                 throw new MellatecException("该单已经结算，请勿重复结算");
                             }
+                            // An item in a currency that is neither the customer's default nor KHR has no
+                            // rate here: it stays unsettled, its freight unstamped, rather than settled for 0.
+                            if (item.CurrencyCode != agentcustomer.DefaultCurrencyCode && item.CurrencyCode != "KHR")
+                            {
+                                continue;
+                            }
 
                             var express = db.BusinessExpresses.FirstOrDefault(x => x.ExpressId == item.ExpressId) ?? throw new MellatecException("未找到快递单号");
                             var extend = db.BusinessExpressExtends.FirstOrDefault(x => x.ExpressId == item.ExpressId);
@@ -280,9 +286,7 @@ namespace PelbeRex.OrdersApi.Core.Expresse
                             {
                                 // KHR amounts are divided by a fixed 4150 and rounded through
                                 // UnitGoodsPrice as USD. For example, 41500 KHR becomes 10 before
-                                // rounding. A currency that matches neither this nor the
-                                // customer's default adds 0 to the total, but it still gets a
-                                // zero-amount detail row and is still stamped as settled.
+                                // rounding.
                                 tempAmount = AmountCurrencyConvert.UnitGoodsPrice(item.SettAmount.Value / (decimal)(4150.0), "USD");
                             }
                             amount += tempAmount;
