@@ -442,9 +442,9 @@ namespace Erp.Tests
         /// <summary>
         /// A customer whose settlement agent has a contract or cost rule (type 1, or contract_type) and a default customer rule
         /// (type 2), each with one price of its own for a freight type (and box category) by weight from 0 to 100, its row ids
-        /// id and id + 1.
+        /// id and id + 1 (by volume with mode 2).
         /// </summary>
-        void AgentCustomer(string code, byte id, decimal customer_price, decimal contract_price, byte freight_type = 1, byte? category = null, int contract_type = 1, Action<Customer> set = null)
+        void AgentCustomer(string code, byte id, decimal customer_price, decimal contract_price, byte freight_type = 1, byte? category = null, int contract_type = 1, Action<Customer> set = null, byte mode = 1)
         {
             Guid agent = Guid.NewGuid(), contract = Guid.NewGuid(), tariff = Guid.NewGuid(), template = Guid.NewGuid();
             using (var db = new ErpEntities())
@@ -454,7 +454,7 @@ namespace Erp.Tests
             }
             Exec("INSERT INTO crm.Agents2SettlementCustomer (CustomerId, AgentId) SELECT CustomerId, @p0 FROM CRM.Customers WHERE CustomerCode = @p1", agent, code);
             Exec("INSERT INTO dbo.Agent2FreightRules (UniqueId, AgentId, DeletionStateCode, IsDefault, RuleTypeId) VALUES (@p0, @p1, 0, 0, @p3), (@p2, @p1, 0, 1, 2)", contract, agent, tariff, contract_type);
-            Exec("INSERT INTO dbo.AgentFreightTemplates (UniqueId, FreightCalculateModeId, FreightTypeId) VALUES (@p0, 1, @p1)", template, freight_type);
+            Exec("INSERT INTO dbo.AgentFreightTemplates (UniqueId, FreightCalculateModeId, FreightTypeId) VALUES (@p0, @p2, @p1)", template, freight_type, mode);
             Exec("INSERT INTO dbo.Agent2FreightTemplatePriceDetails (ID, DeletionStateCode, StartValue, EndValue, Price, RuleId, TemplateId, CategoryId) VALUES (@p0, 0, 0, 100, @p1, @p2, @p3, @p7), (@p4, 0, 0, 100, @p5, @p6, @p3, @p7)",
                 id, customer_price, tariff, template, (byte)(id + 1), contract_price, contract, category);
         }
@@ -526,6 +526,33 @@ namespace Erp.Tests
                 Assert.Null(ChinaSide(db, code + "-3").ShouldIncomeCN2THFreightAmount);
                 Assert.Null(ChinaSide(db, refused + "-1").ShouldIncomeCN2THFreightAmount);
             }
+        }
+
+        [Fact]
+        public void TransportBoxPriceAddsTheLocalQuoteToAContractedVolumeBoxWhoseOtherRowHasNoSides()
+        {
+            string code = "TV" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            AgentCustomer(code, 31, 250, 200, mode: 2);
+            // The workers' master agent's default rule, by which a customer without a contract of its own is priced by volume.
+            Guid master = Guid.NewGuid(), template = Guid.NewGuid();
+            Exec("INSERT INTO dbo.Agent2FreightRules (UniqueId, AgentId, DeletionStateCode, IsDefault, RuleTypeId) VALUES (@p0, '9F9BDC18-3D93-49E8-9DBD-11A6048137CC', 0, 1, 2)", master);
+            Exec("INSERT INTO dbo.AgentFreightTemplates (UniqueId, FreightCalculateModeId, FreightTypeId) VALUES (@p0, 2, 1)", template);
+            Exec("INSERT INTO dbo.Agent2FreightTemplatePriceDetails (ID, DeletionStateCode, StartValue, EndValue, Price, RuleId, TemplateId) VALUES (33, 0, 0, 100, 300, @p0, @p1)", master, template);
+            // The local delivery quote, 20 whatever the box.
+            Exec("CREATE TYPE [dbo].[udt_ExpressItemData] AS TABLE (PackageCount int, PackageLength decimal(18,4), PackageWidth decimal(18,4), PackageHeight decimal(18,4), Weight decimal(18,4), ItemTypeId tinyint)");
+            Exec("CREATE PROCEDURE [dbo].[GetExpressPackageEstimateFreight2023] @FromWareId bigint, @ToWareId bigint, @SourceId tinyint, @udt_ExpressItemData [dbo].[udt_ExpressItemData] READONLY AS BEGIN SELECT 100 AS Code, 20 AS Freight, 1 AS ModeId, 0 AS ModeAmount, 0 AS IsAbroad END");
+            using (var db = new ErpEntities())
+            {
+                // 60 kg in 0.3 m3, measured without its sides.
+                Box(db, code + "-1", code, 60, 60, 0.3m);
+                db.SaveChanges();
+            }
+
+            WorkerServerRun.Run(sql, typeof(PelbeRex.Wms.Services.AutoCalculateTransportPackageBoxPrice2018).FullName);
+
+            using (var db = new ErpEntities())
+                // 0.306 m3 (0.3 and 2%) at 300, and the local quote.
+                Assert.Equal(111.8m, ChinaSide(db, code + "-1").ShouldIncomeCN2THFreightAmount);
         }
 
         [Fact]

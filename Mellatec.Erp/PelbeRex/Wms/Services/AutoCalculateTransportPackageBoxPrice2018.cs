@@ -970,7 +970,7 @@ namespace PelbeRex.Wms.Services
                                                 ExpressService service = new ExpressService();
                                                 var listExItem = new List<ExpressPackageItemDomin>();
 
-                                                var itemTemp = new ExpressPackageItemDomin() { Weight = weitght, PackageHeight = (decimal)transportBox.BoxHeight, PackageWidth = (decimal)transportBox.BoxWidth, PackageLength = (decimal)transportBox.BoxLength, PackageCount = 1, ItemTypeId = 1};
+                                                var itemTemp = new ExpressPackageItemDomin() { Weight = weitght, PackageHeight = transportBox.BoxHeight ?? 0, PackageWidth = transportBox.BoxWidth ?? 0, PackageLength = transportBox.BoxLength ?? 0, PackageCount = 1, ItemTypeId = 1};
 
                                                 listExItem.Add(itemTemp);
 
