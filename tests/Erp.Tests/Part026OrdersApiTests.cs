@@ -1234,10 +1234,12 @@ namespace Erp.Tests
                 foreach (string customer in new[] { "FA" + tag, "FB" + tag })
                     db.Customers.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.Customer>(c => { c.CustomerCode = customer; c.DefaultCurrencyCode = "THB"; }));
                 // Each box as its two rows: the sent one at its warehouse (with its target) and the one at the target warehouse.
-                foreach (var box in new[] { new { No = "FA" + tag, From = from, Customer = "FA" + tag }, new { No = "FB" + tag, From = from, Customer = "FB" + tag }, new { No = "FX" + tag, From = to + 1, Customer = "FA" + tag } })
+                // FV: 60 kg in 0.3 m3, measured without its sides, priced by volume.
+                foreach (var box in new[] { new { No = "FA" + tag, From = from, Customer = "FA" + tag, Weight = 10m, Volume = 0.01m }, new { No = "FB" + tag, From = from, Customer = "FB" + tag, Weight = 10m, Volume = 0.01m },
+                    new { No = "FX" + tag, From = to + 1, Customer = "FA" + tag, Weight = 10m, Volume = 0.01m }, new { No = "FV" + tag, From = from, Customer = "FB" + tag, Weight = 60m, Volume = 0.3m } })
                     foreach (int? target in new int?[] { to, null })
                         db.StockOutBoxes.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.StockOutBox>(b => { b.BoxSerialNo = box.No; b.CustomerCode = box.Customer; b.WarehouseId = target == null ? to : box.From; b.TargetWarehouseId = target;
-                            b.TranationalFreightTypeId = 1; b.CalculateFreightTypeId = 10; b.BoxWeight = 10; b.BoxVolume = 0.01m; b.CreatedOn = DateTime.Now; }));
+                            b.TranationalFreightTypeId = 1; b.CalculateFreightTypeId = 10; b.BoxWeight = box.Weight; b.BoxVolume = box.Volume; b.CreatedOn = DateTime.Now; }));
                 db.SaveChanges();
             }
             // FA's own rule at 4 a kg; FB's agent's default customer rule at 3 a kg and its contract at 2.
@@ -1246,9 +1248,16 @@ namespace Erp.Tests
             Execute("INSERT INTO dbo.Agent2FreightRules (UniqueId, AgentId, DeletionStateCode, IsDefault, RuleTypeId) VALUES (@tariff, @agent, 0, 1, 2), (@contract, @agent, 0, 0, 1)",
                 new SqlParameter("@tariff", tariff), new SqlParameter("@agent", agent), new SqlParameter("@contract", contract));
             Execute("INSERT INTO dbo.AgentFreightTemplates (UniqueId, FreightCalculateModeId, FreightTypeId) VALUES (@template, 1, 1)", new SqlParameter("@template", template));
-            Execute("DELETE FROM dbo.Agent2FreightTemplatePriceDetails WHERE ID IN (41, 42, 43)");
+            Execute("DELETE FROM dbo.Agent2FreightTemplatePriceDetails WHERE ID IN (41, 42, 43, 44, 45)");
             Execute("INSERT INTO dbo.Agent2FreightTemplatePriceDetails (ID, DeletionStateCode, StartValue, EndValue, Price, RuleId, TemplateId) VALUES (41, 0, 0, 100, 4, @own, @template), (42, 0, 0, 100, 3, @tariff, @template), (43, 0, 0, 100, 2, @contract, @template)",
                 new SqlParameter("@own", own), new SqlParameter("@tariff", tariff), new SqlParameter("@contract", contract), new SqlParameter("@template", template));
+            // By volume: the rule of every customer without a company's contract at 300 a m3, FB's agent's contract at 200; the local delivery quote 20 whatever the box.
+            Guid volume = Guid.NewGuid();
+            Execute("INSERT INTO dbo.AgentFreightTemplates (UniqueId, FreightCalculateModeId, FreightTypeId) VALUES (@volume, 2, 1)", new SqlParameter("@volume", volume));
+            Execute("INSERT INTO dbo.Agent2FreightTemplatePriceDetails (ID, DeletionStateCode, StartValue, EndValue, Price, RuleId, TemplateId) VALUES (44, 0, 0, 100, 300, 'A7B29ED5-B5FB-4B47-BFF1-3005FC62D15F', @volume), (45, 0, 0, 100, 200, @contract, @volume)",
+                new SqlParameter("@contract", contract), new SqlParameter("@volume", volume));
+            Execute("CREATE TYPE [dbo].[udt_ExpressItemData] AS TABLE (PackageCount int, PackageLength decimal(18,4), PackageWidth decimal(18,4), PackageHeight decimal(18,4), Weight decimal(18,4), ItemTypeId tinyint)");
+            Execute("CREATE PROCEDURE [dbo].[GetExpressPackageEstimateFreight2023] @FromWareId bigint, @ToWareId bigint, @SourceId tinyint, @udt_ExpressItemData [dbo].[udt_ExpressItemData] READONLY AS BEGIN SELECT 100 AS Code, 20 AS Freight, 1 AS ModeId, 0 AS ModeAmount, 0 AS IsAbroad END");
             Func<string, JObject> post = box =>
             {
                 string model = new JObject { ["StatusNodeType"] = 1, ["StatusNodeValue"] = new JObject { ["ValueString"] = box }, ["CreatedOn"] = DateTime.Now }.ToString();
@@ -1257,6 +1266,7 @@ namespace Erp.Tests
             };
 
             Assert.Equal("200 Success", (int)post("FA" + tag)["Status"] + " " + (string)post("FB" + tag)["Message"]);
+            Assert.Equal(200, (int)post("FV" + tag)["Status"]);
             var refused = post("FX" + tag);
 
             Assert.Equal(403, (int)refused["Status"]);
@@ -1264,7 +1274,8 @@ namespace Erp.Tests
             using (var db = new Mellatec.Data.SqlClient.ErpEntities())
             {
                 Func<string, decimal?> charged = no => db.StockOutBoxes.Single(b => b.BoxSerialNo == no && b.TargetWarehouseId == null).ShouldIncomeCN2THFreightAmount;
-                Assert.Equal(new decimal?[] { 40, 30, null }, new[] { charged("FA" + tag), charged("FB" + tag), charged("FX" + tag) });
+                // FV: 0.3 m3 (not marked up, the report's box sync does not hold it) at 300, and the local quote.
+                Assert.Equal(new decimal?[] { 40, 30, null, 110 }, new[] { charged("FA" + tag), charged("FB" + tag), charged("FX" + tag), charged("FV" + tag) });
                 Assert.Equal(20m, db.StockOutBoxes2Settlements.Single(s => s.BoxSerialNo == "FB" + tag).SettlementCost);
                 Assert.False(db.StockOutBoxes2Settlements.Any(s => s.BoxSerialNo == "FA" + tag));
             }

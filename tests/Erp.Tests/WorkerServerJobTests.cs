@@ -529,7 +529,7 @@ namespace Erp.Tests
         }
 
         [Fact]
-        public void TransportBoxPriceAddsTheLocalQuoteToAContractedVolumeBoxWhoseOtherRowHasNoSides()
+        public void TransportAndOnlineShoppingBoxPricesAddTheLocalQuoteToAContractedVolumeBoxWhoseOtherRowHasNoSides()
         {
             string code = "TV" + Guid.NewGuid().ToString("N").Substring(0, 8);
             AgentCustomer(code, 31, 250, 200, mode: 2);
@@ -543,16 +543,21 @@ namespace Erp.Tests
             Exec("CREATE PROCEDURE [dbo].[GetExpressPackageEstimateFreight2023] @FromWareId bigint, @ToWareId bigint, @SourceId tinyint, @udt_ExpressItemData [dbo].[udt_ExpressItemData] READONLY AS BEGIN SELECT 100 AS Code, 20 AS Freight, 1 AS ModeId, 0 AS ModeAmount, 0 AS IsAbroad END");
             using (var db = new ErpEntities())
             {
-                // 60 kg in 0.3 m3, measured without its sides.
+                // 60 kg in 0.3 m3, measured without its sides: a transport box and an online-shopping one.
                 Box(db, code + "-1", code, 60, 60, 0.3m);
+                Box(db, code + "-2", code, 1, 60, 0.3m);
                 db.SaveChanges();
             }
 
             WorkerServerRun.Run(sql, typeof(PelbeRex.Wms.Services.AutoCalculateTransportPackageBoxPrice2018).FullName);
+            WorkerServerRun.Run(sql, typeof(PelbeRex.Wms.Services.AutoCalculateTransportBoxPrice2023).FullName);
 
             using (var db = new ErpEntities())
+            {
                 // 0.306 m3 (0.3 and 2%) at 300, and the local quote.
                 Assert.Equal(111.8m, ChinaSide(db, code + "-1").ShouldIncomeCN2THFreightAmount);
+                Assert.Equal(111.8m, ChinaSide(db, code + "-2").ShouldIncomeCN2THFreightAmount);
+            }
         }
 
         [Fact]

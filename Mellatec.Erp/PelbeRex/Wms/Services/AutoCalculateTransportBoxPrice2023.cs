@@ -730,9 +730,8 @@ namespace PelbeRex.Wms.Services
 
                                         // For contract volume pricing, the domestic freight is
                                         // added to the customer amount and the settlement is set
-                                        // equal to it. The stored edge values must be non-null
-                                        // here, otherwise .Value throws. tiji_money is volume × 5,
-                                        // converted to the customer's currency.
+                                        // equal to it. An edge that the box lacks is quoted as 0.
+                                        // tiji_money is volume × 5, converted to the customer's currency.
                                         if (priceId == 5)//按体积方式
                                         {
                                             //运费规则
@@ -741,9 +740,9 @@ namespace PelbeRex.Wms.Services
                                             items.Add(new ExpressPackageItemDomin()
                                             {
                                                 Weight = realWeight,
-                                                PackageHeight = transportBox.BoxHeight.Value,
-                                                PackageWidth = transportBox.BoxWidth.Value,
-                                                PackageLength = transportBox.BoxLength.Value,
+                                                PackageHeight = transportBox.BoxHeight ?? 0,
+                                                PackageWidth = transportBox.BoxWidth ?? 0,
+                                                PackageLength = transportBox.BoxLength ?? 0,
                                                 PackageCount = 1,
                                                 ItemTypeId = 1
                                             });

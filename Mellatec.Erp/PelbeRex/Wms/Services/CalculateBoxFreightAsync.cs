@@ -825,13 +825,13 @@ namespace PelbeRex.Wms.Services
                                         {
                                             var e2 = new ExpressService();
                                             var items = new List<ExpressPackageItemDomin> {
-                                            new ExpressPackageItemDomin { Weight=boxWeight,PackageHeight=transportBox.BoxHeight.Value,PackageWidth=transportBox.BoxWidth.Value,PackageLength=transportBox.BoxLength.Value,PackageCount=1,ItemTypeId=1}
+                                            new ExpressPackageItemDomin { Weight=boxWeight,PackageHeight=transportBox.BoxHeight ?? 0,PackageWidth=transportBox.BoxWidth ?? 0,PackageLength=transportBox.BoxLength ?? 0,PackageCount=1,ItemTypeId=1}
                                             };
                                             decimal costfreight = 0;
                                             decimal retprice = 0;
                                             var isFirst = false;
-                                            // This reads the possibly marked-up box dimensions. It
-                                            // throws if any dimension is null.
+                                            // This reads the possibly marked-up box dimensions; one
+                                            // that the box lacks is quoted as 0.
                                             var ret2 = e2.GetFreightAmount2022(6, transportBox.WarehouseId, items, 1, "CN", out costfreight, out retprice, out isFirst);
                                             if (ret2 <= 0)
                                             {
