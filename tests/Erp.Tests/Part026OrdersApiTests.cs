@@ -1236,12 +1236,22 @@ namespace Erp.Tests
                 // Each box as its two rows: the sent one at its warehouse (with its target) and the one at the target warehouse.
                 // FV: 60 kg in 0.3 m3, measured without its sides, priced by volume.
                 foreach (var box in new[] { new { No = "FA" + tag, From = from, Customer = "FA" + tag, Weight = 10m, Volume = 0.01m }, new { No = "FB" + tag, From = from, Customer = "FB" + tag, Weight = 10m, Volume = 0.01m },
-                    new { No = "FX" + tag, From = to + 1, Customer = "FA" + tag, Weight = 10m, Volume = 0.01m }, new { No = "FV" + tag, From = from, Customer = "FB" + tag, Weight = 60m, Volume = 0.3m } })
+                    new { No = "FX" + tag, From = to + 1, Customer = "FA" + tag, Weight = 10m, Volume = 0.01m }, new { No = "FV" + tag, From = from, Customer = "FB" + tag, Weight = 60m, Volume = 0.3m },
+                    new { No = "FM" + tag, From = from, Customer = "FA" + tag, Weight = 10m, Volume = 0.01m } })
                     foreach (int? target in new int?[] { to, null })
                         db.StockOutBoxes.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.StockOutBox>(b => { b.BoxSerialNo = box.No; b.CustomerCode = box.Customer; b.WarehouseId = target == null ? to : box.From; b.TargetWarehouseId = target;
                             b.TranationalFreightTypeId = 1; b.CalculateFreightTypeId = 10; b.BoxWeight = box.Weight; b.BoxVolume = box.Volume; b.CreatedOn = DateTime.Now; }));
                 db.SaveChanges();
+                // FM: a member-day order's box (type 1), whose day's discount at 10 kg leaves more decimals than baht keeps.
+                foreach (var row in db.StockOutBoxes.Where(b => b.BoxSerialNo == "FM" + tag).ToList())
+                    row.CalculateFreightTypeId = 1;
+                long sent = db.StockOutBoxes.Single(b => b.BoxSerialNo == "FM" + tag && b.TargetWarehouseId != null).BoxId;
+                db.StockInOrders.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.StockInOrder>(o => { o.BoxId = sent; o.CustomerOrderNo = "FM" + tag; }));
+                db.CustomerMemberDayOrders.AddObject(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerMemberDayOrder>(o => o.CustomerOrderNo = "FM" + tag));
+                db.SaveChanges();
             }
+            Execute("DELETE FROM dbo.MemberDayDiscountRules WHERE ID = 46");
+            Execute("INSERT INTO dbo.MemberDayDiscountRules (ID, Discount, DiscountType, EndValue, RuleType, StartValue) VALUES (46, 0.8333, 1, 10, 1, 9.99)");
             // FA's own rule at 4 a kg; FB's agent's default customer rule at 3 a kg and its contract at 2.
             Execute("INSERT INTO dbo.Customer2AgentFreightRules (RuleId, CustomerId) SELECT @own, CustomerId FROM CRM.Customers WHERE CustomerCode = @code", new SqlParameter("@own", own), new SqlParameter("@code", "FA" + tag));
             Execute("INSERT INTO crm.Agents2SettlementCustomer (CustomerId, AgentId) SELECT CustomerId, @agent FROM CRM.Customers WHERE CustomerCode = @code", new SqlParameter("@agent", agent), new SqlParameter("@code", "FB" + tag));
@@ -1266,7 +1276,7 @@ namespace Erp.Tests
             };
 
             Assert.Equal("200 Success", (int)post("FA" + tag)["Status"] + " " + (string)post("FB" + tag)["Message"]);
-            Assert.Equal(200, (int)post("FV" + tag)["Status"]);
+            Assert.Equal(new[] { 200, 200 }, new[] { (int)post("FV" + tag)["Status"], (int)post("FM" + tag)["Status"] });
             var refused = post("FX" + tag);
 
             Assert.Equal(403, (int)refused["Status"]);
@@ -1275,7 +1285,9 @@ namespace Erp.Tests
             {
                 Func<string, decimal?> charged = no => db.StockOutBoxes.Single(b => b.BoxSerialNo == no && b.TargetWarehouseId == null).ShouldIncomeCN2THFreightAmount;
                 // FV: 0.3 m3 (not marked up, the report's box sync does not hold it) at 300, and the local quote.
-                Assert.Equal(new decimal?[] { 40, 30, null, 110 }, new[] { charged("FA" + tag), charged("FB" + tag), charged("FX" + tag), charged("FV" + tag) });
+                // FM: 40 less the day's discount, 16.67% of it, 6.67 as deducted and as recorded.
+                Assert.Equal(new decimal?[] { 40, 30, null, 110, 33.33m }, new[] { charged("FA" + tag), charged("FB" + tag), charged("FX" + tag), charged("FV" + tag), charged("FM" + tag) });
+                Assert.Equal(6.67m, db.CustomerMemberDayOrders.Single(o => o.CustomerOrderNo == "FM" + tag).DiscountAmount);
                 Assert.Equal(20m, db.StockOutBoxes2Settlements.Single(s => s.BoxSerialNo == "FB" + tag).SettlementCost);
                 Assert.False(db.StockOutBoxes2Settlements.Any(s => s.BoxSerialNo == "FA" + tag));
             }

@@ -667,8 +667,9 @@ namespace PelbeRex.Wms.Services
                                     cn2thCost = AmountCurrencyConvert.UnitPrice(cn2thCost, kh.DefaultCurrencyCode);
 
                                     // A member-day discount is only recorded for type 1 boxes not
-                                    // under special pricing. The discount is capped at the charge.
-                                    // It overwrites rece and then feeds the deduction below.
+                                    // under special pricing. The discount, rounded to the currency
+                                    // as the charge is, is capped at the charge. It overwrites rece
+                                    // and then feeds the deduction below.
                                     if (!string.IsNullOrEmpty(stockInOrderNo) && transportBox.CalculateFreightTypeId==1) {
                                         var check = false;
                                         if (p1 != null) {
@@ -684,7 +685,7 @@ namespace PelbeRex.Wms.Services
                                                x.EndValue >= boxWeight);
                                             if (md != null)
                                             {
-                                                rece = cn2th * (new decimal(1) - md.Discount.Value);
+                                                rece = AmountCurrencyConvert.UnitPrice(cn2th * (new decimal(1) - md.Discount.Value), kh.DefaultCurrencyCode);
                                                 if (cn2th >= rece)
                                                 {
                                                     cmda.DiscountAmount = rece;
