@@ -204,6 +204,28 @@ namespace Erp.Tests
         }
 
         [Fact]
+        public void ABoxIsHandedOutWithTheNamesOfItsWarehouseAndOfItsTargetWarehouse()
+        {
+            using (var db = new ErpEntities())
+            {
+                var from = SqlServerFixture.New<Mellatec.Data.SqlClient.Warehouse>(w => w.WareHouseName = "Guangzhou");
+                var to = SqlServerFixture.New<Mellatec.Data.SqlClient.Warehouse>(w => w.WareHouseName = "Phnom Penh");
+                db.Warehouses.AddObject(from);
+                db.Warehouses.AddObject(to);
+                if (!db.InStockStatus.Any(s => s.ID == 10))
+                    db.InStockStatus.AddObject(SqlServerFixture.New<InStockStatu>(s => s.ID = 10));
+                db.SaveChanges();
+                var box = SqlServerFixture.New<StockOutBox>(b => { b.BoxSerialNo = "WB" + Guid.NewGuid().ToString("N").Substring(0, 8); b.WarehouseId = from.WarehouseId; b.TargetWarehouseId = to.WarehouseId; b.InStockStatusId = 10; });
+                db.StockOutBoxes.AddObject(box);
+                db.SaveChanges();
+
+                var handed = ((Mellatec.Server.Services.Contracts.IWmsEntityService)new WmsEntityService()).GetStockOutBox(box);
+
+                Assert.Equal("Guangzhou Phnom Penh", handed.WarehouseName + " " + handed.TargetWarehouseName);
+            }
+        }
+
+        [Fact]
         public void ASellersShipmentIsRefusedWhenNothingShipsOrItsTrackingNumberIsEnteredAlready()
         {
             string number = "YT" + Guid.NewGuid().ToString("N").Substring(0, 12);

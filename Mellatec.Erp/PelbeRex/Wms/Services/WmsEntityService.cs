@@ -99,11 +99,20 @@ namespace PelbeRex.Wms.Services
         }
 
         /// <summary>
-        /// This needs no database context because every value comes from the box itself or its
-        /// navigations.
+        /// The values come from the box and its navigations; the target warehouse's name, which no
+        /// navigation of the box keys by TargetWarehouseId, is read by that id (empty without one).
         /// </summary>
         Mellatec.Api.Domain.Box IWmsEntityService.GetStockOutBox(StockOutBox stock_out_box)
         {
+            string targetWarehouseName = string.Empty;
+            if (stock_out_box.TargetWarehouseId.HasValue)
+            {
+                using (ErpEntities db = new ErpEntities())
+                {
+                    targetWarehouseName = db.Warehouses.Where(w => w.WarehouseId == stock_out_box.TargetWarehouseId).Select(w => w.WareHouseName).FirstOrDefault();
+                }
+            }
+
             var apiBox = new Mellatec.Api.Domain.Box
             {
                 OrderNo = stock_out_box.CTWOrderNo,
@@ -113,7 +122,7 @@ namespace PelbeRex.Wms.Services
                 WarehouseId = stock_out_box.WarehouseId,
                 WarehouseName = stock_out_box.Warehouse.WareHouseName,
                 TargetWarehouseId = stock_out_box.TargetWarehouseId,
-                TargetWarehouseName = stock_out_box.Warehouse.WareHouseName,
+                TargetWarehouseName = targetWarehouseName,
                 InStockStatus = stock_out_box.InStockStatu.CnName,
                 StockOutOn = stock_out_box.StockOutOn,
                 Remark = stock_out_box.Remark
