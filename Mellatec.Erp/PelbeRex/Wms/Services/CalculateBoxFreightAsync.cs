@@ -667,8 +667,9 @@ namespace PelbeRex.Wms.Services
                                     cn2thCost = AmountCurrencyConvert.UnitPrice(cn2thCost, kh.DefaultCurrencyCode);
 
                                     // A member-day discount is only recorded for type 1 boxes not
-                                    // under special pricing. The discount is capped at the charge.
-                                    // It overwrites rece and then feeds the deduction below.
+                                    // under special pricing. The discount, rounded to the currency
+                                    // as the charge is, is capped at the charge. It overwrites rece
+                                    // and then feeds the deduction below.
                                     if (!string.IsNullOrEmpty(stockInOrderNo) && transportBox.CalculateFreightTypeId==1) {
                                         var check = false;
                                         if (p1 != null) {
@@ -684,7 +685,7 @@ namespace PelbeRex.Wms.Services
                                                x.EndValue >= boxWeight);
                                             if (md != null)
                                             {
-                                                rece = cn2th * (new decimal(1) - md.Discount.Value);
+                                                rece = AmountCurrencyConvert.UnitPrice(cn2th * (new decimal(1) - md.Discount.Value), kh.DefaultCurrencyCode);
                                                 if (cn2th >= rece)
                                                 {
                                                     cmda.DiscountAmount = rece;
@@ -825,13 +826,13 @@ namespace PelbeRex.Wms.Services
                                         {
                                             var e2 = new ExpressService();
                                             var items = new List<ExpressPackageItemDomin> {
-                                            new ExpressPackageItemDomin { Weight=boxWeight,PackageHeight=transportBox.BoxHeight.Value,PackageWidth=transportBox.BoxWidth.Value,PackageLength=transportBox.BoxLength.Value,PackageCount=1,ItemTypeId=1}
+                                            new ExpressPackageItemDomin { Weight=boxWeight,PackageHeight=transportBox.BoxHeight ?? 0,PackageWidth=transportBox.BoxWidth ?? 0,PackageLength=transportBox.BoxLength ?? 0,PackageCount=1,ItemTypeId=1}
                                             };
                                             decimal costfreight = 0;
                                             decimal retprice = 0;
                                             var isFirst = false;
-                                            // This reads the possibly marked-up box dimensions. It
-                                            // throws if any dimension is null.
+                                            // This reads the possibly marked-up box dimensions; one
+                                            // that the box lacks is quoted as 0.
                                             var ret2 = e2.GetFreightAmount2022(6, transportBox.WarehouseId, items, 1, "CN", out costfreight, out retprice, out isFirst);
                                             if (ret2 <= 0)
                                             {
