@@ -497,6 +497,56 @@ BEGIN
 END
 GO
 
+-- ExpressService.GetFreightAmount2022 (the local delivery quote that the box price workers add for a contracted agent's box):
+-- the freight of the parcels of @udt_ExpressItemData between two warehouses, from the line's dbo.ExpressFreightQuotes with the
+-- source as their freight type, by the band (MinWeight < weight <= MaxWeight) of the charged weight: each parcel its weight or,
+-- when larger, its volume weight (length x width x height / 6000), times its count. Code 1 when the line has no quote, 2 a
+-- charged weight not above 0, 3 none or several for the weight; 100 with the Freight, ModeId 1 (by weight), ModeAmount the
+-- charged weight and IsAbroad of the end warehouse.
+CREATE TYPE [dbo].[udt_ExpressItemData] AS TABLE (
+    PackageCount int,
+    PackageLength decimal(18,4),
+    PackageWidth decimal(18,4),
+    PackageHeight decimal(18,4),
+    Weight decimal(18,4),
+    ItemTypeId tinyint
+)
+GO
+
+CREATE PROCEDURE [dbo].[GetExpressPackageEstimateFreight2023]
+    @FromWareId bigint,
+    @ToWareId bigint,
+    @SourceId tinyint,
+    @udt_ExpressItemData [dbo].[udt_ExpressItemData] READONLY
+AS
+BEGIN
+    DECLARE @Weight decimal(18,4), @Count int
+    IF NOT EXISTS (SELECT 1 FROM dbo.ExpressFreightQuotes WHERE FromWarehouseId = @FromWareId AND ToWarehouseId = @ToWareId AND FreightTypeId = @SourceId)
+    BEGIN
+        SELECT 1 AS Code, CAST(0 AS decimal(18,4)) AS Freight
+        RETURN
+    END
+    SELECT @Weight = SUM(PackageCount * CASE WHEN PackageLength * PackageWidth * PackageHeight / 6000 > Weight
+                                             THEN PackageLength * PackageWidth * PackageHeight / 6000 ELSE Weight END)
+    FROM @udt_ExpressItemData
+    IF @Weight IS NULL OR @Weight <= 0
+    BEGIN
+        SELECT 2 AS Code, CAST(0 AS decimal(18,4)) AS Freight
+        RETURN
+    END
+    SELECT @Count = COUNT(*) FROM dbo.ExpressFreightQuotes
+    WHERE FromWarehouseId = @FromWareId AND ToWarehouseId = @ToWareId AND FreightTypeId = @SourceId AND MinWeight < @Weight AND @Weight <= MaxWeight
+    IF @Count <> 1
+    BEGIN
+        SELECT 3 AS Code, CAST(0 AS decimal(18,4)) AS Freight
+        RETURN
+    END
+    SELECT 100 AS Code, q.Freight, 1 AS ModeId, @Weight AS ModeAmount, ISNULL((SELECT CAST(w.IsAbroad AS int) FROM logistics.Warehouses w WHERE w.WarehouseId = @ToWareId), 0) AS IsAbroad
+    FROM dbo.ExpressFreightQuotes q
+    WHERE q.FromWarehouseId = @FromWareId AND q.ToWarehouseId = @ToWareId AND q.FreightTypeId = @SourceId AND q.MinWeight < @Weight AND @Weight <= q.MaxWeight
+END
+GO
+
 -- PopParcelService.PddOutNotice: a stock-out order's boxes (table 0: one row a box, its number, weight and size, the size in
 -- whole centimetres as the notice parses it) and the parcels in them (table 1: the box and the parcel's express number), through
 -- the stock-in orders the order took.

@@ -1261,13 +1261,12 @@ namespace Erp.Tests
             Execute("DELETE FROM dbo.Agent2FreightTemplatePriceDetails WHERE ID IN (41, 42, 43, 44, 45)");
             Execute("INSERT INTO dbo.Agent2FreightTemplatePriceDetails (ID, DeletionStateCode, StartValue, EndValue, Price, RuleId, TemplateId) VALUES (41, 0, 0, 100, 4, @own, @template), (42, 0, 0, 100, 3, @tariff, @template), (43, 0, 0, 100, 2, @contract, @template)",
                 new SqlParameter("@own", own), new SqlParameter("@tariff", tariff), new SqlParameter("@contract", contract), new SqlParameter("@template", template));
-            // By volume: the rule of every customer without a company's contract at 300 a m3, FB's agent's contract at 200; the local delivery quote 20 whatever the box.
+            // By volume: the rule of every customer without a company's contract at 300 a m3, FB's agent's contract at 200; the local delivery quote from warehouse 6 to the receiving one 20.
             Guid volume = Guid.NewGuid();
             Execute("INSERT INTO dbo.AgentFreightTemplates (UniqueId, FreightCalculateModeId, FreightTypeId) VALUES (@volume, 2, 1)", new SqlParameter("@volume", volume));
             Execute("INSERT INTO dbo.Agent2FreightTemplatePriceDetails (ID, DeletionStateCode, StartValue, EndValue, Price, RuleId, TemplateId) VALUES (44, 0, 0, 100, 300, 'A7B29ED5-B5FB-4B47-BFF1-3005FC62D15F', @volume), (45, 0, 0, 100, 200, @contract, @volume)",
                 new SqlParameter("@contract", contract), new SqlParameter("@volume", volume));
-            Execute("CREATE TYPE [dbo].[udt_ExpressItemData] AS TABLE (PackageCount int, PackageLength decimal(18,4), PackageWidth decimal(18,4), PackageHeight decimal(18,4), Weight decimal(18,4), ItemTypeId tinyint)");
-            Execute("CREATE PROCEDURE [dbo].[GetExpressPackageEstimateFreight2023] @FromWareId bigint, @ToWareId bigint, @SourceId tinyint, @udt_ExpressItemData [dbo].[udt_ExpressItemData] READONLY AS BEGIN SELECT 100 AS Code, 20 AS Freight, 1 AS ModeId, 0 AS ModeAmount, 0 AS IsAbroad END");
+            Execute("INSERT INTO dbo.ExpressFreightQuotes (FromWarehouseId, ToWarehouseId, FreightTypeId, MinWeight, MaxWeight, Freight) VALUES (6, @to, 1, 0, 1000, 20)", new SqlParameter("@to", to));
             Func<string, JObject> post = box =>
             {
                 string model = new JObject { ["StatusNodeType"] = 1, ["StatusNodeValue"] = new JObject { ["ValueString"] = box }, ["CreatedOn"] = DateTime.Now }.ToString();

@@ -538,9 +538,8 @@ namespace Erp.Tests
             Exec("INSERT INTO dbo.Agent2FreightRules (UniqueId, AgentId, DeletionStateCode, IsDefault, RuleTypeId) VALUES (@p0, '9F9BDC18-3D93-49E8-9DBD-11A6048137CC', 0, 1, 2)", master);
             Exec("INSERT INTO dbo.AgentFreightTemplates (UniqueId, FreightCalculateModeId, FreightTypeId) VALUES (@p0, 2, 1)", template);
             Exec("INSERT INTO dbo.Agent2FreightTemplatePriceDetails (ID, DeletionStateCode, StartValue, EndValue, Price, RuleId, TemplateId) VALUES (33, 0, 0, 100, 300, @p0, @p1)", master, template);
-            // The local delivery quote, 20 whatever the box.
-            Exec("CREATE TYPE [dbo].[udt_ExpressItemData] AS TABLE (PackageCount int, PackageLength decimal(18,4), PackageWidth decimal(18,4), PackageHeight decimal(18,4), Weight decimal(18,4), ItemTypeId tinyint)");
-            Exec("CREATE PROCEDURE [dbo].[GetExpressPackageEstimateFreight2023] @FromWareId bigint, @ToWareId bigint, @SourceId tinyint, @udt_ExpressItemData [dbo].[udt_ExpressItemData] READONLY AS BEGIN SELECT 100 AS Code, 20 AS Freight, 1 AS ModeId, 0 AS ModeAmount, 0 AS IsAbroad END");
+            // The local delivery quote from warehouse 6 to the boxes' warehouse 9: 20.
+            Exec("INSERT INTO dbo.ExpressFreightQuotes (FromWarehouseId, ToWarehouseId, FreightTypeId, MinWeight, MaxWeight, Freight) VALUES (6, 9, 1, 0, 1000, 20)");
             using (var db = new ErpEntities())
             {
                 // 60 kg in 0.3 m3, measured without its sides: a transport box and an online-shopping one.
