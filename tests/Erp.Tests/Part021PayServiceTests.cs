@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.Linq;
 using Mellatec;
 using Mellatec.Api.Domain;
@@ -25,12 +24,10 @@ namespace Erp.Tests
     public class Part021PayServiceTests
     {
         private readonly string erp;
-        private readonly string connectionString;
 
         public Part021PayServiceTests(SqlServerFixture sql)
         {
             erp = sql.Entity("PelbeRex_DevelopeModel");
-            connectionString = sql.ConnectionString;
             ExeConfiguration.Keep();
             SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
             SqlServerFixture.Configure("PelbeRex_DevelopeEntities", erp);

@@ -516,8 +516,9 @@ namespace PelbeRex.OrdersApi.Core
                                     {
                                         var tempExpressPaymentRecord = ExpressPaymentRecordList[i];
                                         var tempExpressOrder = tempExpressOrderList[i];
+                                        bool useTemplate = tempExpressPaymentRecord.PaymentTypeId == (byte)PaymentMethod.TemplateUse;
 
-                                        if (tempExpressPaymentRecord.PaymentTypeId == (byte)PaymentMethod.TemplateUse)
+                                        if (useTemplate)
                                         {
                                             PelbeRexOrderCloudManage.UpdateStoragePaidMobileOrder(tempExpressOrder.ExpressId, tempExpressOrder.CustomerId, tempExpressOrder.WarehouseId,
                                                     tempExpressPaymentRecord.PaymentTypeId, tempExpressPaymentRecord.Amount, db);
@@ -530,7 +531,7 @@ namespace PelbeRex.OrdersApi.Core
                                             {
                                                 // Template payments have no balance charge, so their
                                                 // items are booked with an empty charge id.
-                                                financeAmountsServices.CreateBalanceItemDetail(db, tempExpressPaymentRecord.PaymentTypeId == (byte)PaymentMethod.TemplateUse ? 0 : balanceDetail.ChargeId, item.Credit, null, item.FeeItem, item.CurrencyCode, item.ID, tempDate);
+                                                financeAmountsServices.CreateBalanceItemDetail(db, useTemplate ? 0 : balanceDetail.ChargeId, item.Credit, null, item.FeeItem, item.CurrencyCode, item.ID, tempDate);
                                             }
                                         }
                                     }
