@@ -171,9 +171,9 @@ namespace Erp.Tests
             var template = CreateTwoPackageOrder(key);
             var depositId = new Guid((string)deposit["ExpressId"]);
             Priced(depositId, 7.5m, customerId, 20m);
-            // The second package, priced 4, goes to an address whose template pays it.
+            // The second package, priced 4, goes to an address (and phone) whose template pays it.
             string address = "Template " + Guid.NewGuid().ToString("N");
-            Scalar("UPDATE dbo.BusinessExpresses SET ExpressStatuId = 3, FreightAmount = 4, ReceiveAddress = @address WHERE ExpressId = @id", new SqlParameter("@address", address), new SqlParameter("@id", new Guid((string)template["ExpressId"])));
+            Scalar("UPDATE dbo.BusinessExpresses SET ExpressStatuId = 3, FreightAmount = 4, ReceiveAddress = @address, ReceiveTel = '010000002' WHERE ExpressId = @id", new SqlParameter("@address", address), new SqlParameter("@id", new Guid((string)template["ExpressId"])));
             Scalar("INSERT INTO dbo.PackageTempExpressOrders (UniqueId, Address, CurrencyCode, TemplateFeeId) VALUES (@id, @address, 'USD', 5)",
                 new SqlParameter("@id", BitConverter.ToInt64(Guid.NewGuid().ToByteArray(), 0) & long.MaxValue), new SqlParameter("@address", address));
 

@@ -367,10 +367,12 @@ namespace PelbeRex.OrdersApi.Core
                             Address = expressOrder.ReceiveAddress,
                             Address2 = expressOrder.ReceiveAddress2,
                             Address3 = expressOrder.ReceiveAddress3,
-                            PostCode = expressOrder.ReceiveTel,
-                            FirstName = expressOrder.ReceiveTel,
-                            LastName = expressOrder.ReceiveTel,
-                            Address6 = expressOrder.ReceiveTel,
+                            // The package keeps no post code, receiver names or sixth address line, so the
+                            // temporary order is the one kept without them (not matched on the phone number).
+                            PostCode = null,
+                            FirstName = null,
+                            LastName = null,
+                            Address6 = null,
                             CurrencyCode = customer.DefaultCurrencyCode
                         });
 
