@@ -171,6 +171,9 @@ namespace Erp.Tests
             var template = CreateTwoPackageOrder(key);
             var depositId = new Guid((string)deposit["ExpressId"]);
             Priced(depositId, 7.5m, customerId, 20m);
+            var fee = Guid.NewGuid();
+            Scalar("INSERT INTO dbo.PackageItem2FinanceDetails (ID, BusinessTypeId, ExpressNo, FeeItem, PackageId, Credit, CurrencyCode) VALUES (@id, 1, @no, 2, @package, 7.5, 'USD')",
+                new SqlParameter("@id", fee), new SqlParameter("@no", (string)deposit["ExpressNo"]), new SqlParameter("@package", depositId));
             // The second package, priced 4, goes to an address (and phone) whose template pays it.
             string address = "Template " + Guid.NewGuid().ToString("N");
             Scalar("UPDATE dbo.BusinessExpresses SET ExpressStatuId = 3, FreightAmount = 4, ReceiveAddress = @address, ReceiveTel = '010000002' WHERE ExpressId = @id", new SqlParameter("@address", address), new SqlParameter("@id", new Guid((string)template["ExpressId"])));
@@ -187,6 +190,9 @@ namespace Erp.Tests
             {
                 Assert.NotNull(db.BusinessExpresses.Single(e => e.ExpressId == depositId).PayOn);
                 Assert.Equal(7.5m, db.BalanceDetails.Where(b => b.CustomerId == customerId).Sum(b => b.Pay));
+                // The balance payment is tied to the package's fee row.
+                var record = db.ExpressPaymentRecords.Single(r => r.ExpressId == depositId).UniqueId;
+                Assert.Equal(fee, db.ExpressPaymentRecord2Items.Single(i => i.PaymentRecordId == record).FeeId);
             }
         }
 

@@ -449,11 +449,16 @@ namespace PelbeRex.OrdersApi.Core
 
                         if (!useTemplate)
                         {
-                            ExpressPaymentRecord2Items recore2 = new ExpressPaymentRecord2Items();
-                            recore2.UniqueId = Guid.NewGuid();
-                            recore2.PaymentRecordId = tempExpressPaymentRecord.UniqueId;
-                            recore2.FeeId = tempExpressPaymentRecord.UniqueId;
-                            db.ExpressPaymentRecord2Items.AddObject(recore2);
+                            // One link row per charged fee row of the package (not the COD amount), as
+                            // CutExpressPackageFreight ties its payment to the fees it covered.
+                            foreach (var fee in db.PackageItem2FinanceDetails.Where(q => q.PackageId == expressOrder.ExpressId && q.Credit > 0 && q.FeeItem != (byte)FinancialCategory.CodAmountConfig && q.FeeItem != (byte)FinancialCategory.WarehousingOrder).ToList())
+                            {
+                                ExpressPaymentRecord2Items recore2 = new ExpressPaymentRecord2Items();
+                                recore2.UniqueId = Guid.NewGuid();
+                                recore2.PaymentRecordId = tempExpressPaymentRecord.UniqueId;
+                                recore2.FeeId = fee.ID;
+                                db.ExpressPaymentRecord2Items.AddObject(recore2);
+                            }
                         }
 
 
