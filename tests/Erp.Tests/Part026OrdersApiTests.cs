@@ -977,7 +977,7 @@ namespace Erp.Tests
             {
                 string no = "OL" + Guid.NewGuid().ToString("N").Substring(0, 12);
                 var o = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrder>(x => { x.OrderNo = no; x.CustomerId = customer_id; x.CustomerName = "tp"; x.CreatedOn = DateTime.Now.AddDays(-days_ago); x.Status = 3; x.CustomerCurrencyCode = "THB"; x.ExchangeRate = 5; });
-                o.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.Quantity = 2; i.Price = 4; i.Status = 3; i.GoodsName = goods; i.ChargedWeight = 0.5m; }));
+                o.CustomerOrderItems.Add(SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.Quantity = 2; i.Price = 4; i.CN2THFreight = 1; i.Status = 3; i.GoodsName = goods; i.ChargedWeight = 0.5m; }));
                 db.CustomerOrders.AddObject(o);
                 db.SaveChanges();
                 return no;
@@ -1005,6 +1005,7 @@ namespace Erp.Tests
             Assert.Equal(3, (int)first["TotalRecordsCount"]);
             Assert.Equal(new[] { newest + ":hat", middle + ":pan" }, first["Orders"].Select(o => (string)o["OrderNo"] + ":" + (string)o["ResponseList"].Single()["Product"]).ToArray());
             Assert.Equal(new[] { oldest }, page("2")["Orders"].Select(o => (string)o["OrderNo"]).ToArray());
+            Assert.Equal(1m, (decimal)first["Orders"][0]["Cn2TransnationalFreightAmount"]); // the item's freight, stored in the order's currency like its price
         }
 
         [Fact]
@@ -1026,6 +1027,7 @@ namespace Erp.Tests
             Assert.Equal(mine, (string)order["OrderNo"]);
             Assert.Equal(new[] { "cup:2" }, order["ResponseList"].Select(o => (string)o["Product"] + ":" + (int)o["Quantity"]).ToArray());
             Assert.Equal(8m, (decimal)order["ItemsTotalAmount"]);
+            Assert.Equal(new[] { 9m, 1m }, new[] { (decimal)order["ResponseList"].Single()["TotalItemAmount"], (decimal)order["Cn2TransnationalFreightAmount"] }); // 4 x 2 + freight 1, all in the order's currency (rate 5)
             Assert.Equal("400.177.51", (string)get(theirs)["ErrCode"]); // the order does not exist for this customer
         }
 

@@ -56,10 +56,9 @@ namespace PelbeRex.OrdersApi.Core
             };
             response.ShopId = Utilities.Helpers.DataTypeHelper.GetLongNull(dr["ShopId"]);
             response.TransnationalFreightType = dr["TransnationalFreightType"].ToString();
-            // The stored freight is multiplied by the exchange rate, so CN2THFreight is taken to
-            // be in RMB and the result is in the customer currency; for example 50 at a rate of
-            // 3.5 gives 175.
-            response.Cn2TransnationalFreightAmount = Utilities.Helpers.DataTypeHelper.GetDecimal(dr["CN2THFreight"]) * response.ExchangeRate.Value;
+            // The items' freight is stored in the customer currency, like their prices, so it is
+            // not converted.
+            response.Cn2TransnationalFreightAmount = Utilities.Helpers.DataTypeHelper.GetDecimal(dr["CN2THFreight"]);
             response.Cn2TransnationalFreightDiscount = Utilities.Helpers.DataTypeHelper.GetDecimal(dr["TransnationalFreightDiscount"]);
             // This field is already in the customer currency, so it is not converted.
             response.LocalFreightAmount = Utilities.Helpers.DataTypeHelper.GetDecimal(dr["NativeLogisticsAmout"].ToString());

@@ -312,9 +312,9 @@ namespace PelbeRex.OrdersApi.Core
                     customerItem.Quantity = !string.IsNullOrEmpty(drorderitem["Quantity"].ToString()) ? (int)drorderitem["Quantity"] : (int)drorderitem["NeedQuantity"];
                     customerItem.SellerName = drorderitem["SellerName"].ToString();
                     customerItem.Weburl = ClearUnSaveXmlCharacters(drorderitem["Weburl"].ToString());
-                    // Item total is price times quantity plus the item's international freight
-                    // converted at the rate. Example: 10 × 3 + 5 × 2 = 40.
-                    customerItem.TotalItemAmount = (decimal)drorderitem["Price"] * (int)drorderitem["Quantity"] + ((decimal)drorderitem["CN2THFreight"] * OrderRate);
+                    // Item total is price times quantity plus the item's international freight,
+                    // both stored in the order's currency. Example: 10 × 3 + 5 = 35.
+                    customerItem.TotalItemAmount = (decimal)drorderitem["Price"] * (int)drorderitem["Quantity"] + (decimal)drorderitem["CN2THFreight"];
                     customerItem.Cn2TransnationalFreightAmount = (decimal)drorderitem["CN2THFreight"];
                     customerItem.GoodProperties = drorderitem["GoodProperties"].ToString();
                     customerItem.SingleGoodWeight = !string.IsNullOrEmpty(drorderitem["ChargedWeight"].ToString()) ? (decimal)drorderitem["ChargedWeight"] : 0;
@@ -396,7 +396,7 @@ namespace PelbeRex.OrdersApi.Core
                 });
                 order.TotalAuditQuantity = dtOrderItemList.Sum(p => p.Quantity);
                 order.ItemsTotalAmount = dtOrderItemList.Sum(p => p.Quantity * p.Price);
-                order.Cn2TransnationalFreightAmount = dtOrderItemList.Sum(p => p.Cn2TransnationalFreightAmount * OrderRate);
+                order.Cn2TransnationalFreightAmount = dtOrderItemList.Sum(p => p.Cn2TransnationalFreightAmount);
                 order.ResponseList = dtOrderItemList;
                 // The stored total is used when present. Otherwise it is rebuilt from item
                 // amounts, international freight, domestic freight and local freight.
