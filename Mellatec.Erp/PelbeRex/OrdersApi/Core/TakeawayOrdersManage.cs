@@ -436,12 +436,16 @@ namespace PelbeRex.OrdersApi.Core
                 var mc = Kernel.GetService<ICenterCacheService>();
                 var uniqueCacheKey = string.Format("PreventDuplication:{0}", cid);
                 // A cache key per customer blocks a second submission while the previous one is
-                // still recent. The key is only written after the order has been built, so two
-                // requests racing through this point can both pass.
+                // still recent. The key is written right after the check, so a second request
+                // made while this one is still being built is refused.
                 if (mc.Contains(uniqueCacheKey))
                 {
                     throw new Mellatec.MellatecException(300, 101, 14, value.Language);
                 }
+                var limitcount = DataTypeHelper.GetInt(WebConfigurationManager.AppSettings["OrderLimit"], 20);
+                // The duplicate-submission key expires after the OrderLimit setting in seconds,
+                // defaulting to 20. After that the customer may submit again.
+                mc.SetObject(uniqueCacheKey, cid, DateTime.Now.AddSeconds(limitcount));//N秒可再次提交
 
                 #endregion
 
@@ -609,14 +613,6 @@ namespace PelbeRex.OrdersApi.Core
                 order.OrderAuditByName = MellatecContext.Current.User.NativeName;
                 order.OrderAuditOn = DateTime.Now;
                 db.CustomerOrders.AddObject(order);
-                #region 防止重复提交
-
-                var limitcount = DataTypeHelper.GetInt(WebConfigurationManager.AppSettings["OrderLimit"], 20);
-                // The duplicate-submission key expires after the OrderLimit setting in seconds,
-                // defaulting to 20. After that the customer may submit again.
-                mc.SetObject(uniqueCacheKey, cid, DateTime.Now.AddSeconds(limitcount));//N秒可再次提交
-                #endregion
-
 
                 // The local save and the seller sub-order creation share one transaction scope. If
                 // the seller call returns null, the scope ends without Complete and the local save
