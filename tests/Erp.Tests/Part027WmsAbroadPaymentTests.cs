@@ -273,5 +273,15 @@ namespace Erp.Tests
             // Charged notices are not charged twice.
             Assert.Contains("已经扣费，请勿重复扣费", PostForm(path, cookies, html, "hfTotalAmount", "8", "btSave", "save"));
         }
+        [Fact]
+        public void NoPaymentTransportBoxList_asks_for_a_box_when_a_batch_charge_has_none_and_does_not_charge_again_later()
+        {
+            var cookies = SignedIn(NewStaff(6)); // 6: the unpaid boxes' list
+            const string path = "Freight/NoPaymentTransportBoxList.aspx";
+            string html = PostForm(path, cookies, Read(Send(path, cookies)), "hfType", "2");
+            Assert.Contains("请选择数据", html);
+            // The batch charge (type 2) is cleared, so the page's next postback does not charge again.
+            Assert.Matches("name=\"[^\"]*hfType\" />", html);
+        }
     }
 }

@@ -778,6 +778,7 @@ namespace PelbeRex.Wms.Abroad.Web.Freight
 
                     if (count == 0)
                     {
+                        SetHiddenValueEmpty();
                         msg.Show("请选择数据");
                         return;
                     }
