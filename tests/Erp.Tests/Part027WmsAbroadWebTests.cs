@@ -1183,6 +1183,8 @@ namespace Erp.Tests
             Assert.Contains("当前记录还未操作中转签收，不能扫描", html);
             html = PostForm(path + "?id=" + transfer, cookies, html, "txtCarOrderNo", "CAR-" + tag, "dtStockOutOn", "2026-01-02T08:30", "btnEdit", "edit");
             Assert.Contains("确认中转发货成功", html);
+            // Its labels print the car's number and stock-out time just saved.
+            Assert.Matches("PrintZhuan\\('[^']*','CAR-" + tag + "','[^']*2026", html);
             // The ticket's print button prints the dispatched load's ticket, as its preview twin does.
             Assert.Contains("PrintTicket('", PostForm(path + "?id=" + transfer, cookies, Read(Send(path + "?id=" + transfer, cookies)), "btnPrintXiaoPiao", "print"));
             using (var c = sql.Open())

@@ -1068,9 +1068,9 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                     model.Remark = model.Remark;
                     model.CardOrderNo = txtCarOrderNo.Text.Trim();
 
-                    var outStockModel = PublicMethod.GetWareCollectInfoByAbroadCarRecordList(model.SerialNo).FirstOrDefault();
                     if (db.SaveChanges() > 0)
                     {
+                        var outStockModel = PublicMethod.GetWareCollectInfoByAbroadCarRecordList(model.SerialNo).FirstOrDefault();
                         if (outStockModel != null)
                         {
                             StringBuilder sb = new StringBuilder();
