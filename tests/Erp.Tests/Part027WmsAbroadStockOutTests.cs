@@ -268,10 +268,18 @@ namespace Erp.Tests
             html = PostBack(path, cookies, html, form + box + check, out answer);
             // Its abroad volume is its volume grown by NotNormalFreightPercent (0.2).
             Assert.Contains("<tr><td>" + box + "</td><td></td><td>KH77</td><td>转运包裹</td><td>A-" + ware + "</td><td>8.0000</td><td>8.0000</td><td>0.60000</td>", html);
-            html = PostBack(path, cookies, html, form + "&" + Uri.EscapeDataString(Field(html, "btSaveInfo_Click")) + "=save", out answer);
+            string save = "&" + Uri.EscapeDataString(Field(html, "btSaveInfo_Click")) + "=save";
+            // With no earlier stock-out notice its stock can't be booked, which the save shows; with one it is booked.
+            html = PostBack(path, cookies, html, form + save, out answer);
+            Assert.Contains("未找到订单出库通知信息", html);
+            using (var c = sql.Open())
+                Execute(c, "INSERT INTO [dbo].[StockOutNotices] (NoticeID, BoxId, CreatedById, CreatedByName, CreatedOn, CustomerName, DeletionStateCode, ModifiedById, ModifiedByName, PrintStatusId, UniqueId) SELECT @p0, BoxId, 1, N'', @p1, N'KH77', 0, 1, N'', 0, @p0 FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p2",
+                    Guid.NewGuid(), DateTime.Now, box);
+            html = PostBack(path, cookies, html, form + save, out answer);
             Assert.Contains("签收成功", html);
             using (var c = sql.Open())
             {
+                Assert.Equal(2, Convert.ToInt32(Scalar(c, "SELECT COUNT(*) FROM [dbo].[StockOutNotices] n JOIN [logistics].[StockOutBoxes] b ON b.BoxId = n.BoxId WHERE b.BoxSerialNo = @p0", box)));
                 Assert.Equal("Staff " + name, Scalar(c, "SELECT ReceivedByName FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", box));
                 Assert.Equal(storageId, Convert.ToInt64(Scalar(c, "SELECT StorageId FROM [logistics].[StockOutBoxes] WHERE BoxSerialNo = @p0", box)));
             }

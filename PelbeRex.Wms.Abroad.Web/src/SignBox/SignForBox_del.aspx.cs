@@ -220,8 +220,8 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
                             if (outs.Count() <= 0)
                             {
                                 // When the box has no earlier outbound notice, this throws. The
-                                // catch below then logs it, and nothing for any id in the list is
-                                // saved.
+                                // catch below logs it and passes it on, and nothing for any id in
+                                // the list is saved.
                                 throw new Exception("未找到订单出库通知信息");
                             }
                             var outItem = outs.FirstOrDefault();
@@ -350,9 +350,10 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
             }
             catch (Exception ee)
             {
-                // Failures are only logged here and are not rethrown. A caller gets no sign that
-                // the stock booking did not happen.
+                // Failures are logged here and rethrown, so the caller shows that the stock
+                // booking did not happen.
                 Mellatec.Trace.ServerSide.Instance.Info("更新库存明细失败,失败原因：{0}".FormatWith(ee.Message));
+                throw;
             }
         }
 
