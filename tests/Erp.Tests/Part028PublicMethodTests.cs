@@ -164,6 +164,18 @@ namespace Erp.Tests
                 Assert.Equal("PO-928", notice.OrderNo);
                 Assert.Equal(2, db.OutOfStorageRecords.Count(r => r.NoticeID == notice.NoticeID));
             }
+
+            // Signed in again at another warehouse: the box's two records, not those of its earlier copy too.
+            using (var db = new ErpEntities())
+            {
+                PublicMethod.UpdateApplyOrderStockByNew(db, new List<long> { box }, warehouse + 10, 1, "clerk");
+            }
+            using (var db = new ErpEntities())
+            {
+                var again = db.StockOutNotices.Single(n => n.BoxId == box && n.WarehouseId == warehouse + 10);
+                Assert.Equal(2, db.OutOfStorageRecords.Count(r => r.NoticeID == again.NoticeID));
+                Assert.Equal(30, db.ProductStocks.Single(p => p.ProductUniqueId == stocked && p.WarehouseId == warehouse + 10).StockQuantity);
+            }
         }
 
         [Fact]

@@ -251,12 +251,12 @@ namespace PelbeRex.Wms.Abroad.Web.SignBox
 
                             db.StockOutNotices.AddObject(stockOutNotice);
 
-                            // This query runs against the database. The notice and records added
-                            // just above are not saved yet, so it returns only the box's earlier
-                            // outbound records.
+                            // This query runs against the database. It returns the outbound
+                            // records of outItem only: the box's other notices are earlier copies
+                            // of them.
                             var oldOuts = (from a in db.OutOfStorageRecords
                                            join b in db.StockOutNotices on a.NoticeID equals b.NoticeID
-                                           where b.BoxId == id
+                                           where b.NoticeID == outItem.NoticeID
                                            select a).ToList();
 
                             if (oldOuts.Count() > 0)

@@ -252,8 +252,8 @@ namespace PelbeRex.Wms.Core
 								// saved.
 								throw new Exception("未找到订单出库通知信息");
 							}
-							// Only this first notice supplies the order number and customer. The
-							// records copied below, however, come from every notice on the box.
+							// This first notice supplies the order number and customer, and the
+							// records copied below.
 							StockOutNotice stockOutNotice1 = boxNotices.FirstOrDefault<StockOutNotice>();
 							StockOutNotice stockOutNotice2 = new StockOutNotice()
 							{
@@ -280,9 +280,9 @@ namespace PelbeRex.Wms.Core
 								stockOutNotice2.Rate = noticeRate.Value;
 							}
 							db.StockOutNotices.AddObject(stockOutNotice2);
-							// Reads every record under any notice of this box, whichever notice it
-							// came from. Each one is copied once under the new notice.
-							List<OutOfStorageRecord> outOfStorageRecords = db.OutOfStorageRecords.Join(db.StockOutNotices, (OutOfStorageRecord a) => a.NoticeID, (StockOutNotice b) => b.NoticeID, (OutOfStorageRecord a, StockOutNotice b) => new { a = a, b = b }).Where(joined => joined.b.BoxId == current).Select(joined => joined.a).ToList<OutOfStorageRecord>();
+							// Reads the records under that one notice only: the box's other notices
+							// are earlier copies of them. Each one is copied once under the new notice.
+							List<OutOfStorageRecord> outOfStorageRecords = db.OutOfStorageRecords.Join(db.StockOutNotices, (OutOfStorageRecord a) => a.NoticeID, (StockOutNotice b) => b.NoticeID, (OutOfStorageRecord a, StockOutNotice b) => new { a = a, b = b }).Where(joined => joined.b.NoticeID == stockOutNotice1.NoticeID).Select(joined => joined.a).ToList<OutOfStorageRecord>();
 							if (outOfStorageRecords.Count > 0)
 							{
 								foreach (OutOfStorageRecord outOfStorageRecord1 in outOfStorageRecords)
