@@ -95,10 +95,12 @@ namespace Erp.Tests
                     db.PurchaseItems.AddObject(item);
                     var stockIn = SqlServerFixture.New<StockInOrder>(s => { s.BoxId = box.BoxId; s.TotalQuantity = quantity; });
                     db.StockInOrders.AddObject(stockIn);
+                    var good = SqlServerFixture.New<Good>(g => g.GoodsName = box.E3SubCataName);
+                    db.Goods.AddObject(good);
                     db.SaveChanges();
                     db.StockInOrderDetails.AddObject(SqlServerFixture.New<StockInOrderDetail>(d =>
                     {
-                        d.StockInOrderId = stockIn.StockInOrderId; d.PurchaseItemId = item.PurchaseItemId; d.Quantity = quantity;
+                        d.StockInOrderId = stockIn.StockInOrderId; d.PurchaseItemId = item.PurchaseItemId; d.Quantity = quantity; d.GoodId = good.GoodsId;
                     }));
                 }
                 db.SaveChanges();
@@ -123,6 +125,11 @@ namespace Erp.Tests
             Assert.Equal("合计", totals.GetCell(2).StringCellValue);
             Assert.Equal(5, totals.GetCell(3).NumericCellValue);
             Assert.Equal(32m, decimal.Parse(totals.GetCell(10).StringCellValue));
+
+            // The shipping sheet of the same check (read with MARS on, as the web site's) gives the collect box's size as length*width*height.
+            using (var db = new ErpEntities(sql.Entity("PelbeRex_DevelopeModel").Replace("Password=stand-in", "Password=stand-in;MultipleActiveResultSets=True")))
+                sheet = new HSSFWorkbook(new MemoryStream(StockOutCheckInfoExcel.Export(db, check, null).ToArray())).GetSheetAt(0);
+            Assert.Equal("120.0000*80.0000*50.0000", sheet.GetRow(5).GetCell(8).StringCellValue);
 
             // A check of one collect box holding one box: one row and no single-cell merges.
             var single = new StockOutCheckInfo { UniqueId = Guid.NewGuid(), OrderNo = "CK2", CreatedOn = new DateTime(2021, 5, 1), ExpressCompany = "SF", ExpressNo = "SF200", TargetWarehouseId = 6 };

@@ -174,8 +174,7 @@ namespace PelbeRex.Wms.Core
                                 {
                                     rowData.CreateCell(2).SetCellValue(collecItem.SerialNo);
                                     rowData.GetCell(2).CellStyle = RowStyle3;
-                                    // The size text uses BoxLength twice and never reads a width.
-                                    rowData.CreateCell(8).SetCellValue(collecItem.BoxHeight.ToString() + "*" + collecItem.BoxLength.ToString() + "*" + collecItem.BoxLength.ToString());
+                                    rowData.CreateCell(8).SetCellValue(collecItem.BoxLength.ToString() + "*" + collecItem.BoxWidth.ToString() + "*" + collecItem.BoxHeight.ToString());
                                     rowData.GetCell(8).CellStyle = RowStyle3;
                                     rowData.CreateCell(9).SetCellValue(collecItem.TotalWeight.ToString());
                                     rowData.GetCell(9).CellStyle = RowStyle3;
