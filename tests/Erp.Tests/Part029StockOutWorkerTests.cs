@@ -128,7 +128,7 @@ namespace Erp.Tests
         [Fact]
         public void Enough48HoursShipsEachOrdersWaitingGoodsTogetherPerWarehouse()
         {
-            Guid first, second, elsewhere;
+            Guid first, second, elsewhere, held;
             using (var db = new ErpEntities())
             {
                 var shelf = Shelf(db);
@@ -136,13 +136,18 @@ namespace Erp.Tests
                 first = Waiting(db, order, shelf, DateTime.Now.AddHours(-1)).UniqueId;
                 second = Waiting(db, order, shelf, DateTime.Now.AddHours(-1)).UniqueId;
                 elsewhere = Waiting(db, order, shelf, DateTime.Now.AddHours(-1), warehouse_id: 3).UniqueId;
+                // Goods not to go out normally wait, whether or not they start a group.
+                var notNormal = Waiting(db, order, shelf, DateTime.Now.AddHours(-1));
+                notNormal.IsNormalStockOut = false;
+                held = notNormal.UniqueId;
                 db.SaveChanges();
             }
 
             // As the worker server runs it: its system user makes the stock-outs.
             WorkerServerRun.Run(sql, typeof(AutoCreateStockOutOrderOfEnough48Hours).FullName);
 
-            var outs = StockOuts(first, second, elsewhere);
+            var outs = StockOuts(first, second, elsewhere, held);
+            Assert.Null(outs[held]);
             Assert.Equal((byte)StockOutTypes.SetAsideTransport_stockOutOnWareHouse, outs[first].StockOutTypeId);
             Assert.Equal("系统", outs[first].CreatedByName);
             Assert.Equal(outs[first].StockOutOrderId, outs[second].StockOutOrderId);

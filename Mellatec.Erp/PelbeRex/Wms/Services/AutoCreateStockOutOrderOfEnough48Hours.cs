@@ -103,15 +103,14 @@ namespace PelbeRex.Wms.Services
                         {
                             var order = stockInOrders[i];//先按单笔出库
                             // The status check repeats the query condition on the assumption that
-                            // 5 is the waiting-for-stock-out value. The stock-out order id set by
-                            // earlier groups is not reloaded into this list, so the same record
-                            // can be grouped again.
-                            if (!order.StockOutOrderId.HasValue && order.StockOutStatuId == (byte)StockInStatuTypes.ForDelivery)
+                            // 5 is the waiting-for-stock-out value, and takes a starting record only
+                            // when it is a normal stock-out, as the group's other members are. The
+                            // stock-out order id set by earlier groups is not reloaded into this
+                            // list, so the same record can be grouped again.
+                            if (!order.StockOutOrderId.HasValue && order.StockOutStatuId == (byte)StockInStatuTypes.ForDelivery && order.IsNormalStockOut)
                             {
                                 List<Guid> uids = new List<Guid>();
                                 StringBuilder stockInNos = new StringBuilder();
-                                // The starting record is always in the group, even when it fails
-                                // the normal-stock-out or location filters applied to the others.
                                 stockInNos.Append(order.StockInSerialNo);
                                 if (!uids.Contains(order.UniqueId))
                                 {
