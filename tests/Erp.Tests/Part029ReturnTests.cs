@@ -31,6 +31,7 @@ namespace Erp.Tests
             SqlServerFixture.Configure("Default", sql.ConnectionString, "System.Data.SqlClient");
             SqlServerFixture.Configure("PelbeRex_DevelopeEntities", sql.Entity("PelbeRex_DevelopeModel"));
             MellatecContext.Current.User = new BackgroundUser { UserId = 7, NativeName = "clerk", Language = "CN" };
+            PelbeRex.Finance.Services.Register.ServiceRegister.Do(); // the finance lines a return files
         }
 
         [Fact]
@@ -116,6 +117,40 @@ namespace Erp.Tests
                 Assert.Equal(2, added.OfType<ReturnOrder>().Count());
                 Assert.Equal(15m, added.OfType<RefundAduit>().Sum(a => a.ShouldPayment));
                 Assert.Equal(15m, added.OfType<OrderItem2FinanceDetails>().Sum(d => d.Debit));
+            }
+        }
+
+        [Fact]
+        public void AChangeGoodsReturnFilesTheDomesticFreightInTheCustomerCurrency()
+        {
+            var items = new List<PurchaseOrderItem>();
+            using (var db = new ErpEntities())
+            {
+                var order = SqlServerFixture.New<CustomerOrder>(o => { o.OrderNo = "R" + Guid.NewGuid().ToString("N").Substring(0, 10); o.ExchangeRate = 4m; o.WarehouseId = 1; o.WebsiteId = 9; o.CustomerCode = "KH1"; o.CustomerCurrencyCode = "THB"; });
+                db.CustomerOrders.AddObject(order);
+                db.SaveChanges();
+                var item = SqlServerFixture.New<Mellatec.Data.SqlClient.CustomerOrderItem>(i => { i.OrderId = order.OrderId; i.ShopId = 7; i.Quantity = 1; i.Price = 10m; });
+                db.CustomerOrderItems.AddObject(item);
+                db.CustomerOrder2Shops.AddObject(SqlServerFixture.New<CustomerOrder2Shops>(s => { s.OrderId = order.OrderId; s.ShopId = 7; s.Cn2CnFreight = 5m; }));
+                var account = SqlServerFixture.New<MallAgentAccount>(a => { a.AccountName = "buyer"; a.MallId = 1; });
+                db.MallAgentAccounts.AddObject(account);
+                db.SaveChanges();
+                var purchase = SqlServerFixture.New<PurchaseOrder>(o => { o.PurchaseOrderNo = "PO-" + Guid.NewGuid().ToString("N").Substring(0, 8); o.CustomerOrderNo = order.OrderNo; o.ShopId = 7; o.WarehouseId = 1; o.MallAgentAccountsId = account.AccountId; });
+                db.PurchaseOrders.AddObject(purchase);
+                db.SaveChanges();
+                var bought = SqlServerFixture.New<PurchaseItem>(p => { p.PurchaseOrderId = purchase.PurchaseOrderId; p.OrderGoodId = item.ItemId; p.CustomerOrderItem = item; p.PurchaseQuantity = 1; p.PurchasePrice = 8m; });
+                db.PurchaseItems.AddObject(bought);
+                db.SaveChanges();
+                items.Add(new PurchaseOrderItem { PurchaseOrderId = purchase.PurchaseOrderId, PurchaseItemId = bought.PurchaseItemId, ReturnQuantity = 1, PurchasePrice = 8m, ReturnReasonId = 2 });
+            }
+
+            using (var db = new ErpEntities())
+            {
+                new ReturnService().CreateReturnOrderForChangeGoods(db, items, null, null, ReturnOrderStatus.NoPass, ReturnOrderTypes.PurchaseTypePlus);
+
+                // The 5 yuan of domestic freight is refunded at the order's rate 4, as the total counts it.
+                var added = db.ObjectStateManager.GetObjectStateEntries(EntityState.Added).Select(e => e.Entity).ToList();
+                Assert.Equal(20m, added.OfType<OrderItem2FinanceDetails>().Single(d => d.FeeItem == (byte)Mellatec.Api.Enums.FeeItems.Cn2CnFreight).Debit);
             }
         }
 

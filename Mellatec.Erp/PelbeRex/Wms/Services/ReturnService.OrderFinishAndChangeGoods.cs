@@ -575,10 +575,10 @@ namespace PelbeRex.Wms.Services
                                     OrderId = customerOrder.OrderId,
                                     ShopId = purchaseOrder.ShopId,
                                     ItemId = customerOrderItemMainId,
-                                    Price = freight.CN2CNFreightAmount,
+                                    Price = freight.CN2CNFreightAmount * customerOrder.ExchangeRate.Value,
                                     CnPrice = cn_2_cn_freight_amount,
                                     FeeItemId = (byte)FeeItemType.Cn2CnFreight,
-                                    OrderAmount = freight.CN2CNFreightAmount,
+                                    OrderAmount = freight.CN2CNFreightAmount * customerOrder.ExchangeRate.Value,
                                     OrderCurrencyCode = currencyCode
                                 };
                                 if (!feeItemtList.Contains(newFeeItem))
