@@ -1207,7 +1207,7 @@ namespace PelbeRex.Wms.Services
 
                 // This check runs after the charge has been added to the context; throwing aborts
                 // the whole unsaved unit of work.
-                if (charge.ChargeId <= 0)
+                if (charge == null)
                 {
                     throw new MellatecException("费用信息保存失败！");
                 }
