@@ -298,5 +298,44 @@ namespace Erp.Tests
                 Assert.Equal(signedOn, parcel.SignInOn);
             }
         }
+
+        [Fact]
+        public void FlashDeliveryOfABoxToAnAddressWithoutCoordinatesIsOrderedWithEmptyCoordinates()
+        {
+            string no = Number("BX"), code = Number("C");
+            using (var db = new ErpEntities())
+            {
+                var website = SqlServerFixture.New<FrontWebsite>(w => w.DefaultCurrencyCode = "RMB");
+                db.FrontWebsites.AddObject(website);
+                db.SaveChanges();
+                db.ExecuteStoreCommand("INSERT INTO dbo.FlashDeliveryFreightQuotes (WebsiteId, MinWeight, MaxWeight, Freight) VALUES ({0}, 0, 50, 9)", website.WebsiteId);
+                var customer = SqlServerFixture.New<Customer>(c => { c.CustomerCode = code; c.CustomerName = "Anan"; c.DefaultCurrencyCode = "RMB"; c.FrontWebsiteId = website.WebsiteId; });
+                db.Customers.AddObject(customer);
+                db.SaveChanges();
+                db.BalanceDetails.AddObject(SqlServerFixture.New<BalanceDetail>(d => { d.CustomerId = customer.CustomerId; d.SerialNo = no + "-R"; d.Income = 100m; d.CurrencyCode = "RMB"; d.CreatedByName = "cashier"; }));
+                // Neither the customer's delivery address nor the sending warehouse has stored coordinates.
+                db.CustomerReceiveAddresses.AddObject(SqlServerFixture.New<CustomerReceiveAddress>(a => { a.CustomerId = customer.CustomerId; a.IsDefaultAddress = true; a.AddressTypeId = 2; a.Address = "1 Witthayu Rd"; a.ReceiverName = "Anan"; a.Mobile = "0812345678"; }));
+                int ware;
+                using (var passport = new Mellatec.Data.Passport.SqlClient.PassportEntities())
+                {
+                    ware = (passport.Warehouses.Max(w => (int?)w.WarehouseId) ?? 0) + 1;
+                    passport.Warehouses.AddObject(SqlServerFixture.New<Mellatec.Data.Passport.SqlClient.Warehouse>(w => { w.WarehouseId = ware; w.WebsiteId = website.WebsiteId; w.WarehouseTypeId = 10; }));
+                    passport.SaveChanges();
+                }
+                db.StockOutBoxes.AddObject(SqlServerFixture.New<StockOutBox>(b => { b.BoxSerialNo = no; b.CustomerCode = code; b.WarehouseId = ware; b.BoxWeight = 2m; }));
+                db.SaveChanges();
+            }
+
+            using (var db = new ErpEntities())
+            {
+                var order = new BoxDistributionManage().CreateDeliveryOrderFlash(db, db.StockOutBoxes.Single(b => b.BoxSerialNo == no), db.Customers.Single(c => c.CustomerCode == code), Guid.NewGuid().ToString(), "CN");
+
+                // The 9 of freight is charged to the balance, and the order goes out with empty coordinates.
+                Assert.Equal(9m, order.BoxItem.Credit);
+                var address = order.CreateExpressPackage.OrderAddressEto;
+                Assert.Equal("1 Witthayu Rd", address.ReceivingAddress);
+                Assert.Equal(0m, address.ShippingLat + address.ShippingLng + address.ReceivingLat + address.ReceivingLng);
+            }
+        }
     }
 }

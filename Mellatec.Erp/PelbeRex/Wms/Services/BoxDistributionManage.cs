@@ -1278,13 +1278,13 @@ namespace PelbeRex.Wms.Services
                 ShippingName = contact.SendName,
                 ShippingMobile = contact.SendMobile,
                 ShippingAddress = contact.SendAddress,
-                ShippingLat = contact.SendLatSize.Value,
-                ShippingLng = contact.SendLngSize.Value,
+                ShippingLat = contact.SendLatSize.GetValueOrDefault(),
+                ShippingLng = contact.SendLngSize.GetValueOrDefault(),
                 ReceivingName = contact.ReceiverName,
                 ReceivingMobile = contact.ReceiverMobile,
                 ReceivingAddress = contact.ReceiverAddress,
-                ReceivingLat = contact.ReceiverLatSize.Value,
-                ReceivingLng = contact.ReceiverLngSize.Value
+                ReceivingLat = contact.ReceiverLatSize.GetValueOrDefault(),
+                ReceivingLng = contact.ReceiverLngSize.GetValueOrDefault()
             };
             NewEto.OrderAddressEto = createOrderAddressEto;
             NewEto.OrderItems = new List<OrderItemEto>();
