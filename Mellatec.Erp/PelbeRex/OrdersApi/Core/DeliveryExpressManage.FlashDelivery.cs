@@ -397,8 +397,8 @@ namespace PelbeRex.OrdersApi.Core
                     orderAddress.ShippingName = contact.SendName;
                     orderAddress.ShippingMobile = contact.SendMobile;
                     orderAddress.ShippingAddress = contact.SendAddress;
-                    orderAddress.ShippingLat = contact.SendLatSize.Value;
-                    orderAddress.ShippingLng = contact.SendLngSize.Value;
+                    orderAddress.ShippingLat = contact.SendLatSize.GetValueOrDefault();
+                    orderAddress.ShippingLng = contact.SendLngSize.GetValueOrDefault();
 
                     orderAddress.ReceivingName = contact.ReceiverName;
                     orderAddress.ReceivingMobile = contact.ReceiverMobile;

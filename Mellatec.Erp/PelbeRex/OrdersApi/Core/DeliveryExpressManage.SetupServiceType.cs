@@ -340,13 +340,13 @@ namespace PelbeRex.OrdersApi.Core
                                 ShippingName = contactinfo.SendName,
                                 ShippingMobile = contactinfo.SendMobile,
                                 ShippingAddress = contactinfo.SendAddress,
-                                ShippingLat = contactinfo.SendLatSize.Value,
-                                ShippingLng = contactinfo.SendLngSize.Value,
+                                ShippingLat = contactinfo.SendLatSize.GetValueOrDefault(),
+                                ShippingLng = contactinfo.SendLngSize.GetValueOrDefault(),
                                 ReceivingName = contactinfo.ReceiverName,
                                 ReceivingMobile = contactinfo.ReceiverMobile,
                                 ReceivingAddress = contactinfo.ReceiverAddress,
-                                ReceivingLat = contactinfo.ReceiverLatSize.Value,
-                                ReceivingLng = contactinfo.ReceiverLngSize.Value,
+                                ReceivingLat = contactinfo.ReceiverLatSize.GetValueOrDefault(),
+                                ReceivingLng = contactinfo.ReceiverLngSize.GetValueOrDefault(),
                             },
                             OrderFeeEtoList = new List<OrderFeeEto>
                             {
