@@ -144,12 +144,16 @@ namespace Erp.Tests
             {
                 Insert("dbo.WarehouseElectronicFences", ("WarehouseId", district), ("RegionIsoCode", "CN"), ("Sort", i), ("LatSize", square[i].Item1), ("LngSize", square[i].Item2));
             }
-            string inside = Unique("TI"), outside = Unique("TO");
-            foreach (var (tracking, lat) in new[] { (inside, "11.56"), (outside, "11.58") })
+            string inside = Unique("TI"), outside = Unique("TO"), bag = Unique("BI");
+            foreach (var (tracking, lat, parcel) in new[] { (inside, "11.56", JObject.FromObject(new { ParcelQuantity = 1, BigBagID = bag })), (outside, "11.58", JObject.FromObject(new { ParcelQuantity = 1 })),
+                (inside, "11.56", JObject.FromObject(new { ParcelQuantity = 1, Products = new[] { new { Name = "cup", Quantity = 1 } } })) })
             {
                 Post("api/EndParcels", new { PlatformType = platform, ParcelType = 3, TrackingNumber = tracking, LogisticsOrderCode = "L" + tracking, ReceiverName = "Sok",
-                    ReceiverProvince = "Phnom Penh", ReceiverCity = "Phnom Penh", ReceiverDistrict = "Daun Penh", ReceiverDistrictId = district, ReceiverLat = lat, ReceiverLng = "104.91", Parcel = new { ParcelQuantity = 1 } });
+                    ReceiverProvince = "Phnom Penh", ReceiverCity = "Phnom Penh", ReceiverDistrict = "Daun Penh", ReceiverDistrictId = district, ReceiverLat = lat, ReceiverLng = "104.91", Parcel = parcel });
             }
+            object bagId = Execute("SELECT Id FROM dbo.EndParcels WHERE BigBagID = @bag", new SqlParameter("@bag", bag));
+            Assert.Equal(bagId + " " + bagId, Execute("SELECT d.ParcelId FROM dbo.EndParcelDetails d WHERE d.TrackingNumber = @no", new SqlParameter("@no", inside)) + " "
+                + Execute("SELECT p.ParcelId FROM dbo.EndParcelDetailProducts p JOIN dbo.EndParcelDetails d ON d.Id = p.ParcelItemId WHERE d.TrackingNumber = @no", new SqlParameter("@no", inside)));
 
             Assert.Equal(district, Convert.ToInt32(Execute("SELECT TargetWarehouseId FROM dbo.TransportPackages WHERE ExpressNo = @no", new SqlParameter("@no", inside))));
             Assert.Equal(district + 1, Convert.ToInt32(Execute("SELECT TargetWarehouseId FROM dbo.TransportPackages WHERE ExpressNo = @no", new SqlParameter("@no", outside))));

@@ -184,7 +184,7 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                                 dataBigBag.ModifiedByName = "系统推送";
                             }
 
-                            // Stays 0 when no BigBagID is pushed, so the parcel detail and its
+                            // Stays 0 when no BigBagID is pushed, so a new parcel detail and its
                             // products carry ParcelId 0 until SynchronizeEndParcelRelationship
                             // links them to a bag.
                             bigId = dataBigBag.Id;
@@ -233,8 +233,9 @@ namespace PelbeRex.OrdersApi.Core.EndParcel
                         }
                         else
                         {
-                            // An update always rewrites ParcelId, so a repeat push without
-                            // BigBagID resets an existing bag link back to 0.
+                            // A repeat push without BigBagID keeps the parcel's existing bag
+                            // link, for the detail and for the products added below.
+                            if (bigId == 0) { bigId = parcelItem.ParcelId ?? 0; }
                             parcelItem.ParcelId = bigId;
                             parcelItem.LogisticsOrderCode = input.LogisticsOrderCode ?? string.Empty;
                             parcelItem.TrackingNumber = input.TrackingNumber;
