@@ -1226,7 +1226,7 @@ namespace Erp.Tests
             PelbeRex.Finance.Services.Register.ServiceRegister.Do();
             RegisterOrderServices();
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
-            int from = 71000 + Math.Abs(tag.GetHashCode() % 1000) * 2, to = from + 1;
+            int from = 88000 + Math.Abs(tag.GetHashCode() % 1000) * 2, to = from + 1;
             Guid own = Guid.NewGuid(), agent = Guid.NewGuid(), tariff = Guid.NewGuid(), contract = Guid.NewGuid(), template = Guid.NewGuid();
             foreach (var ware in new[] { new { Id = from, Country = "CN" }, new { Id = to, Country = "TH" } })
                 Execute("INSERT INTO [dbo].[Warehouses] (WarehouseId, Address, CityName, CountryCode, CountryName, DeletionStateCode, DistrictId, DistrictName, IsAbroad, IsForTest, IsNative, PickUpWarehouseId, ProvinceName, RegionName, SortOrder, UniqueId, WareHouseCode, WareHouseName, WebsiteId) VALUES (@id, N'', N'', @country, N'', 0, 0, N'', 0, 0, 0, 0, N'', N'', 0, NEWID(), N'W', N'W', 1)",

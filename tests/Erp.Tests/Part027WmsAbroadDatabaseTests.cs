@@ -14,12 +14,14 @@ namespace Erp.Tests
     /// </summary>
     public partial class Part027WmsAbroadWebTests
     {
+        static int staffWarehouses;
+
         // A staff user holding the rights given, whose working warehouse is a new abroad warehouse (returned).
         string NewStaffAt(out int warehouseId, params int[] rights)
         {
             int userId;
             string name = NewStaff(out userId, rights);
-            warehouseId = 28000 + (userId % 3000) * 3;
+            warehouseId = 28000 + System.Threading.Interlocked.Increment(ref staffWarehouses) * 3;
             using (var c = sql.Open())
             {
                 NewWarehouse(c, warehouseId, "Ware-" + name, null);

@@ -442,7 +442,7 @@ namespace Erp.Tests
         {
             int userId;
             string name = NewStaff(out userId);
-            int ware = 85000 + (userId % 300) * 3;
+            int ware = 86000 + (userId % 300) * 3;
             string tag = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
             var packages = new[] { new { Id = Guid.NewGuid(), Types = "AT" }, new { Id = Guid.NewGuid(), Types = "AT" }, new { Id = Guid.NewGuid(), Types = "LT" } };
             using (var c = sql.Open())

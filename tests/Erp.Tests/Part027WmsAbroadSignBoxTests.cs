@@ -16,7 +16,7 @@ namespace Erp.Tests
         {
             int userId;
             string name = NewStaff(out userId);
-            int ware = 43000 + (userId % 100) * 3;
+            int ware = 56000 + (userId % 100) * 3;
             using (var c = sql.Open())
             {
                 NewWarehouse(c, ware, "Mine-" + name, userId);
